@@ -1,0 +1,146 @@
+namespace Infra.Kasa
+{
+    partial class FrmWydrukKPKW
+    {
+        private System.ComponentModel.IContainer components;
+        private C1.Win.C1Report.C1Report c1Rpt;
+
+        private DSObslugaKas ds;
+
+        private C1.Win.C1Report.C1Report c1Report1;
+
+        private System.Windows.Forms.RadioButton rbn1egz;
+        private System.Windows.Forms.RadioButton rbn2egz;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.Button btnOK;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmWydrukKPKW));
+            this.c1Rpt = new C1.Win.C1Report.C1Report();
+            this.ds = new Infra.Kasa.DSObslugaKas();
+            this.c1Report1 = new C1.Win.C1Report.C1Report();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.btnExit = new System.Windows.Forms.Button();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.rbn1egz = new System.Windows.Forms.RadioButton();
+            this.rbn2egz = new System.Windows.Forms.RadioButton();
+            ((System.ComponentModel.ISupportInitialize)(this.c1Rpt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ds)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.c1Report1)).BeginInit();
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // c1Rpt
+            // 
+            this.c1Rpt.DataSource.DataObject = this.ds;
+            this.c1Rpt.ReportDefinition = resources.GetString("c1Rpt.ReportDefinition");
+            this.c1Rpt.ReportName = "KASADokumentyPozycje2";
+            // 
+            // ds
+            // 
+            this.ds.DataSetName = "DSObslugaKas";
+            this.ds.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            // 
+            // c1Report1
+            // 
+            this.c1Report1.DataSource.DataObject = this.ds;
+            this.c1Report1.ReportDefinition = resources.GetString("c1Report1.ReportDefinition");
+            this.c1Report1.ReportName = "KASADokumentyPozycje2";
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(180)))), ((int)(((byte)(240)))), ((int)(((byte)(180)))));
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel1.Controls.Add(this.btnExit);
+            this.panel1.Controls.Add(this.btnOK);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel1.Location = new System.Drawing.Point(0, 71);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(256, 48);
+            this.panel1.TabIndex = 517;
+            // 
+            // btnExit
+            // 
+            this.btnExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnExit.Location = new System.Drawing.Point(167, 13);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(75, 23);
+            this.btnExit.TabIndex = 1;
+            this.btnExit.Text = "&Powrót";
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // btnOK
+            // 
+            this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnOK.Location = new System.Drawing.Point(86, 13);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.TabIndex = 0;
+            this.btnOK.Text = "&O.K.";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // rbn1egz
+            // 
+            this.rbn1egz.AutoSize = true;
+            this.rbn1egz.Checked = true;
+            this.rbn1egz.Location = new System.Drawing.Point(13, 13);
+            this.rbn1egz.Name = "rbn1egz";
+            this.rbn1egz.Size = new System.Drawing.Size(170, 17);
+            this.rbn1egz.TabIndex = 518;
+            this.rbn1egz.TabStop = true;
+            this.rbn1egz.Text = "Drukuj 1 egzemplarz na stronie";
+            this.rbn1egz.UseVisualStyleBackColor = true;
+            // 
+            // rbn2egz
+            // 
+            this.rbn2egz.AutoSize = true;
+            this.rbn2egz.Location = new System.Drawing.Point(13, 37);
+            this.rbn2egz.Name = "rbn2egz";
+            this.rbn2egz.Size = new System.Drawing.Size(176, 17);
+            this.rbn2egz.TabIndex = 519;
+            this.rbn2egz.TabStop = true;
+            this.rbn2egz.Text = "Drukuj 2 egzemplarze na stronie";
+            this.rbn2egz.UseVisualStyleBackColor = true;
+            // 
+            // FrmWydrukKPKW
+            // 
+            this.AcceptButton = this.btnOK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnExit;
+            this.ClientSize = new System.Drawing.Size(256, 119);
+            this.Controls.Add(this.rbn2egz);
+            this.Controls.Add(this.rbn1egz);
+            this.Controls.Add(this.panel1);
+            this.Name = "FrmWydrukKPKW";
+            this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Opcje wydruku";
+            ((System.ComponentModel.ISupportInitialize)(this.c1Rpt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ds)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.c1Report1)).EndInit();
+            this.panel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,84 @@
+namespace Infra.Mandaty
+{
+    partial class FrmWplatyWWydruk
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private C1.Win.C1Report.C1Report rptDetale;
+        private C1.Win.C1Report.C1Report rptTabelaNaglowkow;
+        private C1.Win.C1Report.C1Report rptTabelaNumerow;
+        private C1.Win.C1Report.C1Report rptRapWyboru;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmWplatyWWydruk));
+            this.rptDetale = new C1.Win.C1Report.C1Report();
+            this.rptTabelaNaglowkow = new C1.Win.C1Report.C1Report();
+            this.rptTabelaNumerow = new C1.Win.C1Report.C1Report();
+            this.rptRapWyboru = new C1.Win.C1Report.C1Report();
+            ((System.ComponentModel.ISupportInitialize)(this.rptDetale)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNaglowkow)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNumerow)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptRapWyboru)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // rptDetale
+            // 
+            this.rptDetale.ReportDefinition = resources.GetString("rptDetale.ReportDefinition");
+            this.rptDetale.ReportName = "MDTWplaty Report";
+            // 
+            // rptTabelaNaglowkow
+            // 
+            this.rptTabelaNaglowkow.ReportDefinition = resources.GetString("rptTabelaNaglowkow.ReportDefinition");
+            this.rptTabelaNaglowkow.ReportName = "Tables Report";
+            // 
+            // rptTabelaNumerow
+            // 
+            this.rptTabelaNumerow.ReportDefinition = resources.GetString("rptTabelaNumerow.ReportDefinition");
+            this.rptTabelaNumerow.ReportName = "Tables Report";
+            // 
+            // rptRapWyboru
+            // 
+            this.rptRapWyboru.ReportDefinition = resources.GetString("rptRapWyboru.ReportDefinition");
+            this.rptRapWyboru.ReportName = "RapWyboru Report";
+            // 
+            // FrmWplatyWWydruk
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 261);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "FrmWplatyWWydruk";
+            this.Text = "FrmWplatyWWydruk";
+            ((System.ComponentModel.ISupportInitialize)(this.rptDetale)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNaglowkow)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNumerow)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptRapWyboru)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

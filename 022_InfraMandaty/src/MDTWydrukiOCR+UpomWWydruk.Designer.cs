@@ -1,0 +1,174 @@
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using Infra.Bezpieczenstwo;
+using Infra.Automaty;
+using Infra.Formy;
+using NFK;
+using Infra.DBAccess;
+using System.Data.SqlClient;
+using Infra.Decyzje;
+using Wydruki.Prezentacja;
+namespace Infra.Mandaty
+{
+    partial class FrmUpomNiedWWydruk
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if(disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmUpomNiedWWydruk));
+            this.rptDetale = new C1.Win.C1Report.C1Report();
+            this.rptTabelaNaglowkow = new C1.Win.C1Report.C1Report();
+            this.rptTabelaNumerow = new C1.Win.C1Report.C1Report();
+            this.rptRapWyboru = new C1.Win.C1Report.C1Report();
+            ((System.ComponentModel.ISupportInitialize)(this.rptDetale)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNaglowkow)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNumerow)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptRapWyboru)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // rptDetale
+            // 
+            this.rptDetale.ReportDefinition = resources.GetString("rptDetale.ReportDefinition");
+            this.rptDetale.ReportName = "MDTDecyzje Report";
+            // 
+            // rptTabelaNaglowkow
+            // 
+            this.rptTabelaNaglowkow.ReportDefinition = resources.GetString("rptTabelaNaglowkow.ReportDefinition");
+            this.rptTabelaNaglowkow.ReportName = "MDTDecyzje Report";
+            // 
+            // rptTabelaNumerow
+            // 
+            this.rptTabelaNumerow.ReportDefinition = resources.GetString("rptTabelaNumerow.ReportDefinition");
+            this.rptTabelaNumerow.ReportName = "MDTDecyzje Report";
+            // 
+            // rptRapWyboru
+            // 
+            this.rptRapWyboru.ReportDefinition = resources.GetString("rptRapWyboru.ReportDefinition");
+            this.rptRapWyboru.ReportName = "RapWyboru Report";
+            // 
+            // FrmUpomNiedWWydruk
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 261);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "FrmUpomNiedWWydruk";
+            this.Text = "FrmDecyzjeWWydruk";
+            ((System.ComponentModel.ISupportInitialize)(this.rptDetale)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNaglowkow)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNumerow)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptRapWyboru)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private C1.Win.C1Report.C1Report rptDetale;
+        private C1.Win.C1Report.C1Report rptTabelaNaglowkow;
+        private C1.Win.C1Report.C1Report rptTabelaNumerow;
+        private C1.Win.C1Report.C1Report rptRapWyboru;
+    }
+    partial class FrmUpomWWydruk
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if(disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmUpomWWydruk));
+            this.rptDetale = new C1.Win.C1Report.C1Report();
+            this.rptTabelaNaglowkow = new C1.Win.C1Report.C1Report();
+            this.rptTabelaNumerow = new C1.Win.C1Report.C1Report();
+            this.rptRapWyboru = new C1.Win.C1Report.C1Report();
+            ((System.ComponentModel.ISupportInitialize)(this.rptDetale)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNaglowkow)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNumerow)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptRapWyboru)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // rptDetale
+            // 
+            this.rptDetale.ReportDefinition = resources.GetString("rptDetale.ReportDefinition");
+            this.rptDetale.ReportName = "MDTDecyzje Report";
+            // 
+            // rptTabelaNaglowkow
+            // 
+            this.rptTabelaNaglowkow.ReportDefinition = resources.GetString("rptTabelaNaglowkow.ReportDefinition");
+            this.rptTabelaNaglowkow.ReportName = "MDTDecyzje Report";
+            // 
+            // rptTabelaNumerow
+            // 
+            this.rptTabelaNumerow.ReportDefinition = resources.GetString("rptTabelaNumerow.ReportDefinition");
+            this.rptTabelaNumerow.ReportName = "MDTDecyzje Report";
+            // 
+            // rptRapWyboru
+            // 
+            this.rptRapWyboru.ReportDefinition = resources.GetString("rptRapWyboru.ReportDefinition");
+            this.rptRapWyboru.ReportName = "RapWyboru Report";
+            // 
+            // FrmUpomWWydruk
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 261);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "FrmUpomWWydruk";
+            this.Text = "FrmDecyzjeWWydruk";
+            ((System.ComponentModel.ISupportInitialize)(this.rptDetale)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNaglowkow)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNumerow)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rptRapWyboru)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private C1.Win.C1Report.C1Report rptDetale;
+        private C1.Win.C1Report.C1Report rptTabelaNaglowkow;
+        private C1.Win.C1Report.C1Report rptTabelaNumerow;
+        private C1.Win.C1Report.C1Report rptRapWyboru;
+    }
+}

@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+using Infra.Bezpieczenstwo;
+
+namespace Infra.GarmeTor.XKP
+{
+    public class KontekstXKOP : ICtrlKontekstowaXKOP
+    {
+        private string symbolXNagObEw;     // double description in WyborOsobOKontekst   
+
+        public KontekstXKOP(string symbolXNagObEw)
+        {
+            this.symbolXNagObEw = symbolXNagObEw;
+        }
+
+        #region interface
+
+        public IWyborOsobKontekst WyborOsobKontekst
+        {
+            // Each read builds a new context, so windows added to its collection are lost on the
+            // next read.
+            get { return new ProstyWyborOsobKontekst(symbolXNagObEw); }
+        }
+
+        public string SymbolXNagObEw
+        {
+            get
+            {
+                return symbolXNagObEw;
+            }
+        }
+
+        public WybranaOsobaXKOP WybranaOsoba
+        {
+            // Also a new object on every read, not a kept selection.
+            get { return new WybranaOsobaXKOP(); }
+        }
+        #endregion
+    }
+
+    
+
+
+}

@@ -1,0 +1,69 @@
+namespace Infra.KP.ListaPlac.Wydruki
+{
+    partial class RptDodPodpisy
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RptDodPodpisy));
+            this.label1 = new System.Windows.Forms.Label();
+            this.rptPodpisy = new C1.Win.C1Report.C1Report();
+            ((System.ComponentModel.ISupportInitialize)(this.rptPodpisy)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(134, 54);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(94, 13);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Kontener raportów";
+            // 
+            // rptPodpisy
+            // 
+            this.rptPodpisy.ReportDefinition = resources.GetString("rptPodpisy.ReportDefinition");
+            this.rptPodpisy.ReportName = "rptDodPodpisy";
+            // 
+            // RptDodPodpisy
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(450, 142);
+            this.Controls.Add(this.label1);
+            this.Name = "RptDodPodpisy";
+            this.Text = "RptDodPodpisy";
+            ((System.ComponentModel.ISupportInitialize)(this.rptPodpisy)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label1;
+        private C1.Win.C1Report.C1Report rptPodpisy;
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Infra.Bezpieczenstwo;
+using Infra.Formy;
+using Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML;
+using Infra.Standardy;
+using Infra.GarmeTor;
+
+namespace Infra.KP.PPK
+{
+    [InfraExecutable("Infra", "Eksport dokumentów PPK")]
+    public class CntrlExportImport
+    {
+        #region Deklaracje
+
+        private Uprawnienia upr;
+        private ppk plikPPK;
+        private int vOkresO;
+        private List<uczestnik> uczestnicy;
+
+        public bool akceptacja;
+
+        #endregion
+
+        #region Konstruktor
+
+        public CntrlExportImport(Uprawnienia upr)
+        {
+            this.upr = upr;
+            // The period is taken for today's date once, at construction, so a controller kept
+            // across a month boundary keeps the old vOkresO.
+            var okres = XOkresy.DajOkresDlaDaty(DateTime.Today, true);
+            vOkresO = okres.okresO;
+        }
+
+        /// <summary>
+        /// Each call builds a new controller; nothing is cached or shared between callers.
+        /// </summary>
+        public static CntrlExportImport DajUchwyt(Uprawnienia upr)
+        {
+            return new CntrlExportImport(upr);
+        }
+
+        #endregion
+
+        #region Menu PPK
+
+        /// <summary>
+        /// Both menu entries have empty bodies, so choosing them does nothing.
+        /// </summary>
+        [InfraExecutable("FENLANIX", "Eksport dokumentów zgłoszeniowych PPK")]
+        [InfraPerm("ZUS", "EKSPORT", "ZGLOSZENIA")]
+        public void PPK_Zgloszenie()
+        {
+
+        }
+
+        [InfraExecutable("FENLANIX", "Eksport składek do PPK")]
+        public void PPK_Skladki()
+        {
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+namespace Infra.Enums
+{
+    /// <summary>
+    /// Typy wyświetlania komunikatów
+    /// </summary>
+    public enum MessageBoxTypeEnum
+    {
+        /// <summary>
+        /// Toast and MessageBox choose the display form; None shows nothing.
+        /// </summary>
+        Toast,
+        MessageBox,
+        None
+    }
+}

@@ -1,0 +1,158 @@
+using Infra.Interfejsy;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Infra.Bazy;
+using Infra.WebAPI.Client;
+using Newtonsoft.Json;
+
+namespace Infra.KlasyBazowe
+{
+    public abstract class InfraModelBase: WebAPICommonClient, IModelInfra
+    {
+
+
+
+        string _Oper = string.Empty;
+        [JsonIgnoreAttribute]
+        protected static DostepBd Baza
+        {
+            get
+            {
+                return Upr.DajDostepBd();
+            }
+        }
+
+        [JsonIgnoreAttribute]
+        protected static Infra.Bezpieczenstwo.Uprawnienia Upr
+        {
+            get
+            {
+                return Aplikacja.App.Upr;
+            }
+        }
+        [JsonIgnoreAttribute]
+        protected static SqlTransaction Tran { get; set; }
+
+        static string cnstr = "";
+        protected static string CnStr
+        {
+            get
+            {
+                if (Aplikacja.App.IsWebApp)
+                {
+                    return ConnectionStringHelper.ConvertToSQLConnectionString(Baza.DajConnectionString());
+                }
+                else
+                {
+                    if (cnstr == "") cnstr = ConnectionStringHelper.ConvertToSQLConnectionString(Baza.DajConnectionString());
+                    return cnstr;
+                }
+            }
+        }
+        protected static SqlCommand GetCommand(SqlTransaction trn = null)
+        {
+            SqlConnection cnn = null;
+            if (Tran != null)
+            {
+                if (Tran.Connection == null) Tran = null;
+            }
+            if (trn == null)
+            {
+                if (Tran != null && Tran.Connection != null)
+                {
+                    cnn = Tran.Connection;
+                }
+                else
+                {
+                    cnn = new SqlConnection(CnStr);
+                }
+            }
+            else
+            {
+                cnn = trn.Connection;
+            }
+            SqlCommand c = cnn.CreateCommand();
+            if (trn != null)
+            {
+                c.Transaction = trn;
+            }
+            else
+            {
+                if (Tran != null)
+                {
+                    c.Transaction = Tran;
+                }
+            }
+            return c;
+        }
+        public static SqlTransaction GetTransaction()
+        {
+            SqlConnection cnn = new SqlConnection(CnStr);
+            cnn.Open();
+            SqlTransaction trn = cnn.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
+            Tran = trn;
+            return trn;
+        }
+        public string Oper
+        {
+            get
+            {
+                return _Oper;
+            }
+            set
+            {
+                SetProperty(ref _Oper, value, nameof(Oper));
+            }
+        }
+        DateTime _DataCzas = DateTime.Now;
+        public DateTime DataCzas
+        {
+            get
+            {
+                return _DataCzas;
+            }
+            set
+            {
+                SetProperty(ref _DataCzas, value, nameof(DataCzas));
+            }
+        }
+
+        public virtual string ModelOpisProsty
+        {
+            get
+            {
+                throw new NotImplementedException();
+            }
+        }
+
+        public virtual string ModelOpisZlozony
+        {
+            get
+            {
+                throw new NotImplementedException();
+            }
+        }
+
+        public virtual string ModelKlucz
+        {
+            get
+            {
+                throw new NotImplementedException();
+            }
+        }
+
+
+        /// <summary>
+        /// Zwraca Opis Operatora
+        /// </summary>
+        /// <returns></returns>
+        public string GetOperDescription()
+        {
+            if (Upr != null)
+                return Upr.DajOpisUzytkownika(this.Oper);
+            else
+                return this.Oper;
+        }
+    }
+}
