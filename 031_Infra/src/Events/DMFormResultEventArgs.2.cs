@@ -7,7 +7,7 @@ namespace Infra.Events
     /// <summary>
     /// Result of closing a window together with the errors or warnings reported at closing.
     /// </summary>
-    public class DMFormResultEventArgs : EventArgs
+    public partial class DMFormResultEventArgs : EventArgs
     {
         /// <param name="result">Wynik zamknięcia okna</param>
         /// <param name="warnings">Błędy lub ostrzeżenia zgłoszone przy zamknięciu okna</param>
@@ -17,8 +17,6 @@ namespace Infra.Events
             // The list is stored as given, not copied, so later changes to it are visible here.
             WarningsList = warnings;
         }
-
-        public WindowResultEnum Result { get; set; }
 
         public List<string> WarningsList { get; set; }
     }

@@ -8,7 +8,7 @@ namespace Infra.Events
     /// A window result plus an optional message and how to show it. The factories fix the usual
     /// combinations.
     /// </summary>
-    public class DMFormResultEventArgs : EventArgs
+    public partial class DMFormResultEventArgs : EventArgs
     {
         public WindowResultEnum Result { get; set; }
         public MessageBoxTypeEnum MessageBoxType { get; set; }

@@ -1,0 +1,21 @@
+using System;
+
+namespace Infra.Formy
+{
+    /// <summary>
+    /// Oznacza metodę uruchamianą z menu Infra: system, do którego należy, i opis funkcji.
+    /// MenuMaker zbiera te metody do menu, a FrmInfra sprawdza je przed uruchomieniem.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
+    public class InfraExecutable : Attribute
+    {
+        public string system;
+        public string opis;
+
+        public InfraExecutable(string symP, string opisFunkcji)
+        {
+            system = symP;
+            opis = opisFunkcji;
+        }
+    }
+}
