@@ -1,0 +1,4 @@
+namespace Infra.Formy
+{
+    public delegate void DragNDropTreeViewBeforeDragOver(InfraDragEventArgs args, object sender);
+}

@@ -1,0 +1,4 @@
+namespace Infra.Formy
+{
+    public delegate void DragNDropTreeViewBeforeItemDrag(InfraItemDragEventArgs args, object sender);
+}
