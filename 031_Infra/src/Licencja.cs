@@ -34,5 +34,11 @@ namespace Infra
             if (pola.Length > 2)
                 dataWaznosci = DateTime.ParseExact(pola[2], "yyyy-M-d", CultureInfo.InvariantCulture);
         }
+
+        /// <summary>System, liczba stanowisk i data ważności, na przykład "FAKT (5 stanowisk, do 2027-12-31)".</summary>
+        public override string ToString()
+        {
+            return system + " (" + iloscStanowisk + " stanowisk, do " + dataWaznosci.ToString("yyyy-MM-dd") + ")";
+        }
     }
 }
