@@ -1,0 +1,35 @@
+using System;
+
+namespace Infra.Formy
+{
+    /// <summary>
+    /// Argumenty zdarzenia _CustomValidation kontrolek standardu INFRA. Obsługa zdarzenia wpisuje
+    /// komunikat w ErrorMessage; pusty komunikat oznacza, że walidacja użytkownika przeszła.
+    /// CriticalError rozstrzyga, czy komunikat jest błędem (kontrolka nie przechodzi _IsOk),
+    /// czy tylko informacją (ikona informacji, walidacja przechodzi).
+    /// </summary>
+    public class CustomValidationEventArgs : EventArgs
+    {
+        private string errorMessage = "";
+        private bool criticalError = true;
+
+        /// <summary>
+        /// Treść komunikatu; "" gdy wartość jest poprawna. Null jest traktowany jak "".
+        /// </summary>
+        public string ErrorMessage
+        {
+            get { return errorMessage; }
+            set { errorMessage = value ?? ""; }
+        }
+
+        /// <summary>
+        /// True - komunikat jest błędem blokującym zapis, false - tylko informacją.
+        /// Domyślnie true, tak że sam komunikat bez rozstrzygnięcia zatrzymuje walidację.
+        /// </summary>
+        public bool CriticalError
+        {
+            get { return criticalError; }
+            set { criticalError = value; }
+        }
+    }
+}
