@@ -8,7 +8,7 @@ using Infra.Tabele;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
-using Infra.Standardy.OknaDialogowe;
+using Infra.Standardy;
 using Infra.GarmeTor;
 
 using C1.Win.C1FlexGrid;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Infra.Standardy.OknaDialogowe;
+using Infra.Standardy;
 
 namespace Faktura.FendaRo
 {

@@ -8,7 +8,7 @@ using System.Reflection;
 using Infra.GarmeTor;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
-using Infra.Standardy.OknaDialogowe;
+using Infra.Standardy;
 using Infra.Automaty;
 using Infra.Formy;
 using System.Security.Cryptography;

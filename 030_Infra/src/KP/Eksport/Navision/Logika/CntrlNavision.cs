@@ -10,7 +10,7 @@ using Infra.Baza.Logika;
 using Infra.Data;
 using Infra.Formularz;
 using Infra.Formularz.Logika;
-using Infra.Standardy.OknaDialogowe;
+using Infra.Standardy;
 using Infra.Utils;
 
 using Infra.Bezpieczenstwo.Logika;
