@@ -180,7 +180,7 @@ namespace Infra.Formy
             StringBuilder sb = new StringBuilder();
             foreach (IKontrolkaDoWalidacji kontrolka in bledne)
                 sb.AppendLine(kontrolka._GetDialogBoxErrorMessage());
-            MessageBox.Show(forma, sb.ToString(), "Błędy na formie", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            Infra.Standardy.OknaDialogowe.WarningSzablon(sb.ToString(), "Błędy na formie", forma);
 
             Control pierwsza = bledne[0] as Control;
             if (pierwsza != null)
