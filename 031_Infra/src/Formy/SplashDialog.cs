@@ -9,7 +9,7 @@ namespace Infra.Formy
     /// Tekst zmienia się przez ChangeText lub Napis i jest od razu odrysowywany, bo w trakcie
     /// operacji pętla komunikatów nie działa.
     /// </summary>
-    public class SplashDialog : Form
+    public class SplashDialog : Form, ISplashScreen
     {
         private readonly Label lblNapis;
 
@@ -38,6 +38,13 @@ namespace Infra.Formy
         {
             get { return lblNapis.Text; }
             set { ChangeText(value); }
+        }
+
+        /// <summary>Treść komunikatu jako tekst okna powitalnego.</summary>
+        public string SplashText
+        {
+            get { return Napis; }
+            set { Napis = value; }
         }
 
         /// <summary>Zmienia treść komunikatu i od razu ją odrysowuje.</summary>

@@ -1,13 +1,13 @@
 namespace Infra.Formy
 {
     /// <summary>
-    /// Domyślna fabryka okna powitalnego: proste okno z tekstem postępu.
+    /// Domyślna fabryka okna powitalnego: okienko SplashDialog z tekstem postępu.
     /// </summary>
     public class SplashScreenFactory : ISplashScreenFactory
     {
         public ISplashScreen Create(string caption, string text)
         {
-            return new FrmSplashScreen { Text = caption, SplashText = text };
+            return new SplashDialog(caption, text);
         }
     }
 }
