@@ -16,7 +16,7 @@ namespace Infra.Formy
     /// W czasie pracy programu sama kontrolka jest niewidoczna.
     /// </summary>
     [ToolboxItem(true)]
-    public class InfraFormExtender : Control
+    public class InfraFormExtender : UserControl
     {
         private static readonly Dictionary<Form, List<IKontrolkaDoWalidacji>> listy =
             new Dictionary<Form, List<IKontrolkaDoWalidacji>>();
@@ -94,8 +94,11 @@ namespace Infra.Formy
             ZamknijSplash();
         }
 
-        /// <summary>Sprawdza wszystkie kontrolki formy zarejestrowane do walidacji (poza niewidocznymi).</summary>
-        public bool Validate()
+        /// <summary>
+        /// Sprawdza wszystkie kontrolki formy zarejestrowane do walidacji (jak Validate(Form)).
+        /// Zasłania ContainerControl.Validate(), które dla samego rozszerzenia nic by nie sprawdzało.
+        /// </summary>
+        public new bool Validate()
         {
             Form f = forma ?? FindForm();
             return f == null || Validate(f);
