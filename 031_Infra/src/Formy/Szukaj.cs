@@ -1,0 +1,7 @@
+using System;
+
+namespace Infra.Formy
+{
+    /// <summary>Kliknięto przycisk szukania kontrolki słownikowej (wybór wartości ze słownika).</summary>
+    public delegate void Szukaj(object sender, EventArgs args);
+}
