@@ -126,6 +126,19 @@ namespace QuabeVo.Flow
         }
 
         /// <summary>
+        /// Adds a task given only as an object: an execution control goes on the stack alone,
+        /// anything else is ignored.
+        /// </summary>
+        /// <param name="task">the execution control</param>
+        public void Add(object task)
+        {
+            if (task is ExecutionControl)
+            {
+                Add((ExecutionControl)task);
+            }
+        }
+
+        /// <summary>
         /// Removes a control plus execution control from the stack.
         /// </summary>
         /// <param name="form">the control to remove</param>
@@ -154,6 +167,23 @@ namespace QuabeVo.Flow
             {
                 formStack.RemoveAt(i);
                 ecStack.RemoveAt(i);
+            }
+        }
+
+        /// <summary>
+        /// Removes a task given only as an object: a control or an execution control with its
+        /// pair.
+        /// </summary>
+        /// <param name="task">the control or execution control</param>
+        public void Remove(object task)
+        {
+            if (task is ExecutionControl)
+            {
+                Remove((ExecutionControl)task);
+            }
+            else if (task is Control)
+            {
+                Remove((Control)task);
             }
         }
 

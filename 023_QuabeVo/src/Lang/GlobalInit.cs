@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Globalization;
 using System.Threading;
+using QuabeVo.Prod;
 
 namespace QuabeVo.Lang {
     public static class GlobalInit {

@@ -1145,6 +1145,14 @@ namespace QuabeVo.Lang
         }
 
         /// <summary>
+        /// ValDec with zero for text that fails to parse.
+        /// </summary>
+        public static decimal ValDec(string text, string picture)
+        {
+            return ValDec(text, picture, Decimal.Zero);
+        }
+
+        /// <summary>
         /// Parses with the current culture and ignores the picture. Text that fails to parse
         /// returns defaultVal.
         /// </summary>
@@ -1221,6 +1229,14 @@ namespace QuabeVo.Lang
             if (!Int32.TryParse(pt, out retv))
                 return defaultVal;
             return retv;
+        }
+
+        /// <summary>
+        /// ValInt without a range, with zero for text that fails to parse.
+        /// </summary>
+        public static int ValInt(string text, string picture)
+        {
+            return ValInt(text, picture, null, 0);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using QuabeVo.IO;
 using System;
 using System.Text;
 using System.Collections.Generic;
-using QuabeVo.Debug;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Linq;
@@ -211,7 +210,7 @@ namespace QuabeVo.Lang
             }
             Form mf = QuabeVo.Flow.FormStack.Stack.MainForm;
             int absposR = control.PointToScreen(new System.Drawing.Point(0, 0)).X;
-            MainHandlers mh = QuabeVo.Flow.FormStack.Stack.MainHandlers;
+            MainFormHandlers mh = QuabeVo.Flow.FormStack.Stack.MainHandlers;
             // Positions are measured from the main window's client origin, not the screen origin.
             int absposO = mh.GetClientPosition().X;
             // including borders
@@ -232,7 +231,7 @@ namespace QuabeVo.Lang
             }
             Form mf = QuabeVo.Flow.FormStack.Stack.MainForm;
             int absposR = control.PointToScreen(new System.Drawing.Point(0, 0)).Y;
-            MainHandlers mh = QuabeVo.Flow.FormStack.Stack.MainHandlers;
+            MainFormHandlers mh = QuabeVo.Flow.FormStack.Stack.MainHandlers;
             int absposO = mh.GetClientPosition().Y;
             // including borders
             decimal abspos_dlgunits = (absposR - absposO) * 8.0m / 13.0m;
