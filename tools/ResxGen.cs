@@ -1,0 +1,110 @@
+// Writes the .resx of a WinForms form whose designer reads images and icons from its resources
+// (resources.GetObject). The first commit has the forms but not their resources; this gives each
+// such resource its plainest working form: a small generated glyph. Other objects (image lists and
+// page settings, which Mono cannot serialize) and strings are not written: GetObject and GetString
+// then return null. The file is named <Namespace>.<Class>.resx, the manifest name the form reads.
+// Usage: mono ResxGen.exe FORM.cs [OUTDIR]
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Resources;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+static class ResxGen
+{
+    static int Main(string[] args)
+    {
+        string plik = args[0];
+        string katalog = args.Length > 1 ? args[1] : Path.GetDirectoryName(Path.GetFullPath(plik));
+        string tekst = File.ReadAllText(plik);
+        Match ns = Regex.Match(tekst, @"namespace\s+([\w.]+)");
+        Match typ = Regex.Match(tekst, @"ComponentResourceManager\(typeof\(([\w.]+)\)\)");
+        if (!typ.Success)
+        {
+            Console.Error.WriteLine(plik + ": no ComponentResourceManager");
+            return 1;
+        }
+        string klasa = typ.Groups[1].Value;
+        if (!klasa.Contains(".") && ns.Success)
+            klasa = ns.Groups[1].Value + "." + klasa;
+        string wynik = Path.Combine(katalog, klasa + ".resx");
+        SortedDictionary<string, string> zasoby = new SortedDictionary<string, string>(StringComparer.Ordinal);
+        foreach (Match m in Regex.Matches(tekst, @"\(\(([\w.]+)\)\(resources\.GetObject\(""([^""]+)""\)\)\)"))
+            zasoby[m.Groups[2].Value] = m.Groups[1].Value;
+        using (ResXResourceWriter w = new ResXResourceWriter(wynik))
+        {
+            foreach (KeyValuePair<string, string> z in zasoby)
+            {
+                object o = Utworz(z.Key, z.Value.Substring(z.Value.LastIndexOf('.') + 1));
+                if (o == null)
+                    continue;
+                try
+                {
+                    w.AddResource(z.Key, o);
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine(z.Key + ": " + e.Message);
+                }
+            }
+        }
+        Console.WriteLine(wynik);
+        return 0;
+    }
+
+    static object Utworz(string nazwa, string typ)
+    {
+        switch (typ)
+        {
+            case "Image":
+            case "Bitmap":
+                return Glif(nazwa, 16);
+            case "Icon":
+                return Ikona(Glif(nazwa, 32));
+            default:
+                return null;
+        }
+    }
+
+    /// <summary>An .ico of one 32-bit image (BMP form: header, bottom-up pixels, AND mask).</summary>
+    static Icon Ikona(Bitmap b)
+    {
+        int n = b.Width;
+        MemoryStream ms = new MemoryStream();
+        BinaryWriter w = new BinaryWriter(ms);
+        int maska = ((n + 31) / 32) * 4 * n;
+        int dane = 40 + n * n * 4 + maska;
+        w.Write((short)0); w.Write((short)1); w.Write((short)1);
+        w.Write((byte)n); w.Write((byte)n); w.Write((byte)0); w.Write((byte)0);
+        w.Write((short)1); w.Write((short)32); w.Write(dane); w.Write(22);
+        w.Write(40); w.Write(n); w.Write(n * 2); w.Write((short)1); w.Write((short)32);
+        w.Write(0); w.Write(n * n * 4 + maska); w.Write(0); w.Write(0); w.Write(0); w.Write(0);
+        for (int y = n - 1; y >= 0; y--)
+            for (int x = 0; x < n; x++)
+                w.Write(b.GetPixel(x, y).ToArgb());
+        w.Write(new byte[maska]);
+        ms.Position = 0;
+        return new Icon(ms);
+    }
+
+    /// <summary>A filled rounded square in a colour taken from the resource name.</summary>
+    static Bitmap Glif(string nazwa, int rozmiar)
+    {
+        int h = 17;
+        foreach (char c in nazwa)
+            h = h * 31 + c;
+        Color kolor = Color.FromArgb(255, 60 + (h & 0x7F), 60 + ((h >> 7) & 0x7F), 60 + ((h >> 14) & 0x7F));
+        Bitmap b = new Bitmap(rozmiar, rozmiar);
+        using (Graphics g = Graphics.FromImage(b))
+        using (Brush pedzel = new SolidBrush(kolor))
+        {
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            g.Clear(Color.Transparent);
+            g.FillEllipse(pedzel, 1, 1, rozmiar - 2, rozmiar - 2);
+        }
+        return b;
+    }
+}
