@@ -1,0 +1,8 @@
+namespace Infra.Standardy
+{
+    /// <summary>Obiekt dziedzinowy podający swoją pełną nazwę.</summary>
+    public interface INazwaPelna
+    {
+        string DajNazwePelna();
+    }
+}
