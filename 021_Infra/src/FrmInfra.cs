@@ -24,6 +24,7 @@ using Infra.Bezpieczenstwo.Dane;
 using Infra.Xml;
 using System.Diagnostics;
 using System.Net;
+using Infra.FrameworkExtensions.StringExtensions;
 #endregion
 
 namespace Infra
@@ -2314,7 +2315,7 @@ namespace Infra
         Hashtable licencje;
         Uprawnienia upr;
         private bool single;
-        private XOkresy xOkresy;
+        private GarmeTor.XOkresy xOkresy;
 
         /// <summary>
         /// Shows the icon of the selected function, or the one inherited from an ancestor, as the
