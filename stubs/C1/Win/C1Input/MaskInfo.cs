@@ -1,0 +1,157 @@
+// Stand-in for the ComponentOne C1Input: the edit mask of a text box, kept in a MaskedTextProvider: what may be
+// typed where, the prompt and literals shown, and what is stored (Content, with or without literals and blanks).
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Text;
+
+namespace C1.Win.C1Input
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class MaskInfo
+    {
+        private readonly C1TextBox owner;
+        private string editMask = "";
+        private char promptChar = '_';
+        private MaskedTextProvider provider;
+
+        internal MaskInfo(C1TextBox owner)
+        {
+            this.owner = owner;
+        }
+
+        /// <summary>The mask: 0 digit, 9 optional digit, # digit or sign, L letter, ? optional letter, A/a letter or
+        /// digit, &amp;/C any character, \ escapes, "..." literal text, &gt; &lt; upper and lower case.</summary>
+        public string EditMask
+        {
+            get { return editMask; }
+            set
+            {
+                editMask = value ?? "";
+                provider = editMask.Length == 0 ? null : NewProvider();
+                owner?.MaskChanged();
+            }
+        }
+
+        public char PromptChar
+        {
+            get { return promptChar; }
+            set
+            {
+                promptChar = value;
+                if (provider != null) provider.PromptChar = value;
+                owner?.MaskChanged();
+            }
+        }
+
+        public ShowLiteralsEnum ShowLiterals { get; set; } = ShowLiteralsEnum.Always;
+        /// <summary>Whether the stored value keeps the literals of the mask.</summary>
+        public bool SaveLiterals { get; set; } = true;
+        /// <summary>Whether empty positions are stored (as StoredEmptyChar).</summary>
+        public bool SaveBlanks { get; set; }
+        public char StoredEmptyChar { get; set; } = ' ';
+        public bool SkipOptional { get; set; } = true;
+        public bool CaseSensitive { get; set; }
+
+        internal bool Active => provider != null;
+
+        internal MaskedTextProvider Provider => provider;
+
+        /// <summary>The stored form of what was typed (literals and blanks as SaveLiterals and SaveBlanks say).</summary>
+        public string Content
+        {
+            get { return provider == null ? owner?.Text ?? "" : Stored(provider); }
+            set
+            {
+                if (provider == null) { if (owner != null) owner.Text = value; return; }
+                Fill(provider, value ?? "");
+                owner?.MaskTextChanged(true);
+            }
+        }
+
+        /// <summary>What was typed with the literals and without prompts; empty when nothing was typed.</summary>
+        public string EffectiveText
+        {
+            get
+            {
+                if (provider == null) return owner?.Text ?? "";
+                if (provider.AssignedEditPositionCount == 0) return "";
+                return provider.ToString(false, true).TrimEnd();
+            }
+        }
+
+        /// <summary>The text the mask shows for the given content (edit characters without literals).</summary>
+        public string GetDisplayText(string content, bool withPrompts)
+        {
+            if (editMask.Length == 0) return content ?? "";
+            MaskedTextProvider p = NewProvider();
+            Fill(p, content ?? "");
+            return withPrompts ? p.ToDisplayString() : p.ToString(false, true);
+        }
+
+        public string GetDisplayText(string content) => GetDisplayText(content, true);
+
+        internal string DisplayText => provider == null ? "" : provider.ToDisplayString();
+
+        internal string Stored(MaskedTextProvider p)
+        {
+            var sb = new StringBuilder();
+            for (int i = 0; i < p.Length; i++)
+            {
+                if (p.IsEditPosition(i))
+                {
+                    if (p.IsAvailablePosition(i)) { if (SaveBlanks) sb.Append(StoredEmptyChar); }
+                    else sb.Append(p[i]);
+                }
+                else if (SaveLiterals) sb.Append(p[i]);
+            }
+            string s = sb.ToString();
+            return SaveBlanks ? s : s.TrimEnd();
+        }
+
+        /// <summary>Puts a text into the mask: the formatted text (literals in place) if it fits, else its characters
+        /// into the edit positions one by one.</summary>
+        internal void Fill(MaskedTextProvider p, string text)
+        {
+            p.Clear();
+            if (text.Length == 0) return;
+            if (text.Length == p.Length && p.Set(text)) return;
+            p.Clear();
+            int pos = 0;
+            foreach (char ch in text)
+            {
+                pos = p.FindEditPositionFrom(pos, true);
+                if (pos < 0) break;
+                // A blank (or the stored empty character) leaves the position empty.
+                if (ch != ' ' && !(SaveBlanks && ch == StoredEmptyChar)) p.Replace(ch, pos);
+                pos++;
+            }
+        }
+
+        internal MaskedTextProvider NewProvider()
+        {
+            var p = new MaskedTextProvider(NetMask(editMask), CultureInfo.CurrentCulture, true, promptChar, '\0', false);
+            p.SkipLiterals = true;
+            p.IncludeLiterals = true;
+            return p;
+        }
+
+        /// <summary>The mask in MaskedTextProvider syntax: quoted text becomes escaped literals.</summary>
+        private static string NetMask(string mask)
+        {
+            var sb = new StringBuilder();
+            bool quoted = false;
+            for (int i = 0; i < mask.Length; i++)
+            {
+                char c = mask[i];
+                if (c == '"') { quoted = !quoted; continue; }
+                if (quoted) { sb.Append('\\').Append(c); continue; }
+                if (c == '\\' && i + 1 < mask.Length) { sb.Append('\\').Append(mask[++i]); continue; }
+                sb.Append(c);
+            }
+            return sb.ToString();
+        }
+
+        public override string ToString() => "";
+    }
+}
