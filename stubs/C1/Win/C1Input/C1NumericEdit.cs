@@ -27,9 +27,6 @@ namespace C1.Win.C1Input
             set { increment = value ?? 1m; }
         }
 
-        /// <summary>The keys taken besides the digits.</summary>
-        public NumericInputKeyFlags NumericInputKeys { get; set; } = NumericInputKeyFlags.Standard;
-
         /// <summary>When ValueChanged is raised: on validation, or on any change of the text.</summary>
         public ValueChangedBehaviorEnum ValueChangedBehavior { get; set; } = ValueChangedBehaviorEnum.Default;
 

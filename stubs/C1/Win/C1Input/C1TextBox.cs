@@ -225,6 +225,9 @@ namespace C1.Win.C1Input
         /// <summary>Calculator-style numeric input (the stand-in types numbers as text either way).</summary>
         public bool NumericInput { get; set; }
 
+        /// <summary>The keys a numeric editor takes besides the digits.</summary>
+        public NumericInputKeyFlags NumericInputKeys { get; set; } = NumericInputKeyFlags.Standard;
+
         /// <summary>Field-by-field date input (the stand-in types dates as text either way).</summary>
         public bool DateTimeInput { get; set; }
 

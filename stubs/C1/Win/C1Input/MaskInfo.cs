@@ -130,26 +130,10 @@ namespace C1.Win.C1Input
 
         internal MaskedTextProvider NewProvider()
         {
-            var p = new MaskedTextProvider(NetMask(editMask), CultureInfo.CurrentCulture, true, promptChar, '\0', false);
+            var p = new MaskedTextProvider(Design.MaskConverter.ToNetMask(editMask), CultureInfo.CurrentCulture, true, promptChar, '\0', false);
             p.SkipLiterals = true;
             p.IncludeLiterals = true;
             return p;
-        }
-
-        /// <summary>The mask in MaskedTextProvider syntax: quoted text becomes escaped literals.</summary>
-        private static string NetMask(string mask)
-        {
-            var sb = new StringBuilder();
-            bool quoted = false;
-            for (int i = 0; i < mask.Length; i++)
-            {
-                char c = mask[i];
-                if (c == '"') { quoted = !quoted; continue; }
-                if (quoted) { sb.Append('\\').Append(c); continue; }
-                if (c == '\\' && i + 1 < mask.Length) { sb.Append('\\').Append(mask[++i]); continue; }
-                sb.Append(c);
-            }
-            return sb.ToString();
         }
 
         public override string ToString() => "";

@@ -401,25 +401,7 @@ namespace C1.Win.C1TrueDBGrid
             return fm != null && f.Length > 0 ? fm.ToString(f, CultureInfo.CurrentCulture) : Convert.ToString(v, CultureInfo.CurrentCulture);
         }
 
-        /// <summary>The .NET format of a NumberFormat (named formats or a .NET format string).</summary>
-        private static string NetFormat(string numberFormat)
-        {
-            switch (numberFormat ?? "")
-            {
-                case "General Number": return "G";
-                case "Currency": return "C";
-                case "Fixed": return "F2";
-                case "Standard": return "N2";
-                case "Percent": return "P";
-                case "Short Date": return "d";
-                case "Long Date": return "D";
-                case "Short Time": return "t";
-                case "Long Time": return "T";
-                case "General Date": return "G";
-                case "Edit Mask": return "";
-                default: return numberFormat ?? "";
-            }
-        }
+        private static string NetFormat(string numberFormat) => C1.Common.NamedFormats.ToNetFormat(numberFormat);
 
         /// <summary>The current row of the grid (group rows count); -1 when there is none.</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
