@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using QuabeVo.Database;
+using QuabeVo.Flow;
+using QuabeVo.Lang;
+using QuabeVo.Report;
+using Xunit;
+
+namespace Infra.Tests.QuabeVo
+{
+    public class QuabeVoTests : IDisposable
+    {
+        private readonly string plik = Path.Combine(Path.GetTempPath(), "quabevo-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            foreach (string p in new[] { plik, plik + ".tmpl" })
+                if (File.Exists(p))
+                    File.Delete(p);
+        }
+
+        [Theory]
+        [InlineData("DD/MM/YYYY", "05/03/2021")]
+        [InlineData("##/##/####", "05/03/2021")]
+        [InlineData("####-##-##", "2021-03-05")]
+        [InlineData("YY.MM.DD", "21.03.05")]
+        public void DataWgObrazka(string obrazek, string oczekiwany)
+        {
+            Assert.Equal(oczekiwany, Dates.DateToString(new DateTime(2021, 3, 5), obrazek));
+        }
+
+        [Fact]
+        public void PustaDataICzasWgObrazka()
+        {
+            Assert.Equal("  /  /    ", Dates.DateToString(DateTime.MinValue, "##/##/####"));
+            Assert.Equal("", Dates.DateToString((DateTime?)null, "DD/MM/YYYY"));
+            Assert.Equal("14:30:05", Dates.TimeToString(new TimeSpan(14, 30, 5), "HH:MM:SS"));
+            Assert.Equal("0930", Dates.TimeToString(new TimeSpan(9, 30, 59), "HHMM"));
+            // Language.Str takes dates and times through Dates.
+            Assert.Equal("05/03/2021", Language.Str((object)new DateTime(2021, 3, 5), "DD/MM/YYYY"));
+        }
+
+        [Fact]
+        public void WartosciTekstoweBezZakresu()
+        {
+            Assert.Equal(2024, Language.ValInt("2024", "####"));
+            Assert.Equal(0, Language.ValInt("rok", "####"));
+            // Decimals are read in the current culture; text that does not parse gives zero.
+            Assert.Equal(12.5m, Language.ValDec(12.5m.ToString(), "N######.##"));
+            Assert.Equal(0m, Language.ValDec("dwanascie", "N######.##"));
+        }
+
+        [Fact]
+        public void SzablonWypelnionyDanymi()
+        {
+            File.WriteAllLines(plik + ".tmpl", new[]
+            {
+                "<!-- zestawienie --><h1><!$MG_Tytul></h1>",
+                "<!$MGREPEAT><!$MG_Nazwa>: <!$MG_Ilosc><!$MGIF_Pilne> (pilne)<!$MGELSE>.<!$MGENDIF>",
+                "<!$MGENDREPEAT>koniec"
+            });
+            TemplateOutputEngine engine = new TemplateOutputEngine(plik);
+            string[] nazwy = { "Tytul", "Nazwa", "Ilosc", "Pilne" };
+            Assert.True(engine.Append(plik + ".tmpl", nazwy, new[] { "Gazety", "Kurier", "12", "1" }));
+            Assert.True(engine.Append(plik + ".tmpl", nazwy, new[] { "Gazety", "Echo", "3", "0" }));
+            Assert.False(engine.Append(plik + ".tmpl", nazwy, new[] { "za", "malo" }));
+
+            Assert.True(engine.Generate());
+
+            string nl = Environment.NewLine;
+            Assert.Equal("<!-- zestawienie --><h1>Gazety</h1>" + nl + "Kurier: 12 (pilne)" + nl + "Echo: 3." + nl + "koniec", File.ReadAllText(plik));
+        }
+
+        [Fact]
+        public void SzablonBezDanychNieTworzyPliku()
+        {
+            Assert.False(new TemplateOutputEngine(plik).Generate());
+            Assert.False(File.Exists(plik));
+        }
+
+        public class FormularzPozycji : TextOutputForm
+        {
+            public FormularzPozycji()
+            {
+                Layout = new[] { "Pozycja:", "Ilosc  :" };
+                AddField(0, 9, 10, "X10");
+                AddField(1, 9, 6, "6");
+            }
+        }
+
+        [Fact]
+        public void RaportTekstowyZapisanyIOdczytany()
+        {
+            TextOutputEngine wyjscie = new TextOutputEngine(this, plik, false, true);
+            wyjscie.Append(typeof(FormularzPozycji), new object[] { "Kurier Lubelski", 12 }, null, null);
+            wyjscie.Append(typeof(FormularzPozycji), new object[] { "Echo", -3 }, null, null);
+            Assert.True(wyjscie.Generate());
+
+            string nl = Environment.NewLine;
+            // Text is cut to the field, numbers go right-aligned and unsigned without 'N' in the picture.
+            Assert.Equal("Pozycja: Kurier Lub" + nl + "Ilosc  :     12" + nl + "Pozycja: Echo" + nl + "Ilosc  :      3" + nl, File.ReadAllText(plik));
+
+            TextInputEngine wejscie = new TextInputEngine(this, plik);
+            FormularzPozycji formularz = new FormularzPozycji();
+            wejscie.Read(formularz);
+            Assert.Equal(new[] { "Kurier Lub", "    12" }, formularz.Values);
+            Assert.False(wejscie.EOF());
+            wejscie.Read(formularz);
+            Assert.Equal(new[] { "Echo", "     3" }, formularz.Values);
+            Assert.True(wejscie.EOF());
+            Assert.True(wejscie.Close());
+        }
+
+        [Fact]
+        public void SortowanieZKolumn()
+        {
+            SqlColumn rok = new SqlColumn("Rok", "int not null", "Rok");
+            SqlColumn data = new SqlColumn("Data dokum", "datetime not null", "Data dokumentu");
+
+            Assert.Equal("Rok DESC, [Data dokum]", SqlColumnView.ToSQLString(new List<SqlColumnView>
+            {
+                new SqlColumnView(rok, false), new SqlColumnView(data, true)
+            }));
+            Assert.Equal("", SqlColumnView.ToSQLString(null));
+        }
+
+        [Fact]
+        public void ZadanieDodaneJakoObiektTrafiaNaStos()
+        {
+            FormStack stos = new FormStack();
+            ExecutionControl zadanie = new ExecutionControl('Q', true, false, false, false);
+
+            stos.Add((object)zadanie);
+            stos.Add((object)"nie zadanie");
+            Assert.Equal(1, stos.Depth);
+            Assert.Equal("Noname", stos.ClassName(0));
+            stos.Remove((object)zadanie);
+            Assert.Equal(0, stos.Depth);
+        }
+    }
+}
