@@ -1,0 +1,549 @@
+// Stand-in for SQL Server (part of SqliteDostepBd): a light rewrite of the SQL Server dialect of the
+// project's SQL into SQLite's, done on tokens so that text inside string literals is never touched.
+// What it rewrites, and nothing more:
+//   N'..' -> '..';  dbo. / [dbo]. dropped;  @@IDENTITY, SCOPE_IDENTITY() -> last_insert_rowid();  @@ROWCOUNT -> changes()
+//   ISNULL( -> ifnull(;  LEFT( / RIGHT( -> sqlserver_left( / sqlserver_right(
+//   DATEPART/DATEADD/DATEDIFF(part, ..) -> part as text (DATEPART of a weekday or week also gets DATEFIRST)
+//   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
+//   SET DATEFIRST n / SET NOCOUNT ... at a statement's start -> dropped (DATEFIRST kept for DATEPART)
+//   INSERT t -> INSERT INTO t;  DELETE t -> DELETE FROM t
+//   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT
+//   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
+//   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
+//   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Infra.Bazy
+{
+    internal static class DialektSqlServera
+    {
+        private enum R { Bialy, Napis, Nazwa, Liczba, Parametr, Znak }
+
+        private class Tok
+        {
+            public R R;
+            public string T;
+            public Tok(R r, string t) { R = r; T = t; }
+        }
+
+        private static readonly ConcurrentDictionary<string, string> przepisane = new ConcurrentDictionary<string, string>();
+
+        private static readonly HashSet<string> typy = Zbior("char varchar nchar nvarchar text ntext sysname int integer bigint smallint tinyint bit decimal numeric money smallmoney float real datetime datetime2 smalldatetime date time uniqueidentifier");
+        private static readonly HashSet<string> typyTekstowe = Zbior("char varchar nchar nvarchar text ntext sysname");
+        private static readonly HashSet<string> funkcjeTekstowe = Zbior("ltrim rtrim trim upper lower sqlserver_left sqlserver_right substring substr replace str space char nchar stuff reverse format concat");
+        private static readonly HashSet<string> funkcjeZastepcze = Zbior("ifnull coalesce iif nullif");
+        private static readonly HashSet<string> granice = Zbior("select from where and or not as on when then else end in like between is order group by having set values union all join inner left right outer cross distinct top into limit asc desc exists update insert delete with escape over partition");
+        private static readonly HashSet<string> opcjeSesji = Zbior("datefirst nocount dateformat ansi_nulls ansi_warnings ansi_padding arithabort quoted_identifier xact_abort language concat_null_yields_null transaction lock_timeout deadlock_priority numeric_roundabort");
+        private static readonly HashSet<string> ograniczenia = Zbior("constraint primary unique foreign check index");
+        private static readonly HashSet<string> poczatkiPolecen = Zbior("select insert update delete with create drop alter begin if declare exec execute set");
+
+        private static HashSet<string> Zbior(string s) { return new HashSet<string>(s.Split(' '), StringComparer.OrdinalIgnoreCase); }
+
+        /// <summary>Polecenie SQL Servera w postaci dla SQLite (wynik zapamiętany dla kolejnych wywołań).</summary>
+        public static string Przepisz(string sql)
+        {
+            if (sql == null)
+                return null;
+            return przepisane.GetOrAdd(sql, s =>
+            {
+                List<Tok> t = Tokeny(s);
+                Lokalne(t);
+                Top(t);
+                Konkatenacje(t, 0, t.Count);
+                Ddl(t);
+                StringBuilder sb = new StringBuilder();
+                foreach (Tok k in t)
+                    sb.Append(k.T);
+                return sb.ToString();
+            });
+        }
+
+        /// <summary>Skrypt podzielony na wsady wierszami GO, jak w narzędziach SQL Servera.</summary>
+        public static IEnumerable<string> Wsady(string skrypt)
+        {
+            foreach (string wsad in Regex.Split(skrypt, @"^\s*GO\s*;?\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                if (wsad.Trim().Length > 0)
+                    yield return wsad;
+        }
+
+        #region tokeny
+
+        private static List<Tok> Tokeny(string s)
+        {
+            List<Tok> t = new List<Tok>();
+            int i = 0;
+            while (i < s.Length)
+            {
+                char c = s[i];
+                int p = i;
+                if (char.IsWhiteSpace(c))
+                {
+                    while (i < s.Length && char.IsWhiteSpace(s[i])) i++;
+                    t.Add(new Tok(R.Bialy, s.Substring(p, i - p)));
+                }
+                else if (c == '-' && i + 1 < s.Length && s[i + 1] == '-')
+                {
+                    while (i < s.Length && s[i] != '\n') i++;
+                    t.Add(new Tok(R.Bialy, s.Substring(p, i - p)));
+                }
+                else if (c == '/' && i + 1 < s.Length && s[i + 1] == '*')
+                {
+                    int k = s.IndexOf("*/", i + 2, StringComparison.Ordinal);
+                    i = k < 0 ? s.Length : k + 2;
+                    t.Add(new Tok(R.Bialy, s.Substring(p, i - p)));
+                }
+                else if (c == '\'')
+                {
+                    i++;
+                    while (i < s.Length && !(s[i] == '\'' && (i + 1 >= s.Length || s[i + 1] != '\''))) i += s[i] == '\'' ? 2 : 1;
+                    i = Math.Min(i + 1, s.Length);
+                    t.Add(new Tok(R.Napis, s.Substring(p, i - p)));
+                }
+                else if (c == '[' || c == '"')
+                {
+                    int k = s.IndexOf(c == '[' ? ']' : '"', i + 1);
+                    i = k < 0 ? s.Length : k + 1;
+                    t.Add(new Tok(R.Nazwa, s.Substring(p, i - p)));
+                }
+                else if (char.IsLetter(c) || c == '_' || c == '#')
+                {
+                    while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '#' || s[i] == '$')) i++;
+                    t.Add(new Tok(R.Nazwa, s.Substring(p, i - p)));
+                }
+                else if (char.IsDigit(c) || (c == '.' && i + 1 < s.Length && char.IsDigit(s[i + 1])))
+                {
+                    while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++;
+                    t.Add(new Tok(R.Liczba, s.Substring(p, i - p)));
+                }
+                else if (c == '@')
+                {
+                    i++;
+                    while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@')) i++;
+                    t.Add(new Tok(R.Parametr, s.Substring(p, i - p)));
+                }
+                else
+                {
+                    string dwa = i + 1 < s.Length ? s.Substring(i, 2) : "";
+                    i += (dwa == "<=" || dwa == ">=" || dwa == "<>" || dwa == "!=" || dwa == "||" || dwa == "!<" || dwa == "!>") ? 2 : 1;
+                    t.Add(new Tok(R.Znak, s.Substring(p, i - p)));
+                }
+            }
+            return t;
+        }
+
+        private static bool Slowo(List<Tok> t, int i, string s)
+        {
+            return i >= 0 && i < t.Count && t[i].R == R.Nazwa && string.Equals(Bez(t[i].T), s, StringComparison.OrdinalIgnoreCase)
+                && (s == "dbo" || t[i].T[0] != '[');
+        }
+
+        private static bool Znak(List<Tok> t, int i, string s) { return i >= 0 && i < t.Count && t[i].R == R.Znak && t[i].T == s; }
+
+        /// <summary>Nazwa bez nawiasów kwadratowych i cudzysłowów.</summary>
+        private static string Bez(string s) { return s.Length > 1 && (s[0] == '[' || s[0] == '"') ? s.Substring(1, s.Length - 2) : s; }
+
+        private static int Nast(List<Tok> t, int i)
+        {
+            for (i++; i < t.Count; i++)
+                if (t[i].R != R.Bialy)
+                    return i;
+            return t.Count;
+        }
+
+        private static int Poprz(List<Tok> t, int i)
+        {
+            for (i--; i >= 0; i--)
+                if (t[i].R != R.Bialy)
+                    return i;
+            return -1;
+        }
+
+        /// <summary>Indeks ')' do '(' pod indeksem otw (t.Count, gdy brak).</summary>
+        private static int Zamkniecie(List<Tok> t, int otw)
+        {
+            int g = 0;
+            for (int i = otw; i < t.Count; i++)
+            {
+                if (Znak(t, i, "(")) g++;
+                else if (Znak(t, i, ")") && --g == 0) return i;
+            }
+            return t.Count;
+        }
+
+        private static string Tekst(List<Tok> t, int od, int doo)
+        {
+            StringBuilder sb = new StringBuilder();
+            for (int i = od; i < doo && i < t.Count; i++)
+                sb.Append(t[i].T);
+            return sb.ToString();
+        }
+
+        private static bool PoczatekPolecenia(List<Tok> t, int i)
+        {
+            int p = Poprz(t, i);
+            return p < 0 || Znak(t, p, ";");
+        }
+
+        #endregion
+
+        /// <summary>Zamiany w miejscu: nazwy, funkcje, typy jako pierwszy argument, SET, INSERT/DELETE bez INTO/FROM.</summary>
+        private static void Lokalne(List<Tok> t)
+        {
+            int dateFirst = 7;
+            for (int i = 0; i < t.Count; i++)
+            {
+                Tok k = t[i];
+                int n = Nast(t, i);
+                if (k.R == R.Nazwa && (k.T == "N" || k.T == "n") && i + 1 < t.Count && t[i + 1].R == R.Napis)
+                {
+                    t.RemoveAt(i--);
+                }
+                else if (Slowo(t, i, "dbo") && Znak(t, n, "."))
+                {
+                    t.RemoveRange(i, n - i + 1);
+                    i--;
+                }
+                else if (k.R == R.Parametr && (k.T.Equals("@@identity", StringComparison.OrdinalIgnoreCase) || k.T.Equals("@@rowcount", StringComparison.OrdinalIgnoreCase)))
+                {
+                    t[i] = new Tok(R.Nazwa, k.T.Equals("@@identity", StringComparison.OrdinalIgnoreCase) ? "last_insert_rowid" : "changes");
+                    t.InsertRange(i + 1, new[] { new Tok(R.Znak, "("), new Tok(R.Znak, ")") });
+                }
+                else if (Slowo(t, i, "scope_identity") && Znak(t, n, "("))
+                    k.T = "last_insert_rowid";
+                else if (Slowo(t, i, "isnull") && Znak(t, n, "("))
+                    k.T = "ifnull";
+                else if ((Slowo(t, i, "left") || Slowo(t, i, "right")) && Znak(t, n, "("))
+                    k.T = "sqlserver_" + k.T.ToLowerInvariant();
+                else if ((Slowo(t, i, "datepart") || Slowo(t, i, "dateadd") || Slowo(t, i, "datediff")) && Znak(t, n, "("))
+                {
+                    int c = Nast(t, n);
+                    if (c < t.Count && t[c].R == R.Nazwa && Znak(t, Nast(t, c), ","))
+                    {
+                        string czesc = Bez(t[c].T).ToLowerInvariant();
+                        t[c] = new Tok(R.Napis, "'" + czesc + "'");
+                        if (Slowo(t, i, "datepart") && (czesc == "dw" || czesc == "weekday" || czesc == "w" || czesc == "week" || czesc == "wk" || czesc == "ww"))
+                            t.Insert(Zamkniecie(t, n), new Tok(R.Bialy, ", " + dateFirst));
+                    }
+                }
+                else if (Slowo(t, i, "convert") && Znak(t, n, "("))
+                {
+                    int c = Nast(t, n);
+                    if (c < t.Count && t[c].R == R.Nazwa && typy.Contains(Bez(t[c].T)))
+                    {
+                        int koniec = Znak(t, Nast(t, c), "(") ? Zamkniecie(t, Nast(t, c)) : c;
+                        if (Znak(t, Nast(t, koniec), ","))
+                        {
+                            string typ = Bez(t[c].T) + Tekst(t, c + 1, koniec + 1).Trim();
+                            t.RemoveRange(c, koniec - c + 1);
+                            t.Insert(c, new Tok(R.Napis, "'" + typ + "'"));
+                        }
+                    }
+                }
+                else if (Slowo(t, i, "cast") && Znak(t, n, "("))
+                {
+                    int z = Zamkniecie(t, n), @as = -1;
+                    for (int j = Nast(t, n); j < z; j = Nast(t, j))
+                    {
+                        if (Znak(t, j, "(")) j = Zamkniecie(t, j);
+                        else if (Slowo(t, j, "as")) @as = j;
+                    }
+                    if (@as > 0 && z < t.Count)
+                    {
+                        int c = Nast(t, @as);
+                        string typ = Bez(t[c].T) + Tekst(t, c + 1, z).Trim();
+                        t.RemoveRange(@as, z - @as);
+                        t.InsertRange(n + 1, new[] { new Tok(R.Napis, "'" + typ + "'"), new Tok(R.Znak, ","), new Tok(R.Bialy, " ") });
+                        k.T = "convert";
+                    }
+                }
+                else if (Slowo(t, i, "set") && PoczatekPolecenia(t, i) && n < t.Count && t[n].R == R.Nazwa && opcjeSesji.Contains(t[n].T))
+                {
+                    int df;
+                    if (Slowo(t, n, "datefirst") && Nast(t, n) < t.Count && int.TryParse(t[Nast(t, n)].T, out df))
+                        dateFirst = df;
+                    int j = Nast(t, n);
+                    while (j < t.Count && !Znak(t, j, ";") && !(t[j].R == R.Nazwa && poczatkiPolecen.Contains(t[j].T) && j > Nast(t, n)))
+                        j = Nast(t, j);
+                    t.RemoveRange(i, (Znak(t, j, ";") ? j + 1 : j) - i);
+                    i--;
+                }
+                else if (Slowo(t, i, "insert") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "into"))
+                    k.T += " into";
+                else if (Slowo(t, i, "delete") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "from") && !Slowo(t, n, "top"))
+                    k.T += " from";
+            }
+        }
+
+        /// <summary>SELECT [DISTINCT] TOP n / TOP (n): LIMIT n na końcu tego SELECT-a (przed jego ')' lub ';').</summary>
+        private static void Top(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!Slowo(t, i, "select"))
+                    continue;
+                int j = Nast(t, i);
+                if (Slowo(t, j, "distinct") || Slowo(t, j, "all"))
+                    j = Nast(t, j);
+                if (!Slowo(t, j, "top"))
+                    continue;
+                int w = Nast(t, j), koniecWyr = Znak(t, w, "(") ? Zamkniecie(t, w) : w;
+                string ile = Znak(t, w, "(") ? Tekst(t, w + 1, koniecWyr) : t[w].T;
+                if (Slowo(t, Nast(t, koniecWyr), "percent") || Slowo(t, Nast(t, koniecWyr), "with"))
+                    throw new NotSupportedException("TOP ... PERCENT / WITH TIES nie ma odpowiednika w SQLite");
+                t.RemoveRange(j, koniecWyr - j + 1);
+                int g = 0, k = i + 1;
+                for (; k < t.Count; k++)
+                {
+                    if (Znak(t, k, "(")) g++;
+                    else if (Znak(t, k, ")") && g-- == 0) break;
+                    else if (Znak(t, k, ";") && g == 0) break;
+                }
+                t.Insert(k, new Tok(R.Bialy, " LIMIT " + ile.Trim() + " "));
+            }
+        }
+
+        #region '+' na napisach
+
+        /// <summary>
+        /// Na jednym poziomie nawiasów: odcinki między granicami (przecinki, porównania, słowa kluczowe)
+        /// dzielone '+' na argumenty; jeśli któryś z nich jest tekstem, '+' tego odcinka staje się '||'.
+        /// </summary>
+        private static void Konkatenacje(List<Tok> t, int od, int doo)
+        {
+            List<int> argumenty = new List<int> { od };
+            List<int> plusy = new List<int>();
+            for (int i = od; i <= doo; i++)
+            {
+                bool granica = i == doo || i >= t.Count;
+                if (!granica && t[i].R == R.Bialy)
+                    continue;
+                if (!granica && Znak(t, i, "("))
+                {
+                    int z = Math.Min(Zamkniecie(t, i), doo);
+                    Konkatenacje(t, i + 1, z);
+                    i = Math.Min(z, doo - 1);
+                    continue;
+                }
+                if (!granica && Slowo(t, i, "case"))
+                {
+                    int e = KoniecCase(t, i, doo);
+                    Konkatenacje(t, i + 1, e);
+                    i = Math.Min(e, doo - 1);
+                    continue;
+                }
+                if (!granica && Znak(t, i, "+"))
+                {
+                    plusy.Add(i);
+                    argumenty.Add(i + 1);
+                    continue;
+                }
+                if (!granica && t[i].R == R.Znak && (t[i].T == "," || t[i].T == ";" || t[i].T == "=" || t[i].T == "<" || t[i].T == ">"
+                    || t[i].T == "<=" || t[i].T == ">=" || t[i].T == "<>" || t[i].T == "!=" || t[i].T == "!<" || t[i].T == "!>"))
+                    granica = true;
+                if (!granica && t[i].R == R.Nazwa && t[i].T[0] != '[' && granice.Contains(t[i].T))
+                    granica = true;
+                if (!granica)
+                    continue;
+                if (plusy.Count > 0)
+                {
+                    bool tekst = false;
+                    for (int a = 0; a < argumenty.Count && !tekst; a++)
+                        tekst = Tekstowy(t, argumenty[a], a + 1 < argumenty.Count ? plusy[a] : i);
+                    if (tekst)
+                        foreach (int p in plusy)
+                            t[p].T = "||";
+                }
+                plusy.Clear();
+                argumenty.Clear();
+                argumenty.Add(i + 1);
+            }
+        }
+
+        private static int KoniecCase(List<Tok> t, int i, int doo)
+        {
+            int g = 0;
+            for (int j = i; j < doo && j < t.Count; j++)
+            {
+                if (Znak(t, j, "(")) j = Zamkniecie(t, j);
+                else if (Slowo(t, j, "case")) g++;
+                else if (Slowo(t, j, "end") && --g == 0) return j;
+            }
+            return Math.Min(doo, t.Count);
+        }
+
+        /// <summary>Czy argument '+' (tokeny od..doo) daje tekst: literał, funkcja tekstowa, CONVERT na typ tekstowy, CASE z tekstem.</summary>
+        private static bool Tekstowy(List<Tok> t, int od, int doo)
+        {
+            int p = Nast(t, od - 1);
+            if (p >= doo)
+                return false;
+            if (t[p].R == R.Napis)
+                return true;
+            if (Znak(t, p, "("))
+            {
+                int z = Zamkniecie(t, p);
+                for (int j = p + 1; j < z; j++)
+                    if (Znak(t, j, "||")) return true;
+                    else if (Znak(t, j, "(")) j = Zamkniecie(t, j);
+                return Tekstowy(t, p + 1, z);
+            }
+            if (Slowo(t, p, "case"))
+            {
+                int e = KoniecCase(t, p, doo);
+                for (int j = p + 1; j < e; j++)
+                    if (Znak(t, j, "(")) j = Zamkniecie(t, j);
+                    else if ((Slowo(t, j, "then") || Slowo(t, j, "else")) && Nast(t, j) < t.Count && t[Nast(t, j)].R == R.Napis) return true;
+                return false;
+            }
+            int n = Nast(t, p);
+            if (t[p].R != R.Nazwa || !Znak(t, n, "("))
+                return false;
+            string f = t[p].T.ToLowerInvariant();
+            if (funkcjeTekstowe.Contains(f))
+                return true;
+            int zam = Zamkniecie(t, n);
+            if (f == "convert")
+            {
+                int a = Nast(t, n);
+                return t[a].R == R.Napis && typyTekstowe.Contains(Regex.Match(t[a].T, @"[a-z]+", RegexOptions.IgnoreCase).Value);
+            }
+            if (funkcjeZastepcze.Contains(f))
+            {
+                int arg = n + 1;
+                for (int j = n + 1; j <= zam; j++)
+                {
+                    if (Znak(t, j, "(") && j < zam) { j = Zamkniecie(t, j); continue; }
+                    if (Znak(t, j, ",") || j == zam)
+                    {
+                        if (Tekstowy(t, arg, j)) return true;
+                        arg = j + 1;
+                    }
+                }
+            }
+            return false;
+        }
+
+        #endregion
+
+        #region DDL
+
+        /// <summary>CREATE TABLE i CREATE INDEX w postaci SQL Servera przerobione tak, by SQLite je przyjął.</summary>
+        private static void Ddl(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!Slowo(t, i, "create"))
+                    continue;
+                int p = Poprz(t, i);
+                if (p >= 0 && !Znak(t, p, ";"))
+                    t.Insert(i++, new Tok(R.Znak, ";"));
+                for (int j = i; j < t.Count && !Znak(t, j, ";"); j++)
+                    if (Slowo(t, j, "clustered") || Slowo(t, j, "nonclustered"))
+                        t[j] = new Tok(R.Bialy, "");
+                int co = Nast(t, i);
+                while (Slowo(t, co, "unique"))
+                    co = Nast(t, co);
+                if (!Slowo(t, co, "table") && !Slowo(t, co, "index"))
+                    continue;
+                int otw = co;
+                while (otw < t.Count && !Znak(t, otw, "(")) otw++;
+                int zam = Zamkniecie(t, otw);
+                if (zam >= t.Count)
+                    continue;
+                // ON [PRIMARY], TEXTIMAGE_ON, WITH (...) po liście kolumn: do końca polecenia
+                int k = zam + 1;
+                while (k < t.Count && !Znak(t, k, ";") && !Slowo(t, k, "create") && !Slowo(t, k, "go"))
+                    t[k++] = new Tok(R.Bialy, " ");
+                if (Slowo(t, co, "table"))
+                    Kolumny(t, otw, zam);
+            }
+        }
+
+        private static void Kolumny(List<Tok> t, int otw, int zam)
+        {
+            List<int[]> defs = new List<int[]>();
+            int od = otw + 1;
+            for (int j = otw + 1; j <= zam; j++)
+            {
+                if (Znak(t, j, "(") && j < zam) { j = Zamkniecie(t, j); continue; }
+                if (Znak(t, j, ",") || j == zam) { defs.Add(new[] { od, j }); od = j + 1; }
+            }
+            string pkTabeli = null;
+            int[] defPk = null;
+            foreach (int[] d in defs)
+            {
+                int a = Nast(t, d[0] - 1);
+                if (Slowo(t, a, "constraint")) a = Nast(t, Nast(t, a));
+                if (Slowo(t, a, "primary"))
+                {
+                    int o = Nast(t, Nast(t, a));
+                    while (o < d[1] && !Znak(t, o, "(")) o = Nast(t, o);
+                    int pierwsza = Nast(t, o);
+                    int poPierwszej = Slowo(t, Nast(t, pierwsza), "asc") || Slowo(t, Nast(t, pierwsza), "desc") ? Nast(t, Nast(t, pierwsza)) : Nast(t, pierwsza);
+                    pkTabeli = Znak(t, poPierwszej, ")") ? Bez(t[pierwsza].T) : "";
+                    defPk = d;
+                }
+            }
+            // od końca, by indeksy wcześniejszych definicji zostały ważne
+            for (int x = defs.Count - 1; x >= 0; x--)
+            {
+                int[] d = defs[x];
+                int nazwa = Nast(t, d[0] - 1);
+                if (nazwa >= d[1] || (t[nazwa].R == R.Nazwa && t[nazwa].T[0] != '[' && ograniczenia.Contains(t[nazwa].T)))
+                    continue;
+                int typ = Nast(t, nazwa), koniecTypu = typ;
+                if (Znak(t, Nast(t, typ), "("))
+                {
+                    koniecTypu = Zamkniecie(t, Nast(t, typ));
+                    if (Tekst(t, Nast(t, typ) + 1, koniecTypu).Trim().Equals("max", StringComparison.OrdinalIgnoreCase))
+                        for (int j = typ + 1; j <= koniecTypu; j++) t[j] = new Tok(R.Bialy, "");
+                }
+                int identity = -1;
+                bool collate = false, pkKolumny = false;
+                for (int j = koniecTypu + 1; j < d[1]; j++)
+                {
+                    if (Slowo(t, j, "identity")) identity = j;
+                    if (Slowo(t, j, "collate")) collate = true;
+                    if (Slowo(t, j, "primary")) pkKolumny = true;
+                    if (Slowo(t, j, "default") && t[Nast(t, j)].R == R.Nazwa && Znak(t, Nast(t, Nast(t, j)), "("))
+                    {
+                        int f = Nast(t, j);
+                        t[f].T = "(" + t[f].T;
+                        t[Zamkniecie(t, Nast(t, f))].T = "))";
+                    }
+                }
+                if (identity > 0)
+                {
+                    int koniecId = Znak(t, Nast(t, identity), "(") ? Zamkniecie(t, Nast(t, identity)) : identity;
+                    for (int j = identity; j <= koniecId; j++) t[j] = new Tok(R.Bialy, "");
+                    bool rowid = pkKolumny || pkTabeli == null || string.Equals(pkTabeli, Bez(t[nazwa].T), StringComparison.OrdinalIgnoreCase);
+                    if (rowid)
+                    {
+                        for (int j = koniecTypu + 1; j < d[1]; j++)
+                            if (Slowo(t, j, "primary") && Slowo(t, Nast(t, j), "key"))
+                            {
+                                t[Nast(t, j)] = new Tok(R.Bialy, "");
+                                t[j] = new Tok(R.Bialy, "");
+                            }
+                        for (int j = typ; j <= koniecTypu; j++) t[j] = new Tok(R.Bialy, "");
+                        t[typ] = new Tok(R.Nazwa, "INTEGER PRIMARY KEY AUTOINCREMENT");
+                        if (defPk != null && !pkKolumny)
+                        {
+                            for (int j = defPk[0]; j < defPk[1]; j++) t[j] = new Tok(R.Bialy, "");
+                            int przecinek = Znak(t, defPk[1], ",") ? defPk[1] : defPk[0] - 1;
+                            t[przecinek] = new Tok(R.Bialy, "");
+                        }
+                    }
+                }
+                else if (!collate && typyTekstowe.Contains(Bez(t[typ].T)))
+                    t[koniecTypu].T += " COLLATE Polish_CI_AS";
+            }
+        }
+
+        #endregion
+    }
+}
