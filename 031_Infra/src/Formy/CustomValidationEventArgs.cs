@@ -11,7 +11,7 @@ namespace Infra.Formy
     public class CustomValidationEventArgs : EventArgs
     {
         private string errorMessage = "";
-        private bool criticalError = true;
+        private bool criticalError;
 
         /// <summary>
         /// Treść komunikatu; "" gdy wartość jest poprawna. Null jest traktowany jak "".
@@ -23,8 +23,8 @@ namespace Infra.Formy
         }
 
         /// <summary>
-        /// True - komunikat jest błędem blokującym zapis, false - tylko informacją.
-        /// Domyślnie true, tak że sam komunikat bez rozstrzygnięcia zatrzymuje walidację.
+        /// True - komunikat jest błędem blokującym zapis, false (domyślnie) - tylko informacją.
+        /// Walidacje "wymagalności" (_WymaganeValidation) zgłaszają brak wartości samym CriticalError.
         /// </summary>
         public bool CriticalError
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
@@ -163,10 +164,16 @@ namespace Infra.Formy
         {
             if (forma == null) return true;
             List<IKontrolkaDoWalidacji> lista;
-            if (!listy.TryGetValue(forma, out lista) || lista.Count == 0) return true;
+            List<IKontrolkaDoWalidacji> doSprawdzenia = listy.TryGetValue(forma, out lista)
+                ? new List<IKontrolkaDoWalidacji>(lista) : new List<IKontrolkaDoWalidacji>();
+            // Komponenty walidacji bez kontrolki (np. KomponentDoWalidacji stanu formy) leżą tylko
+            // w kontenerze komponentów formy.
+            foreach (IKontrolkaDoWalidacji komponent in KomponentyFormy(forma))
+                if (!doSprawdzenia.Contains(komponent)) doSprawdzenia.Add(komponent);
+            if (doSprawdzenia.Count == 0) return true;
 
             List<IKontrolkaDoWalidacji> bledne = new List<IKontrolkaDoWalidacji>();
-            foreach (IKontrolkaDoWalidacji kontrolka in lista.ToArray())
+            foreach (IKontrolkaDoWalidacji kontrolka in doSprawdzenia)
             {
                 Control c = kontrolka as Control;
                 if (c != null)
@@ -192,6 +199,24 @@ namespace Infra.Formy
                 pierwsza.Focus();
             }
             return false;
+        }
+
+        /// <summary>Komponenty walidacji z kontenera komponentów formy (pole "components" designera).</summary>
+        private static IEnumerable<IKontrolkaDoWalidacji> KomponentyFormy(Form forma)
+        {
+            List<IKontrolkaDoWalidacji> wynik = new List<IKontrolkaDoWalidacji>();
+            for (Type t = forma.GetType(); t != null && t != typeof(Form); t = t.BaseType)
+            {
+                FieldInfo pole = t.GetField("components", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                IContainer kontener = pole == null ? null : pole.GetValue(forma) as IContainer;
+                if (kontener == null) continue;
+                foreach (IComponent c in kontener.Components)
+                {
+                    IKontrolkaDoWalidacji k = c as IKontrolkaDoWalidacji;
+                    if (k != null && !(c is Control) && !wynik.Contains(k)) wynik.Add(k);
+                }
+            }
+            return wynik;
         }
 
         /// <summary>Wybiera zakładki, na których leży kontrolka.</summary>
