@@ -1,0 +1,53 @@
+using System;
+
+namespace Infra.Typy
+{
+    /// <summary>Para: kod (symbol zapisywany w bazie) i jego opis do pokazania użytkownikowi.</summary>
+    [Serializable]
+    public class KodOpis
+    {
+        private string kod = "";
+        private string opis = "";
+
+        public KodOpis()
+        {
+        }
+
+        public KodOpis(string kod, string opis)
+        {
+            this.kod = kod;
+            this.opis = opis;
+        }
+
+        public string Kod
+        {
+            get { return kod; }
+            set { kod = value; }
+        }
+
+        public string Opis
+        {
+            get { return opis; }
+            set { opis = value; }
+        }
+
+        /// <summary>"kod - opis", albo sam opis, gdy kod jest pusty.</summary>
+        public override string ToString()
+        {
+            if (!string.IsNullOrEmpty(kod))
+                return kod + " - " + opis;
+            return opis;
+        }
+
+        public override bool Equals(object obj)
+        {
+            var inny = obj as KodOpis;
+            return inny != null && string.Equals(kod, inny.kod);
+        }
+
+        public override int GetHashCode()
+        {
+            return kod == null ? 0 : kod.GetHashCode();
+        }
+    }
+}
