@@ -39,15 +39,15 @@ namespace Infra.Licencje
 			/// <summary>
 			/// These permissions are handed to every window this controller opens.
 			/// </summary>
-			Uprawnienia upr;
-			public CntrlFirmy(Uprawnienia upr)
+			Infra.Bezpieczenstwo.Uprawnienia upr;
+			public CntrlFirmy(Infra.Bezpieczenstwo.Uprawnienia upr)
 				{
 				this.upr = upr;
 				}
 			/// <summary>
 			/// Metoda statyczna zwracajaca uchwyt do nowej instacji klasy.
 			/// </summary>
-			public static CntrlFirmy DajUchwyt(Uprawnienia upr)
+			public static CntrlFirmy DajUchwyt(Infra.Bezpieczenstwo.Uprawnienia upr)
 				{
                 return new CntrlFirmy(upr);
 				}

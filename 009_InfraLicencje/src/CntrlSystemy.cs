@@ -11,20 +11,20 @@ namespace Infra.Licencje {
     /// <summary>
     /// Passed unchanged to every form this controller creates.
     /// </summary>
-    private Uprawnienia upr;
+    private Infra.Bezpieczenstwo.Uprawnienia upr;
 
     /// <summary>
     /// Utworzenie obiektu sterującego na podstawie uprawnień użytkownika
     /// </summary>
     /// <param name="upr">Uprawnienia</param>
-    public CntrlSystemy(Uprawnienia upr) { this.upr = upr; }
+    public CntrlSystemy(Infra.Bezpieczenstwo.Uprawnienia upr) { this.upr = upr; }
 
     /// <summary>
     /// Uchwyt do tworzenia obiektu sterującego systemami
     /// </summary>
     /// <param name="upr">Uprawnienia</param>
     /// <returns>Obiekt sterujący Systemami</returns>
-    public static CntrlSystemy DajUchwyt(Uprawnienia upr) {
+    public static CntrlSystemy DajUchwyt(Infra.Bezpieczenstwo.Uprawnienia upr) {
       return new CntrlSystemy(upr);
     }
 

@@ -35,7 +35,7 @@ namespace Infra.Licencje {
         /// <summary>
         /// Uchwyt do form
         /// </summary>
-        public static FrmLicViewer DajUchwyt(Uprawnienia upr) {
+        public static FrmLicViewer DajUchwyt(Infra.Bezpieczenstwo.Uprawnienia upr) {
             return new FrmLicViewer();
         }
 

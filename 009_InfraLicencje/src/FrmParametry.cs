@@ -15,7 +15,7 @@ namespace Infra.Licencje
 {
   public class FrmParametry : Form
   {
-    private readonly Uprawnienia upr;
+    private readonly Infra.Bezpieczenstwo.Uprawnienia upr;
     private IContainer components;
     private Panel panel1;
     private InfraFormExtender infraFormExtender1;
@@ -38,14 +38,14 @@ namespace Infra.Licencje
     private ToolStripButton bindingNavigatorMoveLastItem;
     private ToolStripSeparator bindingNavigatorSeparator2;
   
-    public FrmParametry(Uprawnienia upr)
+    public FrmParametry(Infra.Bezpieczenstwo.Uprawnienia upr)
     {
       InitializeComponent();
       infraFormExtender1.ExtendForm();
       this.upr = upr;
     }
 
-    public static FrmParametry DajUchwyt(Uprawnienia upr)
+    public static FrmParametry DajUchwyt(Infra.Bezpieczenstwo.Uprawnienia upr)
     {
       var frm = new FrmParametry(upr);
       return frm;

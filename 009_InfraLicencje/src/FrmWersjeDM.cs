@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Infra.Standardy;
+using Infra.Formy;
 namespace Infra.Licencje {
     public partial class FrmWersjeDM : Form {
         private bool modyfikacja;
