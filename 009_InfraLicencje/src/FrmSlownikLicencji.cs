@@ -34,7 +34,7 @@ namespace Infra.Licencje
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
 
-            Panel panel1 = new Panel { Dock = DockStyle.Bottom, Height = 32 };
+            Panel panel1 = new Panel { Dock = DockStyle.Bottom, Height = 32, Width = ClientSize.Width };
             infraForm4Buttons1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             infraForm4Buttons1.Location = new Point(ClientSize.Width - 322, 4);
             infraForm4Buttons1.Size = new Size(319, 24);
@@ -50,6 +50,7 @@ namespace Infra.Licencje
 
             dgMain.Dock = DockStyle.Fill;
             dgMain.AllowUpdate = false;
+            dgMain.ExtendRightColumn = true;
             dgMain.DoubleClick += dgMain_DoubleClick;
             Controls.Add(dgMain);
             Controls.Add(panel1);
