@@ -1,0 +1,158 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infra.Bazy;
+using Infra.Formy;
+using Infra.Licencje;
+using LicencjaFirmy = Infra.Licencje.Licencje;
+using Infra.Tests.Bazy;
+using Xunit;
+
+namespace Infra.Tests.AdministracjaLicencji
+{
+    /// <summary>
+    /// Administracja licencji (InfraLicencje.dll) za logowaniem, na bazie zastępczej. Klasy modułu biorą
+    /// bazę licencji z connection.udl (SetBaza pomija podaną bazę), więc po SetBaza, jak woła go
+    /// SystemPrepare, test podstawia bazę zastępczą w ich polu baza.
+    /// </summary>
+    public class LicencjeTests : IDisposable
+    {
+        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("009_InfraLicencje/schema.sql");
+        private readonly Infra.Bezpieczenstwo.Uprawnienia upr;
+
+        public LicencjeTests()
+        {
+            upr = BazaTestowa.Zaloguj(baza, "JAN", "*-*-*");
+            foreach (Type t in typeof(CntrlUprawnienia).Assembly.GetTypes().Where(t => t.GetCustomAttributes(typeof(InitDb), true).Length > 0))
+            {
+                try { t.GetMethod("SetBaza").Invoke(null, new object[] { baza }); }
+                catch (TargetInvocationException) { }
+                FieldInfo pole = t.GetField("baza", BindingFlags.Static | BindingFlags.NonPublic);
+                if (pole != null)
+                    pole.SetValue(null, baza);
+            }
+        }
+
+        public void Dispose() { baza.Dispose(); }
+
+        private static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
+        {
+            try
+            {
+                return obiekt.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public,
+                    null, argumenty.Select(a => a.GetType()).ToArray(), null).Invoke(obiekt, argumenty);
+            }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        /// <summary>Funkcja menu "Uprawnienia": słownik dopisuje, zmienia i usuwa uprawnienia w bazie.</summary>
+        [Fact]
+        public void SlownikUprawnien_DopisujeZmieniaIUsuwa()
+        {
+            object cntrl = typeof(CntrlUprawnienia).GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            Wywolaj(cntrl, "DodajInt", new Uprawnienia("FK-KSIEG", "Księgowanie", false));
+            Wywolaj(cntrl, "DodajInt", new Uprawnienia("KP-ZUS", "Eksport do ZUS", true));
+            Wywolaj(cntrl, "ModyfikujInt", new Uprawnienia("FK-KSIEG", "Księgowanie dokumentów", true));
+            Wywolaj(cntrl, "Usun", new Uprawnienia("KP-ZUS", "", false));
+
+            DSSlUprawnienia ds = (DSSlUprawnienia)Wywolaj(cntrl, "GetData", new DSSlUprawnienia());
+            DSSlUprawnienia.UprawnieniaRow wiersz = ds.Uprawnienia.Single();
+            Assert.Equal("FK-KSIEG", wiersz.Id);
+            Assert.Equal("Księgowanie dokumentów", wiersz.Opis);
+            Assert.True(wiersz.Specjalne);
+            Assert.Same(wiersz, ds.Uprawnienia.FindById("FK-KSIEG"));
+        }
+
+        /// <summary>Okno słownika uprawnień pokazuje wiersze z bazy.</summary>
+        [Fact]
+        public void OknoSlownikaUprawnien_PokazujeWierszeZBazy()
+        {
+            new Uprawnienia("FK-KSIEG", "Księgowanie", false).Dopisz();
+            new Uprawnienia("KP-ZUS", "Eksport do ZUS", true).Dopisz();
+            CntrlUprawnienia.DajUchwyt(upr).PokazSlownik(false);
+            Form okno = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FrmUprawnienia");
+            try
+            {
+                InfraTrueDbGrid siatka = okno.Controls.OfType<InfraTrueDbGrid>().Single();
+                Assert.Equal(2, siatka.RowCount);
+                Assert.True(siatka._UstawNaWierszu(new[] { "Id", "KP-ZUS" }));
+            }
+            finally { okno.Close(); }
+        }
+
+        [Fact]
+        public void Uprawnienie_NadaneIOdebraneFirmieSaRozroznianeIUsuwaneRazem()
+        {
+            Uprawnienia.DodajUprawnienieFirmie("FK-KSIEG", 1, true, false, new DateTime(2030, 1, 31));
+            Uprawnienia.DodajUprawnienieFirmie("KP-ZUS", 1, false, true, new DateTime(1753, 1, 1));
+
+            Assert.True(Uprawnienia.CzyPosiadaNadane("FK-KSIEG", 1));
+            Assert.False(Uprawnienia.CzyPosiadaOdebrane("FK-KSIEG", 1));
+            Assert.True(Uprawnienia.CzyPosiadaOdebrane("KP-ZUS", 1));
+            Assert.False(Uprawnienia.CzyPosiadaNadane("KP-ZUS", 1));
+            Assert.False(Uprawnienia.CzyPosiadaNadane("FK-KSIEG", 2));
+
+            Uprawnienia.DodajUprawnienieFirmie("FK-KSIEG", 1, false, false, new DateTime(2030, 1, 31));
+            Uprawnienia.UsunUprawnienieFirmie("FK-KSIEG", 1);
+            Assert.False(Uprawnienia.CzyPosiadaNadane("FK-KSIEG", 1));
+            Assert.False(Uprawnienia.CzyPosiadaOdebrane("FK-KSIEG", 1));
+            Assert.True(Uprawnienia.CzyPosiadaOdebrane("KP-ZUS", 1));
+        }
+
+        [Fact]
+        public void UprawnieniaGrupy_TylkoTejGrupyZOpisem()
+        {
+            new Uprawnienia("FK-KSIEG", "Księgowanie", false).Dopisz();
+            new Uprawnienia("KP-ZUS", "Eksport do ZUS", true).Dopisz();
+            baza.PolBezW("insert into UprawnieniaGrup values (1, 'FK-KSIEG')");
+            baza.PolBezW("insert into UprawnieniaGrup values (2, 'KP-ZUS')");
+
+            DataTable dt = Uprawnienia.DajUprawnieniaGrupy(1);
+            Assert.Equal("Księgowanie", dt.Rows.Cast<DataRow>().Single()["Opis"]);
+        }
+
+        [Fact]
+        public void Uprawnienie_DajObiektIZWierszaTabeli()
+        {
+            new Uprawnienia("KP-ZUS", "Eksport do ZUS", true).Dopisz();
+            Uprawnienia u = Uprawnienia.DajObiekt("KP-ZUS");
+            Assert.Equal("Eksport do ZUS", u.opis);
+            Assert.True(u.specjalne);
+            Assert.Null(Uprawnienia.DajObiekt("BRAK"));
+            Assert.True(Uprawnienia.CzyIstnieje("KP-ZUS"));
+        }
+
+        /// <summary>LicencjaFirmy bezterminowa ma datę 1753-01-01, którą lista licencji pokazuje jako brak daty.</summary>
+        [Fact]
+        public void ListaLicencji_DataBezterminowejJakoBrakDaty()
+        {
+            new Firmy(1, "Alfa").Dopisz();
+            new Systemy(1, "Finanse", "FK").Dopisz();
+            new Systemy(2, "Kadry", "KP").Dopisz();
+            new LicencjaFirmy(true, new DateTime(1753, 1, 1), 0, 1, 1).Dopisz();
+            new LicencjaFirmy(false, new DateTime(2027, 12, 31), 5, 1, 2).Dopisz();
+
+            DSNLicencje ds = new DSNLicencje();
+            LicencjaFirmy.DajWszystkoPrezentacja(ds);
+            Assert.True(ds.Licencje.FindByFirmaSystem(1, 1).IsDataWaznosciNull());
+            DSNLicencje.LicencjeRow kp = ds.Licencje.FindByFirmaSystem(1, 2);
+            Assert.Equal(new DateTime(2027, 12, 31), kp.DataWaznosci);
+            Assert.Equal("Alfa", kp.NFirma);
+            Assert.Equal("KP", kp.Kod);
+            Assert.True(LicencjaFirmy.CzyIstnieje(1, 2));
+            Assert.False(LicencjaFirmy.CzyIstnieje(2, 2));
+        }
+
+        [Fact]
+        public void Firma_IdPodajeUzytkownikIZmianaNieZmieniaId()
+        {
+            new Firmy(7, "Alfa").Dopisz();
+            new Firmy(7, "Alfa sp. z o.o.").Modyfikuj();
+            Assert.Equal("Alfa sp. z o.o.", Firmy.DajObiekt(7).nazwa);
+            Assert.ThrowsAny<Exception>(() => new Firmy(7, "Beta").Dopisz());
+            Assert.False(Firmy.CzyIstnieje(8));
+        }
+    }
+}
