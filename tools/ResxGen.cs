@@ -1,20 +1,24 @@
 // Writes the .resx of a WinForms form whose designer reads images and icons from its resources
 // (resources.GetObject). The first commit has the forms but not their resources; this gives each
-// such resource its plainest working form: a small generated glyph. Other objects (image lists and
-// page settings, which Mono cannot serialize) and strings are not written: GetObject and GetString
-// then return null. The file is named <Namespace>.<Class>.resx, the manifest name the form reads.
+// such resource its plainest working form: a small generated glyph, and for an image list as many
+// glyphs as the designer names (SetKeyName). Other objects (page settings, which Mono cannot
+// serialize) and strings are not written: GetObject and GetString then return null. The file is named <Namespace>.<Class>.resx, the manifest name the form reads.
 // Usage: mono ResxGen.exe FORM.cs [OUTDIR]
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
+using System.Reflection;
 using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 static class ResxGen
 {
+    /// <summary>The designer's text, where image lists name their images.</summary>
+    static string tekstFormy;
+
     static int Main(string[] args)
     {
         string plik = args[0];
@@ -34,6 +38,7 @@ static class ResxGen
         SortedDictionary<string, string> zasoby = new SortedDictionary<string, string>(StringComparer.Ordinal);
         foreach (Match m in Regex.Matches(tekst, @"\(\(([\w.]+)\)\(resources\.GetObject\(""([^""]+)""\)\)\)"))
             zasoby[m.Groups[2].Value] = m.Groups[1].Value;
+        tekstFormy = tekst;
         using (ResXResourceWriter w = new ResXResourceWriter(wynik))
         {
             foreach (KeyValuePair<string, string> z in zasoby)
@@ -64,9 +69,35 @@ static class ResxGen
                 return Glif(nazwa, 16);
             case "Icon":
                 return Ikona(Glif(nazwa, 32));
+            case "ImageListStreamer":
+                return ListaObrazow(nazwa);
             default:
                 return null;
         }
+    }
+
+    /// <summary>
+    /// An image list with one glyph per index the designer names. Mono writes a list only from the
+    /// images and size its streamer holds when it was read from a resource, so they are set here.
+    /// </summary>
+    static ImageListStreamer ListaObrazow(string nazwa)
+    {
+        string lista = nazwa.Substring(0, nazwa.LastIndexOf('.'));
+        int ile = 1;
+        foreach (Match m in Regex.Matches(tekstFormy, Regex.Escape(lista) + @"\.Images\.SetKeyName\((\d+)"))
+            ile = Math.Max(ile, int.Parse(m.Groups[1].Value) + 1);
+        Image[] obrazy = new Image[ile];
+        ImageList l = new ImageList { ImageSize = new Size(16, 16) };
+        for (int i = 0; i < ile; i++)
+        {
+            obrazy[i] = Glif(nazwa + i, 16);
+            l.Images.Add(obrazy[i]);
+        }
+        ImageListStreamer s = l.ImageStream;
+        BindingFlags pole = BindingFlags.NonPublic | BindingFlags.Instance;
+        typeof(ImageListStreamer).GetField("images", pole).SetValue(s, obrazy);
+        typeof(ImageListStreamer).GetField("image_size", pole).SetValue(s, l.ImageSize);
+        return s;
     }
 
     /// <summary>An .ico of one 32-bit image (BMP form: header, bottom-up pixels, AND mask).</summary>
