@@ -69,6 +69,46 @@ namespace Infra.Bazy
         public abstract DataTable ProcDajDT(string szProceduraSkladowana, string szTabela, params object[] parametry);
         public abstract IDataReader ProcDajDataReader(string szProceduraSkladowana, params object[] parametry);
 
+        // A call whose first parameter value is a string, such as PolDajDT_DA(sql, symbol, DbType.AnsiString,
+        // symbol.Length), would otherwise bind to the (sql, szTabela, params) overload and lose that value to
+        // the table name; likewise a bool first value to PolDajDataReader(sql, optymalizujParametry, params).
+        // A DbType in third place tells a parameter triple from a table name, so these overloads pass the
+        // whole triple on as parameters.
+        public DataSet PolDajDS_DA(string szPolecenieSQL, string wartosc0, DbType typ0, int rozmiar0, params object[] parametry)
+        {
+            return PolDajDS_DA(szPolecenieSQL, Parametry(wartosc0, typ0, rozmiar0, parametry));
+        }
+
+        public DataTable PolDajDT_DA(string szPolecenieSQL, string wartosc0, DbType typ0, int rozmiar0, params object[] parametry)
+        {
+            return PolDajDT_DA(szPolecenieSQL, Parametry(wartosc0, typ0, rozmiar0, parametry));
+        }
+
+        public DataSet ProcDajDS(string szProceduraSkladowana, string wartosc0, DbType typ0, int rozmiar0, params object[] parametry)
+        {
+            return ProcDajDS(szProceduraSkladowana, Parametry(wartosc0, typ0, rozmiar0, parametry));
+        }
+
+        public DataTable ProcDajDT(string szProceduraSkladowana, string wartosc0, DbType typ0, int rozmiar0, params object[] parametry)
+        {
+            return ProcDajDT(szProceduraSkladowana, Parametry(wartosc0, typ0, rozmiar0, parametry));
+        }
+
+        public IDataReader PolDajDataReader(string szPolecenieSQL, bool wartosc0, DbType typ0, int rozmiar0, params object[] parametry)
+        {
+            return PolDajDataReader(szPolecenieSQL, Parametry(wartosc0, typ0, rozmiar0, parametry));
+        }
+
+        private static object[] Parametry(object wartosc0, DbType typ0, int rozmiar0, object[] parametry)
+        {
+            object[] wszystkie = new object[parametry.Length + 3];
+            wszystkie[0] = wartosc0;
+            wszystkie[1] = typ0;
+            wszystkie[2] = rozmiar0;
+            parametry.CopyTo(wszystkie, 3);
+            return wszystkie;
+        }
+
         public abstract void OtworzPolaczenie();
         public abstract void ZamknijPolaczenie();
         /// <summary>Zwraca true, gdy to wywołanie otworzyło transakcję (false: transakcja już trwała).</summary>
