@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Threading;
 using Infra.Bazy;
-using Infra.Logi;
 
 namespace SyvaTia {
     /// <summary>
