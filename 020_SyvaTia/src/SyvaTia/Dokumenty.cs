@@ -104,7 +104,7 @@ namespace SyvaTia {
         public static string DajDokument(string pNazwa) {
             // Stwórz tabelę z danymi ...
             DataTable dt = new DataTable();
-            dt = baza.PolDajDT_DA("select dokument from Dokumenty where kategoria=@0 and typ=@1 and nazwa=@2", kategoria, DbType.AnsiString, kategoria.Length, typ, DbType.AnsiString, typ.Length, pNazwa, DbType.AnsiString, pNazwa.Length);
+            dt = baza.PolDajDT_DA("select dokument from Dokumenty where kategoria=@0 and typ=@1 and nazwa=@2", (object)kategoria, DbType.AnsiString, kategoria.Length, typ, DbType.AnsiString, typ.Length, pNazwa, DbType.AnsiString, pNazwa.Length);
             if (dt.Rows.Count == 0) {
                 return "";
             }

@@ -36,7 +36,7 @@ namespace SyvaTia
         public static Kategorie DajObiekt(string pKategoria)
         {
             DataTable dt = baza.PolDajDT_DA("select kategoria, opis, lp from Kategorie where kategoria=@0",
-                pKategoria, DbType.AnsiString, pKategoria.Length);
+                (object)pKategoria, DbType.AnsiString, pKategoria.Length);
             if (dt.Rows.Count == 0)
                 return null;
             Kategorie ent = new Kategorie();

@@ -38,7 +38,7 @@ namespace SyvaTia
         public static Typy DajObiekt(string pKategoria, string pTyp)
         {
             DataTable dt = baza.PolDajDT_DA("select kategoria, typ, opis, lp from Typy where kategoria=@0 and typ=@1",
-                pKategoria, DbType.AnsiString, pKategoria.Length, pTyp, DbType.AnsiString, pTyp.Length);
+                (object)pKategoria, DbType.AnsiString, pKategoria.Length, pTyp, DbType.AnsiString, pTyp.Length);
             if (dt.Rows.Count == 0)
                 return null;
             Typy ent = new Typy();
