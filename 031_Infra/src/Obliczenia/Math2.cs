@@ -20,6 +20,45 @@ namespace Infra.Obliczenia
             return a.CompareTo(b) <= 0 ? a : b;
         }
 
+        /// <summary>Większa z dwóch wartości; null jest pomijany.</summary>
+        public static T? Max<T>(T? a, T? b) where T : struct, IComparable<T>
+        {
+            return Max(new[] { a, b }, PorownywanieDatyNullEnum.PomijajNull);
+        }
+
+        public static T? Max<T>(T? a, T? b, PorownywanieDatyNullEnum porownanie) where T : struct, IComparable<T>
+        {
+            return Max(new[] { a, b }, porownanie);
+        }
+
+        public static T? Min<T>(T? a, T? b) where T : struct, IComparable<T>
+        {
+            return Min(new[] { a, b }, PorownywanieDatyNullEnum.PomijajNull);
+        }
+
+        /// <summary>Największa z wartości (puste pomijane); null, gdy wszystkie są puste.</summary>
+        public static T? Max<T>(T?[] wartosci, PorownywanieDatyNullEnum porownanie) where T : struct, IComparable<T>
+        {
+            return Wybierz(wartosci, 1);
+        }
+
+        /// <summary>Najmniejsza z wartości (puste pomijane); null, gdy wszystkie są puste.</summary>
+        public static T? Min<T>(T?[] wartosci, PorownywanieDatyNullEnum porownanie) where T : struct, IComparable<T>
+        {
+            return Wybierz(wartosci, -1);
+        }
+
+        private static T? Wybierz<T>(T?[] wartosci, int kierunek) where T : struct, IComparable<T>
+        {
+            T? wynik = null;
+            if (wartosci == null)
+                return wynik;
+            foreach (var w in wartosci)
+                if (w.HasValue && (!wynik.HasValue || w.Value.CompareTo(wynik.Value) * kierunek > 0))
+                    wynik = w;
+            return wynik;
+        }
+
         #region Zaokrąglanie do wielokrotności dokładności (np. 0.01, 0.05, 1)
 
         /// <summary>Zaokrąglenie matematyczne (połówki od zera) do wielokrotności dokładności.</summary>
