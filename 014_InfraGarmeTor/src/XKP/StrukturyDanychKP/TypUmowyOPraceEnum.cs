@@ -1,0 +1,14 @@
+namespace Infra.GarmeTor.XKP.StrukturyDanychKP
+{
+    /// <summary>
+    /// Umowa o pracę podstawowa lub dodatkowa. Wartość to znak zapisywany w kolumnach PodstDodat
+    /// ('P' / 'D'), równy pierwszej literze nazwy (TypUmowyOPrace.Symbol).
+    /// </summary>
+    public enum TypUmowyOPraceEnum
+    {
+        /// <summary>Umowa podstawowa</summary>
+        Podstawowa = 'P',
+        /// <summary>Umowa dodatkowa</summary>
+        Dodatkowa = 'D'
+    }
+}
