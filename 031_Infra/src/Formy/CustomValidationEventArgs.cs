@@ -11,7 +11,18 @@ namespace Infra.Formy
     public class CustomValidationEventArgs : EventArgs
     {
         private string errorMessage = "";
+        private object wartosc;
         private bool criticalError;
+
+        /// <summary>
+        /// Sprawdzana wartość, gdy kontrolka ją podaje (np. obiekt słownika wskazany w
+        /// ProstySlownikKontrolka); null dla pozostałych kontrolek.
+        /// </summary>
+        public object Wartosc
+        {
+            get { return wartosc; }
+            set { wartosc = value; }
+        }
 
         /// <summary>
         /// Treść komunikatu; "" gdy wartość jest poprawna. Null jest traktowany jak "".

@@ -54,6 +54,14 @@ namespace Infra.Formy
             if (Visible) Refresh();
         }
 
+        /// <summary>Pokazuje okienko ponownie po Hide (np. po zamknięciu komunikatu o błędzie).</summary>
+        public void UnHide()
+        {
+            if (IsDisposed) return;
+            Show();
+            Refresh();
+        }
+
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);

@@ -14,6 +14,8 @@ namespace Infra.Formy
         Dol = 2,
         /// <summary>Nad polem, skrócony do szerokości pola.</summary>
         SkroconaGora = 3,
+        /// <summary>Nad polem.</summary>
+        Gora = 7,
         /// <summary>Tylko ikona (opis w podpowiedzi).</summary>
         Ikona = 4,
         /// <summary>Po prawej; przy braku miejsca pod polem.</summary>
@@ -28,6 +30,14 @@ namespace Infra.Formy
         P = Prawa,
         /// <summary>Jak Prawa.</summary>
         OpisPolaPoPrawej = Prawa,
+        /// <summary>Jak Prawa (etykieta za polem).</summary>
+        EtykietaPrawa = Prawa,
+        /// <summary>Jak Prawa (za polem).</summary>
+        Sufiks = Prawa,
+        /// <summary>Jak Ikona (komunikat w podpowiedzi).</summary>
+        Menu = Ikona,
+        /// <summary>Jak Lewa (w miejscu nazwy).</summary>
+        Nazwa = Lewa,
         /// <summary>Jak Lewa.</summary>
         Lewo = Lewa,
         /// <summary>Jak Lewa.</summary>
