@@ -32,6 +32,18 @@ namespace Infra.Formy
             Pokazuj = true;
         }
 
+        /// <summary>Gdzie przy kontrolce stoi ikona.</summary>
+        internal ErrorIconAlignment Wyrownanie
+        {
+            get { return erpBlad.GetIconAlignment(kontrolka); }
+            set
+            {
+                erpBlad.SetIconAlignment(kontrolka, value);
+                erpWymagane.SetIconAlignment(kontrolka, value);
+                erpInfo.SetIconAlignment(kontrolka, value);
+            }
+        }
+
         /// <summary>Czy komunikaty są pokazywane ikoną.</summary>
         internal bool Pokazuj { get; set; }
 
