@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 
@@ -54,6 +55,22 @@ namespace Infra.Tests.Bazy
             Uprawnienia upr = new Uprawnienia(dt, baza.DajConnectionString(), login, "Użytkownik " + login, uzytkownicy);
             upr.SetBaza(baza);
             return upr;
+        }
+
+        /// <summary>
+        /// Jak SystemPrepare dla modułu: SetBaza(DostepBd) każdej klasy [InitDb] i SetUprawnienia każdej
+        /// klasy [InitUpr], z bazą z Uprawnień.
+        /// </summary>
+        public static void Przygotuj(Assembly modul, Uprawnienia upr)
+        {
+            foreach (Type t in modul.GetTypes())
+            {
+                MethodInfo m;
+                if (t.GetCustomAttributes(typeof(Infra.Formy.InitDb), true).Length > 0 && (m = t.GetMethod("SetBaza")) != null)
+                    m.Invoke(null, new object[] { upr.DajDostepBd() });
+                if (t.GetCustomAttributes(typeof(Infra.Formy.InitUpr), true).Length > 0 && (m = t.GetMethod("SetUprawnienia")) != null)
+                    m.Invoke(null, new object[] { upr });
+            }
         }
     }
 }
