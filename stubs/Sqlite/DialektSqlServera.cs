@@ -7,6 +7,8 @@
 //   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
 //   SET DATEFIRST n / SET NOCOUNT ... at a statement's start -> dropped (DATEFIRST kept for DATEPART)
 //   INSERT t -> INSERT INTO t;  DELETE t -> DELETE FROM t
+//   INFORMATION_SCHEMA.TABLES/COLUMNS/TABLE_CONSTRAINTS/KEY_COLUMN_USAGE/REFERENTIAL_CONSTRAINTS -> subqueries over
+//   sqlite_master and the table_info/foreign_key_list pragmas (constraint names made up as PK_table, FK_table_n)
 //   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
@@ -40,6 +42,30 @@ namespace Infra.Bazy
         private static readonly HashSet<string> opcjeSesji = Zbior("datefirst nocount dateformat ansi_nulls ansi_warnings ansi_padding arithabort quoted_identifier xact_abort language concat_null_yields_null transaction lock_timeout deadlock_priority numeric_roundabort");
         private static readonly HashSet<string> ograniczenia = Zbior("constraint primary unique foreign check index");
         private static readonly HashSet<string> poczatkiPolecen = Zbior("select insert update delete with create drop alter begin if declare exec execute set");
+
+        /// <summary>Widoki INFORMATION_SCHEMA SQL Servera odtworzone z katalogu SQLite.</summary>
+        private static readonly Dictionary<string, string> informationSchema = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "TABLES", "select 'dbo' as TABLE_SCHEMA, m.name collate Polish_CI_AS as TABLE_NAME, case m.type when 'view' then 'VIEW' else 'BASE TABLE' end as TABLE_TYPE "
+                + "from sqlite_master m where m.type in ('table', 'view') and m.name not like 'sqlite%'" },
+            { "COLUMNS", "select 'dbo' as TABLE_SCHEMA, m.name collate Polish_CI_AS as TABLE_NAME, p.name collate Polish_CI_AS as COLUMN_NAME, p.cid + 1 as ORDINAL_POSITION, "
+                + "p.dflt_value as COLUMN_DEFAULT, case when p.\"notnull\" = 1 or p.pk > 0 then 'NO' else 'YES' end as IS_NULLABLE, "
+                + "case when lower(p.type) like 'integer%' then 'int' when instr(p.type, '(') > 0 then lower(trim(substr(p.type, 1, instr(p.type, '(') - 1))) else lower(trim(p.type)) end as DATA_TYPE, "
+                + "case when p.type like '%char%(max)' or p.type like '%binary%(max)' then -1 when (p.type like '%char%(%' or p.type like '%binary%(%') then cast(substr(p.type, instr(p.type, '(') + 1) as integer) end as CHARACTER_MAXIMUM_LENGTH, "
+                + "case when p.type like 'decimal%(%' or p.type like 'numeric%(%' then cast(substr(p.type, instr(p.type, '(') + 1) as integer) when p.type like 'bigint%' then 19 "
+                + "when p.type like 'smallint%' then 5 when p.type like 'tinyint%' then 3 when p.type like 'int%' then 10 when p.type like 'money%' then 19 when p.type like 'float%' then 53 end as NUMERIC_PRECISION, "
+                + "case when p.type like '%,%' then cast(substr(p.type, instr(p.type, ',') + 1) as integer) when p.type like '%int%' then 0 when p.type like 'money%' then 4 end as NUMERIC_SCALE "
+                + "from sqlite_master m join pragma_table_info(m.name) p where m.type in ('table', 'view')" },
+            { "TABLE_CONSTRAINTS", "select ('PK_' || m.name) collate Polish_CI_AS as CONSTRAINT_NAME, m.name collate Polish_CI_AS as TABLE_NAME, 'PRIMARY KEY' as CONSTRAINT_TYPE "
+                + "from sqlite_master m where m.type = 'table' and exists (select 1 from pragma_table_info(m.name) where pk > 0) union all "
+                + "select 'FK_' || m.name || '_' || f.id, m.name, 'FOREIGN KEY' from sqlite_master m join pragma_foreign_key_list(m.name) f where m.type = 'table' and f.seq = 0" },
+            { "REFERENTIAL_CONSTRAINTS", "select ('FK_' || m.name || '_' || f.id) collate Polish_CI_AS as CONSTRAINT_NAME, "
+                + "('PK_' || ifnull((select t.name from sqlite_master t where t.type = 'table' and t.name = f.\"table\" collate nocase), f.\"table\")) collate Polish_CI_AS as UNIQUE_CONSTRAINT_NAME, "
+                + "f.on_update as UPDATE_RULE, f.on_delete as DELETE_RULE from sqlite_master m join pragma_foreign_key_list(m.name) f where m.type = 'table' and f.seq = 0" },
+            { "KEY_COLUMN_USAGE", "select ('FK_' || m.name || '_' || f.id) collate Polish_CI_AS as CONSTRAINT_NAME, m.name collate Polish_CI_AS as TABLE_NAME, f.\"from\" collate Polish_CI_AS as COLUMN_NAME, f.seq + 1 as ORDINAL_POSITION "
+                + "from sqlite_master m join pragma_foreign_key_list(m.name) f where m.type = 'table' union all "
+                + "select 'PK_' || m.name, m.name, p.name, p.pk from sqlite_master m join pragma_table_info(m.name) p where m.type = 'table' and p.pk > 0" },
+        };
 
         private static HashSet<string> Zbior(string s) { return new HashSet<string>(s.Split(' '), StringComparer.OrdinalIgnoreCase); }
 
@@ -201,6 +227,12 @@ namespace Infra.Bazy
                 if (k.R == R.Nazwa && (k.T == "N" || k.T == "n") && i + 1 < t.Count && t[i + 1].R == R.Napis)
                 {
                     t.RemoveAt(i--);
+                }
+                else if (Slowo(t, i, "information_schema") && Znak(t, n, ".") && Nast(t, n) < t.Count && informationSchema.ContainsKey(Bez(t[Nast(t, n)].T)))
+                {
+                    string widok = informationSchema[Bez(t[Nast(t, n)].T)];
+                    t.RemoveRange(i, Nast(t, n) - i + 1);
+                    t.Insert(i, new Tok(R.Nazwa, "(" + widok + ")"));
                 }
                 else if (Slowo(t, i, "dbo") && Znak(t, n, "."))
                 {
