@@ -1,0 +1,52 @@
+// Stand-in for the ComponentOne C1Report: a field of a report section: a box (in twips) showing a text, an
+// expression of the record (Calculated), a check box, a picture or a subreport.
+using System.Drawing;
+
+namespace C1.Win.C1Report
+{
+    public class Field
+    {
+        internal Field(C1Report report)
+        {
+            Report = report;
+        }
+
+        internal C1Report Report { get; set; }
+
+        public string Name { get; set; } = "";
+        /// <summary>The text; an expression when Calculated.</summary>
+        public string Text { get; set; } = "";
+        public bool Calculated { get; set; }
+        /// <summary>The value the field showed last (the evaluated expression of a calculated field).</summary>
+        public object Value { get; set; }
+        public bool Visible { get; set; } = true;
+        /// <summary>The section the field belongs to.</summary>
+        public SectionTypeEnum Section { get; set; }
+        public double Left { get; set; }
+        public double Top { get; set; }
+        public double Width { get; set; } = 1440;
+        public double Height { get; set; } = 300;
+        public double MarginLeft { get; set; }
+        public double MarginRight { get; set; }
+        public FieldAlignEnum Align { get; set; } = FieldAlignEnum.LeftTop;
+        public Font Font { get; set; }
+        public Color ForeColor { get; set; } = Color.Black;
+        public Color BackColor { get; set; } = Color.Transparent;
+        public bool BackStyleOpaque { get; set; }
+        public int BorderStyle { get; set; }
+        public Color BorderColor { get; set; } = Color.Black;
+        /// <summary>.NET format of the value.</summary>
+        public string Format { get; set; } = "";
+        public bool CanGrow { get; set; }
+        public bool CanShrink { get; set; }
+        public bool WordWrap { get; set; } = true;
+        public CheckBoxEnum CheckBox { get; set; }
+        public Image Picture { get; set; }
+        public bool HideDuplicates { get; set; }
+        /// <summary>A report rendered inside the field's box.</summary>
+        public C1Report Subreport { get; set; }
+        public object Tag { get; set; }
+
+        public override string ToString() => Name;
+    }
+}
