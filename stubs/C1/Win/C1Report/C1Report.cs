@@ -57,8 +57,8 @@ namespace C1.Win.C1Report
         public event ReportEventHandler StartSection;
         public event ReportEventHandler PrintSection;
         public event ReportEventHandler EndSection;
-        public event EventHandler StartPage;
-        public event EventHandler EndPage;
+        public event ReportEventHandler StartPage;
+        public event ReportEventHandler EndPage;
         public event EventHandler NoData;
         #endregion
 
@@ -325,7 +325,7 @@ namespace C1.Win.C1Report
                 string pages = doc.PageCount.ToString(CultureInfo.CurrentCulture);
                 foreach (var p in doc.Pages)
                     foreach (PageItem it in p)
-                        if (it.Text != null && it.Text.Contains(ReportExpression.PagesMarker)) it.Text = it.Text.Replace(ReportExpression.PagesMarker, pages);
+                        if (it.Text != null && it.Text.Contains(C1.C1Report.ReportExpression.PagesMarker)) it.Text = it.Text.Replace(C1.C1Report.ReportExpression.PagesMarker, pages);
                 EndReport?.Invoke(this, EventArgs.Empty);
             }
             finally { IsBusy = false; }
@@ -534,7 +534,7 @@ namespace C1.Win.C1Report
             SetAlign(item, f.Align, value);
             if (f.CheckBox != CheckBoxEnum.None)
             {
-                item.Check = value is bool ? (bool)value : ReportExpression.ToDouble(value) != 0;
+                item.Check = value is bool ? (bool)value : C1.C1Report.ReportExpression.ToDouble(value) != 0;
                 items.Add(item);
                 return f.Height;
             }
@@ -564,7 +564,7 @@ namespace C1.Win.C1Report
             switch (a)
             {
                 case FieldAlignEnum.General:
-                    it.HorizontalAlign = ReportExpression.IsNumber(value) || value is DateTime ? 2 : 0;
+                    it.HorizontalAlign = C1.C1Report.ReportExpression.IsNumber(value) || value is DateTime ? 2 : 0;
                     break;
                 case FieldAlignEnum.CenterTop: case FieldAlignEnum.CenterMiddle: case FieldAlignEnum.CenterBottom: case FieldAlignEnum.CenterWithWordWrap:
                     it.HorizontalAlign = 1; break;
@@ -604,7 +604,7 @@ namespace C1.Win.C1Report
                 catch (FormatException) { }
             }
             if (value is bool) return (bool)value ? "Tak" : "Nie";
-            return ReportExpression.ToText(value);
+            return C1.C1Report.ReportExpression.ToText(value);
         }
 
         internal double RenderAsSubreport(List<PageItem> items, double left, double width)
@@ -617,14 +617,14 @@ namespace C1.Win.C1Report
             return h;
         }
 
-        private object Eval(string expression) => ReportExpression.Evaluate(expression, Lookup, Aggregate);
+        private object Eval(string expression) => C1.C1Report.ReportExpression.Evaluate(expression, Lookup, Aggregate);
 
         private object Lookup(string name)
         {
             switch (name.ToLowerInvariant())
             {
                 case "page": return (double)pageNo;
-                case "pages": return ReportExpression.PagesMarker;
+                case "pages": return C1.C1Report.ReportExpression.PagesMarker;
                 case "reportname": return ReportName;
             }
             if (currentItem != null)
@@ -648,7 +648,7 @@ namespace C1.Win.C1Report
                 object v = inner.Trim() == "*" ? (object)1 : Eval(inner);
                 if (v == null || v is DBNull) continue;
                 count++;
-                values.Add(ReportExpression.ToDouble(v));
+                values.Add(C1.C1Report.ReportExpression.ToDouble(v));
             }
             currentItem = saveItem;
             switch (fn)
@@ -670,7 +670,7 @@ namespace C1.Win.C1Report
             doc.Pages.Add(page);
             pageNo = doc.PageCount;
             y = top;
-            StartPage?.Invoke(this, EventArgs.Empty);
+            StartPage?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageHeader));
             Section ph = Sections.PageHeader;
             StartSection?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageHeader));
             if (ph.Visible)
@@ -693,7 +693,7 @@ namespace C1.Win.C1Report
                 RenderSection(pf, items, Layout.Width);
                 Put(items, Layout.MarginLeft, bottom);
             }
-            EndPage?.Invoke(this, EventArgs.Empty);
+            EndPage?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageFooter));
             page = null;
         }
 

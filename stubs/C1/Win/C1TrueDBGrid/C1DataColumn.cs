@@ -37,6 +37,9 @@ namespace C1.Win.C1TrueDBGrid
 
         public GroupInfo GroupInfo { get; } = new GroupInfo();
 
+        /// <summary>An outside control that edits the column's cells.</summary>
+        public System.Windows.Forms.Control Editor { get; set; }
+
         public Type DataType => Descriptor == null ? typeof(string) : Descriptor.PropertyType;
 
         /// <summary>The value of the column in the current row.</summary>

@@ -31,6 +31,9 @@ namespace C1.Win.C1TrueDBGrid
             set { visible = value; Grid?.RefreshLayout(); }
         }
 
+        /// <summary>Whether the cursor may stop in the column.</summary>
+        public bool AllowFocus { get; set; } = true;
+
         internal void SetWidth(int value) => width = value;
 
         /// <summary>A locked column cannot be edited.</summary>

@@ -733,7 +733,68 @@ namespace C1.Win.C1TrueDBGrid
             if (filterBar && e.RowIndex == 0) return;
             ViewRow vr = ViewRowAt(e.RowIndex - Off);
             var dc = base.Columns[e.ColumnIndex].Tag as C1DisplayColumn;
-            if (!allowUpdate || vr == null || vr.DataRowIndex < 0 || (dc != null && dc.Locked)) e.Cancel = true;
+            if (!allowUpdate || vr == null || vr.DataRowIndex < 0 || (dc != null && dc.Locked)) { e.Cancel = true; return; }
+            if (dc != null && dc.DataColumn.Editor != null)
+            {
+                e.Cancel = true;
+                ShowEditor(dc.DataColumn, e.RowIndex - Off, e.ColumnIndex);
+            }
+        }
+
+        private Control editor;
+        private C1DataColumn editorColumn;
+        private int editorRow = -1;
+
+        /// <summary>Shows a column's outside editor over the cell, holding the cell's value.</summary>
+        private void ShowEditor(C1DataColumn col, int row, int gridCol)
+        {
+            Control ed = col.Editor;
+            if (ed.Parent != this) Controls.Add(ed);
+            editor = ed;
+            editorColumn = col;
+            editorRow = row;
+            object v = ValueOf(col, row);
+            var tb = ed as C1.Win.C1Input.C1TextBox;
+            if (tb != null) tb.Value = v ?? DBNull.Value;
+            else ed.Text = TextOf(col, row);
+            ed.Bounds = GetCellDisplayRectangle(gridCol, row + Off, false);
+            ed.Visible = true;
+            ed.BringToFront();
+            ed.KeyDown -= Editor_KeyDown;
+            ed.KeyDown += Editor_KeyDown;
+            ed.Leave -= Editor_Leave;
+            ed.Leave += Editor_Leave;
+            ed.Focus();
+        }
+
+        private void Editor_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape) { HideEditor(); Focus(); e.Handled = true; }
+            else if (e.KeyCode == Keys.Enter) { CommitEditor(); Focus(); e.Handled = e.SuppressKeyPress = true; }
+        }
+
+        private void Editor_Leave(object sender, EventArgs e) => CommitEditor();
+
+        private void CommitEditor()
+        {
+            if (editor == null || !editor.Visible) return;
+            var tb = editor as C1.Win.C1Input.C1TextBox;
+            object v;
+            if (tb != null) { tb.UpdateValueWithCurrentText(); v = tb.Value; }
+            else v = editor.Text;
+            C1DataColumn col = editorColumn;
+            int row = editorRow;
+            HideEditor();
+            SetValueOf(col, row, v is DBNull ? null : v);
+            try { cm?.EndCurrentEdit(); } catch (Exception) { cm.CancelCurrentEdit(); throw; }
+        }
+
+        private void HideEditor()
+        {
+            if (editor != null) editor.Visible = false;
+            editor = null;
+            editorColumn = null;
+            editorRow = -1;
         }
 
         protected override void OnRowValidated(DataGridViewCellEventArgs e)
@@ -755,6 +816,22 @@ namespace C1.Win.C1TrueDBGrid
                 finally { updating--; }
             }
             if (Row != lastRow) CollapseChild();
+            if (editor != null && editor.Visible) CommitEditor();
+            // A column that takes no focus passes the cursor on to the next one that does.
+            var dcol = CurrentCell == null ? null : base.Columns[CurrentCell.ColumnIndex].Tag as C1DisplayColumn;
+            if (dcol != null && !dcol.AllowFocus)
+            {
+                for (int c = 0; c < base.ColumnCount; c++)
+                {
+                    var other = base.Columns[c].Tag as C1DisplayColumn;
+                    if (other != null && other.AllowFocus && base.Columns[c].Visible)
+                    {
+                        int r = CurrentCell.RowIndex;
+                        BeginInvoke((MethodInvoker)(() => { if (r < base.RowCount) CurrentCell = base.Rows[r].Cells[c]; }));
+                        break;
+                    }
+                }
+            }
             TrackCurrent();
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for the ComponentOne C1Report: evaluates the expressions of calculated fields and groups against the
+// Stand-in for the ComponentOne report engine: evaluates the expressions of calculated fields and groups against the
 // current record: field names ([Name] or Name), text in quotes, numbers, & and + joining, arithmetic, comparisons,
 // Page, Pages, Now, Date, ReportName, and the functions Format, IIf, Sum, Count, Avg, Min, Max, Len, Trim, UCase,
 // LCase, Left, Right, Mid, Str, Val, CStr.
@@ -7,12 +7,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 
-namespace C1.Win.C1Report
+namespace C1.C1Report
 {
-    internal sealed class ReportExpression
+    public sealed class ReportExpression
     {
         /// <summary>Text standing for the page count until the rendering knows it.</summary>
-        internal const string PagesMarker = "\u0001PAGES\u0001";
+        public const string PagesMarker = "\u0001PAGES\u0001";
 
         private readonly string text;
         private readonly Func<string, object> lookup;
@@ -27,7 +27,7 @@ namespace C1.Win.C1Report
         }
 
         /// <summary>Evaluates an expression; lookup gives names (fields, Page...), aggregate gives Sum(...) and the like.</summary>
-        internal static object Evaluate(string expression, Func<string, object> lookup, Func<string, string, object> aggregate)
+        public static object Evaluate(string expression, Func<string, object> lookup, Func<string, string, object> aggregate)
         {
             if (string.IsNullOrWhiteSpace(expression)) return "";
             var e = new ReportExpression(expression, lookup, aggregate);
@@ -246,9 +246,9 @@ namespace C1.Win.C1Report
             }
         }
 
-        internal static bool IsNumber(object v) => v is double || v is decimal || v is int || v is long || v is short || v is float || v is byte;
+        public static bool IsNumber(object v) => v is double || v is decimal || v is int || v is long || v is short || v is float || v is byte;
 
-        internal static double ToDouble(object v)
+        public static double ToDouble(object v)
         {
             if (v == null || v is DBNull) return 0;
             if (v is string)
@@ -268,7 +268,7 @@ namespace C1.Win.C1Report
             return ToText(v).Length > 0;
         }
 
-        internal static string ToText(object v)
+        public static string ToText(object v)
         {
             if (v == null || v is DBNull) return "";
             if (v is double && Math.Abs((double)v - Math.Round((double)v)) < 1e-9 && Math.Abs((double)v) < 1e15) return ((long)Math.Round((double)v)).ToString(CultureInfo.CurrentCulture);
