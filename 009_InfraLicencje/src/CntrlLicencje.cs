@@ -1,5 +1,4 @@
 using System.Data;
-using Infra.Bezpieczenstwo;
 
 namespace Infra.Licencje
 {
@@ -12,9 +11,9 @@ namespace Infra.Licencje
         /// <summary>
         /// Handed to every window this controller opens.
         /// </summary>
-        private readonly Uprawnienia upr;
+        private readonly Infra.Bezpieczenstwo.Uprawnienia upr;
 
-        public CntrlLicencje(Uprawnienia upr)
+        public CntrlLicencje(Infra.Bezpieczenstwo.Uprawnienia upr)
         {
             this.upr = upr;
         }
@@ -22,7 +21,7 @@ namespace Infra.Licencje
         /// <summary>
         /// Metoda statyczna zwracajaca uchwyt do nowej instacji klasy.
         /// </summary>
-        public static CntrlLicencje DajUchwyt(Uprawnienia upr)
+        public static CntrlLicencje DajUchwyt(Infra.Bezpieczenstwo.Uprawnienia upr)
         {
             return new CntrlLicencje(upr);
         }
