@@ -3,6 +3,7 @@ namespace C1.Win.C1List
 {
     public enum DropdownPositionEnum
     {
-        Default, LeftDown, RightDown, Left, Bottom, Best, Automatic, Auto, CenterScreen, Expand, Basic
+        Default, DefaultPosition, LeftDown, RightDown, Left, Bottom, Best, Automatic, Auto, CenterScreen, Expand, Basic,
+        FromAboveLeft, FromAboveRight, FromBelowLeft, FromBelowRight
     }
 }
