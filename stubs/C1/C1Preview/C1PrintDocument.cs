@@ -32,6 +32,15 @@ namespace C1.C1Preview
             foreach (PageItem it in Pages[index])
             {
                 var r = new RectangleF(it.Bounds.X * k, it.Bounds.Y * k, it.Bounds.Width * k, it.Bounds.Height * k);
+                if (it.Line != 0)
+                {
+                    using (var p = new Pen(it.ForeColor, Math.Max(1f, it.LineWidth * dpi / 96f)))
+                    {
+                        if (it.Line == 1) g.DrawLine(p, r.Left, r.Top, r.Right, r.Bottom);
+                        else g.DrawLine(p, r.Left, r.Bottom, r.Right, r.Top);
+                    }
+                    continue;
+                }
                 if (it.BackColor.A > 0)
                     using (var b = new SolidBrush(it.BackColor)) g.FillRectangle(b, r);
                 if (it.Image != null) g.DrawImage(it.Image, r);

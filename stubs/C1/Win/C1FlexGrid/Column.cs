@@ -33,6 +33,9 @@ namespace C1.Win.C1FlexGrid
 
         public int SafeIndex => Index;
 
+        /// <summary>Position of the column's field among the bound list's fields, -1 for an unbound column.</summary>
+        public int DataIndex => Grid == null ? -1 : Grid.FieldIndexOf(this);
+
         /// <summary>Name of the column: the field of the bound list it shows.</summary>
         public string Name
         {

@@ -8,13 +8,10 @@ namespace C1.Win.C1FlexGrid
         public GridChangedEventArgs(GridChangedTypeEnum type, int r1, int c1, int r2, int c2)
         {
             GridChangedType = type;
-            R1 = r1; C1 = c1; R2 = r2; C2 = c2;
+            this.r1 = r1; this.c1 = c1; this.r2 = r2; this.c2 = c2;
         }
 
         public GridChangedTypeEnum GridChangedType { get; private set; }
-        public int R1 { get; private set; }
-        public int C1 { get; private set; }
-        public int R2 { get; private set; }
-        public int C2 { get; private set; }
+        public int r1, c1, r2, c2;
     }
 }

@@ -107,6 +107,12 @@ namespace C1.Win.C1FlexGrid
             set { Grid.SetData(Index, colName, value); }
         }
 
+        /// <summary>Moves the row to another position.</summary>
+        public void Move(int newIndex) => Grid?.Rows.Move(Index, newIndex);
+
+        /// <summary>Repaints the row.</summary>
+        public void Invalidate() => Grid?.Invalidate();
+
         /// <summary>Empties the row's own values.</summary>
         public void Clear()
         {

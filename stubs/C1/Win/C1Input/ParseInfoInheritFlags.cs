@@ -26,6 +26,7 @@ namespace C1.Win.C1Input
         NumberSeparator = 1 << 17,
         StrictDigitParse = 1 << 18,
         Use = 1 << 19,
-        ValueType = 1 << 20
+        ValueType = 1 << 20,
+        Use2DigitYearConverter = 1 << 21
     }
 }

@@ -40,7 +40,7 @@ namespace C1.Win.C1Report
         {
             Fields = new FieldCollection(this, null);
             Sections = new SectionCollection(this);
-            Groups = new GroupCollection();
+            Groups = new GroupCollection(this);
             DataSource = new DataSource();
             Layout = new Layout();
             Font = new Font("Arial", 9f);
@@ -158,7 +158,7 @@ namespace C1.Win.C1Report
             XmlElement groups = rep["Groups"];
             if (groups != null)
                 foreach (XmlElement g in groups.GetElementsByTagName("Group"))
-                    Groups.Add(new Group { Name = Text(g, "Name", ""), GroupBy = Text(g, "GroupBy", ""), Sort = (int)Num(g, "Sort", 1), KeepTogether = Bool(g, "KeepTogether", false) });
+                    Groups.Add(new Group(this) { Name = Text(g, "Name", ""), GroupBy = Text(g, "GroupBy", ""), Sort = (int)Num(g, "Sort", 1), KeepTogether = Bool(g, "KeepTogether", false) });
             XmlElement secs = rep["Sections"];
             if (secs != null)
             {
@@ -202,7 +202,10 @@ namespace C1.Win.C1Report
                         ForeColor = Col(x, "ForeColor", Color.Black),
                         BackColor = Col(x, "BackColor", Color.Transparent),
                         BackStyleOpaque = Num(x, "BackStyle", 0) == 1,
-                        BorderStyle = (int)Num(x, "BorderStyle", 0),
+                        BorderStyle = (BorderStyleEnum)(int)Num(x, "BorderStyle", 0),
+                        LineSlant = (LineSlantEnum)(int)Num(x, "LineSlant", 0),
+                        LineWidth = Num(x, "LineWidth", 1),
+                        ForcePageBreak = (ForcePageBreakEnum)(int)Num(x, "ForcePageBreak", 0),
                         BorderColor = Col(x, "BorderColor", Color.Black),
                         HideDuplicates = Bool(x, "HideDuplicates", false),
                         MarginLeft = Num(x, "MarginLeft", 0),
@@ -455,16 +458,18 @@ namespace C1.Win.C1Report
         private void Emit(SectionTypeEnum type, List<PageItem> collect, double left, double width, bool paged, ref double yy)
         {
             Section sec = Sections[type];
-            StartSection?.Invoke(this, new ReportEventArgs(type));
+            StartSection?.Invoke(this, new ReportEventArgs(type, pageNo));
             if (!sec.Visible) return;
             var items = new List<PageItem>();
             double h = RenderSection(sec, items, width);
-            PrintSection?.Invoke(this, new ReportEventArgs(type));
+            PrintSection?.Invoke(this, new ReportEventArgs(type, pageNo));
+            ForcePageBreakEnum brk = sec.ForcePageBreak;
+            foreach (Field f in Fields) if (f.Section == type && f.Visible) brk |= f.ForcePageBreak;
             if (paged)
             {
-                if ((sec.ForcePageBreak & ForcePageBreakEnum.Before) != 0 && page.Count > 0 && y > top + 1) NewPage();
+                if ((brk & ForcePageBreakEnum.Before) != 0 && page.Count > 0 && y > top + 1) NewPage();
                 Place(items, h, left);
-                if ((sec.ForcePageBreak & ForcePageBreakEnum.After) != 0) NewPage();
+                if ((brk & ForcePageBreakEnum.After) != 0) NewPage();
             }
             else
             {
@@ -472,7 +477,7 @@ namespace C1.Win.C1Report
                 collect.AddRange(items);
                 yy += h;
             }
-            EndSection?.Invoke(this, new ReportEventArgs(type));
+            EndSection?.Invoke(this, new ReportEventArgs(type, pageNo));
         }
 
         /// <summary>Makes the items of a section (relative to its top-left corner, in twips); returns its height.</summary>
@@ -526,12 +531,20 @@ namespace C1.Win.C1Report
                 Font = f.Font ?? Font,
                 ForeColor = f.ForeColor,
                 BackColor = f.BackStyleOpaque || f.BackColor.A > 0 ? f.BackColor : Color.Transparent,
-                Border = f.BorderStyle != 0,
+                Border = f.BorderStyle != BorderStyleEnum.Transparent,
                 BorderColor = f.BorderColor,
                 Image = f.Picture
             };
             if (item.BackColor == Color.White && !f.BackStyleOpaque) item.BackColor = Color.Transparent;
             SetAlign(item, f.Align, value);
+            if (f.LineSlant != LineSlantEnum.NoSlant)
+            {
+                item.Line = f.LineSlant == LineSlantEnum.Slash ? 2 : 1;
+                item.LineWidth = (float)Math.Max(1, f.LineWidth);
+                item.Border = false;
+                items.Add(item);
+                return f.Height;
+            }
             if (f.CheckBox != CheckBoxEnum.None)
             {
                 item.Check = value is bool ? (bool)value : C1.C1Report.ReportExpression.ToDouble(value) != 0;
@@ -670,9 +683,9 @@ namespace C1.Win.C1Report
             doc.Pages.Add(page);
             pageNo = doc.PageCount;
             y = top;
-            StartPage?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageHeader));
+            StartPage?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageHeader, pageNo));
             Section ph = Sections.PageHeader;
-            StartSection?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageHeader));
+            StartSection?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageHeader, pageNo));
             if (ph.Visible)
             {
                 var items = new List<PageItem>();
@@ -686,14 +699,14 @@ namespace C1.Win.C1Report
         {
             if (page == null) return;
             Section pf = Sections.PageFooter;
-            StartSection?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageFooter));
+            StartSection?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageFooter, pageNo));
             if (pf.Visible)
             {
                 var items = new List<PageItem>();
                 RenderSection(pf, items, Layout.Width);
                 Put(items, Layout.MarginLeft, bottom);
             }
-            EndPage?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageFooter));
+            EndPage?.Invoke(this, new ReportEventArgs(SectionTypeEnum.PageFooter, pageNo));
             page = null;
         }
 

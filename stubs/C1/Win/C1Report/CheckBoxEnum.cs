@@ -3,6 +3,6 @@ namespace C1.Win.C1Report
 {
     public enum CheckBoxEnum
     {
-        None = 0, CheckBox = 1, RadioButton = 2
+        None = 0, CheckBox = 1, RadioButton = 2, True = CheckBox
     }
 }

@@ -33,7 +33,17 @@ namespace C1.Win.C1Report
         public Color ForeColor { get; set; } = Color.Black;
         public Color BackColor { get; set; } = Color.Transparent;
         public bool BackStyleOpaque { get; set; }
-        public int BorderStyle { get; set; }
+        public BorderStyleEnum BorderStyle { get; set; }
+        /// <summary>Whether the field is a line (across its box) instead of a text.</summary>
+        public LineSlantEnum LineSlant { get; set; }
+        /// <summary>Width of the line of a line field (pixels at 96 per inch).</summary>
+        public double LineWidth { get; set; } = 1;
+        /// <summary>Whether the field's section starts or ends a page.</summary>
+        public ForcePageBreakEnum ForcePageBreak { get; set; }
+        /// <summary>The report the field belongs to.</summary>
+        public C1Report ParentReport => Report;
+        /// <summary>The section the field lies in.</summary>
+        public Section ParentSection => Report?.Sections[Section];
         public Color BorderColor { get; set; } = Color.Black;
         /// <summary>.NET format of the value.</summary>
         public string Format { get; set; } = "";

@@ -5,6 +5,15 @@ namespace C1.Win.C1Report
 {
     public class GroupCollection : Collection<Group>
     {
+        private readonly C1Report report;
+
+        public GroupCollection() { }
+
+        internal GroupCollection(C1Report report)
+        {
+            this.report = report;
+        }
+
         public Group this[string name]
         {
             get
@@ -16,7 +25,7 @@ namespace C1.Win.C1Report
 
         public Group Add(string name, string groupBy, int sort)
         {
-            var g = new Group { Name = name, GroupBy = groupBy, Sort = sort };
+            var g = new Group(report) { Name = name, GroupBy = groupBy, Sort = sort };
             Add(g);
             return g;
         }
