@@ -10,7 +10,7 @@ using C1.C1Preview;
 
 namespace C1.Win.C1Preview
 {
-    public class C1PreviewPane : Panel
+    public class C1PreviewPane : Panel, ISupportInitialize
     {
         private object document;
         private readonly List<Image> pages = new List<Image>();
@@ -158,6 +158,10 @@ namespace C1.Win.C1Preview
                 StartPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
+
+        public void BeginInit() => SuspendLayout();
+
+        public void EndInit() => ResumeLayout();
 
         protected override void Dispose(bool disposing)
         {
