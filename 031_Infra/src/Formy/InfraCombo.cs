@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -31,6 +32,10 @@ namespace Infra.Formy
         private string errorProviderText = "";
         private Icon ikona;
         private SizeF wspolczynnikSkalowania = new SizeF(1f, 1f);
+        private CurrencyManager ostatniaLista;
+        private bool przechodzenieDoTabeli;
+        private object wartoscPrzedPolaczeniem;
+        private bool jestWartoscPrzedPolaczeniem;
 
         /// <summary>Walidacja użytkownika wywoływana w _IsOk().</summary>
         [Category("INFRA")]
@@ -196,13 +201,83 @@ namespace Infra.Formy
         protected override void OnDataSourceChanged(EventArgs e)
         {
             base.OnDataSourceChanged(e);
+            PrzejdzDoTabeli();
             UstawPierwszaWartosc();
+        }
+
+        protected override void OnDisplayMemberChanged(EventArgs e)
+        {
+            base.OnDisplayMemberChanged(e);
+            PrzejdzDoTabeli();
+        }
+
+        protected override void OnValueMemberChanged(EventArgs e)
+        {
+            base.OnValueMemberChanged(e);
+            PrzejdzDoTabeli();
+        }
+
+        /// <summary>
+        /// Źródło DataSet z polami "Tabela.Pole" (jak w designerze): lista wiąże się z tabelą Tabela, a pola
+        /// tracą przedrostek tabeli, tak jak wiąże je lista w .NET (ComboBox Mono nie idzie ścieżką pola).
+        /// </summary>
+        private void PrzejdzDoTabeli()
+        {
+            if (przechodzenieDoTabeli) return;
+            przechodzenieDoTabeli = true;
+            try
+            {
+                DataSet ds = DataSource as DataSet;
+                int kropka = (DisplayMember ?? "").IndexOf('.');
+                if (ds != null && kropka > 0 && ds.Tables.Contains(DisplayMember.Substring(0, kropka)))
+                    DataSource = ds.Tables[DisplayMember.Substring(0, kropka)];
+                DataTable tabela = DataSource as DataTable;
+                if (tabela == null) return;
+                string przedrostek = tabela.TableName + ".";
+                if ((DisplayMember ?? "").StartsWith(przedrostek, StringComparison.Ordinal))
+                    DisplayMember = DisplayMember.Substring(przedrostek.Length);
+                if ((ValueMember ?? "").StartsWith(przedrostek, StringComparison.Ordinal))
+                    ValueMember = ValueMember.Substring(przedrostek.Length);
+            }
+            finally { przechodzenieDoTabeli = false; }
+        }
+
+        /// <summary>
+        /// Wartość wybrana przez program, zanim lista połączyła się ze źródłem danych (gdy kontrolka nie
+        /// ma jeszcze kontekstu wiązania), jest wybierana, gdy lista się połączy.
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                if (DataSource != null && DataManager == null)
+                {
+                    wartoscPrzedPolaczeniem = value;
+                    jestWartoscPrzedPolaczeniem = true;
+                }
+                else base.SelectedValue = value;
+            }
         }
 
         protected override void OnBindingContextChanged(EventArgs e)
         {
             base.OnBindingContextChanged(e);
-            if (DataBindings.Count == 0) UstawPierwszaWartosc();
+            if (DataBindings.Count != 0) return;
+            // Pierwsza wartość tylko przy nowym połączeniu listy, nie przy każdej zmianie kontekstu.
+            if (jestWartoscPrzedPolaczeniem)
+            {
+                // W trakcie łączenia listy (zagnieżdżone wywołanie) wyboru jeszcze nie da się ustawić.
+                if (DataManager == null || Items.Count == 0) return;
+                try
+                {
+                    base.SelectedValue = wartoscPrzedPolaczeniem;
+                    jestWartoscPrzedPolaczeniem = false;
+                }
+                catch (Exception) { return; }
+            }
+            else if (DataManager == null || DataManager != ostatniaLista) UstawPierwszaWartosc();
+            ostatniaLista = DataManager;
         }
 
         protected override void OnDropDown(EventArgs e)

@@ -21,6 +21,7 @@ namespace C1.Win.C1Preview
             TopToolStripPanel.Join(ToolBars.Page);
             TopToolStripPanel.Join(ToolBars.Navigation);
             TopToolStripPanel.Join(ToolBars.File);
+            UtworzWierszePaska();
             ToolBars.Navigation.GoFirst.Click += (s, e) => StartPage = 0;
             ToolBars.Navigation.GoPrev.Click += (s, e) => StartPage = StartPage - 1;
             ToolBars.Navigation.GoNext.Click += (s, e) => StartPage = StartPage + 1;
@@ -43,6 +44,24 @@ namespace C1.Win.C1Preview
             ToolBars.Text.SelectText.Enabled = false;
             ToolBars.Navigation.HistoryPrev.Enabled = false;
             ToolBars.Navigation.HistoryNext.Enabled = false;
+        }
+
+        /// <summary>
+        /// The tool bar rows exist as soon as the bars are joined (the callers read TopToolStripPanel.Rows before the
+        /// preview is shown). Mono's panel makes its rows on its first layout with the form shown, so they are made here.
+        /// </summary>
+        private void UtworzWierszePaska()
+        {
+            ToolStripPanel panel = TopToolStripPanel;
+            if (panel.Rows.Length > 0) return;
+            var dodaj = typeof(ToolStripPanel).GetMethod("AddControlToRows", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var zrobione = typeof(ToolStripPanel).GetField("done_first_layout", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (dodaj == null || zrobione == null) return;
+            int szerokosc = panel.Width;
+            panel.Width = 4000;
+            foreach (Control c in panel.Controls) dodaj.Invoke(panel, new object[] { c });
+            zrobione.SetValue(panel, true);
+            panel.Width = szerokosc;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

@@ -496,10 +496,13 @@ namespace C1.Win.C1Report
                 made.Add(Tuple.Create(f, list));
             }
             double height = sec.Height;
+            // A field moves down by the growth of the fields above it, those moved in turn by the ones above them.
+            var shifts = new Dictionary<Field, double>();
             foreach (var m in made)
             {
                 Field f = m.Item1;
-                double shift = fields.Where(o => o != f && o.Top + o.Height <= f.Top + 1).Select(o => growth[o]).DefaultIfEmpty(0).Max();
+                double shift = fields.Where(o => o != f && shifts.ContainsKey(o) && o.Top + o.Height <= f.Top + 1).Select(o => growth[o] + shifts[o]).DefaultIfEmpty(0).Max();
+                shifts[f] = shift;
                 foreach (PageItem it in m.Item2)
                 {
                     it.Bounds = new RectangleF(it.Bounds.X, (float)(it.Bounds.Y + shift), it.Bounds.Width, it.Bounds.Height);
