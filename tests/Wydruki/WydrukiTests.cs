@@ -115,7 +115,9 @@ namespace Infra.Tests.WydrukiInfra
             baza.PolBezW("insert into XWydrukiParOpcje values ('Instalacja','XAD','XX-SL-WYDRUKI','20Opis','PL','OPC','Opcje','L','Opis','TRUE','TRUE','',1,'','JAN'," + Teraz + ",'JAN'," + Teraz + ")");
             Infra.GarmeTor.CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), "2026", "JAN", DateTime.Now, "JAN", DateTime.Now);
             string tekst = null;
-            Func<Exception> ustawienia = GdyOkno("FrmWyborUstawien", okno => Pole<Button>(okno, "btnOK").PerformClick());
+            // OK, gdy lista języków już się połączyła i wybrała polski.
+            Func<Exception> ustawienia = GdyOkno("FrmWyborUstawien", okno => Pole<Button>(okno, "btnOK").PerformClick(),
+                okno => "PL".Equals(Pole<InfraCombo>(okno, "cmbJezyk").SelectedValue));
             // Podgląd pokazuje raport wygenerowany przy otwarciu okna; jego strony trafiają do pliku tekstowego.
             Func<Exception> podglad = GdyOkno("FrmWydruk", okno =>
             {
