@@ -9,7 +9,8 @@ namespace Infra.Formy
 {
     /// <summary>
     /// Pole "Filtr" nad siatką: zaznaczenie pokazuje wiersz filtra siatki Grid
-    /// (InfraFlexGrid._WidocznyWierszFiltra), odznaczenie go chowa i zdejmuje filtr. Po
+    /// (InfraFlexGrid._WidocznyWierszFiltra albo pasek filtra C1TrueDBGrid.FilterBar),
+    /// odznaczenie go chowa i zdejmuje filtr. Po
     /// połączeniu z bazą (SetBaza, SetUprawnienia) stan pola jest pamiętany dla użytkownika,
     /// formy i siatki w parametrach UtilParams i odtwarzany przy następnym otwarciu formy.
     /// </summary>
@@ -20,7 +21,7 @@ namespace Infra.Formy
         private static DostepBd baza;
         private static Uprawnienia upr;
 
-        private InfraFlexGrid grid;
+        private Control grid;
         private bool odtworzono;
         private bool odtwarzanie;
 
@@ -42,19 +43,27 @@ namespace Infra.Formy
         /// <summary>Siatka, której wiersz filtra pole pokazuje.</summary>
         [Category("INFRA")]
         [DefaultValue(null)]
-        public InfraFlexGrid Grid
+        public Control Grid
         {
             get { return grid; }
             set
             {
                 grid = value;
-                if (grid != null) grid._WidocznyWierszFiltra = Checked;
+                UstawFiltrSiatki();
             }
+        }
+
+        private void UstawFiltrSiatki()
+        {
+            InfraFlexGrid flex = grid as InfraFlexGrid;
+            if (flex != null) flex._WidocznyWierszFiltra = Checked;
+            C1.Win.C1TrueDBGrid.C1TrueDBGrid trueDb = grid as C1.Win.C1TrueDBGrid.C1TrueDBGrid;
+            if (trueDb != null) trueDb.FilterBar = Checked;
         }
 
         protected override void OnCheckedChanged(EventArgs e)
         {
-            if (grid != null) grid._WidocznyWierszFiltra = Checked;
+            UstawFiltrSiatki();
             base.OnCheckedChanged(e);
             if (!odtwarzanie) Zapamietaj();
         }

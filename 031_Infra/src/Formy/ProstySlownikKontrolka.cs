@@ -219,6 +219,22 @@ namespace Infra.Formy
             get { return lblOpis.Text; }
         }
 
+        /// <summary>
+        /// Nazwa wskazanej pozycji (jej opis); przypisanie ustawia nazwę pola w komunikatach
+        /// (_NazwaPola), jak w starszych designerach.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public string _Nazwa
+        {
+            get
+            {
+                if (!wartoscAktualna) Odswiez();
+                return lblOpis.Text;
+            }
+            set { _NazwaPola = value; }
+        }
+
         private void Uniewaznij()
         {
             wartoscAktualna = false;
