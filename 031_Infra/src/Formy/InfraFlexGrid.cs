@@ -586,6 +586,20 @@ namespace Infra.Formy
             if (zmieniajWysokosc) DopasujWysokosci();
         }
 
+        /// <summary>
+        /// Zapisuje siatkę jako arkusz Excela (plik tymczasowy) i otwiera go; flagi jak w zapisie
+        /// C1 (nagłówki, tylko widoczne). Zwraca ścieżkę pliku albo null, gdy siatka jest pusta.
+        /// </summary>
+        public string Excel(FileFlags flagi, string arkusz)
+        {
+            List<string[]> dane = EksportSiatki.DaneSiatki(this, (flagi & FileFlags.IncludeFixedCells) != 0, (flagi & FileFlags.VisibleOnly) != 0);
+            if (dane.Count == 0) return null;
+            string sciezka = EksportSiatki.NowyPlik(arkusz, ".xls");
+            EksportSiatki.ZapiszExcel(dane, arkusz, sciezka);
+            EksportSiatki.OtworzPlik(sciezka);
+            return sciezka;
+        }
+
         // ----------------------------------------------------------------
         // ------------------------------ wygląd --------------------------
         // ----------------------------------------------------------------
