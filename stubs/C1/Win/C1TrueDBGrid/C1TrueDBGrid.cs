@@ -549,7 +549,9 @@ namespace C1.Win.C1TrueDBGrid
             get { return RowTemplate.Height; }
             set
             {
-                RowTemplate.Height = Math.Max(value, 2);
+                // Mono's DataGridView draws no text in a row lower than the font's height and the
+                // cell's margins, so a designer height below that is raised to it.
+                RowTemplate.Height = Math.Max(value, Font.Height + 5);
                 ShowRows();
             }
         }
