@@ -33,6 +33,9 @@ namespace Infra.Tests.Okresy
             CntrlXOkresy.okresFirmy = null;
             CntrlXOkresy.licencje = new string[0];
             OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return DialogResult.OK; };
+            // Application.Exit wołane wcześniej na tym wątku (np. przy odmowie licencji) zostawia w kolejce
+            // polecenie końca pętli, które zamknęłoby od razu następne okno modalne.
+            Application.DoEvents();
         }
 
         public void Dispose()
@@ -66,8 +69,8 @@ namespace Infra.Tests.Okresy
         }
 
         /// <summary>
-        /// Gdy otworzy się okno typu T (modalne), wykonuje na nim akcję; błąd akcji zamyka okno i wraca
-        /// do testu po zamknięciu okna.
+        /// Gdy otworzy się okno typu T (modalne), wykonuje na nim akcję; błąd akcji zamyka okno. Zwrócona
+        /// funkcja, wołana po zamknięciu okna, wyłącza oczekiwanie i daje ten błąd.
         /// </summary>
         private static Func<Exception> GdyOkno<T>(Action<T> akcja, string typOkna = null) where T : Form
         {
@@ -84,7 +87,7 @@ namespace Infra.Tests.Okresy
                 catch (Exception ex) { blad = ex; okno.Close(); }
             };
             zegar.Start();
-            return () => blad;
+            return () => { zegar.Stop(); zegar.Dispose(); return blad; };
         }
 
         private static TC Kontrolka<TC>(Form okno, string nazwa) where TC : Control
@@ -144,13 +147,15 @@ namespace Infra.Tests.Okresy
             Dodaj(1, new DateTime(2024, 4, 1), new DateTime(2025, 3, 31));
             Func<Exception> blad = GdyOkno<FrmXOkresy>(okno =>
             {
-                GdyOkno<Form>(dm =>
+                Func<Exception> bladDm = GdyOkno<Form>(dm =>
                 {
                     dm.Controls.OfType<TextBox>().Single(t => !t.ReadOnly).Text = "Rok 2025/26";
                     dm.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 }, "FrmXOkresyDM");
                 Kontrolka<Button>(okno, "btnAdd").PerformClick();
                 okno.Close();
+                if (bladDm() != null)
+                    throw bladDm();
             });
 
             Uruchom("PokazSlownik");
