@@ -7,7 +7,7 @@
 // (PolDajDS_DA(sql), PolDajDT_DA(sql), ProcDajDS(name)...) read here, too, on a connection of their own,
 // outside the transaction. The SQL goes through DialektSqlServera; the SQL Server functions it calls are
 // those of FunkcjeSqlServera. A connection string names the file ("Data Source=plik.db" or just a path);
-// "Data Source=:memory:" gets a temporary file, removed by Dispose.
+// "Data Source=:memory:" gets a temporary file, removed by Dispose or at the end of the process.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -32,9 +32,23 @@ namespace Infra.Bazy
         /// <summary>Teksty SQL zastępujące procedury składowane (SQLite ich nie ma), po nazwie procedury.</summary>
         private static readonly ConcurrentDictionary<string, string> procedury = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
+        /// <summary>Pliki tymczasowe baz jeszcze nie zamkniętych przez Dispose; znikają przy końcu procesu.</summary>
+        private static readonly ConcurrentDictionary<string, bool> plikiTymczasowe = new ConcurrentDictionary<string, bool>();
+
         static SqliteDostepBd()
         {
             FunkcjeSqlServera.Zarejestruj();
+            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            {
+                foreach (string plik in plikiTymczasowe.Keys)
+                    UsunPlik(plik);
+            };
+        }
+
+        private static void UsunPlik(string plik)
+        {
+            foreach (string p in new[] { plik, plik + "-wal", plik + "-shm" })
+                try { File.Delete(p); } catch { }
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -45,6 +59,7 @@ namespace Infra.Bazy
             {
                 sb.DataSource = Path.Combine(Path.GetTempPath(), "SqliteDostepBd-" + Guid.NewGuid().ToString("N") + ".db");
                 plikTymczasowy = true;
+                plikiTymczasowe[sb.DataSource] = true;
             }
             plikBazy = sb.DataSource;
             this.szConnectionString = sb.ConnectionString;
@@ -113,8 +128,11 @@ namespace Infra.Bazy
             cnn.Dispose();
             cmd.Dispose();
             if (plikTymczasowy)
-                foreach (string p in new[] { plikBazy, plikBazy + "-wal", plikBazy + "-shm" })
-                    try { File.Delete(p); } catch { }
+            {
+                bool b;
+                plikiTymczasowe.TryRemove(plikBazy, out b);
+                UsunPlik(plikBazy);
+            }
         }
 
         #region polecenia

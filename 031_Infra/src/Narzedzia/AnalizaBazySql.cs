@@ -60,7 +60,7 @@ namespace Infra.Narzedzia
                 "join INFORMATION_SCHEMA.TABLE_CONSTRAINTS pk on pk.CONSTRAINT_NAME = rc.UNIQUE_CONSTRAINT_NAME " +
                 "join INFORMATION_SCHEMA.KEY_COLUMN_USAGE kcu on kcu.CONSTRAINT_NAME = rc.CONSTRAINT_NAME " +
                 "where pk.TABLE_NAME = @0 order by rc.CONSTRAINT_NAME, kcu.ORDINAL_POSITION",
-                (object)tabela, DbType.String, tabela.Length);
+                tabela, DbType.String, tabela.Length);
             ArrayList wynik = new ArrayList();
             foreach (DataRow w in dt.Rows)
             {
@@ -78,7 +78,7 @@ namespace Infra.Narzedzia
             DataTable dt = baza.PolDajDT_DA(
                 "select DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE, IS_NULLABLE " +
                 "from INFORMATION_SCHEMA.COLUMNS where TABLE_NAME = @0 and COLUMN_NAME = @1",
-                (object)tabela, DbType.String, tabela.Length, kolumna, DbType.String, kolumna.Length);
+                tabela, DbType.String, tabela.Length, kolumna, DbType.String, kolumna.Length);
             if (dt.Rows.Count == 0)
                 return null;
             DataRow w = dt.Rows[0];

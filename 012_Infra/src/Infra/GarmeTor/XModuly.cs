@@ -67,7 +67,7 @@ namespace Infra.GarmeTor
             // Returns null when no row matches. A null symbolModulu throws on Length before the
             // query runs.
             DataTable ret =  baza.PolDajDT_DA("select symbolModulu, symbolModuluNum, nrPrezentacji, nazwa, wersjaNumer1, wersjaNumer2, wersjaZnak, dataAktual from XModuly where SymbolModulu=@0",
-                                              (object)symbolModulu, System.Data.DbType.AnsiString, symbolModulu.Length);
+                                              symbolModulu, System.Data.DbType.AnsiString, symbolModulu.Length);
 
             XModuly ret1 = null;
             if (ret.Rows.Count > 0)

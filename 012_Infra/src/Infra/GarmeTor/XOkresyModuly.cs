@@ -187,7 +187,7 @@ namespace Infra.GarmeTor
             {
                 // "Last" means the highest OkresO, not the newest date.
                 DataRow dr = baza.PolDajDT_DA("select top(1) * from XOkresyModuly where symbolModulu=@0 order by okreso desc",
-                    (object)symbolModulu, System.Data.DbType.AnsiString, symbolModulu.Length).Rows[0];
+                    symbolModulu, System.Data.DbType.AnsiString, symbolModulu.Length).Rows[0];
                 return new XOkresyModuly(dr[0].ToString(), int.Parse(dr[1].ToString()), int.Parse(dr[2].ToString()), int.Parse(dr[3].ToString()), dr[4].ToString(),
                         dr[5].ToString(), DateTime.Parse(dr[6].ToString()), dr[7] == DBNull.Value ? NullData : DateTime.Parse(dr[7].ToString()), dr[8].ToString(), dr[9] == DBNull.Value ? NullData : DateTime.Parse(dr[9].ToString()),
                         dr[10].ToString(), dr[11] == DBNull.Value ? NullData : DateTime.Parse(dr[11].ToString()), dr[12].ToString(), DateTime.Parse(dr[13].ToString()));
