@@ -33,6 +33,9 @@ namespace Infra.Tests.Start
             finally
             {
                 OknaDialogowe.PokazOkno = oryginal;
+                // The refused start ends the program's thread (Application.ExitThread); the quit it
+                // leaves on this thread is taken here, so it does not close the next test's window.
+                Application.DoEvents();
             }
         }
 
