@@ -21,14 +21,13 @@ namespace C1.Win.C1FlexGrid
 
         public Column this[int index] => List[index];
 
-        /// <summary>The column of the given name; an unknown name throws, as with a bad index.</summary>
+        /// <summary>The column of the given name; null when there is none.</summary>
         public Column this[string name]
         {
             get
             {
                 int i = IndexOf(name);
-                if (i < 0) throw new ArgumentException("Column '" + name + "' not found.");
-                return List[i];
+                return i < 0 ? null : List[i];
             }
         }
 
