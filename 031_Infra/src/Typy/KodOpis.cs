@@ -31,12 +31,20 @@ namespace Infra.Typy
             set { opis = value; }
         }
 
-        /// <summary>"kod - opis", albo sam opis, gdy kod jest pusty.</summary>
+        /// <summary>"kod - opis", albo sam opis, gdy kod jest pusty (np. DisplayMember list wyboru).</summary>
+        public string KodIOpis
+        {
+            get
+            {
+                if (!string.IsNullOrEmpty(kod))
+                    return kod + " - " + opis;
+                return opis;
+            }
+        }
+
         public override string ToString()
         {
-            if (!string.IsNullOrEmpty(kod))
-                return kod + " - " + opis;
-            return opis;
+            return KodIOpis;
         }
 
         public override bool Equals(object obj)
