@@ -41,6 +41,19 @@ namespace Infra.Tests.Framework
         }
     }
 
+    public class RokKwartalTests
+    {
+        [Fact]
+        public void Kwartaly_ZDatyIPrzesuniecieWstecz()
+        {
+            var k = new RokKwartal(new DateTime(2024, 5, 20));
+            Assert.Equal(2, k.Kwartal);
+            Assert.Equal(new DateTime(2024, 6, 30), k.KoniecKwartalu);
+            Assert.Equal(new RokKwartal(2023, 3), k.DodajKwartaly(-3));
+            Assert.Equal(new RokKwartal(2025, 1), k.DodajKwartaly(3));
+        }
+    }
+
     public class PrzedzialCzasuTests
     {
         private static readonly DateTime D = new DateTime(2024, 1, 1);
