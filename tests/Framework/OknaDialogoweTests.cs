@@ -69,5 +69,18 @@ namespace Infra.Tests.Framework
             Assert.Equal(DialogResult.No, OknaDialogowe.TakNie("Czy akceptujesz?"));
             Assert.Equal(MessageBoxIcon.Question, ikona);
         }
+
+        [Fact]
+        public void KomunikatWynikuOkna_PytanieZwracaOdpowiedz_BrakKomunikatuNicNiePokazuje()
+        {
+            Odpowiedz(DialogResult.Yes);
+            Assert.Equal(DialogResult.Yes, Infra.Komunikaty.Komunikaty.PokazKomunikat(Infra.Events.DMFormResultEventArgs.Question("Usunąć?"), null));
+            Assert.Equal(MessageBoxIcon.Question, ikona);
+            tekst = null;
+            Assert.Equal(DialogResult.None, Infra.Komunikaty.Komunikaty.PokazKomunikat(Infra.Events.DMFormResultEventArgs.Cancel(), null));
+            Assert.Null(tekst);
+            Infra.Komunikaty.Komunikaty.PokazKomunikat(Infra.Events.DMFormResultEventArgs.GeneralErrorToast("Brak parametru"), null);
+            Assert.Equal(MessageBoxIcon.Error, ikona);
+        }
     }
 }
