@@ -36,6 +36,9 @@ namespace Infra.Standardy
             var sb = new StringBuilder(tekst ?? string.Empty);
             for (var e = ex; e != null; e = e.InnerException)
             {
+                // opis wyjątku powtarzający to, co już jest w tekście, nie jest dopisywany
+                if (string.IsNullOrEmpty(e.Message) || sb.ToString().Contains(e.Message))
+                    continue;
                 if (sb.Length > 0)
                     sb.Append(Environment.NewLine);
                 sb.Append(e.Message);
