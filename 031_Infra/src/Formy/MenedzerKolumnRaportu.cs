@@ -1,0 +1,212 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using C1.Win.C1Report;
+
+namespace Infra.Formy
+{
+    /// <summary>
+    /// <para>Układ kolumn raportu w pasie wyznaczonym przez pole-znacznik (pole jest ukrywane,
+    /// a w jego miejscu, w tej samej sekcji, powstają pola kolumn). Szerokości wg StylKolumny:
+    /// bezwzględne (twipy) zostają, procentowe i automatyczne dzielą resztę pasa proporcjonalnie.
+    /// SynchronizujKolumnyWgManagera przejmuje szerokości z innego menedżera (np. szczegóły
+    /// pod nagłówkami).</para>
+    /// <para>W czasie wydruku menedżer zna bieżący wiersz danych raportu (BiezacyIndexWiersza,
+    /// BiezaceDaneWiersza) i przed drukiem sekcji wywołuje WypelnijWartosc kolumn.</para>
+    /// </summary>
+    public class MenedzerKolumnRaportu
+    {
+        private readonly Field pole;
+        private readonly C1Report raport;
+        private readonly List<KolumnaRaportu> kolumny = new List<KolumnaRaportu>();
+        private int indeks = -1;
+
+        public MenedzerKolumnRaportu(Field poleZnacznik)
+        {
+            if (poleZnacznik == null) throw new ArgumentNullException("poleZnacznik");
+            pole = poleZnacznik;
+            raport = pole.ParentReport;
+            pole.Visible = false;
+            if (raport != null)
+            {
+                raport.StartReport += Raport_StartReport;
+                raport.StartSection += Raport_StartSection;
+                raport.EndSection += Raport_EndSection;
+            }
+        }
+
+        /// <summary>Raport pola-znacznika.</summary>
+        public C1Report Raport
+        {
+            get { return raport; }
+        }
+
+        /// <summary>Kolumny w kolejności dodania.</summary>
+        public IList<KolumnaRaportu> Kolumny
+        {
+            get { return kolumny.AsReadOnly(); }
+        }
+
+        public int LiczbaKolumn
+        {
+            get { return kolumny.Count; }
+        }
+
+        /// <summary>Wysokość wiersza kolumn (twipy).</summary>
+        public double WysokoscWiersza
+        {
+            get { return pole.Height; }
+        }
+
+        /// <summary>Dodaje kolumnę na końcu pasa.</summary>
+        public void DodajKolumne(KolumnaRaportu kolumna)
+        {
+            if (kolumna == null) throw new ArgumentNullException("kolumna");
+            kolumna.Menedzer = this;
+            Field f = kolumna.Pole;
+            f.Section = pole.Section;
+            if (raport != null && !raport.Fields.Contains(f)) raport.Fields.Add(f);
+            kolumny.Add(kolumna);
+            PrzygotujKolumny();
+        }
+
+        /// <summary>Szerokości kolumn jak w innym menedżerze (kolumna po kolumnie).</summary>
+        public void SynchronizujKolumnyWgManagera(MenedzerKolumnRaportu wzor)
+        {
+            if (wzor == null) return;
+            for (int i = 0; i < kolumny.Count && i < wzor.kolumny.Count; i++)
+            {
+                ColumnStyle s = wzor.kolumny[i].StylKolumny;
+                kolumny[i].StylKolumny = new ColumnStyle(s.SizeType, s.Width);
+            }
+            PrzygotujKolumny();
+        }
+
+        /// <summary>Układa kolumny w pasie pola-znacznika.</summary>
+        public void PrzygotujKolumny()
+        {
+            double[] szerokosci = Szerokosci(pole.Width);
+            double x = pole.Left;
+            for (int i = 0; i < kolumny.Count; i++)
+            {
+                KolumnaRaportu k = kolumny[i];
+                Field f = k.Pole;
+                f.Section = pole.Section;
+                f.Left = x;
+                f.Width = szerokosci[i];
+                f.Top = pole.Top + k.MarginesGora;
+                f.Height = Math.Max(pole.Height - k.MarginesGora - k.MarginesDol, 0);
+                x += szerokosci[i];
+            }
+        }
+
+        /// <summary>Szerokości kolumn dla pasa danej szerokości.</summary>
+        internal double[] Szerokosci(double pas)
+        {
+            double[] wynik = new double[kolumny.Count];
+            double bezwzgledne = 0, procent = 0;
+            int liczbaProcent = 0;
+            foreach (KolumnaRaportu k in kolumny)
+            {
+                if (k.StylKolumny.SizeType == SizeType.Absolute) bezwzgledne += k.StylKolumny.Width;
+                else if (k.StylKolumny.SizeType == SizeType.Percent) { procent += k.StylKolumny.Width; liczbaProcent++; }
+            }
+            // Kolumna automatyczna waży tyle, co średnia kolumna procentowa (albo 1, gdy ich nie ma).
+            double wagaAuto = liczbaProcent > 0 ? procent / liczbaProcent : 1;
+            double wagi = 0;
+            foreach (KolumnaRaportu k in kolumny)
+                if (k.StylKolumny.SizeType != SizeType.Absolute) wagi += k.StylKolumny.SizeType == SizeType.Percent ? k.StylKolumny.Width : wagaAuto;
+            double reszta = Math.Max(pas - bezwzgledne, 0);
+            for (int i = 0; i < kolumny.Count; i++)
+            {
+                ColumnStyle s = kolumny[i].StylKolumny;
+                if (s.SizeType == SizeType.Absolute) wynik[i] = s.Width;
+                else
+                {
+                    double waga = s.SizeType == SizeType.Percent ? s.Width : wagaAuto;
+                    wynik[i] = wagi > 0 ? reszta * waga / wagi : 0;
+                }
+            }
+            return wynik;
+        }
+
+        // ----------------------------------------------------------------
+        // ---------------------------- dane wydruku ----------------------
+        // ----------------------------------------------------------------
+
+        /// <summary>Wiersze danych raportu.</summary>
+        private IList Dane()
+        {
+            if (raport == null) return new object[0];
+            object zrodlo = raport.DataSource.Recordset;
+            if (zrodlo == null && raport.DataSource.DataObject != null)
+            {
+                DataSet ds = raport.DataSource.DataObject as DataSet;
+                string tabela = raport.DataSource.RecordSource;
+                zrodlo = ds == null ? raport.DataSource.DataObject
+                    : !string.IsNullOrEmpty(tabela) && ds.Tables.Contains(tabela) ? ds.Tables[tabela] : (ds.Tables.Count > 0 ? ds.Tables[0] : null);
+            }
+            if (zrodlo == null) return new object[0];
+            DataTable t = zrodlo as DataTable;
+            if (t != null)
+            {
+                DataView v = new DataView(t);
+                if (!string.IsNullOrEmpty(raport.DataSource.Filter)) v.RowFilter = raport.DataSource.Filter;
+                return v;
+            }
+            IListSource ls = zrodlo as IListSource;
+            if (ls != null && !(zrodlo is BindingSource)) return ls.GetList();
+            return zrodlo as IList ?? new object[0];
+        }
+
+        /// <summary>Numer wiersza danych drukowanego właśnie wiersza (od 0).</summary>
+        public int BiezacyIndexWiersza
+        {
+            get { return indeks; }
+        }
+
+        /// <summary>Dane drukowanego właśnie wiersza (np. DataRowView); null poza wierszami danych.</summary>
+        public object BiezaceDaneWiersza
+        {
+            get { return DajDaneDlaWiersza(indeks); }
+        }
+
+        /// <summary>Liczba wierszy danych raportu.</summary>
+        public int LiczbaWszystkichWierszy
+        {
+            get { return Dane().Count; }
+        }
+
+        /// <summary>Dane wiersza o podanym numerze; null poza zakresem.</summary>
+        public object DajDaneDlaWiersza(int numer)
+        {
+            IList d = Dane();
+            return numer >= 0 && numer < d.Count ? d[numer] : null;
+        }
+
+        private void Raport_StartReport(object sender, EventArgs e)
+        {
+            indeks = 0;
+            PrzygotujKolumny();
+        }
+
+        private void Raport_StartSection(object sender, ReportEventArgs e)
+        {
+            if (e.Section != pole.Section) return;
+            object dane = BiezaceDaneWiersza;
+            foreach (KolumnaRaportu k in kolumny)
+            {
+                k.WypelnijWartosc(dane);
+                k.PrzygotujPole(raport.Font);
+            }
+        }
+
+        private void Raport_EndSection(object sender, ReportEventArgs e)
+        {
+            if (e.Section == SectionTypeEnum.Detail && pole.Section == SectionTypeEnum.Detail) indeks++;
+        }
+    }
+}
