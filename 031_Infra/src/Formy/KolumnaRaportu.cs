@@ -54,6 +54,25 @@ namespace Infra.Formy
             set { poleWartosci.Name = value ?? ""; }
         }
 
+        /// <summary>Nazwa kolumny (nazwa jej pola w raporcie).</summary>
+        public string NazwaKolumny
+        {
+            get { return Name; }
+        }
+
+        /// <summary>Treść kolumny: tekst stały albo nazwa pola danych lub wyrażenie, jak podane przy tworzeniu.</summary>
+        public virtual string TrescKolumny
+        {
+            get { return poleWartosci.Text; }
+        }
+
+        /// <summary>Wymuszenie nowej strony przy polu kolumny.</summary>
+        public ForcePageBreakEnum WymusZlamanieStrony
+        {
+            get { return poleWartosci.ForcePageBreak; }
+            set { poleWartosci.ForcePageBreak = value; }
+        }
+
         public ColumnStyle StylKolumny
         {
             get { return stylKolumny; }
@@ -140,6 +159,13 @@ namespace Infra.Formy
         {
             get { return poleWartosci.Visible; }
             set { poleWartosci.Visible = value; }
+        }
+
+        /// <summary>Jak Visible.</summary>
+        public bool Widoczna
+        {
+            get { return Visible; }
+            set { Visible = value; }
         }
 
         /// <summary>Jak pole kolumny idzie za rozmiarem sekcji.</summary>

@@ -9,5 +9,12 @@ namespace Infra.Formy
             poleWartosci.Text = tekst ?? "";
             poleWartosci.Calculated = false;
         }
+
+        /// <summary>Tekst kolumny.</summary>
+        public string Tresc
+        {
+            get { return poleWartosci.Text; }
+            set { poleWartosci.Text = value ?? ""; }
+        }
     }
 }

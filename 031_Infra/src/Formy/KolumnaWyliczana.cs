@@ -7,14 +7,23 @@ namespace Infra.Formy
     /// </summary>
     public class KolumnaWyliczana : KolumnaRaportu
     {
+        private readonly string tresc;
+
         public KolumnaWyliczana(string nazwa, string wyrazenie)
             : base(nazwa)
         {
-            string w = wyrazenie ?? "";
+            tresc = wyrazenie ?? "";
+            string w = tresc;
             if (w.StartsWith("=")) w = w.Substring(1);
             else if (w.Length > 0 && !w.StartsWith("[")) w = "[" + w + "]";
             poleWartosci.Text = w;
             poleWartosci.Calculated = true;
+        }
+
+        /// <summary>Nazwa pola danych albo wyrażenie, jak podane przy tworzeniu.</summary>
+        public override string TrescKolumny
+        {
+            get { return tresc; }
         }
     }
 }

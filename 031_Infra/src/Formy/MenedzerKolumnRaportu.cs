@@ -21,21 +21,73 @@ namespace Infra.Formy
     {
         private readonly Field pole;
         private readonly C1Report raport;
+        private readonly SectionTypeEnum sekcja;
+        private readonly bool automatycznie;
         private readonly List<KolumnaRaportu> kolumny = new List<KolumnaRaportu>();
         private int indeks = -1;
 
         public MenedzerKolumnRaportu(Field poleZnacznik)
+            : this(poleZnacznik, true)
+        {
+        }
+
+        /// <param name="poleZnacznik">Pole wyznaczające pas kolumn.</param>
+        /// <param name="automatyczneWypelnianie">False - wartości wypełnia kod formy (WypelnijWartosci).</param>
+        public MenedzerKolumnRaportu(Field poleZnacznik, bool automatyczneWypelnianie)
+            : this(poleZnacznik == null ? null : poleZnacznik.ParentReport, poleZnacznik == null ? SectionTypeEnum.Detail : poleZnacznik.Section,
+                   poleZnacznik, automatyczneWypelnianie)
         {
             if (poleZnacznik == null) throw new ArgumentNullException("poleZnacznik");
+        }
+
+        /// <summary>Kolumny na całej szerokości sekcji raportu.</summary>
+        public MenedzerKolumnRaportu(C1Report raport, SectionTypeEnum sekcja)
+            : this(raport, sekcja, null, true)
+        {
+        }
+
+        public MenedzerKolumnRaportu(C1Report raport, SectionTypeEnum sekcja, Field poleZnacznik)
+            : this(raport, sekcja, poleZnacznik, true)
+        {
+        }
+
+        /// <param name="raport">Raport kolumn.</param>
+        /// <param name="sekcja">Sekcja kolumn.</param>
+        /// <param name="poleZnacznik">Pole wyznaczające pas kolumn; null - cała szerokość sekcji.</param>
+        /// <param name="automatyczneWypelnianie">False - wartości wypełnia kod formy (WypelnijWartosci).</param>
+        public MenedzerKolumnRaportu(C1Report raport, SectionTypeEnum sekcja, Field poleZnacznik, bool automatyczneWypelnianie)
+        {
+            if (raport == null) throw new ArgumentNullException("raport");
+            this.raport = raport;
+            this.sekcja = sekcja;
             pole = poleZnacznik;
-            raport = pole.ParentReport;
-            pole.Visible = false;
-            if (raport != null)
+            automatycznie = automatyczneWypelnianie;
+            if (pole != null) pole.Visible = false;
+            raport.StartReport += Raport_StartReport;
+            raport.StartSection += Raport_StartSection;
+            raport.EndSection += Raport_EndSection;
+        }
+
+        private double PasLewo { get { return pole != null ? pole.Left : 0; } }
+
+        private double PasGora { get { return pole != null ? pole.Top : 0; } }
+
+        private double PasSzerokosc { get { return pole != null ? pole.Width : raport.Layout.Width; } }
+
+        private double PasWysokosc
+        {
+            get
             {
-                raport.StartReport += Raport_StartReport;
-                raport.StartSection += Raport_StartSection;
-                raport.EndSection += Raport_EndSection;
+                if (pole != null) return pole.Height;
+                double h = raport.Sections[sekcja].Height;
+                return h > 0 ? h : 300;
             }
+        }
+
+        /// <summary>Kolumna o podanym numerze.</summary>
+        public KolumnaRaportu this[int numer]
+        {
+            get { return kolumny[numer]; }
         }
 
         /// <summary>Raport pola-znacznika.</summary>
@@ -58,7 +110,7 @@ namespace Infra.Formy
         /// <summary>Wysokość wiersza kolumn (twipy).</summary>
         public double WysokoscWiersza
         {
-            get { return pole.Height; }
+            get { return PasWysokosc; }
         }
 
         /// <summary>Dodaje kolumnę na końcu pasa.</summary>
@@ -67,8 +119,8 @@ namespace Infra.Formy
             if (kolumna == null) throw new ArgumentNullException("kolumna");
             kolumna.Menedzer = this;
             Field f = kolumna.Pole;
-            f.Section = pole.Section;
-            if (raport != null && !raport.Fields.Contains(f)) raport.Fields.Add(f);
+            f.Section = sekcja;
+            if (!raport.Fields.Contains(f)) raport.Fields.Add(f);
             kolumny.Add(kolumna);
             PrzygotujKolumny();
         }
@@ -88,17 +140,17 @@ namespace Infra.Formy
         /// <summary>Układa kolumny w pasie pola-znacznika.</summary>
         public void PrzygotujKolumny()
         {
-            double[] szerokosci = Szerokosci(pole.Width);
-            double x = pole.Left;
+            double[] szerokosci = Szerokosci(PasSzerokosc);
+            double x = PasLewo;
             for (int i = 0; i < kolumny.Count; i++)
             {
                 KolumnaRaportu k = kolumny[i];
                 Field f = k.Pole;
-                f.Section = pole.Section;
+                f.Section = sekcja;
                 f.Left = x;
                 f.Width = szerokosci[i];
-                f.Top = pole.Top + k.MarginesGora;
-                f.Height = Math.Max(pole.Height - k.MarginesGora - k.MarginesDol, 0);
+                f.Top = PasGora + k.MarginesGora;
+                f.Height = Math.Max(PasWysokosc - k.MarginesGora - k.MarginesDol, 0);
                 x += szerokosci[i];
             }
         }
@@ -140,7 +192,6 @@ namespace Infra.Formy
         /// <summary>Wiersze danych raportu.</summary>
         private IList Dane()
         {
-            if (raport == null) return new object[0];
             object zrodlo = raport.DataSource.Recordset;
             if (zrodlo == null && raport.DataSource.DataObject != null)
             {
@@ -193,20 +244,26 @@ namespace Infra.Formy
             PrzygotujKolumny();
         }
 
-        private void Raport_StartSection(object sender, ReportEventArgs e)
+        /// <summary>Wypełnia kolumny danymi podanego wiersza (przy wypełnianiu przez kod formy).</summary>
+        public void WypelnijWartosci(object wiersz)
         {
-            if (e.Section != pole.Section) return;
-            object dane = BiezaceDaneWiersza;
             foreach (KolumnaRaportu k in kolumny)
             {
-                k.WypelnijWartosc(dane);
+                k.WypelnijWartosc(wiersz);
                 k.PrzygotujPole(raport.Font);
             }
         }
 
+        private void Raport_StartSection(object sender, ReportEventArgs e)
+        {
+            if (e.Section != sekcja) return;
+            if (automatycznie) WypelnijWartosci(BiezaceDaneWiersza);
+            else foreach (KolumnaRaportu k in kolumny) k.PrzygotujPole(raport.Font);
+        }
+
         private void Raport_EndSection(object sender, ReportEventArgs e)
         {
-            if (e.Section == SectionTypeEnum.Detail && pole.Section == SectionTypeEnum.Detail) indeks++;
+            if (e.Section == SectionTypeEnum.Detail && sekcja == SectionTypeEnum.Detail) indeks++;
         }
     }
 }
