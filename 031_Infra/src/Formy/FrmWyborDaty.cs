@@ -1,0 +1,103 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infra.Formy
+{
+    /// <summary>
+    /// Okno wyboru daty: opis i pole daty (InfraDateEdit, wymagane). OK przechodzi walidację
+    /// formy (także _CustomValidation, wywoływaną z polem daty jako sender). PokazOkno zwraca
+    /// wybraną datę albo null po rezygnacji.
+    /// </summary>
+    public class FrmWyborDaty : Form
+    {
+        private readonly Label lblOpis;
+        private readonly InfraDateEdit dataEdit;
+        private readonly Button btnOk;
+        private readonly Button btnAnuluj;
+
+        /// <summary>Walidacja użytkownika daty (sender - pole daty).</summary>
+        [Category("INFRA")]
+        public event ValidateControl _CustomValidation
+        {
+            add { dataEdit._CustomValidation += value; }
+            remove { dataEdit._CustomValidation -= value; }
+        }
+
+        public FrmWyborDaty()
+        {
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(340, 110);
+
+            lblOpis = new Label();
+            lblOpis.SetBounds(12, 10, 316, 32);
+            dataEdit = new InfraDateEdit();
+            dataEdit._NazwaPola = "Data";
+            dataEdit._Wymagane = true;
+            dataEdit.SetBounds(12, 46, 140, 20);
+            btnOk = new Button();
+            btnOk.Text = "&OK";
+            btnOk.SetBounds(172, 78, 75, 23);
+            btnOk.Click += BtnOk_Click;
+            btnAnuluj = new Button();
+            btnAnuluj.Text = "&Anuluj";
+            btnAnuluj.DialogResult = DialogResult.Cancel;
+            btnAnuluj.SetBounds(253, 78, 75, 23);
+
+            Controls.AddRange(new Control[] { lblOpis, dataEdit, btnOk, btnAnuluj });
+            AcceptButton = btnOk;
+            CancelButton = btnAnuluj;
+        }
+
+        public FrmWyborDaty(string tytul, string opis) : this()
+        {
+            Text = tytul ?? "";
+            lblOpis.Text = opis ?? "";
+        }
+
+        /// <summary>Pole daty okna.</summary>
+        public InfraDateEdit PoleDaty
+        {
+            get { return dataEdit; }
+        }
+
+        /// <summary>Pokazuje okno; zwraca wybraną datę albo null po rezygnacji.</summary>
+        public DateTime? PokazOkno(string tytul, string opis)
+        {
+            return PokazOkno(tytul, opis, null);
+        }
+
+        /// <summary>Pokazuje okno z podpowiedzianą datą; zwraca wybraną datę albo null po rezygnacji.</summary>
+        public DateTime? PokazOkno(string tytul, string opis, DateTime? domyslna)
+        {
+            Text = tytul ?? "";
+            lblOpis.Text = opis ?? "";
+            if (domyslna != null) dataEdit.Value = domyslna.Value;
+            else dataEdit.ValueIsDbNull = true;
+            if (ShowDialog() != DialogResult.OK) return null;
+            return dataEdit.ValueIsDbNull ? (DateTime?)null : dataEdit.Value;
+        }
+
+        /// <summary>Wynik po OK: data z poprawnego pola.</summary>
+        internal bool Zatwierdz()
+        {
+            if (!dataEdit._IsOk())
+            {
+                Infra.Standardy.OknaDialogowe.WarningSzablon(dataEdit._GetDialogBoxErrorMessage(), "Błędna data", this);
+                return false;
+            }
+            return true;
+        }
+
+        private void BtnOk_Click(object sender, EventArgs e)
+        {
+            if (!Zatwierdz()) return;
+            DialogResult = DialogResult.OK;
+        }
+    }
+}
