@@ -23,6 +23,7 @@ namespace Infra.Tests.Framework
             Assert.Equal(new byte[] { 0x86, 0x61, 0x90, 0x98 }, cp1250.GetBytes(Mazowia.WinToMaz("ąaĘŚ")));
             Assert.Equal(new byte[] { 0xA5, 0x88 }, cp1250.GetBytes(Mazowia.WinToMaz("ął", false)));
             Assert.Equal(new byte[] { 0xB1, 0xE6, 0xAC }, cp1250.GetBytes(Latin.WinToLat("ąćŹ")));
+            Assert.Equal("Żółć x", Mazowia.MazToWin(Mazowia.WinToMaz("Żółć x")));
         }
 
         [Fact]

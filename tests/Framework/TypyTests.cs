@@ -91,20 +91,24 @@ namespace Infra.Tests.Framework
         }
 
         [Fact]
-        public void Roznica_UsuwaDniBrzegowe_RoznicaBezBrzeguDniNie()
+        public void RoznicaBezBrzeguDni_UsuwaDniBrzegowe_RoznicaNie()
         {
-            var r = PrzedzialCzasu.Roznica(new[] { P(0, 30) }, new[] { P(10, 19) });
+            var r = PrzedzialCzasu.RoznicaBezBrzeguDni(new[] { P(0, 30) }, new[] { P(10, 19) });
             Assert.Equal(new[] { 10, 11 }, r.Select(p => p.WyliczDlugosc().Days + 1).ToArray());
             Assert.Equal(D.AddDays(9), r[0].DataDo);
             Assert.Equal(D.AddDays(20), r[1].DataOd);
 
-            var b = PrzedzialCzasu.RoznicaBezBrzeguDni(new[] { P(0, 30) }, new[] { P(10, 19) });
+            var b = PrzedzialCzasu.Roznica(new[] { P(0, 30) }, new[] { P(10, 19) });
             Assert.Equal(D.AddDays(10), b[0].DataDo);
             Assert.Equal(D.AddDays(19), b[1].DataOd);
 
+            // różnica symetryczna dni: 1-10 zmienione na 5-12 daje 1-4 i 11-12
+            Assert.Equal(D.AddDays(3), P(0, 9).RoznicaBezBrzeguDni(P(4, 11)).Single().DataDo);
+            Assert.Equal(D.AddDays(10), P(4, 11).RoznicaBezBrzeguDni(P(0, 9)).Single().DataOd);
+
             // odjęcie całości nie zostawia nic; przedział do DateTime.MaxValue nie przepełnia dat
-            Assert.Empty(PrzedzialCzasu.Roznica(new[] { P(3, 5) }, new[] { P(0, 30) }));
-            var doKonca = PrzedzialCzasu.Roznica(new[] { new PrzedzialCzasu(D, DateTime.MaxValue) }, new[] { new PrzedzialCzasu(D.AddDays(5), DateTime.MaxValue) });
+            Assert.Empty(PrzedzialCzasu.RoznicaBezBrzeguDni(new[] { P(3, 5) }, new[] { P(0, 30) }));
+            var doKonca = PrzedzialCzasu.RoznicaBezBrzeguDni(new[] { new PrzedzialCzasu(D, DateTime.MaxValue) }, new[] { new PrzedzialCzasu(D.AddDays(5), DateTime.MaxValue) });
             Assert.Equal(D.AddDays(4), doKonca.Single().DataDo);
         }
 

@@ -17,6 +17,12 @@ namespace Infra.Konwersje
             return WinToMaz(tekst, true);
         }
 
+        /// <summary>Zamiana odwrotna: tekst w stronie Mazowia odczytany jako Windows-1250 na polskie litery.</summary>
+        public static string MazToWin(string tekst)
+        {
+            return StronaKodowa.Przywroc(tekst, Polskie, KodyMazowia);
+        }
+
         /// <summary>Zamiana na stronę Mazowia (mazowia = true) albo CP852 (mazowia = false).</summary>
         public static string WinToMaz(string tekst, bool mazowia)
         {

@@ -105,9 +105,20 @@ namespace Infra.Typy
         }
 
         /// <summary>Części tego przedziału nie należące do żadnego z podanych (końce odejmowanych zostają).</summary>
-        public PrzedzialCzasu[] Roznica(PrzedzialCzasu[] odejmowane)
+        public PrzedzialCzasu[] Roznica(params PrzedzialCzasu[] odejmowane)
+        {
+            return Roznica(new[] { this }, odejmowane);
+        }
+
+        /// <summary>Części tego przedziału bez dni odejmowanych przedziałów, razem z ich dniami brzegowymi.</summary>
+        public PrzedzialCzasu[] RoznicaBezBrzeguDni(params PrzedzialCzasu[] odejmowane)
         {
             return RoznicaBezBrzeguDni(new[] { this }, odejmowane);
+        }
+
+        public PrzedzialCzasu[] RoznicaBezBrzeguDni(IEnumerable<PrzedzialCzasu> odejmowane)
+        {
+            return RoznicaBezBrzeguDni(new[] { this }, odejmowane == null ? null : odejmowane.ToArray());
         }
 
         #region Operacje na zbiorach przedziałów
@@ -133,22 +144,22 @@ namespace Infra.Typy
         }
 
         /// <summary>
-        /// Różnica zbiorów przedziałów liczona w pełnych dniach: dni odejmowanych przedziałów
-        /// (razem z dniami brzegowymi) są usuwane, więc pozostałe części kończą się dzień przed
-        /// odejmowanym przedziałem i zaczynają dzień po nim.
+        /// Różnica zbiorów przedziałów co do chwili: pozostałe części kończą się w chwili początku
+        /// odejmowanego przedziału i zaczynają w chwili jego końca.
         /// </summary>
         public static PrzedzialCzasu[] Roznica(PrzedzialCzasu[] przedzialy, PrzedzialCzasu[] odejmowane)
         {
-            return Odejmij(przedzialy, odejmowane, TimeSpan.FromDays(1));
+            return Odejmij(przedzialy, odejmowane, TimeSpan.Zero);
         }
 
         /// <summary>
-        /// Różnica zbiorów przedziałów bez obsługi dni brzegowych: pozostałe części kończą się
-        /// w chwili początku odejmowanego przedziału i zaczynają w chwili jego końca.
+        /// Różnica zbiorów przedziałów liczona w pełnych dniach, bez dni brzegowych odejmowanych
+        /// przedziałów: pozostałe części kończą się dzień przed odejmowanym przedziałem i zaczynają
+        /// dzień po nim, np. 1-10 bez 5-12 daje 1-4, a 5-12 bez 1-10 daje 11-12.
         /// </summary>
         public static PrzedzialCzasu[] RoznicaBezBrzeguDni(PrzedzialCzasu[] przedzialy, PrzedzialCzasu[] odejmowane)
         {
-            return Odejmij(przedzialy, odejmowane, TimeSpan.Zero);
+            return Odejmij(przedzialy, odejmowane, TimeSpan.FromDays(1));
         }
 
         private static PrzedzialCzasu[] Odejmij(PrzedzialCzasu[] przedzialy, PrzedzialCzasu[] odejmowane, TimeSpan brzeg)
