@@ -16,17 +16,58 @@ namespace Infra.Formy
     {
         private readonly Control grid;
         private readonly object zrodloDanych;
+        private readonly List<string[]> dane;
+        private readonly string[] wierszPodsumowania;
+        private readonly bool poziomo;
         private List<string[]> wiersze;
         private int nastepnyWiersz;
         private int numerStrony;
 
-        /// <param name="grid">Drukowana siatka.</param>
+        /// <param name="grid">Drukowana siatka (jej kolumny i wiersze są brane w chwili utworzenia).</param>
         /// <param name="zrodloDanych">Źródło danych siatki (jego bieżący filtr i porządek są w siatce).</param>
         public DrukowanieGrida(Control grid, object zrodloDanych)
+            : this(grid, zrodloDanych, C1.Win.C1Report.OrientationEnum.Portrait, null)
+        {
+        }
+
+        public DrukowanieGrida(Control grid, object zrodloDanych, C1.Win.C1Report.OrientationEnum orientacja)
+            : this(grid, zrodloDanych, orientacja, null)
+        {
+        }
+
+        /// <param name="grid">Drukowana siatka (jej kolumny i wiersze są brane w chwili utworzenia).</param>
+        /// <param name="zrodloDanych">Źródło danych siatki.</param>
+        /// <param name="orientacja">Położenie strony.</param>
+        /// <param name="tekstyPodsumowania">Teksty wiersza podsumowania pod tabelą, wg kolumn siatki.</param>
+        public DrukowanieGrida(Control grid, object zrodloDanych, C1.Win.C1Report.OrientationEnum orientacja,
+            Dictionary<C1.Win.C1FlexGrid.Column, object> tekstyPodsumowania)
         {
             if (grid == null) throw new ArgumentNullException("grid");
             this.grid = grid;
             this.zrodloDanych = zrodloDanych;
+            poziomo = orientacja == C1.Win.C1Report.OrientationEnum.Landscape;
+            dane = EksportSiatki.DaneSiatki(grid, true, true);
+            C1.Win.C1FlexGrid.C1FlexGrid flex = grid as C1.Win.C1FlexGrid.C1FlexGrid;
+            if (tekstyPodsumowania != null && tekstyPodsumowania.Count > 0 && flex != null)
+            {
+                List<C1.Win.C1FlexGrid.Column> widoczne = new List<C1.Win.C1FlexGrid.Column>();
+                for (int c = flex.Cols.Fixed; c < flex.Cols.Count; c++)
+                    if (flex.Cols[c].Visible) widoczne.Add(flex.Cols[c]);
+                wierszPodsumowania = new string[widoczne.Count];
+                for (int i = 0; i < widoczne.Count; i++)
+                {
+                    object t;
+                    wierszPodsumowania[i] = tekstyPodsumowania.TryGetValue(widoczne[i], out t) && t != null ? Convert.ToString(t) : "";
+                }
+            }
+        }
+
+        /// <summary>Wiersze wydruku: nagłówki, dane i (gdy jest) podsumowanie.</summary>
+        private List<string[]> WierszeWydruku()
+        {
+            List<string[]> w = new List<string[]>(dane);
+            if (wierszPodsumowania != null) w.Add(wierszPodsumowania);
+            return w;
         }
 
         public string NazwaFirmy { get; set; }
@@ -40,9 +81,10 @@ namespace Infra.Formy
             PrintDocument doc = new PrintDocument();
             doc.DocumentName = string.IsNullOrEmpty(Tytul) ? "Wydruk" : Tytul;
             doc.DefaultPageSettings.Margins = new Margins(50, 50, 50, 50);
+            doc.DefaultPageSettings.Landscape = poziomo;
             doc.BeginPrint += delegate
             {
-                wiersze = EksportSiatki.DaneSiatki(grid, true, true);
+                wiersze = WierszeWydruku();
                 nastepnyWiersz = 1;
                 numerStrony = 0;
             };
@@ -67,7 +109,7 @@ namespace Infra.Formy
                 }
                 return;
             }
-            List<Bitmap> strony = RenderujStrony(827, 1169);
+            List<Bitmap> strony = poziomo ? RenderujStrony(1169, 827) : RenderujStrony(827, 1169);
             using (Form okno = new Form())
             {
                 okno.Text = string.IsNullOrEmpty(Tytul) ? "Podgląd wydruku" : Tytul;
@@ -96,7 +138,7 @@ namespace Infra.Formy
         public List<Bitmap> RenderujStrony(int szerokosc, int wysokosc)
         {
             List<Bitmap> strony = new List<Bitmap>();
-            wiersze = EksportSiatki.DaneSiatki(grid, true, true);
+            wiersze = WierszeWydruku();
             nastepnyWiersz = 1;
             numerStrony = 0;
             Rectangle obszar = new Rectangle(50, 50, szerokosc - 100, wysokosc - 100);
@@ -187,7 +229,10 @@ namespace Infra.Formy
                 if (wiersze.Count > 0) y = RysujWiersz(g, wiersze[0], w, obszar.Left, y, wiersz, pogrubiona, true);
                 float dol = obszar.Bottom - wiersz;
                 while (nastepnyWiersz < wiersze.Count && y + wiersz <= dol)
-                    y = RysujWiersz(g, wiersze[nastepnyWiersz++], w, obszar.Left, y, wiersz, zwykla, false);
+                {
+                    bool podsumowanie = wierszPodsumowania != null && nastepnyWiersz == wiersze.Count - 1;
+                    y = RysujWiersz(g, wiersze[nastepnyWiersz++], w, obszar.Left, y, wiersz, podsumowanie ? pogrubiona : zwykla, false);
+                }
 
                 bool koniec = nastepnyWiersz >= wiersze.Count;
                 if (koniec && !string.IsNullOrEmpty(Legenda))

@@ -60,6 +60,31 @@ namespace Infra.Formy
             lblOpis.Text = opis ?? "";
         }
 
+        /// <summary>Format pokazywania daty (np. YearAndMonth - sam rok i miesiąc).</summary>
+        public C1.Win.C1Input.FormatTypeEnum FormatDaty
+        {
+            get { return dataEdit.FormatType; }
+            set
+            {
+                dataEdit.FormatType = value;
+                dataEdit.DisplayFormat.FormatType = value;
+                dataEdit.EditFormat.FormatType = value;
+            }
+        }
+
+        /// <summary>Własny format daty (np. "MM/yyyy").</summary>
+        public string WlasnyFormat
+        {
+            get { return dataEdit.CustomFormat; }
+            set
+            {
+                dataEdit.CustomFormat = value ?? "";
+                dataEdit.DisplayFormat.CustomFormat = value ?? "";
+                dataEdit.EditFormat.CustomFormat = value ?? "";
+                FormatDaty = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
+            }
+        }
+
         /// <summary>Pole daty okna.</summary>
         public InfraDateEdit PoleDaty
         {
