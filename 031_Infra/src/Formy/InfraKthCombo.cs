@@ -88,6 +88,12 @@ namespace Infra.Formy
             katalog = DostawcaKatalogu(filtrSySlow) ?? new Kontrahent[0];
         }
 
+        /// <summary>Ustawia katalog podany przez formę (np. kontrahentów innego słownika).</summary>
+        public void UstawDane(Kontrahent[] dane)
+        {
+            katalog = dane ?? new Kontrahent[0];
+        }
+
         /// <summary>Pozycje katalogu (wczytane, gdy trzeba i wolno).</summary>
         [Browsable(false)]
         public Kontrahent[] Katalog
