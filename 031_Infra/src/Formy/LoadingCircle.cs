@@ -7,26 +7,25 @@ using System.Windows.Forms;
 namespace Infra.Formy
 {
     /// <summary>
-    /// Kółko "trwa praca": NumberSpoke szprych między InnerCircleRadius a OuterCircleRadius,
-    /// obracające się co RotationSpeed ms, gdy Active; jaśniejące ku ogonowi.
+    /// Kółko oczekiwania: NumberSpoke szprych między promieniami InnerCircleRadius i OuterCircleRadius,
+    /// grubości SpokeThickness, w kolorze Color; gdy Active, jasność szprych obiega koło co
+    /// RotationSpeed milisekund.
     /// </summary>
     public class LoadingCircle : Control
     {
         private readonly Timer zegar = new Timer();
-        private int numberSpoke = 12;
-        private int innerCircleRadius = 5;
-        private int outerCircleRadius = 10;
-        private int spokeThickness = 2;
-        private Color color = Color.DarkGray;
         private int pozycja;
+        private Color kolor = Color.DarkGray;
 
         public LoadingCircle()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint
-                | ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
-            zegar.Interval = 80;
-            zegar.Tick += delegate { pozycja = (pozycja + 1) % Math.Max(numberSpoke, 1); Invalidate(); };
-            Size = new Size(22, 22);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
+            NumberSpoke = 12;
+            InnerCircleRadius = 6;
+            OuterCircleRadius = 10;
+            SpokeThickness = 2;
+            RotationSpeed = 80;
+            zegar.Tick += (s, e) => { pozycja = (pozycja + 1) % Math.Max(1, NumberSpoke); Invalidate(); };
         }
 
         [DefaultValue(false)]
@@ -38,39 +37,23 @@ namespace Infra.Formy
 
         public Color Color
         {
-            get { return color; }
-            set { color = value; Invalidate(); }
+            get { return kolor; }
+            set { kolor = value; Invalidate(); }
         }
 
         [DefaultValue(12)]
-        public int NumberSpoke
-        {
-            get { return numberSpoke; }
-            set { numberSpoke = Math.Max(1, value); Invalidate(); }
-        }
+        public int NumberSpoke { get; set; }
 
-        [DefaultValue(5)]
-        public int InnerCircleRadius
-        {
-            get { return innerCircleRadius; }
-            set { innerCircleRadius = Math.Max(0, value); Invalidate(); }
-        }
+        [DefaultValue(6)]
+        public int InnerCircleRadius { get; set; }
 
         [DefaultValue(10)]
-        public int OuterCircleRadius
-        {
-            get { return outerCircleRadius; }
-            set { outerCircleRadius = Math.Max(1, value); Invalidate(); }
-        }
+        public int OuterCircleRadius { get; set; }
 
         [DefaultValue(2)]
-        public int SpokeThickness
-        {
-            get { return spokeThickness; }
-            set { spokeThickness = Math.Max(1, value); Invalidate(); }
-        }
+        public int SpokeThickness { get; set; }
 
-        /// <summary>Odstęp kroków obrotu (ms).</summary>
+        /// <summary>Czas jednego kroku obrotu w milisekundach.</summary>
         [DefaultValue(80)]
         public int RotationSpeed
         {
@@ -80,22 +63,18 @@ namespace Infra.Formy
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
-            if (!Active) return;
+            if (!Active || NumberSpoke <= 0) return;
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             PointF srodek = new PointF(Width / 2f, Height / 2f);
-            for (int i = 0; i < numberSpoke; i++)
+            for (int i = 0; i < NumberSpoke; i++)
             {
-                int krok = (i - pozycja + numberSpoke) % numberSpoke;
-                int alfa = 255 - (int)(200.0 * krok / numberSpoke);
-                double kat = 2 * Math.PI * i / numberSpoke;
-                PointF a = new PointF(srodek.X + (float)(innerCircleRadius * Math.Cos(kat)), srodek.Y + (float)(innerCircleRadius * Math.Sin(kat)));
-                PointF b = new PointF(srodek.X + (float)(outerCircleRadius * Math.Cos(kat)), srodek.Y + (float)(outerCircleRadius * Math.Sin(kat)));
-                using (Pen p = new Pen(Color.FromArgb(alfa, color), spokeThickness))
-                {
-                    p.StartCap = p.EndCap = LineCap.Round;
-                    e.Graphics.DrawLine(p, a, b);
-                }
+                double kat = 2 * Math.PI * i / NumberSpoke;
+                int odleglosc = (i - pozycja + NumberSpoke) % NumberSpoke;
+                int alfa = 255 - odleglosc * 200 / NumberSpoke;
+                using (Pen p = new Pen(Color.FromArgb(alfa, kolor), SpokeThickness) { StartCap = LineCap.Round, EndCap = LineCap.Round })
+                    e.Graphics.DrawLine(p,
+                        srodek.X + (float)(Math.Cos(kat) * InnerCircleRadius), srodek.Y + (float)(Math.Sin(kat) * InnerCircleRadius),
+                        srodek.X + (float)(Math.Cos(kat) * OuterCircleRadius), srodek.Y + (float)(Math.Sin(kat) * OuterCircleRadius));
             }
         }
 

@@ -2,15 +2,16 @@ using System.Windows.Forms;
 
 namespace Infra.Formy
 {
-    /// <summary>Pozycja paska narzędzi z kółkiem "trwa praca" (LoadingCircleControl).</summary>
+    /// <summary>
+    /// Kółko oczekiwania (LoadingCircle) na pasku narzędzi.
+    /// </summary>
     public class LoadingCircleToolStripMenuItem : ToolStripControlHost
     {
-        public LoadingCircleToolStripMenuItem()
-            : base(new LoadingCircle())
+        public LoadingCircleToolStripMenuItem() : base(new LoadingCircle())
         {
         }
 
-        /// <summary>Kółko pokazywane na pasku.</summary>
+        /// <summary>Kontrolka kółka.</summary>
         public LoadingCircle LoadingCircleControl
         {
             get { return (LoadingCircle)Control; }
