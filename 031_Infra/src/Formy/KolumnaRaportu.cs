@@ -171,6 +171,12 @@ namespace Infra.Formy
         /// <summary>Jak pole kolumny idzie za rozmiarem sekcji.</summary>
         public AnchorEnum Anchor { get; set; }
 
+        /// <summary>True - kolumna wypełnia się przy każdym wierszu także w menedżerze bez automatycznego wypełniania.</summary>
+        internal virtual bool WypelniaSieSama
+        {
+            get { return false; }
+        }
+
         /// <summary>Ustawia wartość pola dla wiersza danych (klasy pochodne).</summary>
         public virtual void WypelnijWartosc(object zrodloDanych)
         {

@@ -258,7 +258,14 @@ namespace Infra.Formy
         {
             if (e.Section != sekcja) return;
             if (automatycznie) WypelnijWartosci(BiezaceDaneWiersza);
-            else foreach (KolumnaRaportu k in kolumny) k.PrzygotujPole(raport.Font);
+            else
+            {
+                foreach (KolumnaRaportu k in kolumny)
+                {
+                    if (k.WypelniaSieSama) k.WypelnijWartosc(BiezaceDaneWiersza);
+                    k.PrzygotujPole(raport.Font);
+                }
+            }
         }
 
         private void Raport_EndSection(object sender, ReportEventArgs e)
