@@ -1,4 +1,4 @@
-namespace Infra.DB
+namespace Infra.McAPI
 {
     /// <summary>
     /// Przestrzeń nazw, którą pliki modułów wskazują dyrektywą using, nie biorąc z niej żadnego typu;
