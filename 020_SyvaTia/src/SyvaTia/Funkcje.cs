@@ -66,7 +66,7 @@ namespace SyvaTia
             // Parameter lengths are taken from funkcja.Length, so a null key throws before the
             // query runs.
             DataTable dt = baza.PolDajDT_DA("select funkcja, funkcjaNazwa, opis,grupa, tablica, parametr, kodKreskowy, lp from Funkcje where funkcja=@0"
-                , (object)funkcja, System.Data.DbType.AnsiString, funkcja.Length);
+                , funkcja, System.Data.DbType.AnsiString, funkcja.Length);
 
             Funkcje fun = null;
 
@@ -85,7 +85,7 @@ namespace SyvaTia
         public static Funkcje DajObiektTablica(string funkcja)
         {
             DataTable dt = baza.PolDajDT_DA("select funkcja, funkcjaNazwa, opis,grupa, tablica, parametr, kodKreskowy, lp from Funkcje where funkcja=@0 and tablica=1", 
-                (object)funkcja, System.Data.DbType.AnsiString, funkcja.Length);
+                funkcja, System.Data.DbType.AnsiString, funkcja.Length);
 
             Funkcje fun = null;
 
@@ -101,7 +101,7 @@ namespace SyvaTia
             // Sorted by lp first, so lp sets the menu order within a group and the name only
             // breaks ties.
             DataTable dt = baza.PolDajDT_DA("select funkcja, funkcjaNazwa, opis,grupa, tablica, parametr, kodKreskowy, lp from Funkcje where grupa=@0 order by lp, funkcjaNazwa",
-                (object)grupa, System.Data.DbType.AnsiString, grupa.Length);
+                grupa, System.Data.DbType.AnsiString, grupa.Length);
             return dt;
         }
 
@@ -131,7 +131,7 @@ namespace SyvaTia
         public static bool CzyFukcjaMaParametr(string funkcja)
         {
             DataTable dt = baza.PolDajDT_DA("select * from Funkcje where funkcja=@0",
-               (object)funkcja, System.Data.DbType.AnsiString, funkcja.Length);
+               funkcja, System.Data.DbType.AnsiString, funkcja.Length);
             // An unknown function counts as having no parameter.
             if (dt.Rows.Count == 0) return false;
 
@@ -143,7 +143,7 @@ namespace SyvaTia
         public static bool CzyFunkcjaJestKodemKreskowym(string funkcja)
         {
             DataTable dt = baza.PolDajDT_DA("select * from Funkcje where funkcja=@0",
-                (object)funkcja, System.Data.DbType.AnsiString, funkcja.Length);
+                funkcja, System.Data.DbType.AnsiString, funkcja.Length);
             if (dt.Rows.Count == 0) return false;
 
             return bool.Parse(dt.Rows[0]["kodKreskowy"].ToString());

@@ -51,7 +51,7 @@ namespace SyvaTia
                 " kolumnaNr," +
                 " kolumnaNazwa" +
                 " from Kolumny where funkcja=@0 AND kolumnaNr=@1"
-                , (object)funkcja, DbType.AnsiString, funkcja.Length, kolumnaNr, DbType.Int16, 2);
+                , funkcja, DbType.AnsiString, funkcja.Length, kolumnaNr, DbType.Int16, 2);
             Kolumny ent = null;
             if (dt.Rows.Count > 0) ent = DataRow2Kolumny(dt.Rows[0]);
             return ent;
@@ -99,7 +99,7 @@ namespace SyvaTia
                 );
             // Ascending order matters: each later column moves into the slot freed just before it.
             DataTable dt = baza.PolDajDT_DA("select kolumnaNr from Kolumny where funkcja=@0 order by kolumnaNr"
-                , (object)funkcja, DbType.AnsiString, funkcja.Length);
+                , funkcja, DbType.AnsiString, funkcja.Length);
             int nrKol;
             int nrKolNowy = 0;
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -142,7 +142,7 @@ namespace SyvaTia
         {
             return baza.PolDajDT_DA("select kolumnaNr, kolumnaNazwa " +
                 " from Kolumny where funkcja=@0 order by kolumnaNr"
-                , (object)funkcja, DbType.AnsiString, funkcja.Length);
+                , funkcja, DbType.AnsiString, funkcja.Length);
         }
 
         /// <summary>

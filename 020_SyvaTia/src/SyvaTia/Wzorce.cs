@@ -165,7 +165,7 @@ namespace SyvaTia
             // Takes the first row when the query returns more than one; returns null when none
             // match.
             DataTable dt = baza.PolDajDT_DA("select symbol, opis, blokadaEdycji, lp from Wzorce where "
-                            + "kategoria=@0 and typ=@1 and symbol=@2", (object)kategoria, DbType.AnsiString, kategoria.Length,
+                            + "kategoria=@0 and typ=@1 and symbol=@2", kategoria, DbType.AnsiString, kategoria.Length,
                             typ, DbType.AnsiString, typ.Length, symbol, DbType.AnsiString, symbol.Length);
             Wzorce ent = null;
             if (dt.Rows.Count > 0)
@@ -184,7 +184,7 @@ namespace SyvaTia
         public static Wzorce DajObiekt(string kategoria, string typ, string symbol)
         {
             DataTable dt = baza.PolDajDT_DA("select symbol, opis, blokadaEdycji, lp from Wzorce where "
-                            + "kategoria=@0 and typ=@1 and symbol=@2", (object)kategoria, DbType.AnsiString, kategoria.Length,
+                            + "kategoria=@0 and typ=@1 and symbol=@2", kategoria, DbType.AnsiString, kategoria.Length,
                             typ, DbType.AnsiString, typ.Length, symbol, DbType.AnsiString, symbol.Length);
             Wzorce ent = null;
             if (dt.Rows.Count > 0)
@@ -339,7 +339,7 @@ namespace SyvaTia
 
             //pobieram wzorzec
             pobrana = baza.PolDajDT_DA("select dokument from Wzorce where "
-                                        + "kategoria=@0 and typ=@1 and symbol=@2", (object)kategoria, DbType.AnsiString, kategoria.Length,
+                                        + "kategoria=@0 and typ=@1 and symbol=@2", kategoria, DbType.AnsiString, kategoria.Length,
                                         typ, DbType.AnsiString, typ.Length, pSymbol, DbType.AnsiString, pSymbol.Length);
             if (pobrana.Rows.Count == 0)
             {
