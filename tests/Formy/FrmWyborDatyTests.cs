@@ -33,5 +33,22 @@ namespace Infra.Tests.Formy
                 Assert.True(frm.Zatwierdz());
             }
         }
+    
+        [Fact]
+        public void DataSpozaPrzedzialu_JestOdrzucana()
+        {
+            using (var frm = new FrmWyborDaty())
+            {
+                frm.UstawZakres(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
+                frm.PoleDaty.Value = new DateTime(2025, 1, 1);
+                Assert.False(frm.Zatwierdz());
+                Assert.Contains("2024-01-01 - 2024-12-31", komunikat);
+                frm.PoleDaty.Value = new DateTime(2024, 12, 31, 15, 0, 0);
+                Assert.True(frm.Zatwierdz());
+                frm.UstawZakres(DateTime.MinValue, DateTime.MaxValue);
+                frm.PoleDaty.Value = new DateTime(1990, 5, 5);
+                Assert.True(frm.Zatwierdz());
+            }
+        }
     }
 }

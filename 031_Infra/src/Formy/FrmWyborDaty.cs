@@ -16,6 +16,8 @@ namespace Infra.Formy
         private readonly InfraDateEdit dataEdit;
         private readonly Button btnOk;
         private readonly Button btnAnuluj;
+        private DateTime? zakresOd;
+        private DateTime? zakresDo;
 
         /// <summary>Walidacja użytkownika daty (sender - pole daty).</summary>
         [Category("INFRA")]
@@ -100,20 +102,63 @@ namespace Infra.Formy
         /// <summary>Pokazuje okno z podpowiedzianą datą; zwraca wybraną datę albo null po rezygnacji.</summary>
         public DateTime? PokazOkno(string tytul, string opis, DateTime? domyslna)
         {
+            return PokazOkno(tytul, opis, domyslna, null, null, null);
+        }
+
+        /// <summary>
+        /// Pokazuje okno z podpowiedzianą datą; OK przyjmuje tylko datę z przedziału [od, do]
+        /// (null - bez ograniczenia). Zwraca wybraną datę albo null po rezygnacji.
+        /// </summary>
+        public DateTime? PokazOkno(string tytul, string opis, DateTime? domyslna, DateTime? od, DateTime? @do)
+        {
+            return PokazOkno(tytul, opis, domyslna, od, @do, null);
+        }
+
+        /// <summary>Jak PokazOkno z przedziałem, nad podanym oknem właściciela.</summary>
+        public DateTime? PokazOkno(string tytul, string opis, DateTime? domyslna, DateTime? od, DateTime? @do, IWin32Window wlasciciel)
+        {
             Text = tytul ?? "";
             lblOpis.Text = opis ?? "";
+            UstawZakres(od, @do);
             if (domyslna != null) dataEdit.Value = domyslna.Value;
             else dataEdit.ValueIsDbNull = true;
-            if (ShowDialog() != DialogResult.OK) return null;
+            DialogResult wynik = wlasciciel == null ? ShowDialog() : ShowDialog(wlasciciel);
+            if (wynik != DialogResult.OK) return null;
             return dataEdit.ValueIsDbNull ? (DateTime?)null : dataEdit.Value;
         }
 
-        /// <summary>Wynik po OK: data z poprawnego pola.</summary>
+        /// <summary>Dopuszczalny przedział daty (null - bez ograniczenia z danej strony).</summary>
+        internal void UstawZakres(DateTime? od, DateTime? @do)
+        {
+            zakresOd = od == null || od.Value == DateTime.MinValue ? (DateTime?)null : od.Value.Date;
+            zakresDo = @do == null || @do.Value == DateTime.MaxValue ? (DateTime?)null : @do.Value.Date;
+        }
+
+        /// <summary>Opis błędu daty spoza dopuszczalnego przedziału; null - data dopuszczalna.</summary>
+        internal string BladZakresu(DateTime data)
+        {
+            if ((zakresOd != null && data.Date < zakresOd.Value) || (zakresDo != null && data.Date > zakresDo.Value))
+            {
+                if (zakresOd != null && zakresDo != null)
+                    return "Data musi być z przedziału " + zakresOd.Value.ToString("yyyy-MM-dd") + " - " + zakresDo.Value.ToString("yyyy-MM-dd") + ".";
+                if (zakresOd != null) return "Data nie może być wcześniejsza niż " + zakresOd.Value.ToString("yyyy-MM-dd") + ".";
+                return "Data nie może być późniejsza niż " + zakresDo.Value.ToString("yyyy-MM-dd") + ".";
+            }
+            return null;
+        }
+
+        /// <summary>Wynik po OK: data z poprawnego pola i z dopuszczalnego przedziału.</summary>
         internal bool Zatwierdz()
         {
             if (!dataEdit._IsOk())
             {
                 Infra.Standardy.OknaDialogowe.WarningSzablon(dataEdit._GetDialogBoxErrorMessage(), "Błędna data", this);
+                return false;
+            }
+            string blad = dataEdit.ValueIsDbNull ? null : BladZakresu(dataEdit.Value);
+            if (blad != null)
+            {
+                Infra.Standardy.OknaDialogowe.WarningSzablon(blad, "Błędna data", this);
                 return false;
             }
             return true;

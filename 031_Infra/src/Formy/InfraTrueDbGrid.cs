@@ -73,7 +73,7 @@ namespace Infra.Formy
         /// (porównanie tekstowe, bez rozróżniania wielkości liter i spacji na końcu).
         /// </summary>
         /// <returns>Numer wiersza siatki lub -1, gdy nie znaleziono.</returns>
-        public int _SzukajWiersza(string[] pary)
+        public int _SzukajWiersza(params string[] pary)
         {
             int pozycja = SzukajPozycji(pary);
             if (pozycja < 0) return -1;
@@ -84,7 +84,7 @@ namespace Infra.Formy
 
         /// <summary>Ustawia siatkę na wierszu o podanych wartościach pól (pary nazwa, wartość).</summary>
         /// <returns>True - wiersz znaleziono i ustawiono.</returns>
-        public bool _UstawNaWierszu(string[] pary)
+        public bool _UstawNaWierszu(params string[] pary)
         {
             int wiersz = _SzukajWiersza(pary);
             if (wiersz < 0) return false;
