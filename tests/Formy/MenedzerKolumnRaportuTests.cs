@@ -62,6 +62,27 @@ namespace Infra.Tests.Formy
         }
 
         [Fact]
+        public void MenedzerRaportu_SledziBiezacyWierszDanych()
+        {
+            var t = new DataTable();
+            t.Columns.Add("Nazwisko", typeof(string));
+            t.Rows.Add("Nowak");
+            t.Rows.Add("Kowal");
+            var raport = new C1Report();
+            raport.Sections[SectionTypeEnum.Detail].Fields.Add("naz", "[Nazwisko]", 0, 0, 3000, 300);
+            raport.DataSource.Recordset = t;
+            var men = new MenedzerKolumnRaportu(raport);
+            var widziane = new List<string>();
+            raport.StartSection += (s, e) =>
+            {
+                if (e.Section == SectionTypeEnum.Detail)
+                    widziane.Add(men.BiezacyIndexWiersza + ":" + ((DataRowView)men.BiezaceDaneWiersza)["Nazwisko"]);
+            };
+            raport.Render();
+            Assert.Equal(new[] { "0:Nowak", "1:Kowal" }, widziane);
+        }
+
+        [Fact]
         public void Skalowanie_DopasowujeSzerokoscDoStronyPoObrocie()
         {
             var raport = new C1Report();

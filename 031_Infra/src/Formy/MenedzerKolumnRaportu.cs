@@ -40,6 +40,15 @@ namespace Infra.Formy
             if (poleZnacznik == null) throw new ArgumentNullException("poleZnacznik");
         }
 
+        /// <summary>
+        /// Menedżer sekcji szczegółów raportu na całej jej szerokości; bez kolumn służy do śledzenia
+        /// bieżącego wiersza danych (BiezacyIndexWiersza, BiezaceDaneWiersza) np. przez podraporty.
+        /// </summary>
+        public MenedzerKolumnRaportu(C1Report raport)
+            : this(raport, SectionTypeEnum.Detail, null, true)
+        {
+        }
+
         /// <summary>Kolumny na całej szerokości sekcji raportu.</summary>
         public MenedzerKolumnRaportu(C1Report raport, SectionTypeEnum sekcja)
             : this(raport, sekcja, null, true)
