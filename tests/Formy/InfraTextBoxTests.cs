@@ -61,12 +61,13 @@ namespace Infra.Tests.Formy
         [Fact]
         public void MaskaInfra_ZamienianaNaMaskeC1()
         {
-            Assert.Equal("00-&&&", InfraTextBox.MaskaInfraNaC1("99-ZZZ"));
             using (var txt = new InfraTextBox())
             {
                 txt._MaskaINFRA = true;
                 txt.EditMask = "999";
                 Assert.Equal("000", txt.MaskInfo.EditMask);
+                txt.EditMask = "99-AX";
+                Assert.Equal(@"00\-L&", txt.MaskInfo.EditMask);
             }
         }
     }

@@ -162,7 +162,7 @@ namespace Infra.Formy
             set { bledy = value; }
         }
 
-        /// <summary>Maska edycji; przy _MaskaINFRA podawana w formacie INFRA.</summary>
+        /// <summary>Maska edycji; przy _MaskaINFRA podawana w formacie INFRA (9 - cyfra, A - litera, X - dowolny znak).</summary>
         [Category("Format")]
         [DefaultValue("")]
         public new string EditMask
@@ -173,36 +173,11 @@ namespace Infra.Formy
                 if (maskaInfra)
                 {
                     // Maska, której nie da się zamienić, zostawia poprzednią.
-                    try { base.EditMask = MaskaInfraNaC1(value); }
+                    try { base.EditMask = Infra.Konwersje.Strings.InfraMask2C1Mask(value); }
                     catch { }
                 }
                 else base.EditMask = value;
             }
-        }
-
-        /// <summary>
-        /// Maska INFRA (obraz symbolu) jako maska C1: '9' - cyfra, 'Z' - dowolny znak, 'L' - litera,
-        /// 'A' - litera lub cyfra, każda pozycja wymagana; pozostałe znaki są stałe.
-        /// </summary>
-        internal static string MaskaInfraNaC1(string maska)
-        {
-            if (string.IsNullOrEmpty(maska)) return maska;
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (char c in maska)
-            {
-                switch (c)
-                {
-                    case '9': sb.Append('0'); break;
-                    case 'Z': sb.Append('&'); break;
-                    case 'L': sb.Append('L'); break;
-                    case 'A': sb.Append('A'); break;
-                    default:
-                        if ("09#L?Aa&C<>|\\".IndexOf(c) >= 0) sb.Append('\\');
-                        sb.Append(c);
-                        break;
-                }
-            }
-            return sb.ToString();
         }
 
         // ----------------------------------------------------------------
