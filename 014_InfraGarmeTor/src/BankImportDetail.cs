@@ -1100,6 +1100,7 @@ namespace Infra.GarmeTor
 		/// <summary>
 		/// Always returns an empty string, so this key cannot be used to tell rows apart.
 		/// </summary>
+		public string I_DajKlucz() { return GetKey(); }
 		public string GetKey()
 		{
 			return "";

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Infra.Formy;
 using Infra.GarmeTor.Refleksja;
 
-using Infra.Wydruki;
 using C1.Win.C1Report;
 using Infra.Bazy;
 

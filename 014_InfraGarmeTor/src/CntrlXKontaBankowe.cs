@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
-using Okresy;
 
 namespace Infra.GarmeTor
 {

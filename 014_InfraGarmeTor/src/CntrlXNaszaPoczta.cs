@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Infra;
 using Infra.Bezpieczenstwo;
-using Infra.Kontrolki;
 using Infra.Formy;
 
 using Wydruki;

@@ -1,6 +1,4 @@
 using Infra.Bezpieczenstwo;
-using Infra.Bloki;
-using Infra.XOkresy;
 using System.Windows.Forms;
 
 namespace Infra.GarmeTor

@@ -5,12 +5,8 @@ using System.Windows.Forms;
 
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
-using Infra.Testy;
-using Infra.Uprawnienia;
-using Infra.Walidacja;
 using Infra.Bazy;
 using Infra.Standardy;
-using Infralib;
 using System.Security.Cryptography;
 
 namespace Infra.GarmeTor

@@ -5,11 +5,8 @@ using System.Runtime.Serialization.Formatters.Binary;
 using Wydruki;
 using Infra;
 using Infra.Formy;
-using Infra.Slowniki;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
-using Narzedzia;
-using Infra.Zestawienia;  
 using Okna=Infra.Standardy.OknaDialogowe;  
 using Infra.Standardy;  
 

@@ -13,8 +13,8 @@ namespace Infra.GarmeTor
     /// Kontroler słownika banków
     /// </summary>
     /// <remarks>Inicjuje i kontroluje wszystkie dzialania zwiazane z obsługa slownika banków</remarks>
-    [DbVersionAttribute(1, 14)]
-    [InfraExecutableAttribute("Infra", "Obsługa słownika banków")]
+    [DbVersion(1, 14)]
+    [InfraExecutable("Infra", "Obsługa słownika banków")]
     public class CntrlXSlBank
     {
         private Uprawnienia upr;

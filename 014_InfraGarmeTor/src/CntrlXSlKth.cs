@@ -7,8 +7,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
 using System;
-using Infra.Konwersje;
-using Infra.GarmeTor.MDFWebServices;
 using Infra.Automaty;
 
 namespace Infra.GarmeTor {

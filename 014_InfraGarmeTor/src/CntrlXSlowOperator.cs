@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Infra.Standardy;
-using Infra.Konwersje;
 using Infra.GarmeTor.Refleksja;
 
 

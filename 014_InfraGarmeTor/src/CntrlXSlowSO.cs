@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using Infra;
 using Infra.Standardy;
 using Infra.Formy;
-using Infra.BI;
 using Infra.Narzedzia;
-using Infra.XOkresy;
 
 namespace Infra.GarmeTor
 {

@@ -3,7 +3,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Narzedzia;
 using Infra.Standardy;
-using Infra.XOkresy;
 using C1.Win.C1Report;
 using Infra.GarmeTor;
 

@@ -7,9 +7,7 @@ using Infra.Narzedzia;
 using Infra.Formy;
 
 using Infra.Standardy;
-using Infra.Standardy.DAO;
 using Infra.GarmeTor.Refleksja;
-using Infra.XOkresy;
 
 namespace Infra.GarmeTor
 {
@@ -1020,6 +1018,7 @@ AND (@1 IS NULL OR SySlow = @1)";
         }
         #endregion
         #region GetShortName
+        public string DajNazweSkr() { return GetShortName(); }
         public string GetShortName()
         {
             return ShortName.Trim();
@@ -1083,6 +1082,7 @@ AND (@1 IS NULL OR SySlow = @1)";
         /// Returns only the symbol, without the dictionary, so it is not the same two-part key that
         /// I_PobierzObiekt expects.
         /// </summary>
+        public string I_DajKlucz() { return GetKey(); }
         public string GetKey()
         {
             return Symbol;

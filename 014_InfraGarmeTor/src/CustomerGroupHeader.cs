@@ -6,8 +6,6 @@ using Infra.Standardy;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
-using Infra.Wydruki;
-using Infra.XDane;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using System.Security.Principal;
@@ -205,6 +203,8 @@ namespace Infra.GarmeTor
         {
             return "";
         }
+
+        public string I_DajKlucz() { return GetKey(); }
 
         public string GetKey()
         {

@@ -4,7 +4,6 @@ using System.Data.Common;
 using Infra.Narzedzia;
 using Infra.Bezpieczenstwo;
 using System.Windows.Forms;
-using Infra.XOkresy;
 
 namespace Infra.GarmeTor
 {

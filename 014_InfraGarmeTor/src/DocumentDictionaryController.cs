@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Infralib;
 using Infra.Bezpieczenstwo;
-using Infra.Okresy;
-using Wydruki.GarmeTor.XSDok;
-using Infra.Sprawdzenia;
 using C1.Win.C1Preview;
 using Infra.Formy;
 using Infra.Standardy;

@@ -6,7 +6,6 @@ using Infra;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
-using Infra.Konwersja;
 using Infra.Formy;
 
 namespace Infra.GarmeTor
@@ -16,8 +15,8 @@ namespace Infra.GarmeTor
     /// Reprezentant (obiekt dziedzinowy) dla stolika XParDok<br/>
     /// Wyszukiwanie po kluczach: GetObject(<i>parametry:</i>{okresO+syOperacji})<br/>
     /// </summary>
-    [InitUprAttribute]
-    [InitDbAttribute]
+    [InitUpr]
+    [InitDb]
     public class DocumentParameter: IKlasaDziedzinowa
     {
         public Int32? okresO;
@@ -337,6 +336,7 @@ namespace Infra.GarmeTor
         /// Pobiera klucz obiektu
         /// </summary>
         /// <returns>Kod</returns>
+        public string I_DajKlucz() { return GetKey(); }
         public String GetKey()
         {
             return syOperacji;
@@ -375,8 +375,8 @@ namespace Infra.GarmeTor
 
     }
   // ******************* CntrlXParGlob *******************
-    [DbVersionAttribute(1, 18)]
-    [InfraExecutableAttribute("Infra", "Parametry aplikacji INFRA")]
+    [DbVersion(1, 18)]
+    [InfraExecutable("Infra", "Parametry aplikacji INFRA")]
     public class CntrlXParGlob
     {
       /// <summary>
@@ -397,8 +397,8 @@ namespace Infra.GarmeTor
       /// <summary>
       /// Pokazuje okno edycji
       /// </summary>
-      [InfraExecutableAttribute("Infra", "Parametry aplikacji INFRA")]
-      [InfraPermAttribute("XX", "PAR", "WYKAZ")]
+      [InfraExecutable("Infra", "Parametry aplikacji INFRA")]
+      [InfraPerm("XX", "PAR", "WYKAZ")]
       public virtual void PokazSlownik()
       {
         PokazSlownik(true, null);
@@ -407,8 +407,8 @@ namespace Infra.GarmeTor
         /// <summary>
         /// Prezentacja parametrów VAT.
         /// </summary>
-        [InfraExecutableAttribute("Infra", "Parametry VAT")]
-        [InfraPermAttribute("XX", "PAR", "WYKAZ")]
+        [InfraExecutable("Infra", "Parametry VAT")]
+        [InfraPerm("XX", "PAR", "WYKAZ")]
         public void PokazSlownik500VAT()
         {
             // A new controller bound to the group is used, so this object's own syGrupy stays
@@ -420,7 +420,7 @@ namespace Infra.GarmeTor
         /// <summary>
         /// Prezentacja parametrów infradok.
         /// </summary>
-        [InfraExecutableAttribute("Infra", "Parametry InfraDok")]
+        [InfraExecutable("Infra", "Parametry InfraDok")]
         public void PokazSlownik600IDK()
         {
             CntrlXParGlob cntrl = new CntrlXParGlob(permissions, "600IDK");
@@ -471,7 +471,7 @@ namespace Infra.GarmeTor
             XParGlob.DajWszystkoSyGrupy(ds, syGrupy);
       }
 
-      [InfraExecutableAttribute("Infra", "Instaluj parametry testowe")]
+      [InfraExecutable("Infra", "Instaluj parametry testowe")]
       public void Install()
       {
         // Each default row is inserted separately, and a failure such as an existing key is

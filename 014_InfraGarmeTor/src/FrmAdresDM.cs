@@ -3,7 +3,6 @@
 using System;
 using Infra.Standardy;
 using Infra.Formy;
-using Infra.Slowniki;
 using Infra.Bezpieczenstwo;
 using System.Windows.Forms;
 

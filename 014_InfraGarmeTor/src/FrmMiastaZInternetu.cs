@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Infra.GarmeTor.pl.infra.services;
 
 using Infra.Bezpieczenstwo;
 

@@ -1,5 +1,4 @@
 using System;
-using Infra.Bazy.Daos;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;

@@ -7,8 +7,8 @@ using Infra.Standardy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Automaty;
-using Infralib.WebAPI;
-using Infralib.WebAPI.Model;
+using Infra.WebAPI;
+using Infra.WebAPI.Model;
 
 namespace Infra.GarmeTor {
   public partial class FrmXKontaBankoweDM: System.Windows.Forms.Form {

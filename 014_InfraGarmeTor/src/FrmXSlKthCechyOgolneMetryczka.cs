@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
-using Infra.SyvaTia;
 using C1.Win.C1Report;
-using Infra.XOkresy;
 using System.ServiceModel;
 
 namespace Infra.GarmeTor

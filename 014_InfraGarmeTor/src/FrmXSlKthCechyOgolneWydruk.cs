@@ -4,8 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Infra.Formy;
-using Infra.DokNumers;
-using Narzedzia;
 using System.Linq;
 using System.ServiceModel;
 

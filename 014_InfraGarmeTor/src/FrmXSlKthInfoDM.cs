@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
-using Infra.Funkcje;
 using Infra.Standardy;
 using System.Data;
 using Infra.GarmeTor.Properties;

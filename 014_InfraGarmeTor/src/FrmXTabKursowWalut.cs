@@ -1,7 +1,6 @@
 using System;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
-using Infra.Raporty;
 using Infra.Standardy;
 
 namespace Infra.GarmeTor

@@ -1,10 +1,8 @@
 using System; 
 using System.Data; 
 using Infra.Standardy; 
-using Infra.Texty; 
 using Infra.Bazy; 
 using Infra.Bezpieczenstwo; 
-using Infra.Helpery; 
 using Infra.Formy;
 using System.Windows.Forms; 
   

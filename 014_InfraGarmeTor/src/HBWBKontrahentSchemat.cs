@@ -199,6 +199,7 @@ namespace Infra.GarmeTor
         public IKlasaDziedzinowa I_PobierzObiekt(string klucz) { return null; }
         public Boolean I_SprawdzPoprawnosc(String klucz) { return false; }
         public String I_PobierzOpis(String klucz) { return ""; }
+        public string I_DajKlucz() { return GetKey(); }
         public String GetKey() { return ""; }
         #endregion
 

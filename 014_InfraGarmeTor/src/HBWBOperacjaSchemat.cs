@@ -3,7 +3,6 @@ using System.Data;
 using Infra.Bezpieczenstwo;
 using Infra.Bazy;
 using Infra.Standardy;
-using Infra.Raporty;
 
 namespace Infra.GarmeTor
 {
@@ -324,6 +323,8 @@ namespace Infra.GarmeTor
         {
             return "";
         }
+
+        public string I_DajKlucz() { return GetKey(); }
 
         public string GetKey()
         {

@@ -4,7 +4,6 @@ using Infra.Formy;
 using Infra.Standardy;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
-using Infra.XkForms;
 
 namespace Infra.GarmeTor
 {

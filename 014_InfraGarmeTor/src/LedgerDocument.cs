@@ -363,6 +363,7 @@ namespace Infra.GarmeTor
         /// <summary>
         /// Returns only the document symbol, not the two-part key that the I_ methods expect.
         /// </summary>
+        public string I_DajKlucz() { return GetKey(); }
         public string GetKey()
         {
             return this.DocumentSymbol;

@@ -331,6 +331,7 @@ okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ?
         /// Returns only the group code. The period is not part of this key, matching the
         /// single-part klucz used by the I_ methods.
         /// </summary>
+        public string I_DajKlucz() { return GetKey(); }
         public String GetKey() { return this.GroupCode; }
 
         /// <summary>

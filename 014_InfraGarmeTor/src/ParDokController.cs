@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
-using Infra.XOkresy;
 
 namespace Infra.GarmeTor
 {

@@ -2,24 +2,17 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1TrueDBGrid;
-using Infra.Ogolne;
 using Infra.Standardy;
-using Infra.GarmeTor.XKP.Decl;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Ogolne;
 using Infra.GarmeTor.XKP.Pomocnicze;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.GarmeTor.XOkres;
 using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
-using Infra.GarmeTor.GarmeTor;
-using Infra.GarmeTor.XOperator;
 using Infra.GarmeTor.Refleksja;
-using Infra.GarmeTor.Standardy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using System.Linq;
-using Infra.Edycja_tekstu;
 using System.Collections.Generic;
 
 namespace Infra.GarmeTor

@@ -1,16 +1,10 @@
 using System.Data;
 using System.Windows.Forms;
 
-using Infra.Instruments;
-using Messages;
-using FilterItems;
 using Wydruki;
 
 using Infra.Standardy;
 using Infra.Interfejsy;
-using Infra.Ograniczenia;
-using Infra.Struktury;
-using Infra.FiltryDataGrida;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKP.Ogolne;
 

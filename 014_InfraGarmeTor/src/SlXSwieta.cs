@@ -9,13 +9,11 @@ namespace Infra.GarmeTor {
     using Infra.Automaty;
     using Infra.Bezpieczenstwo;
     using Infra.Formy;
-    using Infra.Internet;
     using Infra.Standardy;
     using Infra.GarmeTor.XKP;
     using Infra.GarmeTor.XKP.Pomocnicze;
     using Infra.GarmeTor.XKP.StrukturyDanychKP;
     using Infra.GarmeTor.XKPSlowniki;
-    using Properties;
 
     /// <summary>
     /// Okno słownika świąt

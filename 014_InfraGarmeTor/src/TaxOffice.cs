@@ -4,7 +4,6 @@ using Infra.Bazy;
 using System.Data;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
-using Infra.Uklady;
 using Infra.GarmeTor.Refleksja;
 
 namespace Infra.GarmeTor
@@ -357,6 +356,8 @@ namespace Infra.GarmeTor
             baza.PolDajDS_DA("select nrUS Symbol, nazwaSkr Nazwa from XSlUS", "Analityka", ds);
             return ds;
         }
+
+        public string DajNazweSkr() { return GetShortName(); }
 
         public String GetShortName() 
         {

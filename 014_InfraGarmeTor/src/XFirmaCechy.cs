@@ -5,10 +5,8 @@ using System.Data;
 using Infra.Bazy;
 using Infra.GarmeTor;
 using Infra.Bezpieczenstwo;
-using Infra.Konwersje;
 using Infra.Standardy;
 using Infra.Formy;
-using Infra.Wydruki;
 
 namespace Infra.GarmeTor {
 /// <summary>

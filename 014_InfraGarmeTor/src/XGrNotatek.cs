@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
-using Infra.XOkresy;
 
 namespace Infra.GarmeTor
 {

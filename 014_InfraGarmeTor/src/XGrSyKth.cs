@@ -6,7 +6,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Bazy;
 using Infra.Narzedzia;
 using Infra.Standardy;
-using Infra.Edytory;
 using Infra.Formy;
 
 namespace Infra.GarmeTor

@@ -460,6 +460,8 @@ false,null,
 			catch { return ""; }
 		}
 
+		public string I_DajKlucz() { return GetKey(); }
+
 		public string GetKey() { return ""; }
 
 		#endregion

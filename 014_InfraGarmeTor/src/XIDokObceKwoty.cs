@@ -213,6 +213,7 @@ namespace Infra.GarmeTor
       public IKlasaDziedzinowa I_PobierzObiekt(string klucz) { return null; }
       public bool I_SprawdzPoprawnosc(string klucz) { return false; }
       public string I_PobierzOpis(string klucz) { return "";}
+      public string I_DajKlucz() { return GetKey(); }
       public string GetKey() { return "";}
       public static DataSet DajWszystkoOkresO(DataSet ds, int okresO) {
           baza.PolDajDS_DA("select okresO, grupaDokRodzSystemu, podgrupaNrSystemu, odDnia, naglCzyPozycja, nrKwoty, opisKwoty, kwotaDoDekretacjiFK, syKlasyfikacjiKwotyFK, pozEwVat, oper, dataCzas from XIDokObceKwoty where OkresO=@0"

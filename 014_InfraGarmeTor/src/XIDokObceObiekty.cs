@@ -6,7 +6,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using Infra.Narzedzia;
 using Infra.Formy;
-using Infra.XOkresy;
 
 namespace Infra.GarmeTor {
 /// <summary>

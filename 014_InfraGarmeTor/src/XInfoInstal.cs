@@ -311,6 +311,7 @@ namespace Infra.GarmeTor
         {
             return "";
         }
+        public string I_DajKlucz() { return GetKey(); }
         public String GetKey()
         {
             return "";

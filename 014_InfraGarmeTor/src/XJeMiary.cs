@@ -234,6 +234,8 @@ namespace Infra.GarmeTor
             return XJeMiary.GetByKey(klucz).Name;
         }
 
+        public string I_DajKlucz() { return GetKey(); }
+
         public string GetKey()
         {
             return this.Symbol;

@@ -386,6 +386,8 @@ namespace Infra.GarmeTor
             return "";
         }
 
+        public string I_DajKlucz() { return GetKey(); }
+
         public String GetKey()
         {
             return "";

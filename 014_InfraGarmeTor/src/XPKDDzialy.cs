@@ -5,14 +5,8 @@ using System.Windows.Forms;
 
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
-using Infra.Integracja;
-using Infra.Testy;
-using Infra.Uprawnienia;
-using Infra.Walidacja;
-using Infra.Wydruki;
 using Infra.Bazy;
 using Infra.Standardy;
-using Infralib;
 using Wydruki;
 using C1.Win.C1Preview;
 using C1.Win.C1Report;

@@ -2,9 +2,7 @@ using System;
 using Infra.Standardy;
 using System.Data;
 using Infra.Bazy;
-using Infra.Bloki;
 using Infra.Bezpieczenstwo;
-using Infra.Tabs;
 using Infra.Formy;
 
 namespace Infra.GarmeTor

@@ -11,7 +11,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
 using Infra.GarmeTor.Wspolne;
-using Infra.Testy;
 
 // Ta klasa realizuje pobieranie/wrzucanie plików do/z bazy.
 namespace Infra.GarmeTor

@@ -5,7 +5,6 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
-using Infra.XEventy;
 using Infra.GarmeTor;
 
 namespace Infra.GarmeTor

@@ -4,7 +4,6 @@ using System.Data;
 using Infra.Bazy;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
-using Infra.Wydruki;
 using Infra.Standardy;
 
 using C1.Win.C1TrueDBGrid;
@@ -284,6 +283,8 @@ namespace Infra.GarmeTor
         {
             return "";
         }
+
+        public string I_DajKlucz() { return GetKey(); }
 
         public string GetKey()
         {

@@ -259,6 +259,8 @@ namespace Infra.GarmeTor
 			return GetByNumber(Int32.Parse(klucz)).nPowiat;
 		}
 
+		public string I_DajKlucz() { return GetKey(); }
+
 		public string GetKey()
 		{
 			return lpPow.ToString();

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Infra.Bazy;
-using Infra.ControlLib;
 using Microsoft.Win32;
 using Infra.Narzedzia;
 using Infra.Formy;
@@ -257,6 +256,8 @@ namespace Infra.GarmeTor
         {
             return "";
         }
+
+        public string I_DajKlucz() { return GetKey(); }
 
         public string GetKey()
         {

@@ -3,14 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
-using Infra.Serwisy;
-using Infra.Dokumenty;
 using Infra.Formy;
 using Infra.Standardy;
-using Infra.Okresy;
 using Infra.Narzedzia;
-using Infra.Akcje;
-using Infra.Slowniki;
 
 namespace Infra.GarmeTor
 {

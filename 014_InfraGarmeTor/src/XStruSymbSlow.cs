@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Infra.Struktura;
 using Infra.Standardy;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
@@ -9,8 +8,8 @@ using System.Windows.Forms;
 
 namespace Infra.GarmeTor
 {
-    [InitUprAttribute]
-    [InitDbAttribute]
+    [InitUpr]
+    [InitDb]
     public class XStruSymbSlow : IKlasaDziedzinowa
     {
         public Int32? okresO;

@@ -4,7 +4,6 @@ using C1.Win.C1FlexGrid;
 using Infra.Bazy;
 using Infra.Narzedzia;
 using Infra.Bezpieczenstwo;
-using Infra.Wydruki2;
 using C1.Win.C1Input;
 using C1.Win.C1List;
 using Infra.Standardy;
@@ -259,6 +258,7 @@ namespace Infra.GarmeTor
 		public IKlasaDziedzinowa I_PobierzObiekt(string klucz) { return null; }
 		public bool I_SprawdzPoprawnosc(string klucz) { return false; }
 		public string I_PobierzOpis(string klucz) { return ""; }
+		public string I_DajKlucz() { return GetKey(); }
 		public string GetKey() { return ""; }
 		#region Dodatkowe metody i funkcje
 		// Zwraca encje

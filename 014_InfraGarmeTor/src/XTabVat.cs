@@ -6,7 +6,6 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Narzedzia;
-using Infra.XOkresy;
 
 namespace Infra.GarmeTor
 {

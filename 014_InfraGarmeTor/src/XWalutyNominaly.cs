@@ -4,11 +4,9 @@ using System.Data.Sql;
 using System.Linq;
 using Infra.Bezpieczenstwo;
 using Infra.Bazy;
-using Infra.Ksiegowosc;
 using Infra.Standardy;
 using Infra.Formy;
 using Infra.Narzedzia;
-using Infra.Windows;
 
 namespace Infra.GarmeTor
 {

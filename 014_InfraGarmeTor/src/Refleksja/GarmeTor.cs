@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using System.Reflection;
-using Infra.XOkresy;
 using Infra.GarmeTor.OkresyObrachunkowe.KlasyUlotne;
 
 
