@@ -3,26 +3,30 @@ using System.Diagnostics;
 
 namespace Infra.Standardy
 {
-    /// <summary>
-    /// Wypisuje błędy (opis i wyjątek z wyjątkami wewnętrznymi) na wyjście śledzenia lub diagnostyczne.
-    /// </summary>
+    /// <summary>Zapis błędów, których nie pokazuje się użytkownikowi, na wyjście diagnostyczne.</summary>
     public static class KonsolaBledow
     {
-        private static string Opis(string opis, Exception e)
+        /// <summary>Opis błędu: miejsce, typ i komunikat wyjątku z wyjątkami wewnętrznymi oraz stos wywołań.</summary>
+        public static string OpisBledu(string miejsce, Exception ex)
         {
-            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + opis + (e != null ? Environment.NewLine + e : "");
+            string opis = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + miejsce;
+            for (var e = ex; e != null; e = e.InnerException)
+                opis += Environment.NewLine + "  " + e.GetType().FullName + ": " + e.Message;
+            if (ex != null && ex.StackTrace != null)
+                opis += Environment.NewLine + ex.StackTrace;
+            return opis;
         }
 
-        /// <summary>Na Trace (zapisywane także w wersji bez symboli DEBUG).</summary>
-        public static void WypiszBladNaTrace(string opis, Exception e)
+        /// <summary>Błąd na wyjście Debug (tylko w kompilacji z DEBUG).</summary>
+        public static void WypiszBladNaDebug(string miejsce, Exception ex)
         {
-            Trace.WriteLine(Opis(opis, e));
+            Debug.WriteLine(OpisBledu(miejsce, ex));
         }
 
-        /// <summary>Na Debug (tylko w wersji z symbolem DEBUG).</summary>
-        public static void WypiszBladNaDebug(string opis, Exception e)
+        /// <summary>Błąd na wyjście Trace (do skonfigurowanych odbiorników śledzenia).</summary>
+        public static void WypiszBladNaTrace(string miejsce, Exception ex)
         {
-            System.Diagnostics.Debug.WriteLine(Opis(opis, e));
+            Trace.WriteLine(OpisBledu(miejsce, ex));
         }
     }
 }
