@@ -7,6 +7,9 @@ using Infra.Bezpieczenstwo;
 
 namespace Infra.NEM
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     /// <summary>
     /// Kontroler obsługi okresów sprawozdawczych w module Melvonia.
     /// </summary>

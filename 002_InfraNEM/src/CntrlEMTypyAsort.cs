@@ -3,13 +3,15 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using Infra.Formy;
-using Infra.Excpt;
 
 using Infra.GarmeTor;
 using Infra.GarmeTor.Refleksja;
 
 namespace Infra.NEM
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     /// <summary>
     /// Schema and permission metadata for the dictionary controller, which opens, searches, adds,
     /// edits and deletes assortment types through the forms and the EMTypyAsort entity.

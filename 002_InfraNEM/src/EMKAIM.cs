@@ -5,8 +5,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Bazy;
 using Infra.GarmeTor;
 using Infra.Formy;
-using Infra.Teksty;
-using Infra.Raporty;
 using Infra.Standardy;
 
 namespace Infra.NEM

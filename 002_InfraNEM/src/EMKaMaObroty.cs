@@ -6,7 +6,6 @@ using Infra;
 using Infra.Bazy;
 using Infra.Standardy;
 using Infra.Bezpieczenstwo;
-using Infra.Okresy;
 
 namespace Infra.NEM
 {

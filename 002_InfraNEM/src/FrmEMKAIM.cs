@@ -9,6 +9,9 @@ using Infra.Formy;
 
 namespace Infra.NEM
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     public class FrmEMKAIM : Form
     {
         Uprawnienia upr;

@@ -4,6 +4,9 @@ using Infra.GarmeTor;
 
 namespace Infra.NEM
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     /// <summary>
     /// Formatka wydruku metryczki
     /// indeksu asortymentowego

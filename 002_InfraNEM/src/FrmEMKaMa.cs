@@ -6,6 +6,9 @@ using Infra.Standardy;
 
 namespace Infra.NEM 
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     public partial class FrmEMKaMa : Form
     {
         Infra.Bezpieczenstwo.Uprawnienia upr;

@@ -8,6 +8,9 @@ using Infra.GarmeTor;
 
 namespace Infra.NEM
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     /// <summary>
     /// Formka do zarządzania okresami sprawozdawczymi.
     /// </summary>

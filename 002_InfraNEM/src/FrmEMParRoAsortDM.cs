@@ -11,9 +11,7 @@ namespace Infra.NEM
     using Infra.Bezpieczenstwo;
 
     using Infra.GarmeTor;
-    using Infra.Baza;
     using Infra.Formy;
-    using Infra.HandleDB;
     using System.Drawing.Drawing2D;
 	
 	/// <summary>

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using Infra.Bezpieczenstwo;
-using Infra.Okresy;
 using Infra.Formy;
 
 namespace Infra.Labels

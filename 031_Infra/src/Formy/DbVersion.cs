@@ -15,10 +15,10 @@ namespace Infra.Formy
         {
         }
 
-        public DbVersion(int mainVersion, int subVersion)
+        public DbVersion(int major, int minor)
         {
-            numer1 = mainVersion;
-            numer2 = subVersion;
+            numer1 = major;
+            numer2 = minor;
         }
 
         public int mainVersion { get { return numer1; } set { numer1 = value; } }
