@@ -7,6 +7,9 @@ using Infra.GarmeTor;
 
 namespace Infra.NEM
 {
+	 // The accounting period is the XOkresy class; OkresObrachunkowy is its name here.
+	 using OkresObrachunkowy = Infra.GarmeTor.XOkresy;
+
 	 /// <summary>
 	 /// Controller for the stock item kind parameter dictionary; every entry point builds its form
 	 /// for the current company accounting period.
