@@ -5,7 +5,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
 using Infra.GarmeTor;
-using Infra.Wydruki;
 
 namespace Infra.NEM
 {
