@@ -50,6 +50,8 @@ namespace Infra.NEM
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
 
+            dgMagazyny.Name = "dgMagazyny";
+            dgDokumenty.Name = "dgDokumenty";
             Zakladka("Według magazynów", dgMagazyny, bdsMagazyny, "SyMag, SyDok");
             Zakladka("Według dokumentów", dgDokumenty, bdsDokumenty, "SyDok, SyMag");
             tabControl1.Dock = DockStyle.Fill;

@@ -74,6 +74,7 @@ namespace Infra.NEM
             status.Items.Add(lblDataCzas);
             status.Items.Add(lblOper);
 
+            dgMain.Name = "dgMain";
             dgMain.Dock = DockStyle.Fill;
             dgMain.AllowEditing = false;
             dgMain.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;

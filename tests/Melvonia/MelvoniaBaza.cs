@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Bazy;
+using Infra.Bezpieczenstwo;
+using Infra.GarmeTor;
+using Infra.Standardy;
+using Infra.Tests.Bazy;
+
+namespace Infra.Tests.Melvonia
+{
+    /// <summary>
+    /// Baza zastępcza z tabelami okresów i modułu MELVONIA, logowanie z prawami do funkcji modułu,
+    /// klasy Melvonia.dll przygotowane jak w SystemPrepare i okres firmy 1 (rok 2024).
+    /// </summary>
+    public abstract class MelvoniaBaza : IDisposable
+    {
+        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "002_InfraNEM/schema.sql");
+        protected readonly Uprawnienia upr;
+        protected readonly List<string> komunikaty = new List<string>();
+        private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> oryginal = OknaDialogowe.PokazOkno;
+
+        protected MelvoniaBaza(params string[] prawa)
+        {
+            upr = BazaTestowa.Zaloguj(baza, "JAN", prawa);
+            BazaTestowa.Przygotuj(typeof(Infra.NEM.EMMagDok).Assembly, upr);
+            BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
+            CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
+            OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return DialogResult.OK; };
+        }
+
+        public void Dispose()
+        {
+            OknaDialogowe.PokazOkno = oryginal;
+            CntrlXOkresy.okresFirmy = null;
+            baza.Dispose();
+        }
+
+        /// <summary>Funkcja menu tak, jak uruchamia ją Infra.exe (MethodInvoker): DajUchwyt(upr), potem metoda.</summary>
+        protected void Uruchom(Type klasa, string metoda)
+        {
+            object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]);
+        }
+
+        /// <summary>Gdy pokaże się okno typu T, wykonuje na nim akcję (błąd akcji zamyka okno); zwraca dostęp do błędu.</summary>
+        protected static Func<Exception> GdyOkno<T>(Action<T> akcja) where T : Form
+        {
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                zegar.Dispose();
+                try { akcja(okno); }
+                catch (Exception ex) { blad = ex; okno.Close(); }
+            };
+            zegar.Start();
+            return () => blad;
+        }
+
+        protected static TC Kontrolka<TC>(Control okno, string nazwa) where TC : Control
+        {
+            return (TC)okno.Controls.Find(nazwa, true).Single();
+        }
+    }
+}
