@@ -22,6 +22,11 @@ namespace Infra.GarmeTor
         {
             return new CntrlXGrNotatek(upr);
         }
+        /// <summary>Uchwyt, po który sięga Infra.exe (MethodInvoker) przed wywołaniem funkcji menu.</summary>
+        public static CntrlXGrNotatek DajUchwyt(Uprawnienia upr)
+        {
+            return GetHandle(upr);
+        }
         [InfraExecutable("Infra", "Grupy notatek")]
         public void PokazSlownik()
         {
