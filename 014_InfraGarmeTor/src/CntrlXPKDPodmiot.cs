@@ -5,8 +5,10 @@ using System.Windows.Forms;
 
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
+using Infra.Testy;
 using Infra.Bazy;
 using Infra.Standardy;
+using Infralib;
 using System.Security.Cryptography;
 
 namespace Infra.GarmeTor

@@ -7,6 +7,7 @@ using Infra.Standardy;
 using Infra.GarmeTor.DaneFirmy;
 using Infra.GarmeTor.XKP;
 using System.Linq;
+using Infra.Testy;
 using Infra.GarmeTor.Wspolne;
 using Infra.Formy;
 

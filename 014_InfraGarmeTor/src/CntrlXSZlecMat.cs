@@ -5,6 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using Wydruki;
 using Infra;
 using Infra.Formy;
+using Infra.Slowniki;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Okna=Infra.Standardy.OknaDialogowe;  

@@ -7,6 +7,7 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
 using System;
+using Infra.Konwersje;
 using Infra.Automaty;
 
 namespace Infra.GarmeTor {

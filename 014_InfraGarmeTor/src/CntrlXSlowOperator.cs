@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Infra.Standardy;
+using Infra.Konwersje;
 using Infra.GarmeTor.Refleksja;
 
 

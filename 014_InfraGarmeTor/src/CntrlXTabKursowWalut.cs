@@ -4,6 +4,7 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
+using Infralib;
 
 /// <summary>
 /// Overview : Klasa CntrlXTabKursowWalut zawiera metody wspomagające obsługę tabeli kursów walut

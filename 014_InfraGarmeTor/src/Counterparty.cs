@@ -7,6 +7,7 @@ using Infra.Narzedzia;
 using Infra.Formy;
 
 using Infra.Standardy;
+using Infra.Standardy.DAO;
 using Infra.GarmeTor.Refleksja;
 
 namespace Infra.GarmeTor

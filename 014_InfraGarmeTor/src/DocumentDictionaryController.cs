@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
+using Infralib;
 using Infra.Bezpieczenstwo;
+using Infra.Okresy;
 using C1.Win.C1Preview;
 using Infra.Formy;
 using Infra.Standardy;

@@ -3,6 +3,7 @@
 using System;
 using Infra.Standardy;
 using Infra.Formy;
+using Infra.Slowniki;
 using Infra.Bezpieczenstwo;
 using System.Windows.Forms;
 

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
+using Infra.Konwersje;
 using Infra.Standardy;
 
 namespace Infra.GarmeTor

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using C1.Win.C1Input;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
+using Infra.Konwersje;
 using Infra.Standardy;
 
 namespace Infra.GarmeTor

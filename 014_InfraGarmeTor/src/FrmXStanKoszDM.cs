@@ -2,6 +2,7 @@ namespace Infra.GarmeTor
 {
     using Infra.Bezpieczenstwo;
     using Infra.Formy;
+    using Infra.Konwersje;
     using Infra.Standardy;
     using System;
     using System.Data;

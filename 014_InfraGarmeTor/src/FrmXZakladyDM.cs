@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using C1.Win.C1Input;
+using Infra.Konwersje;
 
 namespace Infra.GarmeTor
 {

@@ -9,6 +9,7 @@ namespace Infra.GarmeTor{
         using Infra.Standardy;
         using Infra.Formy;
         using Infra.Narzedzia;
+        using Infra.Okresy;
         using Infra.Bezpieczenstwo;
         /// <summary>
         /// This is a table gateway and row mapper for HBWBImpNag. Each record is identified by the

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Infra.Standardy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
+using Infra.Konwersje;
 using Infra.Narzedzia;
 
 namespace Infra.GarmeTor

@@ -5,6 +5,7 @@ using System.Data;
 using Infra.Bazy;
 using Infra.GarmeTor;
 using Infra.Bezpieczenstwo;
+using Infra.Konwersje;
 using Infra.Standardy;
 using Infra.Formy;
 

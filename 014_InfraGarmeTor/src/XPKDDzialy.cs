@@ -5,8 +5,10 @@ using System.Windows.Forms;
 
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
+using Infra.Testy;
 using Infra.Bazy;
 using Infra.Standardy;
+using Infralib;
 using Wydruki;
 using C1.Win.C1Preview;
 using C1.Win.C1Report;

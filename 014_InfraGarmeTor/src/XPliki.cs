@@ -11,6 +11,7 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
 using Infra.GarmeTor.Wspolne;
+using Infra.Testy;
 
 // Ta klasa realizuje pobieranie/wrzucanie plików do/z bazy.
 namespace Infra.GarmeTor

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Infra.Bazy;
 using Infra.GarmeTor;
+using Infra.Konwersje;
 using Infra.Standardy;
 using System.Resources;
 using Infra.Bezpieczenstwo;

@@ -16,6 +16,7 @@ using Infra.Formy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using Infra.Narzedzia;
+using Infra.Narzedzia.Rozszerzenia;
 
 using Infra.GarmeTor;
 

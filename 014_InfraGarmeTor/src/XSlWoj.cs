@@ -3,9 +3,12 @@ using System.Data;
 using System.Windows.Forms;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
+using Infra.Serwisy;
 using Infra.Formy;
 using Infra.Standardy;
+using Infra.Okresy;
 using Infra.Narzedzia;
+using Infra.Slowniki;
 
 namespace Infra.GarmeTor
 {
