@@ -5,6 +5,7 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
 using Infra.GarmeTor;
+using Infra.Wydruki;
 
 namespace Infra.NEM
 {
