@@ -9,7 +9,6 @@ using Infra.Formy;
 using Infra.Standardy;
 using Infra.Standardy.DAO;
 using Infra.GarmeTor.Refleksja;
-using Infra.XOkresy;
 
 namespace Infra.GarmeTor
 {
@@ -1020,6 +1019,7 @@ AND (@1 IS NULL OR SySlow = @1)";
         }
         #endregion
         #region GetShortName
+        public string DajNazweSkr() { return GetShortName(); }
         public string GetShortName()
         {
             return ShortName.Trim();
@@ -1083,6 +1083,7 @@ AND (@1 IS NULL OR SySlow = @1)";
         /// Returns only the symbol, without the dictionary, so it is not the same two-part key that
         /// I_PobierzObiekt expects.
         /// </summary>
+        public string I_DajKlucz() { return GetKey(); }
         public string GetKey()
         {
             return Symbol;

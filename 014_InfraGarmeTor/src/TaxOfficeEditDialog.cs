@@ -8,7 +8,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Konwersje;
 using Infra.Narzedzia;
-using Infra.Obsluga;
 
 namespace Infra.GarmeTor
 {

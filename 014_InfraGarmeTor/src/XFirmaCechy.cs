@@ -8,7 +8,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Konwersje;
 using Infra.Standardy;
 using Infra.Formy;
-using Infra.Wydruki;
 
 namespace Infra.GarmeTor {
 /// <summary>
