@@ -58,6 +58,7 @@ namespace Infra.NEM
             tabControl1.SelectedIndexChanged += delegate { PokazOstatniaZmiane(); };
 
             Panel panel1 = new Panel { Dock = DockStyle.Bottom, Height = 32 };
+            panel1.Width = ClientSize.Width;
             infraForm4Buttons1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             infraForm4Buttons1.Location = new Point(ClientSize.Width - 322, 4);
             infraForm4Buttons1.Size = new Size(319, 24);

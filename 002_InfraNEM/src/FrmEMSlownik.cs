@@ -51,6 +51,7 @@ namespace Infra.NEM
             ShowInTaskbar = false;
             KeyPreview = true;
 
+            panel1.Width = ClientSize.Width;
             infraForm4Buttons1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             infraForm4Buttons1.Location = new Point(ClientSize.Width - 322, 4);
             infraForm4Buttons1.Size = new Size(319, 24);

@@ -27,6 +27,7 @@ namespace Infra.Tests.Melvonia
             BazaTestowa.Przygotuj(typeof(Infra.NEM.EMMagDok).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
+            CntrlXOkresy.okresFirmy.Dodaj();
             OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return DialogResult.OK; };
         }
 
