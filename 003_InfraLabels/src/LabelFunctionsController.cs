@@ -17,6 +17,11 @@ namespace Infra.Labels
         {
             return new LabelFunctionsController(upr);
         }
+        /// <summary>The handle Infra.exe asks for (MethodInvoker calls DajUchwyt); the same as Create.</summary>
+        public static LabelFunctionsController DajUchwyt(Uprawnienia upr)
+        {
+            return Create(upr);
+        }
         [InfraExecutable("NFK", "CAS - Funkcje etykiet")]
         public void PokazSlownik()
         {

@@ -1,0 +1,222 @@
+using System;
+using System.Data;
+using Infra.Bazy;
+using Infra.Bezpieczenstwo;
+using Infra.GarmeTor;
+
+namespace Infra.NFK.ZarzadzanieRaportami
+{
+    /// <summary>
+    /// Zapisane wybory kont, dokumentów i obiektów ewidencji, których używają raporty i funkcje etykiet:
+    /// nagłówki (FKWybor*Wyk) i wiersze definicji (FKWybor*Def) okresu firmy. Wybór publiczny ma pusty
+    /// operator, prywatny - login operatora, który go zapisał. Wiersze definicji dostają opisy słowne
+    /// działania i rodzaju (kolumny *Opis).
+    /// </summary>
+    public class CntrlZarzadzanieRaportami
+    {
+        /// <summary>Rodzaje zapisanych wyborów (nagłówki w tabelach FKWyborKontWyk, FKWyborDokWyk, FKWyborObEwWyk).</summary>
+        internal enum RodzajWyboru { Kont, Dokumentow, ObiektowEwidencji }
+
+        private readonly Uprawnienia upr;
+
+        public CntrlZarzadzanieRaportami(Uprawnienia upr)
+        {
+            this.upr = upr;
+        }
+
+        private DostepBd Baza
+        {
+            get { return upr.DajDostepBd(); }
+        }
+
+        private static int Okres
+        {
+            get { return CntrlXOkresy.okresFirmy.okresO; }
+        }
+
+        /// <summary>Operator wyboru: login dla wyboru prywatnego, pusty dla publicznego.</summary>
+        private string Operator(bool prywatny)
+        {
+            return prywatny ? upr.Login : "";
+        }
+
+        private object[] Klucz(string symbol, bool prywatny)
+        {
+            string op = Operator(prywatny);
+            return new object[] { Okres, DbType.Int16, 2, op, DbType.AnsiString, Math.Max(1, op.Length), symbol ?? "", DbType.AnsiString, Math.Max(1, (symbol ?? "").Length) };
+        }
+
+        #region wybór kont
+
+        /// <summary>Wiersze definicji wyboru kont (w kolejności Lp) do ds.FKWyborKontDef, z opisami.</summary>
+        public DSWybKont DajWyborKontDefinicje(DSWybKont ds, string symbol, bool prywatny)
+        {
+            Baza.PolDajDS_DA("select OkresO, Operator, WyborKontSymbDef, WyborKontLpDef, WyborKontRodzDef, WyborKontDzialanie, WyborKontKluczMaska, WyborKontPrzedzOd, WyborKontPrzedzDo, WyborKontKontoZTpk, OperZaloz, DataCzasZaloz, Oper, DataCzas from FKWyborKontDef where OkresO=@0 and Operator=@1 and WyborKontSymbDef=@2 order by WyborKontLpDef",
+                "FKWyborKontDef", ds, Klucz(symbol, prywatny));
+            foreach (DSWybKont.FKWyborKontDefRow w in ds.FKWyborKontDef)
+                WybKontDefUzupelnijKolumnyOpisowe(w);
+            return ds;
+        }
+
+        /// <summary>Nagłówek wyboru kont; wyjątek, gdy takiego wyboru nie ma.</summary>
+        public FKWyborKontWyk DajWybKontWykaz(string symbol, bool prywatny)
+        {
+            DataRow w = Naglowek("FKWyborKontWyk", "Operator", "WyborKontSymbDef", "WyborKontNzDef", symbol, prywatny);
+            return new FKWyborKontWyk { okresO = Convert.ToInt32(w["OkresO"]), operator_ = w["Operator"].ToString(), wyborKontSymbDef = w["WyborKontSymbDef"].ToString(), wyborKontNzDef = w["WyborKontNzDef"].ToString(), oper = w["Oper"].ToString(), dataCzas = Data(w) };
+        }
+
+        public void WybKontDefUzupelnijKolumnyOpisowe(DSWybKont.FKWyborKontDefRow w)
+        {
+            w.WyborKontDzialanieOpis = OpisDzialania(w.IsWyborKontDzialanieNull() ? "" : w.WyborKontDzialanie);
+            switch (w.IsWyborKontRodzDefNull() ? "" : w.WyborKontRodzDef)
+            {
+                case "M": w.WyborKontRodzDefOpis = "Maska konta"; break;
+                case "P": w.WyborKontRodzDefOpis = "Przedział kont"; break;
+                case "T": w.WyborKontRodzDefOpis = "Konto z planu kont"; break;
+                default: w.WyborKontRodzDefOpis = "Nieznany rodzaj"; break;
+            }
+        }
+
+        #endregion
+
+        #region wybór dokumentów
+
+        /// <summary>Nagłówek (ds.FKWyborDokWyk) i wiersze definicji (ds.FKWyborDokDef, w kolejności Lp) wyboru dokumentów.</summary>
+        public DSWybDok DajWyborDokDefinicje(DSWybDok ds, string symbol, bool prywatny)
+        {
+            ds.FKWyborDokWyk.Clear();
+            Baza.PolDajDS_DA("select OkresO, Operator, WyborDokSymbDef, WyborDokNzDef, OperZaloz, DataCzasZaloz, Oper, DataCzas from FKWyborDokWyk where OkresO=@0 and Operator=@1 and WyborDokSymbDef=@2",
+                "FKWyborDokWyk", ds, Klucz(symbol, prywatny));
+            Baza.PolDajDS_DA("select OkresO, Operator, WyborDokSymbDef, WyborDokLpDef, WyborDokWg, WyborDokRodzDef, WyborDokDzialanie, WyborDokKlucz, WyborDokKluczOd, WyborDokKluczDo, WyborDokKluczMaska, OperZaloz, DataCzasZaloz, Oper, DataCzas from FKWyborDokDef where OkresO=@0 and Operator=@1 and WyborDokSymbDef=@2 order by WyborDokLpDef",
+                "FKWyborDokDef", ds, Klucz(symbol, prywatny));
+            foreach (DSWybDok.FKWyborDokDefRow w in ds.FKWyborDokDef)
+                WybDokDefUzupelnijKolumnyOpisowe(w);
+            return ds;
+        }
+
+        /// <summary>Nagłówek wyboru dokumentów; wyjątek, gdy takiego wyboru nie ma.</summary>
+        public FKWyborDokWyk DajWybDokWykaz(string symbol, bool prywatny)
+        {
+            DataRow w = Naglowek("FKWyborDokWyk", "Operator", "WyborDokSymbDef", "WyborDokNzDef", symbol, prywatny);
+            return new FKWyborDokWyk { okresO = Convert.ToInt32(w["OkresO"]), operator_ = w["Operator"].ToString(), wyborDokSymbDef = w["WyborDokSymbDef"].ToString(), wyborDokNzDef = w["WyborDokNzDef"].ToString(), oper = w["Oper"].ToString(), dataCzas = Data(w) };
+        }
+
+        public void WybDokDefUzupelnijKolumnyOpisowe(DSWybDok.FKWyborDokDefRow w)
+        {
+            w.WyborDokDzialanieOpis = OpisDzialania(w.IsWyborDokDzialanieNull() ? "" : w.WyborDokDzialanie);
+            w.WyborDokRodzDefOpis = OpisRodzajuKlucza(w.IsWyborDokRodzDefNull() ? "" : w.WyborDokRodzDef);
+            switch (w.IsWyborDokWgNull() ? "" : w.WyborDokWg)
+            {
+                case "S": w.WyborDokWgOpis = "Symbol dokumentu"; break;
+                case "G": w.WyborDokWgOpis = "Grupa dokumentów"; break;
+                case "R": w.WyborDokWgOpis = "Rejestr"; break;
+                default: w.WyborDokWgOpis = "Nieznany wybór"; break;
+            }
+        }
+
+        #endregion
+
+        #region wybór obiektów ewidencji
+
+        /// <summary>
+        /// Pytania wyboru (ds.FKWyborObEwPytania, gdy jeszcze puste) i wiersze definicji wyboru obiektów
+        /// ewidencji (ds.FKWyborObEwDef, w kolejności grupy i Lp), z opisami.
+        /// </summary>
+        public DSWyborObEw DajWyborObEwDefinicje(DSWyborObEw ds, string symbol, bool prywatny)
+        {
+            DajPytania(ds);
+            Baza.PolDajDS_DA("select OkresO, OperDef, WyborObEwSymbDef, WyborObEwLpGrupy, NrPytania, WyborObEwLpDef, WyborObEwDzialanie, WyborObEwRodzDef, WyborObEwKlucz, WyborObEwKluczOd, WyborObEwKluczDo, WyborObEwKluczMaska, OperZaloz, DataCzasZaloz, Oper, DataCzas from FKWyborObEwDef where OkresO=@0 and OperDef=@1 and WyborObEwSymbDef=@2 order by WyborObEwLpGrupy, WyborObEwLpDef",
+                "FKWyborObEwDef", ds, Klucz(symbol, prywatny));
+            foreach (DSWyborObEw.FKWyborObEwDefRow w in ds.FKWyborObEwDef)
+                WybObEwUzupelnijKolumnyOpisowe(w);
+            return ds;
+        }
+
+        /// <summary>Pytania wyboru obiektów ewidencji (gdy tabela zbioru jest jeszcze pusta).</summary>
+        internal DSWyborObEw DajPytania(DSWyborObEw ds)
+        {
+            if (ds.FKWyborObEwPytania.Count == 0)
+                Baza.PolDajDS_DA("select NrPytania, TrescPytania, Grupa1Pytania, WyborWg1, WyborWg2 from FKWyborObEwPytania order by NrPytania", "FKWyborObEwPytania", ds);
+            return ds;
+        }
+
+        /// <summary>Nagłówek wyboru obiektów ewidencji; wyjątek, gdy takiego wyboru nie ma.</summary>
+        public FKWyborObEwWyk DajWyborObEwWykaz(string symbol, bool prywatny)
+        {
+            DataRow w = Naglowek("FKWyborObEwWyk", "OperDef", "WyborObEwSymbDef", "WyborObEwNzDef", symbol, prywatny);
+            return new FKWyborObEwWyk { okresO = Convert.ToInt32(w["OkresO"]), operDef = w["OperDef"].ToString(), wyborObEwSymbDef = w["WyborObEwSymbDef"].ToString(), wyborObEwNzDef = w["WyborObEwNzDef"].ToString(), oper = w["Oper"].ToString(), dataCzas = Data(w) };
+        }
+
+        public void WybObEwUzupelnijKolumnyOpisowe(DSWyborObEw.FKWyborObEwDefRow w)
+        {
+            w.WyborObEwDzialanieOpis = OpisDzialania(w.IsWyborObEwDzialanieNull() ? "" : w.WyborObEwDzialanie);
+            w.WyborObEwRodzDefOpis = OpisRodzajuKlucza(w.IsWyborObEwRodzDefNull() ? "" : w.WyborObEwRodzDef);
+            DSWyborObEw.FKWyborObEwPytaniaRow p = w.IsNrPytaniaNull() ? null : ((DSWyborObEw)w.Table.DataSet).FKWyborObEwPytania.FindByNrPytania(w.NrPytania);
+            if (p != null)
+            {
+                w.TrescPytania = p.IsTrescPytaniaNull() ? "" : p.TrescPytania;
+                w.FKWyborObEwPytaniaWyborWg1 = p.IsWyborWg1Null() ? "" : p.WyborWg1;
+                w.FKWyborObEwPytaniaWyborWg2 = p.IsWyborWg2Null() ? "" : p.WyborWg2;
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Zapisane wybory danego rodzaju w okresie firmy, które operator może wskazać: publiczne (Kod "G|symbol")
+        /// i jego prywatne (Kod "P|symbol"), z nazwą, w porządku nazw.
+        /// </summary>
+        internal DataTable DajWyboryDoWskazania(RodzajWyboru rodzaj)
+        {
+            string tabela, op, symbol, nazwa;
+            switch (rodzaj)
+            {
+                case RodzajWyboru.Kont: tabela = "FKWyborKontWyk"; op = "Operator"; symbol = "WyborKontSymbDef"; nazwa = "WyborKontNzDef"; break;
+                case RodzajWyboru.Dokumentow: tabela = "FKWyborDokWyk"; op = "Operator"; symbol = "WyborDokSymbDef"; nazwa = "WyborDokNzDef"; break;
+                default: tabela = "FKWyborObEwWyk"; op = "OperDef"; symbol = "WyborObEwSymbDef"; nazwa = "WyborObEwNzDef"; break;
+            }
+            DataTable dt = Baza.PolDajDT_DA("select " + op + " as Operator, " + symbol + " as Symbol, " + nazwa + " as Nazwa from " + tabela
+                + " where OkresO=@0 and (" + op + "='' or " + op + "=@1) order by " + nazwa,
+                Okres, DbType.Int16, 2, upr.Login, DbType.AnsiString, upr.Login.Length);
+            DataTable wynik = new DataTable("Wybory");
+            wynik.Columns.Add("Kod", typeof(string));
+            wynik.Columns.Add("Nazwa", typeof(string));
+            foreach (DataRow w in dt.Rows)
+            {
+                bool prywatny = !w.IsNull("Operator") && w["Operator"].ToString().Trim() != "";
+                wynik.Rows.Add((prywatny ? "P|" : "G|") + w["Symbol"].ToString().Trim(), w["Nazwa"].ToString() + (prywatny ? " (prywatny)" : ""));
+            }
+            return wynik;
+        }
+
+        private DataRow Naglowek(string tabela, string kolumnaOperatora, string kolumnaSymbolu, string kolumnaNazwy, string symbol, bool prywatny)
+        {
+            DataTable dt = Baza.PolDajDT_DA("select OkresO, " + kolumnaOperatora + ", " + kolumnaSymbolu + ", " + kolumnaNazwy + ", Oper, DataCzas from " + tabela
+                + " where OkresO=@0 and " + kolumnaOperatora + "=@1 and " + kolumnaSymbolu + "=@2", Klucz(symbol, prywatny));
+            if (dt.Rows.Count == 0)
+                throw new InvalidOperationException("Brak zapisanego wyboru \"" + symbol + "\" w okresie " + Okres + ".");
+            return dt.Rows[0];
+        }
+
+        private static DateTime? Data(DataRow w)
+        {
+            return w.IsNull("DataCzas") ? (DateTime?)null : Convert.ToDateTime(w["DataCzas"]);
+        }
+
+        private static string OpisDzialania(string dzialanie)
+        {
+            return dzialanie == "+" ? "Dołącz" : dzialanie == "-" ? "Wyłącz" : "Nieznane działanie";
+        }
+
+        private static string OpisRodzajuKlucza(string rodzaj)
+        {
+            switch (rodzaj)
+            {
+                case "K": return "Klucz";
+                case "P": return "Przedział kluczy";
+                case "M": return "Maska klucza";
+                default: return "Nieznany rodzaj";
+            }
+        }
+    }
+}
