@@ -8,6 +8,7 @@ using Infra.Bazy;
 using Infra.Typy;
 using System.Windows.Forms;
 using C1.Win.C1List;
+using Infra.GarmeTor.Slowniki.XNagObEw;
 using System.Runtime.InteropServices;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;

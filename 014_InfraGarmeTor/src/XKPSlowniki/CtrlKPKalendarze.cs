@@ -10,7 +10,6 @@ namespace Infra.GarmeTor.XKPSlowniki
   using Infra.Standardy;
   using Infra.Bezpieczenstwo;
   using Infra.GarmeTor;
-  using Infra.GarmeTor.XOkresy;
   using Infra.GarmeTor.XKP;
   using Infra.GarmeTor.XKP.Pomocnicze;
   using Infra.GarmeTor.XKP.StrukturyDanychKP;

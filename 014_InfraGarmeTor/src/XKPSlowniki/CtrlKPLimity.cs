@@ -5,14 +5,10 @@ using System.Windows.Forms;
 using Infra.Standardy;
 using Infra.Bezpieczenstwo;
 using Infra.Bazy;
-using Infra.Oferty;
-using Infra.Inne;
-using Infra.Wydruki;
 using Infra.Narzedzia;
 using Infra.Formy;
 using C1.Win.C1Report;
 using C1.Win.C1TrueDBGrid;
-using Infra.GarmeTor.Oferta;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Pomocnicze;
 

@@ -5,12 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Infra.Formy;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using TypyProste;
 using Infra.GarmeTor.XKP.Pomocnicze;
 using C1.Win.C1Input;
 using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 using Infra.Standardy;
-using ExtensionMethods;
 
 namespace Infra.GarmeTor.XKPSlowniki
 {

@@ -4,7 +4,6 @@ using Infra.GarmeTor.XKP;
 using Infra.Standardy;
 using Infra.Bazy;
 using Infra.Formy;
-using Infra.Parametry;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.GarmeTor.XKPSlowniki

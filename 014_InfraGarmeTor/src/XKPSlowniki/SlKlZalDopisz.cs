@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Standardy;
-using Infra.Sluzby;
-using Infra.RzadNarzedzia;
 using Infra.Formy;
 using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 using Infra.GarmeTor.XKP.Pomocnicze;

@@ -2,20 +2,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infra.Standardy;
-using Infra.Istota;
-using Infra.RzadNarzedzia;
-using Infra.GarmeTor.Cechy;
-using Infra.KontrolkiDziedziczone;
 using Infra.Formy;
 using Infra.Bazy;
-using Infra.Synchronizacja;
-using Infra.Sluzby;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XKP.Logowanie;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.TeVA;
-using Infra.GarmeTor.XKP.Bufory;
 
 namespace Infra.GarmeTor.XKPSlowniki
 {

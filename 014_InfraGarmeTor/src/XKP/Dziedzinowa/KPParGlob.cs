@@ -6,7 +6,6 @@ using Infra.Bazy;
 using System.Data.SqlTypes;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
-using Infra.Buforowanie;
 using Infra.Standardy;
 using Infra.Formy;
 

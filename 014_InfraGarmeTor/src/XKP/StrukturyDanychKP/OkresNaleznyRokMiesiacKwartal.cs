@@ -1,5 +1,3 @@
-using System.Propel.ObiektyDomenowe;
-using System.Propel.ObiektyDomenowe.DP;
 
 using Infra.Typy;
 

@@ -1,7 +1,5 @@
 using System;
 
-using System.Propel.ObiektyDomenowe;
-using System.Propel.ObiektyDomenowe.DP;
 using Infra.Typy;
 
 namespace Infra.GarmeTor.XKP.StrukturyDanychKP

@@ -4,7 +4,6 @@ using System.Linq;
 using Infra.Bazy;
 using Infra.Typy;
 using System.Data;
-using Infra.Pracownicy.DostepDoDanych;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 

@@ -2,7 +2,6 @@ namespace Infra.GarmeTor.XKP.Kalendarze.KPSlKalendarze {
 	using System;
 	using System.Windows.Forms;
 	using Infra;
-	using Infra.Parametry;
 	using Infra.Bazy;
 	using Infra.Narzedzia;
 	using Infra.Formy;
