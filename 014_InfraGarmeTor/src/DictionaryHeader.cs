@@ -528,6 +528,8 @@ namespace Infra.GarmeTor
             return DictionaryHeader.DajXNagObEw(klucz).nzSlow;
         }
 
+        public string GetKey() { return I_DajKlucz(); }
+
         public string I_DajKlucz()
         {
             return this.sySlow;

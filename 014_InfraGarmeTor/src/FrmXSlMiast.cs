@@ -1,4 +1,5 @@
 using System;
+using Infra.FrameworkExtensions.StringExtensions;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;

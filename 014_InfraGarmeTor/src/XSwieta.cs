@@ -36,12 +36,12 @@ namespace Infra.GarmeTor
 
 		// tryb pracy slownika: 
 		// pelna obsluga, przegladanie, nieprzegladanie, wyszukiwanie	
-		StrukturyDanychKP.TrybPracySlownikaEnum trybPracySlownika = StrukturyDanychKP.TrybPracySlownikaEnum.PelnaObsluga;
+		XKP.StrukturyDanychKP.TrybPracySlownikaEnum trybPracySlownika = XKP.StrukturyDanychKP.TrybPracySlownikaEnum.PelnaObsluga;
 		
 		/// <summary>
 		/// Tryb pracy slownika: pelna obsluga, przegladanie, nieprzegladanie, wyszukiwanie
 		/// </summary>
-		public StrukturyDanychKP.TrybPracySlownikaEnum TrybPracySlownika
+		public XKP.StrukturyDanychKP.TrybPracySlownikaEnum TrybPracySlownika
 		{
 			get	{return trybPracySlownika;}
 		}

@@ -1,4 +1,5 @@
 using System;
+using Infra.FrameworkExtensions.StringExtensions;
 using Infra.Standardy;
 
 using System.Data;

@@ -146,7 +146,7 @@ namespace Infra.Formy
         /// Pierwszy wiersz danych o podanych wartościach pól (pary: nazwa pola, wartość; porównanie
         /// tekstowe bez wielkości liter); -1, gdy nie ma takiego.
         /// </summary>
-        public int _SzukajWiersza(string[] pary)
+        public int _SzukajWiersza(params string[] pary)
         {
             if (pary == null || pary.Length < 2) return -1;
             for (int r = Rows.Fixed; r < Rows.Count; r++)
@@ -161,7 +161,7 @@ namespace Infra.Formy
         }
 
         /// <summary>Ustawia siatkę na wierszu o podanych wartościach pól; false, gdy go nie ma.</summary>
-        public bool _UstawNaWierszu(string[] pary)
+        public bool _UstawNaWierszu(params string[] pary)
         {
             int r = _SzukajWiersza(pary);
             if (r < 0) return false;

@@ -17,7 +17,7 @@ namespace Infra.Konwersje
         }
 
         /// <summary>Tekst obcięty do najwyżej maxDlugosc znaków (null zostaje null).</summary>
-        public static string LimitLength(string tekst, int maxDlugosc)
+        public static string LimitLength(this string tekst, int maxDlugosc)
         {
             if (tekst == null || tekst.Length <= maxDlugosc)
                 return tekst;
@@ -188,6 +188,12 @@ namespace Infra.Konwersje
                 }
             }
             return sb.ToString();
+        }
+
+        /// <summary>Maska INFRA jako maska MaskedTextBox: ten sam zapis (0 - cyfra, L - litera, &amp; - znak, \ - stała).</summary>
+        public static string InfraMask2WinFormsMask(this string maska)
+        {
+            return InfraMask2C1Mask(maska);
         }
 
         #endregion
