@@ -109,6 +109,22 @@ namespace Infra.GarmeTor
             kolumnyWidoczne = opisy;
         }
 
+        /// <summary>Dodatkowy przycisk okna (lewy dolny róg, kolejne w prawo).</summary>
+        protected Button DodajPrzycisk(string tekst, EventHandler klik)
+        {
+            Button b = new Button();
+            b.Text = tekst;
+            b.AutoSize = true;
+            int x = 70;
+            foreach (Control c in panelDolny.Controls)
+                if (c is Button)
+                    x = Math.Max(x, c.Right + 6);
+            b.Location = new Point(x, 14);
+            b.Click += klik;
+            panelDolny.Controls.Add(b);
+            return b;
+        }
+
         /// <summary>Otwiera okno w trybie wyboru; zwraca wybrany obiekt albo null.</summary>
         internal T Szukaj(IWin32Window oknoRodzica)
         {
