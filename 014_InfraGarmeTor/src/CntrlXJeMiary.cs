@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Infra.Formy;
 using Infra.GarmeTor.Refleksja;
 
+using Infra.Wydruki;
 using C1.Win.C1Report;
 using Infra.Bazy;
 

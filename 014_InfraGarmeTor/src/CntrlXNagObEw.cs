@@ -4,6 +4,7 @@ using Infra.Standardy;
 using System.Windows.Forms;
 using Infra.Formy;
 using System.Data;
+using Infra.Misc;
 using Infra.GarmeTor.Slowniki.XNagObEw;
 
 namespace Infra.GarmeTor

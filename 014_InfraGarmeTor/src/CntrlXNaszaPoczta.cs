@@ -2,6 +2,7 @@ using System.Windows.Forms;
 
 using Infra;
 using Infra.Bezpieczenstwo;
+using Infra.Kontrolki;
 using Infra.Formy;
 
 using Wydruki;

@@ -1,4 +1,5 @@
 using Infra.Bezpieczenstwo;
+using Infra.Bloki;
 using System.Windows.Forms;
 
 namespace Infra.GarmeTor

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
 using Infra.Testy;
+using Infra.Walidacja;
 using Infra.Bazy;
 using Infra.Standardy;
 using Infralib;

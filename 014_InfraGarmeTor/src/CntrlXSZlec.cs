@@ -1,6 +1,7 @@
 using System;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
+using Infra.Formatki;
 using Infra.Narzedzia;
 using Infra.GarmeTor.Refleksja;
 using System.Windows.Forms;

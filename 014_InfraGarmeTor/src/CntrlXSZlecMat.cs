@@ -8,6 +8,8 @@ using Infra.Formy;
 using Infra.Slowniki;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
+using Narzedzia;
+using Infra.Zestawienia;  
 using Okna=Infra.Standardy.OknaDialogowe;  
 using Infra.Standardy;  
 

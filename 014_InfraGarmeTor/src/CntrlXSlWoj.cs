@@ -5,6 +5,7 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
 using Infra.Formy;
+using Infra.Zm;
 namespace Infra.GarmeTor {
     [InfraExecutable("Infra", "Obsługa słownika województw"), DbVersion(1, 11), InitDb]
     public class CntrlXSlWoj {

@@ -2,7 +2,9 @@ using System;
 using System.Windows.Forms;
 using Infra.Narzedzia;
 using Infra.Bezpieczenstwo;
+using Infra.Db;
 using Infra.Formy;
+using Infra.Wydruki;
 
 namespace Infra.GarmeTor
 {

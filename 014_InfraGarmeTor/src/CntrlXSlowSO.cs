@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Infra;
 using Infra.Standardy;
 using Infra.Formy;
+using Infra.BI;
 using Infra.Narzedzia;
 
 namespace Infra.GarmeTor

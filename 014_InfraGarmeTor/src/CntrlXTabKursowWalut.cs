@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
+using Infra.Internet;
 using Infra.Standardy;
 using Infralib;
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Infra.Bazy;
+using Infra.Aplikacja;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
 using Infra.Formy;

@@ -6,6 +6,8 @@ using Infra.Standardy;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
+using Infra.Wydruki;
+using Infra.XDane;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using System.Security.Principal;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Infralib;
 using Infra.Bezpieczenstwo;
 using Infra.Okresy;
+using Infra.Sprawdzenia;
 using C1.Win.C1Preview;
 using Infra.Formy;
 using Infra.Standardy;

@@ -6,6 +6,7 @@ using Infra;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
+using Infra.Konwersja;
 using Infra.Formy;
 
 namespace Infra.GarmeTor

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Infra.Bazy;
+using Infra.Fkd;
 using Infra.Standardy;
 using Infra.Narzedzia;
 using Infra.Formy;

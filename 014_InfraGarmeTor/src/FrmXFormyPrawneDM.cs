@@ -5,7 +5,11 @@ using System.Data;
 
 using Infra.Standardy;
 using Infra.Interfejsy;
+using Infra.Tekst;
+using Infra.Misc;
 using Infra.Formy;
+using Infra.Wydruki;
+using Infra.Wiadomosci;
 using Infra.Bazy;
 using Infra.Interfejsy;
 using Infra.Standardy;

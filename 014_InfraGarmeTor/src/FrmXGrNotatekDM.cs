@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using Infra.Standardy;
+using Infra.Karty;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
 

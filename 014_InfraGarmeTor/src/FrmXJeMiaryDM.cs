@@ -1,4 +1,5 @@
 using System;
+using Infra.Bazy.Daos;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;

@@ -4,6 +4,8 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Infra.Formy;
+using Infra.DokNumers;
+using Narzedzia;
 using System.Linq;
 using System.ServiceModel;
 

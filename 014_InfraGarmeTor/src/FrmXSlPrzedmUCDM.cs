@@ -4,6 +4,10 @@ using Infra.Standardy;
 using Infra;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
+using Infra.Raporty;
+using Infra.NarzedziaStd;
+using Infra.Pytaj;
+using Infra.Zaznaczanie;
 
 namespace Infra.GarmeTor
 {

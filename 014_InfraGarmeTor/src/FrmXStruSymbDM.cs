@@ -6,6 +6,7 @@ using Infra.Formy;
 using Infra.Bezpieczenstwo;
 using System.Windows.Forms;
 using Infra.Standardy;
+using Infra.Sluzby;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1TrueDBGrid;
 

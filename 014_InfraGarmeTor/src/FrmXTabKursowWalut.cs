@@ -1,6 +1,7 @@
 using System;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
+using Infra.Raporty;
 using Infra.Standardy;
 
 namespace Infra.GarmeTor

@@ -5,12 +5,16 @@ namespace Infra.GarmeTor{
         using System.Linq;
         using System.Text;
         using System.Windows.Forms;
+        using Infra.Wyjatki;
+        using Infra.Static;
         using Infra.Bazy;
         using Infra.Standardy;
         using Infra.Formy;
         using Infra.Narzedzia;
+        using Infra.Wydruki;
         using Infra.Okresy;
         using Infra.Bezpieczenstwo;
+        using Infra.ObInf;
         /// <summary>
         /// This is a table gateway and row mapper for HBWBImpNag. Each record is identified by the
         /// triple Rok, KontoKlucz and ImpNrWb. The static baza and upr fields are shared by all

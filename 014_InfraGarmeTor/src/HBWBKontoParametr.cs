@@ -1,8 +1,10 @@
 using System; 
 using System.Data; 
 using Infra.Standardy; 
+using Infra.Texty; 
 using Infra.Bazy; 
 using Infra.Bezpieczenstwo; 
+using Infra.Helpery; 
 using Infra.Formy;
 using System.Windows.Forms; 
   

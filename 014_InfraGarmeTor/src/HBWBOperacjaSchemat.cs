@@ -3,6 +3,7 @@ using System.Data;
 using Infra.Bezpieczenstwo;
 using Infra.Bazy;
 using Infra.Standardy;
+using Infra.Raporty;
 
 namespace Infra.GarmeTor
 {

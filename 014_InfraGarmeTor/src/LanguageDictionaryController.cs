@@ -4,6 +4,7 @@ using Infra.Formy;
 using Infra.Standardy;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
+using Infra.XkForms;
 
 namespace Infra.GarmeTor
 {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1TrueDBGrid;
+using Infra.Ogolne;
 using Infra.Standardy;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.GarmeTor.XKP;
@@ -13,6 +14,7 @@ using Infra.GarmeTor.Refleksja;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using System.Linq;
+using Infra.Edycja_tekstu;
 using System.Collections.Generic;
 
 namespace Infra.GarmeTor

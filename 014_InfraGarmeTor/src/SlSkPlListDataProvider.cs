@@ -1,10 +1,13 @@
 using System.Data;
 using System.Windows.Forms;
 
+using Infra.Instruments;
 using Wydruki;
 
 using Infra.Standardy;
 using Infra.Interfejsy;
+using Infra.Ograniczenia;
+using Infra.FiltryDataGrida;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKP.Ogolne;
 

@@ -9,6 +9,7 @@ namespace Infra.GarmeTor {
     using Infra.Automaty;
     using Infra.Bezpieczenstwo;
     using Infra.Formy;
+    using Infra.Internet;
     using Infra.Standardy;
     using Infra.GarmeTor.XKP;
     using Infra.GarmeTor.XKP.Pomocnicze;

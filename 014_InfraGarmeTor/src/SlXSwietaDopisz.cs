@@ -1,5 +1,6 @@
 using Infra.Formy;
 using Infra.Standardy;
+using Infra.Wer;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using System;

@@ -4,6 +4,7 @@ using Infra.Bazy;
 using System.Data;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
+using Infra.Uklady;
 using Infra.GarmeTor.Refleksja;
 
 namespace Infra.GarmeTor

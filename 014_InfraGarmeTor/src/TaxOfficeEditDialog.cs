@@ -8,6 +8,7 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Konwersje;
 using Infra.Narzedzia;
+using Infra.Obsluga;
 
 namespace Infra.GarmeTor
 {

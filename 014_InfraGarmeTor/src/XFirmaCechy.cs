@@ -8,6 +8,7 @@ using Infra.Bezpieczenstwo;
 using Infra.Konwersje;
 using Infra.Standardy;
 using Infra.Formy;
+using Infra.Wydruki;
 
 namespace Infra.GarmeTor {
 /// <summary>

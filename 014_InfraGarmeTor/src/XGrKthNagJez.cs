@@ -6,6 +6,7 @@ using Infra.Standardy;
 using C1.Win.C1FlexGrid;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
+using Infra.FormyNarzedzia;
 using Infra;
 using Infra.Narzedzia;
 using System.Data;

@@ -6,6 +6,7 @@ using Infra.Bezpieczenstwo;
 using Infra.Bazy;
 using Infra.Narzedzia;
 using Infra.Standardy;
+using Infra.Edytory;
 using Infra.Formy;
 
 namespace Infra.GarmeTor

@@ -2,11 +2,14 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
+using Infra.Korzen;
 using Infra.Standardy;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
+using Infra.RTypy;
 using Infra.Formy;
 using Infra.Narzedzia;
+using Infra.Wydruki;
 
 namespace Infra.GarmeTor
 {

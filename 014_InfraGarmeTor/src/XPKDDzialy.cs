@@ -5,7 +5,10 @@ using System.Windows.Forms;
 
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
+using Infra.Integracja;
 using Infra.Testy;
+using Infra.Walidacja;
+using Infra.Wydruki;
 using Infra.Bazy;
 using Infra.Standardy;
 using Infralib;

@@ -2,7 +2,9 @@ using System;
 using Infra.Standardy;
 using System.Data;
 using Infra.Bazy;
+using Infra.Bloki;
 using Infra.Bezpieczenstwo;
+using Infra.Tabs;
 using Infra.Formy;
 
 namespace Infra.GarmeTor

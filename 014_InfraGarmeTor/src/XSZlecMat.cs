@@ -5,6 +5,7 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
+using Infra.XEventy;
 using Infra.GarmeTor;
 
 namespace Infra.GarmeTor

@@ -4,6 +4,7 @@ using System.Data;
 using Infra.Bazy;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
+using Infra.Wydruki;
 using Infra.Standardy;
 
 using C1.Win.C1TrueDBGrid;

@@ -12,11 +12,13 @@ using C1.Win.C1Report;
 
 using Infra;
 using Infra.Bazy;
+using Infra.Glb;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using Infra.Narzedzia;
 using Infra.Narzedzia.Rozszerzenia;
+using Infra.Preview;
 
 using Infra.GarmeTor;
 

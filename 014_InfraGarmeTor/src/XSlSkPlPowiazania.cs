@@ -3,6 +3,7 @@ using System.Linq;
 using System.Data;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
+using Infra.Konfigurator;
 using Infra.Standardy;
 using Infra.Formy;
 

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.Sql;
 using System.Data.SqlClient;
+using Infra.Instrumenty;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;

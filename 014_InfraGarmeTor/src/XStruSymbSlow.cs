@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Infra.Struktura;
 using Infra.Standardy;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;

@@ -2,6 +2,7 @@ using System;
 using Infra.Bazy;
 using Infra.Standardy;
 using Infra.Narzedzia;
+using Infra.Fkd;
 using Infra.Formy;
 
 namespace Infra.GarmeTor

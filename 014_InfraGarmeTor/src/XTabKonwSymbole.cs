@@ -5,6 +5,7 @@ using Infra.Narzedzia;
 using Infra.Bezpieczenstwo;
 using System.Data;
 using System.Data.SqlClient;
+using Infra.SyAnalizaUtil;
 using Infra.Standardy;
 using Infra.Formy;
 

@@ -6,9 +6,12 @@ using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using Infra.Bazy;
 using Infra.Typy;
+using Infra.Drukowanie;
+using Infra.Wydruki;
 using Infra.Standardy;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
+using Infra.Init;
 using C1.Win.C1Report;
 using SyvaTia;
 

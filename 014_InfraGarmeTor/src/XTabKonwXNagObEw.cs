@@ -4,6 +4,7 @@ using C1.Win.C1FlexGrid;
 using Infra.Bazy;
 using Infra.Narzedzia;
 using Infra.Bezpieczenstwo;
+using Infra.Wydruki2;
 using C1.Win.C1Input;
 using C1.Win.C1List;
 using Infra.Standardy;

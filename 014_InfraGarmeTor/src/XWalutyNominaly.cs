@@ -4,9 +4,11 @@ using System.Data.Sql;
 using System.Linq;
 using Infra.Bezpieczenstwo;
 using Infra.Bazy;
+using Infra.Ksiegowosc;
 using Infra.Standardy;
 using Infra.Formy;
 using Infra.Narzedzia;
+using Infra.Windows;
 
 namespace Infra.GarmeTor
 {

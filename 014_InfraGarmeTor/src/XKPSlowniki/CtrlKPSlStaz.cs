@@ -4,9 +4,13 @@ using System.Windows.Forms;
 
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
+using Infra.Const;
 using Infra.Formy;
+using Infra.Raporty;
 using Infra.Standardy;
+using Infra.Sys;
 using Infra.Typy;
+using Infra.Zestawienia;
 using Infra.GarmeTor.Wspolne;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Ogolne;

@@ -3,8 +3,14 @@ using System.Data;
 using System.Windows.Forms;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
+using Infra.Bufory;
 using Infra.Formy;
+using Infra.Istota;
+using Infra.RzadNarzedzia;
+using Infra.Sluzby;
 using Infra.Standardy;
+using Infra.Synchronizacja;
+using Infra.Wykonywalne;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 

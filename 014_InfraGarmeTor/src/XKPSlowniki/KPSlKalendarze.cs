@@ -16,8 +16,12 @@ using Infra.Baza;
 using Infra.Baza.Adapters;
 using Infra.Bezpieczenstwo;
 using Infra.Data;
+using Infra.Drukowanie;
 using Infra.Formy;
+using Infra.Scheduler;
 using Infra.Standardy;
+using Infra.UslugiWCF.ModulyWew.UslugiKOPER;
+using Infra.UslugiWCF.ModulyWew.UslugiPARPRA;
 using Infra.Utils;
 
 using Infra.GarmeTor;

@@ -4,6 +4,8 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 
 using Infra.Bazy;
+using Infra.Sys;
+using Infra.Const;
 using Infra.Formy;
 using Infra.Standardy;
 using Infra.Typy;

@@ -8,6 +8,7 @@ using System.Linq;
 
 using System.Text;
 using Infra.Standardy;
+using Infra.Formy.FunkcjeFormyZAplikacja;
 
 using C1.Win.C1Input;
 using Infra.Bezpieczenstwo;

@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Standardy;
+using Infra.Sluzby;
+using Infra.RzadNarzedzia;
 using Infra.Formy;
 using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 using Infra.GarmeTor.XKP.Pomocnicze;

@@ -2,11 +2,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infra.Standardy;
+using Infra.Istota;
+using Infra.RzadNarzedzia;
+using Infra.KontrolkiDziedziczone;
 using Infra.Formy;
 using Infra.Bazy;
+using Infra.Synchronizacja;
+using Infra.Sluzby;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
+using Infra.TeVA;
 
 namespace Infra.GarmeTor.XKPSlowniki
 {

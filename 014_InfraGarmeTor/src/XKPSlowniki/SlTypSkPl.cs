@@ -11,7 +11,9 @@ using C1.Win.C1Input;
 
 using Infra.Standardy;
 using Infra.Formy;
+using Infra.InputConnects;
 using Infra.Dane;
+using Infra.Data.Dane;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.GarmeTor.XKP.Pomocnicze;

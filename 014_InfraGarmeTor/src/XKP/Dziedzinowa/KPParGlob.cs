@@ -6,6 +6,7 @@ using Infra.Bazy;
 using System.Data.SqlTypes;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
+using Infra.Buforowanie;
 using Infra.Standardy;
 using Infra.Formy;
 

@@ -6,6 +6,7 @@ namespace Infra.GarmeTor.XKP.Dziedzinowa
 		
     using Infra.Formy;
     using Infra.Bezpieczenstwo;
+    using Infra.Konfiguracja;
     using Infra.Bazy;
 
 [InitDb, InitUpr]

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Security.Permissions;
 using Infra.Konwersje;
 using Infra.Formy;
+using Infra.Formatki;
 using C1.Win.C1Input.Design;
 using System.Drawing;
 using System.Drawing.Design;

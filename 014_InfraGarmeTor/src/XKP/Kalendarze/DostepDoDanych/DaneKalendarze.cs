@@ -4,6 +4,7 @@ using System.Linq;
 using Infra.Bazy;
 using Infra.Typy;
 using System.Data;
+using Infra.Pracownicy.DostepDoDanych;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 

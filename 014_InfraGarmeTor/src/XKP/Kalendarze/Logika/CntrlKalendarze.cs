@@ -4,6 +4,7 @@ using Infra.Logi;
 using Infra.Standardy;
 using Infra.Standardy.DBAccess;
 using Infra.Standardy.Komunikaty;
+using Infra.StrukturyDanychINT;
 using Infra.Testy;
 using Infra.Typy;
 using Infra.Typy.InformacjeDodatkowe;
