@@ -94,13 +94,14 @@ namespace Infra.GarmeTor
         /// <summary>Wartości kolumn klucza obiektu, w kolejności kolumnyKlucza.</summary>
         protected abstract object[] Klucz(T ent);
 
-        /// <summary>Otwiera okno dopisywania; zwraca dopisany obiekt albo null.</summary>
-        protected abstract T Dopisz();
+        /// <summary>Otwiera okno dopisywania; zwraca dopisany obiekt albo null (słowniki tylko
+        /// do przeglądu go nie mają i chowają przyciski edycji).</summary>
+        protected virtual T Dopisz() { return null; }
 
         /// <summary>Otwiera okno modyfikacji; zwraca zmieniony obiekt albo null.</summary>
-        protected abstract T Zmien(T ent);
+        protected virtual T Zmien(T ent) { return null; }
 
-        protected abstract void Usun(T ent);
+        protected virtual void Usun(T ent) { }
 
         /// <summary>Kolumny pokazywane w siatce: "Kolumna|Nagłówek" (bez nagłówka - nazwa kolumny);
         /// pozostałe kolumny tabeli są ukryte.</summary>
@@ -123,6 +124,14 @@ namespace Infra.GarmeTor
             b.Click += klik;
             panelDolny.Controls.Add(b);
             return b;
+        }
+
+        /// <summary>Chowa przyciski Dopisz, Zmień i Usuń (przegląd i wybór bez edycji).</summary>
+        protected void UkryjEdycje()
+        {
+            przyciski.BtnDopisz.Visible = false;
+            przyciski.BtnZmien.Visible = false;
+            przyciski.BtnUsun.Visible = false;
         }
 
         /// <summary>Otwiera okno w trybie wyboru; zwraca wybrany obiekt albo null.</summary>
