@@ -2730,9 +2730,9 @@ namespace Infra.GarmeTor {
                         string NrBanku, 
                         string NrKonta, 
                         string KodTytuluKonta, 
-                        string KontoIBAN, 
+                        bool KontoIBAN, 
                         string SyWaluty, 
-                        string CzyGlowne, 
+                        bool CzyGlowne, 
                         string HBProgram, 
                         bool Aktywny, 
                         string SyKth, 
@@ -2822,11 +2822,11 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnNrKonta);
                 this.columnKodTytuluKonta = new System.Data.DataColumn("KodTytuluKonta", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodTytuluKonta);
-                this.columnKontoIBAN = new System.Data.DataColumn("KontoIBAN", typeof(string), null, System.Data.MappingType.Element);
+                this.columnKontoIBAN = new System.Data.DataColumn("KontoIBAN", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKontoIBAN);
                 this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyWaluty);
-                this.columnCzyGlowne = new System.Data.DataColumn("CzyGlowne", typeof(string), null, System.Data.MappingType.Element);
+                this.columnCzyGlowne = new System.Data.DataColumn("CzyGlowne", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCzyGlowne);
                 this.columnHBProgram = new System.Data.DataColumn("HBProgram", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnHBProgram);
@@ -2975,10 +2975,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string KontoIBAN {
+            public bool KontoIBAN {
                 get {
                     try {
-                        return ((string)(this[this.tableXKontaBankowe.KontoIBANColumn]));
+                        return ((bool)(this[this.tableXKontaBankowe.KontoIBANColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3003,10 +3003,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string CzyGlowne {
+            public bool CzyGlowne {
                 get {
                     try {
-                        return ((string)(this[this.tableXKontaBankowe.CzyGlowneColumn]));
+                        return ((bool)(this[this.tableXKontaBankowe.CzyGlowneColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

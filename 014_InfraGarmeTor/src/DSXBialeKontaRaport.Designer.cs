@@ -298,7 +298,7 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XBialeKontaRaportRow AddXBialeKontaRaportRow(string Id, System.DateTime Data, string NIP, string KontoBankowe, string WynikSprawdzenia, System.DateTime DataSprawdzenia, string SySlow, string SyKth, string Oper, System.DateTime DataCzas) {
+            public XBialeKontaRaportRow AddXBialeKontaRaportRow(int Id, System.DateTime Data, string NIP, string KontoBankowe, string WynikSprawdzenia, System.DateTime DataSprawdzenia, string SySlow, string SyKth, string Oper, System.DateTime DataCzas) {
                 XBialeKontaRaportRow rowXBialeKontaRaportRow = ((XBialeKontaRaportRow)(this.NewRow()));
                 rowXBialeKontaRaportRow.ItemArray = new object[] {
                         Id,
@@ -315,7 +315,7 @@ namespace Infra.GarmeTor {
                 return rowXBialeKontaRaportRow;
             }
             
-            public XBialeKontaRaportRow FindById(string Id) {
+            public XBialeKontaRaportRow FindById(int Id) {
                 return ((XBialeKontaRaportRow)(this.Rows.Find(new object[] {
                             Id})));
             }
@@ -344,7 +344,7 @@ namespace Infra.GarmeTor {
             }
             
             private void InitClass() {
-                this.columnId = new System.Data.DataColumn("Id", typeof(string), null, System.Data.MappingType.Element);
+                this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
                 this.columnData = new System.Data.DataColumn("Data", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnData);
@@ -425,9 +425,9 @@ namespace Infra.GarmeTor {
                 this.tableXBialeKontaRaport = ((XBialeKontaRaportDataTable)(this.Table));
             }
             
-            public string Id {
+            public int Id {
                 get {
-                    return ((string)(this[this.tableXBialeKontaRaport.IdColumn]));
+                    return ((int)(this[this.tableXBialeKontaRaport.IdColumn]));
                 }
                 set {
                     this[this.tableXBialeKontaRaport.IdColumn] = value;

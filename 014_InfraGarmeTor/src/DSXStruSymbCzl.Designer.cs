@@ -330,7 +330,7 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XStruSymbCzlRow AddXStruSymbCzlRow(short OkresO, string Tablica, string Kolumna, string NrCzl, string DlCzl, string Funkcja, string TablicaCzl, string KolumnaCzl, string OdZnaku, string ZnakRozdz, string ObrazCzl, string DefKontr, string Oper, System.DateTime DataCzas) {
+            public XStruSymbCzlRow AddXStruSymbCzlRow(short OkresO, string Tablica, string Kolumna, int NrCzl, int DlCzl, string Funkcja, string TablicaCzl, string KolumnaCzl, int OdZnaku, string ZnakRozdz, string ObrazCzl, bool DefKontr, string Oper, System.DateTime DataCzas) {
                 XStruSymbCzlRow rowXStruSymbCzlRow = ((XStruSymbCzlRow)(this.NewRow()));
                 rowXStruSymbCzlRow.ItemArray = new object[] {
                         OkresO,
@@ -351,7 +351,7 @@ namespace Infra.GarmeTor {
                 return rowXStruSymbCzlRow;
             }
             
-            public XStruSymbCzlRow FindByOkresOTablicaKolumnaNrCzl(short OkresO, string Tablica, string Kolumna, string NrCzl) {
+            public XStruSymbCzlRow FindByOkresOTablicaKolumnaNrCzl(short OkresO, string Tablica, string Kolumna, int NrCzl) {
                 return ((XStruSymbCzlRow)(this.Rows.Find(new object[] {
                             OkresO,
                             Tablica,
@@ -393,9 +393,9 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnTablica);
                 this.columnKolumna = new System.Data.DataColumn("Kolumna", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKolumna);
-                this.columnNrCzl = new System.Data.DataColumn("NrCzl", typeof(string), null, System.Data.MappingType.Element);
+                this.columnNrCzl = new System.Data.DataColumn("NrCzl", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrCzl);
-                this.columnDlCzl = new System.Data.DataColumn("DlCzl", typeof(string), null, System.Data.MappingType.Element);
+                this.columnDlCzl = new System.Data.DataColumn("DlCzl", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDlCzl);
                 this.columnFunkcja = new System.Data.DataColumn("Funkcja", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnFunkcja);
@@ -403,13 +403,13 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnTablicaCzl);
                 this.columnKolumnaCzl = new System.Data.DataColumn("KolumnaCzl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKolumnaCzl);
-                this.columnOdZnaku = new System.Data.DataColumn("OdZnaku", typeof(string), null, System.Data.MappingType.Element);
+                this.columnOdZnaku = new System.Data.DataColumn("OdZnaku", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOdZnaku);
                 this.columnZnakRozdz = new System.Data.DataColumn("ZnakRozdz", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZnakRozdz);
                 this.columnObrazCzl = new System.Data.DataColumn("ObrazCzl", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnObrazCzl);
-                this.columnDefKontr = new System.Data.DataColumn("DefKontr", typeof(string), null, System.Data.MappingType.Element);
+                this.columnDefKontr = new System.Data.DataColumn("DefKontr", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDefKontr);
                 this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOper);
@@ -508,19 +508,19 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string NrCzl {
+            public int NrCzl {
                 get {
-                    return ((string)(this[this.tableXStruSymbCzl.NrCzlColumn]));
+                    return ((int)(this[this.tableXStruSymbCzl.NrCzlColumn]));
                 }
                 set {
                     this[this.tableXStruSymbCzl.NrCzlColumn] = value;
                 }
             }
             
-            public string DlCzl {
+            public int DlCzl {
                 get {
                     try {
-                        return ((string)(this[this.tableXStruSymbCzl.DlCzlColumn]));
+                        return ((int)(this[this.tableXStruSymbCzl.DlCzlColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -573,10 +573,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string OdZnaku {
+            public int OdZnaku {
                 get {
                     try {
-                        return ((string)(this[this.tableXStruSymbCzl.OdZnakuColumn]));
+                        return ((int)(this[this.tableXStruSymbCzl.OdZnakuColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -615,10 +615,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string DefKontr {
+            public bool DefKontr {
                 get {
                     try {
-                        return ((string)(this[this.tableXStruSymbCzl.DefKontrColumn]));
+                        return ((bool)(this[this.tableXStruSymbCzl.DefKontrColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

@@ -707,7 +707,7 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XWalutyNominalyRow AddXWalutyNominalyRow(string SyWaluty, string Nominal, string Oper, System.DateTime DataCzas) {
+            public XWalutyNominalyRow AddXWalutyNominalyRow(string SyWaluty, decimal Nominal, string Oper, System.DateTime DataCzas) {
                 XWalutyNominalyRow rowXWalutyNominalyRow = ((XWalutyNominalyRow)(this.NewRow()));
                 rowXWalutyNominalyRow.ItemArray = new object[] {
                         SyWaluty,
@@ -718,7 +718,7 @@ namespace Infra.GarmeTor {
                 return rowXWalutyNominalyRow;
             }
             
-            public XWalutyNominalyRow FindBySyWalutyNominal(string SyWaluty, string Nominal) {
+            public XWalutyNominalyRow FindBySyWalutyNominal(string SyWaluty, decimal Nominal) {
                 return ((XWalutyNominalyRow)(this.Rows.Find(new object[] {
                             SyWaluty,
                             Nominal})));
@@ -744,7 +744,7 @@ namespace Infra.GarmeTor {
             private void InitClass() {
                 this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyWaluty);
-                this.columnNominal = new System.Data.DataColumn("Nominal", typeof(string), null, System.Data.MappingType.Element);
+                this.columnNominal = new System.Data.DataColumn("Nominal", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNominal);
                 this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOper);
@@ -821,9 +821,9 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string Nominal {
+            public decimal Nominal {
                 get {
-                    return ((string)(this[this.tableXWalutyNominaly.NominalColumn]));
+                    return ((decimal)(this[this.tableXWalutyNominaly.NominalColumn]));
                 }
                 set {
                     this[this.tableXWalutyNominaly.NominalColumn] = value;

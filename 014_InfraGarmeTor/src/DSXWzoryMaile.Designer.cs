@@ -274,7 +274,7 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XWzoryMaileRow AddXWzoryMaileRow(string IdWzoru, string Modul, string Funkcja, string Temat, string Tresc, string Oper, System.DateTime DataCzas) {
+            public XWzoryMaileRow AddXWzoryMaileRow(int IdWzoru, string Modul, string Funkcja, string Temat, string Tresc, string Oper, System.DateTime DataCzas) {
                 XWzoryMaileRow rowXWzoryMaileRow = ((XWzoryMaileRow)(this.NewRow()));
                 rowXWzoryMaileRow.ItemArray = new object[] {
                         IdWzoru,
@@ -288,7 +288,7 @@ namespace Infra.GarmeTor {
                 return rowXWzoryMaileRow;
             }
             
-            public XWzoryMaileRow FindByIdWzoru(string IdWzoru) {
+            public XWzoryMaileRow FindByIdWzoru(int IdWzoru) {
                 return ((XWzoryMaileRow)(this.Rows.Find(new object[] {
                             IdWzoru})));
             }
@@ -314,7 +314,7 @@ namespace Infra.GarmeTor {
             }
             
             private void InitClass() {
-                this.columnIdWzoru = new System.Data.DataColumn("IdWzoru", typeof(string), null, System.Data.MappingType.Element);
+                this.columnIdWzoru = new System.Data.DataColumn("IdWzoru", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnIdWzoru);
                 this.columnModul = new System.Data.DataColumn("Modul", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnModul);
@@ -389,9 +389,9 @@ namespace Infra.GarmeTor {
                 this.tableXWzoryMaile = ((XWzoryMaileDataTable)(this.Table));
             }
             
-            public string IdWzoru {
+            public int IdWzoru {
                 get {
-                    return ((string)(this[this.tableXWzoryMaile.IdWzoruColumn]));
+                    return ((int)(this[this.tableXWzoryMaile.IdWzoruColumn]));
                 }
                 set {
                     this[this.tableXWzoryMaile.IdWzoruColumn] = value;

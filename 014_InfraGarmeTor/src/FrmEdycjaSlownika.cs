@@ -130,9 +130,9 @@ namespace Infra.GarmeTor
         {
             if (!InfraFormExtender.Validate(this))
                 return false;
-            ret = Zbuduj();
             try
             {
+                ret = Zbuduj();
                 Zapisz(ret);
             }
             catch (Exception ex)

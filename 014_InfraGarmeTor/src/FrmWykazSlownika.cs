@@ -234,10 +234,18 @@ namespace Infra.GarmeTor
             PrzeladujNa(null, wierszPrzed);
         }
 
+        /// <summary>Czy obiekt wolno wybrać przyciskiem OK (okno samo mówi, dlaczego nie).</summary>
+        protected virtual bool MoznaWybrac(T ent)
+        {
+            return true;
+        }
+
         private void Akceptuj()
         {
             wybrany = BiezacyObiekt();
-            if (wybrany != null)
+            if (wybrany != null && !MoznaWybrac(wybrany))
+                wybrany = null;
+            else if (wybrany != null)
             {
                 DialogResult = DialogResult.OK;
                 Close();

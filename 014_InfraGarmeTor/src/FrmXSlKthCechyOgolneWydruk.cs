@@ -14,7 +14,7 @@ namespace Infra.GarmeTor
     public partial class FrmXSlKthCechyOgolneWydruk : Form
     {
         private Infra.Bezpieczenstwo.Uprawnienia upr;
-        private Wydruki.Prezentacja.FrmWydruk cWydruk;
+        private global::Wydruki.Prezentacja.FrmWydruk cWydruk;
 
         private MenedzerKolumnRaportu menNaglowki;
         private MenedzerKolumnRaportu menNumery;
@@ -256,7 +256,7 @@ namespace Infra.GarmeTor
             // table.
             grid.Filter = dodatkowyFiltrZGrida;
             
-            cWydruk = new Wydruki.Prezentacja.FrmWydruk(oknoRodzica, this.upr, "XAD", "XX-SL-KTH", null,
+            cWydruk = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, this.upr, "XAD", "XX-SL-KTH", null,
                                                         rptLegenda, rptNaglowki, rptNumery, rptRaport, null,
                                                         grid, tabelaTranslacjiDoFiltra);
 

@@ -933,7 +933,7 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XSlUSKontaBRow AddXSlUSKontaBRow(string NrUS, string SyKraj, string NrBanku, string NrKonta, string KodTytuluKonta, string KontoIBAN, string SyWaluty, string CzyGlowne, string HBProgram, string Oper, System.DateTime DataCzas) {
+            public XSlUSKontaBRow AddXSlUSKontaBRow(string NrUS, string SyKraj, string NrBanku, string NrKonta, string KodTytuluKonta, bool KontoIBAN, string SyWaluty, bool CzyGlowne, string HBProgram, string Oper, System.DateTime DataCzas) {
                 XSlUSKontaBRow rowXSlUSKontaBRow = ((XSlUSKontaBRow)(this.NewRow()));
                 rowXSlUSKontaBRow.ItemArray = new object[] {
                         NrUS,
@@ -994,11 +994,11 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnNrKonta);
                 this.columnKodTytuluKonta = new System.Data.DataColumn("KodTytuluKonta", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodTytuluKonta);
-                this.columnKontoIBAN = new System.Data.DataColumn("KontoIBAN", typeof(string), null, System.Data.MappingType.Element);
+                this.columnKontoIBAN = new System.Data.DataColumn("KontoIBAN", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKontoIBAN);
                 this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyWaluty);
-                this.columnCzyGlowne = new System.Data.DataColumn("CzyGlowne", typeof(string), null, System.Data.MappingType.Element);
+                this.columnCzyGlowne = new System.Data.DataColumn("CzyGlowne", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCzyGlowne);
                 this.columnHBProgram = new System.Data.DataColumn("HBProgram", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnHBProgram);
@@ -1122,10 +1122,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string KontoIBAN {
+            public bool KontoIBAN {
                 get {
                     try {
-                        return ((string)(this[this.tableXSlUSKontaB.KontoIBANColumn]));
+                        return ((bool)(this[this.tableXSlUSKontaB.KontoIBANColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1150,10 +1150,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string CzyGlowne {
+            public bool CzyGlowne {
                 get {
                     try {
-                        return ((string)(this[this.tableXSlUSKontaB.CzyGlowneColumn]));
+                        return ((bool)(this[this.tableXSlUSKontaB.CzyGlowneColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

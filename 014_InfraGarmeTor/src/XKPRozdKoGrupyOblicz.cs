@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infra;
 using Infra.Narzedzia;
 using Infra.Formy;
-using GarmeTor;
 
 namespace Infra.GarmeTor
 {
