@@ -94,19 +94,44 @@ namespace Infra.GarmeTor
         /// <summary>Wartości kolumn klucza obiektu, w kolejności kolumnyKlucza.</summary>
         protected abstract object[] Klucz(T ent);
 
-        /// <summary>Otwiera okno dopisywania; zwraca dopisany obiekt albo null.</summary>
-        protected abstract T Dopisz();
+        /// <summary>Otwiera okno dopisywania; zwraca dopisany obiekt albo null (słowniki tylko
+        /// do przeglądu go nie mają i chowają przyciski edycji).</summary>
+        protected virtual T Dopisz() { return null; }
 
         /// <summary>Otwiera okno modyfikacji; zwraca zmieniony obiekt albo null.</summary>
-        protected abstract T Zmien(T ent);
+        protected virtual T Zmien(T ent) { return null; }
 
-        protected abstract void Usun(T ent);
+        protected virtual void Usun(T ent) { }
 
         /// <summary>Kolumny pokazywane w siatce: "Kolumna|Nagłówek" (bez nagłówka - nazwa kolumny);
         /// pozostałe kolumny tabeli są ukryte.</summary>
         protected void Kolumny(params string[] opisy)
         {
             kolumnyWidoczne = opisy;
+        }
+
+        /// <summary>Dodatkowy przycisk okna (lewy dolny róg, kolejne w prawo).</summary>
+        protected Button DodajPrzycisk(string tekst, EventHandler klik)
+        {
+            Button b = new Button();
+            b.Text = tekst;
+            b.AutoSize = true;
+            int x = 70;
+            foreach (Control c in panelDolny.Controls)
+                if (c is Button)
+                    x = Math.Max(x, c.Right + 6);
+            b.Location = new Point(x, 14);
+            b.Click += klik;
+            panelDolny.Controls.Add(b);
+            return b;
+        }
+
+        /// <summary>Chowa przyciski Dopisz, Zmień i Usuń (przegląd i wybór bez edycji).</summary>
+        protected void UkryjEdycje()
+        {
+            przyciski.BtnDopisz.Visible = false;
+            przyciski.BtnZmien.Visible = false;
+            przyciski.BtnUsun.Visible = false;
         }
 
         /// <summary>Otwiera okno w trybie wyboru; zwraca wybrany obiekt albo null.</summary>
@@ -209,10 +234,18 @@ namespace Infra.GarmeTor
             PrzeladujNa(null, wierszPrzed);
         }
 
+        /// <summary>Czy obiekt wolno wybrać przyciskiem OK (okno samo mówi, dlaczego nie).</summary>
+        protected virtual bool MoznaWybrac(T ent)
+        {
+            return true;
+        }
+
         private void Akceptuj()
         {
             wybrany = BiezacyObiekt();
-            if (wybrany != null)
+            if (wybrany != null && !MoznaWybrac(wybrany))
+                wybrany = null;
+            else if (wybrany != null)
             {
                 DialogResult = DialogResult.OK;
                 Close();

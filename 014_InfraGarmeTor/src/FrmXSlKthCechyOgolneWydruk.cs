@@ -4,6 +4,8 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Infra.Formy;
+using Infra.DokNumers;
+using Narzedzia;
 using System.Linq;
 using System.ServiceModel;
 
@@ -12,7 +14,7 @@ namespace Infra.GarmeTor
     public partial class FrmXSlKthCechyOgolneWydruk : Form
     {
         private Infra.Bezpieczenstwo.Uprawnienia upr;
-        private Wydruki.Prezentacja.FrmWydruk cWydruk;
+        private global::Wydruki.Prezentacja.FrmWydruk cWydruk;
 
         private MenedzerKolumnRaportu menNaglowki;
         private MenedzerKolumnRaportu menNumery;
@@ -254,7 +256,7 @@ namespace Infra.GarmeTor
             // table.
             grid.Filter = dodatkowyFiltrZGrida;
             
-            cWydruk = new Wydruki.Prezentacja.FrmWydruk(oknoRodzica, this.upr, "XAD", "XX-SL-KTH", null,
+            cWydruk = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, this.upr, "XAD", "XX-SL-KTH", null,
                                                         rptLegenda, rptNaglowki, rptNumery, rptRaport, null,
                                                         grid, tabelaTranslacjiDoFiltra);
 

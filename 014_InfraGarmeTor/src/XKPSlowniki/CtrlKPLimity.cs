@@ -12,7 +12,6 @@ using Infra.Narzedzia;
 using Infra.Formy;
 using C1.Win.C1Report;
 using C1.Win.C1TrueDBGrid;
-using Infra.GarmeTor.Oferta;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Pomocnicze;
 

@@ -11,10 +11,7 @@ using Infra.Sluzby;
 using Infra.Standardy;
 using Infra.Synchronizacja;
 using Infra.Wykonywalne;
-using Infra.GarmeTor.Cechy;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XKP.Bufory;
-using Infra.GarmeTor.XKP.Logowanie;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.GarmeTor.XKPSlowniki
