@@ -1,5 +1,6 @@
 using System;
 using Infra.Standardy;
+using Infra.FrameworkExtensions.StringExtensions;
 
 using System.Data;
 using Infra.Bazy;

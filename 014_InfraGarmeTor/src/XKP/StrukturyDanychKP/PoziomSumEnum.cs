@@ -1,0 +1,19 @@
+namespace Infra.GarmeTor.XKP.StrukturyDanychKP
+{
+    /// <summary>
+    /// Poziom sum w zestawieniach.
+    /// </summary>
+    public enum PoziomSumEnum
+    {
+        BrakSum,
+        Ogolem,
+        WgKomorekOrg,
+        Zbiorcze,
+        KomorkaOrg,
+        WgKomorek,
+        Komorka,
+        Symbol,
+        ogolem,
+        wgKomorek
+    }
+}
