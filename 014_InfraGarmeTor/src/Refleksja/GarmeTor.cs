@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using System.Reflection;
+using Infra.XOkresy;
 using Infra.GarmeTor.OkresyObrachunkowe.KlasyUlotne;
 
 
