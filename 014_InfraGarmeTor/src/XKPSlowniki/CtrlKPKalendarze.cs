@@ -10,7 +10,7 @@ namespace Infra.GarmeTor.XKPSlowniki
   using Infra.Standardy;
   using Infra.Bezpieczenstwo;
   using Infra.GarmeTor;
-  using Infra.GarmeTor.XOkresy;
+  using static Infra.GarmeTor.XOkresy;
   using Infra.GarmeTor.XKP;
   using Infra.GarmeTor.XKP.Pomocnicze;
   using Infra.GarmeTor.XKP.StrukturyDanychKP;

@@ -31,7 +31,7 @@ namespace Infra.GarmeTor.XKPSlowniki
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KPSlKalendarze));
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.kpkalendDataSet = new Infra.GarmeTor.XKP.KPKALENDDataSet();
+            this.kpkalendDataSet = new Infra.GarmeTor.XKPSlowniki.KPKALENDDataSet();
             this.toolStripContainer = new System.Windows.Forms.ToolStripContainer();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.statusDataAktualizacjiOpis = new System.Windows.Forms.ToolStripStatusLabel();
@@ -1234,7 +1234,7 @@ namespace Infra.GarmeTor.XKPSlowniki
         private System.Windows.Forms.Button buttonEdycjaAnuluj;
         private System.Windows.Forms.Panel panelInfraButtons;
         private Formy.FilterCheckBox filterCheckBox;
-        private XKP.KPKALENDDataSet kpkalendDataSet;
+        private KPKALENDDataSet kpkalendDataSet;
         private System.Windows.Forms.Panel panelDopiszZmienUsun;
         private System.Windows.Forms.Button buttonZmien;
         private System.Windows.Forms.Button buttonDopisz;
