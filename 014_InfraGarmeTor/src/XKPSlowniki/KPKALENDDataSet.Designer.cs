@@ -2553,7 +2553,7 @@ namespace Infra.GarmeTor.XKPSlowniki {
                         string Oper, 
                         System.DateTime DataCzas, 
                         int _miesiac, 
-                        int _dzientyg, 
+                        string _dzientyg, 
                         int _dnirobnorma, 
                         int _godzrobnormaINT, 
                         decimal _godzrobnorma, 
@@ -2651,7 +2651,7 @@ namespace Infra.GarmeTor.XKPSlowniki {
                 this.Columns.Add(this.columnDataCzas);
                 this.column_miesiac = new System.Data.DataColumn("_miesiac", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.column_miesiac);
-                this.column_dzientyg = new System.Data.DataColumn("_dzientyg", typeof(int), null, System.Data.MappingType.Element);
+                this.column_dzientyg = new System.Data.DataColumn("_dzientyg", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.column_dzientyg);
                 this.column_dnirobnorma = new System.Data.DataColumn("_dnirobnorma", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.column_dnirobnorma);
@@ -2887,10 +2887,10 @@ namespace Infra.GarmeTor.XKPSlowniki {
                 }
             }
             
-            public int _dzientyg {
+            public string _dzientyg {
                 get {
                     try {
-                        return ((int)(this[this.tableKPKalenDaty._dzientygColumn]));
+                        return ((string)(this[this.tableKPKalenDaty._dzientygColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

@@ -90,7 +90,7 @@ namespace Infra.GarmeTor.XKPSlowniki
             string ruchome = RodzajSwieta.Ruchome.Symbol;
             foreach (XSwietaRow s in swieta)
             {
-                if (s.RowState == DataRowState.Deleted || s.IsDataDDNull() || s.DataDD.Year != rok)
+                if (s.RowState == DataRowState.Deleted || s.DataDD.Year != rok)
                     continue;
                 if (s.IsRodzajSwietaNull() || s.RodzajSwieta.Trim() != ruchome)
                     continue;
@@ -209,7 +209,7 @@ namespace Infra.GarmeTor.XKPSlowniki
             {
                 if (czytajZBazy)
                 {
-                    KPKalenNorOkres zBazy = KPKalenNorOkres.DajObiekt(kpsl.nrKal, kpsl.rok, kpsl.okresNormy);
+                    global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres zBazy = global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres.DajObiekt(kpsl.nrKal, kpsl.rok, kpsl.okresNormy);
                     if (zBazy != null)
                         kpsl = zBazy;
                 }
@@ -241,6 +241,71 @@ namespace Infra.GarmeTor.XKPSlowniki
                 r.DataCzas = kpsl.dataCzas;
                 if (nowy)
                     this.AddKPKalenNorOkresRow(r);
+            }
+
+            /// <summary>Wczytuje do tabeli okres normy z bazy (z czytajZBazy także już obecny); zwraca jego wiersz.</summary>
+            public KPKalenNorOkresRow PobierzRekord(short nrKal, short rok, short okresNormy, bool czytajZBazy)
+            {
+                KPKalenNorOkresRow r = this.FindByNrKalRokOkresNormy(nrKal, rok, okresNormy);
+                if (r != null && !czytajZBazy)
+                    return r;
+                global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres zBazy = global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres.DajObiekt(nrKal, rok, okresNormy);
+                if (zBazy == null)
+                    return r;
+                this.AktualizujRekord(zBazy, false);
+                r = this.FindByNrKalRokOkresNormy(nrKal, rok, okresNormy);
+                r.AcceptChanges();
+                return r;
+            }
+
+            /// <summary>Okres normy z pamięci podręcznej; null, gdy go nie ma.</summary>
+            public global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres PobierzOkres(short nrKal, short rok, short okresNormy)
+            {
+                KPKalenNorOkresRow r = this.FindByNrKalRokOkresNormy(nrKal, rok, okresNormy);
+                return r == null ? null : global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres.DataRow2KPKalenNorOkres(r);
+            }
+
+            /// <summary>
+            /// Najbliższy okres tego samego kalendarza i roku zaczynający się po początku podanego
+            /// (dla nowego okresu, bez daty początku: pierwszy okres roku); null, gdy go nie ma.
+            /// </summary>
+            public global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres NastepnyOkres(global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres okres)
+            {
+                KPKalenNorOkresRow wynik = null;
+                foreach (KPKalenNorOkresRow r in OkresyRoku(okres))
+                    if (r.OkresNOd > okres.okresNOd && (wynik == null || r.OkresNOd < wynik.OkresNOd))
+                        wynik = r;
+                return wynik == null ? null : global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres.DataRow2KPKalenNorOkres(wynik);
+            }
+
+            /// <summary>Najbliższy okres tego samego kalendarza i roku zaczynający się przed podanym; null, gdy go nie ma.</summary>
+            public global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres PoprzedniOkres(global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres okres)
+            {
+                KPKalenNorOkresRow wynik = null;
+                foreach (KPKalenNorOkresRow r in OkresyRoku(okres))
+                    if (r.OkresNOd < okres.okresNOd && (wynik == null || r.OkresNOd > wynik.OkresNOd))
+                        wynik = r;
+                return wynik == null ? null : global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres.DataRow2KPKalenNorOkres(wynik);
+            }
+
+            /// <summary>Okres normy kalendarza nrKal w roku rok obejmujący dzień data; null, gdy go nie ma.</summary>
+            public global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres WyszukajOkresWgDaty(int nrKal, int rok, DateTime data)
+            {
+                foreach (KPKalenNorOkresRow r in this)
+                {
+                    if (r.RowState == DataRowState.Deleted || r.NrKal != nrKal || r.Rok != rok)
+                        continue;
+                    if (r.OkresNOd.Date <= data.Date && data.Date <= r.OkresNDo.Date)
+                        return global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres.DataRow2KPKalenNorOkres(r);
+                }
+                return null;
+            }
+
+            private System.Collections.Generic.IEnumerable<KPKalenNorOkresRow> OkresyRoku(global::Infra.GarmeTor.XKPSlowniki.KPKalenNorOkres okres)
+            {
+                foreach (KPKalenNorOkresRow r in this)
+                    if (r.RowState != DataRowState.Deleted && r.NrKal == okres.nrKal && r.Rok == okres.rok && r.OkresNormy != okres.okresNormy)
+                        yield return r;
             }
 
             /// <summary>Usuwa okres normy z pamięci podręcznej (bez zapisu do bazy).</summary>
@@ -280,9 +345,29 @@ namespace Infra.GarmeTor.XKPSlowniki
                 if (r.Table.Columns.Contains("_miesiac") && r.Table.Columns["_miesiac"].Expression == "")
                     r._miesiac = kpsl.dataDD.Month;
                 if (r.Table.Columns.Contains("_dzientyg") && r.Table.Columns["_dzientyg"].Expression == "")
-                    r._dzientyg = ((int)kpsl.dataDD.DayOfWeek + 6) % 7 + 1;
+                    r._dzientyg = (((int)kpsl.dataDD.DayOfWeek + 6) % 7 + 1).ToString("0");
                 if (nowy)
                     this.AddKPKalenDatyRow(r);
+            }
+        }
+
+        public partial class KPKalenDatyDataTable
+        {
+            /// <summary>Dni kalendarza nrKal od dataOd do dataDo (obie granice włącznie).</summary>
+            public DataRow[] GetFilteredDniKalendarza(int nrKal, DateTime dataOd, DateTime dataDo)
+            {
+                return this.Select(string.Format(CultureInfo.InvariantCulture, "NrKal={0} AND DataDD>={1} AND DataDD<={2}",
+                    nrKal, LiteralDaty(dataOd.Date), LiteralDaty(dataDo.Date)), "DataDD");
+            }
+
+            /// <summary>Usuwa z pamięci podręcznej dni kalendarza nrKal od dataOd do dataDo (bez zapisu do bazy).</summary>
+            public void UsunOkres(int nrKal, DateTime dataOd, DateTime dataDo)
+            {
+                foreach (DataRow r in this.GetFilteredDniKalendarza(nrKal, dataOd, dataDo))
+                {
+                    r.Delete();
+                    r.AcceptChanges();
+                }
             }
         }
 

@@ -161,7 +161,7 @@ namespace Infra.Formy
         }
 
         /// <summary>Ustawia siatkę na wierszu o podanych wartościach pól; false, gdy go nie ma.</summary>
-        public bool _UstawNaWierszu(string[] pary)
+        public bool _UstawNaWierszu(params string[] pary)
         {
             int r = _SzukajWiersza(pary);
             if (r < 0) return false;
