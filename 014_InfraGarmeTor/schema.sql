@@ -1,0 +1,275 @@
+-- Tabele GarmeTor.dll w postaci SQL Servera, którą czyta też SQLite (SqliteDostepBd.NowaBaza / WykonajSkrypt).
+
+-- ===== Podfoldery src/ (XKP, XKPSlowniki, ...): kolumny i typy z poleceń klas dziedzinowych
+-- (KPSlKalen, KPKalenNorRok, KPKalenNorOkres, KPKalenDaty, XSwieta, XSlSkPl, KPSlTypSkPl, KPSlKlZal,
+-- KPOpisKlZal, KPLimity*, KPStaz*, KPParGlob, Person) i z ich DataSetów (KPKALENDDataSet,
+-- KPSKLPLDataSet, KPSLSTAZDataSet).
+
+-- Kalendarze płac; numer nadaje KPSlKalen.Dopisz (MAX + 1).
+CREATE TABLE KPSlKalen (
+    NrKal smallint NOT NULL,
+    Wzor bit NULL,
+    NazwaSkr varchar(40) NULL,
+    SystemCzasuPracy char(1) NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlKalen PRIMARY KEY (NrKal)
+)
+GO
+
+-- Normy roczne kalendarza (okres rozliczeniowy, normy dobowe i tygodniowe, odpoczynek, cykl).
+CREATE TABLE KPKalenNorRok (
+    NrKal smallint NOT NULL,
+    Rok smallint NOT NULL,
+    DlugoscOkresuRoz smallint NULL,
+    JednOkresuRoz char(1) NULL,
+    SrNorDobPelnyWym decimal(4,2) NULL,
+    SrNorTygPelnyWym decimal(4,2) NULL,
+    MaxNorDobPelnyWym decimal(4,2) NULL,
+    MaxNorTygPelnyWym decimal(4,2) NULL,
+    OdpoczynekDob decimal(4,2) NULL,
+    OdpoczynekTyg decimal(4,2) NULL,
+    WolnyDT smallint NULL,
+    CyklDniRob smallint NULL,
+    CyklDniWolne smallint NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKalenNorRok PRIMARY KEY (NrKal, Rok)
+)
+GO
+
+-- Okresy norm kalendarza w roku (godziny zmian, normy dobowe dni tygodnia ND1..ND7).
+CREATE TABLE KPKalenNorOkres (
+    NrKal smallint NOT NULL,
+    Rok smallint NOT NULL,
+    OkresNormy smallint NOT NULL,
+    OkresNOd datetime NULL,
+    OkresNDo datetime NULL,
+    CzyNDPodstawowa bit NULL,
+    IlGodzPrzerw decimal(4,2) NULL,
+    GRoz1Zm datetime NULL,
+    GRoz2Zm datetime NULL,
+    GRoz3Zm datetime NULL,
+    GrozNoc datetime NULL,
+    ND1 decimal(4,2) NULL,
+    ND2 decimal(4,2) NULL,
+    ND3 decimal(4,2) NULL,
+    ND4 decimal(4,2) NULL,
+    ND5 decimal(4,2) NULL,
+    ND6 decimal(4,2) NULL,
+    ND7 decimal(4,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKalenNorOkres PRIMARY KEY (NrKal, Rok, OkresNormy)
+)
+GO
+
+-- Dni kalendarza: rodzaj dnia i godziny nominalne (godziny.minuty), także wg normy.
+CREATE TABLE KPKalenDaty (
+    NrKal smallint NOT NULL,
+    DataDD datetime NOT NULL,
+    OkresR smallint NULL,
+    RodzajDnia varchar(2) NULL,
+    GodzNom decimal(4,2) NULL,
+    RodzajDniaNorma varchar(2) NULL,
+    GodzNomNorma decimal(4,2) NULL,
+    NrwCyklu smallint NULL,
+    TypZapisu char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKalenDaty PRIMARY KEY (NrKal, DataDD)
+)
+GO
+
+-- Święta (stałe SS, ruchome SR, branżowe SB); DataOK - data sprawdzona.
+CREATE TABLE XSwieta (
+    DataDD datetime NOT NULL,
+    NazwaSwieta varchar(60) NULL,
+    RodzajSwieta varchar(2) NULL,
+    ObnizaWymCZP bit NULL,
+    DataOK bit NULL,
+    Aktywny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSwieta PRIMARY KEY (DataDD)
+)
+GO
+
+-- Składniki płac (słownik SySlowSkPl).
+CREATE TABLE XSlSkPl (
+    KodSkl varchar(10) NOT NULL,
+    SySlowSkPl char(3) NOT NULL,
+    NazwaSkr varchar(60) NULL,
+    NazwaDoPaska varchar(30) NULL,
+    RodzajMiaryEw char(1) NULL,
+    TypSkPl varchar(10) NULL,
+    Kod1 char(1) NULL,
+    DrukAngaz bit NULL,
+    WylacznoscKadr bit NULL,
+    PisacSlownie bit NULL,
+    SyWaluty varchar(3) NULL,
+    KolejnoscOblicz smallint NULL,
+    KolejnoscPotrac smallint NULL,
+    KolumnaPaska char(1) NULL,
+    SposKorektyTerU char(1) NULL,
+    Cykl char(1) NULL,
+    ZaliczacSwieta bit NULL,
+    ZawieszaUmowe bit NULL,
+    ObnizaWymCzP bit NULL,
+    MetodaZaokr char(1) NULL,
+    Dokladnosc decimal(10,4) NULL,
+    NrTablicyKP smallint NULL,
+    KodZusP varchar(10) NULL,
+    KodZusPKorekta varchar(10) NULL,
+    KodZusP3 varchar(10) NULL,
+    KodPrzych varchar(10) NULL,
+    DataWaznosci datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPl PRIMARY KEY (KodSkl, SySlowSkPl)
+)
+GO
+
+-- Typy składników płac.
+CREATE TABLE KPSlTypSkPl (
+    SySlowSkPl char(3) NOT NULL,
+    TypSkPl varchar(10) NOT NULL,
+    NazwaSkr varchar(60) NULL,
+    ZaliczacSwieta bit NULL,
+    NrTablicyKP smallint NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlTypSkPl PRIMARY KEY (SySlowSkPl, TypSkPl)
+)
+GO
+
+-- Klucze zaliczenia i ich opis (składniki klucza).
+CREATE TABLE KPSlKlZal (
+    KodKlucza varchar(10) NOT NULL,
+    NazwaSkr varchar(60) NULL,
+    Prywatny bit NULL,
+    NrTablicyKP smallint NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlKlZal PRIMARY KEY (KodKlucza)
+)
+GO
+
+CREATE TABLE KPOpisKlZal (
+    KodKlucza varchar(10) NOT NULL,
+    KodSkl varchar(10) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPOpisKlZal PRIMARY KEY (KodKlucza, KodSkl)
+)
+GO
+
+-- Tabele limitów i wskaźników: nagłówki, wartości miesięczne i roczne wg daty zmiany.
+CREATE TABLE KPLimityNaglowki (
+    NrTablicyKP smallint NOT NULL,
+    NazwaSkr varchar(60) NULL,
+    Kalendarzowo bit NULL,
+    RazyEtat bit NULL,
+    CzyKategorie bit NULL,
+    CzyProgresja bit NULL,
+    Opis255 varchar(255) NULL,
+    NazwaKryteriumProgresji varchar(60) NULL,
+    TypWielkościWyniku char(1) NULL,
+    NazwaWielkościWyniku varchar(60) NULL,
+    SposobObliczaniaStpyProgresji char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPLimityNaglowki PRIMARY KEY (NrTablicyKP)
+)
+GO
+
+CREATE TABLE KPLimityMc (
+    NrTablicyKP smallint NOT NULL,
+    DataZmiany datetime NOT NULL,
+    Lp smallint NOT NULL,
+    CzyPrzedzial bit NULL,
+    Kateg varchar(10) NULL,
+    Stopa decimal(12,4) NULL,
+    MinMc decimal(14,2) NULL,
+    MaxMc decimal(14,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPLimityMc PRIMARY KEY (NrTablicyKP, DataZmiany, Lp)
+)
+GO
+
+CREATE TABLE KPLimityRok (
+    NrTablicyKP smallint NOT NULL,
+    DataZmiany datetime NOT NULL,
+    Lp smallint NOT NULL,
+    CzyPrzedzial bit NULL,
+    Kateg varchar(10) NULL,
+    Stopa decimal(12,4) NULL,
+    MinRok decimal(14,2) NULL,
+    MaxRok decimal(14,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPLimityRok PRIMARY KEY (NrTablicyKP, DataZmiany, Lp)
+)
+GO
+
+-- Rodzaje stażu, składniki odliczane od stażu i tabele wymiarów wg stażu.
+CREATE TABLE KPStazNaglowki (
+    RodzStazu smallint NOT NULL,
+    NazwaSkr varchar(60) NULL,
+    Kalendarzowo bit NULL,
+    RazyEtat bit NULL,
+    ProporcjaPelnyMcZatrud bit NULL,
+    SyJeWymiaru varchar(2) NULL,
+    DzienObliczWymiaruPlace char(1) NULL,
+    RodzStazPowiazany smallint NULL,
+    KodSkl varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPStazNaglowki PRIMARY KEY (RodzStazu)
+)
+GO
+
+CREATE TABLE KPStazKluczOdlicz (
+    RodzStazu smallint NOT NULL,
+    KodSkl varchar(10) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPStazKluczOdlicz PRIMARY KEY (RodzStazu, KodSkl)
+)
+GO
+
+CREATE TABLE KPStazTWymiary (
+    RodzStazu smallint NOT NULL,
+    NrTablicySt smallint NOT NULL,
+    DataZmiany datetime NOT NULL,
+    StazMin decimal(10,2) NOT NULL,
+    StazMax decimal(10,2) NULL,
+    NazwaTablicySt varchar(60) NULL,
+    Wymiar decimal(10,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPStazTWymiary PRIMARY KEY (RodzStazu, NrTablicySt, DataZmiany, StazMin)
+)
+GO
+
+-- Parametry globalne kadr i płac (ParametryKP czyta je przez DSXParGlob).
+CREATE TABLE KPParGlob (
+    OkresO int NOT NULL,
+    SyParam varchar(20) NOT NULL,
+    Typ char(1) NULL,
+    NaParam varchar(100) NULL,
+    SyGrupy varchar(20) NULL,
+    NaGrupy varchar(100) NULL,
+    TekstParam varchar(255) NULL,
+    DodOpisParam varchar(255) NULL,
+    TabelaListaWartosci varchar(100) NULL,
+    Status varchar(2) NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPParGlob PRIMARY KEY (OkresO, SyParam)
+)
+GO
