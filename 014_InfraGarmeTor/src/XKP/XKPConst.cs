@@ -1,5 +1,4 @@
 using System;
-using Infra.FrameworkExtensions.StringExtensions;
 using Infra.Standardy;
 using Infra.FrameworkExtensions.StringExtensions;
 
