@@ -40,6 +40,30 @@ namespace Infra.GarmeTor {
         
         private KPLimityMcDataTable tableKPLimityMc;
         
+        private KPStazNaglowkiDataTable tableKPStazNaglowki;
+        
+        private KPStazKluczOdliczDataTable tableKPStazKluczOdlicz;
+        
+        private System.Data.DataRelation relationRelation_KPLimityNaglowki_KPLimityMcDataZmiany;
+        
+        private System.Data.DataRelation relationRelation_KPLimityNaglowki_KPLimityRokDataZmiany;
+        
+        private System.Data.DataRelation relationRelation_KPLimityMcDataZmiany_KPLimityMc;
+        
+        private System.Data.DataRelation relationRelation_KPLimityRokDataZmiany_KPLimityRok;
+        
+        private System.Data.DataRelation relationRelation_KPLimityNaglowki_KPSlKlZal;
+        
+        private System.Data.DataRelation relationRelation_KPLimityNaglowki_KPSlTypSkPl;
+        
+        private System.Data.DataRelation relationRelation_KPSlKlZal_KPOpisKlZal;
+        
+        private System.Data.DataRelation relationRelationXSlSkPl_KPOpisKlZal;
+        
+        private System.Data.DataRelation relationRelationKPStazNaglowki_KPStazKluczOdlicz;
+        
+        private System.Data.DataRelation relationRelationXSlSkPl_KPStazKluczOdlicz;
+        
         public KPSKLPLDataSet() {
             this.BeginInit();
             this.InitClass();
@@ -88,6 +112,12 @@ namespace Infra.GarmeTor {
                 }
                 if ((ds.Tables["KPLimityMc"] != null)) {
                     this.Tables.Add(new KPLimityMcDataTable(ds.Tables["KPLimityMc"]));
+                }
+                if ((ds.Tables["KPStazNaglowki"] != null)) {
+                    this.Tables.Add(new KPStazNaglowkiDataTable(ds.Tables["KPStazNaglowki"]));
+                }
+                if ((ds.Tables["KPStazKluczOdlicz"] != null)) {
+                    this.Tables.Add(new KPStazKluczOdliczDataTable(ds.Tables["KPStazKluczOdlicz"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -181,6 +211,22 @@ namespace Infra.GarmeTor {
             }
         }
         
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public KPStazNaglowkiDataTable KPStazNaglowki {
+            get {
+                return this.tableKPStazNaglowki;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public KPStazKluczOdliczDataTable KPStazKluczOdlicz {
+            get {
+                return this.tableKPStazKluczOdlicz;
+            }
+        }
+        
         public override System.Data.DataSet Clone() {
             KPSKLPLDataSet cln = ((KPSKLPLDataSet)(base.Clone()));
             cln.InitVars();
@@ -241,6 +287,12 @@ namespace Infra.GarmeTor {
             }
             if ((ds.Tables["KPLimityMc"] != null)) {
                 this.Tables.Add(new KPLimityMcDataTable(ds.Tables["KPLimityMc"]));
+            }
+            if ((ds.Tables["KPStazNaglowki"] != null)) {
+                this.Tables.Add(new KPStazNaglowkiDataTable(ds.Tables["KPStazNaglowki"]));
+            }
+            if ((ds.Tables["KPStazKluczOdlicz"] != null)) {
+                this.Tables.Add(new KPStazKluczOdliczDataTable(ds.Tables["KPStazKluczOdlicz"]));
             }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
@@ -314,6 +366,28 @@ namespace Infra.GarmeTor {
                     this.tableKPLimityMc.InitVars();
                 }
             }
+            this.tableKPStazNaglowki = ((KPStazNaglowkiDataTable)(this.Tables["KPStazNaglowki"]));
+            if ((initTable == true)) {
+                if ((this.tableKPStazNaglowki != null)) {
+                    this.tableKPStazNaglowki.InitVars();
+                }
+            }
+            this.tableKPStazKluczOdlicz = ((KPStazKluczOdliczDataTable)(this.Tables["KPStazKluczOdlicz"]));
+            if ((initTable == true)) {
+                if ((this.tableKPStazKluczOdlicz != null)) {
+                    this.tableKPStazKluczOdlicz.InitVars();
+                }
+            }
+            this.relationRelation_KPLimityNaglowki_KPLimityMcDataZmiany = this.Relations["Relation_KPLimityNaglowki_KPLimityMcDataZmiany"];
+            this.relationRelation_KPLimityNaglowki_KPLimityRokDataZmiany = this.Relations["Relation_KPLimityNaglowki_KPLimityRokDataZmiany"];
+            this.relationRelation_KPLimityMcDataZmiany_KPLimityMc = this.Relations["Relation_KPLimityMcDataZmiany_KPLimityMc"];
+            this.relationRelation_KPLimityRokDataZmiany_KPLimityRok = this.Relations["Relation_KPLimityRokDataZmiany_KPLimityRok"];
+            this.relationRelation_KPLimityNaglowki_KPSlKlZal = this.Relations["Relation_KPLimityNaglowki_KPSlKlZal"];
+            this.relationRelation_KPLimityNaglowki_KPSlTypSkPl = this.Relations["Relation_KPLimityNaglowki_KPSlTypSkPl"];
+            this.relationRelation_KPSlKlZal_KPOpisKlZal = this.Relations["Relation_KPSlKlZal_KPOpisKlZal"];
+            this.relationRelationXSlSkPl_KPOpisKlZal = this.Relations["RelationXSlSkPl_KPOpisKlZal"];
+            this.relationRelationKPStazNaglowki_KPStazKluczOdlicz = this.Relations["RelationKPStazNaglowki_KPStazKluczOdlicz"];
+            this.relationRelationXSlSkPl_KPStazKluczOdlicz = this.Relations["RelationXSlSkPl_KPStazKluczOdlicz"];
         }
         
         private void InitClass() {
@@ -341,6 +415,54 @@ namespace Infra.GarmeTor {
             this.Tables.Add(this.tableKPLimityMcDataZmiany);
             this.tableKPLimityMc = new KPLimityMcDataTable();
             this.Tables.Add(this.tableKPLimityMc);
+            this.tableKPStazNaglowki = new KPStazNaglowkiDataTable();
+            this.Tables.Add(this.tableKPStazNaglowki);
+            this.tableKPStazKluczOdlicz = new KPStazKluczOdliczDataTable();
+            this.Tables.Add(this.tableKPStazKluczOdlicz);
+            this.relationRelation_KPLimityNaglowki_KPLimityMcDataZmiany = new System.Data.DataRelation("Relation_KPLimityNaglowki_KPLimityMcDataZmiany", new System.Data.DataColumn[] {
+                        this.tableKPLimityNaglowki.NrTablicyKPColumn}, new System.Data.DataColumn[] {
+                        this.tableKPLimityMcDataZmiany.NrTablicyKPColumn}, false);
+            this.Relations.Add(this.relationRelation_KPLimityNaglowki_KPLimityMcDataZmiany);
+            this.relationRelation_KPLimityNaglowki_KPLimityRokDataZmiany = new System.Data.DataRelation("Relation_KPLimityNaglowki_KPLimityRokDataZmiany", new System.Data.DataColumn[] {
+                        this.tableKPLimityNaglowki.NrTablicyKPColumn}, new System.Data.DataColumn[] {
+                        this.tableKPLimityRokDataZmiany.NrTablicyKPColumn}, false);
+            this.Relations.Add(this.relationRelation_KPLimityNaglowki_KPLimityRokDataZmiany);
+            this.relationRelation_KPLimityMcDataZmiany_KPLimityMc = new System.Data.DataRelation("Relation_KPLimityMcDataZmiany_KPLimityMc", new System.Data.DataColumn[] {
+                        this.tableKPLimityMcDataZmiany.NrTablicyKPColumn,
+                        this.tableKPLimityMcDataZmiany.DataZmianyColumn}, new System.Data.DataColumn[] {
+                        this.tableKPLimityMc.NrTablicyKPColumn,
+                        this.tableKPLimityMc.DataZmianyColumn}, false);
+            this.Relations.Add(this.relationRelation_KPLimityMcDataZmiany_KPLimityMc);
+            this.relationRelation_KPLimityRokDataZmiany_KPLimityRok = new System.Data.DataRelation("Relation_KPLimityRokDataZmiany_KPLimityRok", new System.Data.DataColumn[] {
+                        this.tableKPLimityRokDataZmiany.NrTablicyKPColumn,
+                        this.tableKPLimityRokDataZmiany.DataZmianyColumn}, new System.Data.DataColumn[] {
+                        this.tableKPLimityRok.NrTablicyKPColumn,
+                        this.tableKPLimityRok.DataZmianyColumn}, false);
+            this.Relations.Add(this.relationRelation_KPLimityRokDataZmiany_KPLimityRok);
+            this.relationRelation_KPLimityNaglowki_KPSlKlZal = new System.Data.DataRelation("Relation_KPLimityNaglowki_KPSlKlZal", new System.Data.DataColumn[] {
+                        this.tableKPLimityNaglowki.NrTablicyKPColumn}, new System.Data.DataColumn[] {
+                        this.tableKPSlKlZal.NrTablicyKPColumn}, false);
+            this.Relations.Add(this.relationRelation_KPLimityNaglowki_KPSlKlZal);
+            this.relationRelation_KPLimityNaglowki_KPSlTypSkPl = new System.Data.DataRelation("Relation_KPLimityNaglowki_KPSlTypSkPl", new System.Data.DataColumn[] {
+                        this.tableKPLimityNaglowki.NrTablicyKPColumn}, new System.Data.DataColumn[] {
+                        this.tableKPSlTypSkPl.NrTablicyKPColumn}, false);
+            this.Relations.Add(this.relationRelation_KPLimityNaglowki_KPSlTypSkPl);
+            this.relationRelation_KPSlKlZal_KPOpisKlZal = new System.Data.DataRelation("Relation_KPSlKlZal_KPOpisKlZal", new System.Data.DataColumn[] {
+                        this.tableKPSlKlZal.KodKluczaColumn}, new System.Data.DataColumn[] {
+                        this.tableKPOpisKlZal.KodKluczaColumn}, false);
+            this.Relations.Add(this.relationRelation_KPSlKlZal_KPOpisKlZal);
+            this.relationRelationXSlSkPl_KPOpisKlZal = new System.Data.DataRelation("RelationXSlSkPl_KPOpisKlZal", new System.Data.DataColumn[] {
+                        this.tableXSlSkPl.KodSklColumn}, new System.Data.DataColumn[] {
+                        this.tableKPOpisKlZal.KodSklColumn}, false);
+            this.Relations.Add(this.relationRelationXSlSkPl_KPOpisKlZal);
+            this.relationRelationKPStazNaglowki_KPStazKluczOdlicz = new System.Data.DataRelation("RelationKPStazNaglowki_KPStazKluczOdlicz", new System.Data.DataColumn[] {
+                        this.tableKPStazNaglowki.RodzStazuColumn}, new System.Data.DataColumn[] {
+                        this.tableKPStazKluczOdlicz.RodzStazuColumn}, false);
+            this.Relations.Add(this.relationRelationKPStazNaglowki_KPStazKluczOdlicz);
+            this.relationRelationXSlSkPl_KPStazKluczOdlicz = new System.Data.DataRelation("RelationXSlSkPl_KPStazKluczOdlicz", new System.Data.DataColumn[] {
+                        this.tableXSlSkPl.KodSklColumn}, new System.Data.DataColumn[] {
+                        this.tableKPStazKluczOdlicz.KodSklColumn}, false);
+            this.Relations.Add(this.relationRelationXSlSkPl_KPStazKluczOdlicz);
         }
         
         private bool ShouldSerializeXSlSkPl() {
@@ -379,6 +501,14 @@ namespace Infra.GarmeTor {
             return false;
         }
         
+        private bool ShouldSerializeKPStazNaglowki() {
+            return false;
+        }
+        
+        private bool ShouldSerializeKPStazKluczOdlicz() {
+            return false;
+        }
+        
         private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -402,6 +532,10 @@ namespace Infra.GarmeTor {
         public delegate void KPLimityMcDataZmianyRowChangeEventHandler(object sender, KPLimityMcDataZmianyRowChangeEvent e);
         
         public delegate void KPLimityMcRowChangeEventHandler(object sender, KPLimityMcRowChangeEvent e);
+        
+        public delegate void KPStazNaglowkiRowChangeEventHandler(object sender, KPStazNaglowkiRowChangeEvent e);
+        
+        public delegate void KPStazKluczOdliczRowChangeEventHandler(object sender, KPStazKluczOdliczRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1535,6 +1669,14 @@ namespace Infra.GarmeTor {
             public void SetDataCzasNull() {
                 this[this.tableXSlSkPl.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public KPOpisKlZalRow[] GetKPOpisKlZalRows() {
+                return ((KPOpisKlZalRow[])(this.GetChildRows(this.Table.ChildRelations["RelationXSlSkPl_KPOpisKlZal"])));
+            }
+            
+            public KPStazKluczOdliczRow[] GetKPStazKluczOdliczRows() {
+                return ((KPStazKluczOdliczRow[])(this.GetChildRows(this.Table.ChildRelations["RelationXSlSkPl_KPStazKluczOdlicz"])));
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1697,14 +1839,14 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public KPSlTypSkPlRow AddKPSlTypSkPlRow(string SySlowSkPl, string TypSkPl, string NazwaSkr, bool ZaliczacSwieta, short NrTablicyKP, string Oper, System.DateTime DataCzas, string _SymbolOpis, bool _LimitROK, bool _LimitMC) {
+            public KPSlTypSkPlRow AddKPSlTypSkPlRow(string SySlowSkPl, string TypSkPl, string NazwaSkr, bool ZaliczacSwieta, KPLimityNaglowkiRow parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPSlTypSkPl, string Oper, System.DateTime DataCzas, string _SymbolOpis, bool _LimitROK, bool _LimitMC) {
                 KPSlTypSkPlRow rowKPSlTypSkPlRow = ((KPSlTypSkPlRow)(this.NewRow()));
                 rowKPSlTypSkPlRow.ItemArray = new object[] {
                         SySlowSkPl,
                         TypSkPl,
                         NazwaSkr,
                         ZaliczacSwieta,
-                        NrTablicyKP,
+                        parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPSlTypSkPl[0],
                         Oper,
                         DataCzas,
                         _SymbolOpis,
@@ -1956,6 +2098,15 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public KPLimityNaglowkiRow KPLimityNaglowkiRow {
+                get {
+                    return ((KPLimityNaglowkiRow)(this.GetParentRow(this.Table.ParentRelations["Relation_KPLimityNaglowki_KPSlTypSkPl"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Relation_KPLimityNaglowki_KPSlTypSkPl"]);
+                }
+            }
+            
             public bool IsNazwaSkrNull() {
                 return this.IsNull(this.tableKPSlTypSkPl.NazwaSkrColumn);
             }
@@ -2173,13 +2324,13 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public KPSlKlZalRow AddKPSlKlZalRow(string KodKlucza, string NazwaSkr, bool Prywatny, short NrTablicyKP, string Oper, System.DateTime DataCzas, string _NazwaTablicyKP, bool _LimitROK, bool _LimitMC) {
+            public KPSlKlZalRow AddKPSlKlZalRow(string KodKlucza, string NazwaSkr, bool Prywatny, KPLimityNaglowkiRow parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPSlKlZal, string Oper, System.DateTime DataCzas, string _NazwaTablicyKP, bool _LimitROK, bool _LimitMC) {
                 KPSlKlZalRow rowKPSlKlZalRow = ((KPSlKlZalRow)(this.NewRow()));
                 rowKPSlKlZalRow.ItemArray = new object[] {
                         KodKlucza,
                         NazwaSkr,
                         Prywatny,
-                        NrTablicyKP,
+                        parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPSlKlZal[0],
                         Oper,
                         DataCzas,
                         _NazwaTablicyKP,
@@ -2417,6 +2568,15 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public KPLimityNaglowkiRow KPLimityNaglowkiRow {
+                get {
+                    return ((KPLimityNaglowkiRow)(this.GetParentRow(this.Table.ParentRelations["Relation_KPLimityNaglowki_KPSlKlZal"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Relation_KPLimityNaglowki_KPSlKlZal"]);
+                }
+            }
+            
             public bool IsNazwaSkrNull() {
                 return this.IsNull(this.tableKPSlKlZal.NazwaSkrColumn);
             }
@@ -2479,6 +2639,10 @@ namespace Infra.GarmeTor {
             
             public void Set_LimitMCNull() {
                 this[this.tableKPSlKlZal._LimitMCColumn] = System.Convert.DBNull;
+            }
+            
+            public KPOpisKlZalRow[] GetKPOpisKlZalRows() {
+                return ((KPOpisKlZalRow[])(this.GetChildRows(this.Table.ChildRelations["Relation_KPSlKlZal_KPOpisKlZal"])));
             }
         }
         
@@ -2618,11 +2782,11 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public KPOpisKlZalRow AddKPOpisKlZalRow(string KodKlucza, string KodSkl, string Oper, System.DateTime DataCzas, string _NazwaKlucza, string _NazwaSkladnika, short _KolejnoscOblicz) {
+            public KPOpisKlZalRow AddKPOpisKlZalRow(KPSlKlZalRow parentKPSlKlZalRowByRelation_KPSlKlZal_KPOpisKlZal, XSlSkPlRow parentXSlSkPlRowByRelationXSlSkPl_KPOpisKlZal, string Oper, System.DateTime DataCzas, string _NazwaKlucza, string _NazwaSkladnika, short _KolejnoscOblicz) {
                 KPOpisKlZalRow rowKPOpisKlZalRow = ((KPOpisKlZalRow)(this.NewRow()));
                 rowKPOpisKlZalRow.ItemArray = new object[] {
-                        KodKlucza,
-                        KodSkl,
+                        parentKPSlKlZalRowByRelation_KPSlKlZal_KPOpisKlZal[0],
+                        parentXSlSkPlRowByRelationXSlSkPl_KPOpisKlZal[0],
                         Oper,
                         DataCzas,
                         _NazwaKlucza,
@@ -2820,6 +2984,24 @@ namespace Infra.GarmeTor {
                 }
                 set {
                     this[this.tableKPOpisKlZal._KolejnoscObliczColumn] = value;
+                }
+            }
+            
+            public KPSlKlZalRow KPSlKlZalRow {
+                get {
+                    return ((KPSlKlZalRow)(this.GetParentRow(this.Table.ParentRelations["Relation_KPSlKlZal_KPOpisKlZal"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Relation_KPSlKlZal_KPOpisKlZal"]);
+                }
+            }
+            
+            public XSlSkPlRow XSlSkPlRow {
+                get {
+                    return ((XSlSkPlRow)(this.GetParentRow(this.Table.ParentRelations["RelationXSlSkPl_KPOpisKlZal"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["RelationXSlSkPl_KPOpisKlZal"]);
                 }
             }
             
@@ -3527,6 +3709,22 @@ namespace Infra.GarmeTor {
             public void Set_MiesieczneNull() {
                 this[this.tableKPLimityNaglowki._MiesieczneColumn] = System.Convert.DBNull;
             }
+            
+            public KPLimityMcDataZmianyRow[] GetKPLimityMcDataZmianyRows() {
+                return ((KPLimityMcDataZmianyRow[])(this.GetChildRows(this.Table.ChildRelations["Relation_KPLimityNaglowki_KPLimityMcDataZmiany"])));
+            }
+            
+            public KPLimityRokDataZmianyRow[] GetKPLimityRokDataZmianyRows() {
+                return ((KPLimityRokDataZmianyRow[])(this.GetChildRows(this.Table.ChildRelations["Relation_KPLimityNaglowki_KPLimityRokDataZmiany"])));
+            }
+            
+            public KPSlKlZalRow[] GetKPSlKlZalRows() {
+                return ((KPSlKlZalRow[])(this.GetChildRows(this.Table.ChildRelations["Relation_KPLimityNaglowki_KPSlKlZal"])));
+            }
+            
+            public KPSlTypSkPlRow[] GetKPSlTypSkPlRows() {
+                return ((KPSlTypSkPlRow[])(this.GetChildRows(this.Table.ChildRelations["Relation_KPLimityNaglowki_KPSlTypSkPl"])));
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -3633,10 +3831,10 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public KPLimityRokDataZmianyRow AddKPLimityRokDataZmianyRow(short NrTablicyKP, System.DateTime DataZmiany, string _kluczNrTablicyDataZmiany) {
+            public KPLimityRokDataZmianyRow AddKPLimityRokDataZmianyRow(KPLimityNaglowkiRow parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPLimityRokDataZmiany, System.DateTime DataZmiany, string _kluczNrTablicyDataZmiany) {
                 KPLimityRokDataZmianyRow rowKPLimityRokDataZmianyRow = ((KPLimityRokDataZmianyRow)(this.NewRow()));
                 rowKPLimityRokDataZmianyRow.ItemArray = new object[] {
-                        NrTablicyKP,
+                        parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPLimityRokDataZmiany[0],
                         DataZmiany,
                         _kluczNrTablicyDataZmiany};
                 this.Rows.Add(rowKPLimityRokDataZmianyRow);
@@ -3766,12 +3964,25 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public KPLimityNaglowkiRow KPLimityNaglowkiRow {
+                get {
+                    return ((KPLimityNaglowkiRow)(this.GetParentRow(this.Table.ParentRelations["Relation_KPLimityNaglowki_KPLimityRokDataZmiany"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Relation_KPLimityNaglowki_KPLimityRokDataZmiany"]);
+                }
+            }
+            
             public bool Is_kluczNrTablicyDataZmianyNull() {
                 return this.IsNull(this.tableKPLimityRokDataZmiany._kluczNrTablicyDataZmianyColumn);
             }
             
             public void Set_kluczNrTablicyDataZmianyNull() {
                 this[this.tableKPLimityRokDataZmiany._kluczNrTablicyDataZmianyColumn] = System.Convert.DBNull;
+            }
+            
+            public KPLimityRokRow[] GetKPLimityRokRows() {
+                return ((KPLimityRokRow[])(this.GetChildRows(this.Table.ChildRelations["Relation_KPLimityRokDataZmiany_KPLimityRok"])));
             }
         }
         
@@ -4244,6 +4455,15 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public KPLimityRokDataZmianyRow KPLimityRokDataZmianyRowParent {
+                get {
+                    return ((KPLimityRokDataZmianyRow)(this.GetParentRow(this.Table.ParentRelations["Relation_KPLimityRokDataZmiany_KPLimityRok"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Relation_KPLimityRokDataZmiany_KPLimityRok"]);
+                }
+            }
+            
             public bool IsCzyPrzedzialNull() {
                 return this.IsNull(this.tableKPLimityRok.CzyPrzedzialColumn);
             }
@@ -4421,10 +4641,10 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public KPLimityMcDataZmianyRow AddKPLimityMcDataZmianyRow(short NrTablicyKP, System.DateTime DataZmiany, string _kluczNrTablicyDataZmiany) {
+            public KPLimityMcDataZmianyRow AddKPLimityMcDataZmianyRow(KPLimityNaglowkiRow parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPLimityMcDataZmiany, System.DateTime DataZmiany, string _kluczNrTablicyDataZmiany) {
                 KPLimityMcDataZmianyRow rowKPLimityMcDataZmianyRow = ((KPLimityMcDataZmianyRow)(this.NewRow()));
                 rowKPLimityMcDataZmianyRow.ItemArray = new object[] {
-                        NrTablicyKP,
+                        parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPLimityMcDataZmiany[0],
                         DataZmiany,
                         _kluczNrTablicyDataZmiany};
                 this.Rows.Add(rowKPLimityMcDataZmianyRow);
@@ -4554,12 +4774,25 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public KPLimityNaglowkiRow KPLimityNaglowkiRow {
+                get {
+                    return ((KPLimityNaglowkiRow)(this.GetParentRow(this.Table.ParentRelations["Relation_KPLimityNaglowki_KPLimityMcDataZmiany"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Relation_KPLimityNaglowki_KPLimityMcDataZmiany"]);
+                }
+            }
+            
             public bool Is_kluczNrTablicyDataZmianyNull() {
                 return this.IsNull(this.tableKPLimityMcDataZmiany._kluczNrTablicyDataZmianyColumn);
             }
             
             public void Set_kluczNrTablicyDataZmianyNull() {
                 this[this.tableKPLimityMcDataZmiany._kluczNrTablicyDataZmianyColumn] = System.Convert.DBNull;
+            }
+            
+            public KPLimityMcRow[] GetKPLimityMcRows() {
+                return ((KPLimityMcRow[])(this.GetChildRows(this.Table.ChildRelations["Relation_KPLimityMcDataZmiany_KPLimityMc"])));
             }
         }
         
@@ -5032,6 +5265,15 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public KPLimityMcDataZmianyRow KPLimityMcDataZmianyRowParent {
+                get {
+                    return ((KPLimityMcDataZmianyRow)(this.GetParentRow(this.Table.ParentRelations["Relation_KPLimityMcDataZmiany_KPLimityMc"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Relation_KPLimityMcDataZmiany_KPLimityMc"]);
+                }
+            }
+            
             public bool IsCzyPrzedzialNull() {
                 return this.IsNull(this.tableKPLimityMc.CzyPrzedzialColumn);
             }
@@ -5118,6 +5360,871 @@ namespace Infra.GarmeTor {
             }
             
             public KPLimityMcRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPStazNaglowkiDataTable : System.Data.TypedTableBase<KPStazNaglowkiRow> {
+            
+            private System.Data.DataColumn columnRodzStazu;
+            
+            private System.Data.DataColumn columnNazwaSkr;
+            
+            private System.Data.DataColumn columnKalendarzowo;
+            
+            private System.Data.DataColumn columnRazyEtat;
+            
+            private System.Data.DataColumn columnProporcjaPelnyMcZatrud;
+            
+            private System.Data.DataColumn columnSyJeWymiaru;
+            
+            private System.Data.DataColumn columnDzienObliczWymiaruPlace;
+            
+            private System.Data.DataColumn columnRodzStazPowiazany;
+            
+            private System.Data.DataColumn columnKodSkl;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal KPStazNaglowkiDataTable() {
+                this.TableName = "KPStazNaglowki";
+                this.InitClass();
+            }
+            
+            protected KPStazNaglowkiDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal KPStazNaglowkiDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn RodzStazuColumn {
+                get {
+                    return this.columnRodzStazu;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaSkrColumn {
+                get {
+                    return this.columnNazwaSkr;
+                }
+            }
+            
+            public System.Data.DataColumn KalendarzowoColumn {
+                get {
+                    return this.columnKalendarzowo;
+                }
+            }
+            
+            public System.Data.DataColumn RazyEtatColumn {
+                get {
+                    return this.columnRazyEtat;
+                }
+            }
+            
+            public System.Data.DataColumn ProporcjaPelnyMcZatrudColumn {
+                get {
+                    return this.columnProporcjaPelnyMcZatrud;
+                }
+            }
+            
+            public System.Data.DataColumn SyJeWymiaruColumn {
+                get {
+                    return this.columnSyJeWymiaru;
+                }
+            }
+            
+            public System.Data.DataColumn DzienObliczWymiaruPlaceColumn {
+                get {
+                    return this.columnDzienObliczWymiaruPlace;
+                }
+            }
+            
+            public System.Data.DataColumn RodzStazPowiazanyColumn {
+                get {
+                    return this.columnRodzStazPowiazany;
+                }
+            }
+            
+            public System.Data.DataColumn KodSklColumn {
+                get {
+                    return this.columnKodSkl;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public KPStazNaglowkiRow this[int index] {
+                get {
+                    return ((KPStazNaglowkiRow)(this.Rows[index]));
+                }
+            }
+            
+            public event KPStazNaglowkiRowChangeEventHandler KPStazNaglowkiRowChanged;
+            
+            public event KPStazNaglowkiRowChangeEventHandler KPStazNaglowkiRowChanging;
+            
+            public event KPStazNaglowkiRowChangeEventHandler KPStazNaglowkiRowDeleted;
+            
+            public event KPStazNaglowkiRowChangeEventHandler KPStazNaglowkiRowDeleting;
+            
+            public void AddKPStazNaglowkiRow(KPStazNaglowkiRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public KPStazNaglowkiRow AddKPStazNaglowkiRow(short RodzStazu, string NazwaSkr, bool Kalendarzowo, bool RazyEtat, bool ProporcjaPelnyMcZatrud, string SyJeWymiaru, string DzienObliczWymiaruPlace, short RodzStazPowiazany, string KodSkl, string Oper, System.DateTime DataCzas) {
+                KPStazNaglowkiRow rowKPStazNaglowkiRow = ((KPStazNaglowkiRow)(this.NewRow()));
+                rowKPStazNaglowkiRow.ItemArray = new object[] {
+                        RodzStazu,
+                        NazwaSkr,
+                        Kalendarzowo,
+                        RazyEtat,
+                        ProporcjaPelnyMcZatrud,
+                        SyJeWymiaru,
+                        DzienObliczWymiaruPlace,
+                        RodzStazPowiazany,
+                        KodSkl,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowKPStazNaglowkiRow);
+                return rowKPStazNaglowkiRow;
+            }
+            
+            public KPStazNaglowkiRow FindByRodzStazu(short RodzStazu) {
+                return ((KPStazNaglowkiRow)(this.Rows.Find(new object[] {
+                            RodzStazu})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                KPStazNaglowkiDataTable cln = ((KPStazNaglowkiDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new KPStazNaglowkiDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnRodzStazu = this.Columns["RodzStazu"];
+                this.columnNazwaSkr = this.Columns["NazwaSkr"];
+                this.columnKalendarzowo = this.Columns["Kalendarzowo"];
+                this.columnRazyEtat = this.Columns["RazyEtat"];
+                this.columnProporcjaPelnyMcZatrud = this.Columns["ProporcjaPelnyMcZatrud"];
+                this.columnSyJeWymiaru = this.Columns["SyJeWymiaru"];
+                this.columnDzienObliczWymiaruPlace = this.Columns["DzienObliczWymiaruPlace"];
+                this.columnRodzStazPowiazany = this.Columns["RodzStazPowiazany"];
+                this.columnKodSkl = this.Columns["KodSkl"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnRodzStazu = new System.Data.DataColumn("RodzStazu", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRodzStazu);
+                this.columnNazwaSkr = new System.Data.DataColumn("NazwaSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaSkr);
+                this.columnKalendarzowo = new System.Data.DataColumn("Kalendarzowo", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKalendarzowo);
+                this.columnRazyEtat = new System.Data.DataColumn("RazyEtat", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRazyEtat);
+                this.columnProporcjaPelnyMcZatrud = new System.Data.DataColumn("ProporcjaPelnyMcZatrud", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnProporcjaPelnyMcZatrud);
+                this.columnSyJeWymiaru = new System.Data.DataColumn("SyJeWymiaru", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyJeWymiaru);
+                this.columnDzienObliczWymiaruPlace = new System.Data.DataColumn("DzienObliczWymiaruPlace", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDzienObliczWymiaruPlace);
+                this.columnRodzStazPowiazany = new System.Data.DataColumn("RodzStazPowiazany", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRodzStazPowiazany);
+                this.columnKodSkl = new System.Data.DataColumn("KodSkl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodSkl);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("Constraint1", new System.Data.DataColumn[] {
+                                this.columnRodzStazu}, true));
+                this.columnRodzStazu.AllowDBNull = false;
+                this.columnRodzStazu.Unique = true;
+            }
+            
+            public KPStazNaglowkiRow NewKPStazNaglowkiRow() {
+                return ((KPStazNaglowkiRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new KPStazNaglowkiRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(KPStazNaglowkiRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.KPStazNaglowkiRowChanged != null)) {
+                    this.KPStazNaglowkiRowChanged(this, new KPStazNaglowkiRowChangeEvent(((KPStazNaglowkiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.KPStazNaglowkiRowChanging != null)) {
+                    this.KPStazNaglowkiRowChanging(this, new KPStazNaglowkiRowChangeEvent(((KPStazNaglowkiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.KPStazNaglowkiRowDeleted != null)) {
+                    this.KPStazNaglowkiRowDeleted(this, new KPStazNaglowkiRowChangeEvent(((KPStazNaglowkiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.KPStazNaglowkiRowDeleting != null)) {
+                    this.KPStazNaglowkiRowDeleting(this, new KPStazNaglowkiRowChangeEvent(((KPStazNaglowkiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveKPStazNaglowkiRow(KPStazNaglowkiRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPStazNaglowkiRow : System.Data.DataRow {
+            
+            private KPStazNaglowkiDataTable tableKPStazNaglowki;
+            
+            internal KPStazNaglowkiRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableKPStazNaglowki = ((KPStazNaglowkiDataTable)(this.Table));
+            }
+            
+            public short RodzStazu {
+                get {
+                    return ((short)(this[this.tableKPStazNaglowki.RodzStazuColumn]));
+                }
+                set {
+                    this[this.tableKPStazNaglowki.RodzStazuColumn] = value;
+                }
+            }
+            
+            public string NazwaSkr {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPStazNaglowki.NazwaSkrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.NazwaSkrColumn] = value;
+                }
+            }
+            
+            public bool Kalendarzowo {
+                get {
+                    try {
+                        return ((bool)(this[this.tableKPStazNaglowki.KalendarzowoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.KalendarzowoColumn] = value;
+                }
+            }
+            
+            public bool RazyEtat {
+                get {
+                    try {
+                        return ((bool)(this[this.tableKPStazNaglowki.RazyEtatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.RazyEtatColumn] = value;
+                }
+            }
+            
+            public bool ProporcjaPelnyMcZatrud {
+                get {
+                    try {
+                        return ((bool)(this[this.tableKPStazNaglowki.ProporcjaPelnyMcZatrudColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.ProporcjaPelnyMcZatrudColumn] = value;
+                }
+            }
+            
+            public string SyJeWymiaru {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPStazNaglowki.SyJeWymiaruColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.SyJeWymiaruColumn] = value;
+                }
+            }
+            
+            public string DzienObliczWymiaruPlace {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPStazNaglowki.DzienObliczWymiaruPlaceColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.DzienObliczWymiaruPlaceColumn] = value;
+                }
+            }
+            
+            public short RodzStazPowiazany {
+                get {
+                    try {
+                        return ((short)(this[this.tableKPStazNaglowki.RodzStazPowiazanyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.RodzStazPowiazanyColumn] = value;
+                }
+            }
+            
+            public string KodSkl {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPStazNaglowki.KodSklColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.KodSklColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPStazNaglowki.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPStazNaglowki.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazNaglowki.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsNazwaSkrNull() {
+                return this.IsNull(this.tableKPStazNaglowki.NazwaSkrColumn);
+            }
+            
+            public void SetNazwaSkrNull() {
+                this[this.tableKPStazNaglowki.NazwaSkrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKalendarzowoNull() {
+                return this.IsNull(this.tableKPStazNaglowki.KalendarzowoColumn);
+            }
+            
+            public void SetKalendarzowoNull() {
+                this[this.tableKPStazNaglowki.KalendarzowoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRazyEtatNull() {
+                return this.IsNull(this.tableKPStazNaglowki.RazyEtatColumn);
+            }
+            
+            public void SetRazyEtatNull() {
+                this[this.tableKPStazNaglowki.RazyEtatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsProporcjaPelnyMcZatrudNull() {
+                return this.IsNull(this.tableKPStazNaglowki.ProporcjaPelnyMcZatrudColumn);
+            }
+            
+            public void SetProporcjaPelnyMcZatrudNull() {
+                this[this.tableKPStazNaglowki.ProporcjaPelnyMcZatrudColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyJeWymiaruNull() {
+                return this.IsNull(this.tableKPStazNaglowki.SyJeWymiaruColumn);
+            }
+            
+            public void SetSyJeWymiaruNull() {
+                this[this.tableKPStazNaglowki.SyJeWymiaruColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDzienObliczWymiaruPlaceNull() {
+                return this.IsNull(this.tableKPStazNaglowki.DzienObliczWymiaruPlaceColumn);
+            }
+            
+            public void SetDzienObliczWymiaruPlaceNull() {
+                this[this.tableKPStazNaglowki.DzienObliczWymiaruPlaceColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRodzStazPowiazanyNull() {
+                return this.IsNull(this.tableKPStazNaglowki.RodzStazPowiazanyColumn);
+            }
+            
+            public void SetRodzStazPowiazanyNull() {
+                this[this.tableKPStazNaglowki.RodzStazPowiazanyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodSklNull() {
+                return this.IsNull(this.tableKPStazNaglowki.KodSklColumn);
+            }
+            
+            public void SetKodSklNull() {
+                this[this.tableKPStazNaglowki.KodSklColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableKPStazNaglowki.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableKPStazNaglowki.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableKPStazNaglowki.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableKPStazNaglowki.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public KPStazKluczOdliczRow[] GetKPStazKluczOdliczRows() {
+                return ((KPStazKluczOdliczRow[])(this.GetChildRows(this.Table.ChildRelations["RelationKPStazNaglowki_KPStazKluczOdlicz"])));
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class KPStazNaglowkiRowChangeEvent : System.EventArgs {
+            
+            private KPStazNaglowkiRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public KPStazNaglowkiRowChangeEvent(KPStazNaglowkiRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public KPStazNaglowkiRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPStazKluczOdliczDataTable : System.Data.TypedTableBase<KPStazKluczOdliczRow> {
+            
+            private System.Data.DataColumn columnRodzStazu;
+            
+            private System.Data.DataColumn columnKodSkl;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn column_Nazwa;
+            
+            internal KPStazKluczOdliczDataTable() {
+                this.TableName = "KPStazKluczOdlicz";
+                this.InitClass();
+            }
+            
+            protected KPStazKluczOdliczDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal KPStazKluczOdliczDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn RodzStazuColumn {
+                get {
+                    return this.columnRodzStazu;
+                }
+            }
+            
+            public System.Data.DataColumn KodSklColumn {
+                get {
+                    return this.columnKodSkl;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn _NazwaColumn {
+                get {
+                    return this.column_Nazwa;
+                }
+            }
+            
+            public KPStazKluczOdliczRow this[int index] {
+                get {
+                    return ((KPStazKluczOdliczRow)(this.Rows[index]));
+                }
+            }
+            
+            public event KPStazKluczOdliczRowChangeEventHandler KPStazKluczOdliczRowChanged;
+            
+            public event KPStazKluczOdliczRowChangeEventHandler KPStazKluczOdliczRowChanging;
+            
+            public event KPStazKluczOdliczRowChangeEventHandler KPStazKluczOdliczRowDeleted;
+            
+            public event KPStazKluczOdliczRowChangeEventHandler KPStazKluczOdliczRowDeleting;
+            
+            public void AddKPStazKluczOdliczRow(KPStazKluczOdliczRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public KPStazKluczOdliczRow AddKPStazKluczOdliczRow(KPStazNaglowkiRow parentKPStazNaglowkiRowByRelationKPStazNaglowki_KPStazKluczOdlicz, XSlSkPlRow parentXSlSkPlRowByRelationXSlSkPl_KPStazKluczOdlicz, string Oper, System.DateTime DataCzas, string _Nazwa) {
+                KPStazKluczOdliczRow rowKPStazKluczOdliczRow = ((KPStazKluczOdliczRow)(this.NewRow()));
+                rowKPStazKluczOdliczRow.ItemArray = new object[] {
+                        parentKPStazNaglowkiRowByRelationKPStazNaglowki_KPStazKluczOdlicz[0],
+                        parentXSlSkPlRowByRelationXSlSkPl_KPStazKluczOdlicz[0],
+                        Oper,
+                        DataCzas,
+                        _Nazwa};
+                this.Rows.Add(rowKPStazKluczOdliczRow);
+                return rowKPStazKluczOdliczRow;
+            }
+            
+            public KPStazKluczOdliczRow FindByRodzStazuKodSkl(short RodzStazu, string KodSkl) {
+                return ((KPStazKluczOdliczRow)(this.Rows.Find(new object[] {
+                            RodzStazu,
+                            KodSkl})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                KPStazKluczOdliczDataTable cln = ((KPStazKluczOdliczDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new KPStazKluczOdliczDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnRodzStazu = this.Columns["RodzStazu"];
+                this.columnKodSkl = this.Columns["KodSkl"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.column_Nazwa = this.Columns["_Nazwa"];
+            }
+            
+            private void InitClass() {
+                this.columnRodzStazu = new System.Data.DataColumn("RodzStazu", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRodzStazu);
+                this.columnKodSkl = new System.Data.DataColumn("KodSkl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodSkl);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.column_Nazwa = new System.Data.DataColumn("_Nazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.column_Nazwa);
+                this.Constraints.Add(new System.Data.UniqueConstraint("Constraint1", new System.Data.DataColumn[] {
+                                this.columnRodzStazu,
+                                this.columnKodSkl}, true));
+                this.columnRodzStazu.AllowDBNull = false;
+                this.columnKodSkl.AllowDBNull = false;
+            }
+            
+            public KPStazKluczOdliczRow NewKPStazKluczOdliczRow() {
+                return ((KPStazKluczOdliczRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new KPStazKluczOdliczRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(KPStazKluczOdliczRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.KPStazKluczOdliczRowChanged != null)) {
+                    this.KPStazKluczOdliczRowChanged(this, new KPStazKluczOdliczRowChangeEvent(((KPStazKluczOdliczRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.KPStazKluczOdliczRowChanging != null)) {
+                    this.KPStazKluczOdliczRowChanging(this, new KPStazKluczOdliczRowChangeEvent(((KPStazKluczOdliczRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.KPStazKluczOdliczRowDeleted != null)) {
+                    this.KPStazKluczOdliczRowDeleted(this, new KPStazKluczOdliczRowChangeEvent(((KPStazKluczOdliczRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.KPStazKluczOdliczRowDeleting != null)) {
+                    this.KPStazKluczOdliczRowDeleting(this, new KPStazKluczOdliczRowChangeEvent(((KPStazKluczOdliczRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveKPStazKluczOdliczRow(KPStazKluczOdliczRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPStazKluczOdliczRow : System.Data.DataRow {
+            
+            private KPStazKluczOdliczDataTable tableKPStazKluczOdlicz;
+            
+            internal KPStazKluczOdliczRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableKPStazKluczOdlicz = ((KPStazKluczOdliczDataTable)(this.Table));
+            }
+            
+            public short RodzStazu {
+                get {
+                    return ((short)(this[this.tableKPStazKluczOdlicz.RodzStazuColumn]));
+                }
+                set {
+                    this[this.tableKPStazKluczOdlicz.RodzStazuColumn] = value;
+                }
+            }
+            
+            public string KodSkl {
+                get {
+                    return ((string)(this[this.tableKPStazKluczOdlicz.KodSklColumn]));
+                }
+                set {
+                    this[this.tableKPStazKluczOdlicz.KodSklColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPStazKluczOdlicz.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazKluczOdlicz.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPStazKluczOdlicz.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazKluczOdlicz.DataCzasColumn] = value;
+                }
+            }
+            
+            public string _Nazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPStazKluczOdlicz._NazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPStazKluczOdlicz._NazwaColumn] = value;
+                }
+            }
+            
+            public KPStazNaglowkiRow KPStazNaglowkiRow {
+                get {
+                    return ((KPStazNaglowkiRow)(this.GetParentRow(this.Table.ParentRelations["RelationKPStazNaglowki_KPStazKluczOdlicz"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["RelationKPStazNaglowki_KPStazKluczOdlicz"]);
+                }
+            }
+            
+            public XSlSkPlRow XSlSkPlRow {
+                get {
+                    return ((XSlSkPlRow)(this.GetParentRow(this.Table.ParentRelations["RelationXSlSkPl_KPStazKluczOdlicz"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["RelationXSlSkPl_KPStazKluczOdlicz"]);
+                }
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableKPStazKluczOdlicz.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableKPStazKluczOdlicz.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableKPStazKluczOdlicz.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableKPStazKluczOdlicz.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool Is_NazwaNull() {
+                return this.IsNull(this.tableKPStazKluczOdlicz._NazwaColumn);
+            }
+            
+            public void Set_NazwaNull() {
+                this[this.tableKPStazKluczOdlicz._NazwaColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class KPStazKluczOdliczRowChangeEvent : System.EventArgs {
+            
+            private KPStazKluczOdliczRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public KPStazKluczOdliczRowChangeEvent(KPStazKluczOdliczRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public KPStazKluczOdliczRow Row {
                 get {
                     return this.eventRow;
                 }
