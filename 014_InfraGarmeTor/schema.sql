@@ -273,3 +273,24 @@ CREATE TABLE KPParGlob (
     CONSTRAINT PK_KPParGlob PRIMARY KEY (OkresO, SyParam)
 )
 GO
+
+-- Tabele limitów w wersji 2 (pasma LimitOd-LimitDo z wynikiem i ulgą; okres 'M' miesięczny, 'R' roczny).
+CREATE TABLE KPLimityV2 (
+    NrTablicyKP smallint NOT NULL,
+    OkresLimitu char(1) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    Lp smallint NOT NULL,
+    CzyPrzedzial bit NULL,
+    Kateg varchar(10) NULL,
+    Stopa decimal(12,4) NULL,
+    LimitOd decimal(14,2) NULL,
+    LimitDo decimal(14,2) NULL,
+    WynikLimitOd decimal(14,2) NULL,
+    WynikLimitDo decimal(14,2) NULL,
+    UlgaLimitOd decimal(14,2) NULL,
+    UlgaLimitDo decimal(14,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPLimityV2 PRIMARY KEY (NrTablicyKP, OkresLimitu, DataZmiany, Lp)
+)
+GO

@@ -10,7 +10,6 @@ using Infra.Formy;
 using Infra.Formy.Testy;
 using Infra.Typy.Testy;
 using Infra.GarmeTor.EInfra.Uzytkowe;
-using Infra.GarmeTor.Formy.EInfra;
 using Infra.GarmeTor.Kalendarze.DostepDoDanych;
 using Infra.GarmeTor.XKP.Kalendarze.DostepDoDanych;
 using Infra.GarmeTor.XKP.Kalendarze.Logika;

@@ -12,6 +12,7 @@ using Infra.Sys;
 using Infra.Typy;
 using Infra.Zestawienia;
 using Infra.GarmeTor.Wspolne;
+using Infra.Testy;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Ogolne;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;

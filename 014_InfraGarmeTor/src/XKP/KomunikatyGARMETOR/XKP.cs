@@ -36,6 +36,7 @@ namespace Infra.GarmeTor.XKP.KomunikatyGARMETOR
         public static string XKP028(string obiekt) { return "Nie można zmienić " + obiekt + " w otwartym okresie firmy."; }
         public static string XKP029(string operacja) { return "Brak danych do wykonania operacji: " + operacja + "."; }
         public static string XKP030(string operacja) { return "Operacja nie została wykonana: " + operacja + "."; }
+        public static string XKP031(string obiekt) { return "Wartość musi być unikalna:" + obiekt + "."; }
         public static string XKP032(string obiekt) { return "Niepoprawny zakres wartości: " + obiekt + "."; }
         public static string XKP033(string obiekt) { return "Brak danych " + obiekt + "."; }
         public static string XKP035(string operacja) { return "Zakończono: " + operacja + "."; }

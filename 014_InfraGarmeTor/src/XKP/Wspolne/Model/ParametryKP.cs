@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Infra.GarmeTor.XKP.Wspolne.DostepDoDanych;
 using Infra.GarmeTor.XKP.Wspolne.Model;
+using Infra.Testy;
 
 namespace Infra.GarmeTor.XKP.Wspolne.Model
 {
