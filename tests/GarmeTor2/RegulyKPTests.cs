@@ -163,3 +163,47 @@ namespace Infra.Tests.GarmeTor2
         }
     }
 }
+
+namespace Infra.Tests.GarmeTor2
+{
+    using Infra.GarmeTor.XKP.Ogolne;
+
+    /// <summary>Lista zarządzana w ManageListContentForm: element przeniesiony na listę docelową znika ze źródłowej.</summary>
+    public class ListaElementowTests
+    {
+        [Fact]
+        public void ElementNaLiscieDocelowejJestOznaczonyWZrodlowej()
+        {
+            LISTCONTENTDataSet ds = new LISTCONTENTDataSet();
+            ds.UstawWlasciwosci();
+            DataTable zrodlo = new DataTable("SOURCE");
+            zrodlo.Columns.Add("KodSkl", typeof(string));
+            zrodlo.Columns.Add("NazwaSkr", typeof(string));
+            zrodlo.Rows.Add("A1", "Płaca zasadnicza");
+            zrodlo.Rows.Add("B2", "Premia");
+            DataTable cel = new DataTable("TARGET");
+            cel.Columns.Add("KodSkl", typeof(string));
+            cel.Columns.Add("Nazwa", typeof(string));
+            cel.Rows.Add("B2", "Premia");
+            ds.Tables.Add(zrodlo);
+            ds.Tables.Add(cel);
+            zrodlo.Columns.Add(new DataColumn("_symbolintarget", typeof(bool)) { DefaultValue = false });
+            cel.Columns.Add("_symbolin", typeof(bool)).DefaultValue = false;
+            ds.Relations.Add("SOURCE_TARGET", zrodlo.Columns["KodSkl"], cel.Columns["KodSkl"]);
+            ds.AcceptChanges();
+
+            Assert.Equal(new[] { "A1" }, Kody(zrodlo.Select("not _symbolintarget")));
+
+            cel.Rows.Add(zrodlo.Rows[0].ItemArray);
+            Assert.Empty(zrodlo.Select("not _symbolintarget"));
+
+            cel.Select("KodSkl='B2'")[0].Delete();
+            Assert.Equal(new[] { "B2" }, Kody(zrodlo.Select("not _symbolintarget")));
+        }
+
+        private static string[] Kody(DataRow[] wiersze)
+        {
+            return Array.ConvertAll(wiersze, w => (string)w["KodSkl"]);
+        }
+    }
+}
