@@ -1,6 +1,6 @@
 using System;
-using Infra.FrameworkExtensions.StringExtensions;
 using Infra.Standardy;
+using Infra.FrameworkExtensions.StringExtensions;
 
 using System.Data;
 using Infra.Bazy;

@@ -4,6 +4,7 @@ using Infra.GarmeTor.XKP;
 using Infra.Standardy;
 using Infra.Bazy;
 using Infra.Formy;
+using Infra.Parametry;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.GarmeTor.XKPSlowniki

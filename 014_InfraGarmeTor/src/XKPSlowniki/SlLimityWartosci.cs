@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Infra.Standardy;
 using Infra.Istota;
 using Infra.RzadNarzedzia;
+using Infra.GarmeTor.Cechy;
 using Infra.KontrolkiDziedziczone;
 using Infra.Formy;
 using Infra.Bazy;
@@ -11,8 +12,10 @@ using Infra.Synchronizacja;
 using Infra.Sluzby;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
+using Infra.GarmeTor.XKP.Logowanie;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.TeVA;
+using Infra.GarmeTor.XKP.Bufory;
 
 namespace Infra.GarmeTor.XKPSlowniki
 {

@@ -1,3 +1,5 @@
+using System.Propel.ObiektyDomenowe;
+using System.Propel.ObiektyDomenowe.DP;
 
 using Infra.Typy;
 

@@ -1,5 +1,7 @@
 using System;
 using System.Globalization;
+using System.Propel.ObiektyDomenowe;
+using System.Propel.ObiektyDomenowe.DP;
 using Infra.Typy;
 
 namespace Infra.GarmeTor.XKP.StrukturyDanychKP

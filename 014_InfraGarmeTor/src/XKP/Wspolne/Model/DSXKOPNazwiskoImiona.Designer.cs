@@ -305,7 +305,7 @@ namespace Infra.GarmeTor.XKP.Wspolne.Model {
                 this.Columns.Add(this.columnImie1);
                 this.columnImie2 = new System.Data.DataColumn("Imie2", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnImie2);
-                this.Constraints.Add(new System.Data.UniqueConstraint("XKOPKey1", new System.Data.DataColumn[] {
+                this.Constraints.Add(new System.Data.UniqueConstraint("Constraint1", new System.Data.DataColumn[] {
                                 this.columnSySlow,
                                 this.columnNrEwid}, true));
                 this.columnSySlow.AllowDBNull = false;
