@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using Infra.Bezpieczenstwo;
-using Infra.Okresy;
 using Infra.Formy;
 
 namespace Infra.Labels
@@ -17,6 +16,11 @@ namespace Infra.Labels
         public static LabelFunctionsController Create(Uprawnienia upr)
         {
             return new LabelFunctionsController(upr);
+        }
+        /// <summary>The handle Infra.exe asks for (MethodInvoker calls DajUchwyt); the same as Create.</summary>
+        public static LabelFunctionsController DajUchwyt(Uprawnienia upr)
+        {
+            return Create(upr);
         }
         [InfraExecutable("NFK", "CAS - Funkcje etykiet")]
         public void PokazSlownik()

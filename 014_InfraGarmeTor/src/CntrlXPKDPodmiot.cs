@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
 using Infra.Testy;
-using Infra.Uprawnienia;
 using Infra.Walidacja;
 using Infra.Bazy;
 using Infra.Standardy;

@@ -8,7 +8,6 @@ using Infra.Formy;
 using Infra.Standardy;
 using System;
 using Infra.Konwersje;
-using Infra.GarmeTor.MDFWebServices;
 using Infra.Automaty;
 
 namespace Infra.GarmeTor {

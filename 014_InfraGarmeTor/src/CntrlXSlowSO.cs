@@ -5,7 +5,6 @@ using Infra.Standardy;
 using Infra.Formy;
 using Infra.BI;
 using Infra.Narzedzia;
-using Infra.XOkresy;
 
 namespace Infra.GarmeTor
 {

@@ -6,7 +6,6 @@ using Infra.Formy;
 using Infra.Internet;
 using Infra.Standardy;
 using Infralib;
-using Infralib.Narzedzia.Windows;
 
 /// <summary>
 /// Overview : Klasa CntrlXTabKursowWalut zawiera metody wspomagające obsługę tabeli kursów walut

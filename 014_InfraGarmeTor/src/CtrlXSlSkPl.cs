@@ -8,7 +8,6 @@ using Infra.Narzedzia;
 using Infra.Formy;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Standardy;
-using Okresy;
 using Infra.GarmeTor.XKPSlowniki;
 using System.Xml.XPath;
 using System.Xml.Serialization;

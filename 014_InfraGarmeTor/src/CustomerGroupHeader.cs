@@ -206,6 +206,8 @@ namespace Infra.GarmeTor
             return "";
         }
 
+        public string I_DajKlucz() { return GetKey(); }
+
         public string GetKey()
         {
             return "";

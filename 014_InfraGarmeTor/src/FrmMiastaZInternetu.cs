@@ -1,8 +1,8 @@
 using System;
+using Infra.FrameworkExtensions.StringExtensions;
 using System.Data;
 using System.Windows.Forms;
 
-using Infra.GarmeTor.pl.infra.services;
 
 using Infra.Bezpieczenstwo;
 

@@ -15,7 +15,6 @@ namespace Infra.GarmeTor {
     using Infra.GarmeTor.XKP.Pomocnicze;
     using Infra.GarmeTor.XKP.StrukturyDanychKP;
     using Infra.GarmeTor.XKPSlowniki;
-    using Properties;
 
     /// <summary>
     /// Okno słownika świąt

@@ -358,6 +358,8 @@ namespace Infra.GarmeTor
             return ds;
         }
 
+        public string DajNazweSkr() { return GetShortName(); }
+
         public String GetShortName() 
         {
             return ShortName.Trim();

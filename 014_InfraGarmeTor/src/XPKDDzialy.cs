@@ -7,7 +7,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Integracja;
 using Infra.Testy;
-using Infra.Uprawnienia;
 using Infra.Walidacja;
 using Infra.Wydruki;
 using Infra.Bazy;

@@ -285,6 +285,8 @@ namespace Infra.GarmeTor
             return "";
         }
 
+        public string I_DajKlucz() { return GetKey(); }
+
         public string GetKey()
         {
             return "";

@@ -18,7 +18,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using Infra.Narzedzia;
 using Infra.Narzedzia.Rozszerzenia;
-using Infra.XOkresy;
 using Infra.Preview;
 
 using Infra.GarmeTor;

@@ -9,8 +9,8 @@ using System.Windows.Forms;
 
 namespace Infra.GarmeTor
 {
-    [InitUprAttribute]
-    [InitDbAttribute]
+    [InitUpr]
+    [InitDb]
     public class XStruSymbSlow : IKlasaDziedzinowa
     {
         public Int32? okresO;

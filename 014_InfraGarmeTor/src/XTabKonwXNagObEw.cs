@@ -259,6 +259,7 @@ namespace Infra.GarmeTor
 		public IKlasaDziedzinowa I_PobierzObiekt(string klucz) { return null; }
 		public bool I_SprawdzPoprawnosc(string klucz) { return false; }
 		public string I_PobierzOpis(string klucz) { return ""; }
+		public string I_DajKlucz() { return GetKey(); }
 		public string GetKey() { return ""; }
 		#region Dodatkowe metody i funkcje
 		// Zwraca encje

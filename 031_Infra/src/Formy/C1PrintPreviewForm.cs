@@ -1,4 +1,5 @@
-using System;
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1Preview;
 using C1.Win.C1Report;
@@ -6,29 +7,54 @@ using C1.Win.C1Report;
 namespace Infra.Formy
 {
     /// <summary>
-    /// Okno podglądu wydruku raportu C1Report: przy otwarciu raport Raport jest generowany i
-    /// pokazywany w podglądzie (z drukowaniem i zapisem z paska podglądu).
+    /// Okno podglądu wydruku raportu C1Report: po ustawieniu Raport i otwarciu okna raport jest
+    /// generowany i pokazywany w podglądzie (z paskami drukowania, zapisu i nawigacji).
     /// </summary>
     public class C1PrintPreviewForm : Form
     {
-        private readonly C1PrintPreviewControl podglad = new C1PrintPreviewControl { Dock = DockStyle.Fill };
+        private readonly C1PrintPreviewControl podglad;
+        private C1Report raport;
 
         public C1PrintPreviewForm()
         {
             Text = "Podgląd wydruku";
-            Size = new System.Drawing.Size(800, 600);
+            Size = new Size(900, 700);
             StartPosition = FormStartPosition.CenterParent;
+            podglad = new C1PrintPreviewControl();
+            podglad.Dock = DockStyle.Fill;
             Controls.Add(podglad);
-            Load += C1PrintPreviewForm_Load;
         }
 
-        /// <summary>Raport pokazywany w oknie.</summary>
-        public C1Report Raport { get; set; }
-
-        private void C1PrintPreviewForm_Load(object sender, EventArgs e)
+        /// <summary>Raport pokazywany w podglądzie.</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public C1Report Raport
         {
-            if (Raport != null)
-                podglad.Document = Raport.Document;
+            get { return raport; }
+            set
+            {
+                raport = value;
+                if (IsHandleCreated) PokazRaport();
+            }
+        }
+
+        /// <summary>Podgląd raportu.</summary>
+        public C1PrintPreviewControl Podglad
+        {
+            get { return podglad; }
+        }
+
+        private void PokazRaport()
+        {
+            if (raport == null) return;
+            if (!string.IsNullOrEmpty(raport.ReportName)) Text = "Podgląd wydruku - " + raport.ReportName;
+            podglad.Document = raport.Document;
+        }
+
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            PokazRaport();
         }
     }
 }

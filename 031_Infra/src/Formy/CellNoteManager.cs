@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
@@ -6,100 +7,136 @@ using C1.Win.C1FlexGrid;
 namespace Infra.Formy
 {
     /// <summary>
-    /// Notatki komórek siatki: komórki kolumny docelowej, których wiersz ma niepusty tekst w kolumnie
-    /// notatki, dostają czerwony trójkąt w prawym górnym rogu, a po najechaniu myszą tekst notatki
-    /// w dymku. PokazPusteNotatki - znacznik także przy pustej notatce. Enabled = false albo Dispose
-    /// odłącza menedżer od siatki.
+    /// Notatki komórek siatki (jak komentarze w arkuszu): tekst z kolumny notatki (zwykle ukrytej
+    /// albo tylko w danych) jest pokazywany jako podpowiedź nad komórką kolumny wyświetlania tego
+    /// samego wiersza, a komórka z notatką ma czerwony róg. Puste notatki nie są pokazywane, chyba
+    /// że PokazPusteNotatki.
     /// </summary>
     public class CellNoteManager : IDisposable
     {
-        private readonly C1FlexGrid siatka;
-        private readonly string kolumnaNotatki;
-        private readonly string kolumnaDocelowa;
-        private readonly ToolTip dymek = new ToolTip();
-        private bool enabled;
-        private int wierszDymka = -1, kolumnaDymka = -1;
+        private const int RozmiarRogu = 6;
 
-        public CellNoteManager(C1FlexGrid siatka, string kolumnaNotatki, string kolumnaDocelowa)
+        private readonly C1FlexGrid grid;
+        private readonly string kolumnaNotatki;
+        private readonly string kolumnaWyswietlania;
+        private readonly ToolTip podpowiedz = new ToolTip();
+        private bool enabled = true;
+        private bool pokazPuste;
+        private int wierszPodpowiedzi = -1;
+        private bool zwolniony;
+
+        public CellNoteManager(C1FlexGrid grid, string kolumnaNotatki, string kolumnaWyswietlania)
         {
-            this.siatka = siatka;
+            if (grid == null) throw new ArgumentNullException("grid");
+            this.grid = grid;
             this.kolumnaNotatki = kolumnaNotatki;
-            this.kolumnaDocelowa = kolumnaDocelowa;
-            if (siatka.DrawMode != DrawModeEnum.OwnerDraw)
-                siatka.DrawMode = DrawModeEnum.OwnerDraw;
-            Enabled = true;
+            this.kolumnaWyswietlania = kolumnaWyswietlania;
+            podpowiedz.AutoPopDelay = 20000;
+            podpowiedz.InitialDelay = 300;
+            grid.MouseMove += Grid_MouseMove;
+            grid.MouseLeave += Grid_MouseLeave;
+            grid.Paint += Grid_Paint;
+            grid.Invalidate();
         }
 
-        /// <summary>True - znaczniki i dymki są pokazywane, także przy pustej notatce.</summary>
-        public bool PokazPusteNotatki { get; set; }
-
-        /// <summary>False - menedżer nie rysuje znaczników ani dymków.</summary>
+        /// <summary>Czy notatki są pokazywane.</summary>
         public bool Enabled
         {
             get { return enabled; }
             set
             {
-                if (enabled == value) return;
                 enabled = value;
-                if (value)
-                {
-                    siatka.OwnerDrawCell += Siatka_OwnerDrawCell;
-                    siatka.MouseMove += Siatka_MouseMove;
-                }
-                else
-                {
-                    siatka.OwnerDrawCell -= Siatka_OwnerDrawCell;
-                    siatka.MouseMove -= Siatka_MouseMove;
-                    dymek.Hide(siatka);
-                }
-                siatka.Invalidate();
+                if (!value) Schowaj();
+                grid.Invalidate();
             }
         }
 
-        /// <summary>Tekst notatki komórki (wiersz, kolumna); null, gdy komórka nie ma notatki.</summary>
-        public string DajNotatke(int wiersz, int kolumna)
+        /// <summary>True - także pusta notatka oznacza komórkę i pokazuje się (jako pusta).</summary>
+        public bool PokazPusteNotatki
         {
-            if (wiersz < siatka.Rows.Fixed || wiersz >= siatka.Rows.Count || kolumna < 0 || kolumna >= siatka.Cols.Count)
-                return null;
-            if (!string.Equals(siatka.Cols[kolumna].Name, kolumnaDocelowa, StringComparison.OrdinalIgnoreCase))
-                return null;
-            object dane = siatka.Rows[wiersz].DataSource;
-            if (dane == null)
-                return null;
-            System.ComponentModel.PropertyDescriptor pd = System.ComponentModel.TypeDescriptor.GetProperties(dane).Find(kolumnaNotatki, true);
-            object v = pd == null ? null : pd.GetValue(dane);
-            string tekst = v == null || v is DBNull ? "" : v.ToString().Trim();
-            return tekst.Length > 0 || PokazPusteNotatki ? tekst : null;
+            get { return pokazPuste; }
+            set { pokazPuste = value; grid.Invalidate(); }
         }
 
-        private void Siatka_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)
+        /// <summary>Tekst notatki wiersza; null, gdy wiersz nie ma notatki do pokazania.</summary>
+        public string DajNotatke(int wiersz)
         {
-            if (DajNotatke(e.Row, e.Col) == null)
-                return;
-            e.DrawCell();
-            Rectangle b = e.Bounds;
-            e.Graphics.FillPolygon(Brushes.Red, new[] { new Point(b.Right - 6, b.Top), new Point(b.Right, b.Top), new Point(b.Right, b.Top + 6) });
-            e.Handled = true;
-        }
-
-        private void Siatka_MouseMove(object sender, MouseEventArgs e)
-        {
-            int w = siatka.MouseRow, k = siatka.MouseCol;
-            if (w == wierszDymka && k == kolumnaDymka)
-                return;
-            wierszDymka = w;
-            kolumnaDymka = k;
-            string notatka = DajNotatke(w, k);
-            if (string.IsNullOrEmpty(notatka))
-                dymek.Hide(siatka);
+            if (wiersz < grid.Rows.Fixed || wiersz >= grid.Rows.Count) return null;
+            object v = null;
+            if (grid.Cols.Contains(kolumnaNotatki)) v = grid[wiersz, kolumnaNotatki];
             else
-                dymek.Show(notatka, siatka, e.X + 12, e.Y + 12);
+            {
+                object dane = grid.Rows[wiersz].DataSource;
+                if (dane != null)
+                {
+                    PropertyDescriptor pd = TypeDescriptor.GetProperties(dane).Find(kolumnaNotatki, true);
+                    if (pd != null) v = pd.GetValue(dane);
+                }
+            }
+            string tekst = v == null || v is DBNull ? "" : Convert.ToString(v);
+            if (tekst.Trim().Length == 0 && !pokazPuste) return null;
+            return tekst;
+        }
+
+        private int KolumnaWyswietlania
+        {
+            get { return grid.Cols.IndexOf(kolumnaWyswietlania); }
+        }
+
+        private void Grid_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!enabled || zwolniony) return;
+            C1.Win.C1FlexGrid.HitTestInfo h = grid.HitTest(e.X, e.Y);
+            int kolumna = KolumnaWyswietlania;
+            string notatka = h.Column == kolumna && kolumna >= 0 ? DajNotatke(h.Row) : null;
+            if (notatka == null)
+            {
+                Schowaj();
+                return;
+            }
+            if (h.Row == wierszPodpowiedzi) return;
+            wierszPodpowiedzi = h.Row;
+            podpowiedz.SetToolTip(grid, notatka);
+        }
+
+        private void Grid_MouseLeave(object sender, EventArgs e)
+        {
+            Schowaj();
+        }
+
+        private void Schowaj()
+        {
+            if (wierszPodpowiedzi < 0) return;
+            wierszPodpowiedzi = -1;
+            podpowiedz.SetToolTip(grid, null);
+        }
+
+        private void Grid_Paint(object sender, PaintEventArgs e)
+        {
+            int kolumna = KolumnaWyswietlania;
+            if (!enabled || zwolniony || kolumna < 0 || !grid.Cols[kolumna].Visible || grid.TopRow < 0) return;
+            using (Brush pedzel = new SolidBrush(Color.Red))
+            {
+                for (int r = Math.Max(grid.TopRow, grid.Rows.Fixed); r <= grid.BottomRow && r < grid.Rows.Count; r++)
+                {
+                    if (DajNotatke(r) == null) continue;
+                    Rectangle k = grid.GetCellRect(r, kolumna);
+                    if (k.IsEmpty) continue;
+                    Point[] rog = { new Point(k.Right - RozmiarRogu - 1, k.Top), new Point(k.Right - 1, k.Top), new Point(k.Right - 1, k.Top + RozmiarRogu) };
+                    e.Graphics.FillPolygon(pedzel, rog);
+                }
+            }
         }
 
         public void Dispose()
         {
-            Enabled = false;
-            dymek.Dispose();
+            if (zwolniony) return;
+            zwolniony = true;
+            grid.MouseMove -= Grid_MouseMove;
+            grid.MouseLeave -= Grid_MouseLeave;
+            grid.Paint -= Grid_Paint;
+            podpowiedz.Dispose();
+            grid.Invalidate();
         }
     }
 }

@@ -2,15 +2,15 @@ using C1.Win.C1Report;
 
 namespace Infra.Formy
 {
-    /// <summary>
-    /// Skalowanie i obracanie raportów C1Report przed wygenerowaniem.
-    /// </summary>
+    /// <summary>Dopasowanie raportów do strony: obrót, marginesy, szerokość, skala.</summary>
     public interface ISkalowanieRaportow
     {
-        /// <summary>Skaluje czcionki i (lub) pionowy układ raportu.</summary>
+        void DostusujSzerokoscDoStrony(C1Report raport);
+        void DostusujSzerokoscDoRaportu(C1Report raport, C1Report raportWzorcowy);
+        void ObrocRaport(C1Report raport);
+        void ObrocRaport(C1Report raport, OrientationEnum orientacja, bool dostosujSzerokosc);
+        void MinimalizujMarginesy(C1Report raport, double margines);
+        void MinimalizujMarginesy(C1Report raport, double lewy, double prawy, double gorny, double dolny);
         void SkalujRaport(C1Report raport, ParametrySkalowania parametry);
-
-        /// <summary>Ustawia orientację strony; rozciagnijPola - pola zajmują nową szerokość strony.</summary>
-        void ObrocRaport(C1Report raport, OrientationEnum orientacja, bool rozciagnijPola);
     }
 }

@@ -146,7 +146,7 @@ namespace Infra.Formy
         /// Pierwszy wiersz danych o podanych wartościach pól (pary: nazwa pola, wartość; porównanie
         /// tekstowe bez wielkości liter); -1, gdy nie ma takiego.
         /// </summary>
-        public int _SzukajWiersza(string[] pary)
+        public int _SzukajWiersza(params string[] pary)
         {
             if (pary == null || pary.Length < 2) return -1;
             for (int r = Rows.Fixed; r < Rows.Count; r++)
@@ -161,7 +161,7 @@ namespace Infra.Formy
         }
 
         /// <summary>Ustawia siatkę na wierszu o podanych wartościach pól; false, gdy go nie ma.</summary>
-        public bool _UstawNaWierszu(string[] pary)
+        public bool _UstawNaWierszu(params string[] pary)
         {
             int r = _SzukajWiersza(pary);
             if (r < 0) return false;
@@ -584,6 +584,20 @@ namespace Infra.Formy
                 catch (InvalidOperationException) { }
             }
             if (zmieniajWysokosc) DopasujWysokosci();
+        }
+
+        /// <summary>
+        /// Zapisuje siatkę jako arkusz Excela (plik tymczasowy) i otwiera go; flagi jak w zapisie
+        /// C1 (nagłówki, tylko widoczne). Zwraca ścieżkę pliku albo null, gdy siatka jest pusta.
+        /// </summary>
+        public string Excel(FileFlags flagi, string arkusz)
+        {
+            List<string[]> dane = EksportSiatki.DaneSiatki(this, (flagi & FileFlags.IncludeFixedCells) != 0, (flagi & FileFlags.VisibleOnly) != 0);
+            if (dane.Count == 0) return null;
+            string sciezka = EksportSiatki.NowyPlik(arkusz, ".xls");
+            EksportSiatki.ZapiszExcel(dane, arkusz, sciezka);
+            EksportSiatki.OtworzPlik(sciezka);
+            return sciezka;
         }
 
         // ----------------------------------------------------------------

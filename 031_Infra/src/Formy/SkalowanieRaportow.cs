@@ -5,64 +5,111 @@ using C1.Win.C1Report;
 namespace Infra.Formy
 {
     /// <summary>
-    /// Skalowanie raportów C1Report: czcionki pól, położenie i wysokość pól i sekcji (w pionie), z
-    /// podraportami albo bez; obrót strony z rozciągnięciem pól na nową szerokość.
+    /// Dopasowanie raportów C1Report do strony: szerokość pól do szerokości zadrukowanej strony
+    /// albo do innego raportu, obrót strony (poziomo, z przeliczeniem szerokości), marginesy
+    /// i skalowanie (położenia pionowe, czcionki, podraporty). Jednostki: twipy.
     /// </summary>
     public class SkalowanieRaportow : ISkalowanieRaportow
     {
-        /// <summary>
-        /// Mnoży przez WspolczynnikSkalowania rozmiar czcionek pól (SkalujCzcionke) oraz położenie
-        /// i wysokość pól i wysokość sekcji (SkalujWPionie); przy SkalowacPodraporty tak samo
-        /// podraporty pól.
-        /// </summary>
-        public void SkalujRaport(C1Report raport, ParametrySkalowania parametry)
+        public static double InchesToTwips(double cale)
         {
-            if (raport == null || parametry == null) return;
-            double k = parametry.WspolczynnikSkalowania;
-            if (parametry.SkalujWPionie)
-                foreach (Section s in raport.Sections)
-                    s.Height *= k;
-            foreach (Field f in raport.Fields)
-            {
-                if (parametry.SkalujCzcionke && f.Font != null)
-                    f.Font = new Font(f.Font.FontFamily, Math.Max(1f, (float)(f.Font.Size * k)), f.Font.Style, f.Font.Unit);
-                if (parametry.SkalujWPionie)
-                {
-                    f.Top *= k;
-                    f.Height *= k;
-                }
-                if (parametry.SkalowacPodraporty && f.Subreport != null && f.Subreport != raport)
-                    SkalujRaport(f.Subreport, parametry);
-            }
+            return cale * 1440.0;
         }
 
-        /// <summary>
-        /// Ustawia orientację strony raportu (pion lub poziom zamieniają wymiary strony). Przy
-        /// rozciagnijPola lewe krawędzie i szerokości pól rosną w stosunku nowej szerokości do
-        /// starej (szerokość strony bez marginesów).
-        /// </summary>
-        public void ObrocRaport(C1Report raport, OrientationEnum orientacja, bool rozciagnijPola)
+        public static double MmToInch(double mm)
         {
-            if (raport == null) return;
-            Layout l = raport.Layout;
-            double stara = l.PageWidth - l.MarginLeft - l.MarginRight;
-            bool poziomo = orientacja == OrientationEnum.Landscape;
-            if (poziomo != (l.PageWidth > l.PageHeight) && orientacja != OrientationEnum.Auto)
-            {
-                double w = l.PageWidth;
-                l.PageWidth = l.PageHeight;
-                l.PageHeight = w;
-            }
-            l.Orientation = orientacja;
-            double nowa = l.PageWidth - l.MarginLeft - l.MarginRight;
-            if (!rozciagnijPola || stara <= 0 || nowa == stara) return;
-            double k = nowa / stara;
-            l.Width *= k;
+            return mm / 25.4;
+        }
+
+        /// <summary>Szerokość strony do zadrukowania (bez marginesów).</summary>
+        public static double SzerokoscZadrukowana(C1Report raport)
+        {
+            return Math.Max(raport.Layout.PageWidth - raport.Layout.MarginLeft - raport.Layout.MarginRight, 0);
+        }
+
+        /// <summary>Skaluje poziomo pola raportu tak, by raport miał daną szerokość.</summary>
+        public static void UstawSzerokosc(C1Report raport, double szerokosc)
+        {
+            double obecna = raport.Layout.Width;
+            if (obecna <= 0 || szerokosc <= 0 || Math.Abs(obecna - szerokosc) < 0.5) { raport.Layout.Width = szerokosc; return; }
+            double k = szerokosc / obecna;
             foreach (Field f in raport.Fields)
             {
                 f.Left *= k;
                 f.Width *= k;
             }
+            raport.Layout.Width = szerokosc;
+        }
+
+        public void DostusujSzerokoscDoStrony(C1Report raport)
+        {
+            UstawSzerokosc(raport, SzerokoscZadrukowana(raport));
+        }
+
+        public void DostusujSzerokoscDoRaportu(C1Report raport, C1Report raportWzorcowy)
+        {
+            if (raport == null || raportWzorcowy == null) return;
+            UstawSzerokosc(raport, raportWzorcowy.Layout.Width);
+        }
+
+        /// <summary>Obraca stronę do poziomu i rozciąga raport na nową szerokość.</summary>
+        public void ObrocRaport(C1Report raport)
+        {
+            ObrocRaport(raport, OrientationEnum.Landscape, true);
+        }
+
+        public void ObrocRaport(C1Report raport, OrientationEnum orientacja, bool dostosujSzerokosc)
+        {
+            bool poziomo = raport.Layout.PageWidth > raport.Layout.PageHeight;
+            bool chcePoziomo = orientacja == OrientationEnum.Landscape;
+            if (orientacja != OrientationEnum.Auto && poziomo != chcePoziomo)
+            {
+                double w = raport.Layout.PageWidth;
+                raport.Layout.PageWidth = raport.Layout.PageHeight;
+                raport.Layout.PageHeight = w;
+            }
+            raport.Layout.Orientation = orientacja;
+            if (dostosujSzerokosc) DostusujSzerokoscDoStrony(raport);
+        }
+
+        public void MinimalizujMarginesy(C1Report raport, double margines)
+        {
+            MinimalizujMarginesy(raport, margines, margines, margines, margines);
+        }
+
+        /// <summary>Ustawia marginesy (twipy) i dopasowuje szerokość raportu do nowej strony.</summary>
+        public void MinimalizujMarginesy(C1Report raport, double lewy, double prawy, double gorny, double dolny)
+        {
+            raport.Layout.MarginLeft = lewy;
+            raport.Layout.MarginRight = prawy;
+            raport.Layout.MarginTop = gorny;
+            raport.Layout.MarginBottom = dolny;
+            DostusujSzerokoscDoStrony(raport);
+        }
+
+        /// <summary>Skaluje raport: wysokości i położenia pionowe, czcionki, podraporty.</summary>
+        public void SkalujRaport(C1Report raport, ParametrySkalowania parametry)
+        {
+            if (raport == null || parametry == null || parametry.WspolczynnikSkalowania <= 0) return;
+            double k = parametry.WspolczynnikSkalowania;
+            if (parametry.SkalujWPionie)
+            {
+                foreach (Section s in raport.Sections) s.Height *= k;
+            }
+            foreach (Field f in raport.Fields)
+            {
+                if (parametry.SkalujWPionie)
+                {
+                    f.Top *= k;
+                    f.Height *= k;
+                }
+                if (parametry.SkalujCzcionke && f.Font != null)
+                    f.Font = new Font(f.Font.FontFamily, Math.Max((float)(f.Font.SizeInPoints * k), 1f), f.Font.Style, GraphicsUnit.Point);
+                if (parametry.SkalowacPodraporty && f.Subreport != null && f.Subreport != raport)
+                    SkalujRaport(f.Subreport, parametry);
+            }
+            if (parametry.SkalujCzcionke && raport.Font != null)
+                raport.Font = new Font(raport.Font.FontFamily, Math.Max((float)(raport.Font.SizeInPoints * k), 1f), raport.Font.Style, GraphicsUnit.Point);
         }
     }
 }
