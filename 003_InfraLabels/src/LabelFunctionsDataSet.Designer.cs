@@ -1346,7 +1346,7 @@ namespace Infra.Labels {
                 this.Rows.Add(row);
             }
             
-            public XOkresyRow AddXOkresyRow(short OkresO, System.DateTime DataOd, System.DateTime DataDo, string Opis, string OperOtw, System.DateTime DataOtw, string Oper, System.DateTime DataCzas) {
+            public XOkresyRow AddXOkresyRow(int OkresO, System.DateTime DataOd, System.DateTime DataDo, string Opis, string OperOtw, System.DateTime DataOtw, string Oper, System.DateTime DataCzas) {
                 XOkresyRow rowXOkresyRow = ((XOkresyRow)(this.NewRow()));
                 rowXOkresyRow.ItemArray = new object[] {
                         OkresO,
@@ -1361,7 +1361,7 @@ namespace Infra.Labels {
                 return rowXOkresyRow;
             }
             
-            public XOkresyRow FindByOkresO(short OkresO) {
+            public XOkresyRow FindByOkresO(int OkresO) {
                 return ((XOkresyRow)(this.Rows.Find(new object[] {
                             OkresO})));
             }
@@ -1388,7 +1388,7 @@ namespace Infra.Labels {
             }
             
             private void InitClass() {
-                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOkresO);
                 this.columnDataOd = new System.Data.DataColumn("DataOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataOd);
@@ -1465,9 +1465,9 @@ namespace Infra.Labels {
                 this.tableXOkresy = ((XOkresyDataTable)(this.Table));
             }
             
-            public short OkresO {
+            public int OkresO {
                 get {
-                    return ((short)(this[this.tableXOkresy.OkresOColumn]));
+                    return ((int)(this[this.tableXOkresy.OkresOColumn]));
                 }
                 set {
                     this[this.tableXOkresy.OkresOColumn] = value;

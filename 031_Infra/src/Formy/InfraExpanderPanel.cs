@@ -11,7 +11,7 @@ namespace Infra.Formy
     /// Zwinięty panel ma wysokość samego paska (także jako rozmiar preferowany w układach
     /// z automatycznym rozmiarem wierszy). Zmiana stanu wywołuje RozwinietyChaged.
     /// </summary>
-    public class InfraExpanderPanel : UserControl
+    public class InfraExpanderPanel : UserControl, ISupportInitialize
     {
         private const int WysokoscPaska = 30;
 
@@ -102,6 +102,18 @@ namespace Infra.Formy
         {
             get { return btnZwinRozwin.Visible; }
             set { btnZwinRozwin.Visible = value; }
+        }
+
+        /// <summary>Początek ustawiania panelu w designerze: układ wstrzymany do EndInit.</summary>
+        public void BeginInit()
+        {
+            SuspendLayout();
+        }
+
+        /// <summary>Koniec ustawiania panelu: układ panelu liczony od nowa.</summary>
+        public void EndInit()
+        {
+            ResumeLayout(true);
         }
 
         protected virtual void OnRozwinietyChaged(EventArgs e)
