@@ -353,3 +353,167 @@ CREATE TABLE XParDok (
     CONSTRAINT PK_XParDok PRIMARY KEY (OkresO, SyOperacji)
 )
 GO
+
+-- Funkcje bazy modułu, które wołają polecenia kartoteki magazynowej (EMKaMa, EMKaMaObroty). Stan kartoteki to bilans
+-- otwarcia z kartoteki (IBORR + IBORRKor ilościowo, WBORR + WBORRKor wartościowo) i obroty miesięcy (przychód
+-- i rozchód, każdy z częścią dyspozycyjną *Dys); miesiąc obrotów to Rok * 100 + Mies. Tabele czytane są przez
+-- podzapytania z kolumnami o własnych nazwach (kOkresO, oMiesiac...), więc parametry nie mylą się z ich kolumnami.
+
+-- Przychód miesiąca (ilość): zaksięgowany i dyspozycyjny.
+CREATE FUNCTION dbo.EMIloscPrzychodMM (@ilo decimal(18, 3), @iloDys decimal(18, 3))
+RETURNS decimal(18, 3)
+AS
+BEGIN
+    RETURN (ISNULL(@ilo, 0) + ISNULL(@iloDys, 0))
+END
+GO
+
+-- Rozchód miesiąca (ilość): zaksięgowany i dyspozycyjny.
+CREATE FUNCTION dbo.EMIloscRozchodMM (@ilo decimal(18, 3), @iloDys decimal(18, 3))
+RETURNS decimal(18, 3)
+AS
+BEGIN
+    RETURN (ISNULL(@ilo, 0) + ISNULL(@iloDys, 0))
+END
+GO
+
+-- Przychód miesiąca (wartość): zaksięgowany i dyspozycyjny.
+CREATE FUNCTION dbo.EMWartoscPrzychodMM (@war money, @warDys money)
+RETURNS money
+AS
+BEGIN
+    RETURN (ISNULL(@war, 0) + ISNULL(@warDys, 0))
+END
+GO
+
+-- Rozchód miesiąca (wartość): zaksięgowany i dyspozycyjny.
+CREATE FUNCTION dbo.EMWartoscRozchodMM (@war money, @warDys money)
+RETURNS money
+AS
+BEGIN
+    RETURN (ISNULL(@war, 0) + ISNULL(@warDys, 0))
+END
+GO
+
+-- Stan ilościowy kartoteki na początek miesiąca.
+CREATE FUNCTION dbo.EMIloscStanNaBOMM (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @mies smallint, @rok smallint)
+RETURNS decimal(18, 3)
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(ISNULL(kIBORR, 0) + ISNULL(kIBORRKor, 0)), 0) FROM (SELECT OkresO AS kOkresO, SyMag AS kSyMag, SyMat AS kSyMat, WyrCen AS kWyrCen, IBORR AS kIBORR, IBORRKor AS kIBORRKor, WBORR AS kWBORR, WBORRKor AS kWBORRKor, IloRezerw AS kIloRezerw FROM EMKaMa) K_ WHERE kOkresO = @okresO AND kSyMag = @syMag AND kSyMat = @syMat AND kWyrCen = @wyrCen)
+        + (SELECT ISNULL(SUM(oIloPrz + oIloPrzDys - oIloRoz - oIloRozDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen AND oMiesiac < @rok * 100 + @mies))
+END
+GO
+
+-- Stan ilościowy kartoteki na koniec miesiąca.
+CREATE FUNCTION dbo.EMIloscStanNaBZMM (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @mies smallint, @rok smallint)
+RETURNS decimal(18, 3)
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(ISNULL(kIBORR, 0) + ISNULL(kIBORRKor, 0)), 0) FROM (SELECT OkresO AS kOkresO, SyMag AS kSyMag, SyMat AS kSyMat, WyrCen AS kWyrCen, IBORR AS kIBORR, IBORRKor AS kIBORRKor, WBORR AS kWBORR, WBORRKor AS kWBORRKor, IloRezerw AS kIloRezerw FROM EMKaMa) K_ WHERE kOkresO = @okresO AND kSyMag = @syMag AND kSyMat = @syMat AND kWyrCen = @wyrCen)
+        + (SELECT ISNULL(SUM(oIloPrz + oIloPrzDys - oIloRoz - oIloRozDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen AND oMiesiac <= @rok * 100 + @mies))
+END
+GO
+
+-- Stan wartościowy kartoteki na początek miesiąca.
+CREATE FUNCTION dbo.EMWartoscStanNaBOMM (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @mies smallint, @rok smallint)
+RETURNS money
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(ISNULL(kWBORR, 0) + ISNULL(kWBORRKor, 0)), 0) FROM (SELECT OkresO AS kOkresO, SyMag AS kSyMag, SyMat AS kSyMat, WyrCen AS kWyrCen, IBORR AS kIBORR, IBORRKor AS kIBORRKor, WBORR AS kWBORR, WBORRKor AS kWBORRKor, IloRezerw AS kIloRezerw FROM EMKaMa) K_ WHERE kOkresO = @okresO AND kSyMag = @syMag AND kSyMat = @syMat AND kWyrCen = @wyrCen)
+        + (SELECT ISNULL(SUM(oWarPrz + oWarPrzDys - oWarRoz - oWarRozDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen AND oMiesiac < @rok * 100 + @mies))
+END
+GO
+
+-- Stan wartościowy kartoteki na koniec miesiąca.
+CREATE FUNCTION dbo.EMWartoscStanNaBZMM (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @mies smallint, @rok smallint)
+RETURNS money
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(ISNULL(kWBORR, 0) + ISNULL(kWBORRKor, 0)), 0) FROM (SELECT OkresO AS kOkresO, SyMag AS kSyMag, SyMat AS kSyMat, WyrCen AS kWyrCen, IBORR AS kIBORR, IBORRKor AS kIBORRKor, WBORR AS kWBORR, WBORRKor AS kWBORRKor, IloRezerw AS kIloRezerw FROM EMKaMa) K_ WHERE kOkresO = @okresO AND kSyMag = @syMag AND kSyMat = @syMat AND kWyrCen = @wyrCen)
+        + (SELECT ISNULL(SUM(oWarPrz + oWarPrzDys - oWarRoz - oWarRozDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen AND oMiesiac <= @rok * 100 + @mies))
+END
+GO
+
+-- Cena średnia kartoteki na koniec miesiąca (0 przy zerowym stanie).
+CREATE FUNCTION dbo.EMCenaEwASM (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @mies smallint, @rok smallint)
+RETURNS decimal(18, 5)
+AS
+BEGIN
+    RETURN (CASE WHEN dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) <> 0 THEN dbo.EMWartoscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) / dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) ELSE 0 END)
+END
+GO
+
+-- Bieżący stan ilościowy kartoteki (wszystkie miesiące obrotów).
+CREATE FUNCTION dbo.EMStanIloAkt (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint)
+RETURNS decimal(18, 3)
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(ISNULL(kIBORR, 0) + ISNULL(kIBORRKor, 0)), 0) FROM (SELECT OkresO AS kOkresO, SyMag AS kSyMag, SyMat AS kSyMat, WyrCen AS kWyrCen, IBORR AS kIBORR, IBORRKor AS kIBORRKor, WBORR AS kWBORR, WBORRKor AS kWBORRKor, IloRezerw AS kIloRezerw FROM EMKaMa) K_ WHERE kOkresO = @okresO AND kSyMag = @syMag AND kSyMat = @syMat AND kWyrCen = @wyrCen)
+        + (SELECT ISNULL(SUM(oIloPrz + oIloPrzDys - oIloRoz - oIloRozDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen))
+END
+GO
+
+-- Bieżący stan wartościowy kartoteki.
+CREATE FUNCTION dbo.EMStanWartAkt (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint)
+RETURNS money
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(ISNULL(kWBORR, 0) + ISNULL(kWBORRKor, 0)), 0) FROM (SELECT OkresO AS kOkresO, SyMag AS kSyMag, SyMat AS kSyMat, WyrCen AS kWyrCen, IBORR AS kIBORR, IBORRKor AS kIBORRKor, WBORR AS kWBORR, WBORRKor AS kWBORRKor, IloRezerw AS kIloRezerw FROM EMKaMa) K_ WHERE kOkresO = @okresO AND kSyMag = @syMag AND kSyMat = @syMat AND kWyrCen = @wyrCen)
+        + (SELECT ISNULL(SUM(oWarPrz + oWarPrzDys - oWarRoz - oWarRozDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen))
+END
+GO
+
+-- Bieżąca cena średnia kartoteki (0 przy zerowym stanie).
+CREATE FUNCTION dbo.EMCenaEwAS (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint)
+RETURNS decimal(18, 5)
+AS
+BEGIN
+    RETURN (CASE WHEN dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) <> 0 THEN dbo.EMStanWartAkt(@okresO, @syMag, @syMat, @wyrCen) / dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) ELSE 0 END)
+END
+GO
+
+-- Bieżący stan dyspozycyjny: stan ilościowy bez ilości zarezerwowanej.
+CREATE FUNCTION dbo.EMStanIloDyspAkt (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint)
+RETURNS decimal(18, 3)
+AS
+BEGIN
+    RETURN (dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) - (SELECT ISNULL(SUM(ISNULL(kIloRezerw, 0)), 0) FROM (SELECT OkresO AS kOkresO, SyMag AS kSyMag, SyMat AS kSyMat, WyrCen AS kWyrCen, IBORR AS kIBORR, IBORRKor AS kIBORRKor, WBORR AS kWBORR, WBORRKor AS kWBORRKor, IloRezerw AS kIloRezerw FROM EMKaMa) K_ WHERE kOkresO = @okresO AND kSyMag = @syMag AND kSyMat = @syMat AND kWyrCen = @wyrCen))
+END
+GO
+
+-- Przychód ogółem (ilość) w miesiącach od-do.
+CREATE FUNCTION dbo.EMPrzychodIloscOgolem (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @miesOd smallint, @rokOd smallint, @miesDo smallint, @rokDo smallint)
+RETURNS decimal(18, 3)
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(oIloPrz + oIloPrzDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen AND oMiesiac BETWEEN @rokOd * 100 + @miesOd AND @rokDo * 100 + @miesDo))
+END
+GO
+
+-- Rozchód ogółem (ilość) w miesiącach od-do.
+CREATE FUNCTION dbo.EMRozchodIloscOgolem (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @miesOd smallint, @rokOd smallint, @miesDo smallint, @rokDo smallint)
+RETURNS decimal(18, 3)
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(oIloRoz + oIloRozDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen AND oMiesiac BETWEEN @rokOd * 100 + @miesOd AND @rokDo * 100 + @miesDo))
+END
+GO
+
+-- Przychód ogółem (wartość) w miesiącach od-do.
+CREATE FUNCTION dbo.EMPrzychodWartoscOgolem (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @miesOd smallint, @rokOd smallint, @miesDo smallint, @rokDo smallint)
+RETURNS money
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(oWarPrz + oWarPrzDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen AND oMiesiac BETWEEN @rokOd * 100 + @miesOd AND @rokDo * 100 + @miesDo))
+END
+GO
+
+-- Rozchód ogółem (wartość) w miesiącach od-do.
+CREATE FUNCTION dbo.EMRozchodWartoscOgolem (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @miesOd smallint, @rokOd smallint, @miesDo smallint, @rokDo smallint)
+RETURNS money
+AS
+BEGIN
+    RETURN ((SELECT ISNULL(SUM(oWarRoz + oWarRozDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen AND oMiesiac BETWEEN @rokOd * 100 + @miesOd AND @rokDo * 100 + @miesDo))
+END
+GO

@@ -74,7 +74,8 @@ namespace Infra.Bazy
         {
             if (sql == null)
                 return null;
-            return przepisane.GetOrAdd(sql, s =>
+            // Wywołania funkcji użytkownika bazy (FunkcjeUzytkownika) rozwinięte przed przepisaniem.
+            return przepisane.GetOrAdd(FunkcjeUzytkownika.Rozwin(sql), s =>
             {
                 List<Tok> t = Tokeny(s);
                 Lokalne(t);

@@ -89,12 +89,13 @@ namespace Infra.Bazy
 
         /// <summary>
         /// Wykonuje skrypt SQL Servera z pliku (CREATE TABLE, INSERT...), wsad po wsadzie (wiersze GO),
-        /// jak PolBezW.
+        /// jak PolBezW; CREATE FUNCTION zapamiętuje funkcję do rozwijania w poleceniach (FunkcjeUzytkownika).
         /// </summary>
         public void WykonajSkrypt(string plik)
         {
             foreach (string wsad in DialektSqlServera.Wsady(File.ReadAllText(plik)))
-                PolBezW(wsad);
+                if (!FunkcjeUzytkownika.Zdefiniuj(wsad))
+                    PolBezW(wsad);
         }
 
         /// <summary>
