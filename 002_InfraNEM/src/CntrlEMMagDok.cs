@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
+using Infra.Tabele;
 using Infra.Wydruki;
 using Infra.GarmeTor;
 

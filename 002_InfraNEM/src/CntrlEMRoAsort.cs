@@ -3,7 +3,10 @@ namespace Infra.NEM
     using System.Windows.Forms;
 
     using Infra.Bezpieczenstwo;
+    using Infra.BazaV;
+    using Infra.McAPI;
     using Infra.Standardy;
+    using Infra.Raporty;
     using Infra.GarmeTor;
     using Infra.Formy;
     using Infra.Narzedzia;

@@ -3,6 +3,7 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using Infra.Formy;
+using Infra.Excpt;
 
 using Infra.GarmeTor;
 using Infra.GarmeTor.Refleksja;

@@ -6,7 +6,9 @@ using Infra.GarmeTor;
 using Infra.Bezpieczenstwo;
 using Infra.Bazy;
 using Infra.Standardy;
+using Infra.XOkresy;
 using Infra.Formy;
+using Infra.Sumy;
 
 namespace Infra.NEM
 {

@@ -5,6 +5,8 @@ using Infra.Bezpieczenstwo;
 using Infra.Bazy;
 using Infra.GarmeTor;
 using Infra.Formy;
+using Infra.Teksty;
+using Infra.Raporty;
 using Infra.Standardy;
 
 namespace Infra.NEM

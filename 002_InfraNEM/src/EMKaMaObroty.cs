@@ -6,6 +6,7 @@ using Infra;
 using Infra.Bazy;
 using Infra.Standardy;
 using Infra.Bezpieczenstwo;
+using Infra.Okresy;
 
 namespace Infra.NEM
 {

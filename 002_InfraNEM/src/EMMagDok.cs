@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using Infra.Uklady;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;

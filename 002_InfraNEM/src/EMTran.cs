@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 
 using Infra.Bazy;
 using Infra.Formy;
+using Infra.Okna;
 using Infra.Standardy;
 using Infra.Bezpieczenstwo;
 

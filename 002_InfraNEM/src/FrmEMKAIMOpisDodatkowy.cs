@@ -7,6 +7,9 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1Report;
 
 namespace Infra.NEM {
+  // Infra.Wydruki is also a namespace, which would hide the printing DLL's Wydruki namespace from here.
+  using Wydruki = global::Wydruki;
+
   /// <summary>
   /// Window over the index card entries of one period (okres), with a filter combo,
   /// permission-gated add, edit and delete, record metadata and a printout. ZawiesForme and

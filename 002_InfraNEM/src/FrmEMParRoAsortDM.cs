@@ -11,7 +11,9 @@ namespace Infra.NEM
     using Infra.Bezpieczenstwo;
 
     using Infra.GarmeTor;
+    using Infra.Baza;
     using Infra.Formy;
+    using Infra.HandleDB;
     using System.Drawing.Drawing2D;
 	
 	/// <summary>

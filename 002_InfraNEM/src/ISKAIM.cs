@@ -4,6 +4,7 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using Infra.Formy;
+using Infra.Raporty;
 using System.Windows.Forms;
 using Infra.NEM.Wspolne;
 

@@ -1,9 +1,13 @@
 using System;
 using Infra.Standardy;
 using System.Data;
+using Infra.Komunikaty;
 using Infra.Bazy;
+using Infra.Interakcja;
 using System.Windows.Forms;
+using Infra.Obsluga;
 using Infra.Bezpieczenstwo;
+using Infra.Slowniki;
 using Infra.Formy;
 
 namespace Infra.Labels

@@ -5,6 +5,7 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using Infra.Formy;
+using Infra.Tekst;
 using System.Data.SqlClient;
 
 namespace Infra.Labels {

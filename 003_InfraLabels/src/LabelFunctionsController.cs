@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 
 using Infra.Bezpieczenstwo;
+using Infra.Okresy;
 using Infra.Formy;
 
 namespace Infra.Labels
