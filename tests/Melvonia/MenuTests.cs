@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infra.Formy;
+using Infra.Tests.Bazy;
+using Infra.Xml;
+using Xunit;
+
+namespace Infra.Tests.Melvonia
+{
+    /// <summary>Menu Melvonia.xml i Infra.Labels.xml: każda funkcja to metoda z InfraExecutable (ten sam system i tytuł) klasy z DajUchwyt.</summary>
+    public class MenuTests
+    {
+        [Theory]
+        [InlineData("002_InfraNEM/Melvonia.xml", "Melvonia.dll", 8, 2)]
+        [InlineData("003_InfraLabels/Infra.Labels.xml", "Infra.Labels.dll", 1, 1)]
+        public void FunkcjeMenu_MetodyZadanWKlasachModulu(string menu, string dll, int funkcji, int zbudowanych)
+        {
+            TreeView drzewo = new TreeView();
+            new Xml2TreeView(System.Text.Encoding.UTF8, typeof(global::Infra.MethodInfoClass)).ReadXML(Path.Combine(BazaTestowa.Repo, menu), drzewo);
+            List<global::Infra.MethodInfoClass> liscie = drzewo.Nodes[0].Nodes.Cast<TreeNode>().Select(n => (global::Infra.MethodInfoClass)n.Tag).ToList();
+            Assembly modul = dll == "Melvonia.dll" ? typeof(Infra.NEM.EMMagDok).Assembly : typeof(Infra.Labels.LabelFunctionsController).Assembly;
+
+            Assert.Equal(funkcji, liscie.Count);
+            Assert.All(liscie, f => Assert.Equal(dll, f.Assembly));
+            // Klasy, których pliki czekają jeszcze na nazwy GarmeTor.dll (Compile Remove w Melvonia.csproj), są pomijane.
+            List<Type> klasy = liscie.Select(f => modul.GetType(f.ClassName)).ToList();
+            Assert.True(klasy.Count(k => k != null) >= zbudowanych);
+            foreach (global::Infra.MethodInfoClass f in liscie)
+            {
+                Type klasa = modul.GetType(f.ClassName);
+                if (klasa == null)
+                    continue;
+                Assert.NotNull(klasa.GetMethod("DajUchwyt", new[] { typeof(Infra.Bezpieczenstwo.Uprawnienia) }));
+                InfraExecutable ie = (InfraExecutable)klasa.GetMethod(f.Method, new Type[0]).GetCustomAttributes(typeof(InfraExecutable), false).Single();
+                Assert.Equal(ie.system, f.System);
+                Assert.Equal(ie.opis, f.Description);
+            }
+        }
+    }
+}
