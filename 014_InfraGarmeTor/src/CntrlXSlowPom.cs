@@ -52,6 +52,12 @@ namespace Infra.GarmeTor
         /// Starts with an empty module code, so a load or save made before an entry point sets the
         /// module runs with "".
         /// </summary>
+        /// <summary>Uchwyt, po który sięga Infra.exe (MethodInvoker) przed wywołaniem funkcji menu.</summary>
+        public static CntrlXSlowPom DajUchwyt(Uprawnienia pUpr)
+        {
+            return Create(pUpr);
+        }
+
         public static CntrlXSlowPom Create(Uprawnienia pUpr)
         {
             return new CntrlXSlowPom("", pUpr);

@@ -663,13 +663,13 @@ namespace Infra.GarmeTor {
                         bool NrAuto, 
                         string NrCykl, 
                         string NrPOWolny, 
-                        short NrDlug, 
-                        string NrNr, 
-                        string NrRok, 
-                        string NrMies, 
-                        string NrFunkcja, 
+                        int NrDlug, 
+                        int NrNr, 
+                        int NrRok, 
+                        int NrMies, 
+                        int NrFunkcja, 
                         string NrFunkcjaWar, 
-                        string NrCiag, 
+                        int NrCiag, 
                         string NrCiagWar, 
                         string NrZnakRozdz, 
                         string NrStosPodmiot, 
@@ -803,19 +803,19 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnNrCykl);
                 this.columnNrPOWolny = new System.Data.DataColumn("NrPOWolny", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrPOWolny);
-                this.columnNrDlug = new System.Data.DataColumn("NrDlug", typeof(short), null, System.Data.MappingType.Element);
+                this.columnNrDlug = new System.Data.DataColumn("NrDlug", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrDlug);
-                this.columnNrNr = new System.Data.DataColumn("NrNr", typeof(string), null, System.Data.MappingType.Element);
+                this.columnNrNr = new System.Data.DataColumn("NrNr", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrNr);
-                this.columnNrRok = new System.Data.DataColumn("NrRok", typeof(string), null, System.Data.MappingType.Element);
+                this.columnNrRok = new System.Data.DataColumn("NrRok", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrRok);
-                this.columnNrMies = new System.Data.DataColumn("NrMies", typeof(string), null, System.Data.MappingType.Element);
+                this.columnNrMies = new System.Data.DataColumn("NrMies", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrMies);
-                this.columnNrFunkcja = new System.Data.DataColumn("NrFunkcja", typeof(string), null, System.Data.MappingType.Element);
+                this.columnNrFunkcja = new System.Data.DataColumn("NrFunkcja", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrFunkcja);
                 this.columnNrFunkcjaWar = new System.Data.DataColumn("NrFunkcjaWar", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrFunkcjaWar);
-                this.columnNrCiag = new System.Data.DataColumn("NrCiag", typeof(string), null, System.Data.MappingType.Element);
+                this.columnNrCiag = new System.Data.DataColumn("NrCiag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrCiag);
                 this.columnNrCiagWar = new System.Data.DataColumn("NrCiagWar", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrCiagWar);
@@ -999,10 +999,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public short NrDlug {
+            public int NrDlug {
                 get {
                     try {
-                        return ((short)(this[this.tableXGrNrDok.NrDlugColumn]));
+                        return ((int)(this[this.tableXGrNrDok.NrDlugColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1013,10 +1013,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string NrNr {
+            public int NrNr {
                 get {
                     try {
-                        return ((string)(this[this.tableXGrNrDok.NrNrColumn]));
+                        return ((int)(this[this.tableXGrNrDok.NrNrColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1027,10 +1027,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string NrRok {
+            public int NrRok {
                 get {
                     try {
-                        return ((string)(this[this.tableXGrNrDok.NrRokColumn]));
+                        return ((int)(this[this.tableXGrNrDok.NrRokColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1041,10 +1041,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string NrMies {
+            public int NrMies {
                 get {
                     try {
-                        return ((string)(this[this.tableXGrNrDok.NrMiesColumn]));
+                        return ((int)(this[this.tableXGrNrDok.NrMiesColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1055,10 +1055,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string NrFunkcja {
+            public int NrFunkcja {
                 get {
                     try {
-                        return ((string)(this[this.tableXGrNrDok.NrFunkcjaColumn]));
+                        return ((int)(this[this.tableXGrNrDok.NrFunkcjaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1083,10 +1083,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string NrCiag {
+            public int NrCiag {
                 get {
                     try {
-                        return ((string)(this[this.tableXGrNrDok.NrCiagColumn]));
+                        return ((int)(this[this.tableXGrNrDok.NrCiagColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

@@ -977,7 +977,7 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XWykazWalutRow AddXWykazWalutRow(string SyWaluty, string NaWaluty, string JePrzelicz, string ISO, bool Aktywny, string Status, string Oper, System.DateTime DataCzas) {
+            public XWykazWalutRow AddXWykazWalutRow(string SyWaluty, string NaWaluty, int JePrzelicz, int ISO, bool Aktywny, string Status, string Oper, System.DateTime DataCzas) {
                 XWykazWalutRow rowXWykazWalutRow = ((XWykazWalutRow)(this.NewRow()));
                 rowXWykazWalutRow.ItemArray = new object[] {
                         SyWaluty,
@@ -1023,9 +1023,9 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnSyWaluty);
                 this.columnNaWaluty = new System.Data.DataColumn("NaWaluty", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNaWaluty);
-                this.columnJePrzelicz = new System.Data.DataColumn("JePrzelicz", typeof(string), null, System.Data.MappingType.Element);
+                this.columnJePrzelicz = new System.Data.DataColumn("JePrzelicz", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnJePrzelicz);
-                this.columnISO = new System.Data.DataColumn("ISO", typeof(string), null, System.Data.MappingType.Element);
+                this.columnISO = new System.Data.DataColumn("ISO", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnISO);
                 this.columnAktywny = new System.Data.DataColumn("Aktywny", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnAktywny);
@@ -1119,10 +1119,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string JePrzelicz {
+            public int JePrzelicz {
                 get {
                     try {
-                        return ((string)(this[this.tableXWykazWalut.JePrzeliczColumn]));
+                        return ((int)(this[this.tableXWykazWalut.JePrzeliczColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1133,10 +1133,10 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string ISO {
+            public int ISO {
                 get {
                     try {
-                        return ((string)(this[this.tableXWykazWalut.ISOColumn]));
+                        return ((int)(this[this.tableXWykazWalut.ISOColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

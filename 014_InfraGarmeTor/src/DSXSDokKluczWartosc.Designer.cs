@@ -231,6 +231,12 @@ namespace Infra.GarmeTor {
             
             private System.Data.DataColumn columnDataCzas;
             
+            private System.Data.DataColumn columnZnak;
+            
+            private System.Data.DataColumn columnDzialanie;
+            
+            private System.Data.DataColumn columnNaOperacji;
+            
             internal XSDokDataTable() {
                 this.TableName = "XSDok";
                 this.InitClass();
@@ -366,6 +372,24 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public System.Data.DataColumn ZnakColumn {
+                get {
+                    return this.columnZnak;
+                }
+            }
+            
+            public System.Data.DataColumn DzialanieColumn {
+                get {
+                    return this.columnDzialanie;
+                }
+            }
+            
+            public System.Data.DataColumn NaOperacjiColumn {
+                get {
+                    return this.columnNaOperacji;
+                }
+            }
+            
             public XSDokRow this[int index] {
                 get {
                     return ((XSDokRow)(this.Rows[index]));
@@ -401,7 +425,10 @@ namespace Infra.GarmeTor {
                         bool Aktywny, 
                         string Status, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        string Znak, 
+                        string Dzialanie, 
+                        string NaOperacji) {
                 XSDokRow rowXSDokRow = ((XSDokRow)(this.NewRow()));
                 rowXSDokRow.ItemArray = new object[] {
                         OkresO,
@@ -420,7 +447,10 @@ namespace Infra.GarmeTor {
                         Aktywny,
                         Status,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        Znak,
+                        Dzialanie,
+                        NaOperacji};
                 this.Rows.Add(rowXSDokRow);
                 return rowXSDokRow;
             }
@@ -460,6 +490,9 @@ namespace Infra.GarmeTor {
                 this.columnStatus = this.Columns["Status"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnZnak = this.Columns["Znak"];
+                this.columnDzialanie = this.Columns["Dzialanie"];
+                this.columnNaOperacji = this.Columns["NaOperacji"];
             }
             
             private void InitClass() {
@@ -497,6 +530,12 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnZnak = new System.Data.DataColumn("Znak", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZnak);
+                this.columnDzialanie = new System.Data.DataColumn("Dzialanie", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDzialanie);
+                this.columnNaOperacji = new System.Data.DataColumn("NaOperacji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaOperacji);
                 this.Constraints.Add(new System.Data.UniqueConstraint("XSDokKey1", new System.Data.DataColumn[] {
                                 this.columnOkresO,
                                 this.columnSyDok,
@@ -784,6 +823,48 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public string Znak {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSDok.ZnakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSDok.ZnakColumn] = value;
+                }
+            }
+            
+            public string Dzialanie {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSDok.DzialanieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSDok.DzialanieColumn] = value;
+                }
+            }
+            
+            public string NaOperacji {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSDok.NaOperacjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSDok.NaOperacjiColumn] = value;
+                }
+            }
+            
             public bool IsSyGrNrNull() {
                 return this.IsNull(this.tableXSDok.SyGrNrColumn);
             }
@@ -894,6 +975,30 @@ namespace Infra.GarmeTor {
             
             public void SetDataCzasNull() {
                 this[this.tableXSDok.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZnakNull() {
+                return this.IsNull(this.tableXSDok.ZnakColumn);
+            }
+            
+            public void SetZnakNull() {
+                this[this.tableXSDok.ZnakColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDzialanieNull() {
+                return this.IsNull(this.tableXSDok.DzialanieColumn);
+            }
+            
+            public void SetDzialanieNull() {
+                this[this.tableXSDok.DzialanieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaOperacjiNull() {
+                return this.IsNull(this.tableXSDok.NaOperacjiColumn);
+            }
+            
+            public void SetNaOperacjiNull() {
+                this[this.tableXSDok.NaOperacjiColumn] = System.Convert.DBNull;
             }
         }
         

@@ -101,6 +101,12 @@ namespace Infra.GarmeTor
         /// </summary>
         /// <param name="upr">Uprawnienia użytkownika.</param>
         /// <returns>Uchwyt do nowego kontrolera.</returns>
+        /// <summary>Uchwyt, po który sięga Infra.exe (MethodInvoker) przed wywołaniem funkcji menu.</summary>
+        public static DocumentDictionaryController DajUchwyt(Uprawnienia upr)
+        {
+            return Create(upr);
+        }
+
         public static DocumentDictionaryController Create(Uprawnienia upr)
         {
             return new DocumentDictionaryController(upr);

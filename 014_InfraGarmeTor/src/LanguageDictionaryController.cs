@@ -21,6 +21,12 @@ namespace Infra.GarmeTor
             this.upr = upr;
         }
 
+        /// <summary>Uchwyt, po który sięga Infra.exe (MethodInvoker) przed wywołaniem funkcji menu.</summary>
+        public static LanguageDictionaryController DajUchwyt(Uprawnienia upr)
+        {
+            return Create(upr);
+        }
+
         public static LanguageDictionaryController Create(Uprawnienia upr)
         {
             return new LanguageDictionaryController(upr);

@@ -12,8 +12,6 @@ using Wydruki;
 using System.Data;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using Infra.XOkresy;
-using Infra.XOkresy.Faktura;
 
 namespace Infra.GarmeTor.GrupyKontrahentow
 {

@@ -1,5 +1,3 @@
-using DSOtwarcieTableAdapters;
-using Infra.GarmeTor.OkresyObrachunkowe.DaneKopiowane;
 using Infra.Bezpieczenstwo;
 using System;
 using System.Reflection;
