@@ -3,6 +3,7 @@ using Infra.FrameworkExtensions.StringExtensions;
 using System.Data;
 using System.Windows.Forms;
 
+using Infra.GarmeTor.pl.infra.services;
 
 using Infra.Bezpieczenstwo;
 

@@ -27,6 +27,7 @@ namespace Infra.GarmeTor
         private readonly string tabela;
         private readonly string[] kolumnyKlucza;
         private string[] kolumnyWidoczne;
+        private string filtr;
         protected DataSet ds;
         protected T wybrany;
 
@@ -126,6 +127,13 @@ namespace Infra.GarmeTor
             return b;
         }
 
+        /// <summary>Zawęża wiersze siatki (wyrażenie jak DataView.RowFilter; null - wszystkie).</summary>
+        protected void UstawFiltr(string filtr)
+        {
+            this.filtr = filtr;
+            bds.Filter = filtr;
+        }
+
         /// <summary>Chowa przyciski Dopisz, Zmień i Usuń (przegląd i wybór bez edycji).</summary>
         protected void UkryjEdycje()
         {
@@ -148,6 +156,7 @@ namespace Infra.GarmeTor
             ds = Wczytaj(ds);
             bds.DataSource = ds;
             bds.DataMember = tabela;
+            bds.Filter = filtr;
             dgMain.DataSource = bds;
             if (kolumnyWidoczne == null)
                 return;
