@@ -8,6 +8,7 @@ using Infra.Formy;
 using Infra.Standardy;
 using System;
 using Infra.Konwersje;
+using RaportPostepuBGW = Infra.Formy.RaportPostepuBGW;
 using Infra.GarmeTor.MDFWebServices;
 using Infra.Automaty;
 

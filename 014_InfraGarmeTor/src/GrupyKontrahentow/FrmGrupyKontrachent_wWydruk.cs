@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Linq.CustomExtensions;
 using Wydruki;
 using Infra;
 using Infra.Utils;
