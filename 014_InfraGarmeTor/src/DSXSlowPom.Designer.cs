@@ -24,6 +24,8 @@ namespace Infra.GarmeTor {
         
         private XSlowPomDataTable tableXSlowPom;
         
+        private XSlowPomPozycjeDataTable tableXSlowPomPozycje;
+        
         public DSXSlowPom() {
             this.BeginInit();
             this.InitClass();
@@ -48,6 +50,9 @@ namespace Infra.GarmeTor {
                 ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
                 if ((ds.Tables["XSlowPom"] != null)) {
                     this.Tables.Add(new XSlowPomDataTable(ds.Tables["XSlowPom"]));
+                }
+                if ((ds.Tables["XSlowPomPozycje"] != null)) {
+                    this.Tables.Add(new XSlowPomPozycjeDataTable(ds.Tables["XSlowPomPozycje"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -74,6 +79,14 @@ namespace Infra.GarmeTor {
         public XSlowPomDataTable XSlowPom {
             get {
                 return this.tableXSlowPom;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XSlowPomPozycjeDataTable XSlowPomPozycje {
+            get {
+                return this.tableXSlowPomPozycje;
             }
         }
         
@@ -114,6 +127,9 @@ namespace Infra.GarmeTor {
             if ((ds.Tables["XSlowPom"] != null)) {
                 this.Tables.Add(new XSlowPomDataTable(ds.Tables["XSlowPom"]));
             }
+            if ((ds.Tables["XSlowPomPozycje"] != null)) {
+                this.Tables.Add(new XSlowPomPozycjeDataTable(ds.Tables["XSlowPomPozycje"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -138,6 +154,12 @@ namespace Infra.GarmeTor {
                     this.tableXSlowPom.InitVars();
                 }
             }
+            this.tableXSlowPomPozycje = ((XSlowPomPozycjeDataTable)(this.Tables["XSlowPomPozycje"]));
+            if ((initTable == true)) {
+                if ((this.tableXSlowPomPozycje != null)) {
+                    this.tableXSlowPomPozycje.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -149,9 +171,15 @@ namespace Infra.GarmeTor {
             this.EnforceConstraints = true;
             this.tableXSlowPom = new XSlowPomDataTable();
             this.Tables.Add(this.tableXSlowPom);
+            this.tableXSlowPomPozycje = new XSlowPomPozycjeDataTable();
+            this.Tables.Add(this.tableXSlowPomPozycje);
         }
         
         private bool ShouldSerializeXSlowPom() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXSlowPomPozycje() {
             return false;
         }
         
@@ -162,6 +190,8 @@ namespace Infra.GarmeTor {
         }
         
         public delegate void XSlowPomRowChangeEventHandler(object sender, XSlowPomRowChangeEvent e);
+        
+        public delegate void XSlowPomPozycjeRowChangeEventHandler(object sender, XSlowPomPozycjeRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -465,6 +495,344 @@ namespace Infra.GarmeTor {
             }
             
             public XSlowPomRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSlowPomPozycjeDataTable : System.Data.TypedTableBase<XSlowPomPozycjeRow> {
+            
+            private System.Data.DataColumn columnModul;
+            
+            private System.Data.DataColumn columnKodSlownika;
+            
+            private System.Data.DataColumn columnKodPozycji;
+            
+            private System.Data.DataColumn columnPozycja;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XSlowPomPozycjeDataTable() {
+                this.TableName = "XSlowPomPozycje";
+                this.InitClass();
+            }
+            
+            protected XSlowPomPozycjeDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XSlowPomPozycjeDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn ModulColumn {
+                get {
+                    return this.columnModul;
+                }
+            }
+            
+            public System.Data.DataColumn KodSlownikaColumn {
+                get {
+                    return this.columnKodSlownika;
+                }
+            }
+            
+            public System.Data.DataColumn KodPozycjiColumn {
+                get {
+                    return this.columnKodPozycji;
+                }
+            }
+            
+            public System.Data.DataColumn PozycjaColumn {
+                get {
+                    return this.columnPozycja;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XSlowPomPozycjeRow this[int index] {
+                get {
+                    return ((XSlowPomPozycjeRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XSlowPomPozycjeRowChangeEventHandler XSlowPomPozycjeRowChanged;
+            
+            public event XSlowPomPozycjeRowChangeEventHandler XSlowPomPozycjeRowChanging;
+            
+            public event XSlowPomPozycjeRowChangeEventHandler XSlowPomPozycjeRowDeleted;
+            
+            public event XSlowPomPozycjeRowChangeEventHandler XSlowPomPozycjeRowDeleting;
+            
+            public void AddXSlowPomPozycjeRow(XSlowPomPozycjeRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XSlowPomPozycjeRow AddXSlowPomPozycjeRow(string Modul, string KodSlownika, string KodPozycji, string Pozycja, string Oper, System.DateTime DataCzas) {
+                XSlowPomPozycjeRow rowXSlowPomPozycjeRow = ((XSlowPomPozycjeRow)(this.NewRow()));
+                rowXSlowPomPozycjeRow.ItemArray = new object[] {
+                        Modul,
+                        KodSlownika,
+                        KodPozycji,
+                        Pozycja,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXSlowPomPozycjeRow);
+                return rowXSlowPomPozycjeRow;
+            }
+            
+            public XSlowPomPozycjeRow FindByModulKodSlownikaKodPozycji(string Modul, string KodSlownika, string KodPozycji) {
+                return ((XSlowPomPozycjeRow)(this.Rows.Find(new object[] {
+                            Modul,
+                            KodSlownika,
+                            KodPozycji})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XSlowPomPozycjeDataTable cln = ((XSlowPomPozycjeDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XSlowPomPozycjeDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnModul = this.Columns["Modul"];
+                this.columnKodSlownika = this.Columns["KodSlownika"];
+                this.columnKodPozycji = this.Columns["KodPozycji"];
+                this.columnPozycja = this.Columns["Pozycja"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnModul = new System.Data.DataColumn("Modul", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnModul);
+                this.columnKodSlownika = new System.Data.DataColumn("KodSlownika", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodSlownika);
+                this.columnKodPozycji = new System.Data.DataColumn("KodPozycji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPozycji);
+                this.columnPozycja = new System.Data.DataColumn("Pozycja", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozycja);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XSlowPomPozycjeKey1", new System.Data.DataColumn[] {
+                                this.columnModul,
+                                this.columnKodSlownika,
+                                this.columnKodPozycji}, true));
+                this.columnModul.AllowDBNull = false;
+                this.columnKodSlownika.AllowDBNull = false;
+                this.columnKodPozycji.AllowDBNull = false;
+            }
+            
+            public XSlowPomPozycjeRow NewXSlowPomPozycjeRow() {
+                return ((XSlowPomPozycjeRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XSlowPomPozycjeRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XSlowPomPozycjeRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XSlowPomPozycjeRowChanged != null)) {
+                    this.XSlowPomPozycjeRowChanged(this, new XSlowPomPozycjeRowChangeEvent(((XSlowPomPozycjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XSlowPomPozycjeRowChanging != null)) {
+                    this.XSlowPomPozycjeRowChanging(this, new XSlowPomPozycjeRowChangeEvent(((XSlowPomPozycjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XSlowPomPozycjeRowDeleted != null)) {
+                    this.XSlowPomPozycjeRowDeleted(this, new XSlowPomPozycjeRowChangeEvent(((XSlowPomPozycjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XSlowPomPozycjeRowDeleting != null)) {
+                    this.XSlowPomPozycjeRowDeleting(this, new XSlowPomPozycjeRowChangeEvent(((XSlowPomPozycjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXSlowPomPozycjeRow(XSlowPomPozycjeRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSlowPomPozycjeRow : System.Data.DataRow {
+            
+            private XSlowPomPozycjeDataTable tableXSlowPomPozycje;
+            
+            internal XSlowPomPozycjeRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXSlowPomPozycje = ((XSlowPomPozycjeDataTable)(this.Table));
+            }
+            
+            public string Modul {
+                get {
+                    return ((string)(this[this.tableXSlowPomPozycje.ModulColumn]));
+                }
+                set {
+                    this[this.tableXSlowPomPozycje.ModulColumn] = value;
+                }
+            }
+            
+            public string KodSlownika {
+                get {
+                    return ((string)(this[this.tableXSlowPomPozycje.KodSlownikaColumn]));
+                }
+                set {
+                    this[this.tableXSlowPomPozycje.KodSlownikaColumn] = value;
+                }
+            }
+            
+            public string KodPozycji {
+                get {
+                    return ((string)(this[this.tableXSlowPomPozycje.KodPozycjiColumn]));
+                }
+                set {
+                    this[this.tableXSlowPomPozycje.KodPozycjiColumn] = value;
+                }
+            }
+            
+            public string Pozycja {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlowPomPozycje.PozycjaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlowPomPozycje.PozycjaColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlowPomPozycje.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlowPomPozycje.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXSlowPomPozycje.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlowPomPozycje.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsPozycjaNull() {
+                return this.IsNull(this.tableXSlowPomPozycje.PozycjaColumn);
+            }
+            
+            public void SetPozycjaNull() {
+                this[this.tableXSlowPomPozycje.PozycjaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXSlowPomPozycje.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXSlowPomPozycje.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXSlowPomPozycje.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXSlowPomPozycje.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XSlowPomPozycjeRowChangeEvent : System.EventArgs {
+            
+            private XSlowPomPozycjeRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XSlowPomPozycjeRowChangeEvent(XSlowPomPozycjeRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XSlowPomPozycjeRow Row {
                 get {
                     return this.eventRow;
                 }
