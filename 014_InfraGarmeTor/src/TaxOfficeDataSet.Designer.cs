@@ -26,6 +26,8 @@ namespace Infra.GarmeTor {
         
         private XSlUSKontaBDataTable tableXSlUSKontaB;
         
+        private System.Data.DataRelation relationXSlUS_XSlUSKontaB_FK1;
+        
         public TaxOfficeDataSet() {
             this.BeginInit();
             this.InitClass();
@@ -160,6 +162,7 @@ namespace Infra.GarmeTor {
                     this.tableXSlUSKontaB.InitVars();
                 }
             }
+            this.relationXSlUS_XSlUSKontaB_FK1 = this.Relations["XSlUS_XSlUSKontaB_FK1"];
         }
         
         private void InitClass() {
@@ -173,6 +176,10 @@ namespace Infra.GarmeTor {
             this.Tables.Add(this.tableXSlUS);
             this.tableXSlUSKontaB = new XSlUSKontaBDataTable();
             this.Tables.Add(this.tableXSlUSKontaB);
+            this.relationXSlUS_XSlUSKontaB_FK1 = new System.Data.DataRelation("XSlUS_XSlUSKontaB_FK1", new System.Data.DataColumn[] {
+                        this.tableXSlUS.NrUSColumn}, new System.Data.DataColumn[] {
+                        this.tableXSlUSKontaB.NrUSColumn}, false);
+            this.Relations.Add(this.relationXSlUS_XSlUSKontaB_FK1);
         }
         
         private bool ShouldSerializeXSlUS() {
@@ -763,6 +770,10 @@ namespace Infra.GarmeTor {
             public void SetNMiastaNull() {
                 this[this.tableXSlUS.NMiastaColumn] = System.Convert.DBNull;
             }
+            
+            public XSlUSKontaBRow[] GetXSlUSKontaBRows() {
+                return ((XSlUSKontaBRow[])(this.GetChildRows(this.Table.ChildRelations["XSlUS_XSlUSKontaB_FK1"])));
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -933,10 +944,10 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XSlUSKontaBRow AddXSlUSKontaBRow(string NrUS, string SyKraj, string NrBanku, string NrKonta, string KodTytuluKonta, bool KontoIBAN, string SyWaluty, bool CzyGlowne, string HBProgram, string Oper, System.DateTime DataCzas) {
+            public XSlUSKontaBRow AddXSlUSKontaBRow(XSlUSRow parentXSlUSRowByXSlUS_XSlUSKontaB_FK1, string SyKraj, string NrBanku, string NrKonta, string KodTytuluKonta, bool KontoIBAN, string SyWaluty, bool CzyGlowne, string HBProgram, string Oper, System.DateTime DataCzas) {
                 XSlUSKontaBRow rowXSlUSKontaBRow = ((XSlUSKontaBRow)(this.NewRow()));
                 rowXSlUSKontaBRow.ItemArray = new object[] {
-                        NrUS,
+                        parentXSlUSRowByXSlUS_XSlUSKontaB_FK1[0],
                         SyKraj,
                         NrBanku,
                         NrKonta,
@@ -1203,6 +1214,15 @@ namespace Infra.GarmeTor {
                 }
                 set {
                     this[this.tableXSlUSKontaB.DataCzasColumn] = value;
+                }
+            }
+            
+            public XSlUSRow XSlUSRow {
+                get {
+                    return ((XSlUSRow)(this.GetParentRow(this.Table.ParentRelations["XSlUS_XSlUSKontaB_FK1"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["XSlUS_XSlUSKontaB_FK1"]);
                 }
             }
             
