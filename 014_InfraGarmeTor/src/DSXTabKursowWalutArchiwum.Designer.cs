@@ -873,6 +873,11 @@ namespace Infra.GarmeTor {
                 return rowDatyRow;
             }
             
+            public DatyRow FindByDataObOd(System.DateTime DataObOd) {
+                return ((DatyRow)(this.Rows.Find(new object[] {
+                            DataObOd})));
+            }
+            
             public override System.Data.DataTable Clone() {
                 DatyDataTable cln = ((DatyDataTable)(base.Clone()));
                 cln.InitVars();
@@ -893,6 +898,10 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnDataObOd);
                 this.columnDataObDo = new System.Data.DataColumn("DataObDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataObDo);
+                this.Constraints.Add(new System.Data.UniqueConstraint("DatyKey1", new System.Data.DataColumn[] {
+                                this.columnDataObOd}, true));
+                this.columnDataObOd.AllowDBNull = false;
+                this.columnDataObOd.Unique = true;
             }
             
             public DatyRow NewDatyRow() {
@@ -952,12 +961,7 @@ namespace Infra.GarmeTor {
             
             public System.DateTime DataObOd {
                 get {
-                    try {
-                        return ((System.DateTime)(this[this.tableDaty.DataObOdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((System.DateTime)(this[this.tableDaty.DataObOdColumn]));
                 }
                 set {
                     this[this.tableDaty.DataObOdColumn] = value;
@@ -976,14 +980,6 @@ namespace Infra.GarmeTor {
                 set {
                     this[this.tableDaty.DataObDoColumn] = value;
                 }
-            }
-            
-            public bool IsDataObOdNull() {
-                return this.IsNull(this.tableDaty.DataObOdColumn);
-            }
-            
-            public void SetDataObOdNull() {
-                this[this.tableDaty.DataObOdColumn] = System.Convert.DBNull;
             }
             
             public bool IsDataObDoNull() {

@@ -376,7 +376,7 @@ namespace Infra.GarmeTor {
         Counterparty kth = Counterparty.GetObject(sySlow, syKlucz);
         // This call blocks on .Result until the whitelist service answers, and the UI is frozen
         // while it waits.
-        BialaKsiegaResult wynik = SvcBialaKsiega.AsyncSprawdzKonto(new BialaKsiegaQuery() { data = DateTime.Today, Konto = txtNrKonta.Text, NIP = kth.Nip }).Result;
+        BialaKsiegaResult wynik = SvcBialaKsiega.AsyncSprawdzKonto(new BialaKsiegaQuery() { Data = DateTime.Today, Konto = txtNrKonta.Text, NIP = kth.Nip }).Result;
         InfraToastNotifier.Informacja(string.Format("Wynik weryfikacji konta {0} na dzień {1}:\r\nStatus VAT: {2}\r\nRodzaj konta: {3}", wynik.konto, DateTime.Today.ToShortDateString(), wynik.Rezultat.ToString(), wynik.RodzajKonta), "");
       }
     }

@@ -1,4 +1,5 @@
 using System;
+using Infra.FrameworkExtensions.StringExtensions;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
