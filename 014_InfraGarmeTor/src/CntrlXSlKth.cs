@@ -8,6 +8,8 @@ using Infra.Formy;
 using Infra.Standardy;
 using System;
 using Infra.Konwersje;
+using RaportPostepuBGW = Infra.Formy.RaportPostepuBGW;
+using Infra.GarmeTor.MDFWebServices;
 using Infra.Automaty;
 
 namespace Infra.GarmeTor {
