@@ -137,7 +137,7 @@ namespace Infra.GarmeTor
 
             this.Shown += new EventHandler(SlSkPl_Shown);
 
-            Narzedzia.PoprawUlozenieToolStrip(this.toolStripContainer.TopToolStripPanel);
+            Infra.Formy.Narzedzia.PoprawUlozenieToolStrip(this.toolStripContainer.TopToolStripPanel);
 
             this.infraFormExtender.ExtendForm();
         }
