@@ -294,3 +294,60 @@ CREATE TABLE KPLimityV2 (
     CONSTRAINT PK_KPLimityV2 PRIMARY KEY (NrTablicyKP, OkresLimitu, DataZmiany, Lp)
 )
 GO
+-- Grupy numeracji dokumentów (NumberingGroupDocument, DSXGrNrDokMod): budowa numeru z członów.
+CREATE TABLE XGrNrDok (
+    OkresO smallint NOT NULL,
+    SyGrNr varchar(10) NOT NULL,
+    NrTyp char(1) NULL,
+    NrAuto bit NULL,
+    NrCykl char(1) NULL,
+    NrPOWolny char(1) NULL,
+    NrDlug smallint NULL,
+    NrNr smallint NULL,
+    NrRok smallint NULL,
+    NrMies smallint NULL,
+    NrFunkcja smallint NULL,
+    NrFunkcjaWar varchar(10) NULL,
+    NrCiag smallint NULL,
+    NrCiagWar varchar(20) NULL,
+    NrZnakRozdz char(1) NULL,
+    NrStosPodmiot char(1) NULL,
+    Opis varchar(255) NULL,
+    Aktywny bit NULL,
+    Status varchar(2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrNrDok PRIMARY KEY (OkresO, SyGrNr)
+)
+GO
+-- Dane absencji do e-ZLA i powiązania składników płac (okno Powiązania słownika składników).
+CREATE TABLE XSlSkPlAbs (
+    KodSkl varchar(10) NOT NULL,
+    ZLAKodyChoroby varchar(100) NULL,
+    ZLAPokrewienstwo char(1) NULL,
+    PrzyslugujeOdWieku smallint NULL,
+    PrzyslugujeDoWieku smallint NULL,
+    JakiOkresZasilkowy varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPlAbs PRIMARY KEY (KodSkl)
+)
+GO
+CREATE TABLE XSlSkPlPowiazania (
+    KodSkladnika varchar(10) NOT NULL,
+    TypPowiazania varchar(2) NOT NULL,
+    KodSkladnikaPowiazanego varchar(10) NOT NULL,
+    Aktywne bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPlPowiazania PRIMARY KEY (KodSkladnika, TypPowiazania, KodSkladnikaPowiazanego)
+)
+GO
+CREATE TABLE XSlSkPlPowiazaniaOpisy (
+    TypPowiazania varchar(2) NOT NULL,
+    Opis varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPlPowiazaniaOpisy PRIMARY KEY (TypPowiazania)
+)
+GO

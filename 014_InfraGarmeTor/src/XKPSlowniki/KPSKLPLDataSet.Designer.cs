@@ -1722,6 +1722,8 @@ namespace Infra.GarmeTor {
             
             private System.Data.DataColumn columnDataCzas;
             
+            private System.Data.DataColumn columnDataWaznosci;
+            
             private System.Data.DataColumn column_SymbolOpis;
             
             private System.Data.DataColumn column_LimitROK;
@@ -1803,6 +1805,12 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public System.Data.DataColumn DataWaznosciColumn {
+                get {
+                    return this.columnDataWaznosci;
+                }
+            }
+            
             public System.Data.DataColumn _SymbolOpisColumn {
                 get {
                     return this.column_SymbolOpis;
@@ -1839,7 +1847,7 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public KPSlTypSkPlRow AddKPSlTypSkPlRow(string SySlowSkPl, string TypSkPl, string NazwaSkr, bool ZaliczacSwieta, KPLimityNaglowkiRow parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPSlTypSkPl, string Oper, System.DateTime DataCzas, string _SymbolOpis, bool _LimitROK, bool _LimitMC) {
+            public KPSlTypSkPlRow AddKPSlTypSkPlRow(string SySlowSkPl, string TypSkPl, string NazwaSkr, bool ZaliczacSwieta, KPLimityNaglowkiRow parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPSlTypSkPl, string Oper, System.DateTime DataCzas, System.DateTime DataWaznosci, string _SymbolOpis, bool _LimitROK, bool _LimitMC) {
                 KPSlTypSkPlRow rowKPSlTypSkPlRow = ((KPSlTypSkPlRow)(this.NewRow()));
                 rowKPSlTypSkPlRow.ItemArray = new object[] {
                         SySlowSkPl,
@@ -1849,6 +1857,7 @@ namespace Infra.GarmeTor {
                         parentKPLimityNaglowkiRowByRelation_KPLimityNaglowki_KPSlTypSkPl[0],
                         Oper,
                         DataCzas,
+                        DataWaznosci,
                         _SymbolOpis,
                         _LimitROK,
                         _LimitMC};
@@ -1880,6 +1889,7 @@ namespace Infra.GarmeTor {
                 this.columnNrTablicyKP = this.Columns["NrTablicyKP"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnDataWaznosci = this.Columns["DataWaznosci"];
                 this.column_SymbolOpis = this.Columns["_SymbolOpis"];
                 this.column_LimitROK = this.Columns["_LimitROK"];
                 this.column_LimitMC = this.Columns["_LimitMC"];
@@ -1900,6 +1910,8 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnDataWaznosci = new System.Data.DataColumn("DataWaznosci", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataWaznosci);
                 this.column_SymbolOpis = new System.Data.DataColumn("_SymbolOpis", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.column_SymbolOpis);
                 this.column_LimitROK = new System.Data.DataColumn("_LimitROK", typeof(bool), null, System.Data.MappingType.Element);
@@ -2056,6 +2068,20 @@ namespace Infra.GarmeTor {
                 }
             }
             
+            public System.DateTime DataWaznosci {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPSlTypSkPl.DataWaznosciColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPSlTypSkPl.DataWaznosciColumn] = value;
+                }
+            }
+            
             public string _SymbolOpis {
                 get {
                     try {
@@ -2145,6 +2171,14 @@ namespace Infra.GarmeTor {
             
             public void SetDataCzasNull() {
                 this[this.tableKPSlTypSkPl.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataWaznosciNull() {
+                return this.IsNull(this.tableKPSlTypSkPl.DataWaznosciColumn);
+            }
+            
+            public void SetDataWaznosciNull() {
+                this[this.tableKPSlTypSkPl.DataWaznosciColumn] = System.Convert.DBNull;
             }
             
             public bool Is_SymbolOpisNull() {
