@@ -202,7 +202,7 @@ namespace Infra.GarmeTor
                     }
                     break;
                 case Slownik.XKOP:
-                    Infra.GarmeTor.XKP.Person kop = Infra.GarmeTor.XKP.Person.DajObiekt(ent.sySlow, (int)ent.nrEwid);
+                    Infra.GarmeTor.XKP.XKOP kop = Infra.GarmeTor.XKP.XKOP.DajObiekt(ent.sySlow, (int)ent.nrEwid);
                     ret = kop.nazwisko + " " + kop.imie1;
                     try
                     {

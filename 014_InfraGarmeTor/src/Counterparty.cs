@@ -1093,7 +1093,7 @@ AND (@1 IS NULL OR SySlow = @1)";
 
         #region DAO
 
-        public static DataSet GetAll(DataSet ds)
+        public static DataSet DajWszystko(DataSet ds)
         {
             baza.PolDajDS_DA("select sySlow, syKth, typKth, syKraj, naSkrKth, naKth1, naKth2, naKth3, naKth4, naKth5, naKth6, kodPoczt, idPocztaMiejsc, idMiejscowosc, ulica, nrDomu, nrLokalu, syFormyPraw, placiVAT, nIP, nIPKlucz, nIPUE, pesel, regon, operOtw, dataOtw, oper, dataCzas from XSlKth", "XSlKth", ds);
 

@@ -6,7 +6,7 @@ namespace Infra.GarmeTor
         public CtrXKOP(string sySlow, int nrEwid)
             : base("Pracownik:")
         {
-            XKP.Person p = XKP.Person.DajObiekt(sySlow, nrEwid);
+            XKP.XKOP p = XKP.XKOP.DajObiekt(sySlow, nrEwid);
             if (p != null)
                 Pokaz(nrEwid.ToString(), p.nazwisko + " " + p.imie1, p.adStNrMiasta);
         }

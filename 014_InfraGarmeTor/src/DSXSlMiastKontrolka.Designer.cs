@@ -171,21 +171,9 @@ namespace Infra.GarmeTor {
             
             private System.Data.DataColumn columnNMiasta;
             
-            private System.Data.DataColumn columnLpGmina;
-            
             private System.Data.DataColumn columnNazwaKlucz;
             
             private System.Data.DataColumn columnSyKraj;
-            
-            private System.Data.DataColumn columnKomentarzKodPoczt;
-            
-            private System.Data.DataColumn columnKomentarzSyWoj;
-            
-            private System.Data.DataColumn columnMiastoWies;
-            
-            private System.Data.DataColumn columnOper;
-            
-            private System.Data.DataColumn columnDataCzas;
             
             private System.Data.DataColumn columnGmina;
             
@@ -194,10 +182,6 @@ namespace Infra.GarmeTor {
             private System.Data.DataColumn columnWojewodztwo;
             
             private System.Data.DataColumn columnKomentarz;
-            
-            private System.Data.DataColumn columnKraj;
-            
-            private System.Data.DataColumn columnGminaKodGUS;
             
             internal XSlMiastDataTable() {
                 this.TableName = "XSlMiast";
@@ -244,12 +228,6 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public System.Data.DataColumn LpGminaColumn {
-                get {
-                    return this.columnLpGmina;
-                }
-            }
-            
             public System.Data.DataColumn NazwaKluczColumn {
                 get {
                     return this.columnNazwaKlucz;
@@ -259,36 +237,6 @@ namespace Infra.GarmeTor {
             public System.Data.DataColumn SyKrajColumn {
                 get {
                     return this.columnSyKraj;
-                }
-            }
-            
-            public System.Data.DataColumn KomentarzKodPocztColumn {
-                get {
-                    return this.columnKomentarzKodPoczt;
-                }
-            }
-            
-            public System.Data.DataColumn KomentarzSyWojColumn {
-                get {
-                    return this.columnKomentarzSyWoj;
-                }
-            }
-            
-            public System.Data.DataColumn MiastoWiesColumn {
-                get {
-                    return this.columnMiastoWies;
-                }
-            }
-            
-            public System.Data.DataColumn OperColumn {
-                get {
-                    return this.columnOper;
-                }
-            }
-            
-            public System.Data.DataColumn DataCzasColumn {
-                get {
-                    return this.columnDataCzas;
                 }
             }
             
@@ -316,18 +264,6 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public System.Data.DataColumn KrajColumn {
-                get {
-                    return this.columnKraj;
-                }
-            }
-            
-            public System.Data.DataColumn GminaKodGUSColumn {
-                get {
-                    return this.columnGminaKodGUS;
-                }
-            }
-            
             public XSlMiastRow this[int index] {
                 get {
                     return ((XSlMiastRow)(this.Rows[index]));
@@ -346,41 +282,17 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XSlMiastRow AddXSlMiastRow(
-                        short NrMiasta, 
-                        string NMiasta, 
-                        short LpGmina, 
-                        string NazwaKlucz, 
-                        string SyKraj, 
-                        string KomentarzKodPoczt, 
-                        string KomentarzSyWoj, 
-                        string MiastoWies, 
-                        string Oper, 
-                        System.DateTime DataCzas, 
-                        string Gmina, 
-                        string Powiat, 
-                        string Wojewodztwo, 
-                        string Komentarz, 
-                        string Kraj, 
-                        string GminaKodGUS) {
+            public XSlMiastRow AddXSlMiastRow(short NrMiasta, string NMiasta, string NazwaKlucz, string SyKraj, string Gmina, string Powiat, string Wojewodztwo, string Komentarz) {
                 XSlMiastRow rowXSlMiastRow = ((XSlMiastRow)(this.NewRow()));
                 rowXSlMiastRow.ItemArray = new object[] {
                         NrMiasta,
                         NMiasta,
-                        LpGmina,
                         NazwaKlucz,
                         SyKraj,
-                        KomentarzKodPoczt,
-                        KomentarzSyWoj,
-                        MiastoWies,
-                        Oper,
-                        DataCzas,
                         Gmina,
                         Powiat,
                         Wojewodztwo,
-                        Komentarz,
-                        Kraj,
-                        GminaKodGUS};
+                        Komentarz};
                 this.Rows.Add(rowXSlMiastRow);
                 return rowXSlMiastRow;
             }
@@ -403,20 +315,12 @@ namespace Infra.GarmeTor {
             internal void InitVars() {
                 this.columnNrMiasta = this.Columns["NrMiasta"];
                 this.columnNMiasta = this.Columns["NMiasta"];
-                this.columnLpGmina = this.Columns["LpGmina"];
                 this.columnNazwaKlucz = this.Columns["NazwaKlucz"];
                 this.columnSyKraj = this.Columns["SyKraj"];
-                this.columnKomentarzKodPoczt = this.Columns["KomentarzKodPoczt"];
-                this.columnKomentarzSyWoj = this.Columns["KomentarzSyWoj"];
-                this.columnMiastoWies = this.Columns["MiastoWies"];
-                this.columnOper = this.Columns["Oper"];
-                this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnGmina = this.Columns["Gmina"];
                 this.columnPowiat = this.Columns["Powiat"];
                 this.columnWojewodztwo = this.Columns["Wojewodztwo"];
                 this.columnKomentarz = this.Columns["Komentarz"];
-                this.columnKraj = this.Columns["Kraj"];
-                this.columnGminaKodGUS = this.Columns["GminaKodGUS"];
             }
             
             private void InitClass() {
@@ -424,22 +328,10 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnNrMiasta);
                 this.columnNMiasta = new System.Data.DataColumn("NMiasta", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNMiasta);
-                this.columnLpGmina = new System.Data.DataColumn("LpGmina", typeof(short), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnLpGmina);
                 this.columnNazwaKlucz = new System.Data.DataColumn("NazwaKlucz", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNazwaKlucz);
                 this.columnSyKraj = new System.Data.DataColumn("SyKraj", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyKraj);
-                this.columnKomentarzKodPoczt = new System.Data.DataColumn("KomentarzKodPoczt", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKomentarzKodPoczt);
-                this.columnKomentarzSyWoj = new System.Data.DataColumn("KomentarzSyWoj", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKomentarzSyWoj);
-                this.columnMiastoWies = new System.Data.DataColumn("MiastoWies", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnMiastoWies);
-                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnOper);
-                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataCzas);
                 this.columnGmina = new System.Data.DataColumn("Gmina", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnGmina);
                 this.columnPowiat = new System.Data.DataColumn("Powiat", typeof(string), null, System.Data.MappingType.Element);
@@ -448,10 +340,6 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnWojewodztwo);
                 this.columnKomentarz = new System.Data.DataColumn("Komentarz", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKomentarz);
-                this.columnKraj = new System.Data.DataColumn("Kraj", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKraj);
-                this.columnGminaKodGUS = new System.Data.DataColumn("GminaKodGUS", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnGminaKodGUS);
                 this.Constraints.Add(new System.Data.UniqueConstraint("XSlMiastKey1", new System.Data.DataColumn[] {
                                 this.columnNrMiasta}, true));
                 this.columnNrMiasta.AllowDBNull = false;
@@ -536,20 +424,6 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public short LpGmina {
-                get {
-                    try {
-                        return ((short)(this[this.tableXSlMiast.LpGminaColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlMiast.LpGminaColumn] = value;
-                }
-            }
-            
             public string NazwaKlucz {
                 get {
                     try {
@@ -575,76 +449,6 @@ namespace Infra.GarmeTor {
                 }
                 set {
                     this[this.tableXSlMiast.SyKrajColumn] = value;
-                }
-            }
-            
-            public string KomentarzKodPoczt {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlMiast.KomentarzKodPocztColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlMiast.KomentarzKodPocztColumn] = value;
-                }
-            }
-            
-            public string KomentarzSyWoj {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlMiast.KomentarzSyWojColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlMiast.KomentarzSyWojColumn] = value;
-                }
-            }
-            
-            public string MiastoWies {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlMiast.MiastoWiesColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlMiast.MiastoWiesColumn] = value;
-                }
-            }
-            
-            public string Oper {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlMiast.OperColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlMiast.OperColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataCzas {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableXSlMiast.DataCzasColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlMiast.DataCzasColumn] = value;
                 }
             }
             
@@ -704,48 +508,12 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string Kraj {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlMiast.KrajColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlMiast.KrajColumn] = value;
-                }
-            }
-            
-            public string GminaKodGUS {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlMiast.GminaKodGUSColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlMiast.GminaKodGUSColumn] = value;
-                }
-            }
-            
             public bool IsNMiastaNull() {
                 return this.IsNull(this.tableXSlMiast.NMiastaColumn);
             }
             
             public void SetNMiastaNull() {
                 this[this.tableXSlMiast.NMiastaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsLpGminaNull() {
-                return this.IsNull(this.tableXSlMiast.LpGminaColumn);
-            }
-            
-            public void SetLpGminaNull() {
-                this[this.tableXSlMiast.LpGminaColumn] = System.Convert.DBNull;
             }
             
             public bool IsNazwaKluczNull() {
@@ -762,46 +530,6 @@ namespace Infra.GarmeTor {
             
             public void SetSyKrajNull() {
                 this[this.tableXSlMiast.SyKrajColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsKomentarzKodPocztNull() {
-                return this.IsNull(this.tableXSlMiast.KomentarzKodPocztColumn);
-            }
-            
-            public void SetKomentarzKodPocztNull() {
-                this[this.tableXSlMiast.KomentarzKodPocztColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsKomentarzSyWojNull() {
-                return this.IsNull(this.tableXSlMiast.KomentarzSyWojColumn);
-            }
-            
-            public void SetKomentarzSyWojNull() {
-                this[this.tableXSlMiast.KomentarzSyWojColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsMiastoWiesNull() {
-                return this.IsNull(this.tableXSlMiast.MiastoWiesColumn);
-            }
-            
-            public void SetMiastoWiesNull() {
-                this[this.tableXSlMiast.MiastoWiesColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsOperNull() {
-                return this.IsNull(this.tableXSlMiast.OperColumn);
-            }
-            
-            public void SetOperNull() {
-                this[this.tableXSlMiast.OperColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataCzasNull() {
-                return this.IsNull(this.tableXSlMiast.DataCzasColumn);
-            }
-            
-            public void SetDataCzasNull() {
-                this[this.tableXSlMiast.DataCzasColumn] = System.Convert.DBNull;
             }
             
             public bool IsGminaNull() {
@@ -834,22 +562,6 @@ namespace Infra.GarmeTor {
             
             public void SetKomentarzNull() {
                 this[this.tableXSlMiast.KomentarzColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsKrajNull() {
-                return this.IsNull(this.tableXSlMiast.KrajColumn);
-            }
-            
-            public void SetKrajNull() {
-                this[this.tableXSlMiast.KrajColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsGminaKodGUSNull() {
-                return this.IsNull(this.tableXSlMiast.GminaKodGUSColumn);
-            }
-            
-            public void SetGminaKodGUSNull() {
-                this[this.tableXSlMiast.GminaKodGUSColumn] = System.Convert.DBNull;
             }
         }
         

@@ -472,7 +472,7 @@ namespace Infra.GarmeTor.Refleksja
     {
       // The key of this list must be an integer. For a non-numeric key int.Parse throws
       // FormatException.
-      return XKP.Person.DajObiekt(sySlow, int.Parse(klucz));
+      return XKP.XKOP.DajObiekt(sySlow, int.Parse(klucz));
     }
     
     private Standardy.IKlasaDziedzinowa DajS(string klucz, string sySlow, int okresO)
@@ -677,7 +677,7 @@ namespace Infra.GarmeTor.Refleksja
 
     private System.Data.DataSet DajWszystkoOXKP(string sySlow, System.Data.DataSet ds)
     {
-      XKP.Person cntrlXKOP = new XKP.Person();
+      XKP.XKOP cntrlXKOP = new XKP.XKOP();
       return cntrlXKOP.DajWszystkoOkresO(ds, sySlow);
     }
 

@@ -87,7 +87,7 @@ namespace Infra.GarmeTor.TabKonwObKonto
 					break;
 				case 'O':
 					pskAnalityka.PlikDLL = "GarmeTor.dll";
-					pskAnalityka.KlasaDziedzinowa = "Infra.GarmeTor.XKP.Person";
+					pskAnalityka.KlasaDziedzinowa = "Infra.GarmeTor.XKP.XKOP";
 					pskAnalityka.CzlonPo = sySlow;
 					break;
 				case 'X':
@@ -95,7 +95,7 @@ namespace Infra.GarmeTor.TabKonwObKonto
 					{
 								case "XKP": //Słownik kont operacji finansowych
 									pskAnalityka.PlikDLL = "GarmeTor.dll";
-									pskAnalityka.KlasaDziedzinowa = "Infra.GarmeTor.XKP.Person";
+									pskAnalityka.KlasaDziedzinowa = "Infra.GarmeTor.XKP.XKOP";
 									pskAnalityka.CzlonPo = sySlow;
 									break;
 								case "XUS":

@@ -5,7 +5,7 @@ namespace Infra.GarmeTor.pl.infra.services
     public class PodzialAdministracyjny
     {
         public string miejscowosc { get; set; }
-        public string miasto { get; set; }
+        public bool miasto { get; set; }
         public string gmina { get; set; }
         public string powiat { get; set; }
         public string wojewodztwo { get; set; }

@@ -13,7 +13,7 @@ using Infra.Standardy;
 namespace Infra.GarmeTor.XKP
 {
 	[InitUpr]
-	public class Person : Infra.GarmeTor.XKP.XKOPBase, IDajWszystko, INazwaPelna, INazwaSkr, IKlasaDziedzinowa
+	public class XKOP : Infra.GarmeTor.XKP.XKOPBase, IDajWszystko, INazwaPelna, INazwaSkr, IKlasaDziedzinowa
 	{
         private static Uprawnienia upr;
 
@@ -21,7 +21,7 @@ namespace Infra.GarmeTor.XKP
         /// Zwraca nazwisko i imiona podanej osoby
         /// </summary>
         /// <returns>Nazwisko i imię</returns>
-        public static string NazwiskoImiona(Person xkop)
+        public static string NazwiskoImiona(XKOP xkop)
         {
             return xkop.nazwisko + " " + xkop.imie1 + " " + xkop.imie2;
         }
@@ -348,7 +348,7 @@ WHERE   SySlow = @0
         /// <summary>
         /// Zwraca nową definicję bez szczegółowej inicializacji
         /// </summary>
-        public Person()
+        public XKOP()
             :base()
         {
         }
@@ -358,7 +358,7 @@ WHERE   SySlow = @0
         /// DefaultSymbolXNagObEw. The four country and tax-office codes are nulled so they are
         /// written as NULL, not as empty text.
         /// </summary>
-        public Person(int par_nrewid, string syslow)
+        public XKOP(int par_nrewid, string syslow)
         {
             //tyle ile wystarczy dla bazy
             sySlow = DefaultSymbolXNagObEw;
@@ -375,7 +375,7 @@ WHERE   SySlow = @0
         /// XKOPBase later are copied without change here. A null source leaves all fields at their
         /// defaults.
         /// </summary>
-        private Person(XKOPBase par_xkopbase)
+        private XKOP(XKOPBase par_xkopbase)
         {
             if (par_xkopbase == null) return;
             const BindingFlags wszystkiePola = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -393,9 +393,9 @@ WHERE   SySlow = @0
             if (nrUS == "") nrUS = null;
         }
 
-        public static Person DajObiekt(string symbolxnagobew, int par_nrewid)
+        public static XKOP DajObiekt(string symbolxnagobew, int par_nrewid)
         {
-            return new Person(XKOPBase.DajObiekt(symbolxnagobew, par_nrewid));
+            return new XKOP(XKOPBase.DajObiekt(symbolxnagobew, par_nrewid));
         }
 
         new public static bool CzyIstnieje(string symbolxnagobew, int par_nrewid)
@@ -416,25 +416,25 @@ WHERE   SySlow = @0
         }
 
         /// <summary>
-        /// Pobiera obiekt klasy Person po peselu
+        /// Pobiera obiekt klasy XKOP po peselu
         /// </summary>
         /// <param name="pesel">Pesel osoby</param>
-        /// <returns>Obiekt Person</returns>
+        /// <returns>Obiekt XKOP</returns>
         static public XKOPBase DajObiektPoPesel(string sySlow, string pesel)
         {
             DataTable dt = baza.PolDajDT_DA("select * from XKOP where PESEL=@0 AND SySlow=@1", pesel, DbType.AnsiString, pesel.Length, sySlow, DbType.AnsiString, sySlow.Length);
             XKOPBase xkop_ = null;
             // Only the first matching row is used when several people share a PESEL in the
             // payroll.
-            if (dt.Rows.Count > 0) xkop_ = Person.DataRow2XKOP(dt.Rows[0]);
+            if (dt.Rows.Count > 0) xkop_ = XKOP.DataRow2XKOP(dt.Rows[0]);
 
             return xkop_;
         }
 
-		public static Person DataRow2XKOP(DataRow dr)
+		public static XKOP DataRow2XKOP(DataRow dr)
 		{
 			if (dr == null) return null;
-			return new Person(XKOPBase.DataRow2XKOP(dr));
+			return new XKOP(XKOPBase.DataRow2XKOP(dr));
 		}
 		
 		#region Implementacja IDajWszystko, INazwaPelna, INazwaSkr, IKlasaDziedzinowa
@@ -498,7 +498,7 @@ WHERE   SySlow = @0
             try
             {
                 string[] przedzial = klucz.Split(new char[] { '\n' });
-                Person pr = DajObiekt(przedzial[1], int.Parse(przedzial[0]));
+                XKOP pr = DajObiekt(przedzial[1], int.Parse(przedzial[0]));
                 // Any failure, including a person not found, gives an empty description instead of
                 // an exception.
                 return (pr.imie1.Trim() + " " + pr.imie2.Trim() + " " + pr.nazwisko.Trim()).Trim();
