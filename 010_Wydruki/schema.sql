@@ -80,6 +80,8 @@ GO
 CREATE TABLE XJezyki (
     SyJezyka varchar(5) NOT NULL,
     Nazwa varchar(50) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
     CONSTRAINT PK_XJezyki PRIMARY KEY (SyJezyka)
 )
 GO

@@ -294,3 +294,208 @@ CREATE TABLE KPLimityV2 (
     CONSTRAINT PK_KPLimityV2 PRIMARY KEY (NrTablicyKP, OkresLimitu, DataZmiany, Lp)
 )
 GO
+
+-- ===== Słowniki ogólne (gtok): kolumny i typy z poleceń klas dziedzinowych XGrNotatek, MailAccount,
+-- XPanstwa, CurrencyList, XSZlecGrupy, XSlWoj, XSlPow, XSlGmin, XSlOdsetek, XSlPrzedmUC, XSlowPom,
+-- XSlowPomPozycje, XTabKursowBanki i XWzoryMaile (XJezyki jest w 010_Wydruki/schema.sql).
+
+-- Grupy notatek.
+CREATE TABLE XGrNotatek (
+    GrNotatek varchar(10) NOT NULL,
+    NaGrNotatek varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrNotatek PRIMARY KEY (GrNotatek)
+)
+GO
+
+-- Nasze konta pocztowe; numer nadaje baza (MailAccount.Dopisz czyta @@IDENTITY), jedno konto domyślne.
+CREATE TABLE XNaszaPoczta (
+    IdPoczty int IDENTITY(1,1) NOT NULL,
+    ServerSMTP varchar(100) NULL,
+    PortSMTP int NULL,
+    ServerPOP3 varchar(100) NULL,
+    PortPOP3 int NULL,
+    UserLogin varchar(100) NULL,
+    UserPassword varchar(100) NULL,
+    AdresMail varchar(100) NULL,
+    PolaczenieSSL bit NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNaszaPoczta PRIMARY KEY (IdPoczty)
+)
+GO
+
+-- Wykaz walut (CurrencyList); słownik państw wskazuje walutę kraju.
+CREATE TABLE XWykazWalut (
+    SyWaluty varchar(3) NOT NULL,
+    NaWaluty varchar(50) NULL,
+    JePrzelicz smallint NULL,
+    ISO smallint NULL,
+    Aktywny bit NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XWykazWalut PRIMARY KEY (SyWaluty)
+)
+GO
+
+-- Państwa (symbol, nazwy polska i angielska, przynależność do UE/WTO/EFTA, kod ISO, waluta).
+CREATE TABLE XPanstwa (
+    SyKraj varchar(3) NOT NULL,
+    NaPL varchar(60) NULL,
+    NaAng varchar(60) NULL,
+    Kontynent varchar(30) NULL,
+    CzyUE bit NULL,
+    Status char(1) NULL,
+    Aktywne bit NULL,
+    SyWaluty varchar(3) NULL,
+    WTO bit NULL,
+    EFTA bit NULL,
+    LDC bit NULL,
+    DEV bit NULL,
+    ISO smallint NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XPanstwa PRIMARY KEY (SyKraj)
+)
+GO
+
+-- Grupy zleceń produkcyjnych w okresie obrachunkowym.
+CREATE TABLE XSZlecGrupy (
+    OkresO smallint NOT NULL,
+    SyGrZlec varchar(10) NOT NULL,
+    NaGrZlec varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Aktywna bit NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlecGrupy PRIMARY KEY (OkresO, SyGrZlec)
+)
+GO
+
+-- Województwa; KodGus to 2 pierwsze znaki kodów GUS powiatów (4 znaki) i gmin (7 znaków).
+CREATE TABLE XSlWoj (
+    SyWoj varchar(3) NOT NULL,
+    NWojew varchar(40) NULL,
+    Status char(1) NULL,
+    KodGus varchar(2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlWoj PRIMARY KEY (SyWoj)
+)
+GO
+
+-- Powiaty; numer nadaje XSlPow.DajNumerKolejny (MAX + 1).
+CREATE TABLE XSlPow (
+    LpPow smallint NOT NULL,
+    NPowiat varchar(40) NULL,
+    SyWoj varchar(3) NULL,
+    Status char(1) NULL,
+    KodGus varchar(4) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlPow PRIMARY KEY (LpPow)
+)
+GO
+
+-- Gminy; numer nadaje XSlGmin.DajNumerKolejny (MAX + 1), 7. znak KodGus to rodzaj gminy.
+CREATE TABLE XSlGmin (
+    LpGmina smallint NOT NULL,
+    NGmina varchar(40) NULL,
+    Status char(1) NULL,
+    LpPow smallint NULL,
+    KodGus varchar(7) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlGmin PRIMARY KEY (LpGmina)
+)
+GO
+
+-- Stawki odsetek (rodzaj P/O/U/M/W/H), obowiązujące od DataOd.
+CREATE TABLE XSlOdsetek (
+    RodzajStawek char(1) NOT NULL,
+    DataOd datetime NOT NULL,
+    NrKol smallint NOT NULL,
+    SySlow varchar(20) NULL,
+    SyKth varchar(20) NULL,
+    NrEwid int NULL,
+    Opis varchar(255) NULL,
+    Aktywne bit NULL,
+    Domyslne bit NULL,
+    Stawka decimal(9,4) NULL,
+    ProgOd decimal(14,2) NULL,
+    ZaokrOdsetek smallint NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlOdsetek PRIMARY KEY (RodzajStawek, DataOd, NrKol)
+)
+GO
+
+-- Przedmioty umów cywilnoprawnych; numer nadaje XSlPrzedmUC.DajNrKolejny (MAX + 1).
+CREATE TABLE XSlPrzedmUC (
+    Lp int NOT NULL,
+    PrzedmUC varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlPrzedmUC PRIMARY KEY (Lp)
+)
+GO
+
+-- Słowniki pomocnicze modułów i ich pozycje.
+CREATE TABLE XSlowPom (
+    Modul varchar(10) NOT NULL,
+    KodSlownika varchar(10) NOT NULL,
+    Slownik varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlowPom PRIMARY KEY (Modul, KodSlownika)
+)
+GO
+
+CREATE TABLE XSlowPomPozycje (
+    Modul varchar(10) NOT NULL,
+    KodSlownika varchar(10) NOT NULL,
+    KodPozycji varchar(20) NOT NULL,
+    Pozycja varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlowPomPozycje PRIMARY KEY (Modul, KodSlownika, KodPozycji)
+)
+GO
+
+-- Tabele kursów banków w okresie (rodzaj 1 kupna/sprzedaży, 2 średnie NBP, 3 celne), kod dostępu do transmisji.
+CREATE TABLE XTabKursowBanki (
+    OkresO smallint NOT NULL,
+    TKursuBank varchar(10) NOT NULL,
+    RodzTab char(1) NULL,
+    KodDostepu varchar(50) NULL,
+    BankNazwa varchar(100) NULL,
+    DataCzasTran datetime NULL,
+    OperTran varchar(20) NULL,
+    StatusTran char(1) NULL,
+    Http varchar(255) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKursowBanki PRIMARY KEY (OkresO, TKursuBank)
+)
+GO
+
+-- Wzorce e-maili modułów i funkcji; numer nadaje baza (XWzoryMaile.Dopisz czyta @@IDENTITY).
+CREATE TABLE XWzoryMaile (
+    IdWzoru int IDENTITY(1,1) NOT NULL,
+    Modul varchar(10) NULL,
+    Funkcja varchar(10) NULL,
+    Temat varchar(255) NULL,
+    Tresc varchar(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XWzoryMaile PRIMARY KEY (IdWzoru)
+)
+GO

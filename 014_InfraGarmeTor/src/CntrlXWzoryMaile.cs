@@ -41,6 +41,16 @@ namespace Infra.GarmeTor
 		{return new CntrlXWzoryMaile(pUpr);}
 
         /// <summary>
+        /// Metoda pokazujaca slownik (z menu, bez parametrów): wzorce modułu i funkcji ustawionych
+        /// w kontrolerze
+        /// </summary>
+		[InfraExecutable("Infra", "Infra: Wzorce eMail-i")]
+        public void PokazSlownik()
+        {
+            PokazSlownik(modulSymbol, funkcjaSymbol);
+        }
+
+        /// <summary>
         /// Metoda pokazujaca slownik
         /// </summary>
 		[InfraExecutable("Infra", "Infra: Wzorce eMail-i")]

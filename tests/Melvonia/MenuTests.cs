@@ -17,12 +17,14 @@ namespace Infra.Tests.Melvonia
         [Theory]
         [InlineData("002_InfraNEM/Melvonia.xml", "Melvonia.dll", 8, 2)]
         [InlineData("003_InfraLabels/Infra.Labels.xml", "Infra.Labels.dll", 1, 1)]
+        [InlineData("014_InfraGarmeTor/GarmeTor.xml", "GarmeTor.dll", 15, 15)]
         public void FunkcjeMenu_MetodyZadanWKlasachModulu(string menu, string dll, int funkcji, int zbudowanych)
         {
             TreeView drzewo = new TreeView();
             new Xml2TreeView(System.Text.Encoding.UTF8, typeof(global::Infra.MethodInfoClass)).ReadXML(Path.Combine(BazaTestowa.Repo, menu), drzewo);
             List<global::Infra.MethodInfoClass> liscie = drzewo.Nodes[0].Nodes.Cast<TreeNode>().Select(n => (global::Infra.MethodInfoClass)n.Tag).ToList();
-            Assembly modul = dll == "Melvonia.dll" ? typeof(Infra.NEM.EMMagDok).Assembly : typeof(Infra.Labels.LabelFunctionsController).Assembly;
+            Assembly modul = dll == "Melvonia.dll" ? typeof(Infra.NEM.EMMagDok).Assembly
+                : dll == "GarmeTor.dll" ? typeof(Infra.GarmeTor.CntrlXSlWoj).Assembly : typeof(Infra.Labels.LabelFunctionsController).Assembly;
 
             Assert.Equal(funkcji, liscie.Count);
             Assert.All(liscie, f => Assert.Equal(dll, f.Assembly));
