@@ -499,3 +499,238 @@ CREATE TABLE XWzoryMaile (
     CONSTRAINT PK_XWzoryMaile PRIMARY KEY (IdWzoru)
 )
 GO
+
+-- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
+-- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
+-- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
+-- XSlBank, CustomerGroupHeader, XGrSyKth, XGrKthNagJez, XTabKonwWyk, XTabKonwSymbole) i DataSetów.
+
+-- Nagłówki słowników (ewidencji); Kategoria 'K' to słowniki kontrahentów.
+CREATE TABLE XNagObEw (
+    SySlow varchar(3) NOT NULL,
+    Kategoria char(1) NULL,
+    CechaKat char(1) NULL,
+    LpPrezentacji smallint NULL,
+    NzSlow varchar(60) NULL,
+    KlasaDanych varchar(60) NULL,
+    NzKlasyDanych varchar(60) NULL,
+    TypSymb char(1) NULL,
+    DlSymbInst smallint NULL,
+    DlSymbUzyt smallint NULL,
+    CzySymbWgStrukt bit NULL,
+    Opis varchar(255) NULL,
+    ZakresOd varchar(20) NULL,
+    ZakresDo varchar(20) NULL,
+    NrAuto bit NULL,
+    PodzOkresy bit NULL,
+    Tabela varchar(30) NULL,
+    SymbolModulu varchar(10) NULL,
+    Akceptacja bit NULL,
+    OperA varchar(20) NULL,
+    DataCzasA datetime NULL,
+    Obraz varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    KonstrukcjaWykazu char(1) NULL,
+    UdostepnioneFK bit NULL,
+    CONSTRAINT PK_XNagObEw PRIMARY KEY (SySlow)
+)
+GO
+
+-- Kontrahenci; NIPKlucz to NIP bez kresek (szukanie po NIP).
+CREATE TABLE XSlKth (
+    SySlow varchar(3) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    TypKth char(1) NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrKth varchar(40) NULL,
+    NaKth1 varchar(60) NULL,
+    NaKth2 varchar(60) NULL,
+    NaKth3 varchar(60) NULL,
+    NaKth4 varchar(60) NULL,
+    NaKth5 varchar(60) NULL,
+    NaKth6 varchar(60) NULL,
+    KodPoczt varchar(10) NULL,
+    IdPocztaMiejsc smallint NULL,
+    IdMiejscowosc smallint NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    SyFormyPraw varchar(5) NULL,
+    PlaciVAT bit NULL,
+    NIP varchar(20) NULL,
+    NIPKlucz varchar(20) NULL,
+    NIPUE varchar(20) NULL,
+    Pesel varchar(11) NULL,
+    Regon varchar(14) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlKth PRIMARY KEY (SySlow, SyKth)
+)
+GO
+
+-- Adresy korespondencyjne kontrahentów (NrKol kolejny w kontrahencie, jeden Domyslny).
+CREATE TABLE XSlKthKoresp (
+    SySlow varchar(3) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    NrKol smallint NOT NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrKth varchar(40) NULL,
+    NaKth1 varchar(60) NULL,
+    Nakth2 varchar(60) NULL,
+    NaKth3 varchar(60) NULL,
+    NaKth4 varchar(60) NULL,
+    NaKth5 varchar(60) NULL,
+    NaKth6 varchar(60) NULL,
+    KodPoczt varchar(10) NULL,
+    IdPocztaMiejsc smallint NULL,
+    IdMiejscowosc smallint NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    Domyslny bit NULL,
+    Grupa varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlKthKoresp PRIMARY KEY (SySlow, SyKth, NrKol)
+)
+GO
+
+-- Informacje dodatkowe kontrahentów.
+CREATE TABLE XSlKthInfo (
+    SySlow varchar(3) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    SyInfo varchar(20) NOT NULL,
+    Tabela varchar(30) NULL,
+    GrupaInfo varchar(20) NULL,
+    Info1War varchar(255) NULL,
+    Info2War varchar(255) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlKthInfo PRIMARY KEY (SySlow, SyKth, SyInfo)
+)
+GO
+
+-- Formy prawne kontrahentów.
+CREATE TABLE XFormyPrawne (
+    SyFormyPraw varchar(5) NOT NULL,
+    NrKol int NULL,
+    Nazwa varchar(60) NULL,
+    OsobaPrawna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFormyPrawne PRIMARY KEY (SyFormyPraw)
+)
+GO
+
+-- Miejscowości; NazwaKlucz to nazwa bez polskich znaków i odstępów (XSlMiast.ComputeKeyName).
+CREATE TABLE XSlMiast (
+    NrMiasta smallint NOT NULL,
+    NMiasta varchar(60) NULL,
+    LpGmina smallint NULL,
+    NazwaKlucz varchar(60) NULL,
+    SyKraj varchar(3) NULL,
+    KomentarzKodPoczt varchar(30) NULL,
+    KomentarzSyWoj varchar(3) NULL,
+    MiastoWies char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlMiast PRIMARY KEY (NrMiasta)
+)
+GO
+
+-- Banki (NrBanku: numer rozliczeniowy).
+CREATE TABLE XSlBank (
+    NrBanku varchar(20) NOT NULL,
+    SyKraj varchar(3) NULL,
+    NzBank1 varchar(60) NULL,
+    NzBank2 varchar(60) NULL,
+    NazwaSkr varchar(40) NULL,
+    WzorKonta varchar(40) NULL,
+    KodSwift varchar(11) NULL,
+    KodPoczt varchar(10) NULL,
+    NrMiasta smallint NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlBank PRIMARY KEY (NrBanku)
+)
+GO
+
+-- Grupy kontrahentów (dwupoziomowe: SyGrKth, SyGrKth2), ich członkowie i nazwy w językach.
+CREATE TABLE XGrKthNag (
+    SyGrKth varchar(10) NOT NULL,
+    SyGrKth2 varchar(10) NOT NULL,
+    NzGrKth varchar(60) NULL,
+    OpisGrKth varchar(255) NULL,
+    CzyAuto bit NULL,
+    FunkcjaAuto varchar(100) NULL,
+    Czy2PoziomyGr bit NULL,
+    DataAuto datetime NULL,
+    OperAuto varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrKthNag PRIMARY KEY (SyGrKth, SyGrKth2)
+)
+GO
+
+CREATE TABLE XGrSyKth (
+    SyGrKth varchar(10) NOT NULL,
+    SyGrKth2 varchar(10) NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrSyKth PRIMARY KEY (SyGrKth, SyGrKth2, SySlow, SyKth)
+)
+GO
+
+CREATE TABLE XGrKthNagJez (
+    SyJezyka varchar(5) NOT NULL,
+    SyGrKth varchar(10) NOT NULL,
+    SyGrKth2 varchar(10) NOT NULL,
+    NzGrKthJez varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrKthNagJez PRIMARY KEY (SyJezyka, SyGrKth, SyGrKth2)
+)
+GO
+
+-- Tablice konwersji obiekty słownika - konto/analityka (AlgKonw 'A','B','K','L') i ich symbole.
+CREATE TABLE XTabKonwWyk (
+    OkresO smallint NOT NULL,
+    SyTabKonw varchar(10) NOT NULL,
+    SySlow varchar(3) NULL,
+    NzTabKonw varchar(60) NULL,
+    AlgKonw char(1) NULL,
+    OkresODocelowy smallint NULL,
+    SySlowAnal varchar(3) NULL,
+    Opis255 varchar(255) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKonwWyk PRIMARY KEY (OkresO, SyTabKonw)
+)
+GO
+
+CREATE TABLE XTabKonwSymbole (
+    OkresO smallint NOT NULL,
+    SyTabKonw varchar(10) NOT NULL,
+    SymbolSySlow varchar(20) NOT NULL,
+    NzSymbolSySlow varchar(60) NULL,
+    OkresODocelowy smallint NULL,
+    Konto varchar(40) NULL,
+    Analityka varchar(20) NULL,
+    NzAnalitykiKonta varchar(60) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKonwSymbole PRIMARY KEY (OkresO, SyTabKonw, SymbolSySlow)
+)
+GO
