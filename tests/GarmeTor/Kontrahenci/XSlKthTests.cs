@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using Infra.Formy;
 using Infra.GarmeTor;
@@ -6,7 +7,7 @@ using Xunit;
 
 namespace Infra.Tests.GarmeTor.Kontrahenci
 {
-    /// <summary>Słownik kontrahentów: okno z menu z wierszami z bazy, dopisanie, zmiana, usunięcie jak w oknie.</summary>
+    /// <summary>Słownik kontrahentów: okno z menu z wierszami z bazy, dopisanie jak w oknie (zmiana i usunięcie czytają parametr z NFK.dll); szukanie po NIP, numeracja symboli.</summary>
     public class XSlKthTests : KontrahenciBaza
     {
         [Fact]
@@ -24,11 +25,29 @@ namespace Infra.Tests.GarmeTor.Kontrahenci
 
             Counterparty abc = Counterparty.GetObject("K01", "ABC");
             Assert.Equal("ABC sp. z o.o.", abc.ShortName);
-            abc.ShortName = "ABC";
-            c.ModyfikujInt(abc);
-            Assert.Equal("ABC", Counterparty.GetObject("K01", "ABC").ShortName);
-            c.Usun(Counterparty.GetObject("K01", "XYZ"));
-            Assert.False(Counterparty.CzyIstnieje("K01", "XYZ"));
+            Assert.Equal("JAN", abc.operOtw);
+            Assert.Equal("5260001246", abc.NipKey);
+        }
+
+        [Fact]
+        public void SzukaniePoNip_ZKreskamiIBezWDanymSlowniku()
+        {
+            Kontrahent("ABC", "ABC sp. z o.o.", "526-000-12-46").Dopisz();
+
+            Assert.Single(Counterparty.GetByAnyNip("5260001246").Rows.Cast<DataRow>());
+            Assert.Single(Counterparty.GetByAnyNip("526-000-12-46", "K01").Rows.Cast<DataRow>());
+            Assert.Empty(Counterparty.GetByAnyNip("5260001246", "K02").Rows.Cast<DataRow>());
+            Assert.Empty(Counterparty.GetByNip("5260001246").Rows.Cast<DataRow>());
+        }
+
+        [Fact]
+        public void KolejnySymbol_NajwiekszyPlusJedenNieMniejszyNizZakresOd()
+        {
+            baza.PolBezW("update XNagObEw set DlSymbUzyt=6, ZakresOd='100' where SySlow='K01'");
+            Assert.Equal("000100", Counterparty.DajSymbolDlaSySlow("", "K01", Counterparty.TrybAuto.Sequential));
+            Kontrahent("000150", "Sto pięćdziesiąt", "111-111-11-11").Dopisz();
+            Assert.Equal("000151", Counterparty.DajSymbolDlaSySlow("", "K01", Counterparty.TrybAuto.Sequential));
+            Assert.Equal("000100", Counterparty.DajSymbolDlaSySlow("", "K01", Counterparty.TrybAuto.Sequential, "000150"));
         }
     }
 }
