@@ -38,8 +38,8 @@ namespace Infra.GarmeTor
         public int dlSymbUzyt;
         public bool czySymbWgStrukt;
         public string opis;
-        private string zakresOd;
-        private string zakresDo;
+        internal string zakresOd;
+        internal string zakresDo;
         public bool nrAuto;
         public bool podzOkresy;
         public string tabela;
