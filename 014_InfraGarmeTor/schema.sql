@@ -294,3 +294,100 @@ CREATE TABLE KPLimityV2 (
     CONSTRAINT PK_KPLimityV2 PRIMARY KEY (NrTablicyKP, OkresLimitu, DataZmiany, Lp)
 )
 GO
+
+-- ===== Dane firmy (XFirmaCechy, XFirmaCechyKoresp, XFirmaCechyLogo) i akcje okresowe (UtilAkcjeOkresowe).
+
+-- Podmioty firmy w okresie; SySlow 'XFC', jeden Aktywny w okresie.
+CREATE TABLE XFirmaCechy (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    IdPocztaMiejsc int NULL,
+    KodPoczt varchar(10) NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    SyFormyPraw varchar(10) NULL,
+    PlaciVAT bit NULL,
+    NIP varchar(20) NULL,
+    NIPKlucz varchar(20) NULL,
+    NIPUE varchar(20) NULL,
+    PESEL varchar(11) NULL,
+    Regon varchar(14) NULL,
+    Regon2 varchar(14) NULL,
+    Regon3 varchar(14) NULL,
+    SyWaluty varchar(3) NULL,
+    DataRozpDzial datetime NULL,
+    OrganRejestr varchar(60) NULL,
+    DokRejestr varchar(60) NULL,
+    DataRejestr datetime NULL,
+    OpisFirmy1 varchar(255) NULL,
+    OpisFirmy2 varchar(255) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Aktywny bit NULL,
+    Status varchar(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechy PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Adresy korespondencyjne podmiotu firmy (NrKol kolejny w podmiocie, jeden Domyslny).
+CREATE TABLE XFirmaCechyKoresp (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    NrKol int NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    KodPoczt varchar(10) NULL,
+    IdPocztaMiejsc int NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyKoresp PRIMARY KEY (OkresO, SySlow, SyPodm, NrKol)
+)
+GO
+
+-- Logo podmiotu firmy.
+CREATE TABLE XFirmaCechyLogo (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    Logo varbinary(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyLogo PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Akcje okresowe (CntrlAkcjeOkresowe.Alert): co DniPomiedzy dni od OstatnieUruchomienie.
+CREATE TABLE UtilAkcjeOkresowe (
+    Kod varchar(20) NOT NULL,
+    Opis varchar(255) NULL,
+    DniPomiedzy int NULL,
+    OstatnieUruchomienie datetime NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_UtilAkcjeOkresowe PRIMARY KEY (Kod)
+)
+GO

@@ -24,6 +24,22 @@ namespace Infra.GarmeTor.OkresyObrachunkowe {
         
         private XParGlobDataTable tableXParGlob;
         
+        private XFirmaCechyDataTable tableXFirmaCechy;
+        
+        private XFirmaCechyKorespDataTable tableXFirmaCechyKoresp;
+        
+        private XFirmaCechyLogoDataTable tableXFirmaCechyLogo;
+        
+        private XMPKDataTable tableXMPK;
+        
+        private XParDokDataTable tableXParDok;
+        
+        private XZakladyDataTable tableXZaklady;
+        
+        private XStanKoszDataTable tableXStanKosz;
+        
+        private XTabVatDataTable tableXTabVat;
+        
         public DSOtwarciexsd() {
             this.BeginInit();
             this.InitClass();
@@ -48,6 +64,30 @@ namespace Infra.GarmeTor.OkresyObrachunkowe {
                 ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
                 if ((ds.Tables["XParGlob"] != null)) {
                     this.Tables.Add(new XParGlobDataTable(ds.Tables["XParGlob"]));
+                }
+                if ((ds.Tables["XFirmaCechy"] != null)) {
+                    this.Tables.Add(new XFirmaCechyDataTable(ds.Tables["XFirmaCechy"]));
+                }
+                if ((ds.Tables["XFirmaCechyKoresp"] != null)) {
+                    this.Tables.Add(new XFirmaCechyKorespDataTable(ds.Tables["XFirmaCechyKoresp"]));
+                }
+                if ((ds.Tables["XFirmaCechyLogo"] != null)) {
+                    this.Tables.Add(new XFirmaCechyLogoDataTable(ds.Tables["XFirmaCechyLogo"]));
+                }
+                if ((ds.Tables["XMPK"] != null)) {
+                    this.Tables.Add(new XMPKDataTable(ds.Tables["XMPK"]));
+                }
+                if ((ds.Tables["XParDok"] != null)) {
+                    this.Tables.Add(new XParDokDataTable(ds.Tables["XParDok"]));
+                }
+                if ((ds.Tables["XZaklady"] != null)) {
+                    this.Tables.Add(new XZakladyDataTable(ds.Tables["XZaklady"]));
+                }
+                if ((ds.Tables["XStanKosz"] != null)) {
+                    this.Tables.Add(new XStanKoszDataTable(ds.Tables["XStanKosz"]));
+                }
+                if ((ds.Tables["XTabVat"] != null)) {
+                    this.Tables.Add(new XTabVatDataTable(ds.Tables["XTabVat"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -74,6 +114,70 @@ namespace Infra.GarmeTor.OkresyObrachunkowe {
         public XParGlobDataTable XParGlob {
             get {
                 return this.tableXParGlob;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XFirmaCechyDataTable XFirmaCechy {
+            get {
+                return this.tableXFirmaCechy;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XFirmaCechyKorespDataTable XFirmaCechyKoresp {
+            get {
+                return this.tableXFirmaCechyKoresp;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XFirmaCechyLogoDataTable XFirmaCechyLogo {
+            get {
+                return this.tableXFirmaCechyLogo;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XMPKDataTable XMPK {
+            get {
+                return this.tableXMPK;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XParDokDataTable XParDok {
+            get {
+                return this.tableXParDok;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XZakladyDataTable XZaklady {
+            get {
+                return this.tableXZaklady;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XStanKoszDataTable XStanKosz {
+            get {
+                return this.tableXStanKosz;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XTabVatDataTable XTabVat {
+            get {
+                return this.tableXTabVat;
             }
         }
         
@@ -114,6 +218,30 @@ namespace Infra.GarmeTor.OkresyObrachunkowe {
             if ((ds.Tables["XParGlob"] != null)) {
                 this.Tables.Add(new XParGlobDataTable(ds.Tables["XParGlob"]));
             }
+            if ((ds.Tables["XFirmaCechy"] != null)) {
+                this.Tables.Add(new XFirmaCechyDataTable(ds.Tables["XFirmaCechy"]));
+            }
+            if ((ds.Tables["XFirmaCechyKoresp"] != null)) {
+                this.Tables.Add(new XFirmaCechyKorespDataTable(ds.Tables["XFirmaCechyKoresp"]));
+            }
+            if ((ds.Tables["XFirmaCechyLogo"] != null)) {
+                this.Tables.Add(new XFirmaCechyLogoDataTable(ds.Tables["XFirmaCechyLogo"]));
+            }
+            if ((ds.Tables["XMPK"] != null)) {
+                this.Tables.Add(new XMPKDataTable(ds.Tables["XMPK"]));
+            }
+            if ((ds.Tables["XParDok"] != null)) {
+                this.Tables.Add(new XParDokDataTable(ds.Tables["XParDok"]));
+            }
+            if ((ds.Tables["XZaklady"] != null)) {
+                this.Tables.Add(new XZakladyDataTable(ds.Tables["XZaklady"]));
+            }
+            if ((ds.Tables["XStanKosz"] != null)) {
+                this.Tables.Add(new XStanKoszDataTable(ds.Tables["XStanKosz"]));
+            }
+            if ((ds.Tables["XTabVat"] != null)) {
+                this.Tables.Add(new XTabVatDataTable(ds.Tables["XTabVat"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -138,6 +266,54 @@ namespace Infra.GarmeTor.OkresyObrachunkowe {
                     this.tableXParGlob.InitVars();
                 }
             }
+            this.tableXFirmaCechy = ((XFirmaCechyDataTable)(this.Tables["XFirmaCechy"]));
+            if ((initTable == true)) {
+                if ((this.tableXFirmaCechy != null)) {
+                    this.tableXFirmaCechy.InitVars();
+                }
+            }
+            this.tableXFirmaCechyKoresp = ((XFirmaCechyKorespDataTable)(this.Tables["XFirmaCechyKoresp"]));
+            if ((initTable == true)) {
+                if ((this.tableXFirmaCechyKoresp != null)) {
+                    this.tableXFirmaCechyKoresp.InitVars();
+                }
+            }
+            this.tableXFirmaCechyLogo = ((XFirmaCechyLogoDataTable)(this.Tables["XFirmaCechyLogo"]));
+            if ((initTable == true)) {
+                if ((this.tableXFirmaCechyLogo != null)) {
+                    this.tableXFirmaCechyLogo.InitVars();
+                }
+            }
+            this.tableXMPK = ((XMPKDataTable)(this.Tables["XMPK"]));
+            if ((initTable == true)) {
+                if ((this.tableXMPK != null)) {
+                    this.tableXMPK.InitVars();
+                }
+            }
+            this.tableXParDok = ((XParDokDataTable)(this.Tables["XParDok"]));
+            if ((initTable == true)) {
+                if ((this.tableXParDok != null)) {
+                    this.tableXParDok.InitVars();
+                }
+            }
+            this.tableXZaklady = ((XZakladyDataTable)(this.Tables["XZaklady"]));
+            if ((initTable == true)) {
+                if ((this.tableXZaklady != null)) {
+                    this.tableXZaklady.InitVars();
+                }
+            }
+            this.tableXStanKosz = ((XStanKoszDataTable)(this.Tables["XStanKosz"]));
+            if ((initTable == true)) {
+                if ((this.tableXStanKosz != null)) {
+                    this.tableXStanKosz.InitVars();
+                }
+            }
+            this.tableXTabVat = ((XTabVatDataTable)(this.Tables["XTabVat"]));
+            if ((initTable == true)) {
+                if ((this.tableXTabVat != null)) {
+                    this.tableXTabVat.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -149,9 +325,57 @@ namespace Infra.GarmeTor.OkresyObrachunkowe {
             this.EnforceConstraints = true;
             this.tableXParGlob = new XParGlobDataTable();
             this.Tables.Add(this.tableXParGlob);
+            this.tableXFirmaCechy = new XFirmaCechyDataTable();
+            this.Tables.Add(this.tableXFirmaCechy);
+            this.tableXFirmaCechyKoresp = new XFirmaCechyKorespDataTable();
+            this.Tables.Add(this.tableXFirmaCechyKoresp);
+            this.tableXFirmaCechyLogo = new XFirmaCechyLogoDataTable();
+            this.Tables.Add(this.tableXFirmaCechyLogo);
+            this.tableXMPK = new XMPKDataTable();
+            this.Tables.Add(this.tableXMPK);
+            this.tableXParDok = new XParDokDataTable();
+            this.Tables.Add(this.tableXParDok);
+            this.tableXZaklady = new XZakladyDataTable();
+            this.Tables.Add(this.tableXZaklady);
+            this.tableXStanKosz = new XStanKoszDataTable();
+            this.Tables.Add(this.tableXStanKosz);
+            this.tableXTabVat = new XTabVatDataTable();
+            this.Tables.Add(this.tableXTabVat);
         }
         
         private bool ShouldSerializeXParGlob() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXFirmaCechy() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXFirmaCechyKoresp() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXFirmaCechyLogo() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXMPK() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXParDok() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXZaklady() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXStanKosz() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXTabVat() {
             return false;
         }
         
@@ -162,6 +386,22 @@ namespace Infra.GarmeTor.OkresyObrachunkowe {
         }
         
         public delegate void XParGlobRowChangeEventHandler(object sender, XParGlobRowChangeEvent e);
+        
+        public delegate void XFirmaCechyRowChangeEventHandler(object sender, XFirmaCechyRowChangeEvent e);
+        
+        public delegate void XFirmaCechyKorespRowChangeEventHandler(object sender, XFirmaCechyKorespRowChangeEvent e);
+        
+        public delegate void XFirmaCechyLogoRowChangeEventHandler(object sender, XFirmaCechyLogoRowChangeEvent e);
+        
+        public delegate void XMPKRowChangeEventHandler(object sender, XMPKRowChangeEvent e);
+        
+        public delegate void XParDokRowChangeEventHandler(object sender, XParDokRowChangeEvent e);
+        
+        public delegate void XZakladyRowChangeEventHandler(object sender, XZakladyRowChangeEvent e);
+        
+        public delegate void XStanKoszRowChangeEventHandler(object sender, XStanKoszRowChangeEvent e);
+        
+        public delegate void XTabVatRowChangeEventHandler(object sender, XTabVatRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -703,6 +943,5534 @@ namespace Infra.GarmeTor.OkresyObrachunkowe {
             }
             
             public XParGlobRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XFirmaCechyDataTable : System.Data.TypedTableBase<XFirmaCechyRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyPodm;
+            
+            private System.Data.DataColumn columnDataObowOd;
+            
+            private System.Data.DataColumn columnSyKraj;
+            
+            private System.Data.DataColumn columnNaSkrFirmy;
+            
+            private System.Data.DataColumn columnNaFirmy1;
+            
+            private System.Data.DataColumn columnNaFirmy2;
+            
+            private System.Data.DataColumn columnNaFirmy3;
+            
+            private System.Data.DataColumn columnNaFirmy4;
+            
+            private System.Data.DataColumn columnIdPocztaMiejsc;
+            
+            private System.Data.DataColumn columnKodPoczt;
+            
+            private System.Data.DataColumn columnIdMiejscowosc;
+            
+            private System.Data.DataColumn columnUlica;
+            
+            private System.Data.DataColumn columnNrDomu;
+            
+            private System.Data.DataColumn columnNrLokalu;
+            
+            private System.Data.DataColumn columnSyFormyPraw;
+            
+            private System.Data.DataColumn columnPlaciVAT;
+            
+            private System.Data.DataColumn columnNIP;
+            
+            private System.Data.DataColumn columnNIPKlucz;
+            
+            private System.Data.DataColumn columnNIPUE;
+            
+            private System.Data.DataColumn columnPESEL;
+            
+            private System.Data.DataColumn columnRegon;
+            
+            private System.Data.DataColumn columnRegon2;
+            
+            private System.Data.DataColumn columnRegon3;
+            
+            private System.Data.DataColumn columnSyWaluty;
+            
+            private System.Data.DataColumn columnDataRozpDzial;
+            
+            private System.Data.DataColumn columnOrganRejestr;
+            
+            private System.Data.DataColumn columnDokRejestr;
+            
+            private System.Data.DataColumn columnDataRejestr;
+            
+            private System.Data.DataColumn columnOpisFirmy1;
+            
+            private System.Data.DataColumn columnOpisFirmy2;
+            
+            private System.Data.DataColumn columnOperOtw;
+            
+            private System.Data.DataColumn columnDataOtw;
+            
+            private System.Data.DataColumn columnAktywny;
+            
+            private System.Data.DataColumn columnStatus;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XFirmaCechyDataTable() {
+                this.TableName = "XFirmaCechy";
+                this.InitClass();
+            }
+            
+            protected XFirmaCechyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XFirmaCechyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyPodmColumn {
+                get {
+                    return this.columnSyPodm;
+                }
+            }
+            
+            public System.Data.DataColumn DataObowOdColumn {
+                get {
+                    return this.columnDataObowOd;
+                }
+            }
+            
+            public System.Data.DataColumn SyKrajColumn {
+                get {
+                    return this.columnSyKraj;
+                }
+            }
+            
+            public System.Data.DataColumn NaSkrFirmyColumn {
+                get {
+                    return this.columnNaSkrFirmy;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy1Column {
+                get {
+                    return this.columnNaFirmy1;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy2Column {
+                get {
+                    return this.columnNaFirmy2;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy3Column {
+                get {
+                    return this.columnNaFirmy3;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy4Column {
+                get {
+                    return this.columnNaFirmy4;
+                }
+            }
+            
+            public System.Data.DataColumn IdPocztaMiejscColumn {
+                get {
+                    return this.columnIdPocztaMiejsc;
+                }
+            }
+            
+            public System.Data.DataColumn KodPocztColumn {
+                get {
+                    return this.columnKodPoczt;
+                }
+            }
+            
+            public System.Data.DataColumn IdMiejscowoscColumn {
+                get {
+                    return this.columnIdMiejscowosc;
+                }
+            }
+            
+            public System.Data.DataColumn UlicaColumn {
+                get {
+                    return this.columnUlica;
+                }
+            }
+            
+            public System.Data.DataColumn NrDomuColumn {
+                get {
+                    return this.columnNrDomu;
+                }
+            }
+            
+            public System.Data.DataColumn NrLokaluColumn {
+                get {
+                    return this.columnNrLokalu;
+                }
+            }
+            
+            public System.Data.DataColumn SyFormyPrawColumn {
+                get {
+                    return this.columnSyFormyPraw;
+                }
+            }
+            
+            public System.Data.DataColumn PlaciVATColumn {
+                get {
+                    return this.columnPlaciVAT;
+                }
+            }
+            
+            public System.Data.DataColumn NIPColumn {
+                get {
+                    return this.columnNIP;
+                }
+            }
+            
+            public System.Data.DataColumn NIPKluczColumn {
+                get {
+                    return this.columnNIPKlucz;
+                }
+            }
+            
+            public System.Data.DataColumn NIPUEColumn {
+                get {
+                    return this.columnNIPUE;
+                }
+            }
+            
+            public System.Data.DataColumn PESELColumn {
+                get {
+                    return this.columnPESEL;
+                }
+            }
+            
+            public System.Data.DataColumn RegonColumn {
+                get {
+                    return this.columnRegon;
+                }
+            }
+            
+            public System.Data.DataColumn Regon2Column {
+                get {
+                    return this.columnRegon2;
+                }
+            }
+            
+            public System.Data.DataColumn Regon3Column {
+                get {
+                    return this.columnRegon3;
+                }
+            }
+            
+            public System.Data.DataColumn SyWalutyColumn {
+                get {
+                    return this.columnSyWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn DataRozpDzialColumn {
+                get {
+                    return this.columnDataRozpDzial;
+                }
+            }
+            
+            public System.Data.DataColumn OrganRejestrColumn {
+                get {
+                    return this.columnOrganRejestr;
+                }
+            }
+            
+            public System.Data.DataColumn DokRejestrColumn {
+                get {
+                    return this.columnDokRejestr;
+                }
+            }
+            
+            public System.Data.DataColumn DataRejestrColumn {
+                get {
+                    return this.columnDataRejestr;
+                }
+            }
+            
+            public System.Data.DataColumn OpisFirmy1Column {
+                get {
+                    return this.columnOpisFirmy1;
+                }
+            }
+            
+            public System.Data.DataColumn OpisFirmy2Column {
+                get {
+                    return this.columnOpisFirmy2;
+                }
+            }
+            
+            public System.Data.DataColumn OperOtwColumn {
+                get {
+                    return this.columnOperOtw;
+                }
+            }
+            
+            public System.Data.DataColumn DataOtwColumn {
+                get {
+                    return this.columnDataOtw;
+                }
+            }
+            
+            public System.Data.DataColumn AktywnyColumn {
+                get {
+                    return this.columnAktywny;
+                }
+            }
+            
+            public System.Data.DataColumn StatusColumn {
+                get {
+                    return this.columnStatus;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XFirmaCechyRow this[int index] {
+                get {
+                    return ((XFirmaCechyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XFirmaCechyRowChangeEventHandler XFirmaCechyRowChanged;
+            
+            public event XFirmaCechyRowChangeEventHandler XFirmaCechyRowChanging;
+            
+            public event XFirmaCechyRowChangeEventHandler XFirmaCechyRowDeleted;
+            
+            public event XFirmaCechyRowChangeEventHandler XFirmaCechyRowDeleting;
+            
+            public void AddXFirmaCechyRow(XFirmaCechyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XFirmaCechyRow AddXFirmaCechyRow(
+                        short OkresO, 
+                        string SySlow, 
+                        string SyPodm, 
+                        System.DateTime DataObowOd, 
+                        string SyKraj, 
+                        string NaSkrFirmy, 
+                        string NaFirmy1, 
+                        string NaFirmy2, 
+                        string NaFirmy3, 
+                        string NaFirmy4, 
+                        int IdPocztaMiejsc, 
+                        string KodPoczt, 
+                        int IdMiejscowosc, 
+                        string Ulica, 
+                        string NrDomu, 
+                        string NrLokalu, 
+                        string SyFormyPraw, 
+                        bool PlaciVAT, 
+                        string NIP, 
+                        string NIPKlucz, 
+                        string NIPUE, 
+                        string PESEL, 
+                        string Regon, 
+                        string Regon2, 
+                        string Regon3, 
+                        string SyWaluty, 
+                        System.DateTime DataRozpDzial, 
+                        string OrganRejestr, 
+                        string DokRejestr, 
+                        System.DateTime DataRejestr, 
+                        string OpisFirmy1, 
+                        string OpisFirmy2, 
+                        string OperOtw, 
+                        System.DateTime DataOtw, 
+                        bool Aktywny, 
+                        string Status, 
+                        string Oper, 
+                        System.DateTime DataCzas) {
+                XFirmaCechyRow rowXFirmaCechyRow = ((XFirmaCechyRow)(this.NewRow()));
+                rowXFirmaCechyRow.ItemArray = new object[] {
+                        OkresO,
+                        SySlow,
+                        SyPodm,
+                        DataObowOd,
+                        SyKraj,
+                        NaSkrFirmy,
+                        NaFirmy1,
+                        NaFirmy2,
+                        NaFirmy3,
+                        NaFirmy4,
+                        IdPocztaMiejsc,
+                        KodPoczt,
+                        IdMiejscowosc,
+                        Ulica,
+                        NrDomu,
+                        NrLokalu,
+                        SyFormyPraw,
+                        PlaciVAT,
+                        NIP,
+                        NIPKlucz,
+                        NIPUE,
+                        PESEL,
+                        Regon,
+                        Regon2,
+                        Regon3,
+                        SyWaluty,
+                        DataRozpDzial,
+                        OrganRejestr,
+                        DokRejestr,
+                        DataRejestr,
+                        OpisFirmy1,
+                        OpisFirmy2,
+                        OperOtw,
+                        DataOtw,
+                        Aktywny,
+                        Status,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXFirmaCechyRow);
+                return rowXFirmaCechyRow;
+            }
+            
+            public XFirmaCechyRow FindByOkresOSySlowSyPodm(short OkresO, string SySlow, string SyPodm) {
+                return ((XFirmaCechyRow)(this.Rows.Find(new object[] {
+                            OkresO,
+                            SySlow,
+                            SyPodm})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XFirmaCechyDataTable cln = ((XFirmaCechyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XFirmaCechyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyPodm = this.Columns["SyPodm"];
+                this.columnDataObowOd = this.Columns["DataObowOd"];
+                this.columnSyKraj = this.Columns["SyKraj"];
+                this.columnNaSkrFirmy = this.Columns["NaSkrFirmy"];
+                this.columnNaFirmy1 = this.Columns["NaFirmy1"];
+                this.columnNaFirmy2 = this.Columns["NaFirmy2"];
+                this.columnNaFirmy3 = this.Columns["NaFirmy3"];
+                this.columnNaFirmy4 = this.Columns["NaFirmy4"];
+                this.columnIdPocztaMiejsc = this.Columns["IdPocztaMiejsc"];
+                this.columnKodPoczt = this.Columns["KodPoczt"];
+                this.columnIdMiejscowosc = this.Columns["IdMiejscowosc"];
+                this.columnUlica = this.Columns["Ulica"];
+                this.columnNrDomu = this.Columns["NrDomu"];
+                this.columnNrLokalu = this.Columns["NrLokalu"];
+                this.columnSyFormyPraw = this.Columns["SyFormyPraw"];
+                this.columnPlaciVAT = this.Columns["PlaciVAT"];
+                this.columnNIP = this.Columns["NIP"];
+                this.columnNIPKlucz = this.Columns["NIPKlucz"];
+                this.columnNIPUE = this.Columns["NIPUE"];
+                this.columnPESEL = this.Columns["PESEL"];
+                this.columnRegon = this.Columns["Regon"];
+                this.columnRegon2 = this.Columns["Regon2"];
+                this.columnRegon3 = this.Columns["Regon3"];
+                this.columnSyWaluty = this.Columns["SyWaluty"];
+                this.columnDataRozpDzial = this.Columns["DataRozpDzial"];
+                this.columnOrganRejestr = this.Columns["OrganRejestr"];
+                this.columnDokRejestr = this.Columns["DokRejestr"];
+                this.columnDataRejestr = this.Columns["DataRejestr"];
+                this.columnOpisFirmy1 = this.Columns["OpisFirmy1"];
+                this.columnOpisFirmy2 = this.Columns["OpisFirmy2"];
+                this.columnOperOtw = this.Columns["OperOtw"];
+                this.columnDataOtw = this.Columns["DataOtw"];
+                this.columnAktywny = this.Columns["Aktywny"];
+                this.columnStatus = this.Columns["Status"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyPodm = new System.Data.DataColumn("SyPodm", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyPodm);
+                this.columnDataObowOd = new System.Data.DataColumn("DataObowOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataObowOd);
+                this.columnSyKraj = new System.Data.DataColumn("SyKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKraj);
+                this.columnNaSkrFirmy = new System.Data.DataColumn("NaSkrFirmy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaSkrFirmy);
+                this.columnNaFirmy1 = new System.Data.DataColumn("NaFirmy1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy1);
+                this.columnNaFirmy2 = new System.Data.DataColumn("NaFirmy2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy2);
+                this.columnNaFirmy3 = new System.Data.DataColumn("NaFirmy3", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy3);
+                this.columnNaFirmy4 = new System.Data.DataColumn("NaFirmy4", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy4);
+                this.columnIdPocztaMiejsc = new System.Data.DataColumn("IdPocztaMiejsc", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIdPocztaMiejsc);
+                this.columnKodPoczt = new System.Data.DataColumn("KodPoczt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPoczt);
+                this.columnIdMiejscowosc = new System.Data.DataColumn("IdMiejscowosc", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIdMiejscowosc);
+                this.columnUlica = new System.Data.DataColumn("Ulica", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUlica);
+                this.columnNrDomu = new System.Data.DataColumn("NrDomu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDomu);
+                this.columnNrLokalu = new System.Data.DataColumn("NrLokalu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrLokalu);
+                this.columnSyFormyPraw = new System.Data.DataColumn("SyFormyPraw", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyFormyPraw);
+                this.columnPlaciVAT = new System.Data.DataColumn("PlaciVAT", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlaciVAT);
+                this.columnNIP = new System.Data.DataColumn("NIP", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNIP);
+                this.columnNIPKlucz = new System.Data.DataColumn("NIPKlucz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNIPKlucz);
+                this.columnNIPUE = new System.Data.DataColumn("NIPUE", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNIPUE);
+                this.columnPESEL = new System.Data.DataColumn("PESEL", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPESEL);
+                this.columnRegon = new System.Data.DataColumn("Regon", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRegon);
+                this.columnRegon2 = new System.Data.DataColumn("Regon2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRegon2);
+                this.columnRegon3 = new System.Data.DataColumn("Regon3", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRegon3);
+                this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyWaluty);
+                this.columnDataRozpDzial = new System.Data.DataColumn("DataRozpDzial", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataRozpDzial);
+                this.columnOrganRejestr = new System.Data.DataColumn("OrganRejestr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOrganRejestr);
+                this.columnDokRejestr = new System.Data.DataColumn("DokRejestr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDokRejestr);
+                this.columnDataRejestr = new System.Data.DataColumn("DataRejestr", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataRejestr);
+                this.columnOpisFirmy1 = new System.Data.DataColumn("OpisFirmy1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpisFirmy1);
+                this.columnOpisFirmy2 = new System.Data.DataColumn("OpisFirmy2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpisFirmy2);
+                this.columnOperOtw = new System.Data.DataColumn("OperOtw", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperOtw);
+                this.columnDataOtw = new System.Data.DataColumn("DataOtw", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataOtw);
+                this.columnAktywny = new System.Data.DataColumn("Aktywny", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAktywny);
+                this.columnStatus = new System.Data.DataColumn("Status", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatus);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XFirmaCechyKey1", new System.Data.DataColumn[] {
+                                this.columnOkresO,
+                                this.columnSySlow,
+                                this.columnSyPodm}, true));
+                this.columnOkresO.AllowDBNull = false;
+                this.columnSySlow.AllowDBNull = false;
+                this.columnSyPodm.AllowDBNull = false;
+            }
+            
+            public XFirmaCechyRow NewXFirmaCechyRow() {
+                return ((XFirmaCechyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XFirmaCechyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XFirmaCechyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XFirmaCechyRowChanged != null)) {
+                    this.XFirmaCechyRowChanged(this, new XFirmaCechyRowChangeEvent(((XFirmaCechyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XFirmaCechyRowChanging != null)) {
+                    this.XFirmaCechyRowChanging(this, new XFirmaCechyRowChangeEvent(((XFirmaCechyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XFirmaCechyRowDeleted != null)) {
+                    this.XFirmaCechyRowDeleted(this, new XFirmaCechyRowChangeEvent(((XFirmaCechyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XFirmaCechyRowDeleting != null)) {
+                    this.XFirmaCechyRowDeleting(this, new XFirmaCechyRowChangeEvent(((XFirmaCechyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXFirmaCechyRow(XFirmaCechyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XFirmaCechyRow : System.Data.DataRow {
+            
+            private XFirmaCechyDataTable tableXFirmaCechy;
+            
+            internal XFirmaCechyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXFirmaCechy = ((XFirmaCechyDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    return ((short)(this[this.tableXFirmaCechy.OkresOColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechy.OkresOColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableXFirmaCechy.SySlowColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechy.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyPodm {
+                get {
+                    return ((string)(this[this.tableXFirmaCechy.SyPodmColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechy.SyPodmColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataObowOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataObowOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataObowOdColumn] = value;
+                }
+            }
+            
+            public string SyKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.SyKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.SyKrajColumn] = value;
+                }
+            }
+            
+            public string NaSkrFirmy {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaSkrFirmyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaSkrFirmyColumn] = value;
+                }
+            }
+            
+            public string NaFirmy1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaFirmy1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaFirmy1Column] = value;
+                }
+            }
+            
+            public string NaFirmy2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaFirmy2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaFirmy2Column] = value;
+                }
+            }
+            
+            public string NaFirmy3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaFirmy3Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaFirmy3Column] = value;
+                }
+            }
+            
+            public string NaFirmy4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaFirmy4Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaFirmy4Column] = value;
+                }
+            }
+            
+            public int IdPocztaMiejsc {
+                get {
+                    try {
+                        return ((int)(this[this.tableXFirmaCechy.IdPocztaMiejscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.IdPocztaMiejscColumn] = value;
+                }
+            }
+            
+            public string KodPoczt {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.KodPocztColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.KodPocztColumn] = value;
+                }
+            }
+            
+            public int IdMiejscowosc {
+                get {
+                    try {
+                        return ((int)(this[this.tableXFirmaCechy.IdMiejscowoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.IdMiejscowoscColumn] = value;
+                }
+            }
+            
+            public string Ulica {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.UlicaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.UlicaColumn] = value;
+                }
+            }
+            
+            public string NrDomu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NrDomuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NrDomuColumn] = value;
+                }
+            }
+            
+            public string NrLokalu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NrLokaluColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NrLokaluColumn] = value;
+                }
+            }
+            
+            public string SyFormyPraw {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.SyFormyPrawColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.SyFormyPrawColumn] = value;
+                }
+            }
+            
+            public bool PlaciVAT {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXFirmaCechy.PlaciVATColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.PlaciVATColumn] = value;
+                }
+            }
+            
+            public string NIP {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NIPColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NIPColumn] = value;
+                }
+            }
+            
+            public string NIPKlucz {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NIPKluczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NIPKluczColumn] = value;
+                }
+            }
+            
+            public string NIPUE {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NIPUEColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NIPUEColumn] = value;
+                }
+            }
+            
+            public string PESEL {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.PESELColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.PESELColumn] = value;
+                }
+            }
+            
+            public string Regon {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.RegonColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.RegonColumn] = value;
+                }
+            }
+            
+            public string Regon2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.Regon2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.Regon2Column] = value;
+                }
+            }
+            
+            public string Regon3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.Regon3Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.Regon3Column] = value;
+                }
+            }
+            
+            public string SyWaluty {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.SyWalutyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.SyWalutyColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataRozpDzial {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataRozpDzialColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataRozpDzialColumn] = value;
+                }
+            }
+            
+            public string OrganRejestr {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OrganRejestrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OrganRejestrColumn] = value;
+                }
+            }
+            
+            public string DokRejestr {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.DokRejestrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DokRejestrColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataRejestr {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataRejestrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataRejestrColumn] = value;
+                }
+            }
+            
+            public string OpisFirmy1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OpisFirmy1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OpisFirmy1Column] = value;
+                }
+            }
+            
+            public string OpisFirmy2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OpisFirmy2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OpisFirmy2Column] = value;
+                }
+            }
+            
+            public string OperOtw {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OperOtwColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OperOtwColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataOtw {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataOtwColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataOtwColumn] = value;
+                }
+            }
+            
+            public bool Aktywny {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXFirmaCechy.AktywnyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.AktywnyColumn] = value;
+                }
+            }
+            
+            public string Status {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.StatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.StatusColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsDataObowOdNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataObowOdColumn);
+            }
+            
+            public void SetDataObowOdNull() {
+                this[this.tableXFirmaCechy.DataObowOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyKrajNull() {
+                return this.IsNull(this.tableXFirmaCechy.SyKrajColumn);
+            }
+            
+            public void SetSyKrajNull() {
+                this[this.tableXFirmaCechy.SyKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaSkrFirmyNull() {
+                return this.IsNull(this.tableXFirmaCechy.NaSkrFirmyColumn);
+            }
+            
+            public void SetNaSkrFirmyNull() {
+                this[this.tableXFirmaCechy.NaSkrFirmyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy1Null() {
+                return this.IsNull(this.tableXFirmaCechy.NaFirmy1Column);
+            }
+            
+            public void SetNaFirmy1Null() {
+                this[this.tableXFirmaCechy.NaFirmy1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy2Null() {
+                return this.IsNull(this.tableXFirmaCechy.NaFirmy2Column);
+            }
+            
+            public void SetNaFirmy2Null() {
+                this[this.tableXFirmaCechy.NaFirmy2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy3Null() {
+                return this.IsNull(this.tableXFirmaCechy.NaFirmy3Column);
+            }
+            
+            public void SetNaFirmy3Null() {
+                this[this.tableXFirmaCechy.NaFirmy3Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy4Null() {
+                return this.IsNull(this.tableXFirmaCechy.NaFirmy4Column);
+            }
+            
+            public void SetNaFirmy4Null() {
+                this[this.tableXFirmaCechy.NaFirmy4Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsIdPocztaMiejscNull() {
+                return this.IsNull(this.tableXFirmaCechy.IdPocztaMiejscColumn);
+            }
+            
+            public void SetIdPocztaMiejscNull() {
+                this[this.tableXFirmaCechy.IdPocztaMiejscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodPocztNull() {
+                return this.IsNull(this.tableXFirmaCechy.KodPocztColumn);
+            }
+            
+            public void SetKodPocztNull() {
+                this[this.tableXFirmaCechy.KodPocztColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIdMiejscowoscNull() {
+                return this.IsNull(this.tableXFirmaCechy.IdMiejscowoscColumn);
+            }
+            
+            public void SetIdMiejscowoscNull() {
+                this[this.tableXFirmaCechy.IdMiejscowoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUlicaNull() {
+                return this.IsNull(this.tableXFirmaCechy.UlicaColumn);
+            }
+            
+            public void SetUlicaNull() {
+                this[this.tableXFirmaCechy.UlicaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrDomuNull() {
+                return this.IsNull(this.tableXFirmaCechy.NrDomuColumn);
+            }
+            
+            public void SetNrDomuNull() {
+                this[this.tableXFirmaCechy.NrDomuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrLokaluNull() {
+                return this.IsNull(this.tableXFirmaCechy.NrLokaluColumn);
+            }
+            
+            public void SetNrLokaluNull() {
+                this[this.tableXFirmaCechy.NrLokaluColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyFormyPrawNull() {
+                return this.IsNull(this.tableXFirmaCechy.SyFormyPrawColumn);
+            }
+            
+            public void SetSyFormyPrawNull() {
+                this[this.tableXFirmaCechy.SyFormyPrawColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlaciVATNull() {
+                return this.IsNull(this.tableXFirmaCechy.PlaciVATColumn);
+            }
+            
+            public void SetPlaciVATNull() {
+                this[this.tableXFirmaCechy.PlaciVATColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNIPNull() {
+                return this.IsNull(this.tableXFirmaCechy.NIPColumn);
+            }
+            
+            public void SetNIPNull() {
+                this[this.tableXFirmaCechy.NIPColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNIPKluczNull() {
+                return this.IsNull(this.tableXFirmaCechy.NIPKluczColumn);
+            }
+            
+            public void SetNIPKluczNull() {
+                this[this.tableXFirmaCechy.NIPKluczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNIPUENull() {
+                return this.IsNull(this.tableXFirmaCechy.NIPUEColumn);
+            }
+            
+            public void SetNIPUENull() {
+                this[this.tableXFirmaCechy.NIPUEColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPESELNull() {
+                return this.IsNull(this.tableXFirmaCechy.PESELColumn);
+            }
+            
+            public void SetPESELNull() {
+                this[this.tableXFirmaCechy.PESELColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRegonNull() {
+                return this.IsNull(this.tableXFirmaCechy.RegonColumn);
+            }
+            
+            public void SetRegonNull() {
+                this[this.tableXFirmaCechy.RegonColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRegon2Null() {
+                return this.IsNull(this.tableXFirmaCechy.Regon2Column);
+            }
+            
+            public void SetRegon2Null() {
+                this[this.tableXFirmaCechy.Regon2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsRegon3Null() {
+                return this.IsNull(this.tableXFirmaCechy.Regon3Column);
+            }
+            
+            public void SetRegon3Null() {
+                this[this.tableXFirmaCechy.Regon3Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyWalutyNull() {
+                return this.IsNull(this.tableXFirmaCechy.SyWalutyColumn);
+            }
+            
+            public void SetSyWalutyNull() {
+                this[this.tableXFirmaCechy.SyWalutyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataRozpDzialNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataRozpDzialColumn);
+            }
+            
+            public void SetDataRozpDzialNull() {
+                this[this.tableXFirmaCechy.DataRozpDzialColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOrganRejestrNull() {
+                return this.IsNull(this.tableXFirmaCechy.OrganRejestrColumn);
+            }
+            
+            public void SetOrganRejestrNull() {
+                this[this.tableXFirmaCechy.OrganRejestrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDokRejestrNull() {
+                return this.IsNull(this.tableXFirmaCechy.DokRejestrColumn);
+            }
+            
+            public void SetDokRejestrNull() {
+                this[this.tableXFirmaCechy.DokRejestrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataRejestrNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataRejestrColumn);
+            }
+            
+            public void SetDataRejestrNull() {
+                this[this.tableXFirmaCechy.DataRejestrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisFirmy1Null() {
+                return this.IsNull(this.tableXFirmaCechy.OpisFirmy1Column);
+            }
+            
+            public void SetOpisFirmy1Null() {
+                this[this.tableXFirmaCechy.OpisFirmy1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisFirmy2Null() {
+                return this.IsNull(this.tableXFirmaCechy.OpisFirmy2Column);
+            }
+            
+            public void SetOpisFirmy2Null() {
+                this[this.tableXFirmaCechy.OpisFirmy2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperOtwNull() {
+                return this.IsNull(this.tableXFirmaCechy.OperOtwColumn);
+            }
+            
+            public void SetOperOtwNull() {
+                this[this.tableXFirmaCechy.OperOtwColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataOtwNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataOtwColumn);
+            }
+            
+            public void SetDataOtwNull() {
+                this[this.tableXFirmaCechy.DataOtwColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAktywnyNull() {
+                return this.IsNull(this.tableXFirmaCechy.AktywnyColumn);
+            }
+            
+            public void SetAktywnyNull() {
+                this[this.tableXFirmaCechy.AktywnyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusNull() {
+                return this.IsNull(this.tableXFirmaCechy.StatusColumn);
+            }
+            
+            public void SetStatusNull() {
+                this[this.tableXFirmaCechy.StatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXFirmaCechy.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXFirmaCechy.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXFirmaCechy.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XFirmaCechyRowChangeEvent : System.EventArgs {
+            
+            private XFirmaCechyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XFirmaCechyRowChangeEvent(XFirmaCechyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XFirmaCechyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XFirmaCechyKorespDataTable : System.Data.TypedTableBase<XFirmaCechyKorespRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyPodm;
+            
+            private System.Data.DataColumn columnNrKol;
+            
+            private System.Data.DataColumn columnDataObowOd;
+            
+            private System.Data.DataColumn columnSyKraj;
+            
+            private System.Data.DataColumn columnNaSkrFirmy;
+            
+            private System.Data.DataColumn columnNaFirmy1;
+            
+            private System.Data.DataColumn columnNaFirmy2;
+            
+            private System.Data.DataColumn columnNaFirmy3;
+            
+            private System.Data.DataColumn columnNaFirmy4;
+            
+            private System.Data.DataColumn columnKodPoczt;
+            
+            private System.Data.DataColumn columnIdPocztaMiejsc;
+            
+            private System.Data.DataColumn columnIdMiejscowosc;
+            
+            private System.Data.DataColumn columnUlica;
+            
+            private System.Data.DataColumn columnNrDomu;
+            
+            private System.Data.DataColumn columnNrLokalu;
+            
+            private System.Data.DataColumn columnDomyslny;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XFirmaCechyKorespDataTable() {
+                this.TableName = "XFirmaCechyKoresp";
+                this.InitClass();
+            }
+            
+            protected XFirmaCechyKorespDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XFirmaCechyKorespDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyPodmColumn {
+                get {
+                    return this.columnSyPodm;
+                }
+            }
+            
+            public System.Data.DataColumn NrKolColumn {
+                get {
+                    return this.columnNrKol;
+                }
+            }
+            
+            public System.Data.DataColumn DataObowOdColumn {
+                get {
+                    return this.columnDataObowOd;
+                }
+            }
+            
+            public System.Data.DataColumn SyKrajColumn {
+                get {
+                    return this.columnSyKraj;
+                }
+            }
+            
+            public System.Data.DataColumn NaSkrFirmyColumn {
+                get {
+                    return this.columnNaSkrFirmy;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy1Column {
+                get {
+                    return this.columnNaFirmy1;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy2Column {
+                get {
+                    return this.columnNaFirmy2;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy3Column {
+                get {
+                    return this.columnNaFirmy3;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy4Column {
+                get {
+                    return this.columnNaFirmy4;
+                }
+            }
+            
+            public System.Data.DataColumn KodPocztColumn {
+                get {
+                    return this.columnKodPoczt;
+                }
+            }
+            
+            public System.Data.DataColumn IdPocztaMiejscColumn {
+                get {
+                    return this.columnIdPocztaMiejsc;
+                }
+            }
+            
+            public System.Data.DataColumn IdMiejscowoscColumn {
+                get {
+                    return this.columnIdMiejscowosc;
+                }
+            }
+            
+            public System.Data.DataColumn UlicaColumn {
+                get {
+                    return this.columnUlica;
+                }
+            }
+            
+            public System.Data.DataColumn NrDomuColumn {
+                get {
+                    return this.columnNrDomu;
+                }
+            }
+            
+            public System.Data.DataColumn NrLokaluColumn {
+                get {
+                    return this.columnNrLokalu;
+                }
+            }
+            
+            public System.Data.DataColumn DomyslnyColumn {
+                get {
+                    return this.columnDomyslny;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XFirmaCechyKorespRow this[int index] {
+                get {
+                    return ((XFirmaCechyKorespRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XFirmaCechyKorespRowChangeEventHandler XFirmaCechyKorespRowChanged;
+            
+            public event XFirmaCechyKorespRowChangeEventHandler XFirmaCechyKorespRowChanging;
+            
+            public event XFirmaCechyKorespRowChangeEventHandler XFirmaCechyKorespRowDeleted;
+            
+            public event XFirmaCechyKorespRowChangeEventHandler XFirmaCechyKorespRowDeleting;
+            
+            public void AddXFirmaCechyKorespRow(XFirmaCechyKorespRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XFirmaCechyKorespRow AddXFirmaCechyKorespRow(
+                        short OkresO, 
+                        string SySlow, 
+                        string SyPodm, 
+                        int NrKol, 
+                        System.DateTime DataObowOd, 
+                        string SyKraj, 
+                        string NaSkrFirmy, 
+                        string NaFirmy1, 
+                        string NaFirmy2, 
+                        string NaFirmy3, 
+                        string NaFirmy4, 
+                        string KodPoczt, 
+                        int IdPocztaMiejsc, 
+                        int IdMiejscowosc, 
+                        string Ulica, 
+                        string NrDomu, 
+                        string NrLokalu, 
+                        bool Domyslny, 
+                        string Oper, 
+                        System.DateTime DataCzas) {
+                XFirmaCechyKorespRow rowXFirmaCechyKorespRow = ((XFirmaCechyKorespRow)(this.NewRow()));
+                rowXFirmaCechyKorespRow.ItemArray = new object[] {
+                        OkresO,
+                        SySlow,
+                        SyPodm,
+                        NrKol,
+                        DataObowOd,
+                        SyKraj,
+                        NaSkrFirmy,
+                        NaFirmy1,
+                        NaFirmy2,
+                        NaFirmy3,
+                        NaFirmy4,
+                        KodPoczt,
+                        IdPocztaMiejsc,
+                        IdMiejscowosc,
+                        Ulica,
+                        NrDomu,
+                        NrLokalu,
+                        Domyslny,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXFirmaCechyKorespRow);
+                return rowXFirmaCechyKorespRow;
+            }
+            
+            public XFirmaCechyKorespRow FindByOkresOSySlowSyPodmNrKol(short OkresO, string SySlow, string SyPodm, int NrKol) {
+                return ((XFirmaCechyKorespRow)(this.Rows.Find(new object[] {
+                            OkresO,
+                            SySlow,
+                            SyPodm,
+                            NrKol})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XFirmaCechyKorespDataTable cln = ((XFirmaCechyKorespDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XFirmaCechyKorespDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyPodm = this.Columns["SyPodm"];
+                this.columnNrKol = this.Columns["NrKol"];
+                this.columnDataObowOd = this.Columns["DataObowOd"];
+                this.columnSyKraj = this.Columns["SyKraj"];
+                this.columnNaSkrFirmy = this.Columns["NaSkrFirmy"];
+                this.columnNaFirmy1 = this.Columns["NaFirmy1"];
+                this.columnNaFirmy2 = this.Columns["NaFirmy2"];
+                this.columnNaFirmy3 = this.Columns["NaFirmy3"];
+                this.columnNaFirmy4 = this.Columns["NaFirmy4"];
+                this.columnKodPoczt = this.Columns["KodPoczt"];
+                this.columnIdPocztaMiejsc = this.Columns["IdPocztaMiejsc"];
+                this.columnIdMiejscowosc = this.Columns["IdMiejscowosc"];
+                this.columnUlica = this.Columns["Ulica"];
+                this.columnNrDomu = this.Columns["NrDomu"];
+                this.columnNrLokalu = this.Columns["NrLokalu"];
+                this.columnDomyslny = this.Columns["Domyslny"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyPodm = new System.Data.DataColumn("SyPodm", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyPodm);
+                this.columnNrKol = new System.Data.DataColumn("NrKol", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrKol);
+                this.columnDataObowOd = new System.Data.DataColumn("DataObowOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataObowOd);
+                this.columnSyKraj = new System.Data.DataColumn("SyKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKraj);
+                this.columnNaSkrFirmy = new System.Data.DataColumn("NaSkrFirmy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaSkrFirmy);
+                this.columnNaFirmy1 = new System.Data.DataColumn("NaFirmy1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy1);
+                this.columnNaFirmy2 = new System.Data.DataColumn("NaFirmy2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy2);
+                this.columnNaFirmy3 = new System.Data.DataColumn("NaFirmy3", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy3);
+                this.columnNaFirmy4 = new System.Data.DataColumn("NaFirmy4", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy4);
+                this.columnKodPoczt = new System.Data.DataColumn("KodPoczt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPoczt);
+                this.columnIdPocztaMiejsc = new System.Data.DataColumn("IdPocztaMiejsc", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIdPocztaMiejsc);
+                this.columnIdMiejscowosc = new System.Data.DataColumn("IdMiejscowosc", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIdMiejscowosc);
+                this.columnUlica = new System.Data.DataColumn("Ulica", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUlica);
+                this.columnNrDomu = new System.Data.DataColumn("NrDomu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDomu);
+                this.columnNrLokalu = new System.Data.DataColumn("NrLokalu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrLokalu);
+                this.columnDomyslny = new System.Data.DataColumn("Domyslny", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDomyslny);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XFirmaCechyKorespKey1", new System.Data.DataColumn[] {
+                                this.columnOkresO,
+                                this.columnSySlow,
+                                this.columnSyPodm,
+                                this.columnNrKol}, true));
+                this.columnOkresO.AllowDBNull = false;
+                this.columnSySlow.AllowDBNull = false;
+                this.columnSyPodm.AllowDBNull = false;
+                this.columnNrKol.AllowDBNull = false;
+            }
+            
+            public XFirmaCechyKorespRow NewXFirmaCechyKorespRow() {
+                return ((XFirmaCechyKorespRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XFirmaCechyKorespRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XFirmaCechyKorespRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XFirmaCechyKorespRowChanged != null)) {
+                    this.XFirmaCechyKorespRowChanged(this, new XFirmaCechyKorespRowChangeEvent(((XFirmaCechyKorespRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XFirmaCechyKorespRowChanging != null)) {
+                    this.XFirmaCechyKorespRowChanging(this, new XFirmaCechyKorespRowChangeEvent(((XFirmaCechyKorespRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XFirmaCechyKorespRowDeleted != null)) {
+                    this.XFirmaCechyKorespRowDeleted(this, new XFirmaCechyKorespRowChangeEvent(((XFirmaCechyKorespRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XFirmaCechyKorespRowDeleting != null)) {
+                    this.XFirmaCechyKorespRowDeleting(this, new XFirmaCechyKorespRowChangeEvent(((XFirmaCechyKorespRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXFirmaCechyKorespRow(XFirmaCechyKorespRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XFirmaCechyKorespRow : System.Data.DataRow {
+            
+            private XFirmaCechyKorespDataTable tableXFirmaCechyKoresp;
+            
+            internal XFirmaCechyKorespRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXFirmaCechyKoresp = ((XFirmaCechyKorespDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    return ((short)(this[this.tableXFirmaCechyKoresp.OkresOColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.OkresOColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableXFirmaCechyKoresp.SySlowColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyPodm {
+                get {
+                    return ((string)(this[this.tableXFirmaCechyKoresp.SyPodmColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.SyPodmColumn] = value;
+                }
+            }
+            
+            public int NrKol {
+                get {
+                    return ((int)(this[this.tableXFirmaCechyKoresp.NrKolColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.NrKolColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataObowOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechyKoresp.DataObowOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.DataObowOdColumn] = value;
+                }
+            }
+            
+            public string SyKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.SyKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.SyKrajColumn] = value;
+                }
+            }
+            
+            public string NaSkrFirmy {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.NaSkrFirmyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.NaSkrFirmyColumn] = value;
+                }
+            }
+            
+            public string NaFirmy1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.NaFirmy1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.NaFirmy1Column] = value;
+                }
+            }
+            
+            public string NaFirmy2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.NaFirmy2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.NaFirmy2Column] = value;
+                }
+            }
+            
+            public string NaFirmy3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.NaFirmy3Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.NaFirmy3Column] = value;
+                }
+            }
+            
+            public string NaFirmy4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.NaFirmy4Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.NaFirmy4Column] = value;
+                }
+            }
+            
+            public string KodPoczt {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.KodPocztColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.KodPocztColumn] = value;
+                }
+            }
+            
+            public int IdPocztaMiejsc {
+                get {
+                    try {
+                        return ((int)(this[this.tableXFirmaCechyKoresp.IdPocztaMiejscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.IdPocztaMiejscColumn] = value;
+                }
+            }
+            
+            public int IdMiejscowosc {
+                get {
+                    try {
+                        return ((int)(this[this.tableXFirmaCechyKoresp.IdMiejscowoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.IdMiejscowoscColumn] = value;
+                }
+            }
+            
+            public string Ulica {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.UlicaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.UlicaColumn] = value;
+                }
+            }
+            
+            public string NrDomu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.NrDomuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.NrDomuColumn] = value;
+                }
+            }
+            
+            public string NrLokalu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.NrLokaluColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.NrLokaluColumn] = value;
+                }
+            }
+            
+            public bool Domyslny {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXFirmaCechyKoresp.DomyslnyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.DomyslnyColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyKoresp.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechyKoresp.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyKoresp.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsDataObowOdNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.DataObowOdColumn);
+            }
+            
+            public void SetDataObowOdNull() {
+                this[this.tableXFirmaCechyKoresp.DataObowOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyKrajNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.SyKrajColumn);
+            }
+            
+            public void SetSyKrajNull() {
+                this[this.tableXFirmaCechyKoresp.SyKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaSkrFirmyNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.NaSkrFirmyColumn);
+            }
+            
+            public void SetNaSkrFirmyNull() {
+                this[this.tableXFirmaCechyKoresp.NaSkrFirmyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy1Null() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.NaFirmy1Column);
+            }
+            
+            public void SetNaFirmy1Null() {
+                this[this.tableXFirmaCechyKoresp.NaFirmy1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy2Null() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.NaFirmy2Column);
+            }
+            
+            public void SetNaFirmy2Null() {
+                this[this.tableXFirmaCechyKoresp.NaFirmy2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy3Null() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.NaFirmy3Column);
+            }
+            
+            public void SetNaFirmy3Null() {
+                this[this.tableXFirmaCechyKoresp.NaFirmy3Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy4Null() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.NaFirmy4Column);
+            }
+            
+            public void SetNaFirmy4Null() {
+                this[this.tableXFirmaCechyKoresp.NaFirmy4Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodPocztNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.KodPocztColumn);
+            }
+            
+            public void SetKodPocztNull() {
+                this[this.tableXFirmaCechyKoresp.KodPocztColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIdPocztaMiejscNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.IdPocztaMiejscColumn);
+            }
+            
+            public void SetIdPocztaMiejscNull() {
+                this[this.tableXFirmaCechyKoresp.IdPocztaMiejscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIdMiejscowoscNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.IdMiejscowoscColumn);
+            }
+            
+            public void SetIdMiejscowoscNull() {
+                this[this.tableXFirmaCechyKoresp.IdMiejscowoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUlicaNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.UlicaColumn);
+            }
+            
+            public void SetUlicaNull() {
+                this[this.tableXFirmaCechyKoresp.UlicaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrDomuNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.NrDomuColumn);
+            }
+            
+            public void SetNrDomuNull() {
+                this[this.tableXFirmaCechyKoresp.NrDomuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrLokaluNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.NrLokaluColumn);
+            }
+            
+            public void SetNrLokaluNull() {
+                this[this.tableXFirmaCechyKoresp.NrLokaluColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDomyslnyNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.DomyslnyColumn);
+            }
+            
+            public void SetDomyslnyNull() {
+                this[this.tableXFirmaCechyKoresp.DomyslnyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXFirmaCechyKoresp.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXFirmaCechyKoresp.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXFirmaCechyKoresp.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XFirmaCechyKorespRowChangeEvent : System.EventArgs {
+            
+            private XFirmaCechyKorespRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XFirmaCechyKorespRowChangeEvent(XFirmaCechyKorespRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XFirmaCechyKorespRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XFirmaCechyLogoDataTable : System.Data.TypedTableBase<XFirmaCechyLogoRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyPodm;
+            
+            private System.Data.DataColumn columnLogo;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XFirmaCechyLogoDataTable() {
+                this.TableName = "XFirmaCechyLogo";
+                this.InitClass();
+            }
+            
+            protected XFirmaCechyLogoDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XFirmaCechyLogoDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyPodmColumn {
+                get {
+                    return this.columnSyPodm;
+                }
+            }
+            
+            public System.Data.DataColumn LogoColumn {
+                get {
+                    return this.columnLogo;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XFirmaCechyLogoRow this[int index] {
+                get {
+                    return ((XFirmaCechyLogoRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XFirmaCechyLogoRowChangeEventHandler XFirmaCechyLogoRowChanged;
+            
+            public event XFirmaCechyLogoRowChangeEventHandler XFirmaCechyLogoRowChanging;
+            
+            public event XFirmaCechyLogoRowChangeEventHandler XFirmaCechyLogoRowDeleted;
+            
+            public event XFirmaCechyLogoRowChangeEventHandler XFirmaCechyLogoRowDeleting;
+            
+            public void AddXFirmaCechyLogoRow(XFirmaCechyLogoRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XFirmaCechyLogoRow AddXFirmaCechyLogoRow(short OkresO, string SySlow, string SyPodm, byte[] Logo, string Oper, System.DateTime DataCzas) {
+                XFirmaCechyLogoRow rowXFirmaCechyLogoRow = ((XFirmaCechyLogoRow)(this.NewRow()));
+                rowXFirmaCechyLogoRow.ItemArray = new object[] {
+                        OkresO,
+                        SySlow,
+                        SyPodm,
+                        Logo,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXFirmaCechyLogoRow);
+                return rowXFirmaCechyLogoRow;
+            }
+            
+            public XFirmaCechyLogoRow FindByOkresOSySlowSyPodm(short OkresO, string SySlow, string SyPodm) {
+                return ((XFirmaCechyLogoRow)(this.Rows.Find(new object[] {
+                            OkresO,
+                            SySlow,
+                            SyPodm})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XFirmaCechyLogoDataTable cln = ((XFirmaCechyLogoDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XFirmaCechyLogoDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyPodm = this.Columns["SyPodm"];
+                this.columnLogo = this.Columns["Logo"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyPodm = new System.Data.DataColumn("SyPodm", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyPodm);
+                this.columnLogo = new System.Data.DataColumn("Logo", typeof(byte[]), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLogo);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XFirmaCechyLogoKey1", new System.Data.DataColumn[] {
+                                this.columnOkresO,
+                                this.columnSySlow,
+                                this.columnSyPodm}, true));
+                this.columnOkresO.AllowDBNull = false;
+                this.columnSySlow.AllowDBNull = false;
+                this.columnSyPodm.AllowDBNull = false;
+            }
+            
+            public XFirmaCechyLogoRow NewXFirmaCechyLogoRow() {
+                return ((XFirmaCechyLogoRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XFirmaCechyLogoRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XFirmaCechyLogoRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XFirmaCechyLogoRowChanged != null)) {
+                    this.XFirmaCechyLogoRowChanged(this, new XFirmaCechyLogoRowChangeEvent(((XFirmaCechyLogoRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XFirmaCechyLogoRowChanging != null)) {
+                    this.XFirmaCechyLogoRowChanging(this, new XFirmaCechyLogoRowChangeEvent(((XFirmaCechyLogoRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XFirmaCechyLogoRowDeleted != null)) {
+                    this.XFirmaCechyLogoRowDeleted(this, new XFirmaCechyLogoRowChangeEvent(((XFirmaCechyLogoRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XFirmaCechyLogoRowDeleting != null)) {
+                    this.XFirmaCechyLogoRowDeleting(this, new XFirmaCechyLogoRowChangeEvent(((XFirmaCechyLogoRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXFirmaCechyLogoRow(XFirmaCechyLogoRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XFirmaCechyLogoRow : System.Data.DataRow {
+            
+            private XFirmaCechyLogoDataTable tableXFirmaCechyLogo;
+            
+            internal XFirmaCechyLogoRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXFirmaCechyLogo = ((XFirmaCechyLogoDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    return ((short)(this[this.tableXFirmaCechyLogo.OkresOColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechyLogo.OkresOColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableXFirmaCechyLogo.SySlowColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechyLogo.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyPodm {
+                get {
+                    return ((string)(this[this.tableXFirmaCechyLogo.SyPodmColumn]));
+                }
+                set {
+                    this[this.tableXFirmaCechyLogo.SyPodmColumn] = value;
+                }
+            }
+            
+            public byte[] Logo {
+                get {
+                    try {
+                        return ((byte[])(this[this.tableXFirmaCechyLogo.LogoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyLogo.LogoColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechyLogo.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyLogo.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechyLogo.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechyLogo.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsLogoNull() {
+                return this.IsNull(this.tableXFirmaCechyLogo.LogoColumn);
+            }
+            
+            public void SetLogoNull() {
+                this[this.tableXFirmaCechyLogo.LogoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXFirmaCechyLogo.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXFirmaCechyLogo.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXFirmaCechyLogo.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXFirmaCechyLogo.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XFirmaCechyLogoRowChangeEvent : System.EventArgs {
+            
+            private XFirmaCechyLogoRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XFirmaCechyLogoRowChangeEvent(XFirmaCechyLogoRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XFirmaCechyLogoRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XMPKDataTable : System.Data.TypedTableBase<XMPKRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyMPK;
+            
+            private System.Data.DataColumn columnNaMPKSkr;
+            
+            private System.Data.DataColumn columnNaMPKPelna;
+            
+            private System.Data.DataColumn columnLokalizacja;
+            
+            private System.Data.DataColumn columnZlecenia;
+            
+            private System.Data.DataColumn columnAktywna;
+            
+            private System.Data.DataColumn columnStatus;
+            
+            private System.Data.DataColumn columnSyStan;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XMPKDataTable() {
+                this.TableName = "XMPK";
+                this.InitClass();
+            }
+            
+            protected XMPKDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XMPKDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyMPKColumn {
+                get {
+                    return this.columnSyMPK;
+                }
+            }
+            
+            public System.Data.DataColumn NaMPKSkrColumn {
+                get {
+                    return this.columnNaMPKSkr;
+                }
+            }
+            
+            public System.Data.DataColumn NaMPKPelnaColumn {
+                get {
+                    return this.columnNaMPKPelna;
+                }
+            }
+            
+            public System.Data.DataColumn LokalizacjaColumn {
+                get {
+                    return this.columnLokalizacja;
+                }
+            }
+            
+            public System.Data.DataColumn ZleceniaColumn {
+                get {
+                    return this.columnZlecenia;
+                }
+            }
+            
+            public System.Data.DataColumn AktywnaColumn {
+                get {
+                    return this.columnAktywna;
+                }
+            }
+            
+            public System.Data.DataColumn StatusColumn {
+                get {
+                    return this.columnStatus;
+                }
+            }
+            
+            public System.Data.DataColumn SyStanColumn {
+                get {
+                    return this.columnSyStan;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XMPKRow this[int index] {
+                get {
+                    return ((XMPKRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XMPKRowChangeEventHandler XMPKRowChanged;
+            
+            public event XMPKRowChangeEventHandler XMPKRowChanging;
+            
+            public event XMPKRowChangeEventHandler XMPKRowDeleted;
+            
+            public event XMPKRowChangeEventHandler XMPKRowDeleting;
+            
+            public void AddXMPKRow(XMPKRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XMPKRow AddXMPKRow(short OkresO, string SySlow, string SyMPK, string NaMPKSkr, string NaMPKPelna, string Lokalizacja, string Zlecenia, bool Aktywna, string Status, string SyStan, string Oper, System.DateTime DataCzas) {
+                XMPKRow rowXMPKRow = ((XMPKRow)(this.NewRow()));
+                rowXMPKRow.ItemArray = new object[] {
+                        OkresO,
+                        SySlow,
+                        SyMPK,
+                        NaMPKSkr,
+                        NaMPKPelna,
+                        Lokalizacja,
+                        Zlecenia,
+                        Aktywna,
+                        Status,
+                        SyStan,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXMPKRow);
+                return rowXMPKRow;
+            }
+            
+            public XMPKRow FindByOkresOSySlowSyMPK(short OkresO, string SySlow, string SyMPK) {
+                return ((XMPKRow)(this.Rows.Find(new object[] {
+                            OkresO,
+                            SySlow,
+                            SyMPK})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XMPKDataTable cln = ((XMPKDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XMPKDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyMPK = this.Columns["SyMPK"];
+                this.columnNaMPKSkr = this.Columns["NaMPKSkr"];
+                this.columnNaMPKPelna = this.Columns["NaMPKPelna"];
+                this.columnLokalizacja = this.Columns["Lokalizacja"];
+                this.columnZlecenia = this.Columns["Zlecenia"];
+                this.columnAktywna = this.Columns["Aktywna"];
+                this.columnStatus = this.Columns["Status"];
+                this.columnSyStan = this.Columns["SyStan"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyMPK = new System.Data.DataColumn("SyMPK", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyMPK);
+                this.columnNaMPKSkr = new System.Data.DataColumn("NaMPKSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaMPKSkr);
+                this.columnNaMPKPelna = new System.Data.DataColumn("NaMPKPelna", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaMPKPelna);
+                this.columnLokalizacja = new System.Data.DataColumn("Lokalizacja", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLokalizacja);
+                this.columnZlecenia = new System.Data.DataColumn("Zlecenia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZlecenia);
+                this.columnAktywna = new System.Data.DataColumn("Aktywna", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAktywna);
+                this.columnStatus = new System.Data.DataColumn("Status", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatus);
+                this.columnSyStan = new System.Data.DataColumn("SyStan", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyStan);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XMPKKey1", new System.Data.DataColumn[] {
+                                this.columnOkresO,
+                                this.columnSySlow,
+                                this.columnSyMPK}, true));
+                this.columnOkresO.AllowDBNull = false;
+                this.columnSySlow.AllowDBNull = false;
+                this.columnSyMPK.AllowDBNull = false;
+            }
+            
+            public XMPKRow NewXMPKRow() {
+                return ((XMPKRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XMPKRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XMPKRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XMPKRowChanged != null)) {
+                    this.XMPKRowChanged(this, new XMPKRowChangeEvent(((XMPKRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XMPKRowChanging != null)) {
+                    this.XMPKRowChanging(this, new XMPKRowChangeEvent(((XMPKRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XMPKRowDeleted != null)) {
+                    this.XMPKRowDeleted(this, new XMPKRowChangeEvent(((XMPKRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XMPKRowDeleting != null)) {
+                    this.XMPKRowDeleting(this, new XMPKRowChangeEvent(((XMPKRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXMPKRow(XMPKRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XMPKRow : System.Data.DataRow {
+            
+            private XMPKDataTable tableXMPK;
+            
+            internal XMPKRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXMPK = ((XMPKDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    return ((short)(this[this.tableXMPK.OkresOColumn]));
+                }
+                set {
+                    this[this.tableXMPK.OkresOColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableXMPK.SySlowColumn]));
+                }
+                set {
+                    this[this.tableXMPK.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyMPK {
+                get {
+                    return ((string)(this[this.tableXMPK.SyMPKColumn]));
+                }
+                set {
+                    this[this.tableXMPK.SyMPKColumn] = value;
+                }
+            }
+            
+            public string NaMPKSkr {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMPK.NaMPKSkrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMPK.NaMPKSkrColumn] = value;
+                }
+            }
+            
+            public string NaMPKPelna {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMPK.NaMPKPelnaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMPK.NaMPKPelnaColumn] = value;
+                }
+            }
+            
+            public string Lokalizacja {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMPK.LokalizacjaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMPK.LokalizacjaColumn] = value;
+                }
+            }
+            
+            public string Zlecenia {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMPK.ZleceniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMPK.ZleceniaColumn] = value;
+                }
+            }
+            
+            public bool Aktywna {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXMPK.AktywnaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMPK.AktywnaColumn] = value;
+                }
+            }
+            
+            public string Status {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMPK.StatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMPK.StatusColumn] = value;
+                }
+            }
+            
+            public string SyStan {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMPK.SyStanColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMPK.SyStanColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMPK.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMPK.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXMPK.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMPK.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsNaMPKSkrNull() {
+                return this.IsNull(this.tableXMPK.NaMPKSkrColumn);
+            }
+            
+            public void SetNaMPKSkrNull() {
+                this[this.tableXMPK.NaMPKSkrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaMPKPelnaNull() {
+                return this.IsNull(this.tableXMPK.NaMPKPelnaColumn);
+            }
+            
+            public void SetNaMPKPelnaNull() {
+                this[this.tableXMPK.NaMPKPelnaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLokalizacjaNull() {
+                return this.IsNull(this.tableXMPK.LokalizacjaColumn);
+            }
+            
+            public void SetLokalizacjaNull() {
+                this[this.tableXMPK.LokalizacjaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZleceniaNull() {
+                return this.IsNull(this.tableXMPK.ZleceniaColumn);
+            }
+            
+            public void SetZleceniaNull() {
+                this[this.tableXMPK.ZleceniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAktywnaNull() {
+                return this.IsNull(this.tableXMPK.AktywnaColumn);
+            }
+            
+            public void SetAktywnaNull() {
+                this[this.tableXMPK.AktywnaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusNull() {
+                return this.IsNull(this.tableXMPK.StatusColumn);
+            }
+            
+            public void SetStatusNull() {
+                this[this.tableXMPK.StatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyStanNull() {
+                return this.IsNull(this.tableXMPK.SyStanColumn);
+            }
+            
+            public void SetSyStanNull() {
+                this[this.tableXMPK.SyStanColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXMPK.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXMPK.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXMPK.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXMPK.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XMPKRowChangeEvent : System.EventArgs {
+            
+            private XMPKRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XMPKRowChangeEvent(XMPKRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XMPKRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XParDokDataTable : System.Data.TypedTableBase<XParDokRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnSyOperacji;
+            
+            private System.Data.DataColumn columnLpPrezentacji;
+            
+            private System.Data.DataColumn columnNaOperacji;
+            
+            private System.Data.DataColumn columnPrzych;
+            
+            private System.Data.DataColumn columnRozch;
+            
+            private System.Data.DataColumn columnSpecj;
+            
+            private System.Data.DataColumn columnEM;
+            
+            private System.Data.DataColumn columnWY;
+            
+            private System.Data.DataColumn columnBH;
+            
+            private System.Data.DataColumn columnAM;
+            
+            private System.Data.DataColumn columnOpis;
+            
+            private System.Data.DataColumn columnAktywny;
+            
+            private System.Data.DataColumn columnStatus;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XParDokDataTable() {
+                this.TableName = "XParDok";
+                this.InitClass();
+            }
+            
+            protected XParDokDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XParDokDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn SyOperacjiColumn {
+                get {
+                    return this.columnSyOperacji;
+                }
+            }
+            
+            public System.Data.DataColumn LpPrezentacjiColumn {
+                get {
+                    return this.columnLpPrezentacji;
+                }
+            }
+            
+            public System.Data.DataColumn NaOperacjiColumn {
+                get {
+                    return this.columnNaOperacji;
+                }
+            }
+            
+            public System.Data.DataColumn PrzychColumn {
+                get {
+                    return this.columnPrzych;
+                }
+            }
+            
+            public System.Data.DataColumn RozchColumn {
+                get {
+                    return this.columnRozch;
+                }
+            }
+            
+            public System.Data.DataColumn SpecjColumn {
+                get {
+                    return this.columnSpecj;
+                }
+            }
+            
+            public System.Data.DataColumn EMColumn {
+                get {
+                    return this.columnEM;
+                }
+            }
+            
+            public System.Data.DataColumn WYColumn {
+                get {
+                    return this.columnWY;
+                }
+            }
+            
+            public System.Data.DataColumn BHColumn {
+                get {
+                    return this.columnBH;
+                }
+            }
+            
+            public System.Data.DataColumn AMColumn {
+                get {
+                    return this.columnAM;
+                }
+            }
+            
+            public System.Data.DataColumn OpisColumn {
+                get {
+                    return this.columnOpis;
+                }
+            }
+            
+            public System.Data.DataColumn AktywnyColumn {
+                get {
+                    return this.columnAktywny;
+                }
+            }
+            
+            public System.Data.DataColumn StatusColumn {
+                get {
+                    return this.columnStatus;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XParDokRow this[int index] {
+                get {
+                    return ((XParDokRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XParDokRowChangeEventHandler XParDokRowChanged;
+            
+            public event XParDokRowChangeEventHandler XParDokRowChanging;
+            
+            public event XParDokRowChangeEventHandler XParDokRowDeleted;
+            
+            public event XParDokRowChangeEventHandler XParDokRowDeleting;
+            
+            public void AddXParDokRow(XParDokRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XParDokRow AddXParDokRow(
+                        short OkresO, 
+                        string SyOperacji, 
+                        short LpPrezentacji, 
+                        string NaOperacji, 
+                        string Przych, 
+                        string Rozch, 
+                        bool Specj, 
+                        string EM, 
+                        string WY, 
+                        string BH, 
+                        string AM, 
+                        string Opis, 
+                        bool Aktywny, 
+                        string Status, 
+                        string Oper, 
+                        System.DateTime DataCzas) {
+                XParDokRow rowXParDokRow = ((XParDokRow)(this.NewRow()));
+                rowXParDokRow.ItemArray = new object[] {
+                        OkresO,
+                        SyOperacji,
+                        LpPrezentacji,
+                        NaOperacji,
+                        Przych,
+                        Rozch,
+                        Specj,
+                        EM,
+                        WY,
+                        BH,
+                        AM,
+                        Opis,
+                        Aktywny,
+                        Status,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXParDokRow);
+                return rowXParDokRow;
+            }
+            
+            public XParDokRow FindByOkresOSyOperacji(short OkresO, string SyOperacji) {
+                return ((XParDokRow)(this.Rows.Find(new object[] {
+                            OkresO,
+                            SyOperacji})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XParDokDataTable cln = ((XParDokDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XParDokDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnSyOperacji = this.Columns["SyOperacji"];
+                this.columnLpPrezentacji = this.Columns["LpPrezentacji"];
+                this.columnNaOperacji = this.Columns["NaOperacji"];
+                this.columnPrzych = this.Columns["Przych"];
+                this.columnRozch = this.Columns["Rozch"];
+                this.columnSpecj = this.Columns["Specj"];
+                this.columnEM = this.Columns["EM"];
+                this.columnWY = this.Columns["WY"];
+                this.columnBH = this.Columns["BH"];
+                this.columnAM = this.Columns["AM"];
+                this.columnOpis = this.Columns["Opis"];
+                this.columnAktywny = this.Columns["Aktywny"];
+                this.columnStatus = this.Columns["Status"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnSyOperacji = new System.Data.DataColumn("SyOperacji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyOperacji);
+                this.columnLpPrezentacji = new System.Data.DataColumn("LpPrezentacji", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLpPrezentacji);
+                this.columnNaOperacji = new System.Data.DataColumn("NaOperacji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaOperacji);
+                this.columnPrzych = new System.Data.DataColumn("Przych", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPrzych);
+                this.columnRozch = new System.Data.DataColumn("Rozch", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRozch);
+                this.columnSpecj = new System.Data.DataColumn("Specj", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSpecj);
+                this.columnEM = new System.Data.DataColumn("EM", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnEM);
+                this.columnWY = new System.Data.DataColumn("WY", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWY);
+                this.columnBH = new System.Data.DataColumn("BH", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnBH);
+                this.columnAM = new System.Data.DataColumn("AM", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAM);
+                this.columnOpis = new System.Data.DataColumn("Opis", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpis);
+                this.columnAktywny = new System.Data.DataColumn("Aktywny", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAktywny);
+                this.columnStatus = new System.Data.DataColumn("Status", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatus);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XParDokKey1", new System.Data.DataColumn[] {
+                                this.columnOkresO,
+                                this.columnSyOperacji}, true));
+                this.columnOkresO.AllowDBNull = false;
+                this.columnSyOperacji.AllowDBNull = false;
+            }
+            
+            public XParDokRow NewXParDokRow() {
+                return ((XParDokRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XParDokRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XParDokRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XParDokRowChanged != null)) {
+                    this.XParDokRowChanged(this, new XParDokRowChangeEvent(((XParDokRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XParDokRowChanging != null)) {
+                    this.XParDokRowChanging(this, new XParDokRowChangeEvent(((XParDokRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XParDokRowDeleted != null)) {
+                    this.XParDokRowDeleted(this, new XParDokRowChangeEvent(((XParDokRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XParDokRowDeleting != null)) {
+                    this.XParDokRowDeleting(this, new XParDokRowChangeEvent(((XParDokRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXParDokRow(XParDokRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XParDokRow : System.Data.DataRow {
+            
+            private XParDokDataTable tableXParDok;
+            
+            internal XParDokRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXParDok = ((XParDokDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    return ((short)(this[this.tableXParDok.OkresOColumn]));
+                }
+                set {
+                    this[this.tableXParDok.OkresOColumn] = value;
+                }
+            }
+            
+            public string SyOperacji {
+                get {
+                    return ((string)(this[this.tableXParDok.SyOperacjiColumn]));
+                }
+                set {
+                    this[this.tableXParDok.SyOperacjiColumn] = value;
+                }
+            }
+            
+            public short LpPrezentacji {
+                get {
+                    try {
+                        return ((short)(this[this.tableXParDok.LpPrezentacjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.LpPrezentacjiColumn] = value;
+                }
+            }
+            
+            public string NaOperacji {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.NaOperacjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.NaOperacjiColumn] = value;
+                }
+            }
+            
+            public string Przych {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.PrzychColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.PrzychColumn] = value;
+                }
+            }
+            
+            public string Rozch {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.RozchColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.RozchColumn] = value;
+                }
+            }
+            
+            public bool Specj {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXParDok.SpecjColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.SpecjColumn] = value;
+                }
+            }
+            
+            public string EM {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.EMColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.EMColumn] = value;
+                }
+            }
+            
+            public string WY {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.WYColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.WYColumn] = value;
+                }
+            }
+            
+            public string BH {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.BHColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.BHColumn] = value;
+                }
+            }
+            
+            public string AM {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.AMColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.AMColumn] = value;
+                }
+            }
+            
+            public string Opis {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.OpisColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.OpisColumn] = value;
+                }
+            }
+            
+            public bool Aktywny {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXParDok.AktywnyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.AktywnyColumn] = value;
+                }
+            }
+            
+            public string Status {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.StatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.StatusColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXParDok.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXParDok.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXParDok.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsLpPrezentacjiNull() {
+                return this.IsNull(this.tableXParDok.LpPrezentacjiColumn);
+            }
+            
+            public void SetLpPrezentacjiNull() {
+                this[this.tableXParDok.LpPrezentacjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaOperacjiNull() {
+                return this.IsNull(this.tableXParDok.NaOperacjiColumn);
+            }
+            
+            public void SetNaOperacjiNull() {
+                this[this.tableXParDok.NaOperacjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPrzychNull() {
+                return this.IsNull(this.tableXParDok.PrzychColumn);
+            }
+            
+            public void SetPrzychNull() {
+                this[this.tableXParDok.PrzychColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRozchNull() {
+                return this.IsNull(this.tableXParDok.RozchColumn);
+            }
+            
+            public void SetRozchNull() {
+                this[this.tableXParDok.RozchColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSpecjNull() {
+                return this.IsNull(this.tableXParDok.SpecjColumn);
+            }
+            
+            public void SetSpecjNull() {
+                this[this.tableXParDok.SpecjColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsEMNull() {
+                return this.IsNull(this.tableXParDok.EMColumn);
+            }
+            
+            public void SetEMNull() {
+                this[this.tableXParDok.EMColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWYNull() {
+                return this.IsNull(this.tableXParDok.WYColumn);
+            }
+            
+            public void SetWYNull() {
+                this[this.tableXParDok.WYColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsBHNull() {
+                return this.IsNull(this.tableXParDok.BHColumn);
+            }
+            
+            public void SetBHNull() {
+                this[this.tableXParDok.BHColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAMNull() {
+                return this.IsNull(this.tableXParDok.AMColumn);
+            }
+            
+            public void SetAMNull() {
+                this[this.tableXParDok.AMColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisNull() {
+                return this.IsNull(this.tableXParDok.OpisColumn);
+            }
+            
+            public void SetOpisNull() {
+                this[this.tableXParDok.OpisColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAktywnyNull() {
+                return this.IsNull(this.tableXParDok.AktywnyColumn);
+            }
+            
+            public void SetAktywnyNull() {
+                this[this.tableXParDok.AktywnyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusNull() {
+                return this.IsNull(this.tableXParDok.StatusColumn);
+            }
+            
+            public void SetStatusNull() {
+                this[this.tableXParDok.StatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXParDok.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXParDok.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXParDok.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXParDok.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XParDokRowChangeEvent : System.EventArgs {
+            
+            private XParDokRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XParDokRowChangeEvent(XParDokRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XParDokRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XZakladyDataTable : System.Data.TypedTableBase<XZakladyRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyZak;
+            
+            private System.Data.DataColumn columnGrZak;
+            
+            private System.Data.DataColumn columnNaZak;
+            
+            private System.Data.DataColumn columnLokalizacja;
+            
+            private System.Data.DataColumn columnOpis;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XZakladyDataTable() {
+                this.TableName = "XZaklady";
+                this.InitClass();
+            }
+            
+            protected XZakladyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XZakladyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyZakColumn {
+                get {
+                    return this.columnSyZak;
+                }
+            }
+            
+            public System.Data.DataColumn GrZakColumn {
+                get {
+                    return this.columnGrZak;
+                }
+            }
+            
+            public System.Data.DataColumn NaZakColumn {
+                get {
+                    return this.columnNaZak;
+                }
+            }
+            
+            public System.Data.DataColumn LokalizacjaColumn {
+                get {
+                    return this.columnLokalizacja;
+                }
+            }
+            
+            public System.Data.DataColumn OpisColumn {
+                get {
+                    return this.columnOpis;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XZakladyRow this[int index] {
+                get {
+                    return ((XZakladyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XZakladyRowChangeEventHandler XZakladyRowChanged;
+            
+            public event XZakladyRowChangeEventHandler XZakladyRowChanging;
+            
+            public event XZakladyRowChangeEventHandler XZakladyRowDeleted;
+            
+            public event XZakladyRowChangeEventHandler XZakladyRowDeleting;
+            
+            public void AddXZakladyRow(XZakladyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XZakladyRow AddXZakladyRow(short OkresO, string SySlow, string SyZak, string GrZak, string NaZak, string Lokalizacja, string Opis, string Oper, System.DateTime DataCzas) {
+                XZakladyRow rowXZakladyRow = ((XZakladyRow)(this.NewRow()));
+                rowXZakladyRow.ItemArray = new object[] {
+                        OkresO,
+                        SySlow,
+                        SyZak,
+                        GrZak,
+                        NaZak,
+                        Lokalizacja,
+                        Opis,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXZakladyRow);
+                return rowXZakladyRow;
+            }
+            
+            public XZakladyRow FindByOkresOSyZak(short OkresO, string SyZak) {
+                return ((XZakladyRow)(this.Rows.Find(new object[] {
+                            OkresO,
+                            SyZak})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XZakladyDataTable cln = ((XZakladyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XZakladyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyZak = this.Columns["SyZak"];
+                this.columnGrZak = this.Columns["GrZak"];
+                this.columnNaZak = this.Columns["NaZak"];
+                this.columnLokalizacja = this.Columns["Lokalizacja"];
+                this.columnOpis = this.Columns["Opis"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyZak);
+                this.columnGrZak = new System.Data.DataColumn("GrZak", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGrZak);
+                this.columnNaZak = new System.Data.DataColumn("NaZak", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaZak);
+                this.columnLokalizacja = new System.Data.DataColumn("Lokalizacja", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLokalizacja);
+                this.columnOpis = new System.Data.DataColumn("Opis", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpis);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XZakladyKey1", new System.Data.DataColumn[] {
+                                this.columnOkresO,
+                                this.columnSyZak}, true));
+                this.columnOkresO.AllowDBNull = false;
+                this.columnSyZak.AllowDBNull = false;
+            }
+            
+            public XZakladyRow NewXZakladyRow() {
+                return ((XZakladyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XZakladyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XZakladyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XZakladyRowChanged != null)) {
+                    this.XZakladyRowChanged(this, new XZakladyRowChangeEvent(((XZakladyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XZakladyRowChanging != null)) {
+                    this.XZakladyRowChanging(this, new XZakladyRowChangeEvent(((XZakladyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XZakladyRowDeleted != null)) {
+                    this.XZakladyRowDeleted(this, new XZakladyRowChangeEvent(((XZakladyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XZakladyRowDeleting != null)) {
+                    this.XZakladyRowDeleting(this, new XZakladyRowChangeEvent(((XZakladyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXZakladyRow(XZakladyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XZakladyRow : System.Data.DataRow {
+            
+            private XZakladyDataTable tableXZaklady;
+            
+            internal XZakladyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXZaklady = ((XZakladyDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    return ((short)(this[this.tableXZaklady.OkresOColumn]));
+                }
+                set {
+                    this[this.tableXZaklady.OkresOColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.SySlowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyZak {
+                get {
+                    return ((string)(this[this.tableXZaklady.SyZakColumn]));
+                }
+                set {
+                    this[this.tableXZaklady.SyZakColumn] = value;
+                }
+            }
+            
+            public string GrZak {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.GrZakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.GrZakColumn] = value;
+                }
+            }
+            
+            public string NaZak {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.NaZakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.NaZakColumn] = value;
+                }
+            }
+            
+            public string Lokalizacja {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.LokalizacjaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.LokalizacjaColumn] = value;
+                }
+            }
+            
+            public string Opis {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.OpisColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.OpisColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXZaklady.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsSySlowNull() {
+                return this.IsNull(this.tableXZaklady.SySlowColumn);
+            }
+            
+            public void SetSySlowNull() {
+                this[this.tableXZaklady.SySlowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGrZakNull() {
+                return this.IsNull(this.tableXZaklady.GrZakColumn);
+            }
+            
+            public void SetGrZakNull() {
+                this[this.tableXZaklady.GrZakColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaZakNull() {
+                return this.IsNull(this.tableXZaklady.NaZakColumn);
+            }
+            
+            public void SetNaZakNull() {
+                this[this.tableXZaklady.NaZakColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLokalizacjaNull() {
+                return this.IsNull(this.tableXZaklady.LokalizacjaColumn);
+            }
+            
+            public void SetLokalizacjaNull() {
+                this[this.tableXZaklady.LokalizacjaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisNull() {
+                return this.IsNull(this.tableXZaklady.OpisColumn);
+            }
+            
+            public void SetOpisNull() {
+                this[this.tableXZaklady.OpisColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXZaklady.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXZaklady.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXZaklady.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXZaklady.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XZakladyRowChangeEvent : System.EventArgs {
+            
+            private XZakladyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XZakladyRowChangeEvent(XZakladyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XZakladyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XStanKoszDataTable : System.Data.TypedTableBase<XStanKoszRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyZak;
+            
+            private System.Data.DataColumn columnSyStan;
+            
+            private System.Data.DataColumn columnNaStan;
+            
+            private System.Data.DataColumn columnLokalizacja;
+            
+            private System.Data.DataColumn columnZlecenie;
+            
+            private System.Data.DataColumn columnOpis;
+            
+            private System.Data.DataColumn columnAktywna;
+            
+            private System.Data.DataColumn columnStatus;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XStanKoszDataTable() {
+                this.TableName = "XStanKosz";
+                this.InitClass();
+            }
+            
+            protected XStanKoszDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XStanKoszDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyZakColumn {
+                get {
+                    return this.columnSyZak;
+                }
+            }
+            
+            public System.Data.DataColumn SyStanColumn {
+                get {
+                    return this.columnSyStan;
+                }
+            }
+            
+            public System.Data.DataColumn NaStanColumn {
+                get {
+                    return this.columnNaStan;
+                }
+            }
+            
+            public System.Data.DataColumn LokalizacjaColumn {
+                get {
+                    return this.columnLokalizacja;
+                }
+            }
+            
+            public System.Data.DataColumn ZlecenieColumn {
+                get {
+                    return this.columnZlecenie;
+                }
+            }
+            
+            public System.Data.DataColumn OpisColumn {
+                get {
+                    return this.columnOpis;
+                }
+            }
+            
+            public System.Data.DataColumn AktywnaColumn {
+                get {
+                    return this.columnAktywna;
+                }
+            }
+            
+            public System.Data.DataColumn StatusColumn {
+                get {
+                    return this.columnStatus;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XStanKoszRow this[int index] {
+                get {
+                    return ((XStanKoszRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XStanKoszRowChangeEventHandler XStanKoszRowChanged;
+            
+            public event XStanKoszRowChangeEventHandler XStanKoszRowChanging;
+            
+            public event XStanKoszRowChangeEventHandler XStanKoszRowDeleted;
+            
+            public event XStanKoszRowChangeEventHandler XStanKoszRowDeleting;
+            
+            public void AddXStanKoszRow(XStanKoszRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XStanKoszRow AddXStanKoszRow(short OkresO, string SySlow, string SyZak, string SyStan, string NaStan, string Lokalizacja, bool Zlecenie, string Opis, bool Aktywna, string Status, string Oper, System.DateTime DataCzas) {
+                XStanKoszRow rowXStanKoszRow = ((XStanKoszRow)(this.NewRow()));
+                rowXStanKoszRow.ItemArray = new object[] {
+                        OkresO,
+                        SySlow,
+                        SyZak,
+                        SyStan,
+                        NaStan,
+                        Lokalizacja,
+                        Zlecenie,
+                        Opis,
+                        Aktywna,
+                        Status,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXStanKoszRow);
+                return rowXStanKoszRow;
+            }
+            
+            public XStanKoszRow FindByOkresOSyStan(short OkresO, string SyStan) {
+                return ((XStanKoszRow)(this.Rows.Find(new object[] {
+                            OkresO,
+                            SyStan})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XStanKoszDataTable cln = ((XStanKoszDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XStanKoszDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyZak = this.Columns["SyZak"];
+                this.columnSyStan = this.Columns["SyStan"];
+                this.columnNaStan = this.Columns["NaStan"];
+                this.columnLokalizacja = this.Columns["Lokalizacja"];
+                this.columnZlecenie = this.Columns["Zlecenie"];
+                this.columnOpis = this.Columns["Opis"];
+                this.columnAktywna = this.Columns["Aktywna"];
+                this.columnStatus = this.Columns["Status"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyZak);
+                this.columnSyStan = new System.Data.DataColumn("SyStan", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyStan);
+                this.columnNaStan = new System.Data.DataColumn("NaStan", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaStan);
+                this.columnLokalizacja = new System.Data.DataColumn("Lokalizacja", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLokalizacja);
+                this.columnZlecenie = new System.Data.DataColumn("Zlecenie", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZlecenie);
+                this.columnOpis = new System.Data.DataColumn("Opis", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpis);
+                this.columnAktywna = new System.Data.DataColumn("Aktywna", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAktywna);
+                this.columnStatus = new System.Data.DataColumn("Status", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatus);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XStanKoszKey1", new System.Data.DataColumn[] {
+                                this.columnOkresO,
+                                this.columnSyStan}, true));
+                this.columnOkresO.AllowDBNull = false;
+                this.columnSyStan.AllowDBNull = false;
+            }
+            
+            public XStanKoszRow NewXStanKoszRow() {
+                return ((XStanKoszRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XStanKoszRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XStanKoszRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XStanKoszRowChanged != null)) {
+                    this.XStanKoszRowChanged(this, new XStanKoszRowChangeEvent(((XStanKoszRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XStanKoszRowChanging != null)) {
+                    this.XStanKoszRowChanging(this, new XStanKoszRowChangeEvent(((XStanKoszRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XStanKoszRowDeleted != null)) {
+                    this.XStanKoszRowDeleted(this, new XStanKoszRowChangeEvent(((XStanKoszRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XStanKoszRowDeleting != null)) {
+                    this.XStanKoszRowDeleting(this, new XStanKoszRowChangeEvent(((XStanKoszRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXStanKoszRow(XStanKoszRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XStanKoszRow : System.Data.DataRow {
+            
+            private XStanKoszDataTable tableXStanKosz;
+            
+            internal XStanKoszRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXStanKosz = ((XStanKoszDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    return ((short)(this[this.tableXStanKosz.OkresOColumn]));
+                }
+                set {
+                    this[this.tableXStanKosz.OkresOColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    try {
+                        return ((string)(this[this.tableXStanKosz.SySlowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyZak {
+                get {
+                    try {
+                        return ((string)(this[this.tableXStanKosz.SyZakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.SyZakColumn] = value;
+                }
+            }
+            
+            public string SyStan {
+                get {
+                    return ((string)(this[this.tableXStanKosz.SyStanColumn]));
+                }
+                set {
+                    this[this.tableXStanKosz.SyStanColumn] = value;
+                }
+            }
+            
+            public string NaStan {
+                get {
+                    try {
+                        return ((string)(this[this.tableXStanKosz.NaStanColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.NaStanColumn] = value;
+                }
+            }
+            
+            public string Lokalizacja {
+                get {
+                    try {
+                        return ((string)(this[this.tableXStanKosz.LokalizacjaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.LokalizacjaColumn] = value;
+                }
+            }
+            
+            public bool Zlecenie {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXStanKosz.ZlecenieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.ZlecenieColumn] = value;
+                }
+            }
+            
+            public string Opis {
+                get {
+                    try {
+                        return ((string)(this[this.tableXStanKosz.OpisColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.OpisColumn] = value;
+                }
+            }
+            
+            public bool Aktywna {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXStanKosz.AktywnaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.AktywnaColumn] = value;
+                }
+            }
+            
+            public string Status {
+                get {
+                    try {
+                        return ((string)(this[this.tableXStanKosz.StatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.StatusColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXStanKosz.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXStanKosz.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXStanKosz.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsSySlowNull() {
+                return this.IsNull(this.tableXStanKosz.SySlowColumn);
+            }
+            
+            public void SetSySlowNull() {
+                this[this.tableXStanKosz.SySlowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyZakNull() {
+                return this.IsNull(this.tableXStanKosz.SyZakColumn);
+            }
+            
+            public void SetSyZakNull() {
+                this[this.tableXStanKosz.SyZakColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaStanNull() {
+                return this.IsNull(this.tableXStanKosz.NaStanColumn);
+            }
+            
+            public void SetNaStanNull() {
+                this[this.tableXStanKosz.NaStanColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLokalizacjaNull() {
+                return this.IsNull(this.tableXStanKosz.LokalizacjaColumn);
+            }
+            
+            public void SetLokalizacjaNull() {
+                this[this.tableXStanKosz.LokalizacjaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZlecenieNull() {
+                return this.IsNull(this.tableXStanKosz.ZlecenieColumn);
+            }
+            
+            public void SetZlecenieNull() {
+                this[this.tableXStanKosz.ZlecenieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisNull() {
+                return this.IsNull(this.tableXStanKosz.OpisColumn);
+            }
+            
+            public void SetOpisNull() {
+                this[this.tableXStanKosz.OpisColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAktywnaNull() {
+                return this.IsNull(this.tableXStanKosz.AktywnaColumn);
+            }
+            
+            public void SetAktywnaNull() {
+                this[this.tableXStanKosz.AktywnaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusNull() {
+                return this.IsNull(this.tableXStanKosz.StatusColumn);
+            }
+            
+            public void SetStatusNull() {
+                this[this.tableXStanKosz.StatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXStanKosz.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXStanKosz.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXStanKosz.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXStanKosz.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XStanKoszRowChangeEvent : System.EventArgs {
+            
+            private XStanKoszRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XStanKoszRowChangeEvent(XStanKoszRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XStanKoszRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XTabVatDataTable : System.Data.TypedTableBase<XTabVatRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnPozVat;
+            
+            private System.Data.DataColumn columnNzPozVat;
+            
+            private System.Data.DataColumn columnLpPrezentacji;
+            
+            private System.Data.DataColumn columnProcVat;
+            
+            private System.Data.DataColumn columnPozAktywnaSprzedaz;
+            
+            private System.Data.DataColumn columnPozAktywnaZakup;
+            
+            private System.Data.DataColumn columnCzyEdycjaVat;
+            
+            private System.Data.DataColumn columnOpis255;
+            
+            private System.Data.DataColumn columnBlokada;
+            
+            private System.Data.DataColumn columnCzyWpisInstalacyjny;
+            
+            private System.Data.DataColumn columnOperZaloz;
+            
+            private System.Data.DataColumn columnDataCzasZaloz;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XTabVatDataTable() {
+                this.TableName = "XTabVat";
+                this.InitClass();
+            }
+            
+            protected XTabVatDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XTabVatDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn PozVatColumn {
+                get {
+                    return this.columnPozVat;
+                }
+            }
+            
+            public System.Data.DataColumn NzPozVatColumn {
+                get {
+                    return this.columnNzPozVat;
+                }
+            }
+            
+            public System.Data.DataColumn LpPrezentacjiColumn {
+                get {
+                    return this.columnLpPrezentacji;
+                }
+            }
+            
+            public System.Data.DataColumn ProcVatColumn {
+                get {
+                    return this.columnProcVat;
+                }
+            }
+            
+            public System.Data.DataColumn PozAktywnaSprzedazColumn {
+                get {
+                    return this.columnPozAktywnaSprzedaz;
+                }
+            }
+            
+            public System.Data.DataColumn PozAktywnaZakupColumn {
+                get {
+                    return this.columnPozAktywnaZakup;
+                }
+            }
+            
+            public System.Data.DataColumn CzyEdycjaVatColumn {
+                get {
+                    return this.columnCzyEdycjaVat;
+                }
+            }
+            
+            public System.Data.DataColumn Opis255Column {
+                get {
+                    return this.columnOpis255;
+                }
+            }
+            
+            public System.Data.DataColumn BlokadaColumn {
+                get {
+                    return this.columnBlokada;
+                }
+            }
+            
+            public System.Data.DataColumn CzyWpisInstalacyjnyColumn {
+                get {
+                    return this.columnCzyWpisInstalacyjny;
+                }
+            }
+            
+            public System.Data.DataColumn OperZalozColumn {
+                get {
+                    return this.columnOperZaloz;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasZalozColumn {
+                get {
+                    return this.columnDataCzasZaloz;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XTabVatRow this[int index] {
+                get {
+                    return ((XTabVatRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XTabVatRowChangeEventHandler XTabVatRowChanged;
+            
+            public event XTabVatRowChangeEventHandler XTabVatRowChanging;
+            
+            public event XTabVatRowChangeEventHandler XTabVatRowDeleted;
+            
+            public event XTabVatRowChangeEventHandler XTabVatRowDeleting;
+            
+            public void AddXTabVatRow(XTabVatRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XTabVatRow AddXTabVatRow(short OkresO, string PozVat, string NzPozVat, short LpPrezentacji, float ProcVat, bool PozAktywnaSprzedaz, bool PozAktywnaZakup, bool CzyEdycjaVat, string Opis255, bool Blokada, bool CzyWpisInstalacyjny, string OperZaloz, System.DateTime DataCzasZaloz, string Oper, System.DateTime DataCzas) {
+                XTabVatRow rowXTabVatRow = ((XTabVatRow)(this.NewRow()));
+                rowXTabVatRow.ItemArray = new object[] {
+                        OkresO,
+                        PozVat,
+                        NzPozVat,
+                        LpPrezentacji,
+                        ProcVat,
+                        PozAktywnaSprzedaz,
+                        PozAktywnaZakup,
+                        CzyEdycjaVat,
+                        Opis255,
+                        Blokada,
+                        CzyWpisInstalacyjny,
+                        OperZaloz,
+                        DataCzasZaloz,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXTabVatRow);
+                return rowXTabVatRow;
+            }
+            
+            public XTabVatRow FindByOkresOPozVat(short OkresO, string PozVat) {
+                return ((XTabVatRow)(this.Rows.Find(new object[] {
+                            OkresO,
+                            PozVat})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XTabVatDataTable cln = ((XTabVatDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XTabVatDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnPozVat = this.Columns["PozVat"];
+                this.columnNzPozVat = this.Columns["NzPozVat"];
+                this.columnLpPrezentacji = this.Columns["LpPrezentacji"];
+                this.columnProcVat = this.Columns["ProcVat"];
+                this.columnPozAktywnaSprzedaz = this.Columns["PozAktywnaSprzedaz"];
+                this.columnPozAktywnaZakup = this.Columns["PozAktywnaZakup"];
+                this.columnCzyEdycjaVat = this.Columns["CzyEdycjaVat"];
+                this.columnOpis255 = this.Columns["Opis255"];
+                this.columnBlokada = this.Columns["Blokada"];
+                this.columnCzyWpisInstalacyjny = this.Columns["CzyWpisInstalacyjny"];
+                this.columnOperZaloz = this.Columns["OperZaloz"];
+                this.columnDataCzasZaloz = this.Columns["DataCzasZaloz"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnPozVat = new System.Data.DataColumn("PozVat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozVat);
+                this.columnNzPozVat = new System.Data.DataColumn("NzPozVat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNzPozVat);
+                this.columnLpPrezentacji = new System.Data.DataColumn("LpPrezentacji", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLpPrezentacji);
+                this.columnProcVat = new System.Data.DataColumn("ProcVat", typeof(float), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnProcVat);
+                this.columnPozAktywnaSprzedaz = new System.Data.DataColumn("PozAktywnaSprzedaz", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozAktywnaSprzedaz);
+                this.columnPozAktywnaZakup = new System.Data.DataColumn("PozAktywnaZakup", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozAktywnaZakup);
+                this.columnCzyEdycjaVat = new System.Data.DataColumn("CzyEdycjaVat", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyEdycjaVat);
+                this.columnOpis255 = new System.Data.DataColumn("Opis255", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpis255);
+                this.columnBlokada = new System.Data.DataColumn("Blokada", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnBlokada);
+                this.columnCzyWpisInstalacyjny = new System.Data.DataColumn("CzyWpisInstalacyjny", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyWpisInstalacyjny);
+                this.columnOperZaloz = new System.Data.DataColumn("OperZaloz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperZaloz);
+                this.columnDataCzasZaloz = new System.Data.DataColumn("DataCzasZaloz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzasZaloz);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XTabVatKey1", new System.Data.DataColumn[] {
+                                this.columnOkresO,
+                                this.columnPozVat}, true));
+                this.columnOkresO.AllowDBNull = false;
+                this.columnPozVat.AllowDBNull = false;
+            }
+            
+            public XTabVatRow NewXTabVatRow() {
+                return ((XTabVatRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XTabVatRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XTabVatRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XTabVatRowChanged != null)) {
+                    this.XTabVatRowChanged(this, new XTabVatRowChangeEvent(((XTabVatRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XTabVatRowChanging != null)) {
+                    this.XTabVatRowChanging(this, new XTabVatRowChangeEvent(((XTabVatRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XTabVatRowDeleted != null)) {
+                    this.XTabVatRowDeleted(this, new XTabVatRowChangeEvent(((XTabVatRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XTabVatRowDeleting != null)) {
+                    this.XTabVatRowDeleting(this, new XTabVatRowChangeEvent(((XTabVatRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXTabVatRow(XTabVatRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XTabVatRow : System.Data.DataRow {
+            
+            private XTabVatDataTable tableXTabVat;
+            
+            internal XTabVatRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXTabVat = ((XTabVatDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    return ((short)(this[this.tableXTabVat.OkresOColumn]));
+                }
+                set {
+                    this[this.tableXTabVat.OkresOColumn] = value;
+                }
+            }
+            
+            public string PozVat {
+                get {
+                    return ((string)(this[this.tableXTabVat.PozVatColumn]));
+                }
+                set {
+                    this[this.tableXTabVat.PozVatColumn] = value;
+                }
+            }
+            
+            public string NzPozVat {
+                get {
+                    try {
+                        return ((string)(this[this.tableXTabVat.NzPozVatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.NzPozVatColumn] = value;
+                }
+            }
+            
+            public short LpPrezentacji {
+                get {
+                    try {
+                        return ((short)(this[this.tableXTabVat.LpPrezentacjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.LpPrezentacjiColumn] = value;
+                }
+            }
+            
+            public float ProcVat {
+                get {
+                    try {
+                        return ((float)(this[this.tableXTabVat.ProcVatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.ProcVatColumn] = value;
+                }
+            }
+            
+            public bool PozAktywnaSprzedaz {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXTabVat.PozAktywnaSprzedazColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.PozAktywnaSprzedazColumn] = value;
+                }
+            }
+            
+            public bool PozAktywnaZakup {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXTabVat.PozAktywnaZakupColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.PozAktywnaZakupColumn] = value;
+                }
+            }
+            
+            public bool CzyEdycjaVat {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXTabVat.CzyEdycjaVatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.CzyEdycjaVatColumn] = value;
+                }
+            }
+            
+            public string Opis255 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXTabVat.Opis255Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.Opis255Column] = value;
+                }
+            }
+            
+            public bool Blokada {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXTabVat.BlokadaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.BlokadaColumn] = value;
+                }
+            }
+            
+            public bool CzyWpisInstalacyjny {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXTabVat.CzyWpisInstalacyjnyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.CzyWpisInstalacyjnyColumn] = value;
+                }
+            }
+            
+            public string OperZaloz {
+                get {
+                    try {
+                        return ((string)(this[this.tableXTabVat.OperZalozColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.OperZalozColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzasZaloz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXTabVat.DataCzasZalozColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.DataCzasZalozColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXTabVat.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXTabVat.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabVat.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsNzPozVatNull() {
+                return this.IsNull(this.tableXTabVat.NzPozVatColumn);
+            }
+            
+            public void SetNzPozVatNull() {
+                this[this.tableXTabVat.NzPozVatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLpPrezentacjiNull() {
+                return this.IsNull(this.tableXTabVat.LpPrezentacjiColumn);
+            }
+            
+            public void SetLpPrezentacjiNull() {
+                this[this.tableXTabVat.LpPrezentacjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsProcVatNull() {
+                return this.IsNull(this.tableXTabVat.ProcVatColumn);
+            }
+            
+            public void SetProcVatNull() {
+                this[this.tableXTabVat.ProcVatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPozAktywnaSprzedazNull() {
+                return this.IsNull(this.tableXTabVat.PozAktywnaSprzedazColumn);
+            }
+            
+            public void SetPozAktywnaSprzedazNull() {
+                this[this.tableXTabVat.PozAktywnaSprzedazColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPozAktywnaZakupNull() {
+                return this.IsNull(this.tableXTabVat.PozAktywnaZakupColumn);
+            }
+            
+            public void SetPozAktywnaZakupNull() {
+                this[this.tableXTabVat.PozAktywnaZakupColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyEdycjaVatNull() {
+                return this.IsNull(this.tableXTabVat.CzyEdycjaVatColumn);
+            }
+            
+            public void SetCzyEdycjaVatNull() {
+                this[this.tableXTabVat.CzyEdycjaVatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpis255Null() {
+                return this.IsNull(this.tableXTabVat.Opis255Column);
+            }
+            
+            public void SetOpis255Null() {
+                this[this.tableXTabVat.Opis255Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsBlokadaNull() {
+                return this.IsNull(this.tableXTabVat.BlokadaColumn);
+            }
+            
+            public void SetBlokadaNull() {
+                this[this.tableXTabVat.BlokadaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyWpisInstalacyjnyNull() {
+                return this.IsNull(this.tableXTabVat.CzyWpisInstalacyjnyColumn);
+            }
+            
+            public void SetCzyWpisInstalacyjnyNull() {
+                this[this.tableXTabVat.CzyWpisInstalacyjnyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperZalozNull() {
+                return this.IsNull(this.tableXTabVat.OperZalozColumn);
+            }
+            
+            public void SetOperZalozNull() {
+                this[this.tableXTabVat.OperZalozColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasZalozNull() {
+                return this.IsNull(this.tableXTabVat.DataCzasZalozColumn);
+            }
+            
+            public void SetDataCzasZalozNull() {
+                this[this.tableXTabVat.DataCzasZalozColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXTabVat.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXTabVat.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXTabVat.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXTabVat.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XTabVatRowChangeEvent : System.EventArgs {
+            
+            private XTabVatRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XTabVatRowChangeEvent(XTabVatRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XTabVatRow Row {
                 get {
                     return this.eventRow;
                 }

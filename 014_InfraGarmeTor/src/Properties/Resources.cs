@@ -28,6 +28,11 @@ namespace Infra.GarmeTor.Properties
         internal static Bitmap informacja { get { return Obrazek("informacja", Color.RoyalBlue, "i"); } }
         internal static Bitmap otworz { get { return Obrazek("otworz", Color.Goldenrod, "\u25B8"); } }
         internal static Bitmap refresh { get { return Obrazek("refresh", Color.SeaGreen, "\u21BB"); } }
+        internal static Bitmap Progress { get { return Obrazek("Progress", Color.SteelBlue, "\u2026"); } }
+        internal static Bitmap gear_2 { get { return Obrazek("gear_2", Color.MediumPurple, "\u2699"); } }
+        internal static Bitmap OK { get { return Obrazek("OK", Color.ForestGreen, "\u2713"); } }
+        internal static Bitmap Critical { get { return Obrazek("Critical", Color.Firebrick, "!"); } }
+        internal static Bitmap Alert { get { return Obrazek("Alert", Color.DarkOrange, "!"); } }
 
         private static Bitmap Obrazek(string nazwa, Color kolor, string znak)
         {
