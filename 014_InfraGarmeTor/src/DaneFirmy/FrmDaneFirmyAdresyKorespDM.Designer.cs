@@ -34,7 +34,7 @@ namespace Infra.GarmeTor.DaneFirmy
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.txtKodPoczt = new Infra.Formy.InfraTextBox();
             this.label13 = new System.Windows.Forms.Label();
-            this.mcbIdPocztaMiejsc = new Infra.GarmeTor.DaneFirmy.MiastaComboBox();
+            this.mcbIdPocztaMiejsc = new Infra.GarmeTor.MiastaComboBox();
             this.label12 = new System.Windows.Forms.Label();
             this.txtNrLokalu = new Infra.Formy.InfraTextBox();
             this.label11 = new System.Windows.Forms.Label();
@@ -42,7 +42,7 @@ namespace Infra.GarmeTor.DaneFirmy
             this.label10 = new System.Windows.Forms.Label();
             this.txtUlica = new Infra.Formy.InfraTextBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.mcbIdMiejscowosc = new Infra.GarmeTor.DaneFirmy.MiastaComboBox();
+            this.mcbIdMiejscowosc = new Infra.GarmeTor.MiastaComboBox();
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.pskKraj = new Infra.Formy.ProstySlownikKontrolka();
