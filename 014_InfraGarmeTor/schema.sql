@@ -389,6 +389,9 @@ CREATE TABLE UtilAkcjeOkresowe (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_UtilAkcjeOkresowe PRIMARY KEY (Kod)
+)
+GO
+
 -- ===== Słowniki ogólne (gtok): kolumny i typy z poleceń klas dziedzinowych XGrNotatek, MailAccount,
 -- XPanstwa, CurrencyList, XSZlecGrupy, XSlWoj, XSlPow, XSlGmin, XSlOdsetek, XSlPrzedmUC, XSlowPom,
 -- XSlowPomPozycje, XTabKursowBanki i XWzoryMaile (XJezyki jest w 010_Wydruki/schema.sql).
