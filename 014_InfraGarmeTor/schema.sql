@@ -829,5 +829,142 @@ CREATE TABLE XTabKonwSymbole (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XTabKonwSymbole PRIMARY KEY (OkresO, SyTabKonw, SymbolSySlow)
+-- ===== Obiekty kosztowe i struktury (xso): segmenty i modele struktury organizacyjnej, stanowiska
+-- kosztów, struktury symboli; kolumny z poleceń XSlowSO, XStanKosz, XStruSymb*, XSO* i ich DataSetów.
+
+-- Elementy słowników segmentów struktury organizacyjnej (kategoria 'S' w XNagObEw), w okresie.
+CREATE TABLE XSlowSO (
+    SySlow varchar(3) NOT NULL,
+    OkresO smallint NOT NULL,
+    Kod varchar(20) NOT NULL,
+    NazwaSkr varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Wirtualny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlowSO PRIMARY KEY (SySlow, OkresO, Kod)
+)
+GO
+
+-- Stanowiska kosztów (słownik XST) zakładów, w okresie.
+CREATE TABLE XStanKosz (
+    OkresO smallint NOT NULL,
+    SySlow varchar(3) NULL,
+    SyZak varchar(20) NULL,
+    SyStan varchar(20) NOT NULL,
+    NaStan varchar(60) NULL,
+    Lokalizacja varchar(60) NULL,
+    Zlecenie bit NULL,
+    Opis varchar(255) NULL,
+    Aktywna bit NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStanKosz PRIMARY KEY (OkresO, SyStan)
+)
+GO
+
+-- Struktura symbolu tablicy (EMKAIM.SyMat, XSZlec.SyZlec) w okresie i jej człony.
+CREATE TABLE XStruSymb (
+    OkresO smallint NOT NULL,
+    Tablica varchar(30) NOT NULL,
+    Kolumna varchar(30) NOT NULL,
+    NaKolumny varchar(60) NULL,
+    DlugKol smallint NULL,
+    IloCzl smallint NULL,
+    OpisDef varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStruSymb PRIMARY KEY (OkresO, Tablica, Kolumna)
+)
+GO
+
+CREATE TABLE XStruSymbCzl (
+    OkresO smallint NOT NULL,
+    Tablica varchar(30) NOT NULL,
+    Kolumna varchar(30) NOT NULL,
+    NrCzl smallint NOT NULL,
+    DlCzl smallint NULL,
+    Funkcja varchar(10) NULL,
+    TablicaCzl varchar(30) NULL,
+    KolumnaCzl varchar(30) NULL,
+    OdZnaku smallint NULL,
+    ZnakRozdz char(1) NULL,
+    ObrazCzl char(1) NULL,
+    DefKontr bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStruSymbCzl PRIMARY KEY (OkresO, Tablica, Kolumna, NrCzl)
+)
+GO
+
+-- Słownik wartości członów struktury symbolu (tablica członu XStruSymbSlow).
+CREATE TABLE XStruSymbSlow (
+    OkresO smallint NOT NULL,
+    Symbol varchar(30) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStruSymbSlow PRIMARY KEY (OkresO, Symbol)
+)
+GO
+
+-- Modele struktury organizacyjnej: wykaz, moduły je używające, segmenty modelu i węzły drzewa.
+CREATE TABLE XSOWykaz (
+    NrDef smallint NOT NULL,
+    OkresO smallint NOT NULL,
+    SymbolModZal varchar(20) NULL,
+    NzDefSO varchar(60) NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSOWykaz PRIMARY KEY (NrDef, OkresO)
+)
+GO
+
+CREATE TABLE XSOUser (
+    OkresO smallint NOT NULL,
+    NrDef smallint NOT NULL,
+    TypModulUser char(1) NULL,
+    SymbolModulu varchar(20) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSOUser PRIMARY KEY (OkresO, NrDef, SymbolModulu)
+)
+GO
+
+CREATE TABLE XSOModel (
+    NrDef smallint NOT NULL,
+    OkresO smallint NOT NULL,
+    NrSegm smallint NOT NULL,
+    Kategoria char(1) NULL,
+    SySlowSegm varchar(3) NULL,
+    Czerwony int NULL,
+    Niebieski int NULL,
+    Zielony int NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSOModel PRIMARY KEY (NrDef, OkresO, NrSegm)
+)
+GO
+
+CREATE TABLE XSODef (
+    OkresO smallint NOT NULL,
+    NrDef smallint NOT NULL,
+    LpPoz smallint NOT NULL,
+    NrSegmPop smallint NULL,
+    SySlowPop varchar(3) NULL,
+    KodPop varchar(20) NULL,
+    SySlowSegm varchar(3) NULL,
+    KodElem varchar(20) NULL,
+    AdresPop varchar(200) NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    LpPrez smallint NULL,
+    IloscEtatow decimal(9,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSODef PRIMARY KEY (OkresO, NrDef, LpPoz)
 )
 GO
