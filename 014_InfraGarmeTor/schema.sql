@@ -295,6 +295,103 @@ CREATE TABLE KPLimityV2 (
 )
 GO
 
+-- ===== Dane firmy (XFirmaCechy, XFirmaCechyKoresp, XFirmaCechyLogo) i akcje okresowe (UtilAkcjeOkresowe).
+
+-- Podmioty firmy w okresie; SySlow 'XFC', jeden Aktywny w okresie.
+CREATE TABLE XFirmaCechy (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    IdPocztaMiejsc int NULL,
+    KodPoczt varchar(10) NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    SyFormyPraw varchar(10) NULL,
+    PlaciVAT bit NULL,
+    NIP varchar(20) NULL,
+    NIPKlucz varchar(20) NULL,
+    NIPUE varchar(20) NULL,
+    PESEL varchar(11) NULL,
+    Regon varchar(14) NULL,
+    Regon2 varchar(14) NULL,
+    Regon3 varchar(14) NULL,
+    SyWaluty varchar(3) NULL,
+    DataRozpDzial datetime NULL,
+    OrganRejestr varchar(60) NULL,
+    DokRejestr varchar(60) NULL,
+    DataRejestr datetime NULL,
+    OpisFirmy1 varchar(255) NULL,
+    OpisFirmy2 varchar(255) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Aktywny bit NULL,
+    Status varchar(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechy PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Adresy korespondencyjne podmiotu firmy (NrKol kolejny w podmiocie, jeden Domyslny).
+CREATE TABLE XFirmaCechyKoresp (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    NrKol int NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    KodPoczt varchar(10) NULL,
+    IdPocztaMiejsc int NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyKoresp PRIMARY KEY (OkresO, SySlow, SyPodm, NrKol)
+)
+GO
+
+-- Logo podmiotu firmy.
+CREATE TABLE XFirmaCechyLogo (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    Logo varbinary(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyLogo PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Akcje okresowe (CntrlAkcjeOkresowe.Alert): co DniPomiedzy dni od OstatnieUruchomienie.
+CREATE TABLE UtilAkcjeOkresowe (
+    Kod varchar(20) NOT NULL,
+    Opis varchar(255) NULL,
+    DniPomiedzy int NULL,
+    OstatnieUruchomienie datetime NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_UtilAkcjeOkresowe PRIMARY KEY (Kod)
+)
+GO
+
 -- ===== Słowniki ogólne (gtok): kolumny i typy z poleceń klas dziedzinowych XGrNotatek, MailAccount,
 -- XPanstwa, CurrencyList, XSZlecGrupy, XSlWoj, XSlPow, XSlGmin, XSlOdsetek, XSlPrzedmUC, XSlowPom,
 -- XSlowPomPozycje, XTabKursowBanki i XWzoryMaile (XJezyki jest w 010_Wydruki/schema.sql).
@@ -732,5 +829,142 @@ CREATE TABLE XTabKonwSymbole (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XTabKonwSymbole PRIMARY KEY (OkresO, SyTabKonw, SymbolSySlow)
+-- ===== Obiekty kosztowe i struktury (xso): segmenty i modele struktury organizacyjnej, stanowiska
+-- kosztów, struktury symboli; kolumny z poleceń XSlowSO, XStanKosz, XStruSymb*, XSO* i ich DataSetów.
+
+-- Elementy słowników segmentów struktury organizacyjnej (kategoria 'S' w XNagObEw), w okresie.
+CREATE TABLE XSlowSO (
+    SySlow varchar(3) NOT NULL,
+    OkresO smallint NOT NULL,
+    Kod varchar(20) NOT NULL,
+    NazwaSkr varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Wirtualny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlowSO PRIMARY KEY (SySlow, OkresO, Kod)
+)
+GO
+
+-- Stanowiska kosztów (słownik XST) zakładów, w okresie.
+CREATE TABLE XStanKosz (
+    OkresO smallint NOT NULL,
+    SySlow varchar(3) NULL,
+    SyZak varchar(20) NULL,
+    SyStan varchar(20) NOT NULL,
+    NaStan varchar(60) NULL,
+    Lokalizacja varchar(60) NULL,
+    Zlecenie bit NULL,
+    Opis varchar(255) NULL,
+    Aktywna bit NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStanKosz PRIMARY KEY (OkresO, SyStan)
+)
+GO
+
+-- Struktura symbolu tablicy (EMKAIM.SyMat, XSZlec.SyZlec) w okresie i jej człony.
+CREATE TABLE XStruSymb (
+    OkresO smallint NOT NULL,
+    Tablica varchar(30) NOT NULL,
+    Kolumna varchar(30) NOT NULL,
+    NaKolumny varchar(60) NULL,
+    DlugKol smallint NULL,
+    IloCzl smallint NULL,
+    OpisDef varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStruSymb PRIMARY KEY (OkresO, Tablica, Kolumna)
+)
+GO
+
+CREATE TABLE XStruSymbCzl (
+    OkresO smallint NOT NULL,
+    Tablica varchar(30) NOT NULL,
+    Kolumna varchar(30) NOT NULL,
+    NrCzl smallint NOT NULL,
+    DlCzl smallint NULL,
+    Funkcja varchar(10) NULL,
+    TablicaCzl varchar(30) NULL,
+    KolumnaCzl varchar(30) NULL,
+    OdZnaku smallint NULL,
+    ZnakRozdz char(1) NULL,
+    ObrazCzl char(1) NULL,
+    DefKontr bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStruSymbCzl PRIMARY KEY (OkresO, Tablica, Kolumna, NrCzl)
+)
+GO
+
+-- Słownik wartości członów struktury symbolu (tablica członu XStruSymbSlow).
+CREATE TABLE XStruSymbSlow (
+    OkresO smallint NOT NULL,
+    Symbol varchar(30) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStruSymbSlow PRIMARY KEY (OkresO, Symbol)
+)
+GO
+
+-- Modele struktury organizacyjnej: wykaz, moduły je używające, segmenty modelu i węzły drzewa.
+CREATE TABLE XSOWykaz (
+    NrDef smallint NOT NULL,
+    OkresO smallint NOT NULL,
+    SymbolModZal varchar(20) NULL,
+    NzDefSO varchar(60) NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSOWykaz PRIMARY KEY (NrDef, OkresO)
+)
+GO
+
+CREATE TABLE XSOUser (
+    OkresO smallint NOT NULL,
+    NrDef smallint NOT NULL,
+    TypModulUser char(1) NULL,
+    SymbolModulu varchar(20) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSOUser PRIMARY KEY (OkresO, NrDef, SymbolModulu)
+)
+GO
+
+CREATE TABLE XSOModel (
+    NrDef smallint NOT NULL,
+    OkresO smallint NOT NULL,
+    NrSegm smallint NOT NULL,
+    Kategoria char(1) NULL,
+    SySlowSegm varchar(3) NULL,
+    Czerwony int NULL,
+    Niebieski int NULL,
+    Zielony int NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSOModel PRIMARY KEY (NrDef, OkresO, NrSegm)
+)
+GO
+
+CREATE TABLE XSODef (
+    OkresO smallint NOT NULL,
+    NrDef smallint NOT NULL,
+    LpPoz smallint NOT NULL,
+    NrSegmPop smallint NULL,
+    SySlowPop varchar(3) NULL,
+    KodPop varchar(20) NULL,
+    SySlowSegm varchar(3) NULL,
+    KodElem varchar(20) NULL,
+    AdresPop varchar(200) NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    LpPrez smallint NULL,
+    IloscEtatow decimal(9,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSODef PRIMARY KEY (OkresO, NrDef, LpPoz)
 )
 GO
