@@ -48,7 +48,7 @@ namespace Infra.GarmeTor
 				frm.PokazSlownikNieWZakladce(null);
 			}
 			else
-				Okna.BrakUprawnieniaDoFunkcji();
+				OknaDialogowe.BrakUprawnieniaDoFunkcji();
 		}
 
 		internal XSZlecMat Dodaj(XSZlec zlec, IWin32Window oknoRodzica)

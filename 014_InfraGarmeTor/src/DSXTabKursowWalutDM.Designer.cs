@@ -203,6 +203,10 @@ namespace Infra.GarmeTor {
             
             private System.Data.DataColumn columnSyWaluty;
             
+            private System.Data.DataColumn columnNaWaluty;
+            
+            private System.Data.DataColumn columnJePrzelicz;
+            
             private System.Data.DataColumn columnDataObOd;
             
             private System.Data.DataColumn columnDataObDo;
@@ -224,10 +228,6 @@ namespace Infra.GarmeTor {
             private System.Data.DataColumn columnOper;
             
             private System.Data.DataColumn columnDataCzas;
-            
-            private System.Data.DataColumn columnNaWaluty;
-            
-            private System.Data.DataColumn columnJePrzelicz;
             
             internal XTabKursowWalutDataTable() {
                 this.TableName = "XTabKursowWalut";
@@ -277,6 +277,18 @@ namespace Infra.GarmeTor {
             public System.Data.DataColumn SyWalutyColumn {
                 get {
                     return this.columnSyWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn NaWalutyColumn {
+                get {
+                    return this.columnNaWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn JePrzeliczColumn {
+                get {
+                    return this.columnJePrzelicz;
                 }
             }
             
@@ -346,18 +358,6 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public System.Data.DataColumn NaWalutyColumn {
-                get {
-                    return this.columnNaWaluty;
-                }
-            }
-            
-            public System.Data.DataColumn JePrzeliczColumn {
-                get {
-                    return this.columnJePrzelicz;
-                }
-            }
-            
             public XTabKursowWalutRow this[int index] {
                 get {
                     return ((XTabKursowWalutRow)(this.Rows[index]));
@@ -380,6 +380,8 @@ namespace Infra.GarmeTor {
                         short OkresO, 
                         string TKursuBank, 
                         string SyWaluty, 
+                        string NaWaluty, 
+                        int JePrzelicz, 
                         System.DateTime DataObOd, 
                         System.DateTime DataObDo, 
                         string NrTabeli, 
@@ -390,14 +392,14 @@ namespace Infra.GarmeTor {
                         string OperZaloz, 
                         System.DateTime DataCzasZaloz, 
                         string Oper, 
-                        System.DateTime DataCzas, 
-                        string NaWaluty, 
-                        string JePrzelicz) {
+                        System.DateTime DataCzas) {
                 XTabKursowWalutRow rowXTabKursowWalutRow = ((XTabKursowWalutRow)(this.NewRow()));
                 rowXTabKursowWalutRow.ItemArray = new object[] {
                         OkresO,
                         TKursuBank,
                         SyWaluty,
+                        NaWaluty,
+                        JePrzelicz,
                         DataObOd,
                         DataObDo,
                         NrTabeli,
@@ -408,9 +410,7 @@ namespace Infra.GarmeTor {
                         OperZaloz,
                         DataCzasZaloz,
                         Oper,
-                        DataCzas,
-                        NaWaluty,
-                        JePrzelicz};
+                        DataCzas};
                 this.Rows.Add(rowXTabKursowWalutRow);
                 return rowXTabKursowWalutRow;
             }
@@ -437,6 +437,8 @@ namespace Infra.GarmeTor {
                 this.columnOkresO = this.Columns["OkresO"];
                 this.columnTKursuBank = this.Columns["TKursuBank"];
                 this.columnSyWaluty = this.Columns["SyWaluty"];
+                this.columnNaWaluty = this.Columns["NaWaluty"];
+                this.columnJePrzelicz = this.Columns["JePrzelicz"];
                 this.columnDataObOd = this.Columns["DataObOd"];
                 this.columnDataObDo = this.Columns["DataObDo"];
                 this.columnNrTabeli = this.Columns["NrTabeli"];
@@ -448,8 +450,6 @@ namespace Infra.GarmeTor {
                 this.columnDataCzasZaloz = this.Columns["DataCzasZaloz"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
-                this.columnNaWaluty = this.Columns["NaWaluty"];
-                this.columnJePrzelicz = this.Columns["JePrzelicz"];
             }
             
             private void InitClass() {
@@ -459,6 +459,10 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnTKursuBank);
                 this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyWaluty);
+                this.columnNaWaluty = new System.Data.DataColumn("NaWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaWaluty);
+                this.columnJePrzelicz = new System.Data.DataColumn("JePrzelicz", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnJePrzelicz);
                 this.columnDataObOd = new System.Data.DataColumn("DataObOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataObOd);
                 this.columnDataObDo = new System.Data.DataColumn("DataObDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
@@ -481,10 +485,6 @@ namespace Infra.GarmeTor {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
-                this.columnNaWaluty = new System.Data.DataColumn("NaWaluty", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaWaluty);
-                this.columnJePrzelicz = new System.Data.DataColumn("JePrzelicz", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnJePrzelicz);
                 this.Constraints.Add(new System.Data.UniqueConstraint("XTabKursowWalutKey1", new System.Data.DataColumn[] {
                                 this.columnOkresO,
                                 this.columnTKursuBank,
@@ -575,6 +575,34 @@ namespace Infra.GarmeTor {
                 }
                 set {
                     this[this.tableXTabKursowWalut.SyWalutyColumn] = value;
+                }
+            }
+            
+            public string NaWaluty {
+                get {
+                    try {
+                        return ((string)(this[this.tableXTabKursowWalut.NaWalutyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabKursowWalut.NaWalutyColumn] = value;
+                }
+            }
+            
+            public int JePrzelicz {
+                get {
+                    try {
+                        return ((int)(this[this.tableXTabKursowWalut.JePrzeliczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXTabKursowWalut.JePrzeliczColumn] = value;
                 }
             }
             
@@ -727,32 +755,20 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public string NaWaluty {
-                get {
-                    try {
-                        return ((string)(this[this.tableXTabKursowWalut.NaWalutyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXTabKursowWalut.NaWalutyColumn] = value;
-                }
+            public bool IsNaWalutyNull() {
+                return this.IsNull(this.tableXTabKursowWalut.NaWalutyColumn);
             }
             
-            public string JePrzelicz {
-                get {
-                    try {
-                        return ((string)(this[this.tableXTabKursowWalut.JePrzeliczColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXTabKursowWalut.JePrzeliczColumn] = value;
-                }
+            public void SetNaWalutyNull() {
+                this[this.tableXTabKursowWalut.NaWalutyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsJePrzeliczNull() {
+                return this.IsNull(this.tableXTabKursowWalut.JePrzeliczColumn);
+            }
+            
+            public void SetJePrzeliczNull() {
+                this[this.tableXTabKursowWalut.JePrzeliczColumn] = System.Convert.DBNull;
             }
             
             public bool IsDataObDoNull() {
@@ -833,22 +849,6 @@ namespace Infra.GarmeTor {
             
             public void SetDataCzasNull() {
                 this[this.tableXTabKursowWalut.DataCzasColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNaWalutyNull() {
-                return this.IsNull(this.tableXTabKursowWalut.NaWalutyColumn);
-            }
-            
-            public void SetNaWalutyNull() {
-                this[this.tableXTabKursowWalut.NaWalutyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsJePrzeliczNull() {
-                return this.IsNull(this.tableXTabKursowWalut.JePrzeliczColumn);
-            }
-            
-            public void SetJePrzeliczNull() {
-                this[this.tableXTabKursowWalut.JePrzeliczColumn] = System.Convert.DBNull;
             }
         }
         
