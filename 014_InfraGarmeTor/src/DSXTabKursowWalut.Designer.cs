@@ -28,6 +28,8 @@ namespace Infra.GarmeTor {
         
         private DatyDataTable tableDaty;
         
+        private System.Data.DataRelation relationFK_XTabKursowBanki_XTabKursowWalut;
+        
         public DSXTabKursowWalut() {
             this.BeginInit();
             this.InitClass();
@@ -182,6 +184,7 @@ namespace Infra.GarmeTor {
                     this.tableDaty.InitVars();
                 }
             }
+            this.relationFK_XTabKursowBanki_XTabKursowWalut = this.Relations["FK_XTabKursowBanki_XTabKursowWalut"];
         }
         
         private void InitClass() {
@@ -197,6 +200,12 @@ namespace Infra.GarmeTor {
             this.Tables.Add(this.tableXTabKursowWalut);
             this.tableDaty = new DatyDataTable();
             this.Tables.Add(this.tableDaty);
+            this.relationFK_XTabKursowBanki_XTabKursowWalut = new System.Data.DataRelation("FK_XTabKursowBanki_XTabKursowWalut", new System.Data.DataColumn[] {
+                        this.tableXTabKursowBanki.OkresOColumn,
+                        this.tableXTabKursowBanki.TKursuBankColumn}, new System.Data.DataColumn[] {
+                        this.tableXTabKursowWalut.OkresOColumn,
+                        this.tableXTabKursowWalut.TKursuBankColumn}, false);
+            this.Relations.Add(this.relationFK_XTabKursowBanki_XTabKursowWalut);
         }
         
         private bool ShouldSerializeXTabKursowBanki() {
@@ -816,6 +825,10 @@ namespace Infra.GarmeTor {
             public void SetDataCzasNull() {
                 this[this.tableXTabKursowBanki.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public XTabKursowWalutRow[] GetXTabKursowWalutRows() {
+                return ((XTabKursowWalutRow[])(this.GetChildRows(this.Table.ChildRelations["FK_XTabKursowBanki_XTabKursowWalut"])));
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1334,6 +1347,15 @@ namespace Infra.GarmeTor {
                 }
                 set {
                     this[this.tableXTabKursowWalut.DataCzasColumn] = value;
+                }
+            }
+            
+            public XTabKursowBankiRow XTabKursowBankiRowParent {
+                get {
+                    return ((XTabKursowBankiRow)(this.GetParentRow(this.Table.ParentRelations["FK_XTabKursowBanki_XTabKursowWalut"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["FK_XTabKursowBanki_XTabKursowWalut"]);
                 }
             }
             

@@ -39,6 +39,14 @@ namespace Infra.GarmeTor
             int row = dg.Row;
             string nazwa = cmbBank.Text;
             cntrl.GetData(ds);
+            // Mono's BindingSource drops a DataMember set before its parent BindingSource is bound
+            // (it ignores BeginInit/EndInit): once banks are loaded the rates' relation is set again
+            // and the grid, which took its columns from the banks, is bound to the rates anew.
+            if (bdsKursy.DataMember == "" && ds.XTabKursowBanki.Count > 0)
+            {
+                bdsKursy.DataMember = "FK_XTabKursowBanki_XTabKursowWalut";
+                dg.SetDataBinding(bdsKursy, "");
+            }
             try
             {
                 cmbBank.Text = nazwa;
