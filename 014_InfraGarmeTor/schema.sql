@@ -597,6 +597,22 @@ CREATE TABLE XWzoryMaile (
 )
 GO
 
+-- ===== zlec: kursy walut, zlecenia produkcyjne, urzędy skarbowe, ograniczenia operatorów (klasy XTabKursowWalut,
+-- XSZlec, WorkOrderExecution, XSZlecMat, TaxOffice, XSlUSKontaB, XSlowOperator).
+
+-- Kursy walut tabeli banku (XTabKursowBanki) od dnia DataObOd (tabele celne - do DataObDo); kupna/sprzedaży
+-- albo średni, zależnie od rodzaju tabeli banku.
+CREATE TABLE XTabKursowWalut (
+    OkresO smallint NOT NULL,
+    TKursuBank varchar(10) NOT NULL,
+    SyWaluty varchar(3) NOT NULL,
+    DataObOd datetime NOT NULL,
+    DataObDo datetime NULL,
+    NrTabeli varchar(20) NULL,
+    KursKupno decimal(12,4) NULL,
+    KursSprzedaz decimal(12,4) NULL,
+    KursSredni decimal(12,4) NULL,
+    RodzajAkt char(1) NULL,
 -- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
 -- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
 -- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
@@ -811,6 +827,7 @@ CREATE TABLE XTabKonwWyk (
     DataCzasZaloz datetime NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
     CONSTRAINT PK_XTabKonwWyk PRIMARY KEY (OkresO, SyTabKonw)
 )
 GO
