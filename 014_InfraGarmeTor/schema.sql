@@ -294,3 +294,537 @@ CREATE TABLE KPLimityV2 (
     CONSTRAINT PK_KPLimityV2 PRIMARY KEY (NrTablicyKP, OkresLimitu, DataZmiany, Lp)
 )
 GO
+
+-- ===== Dane firmy (XFirmaCechy, XFirmaCechyKoresp, XFirmaCechyLogo) i akcje okresowe (UtilAkcjeOkresowe).
+
+-- Podmioty firmy w okresie; SySlow 'XFC', jeden Aktywny w okresie.
+CREATE TABLE XFirmaCechy (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    IdPocztaMiejsc int NULL,
+    KodPoczt varchar(10) NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    SyFormyPraw varchar(10) NULL,
+    PlaciVAT bit NULL,
+    NIP varchar(20) NULL,
+    NIPKlucz varchar(20) NULL,
+    NIPUE varchar(20) NULL,
+    PESEL varchar(11) NULL,
+    Regon varchar(14) NULL,
+    Regon2 varchar(14) NULL,
+    Regon3 varchar(14) NULL,
+    SyWaluty varchar(3) NULL,
+    DataRozpDzial datetime NULL,
+    OrganRejestr varchar(60) NULL,
+    DokRejestr varchar(60) NULL,
+    DataRejestr datetime NULL,
+    OpisFirmy1 varchar(255) NULL,
+    OpisFirmy2 varchar(255) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Aktywny bit NULL,
+    Status varchar(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechy PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Adresy korespondencyjne podmiotu firmy (NrKol kolejny w podmiocie, jeden Domyslny).
+CREATE TABLE XFirmaCechyKoresp (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    NrKol int NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    KodPoczt varchar(10) NULL,
+    IdPocztaMiejsc int NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyKoresp PRIMARY KEY (OkresO, SySlow, SyPodm, NrKol)
+)
+GO
+
+-- Logo podmiotu firmy.
+CREATE TABLE XFirmaCechyLogo (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    Logo varbinary(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyLogo PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Akcje okresowe (CntrlAkcjeOkresowe.Alert): co DniPomiedzy dni od OstatnieUruchomienie.
+CREATE TABLE UtilAkcjeOkresowe (
+    Kod varchar(20) NOT NULL,
+    Opis varchar(255) NULL,
+    DniPomiedzy int NULL,
+    OstatnieUruchomienie datetime NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_UtilAkcjeOkresowe PRIMARY KEY (Kod)
+-- ===== Słowniki ogólne (gtok): kolumny i typy z poleceń klas dziedzinowych XGrNotatek, MailAccount,
+-- XPanstwa, CurrencyList, XSZlecGrupy, XSlWoj, XSlPow, XSlGmin, XSlOdsetek, XSlPrzedmUC, XSlowPom,
+-- XSlowPomPozycje, XTabKursowBanki i XWzoryMaile (XJezyki jest w 010_Wydruki/schema.sql).
+
+-- Grupy notatek.
+CREATE TABLE XGrNotatek (
+    GrNotatek varchar(10) NOT NULL,
+    NaGrNotatek varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrNotatek PRIMARY KEY (GrNotatek)
+)
+GO
+
+-- Nasze konta pocztowe; numer nadaje baza (MailAccount.Dopisz czyta @@IDENTITY), jedno konto domyślne.
+CREATE TABLE XNaszaPoczta (
+    IdPoczty int IDENTITY(1,1) NOT NULL,
+    ServerSMTP varchar(100) NULL,
+    PortSMTP int NULL,
+    ServerPOP3 varchar(100) NULL,
+    PortPOP3 int NULL,
+    UserLogin varchar(100) NULL,
+    UserPassword varchar(100) NULL,
+    AdresMail varchar(100) NULL,
+    PolaczenieSSL bit NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNaszaPoczta PRIMARY KEY (IdPoczty)
+)
+GO
+
+-- Wykaz walut (CurrencyList); słownik państw wskazuje walutę kraju.
+CREATE TABLE XWykazWalut (
+    SyWaluty varchar(3) NOT NULL,
+    NaWaluty varchar(50) NULL,
+    JePrzelicz smallint NULL,
+    ISO smallint NULL,
+    Aktywny bit NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XWykazWalut PRIMARY KEY (SyWaluty)
+)
+GO
+
+-- Państwa (symbol, nazwy polska i angielska, przynależność do UE/WTO/EFTA, kod ISO, waluta).
+CREATE TABLE XPanstwa (
+    SyKraj varchar(3) NOT NULL,
+    NaPL varchar(60) NULL,
+    NaAng varchar(60) NULL,
+    Kontynent varchar(30) NULL,
+    CzyUE bit NULL,
+    Status char(1) NULL,
+    Aktywne bit NULL,
+    SyWaluty varchar(3) NULL,
+    WTO bit NULL,
+    EFTA bit NULL,
+    LDC bit NULL,
+    DEV bit NULL,
+    ISO smallint NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XPanstwa PRIMARY KEY (SyKraj)
+)
+GO
+
+-- Grupy zleceń produkcyjnych w okresie obrachunkowym.
+CREATE TABLE XSZlecGrupy (
+    OkresO smallint NOT NULL,
+    SyGrZlec varchar(10) NOT NULL,
+    NaGrZlec varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Aktywna bit NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlecGrupy PRIMARY KEY (OkresO, SyGrZlec)
+)
+GO
+
+-- Województwa; KodGus to 2 pierwsze znaki kodów GUS powiatów (4 znaki) i gmin (7 znaków).
+CREATE TABLE XSlWoj (
+    SyWoj varchar(3) NOT NULL,
+    NWojew varchar(40) NULL,
+    Status char(1) NULL,
+    KodGus varchar(2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlWoj PRIMARY KEY (SyWoj)
+)
+GO
+
+-- Powiaty; numer nadaje XSlPow.DajNumerKolejny (MAX + 1).
+CREATE TABLE XSlPow (
+    LpPow smallint NOT NULL,
+    NPowiat varchar(40) NULL,
+    SyWoj varchar(3) NULL,
+    Status char(1) NULL,
+    KodGus varchar(4) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlPow PRIMARY KEY (LpPow)
+)
+GO
+
+-- Gminy; numer nadaje XSlGmin.DajNumerKolejny (MAX + 1), 7. znak KodGus to rodzaj gminy.
+CREATE TABLE XSlGmin (
+    LpGmina smallint NOT NULL,
+    NGmina varchar(40) NULL,
+    Status char(1) NULL,
+    LpPow smallint NULL,
+    KodGus varchar(7) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlGmin PRIMARY KEY (LpGmina)
+)
+GO
+
+-- Stawki odsetek (rodzaj P/O/U/M/W/H), obowiązujące od DataOd.
+CREATE TABLE XSlOdsetek (
+    RodzajStawek char(1) NOT NULL,
+    DataOd datetime NOT NULL,
+    NrKol smallint NOT NULL,
+    SySlow varchar(20) NULL,
+    SyKth varchar(20) NULL,
+    NrEwid int NULL,
+    Opis varchar(255) NULL,
+    Aktywne bit NULL,
+    Domyslne bit NULL,
+    Stawka decimal(9,4) NULL,
+    ProgOd decimal(14,2) NULL,
+    ZaokrOdsetek smallint NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlOdsetek PRIMARY KEY (RodzajStawek, DataOd, NrKol)
+)
+GO
+
+-- Przedmioty umów cywilnoprawnych; numer nadaje XSlPrzedmUC.DajNrKolejny (MAX + 1).
+CREATE TABLE XSlPrzedmUC (
+    Lp int NOT NULL,
+    PrzedmUC varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlPrzedmUC PRIMARY KEY (Lp)
+)
+GO
+
+-- Słowniki pomocnicze modułów i ich pozycje.
+CREATE TABLE XSlowPom (
+    Modul varchar(10) NOT NULL,
+    KodSlownika varchar(10) NOT NULL,
+    Slownik varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlowPom PRIMARY KEY (Modul, KodSlownika)
+)
+GO
+
+CREATE TABLE XSlowPomPozycje (
+    Modul varchar(10) NOT NULL,
+    KodSlownika varchar(10) NOT NULL,
+    KodPozycji varchar(20) NOT NULL,
+    Pozycja varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlowPomPozycje PRIMARY KEY (Modul, KodSlownika, KodPozycji)
+)
+GO
+
+-- Tabele kursów banków w okresie (rodzaj 1 kupna/sprzedaży, 2 średnie NBP, 3 celne), kod dostępu do transmisji.
+CREATE TABLE XTabKursowBanki (
+    OkresO smallint NOT NULL,
+    TKursuBank varchar(10) NOT NULL,
+    RodzTab char(1) NULL,
+    KodDostepu varchar(50) NULL,
+    BankNazwa varchar(100) NULL,
+    DataCzasTran datetime NULL,
+    OperTran varchar(20) NULL,
+    StatusTran char(1) NULL,
+    Http varchar(255) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKursowBanki PRIMARY KEY (OkresO, TKursuBank)
+)
+GO
+
+-- Wzorce e-maili modułów i funkcji; numer nadaje baza (XWzoryMaile.Dopisz czyta @@IDENTITY).
+CREATE TABLE XWzoryMaile (
+    IdWzoru int IDENTITY(1,1) NOT NULL,
+    Modul varchar(10) NULL,
+    Funkcja varchar(10) NULL,
+    Temat varchar(255) NULL,
+    Tresc varchar(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XWzoryMaile PRIMARY KEY (IdWzoru)
+)
+GO
+
+-- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
+-- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
+-- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
+-- XSlBank, CustomerGroupHeader, XGrSyKth, XGrKthNagJez, XTabKonwWyk, XTabKonwSymbole) i DataSetów.
+
+-- Nagłówki słowników (ewidencji); Kategoria 'K' to słowniki kontrahentów.
+CREATE TABLE XNagObEw (
+    SySlow varchar(3) NOT NULL,
+    Kategoria char(1) NULL,
+    CechaKat char(1) NULL,
+    LpPrezentacji smallint NULL,
+    NzSlow varchar(60) NULL,
+    KlasaDanych varchar(60) NULL,
+    NzKlasyDanych varchar(60) NULL,
+    TypSymb char(1) NULL,
+    DlSymbInst smallint NULL,
+    DlSymbUzyt smallint NULL,
+    CzySymbWgStrukt bit NULL,
+    Opis varchar(255) NULL,
+    ZakresOd varchar(20) NULL,
+    ZakresDo varchar(20) NULL,
+    NrAuto bit NULL,
+    PodzOkresy bit NULL,
+    Tabela varchar(30) NULL,
+    SymbolModulu varchar(10) NULL,
+    Akceptacja bit NULL,
+    OperA varchar(20) NULL,
+    DataCzasA datetime NULL,
+    Obraz varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    KonstrukcjaWykazu char(1) NULL,
+    UdostepnioneFK bit NULL,
+    CONSTRAINT PK_XNagObEw PRIMARY KEY (SySlow)
+)
+GO
+
+-- Kontrahenci; NIPKlucz to NIP bez kresek (szukanie po NIP).
+CREATE TABLE XSlKth (
+    SySlow varchar(3) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    TypKth char(1) NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrKth varchar(40) NULL,
+    NaKth1 varchar(60) NULL,
+    NaKth2 varchar(60) NULL,
+    NaKth3 varchar(60) NULL,
+    NaKth4 varchar(60) NULL,
+    NaKth5 varchar(60) NULL,
+    NaKth6 varchar(60) NULL,
+    KodPoczt varchar(10) NULL,
+    IdPocztaMiejsc smallint NULL,
+    IdMiejscowosc smallint NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    SyFormyPraw varchar(5) NULL,
+    PlaciVAT bit NULL,
+    NIP varchar(20) NULL,
+    NIPKlucz varchar(20) NULL,
+    NIPUE varchar(20) NULL,
+    Pesel varchar(11) NULL,
+    Regon varchar(14) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlKth PRIMARY KEY (SySlow, SyKth)
+)
+GO
+
+-- Adresy korespondencyjne kontrahentów (NrKol kolejny w kontrahencie, jeden Domyslny).
+CREATE TABLE XSlKthKoresp (
+    SySlow varchar(3) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    NrKol smallint NOT NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrKth varchar(40) NULL,
+    NaKth1 varchar(60) NULL,
+    Nakth2 varchar(60) NULL,
+    NaKth3 varchar(60) NULL,
+    NaKth4 varchar(60) NULL,
+    NaKth5 varchar(60) NULL,
+    NaKth6 varchar(60) NULL,
+    KodPoczt varchar(10) NULL,
+    IdPocztaMiejsc smallint NULL,
+    IdMiejscowosc smallint NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    Domyslny bit NULL,
+    Grupa varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlKthKoresp PRIMARY KEY (SySlow, SyKth, NrKol)
+)
+GO
+
+-- Informacje dodatkowe kontrahentów.
+CREATE TABLE XSlKthInfo (
+    SySlow varchar(3) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    SyInfo varchar(20) NOT NULL,
+    Tabela varchar(30) NULL,
+    GrupaInfo varchar(20) NULL,
+    Info1War varchar(255) NULL,
+    Info2War varchar(255) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlKthInfo PRIMARY KEY (SySlow, SyKth, SyInfo)
+)
+GO
+
+-- Formy prawne kontrahentów.
+CREATE TABLE XFormyPrawne (
+    SyFormyPraw varchar(5) NOT NULL,
+    NrKol int NULL,
+    Nazwa varchar(60) NULL,
+    OsobaPrawna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFormyPrawne PRIMARY KEY (SyFormyPraw)
+)
+GO
+
+-- Miejscowości; NazwaKlucz to nazwa bez polskich znaków i odstępów (XSlMiast.ComputeKeyName).
+CREATE TABLE XSlMiast (
+    NrMiasta smallint NOT NULL,
+    NMiasta varchar(60) NULL,
+    LpGmina smallint NULL,
+    NazwaKlucz varchar(60) NULL,
+    SyKraj varchar(3) NULL,
+    KomentarzKodPoczt varchar(30) NULL,
+    KomentarzSyWoj varchar(3) NULL,
+    MiastoWies char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlMiast PRIMARY KEY (NrMiasta)
+)
+GO
+
+-- Banki (NrBanku: numer rozliczeniowy).
+CREATE TABLE XSlBank (
+    NrBanku varchar(20) NOT NULL,
+    SyKraj varchar(3) NULL,
+    NzBank1 varchar(60) NULL,
+    NzBank2 varchar(60) NULL,
+    NazwaSkr varchar(40) NULL,
+    WzorKonta varchar(40) NULL,
+    KodSwift varchar(11) NULL,
+    KodPoczt varchar(10) NULL,
+    NrMiasta smallint NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlBank PRIMARY KEY (NrBanku)
+)
+GO
+
+-- Grupy kontrahentów (dwupoziomowe: SyGrKth, SyGrKth2), ich członkowie i nazwy w językach.
+CREATE TABLE XGrKthNag (
+    SyGrKth varchar(10) NOT NULL,
+    SyGrKth2 varchar(10) NOT NULL,
+    NzGrKth varchar(60) NULL,
+    OpisGrKth varchar(255) NULL,
+    CzyAuto bit NULL,
+    FunkcjaAuto varchar(100) NULL,
+    Czy2PoziomyGr bit NULL,
+    DataAuto datetime NULL,
+    OperAuto varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrKthNag PRIMARY KEY (SyGrKth, SyGrKth2)
+)
+GO
+
+CREATE TABLE XGrSyKth (
+    SyGrKth varchar(10) NOT NULL,
+    SyGrKth2 varchar(10) NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrSyKth PRIMARY KEY (SyGrKth, SyGrKth2, SySlow, SyKth)
+)
+GO
+
+CREATE TABLE XGrKthNagJez (
+    SyJezyka varchar(5) NOT NULL,
+    SyGrKth varchar(10) NOT NULL,
+    SyGrKth2 varchar(10) NOT NULL,
+    NzGrKthJez varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrKthNagJez PRIMARY KEY (SyJezyka, SyGrKth, SyGrKth2)
+)
+GO
+
+-- Tablice konwersji obiekty słownika - konto/analityka (AlgKonw 'A','B','K','L') i ich symbole.
+CREATE TABLE XTabKonwWyk (
+    OkresO smallint NOT NULL,
+    SyTabKonw varchar(10) NOT NULL,
+    SySlow varchar(3) NULL,
+    NzTabKonw varchar(60) NULL,
+    AlgKonw char(1) NULL,
+    OkresODocelowy smallint NULL,
+    SySlowAnal varchar(3) NULL,
+    Opis255 varchar(255) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKonwWyk PRIMARY KEY (OkresO, SyTabKonw)
+)
+GO
+
+CREATE TABLE XTabKonwSymbole (
+    OkresO smallint NOT NULL,
+    SyTabKonw varchar(10) NOT NULL,
+    SymbolSySlow varchar(20) NOT NULL,
+    NzSymbolSySlow varchar(60) NULL,
+    OkresODocelowy smallint NULL,
+    Konto varchar(40) NULL,
+    Analityka varchar(20) NULL,
+    NzAnalitykiKonta varchar(60) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKonwSymbole PRIMARY KEY (OkresO, SyTabKonw, SymbolSySlow)
+)
+GO
