@@ -294,3 +294,78 @@ CREATE TABLE KPLimityV2 (
     CONSTRAINT PK_KPLimityV2 PRIMARY KEY (NrTablicyKP, OkresLimitu, DataZmiany, Lp)
 )
 GO
+
+-- Typy dokumentów (XSDok), zakłady (XZaklady, słownik XSZ) i operacje dokumentów (XParDok); kolumny z poleceń
+-- GarmeTor.dll, czytają je też złączenia modułu MELVONIA (słownik dokumentów w magazynach, magazyny).
+CREATE TABLE XSDok (
+    OkresO smallint NOT NULL,
+    SyDok varchar(10) NOT NULL,
+    SymbolModulu varchar(10) NOT NULL,
+    SyGrNr varchar(10) NULL,
+    SyOperacji varchar(10) NULL,
+    NaDok varchar(60) NULL,
+    PrzychFun char(1) NULL,
+    RozchFun char(1) NULL,
+    Specj bit NULL,
+    Auto bit NULL,
+    PartSyDok varchar(10) NULL,
+    Zlec bit NULL,
+    Opis varchar(255) NULL,
+    Aktywny bit NULL,
+    Status varchar(3) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSDok PRIMARY KEY (OkresO, SyDok, SymbolModulu)
+)
+GO
+
+CREATE TABLE XZaklady (
+    OkresO smallint NOT NULL,
+    SySlow varchar(3) NULL,
+    SyZak varchar(10) NOT NULL,
+    GrZak varchar(10) NULL,
+    NaZak varchar(60) NULL,
+    Lokalizacja varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XZaklady PRIMARY KEY (OkresO, SyZak)
+)
+GO
+
+CREATE TABLE XParDok (
+    OkresO smallint NOT NULL,
+    SyOperacji varchar(10) NOT NULL,
+    NaOperacji varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XParDok PRIMARY KEY (OkresO, SyOperacji)
+)
+GO
+
+-- Jednostki miary (XJeMiary) z odpowiednikiem GUS i jednostką uzupełniającą; MasaNetto ma co najwyżej jedna (kg).
+CREATE TABLE XJeMiary (
+    SyJeMi varchar(10) NOT NULL,
+    SyJmGUS varchar(10) NULL,
+    SyJmUCel varchar(10) NULL,
+    NaJeMi varchar(60) NULL,
+    Status varchar(3) NULL,
+    Aktywna bit NULL,
+    MasaNetto bit NULL,
+    JeUzup bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XJeMiary PRIMARY KEY (SyJeMi)
+)
+GO
+
+CREATE TABLE XJeMiaryGUS (
+    SyJmGUS varchar(10) NOT NULL,
+    NaJmGUS varchar(60) NULL,
+    Status varchar(3) NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XJeMiaryGUS PRIMARY KEY (SyJmGUS)
+)
+GO

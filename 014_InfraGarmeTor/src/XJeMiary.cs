@@ -241,6 +241,14 @@ namespace Infra.GarmeTor
             return this.Symbol;
         }
 
+        /// <summary>
+        /// Symbol jednostki pod nazwą kolumny tabeli (SyJeMi), tak jak czytają go moduły (Melvonia: KAIM).
+        /// </summary>
+        public string syJeMi
+        {
+            get { return Symbol; }
+        }
+
         public static XJeMiary DajJednostkeZMasaNetto()
         {
             // When several units have masaNetto set, the first row returned is used. Without ORDER
