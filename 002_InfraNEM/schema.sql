@@ -387,12 +387,12 @@ BEGIN
 END
 GO
 
--- Cena średnia kartoteki na koniec miesiąca (0 przy zerowym stanie).
+-- Cena średnia kartoteki na koniec miesiąca (0 przy zerowym stanie); 1.0 * - dzielenie nie całkowite także w bazie zastępczej.
 CREATE FUNCTION dbo.EMCenaEwASM (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @mies smallint, @rok smallint)
 RETURNS decimal(18, 5)
 AS
 BEGIN
-    RETURN (CASE WHEN dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) <> 0 THEN dbo.EMWartoscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) / dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) ELSE 0 END)
+    RETURN (CASE WHEN dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) <> 0 THEN 1.0 * dbo.EMWartoscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) / dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) ELSE 0 END)
 END
 GO
 
@@ -416,12 +416,12 @@ BEGIN
 END
 GO
 
--- Bieżąca cena średnia kartoteki (0 przy zerowym stanie).
+-- Bieżąca cena średnia kartoteki (0 przy zerowym stanie); 1.0 * jak wyżej.
 CREATE FUNCTION dbo.EMCenaEwAS (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint)
 RETURNS decimal(18, 5)
 AS
 BEGIN
-    RETURN (CASE WHEN dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) <> 0 THEN dbo.EMStanWartAkt(@okresO, @syMag, @syMat, @wyrCen) / dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) ELSE 0 END)
+    RETURN (CASE WHEN dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) <> 0 THEN 1.0 * dbo.EMStanWartAkt(@okresO, @syMag, @syMat, @wyrCen) / dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) ELSE 0 END)
 END
 GO
 
