@@ -369,3 +369,24 @@ CREATE TABLE XJeMiaryGUS (
     CONSTRAINT PK_XJeMiaryGUS PRIMARY KEY (SyJmGUS)
 )
 GO
+
+-- Pozycje VAT okresu (XTabVat), z których kartoteka indeksów materiałowych (MELVONIA) bierze pozycję i stawkę.
+CREATE TABLE XTabVat (
+    OkresO smallint NOT NULL,
+    PozVat varchar(5) NOT NULL,
+    NzPozVat varchar(60) NULL,
+    LpPrezentacji smallint NULL,
+    ProcVat real NULL,
+    PozAktywnaSprzedaz bit NULL,
+    PozAktywnaZakup bit NULL,
+    CzyEdycjaVat bit NULL,
+    Opis255 varchar(255) NULL,
+    Blokada bit NULL,
+    CzyWpisInstalacyjny bit NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabVat PRIMARY KEY (OkresO, PozVat)
+)
+GO

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
+using Infra.Formy;
 using Infra.GarmeTor;
 using Infra.Standardy;
 using Infra.Tests.Bazy;
@@ -26,6 +27,7 @@ namespace Infra.Tests.Melvonia
             upr = BazaTestowa.Zaloguj(baza, "JAN", prawa);
             BazaTestowa.Przygotuj(typeof(Infra.NEM.EMMagDok).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
+            BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);
             CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
             CntrlXOkresy.okresFirmy.Dodaj();
             OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return DialogResult.OK; };
@@ -62,6 +64,31 @@ namespace Infra.Tests.Melvonia
             };
             zegar.Start();
             return () => blad;
+        }
+
+        /// <summary>Nagłówek słownika w XNagObEw (symbole alfanumeryczne do dl znaków, bez numeracji automatycznej).</summary>
+        protected void Naglowek(string sySlow, string nzSlow, int dl)
+        {
+            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
+                + " values (@0, 'X', 'S', 1, @1, '', '', 'A', @2, @2, 0, 'T', '', '', '', 0, 1, '', 'NEM', 0, 0, 'JAN', '2024-01-01', @3, 'JAN', '2024-01-01')",
+                sySlow, System.Data.DbType.AnsiString, sySlow.Length, nzSlow, System.Data.DbType.AnsiString, nzSlow.Length,
+                dl, System.Data.DbType.Int16, 2, new string('A', dl), System.Data.DbType.AnsiString, dl);
+        }
+
+        /// <summary>Funkcja menu klasy: okno typu T z wierszami siatki dgMain (wartości kolumn przez '|'), potem zamknięte.</summary>
+        protected string[] WierszeOkna<T>(Type klasa, params string[] kolumny) where T : Form
+        {
+            List<string> wiersze = new List<string>();
+            Func<Exception> blad = GdyOkno<T>(okno =>
+            {
+                InfraFlexGrid siatka = Kontrolka<InfraFlexGrid>(okno, "dgMain");
+                for (int r = siatka.Rows.Fixed; r < siatka.Rows.Count; r++)
+                    wiersze.Add(string.Join("|", kolumny.Select(k => Convert.ToString(siatka[r, k], System.Globalization.CultureInfo.InvariantCulture))));
+                okno.Close();
+            });
+            Uruchom(klasa, "PokazSlownik");
+            Xunit.Assert.Null(blad());
+            return wiersze.ToArray();
         }
 
         protected static TC Kontrolka<TC>(Control okno, string nazwa) where TC : Control

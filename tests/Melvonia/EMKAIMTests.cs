@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.GarmeTor.Refleksja;
+using Infra.NEM;
+using Xunit;
+
+namespace Infra.Tests.Melvonia
+{
+    /// <summary>Kartoteka indeksów materiałowych (CntrlEMKAIM) za logowaniem i jej reguły: PKWiU, miary w kartotekach.</summary>
+    public class EMKAIMTests : MelvoniaBaza
+    {
+        private readonly CntrlEMKAIM cntrl;
+
+        public EMKAIMTests() : base("EM-SLOW-KAIM", "EM-KART-KAMA")
+        {
+            cntrl = CntrlEMKAIM.DajUchwyt(upr);
+            cntrl.DodajInt(Indeks("MAT001", "Pręt stalowy", "kg", "2410203040"));
+            cntrl.DodajInt(Indeks("TOW001", "Śruba M8", "szt", ""));
+        }
+
+        private static EMKAIM Indeks(string syMat, string naMat, string syJeMi, string pkwiu)
+        {
+            return new EMKAIM(1, syMat, naMat, "R1", "G1", "T1", syJeMi, null, null, 1, 0, 0, "23", 23, 0, pkwiu, "", "", "", "", "001", true,
+                "JAN", DateTime.Now, "JAN", DateTime.Now);
+        }
+
+        [Fact]
+        public void PokazSlownik_DopiszZmienUsun()
+        {
+            Assert.Equal(new[] { "MAT001|Pręt stalowy|kg|24.10.20.30.40", "TOW001|Śruba M8|szt|" },
+                WierszeOkna<FrmEMKAIM>(typeof(CntrlEMKAIM), "SyMat", "NaMat", "SyJeMi", "PkwiuOpis"));
+
+            EMKAIM zmieniony = EMKAIM.DajObiekt(1, "TOW001");
+            zmieniony.naMat = "Śruba M10";
+            cntrl.ModyfikujInt(zmieniony);
+            Assert.Equal("Śruba M10", cntrl.DajWszystko(new DSEMKAIMMod(), 1).EMKAIM.FindByOkresOSyMat(1, "TOW001").NaMat);
+
+            cntrl.Usun(EMKAIM.DajObiekt(1, "TOW001"));
+            Assert.Equal(1, cntrl.DajIloscWierszy(1));
+            Assert.Empty(komunikaty);
+        }
+
+        [Fact]
+        public void PKWiU_KropkaPoKazdejParzeZnakow()
+        {
+            Assert.Equal("12.34.56", cntrl.DajSformatowanePKWiU("123456"));
+            Assert.Equal("12.34.5", cntrl.DajSformatowanePKWiU("12345"));
+            Assert.Equal("", cntrl.DajSformatowanePKWiU(""));
+        }
+
+        [Fact]
+        public void MiaraWKartotece_ZablokowanaWZmianieIndeksu()
+        {
+            baza.PolBezW("insert into EMKaMa(OkresO, SyMag, SyMat, WyrCen, CenaEw, IBORR, WBORR, IBORRKor, WBORRKor, IloRezerw, Blokada) values (1, 'M01', 'MAT001', 1, 10, 0, 0, 0, 0, 0, 0)");
+            Assert.True(cntrl.CzyWystepujeWEMKAMA(EMKAIM.DajObiekt(1, "MAT001")));
+            Assert.False(cntrl.CzyWystepujeWEMKAMA(EMKAIM.DajObiekt(1, "TOW001")));
+            // Jednostka użyta w indeksach: GarmeTor.dll pyta o nią przez refleksję (słownik jednostek miary).
+            Assert.True(cntrl.CzySymbolJednostkiWystepuje(1, "kg"));
+            Assert.False(cntrl.CzySymbolJednostkiWystepuje(1, "m"));
+            Assert.True(new CntrlRefleksja(upr).MELVONIACzyIstniejeJednostkaWKAIM(1, "szt"));
+
+            bool[] tylkoOdczyt = null;
+            Func<Exception> blad = GdyOkno<FrmEMKAIMDM>(okno =>
+            {
+                tylkoOdczyt = new[] { "pskSyJeMi", "txtSyMat", "pskSyRoAs" }.Select(n => Kontrolka<Control>(okno, n))
+                    .Select(k => (bool)k.GetType().GetProperty("ReadOnly").GetValue(k)).ToArray();
+                okno.Close();
+            });
+            Assert.Null(cntrl.Modyfikuj(EMKAIM.DajObiekt(1, "MAT001"), null));
+            Assert.Null(blad());
+            Assert.Equal(new[] { true, true, false }, tylkoOdczyt);
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using Infra.NEM;
+using Xunit;
+
+namespace Infra.Tests.Melvonia
+{
+    /// <summary>
+    /// Słowniki modułu za logowaniem: magazyny, typy, rodzaje i parametry rodzajów asortymentów (okno z wierszami
+    /// okresu, dopisanie, wyszukanie) i reguły ich symboli. Zmiana i usunięcie czytają parametr 05AktTPK z NFK.dll,
+    /// którego ta budowa nie ma: kończą się błędem, a wiersz zostaje bez zmian.
+    /// </summary>
+    public class EMSlownikiTests : MelvoniaBaza
+    {
+        public EMSlownikiTests() : base("EM-SLOW-MAGAZ", "EM-SLOW-TYPYASORT", "EM-SLOW-ROASORT", "EM-SLOW-PARROASORT")
+        {
+            Naglowek("XSM", "Słownik magazynów", 3);
+            Naglowek("XTA", "Słownik typów asortymentowych", 10);
+            Naglowek("XRA", "Słownik rodzajów asortymentów", 10);
+            Naglowek("XPA", "Słownik parametrów rodzajów asortymentów", 10);
+        }
+
+        private static EMMagazyny Magazyn(string syMag, string naMag, char metoda)
+        {
+            return new EMMagazyny(1, "XSM", "Z1", syMag, naMag, "Poznań", metoda, false, null, null, "", "001", "JAN", DateTime.Now);
+        }
+
+        [Fact]
+        public void Magazyny_PokazSlownik_DopiszZnajdzZmienUsun()
+        {
+            CntrlEMMagazyny cntrl = CntrlEMMagazyny.DajUchwyt(upr);
+            cntrl.DodajInt(Magazyn("M01", "Magazyn główny", '1'));
+            cntrl.DodajInt(Magazyn("M02", "Magazyn surowców", '4'));
+
+            Assert.Equal(new[] { "M01|Magazyn główny|Wybrane ceny", "M02|Magazyn surowców|FIFO" },
+                WierszeOkna<FrmEMMagazyny>(typeof(CntrlEMMagazyny), "SyMag", "NaMag", "MetodaWyceny"));
+            Assert.Equal("Magazyn surowców", cntrl.DajObiekt(1, "M02").naMag);
+            Assert.Equal("Słownik magazynów", cntrl.NzSlow("PL"));
+
+            EMMagazyny zmieniony = Magazyn("M02", "Magazyn wyrobów", '4');
+            Assert.ThrowsAny<FileNotFoundException>(() => cntrl.ModyfikujInt(zmieniony));
+            Assert.ThrowsAny<FileNotFoundException>(() => cntrl.Usun(zmieniony));
+            Assert.Equal("Magazyn surowców", cntrl.DajObiekt(1, "M02").naMag);
+            Assert.Empty(komunikaty);
+        }
+
+        [Fact]
+        public void TypyAsort_PokazSlownik_DopiszZnajdz()
+        {
+            CntrlEMTypyAsort cntrl = CntrlEMTypyAsort.DajUchwyt(upr);
+            cntrl.DodajInt(new EMTypyAsort(1, "T1", "XTA", "Towary", "handlowe", "001", true, "JAN", DateTime.Now));
+            cntrl.DodajInt(new EMTypyAsort(2, "T2", "XTA", "Materiały", "", "001", true, "JAN", DateTime.Now));
+
+            Assert.Equal(new[] { "T1|Towary|True" }, WierszeOkna<FrmEMTypyAsort>(typeof(CntrlEMTypyAsort), "SyTypAs", "NaTypAs", "Aktywny"));
+            Assert.Equal("Towary handlowe", EMTypyAsort.DajObiekt(1, "T1").DajNazwePelna());
+            Assert.ThrowsAny<FileNotFoundException>(() => cntrl.Usun(EMTypyAsort.DajObiekt(1, "T1")));
+            Assert.True(EMTypyAsort.CzyIstnieje(1, "T1"));
+        }
+
+        [Fact]
+        public void RodzajeIParametry_PokazSlownik_DopiszZnajdz()
+        {
+            CntrlEMParRoAsrot parametry = CntrlEMParRoAsrot.DajUchwyt(upr);
+            CntrlEMRoAsort rodzaje = CntrlEMRoAsort.DajUchwyt(upr);
+            parametry.DodajInt(new EMParRoAsort(1, "P1", "XPA", "Metale", "stal", "001", true, "JAN", DateTime.Now));
+            rodzaje.DodajInt(new EMRoAsort(1, "P1", "R1", "XRA", "Pręty", "stalowe", "001", true, "JAN", DateTime.Now));
+            rodzaje.DodajInt(new EMRoAsort(1, "P1", "R2", "XRA", "Blachy", "", "001", false, "JAN", DateTime.Now));
+
+            Assert.Equal(new[] { "P1|Metale" }, WierszeOkna<FrmEMParRoAsort>(typeof(CntrlEMParRoAsrot), "SyParRoAs", "NaParRoAs"));
+            Assert.Equal(new[] { "R1|Pręty|P1", "R2|Blachy|P1" }, WierszeOkna<FrmEMRoAsort>(typeof(CntrlEMRoAsort), "SyRoAs", "NaRoAs", "SyParRoAs"));
+            Assert.Equal("Słownik rodzajów asortymentów", rodzaje.NzSlow("PL"));
+            Assert.Empty(komunikaty);
+        }
+
+        [Fact]
+        public void Symbol_JedenWOkresie_KolejnyNumerIFragmentOdZnaku()
+        {
+            CntrlEMMagazyny cntrl = CntrlEMMagazyny.DajUchwyt(upr);
+            cntrl.DodajInt(Magazyn("007", "Magazyn 7", '2'));
+            cntrl.DodajInt(Magazyn("A12", "Magazyn A", '2'));
+
+            Assert.True(EMMagazyny.CzyIstnieje(1, "007"));
+            Assert.False(EMMagazyny.CzyIstnieje(2, "007"));
+            Assert.ThrowsAny<Exception>(() => cntrl.DodajInt(Magazyn("007", "drugi raz", '2')));
+            // Numer kolejny to największy symbol okresu (tekstowo) plus jeden; symbol nieliczbowy daje 1.
+            Assert.Equal(1, EMMagazyny.DajNumerKolejny(1));
+            Assert.Equal(1, EMMagazyny.DajNumerKolejny(2));
+            Assert.True(cntrl.CzyIstniejeFragmentEMMagazyny("12", 1, 2));
+            Assert.False(cntrl.CzyIstniejeFragmentEMMagazyny("12", 1, 1));
+            Assert.True(cntrl.CzyIstniejeFragmentEMMagazyny("A", 1, 1));
+
+            new EMTypyAsort(1, "7", "XTA", "Siódmy", "", "001", true, "JAN", DateTime.Now).Dopisz();
+            Assert.Equal(8, EMTypyAsort.DajNumerKolejny(1));
+        }
+    }
+}
