@@ -7,13 +7,14 @@ using Xunit;
 
 namespace Infra.Tests.Melvonia
 {
-    /// <summary>Kartoteka indeksów materiałowych (CntrlEMKAIM) za logowaniem i jej reguły: PKWiU, miary w kartotekach.</summary>
+    /// <summary>Kartoteka indeksów materiałowych (CntrlEMKAIM) i słownik rodzajów asortymentów (CntrlEMRoAsort) za logowaniem; reguły: PKWiU, miary w kartotekach, rodzaj użyty w indeksach.</summary>
     public class EMKAIMTests : MelvoniaBaza
     {
         private readonly CntrlEMKAIM cntrl;
 
-        public EMKAIMTests() : base("EM-SLOW-KAIM", "EM-KART-KAMA")
+        public EMKAIMTests() : base("EM-SLOW-KAIM", "EM-KART-KAMA", "EM-SLOW-ROASORT")
         {
+            Naglowek("XRA", "Słownik rodzajów asortymentów", 10);
             cntrl = CntrlEMKAIM.DajUchwyt(upr);
             cntrl.DodajInt(Indeks("MAT001", "Pręt stalowy", "kg", "2410203040"));
             cntrl.DodajInt(Indeks("TOW001", "Śruba M8", "szt", ""));
@@ -70,6 +71,21 @@ namespace Infra.Tests.Melvonia
             Assert.Null(cntrl.Modyfikuj(EMKAIM.DajObiekt(1, "MAT001"), null));
             Assert.Null(blad());
             Assert.Equal(new[] { true, true, false }, tylkoOdczyt);
+        }
+
+        [Fact]
+        public void Rodzaje_PokazSlownik_RodzajWIndeksach()
+        {
+            CntrlEMRoAsort rodzaje = CntrlEMRoAsort.DajUchwyt(upr);
+            rodzaje.DodajInt(new EMRoAsort(1, "P1", "R1", "XRA", "Pręty", "stalowe", "001", true, "JAN", DateTime.Now));
+            rodzaje.DodajInt(new EMRoAsort(1, "P1", "R2", "XRA", "Blachy", "", "001", false, "JAN", DateTime.Now));
+
+            Assert.Equal(new[] { "R1|Pręty|P1", "R2|Blachy|P1" }, WierszeOkna<FrmEMRoAsort>(typeof(CntrlEMRoAsort), "SyRoAs", "NaRoAs", "SyParRoAs"));
+            Assert.Equal("Słownik rodzajów asortymentów", rodzaje.NzSlow("PL"));
+            // Oba indeksy mają rodzaj R1: jego parametru nie można już zmienić (FrmEMRoAsortDM).
+            Assert.True(rodzaje.CzyParametrWystepujeWKAIM(EMRoAsort.DajObiekt(1, "R1")));
+            Assert.False(rodzaje.CzyParametrWystepujeWKAIM(EMRoAsort.DajObiekt(1, "R2")));
+            Assert.Empty(komunikaty);
         }
     }
 }

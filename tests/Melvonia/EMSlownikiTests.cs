@@ -6,17 +6,16 @@ using Xunit;
 namespace Infra.Tests.Melvonia
 {
     /// <summary>
-    /// Słowniki modułu za logowaniem: magazyny, typy, rodzaje i parametry rodzajów asortymentów (okno z wierszami
+    /// Słowniki modułu za logowaniem: magazyny, typy i parametry rodzajów asortymentów (okno z wierszami
     /// okresu, dopisanie, wyszukanie) i reguły ich symboli. Zmiana i usunięcie czytają parametr 05AktTPK z NFK.dll,
     /// którego ta budowa nie ma: kończą się błędem, a wiersz zostaje bez zmian.
     /// </summary>
     public class EMSlownikiTests : MelvoniaBaza
     {
-        public EMSlownikiTests() : base("EM-SLOW-MAGAZ", "EM-SLOW-TYPYASORT", "EM-SLOW-ROASORT", "EM-SLOW-PARROASORT")
+        public EMSlownikiTests() : base("EM-SLOW-MAGAZ", "EM-SLOW-TYPYASORT", "EM-SLOW-PARROASORT")
         {
             Naglowek("XSM", "Słownik magazynów", 3);
             Naglowek("XTA", "Słownik typów asortymentowych", 10);
-            Naglowek("XRA", "Słownik rodzajów asortymentów", 10);
             Naglowek("XPA", "Słownik parametrów rodzajów asortymentów", 10);
         }
 
@@ -58,17 +57,15 @@ namespace Infra.Tests.Melvonia
         }
 
         [Fact]
-        public void RodzajeIParametry_PokazSlownik_DopiszZnajdz()
+        public void ParametryRodzajow_PokazSlownik_DopiszZnajdz()
         {
-            CntrlEMParRoAsrot parametry = CntrlEMParRoAsrot.DajUchwyt(upr);
-            CntrlEMRoAsort rodzaje = CntrlEMRoAsort.DajUchwyt(upr);
-            parametry.DodajInt(new EMParRoAsort(1, "P1", "XPA", "Metale", "stal", "001", true, "JAN", DateTime.Now));
-            rodzaje.DodajInt(new EMRoAsort(1, "P1", "R1", "XRA", "Pręty", "stalowe", "001", true, "JAN", DateTime.Now));
-            rodzaje.DodajInt(new EMRoAsort(1, "P1", "R2", "XRA", "Blachy", "", "001", false, "JAN", DateTime.Now));
+            CntrlEMParRoAsrot cntrl = CntrlEMParRoAsrot.DajUchwyt(upr);
+            cntrl.DodajInt(new EMParRoAsort(1, "P1", "XPA", "Metale", "stal", "001", true, "JAN", DateTime.Now));
+            cntrl.DodajInt(new EMParRoAsort(1, "P2", "XPA", "Tworzywa", "", "001", false, "JAN", DateTime.Now));
 
-            Assert.Equal(new[] { "P1|Metale" }, WierszeOkna<FrmEMParRoAsort>(typeof(CntrlEMParRoAsrot), "SyParRoAs", "NaParRoAs"));
-            Assert.Equal(new[] { "R1|Pręty|P1", "R2|Blachy|P1" }, WierszeOkna<FrmEMRoAsort>(typeof(CntrlEMRoAsort), "SyRoAs", "NaRoAs", "SyParRoAs"));
-            Assert.Equal("Słownik rodzajów asortymentów", rodzaje.NzSlow("PL"));
+            Assert.Equal(new[] { "P1|Metale|True", "P2|Tworzywa|False" }, WierszeOkna<FrmEMParRoAsort>(typeof(CntrlEMParRoAsrot), "SyParRoAs", "NaParRoAs", "Aktywny"));
+            Assert.Equal("Słownik parametrów rodzajów asortymentów", cntrl.NzSlow("PL"));
+            Assert.True(EMParRoAsort.CzyIstnieje(1, "P2"));
             Assert.Empty(komunikaty);
         }
 
