@@ -390,3 +390,48 @@ CREATE TABLE XTabVat (
     CONSTRAINT PK_XTabVat PRIMARY KEY (OkresO, PozVat)
 )
 GO
+
+-- Nagłówki obiektów ewidencyjnych (XNagObEw: definicja słownika - nazwa, kategoria, symbol i jego zakres, numeracja
+-- automatyczna) i ich nazwy w obcych językach (XNagObEwJez); kolumny z poleceń DictionaryHeader / LanguageEntry.
+CREATE TABLE XNagObEw (
+    SySlow varchar(3) NOT NULL,
+    Kategoria char(1) NULL,
+    CechaKat char(1) NULL,
+    LpPrezentacji smallint NULL,
+    NzSlow varchar(60) NULL,
+    KlasaDanych varchar(100) NULL,
+    NzKlasyDanych varchar(60) NULL,
+    TypSymb char(1) NULL,
+    DlSymbInst smallint NULL,
+    DlSymbUzyt smallint NULL,
+    CzySymbWgStrukt bit NULL,
+    KonstrukcjaWykazu char(1) NULL,
+    Opis varchar(255) NULL,
+    ZakresOd varchar(20) NULL,
+    ZakresDo varchar(20) NULL,
+    NrAuto bit NULL,
+    PodzOkresy bit NULL,
+    Tabela varchar(60) NULL,
+    SymbolModulu varchar(10) NULL,
+    Akceptacja bit NULL,
+    UdostepnioneFK bit NULL,
+    OperA varchar(20) NULL,
+    DataCzasA datetime NULL,
+    Obraz varchar(30) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNagObEw PRIMARY KEY (SySlow)
+)
+GO
+
+CREATE TABLE XNagObEwJez (
+    SyJezyka varchar(3) NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    NzSlowJez varchar(60) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNagObEwJez PRIMARY KEY (SyJezyka, SySlow)
+)
+GO
