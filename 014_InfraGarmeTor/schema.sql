@@ -985,3 +985,144 @@ CREATE TABLE XSODef (
     CONSTRAINT PK_XSODef PRIMARY KEY (OkresO, NrDef, LpPoz)
 )
 GO
+
+-- Typy dokumentów (XSDok), zakłady (XZaklady, słownik XSZ) i operacje dokumentów (XParDok); kolumny z poleceń
+-- GarmeTor.dll, czytają je też złączenia modułu MELVONIA (słownik dokumentów w magazynach, magazyny).
+CREATE TABLE XSDok (
+    OkresO smallint NOT NULL,
+    SyDok varchar(10) NOT NULL,
+    SymbolModulu varchar(10) NOT NULL,
+    SyGrNr varchar(10) NULL,
+    SyOperacji varchar(10) NULL,
+    NaDok varchar(60) NULL,
+    PrzychFun char(1) NULL,
+    RozchFun char(1) NULL,
+    Specj bit NULL,
+    Auto bit NULL,
+    PartSyDok varchar(10) NULL,
+    Zlec bit NULL,
+    Opis varchar(255) NULL,
+    Aktywny bit NULL,
+    Status varchar(3) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSDok PRIMARY KEY (OkresO, SyDok, SymbolModulu)
+)
+GO
+
+CREATE TABLE XZaklady (
+    OkresO smallint NOT NULL,
+    SySlow varchar(3) NULL,
+    SyZak varchar(10) NOT NULL,
+    GrZak varchar(10) NULL,
+    NaZak varchar(60) NULL,
+    Lokalizacja varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XZaklady PRIMARY KEY (OkresO, SyZak)
+)
+GO
+
+CREATE TABLE XParDok (
+    OkresO smallint NOT NULL,
+    SyOperacji varchar(10) NOT NULL,
+    NaOperacji varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XParDok PRIMARY KEY (OkresO, SyOperacji)
+)
+GO
+
+-- Jednostki miary (XJeMiary) z odpowiednikiem GUS i jednostką uzupełniającą; MasaNetto ma co najwyżej jedna (kg).
+CREATE TABLE XJeMiary (
+    SyJeMi varchar(10) NOT NULL,
+    SyJmGUS varchar(10) NULL,
+    SyJmUCel varchar(10) NULL,
+    NaJeMi varchar(60) NULL,
+    Status varchar(3) NULL,
+    Aktywna bit NULL,
+    MasaNetto bit NULL,
+    JeUzup bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XJeMiary PRIMARY KEY (SyJeMi)
+)
+GO
+
+CREATE TABLE XJeMiaryGUS (
+    SyJmGUS varchar(10) NOT NULL,
+    NaJmGUS varchar(60) NULL,
+    Status varchar(3) NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XJeMiaryGUS PRIMARY KEY (SyJmGUS)
+)
+GO
+
+-- Pozycje VAT okresu (XTabVat), z których kartoteka indeksów materiałowych (MELVONIA) bierze pozycję i stawkę.
+CREATE TABLE XTabVat (
+    OkresO smallint NOT NULL,
+    PozVat varchar(5) NOT NULL,
+    NzPozVat varchar(60) NULL,
+    LpPrezentacji smallint NULL,
+    ProcVat real NULL,
+    PozAktywnaSprzedaz bit NULL,
+    PozAktywnaZakup bit NULL,
+    CzyEdycjaVat bit NULL,
+    Opis255 varchar(255) NULL,
+    Blokada bit NULL,
+    CzyWpisInstalacyjny bit NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabVat PRIMARY KEY (OkresO, PozVat)
+)
+GO
+
+-- Nagłówki obiektów ewidencyjnych (XNagObEw: definicja słownika - nazwa, kategoria, symbol i jego zakres, numeracja
+-- automatyczna) i ich nazwy w obcych językach (XNagObEwJez); kolumny z poleceń DictionaryHeader / LanguageEntry.
+CREATE TABLE XNagObEw (
+    SySlow varchar(3) NOT NULL,
+    Kategoria char(1) NULL,
+    CechaKat char(1) NULL,
+    LpPrezentacji smallint NULL,
+    NzSlow varchar(60) NULL,
+    KlasaDanych varchar(100) NULL,
+    NzKlasyDanych varchar(60) NULL,
+    TypSymb char(1) NULL,
+    DlSymbInst smallint NULL,
+    DlSymbUzyt smallint NULL,
+    CzySymbWgStrukt bit NULL,
+    KonstrukcjaWykazu char(1) NULL,
+    Opis varchar(255) NULL,
+    ZakresOd varchar(20) NULL,
+    ZakresDo varchar(20) NULL,
+    NrAuto bit NULL,
+    PodzOkresy bit NULL,
+    Tabela varchar(60) NULL,
+    SymbolModulu varchar(10) NULL,
+    Akceptacja bit NULL,
+    UdostepnioneFK bit NULL,
+    OperA varchar(20) NULL,
+    DataCzasA datetime NULL,
+    Obraz varchar(30) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNagObEw PRIMARY KEY (SySlow)
+)
+GO
+
+CREATE TABLE XNagObEwJez (
+    SyJezyka varchar(3) NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    NzSlowJez varchar(60) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNagObEwJez PRIMARY KEY (SyJezyka, SySlow)
+)
+GO
