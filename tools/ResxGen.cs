@@ -39,13 +39,31 @@ static class ResxGen
         foreach (Match m in Regex.Matches(tekst, @"\(\(([\w.]+)\)\(resources\.GetObject\(""([^""]+)""\)\)\)"))
             zasoby[m.Groups[2].Value] = m.Groups[1].Value;
         tekstFormy = tekst;
+        SortedDictionary<string, object> obiekty = new SortedDictionary<string, object>(StringComparer.Ordinal);
+        foreach (KeyValuePair<string, string> z in zasoby)
+        {
+            object o = Utworz(z.Key, z.Value.Substring(z.Value.LastIndexOf('.') + 1));
+            if (o != null)
+                obiekty[z.Key] = o;
+        }
+        if (obiekty.Count == 0)
+        {
+            // Only strings (GetString): an empty .resx, which Mono's ResXResourceWriter cannot write
+            // without a resource.
+            File.WriteAllText(wynik, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<root>\n"
+                + "  <resheader name=\"resmimetype\"><value>text/microsoft-resx</value></resheader>\n"
+                + "  <resheader name=\"version\"><value>2.0</value></resheader>\n"
+                + "  <resheader name=\"reader\"><value>System.Resources.ResXResourceReader, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>\n"
+                + "  <resheader name=\"writer\"><value>System.Resources.ResXResourceWriter, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>\n"
+                + "</root>\n");
+            Console.WriteLine(wynik);
+            return 0;
+        }
         using (ResXResourceWriter w = new ResXResourceWriter(wynik))
         {
-            foreach (KeyValuePair<string, string> z in zasoby)
+            foreach (KeyValuePair<string, object> z in obiekty)
             {
-                object o = Utworz(z.Key, z.Value.Substring(z.Value.LastIndexOf('.') + 1));
-                if (o == null)
-                    continue;
+                object o = z.Value;
                 try
                 {
                     w.AddResource(z.Key, o);
