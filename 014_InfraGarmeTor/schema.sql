@@ -295,103 +295,6 @@ CREATE TABLE KPLimityV2 (
 )
 GO
 
--- ===== Dane firmy (XFirmaCechy, XFirmaCechyKoresp, XFirmaCechyLogo) i akcje okresowe (UtilAkcjeOkresowe).
-
--- Podmioty firmy w okresie; SySlow 'XFC', jeden Aktywny w okresie.
-CREATE TABLE XFirmaCechy (
-    OkresO smallint NOT NULL,
-    SySlow varchar(10) NOT NULL,
-    SyPodm varchar(20) NOT NULL,
-    DataObowOd datetime NULL,
-    SyKraj varchar(3) NULL,
-    NaSkrFirmy varchar(60) NULL,
-    NaFirmy1 varchar(60) NULL,
-    NaFirmy2 varchar(60) NULL,
-    NaFirmy3 varchar(60) NULL,
-    NaFirmy4 varchar(60) NULL,
-    IdPocztaMiejsc int NULL,
-    KodPoczt varchar(10) NULL,
-    IdMiejscowosc int NULL,
-    Ulica varchar(60) NULL,
-    NrDomu varchar(10) NULL,
-    NrLokalu varchar(10) NULL,
-    SyFormyPraw varchar(10) NULL,
-    PlaciVAT bit NULL,
-    NIP varchar(20) NULL,
-    NIPKlucz varchar(20) NULL,
-    NIPUE varchar(20) NULL,
-    PESEL varchar(11) NULL,
-    Regon varchar(14) NULL,
-    Regon2 varchar(14) NULL,
-    Regon3 varchar(14) NULL,
-    SyWaluty varchar(3) NULL,
-    DataRozpDzial datetime NULL,
-    OrganRejestr varchar(60) NULL,
-    DokRejestr varchar(60) NULL,
-    DataRejestr datetime NULL,
-    OpisFirmy1 varchar(255) NULL,
-    OpisFirmy2 varchar(255) NULL,
-    OperOtw varchar(20) NULL,
-    DataOtw datetime NULL,
-    Aktywny bit NULL,
-    Status varchar(1) NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_XFirmaCechy PRIMARY KEY (OkresO, SySlow, SyPodm)
-)
-GO
-
--- Adresy korespondencyjne podmiotu firmy (NrKol kolejny w podmiocie, jeden Domyslny).
-CREATE TABLE XFirmaCechyKoresp (
-    OkresO smallint NOT NULL,
-    SySlow varchar(10) NOT NULL,
-    SyPodm varchar(20) NOT NULL,
-    NrKol int NOT NULL,
-    DataObowOd datetime NULL,
-    SyKraj varchar(3) NULL,
-    NaSkrFirmy varchar(60) NULL,
-    NaFirmy1 varchar(60) NULL,
-    NaFirmy2 varchar(60) NULL,
-    NaFirmy3 varchar(60) NULL,
-    NaFirmy4 varchar(60) NULL,
-    KodPoczt varchar(10) NULL,
-    IdPocztaMiejsc int NULL,
-    IdMiejscowosc int NULL,
-    Ulica varchar(60) NULL,
-    NrDomu varchar(10) NULL,
-    NrLokalu varchar(10) NULL,
-    Domyslny bit NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_XFirmaCechyKoresp PRIMARY KEY (OkresO, SySlow, SyPodm, NrKol)
-)
-GO
-
--- Logo podmiotu firmy.
-CREATE TABLE XFirmaCechyLogo (
-    OkresO smallint NOT NULL,
-    SySlow varchar(10) NOT NULL,
-    SyPodm varchar(20) NOT NULL,
-    Logo varbinary(max) NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_XFirmaCechyLogo PRIMARY KEY (OkresO, SySlow, SyPodm)
-)
-GO
-
--- Akcje okresowe (CntrlAkcjeOkresowe.Alert): co DniPomiedzy dni od OstatnieUruchomienie.
-CREATE TABLE UtilAkcjeOkresowe (
-    Kod varchar(20) NOT NULL,
-    Opis varchar(255) NULL,
-    DniPomiedzy int NULL,
-    OstatnieUruchomienie datetime NULL,
-    Aktywna bit NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_UtilAkcjeOkresowe PRIMARY KEY (Kod)
-)
-GO
-
 -- ===== Słowniki ogólne (gtok): kolumny i typy z poleceń klas dziedzinowych XGrNotatek, MailAccount,
 -- XPanstwa, CurrencyList, XSZlecGrupy, XSlWoj, XSlPow, XSlGmin, XSlOdsetek, XSlPrzedmUC, XSlowPom,
 -- XSlowPomPozycje, XTabKursowBanki i XWzoryMaile (XJezyki jest w 010_Wydruki/schema.sql).
@@ -597,22 +500,6 @@ CREATE TABLE XWzoryMaile (
 )
 GO
 
--- ===== zlec: kursy walut, zlecenia produkcyjne, urzędy skarbowe, ograniczenia operatorów (klasy XTabKursowWalut,
--- XSZlec, WorkOrderExecution, XSZlecMat, TaxOffice, XSlUSKontaB, XSlowOperator).
-
--- Kursy walut tabeli banku (XTabKursowBanki) od dnia DataObOd (tabele celne - do DataObDo); kupna/sprzedaży
--- albo średni, zależnie od rodzaju tabeli banku.
-CREATE TABLE XTabKursowWalut (
-    OkresO smallint NOT NULL,
-    TKursuBank varchar(10) NOT NULL,
-    SyWaluty varchar(3) NOT NULL,
-    DataObOd datetime NOT NULL,
-    DataObDo datetime NULL,
-    NrTabeli varchar(20) NULL,
-    KursKupno decimal(12,4) NULL,
-    KursSprzedaz decimal(12,4) NULL,
-    KursSredni decimal(12,4) NULL,
-    RodzajAkt char(1) NULL,
 -- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
 -- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
 -- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
@@ -827,7 +714,6 @@ CREATE TABLE XTabKonwWyk (
     DataCzasZaloz datetime NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
     CONSTRAINT PK_XTabKonwWyk PRIMARY KEY (OkresO, SyTabKonw)
 )
 GO
@@ -846,6 +732,106 @@ CREATE TABLE XTabKonwSymbole (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XTabKonwSymbole PRIMARY KEY (OkresO, SyTabKonw, SymbolSySlow)
+)
+GO
+
+-- ===== Dane firmy (XFirmaCechy, XFirmaCechyKoresp, XFirmaCechyLogo) i akcje okresowe (UtilAkcjeOkresowe).
+
+-- Podmioty firmy w okresie; SySlow 'XFC', jeden Aktywny w okresie.
+CREATE TABLE XFirmaCechy (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    IdPocztaMiejsc int NULL,
+    KodPoczt varchar(10) NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    SyFormyPraw varchar(10) NULL,
+    PlaciVAT bit NULL,
+    NIP varchar(20) NULL,
+    NIPKlucz varchar(20) NULL,
+    NIPUE varchar(20) NULL,
+    PESEL varchar(11) NULL,
+    Regon varchar(14) NULL,
+    Regon2 varchar(14) NULL,
+    Regon3 varchar(14) NULL,
+    SyWaluty varchar(3) NULL,
+    DataRozpDzial datetime NULL,
+    OrganRejestr varchar(60) NULL,
+    DokRejestr varchar(60) NULL,
+    DataRejestr datetime NULL,
+    OpisFirmy1 varchar(255) NULL,
+    OpisFirmy2 varchar(255) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Aktywny bit NULL,
+    Status varchar(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechy PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Adresy korespondencyjne podmiotu firmy (NrKol kolejny w podmiocie, jeden Domyslny).
+CREATE TABLE XFirmaCechyKoresp (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    NrKol int NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    KodPoczt varchar(10) NULL,
+    IdPocztaMiejsc int NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyKoresp PRIMARY KEY (OkresO, SySlow, SyPodm, NrKol)
+)
+GO
+
+-- Logo podmiotu firmy.
+CREATE TABLE XFirmaCechyLogo (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    Logo varbinary(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyLogo PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Akcje okresowe (CntrlAkcjeOkresowe.Alert): co DniPomiedzy dni od OstatnieUruchomienie.
+CREATE TABLE UtilAkcjeOkresowe (
+    Kod varchar(20) NOT NULL,
+    Opis varchar(255) NULL,
+    DniPomiedzy int NULL,
+    OstatnieUruchomienie datetime NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_UtilAkcjeOkresowe PRIMARY KEY (Kod)
+)
+GO
+
 -- ===== Obiekty kosztowe i struktury (xso): segmenty i modele struktury organizacyjnej, stanowiska
 -- kosztów, struktury symboli; kolumny z poleceń XSlowSO, XStanKosz, XStruSymb*, XSO* i ich DataSetów.
 
@@ -986,6 +972,30 @@ CREATE TABLE XSODef (
 )
 GO
 
+-- ===== zlec: kursy walut, zlecenia produkcyjne, urzędy skarbowe, ograniczenia operatorów (klasy XTabKursowWalut,
+-- XSZlec, WorkOrderExecution, XSZlecMat, TaxOffice, XSlUSKontaB, XSlowOperator).
+
+-- Kursy walut tabeli banku (XTabKursowBanki) od dnia DataObOd (tabele celne - do DataObDo); kupna/sprzedaży
+-- albo średni, zależnie od rodzaju tabeli banku.
+CREATE TABLE XTabKursowWalut (
+    OkresO smallint NOT NULL,
+    TKursuBank varchar(10) NOT NULL,
+    SyWaluty varchar(3) NOT NULL,
+    DataObOd datetime NOT NULL,
+    DataObDo datetime NULL,
+    NrTabeli varchar(20) NULL,
+    KursKupno decimal(12,4) NULL,
+    KursSprzedaz decimal(12,4) NULL,
+    KursSredni decimal(12,4) NULL,
+    RodzajAkt char(1) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
+)
+GO
+
 -- Typy dokumentów (XSDok), zakłady (XZaklady, słownik XSZ) i operacje dokumentów (XParDok); kolumny z poleceń
 -- GarmeTor.dll, czytają je też złączenia modułu MELVONIA (słownik dokumentów w magazynach, magazyny).
 CREATE TABLE XSDok (
@@ -1084,36 +1094,10 @@ GO
 
 -- Nagłówki obiektów ewidencyjnych (XNagObEw: definicja słownika - nazwa, kategoria, symbol i jego zakres, numeracja
 -- automatyczna) i ich nazwy w obcych językach (XNagObEwJez); kolumny z poleceń DictionaryHeader / LanguageEntry.
-CREATE TABLE XNagObEw (
-    SySlow varchar(3) NOT NULL,
-    Kategoria char(1) NULL,
-    CechaKat char(1) NULL,
-    LpPrezentacji smallint NULL,
-    NzSlow varchar(60) NULL,
-    KlasaDanych varchar(100) NULL,
-    NzKlasyDanych varchar(60) NULL,
-    TypSymb char(1) NULL,
-    DlSymbInst smallint NULL,
-    DlSymbUzyt smallint NULL,
-    CzySymbWgStrukt bit NULL,
-    KonstrukcjaWykazu char(1) NULL,
-    Opis varchar(255) NULL,
-    ZakresOd varchar(20) NULL,
-    ZakresDo varchar(20) NULL,
-    NrAuto bit NULL,
-    PodzOkresy bit NULL,
-    Tabela varchar(60) NULL,
-    SymbolModulu varchar(10) NULL,
-    Akceptacja bit NULL,
-    UdostepnioneFK bit NULL,
-    OperA varchar(20) NULL,
-    DataCzasA datetime NULL,
-    Obraz varchar(30) NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_XNagObEw PRIMARY KEY (SySlow)
-)
-GO
+-- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
+-- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
+-- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
+-- XSlBank, CustomerGroupHeader, XGrSyKth, XGrKthNagJez, XTabKonwWyk, XTabKonwSymbole) i DataSetów.
 
 CREATE TABLE XNagObEwJez (
     SyJezyka varchar(3) NOT NULL,
