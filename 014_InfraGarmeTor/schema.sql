@@ -349,6 +349,8 @@ CREATE TABLE XSlSkPlPowiazaniaOpisy (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XSlSkPlPowiazaniaOpisy PRIMARY KEY (TypPowiazania)
+)
+GO
 
 -- ===== Słowniki ogólne (gtok): kolumny i typy z poleceń klas dziedzinowych XGrNotatek, MailAccount,
 -- XPanstwa, CurrencyList, XSZlecGrupy, XSlWoj, XSlPow, XSlGmin, XSlOdsetek, XSlPrzedmUC, XSlowPom,
