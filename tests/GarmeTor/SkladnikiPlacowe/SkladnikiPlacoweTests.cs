@@ -31,8 +31,8 @@ namespace Infra.Tests.GarmeTor.SkladnikiPlacowe
             "insert into KPLimityNaglowki(NrTablicyKP, NazwaSkr, CzyProgresja) values (2, 'Skala podatkowa', 1)",
             "insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinMc, MaxMc) values (1, '2025-01-01', 1, 0, 0, 0, 1500)",
             "insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinMc, MaxMc) values (1, '2025-07-01', 1, 0, 0, 0, 2000)",
-            "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (2, '2025-01-01', 1, 1, 12, 0, 120000)",
-            "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (2, '2025-01-01', 2, 1, 32, 120000, 99999999)",
+            "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (2, '2025-01-01 00:00:00.000', 1, 1, 12, 0, 120000)",
+            "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (2, '2025-01-01 00:00:00.000', 2, 1, 32, 120000, 99999999)",
             "insert into KPSlKlZal(KodKlucza, NazwaSkr, Prywatny, NrTablicyKP) values ('PDOF', 'Podstawa podatku', 0, 2)",
             "insert into KPOpisKlZal(KodKlucza, KodSkl) values ('PDOF', 'ZAS')",
             "insert into XGrNrDok(OkresO, SyGrNr, NrTyp, NrAuto, NrCykl, NrDlug, NrNr, NrRok, NrMies, NrFunkcja, NrCiag, Opis, Aktywny) values (1, 'FV', 'A', 1, 'R', 4, 1, 2, 0, 0, 0, 'Faktury', 1)",
@@ -158,8 +158,8 @@ namespace Infra.Tests.GarmeTor.SkladnikiPlacowe
             Przygotuj();
             Assert.Equal(1500m, KPLimityMc.DajObiektNajstarszyDoDaty(1, new DateTime(2025, 6, 30), 1).maxMc);
             Assert.Equal(2000m, KPLimityMc.DajObiektNajstarszyDoDaty(1, new DateTime(2025, 7, 1), 1).maxMc);
-            Assert.Equal(12m, KPLimityRok.DajObiektNajnowszyDoDatyMinLP(2, new DateTime(2025, 12, 31)).stopa);
-            Assert.Equal(32m, KPLimityRok.DajObiekt(2, new DateTime(2025, 1, 1), 2).stopa);
+            Assert.Equal(new[] { 12m, 32m }, KPLimityRok.DajObiektyDataZmiany(2, new DateTime(2025, 1, 1)).Select(p => p.stopa).ToArray());
+            Assert.Null(KPLimityRok.DajObiektyDataZmiany(2, new DateTime(2024, 1, 1)));
         }
 
         [Fact]
