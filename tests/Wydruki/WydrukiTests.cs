@@ -35,8 +35,8 @@ namespace Infra.Tests.WydrukiInfra
             Wydruk("PL", "KP", "KP-LISTA", "Lista płac", true, "KP-RAP-LISTA-DRUK");
             Wydruk("PL", "KP", "KP-TAJNE", "Bez uprawnienia", true, "KP-RAP-TAJNE");
             Wydruk("EN", "FK", "FK-OBROTY", "Trial balance", true, "FK-RAP-OBROTY");
-            baza.PolBezW("insert into XJezyki values ('PL', 'polski')");
-            baza.PolBezW("insert into XJezyki values ('EN', 'angielski')");
+            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
+            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('EN', 'angielski')");
         }
 
         public void Dispose() { baza.Dispose(); }
