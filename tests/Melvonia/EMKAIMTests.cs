@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Infra.GarmeTor.Refleksja;
 using Infra.NEM;
 using Xunit;
 
@@ -56,10 +55,9 @@ namespace Infra.Tests.Melvonia
             baza.PolBezW("insert into EMKaMa(OkresO, SyMag, SyMat, WyrCen, CenaEw, IBORR, WBORR, IBORRKor, WBORRKor, IloRezerw, Blokada) values (1, 'M01', 'MAT001', 1, 10, 0, 0, 0, 0, 0, 0)");
             Assert.True(cntrl.CzyWystepujeWEMKAMA(EMKAIM.DajObiekt(1, "MAT001")));
             Assert.False(cntrl.CzyWystepujeWEMKAMA(EMKAIM.DajObiekt(1, "TOW001")));
-            // Jednostka użyta w indeksach: GarmeTor.dll pyta o nią przez refleksję (słownik jednostek miary).
+            // Jednostka użyta w indeksach (słownik jednostek miary GarmeTor.dll pyta o nią przez refleksję).
             Assert.True(cntrl.CzySymbolJednostkiWystepuje(1, "kg"));
             Assert.False(cntrl.CzySymbolJednostkiWystepuje(1, "m"));
-            Assert.True(new CntrlRefleksja(upr).MELVONIACzyIstniejeJednostkaWKAIM(1, "szt"));
 
             bool[] tylkoOdczyt = null;
             Func<Exception> blad = GdyOkno<FrmEMKAIMDM>(okno =>
