@@ -82,6 +82,8 @@ namespace Infra.Tests.Melvonia
             Func<Exception> blad = GdyOkno<T>(okno =>
             {
                 InfraFlexGrid siatka = Kontrolka<InfraFlexGrid>(okno, "dgMain");
+                // Siatka w zakładce (forma osadzona) ma działać w pokazanym oknie.
+                Xunit.Assert.True(siatka.FindForm().Enabled);
                 for (int r = siatka.Rows.Fixed; r < siatka.Rows.Count; r++)
                     wiersze.Add(string.Join("|", kolumny.Select(k => Convert.ToString(siatka[r, k], System.Globalization.CultureInfo.InvariantCulture))));
                 okno.Close();

@@ -345,6 +345,22 @@ namespace Infra.Formy
         private void Forma_Shown(object sender, EventArgs e)
         {
             ZamknijSplash();
+            WlaczFormyZakladek(forma);
+        }
+
+        /// <summary>
+        /// Formy osadzone w oknie (TopLevel = false, np. zakładki utworzone w konstruktorze okna) są pod Mono
+        /// wyłączane przez ShowDialog jak inne otwarte okna; w oknie pokazanym mają działać jak jego kontrolki.
+        /// </summary>
+        private static void WlaczFormyZakladek(Control rodzic)
+        {
+            if (rodzic == null) return;
+            foreach (Control c in rodzic.Controls)
+            {
+                Form osadzona = c as Form;
+                if (osadzona != null && !osadzona.TopLevel && !osadzona.Enabled) osadzona.Enabled = true;
+                WlaczFormyZakladek(c);
+            }
         }
 
         private void Forma_FormClosed(object sender, FormClosedEventArgs e)
