@@ -621,7 +621,9 @@ namespace Infra.Bazy
             {
                 if (cmd.Transaction == null)
                 {
-                    tra = (SqliteTransaction)cnn.BeginTransaction();
+                    // Domyślny poziom SQL Servera (READ COMMITTED): BEGIN bez blokady zapisu, jak BEGIN TRAN,
+                    // więc polecenie na osobnym połączeniu (PolDajDS_DA) przed pierwszym zapisem nie czeka.
+                    tra = (SqliteTransaction)cnn.BeginTransaction(IsolationLevel.ReadCommitted);
                     cmd.Transaction = tra;
                     return true;
                 }

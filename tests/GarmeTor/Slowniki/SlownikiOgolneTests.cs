@@ -46,6 +46,8 @@ namespace Infra.Tests.GarmeTor.Slowniki
                 Pole<InfraTextBox>(okno, "txtAdresMail").Text = "kasa@firma.pl";
                 Pole<InfraCheckBox>(okno, "cbDomyslny").Checked = true;
                 Pole<Button>(okno, "btnOk").PerformClick();
+                if (okno.Visible)
+                    throw new InvalidOperationException("Zapis nie zamknął okna: " + string.Join("; ", komunikaty));
             });
             c.Dodaj(null);
             Assert.Null(blad());
