@@ -66,7 +66,8 @@ namespace Infra.GarmeTor
             infraFormExtender1.TabStop = false;
 
             panelDolny.Dock = DockStyle.Bottom;
-            panelDolny.Height = 82;
+            // Szerokość okna od razu: kotwice przycisków (do prawej) liczą się od niej.
+            panelDolny.Size = new Size(625, 82);
             panelDolny.Controls.Add(checkFiltr);
             panelDolny.Controls.Add(status);
             panelDolny.Controls.Add(przyciski);
