@@ -67,6 +67,13 @@ namespace Infra.GarmeTor
             Controls.Add(pola);
             AcceptButton = btnOK;
             CancelButton = btnAnuluj;
+            // Mono nie liczy szerokości okna AutoSize z paneli zadokowanych u góry: co najmniej szerokość pól.
+            Load += delegate
+            {
+                Size p = pola.GetPreferredSize(Size.Empty), d = dol.GetPreferredSize(Size.Empty);
+                AutoSize = false;
+                ClientSize = new Size(Math.Max(p.Width, d.Width), p.Height + d.Height);
+            };
         }
 
         /// <summary>Dodaje wiersz z etykietą i kontrolką; kontrolka wypełnia szerokość kolumny.</summary>
