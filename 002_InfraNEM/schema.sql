@@ -306,54 +306,6 @@ CREATE TABLE EMOkresySprawozdawcze_LOG (
 )
 GO
 
--- Tabele słowników GarmeTor.dll, które czytają złączenia modułu (słownik dokumentów w magazynach); kolumny
--- z poleceń GarmeTor.dll. Gdy 014_InfraGarmeTor dostanie własny schema.sql, przejdą do niego.
-CREATE TABLE XSDok (
-    OkresO smallint NOT NULL,
-    SyDok varchar(10) NOT NULL,
-    SymbolModulu varchar(10) NOT NULL,
-    SyGrNr varchar(10) NULL,
-    SyOperacji varchar(10) NULL,
-    NaDok varchar(60) NULL,
-    PrzychFun char(1) NULL,
-    RozchFun char(1) NULL,
-    Specj bit NULL,
-    Auto bit NULL,
-    PartSyDok varchar(10) NULL,
-    Zlec bit NULL,
-    Opis varchar(255) NULL,
-    Aktywny bit NULL,
-    Status varchar(3) NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_XSDok PRIMARY KEY (OkresO, SyDok, SymbolModulu)
-)
-GO
-
-CREATE TABLE XZaklady (
-    OkresO smallint NOT NULL,
-    SySlow varchar(3) NULL,
-    SyZak varchar(10) NOT NULL,
-    GrZak varchar(10) NULL,
-    NaZak varchar(60) NULL,
-    Lokalizacja varchar(60) NULL,
-    Opis varchar(255) NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_XZaklady PRIMARY KEY (OkresO, SyZak)
-)
-GO
-
-CREATE TABLE XParDok (
-    OkresO smallint NOT NULL,
-    SyOperacji varchar(10) NOT NULL,
-    NaOperacji varchar(60) NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_XParDok PRIMARY KEY (OkresO, SyOperacji)
-)
-GO
-
 -- Funkcje bazy modułu, które wołają polecenia kartoteki magazynowej (EMKaMa, EMKaMaObroty). Stan kartoteki to bilans
 -- otwarcia z kartoteki (IBORR + IBORRKor ilościowo, WBORR + WBORRKor wartościowo) i obroty miesięcy (przychód
 -- i rozchód, każdy z częścią dyspozycyjną *Dys); miesiąc obrotów to Rok * 100 + Mies. Tabele czytane są przez
@@ -435,12 +387,12 @@ BEGIN
 END
 GO
 
--- Cena średnia kartoteki na koniec miesiąca (0 przy zerowym stanie).
+-- Cena średnia kartoteki na koniec miesiąca (0 przy zerowym stanie); 1.0 * - dzielenie nie całkowite także w bazie zastępczej.
 CREATE FUNCTION dbo.EMCenaEwASM (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint, @mies smallint, @rok smallint)
 RETURNS decimal(18, 5)
 AS
 BEGIN
-    RETURN (CASE WHEN dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) <> 0 THEN dbo.EMWartoscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) / dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) ELSE 0 END)
+    RETURN (CASE WHEN dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) <> 0 THEN 1.0 * dbo.EMWartoscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) / dbo.EMIloscStanNaBZMM(@okresO, @syMag, @syMat, @wyrCen, @mies, @rok) ELSE 0 END)
 END
 GO
 
@@ -464,12 +416,12 @@ BEGIN
 END
 GO
 
--- Bieżąca cena średnia kartoteki (0 przy zerowym stanie).
+-- Bieżąca cena średnia kartoteki (0 przy zerowym stanie); 1.0 * jak wyżej.
 CREATE FUNCTION dbo.EMCenaEwAS (@okresO smallint, @syMag varchar(3), @syMat varchar(30), @wyrCen smallint)
 RETURNS decimal(18, 5)
 AS
 BEGIN
-    RETURN (CASE WHEN dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) <> 0 THEN dbo.EMStanWartAkt(@okresO, @syMag, @syMat, @wyrCen) / dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) ELSE 0 END)
+    RETURN (CASE WHEN dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) <> 0 THEN 1.0 * dbo.EMStanWartAkt(@okresO, @syMag, @syMat, @wyrCen) / dbo.EMStanIloAkt(@okresO, @syMag, @syMat, @wyrCen) ELSE 0 END)
 END
 GO
 
