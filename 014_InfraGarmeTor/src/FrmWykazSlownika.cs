@@ -66,7 +66,8 @@ namespace Infra.GarmeTor
             infraFormExtender1.TabStop = false;
 
             panelDolny.Dock = DockStyle.Bottom;
-            // Szerokość okna od razu: kotwice przycisków (do prawej) liczą się od niej.
+            // The panel gets the form's width before its anchored children are added, so the
+            // right-anchored buttons keep their place when the panel is docked.
             panelDolny.Size = new Size(625, 82);
             panelDolny.Controls.Add(checkFiltr);
             panelDolny.Controls.Add(status);
