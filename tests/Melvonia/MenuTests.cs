@@ -17,18 +17,18 @@ namespace Infra.Tests.Melvonia
         [Theory]
         [InlineData("002_InfraNEM/Melvonia.xml", "Melvonia.dll", 8, 8)]
         [InlineData("003_InfraLabels/Infra.Labels.xml", "Infra.Labels.dll", 1, 1)]
-        [InlineData("014_InfraGarmeTor/GarmeTor.xml", "GarmeTor.dll", 30, 30)]
+        [InlineData("014_InfraGarmeTor/GarmeTor.xml", "GarmeTor.dll", 51, 48)]
         public void FunkcjeMenu_MetodyZadanWKlasachModulu(string menu, string dll, int funkcji, int zbudowanych)
         {
             TreeView drzewo = new TreeView();
             new Xml2TreeView(System.Text.Encoding.UTF8, typeof(global::Infra.MethodInfoClass)).ReadXML(Path.Combine(BazaTestowa.Repo, menu), drzewo);
-            List<global::Infra.MethodInfoClass> liscie = drzewo.Nodes[0].Nodes.Cast<TreeNode>().Select(n => (global::Infra.MethodInfoClass)n.Tag).ToList();
+            List<global::Infra.MethodInfoClass> liscie = drzewo.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Select(n => (global::Infra.MethodInfoClass)n.Tag).ToList();
             Assembly modul = dll == "Melvonia.dll" ? typeof(Infra.NEM.EMMagDok).Assembly
                 : dll == "GarmeTor.dll" ? typeof(Infra.GarmeTor.CntrlXSlWoj).Assembly : typeof(Infra.Labels.LabelFunctionsController).Assembly;
 
             Assert.Equal(funkcji, liscie.Count);
             Assert.All(liscie, f => Assert.Equal(dll, f.Assembly));
-            // Klasy, których pliki czekają jeszcze na nazwy GarmeTor.dll (Compile Remove w Melvonia.csproj), są pomijane.
+            // Klasy, których pliki jeszcze się nie kompilują (Compile Remove w pliku projektu), są pomijane.
             List<Type> klasy = liscie.Select(f => modul.GetType(f.ClassName)).ToList();
             Assert.True(klasy.Count(k => k != null) >= zbudowanych);
             foreach (global::Infra.MethodInfoClass f in liscie)
