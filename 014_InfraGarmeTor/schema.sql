@@ -829,6 +829,9 @@ CREATE TABLE XTabKonwSymbole (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XTabKonwSymbole PRIMARY KEY (OkresO, SyTabKonw, SymbolSySlow)
+)
+GO
+
 -- ===== Obiekty kosztowe i struktury (xso): segmenty i modele struktury organizacyjnej, stanowiska
 -- kosztów, struktury symboli; kolumny z poleceń XSlowSO, XStanKosz, XStruSymb*, XSO* i ich DataSetów.
 
