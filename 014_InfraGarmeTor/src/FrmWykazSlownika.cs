@@ -66,7 +66,8 @@ namespace Infra.GarmeTor
             infraFormExtender1.TabStop = false;
 
             panelDolny.Dock = DockStyle.Bottom;
-            panelDolny.Height = 82;
+            // Szerokość okna już teraz: przyciski zakotwiczone z prawej nie uciekną poza panel.
+            panelDolny.Size = new Size(625, 82);
             panelDolny.Controls.Add(checkFiltr);
             panelDolny.Controls.Add(status);
             panelDolny.Controls.Add(przyciski);
@@ -124,6 +125,8 @@ namespace Infra.GarmeTor
             b.Location = new Point(x, 14);
             b.Click += klik;
             panelDolny.Controls.Add(b);
+            // Nad panelem przycisków Dopisz/Zmień/Usuń, który zajmuje całą szerokość.
+            b.BringToFront();
             return b;
         }
 
