@@ -613,6 +613,14 @@ CREATE TABLE XTabKursowWalut (
     KursSprzedaz decimal(12,4) NULL,
     KursSredni decimal(12,4) NULL,
     RodzajAkt char(1) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
+)
+GO
+
 -- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
 -- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
 -- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
@@ -827,7 +835,6 @@ CREATE TABLE XTabKonwWyk (
     DataCzasZaloz datetime NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
     CONSTRAINT PK_XTabKonwWyk PRIMARY KEY (OkresO, SyTabKonw)
 )
 GO
@@ -986,5 +993,317 @@ CREATE TABLE XSODef (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XSODef PRIMARY KEY (OkresO, NrDef, LpPoz)
+)
+GO
+
+-- Typy dokumentów (XSDok), zakłady (XZaklady, słownik XSZ) i operacje dokumentów (XParDok); kolumny z poleceń
+-- GarmeTor.dll, czytają je też złączenia modułu MELVONIA (słownik dokumentów w magazynach, magazyny).
+CREATE TABLE XSDok (
+    OkresO smallint NOT NULL,
+    SyDok varchar(10) NOT NULL,
+    SymbolModulu varchar(10) NOT NULL,
+    SyGrNr varchar(10) NULL,
+    SyOperacji varchar(10) NULL,
+    NaDok varchar(60) NULL,
+    PrzychFun char(1) NULL,
+    RozchFun char(1) NULL,
+    Specj bit NULL,
+    Auto bit NULL,
+    PartSyDok varchar(10) NULL,
+    Zlec bit NULL,
+    Opis varchar(255) NULL,
+    Aktywny bit NULL,
+    Status varchar(3) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSDok PRIMARY KEY (OkresO, SyDok, SymbolModulu)
+)
+GO
+
+CREATE TABLE XZaklady (
+    OkresO smallint NOT NULL,
+    SySlow varchar(3) NULL,
+    SyZak varchar(10) NOT NULL,
+    GrZak varchar(10) NULL,
+    NaZak varchar(60) NULL,
+    Lokalizacja varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XZaklady PRIMARY KEY (OkresO, SyZak)
+)
+GO
+
+CREATE TABLE XParDok (
+    OkresO smallint NOT NULL,
+    SyOperacji varchar(10) NOT NULL,
+    NaOperacji varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XParDok PRIMARY KEY (OkresO, SyOperacji)
+)
+GO
+
+-- Jednostki miary (XJeMiary) z odpowiednikiem GUS i jednostką uzupełniającą; MasaNetto ma co najwyżej jedna (kg).
+CREATE TABLE XJeMiary (
+    SyJeMi varchar(10) NOT NULL,
+    SyJmGUS varchar(10) NULL,
+    SyJmUCel varchar(10) NULL,
+    NaJeMi varchar(60) NULL,
+    Status varchar(3) NULL,
+    Aktywna bit NULL,
+    MasaNetto bit NULL,
+    JeUzup bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XJeMiary PRIMARY KEY (SyJeMi)
+)
+GO
+
+CREATE TABLE XJeMiaryGUS (
+    SyJmGUS varchar(10) NOT NULL,
+    NaJmGUS varchar(60) NULL,
+    Status varchar(3) NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XJeMiaryGUS PRIMARY KEY (SyJmGUS)
+)
+GO
+
+-- Pozycje VAT okresu (XTabVat), z których kartoteka indeksów materiałowych (MELVONIA) bierze pozycję i stawkę.
+CREATE TABLE XTabVat (
+    OkresO smallint NOT NULL,
+    PozVat varchar(5) NOT NULL,
+    NzPozVat varchar(60) NULL,
+    LpPrezentacji smallint NULL,
+    ProcVat real NULL,
+    PozAktywnaSprzedaz bit NULL,
+    PozAktywnaZakup bit NULL,
+    CzyEdycjaVat bit NULL,
+    Opis255 varchar(255) NULL,
+    Blokada bit NULL,
+    CzyWpisInstalacyjny bit NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabVat PRIMARY KEY (OkresO, PozVat)
+)
+GO
+
+-- Nagłówki obiektów ewidencyjnych (XNagObEw: definicja słownika - nazwa, kategoria, symbol i jego zakres, numeracja
+-- automatyczna) i ich nazwy w obcych językach (XNagObEwJez); kolumny z poleceń DictionaryHeader / LanguageEntry.
+-- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
+-- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
+-- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
+-- XSlBank, CustomerGroupHeader, XGrSyKth, XGrKthNagJez, XTabKonwWyk, XTabKonwSymbole) i DataSetów.
+
+CREATE TABLE XNagObEwJez (
+    SyJezyka varchar(3) NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    NzSlowJez varchar(60) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNagObEwJez PRIMARY KEY (SyJezyka, SySlow)
+)
+GO
+
+-- Konta bankowe kontrahentów (SySlow, SyKlucz = SyKth) i firmy (SyPodm); XKontaBankowe.
+CREATE TABLE XKontaBankowe (
+    SySlow varchar(3) NOT NULL,
+    SyKlucz varchar(20) NOT NULL,
+    SyKraj varchar(3) NULL,
+    NrBanku varchar(20) NOT NULL,
+    NrKonta varchar(40) NOT NULL,
+    KodTytuluKonta varchar(10) NULL,
+    KontoIBAN bit NULL,
+    SyWaluty varchar(3) NULL,
+    CzyGlowne bit NULL,
+    HBProgram varchar(20) NULL,
+    Aktywny bit NULL,
+    SyKth varchar(20) NULL,
+    SyPodm varchar(20) NULL,
+    DoDnia datetime NULL,
+    WBFormat varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKontaBankowe PRIMARY KEY (SySlow, SyKlucz, NrBanku, NrKonta)
+)
+GO
+
+-- Grupy numeracji dokumentów (NumberingGroupDocument, DSXGrNrDokMod): budowa numeru z członów.
+CREATE TABLE XGrNrDok (
+    OkresO smallint NOT NULL,
+    SyGrNr varchar(10) NOT NULL,
+    NrTyp char(1) NULL,
+    NrAuto bit NULL,
+    NrCykl char(1) NULL,
+    NrPOWolny char(1) NULL,
+    NrDlug smallint NULL,
+    NrNr smallint NULL,
+    NrRok smallint NULL,
+    NrMies smallint NULL,
+    NrFunkcja smallint NULL,
+    NrFunkcjaWar varchar(10) NULL,
+    NrCiag smallint NULL,
+    NrCiagWar varchar(20) NULL,
+    NrZnakRozdz char(1) NULL,
+    NrStosPodmiot char(1) NULL,
+    Opis varchar(255) NULL,
+    Aktywny bit NULL,
+    Status varchar(2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrNrDok PRIMARY KEY (OkresO, SyGrNr)
+)
+GO
+
+-- Dane absencji do e-ZLA i powiązania składników płac (okno Powiązania słownika składników).
+CREATE TABLE XSlSkPlAbs (
+    KodSkl varchar(10) NOT NULL,
+    ZLAKodyChoroby varchar(100) NULL,
+    ZLAPokrewienstwo char(1) NULL,
+    PrzyslugujeOdWieku smallint NULL,
+    PrzyslugujeDoWieku smallint NULL,
+    JakiOkresZasilkowy varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPlAbs PRIMARY KEY (KodSkl)
+)
+GO
+
+CREATE TABLE XSlSkPlPowiazania (
+    KodSkladnika varchar(10) NOT NULL,
+    TypPowiazania varchar(2) NOT NULL,
+    KodSkladnikaPowiazanego varchar(10) NOT NULL,
+    Aktywne bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPlPowiazania PRIMARY KEY (KodSkladnika, TypPowiazania, KodSkladnikaPowiazanego)
+)
+GO
+
+CREATE TABLE XSlSkPlPowiazaniaOpisy (
+    TypPowiazania varchar(2) NOT NULL,
+    Opis varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPlPowiazaniaOpisy PRIMARY KEY (TypPowiazania)
+)
+GO
+
+-- Parametry globalne (XParGlob) okresu; otwarcie okresu GarmeTor przenosi brakujące z poprzedniego.
+CREATE TABLE XParGlob (
+    OkresO smallint NOT NULL,
+    SyParam varchar(20) NOT NULL,
+    Typ char(1) NULL,
+    NaParam varchar(100) NULL,
+    SyGrupy varchar(20) NULL,
+    NaGrupy varchar(100) NULL,
+    TekstParam varchar(255) NULL,
+    DodOpisParam varchar(255) NULL,
+    Status varchar(1) NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XParGlob PRIMARY KEY (OkresO, SyParam)
+)
+GO
+
+-- Zlecenia produkcyjne okresu: zakład, grupa, stanowisko (lub kontrahent) zleceniodawcy, daty otwarcia,
+-- zamknięcia (ustala ją zamknięcie ostatniego wykonawcy) i terminu wykonania.
+CREATE TABLE XSZlec (
+    OkresO smallint NOT NULL,
+    SyZlec varchar(30) NOT NULL,
+    SySlow varchar(10) NULL,
+    SyZak varchar(10) NULL,
+    NaZlec varchar(100) NULL,
+    SyGrZlec varchar(10) NULL,
+    SyStan varchar(30) NULL,
+    DzOtw datetime NULL,
+    DzZam datetime NULL,
+    DzTerminWyk datetime NULL,
+    Dawca bit NULL,
+    SySlowKth varchar(10) NULL,
+    SyKth varchar(20) NULL,
+    Opis varchar(255) NULL,
+    Status char(1) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlec PRIMARY KEY (OkresO, SyZlec)
+)
+GO
+
+-- Wykonawcy (stanowiska kosztów) zleceń produkcyjnych z datami otwarcia i zamknięcia.
+CREATE TABLE XSZlecWyk (
+    OkresO smallint NOT NULL,
+    SyStan varchar(30) NOT NULL,
+    SyZlec varchar(30) NOT NULL,
+    DzOtw datetime NULL,
+    DzZam datetime NULL,
+    DzTerminWyk datetime NULL,
+    Opis varchar(255) NULL,
+    Status char(1) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlecWyk PRIMARY KEY (OkresO, SyStan, SyZlec)
+)
+GO
+
+-- Normy materiałowe zleceń: ilość i wartość materiału (kartoteka EMKAIM) na zlecenie.
+CREATE TABLE XSZlecMat (
+    OkresO smallint NOT NULL,
+    SyZlec varchar(30) NOT NULL,
+    SyMat varchar(30) NOT NULL,
+    NormaIlo decimal(14,3) NULL,
+    NormaWar decimal(14,2) NULL,
+    Opis varchar(255) NULL,
+    Status char(1) NULL,
+    Aktywny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlecMat PRIMARY KEY (OkresO, SyZlec, SyMat)
+)
+GO
+
+-- Urzędy skarbowe (numer, nazwy, adres z miastem XSlMiast, kod e-urzędu).
+CREATE TABLE XSlUS (
+    NrUS varchar(10) NOT NULL,
+    NzUS1 varchar(100) NULL,
+    NzUS2 varchar(100) NULL,
+    NazwaSkr varchar(40) NULL,
+    KodPoczt varchar(10) NULL,
+    NrMiasta smallint NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrMieszk varchar(10) NULL,
+    KodEUS varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlUS PRIMARY KEY (NrUS)
+)
+GO
+
+-- Konta bankowe urzędów skarbowych (tytuł konta, IBAN, waluta, konto główne).
+CREATE TABLE XSlUSKontaB (
+    NrUS varchar(10) NOT NULL,
+    SyKraj varchar(3) NOT NULL,
+    NrBanku varchar(20) NOT NULL,
+    NrKonta varchar(40) NOT NULL,
+    KodTytuluKonta varchar(10) NULL,
+    KontoIBAN bit NULL,
+    SyWaluty varchar(3) NULL,
+    CzyGlowne bit NULL,
+    HBProgram varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlUSKontaB PRIMARY KEY (NrUS, SyKraj, NrBanku, NrKonta)
 )
 GO
