@@ -996,30 +996,6 @@ CREATE TABLE XSODef (
 )
 GO
 
--- ===== zlec: kursy walut, zlecenia produkcyjne, urzędy skarbowe, ograniczenia operatorów (klasy XTabKursowWalut,
--- XSZlec, WorkOrderExecution, XSZlecMat, TaxOffice, XSlUSKontaB, XSlowOperator).
-
--- Kursy walut tabeli banku (XTabKursowBanki) od dnia DataObOd (tabele celne - do DataObDo); kupna/sprzedaży
--- albo średni, zależnie od rodzaju tabeli banku.
-CREATE TABLE XTabKursowWalut (
-    OkresO smallint NOT NULL,
-    TKursuBank varchar(10) NOT NULL,
-    SyWaluty varchar(3) NOT NULL,
-    DataObOd datetime NOT NULL,
-    DataObDo datetime NULL,
-    NrTabeli varchar(20) NULL,
-    KursKupno decimal(12,4) NULL,
-    KursSprzedaz decimal(12,4) NULL,
-    KursSredni decimal(12,4) NULL,
-    RodzajAkt char(1) NULL,
-    OperZaloz varchar(20) NULL,
-    DataCzasZaloz datetime NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
-)
-GO
-
 -- Typy dokumentów (XSDok), zakłady (XZaklady, słownik XSZ) i operacje dokumentów (XParDok); kolumny z poleceń
 -- GarmeTor.dll, czytają je też złączenia modułu MELVONIA (słownik dokumentów w magazynach, magazyny).
 CREATE TABLE XSDok (
