@@ -996,6 +996,24 @@ CREATE TABLE XSODef (
 )
 GO
 
+-- Miejsca powstawania kosztów (słownik XMK) w okresie; stanowisko kosztów z XStanKosz.
+CREATE TABLE XMPK (
+    OkresO smallint NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    SyMPK varchar(20) NOT NULL,
+    NaMPKSkr varchar(40) NULL,
+    NaMPKPelna varchar(100) NULL,
+    Lokalizacja varchar(60) NULL,
+    Zlecenia bit NULL,
+    Aktywna bit NULL,
+    Status char(1) NULL,
+    SyStan varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XMPK PRIMARY KEY (OkresO, SySlow, SyMPK)
+)
+GO
+
 -- Typy dokumentów (XSDok), zakłady (XZaklady, słownik XSZ) i operacje dokumentów (XParDok); kolumny z poleceń
 -- GarmeTor.dll, czytają je też złączenia modułu MELVONIA (słownik dokumentów w magazynach, magazyny).
 CREATE TABLE XSDok (
