@@ -61,7 +61,7 @@ namespace Infra.GarmeTor
 
         private void FrmDropDownXSOTree_VisibleChanged(object sender, EventArgs e)
         {
-            if (Narzedzia.DesignMode)
+            if (Infra.Formy.Narzedzia.DesignMode)
             {
                 return;
             }
