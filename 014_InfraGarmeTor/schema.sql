@@ -557,6 +557,30 @@ CREATE TABLE XWzoryMaile (
 )
 GO
 
+-- ===== zlec: kursy walut, zlecenia produkcyjne, urzędy skarbowe, ograniczenia operatorów (klasy XTabKursowWalut,
+-- XSZlec, WorkOrderExecution, XSZlecMat, TaxOffice, XSlUSKontaB, XSlowOperator).
+
+-- Kursy walut tabeli banku (XTabKursowBanki) od dnia DataObOd (tabele celne - do DataObDo); kupna/sprzedaży
+-- albo średni, zależnie od rodzaju tabeli banku.
+CREATE TABLE XTabKursowWalut (
+    OkresO smallint NOT NULL,
+    TKursuBank varchar(10) NOT NULL,
+    SyWaluty varchar(3) NOT NULL,
+    DataObOd datetime NOT NULL,
+    DataObDo datetime NULL,
+    NrTabeli varchar(20) NULL,
+    KursKupno decimal(12,4) NULL,
+    KursSprzedaz decimal(12,4) NULL,
+    KursSredni decimal(12,4) NULL,
+    RodzajAkt char(1) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
+)
+GO
+
 -- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
 -- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
 -- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
@@ -1029,27 +1053,21 @@ CREATE TABLE XSODef (
 )
 GO
 
--- ===== zlec: kursy walut, zlecenia produkcyjne, urzędy skarbowe, ograniczenia operatorów (klasy XTabKursowWalut,
--- XSZlec, WorkOrderExecution, XSZlecMat, TaxOffice, XSlUSKontaB, XSlowOperator).
-
--- Kursy walut tabeli banku (XTabKursowBanki) od dnia DataObOd (tabele celne - do DataObDo); kupna/sprzedaży
--- albo średni, zależnie od rodzaju tabeli banku.
-CREATE TABLE XTabKursowWalut (
+-- Miejsca powstawania kosztów (słownik XMK) w okresie; stanowisko kosztów z XStanKosz.
+CREATE TABLE XMPK (
     OkresO smallint NOT NULL,
-    TKursuBank varchar(10) NOT NULL,
-    SyWaluty varchar(3) NOT NULL,
-    DataObOd datetime NOT NULL,
-    DataObDo datetime NULL,
-    NrTabeli varchar(20) NULL,
-    KursKupno decimal(12,4) NULL,
-    KursSprzedaz decimal(12,4) NULL,
-    KursSredni decimal(12,4) NULL,
-    RodzajAkt char(1) NULL,
-    OperZaloz varchar(20) NULL,
-    DataCzasZaloz datetime NULL,
+    SySlow varchar(3) NOT NULL,
+    SyMPK varchar(20) NOT NULL,
+    NaMPKSkr varchar(40) NULL,
+    NaMPKPelna varchar(100) NULL,
+    Lokalizacja varchar(60) NULL,
+    Zlecenia bit NULL,
+    Aktywna bit NULL,
+    Status char(1) NULL,
+    SyStan varchar(20) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
+    CONSTRAINT PK_XMPK PRIMARY KEY (OkresO, SySlow, SyMPK)
 )
 GO
 
@@ -1165,5 +1183,202 @@ CREATE TABLE XNagObEwJez (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XNagObEwJez PRIMARY KEY (SyJezyka, SySlow)
+)
+GO
+
+-- Konta bankowe kontrahentów (SySlow, SyKlucz = SyKth) i firmy (SyPodm); XKontaBankowe.
+CREATE TABLE XKontaBankowe (
+    SySlow varchar(3) NOT NULL,
+    SyKlucz varchar(20) NOT NULL,
+    SyKraj varchar(3) NULL,
+    NrBanku varchar(20) NOT NULL,
+    NrKonta varchar(40) NOT NULL,
+    KodTytuluKonta varchar(10) NULL,
+    KontoIBAN bit NULL,
+    SyWaluty varchar(3) NULL,
+    CzyGlowne bit NULL,
+    HBProgram varchar(20) NULL,
+    Aktywny bit NULL,
+    SyKth varchar(20) NULL,
+    SyPodm varchar(20) NULL,
+    DoDnia datetime NULL,
+    WBFormat varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKontaBankowe PRIMARY KEY (SySlow, SyKlucz, NrBanku, NrKonta)
+)
+GO
+
+-- Grupy numeracji dokumentów (NumberingGroupDocument, DSXGrNrDokMod): budowa numeru z członów.
+CREATE TABLE XGrNrDok (
+    OkresO smallint NOT NULL,
+    SyGrNr varchar(10) NOT NULL,
+    NrTyp char(1) NULL,
+    NrAuto bit NULL,
+    NrCykl char(1) NULL,
+    NrPOWolny char(1) NULL,
+    NrDlug smallint NULL,
+    NrNr smallint NULL,
+    NrRok smallint NULL,
+    NrMies smallint NULL,
+    NrFunkcja smallint NULL,
+    NrFunkcjaWar varchar(10) NULL,
+    NrCiag smallint NULL,
+    NrCiagWar varchar(20) NULL,
+    NrZnakRozdz char(1) NULL,
+    NrStosPodmiot char(1) NULL,
+    Opis varchar(255) NULL,
+    Aktywny bit NULL,
+    Status varchar(2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XGrNrDok PRIMARY KEY (OkresO, SyGrNr)
+)
+GO
+
+-- Dane absencji do e-ZLA i powiązania składników płac (okno Powiązania słownika składników).
+CREATE TABLE XSlSkPlAbs (
+    KodSkl varchar(10) NOT NULL,
+    ZLAKodyChoroby varchar(100) NULL,
+    ZLAPokrewienstwo char(1) NULL,
+    PrzyslugujeOdWieku smallint NULL,
+    PrzyslugujeDoWieku smallint NULL,
+    JakiOkresZasilkowy varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPlAbs PRIMARY KEY (KodSkl)
+)
+GO
+
+CREATE TABLE XSlSkPlPowiazania (
+    KodSkladnika varchar(10) NOT NULL,
+    TypPowiazania varchar(2) NOT NULL,
+    KodSkladnikaPowiazanego varchar(10) NOT NULL,
+    Aktywne bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPlPowiazania PRIMARY KEY (KodSkladnika, TypPowiazania, KodSkladnikaPowiazanego)
+)
+GO
+
+CREATE TABLE XSlSkPlPowiazaniaOpisy (
+    TypPowiazania varchar(2) NOT NULL,
+    Opis varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlSkPlPowiazaniaOpisy PRIMARY KEY (TypPowiazania)
+)
+GO
+
+-- Parametry globalne (XParGlob) okresu; otwarcie okresu GarmeTor przenosi brakujące z poprzedniego.
+CREATE TABLE XParGlob (
+    OkresO smallint NOT NULL,
+    SyParam varchar(20) NOT NULL,
+    Typ char(1) NULL,
+    NaParam varchar(100) NULL,
+    SyGrupy varchar(20) NULL,
+    NaGrupy varchar(100) NULL,
+    TekstParam varchar(255) NULL,
+    DodOpisParam varchar(255) NULL,
+    Status varchar(1) NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XParGlob PRIMARY KEY (OkresO, SyParam)
+)
+GO
+
+-- Zlecenia produkcyjne okresu: zakład, grupa, stanowisko (lub kontrahent) zleceniodawcy, daty otwarcia,
+-- zamknięcia (ustala ją zamknięcie ostatniego wykonawcy) i terminu wykonania.
+CREATE TABLE XSZlec (
+    OkresO smallint NOT NULL,
+    SyZlec varchar(30) NOT NULL,
+    SySlow varchar(10) NULL,
+    SyZak varchar(10) NULL,
+    NaZlec varchar(100) NULL,
+    SyGrZlec varchar(10) NULL,
+    SyStan varchar(30) NULL,
+    DzOtw datetime NULL,
+    DzZam datetime NULL,
+    DzTerminWyk datetime NULL,
+    Dawca bit NULL,
+    SySlowKth varchar(10) NULL,
+    SyKth varchar(20) NULL,
+    Opis varchar(255) NULL,
+    Status char(1) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlec PRIMARY KEY (OkresO, SyZlec)
+)
+GO
+
+-- Wykonawcy (stanowiska kosztów) zleceń produkcyjnych z datami otwarcia i zamknięcia.
+CREATE TABLE XSZlecWyk (
+    OkresO smallint NOT NULL,
+    SyStan varchar(30) NOT NULL,
+    SyZlec varchar(30) NOT NULL,
+    DzOtw datetime NULL,
+    DzZam datetime NULL,
+    DzTerminWyk datetime NULL,
+    Opis varchar(255) NULL,
+    Status char(1) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlecWyk PRIMARY KEY (OkresO, SyStan, SyZlec)
+)
+GO
+
+-- Normy materiałowe zleceń: ilość i wartość materiału (kartoteka EMKAIM) na zlecenie.
+CREATE TABLE XSZlecMat (
+    OkresO smallint NOT NULL,
+    SyZlec varchar(30) NOT NULL,
+    SyMat varchar(30) NOT NULL,
+    NormaIlo decimal(14,3) NULL,
+    NormaWar decimal(14,2) NULL,
+    Opis varchar(255) NULL,
+    Status char(1) NULL,
+    Aktywny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlecMat PRIMARY KEY (OkresO, SyZlec, SyMat)
+)
+GO
+
+-- Urzędy skarbowe (numer, nazwy, adres z miastem XSlMiast, kod e-urzędu).
+CREATE TABLE XSlUS (
+    NrUS varchar(10) NOT NULL,
+    NzUS1 varchar(100) NULL,
+    NzUS2 varchar(100) NULL,
+    NazwaSkr varchar(40) NULL,
+    KodPoczt varchar(10) NULL,
+    NrMiasta smallint NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrMieszk varchar(10) NULL,
+    KodEUS varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlUS PRIMARY KEY (NrUS)
+)
+GO
+
+-- Konta bankowe urzędów skarbowych (tytuł konta, IBAN, waluta, konto główne).
+CREATE TABLE XSlUSKontaB (
+    NrUS varchar(10) NOT NULL,
+    SyKraj varchar(3) NOT NULL,
+    NrBanku varchar(20) NOT NULL,
+    NrKonta varchar(40) NOT NULL,
+    KodTytuluKonta varchar(10) NULL,
+    KontoIBAN bit NULL,
+    SyWaluty varchar(3) NULL,
+    CzyGlowne bit NULL,
+    HBProgram varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlUSKontaB PRIMARY KEY (NrUS, SyKraj, NrBanku, NrKonta)
 )
 GO

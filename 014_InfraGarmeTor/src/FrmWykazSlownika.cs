@@ -66,8 +66,7 @@ namespace Infra.GarmeTor
             infraFormExtender1.TabStop = false;
 
             panelDolny.Dock = DockStyle.Bottom;
-            // The panel gets the form's width before its anchored children are added, so the
-            // right-anchored buttons keep their place when the panel is docked.
+            // Szerokość okna już teraz: przyciski zakotwiczone z prawej nie uciekną poza panel.
             panelDolny.Size = new Size(625, 82);
             panelDolny.Controls.Add(checkFiltr);
             panelDolny.Controls.Add(status);
@@ -126,6 +125,8 @@ namespace Infra.GarmeTor
             b.Location = new Point(x, 14);
             b.Click += klik;
             panelDolny.Controls.Add(b);
+            // Nad panelem przycisków Dopisz/Zmień/Usuń, który zajmuje całą szerokość.
+            b.BringToFront();
             return b;
         }
 
