@@ -613,6 +613,14 @@ CREATE TABLE XTabKursowWalut (
     KursSprzedaz decimal(12,4) NULL,
     KursSredni decimal(12,4) NULL,
     RodzajAkt char(1) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
+)
+GO
+
 -- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
 -- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
 -- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
@@ -827,7 +835,6 @@ CREATE TABLE XTabKonwWyk (
     DataCzasZaloz datetime NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
     CONSTRAINT PK_XTabKonwWyk PRIMARY KEY (OkresO, SyTabKonw)
 )
 GO
@@ -846,6 +853,9 @@ CREATE TABLE XTabKonwSymbole (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XTabKonwSymbole PRIMARY KEY (OkresO, SyTabKonw, SymbolSySlow)
+)
+GO
+
 -- ===== Obiekty kosztowe i struktury (xso): segmenty i modele struktury organizacyjnej, stanowiska
 -- kosztów, struktury symboli; kolumny z poleceń XSlowSO, XStanKosz, XStruSymb*, XSO* i ich DataSetów.
 
@@ -983,5 +993,100 @@ CREATE TABLE XSODef (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XSODef PRIMARY KEY (OkresO, NrDef, LpPoz)
+)
+GO
+
+-- Zlecenia produkcyjne okresu: zakład, grupa, stanowisko (lub kontrahent) zleceniodawcy, daty otwarcia,
+-- zamknięcia (ustala ją zamknięcie ostatniego wykonawcy) i terminu wykonania.
+CREATE TABLE XSZlec (
+    OkresO smallint NOT NULL,
+    SyZlec varchar(30) NOT NULL,
+    SySlow varchar(10) NULL,
+    SyZak varchar(10) NULL,
+    NaZlec varchar(100) NULL,
+    SyGrZlec varchar(10) NULL,
+    SyStan varchar(30) NULL,
+    DzOtw datetime NULL,
+    DzZam datetime NULL,
+    DzTerminWyk datetime NULL,
+    Dawca bit NULL,
+    SySlowKth varchar(10) NULL,
+    SyKth varchar(20) NULL,
+    Opis varchar(255) NULL,
+    Status char(1) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlec PRIMARY KEY (OkresO, SyZlec)
+)
+GO
+
+-- Wykonawcy (stanowiska kosztów) zleceń produkcyjnych z datami otwarcia i zamknięcia.
+CREATE TABLE XSZlecWyk (
+    OkresO smallint NOT NULL,
+    SyStan varchar(30) NOT NULL,
+    SyZlec varchar(30) NOT NULL,
+    DzOtw datetime NULL,
+    DzZam datetime NULL,
+    DzTerminWyk datetime NULL,
+    Opis varchar(255) NULL,
+    Status char(1) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlecWyk PRIMARY KEY (OkresO, SyStan, SyZlec)
+)
+GO
+
+-- Normy materiałowe zleceń: ilość i wartość materiału (kartoteka EMKAIM) na zlecenie.
+CREATE TABLE XSZlecMat (
+    OkresO smallint NOT NULL,
+    SyZlec varchar(30) NOT NULL,
+    SyMat varchar(30) NOT NULL,
+    NormaIlo decimal(14,3) NULL,
+    NormaWar decimal(14,2) NULL,
+    Opis varchar(255) NULL,
+    Status char(1) NULL,
+    Aktywny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSZlecMat PRIMARY KEY (OkresO, SyZlec, SyMat)
+)
+GO
+
+-- Urzędy skarbowe (numer, nazwy, adres z miastem XSlMiast, kod e-urzędu).
+CREATE TABLE XSlUS (
+    NrUS varchar(10) NOT NULL,
+    NzUS1 varchar(100) NULL,
+    NzUS2 varchar(100) NULL,
+    NazwaSkr varchar(40) NULL,
+    KodPoczt varchar(10) NULL,
+    NrMiasta smallint NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrMieszk varchar(10) NULL,
+    KodEUS varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlUS PRIMARY KEY (NrUS)
+)
+GO
+
+-- Konta bankowe urzędów skarbowych (tytuł konta, IBAN, waluta, konto główne).
+CREATE TABLE XSlUSKontaB (
+    NrUS varchar(10) NOT NULL,
+    SyKraj varchar(3) NOT NULL,
+    NrBanku varchar(20) NOT NULL,
+    NrKonta varchar(40) NOT NULL,
+    KodTytuluKonta varchar(10) NULL,
+    KontoIBAN bit NULL,
+    SyWaluty varchar(3) NULL,
+    CzyGlowne bit NULL,
+    HBProgram varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlUSKontaB PRIMARY KEY (NrUS, SyKraj, NrBanku, NrKonta)
 )
 GO
