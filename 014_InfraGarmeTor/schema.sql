@@ -1090,3 +1090,26 @@ CREATE TABLE XSlUSKontaB (
     CONSTRAINT PK_XSlUSKontaB PRIMARY KEY (NrUS, SyKraj, NrBanku, NrKonta)
 )
 GO
+
+-- Ograniczenia operatorów do obiektów słowników (reguły: symbol, zakres lub maska, dozwolone/zabronione,
+-- ważność, działanie, priorytet - pierwsza pasująca reguła rozstrzyga).
+CREATE TABLE XSlowOperator (
+    Operator varchar(20) NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    Tabela varchar(30) NOT NULL,
+    Kod32 varchar(32) NULL,
+    Okres smallint NOT NULL,
+    Lp int NOT NULL,
+    ZakresOd32 varchar(32) NULL,
+    ZakresDo32 varchar(32) NULL,
+    KodToMaska bit NULL,
+    Dozwolone bit NULL,
+    DataWaznosciOd datetime NULL,
+    DataWaznosciDo datetime NULL,
+    Dzialanie varchar(20) NOT NULL,
+    Priorytet int NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlowOperator PRIMARY KEY (Operator, SySlow, Tabela, Okres, Lp, Dzialanie)
+)
+GO
