@@ -15,6 +15,8 @@ namespace Infra.GarmeTor {
     using Infra.GarmeTor.XKP.Pomocnicze;
     using Infra.GarmeTor.XKP.StrukturyDanychKP;
     using Infra.GarmeTor.XKPSlowniki;
+    using Infra.GarmeTor.Properties;
+    using Infra.FrameworkExtensions.StringExtensions;
 
     /// <summary>
     /// Okno słownika świąt
