@@ -338,9 +338,8 @@ namespace Infra.GarmeTor
 
 			int a = 24;
 			int c = 5;
-			// m, n and d are the year's remainders mod 19, 4 and 7; with a = 24 and c = 5 they
-			// give Easter Sunday for 1900-2099, which is why the caller and the guard above accept
-			// only that range.
+			// m, n and d are the year's remainders mod 19, 4 and 7; a = 24 and c = 5 hold for
+			// 1900-2099 only, which is why the caller and the guard above accept only that range.
 			double m = rok % 19;
 			double n = rok % 4;
 			double d = rok % 7;
@@ -379,6 +378,8 @@ namespace Infra.GarmeTor
 				dt = dt.AddDays(f);
 				dt = dt.AddDays(-10);
 			};
+			// wyjątki reguły: 26 kwietnia -> 19 kwietnia, 25 kwietnia (m > 10) -> 18 kwietnia
+			if (f == 6 && (e == 29 || e == 28 && m > 10)) dt = dt.AddDays(-7);
 
 			return dt;
 		}

@@ -6,7 +6,8 @@
 //   DATEPART/DATEADD/DATEDIFF(part, ..) -> part as text (DATEPART of a weekday or week also gets DATEFIRST)
 //   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
 //   SET DATEFIRST n / SET NOCOUNT ... at a statement's start -> dropped (DATEFIRST kept for DATEPART)
-//   INSERT t -> INSERT INTO t;  DELETE t -> DELETE FROM t
+//   EXEC('sql') / EXECUTE('sql') with a constant text -> ; sql
+//   INSERT t -> INSERT INTO t;  INSERT t (..) (SELECT ..) -> INSERT INTO t (..) SELECT ..;  DELETE t -> DELETE FROM t
 //   INFORMATION_SCHEMA.TABLES/COLUMNS/TABLE_CONSTRAINTS/KEY_COLUMN_USAGE/REFERENTIAL_CONSTRAINTS -> subqueries over
 //   sqlite_master and the table_info/foreign_key_list pragmas (constraint names made up as PK_table, FK_table_n)
 //   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT
@@ -245,6 +246,18 @@ namespace Infra.Bazy
                     t[i] = new Tok(R.Nazwa, k.T.Equals("@@identity", StringComparison.OrdinalIgnoreCase) ? "last_insert_rowid" : "changes");
                     t.InsertRange(i + 1, new[] { new Tok(R.Znak, "("), new Tok(R.Znak, ")") });
                 }
+                else if ((Slowo(t, i, "exec") || Slowo(t, i, "execute")) && Znak(t, n, "(") && Nast(t, n) < t.Count
+                    && t[Nast(t, n)].R == R.Napis && Znak(t, Nast(t, Nast(t, n)), ")"))
+                {
+                    // EXEC('polecenie') ze stałym tekstem: to polecenie jako następne w wsadzie
+                    string tekst = t[Nast(t, n)].T;
+                    List<Tok> wew = Tokeny(tekst.Substring(1, tekst.Length - 2).Replace("''", "'"));
+                    t.RemoveRange(i, Nast(t, Nast(t, n)) - i + 1);
+                    if (Poprz(t, i) >= 0 && !Znak(t, Poprz(t, i), ";"))
+                        wew.Insert(0, new Tok(R.Znak, ";"));
+                    t.InsertRange(i, wew);
+                    i--;
+                }
                 else if (Slowo(t, i, "scope_identity") && Znak(t, n, "("))
                     k.T = "last_insert_rowid";
                 else if (Slowo(t, i, "isnull") && Znak(t, n, "("))
@@ -304,8 +317,18 @@ namespace Infra.Bazy
                     t.RemoveRange(i, (Znak(t, j, ";") ? j + 1 : j) - i);
                     i--;
                 }
-                else if (Slowo(t, i, "insert") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "into"))
-                    k.T += " into";
+                else if (Slowo(t, i, "insert") && n < t.Count && t[n].R == R.Nazwa)
+                {
+                    if (!Slowo(t, n, "into")) k.T += " into";
+                    else n = Nast(t, n);
+                    // INSERT t (kolumny) (SELECT ...): SQLite nie przyjmuje SELECT-a w nawiasach
+                    int c = Nast(t, n), s = Znak(t, c, "(") ? Nast(t, Zamkniecie(t, c)) : -1, z = Zamkniecie(t, s);
+                    if (Znak(t, s, "(") && Slowo(t, Nast(t, s), "select") && z < t.Count)
+                    {
+                        t.RemoveAt(z);
+                        t.RemoveAt(s);
+                    }
+                }
                 else if (Slowo(t, i, "delete") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "from") && !Slowo(t, n, "top"))
                     k.T += " from";
             }
