@@ -349,6 +349,8 @@ CREATE TABLE XSlSkPlPowiazaniaOpisy (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XSlSkPlPowiazaniaOpisy PRIMARY KEY (TypPowiazania)
+)
+GO
 
 -- ===== Słowniki ogólne (gtok): kolumny i typy z poleceń klas dziedzinowych XGrNotatek, MailAccount,
 -- XPanstwa, CurrencyList, XSZlecGrupy, XSlWoj, XSlPow, XSlGmin, XSlOdsetek, XSlPrzedmUC, XSlowPom,
@@ -1164,4 +1166,22 @@ CREATE TABLE XNagObEwJez (
     DataCzas datetime NULL,
     CONSTRAINT PK_XNagObEwJez PRIMARY KEY (SyJezyka, SySlow)
 )
+GO
+
+-- ===== hr1: funkcje czasu pracy (KPKalenDaty.DajSumeGodzNomDlaKalIOkresu i sumy godzin kadr):
+-- godziny zapisane jako godziny.minuty (7.30 = 7 h 30 min) na godziny dziesiętne i z powrotem.
+CREATE FUNCTION dbo.KPhm2dec (@hm decimal(10, 2))
+RETURNS decimal(12, 4)
+AS
+BEGIN
+    RETURN (CAST(@hm AS int) + (@hm - CAST(@hm AS int)) * 100 / 60)
+END
+GO
+
+CREATE FUNCTION dbo.KPdec2hm (@dec decimal(12, 4))
+RETURNS decimal(10, 2)
+AS
+BEGIN
+    RETURN (CAST(@dec AS int) + ROUND((@dec - CAST(@dec AS int)) * 60, 0) / 100)
+END
 GO

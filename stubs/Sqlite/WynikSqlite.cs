@@ -213,7 +213,8 @@ namespace Infra.Bazy
         public byte GetByte(int i) { return (byte)W[i]; }
         public char GetChar(int i) { return ((string)W[i])[0]; }
         public DateTime GetDateTime(int i) { return (DateTime)W[i]; }
-        public decimal GetDecimal(int i) { return (decimal)W[i]; }
+        // Wyrażenie (np. SUM funkcji użytkownika) nie ma w SQLite typu decimal: liczba zamieniona jak w SQL Serverze.
+        public decimal GetDecimal(int i) { return W[i] is decimal ? (decimal)W[i] : Convert.ToDecimal(W[i], System.Globalization.CultureInfo.InvariantCulture); }
         public double GetDouble(int i) { return (double)W[i]; }
         public float GetFloat(int i) { return (float)W[i]; }
         public Guid GetGuid(int i) { return (Guid)W[i]; }

@@ -17,6 +17,7 @@ namespace Infra.Tests.GarmeTor.Kalendarze
             DostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql");
             Uprawnienia upr = BazaTestowa.Zaloguj(baza, "JAN", "*-*-*");
             BazaTestowa.Przygotuj(typeof(CtrlKPSlStaz).Assembly, upr);
+            BazaTestowa.Przygotuj(typeof(global::Infra.GarmeTor.XOkresy).Assembly, upr);
             return upr;
         }
 
