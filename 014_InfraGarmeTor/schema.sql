@@ -1348,3 +1348,21 @@ CREATE TABLE XSlowOperator (
     CONSTRAINT PK_XSlowOperator PRIMARY KEY (Operator, SySlow, Tabela, Okres, Lp, Dzialanie)
 )
 GO
+
+-- ===== hr1: funkcje czasu pracy (KPKalenDaty.DajSumeGodzNomDlaKalIOkresu i sumy godzin kadr):
+-- godziny zapisane jako godziny.minuty (7.30 = 7 h 30 min) na godziny dziesiętne i z powrotem.
+CREATE FUNCTION dbo.KPhm2dec (@hm decimal(10, 2))
+RETURNS decimal(12, 4)
+AS
+BEGIN
+    RETURN (CAST(@hm AS int) + (@hm - CAST(@hm AS int)) * 100 / 60)
+END
+GO
+
+CREATE FUNCTION dbo.KPdec2hm (@dec decimal(12, 4))
+RETURNS decimal(10, 2)
+AS
+BEGIN
+    RETURN (CAST(@dec AS int) + ROUND((@dec - CAST(@dec AS int)) * 60, 0) / 100)
+END
+GO
