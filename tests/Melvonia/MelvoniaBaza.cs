@@ -17,7 +17,7 @@ namespace Infra.Tests.Melvonia
     /// </summary>
     public abstract class MelvoniaBaza : IDisposable
     {
-        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "002_InfraNEM/schema.sql");
+        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "002_InfraNEM/schema.sql", "NFK/schema.sql");
         protected readonly Uprawnienia upr;
         protected readonly List<string> komunikaty = new List<string>();
         private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> oryginal = OknaDialogowe.PokazOkno;
@@ -28,6 +28,7 @@ namespace Infra.Tests.Melvonia
             BazaTestowa.Przygotuj(typeof(Infra.NEM.EMMagDok).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);
+            BazaTestowa.Przygotuj(typeof(Infra.NFK.FKParGlob).Assembly, upr);
             CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
             CntrlXOkresy.okresFirmy.Dodaj();
             OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return DialogResult.OK; };
