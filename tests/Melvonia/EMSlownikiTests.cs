@@ -7,8 +7,8 @@ namespace Infra.Tests.Melvonia
 {
     /// <summary>
     /// Słowniki modułu za logowaniem: magazyny, typy i parametry rodzajów asortymentów (okno z wierszami
-    /// okresu, dopisanie, wyszukanie) i reguły ich symboli. Zmiana i usunięcie czytają parametr 05AktTPK z NFK.dll,
-    /// którego ta budowa nie ma: kończą się błędem, a wiersz zostaje bez zmian.
+    /// okresu, dopisanie, wyszukanie) i reguły ich symboli. Zmiana i usunięcie czytają parametr 05AktTPK z NFK.dll
+    /// (tu go nie ma: nazw analityk się nie zmienia).
     /// </summary>
     public class EMSlownikiTests : MelvoniaBaza
     {
@@ -37,9 +37,10 @@ namespace Infra.Tests.Melvonia
             Assert.Equal("Słownik magazynów", cntrl.NzSlow("PL"));
 
             EMMagazyny zmieniony = Magazyn("M02", "Magazyn wyrobów", '4');
-            Assert.ThrowsAny<FileNotFoundException>(() => cntrl.ModyfikujInt(zmieniony));
-            Assert.ThrowsAny<FileNotFoundException>(() => cntrl.Usun(zmieniony));
-            Assert.Equal("Magazyn surowców", cntrl.DajObiekt(1, "M02").naMag);
+            cntrl.ModyfikujInt(zmieniony);
+            Assert.Equal("Magazyn wyrobów", cntrl.DajObiekt(1, "M02").naMag);
+            cntrl.Usun(zmieniony);
+            Assert.Null(cntrl.DajObiekt(1, "M02"));
             Assert.Empty(komunikaty);
         }
 
@@ -52,8 +53,8 @@ namespace Infra.Tests.Melvonia
 
             Assert.Equal(new[] { "T1|Towary|True" }, WierszeOkna<FrmEMTypyAsort>(typeof(CntrlEMTypyAsort), "SyTypAs", "NaTypAs", "Aktywny"));
             Assert.Equal("Towary handlowe", EMTypyAsort.DajObiekt(1, "T1").DajNazwePelna());
-            Assert.ThrowsAny<FileNotFoundException>(() => cntrl.Usun(EMTypyAsort.DajObiekt(1, "T1")));
-            Assert.True(EMTypyAsort.CzyIstnieje(1, "T1"));
+            cntrl.Usun(EMTypyAsort.DajObiekt(1, "T1"));
+            Assert.False(EMTypyAsort.CzyIstnieje(1, "T1"));
         }
 
         [Fact]

@@ -29,10 +29,10 @@ namespace Infra.Tests.Melvonia
             XZaklady z2 = CntrlXZaklady.DajUchwyt(upr).DajObiekt(1, "Z2");
             Assert.Equal("Zakład 2 Gniezno", z2.DajNazwePelna());
 
-            // Zmiana czyta parametr 05AktTPK z NFK.dll (nazwy analityk), którego ta budowa nie ma: wiersz zostaje bez zmian.
+            // Zmiana czyta parametr 05AktTPK z NFK.dll (nazwy analityk); tu go nie ma, więc zmienia się tylko wiersz.
             z2.naZak = "Zakład Gniezno";
-            Assert.ThrowsAny<FileNotFoundException>(() => z2.Modyfikuj());
-            Assert.Equal("Zakład 2", XZaklady.DajObiekt(1, "Z2").naZak);
+            z2.Modyfikuj();
+            Assert.Equal("Zakład Gniezno", XZaklady.DajObiekt(1, "Z2").naZak);
             Assert.Empty(komunikaty);
         }
 
