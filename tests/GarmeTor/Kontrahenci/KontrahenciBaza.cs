@@ -18,7 +18,7 @@ namespace Infra.Tests.GarmeTor.Kontrahenci
     /// </summary>
     public abstract class KontrahenciBaza : IDisposable
     {
-        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "010_Wydruki/schema.sql");
+        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "010_Wydruki/schema.sql", "NFK/schema.sql");
         protected readonly Uprawnienia upr;
         protected readonly List<string> komunikaty = new List<string>();
         private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> oryginal = OknaDialogowe.PokazOkno;
@@ -28,6 +28,7 @@ namespace Infra.Tests.GarmeTor.Kontrahenci
             upr = BazaTestowa.Zaloguj(baza, "JAN", "XX-SLOW-KONTRAH", "XX-SLOW-BANKI", "XX-SLOW-GRKTH", "XX-SLOW-TABKONW");
             BazaTestowa.Przygotuj(typeof(CntrlXSlKth).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
+            BazaTestowa.Przygotuj(typeof(Infra.NFK.FKParGlob).Assembly, upr);
             CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
             CntrlXOkresy.okresFirmy.Dodaj();
             baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +
