@@ -66,7 +66,9 @@ namespace Infra.GarmeTor
             infraFormExtender1.TabStop = false;
 
             panelDolny.Dock = DockStyle.Bottom;
-            panelDolny.Height = 82;
+            // The panel gets the form's width before its anchored children are added, so the
+            // right-anchored buttons keep their place when the panel is docked.
+            panelDolny.Size = new Size(625, 82);
             panelDolny.Controls.Add(checkFiltr);
             panelDolny.Controls.Add(status);
             panelDolny.Controls.Add(przyciski);
@@ -124,6 +126,8 @@ namespace Infra.GarmeTor
             b.Location = new Point(x, 14);
             b.Click += klik;
             panelDolny.Controls.Add(b);
+            // Above the button strip, whose empty left part would otherwise cover it.
+            b.BringToFront();
             return b;
         }
 

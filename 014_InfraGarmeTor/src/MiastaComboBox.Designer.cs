@@ -134,7 +134,6 @@ namespace Infra.GarmeTor
             // 
             this.bds.DataMember = "XSlMiast";
             this.bds.DataSource = this.ds;
-            this.bds.Sort = "NMiasta";
             // 
             // ds
             // 
@@ -203,6 +202,9 @@ namespace Infra.GarmeTor
             ((System.ComponentModel.ISupportInitialize)(this.txtText)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bds)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ds)).EndInit();
+            // Set once the binding source is initialised: Mono's BindingSource refuses a sort
+            // while its list is not yet bound.
+            this.bds.Sort = "NMiasta";
             ((System.ComponentModel.ISupportInitialize)(this.erpInfo)).EndInit();
             this.ResumeLayout(false);
 
