@@ -734,3 +734,379 @@ CREATE TABLE XTabKonwSymbole (
     CONSTRAINT PK_XTabKonwSymbole PRIMARY KEY (OkresO, SyTabKonw, SymbolSySlow)
 )
 GO
+
+-- ===== Dane firmy (XFirmaCechy, XFirmaCechyKoresp, XFirmaCechyLogo) i akcje okresowe (UtilAkcjeOkresowe).
+
+-- Podmioty firmy w okresie; SySlow 'XFC', jeden Aktywny w okresie.
+CREATE TABLE XFirmaCechy (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    IdPocztaMiejsc int NULL,
+    KodPoczt varchar(10) NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    SyFormyPraw varchar(10) NULL,
+    PlaciVAT bit NULL,
+    NIP varchar(20) NULL,
+    NIPKlucz varchar(20) NULL,
+    NIPUE varchar(20) NULL,
+    PESEL varchar(11) NULL,
+    Regon varchar(14) NULL,
+    Regon2 varchar(14) NULL,
+    Regon3 varchar(14) NULL,
+    SyWaluty varchar(3) NULL,
+    DataRozpDzial datetime NULL,
+    OrganRejestr varchar(60) NULL,
+    DokRejestr varchar(60) NULL,
+    DataRejestr datetime NULL,
+    OpisFirmy1 varchar(255) NULL,
+    OpisFirmy2 varchar(255) NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Aktywny bit NULL,
+    Status varchar(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechy PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Adresy korespondencyjne podmiotu firmy (NrKol kolejny w podmiocie, jeden Domyslny).
+CREATE TABLE XFirmaCechyKoresp (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    NrKol int NOT NULL,
+    DataObowOd datetime NULL,
+    SyKraj varchar(3) NULL,
+    NaSkrFirmy varchar(60) NULL,
+    NaFirmy1 varchar(60) NULL,
+    NaFirmy2 varchar(60) NULL,
+    NaFirmy3 varchar(60) NULL,
+    NaFirmy4 varchar(60) NULL,
+    KodPoczt varchar(10) NULL,
+    IdPocztaMiejsc int NULL,
+    IdMiejscowosc int NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyKoresp PRIMARY KEY (OkresO, SySlow, SyPodm, NrKol)
+)
+GO
+
+-- Logo podmiotu firmy.
+CREATE TABLE XFirmaCechyLogo (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyPodm varchar(20) NOT NULL,
+    Logo varbinary(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyLogo PRIMARY KEY (OkresO, SySlow, SyPodm)
+)
+GO
+
+-- Akcje okresowe (CntrlAkcjeOkresowe.Alert): co DniPomiedzy dni od OstatnieUruchomienie.
+CREATE TABLE UtilAkcjeOkresowe (
+    Kod varchar(20) NOT NULL,
+    Opis varchar(255) NULL,
+    DniPomiedzy int NULL,
+    OstatnieUruchomienie datetime NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_UtilAkcjeOkresowe PRIMARY KEY (Kod)
+)
+GO
+
+-- ===== Obiekty kosztowe i struktury (xso): segmenty i modele struktury organizacyjnej, stanowiska
+-- kosztów, struktury symboli; kolumny z poleceń XSlowSO, XStanKosz, XStruSymb*, XSO* i ich DataSetów.
+
+-- Elementy słowników segmentów struktury organizacyjnej (kategoria 'S' w XNagObEw), w okresie.
+CREATE TABLE XSlowSO (
+    SySlow varchar(3) NOT NULL,
+    OkresO smallint NOT NULL,
+    Kod varchar(20) NOT NULL,
+    NazwaSkr varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Wirtualny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlowSO PRIMARY KEY (SySlow, OkresO, Kod)
+)
+GO
+
+-- Stanowiska kosztów (słownik XST) zakładów, w okresie.
+CREATE TABLE XStanKosz (
+    OkresO smallint NOT NULL,
+    SySlow varchar(3) NULL,
+    SyZak varchar(20) NULL,
+    SyStan varchar(20) NOT NULL,
+    NaStan varchar(60) NULL,
+    Lokalizacja varchar(60) NULL,
+    Zlecenie bit NULL,
+    Opis varchar(255) NULL,
+    Aktywna bit NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStanKosz PRIMARY KEY (OkresO, SyStan)
+)
+GO
+
+-- Struktura symbolu tablicy (EMKAIM.SyMat, XSZlec.SyZlec) w okresie i jej człony.
+CREATE TABLE XStruSymb (
+    OkresO smallint NOT NULL,
+    Tablica varchar(30) NOT NULL,
+    Kolumna varchar(30) NOT NULL,
+    NaKolumny varchar(60) NULL,
+    DlugKol smallint NULL,
+    IloCzl smallint NULL,
+    OpisDef varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStruSymb PRIMARY KEY (OkresO, Tablica, Kolumna)
+)
+GO
+
+CREATE TABLE XStruSymbCzl (
+    OkresO smallint NOT NULL,
+    Tablica varchar(30) NOT NULL,
+    Kolumna varchar(30) NOT NULL,
+    NrCzl smallint NOT NULL,
+    DlCzl smallint NULL,
+    Funkcja varchar(10) NULL,
+    TablicaCzl varchar(30) NULL,
+    KolumnaCzl varchar(30) NULL,
+    OdZnaku smallint NULL,
+    ZnakRozdz char(1) NULL,
+    ObrazCzl char(1) NULL,
+    DefKontr bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStruSymbCzl PRIMARY KEY (OkresO, Tablica, Kolumna, NrCzl)
+)
+GO
+
+-- Słownik wartości członów struktury symbolu (tablica członu XStruSymbSlow).
+CREATE TABLE XStruSymbSlow (
+    OkresO smallint NOT NULL,
+    Symbol varchar(30) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XStruSymbSlow PRIMARY KEY (OkresO, Symbol)
+)
+GO
+
+-- Modele struktury organizacyjnej: wykaz, moduły je używające, segmenty modelu i węzły drzewa.
+CREATE TABLE XSOWykaz (
+    NrDef smallint NOT NULL,
+    OkresO smallint NOT NULL,
+    SymbolModZal varchar(20) NULL,
+    NzDefSO varchar(60) NULL,
+    Status char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSOWykaz PRIMARY KEY (NrDef, OkresO)
+)
+GO
+
+CREATE TABLE XSOUser (
+    OkresO smallint NOT NULL,
+    NrDef smallint NOT NULL,
+    TypModulUser char(1) NULL,
+    SymbolModulu varchar(20) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSOUser PRIMARY KEY (OkresO, NrDef, SymbolModulu)
+)
+GO
+
+CREATE TABLE XSOModel (
+    NrDef smallint NOT NULL,
+    OkresO smallint NOT NULL,
+    NrSegm smallint NOT NULL,
+    Kategoria char(1) NULL,
+    SySlowSegm varchar(3) NULL,
+    Czerwony int NULL,
+    Niebieski int NULL,
+    Zielony int NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSOModel PRIMARY KEY (NrDef, OkresO, NrSegm)
+)
+GO
+
+CREATE TABLE XSODef (
+    OkresO smallint NOT NULL,
+    NrDef smallint NOT NULL,
+    LpPoz smallint NOT NULL,
+    NrSegmPop smallint NULL,
+    SySlowPop varchar(3) NULL,
+    KodPop varchar(20) NULL,
+    SySlowSegm varchar(3) NULL,
+    KodElem varchar(20) NULL,
+    AdresPop varchar(200) NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    LpPrez smallint NULL,
+    IloscEtatow decimal(9,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSODef PRIMARY KEY (OkresO, NrDef, LpPoz)
+)
+GO
+
+-- ===== zlec: kursy walut, zlecenia produkcyjne, urzędy skarbowe, ograniczenia operatorów (klasy XTabKursowWalut,
+-- XSZlec, WorkOrderExecution, XSZlecMat, TaxOffice, XSlUSKontaB, XSlowOperator).
+
+-- Kursy walut tabeli banku (XTabKursowBanki) od dnia DataObOd (tabele celne - do DataObDo); kupna/sprzedaży
+-- albo średni, zależnie od rodzaju tabeli banku.
+CREATE TABLE XTabKursowWalut (
+    OkresO smallint NOT NULL,
+    TKursuBank varchar(10) NOT NULL,
+    SyWaluty varchar(3) NOT NULL,
+    DataObOd datetime NOT NULL,
+    DataObDo datetime NULL,
+    NrTabeli varchar(20) NULL,
+    KursKupno decimal(12,4) NULL,
+    KursSprzedaz decimal(12,4) NULL,
+    KursSredni decimal(12,4) NULL,
+    RodzajAkt char(1) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabKursowWalut PRIMARY KEY (OkresO, TKursuBank, SyWaluty, DataObOd)
+)
+GO
+
+-- Typy dokumentów (XSDok), zakłady (XZaklady, słownik XSZ) i operacje dokumentów (XParDok); kolumny z poleceń
+-- GarmeTor.dll, czytają je też złączenia modułu MELVONIA (słownik dokumentów w magazynach, magazyny).
+CREATE TABLE XSDok (
+    OkresO smallint NOT NULL,
+    SyDok varchar(10) NOT NULL,
+    SymbolModulu varchar(10) NOT NULL,
+    SyGrNr varchar(10) NULL,
+    SyOperacji varchar(10) NULL,
+    NaDok varchar(60) NULL,
+    PrzychFun char(1) NULL,
+    RozchFun char(1) NULL,
+    Specj bit NULL,
+    Auto bit NULL,
+    PartSyDok varchar(10) NULL,
+    Zlec bit NULL,
+    Opis varchar(255) NULL,
+    Aktywny bit NULL,
+    Status varchar(3) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSDok PRIMARY KEY (OkresO, SyDok, SymbolModulu)
+)
+GO
+
+CREATE TABLE XZaklady (
+    OkresO smallint NOT NULL,
+    SySlow varchar(3) NULL,
+    SyZak varchar(10) NOT NULL,
+    GrZak varchar(10) NULL,
+    NaZak varchar(60) NULL,
+    Lokalizacja varchar(60) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XZaklady PRIMARY KEY (OkresO, SyZak)
+)
+GO
+
+CREATE TABLE XParDok (
+    OkresO smallint NOT NULL,
+    SyOperacji varchar(10) NOT NULL,
+    NaOperacji varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XParDok PRIMARY KEY (OkresO, SyOperacji)
+)
+GO
+
+-- Jednostki miary (XJeMiary) z odpowiednikiem GUS i jednostką uzupełniającą; MasaNetto ma co najwyżej jedna (kg).
+CREATE TABLE XJeMiary (
+    SyJeMi varchar(10) NOT NULL,
+    SyJmGUS varchar(10) NULL,
+    SyJmUCel varchar(10) NULL,
+    NaJeMi varchar(60) NULL,
+    Status varchar(3) NULL,
+    Aktywna bit NULL,
+    MasaNetto bit NULL,
+    JeUzup bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XJeMiary PRIMARY KEY (SyJeMi)
+)
+GO
+
+CREATE TABLE XJeMiaryGUS (
+    SyJmGUS varchar(10) NOT NULL,
+    NaJmGUS varchar(60) NULL,
+    Status varchar(3) NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XJeMiaryGUS PRIMARY KEY (SyJmGUS)
+)
+GO
+
+-- Pozycje VAT okresu (XTabVat), z których kartoteka indeksów materiałowych (MELVONIA) bierze pozycję i stawkę.
+CREATE TABLE XTabVat (
+    OkresO smallint NOT NULL,
+    PozVat varchar(5) NOT NULL,
+    NzPozVat varchar(60) NULL,
+    LpPrezentacji smallint NULL,
+    ProcVat real NULL,
+    PozAktywnaSprzedaz bit NULL,
+    PozAktywnaZakup bit NULL,
+    CzyEdycjaVat bit NULL,
+    Opis255 varchar(255) NULL,
+    Blokada bit NULL,
+    CzyWpisInstalacyjny bit NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTabVat PRIMARY KEY (OkresO, PozVat)
+)
+GO
+
+-- Nagłówki obiektów ewidencyjnych (XNagObEw: definicja słownika - nazwa, kategoria, symbol i jego zakres, numeracja
+-- automatyczna) i ich nazwy w obcych językach (XNagObEwJez); kolumny z poleceń DictionaryHeader / LanguageEntry.
+-- ===== Kontrahenci (hub): nagłówki słowników, kontrahenci i ich adresy, formy prawne, miejscowości,
+-- banki, grupy kontrahentów, tablice konwersji obiekty - konto; kolumny i typy z poleceń klas
+-- dziedzinowych (DictionaryHeader, Counterparty, XSlKthKoresp, XSlKthInfo, XFormyPrawne, XSlMiast,
+-- XSlBank, CustomerGroupHeader, XGrSyKth, XGrKthNagJez, XTabKonwWyk, XTabKonwSymbole) i DataSetów.
+
+CREATE TABLE XNagObEwJez (
+    SyJezyka varchar(3) NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    NzSlowJez varchar(60) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNagObEwJez PRIMARY KEY (SyJezyka, SySlow)
+)
+GO
