@@ -1110,3 +1110,26 @@ CREATE TABLE XNagObEwJez (
     CONSTRAINT PK_XNagObEwJez PRIMARY KEY (SyJezyka, SySlow)
 )
 GO
+
+-- Konta bankowe kontrahentów (SySlow, SyKlucz = SyKth) i firmy (SyPodm); XKontaBankowe.
+CREATE TABLE XKontaBankowe (
+    SySlow varchar(3) NOT NULL,
+    SyKlucz varchar(20) NOT NULL,
+    SyKraj varchar(3) NULL,
+    NrBanku varchar(20) NOT NULL,
+    NrKonta varchar(40) NOT NULL,
+    KodTytuluKonta varchar(10) NULL,
+    KontoIBAN bit NULL,
+    SyWaluty varchar(3) NULL,
+    CzyGlowne bit NULL,
+    HBProgram varchar(20) NULL,
+    Aktywny bit NULL,
+    SyKth varchar(20) NULL,
+    SyPodm varchar(20) NULL,
+    DoDnia datetime NULL,
+    WBFormat varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKontaBankowe PRIMARY KEY (SySlow, SyKlucz, NrBanku, NrKonta)
+)
+GO
