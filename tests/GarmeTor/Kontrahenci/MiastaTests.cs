@@ -1,0 +1,34 @@
+using System;
+using Infra.GarmeTor;
+using Xunit;
+
+namespace Infra.Tests.GarmeTor.Kontrahenci
+{
+    /// <summary>Słownik miejscowości: klucz nazwy bez polskich znaków, numeracja nowych miejscowości, łączenie dwóch miejscowości.</summary>
+    public class MiastaTests : KontrahenciBaza
+    {
+        [Fact]
+        public void KluczNazwy_BezPolskichZnakowCyfrIOdstepow()
+        {
+            Assert.Equal("LODZGORNA", XSlMiast.ComputeKeyName("Łódź-Górna 2"));
+            Assert.Equal("ZABKIZYRARDOW", XSlMiast.ComputeKeyName("ząbki żyrardów"));
+            Assert.Equal("", XSlMiast.ComputeKeyName("12 - 3"));
+        }
+
+        [Fact]
+        public void DopisanieBezNumeru_KolejnyNumer_PolaczenieUsuwaStara()
+        {
+            CntrlXSlMiast c = CntrlXSlMiast.DajUchwyt(upr);
+            XSlMiast lodz = new XSlMiast(0, "Łódź", 0, XSlMiast.ComputeKeyName("Łódź"), "PL", "90-001", "", 'M', "JAN", DateTime.Now);
+            c.IntDodaj(lodz);
+            XSlMiast lodz2 = new XSlMiast(0, "Lodz", 0, XSlMiast.ComputeKeyName("Lodz"), "PL", "90-001", "", 'M', "JAN", DateTime.Now);
+            c.IntDodaj(lodz2);
+            Assert.Equal(lodz.nrMiasta + 1, lodz2.nrMiasta);
+            Assert.Equal("Łódź", c.DajObiekt(lodz.nrMiasta).nMiasta);
+
+            Assert.True(c.PolaczMiejscowosci(lodz2, lodz));
+            Assert.False(c.CzyIstnieje(lodz2.nrMiasta));
+            Assert.True(c.CzyIstnieje(lodz.nrMiasta));
+        }
+    }
+}
