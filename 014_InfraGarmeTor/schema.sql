@@ -392,6 +392,24 @@ CREATE TABLE UtilAkcjeOkresowe (
 )
 GO
 
+-- Parametry globalne (XParGlob) okresu; otwarcie okresu GarmeTor przenosi brakujące z poprzedniego.
+CREATE TABLE XParGlob (
+    OkresO smallint NOT NULL,
+    SyParam varchar(20) NOT NULL,
+    Typ char(1) NULL,
+    NaParam varchar(100) NULL,
+    SyGrupy varchar(20) NULL,
+    NaGrupy varchar(100) NULL,
+    TekstParam varchar(255) NULL,
+    DodOpisParam varchar(255) NULL,
+    Status varchar(1) NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XParGlob PRIMARY KEY (OkresO, SyParam)
+)
+GO
+
 -- ===== Słowniki ogólne (gtok): kolumny i typy z poleceń klas dziedzinowych XGrNotatek, MailAccount,
 -- XPanstwa, CurrencyList, XSZlecGrupy, XSlWoj, XSlPow, XSlGmin, XSlOdsetek, XSlPrzedmUC, XSlowPom,
 -- XSlowPomPozycje, XTabKursowBanki i XWzoryMaile (XJezyki jest w 010_Wydruki/schema.sql).
