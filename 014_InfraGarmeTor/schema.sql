@@ -1231,24 +1231,6 @@ CREATE TABLE XSlSkPlPowiazaniaOpisy (
 )
 GO
 
--- Parametry globalne (XParGlob) okresu; otwarcie okresu GarmeTor przenosi brakujące z poprzedniego.
-CREATE TABLE XParGlob (
-    OkresO smallint NOT NULL,
-    SyParam varchar(20) NOT NULL,
-    Typ char(1) NULL,
-    NaParam varchar(100) NULL,
-    SyGrupy varchar(20) NULL,
-    NaGrupy varchar(100) NULL,
-    TekstParam varchar(255) NULL,
-    DodOpisParam varchar(255) NULL,
-    Status varchar(1) NULL,
-    Aktywna bit NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_XParGlob PRIMARY KEY (OkresO, SyParam)
-)
-GO
-
 -- Zlecenia produkcyjne okresu: zakład, grupa, stanowisko (lub kontrahent) zleceniodawcy, daty otwarcia,
 -- zamknięcia (ustala ją zamknięcie ostatniego wykonawcy) i terminu wykonania.
 CREATE TABLE XSZlec (
