@@ -157,7 +157,7 @@ namespace Infra.Tests.GarmeTor.DaneFirmy
 
         /// <summary>
         /// Zmiana podmiotu aktualizuje też nazwę analityki, gdy włączono parametr NFK "05AktTPK";
-        /// bez NFK.dll odczyt parametru się nie udaje i cała zmiana (z przeniesieniem aktywności) jest wycofana.
+        /// gdy odczyt parametru się nie udaje (baza bez tabeli FKParGlob), cała zmiana (z przeniesieniem aktywności) jest wycofana.
         /// </summary>
         [Fact]
         public void ModyfikujInt_BladZapisu_WycofujeCalaZmiane()

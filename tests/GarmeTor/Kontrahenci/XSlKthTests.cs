@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Infra.Tests.GarmeTor.Kontrahenci
 {
-    /// <summary>Słownik kontrahentów: okno z menu z wierszami z bazy, dopisanie jak w oknie (zmiana i usunięcie czytają parametr 05AktTPK z NFK.dll); szukanie po NIP, numeracja symboli.</summary>
+    /// <summary>Słownik kontrahentów: okno z menu z wierszami z bazy, dopisanie jak w oknie; szukanie po NIP, numeracja symboli.</summary>
     public class XSlKthTests : KontrahenciBaza
     {
         [Fact]

@@ -19,7 +19,6 @@ namespace Infra.Tests.GarmeTor.ObiektyKosztowe
             Assert.Equal("Tokarnia", ds.XMPK[0].NaStan);
             Assert.True(CostCentreDictionaryEntry.CzyIstnieje(1, CostCentreDictionaryController.SySlow, "M01"));
             Assert.ThrowsAny<Exception>(() => c.DodajInt(new CostCentreDictionaryEntry(1, CostCentreDictionaryController.SySlow, "M01", "Inna", "", "", false, true, "", "", "JAN", DateTime.Now)));
-            // Zmiana i usunięcie pytają o parametr NFK.dll (05AktTPK), którego w tym wydaniu nie ma.
         }
     }
 }

@@ -35,8 +35,6 @@ namespace Infra.Tests.GarmeTor.ObiektyKosztowe
             Tuple<int, string> okno = Uruchom<FrmXStanKosz>(c, "PokazSlownik", "SyStan", "NaStan");
             Assert.Equal(1, okno.Item1);
             Assert.Equal("ST01|Tokarnia", okno.Item2);
-            // Zmiana i usunięcie stanowiska pytają o parametr NFK.dll (05AktTPK), którego w tym
-            // wydaniu nie ma; dopisanie - bez niego.
             c.DodajInt(new XStanKosz(1, "XST", "Z1", "ST02", "Frezarka", "Hala B", false, "", true, "A", "JAN", DateTime.Now));
             Assert.Equal(2, c.GetData(new DSXStanKosz(), 1).XStanKosz.Count);
             Assert.True(c.CzyIstniejeFragmentXStanKosz("02", 1, 3));

@@ -59,8 +59,7 @@ namespace Infra.Tests.GarmeTor.Zlecenia
             Assert.Equal("Z/2/2024|BLACHA|12.55", wynik.Item2.Replace(',', '.'));
         }
 
-        // Zapis zlecenia (XSZlec.Modyfikuj) pyta o parametr modułu NFK.dll, którego program nie ma,
-        // więc reguły dat zamknięcia są sprawdzane na obiekcie zlecenia, bez jego zapisu.
+        // Reguły dat zamknięcia sprawdzane na obiekcie zlecenia, bez jego zapisu.
         [Fact]
         public void ZamkniecieOstatniegoWykonawcy_ZamykaZlecenieNajpozniejszaData()
         {
