@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 
 using Infra.Bazy;
 using Infra.Formy;
-using Infra.Okna;
 using Infra.Standardy;
 using Infra.Bezpieczenstwo;
 

@@ -48,7 +48,7 @@ namespace Infra.GarmeTor
 				frm.PokazSlownikNieWZakladce(null);
 			}
 			else
-				OknaDialogowe.BrakUprawnieniaDoFunkcji();
+				Okna.BrakUprawnieniaDoFunkcji();
 		}
 
 		internal XSZlecMat Dodaj(XSZlec zlec, IWin32Window oknoRodzica)
