@@ -82,7 +82,27 @@ namespace Infra.Tests.GarmeTor.SkladnikiPlacowe
         {
             Uprawnienia upr = Przygotuj();
             CtrlKPSlTypSkPl ctrl = CtrlKPSlTypSkPl.DajUchwyt(upr);
-            ctrl.WczytanieDanychKPSKLPLDataSet();
+            // Okno z menu; typy nie mają daty ważności (DBNull w polu daty) - okno i tak się buduje.
+            int wierszy = -1;
+            System.Windows.Forms.Timer zegar = new System.Windows.Forms.Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                SlTypSkPl okno = System.Windows.Forms.Application.OpenForms.OfType<SlTypSkPl>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                wierszy = ctrl.SKLPLDataSet.KPSlTypSkPl.Count;
+                okno.Close();
+            };
+            zegar.Start();
+            ctrl.WywolanieSlTypSkPlPelnaObsluga();
+            for (int i = 0; i < 100 && wierszy < 0; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            zegar.Stop();
+            Assert.Equal(2, wierszy);
 
             var typU = ctrl.SKLPLDataSet.KPSlTypSkPl.Cast<KPSKLPLDataSet.KPSlTypSkPlRow>().Single(r => r.TypSkPl == "U");
             Assert.Equal("U Wynagrodzenie z umowy", typU._SymbolOpis);

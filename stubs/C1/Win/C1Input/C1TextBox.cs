@@ -665,8 +665,47 @@ namespace C1.Win.C1Input
         object ICustomTypeDescriptor.GetEditor(Type editorBaseType) => TypeDescriptor.GetEditor(this, editorBaseType, true);
         EventDescriptorCollection ICustomTypeDescriptor.GetEvents() => TypeDescriptor.GetEvents(this, true);
         EventDescriptorCollection ICustomTypeDescriptor.GetEvents(Attribute[] attributes) => TypeDescriptor.GetEvents(this, attributes, true);
-        PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties() => TypeDescriptor.GetProperties(this, true);
-        PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes) => TypeDescriptor.GetProperties(this, attributes, true);
+        PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties() => PustaWartosc.Owin(TypeDescriptor.GetProperties(this, true));
+        PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes) => PustaWartosc.Owin(TypeDescriptor.GetProperties(this, attributes, true));
+
+        /// <summary>
+        /// A subclass may narrow Value to a value type (a date control's DateTime). A binding that pushes DBNull into
+        /// it must empty the control, as with the object-typed Value, instead of failing to convert: the narrowed
+        /// Value is described as object, and DBNull or null set through it empties the control.
+        /// </summary>
+        private sealed class PustaWartosc : PropertyDescriptor
+        {
+            private readonly PropertyDescriptor wlasciwa;
+
+            private PustaWartosc(PropertyDescriptor wlasciwa) : base(wlasciwa) { this.wlasciwa = wlasciwa; }
+
+            internal static PropertyDescriptorCollection Owin(PropertyDescriptorCollection wlasciwosci)
+            {
+                PropertyDescriptor value = wlasciwosci.Find("Value", false);
+                if (value == null || !value.PropertyType.IsValueType)
+                    return wlasciwosci;
+                PropertyDescriptor[] lista = new PropertyDescriptor[wlasciwosci.Count];
+                wlasciwosci.CopyTo(lista, 0);
+                lista[Array.IndexOf(lista, value)] = new PustaWartosc(value);
+                return new PropertyDescriptorCollection(lista, true);
+            }
+
+            public override Type ComponentType => wlasciwa.ComponentType;
+            public override bool IsReadOnly => wlasciwa.IsReadOnly;
+            public override Type PropertyType => typeof(object);
+            public override bool CanResetValue(object component) => wlasciwa.CanResetValue(component);
+            public override object GetValue(object component) => wlasciwa.GetValue(component);
+            public override void ResetValue(object component) => wlasciwa.ResetValue(component);
+            public override bool ShouldSerializeValue(object component) => wlasciwa.ShouldSerializeValue(component);
+
+            public override void SetValue(object component, object value)
+            {
+                if (value == null || value is DBNull)
+                    ((C1TextBox)component).Value = DBNull.Value;
+                else
+                    wlasciwa.SetValue(component, value);
+            }
+        }
         object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd) => this;
         #endregion
     }
