@@ -5,6 +5,7 @@ using System.Linq;
 using Wydruki;
 using Infra;
 using Infra.Utils;
+using Infra.FrameworkExtensions.LinqExtensions;
 using System.Windows.Forms;
 using Wydruki.Prezentacja;
 
