@@ -94,8 +94,7 @@ namespace Infra.Bazy
         public void WykonajSkrypt(string plik)
         {
             foreach (string wsad in DialektSqlServera.Wsady(File.ReadAllText(plik)))
-                if (!FunkcjeUzytkownika.Zdefiniuj(wsad))
-                    PolBezW(wsad);
+                PolBezW(wsad);
         }
 
         /// <summary>
@@ -147,6 +146,8 @@ namespace Infra.Bazy
         [MethodImpl(MethodImplOptions.Synchronized)]
         public override void PolBezW(string szPolecenieSQL, params object[] parametry)
         {
+            if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL))
+                return;
             Wykonaj(szPolecenieSQL, false, parametry, k => k.ExecuteNonQuery());
         }
 
