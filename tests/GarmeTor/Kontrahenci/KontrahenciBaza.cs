@@ -54,6 +54,16 @@ namespace Infra.Tests.GarmeTor.Kontrahenci
         /// </summary>
         protected void Uruchom<T>(Type klasa, string metoda, Action<T> akcja) where T : Form
         {
+            Uruchom(akcja, () =>
+            {
+                object uchwyt = klasa.GetMethod("DajUchwyt", new[] { typeof(Uprawnienia) }).Invoke(null, new object[] { upr });
+                klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]);
+            });
+        }
+
+        /// <summary>Wywołanie, które pokazuje okno typu T; akcja dostaje je do sprawdzenia, po czym okno jest zamykane.</summary>
+        protected void Uruchom<T>(Action<T> akcja, Action wywolanie) where T : Form
+        {
             Exception blad = null;
             bool bylo = false;
             Timer zegar = new Timer { Interval = 50 };
@@ -70,8 +80,7 @@ namespace Infra.Tests.GarmeTor.Kontrahenci
                 okno.Close();
             };
             zegar.Start();
-            object uchwyt = klasa.GetMethod("DajUchwyt", new[] { typeof(Uprawnienia) }).Invoke(null, new object[] { upr });
-            klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]);
+            wywolanie();
             if (blad != null)
                 throw blad;
             if (!bylo)
