@@ -9,6 +9,8 @@ using TypyDokumentow = global::SyvaTia.Typy;
 
 namespace Infra.Tests.SyvaTia
 {
+    using Dokumenty = global::SyvaTia.Dokumenty;
+
     public class SyvaTiaTests : IDisposable
     {
         private readonly string katalog = Path.Combine(Path.GetTempPath(), "syvatia-" + Guid.NewGuid().ToString("N"));

@@ -25,6 +25,13 @@ namespace Infra.Attributes
             this.DataTemplate = DataTemplate;
             this.GridColumnClass = GridColumnClass;
         }
+        /// <param name="general">Kolumna ogólna: bez własnego nagłówka i miejsca</param>
+        public ColumnMemberAttribute(InfraModelSelectorColumnTypes GridColumnClass, bool general)
+            : this(GridColumnClass, "", 0)
+        {
+            this.General = general;
+        }
+        public bool General { get; set; }
         public InfraModelSelectorColumnTypes GridColumnClass { get; set; }
         public string TextFormat { get; set; }
         public string HeaderText { get; set; }

@@ -20,6 +20,14 @@ namespace Infra.Bezpieczenstwo
 
         public DataTable uzytkownicy;
 
+        /// <summary>
+        /// Tabela reguł uprawnień użytkownika (Permission, Given), przekazywana aplikacjom WPF.
+        /// </summary>
+        public DataTable UprawnieniaUzytkownika
+        {
+            get { return uprawnienia; }
+        }
+
 
         public Uprawnienia(DataTable uprawnienia, string connectionString, string login, string opis, DataTable users)
         {

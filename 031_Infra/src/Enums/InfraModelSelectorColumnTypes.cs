@@ -12,6 +12,25 @@ namespace Infra.Enums
         GridDateTimeColumn,
         GridTextColumn,
         GridTimeSpanColumn,
-        GridTemplateColumn
+        GridTemplateColumn,
+        // Names the entity files of the WPF windows give their columns.
+        CHK,
+        Column,
+        DATE,
+        Edit,
+        Integer,
+        LongString,
+        Mandatory,
+        Position,
+        RO,
+        Read,
+        STRING,
+        ShowWithHeader,
+        String,
+        Text,
+        TextBlockColumn,
+        TextBox,
+        iText,
+        string_ltype
     }
 }

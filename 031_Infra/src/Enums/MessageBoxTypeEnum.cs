@@ -10,6 +10,14 @@ namespace Infra.Enums
         /// </summary>
         Toast,
         MessageBox,
-        None
+        None,
+        // Names the WPF windows' view models give the same results.
+        Ok,
+        OK,
+        OkOnly,
+        Cancel,
+        Default,
+        Information,
+        Unknown
     }
 }

@@ -13,6 +13,15 @@ namespace Infra.Enums
         Information,
         Confirmation,
         Question,
-        None
+        None,
+        // Names the WPF windows' view models give the same results.
+        Info = Information,
+        Exclamation = Warning,
+        MsgNone = None,
+        Neutral = None,
+        General,
+        Other,
+        Unknown,
+        Wykonano
     }
 }

@@ -13,6 +13,15 @@ namespace Infra.Enums
         Yes,
         No,
         None,
-        Message
+        Message,
+        // Names the WPF windows' view models give the same results.
+        Ok = OK,
+        RB_BtnOK = OK,
+        DialogResultTrue = OK,
+        Tak = Yes,
+        Canceled = Cancel,
+        Anulowano = Cancel,
+        RB_BtnCancel = Cancel,
+        DialogResultCancel = Cancel
     }
 }

@@ -13,6 +13,12 @@ namespace Infra.KlasyBazowe
 
 
 
+        /// <summary>
+        /// Model widoku klienta (WPF, Xamarin, UWP), z którego serwer bierze klucz obiektu.
+        /// </summary>
+        [JsonIgnoreAttribute]
+        public IModel ModelView { get; set; }
+
         string _Oper = string.Empty;
         [JsonIgnoreAttribute]
         protected static DostepBd Baza

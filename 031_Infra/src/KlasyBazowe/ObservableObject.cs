@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
@@ -30,6 +31,28 @@ namespace Infra.KlasyBazowe
             onChanged?.Invoke();
             OnPropertyChanged(propertyName);
             return true;
+        }
+
+        /// <summary>
+        /// Powiadamia o zmianie właściwości wskazanej wyrażeniem (() => Wlasciwosc).
+        /// </summary>
+        protected void OnPropertyChanged<T>(Expression<Func<T>> property)
+        {
+            OnPropertyChanged(PropertyName(property));
+        }
+
+        /// <summary>
+        /// Ustawia pole i powiadamia o zmianie właściwości wskazanej wyrażeniem.
+        /// </summary>
+        protected bool SetProperty<T>(ref T field, T value, Expression<Func<T>> property)
+        {
+            return SetProperty(ref field, value, PropertyName(property));
+        }
+
+        protected static string PropertyName<T>(Expression<Func<T>> property)
+        {
+            var body = property.Body as MemberExpression ?? (property.Body as UnaryExpression)?.Operand as MemberExpression;
+            return body?.Member.Name;
         }
     }
 }

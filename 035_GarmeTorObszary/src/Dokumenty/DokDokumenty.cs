@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 
 using Infra.Enums;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 using Infra.WebAPI.Client;
 
 namespace GarmeTor.Obszary.Dokumenty

@@ -13,7 +13,7 @@ using System.Collections.ObjectModel;
 using Newtonsoft.Json;
 using Infra.WebAPI.Client;
 using System.Threading.Tasks;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 
 namespace GarmeTor.Obszary.Dokumenty
 {

@@ -3,7 +3,7 @@ using Infra.Events;
 using Infra.Helpers;
 using Infra.Interfejsy;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 using GarmeTor.Maszyna;
 using GarmeTor.Maszyna.DokObsluga;
 using GarmeTor.Obszary.Maszyna;

@@ -12,7 +12,7 @@ using Infra.WebAPI.Client;
 using System.Collections.ObjectModel;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 using Infra.MVVM;
 
 namespace GarmeTor.Obszary.Dokumenty

@@ -1,7 +1,7 @@
 using Infra.Attributes;
 using Infra.Enums;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 using Infra.WebAPI.Client;
 using System;
 using System.Collections.Generic;

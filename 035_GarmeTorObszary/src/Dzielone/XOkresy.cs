@@ -10,7 +10,7 @@ using Infra.Attributes;
 using Infra.Enums;
 using Infra.Interfejsy;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 using Infra.WebAPI.Client;
 using Newtonsoft.Json;
 

@@ -2,7 +2,7 @@ using Infra.Events;
 using Infra.Helpers;
 using Infra.Interfejsy;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 using Infra.ViewModels;
 using System;
 using System.Threading;

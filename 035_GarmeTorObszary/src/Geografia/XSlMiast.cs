@@ -565,7 +565,7 @@ namespace GarmeTor.Obszary.Geografia
 			cmd.Parameters.AddWithValue("@KomentarzSyWoj", (object)KomentarzSyWoj ?? DBNull.Value);
 			cmd.Parameters.AddWithValue("@MiastoWies", MiastoWies);
 			cmd.Parameters.AddWithValue("@Oper", Oper ?? (object)DBNull.Value);
-			cmd.Parameters.AddWithValue("@DataCzas", DataCzas ?? (object)DBNull.Value);
+			cmd.Parameters.AddWithValue("@DataCzas", (object)DataCzas ?? DBNull.Value);
 			bool closeCnn = true;
 			if (cmd.Connection.State == System.Data.ConnectionState.Open)
 			{
@@ -648,7 +648,7 @@ namespace GarmeTor.Obszary.Geografia
 			cmd.Parameters.AddWithValue("@KomentarzSyWoj", (object)KomentarzSyWoj ?? DBNull.Value);
 			cmd.Parameters.AddWithValue("@MiastoWies", MiastoWies);
 			cmd.Parameters.AddWithValue("@Oper", Oper ?? (object)DBNull.Value);
-			cmd.Parameters.AddWithValue("@DataCzas", DataCzas ?? (object)DBNull.Value);
+			cmd.Parameters.AddWithValue("@DataCzas", (object)DataCzas ?? DBNull.Value);
 			cmd.Parameters.AddWithValue("@OldNrMiasta", _OldNrMiasta);
 			bool closeCnn = true;
 			if (cmd.Connection.State == System.Data.ConnectionState.Open)

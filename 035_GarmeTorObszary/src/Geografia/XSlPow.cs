@@ -12,7 +12,7 @@ using System.Data.SqlClient;
 using Infra.WebAPI.Client;
 using System.Linq;
 using System.Text;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 namespace GarmeTor.Obszary.Geografia
 {
 	/// <summary>

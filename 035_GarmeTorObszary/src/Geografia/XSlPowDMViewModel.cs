@@ -2,7 +2,7 @@ using Infra.Enums;
 using Infra.Events;
 using Infra.Helpers;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;

@@ -6,7 +6,7 @@ using Infra.Events;
 using Infra.Helpers;
 using Infra.Interfejsy;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 
 namespace GarmeTor.Obszary.Waluty
 {

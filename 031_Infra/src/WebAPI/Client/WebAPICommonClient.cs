@@ -13,7 +13,15 @@ namespace Infra.WebAPI.Client
 {
     public class WebAPICommonClient:KlasyBazowe.ObservableObject
     {
-        public static async Task<T> GetResultPOST<T>( object callingObject, object[] parametry, [CallerMemberName] string metoda = "")
+        /// <summary>
+        /// Wywołanie metody statycznej z samymi parametrami (param:).
+        /// </summary>
+        public static Task<T> GetResultPOST<T>(object[] param, [CallerMemberName] string metoda = "")
+        {
+            return GetResultPOST<T>(null, param, metoda);
+        }
+
+        public static async Task<T> GetResultPOST<T>( object callingObject = null, object[] parameters = null, [CallerMemberName] string metoda = "")
         {
             string Login = Infra.KlasyBazowe.Aplikacja.App.Login;
             System.Diagnostics.StackTrace t = new System.Diagnostics.StackTrace();
@@ -35,7 +43,7 @@ namespace Infra.WebAPI.Client
             Dictionary<int, WebMethodParameterDefinition> prmDef = new Dictionary<int, WebMethodParameterDefinition>();
             for (int j = 0; j < prms.Length; j++)
             {
-                prmDef.Add(j, new WebMethodParameterDefinition(parametry[j], prms[j].ParameterType, prms[j].Name));
+                prmDef.Add(j, new WebMethodParameterDefinition(parameters[j], prms[j].ParameterType, prms[j].Name));
             }
             var d = new WebMethodDefinition
             {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using PrzesylkiKurierskie.DPDPackageServices;
+using DPDPackageServices;
 using Infra.KlasyBazowe;
 using PrzesylkiKurierskie.Obszary.Przesylki;
 using PrzesylkiKurierskie.Obszary.App;

@@ -6,11 +6,11 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Infra.Interfejsy;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
 using Infra.Events;
 
 namespace PrzesylkiKurierskie.Obszary.App
 {
+    using static Infra.KlasyBazowe.Aplikacja;
     /// <summary>
     /// Partial-click listy [PKUstawieniaGrupy] 
     /// </summary>

@@ -4,7 +4,7 @@ namespace PrzesylkiKurierskie.Obszary.Kurierzy
     using Infra.Extensions;
     using Infra.Interfejsy;
     using Infra.KlasyBazowe;
-    using Infra.KlasyBazowe.Aplikacja;
+    using static Infra.KlasyBazowe.Aplikacja;
     using Infra.Enums;
     using Infra.Helpers;
     using System;

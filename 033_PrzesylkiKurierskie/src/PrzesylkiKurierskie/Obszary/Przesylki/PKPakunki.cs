@@ -11,7 +11,7 @@ using Infra.CommandLineInterface;
 using Infra.Enums;
 using Infra.Interfejsy;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
+using static Infra.KlasyBazowe.Aplikacja;
 using Infra.Messages;
 using Infra.MVVM;
 using Infra.Utilities;

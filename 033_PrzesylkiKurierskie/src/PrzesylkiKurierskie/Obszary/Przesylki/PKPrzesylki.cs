@@ -3,7 +3,6 @@ using Infra.Attributes;
 using Infra.Enums;
 using Infra.Interfejsy;
 using Infra.KlasyBazowe;
-using Infra.KlasyBazowe.Aplikacja;
 using Infra.WebAPI.Client;
 using Newtonsoft.Json;
 using PrzesylkiKurierskie.Obszary.Kurierzy;
@@ -23,6 +22,7 @@ using GarmeTor.Obszary.Kontrahenci;
 
 namespace PrzesylkiKurierskie.Obszary.Przesylki
 {
+    using static Infra.KlasyBazowe.Aplikacja;
     /// <summary>
     /// Entity for one row of the PKPrzesylki table. Every data method checks App.IsWebApp first
     /// and, when it is set, sends the same arguments through WebAPICommonClient.GetResultPOST and

@@ -1,0 +1,9 @@
+namespace Infra.Interfejsy
+{
+    /// <summary>
+    /// Model przekazywany między klientem (WPF, Xamarin, UWP) a serwerem aplikacji.
+    /// </summary>
+    public interface IModel
+    {
+    }
+}
