@@ -308,6 +308,7 @@ namespace DPDDemoPackageService {
                 result.MaxReceivedMessageSize = 2147483647;
                 result.AllowCookies = true;
                 result.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.Transport;
+                if (GetEndpointAddress(endpointConfiguration).Uri.Scheme != "https") result.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.None;
                 return result;
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
@@ -315,6 +316,7 @@ namespace DPDDemoPackageService {
         
         private static System.ServiceModel.EndpointAddress GetEndpointAddress(EndpointConfiguration endpointConfiguration) {
             if ((endpointConfiguration == EndpointConfiguration.DPDPackageObjServicesPort)) {
+                if (System.Configuration.ConfigurationManager.AppSettings["DPDPackageObjServices"] != null) return new System.ServiceModel.EndpointAddress(System.Configuration.ConfigurationManager.AppSettings["DPDPackageObjServices"]);
                 return new System.ServiceModel.EndpointAddress("https://dpdservicesdemo.dpd.com.pl/DPDPackageObjServicesService/DPDPackageObjServices");
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));

@@ -291,6 +291,7 @@ namespace DPDPackageServices {
                 result.MaxReceivedMessageSize = 2147483647;
                 result.AllowCookies = true;
                 result.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.Transport;
+                if (GetEndpointAddress(endpointConfiguration).Uri.Scheme != "https") result.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.None;
                 return result;
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
@@ -298,6 +299,7 @@ namespace DPDPackageServices {
         
         private static System.ServiceModel.EndpointAddress GetEndpointAddress(EndpointConfiguration endpointConfiguration) {
             if ((endpointConfiguration == EndpointConfiguration.DPDPackageObjServicesPort)) {
+                if (System.Configuration.ConfigurationManager.AppSettings["DPDPackageObjServices"] != null) return new System.ServiceModel.EndpointAddress(System.Configuration.ConfigurationManager.AppSettings["DPDPackageObjServices"]);
                 return new System.ServiceModel.EndpointAddress("https://dpdservices.dpd.com.pl/DPDPackageObjServicesService/DPDPackageObjSe" +
                         "rvices");
             }

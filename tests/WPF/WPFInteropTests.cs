@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Reflection;
+using ICSharpCode.SharpZipLib.Zip;
+using Infra.Tests.Bazy;
+using WPFInterop;
+using Xunit;
+
+namespace Infra.Tests.WPF
+{
+    /// <summary>
+    /// Funkcje menu WPFInterop.dll (006): najnowsza paczka WPFApps&lt;data&gt;.zip rozpakowana w WPFApps, domena
+    /// aplikacji oparta w WPFApps i tworzenie w niej typu WinFormsInterop. Same aplikacje WPF (034, 032) nie
+    /// działają na Mono i nie są jeszcze budowane, więc droga kończy się na braku GarmeTor.Desktop.dll w paczce.
+    /// </summary>
+    public class WPFInteropTests
+    {
+        static string Paczka(string folder, string nazwa, string plik)
+        {
+            string sciezka = Path.Combine(folder, nazwa);
+            using (var zip = new ZipOutputStream(File.Create(sciezka)))
+            {
+                zip.PutNextEntry(new ZipEntry(plik));
+                byte[] b = System.Text.Encoding.UTF8.GetBytes(nazwa);
+                zip.Write(b, 0, b.Length);
+                zip.CloseEntry();
+            }
+            return sciezka;
+        }
+
+        [Fact]
+        public void TypyDokumentow_NajnowszaPaczkaRozpakowana_DomenaWWPFApps()
+        {
+            string wpfApps = Path.Combine(Path.GetDirectoryName(typeof(GarmeTorInterop).Assembly.Location), "WPFApps");
+            if (Directory.Exists(wpfApps)) Directory.Delete(wpfApps, true);
+            Directory.CreateDirectory(wpfApps);
+            File.WriteAllText(Path.Combine(wpfApps, "stary.txt"), "x");
+            string starsza = Paczka(wpfApps, "WPFApps20240101.zip", "wersja.txt");
+            Paczka(wpfApps, "WPFApps20250301.zip", "wersja.txt");
+            var baza = BazaTestowa.Nowa();
+            var upr = BazaTestowa.Zaloguj(baza, "JAN", "Infra-Infra-Typy dokumentów");
+
+            var menu = GarmeTorInterop.DajUchwyt(upr);
+            var ex = Assert.ThrowsAny<Exception>(() => menu.PokazDokTypy());
+
+            // Z paczki 2025 (najnowszej), która po rozpakowaniu znika; folder czyszczony przed rozpakowaniem, starsza paczka też.
+            Assert.Equal("WPFApps20250301.zip", File.ReadAllText(Path.Combine(wpfApps, "wersja.txt")));
+            Assert.False(File.Exists(Path.Combine(wpfApps, "WPFApps20250301.zip")));
+            Assert.False(File.Exists(Path.Combine(wpfApps, "stary.txt")));
+            Assert.False(File.Exists(starsza));
+            Assert.Equal(Path.GetFullPath(wpfApps), Path.GetFullPath(WPFAppDomain.Instance.BaseDirectory).TrimEnd('/'));
+            Assert.Contains("GarmeTor.Desktop.dll", ex.ToString());
+        }
+    }
+}
