@@ -37,7 +37,7 @@ namespace Infra.Tests.WPF
             File.WriteAllText(Path.Combine(wpfApps, "stary.txt"), "x");
             string starsza = Paczka(wpfApps, "WPFApps20240101.zip", "wersja.txt");
             Paczka(wpfApps, "WPFApps20250301.zip", "wersja.txt");
-            var baza = BazaTestowa.Nowa();
+            var baza = BazaTestowa.Nowa("035_GarmeTorObszary/schema.sql", "033_PrzesylkiKurierskie/schema.sql");
             var upr = BazaTestowa.Zaloguj(baza, "JAN", "Infra-Infra-Typy dokumentów");
 
             var menu = GarmeTorInterop.DajUchwyt(upr);
