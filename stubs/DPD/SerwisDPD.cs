@@ -187,7 +187,6 @@ namespace DPDService
         {
             if (Txt(miejsce, "countryCode") != "PL" || !KodPoprawny("PL", Txt(miejsce, "zipCode")))
                 return new XElement("return", new XElement("status", "NOT_AVAILABLE"));
-            // Kurier przyjeżdża w dni robocze; dziś po 14:00 zostaje tylko jutro.
             var ret = new XElement("return");
             foreach (var r in new[] { "08:00-12:00", "10:00-14:00", "12:00-16:00" })
                 ret.Add(new XElement("ranges", new XElement("range", r)));
