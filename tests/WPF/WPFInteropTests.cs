@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Xml;
 using ICSharpCode.SharpZipLib.Zip;
 using Infra.Tests.Bazy;
 using WPFInterop;
@@ -26,6 +28,24 @@ namespace Infra.Tests.WPF
                 zip.CloseEntry();
             }
             return sciezka;
+        }
+
+        [Fact]
+        public void MenuWPFInterop_SzescFunkcjiDajeUchwytIMetodeZSystememLiscia()
+        {
+            var upr = BazaTestowa.Zaloguj(BazaTestowa.Nowa(), "JAN");
+            XmlDocument menu = new XmlDocument();
+            menu.Load(Path.Combine(BazaTestowa.Repo, "006_WPFInterop", "WPFInterop.xml"));
+            XmlNodeList liscie = menu.SelectNodes("//Node[@Assembly='WPFInterop.dll']");
+            Assert.Equal(6, liscie.Count);
+            foreach (XmlElement lisc in liscie)
+            {
+                Type typ = typeof(GarmeTorInterop).Assembly.GetType(lisc.GetAttribute("ClassName"), true);
+                object uchwyt = typ.GetMethod("DajUchwyt").Invoke(null, BindingFlags.InvokeMethod, null, new object[] { upr }, CultureInfo.CurrentUICulture);
+                Assert.IsType(typ, uchwyt);
+                MethodInfo m = typ.GetMethod(lisc.GetAttribute("Method"), new Type[] { });
+                Assert.Equal(lisc.GetAttribute("System"), ((Infra.Formy.InfraExecutable)m.GetCustomAttributes(typeof(Infra.Formy.InfraExecutable), false)[0]).system);
+            }
         }
 
         [Fact]
