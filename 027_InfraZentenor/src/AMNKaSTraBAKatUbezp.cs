@@ -9,7 +9,7 @@ using Infra.Bezpieczenstwo;
 using System.Data.SqlTypes;
 
 using Infra.Alarmy;
-using Xokresy;
+using XOkresy;
 using NowaFunkcjonalnosc;
 using Amelia;
 

@@ -9,7 +9,6 @@ using Infra.Bazy;
 using Infra.Zentenor.Dziedzina;
 using Infra.Zentenor.Atrybuty;
 using Infra.Bezpieczenstwo;
-using Infra.Zentenor.Formy;
 using Infra.Formy;
 
 namespace Infra.Zentenor

@@ -218,5 +218,26 @@ namespace Infra.NFK.ZarzadzanieRaportami
                 default: return "Nieznany rodzaj";
             }
         }
+
+        /// <summary>
+        /// Dokłada do tabeli miesiące (okresy sprawozdawcze) okresu obrachunkowego okresO po roku i
+        /// miesiącu, każdy z opisem "rrrr-mm" do pokazania na liście (wartości domyślne wyboru miesiąca).
+        /// </summary>
+        public void DajOkresySprawDlaWartosciDomyslnych(DSWartosciDomyslne.FKOkresySprawozdawczeDataTable tabela, int okresO)
+        {
+            DataTable dt = Baza.PolDajDT_DA("select OkresO, Rok, Mies, Status from FKOkresySprawozdawcze where OkresO=@0 order by Rok, Mies",
+                okresO, DbType.Int32, 4);
+            foreach (DataRow r in dt.Rows)
+            {
+                DSWartosciDomyslne.FKOkresySprawozdawczeRow w = tabela.NewFKOkresySprawozdawczeRow();
+                w.OkresO = okresO;
+                w.Rok = Convert.ToInt32(r["Rok"]);
+                w.Mies = Convert.ToInt32(r["Mies"]);
+                if (!r.IsNull("Status"))
+                    w.Status = r["Status"].ToString();
+                w.CustRokMies = w.Rok + "-" + w.Mies.ToString("00");
+                tabela.AddFKOkresySprawozdawczeRow(w);
+            }
+        }
     }
 }

@@ -133,7 +133,7 @@ namespace Infra.Zentenor.RozdzielnikKosztow.Wskaznik
             int aktualnyOkresO = CntrlXOkresy.okresFirmy.okresO;
             // The previous period is loaded first and the current one is appended to the same
             // table. The combo therefore lists months of both periods.
-            int? okresOPoprzedni = XOkresy.DajPoprzedniOkresO(aktualnyOkresO);
+            int? okresOPoprzedni = GarmeTor.XOkresy.DajPoprzedniOkresO(aktualnyOkresO);
             if (okresOPoprzedni.HasValue)
             {
                 cntrlZarzadzanieRaportami.DajOkresySprawDlaWartosciDomyslnych(this.dsOkresy.FKOkresySprawozdawcze, okresOPoprzedni.Value);
