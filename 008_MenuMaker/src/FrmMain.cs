@@ -609,8 +609,8 @@ namespace MenuMaker {
 				atrybuty=m.GetCustomAttributes(typeof(InfraExecutable),true);
 				if (atrybuty.Length!=0) {
 					// Keeps the file name only: "C:\bin\App.dll" gives pos 6 and Substring(7, 7) =
-					// "App.dll"; with no backslash, pos is -1 and the whole string is kept.
-					int pos=assembly.LastIndexOf("\\");
+					// "App.dll"; with no separator, pos is -1 and the whole string is kept.
+					int pos=assembly.LastIndexOf(Path.DirectorySeparatorChar);
 					string assemblyname=assembly.Substring(pos+1,assembly.Length-pos-1);
 					// Only the first attribute counts. A subsystem's description comes from the
 					// first method found for it.
