@@ -104,7 +104,7 @@ namespace Infra.GarmeTor.TabKonwObKonto
 									break;
 								case "XSK": //Słownik struktury korporacyjnej
 									pskAnalityka.PlikDLL = "kpnet.dll";
-									pskAnalityka.KlasaDziedzinowa = "Infra.KP.Slowniki.KPSlKorg";
+									pskAnalityka.KlasaDziedzinowa = "Infra.KP.Slowniki.KPSlKOrg";
 									pskAnalityka.CzlonPrzed = sySlow;
 									break;
 								case "XSS": //Słownik szczebli produkcyjnych
@@ -114,7 +114,7 @@ namespace Infra.GarmeTor.TabKonwObKonto
 									break;
 								case "XSW": //Słownik schematów wycen
 									pskAnalityka.PlikDLL = "kpnet.dll";
-									pskAnalityka.KlasaDziedzinowa = "Infra.KP.Slowniki.KPSlSyPl";
+									pskAnalityka.KlasaDziedzinowa = "Infra.KP.Slowniki.KPSlSysPl";
 									pskAnalityka.CzlonPrzed = sySlow;
 									break;
 								case "XSZ"://Zakłady-oddziały 
@@ -146,7 +146,7 @@ namespace Infra.GarmeTor.TabKonwObKonto
 									break;
 								case "XPA"://Słownik parametrów rodzajów asortymentu
 									pskAnalityka.PlikDLL = "melvonia.dll";
-									pskAnalityka.KlasaDziedzinowa = "Infra.NEM.EMParRoAs";
+									pskAnalityka.KlasaDziedzinowa = "Infra.NEM.EMParRoAsort";
 									pskAnalityka.CzlonPrzed = cmbOkres.SelectedValue.ToString();
 									break;
 														
