@@ -1,13 +1,9 @@
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
-using Infra.GarmeTor.KPEWOS;
-using Infra.GarmeTor.Wydruki;
-using Infra.GarmeTor.Wydruki.SQLe;
 using System.Data;
 using System.Data.SqlClient;
 using Infra.Standardy;
-using Infra.GarmeTor.NarzedzieNFK;
 using C1.C1Excel;
 
 namespace Infra.GarmeTor.OKPEWOS

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using XOkresy;
-using GarmeTor;
 
 namespace Infra.GarmeTor.XKP
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GarmeTor;
 namespace Infra.GarmeTor.XKP
 {
 	/// <summary>

@@ -3,11 +3,8 @@ using Infra.Formy;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.Wydruki;
-using Infra.GarmeTor.Wydruki.SQLe;
 using System.Data.SqlClient;
 using Infra.Standardy;
-using Infra.GarmeTor.NarzedzieNFK;
 using C1.C1Excel;
 
 namespace Infra.GarmeTor.XKP

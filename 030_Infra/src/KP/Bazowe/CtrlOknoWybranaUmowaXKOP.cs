@@ -1,6 +1,5 @@
 using Infra.GarmeTor.XKP;
 using Infra.Bazy;
-using Infra.GarmeTor.XHarmonogramy;
 using Infra.KP.Dziedzinowa;
 using Infra.Standardy;
 using Infra.Formy;

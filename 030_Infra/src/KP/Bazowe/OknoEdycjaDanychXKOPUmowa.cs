@@ -10,7 +10,6 @@ using Infra.KP.Slowniki;
 using Infra.Standardy;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using KomunikatyKP;
 using Infra.Bezpieczenstwo;
 
 namespace Infra.KP.Bazowe

@@ -3,8 +3,6 @@ using System.Data;
 using Infra.KP.Kadry.KPEKP.KPEKPDataSetTableAdapters;
 using Infra.KP.Kadry.KPEKP;
 using KPAbsencRow = Infra.KP.Kadry.KPEKP.KPEKPDataSet.KPAbsencRow;
-using GarmeTorGUI.Forms;
-using Infra.KP.Pomocnicze;
 using Infra.GarmeTor.XKP.Pomocnicze;
 
 namespace Infra.KP.Dziedzinowa 

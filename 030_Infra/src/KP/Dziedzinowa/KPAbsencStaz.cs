@@ -8,8 +8,6 @@ namespace Infra.KP.Dziedzinowa
 	using Infra.Bezpieczenstwo;
 	using Infra.Standardy;
 
-	using Ikony;
-	using Okna;
 	using Formy;
 
 	using Infra.KP.Dziedzinowa;

@@ -6,7 +6,6 @@ using Infra.Bazy;
 using Infra.KP.Dziedzinowa.Walidacja;
 using System.Linq;
 
-using Infra.Logika;
 using Infra.Standardy;
 using Infra;
 

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.Data;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
-using Infra.Wydruki.C1;
 using Infra.Standardy;
 using Infra.Formy;
 using Infra.GarmeTor.XKP;
-using NFK;
 using System.Linq;
 
 namespace Infra.KP.Dziedzinowa

@@ -6,16 +6,12 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
-using ObInf;
 using Infra.Narzedzia;
 using Infra.KP.Parametry_zus;
 using Infra.KP.Ksiegowanie;
-using GarmeTor;
 using Infra.Raporty;
 using Infra.KP.ListyPlac;
 using Infra.KP.ExportZUS;
-using CsvHelper;
-using static Infra.KP.Raporty.KPASUmowyCywilnoPrawne;
 using Wydruki;
 
 namespace Infra.KP.Dziedzinowa

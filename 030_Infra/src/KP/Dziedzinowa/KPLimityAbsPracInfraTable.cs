@@ -6,7 +6,6 @@ namespace Infra.KP.Dziedzinowa
     using Infra.GarmeTor.XKP.Dziedzinowa;
     using Infra.GarmeTor.XKP;
     using Infra.GarmeTor.XKP.Pomocnicze;
-    using Infra.GarmeTor.StrukturyDanych;
     using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
     /// <summary>

@@ -5,7 +5,6 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Standardy;
 using Infra.Tekst;
-using Narzedzia.RozneKontrolki;
 using Infra.KP.Szukajki;
 using Infra.Listy;
 using Infra.Narzedzia;

@@ -9,7 +9,6 @@ using Infra.Eksport;
 using Infra.Formy;
 using Infra.Kalendarz;
 using Infra.OdwolanieDoWKlasie;
-using Infra.Okna;
 using Infra.Standardy;
 
 namespace Infra.KP.Dziedzinowa

@@ -6,7 +6,6 @@ using System.Data;
 using Infra.Formy;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
-using Obiekty.ObiektyInfra;
 using Infra.Standardy;
 #endregion
 

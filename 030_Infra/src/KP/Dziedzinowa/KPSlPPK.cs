@@ -5,7 +5,6 @@ using System.Text;
 using System.Data;
 using Infra.Standardy;
 using Infra.Bazy;
-using Inne;
 using Infra;
 using Infra.Bezpieczenstwo;
 using Infra.WydrukiRB;

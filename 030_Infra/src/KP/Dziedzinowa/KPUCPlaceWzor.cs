@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using Infra.KP.Slowniki;
-using Infra.Operacje;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using System.Data.SqlClient;

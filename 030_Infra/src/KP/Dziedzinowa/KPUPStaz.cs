@@ -1,6 +1,5 @@
 using Infra.Bazy;
 using Infra.Standardy;
-using Infra.GarmeTor.SyvaTia.Dostawcy;
 using Infra.GarmeTor.XKP.Dziedzinowa;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKPSlowniki;
@@ -10,7 +9,6 @@ using System.Linq;
 using Infra.Formy;
 using Infra.GarmeTor.XKP;
 using Infra.Core;
-using Infra.GarmeTor.XKP.Dostawcy;
 using Infra.Typy;
 
 namespace Infra.KP.Dziedzinowa

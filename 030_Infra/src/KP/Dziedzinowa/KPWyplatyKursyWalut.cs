@@ -7,7 +7,6 @@ using Infra.Formy;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 
-using XTab;
 namespace Infra.KP.Dziedzinowa
 {
     [InitDb]

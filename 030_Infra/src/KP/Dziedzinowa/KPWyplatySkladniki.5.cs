@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 
 using Infralib;
-using GarmeTor;
 using Infra;
 
 using Infra.Formy;

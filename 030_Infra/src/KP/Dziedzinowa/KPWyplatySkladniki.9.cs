@@ -8,14 +8,10 @@ using Infra.Formy;
 using Infra.KP.RaportyPlacowe;
 using Infra.KP.RejestrPozycjiMiesiecznych;
 using Infra.KP.Slowniki;
-using Infra.KP.Standardy.ListaPlac;
-using Infra.KP.Uprawnienia;
-using Infra.Logika;
 using Infra.Obliczenia;
 using Infra.OgolneProgramowanieBazy;
 using Infra.Standardy;
 using Infra.Typy;
-using Infra.Uprawnienia;
 
 namespace Infra.KP.Dziedzinowa
 {

@@ -10,7 +10,6 @@ using Infra.Typy;
 
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Wspolne.Model;
-using Infra.KP.Wspolne.Narzedzia;
 using Infra.KP.Wspolne;
 
 using Infra.GarmeTor.XKP;

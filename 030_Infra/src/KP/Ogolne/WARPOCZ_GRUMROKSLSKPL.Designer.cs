@@ -4,7 +4,6 @@ using Infra.Standardy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XSkladniki;
 using Infra.Formy;
 
 namespace Infra.KP.Ogolne

@@ -6,7 +6,6 @@ using Infra.GarmeTor.XKP;
 using Infra.KP;
 using Infra.Formy;
 using Infra.Standardy;
-using Infra.GarmeTor.XSkladniki;
 
 namespace Infra.KP.Ogolne
 {

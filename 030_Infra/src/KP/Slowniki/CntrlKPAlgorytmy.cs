@@ -18,8 +18,6 @@ using Infra.GarmeTor.XKPSlowniki;
 
 using Infra.KP;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.Wydruki;
-using Infra.KP.Narzedzia;
 using Infra.Bazy;
 using Infra.KP.ListaPlac;
 using Infra.KP.Kadry.KPEKP.Logika;

@@ -5,8 +5,6 @@ using Infra.KP.Dziedzinowa;
 using Infra.Narzedzia;
 using Infra.Narzedzia.Wielojezycznosc;
 using Infra.NFK;
-using Infra.NFK.Dziedzinowa;
-using Infra.SyvaTia;
 using Infra.Standardy;
 using Infra.GarmeTor;
 using System.Data.SqlClient;

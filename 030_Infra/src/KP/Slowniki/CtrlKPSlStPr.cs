@@ -5,7 +5,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XKP.DbTableAdapters;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using System.Windows.Forms;
 using Infra.GarmeTor;

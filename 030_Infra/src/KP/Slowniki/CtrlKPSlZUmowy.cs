@@ -10,7 +10,6 @@ using Infra.Bezpieczenstwo;
 
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Pomocnicze;
-using Infra.GarmeTor.XKP.FormatyKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.KP.Slowniki

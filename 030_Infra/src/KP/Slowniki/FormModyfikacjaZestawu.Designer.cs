@@ -1,7 +1,6 @@
 using Infra.Formy;
 using Infra.KP.Slowniki;
 using Infra.NFK;
-using Infra.NFK.Dziedzinowa;
 using Infra.GarmeTor;
 using System;
 using System.Collections.Generic;

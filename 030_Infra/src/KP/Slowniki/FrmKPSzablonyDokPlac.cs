@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Infra.KP.Dziedzinowa;
 using Infra.Standardy;
-using DataBindingHelper;
 
 using System.Runtime;
 using Infra.Formy;

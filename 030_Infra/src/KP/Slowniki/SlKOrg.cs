@@ -9,7 +9,6 @@ using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.Pomocnicze;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Formy;
-using GarmeTor.XKP;
 using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 

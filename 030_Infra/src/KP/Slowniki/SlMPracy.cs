@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Pomocnicze;
-using Znaczniki;
 using System.Windows;
 using Message = Infra.Standardy.FeedBack.Message;
 using Infra.Pasek;

@@ -7,7 +7,6 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using C1.Win.C1Input;
 using Infra.Data;
-using NFK.Tools;
 using Infra.Formy;
 using Infra.Standardy;
 
@@ -16,7 +15,6 @@ using Infra.XDane;
 
 using Infra.NarzedziaSys;
 using Infra.Moduly;
-using Infra.Licencje;
 using Infra.XOknaBazowe;
 
 using Infra.GarmeTor.XKP.StrukturyDanychKP;

@@ -11,7 +11,6 @@ using Infra.Formy;
 using Infra.Bezpieczenstwo;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
-using KomunikatyKP;
 
 namespace Infra.KP.Slowniki
 {

@@ -3,7 +3,6 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.KP.Dziedzinowa;
 using Infra.Narzedzia;
-using Infra.GarmeTor.XKP.Raporty.WyborOsob;
 using System;
 using System.Windows.Forms;
 using static Infra.GarmeTor.XKP.Dziedzinowa.XKOPDokId;

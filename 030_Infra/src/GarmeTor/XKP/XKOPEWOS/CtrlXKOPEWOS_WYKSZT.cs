@@ -8,8 +8,6 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
     using Narzedzia;
     using GarmeTor;
     using GarmeTor.XKP.Dziedzinowa;
-    using XOkresy;
-    using GarmeTor.Osoby;
 
     public class CtrlXKOPEWOS_WYKSZT : CtrlOknoWybranaOsobaXKOP
     {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
-using Infra.GarmeTor.XKP.KP; using Infra.GarmeTor.XKP;
+using Infra.GarmeTor.XKP;
 
 namespace Infra.GarmeTor.XKP.XKOPEWOS
 {

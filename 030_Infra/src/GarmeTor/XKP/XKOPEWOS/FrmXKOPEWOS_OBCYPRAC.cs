@@ -9,7 +9,6 @@ using Infra.Standardy;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.ObslugaKP;
 using Infra.KP.WyborSlownikow;
-using Infra.KP.StrukturyDanychKP;
 using Narzedzia;
 using System;
  

@@ -9,7 +9,6 @@ using Infra.Typy;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.Dziedzinowa;
 using Infra.GarmeTor.XKP;
-using Wydruki.RplEdycja;
 using Infra.GarmeTor;
 
 namespace Infra.GarmeTor.XKP.XKOPEWOS

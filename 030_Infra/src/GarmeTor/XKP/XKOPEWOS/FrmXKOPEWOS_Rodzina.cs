@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Infra.Standardy;
-using Infra.GarmeTor.XFormatyDatyCzasu;
-using Infra.GarmeTor.XFormatyDatyCzasu.Hamulce;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.Dziedzinowa;
 using Infra.Bezpieczenstwo;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
-using Infra.KP.Standardy;
 using Infra.Standardy;
 using Infra.Utils;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;

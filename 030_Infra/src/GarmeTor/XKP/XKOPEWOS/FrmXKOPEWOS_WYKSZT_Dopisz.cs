@@ -10,7 +10,6 @@ using Infra.Standardy.DaneFormatka;
 using Infra.Formy;
 using Infra.KP.Slowniki.KPSlRozne.Model;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XKP.Slowniki;
 using Infra.KP.Slowniki;
 using Infra.KP.Dziedzinowa;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Infra.Narzedzia;
 using Infra.GarmeTor;
-using Infra.GarmeTor.XOkresy;
+using static Infra.GarmeTor.XOkresy;
 using Infra.Formy;
 using Infra.Typy;
 using Infra.KLPOBJ;       // OKP

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Infra.Formy;
 using Infra.KP.Kadry.KPEWOS;
-using Infra.KP.KomunikatyKP;
 using Infra.Standardy;
-using Infra.GarmeTor.XKP.Komponent;
 using Infra.XSO;
 
 namespace Infra.GarmeTor.XKP.XKOPEWOS

@@ -10,7 +10,7 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Standardy;
 using Infra.DzialaniaBazyDanych;
 using Infra.GarmeTor;
-using Infra.GarmeTor.XOkresy;
+using static Infra.GarmeTor.XOkresy;
 
 namespace Infra.GarmeTor.XKP.XKOPEWOS
 {

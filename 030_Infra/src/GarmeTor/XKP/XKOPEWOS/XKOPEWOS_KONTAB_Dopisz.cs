@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Infra.KP.KomunikatyKP;
 using Infra.Standardy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;

@@ -1,7 +1,6 @@
 using Infra.GarmeTor.XKP;
 using System.Windows.Forms;
 using Infra.GarmeTor.XKP.XKOPEWOS;
-using Infra.GarmeTor.XKP.Kadry;
 
 namespace Infra.KP.Kontekst.WyborOsobA
 {

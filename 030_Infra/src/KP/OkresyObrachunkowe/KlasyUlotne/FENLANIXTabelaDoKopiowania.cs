@@ -1,5 +1,4 @@
 using Narzedzia;
-using GarmeTor;
 
 namespace Infra.KP.OkresyObrachunkowe.KlasyUlotne
 {

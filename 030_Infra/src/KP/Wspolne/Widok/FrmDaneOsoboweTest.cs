@@ -5,7 +5,6 @@ using Infra.GarmeTor.XKP;
 using Infra.KP.Wspolne.Kalkulator;
 using Infra.Narzedzia.Dane;
 using Infra.Narzedzia.Okna;
-using Infra.GarmeTor.XKP.Kadry;
 using Infra.KP.Wspolne.Widok.Adresowy;
 using Infra.KP.Wspolne.Kontrolka;
 using Infra.KP.Wspolne.Model;

@@ -8,8 +8,6 @@ using Infra.KP.Wspolne.Logika;
 using Infra.KP.Wspolne.Model;
 using Infra.Wydruki;
 using Infra.GarmeTor;
-using Infra.GarmeTor.CommonDataSet;
-using Infra.GarmeTor.XKP.PracownicyDaneSet;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKP.Wspolne.Model;
 using Infra.GarmeTor.XKPSlowniki;

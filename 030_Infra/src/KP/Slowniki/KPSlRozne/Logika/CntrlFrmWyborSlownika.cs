@@ -9,7 +9,6 @@ using Infra.Narzedzia;
 
 using Infra.KP.Slowniki.KPSlRozne.Widok;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.GarmeTor.XAdrRej.StrukturyAdresowe;
 
 namespace Infra.KP.Slowniki.KPSlRozne.Logika
 {
