@@ -18,6 +18,9 @@ namespace Infra.GarmeTor.XKP
         /// </summary>
         public static readonly string[] KeyPartSeparators = { "\n" };
 
+        /// <summary>The same separator under the name the HR dictionaries (kpnet) split their keys with.</summary>
+        public static readonly string[] ZnakiCzlonyKluczaPSK = KeyPartSeparators;
+
         #endregion linie DnD
         #region Daty
 

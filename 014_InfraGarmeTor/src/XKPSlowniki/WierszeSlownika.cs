@@ -10,7 +10,7 @@ namespace Infra.GarmeTor.XKPSlowniki
     /// trafiają do kolumn o tej samej nazwie (bez względu na wielkość liter); data nie późniejsza niż
     /// XKPConst.DataMinimalna i null to w kolumnie brak wartości. Kolumny wyliczane się pomija.
     /// </summary>
-    internal static class WierszeSlownika
+    public static class WierszeSlownika
     {
         /// <summary>Wiersz tabeli o kluczu z pól obiektu; nowy (dodany do tabeli), gdy go nie ma.</summary>
         public static DataRow Aktualizuj(DataTable tabela, object obiekt)

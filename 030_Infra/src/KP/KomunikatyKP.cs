@@ -1,4 +1,5 @@
 using Infra.GarmeTor.XKP;
+using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.KP
 {

@@ -15,6 +15,14 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Inne umowy</summary>
         Inne = 4,
         /// <summary>Umowa cywilnoprawna</summary>
-        UmowaCywilnoprawna = 5
+        UmowaCywilnoprawna = 5,
+        /// <summary>Słownik rodzajów umów o pracę: typ umowy o pracę</summary>
+        RodzajeUmowOPrace = UmowaOPrace,
+        /// <summary>Słownik rodzajów umów cywilnoprawnych (wszystkie typy poza umową o pracę): pod typem umowy zlecenie</summary>
+        RodzajeUmowCywilnoprawnych = UmowaZlecenie,
+        /// <summary>Umowa zlecenie</summary>
+        Zlecenie = UmowaZlecenie,
+        /// <summary>Filtr umów: umowy o pracę (typ '1')</summary>
+        cpl = UmowaOPrace
     }
 }

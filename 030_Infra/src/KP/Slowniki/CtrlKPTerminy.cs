@@ -46,7 +46,7 @@ namespace Infra.KP.Slowniki
         {
         }
 
-        public static CtrlKPTerminy DajUchwyt(Bezpieczenstwo.Uprawnienia par_uprawnienia)
+        public static CtrlKPTerminy DajUchwyt(Infra.Bezpieczenstwo.Uprawnienia par_uprawnienia)
         {
             CtrlKPTerminy ob = new CtrlKPTerminy(par_uprawnienia);
             // The factory returns null when initialisation fails, so callers must check the result

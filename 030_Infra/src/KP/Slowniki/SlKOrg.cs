@@ -17,6 +17,8 @@ using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 namespace Infra.KP.Slowniki
 {
+    // Infra.XOkresy (a namespace) would hide the period class from the Infra.KP namespaces
+    using XOkresy = Infra.GarmeTor.XOkresy;
 	public class SlKOrg : Form, IObslugaWOkresieWywolaniaInfraMenu, IBazowyWywolaniaInfraMenu
 	{
 		private CtrlKPSlKOrg refCtrl;

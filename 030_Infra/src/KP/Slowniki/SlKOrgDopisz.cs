@@ -5,6 +5,7 @@ using System;
 using System.Windows.Forms;
 using Infra.KP.Properties;
 using C1.Win.C1Report;
+using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 namespace Infra.KP.Slowniki
 {

@@ -10,6 +10,8 @@ using Infra.Standardy;
 
 namespace Infra.KP.Slowniki
 {
+    // Infra.XOkresy (a namespace) would hide the period class from the Infra.KP namespaces
+    using XOkresy = Infra.GarmeTor.XOkresy;
     public partial class SlSysPlDopisz : System.Windows.Forms.Form
     {
         

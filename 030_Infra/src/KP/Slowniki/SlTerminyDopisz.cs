@@ -9,6 +9,7 @@ using Infra.Standardy;
 using Infra.Przyciski;
 using Infra.Interfejsy;
 using Infra.Formy;
+using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 namespace Infra.KP.Slowniki
 {

@@ -10,6 +10,7 @@ using Infra.Standardy.Szukaj;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
+using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 
 namespace Infra.KP.Slowniki

@@ -8,6 +8,7 @@ using Infra.Formy;
 using Infra.Standardy;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKP;
+using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 namespace Infra.KP.Slowniki
 {

@@ -5,6 +5,7 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Standardy;
 using Infra.GarmeTor.XKP;
 using Infra.Formy;
+using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 namespace Infra.KP.Slowniki
 {
