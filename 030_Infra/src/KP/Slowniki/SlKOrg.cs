@@ -9,7 +9,6 @@ using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.Pomocnicze;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Formy;
-using GarmeTor.XKP;
 using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 
@@ -18,6 +17,8 @@ using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 namespace Infra.KP.Slowniki
 {
+    // Infra.XOkresy (a namespace) would hide the period class from the Infra.KP namespaces
+    using XOkresy = Infra.GarmeTor.XOkresy;
 	public class SlKOrg : Form, IObslugaWOkresieWywolaniaInfraMenu, IBazowyWywolaniaInfraMenu
 	{
 		private CtrlKPSlKOrg refCtrl;

@@ -10,8 +10,8 @@ using Infra.Standardy.Szukaj;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
+using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
-using KomunikatyKP;
 
 namespace Infra.KP.Slowniki
 {
