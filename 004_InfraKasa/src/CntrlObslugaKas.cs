@@ -17,6 +17,9 @@ using Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow;
 
 namespace Infra.Kasa
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     [InfraExecutable("KA", "KASA")]
     [DbVersion(2, 84)]
     public class CntrlObslugaKas

@@ -11,6 +11,9 @@ using Infra.Standardy;
 
 namespace Infra.Kasa
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     [InfraExecutable("KA", "KONFIG")]
     [DbVersion(2, 84)]
     class CntrlParamZakEwid

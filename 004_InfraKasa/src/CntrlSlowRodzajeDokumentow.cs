@@ -12,6 +12,9 @@ using Infra.Standardy;
 
 namespace Infra.Kasa
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     [InfraExecutable("KA", "KONFIG")]
     [DbVersion(2, 84)]
     class CntrlSlowRodzajeDokumentow
@@ -68,17 +71,17 @@ namespace Infra.Kasa
 
         }
 
-        public void PokazSlownikDM(bool edycja)
+        public bool PokazSlownikDM(bool edycja)
         {
             if (upr.CzyUprawniony("KA", "KONFIG", "DOKUM", "EDYCJA"))
             {
                 this.edycja = edycja;
                 FrmSlowRodzDokDM frm = new FrmSlowRodzDokDM(upr, this);
-                frm.ShowDialog();
+                return frm.ShowDialog() != DialogResult.OK;
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
-
+            return true;
         }
 
         public void PokazSlownik(string pSyRejestru, IWin32Window oknoRodzica)

@@ -1014,6 +1014,22 @@ namespace Infra.Kasa
 
         }
 
+        /// <summary>
+        /// Przycisk szukania kontrahenta: dla słownika kontrahentów (XSLKTH) okno wyszukiwania słownika, a
+        /// wybrany kontrahent staje się wartością listy.
+        /// </summary>
+        private void cmbSyKth2_BtnSzukajClick(object sender, EventArgs e)
+        {
+            if (bdsNagObEw.Current == null)
+                return;
+            DSObslugaKas.XNagObEwRow rn = (DSObslugaKas.XNagObEwRow)((DataRowView)bdsNagObEw.Current).Row;
+            if (rn.Tabela != "XSLKTH")
+                return;
+            GarmeTor.Counterparty k = new GarmeTor.CntrlXSlKth(upr).Szukaj(new string[] { rn.SySlow }, this);
+            if (k != null)
+                cmbSyKth2.WybierzKth(k.sySlow, k.Symbol);
+        }
+
         private void cmbSyKth2_ValueChanged(object sender, EventArgs e)
         {
             // Ignored while disabled, so that loading a slip or invoice mode does not overwrite

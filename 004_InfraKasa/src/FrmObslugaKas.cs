@@ -7,6 +7,9 @@ using System.Text;
 using System.Windows.Forms;
 namespace Infra.Kasa
 {
+	// Infra.Wydruki is also a namespace, which would hide the printing DLL's Wydruki namespace from here.
+	using Wydruki = global::Wydruki;
+
 	/// <summary>
 	/// Window listing one register's cash reports. Buttons and menu items are shown or hidden once,
 	/// in the constructor, from the user's rights and the operator mode.

@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using Infra.Bazy;
+using Infra.Bezpieczenstwo;
+
+namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow
+{
+	/// <summary>Obsługa dowodów księgowych: zapis dowodu (nagłówki FKDowNag i dekrety FKDekrety) w jednej transakcji.</summary>
+	public class CntrlObslugaDowodow
+	{
+		Uprawnienia upr;
+
+		public CntrlObslugaDowodow(Uprawnienia upr)
+		{
+			this.upr = upr;
+		}
+
+		/// <summary>
+		/// Zapisuje nagłówki i dekrety zbioru; dekret bez klucza dostaje klucz "numer dowodu/lp". Gdy nowy,
+		/// dowód o tym numerze nie może już istnieć. Błąd cofa cały zapis i wychodzi wyjątkiem.
+		/// </summary>
+		public void ZapiszDowod(DSFKObslugaDowodu ds, bool nowy, object oknoRodzica = null, object parametry = null)
+		{
+			DostepBd baza = upr.DajDostepBd();
+			baza.OtworzPolaczenie();
+			baza.OtworzTransakcje();
+			try
+			{
+				foreach (DSFKObslugaDowodu.FKDowNagRow n in ds.FKDowNag.Rows)
+				{
+					object[] k = { n.OkresO, DbType.Int16, 2, n.SyRejestru, DbType.AnsiString, n.SyRejestru.Length, n.DowodNr, DbType.AnsiString, n.DowodNr.Length };
+					if (nowy && baza.PolDajInt("select count(*) from FKDowNag where OkresO=@0 AND SyRejestru=@1 AND DowodNr=@2", k) > 0)
+						throw new InvalidOperationException("Dowód " + n.DowodNr + " już istnieje w rejestrze " + n.SyRejestru);
+					baza.PolBezW("delete from FKDekrety where OkresO=@0 AND SyRejestru=@1 AND DowodNr=@2", k);
+					baza.PolBezW("delete from FKDowNag where OkresO=@0 AND SyRejestru=@1 AND DowodNr=@2", k);
+					baza.PolBezW("insert into FKDowNag(OkresO, SyRejestru, DowodNr, Rok, Mies, SyDanych, SyDokumentu, DowodStatus, DowodDtSporzadzenia, DowodDtOperacji, DowodTresc, DowodOpis, DowodObWN, DowodObMA, OperRejestrujacy, DowodDtrejestracji, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, @16, GetDate())",
+						Dolacz(k, n.Rok, n.Mies, Pole(n, "SyDanych"), Pole(n, "SyDokumentu"), Pole(n, "DowodStatus"), Pole(n, "DowodDtSporzadzenia"), Pole(n, "DowodDtOperacji"),
+							Pole(n, "DowodTresc"), Pole(n, "DowodOpis"), Pole(n, "DowodObWN"), Pole(n, "DowodObMA"), Pole(n, "OperRejestrujacy"), Pole(n, "DowodDtrejestracji"), upr.Login));
+				}
+				int lp = 0;
+				foreach (DSFKObslugaDowodu.FKDekretyRow d in ds.FKDekrety.Rows)
+				{
+					lp++;
+					if (d.IsFKDekretKluczNull() || d.FKDekretKlucz == "")
+						d.FKDekretKlucz = d.DowodNr + "/" + lp;
+					object[] k = { d.OkresO, DbType.Int16, 2, d.SyRejestru, DbType.AnsiString, d.SyRejestru.Length, d.DowodNr, DbType.AnsiString, d.DowodNr.Length };
+					baza.PolBezW("insert into FKDekrety(OkresO, SyRejestru, DowodNr, Rok, Mies, FKDekretKlucz, LpDekretu, DekretTresc, KontoWN, KontoMA, DekretKwotaWN, DekretKwotaMA, NrPary, NrDokumentu, DataOperacji, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, GetDate())",
+						Dolacz(k, d.Rok, d.Mies, d.FKDekretKlucz, lp, Pole(d, "DekretTresc"), Pole(d, "KontoWN"), Pole(d, "KontoMA"), Pole(d, "DekretKwotaWN"), Pole(d, "DekretKwotaMA"),
+							Pole(d, "NrPary"), Pole(d, "NrDokumentu"), Pole(d, "DataOperacji"), upr.Login));
+				}
+				baza.ZamknijTransakcje(true);
+			}
+			catch
+			{
+				baza.ZamknijTransakcje(false);
+				throw;
+			}
+			finally
+			{
+				baza.ZamknijPolaczenie();
+			}
+		}
+
+		static object Pole(DataRow r, string kolumna)
+		{
+			return r[kolumna];
+		}
+
+		/// <summary>Parametry klucza i dalsze wartości jako trójki wartość, typ, rozmiar.</summary>
+		static object[] Dolacz(object[] klucz, params object[] wartosci)
+		{
+			object[] p = new object[klucz.Length + wartosci.Length * 3];
+			klucz.CopyTo(p, 0);
+			for (int i = 0; i < wartosci.Length; i++)
+			{
+				object v = wartosci[i] ?? DBNull.Value;
+				DbType t = v is string ? DbType.AnsiString : v is DateTime ? DbType.DateTime : v is decimal ? DbType.Decimal : v is bool ? DbType.Boolean : DbType.Int32;
+				p[klucz.Length + i * 3] = v;
+				p[klucz.Length + i * 3 + 1] = t;
+				p[klucz.Length + i * 3 + 2] = v is string ? Math.Max(1, ((string)v).Length) : 16;
+			}
+			return p;
+		}
+	}
+}
