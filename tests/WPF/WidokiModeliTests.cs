@@ -5,6 +5,8 @@ using Infra.Enums;
 using Infra.Events;
 using Infra.Helpers;
 using PrzesylkiKurierskie.Obszary.Kurierzy;
+using PrzesylkiKurierskie.Obszary.Przesylki;
+using System.Collections.ObjectModel;
 using Xunit;
 
 namespace Infra.Tests.WPF
@@ -54,6 +56,41 @@ namespace Infra.Tests.WPF
             vm.Integracja = "DPD";
             vm.ValidateWindow();
             Assert.False(vm.HasErrors);
+        }
+
+        [Fact]
+        public void Paczka_TypSpozaListyIZerowaWaga_PakunekUzupelniaWymiary()
+        {
+            var vm = new PKPaczkiDMViewModel();
+            vm.FiltrPrzesylkaID = 7;
+            vm.TypPaczki = "X";
+            vm.ValidateWindow();
+            Assert.Equal(new[] { "Nieznany typ paczki" }, vm.GetErrors("TypPaczki").Cast<string>());
+            Assert.NotEmpty(vm.GetErrors("Waga").Cast<string>());
+            Assert.Empty(vm.GetErrors("PrzesylkaID").Cast<string>());
+
+            vm.TypPaczki = "T";
+            vm.WypelnijPakunek(new PKPakunki { Wysokosc = 120, Szerokosc = 80, Glebokosc = 100, Waga = 35.5m });
+            Assert.Equal(120, vm.Wysokosc);
+            Assert.Equal(35.5m, vm.Waga);
+            Assert.False(vm.HasErrors);
+        }
+
+        [Fact]
+        public void Przesylki_ProtokolyDoWezwaniaKuriera_TylkoPobraneBezWezwania()
+        {
+            var vm = new PKPrzesylkiViewModel();
+            vm.PageItems = new ObservableCollection<PKPrzesylki>(new[]
+            {
+                new PKPrzesylki { ID = 1, ProtokolPobrany = true, KurierProtokol = "PROT1" },
+                new PKPrzesylki { ID = 2, ProtokolPobrany = true, KurierProtokol = "PROT1" },
+                new PKPrzesylki { ID = 3, ProtokolPobrany = true, KurierProtokol = "PROT2", KurierWezwany = true },
+                new PKPrzesylki { ID = 4, ProtokolPobrany = false },
+            });
+            vm.LoadWezwijKurieraProtokolCollection();
+            var p = Assert.Single(vm.WezwijKurieraProtokolCollection);
+            Assert.Equal("PROT1", p.Protokol);
+            Assert.Equal(new[] { 1, 2 }, p.Przesylki.Select(x => x.ID));
         }
     }
 }
