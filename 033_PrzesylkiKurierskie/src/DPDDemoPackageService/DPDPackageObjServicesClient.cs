@@ -2,7 +2,7 @@ namespace DPDDemoPackageService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.3-preview3.21351.2")]
-    public class DPDPackageObjServicesClient : System.ServiceModel.ClientBase<DPDPackageObjServices>, DPDPackageObjServices {
+    public partial class DPDPackageObjServicesClient : System.ServiceModel.ClientBase<DPDPackageObjServices>, DPDPackageObjServices {
         
         public DPDPackageObjServicesClient() : 
                 base(DPDPackageObjServicesClient.GetDefaultBinding(), DPDPackageObjServicesClient.GetDefaultEndpointAddress()) {
