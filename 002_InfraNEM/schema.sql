@@ -469,3 +469,21 @@ BEGIN
     RETURN ((SELECT ISNULL(SUM(oWarRoz + oWarRozDys), 0) FROM (SELECT OkresO AS oOkresO, SyMag AS oSyMag, SyMat AS oSyMat, WyrCen AS oWyrCen, Rok * 100 + Mies AS oMiesiac, IloPrz AS oIloPrz, IloPrzDys AS oIloPrzDys, IloRoz AS oIloRoz, IloRozDys AS oIloRozDys, WarPrz AS oWarPrz, WarPrzDys AS oWarPrzDys, WarRoz AS oWarRoz, WarRozDys AS oWarRozDys FROM EMKaMaObroty) O_ WHERE oOkresO = @okresO AND oSyMag = @syMag AND oSyMat = @syMat AND oWyrCen = @wyrCen AND oMiesiac BETWEEN @rokOd * 100 + @miesOd AND @rokDo * 100 + @miesDo))
 END
 GO
+
+-- Nagłówki słowników modułu w XNagObEw (tabela w 014_InfraGarmeTor/schema.sql), które czytają okna słowników:
+-- symbole alfanumeryczne wpisywane przez użytkownika, długości jak kolumny symboli, słowniki w podziale na okresy.
+INSERT INTO XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK)
+VALUES ('XSM', 'X', 'S', 1, 'Słownik magazynów', '', '', 'A', 3, 3, 0, '', '', '', 0, 1, 'EMMagazyny', 'NEM', 0, 'INFRA', '2024-01-01', '', 'INFRA', '2024-01-01', 'T', 0)
+GO
+INSERT INTO XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK)
+VALUES ('XTA', 'X', 'S', 1, 'Słownik typów asortymentowych', '', '', 'A', 10, 10, 0, '', '', '', 0, 1, 'EMTypyAsort', 'NEM', 0, 'INFRA', '2024-01-01', '', 'INFRA', '2024-01-01', 'T', 0)
+GO
+INSERT INTO XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK)
+VALUES ('XPA', 'X', 'S', 1, 'Słownik parametrów rodzajów asortymentów', '', '', 'A', 10, 10, 0, '', '', '', 0, 1, 'EMParRoAsort', 'NEM', 0, 'INFRA', '2024-01-01', '', 'INFRA', '2024-01-01', 'T', 0)
+GO
+INSERT INTO XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK)
+VALUES ('XRA', 'X', 'S', 1, 'Słownik rodzajów asortymentów', '', '', 'A', 10, 10, 0, '', '', '', 0, 1, 'EMRoAsort', 'NEM', 0, 'INFRA', '2024-01-01', '', 'INFRA', '2024-01-01', 'T', 0)
+GO
+INSERT INTO XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK)
+VALUES ('XGA', 'X', 'S', 1, 'Słownik grup asortymentowych', '', '', 'A', 10, 10, 0, '', '', '', 0, 1, 'EMGrAsort', 'NEM', 0, 'INFRA', '2024-01-01', '', 'INFRA', '2024-01-01', 'T', 0)
+GO

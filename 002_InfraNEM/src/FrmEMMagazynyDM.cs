@@ -56,6 +56,8 @@ namespace Infra.NEM
             this.upr = upr;
             this.cntrl = cntrl;
             this.nagObEw = nagObEw;
+            // Zakład szukany w okresie firmy: klucz XZaklady to okres i symbol.
+            sloSyZak.CzlonPrzed = CntrlXOkresy.okresFirmy.okresO.ToString();
 
             // The combo is filled before any record is copied in, so setting SelectedIndex later
             // has items to select.

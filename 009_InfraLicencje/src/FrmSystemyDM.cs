@@ -48,8 +48,7 @@ namespace Infra.Licencje
             // The suffix is appended to the title, so each instance should be shown only once.
             this.Text += "dodawanie";
             txtId.ReadOnly = true;
-            // This placeholder is never parsed, because the add branch of btnOk_Click builds the
-            // entity with id 0.
+            // This placeholder is never parsed: the add branch of btnOk_Click gives the next free id.
             txtId.Text = "Automatycznie";
             txtKod.Select();
             this.ShowDialog();
@@ -82,7 +81,7 @@ namespace Infra.Licencje
             }
             if (!modyfikacja) //stworz nowy
             {
-                ent = new Systemy(0, txtNazwa.Text, txtKod.Text);
+                ent = new Systemy(Systemy.DajNastepneId(), txtNazwa.Text, txtKod.Text);
                 try
                 {
                     cntrl.DodajInt(ent);

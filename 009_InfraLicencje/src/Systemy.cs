@@ -71,6 +71,12 @@ namespace Infra.Licencje
             return baza.PolDajInt("select count(*) from Systemy where Id=@0", id, System.Data.DbType.Int32, 4) > 0;
         }
 
+        /// <summary>Numer dla nowego systemu: największy Id w tabeli plus jeden (1 dla pustej tabeli).</summary>
+        public static int DajNastepneId()
+        {
+            return baza.PolDajInt("select isnull(max(Id), 0) + 1 from Systemy");
+        }
+
         public bool Dopisz()
         {
             baza.PolBezW("insert into Systemy(Id, Nazwa, Kod) values (@0, @1, @2)",

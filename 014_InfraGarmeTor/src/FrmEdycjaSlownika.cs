@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
@@ -18,7 +19,8 @@ namespace Infra.GarmeTor
         protected readonly InfraFormExtender infraFormExtender1;
         protected readonly Button btnOK;
         protected readonly Button btnAnuluj;
-        private readonly TableLayoutPanel pola;
+        private readonly Panel pola;
+        private readonly List<Control[]> wiersze = new List<Control[]>();
         protected bool modyfikacja;
         protected T modyfikowany;
         private T ret;
@@ -35,13 +37,11 @@ namespace Infra.GarmeTor
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
-            pola = new TableLayoutPanel();
-            pola.ColumnCount = 2;
-            pola.AutoSize = true;
+            // Pola na zwykłym panelu, nie w TableLayoutPanel: ErrorProvider Mono kładzie ikony błędów jako
+            // kontrolki w rodzicu pola, a TableLayoutPanel dałby im komórki i przesunął pola względem etykiet.
+            pola = new Panel();
             pola.Dock = DockStyle.Top;
-            pola.Padding = new Padding(8);
-            pola.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-            pola.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 320));
+            pola.TabIndex = 0;
 
             btnOK = new Button();
             btnOK.Text = "&OK";
@@ -59,6 +59,7 @@ namespace Infra.GarmeTor
             dol.Dock = DockStyle.Top;
             dol.AutoSize = true;
             dol.Padding = new Padding(8, 0, 8, 8);
+            dol.TabIndex = 1;
             dol.Controls.Add(btnAnuluj);
             dol.Controls.Add(btnOK);
             dol.Controls.Add(infraFormExtender1);
@@ -70,9 +71,9 @@ namespace Infra.GarmeTor
             // Mono nie liczy szerokości okna AutoSize z paneli zadokowanych u góry: co najmniej szerokość pól.
             Load += delegate
             {
-                Size p = pola.GetPreferredSize(Size.Empty), d = dol.GetPreferredSize(Size.Empty);
+                Size d = dol.GetPreferredSize(Size.Empty);
                 AutoSize = false;
-                ClientSize = new Size(Math.Max(p.Width, d.Width), p.Height + d.Height);
+                ClientSize = new Size(Math.Max(pola.Width, d.Width), pola.Height + d.Height);
             };
         }
 
@@ -82,11 +83,29 @@ namespace Infra.GarmeTor
             Label l = new Label();
             l.Text = etykieta;
             l.AutoSize = true;
-            l.Anchor = AnchorStyles.Left;
-            kontrolka.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             pola.Controls.Add(l);
             pola.Controls.Add(kontrolka);
+            wiersze.Add(new Control[] { l, kontrolka });
+            Rozloz();
             return kontrolka;
+        }
+
+        /// <summary>Etykiety w kolumnie, kontrolki (szerokie na 320, pola wyboru swojej szerokości) obok nich, z miejscem na ikonę błędu.</summary>
+        private void Rozloz()
+        {
+            int szerEtykiet = 0, y = 8;
+            foreach (Control[] w in wiersze)
+                szerEtykiet = Math.Max(szerEtykiet, w[0].PreferredSize.Width);
+            foreach (Control[] w in wiersze)
+            {
+                if (!(w[1] is CheckBox))
+                    w[1].Width = 320;
+                int h = Math.Max(w[1].Height, w[0].PreferredSize.Height);
+                w[0].Location = new Point(8, y + (h - w[0].PreferredSize.Height) / 2);
+                w[1].Location = new Point(8 + szerEtykiet + 6, y + (h - w[1].Height) / 2);
+                y += h + 6;
+            }
+            pola.Size = new Size(8 + szerEtykiet + 6 + 320 + 24, y + 2);
         }
 
         /// <summary>Pole tekstowe INFRA o podanej długości; wymagane nie może zostać puste.</summary>

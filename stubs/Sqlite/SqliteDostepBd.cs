@@ -685,9 +685,37 @@ namespace Infra.Bazy
 
         private class Wypelniacz : DataAdapter
         {
+            /// <summary>
+            /// Jak SqlDataAdapter (OverwriteChanges): wiersz dodany, a niezatwierdzony, o kluczu wiersza wyniku jest
+            /// nadpisany i niezmieniony. Fill Mono nie znajduje takiego wiersza po kluczu i pada na kluczu głównym,
+            /// więc na czas wypełniania dodane wiersze są zatwierdzone, a te, których wynik nie nadpisał, znów dodane.
+            /// </summary>
             public void Wypelnij(DataSet ds, string tabela, IDataReader rd)
             {
-                Fill(ds, tabela, rd, 0, 0);
+                DataTable t = ds.Tables[tabela];
+                List<DataRow> dodane = new List<DataRow>();
+                if (t != null && t.PrimaryKey.Length > 0)
+                    foreach (DataRow r in t.Rows)
+                        if (r.RowState == DataRowState.Added)
+                            dodane.Add(r);
+                HashSet<DataRow> nadpisane = new HashSet<DataRow>();
+                DataRowChangeEventHandler zmiana = (s, e) => nadpisane.Add(e.Row);
+                foreach (DataRow r in dodane)
+                    r.AcceptChanges();
+                if (t != null)
+                    t.RowChanged += zmiana;
+                try
+                {
+                    Fill(ds, tabela, rd, 0, 0);
+                }
+                finally
+                {
+                    if (t != null)
+                        t.RowChanged -= zmiana;
+                    foreach (DataRow r in dodane)
+                        if (!nadpisane.Contains(r) && r.RowState == DataRowState.Unchanged)
+                            r.SetAdded();
+                }
             }
         }
 

@@ -65,6 +65,42 @@ namespace Infra.Tests.AdministracjaLicencji
             Assert.Same(wiersz, ds.Uprawnienia.FindById("FK-KSIEG"));
         }
 
+        /// <summary>Funkcja menu "Systemy": systemy dopisane w oknie dopisywania dostają kolejne Id.</summary>
+        [Fact]
+        public void OknoDopisaniaSystemu_NadajeKolejneId()
+        {
+            CntrlSystemy cntrl = CntrlSystemy.DajUchwyt(upr);
+            var komunikaty = new System.Collections.Generic.List<string>();
+            var oryginal = Infra.Standardy.OknaDialogowe.PokazOkno;
+            Infra.Standardy.OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return DialogResult.OK; };
+            try
+            {
+                foreach (string[] system in new[] { new[] { "FK", "Finanse" }, new[] { "KP", "Kadry" } })
+                {
+                    Timer zegar = new Timer { Interval = 50 };
+                    zegar.Tick += (s, e) =>
+                    {
+                        Form okno = Application.OpenForms.OfType<FrmSystemyDM>().FirstOrDefault(f => f.Visible);
+                        if (okno == null)
+                            return;
+                        zegar.Stop();
+                        okno.Controls.Find("txtKod", true).Single().Text = system[0];
+                        okno.Controls.Find("txtNazwa", true).Single().Text = system[1];
+                        ((Button)okno.Controls.Find("button2", true).Single()).PerformClick();
+                        if (okno.Visible)
+                            okno.Close();
+                    };
+                    zegar.Start();
+                    Wywolaj(cntrl, "Dodaj");
+                }
+            }
+            finally { Infra.Standardy.OknaDialogowe.PokazOkno = oryginal; }
+
+            Assert.Empty(komunikaty);
+            Assert.Equal("Finanse", Systemy.DajObiekt(1).nazwa);
+            Assert.Equal("Kadry", Systemy.DajObiekt(2).nazwa);
+        }
+
         /// <summary>Okno słownika uprawnień pokazuje wiersze z bazy.</summary>
         [Fact]
         public void OknoSlownikaUprawnien_PokazujeWierszeZBazy()

@@ -13,7 +13,6 @@ namespace Infra.Tests.Melvonia
 
         public EMKAIMTests() : base("EM-SLOW-KAIM", "EM-KART-KAMA", "EM-SLOW-ROASORT")
         {
-            Naglowek("XRA", "Słownik rodzajów asortymentów", 10);
             cntrl = CntrlEMKAIM.DajUchwyt(upr);
             cntrl.DodajInt(Indeks("MAT001", "Pręt stalowy", "kg", "2410203040"));
             cntrl.DodajInt(Indeks("TOW001", "Śruba M8", "szt", ""));

@@ -14,9 +14,6 @@ namespace Infra.Tests.Melvonia
     {
         public EMSlownikiTests() : base("EM-SLOW-MAGAZ", "EM-SLOW-TYPYASORT", "EM-SLOW-PARROASORT")
         {
-            Naglowek("XSM", "Słownik magazynów", 3);
-            Naglowek("XTA", "Słownik typów asortymentowych", 10);
-            Naglowek("XPA", "Słownik parametrów rodzajów asortymentów", 10);
         }
 
         private static EMMagazyny Magazyn(string syMag, string naMag, char metoda)
@@ -42,6 +39,29 @@ namespace Infra.Tests.Melvonia
             cntrl.Usun(zmieniony);
             Assert.Null(cntrl.DajObiekt(1, "M02"));
             Assert.Empty(komunikaty);
+        }
+
+        /// <summary>Dopisanie w oknie magazynu z zakładem wskazanym symbolem: zakład jest szukany w okresie firmy.</summary>
+        [Fact]
+        public void Magazyny_OknoDopisujeMagazynZZakladem()
+        {
+            new Infra.GarmeTor.XZaklady(1, "XSZ", "Z01", "G1", "Zakład 1", "Poznań", "", "JAN", DateTime.Now).Dopisz();
+            Func<Exception> blad = GdyOkno<FrmEMMagazynyDM>(okno =>
+            {
+                Kontrolka<Infra.Formy.ProstySlownikKontrolka>(okno, "sloSyZak").Text = "Z01";
+                Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtSyMag").Text = "M01";
+                Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtNaMag").Text = "Magazyn główny";
+                Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtLokalizacja").Text = "Poznań";
+                Kontrolka<Infra.Formy.InfraCombo>(okno, "cmbMetodaWyceny").SelectedIndex = 4;
+                Kontrolka<System.Windows.Forms.Button>(okno, "btnOk").PerformClick();
+                if (okno.Visible)
+                    throw new InvalidOperationException("Zapis nie zamknął okna: " + string.Join("; ", komunikaty));
+            });
+
+            CntrlEMMagazyny.DajUchwyt(upr).Dodaj(null);
+
+            Assert.Null(blad());
+            Assert.Equal("Z01", EMMagazyny.DajObiekt(1, "M01").syZak);
         }
 
         [Fact]

@@ -375,10 +375,11 @@ namespace Infra.GarmeTor.XKPSlowniki
           // overlapping rows. When several rows overlap, the last one in the loop wins.
           if (kpkalennorokres.okresNormy < 1) 
             if (obejmuje_ustalony_od || obejmuje_ustalony_do || obejmowany_ustalonym) {
-              kpkalennorokres.gRoz1Zm = krekord2.GRoz1Zm;
-              kpkalennorokres.gRoz2Zm = krekord2.GRoz2Zm;
-              kpkalennorokres.gRoz3Zm = krekord2.GRoz3Zm;
-              kpkalennorokres.grozNoc = krekord2.GrozNoc;
+              // A shift start left empty is stored as NULL (KPKalenNorOkres.Dopisz); it stays empty.
+              kpkalennorokres.gRoz1Zm = krekord2.IsGRoz1ZmNull() ? XKPConst.DataZerowa : krekord2.GRoz1Zm;
+              kpkalennorokres.gRoz2Zm = krekord2.IsGRoz2ZmNull() ? XKPConst.DataZerowa : krekord2.GRoz2Zm;
+              kpkalennorokres.gRoz3Zm = krekord2.IsGRoz3ZmNull() ? XKPConst.DataZerowa : krekord2.GRoz3Zm;
+              kpkalennorokres.grozNoc = krekord2.IsGrozNocNull() ? XKPConst.DataZerowa : krekord2.GrozNoc;
               kpkalennorokres.ilGodzPrzerw = krekord2.IlGodzPrzerw;
               kpkalennorokres.DailyNormMonday = krekord2.ND1;
               kpkalennorokres.DailyNormTuesday = krekord2.ND2;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -259,12 +260,38 @@ namespace Infra.Formy
             if (forma == f) return;
             OdlaczForme();
             forma = f;
+            PrzywrocWysokoscPodTytulem(f);
             forma.KeyPreview = true;
             forma.KeyDown += Forma_KeyDown;
             forma.HandleCreated += Forma_HandleCreated;
             forma.Shown += Forma_Shown;
             forma.FormClosed += Forma_FormClosed;
             if (forma.IsHandleCreated && !forma.Visible) PokazSplash();
+        }
+
+        /// <summary>
+        /// Mono liczy rozmiar okna bez paska tytułu, gdy ControlBox = false ustawiono przy pustym tytule (designer
+        /// ustawia Text na końcu), i trzyma go, gdy tytuł się pojawia: obszar roboczy traci wysokość paska, a pola
+        /// zachodzą na przyciski zadokowane u dołu. Przed utworzeniem okna obszar roboczy dostaje rozmiar z designera
+        /// (przeskalowany jak reszta formy), jak w .NET.
+        /// </summary>
+        private static void PrzywrocWysokoscPodTytulem(Form f)
+        {
+            if (Type.GetType("Mono.Runtime") == null || f.ControlBox || f.Text.Length == 0
+                || f.FormBorderStyle == FormBorderStyle.None || f.IsHandleCreated || !f.TopLevel)
+                return;
+            SizeF skala = new SizeF(1, 1);
+            if (f.AutoScaleMode != AutoScaleMode.None && !f.AutoScaleDimensions.IsEmpty)
+                skala = new SizeF(f.CurrentAutoScaleDimensions.Width / f.AutoScaleDimensions.Width,
+                    f.CurrentAutoScaleDimensions.Height / f.AutoScaleDimensions.Height);
+            Size rozmiar = f.Size;
+            string tytul = f.Text;
+            f.Text = "";
+            f.ClientSize = rozmiar;
+            Size ramka = f.Size - rozmiar;
+            f.Text = tytul;
+            f.ClientSize = new Size(rozmiar.Width - (int)Math.Round(ramka.Width * skala.Width),
+                rozmiar.Height - (int)Math.Round(ramka.Height * skala.Height));
         }
 
         private void OdlaczForme()

@@ -93,7 +93,10 @@ namespace Infra.Formy
             base.OnKeyPress(e);
         }
 
-        /// <summary>Sprawdza pole: wymagalność, dozwolone znaki, walidacja użytkownika.</summary>
+        /// <summary>
+        /// Sprawdza pole: wymagalność, dozwolone znaki (tekstu wpisanego przez użytkownika, nie tekstu, który
+        /// program kładzie w polu tylko do odczytu, np. "Automatycznie"), walidacja użytkownika.
+        /// </summary>
         public bool _IsOk()
         {
             _ClearErrors();
@@ -106,7 +109,7 @@ namespace Infra.Formy
                     return false;
                 }
             }
-            else
+            else if (!ReadOnly)
             {
                 string blad = SprawdzTekst(Text);
                 if (blad != null)

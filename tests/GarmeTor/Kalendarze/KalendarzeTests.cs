@@ -1,5 +1,9 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Formy;
+using Infra.GarmeTor.XKP.Kalendarze.KPSlKalendarze;
 using Infra.Bezpieczenstwo;
 using Infra.GarmeTor.XKPSlowniki;
 using Xunit;
@@ -56,6 +60,26 @@ namespace Infra.Tests.GarmeTor.Kalendarze
             Assert.Equal("SS", KPKalenDaty.DajObiekt(1, new DateTime(2025, 5, 1)).rodzajDnia);
             Assert.Equal("W", KPKalenDaty.DajObiekt(1, new DateTime(2025, 5, 10)).rodzajDnia);
             Assert.Equal("N", KPKalenDaty.DajObiekt(1, new DateTime(2025, 5, 11)).rodzajDnia);
+
+            // Okres dopisany w oknie edycji okresów od 1 lipca dzieli okres całego roku: ten kończy się 30 czerwca.
+            KPKalenNorOkres lipiec = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                KPKalenOkresyEdycja okno = Application.OpenForms.OfType<KPKalenOkresyEdycja>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                ((InfraDateEdit)okno.Controls.Find("infradatePoczatekOkresu", true).Single()).Value = new DateTime(2025, 7, 1);
+                ((Button)okno.Controls.Find("buttonOK", true).Single()).PerformClick();
+                if (okno.Visible)
+                    okno.Close();
+            };
+            zegar.Start();
+            lipiec = ctrl.OtworzOknoOkresyEdycja(1, 2025, 1, true, null);
+            Assert.NotNull(lipiec);
+            Assert.Equal(new DateTime(2025, 6, 30), KPKalenNorOkres.DajObiekt(1, 2025, 1).okresNDo);
+            Assert.Equal(new DateTime(2025, 12, 31), KPKalenNorOkres.DajObiekt(1, 2025, lipiec.okresNormy).okresNDo);
 
             Assert.True(ctrl.UsunPelnaDefKalen(kal));
             Assert.False(KPSlKalen.CzyIstnieje(1));

@@ -64,6 +64,8 @@ namespace Infra.Tests.GarmeTor.Kalendarze
             Swieto(2026, 5, 1, "Święto Pracy (już wpisane)", true, "ADAM");
 
             Assert.True(ctrl.XSWIETAGenerujStaleRuchome(2026));
+            // Drugie generowanie tego roku w tym samym oknie niczego nie dubluje.
+            Assert.True(ctrl.XSWIETAGenerujStaleRuchome(2026));
 
             Assert.Equal("Święto Pracy (już wpisane)", XSwieta.DajObiekt(new DateTime(2026, 5, 1)).nazwaSwieta);
             XSwieta maj3 = XSwieta.DajObiekt(new DateTime(2026, 5, 3));

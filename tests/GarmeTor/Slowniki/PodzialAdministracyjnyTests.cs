@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Formy;
 using Infra.GarmeTor;
 using Xunit;
 
@@ -43,6 +47,43 @@ namespace Infra.Tests.GarmeTor.Slowniki
             Assert.Equal("lubuskie (LB)", woj.DajObiekt("LB").nWojew);
             woj.Usun(lb);
             Assert.False(woj.CzyIstnieje("LB"));
+        }
+
+        /// <summary>
+        /// Okno dopisywania województwa: OK przy pustych polach daje komunikat i ikony błędów przy polach, a pola
+        /// zostają obok swoich etykiet; poprawione województwo się zapisuje.
+        /// </summary>
+        [Fact]
+        public void Wojewodztwa_OknoDopisywania_PoBledziePolaObokEtykiet()
+        {
+            Func<Exception> blad = GdyOkno<FrmXSlWojDM>(okno =>
+            {
+                Button ok = (Button)okno.AcceptButton;
+                ok.PerformClick();
+                Label etykieta = Kontrolki(okno).OfType<Label>().Single(l => l.Text == "Nazwa:");
+                InfraTextBox[] pola = Kontrolki(okno).OfType<InfraTextBox>().ToArray();
+                Assert.True(pola[1].Left > etykieta.Right && Math.Abs(pola[1].Top - etykieta.Top) < pola[1].Height);
+                pola[0].Text = "OP";
+                pola[1].Text = "opolskie";
+                pola[2].Text = "16";
+                ok.PerformClick();
+            });
+
+            woj.Dodaj(null);
+
+            Assert.Null(blad());
+            Assert.Contains("Pole Symbol jest wymagane!", komunikaty.Single());
+            Assert.Equal("opolskie", woj.DajObiekt("OP").nWojew);
+        }
+
+        private static IEnumerable<Control> Kontrolki(Control c)
+        {
+            foreach (Control d in c.Controls)
+            {
+                yield return d;
+                foreach (Control w in Kontrolki(d))
+                    yield return w;
+            }
         }
 
         [Fact]

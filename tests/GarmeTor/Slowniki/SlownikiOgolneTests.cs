@@ -11,6 +11,25 @@ namespace Infra.Tests.GarmeTor.Slowniki
     /// <summary>Funkcje menu "Słowniki ogólne" GarmeTor.dll: okno z wierszami z bazy zastępczej, potem dopisywanie, zmiana, szukanie i usuwanie jak w oknie.</summary>
     public class SlownikiOgolneTests : SlownikiBaza
     {
+        /// <summary>Okno dopisywania grupy notatek (bez przycisków w pasku tytułu): pola stoją nad OK/Anuluj, wpisana grupa się zapisuje.</summary>
+        [Fact]
+        public void GrupyNotatek_OknoDopisywaniaPolaNadPrzyciskami()
+        {
+            CntrlXGrNotatek c = (CntrlXGrNotatek)Uchwyt(typeof(CntrlXGrNotatek));
+            Func<Exception> blad = GdyOkno<FrmXGrNotatekDM>(okno =>
+            {
+                Assert.True(Pole<InfraTextBox>(okno, "txtNaGrupy").Bottom <= Pole<Button>(okno, "btnOK").Parent.Top);
+                Pole<InfraTextBox>(okno, "txtGrupa").Text = "NOTY";
+                Pole<InfraTextBox>(okno, "txtNaGrupy").Text = "Notatki";
+                Pole<Button>(okno, "btnOK").PerformClick();
+            });
+
+            c.Dopisz(null);
+
+            Assert.Null(blad());
+            Assert.Equal("Notatki", XGrNotatek.DajObiekt("NOTY").naGrNotatek);
+        }
+
         [Fact]
         public void GrupyNotatek_DopiszZmienZnajdzUsun()
         {
