@@ -9,6 +9,7 @@ using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.Pomocnicze;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Formy;
+using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 
