@@ -1,0 +1,103 @@
+-- Tabele kpnet.dll w postaci SQL Servera, którą czyta też SQLite (SqliteDostepBd.NowaBaza / WykonajSkrypt).
+-- Kolumny i typy z poleceń klas dziedzinowych słowników kadrowych (src/KP/Slowniki) i z ich DataSetów.
+
+-- Komórki organizacyjne (słownik XSK): KPSlKOrg, CtrlKPSlKOrg, SlKOrg.
+CREATE TABLE KPSlKOrg (
+    SySlow varchar(3) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    Nazwa varchar(100) NULL,
+    NazwaSkr varchar(40) NULL,
+    Lokalizacja varchar(100) NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlKOrg PRIMARY KEY (SySlow, Kod)
+)
+GO
+
+-- Szczeble produkcyjne (słownik XSS): KPSlStPr; RodzajStPr to symbol rodzaju szczebla.
+CREATE TABLE KPSlStPr (
+    SySlow varchar(3) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    Nazwa varchar(100) NULL,
+    NazwaSkr varchar(40) NULL,
+    RodzajStPr char(1) NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    Waga int NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlStPr PRIMARY KEY (SySlow, Kod)
+)
+GO
+
+-- Rodzaje umów (o pracę: TypUmowy '1', cywilnoprawnych: pozostałe typy): KPSlUmowy, CtrlKPSlUmowy.
+CREATE TABLE KPSlUmowy (
+    TypUmowy char(1) NOT NULL,
+    Kod varchar(10) NOT NULL,
+    Nazwa varchar(100) NULL,
+    LimitIlosc int NULL,
+    MaxPrzerwaMce int NULL,
+    MaxPrzerwaDni int NULL,
+    StatusZatrud varchar(2) NULL,
+    SposNumeracji char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlUmowy PRIMARY KEY (TypUmowy, Kod)
+)
+GO
+
+-- Sposoby rozwiązania umów wg dat zmian ustawy: KPSlZUmowy.
+CREATE TABLE KPSlZUmowy (
+    TypUmowy char(1) NOT NULL,
+    Kod varchar(10) NOT NULL,
+    DataZmUstawy datetime NOT NULL,
+    Nazwa varchar(200) NULL,
+    PodstPrawna varchar(200) NULL,
+    TrybZakoncz char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlZUmowy PRIMARY KEY (TypUmowy, Kod, DataZmUstawy)
+)
+GO
+
+-- Miejsca wypłaty: KPSlMWyp.
+CREATE TABLE KPSlMWyp (
+    NrMWyp varchar(10) NOT NULL,
+    NazwaSkr varchar(40) NULL,
+    Lokalizacja varchar(100) NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlMWyp PRIMARY KEY (NrMWyp)
+)
+GO
+
+-- Systemy płacy (słownik XSW): KPSlSysPl.
+CREATE TABLE KPSlSysPl (
+    SySlow varchar(3) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    NazwaSkr varchar(40) NULL,
+    RodzajStawki char(1) NULL,
+    KodZasad varchar(10) NULL,
+    TerminWyp int NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlSysPl PRIMARY KEY (SySlow, Kod)
+)
+GO
+
+-- Terminy (rodzaj terminu i dzień): KPTerminy.
+CREATE TABLE KPTerminy (
+    AkcjaTermin varchar(10) NOT NULL,
+    Termin int NOT NULL,
+    KodTerminu varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPTerminy PRIMARY KEY (AkcjaTermin, Termin)
+)
+GO

@@ -1,0 +1,65 @@
+using System;
+using Infra.GarmeTor.XKP;
+using Infra.GarmeTor.XKP.StrukturyDanychKP;
+using Infra.KP.Slowniki;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Słowniki kadrowe za logowaniem: komórki organizacyjne (XSK) i rodzaje umów o pracę i cywilnoprawnych,
+    /// otwierane funkcjami menu z kpnet.xml, z zapisem, zmianą i usunięciem przez kontroler.
+    /// </summary>
+    public class KPSlownikiTests : KPBaza
+    {
+        public KPSlownikiTests() : base("KP-SLKADRY-ORGANIZ", "KP-SLOWNIKI-SLUMOWY")
+        {
+            Naglowek("XSK", "Komórki organizacyjne", 10);
+        }
+
+        private static KPSlKOrg Komorka(string kod, string nazwa)
+        {
+            return new KPSlKOrg("XSK", kod, nazwa, nazwa.Substring(0, 4), "Poznań", new DateTime(2024, 1, 1), XKPConst.DataZerowa, "", DateTime.Now);
+        }
+
+        [Fact]
+        public void KomorkiOrganizacyjne_PelnaObsluga_DopiszZmienUsun()
+        {
+            CtrlKPSlKOrg cntrl = CtrlKPSlKOrg.DajUchwyt(upr);
+            Assert.True(cntrl.ZapisanieDanychDoBazy(Komorka("K01", "Dział kadr")));
+            Assert.True(cntrl.ZapisanieDanychDoBazy(Komorka("K02", "Księgowość")));
+
+            Assert.Equal(new[] { "K01|Dział kadr|Poznań", "K02|Księgowość|Poznań" },
+                WierszeOkna<SlKOrg>(typeof(CtrlKPSlKOrg), "WywolanieSlKOrgPelnaObsluga", "gridKomorki", "Kod", "Nazwa", "Lokalizacja"));
+
+            KPSlKOrg zmieniona = Komorka("K02", "Księgowość płac");
+            Assert.True(cntrl.ZapisanieDanychDoBazy(zmieniona));
+            Assert.Equal("Księgowość płac", KPSlKOrg.DajObiekt("XSK", "K02").nazwa);
+            Assert.Equal("JAN", KPSlKOrg.DajObiekt("XSK", "K02").oper);
+            Assert.True(cntrl.UsuniecieZapisu(zmieniona, null));
+            Assert.False(KPSlKOrg.CzyIstnieje("XSK", "K02"));
+            Assert.Empty(komunikaty);
+        }
+
+        [Fact]
+        public void KomorkiOrganizacyjne_BezNaglowkaSlownika_KomunikatIBrakUchwytu()
+        {
+            baza.PolBezW("delete from XNagObEw");
+            Assert.Null(CtrlKPSlKOrg.DajUchwyt(upr));
+            Assert.Single(komunikaty);
+        }
+
+        [Fact]
+        public void RodzajeUmow_OPraceICywilnoprawne_KazdyWSwoimOknie()
+        {
+            CtrlKPSlUmowy cntrl = CtrlKPSlUmowy.DajUchwyt(upr);
+            Assert.True(cntrl.ZapisanieDanychDoBazy(TypUmowyEnum.UmowaOPrace, new KPSlUmowy('1', "UP1", "Na czas nieokreślony", 0, 0, 0, "", 'A', "", DateTime.Now), TrybPracyDopiszModyfikujEnum.Dopisz));
+            Assert.True(cntrl.ZapisanieDanychDoBazy(TypUmowyEnum.UmowaZlecenie, new KPSlUmowy('2', "UZ1", "Zlecenie", 0, 0, 0, "", 'A', "", DateTime.Now), TrybPracyDopiszModyfikujEnum.Dopisz));
+
+            Assert.Equal(new[] { "UP1|Na czas nieokreślony" },
+                WierszeOkna<SlUmowy>(typeof(CtrlKPSlUmowy), "WywolanieRodzajeUmowOPrace", "gridRodzUmow", "Kod", "Nazwa"));
+            Assert.Equal(new[] { "UZ1|Zlecenie" },
+                WierszeOkna<SlUmowy>(typeof(CtrlKPSlUmowy), "WywolanieRodzajeUmowCywilnoprawnych", "gridRodzUmow", "Kod", "Nazwa"));
+        }
+    }
+}
