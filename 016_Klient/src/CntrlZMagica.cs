@@ -22,7 +22,7 @@ namespace Klient
         {
             upr = pUpr;
             // okresO is taken for today's date when the object is built.
-            XOkresy xOkresy = XOkresy.DajOkresDlaDaty(DateTime.Today, true);
+            Infra.GarmeTor.XOkresy xOkresy = Infra.GarmeTor.XOkresy.DajOkresDlaDaty(DateTime.Today, true);
             okresO = xOkresy.okresO;
         }
 
@@ -48,14 +48,14 @@ namespace Klient
             int numer = 0;
             //pobranie danych
             DataSet dsZXSlKthObcy = new DataSet();
-            XSlKthObcy.DajWszystko(dsZXSlKthObcy);
+            ForeignCounterparty.GetAll(dsZXSlKthObcy);
 
             //dodanie nowych kontrahentów do bazy danych, jeżeli nie istniejeą
             foreach (DataRow dr in dsZXSlKthObcy.Tables[0].Rows)
             {
-                XSlKthObcy xSlKthObcy = XSlKthObcy.DataRow2XSlKthObcy(dr);
+                ForeignCounterparty xSlKthObcy = ForeignCounterparty.DataRow2XSlKthObcy(dr);
 
-                if (!XSlKth.CzyIstnieje(xSlKthObcy.rdAnalityk.Trim(), xSlKthObcy.analitykaKlucz.Trim()))
+                if (!Counterparty.CzyIstnieje(xSlKthObcy.rdAnalityk.Trim(), xSlKthObcy.analitykaKlucz.Trim()))
                 {
                     // znajdźmy id miasta
                     string miastoNowe = xSlKthObcy.miejscowosc.Trim();
@@ -64,28 +64,28 @@ namespace Klient
                     string klucz = "";
                     if (!string.IsNullOrWhiteSpace(miastoNowe))
                         {
-                        klucz = XSlMiast.ObliczNazwaKlucz(miastoNowe);
+                        klucz = XSlMiast.ComputeKeyName(miastoNowe);
                         }
 
                     int idMiasto = 0;
 
-                    if (string.IsNullOrEmpty(xSlKthObcy.syKraj.Trim()))
+                    if (string.IsNullOrEmpty(xSlKthObcy.CountryCode.Trim()))
                         {
                         // An empty country code is taken as Poland. The test below compares
                         // untrimmed text with "PL", so " PL" takes the other branch.
-                        xSlKthObcy.syKraj = "PL";
+                        xSlKthObcy.CountryCode = "PL";
                         }
 
                     //sprawdźmy czy miasto istnieje, jeżeli istnieje wyszukajmy jego numer miasta
-                    if (XSlMiast.CzyIstniejeNazwaKluczWKraju(klucz, xSlKthObcy.syKraj.Trim()))
+                    if (XSlMiast.ExistsKeyInCountry(klucz, xSlKthObcy.CountryCode.Trim()))
                         {
-                        if (xSlKthObcy.syKraj == "PL")
+                        if (xSlKthObcy.CountryCode == "PL")
                             {
-                            idMiasto = XSlMiast.SzukajNMiastaPLpoKluczu(miastoNowe);
+                            idMiasto = XSlMiast.FindCityNumberByKey(miastoNowe);
                             }
                         else
                             {
-                            idMiasto = XSlMiast.SzukajNMiastaWKraj(miastoNowe, xSlKthObcy.syKraj.Trim());
+                            idMiasto = XSlMiast.FindCityNumberInCountry(miastoNowe, xSlKthObcy.CountryCode.Trim());
                             }
                         }
 
@@ -95,9 +95,9 @@ namespace Klient
                         XSlMiast xSlMiast = new XSlMiast()
                         {
                             nMiasta = miastoNowe,
-                            nazwaKlucz = klucz,
-                            syKraj = xSlKthObcy.syKraj.Trim(),
-                            komentarzKodPoczt = xSlKthObcy.kodPocztowy.Trim(),
+                            KeyName = klucz,
+                            CountryCode = xSlKthObcy.CountryCode.Trim(),
+                            komentarzKodPoczt = xSlKthObcy.PostalCode.Trim(),
                             miastoWies = ' '
                         };
                         // The number is fetched before Dopisz so the new contractor can point to
@@ -108,28 +108,28 @@ namespace Klient
                     }
 
                     //utwórzmy nowy obiekt XSlKth
-                    XSlKth xSlKth = new XSlKth()
+                    Counterparty xSlKth = new Counterparty()
                     {
                         sySlow = xSlKthObcy.rdAnalityk.Trim(),
-                        syKth = xSlKthObcy.analitykaKlucz.Trim(),
-                        typKth = 'O',
-                        syKraj = xSlKthObcy.syKraj.Trim(),
-                        naSkrKth = xSlKthObcy.nazwaSkr.Trim(),
-                        naKth1 = xSlKthObcy.nazwa1.Trim(),
-                        naKth2 = xSlKthObcy.nazwa2.Trim(),
-                        naKth3 = xSlKthObcy.nazwa3.Trim(),
-                        naKth4 = xSlKthObcy.nazwa4.Trim(),
-                        naKth5 = "",
-                        naKth6 = "",
-                        kodPoczt = xSlKthObcy.kodPocztowy.Trim(),
-                        idPocztaMiejsc = idMiasto,
+                        Symbol = xSlKthObcy.analitykaKlucz.Trim(),
+                        CounterpartyType = 'O',
+                        CountryCode = xSlKthObcy.CountryCode.Trim(),
+                        ShortName = xSlKthObcy.ShortName.Trim(),
+                        FullNameLine1 = xSlKthObcy.Name1.Trim(),
+                        FullNameLine2 = xSlKthObcy.Name2.Trim(),
+                        FullNameLine3 = xSlKthObcy.Name3.Trim(),
+                        FullNameLine4 = xSlKthObcy.Name4.Trim(),
+                        FullNameLine5 = "",
+                        FullNameLine6 = "",
+                        PostalCode = xSlKthObcy.PostalCode.Trim(),
+                        PostOfficeCityId = idMiasto,
                         idMiejscowosc = idMiasto,
                         ulica = xSlKthObcy.ulica.Trim(),
                         nrDomu = "",
                         nrLokalu = "",
-                        placiVAT = string.IsNullOrEmpty(xSlKthObcy.nIP.Trim()),
-                        nIP = xSlKthObcy.nIP.Trim(),
-                        nIPKlucz = xSlKthObcy.nIP.Replace("-", "").Replace(" ", ""),
+                        placiVAT = string.IsNullOrEmpty(xSlKthObcy.TaxId.Trim()),
+                        Nip = xSlKthObcy.TaxId.Trim(),
+                        NipKey = xSlKthObcy.TaxId.Replace("-", "").Replace(" ", ""),
                         nIPUE = "",
                         pesel = xSlKthObcy.pesel.Trim(),
                         regon = xSlKthObcy.regon.Trim()

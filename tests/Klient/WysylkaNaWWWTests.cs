@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using global::Klient;
+using WSInfraLicencje;
+using Xunit;
+
+namespace Infra.Tests.Klient
+{
+    /// <summary>
+    /// "Klient: Wysyłka wszystkich danych na stronę WWW" (CntrlWyslijNaWWW) do usługi WWW licencji
+    /// zastępczej (stubs/WSInfraLicencje, port z tests/App.config). Funkcja najpierw łączy klasy
+    /// części z bazą klientów na SQL Serverze (CntrlKlient.UstawCSKlienta, stały adres serwera, do
+    /// którego baza zastępcza nie sięga), dlatego test podaje im bazę zastępczą przez SetBaza, jak
+    /// robi to UstawCSKlienta, i wykonuje dalsze kroki funkcji: słownik systemów, potem klientów.
+    /// </summary>
+    public class WysylkaNaWWWTests : KlientBaza
+    {
+        private readonly UslugaLicencji usluga = new UslugaLicencji(18086, CntrlKlient.Haslo());
+
+        public WysylkaNaWWWTests()
+        {
+            usluga.Uruchom();
+            baza.PolBezW("insert into SlSystemow(SymbolSystemu, NazwaSystemu, NrDlaLicencji) values ('KP', 'Kadry i płace', 1)");
+            baza.PolBezW("insert into SlSystemow(SymbolSystemu, NazwaSystemu, NrDlaLicencji) values ('FK', 'Księgowość', 2)");
+            baza.PolBezW("insert into SlSystemow(SymbolSystemu, NazwaSystemu, NrDlaLicencji) values ('  ', 'Bez symbolu', 3)");
+            baza.PolBezW("insert into Kontrahenci(RdKth, SlKth, NazwaSkr, Nazwa, Ulica, Miejscowosc, EMail) values ('K', 'ABC', 'ABC', 'ABC sp. z o.o.', 'Polna 1', '00950Warszawa', 'biuro@abc.example')");
+            baza.PolBezW("insert into Kontrahenci(RdKth, SlKth, NazwaSkr, Nazwa, Ulica, Miejscowosc) values ('K', 'XYZ', ' ', 'XYZ', 'Leśna 2', '60001Poznań')");
+            baza.PolBezW("insert into Kontrahenci(RdKth, SlKth, NazwaSkr, Nazwa, Ulica, Miejscowosc) values ('K', 'BEZ', 'BEZ', 'Bez systemów', 'Długa 3', '30002Kraków')");
+            Licencja("ABC", "KP", "L1");
+            Licencja("ABC", "  ", "L2");
+            Licencja("XYZ", "FK", "L3");
+        }
+
+        public override void Dispose()
+        {
+            usluga.Zatrzymaj();
+            base.Dispose();
+        }
+
+        private void Licencja(string slKth, string system, string licencja)
+        {
+            baza.PolBezW("insert into KthSystemy(RdKth, SlKth, SymbolSystemu, Licencja, DataZakupu, IloscStanowisk, CzyOplataLicencyjna, CzyUKO, CzyOLwUKO, OplataLicencyjnaOd)"
+                + " values ('K', @0, @1, @2, '2023-05-10', 3, 1, 0, 0, '2024-01-01')",
+                slKth, System.Data.DbType.AnsiString, slKth.Length, system, System.Data.DbType.AnsiString, system.Length, licencja, System.Data.DbType.AnsiString, licencja.Length);
+        }
+
+        private bool Krok(object cntrl, string metoda)
+        {
+            return (bool)Wywolaj(cntrl, metoda);
+        }
+
+        [Fact]
+        public void WyslijNaWWW_SlownikIKlienciZSystemamiDocierajaDoUslugi()
+        {
+            object cntrl = Uchwyt(typeof(CntrlWyslijNaWWW));
+
+            Assert.True(Krok(cntrl, "SlSystemowNaWWW"));
+            Assert.True(Krok(cntrl, "KontrahenciNaWWW"));
+
+            Assert.Equal(new[] { "SprawdzStruktury", "WyczyscBazeWS", "SlSystemyDoWS", "KontrahentDoWS", "KthSystemyDoWS", "KontrahentDoWS" }, usluga.Wywolania);
+            Assert.Equal(new[] { "FK", "KP" }, usluga.Systemy.Keys.OrderBy(k => k).ToArray());
+            Assert.Equal("Kadry i płace|Klient", usluga.Systemy["KP"]["Nazwa"] + "|" + usluga.Systemy["KP"]["Oper"]);
+            Assert.Equal(new[] { "K/ABC", "K/BEZ" }, usluga.Kontrahenci.Keys.OrderBy(k => k).ToArray());
+            Assert.Equal("00-950|ABC sp. z o.o.|Polna 1|biuro@abc.example", string.Join("|", new[] { "Kod_Miejscowosc", "NazwaPelna", "Ulica_NrDomu", "Email" }.Select(p => usluga.Kontrahenci["K/ABC"][p])));
+            Assert.Equal("ABC|KP|L1|3|true", string.Join("|", new[] { "SlKth", "SymbolSystemu", "Licencja", "IloscStanowisk", "CzyOplataLicencyjna" }.Select(p => usluga.SystemyKontrahentow.Single()[p])));
+            Assert.Empty(komunikaty);
+        }
+
+        /// <summary>Bez prawa INFRA-KLIENT-WIDOK funkcja kończy się komunikatem i nic nie wysyła.</summary>
+        [Fact]
+        public void WyslijNaWWW_BezUprawnieniaNicNieWysyla()
+        {
+            object cntrl = typeof(CntrlWyslijNaWWW).GetMethod("DajUchwyt").Invoke(null, new object[] { Bazy.BazaTestowa.Zaloguj(baza, "OLA", "!INFRA-KLIENT-WIDOK") });
+
+            Wywolaj(cntrl, "WyslijNaWWW");
+
+            Assert.Single(komunikaty);
+            Assert.Empty(usluga.Wywolania);
+        }
+
+        /// <summary>Usługa odrzuca hasło: wysyłka kończy się po sprawdzeniu struktur, z komunikatem błędu usługi.</summary>
+        [Fact]
+        public void SprawdzStruktury_BladUslugiKonczyWysylke()
+        {
+            usluga.Zatrzymaj();
+            UslugaLicencji inna = new UslugaLicencji(18086, "inne hasło");
+            inna.Uruchom();
+            try
+            {
+                Assert.False(Krok(Uchwyt(typeof(CntrlWyslijNaWWW)), "SlSystemowNaWWW"));
+                Assert.Equal(new[] { "SprawdzStruktury" }, inna.Wywolania);
+                Assert.Equal(new[] { "Błąd|Sprawdż struktury:Nieprawidłowe hasło" }, komunikaty);
+            }
+            finally { inna.Zatrzymaj(); }
+        }
+
+        /// <summary>Licencja klienta z pustą liczbą stanowisk przerywa wysyłkę klientów.</summary>
+        [Fact]
+        public void KontrahenciNaWWW_PustaWartoscLicencjiPrzerywa()
+        {
+            baza.PolBezW("update KthSystemy set IloscStanowisk = null where Licencja = 'L1'");
+            object cntrl = Uchwyt(typeof(CntrlWyslijNaWWW));
+            Krok(cntrl, "SlSystemowNaWWW");
+
+            Assert.Throws<InvalidOperationException>(() => Krok(cntrl, "KontrahenciNaWWW"));
+            Assert.Empty(usluga.SystemyKontrahentow);
+        }
+    }
+}
