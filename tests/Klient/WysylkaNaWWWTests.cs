@@ -15,7 +15,7 @@ namespace Infra.Tests.Klient
     /// </summary>
     public class WysylkaNaWWWTests : KlientBaza
     {
-        private readonly UslugaLicencji usluga = new UslugaLicencji(18086, CntrlKlient.Haslo());
+        private readonly UslugaLicencji usluga = new UslugaLicencji(18087, CntrlKlient.Haslo());
 
         public WysylkaNaWWWTests()
         {
@@ -83,7 +83,7 @@ namespace Infra.Tests.Klient
         public void SprawdzStruktury_BladUslugiKonczyWysylke()
         {
             usluga.Zatrzymaj();
-            UslugaLicencji inna = new UslugaLicencji(18086, "inne hasło");
+            UslugaLicencji inna = new UslugaLicencji(18087, "inne hasło");
             inna.Uruchom();
             try
             {
