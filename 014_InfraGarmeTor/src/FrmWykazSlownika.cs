@@ -146,7 +146,7 @@ namespace Infra.GarmeTor
         }
 
         /// <summary>Otwiera okno w trybie wyboru; zwraca wybrany obiekt albo null.</summary>
-        internal T Szukaj(IWin32Window oknoRodzica)
+        protected internal T Szukaj(IWin32Window oknoRodzica)
         {
             przyciski._PokazOK();
             ShowInTaskbar = false;

@@ -25,6 +25,18 @@ namespace Infra.Tests.Bazy
             }
         }
 
+        /// <summary>
+        /// Folder programu zakończony separatorem, jak obok Infra.exe: moduły dopisują do
+        /// AppDomain.BaseDirectory samą nazwę DLL (BaseDirectory + "NFK.dll"), a domena testów xunit
+        /// podaje folder bez końcowego separatora.
+        /// </summary>
+        public static void FolderProgramuJakInfraExe()
+        {
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            if (!setup.ApplicationBase.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                setup.ApplicationBase += Path.DirectorySeparatorChar;
+        }
+
         /// <summary>Nowa baza z tabelami ze schematów, np. "012_Infra/schema.sql".</summary>
         public static SqliteDostepBd Nowa(params string[] schematy)
         {
