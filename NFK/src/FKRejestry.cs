@@ -2,15 +2,19 @@ using System;
 using System.Data;
 using Infra.Bazy;
 using Infra.Formy;
+using Infra.GarmeTor;
+using Infra.Standardy;
 
 namespace Infra.NFK
 {
 	/// <summary>
 	/// Rejestr księgowy (tabela FKRejestry) w okresie obrachunkowym: kasy, banki, rejestry VAT. Kasa czyta
-	/// jego nazwę, walutę, konto i słownik obiektów ewidencyjnych (podrejestrów).
+	/// jego nazwę, walutę, konto i słownik obiektów ewidencyjnych (podrejestrów). Jako klasa dziedzinowa pól
+	/// wyboru rejestru: klucz to okres i symbol rozdzielone znakiem nowej linii (człon przed - okres), sam symbol
+	/// oznacza okres firmy; klucz obiektu to symbol, opis to nazwa.
 	/// </summary>
 	[InitDb]
-	public class FKRejestry
+	public class FKRejestry : IKlasaDziedzinowa
 	{
 		public int? okresO;
 		public string syRejestru;
@@ -74,5 +78,36 @@ namespace Infra.NFK
 				syWaluty == null ? DBNull.Value : (object)syWaluty, DbType.AnsiString, syWaluty == null ? 1 : syWaluty.Length,
 				konto == null ? DBNull.Value : (object)konto, DbType.AnsiString, konto == null ? 1 : konto.Length);
 		}
+
+		private static FKRejestry ZKlucza(string klucz)
+		{
+			string[] czlony = (klucz ?? "").Split(KlasaDziedzinowa.SeparatorKlucza);
+			return czlony.Length > 1
+				? DajObiekt(Int32.Parse(czlony[0]), czlony[1])
+				: DajObiekt(CntrlXOkresy.okresFirmy.okresO, czlony[0]);
+		}
+
+		#region IKlasaDziedzinowa
+		public IKlasaDziedzinowa I_PobierzObiekt(string klucz)
+		{
+			return ZKlucza(klucz);
+		}
+
+		public bool I_SprawdzPoprawnosc(string klucz)
+		{
+			return ZKlucza(klucz) != null;
+		}
+
+		public string I_PobierzOpis(string klucz)
+		{
+			FKRejestry r = ZKlucza(klucz);
+			return r == null ? "" : r.nzRejestru;
+		}
+
+		public string I_DajKlucz()
+		{
+			return syRejestru;
+		}
+		#endregion
 	}
 }
