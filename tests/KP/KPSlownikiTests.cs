@@ -61,5 +61,45 @@ namespace Infra.Tests.KP
             Assert.Equal(new[] { "UZ1|Zlecenie" },
                 WierszeOkna<SlUmowy>(typeof(CtrlKPSlUmowy), "WywolanieRodzajeUmowCywilnoprawnych", "gridRodzUmow", "Kod", "Nazwa"));
         }
+
+        [Fact]
+        public void MiejscaWyplaty_PelnaObsluga_DopiszUsun()
+        {
+            CtrlKPSlMWyp cntrl = CtrlKPSlMWyp.DajUchwyt(upr);
+            Assert.True(cntrl.ZapisanieDanychDoBazy(new KPSlMWyp("01", "Kasa", "Poznań", new DateTime(2024, 1, 1), XKPConst.DataZerowa, "", DateTime.Now)));
+            Assert.True(cntrl.ZapisanieDanychDoBazy(new KPSlMWyp("02", "Przelew", "", XKPConst.DataZerowa, XKPConst.DataZerowa, "", DateTime.Now)));
+
+            Assert.Equal(new[] { "01|Kasa|Poznań", "02|Przelew|" },
+                WierszeOkna<SlMWyp>(typeof(CtrlKPSlMWyp), "WywolanieSlMWypPelnaObsluga", "gridMWyp", "NrMWyp", "NazwaSkr", "Lokalizacja"));
+            Assert.True(cntrl.UsuniecieZapisu(KPSlMWyp.DajObiekt("02"), null));
+            Assert.Null(KPSlMWyp.DajObiekt("02"));
+        }
+
+        [Fact]
+        public void SystemyPlacy_PelnaObsluga_WierszeSlownikaXSW()
+        {
+            Naglowek("XSW", "Systemy płacy", 10);
+            CtrlKPSlSysPl cntrl = CtrlKPSlSysPl.DajUchwyt(upr);
+            Assert.True(cntrl.ZapisanieDanychDoBazy(new KPSlSysPl("XSW", "S1", "Czasowy", '1', "", 10, XKPConst.DataZerowa, XKPConst.DataZerowa, "", DateTime.Now)));
+
+            Assert.Equal(new[] { "S1|Czasowy|10" },
+                WierszeOkna<SlSysPl>(typeof(CtrlKPSlSysPl), "WywolanieSlSysPlPelnaObsluga", "gridSysPl", "Kod", "NazwaSkr", "TerminWyp"));
+            Assert.Equal("JAN", KPSlSysPl.DajObiekt("XSW", "S1").oper);
+        }
+
+        [Fact]
+        public void SposobyRozwiazania_KazdyTypUmowyWSwoimOknie()
+        {
+            CtrlKPSlZUmowy cntrl = CtrlKPSlZUmowy.DajUchwyt(upr);
+            Assert.True(cntrl.ZapisanieDanychDoBazy(new KPSlZUmowy('1', "30", new DateTime(2003, 1, 1), "Za porozumieniem stron", "art. 30", '1', "", DateTime.Now)));
+            Assert.True(cntrl.ZapisanieDanychDoBazy(new KPSlZUmowy('2', "Z1", new DateTime(2003, 1, 1), "Wypowiedzenie zlecenia", "", '1', "", DateTime.Now)));
+
+            Assert.Equal(new[] { "30|Za porozumieniem stron" },
+                WierszeOkna<SlZUmowy>(typeof(CtrlKPSlZUmowy), "WywolanieSlZUmowyPelnaObsluga", "gridZUmowy", "Kod", "Nazwa"));
+            Assert.Equal(new[] { "Z1|Wypowiedzenie zlecenia" },
+                WierszeOkna<SlZUmowy>(typeof(CtrlKPSlZUmowy), "WywolanieSlZUmowyUZPelnaObsluga", "gridZUmowy", "Kod", "Nazwa"));
+            Assert.Empty(WierszeOkna<SlZUmowy>(typeof(CtrlKPSlZUmowy), "WywolanieSlZUmowyUODPelnaObsluga", "gridZUmowy", "Kod"));
+            Assert.Empty(WierszeOkna<SlZUmowy>(typeof(CtrlKPSlZUmowy), "WywolanieSlZUmowyIPelnaObsluga", "gridZUmowy", "Kod"));
+        }
     }
 }

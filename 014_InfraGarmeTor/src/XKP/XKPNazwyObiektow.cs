@@ -14,7 +14,7 @@ namespace Infra.GarmeTor.XKP
 
         static public string KPKUPlace { get { return "SKŁADNIK WYNAGRODZENIA"; } }
 
-        static public string PayComponentDictionaryName { get { return "SŁOWNIK SKŁADNIKÓW PŁAC"; } }
+        static public string XSlSkPl { get { return "SŁOWNIK SKŁADNIKÓW PŁAC"; } }
 
         #endregion
 

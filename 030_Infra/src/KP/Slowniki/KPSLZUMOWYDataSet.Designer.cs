@@ -185,6 +185,8 @@ namespace Infra.KP.Slowniki {
             
             private System.Data.DataColumn column_TrybZakonczOpis;
             
+            private System.Data.DataColumn column_NULLDateTime;
+            
             private System.Data.DataColumn column_DataZmUstawyNULL;
             
             internal KPSlZUmowyDataTable() {
@@ -274,6 +276,12 @@ namespace Infra.KP.Slowniki {
                 }
             }
             
+            public System.Data.DataColumn _NULLDateTimeColumn {
+                get {
+                    return this.column_NULLDateTime;
+                }
+            }
+            
             public System.Data.DataColumn _DataZmUstawyNULLColumn {
                 get {
                     return this.column_DataZmUstawyNULL;
@@ -298,7 +306,7 @@ namespace Infra.KP.Slowniki {
                 this.Rows.Add(row);
             }
             
-            public KPSlZUmowyRow AddKPSlZUmowyRow(string TypUmowy, string Kod, System.DateTime DataZmUstawy, string Nazwa, string PodstPrawna, string TrybZakoncz, string Oper, System.DateTime DataCzas, string _TrybZakonczOpis, string _DataZmUstawyNULL) {
+            public KPSlZUmowyRow AddKPSlZUmowyRow(string TypUmowy, string Kod, System.DateTime DataZmUstawy, string Nazwa, string PodstPrawna, string TrybZakoncz, string Oper, System.DateTime DataCzas, string _TrybZakonczOpis, System.DateTime _NULLDateTime, System.DateTime _DataZmUstawyNULL) {
                 KPSlZUmowyRow rowKPSlZUmowyRow = ((KPSlZUmowyRow)(this.NewRow()));
                 rowKPSlZUmowyRow.ItemArray = new object[] {
                         TypUmowy,
@@ -310,6 +318,7 @@ namespace Infra.KP.Slowniki {
                         Oper,
                         DataCzas,
                         _TrybZakonczOpis,
+                        _NULLDateTime,
                         _DataZmUstawyNULL};
                 this.Rows.Add(rowKPSlZUmowyRow);
                 return rowKPSlZUmowyRow;
@@ -342,6 +351,7 @@ namespace Infra.KP.Slowniki {
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
                 this.column_TrybZakonczOpis = this.Columns["_TrybZakonczOpis"];
+                this.column_NULLDateTime = this.Columns["_NULLDateTime"];
                 this.column_DataZmUstawyNULL = this.Columns["_DataZmUstawyNULL"];
             }
             
@@ -364,7 +374,9 @@ namespace Infra.KP.Slowniki {
                 this.Columns.Add(this.columnDataCzas);
                 this.column_TrybZakonczOpis = new System.Data.DataColumn("_TrybZakonczOpis", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.column_TrybZakonczOpis);
-                this.column_DataZmUstawyNULL = new System.Data.DataColumn("_DataZmUstawyNULL", typeof(string), null, System.Data.MappingType.Element);
+                this.column_NULLDateTime = new System.Data.DataColumn("_NULLDateTime", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.column_NULLDateTime);
+                this.column_DataZmUstawyNULL = new System.Data.DataColumn("_DataZmUstawyNULL", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.column_DataZmUstawyNULL);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPSlZUmowyKey1", new System.Data.DataColumn[] {
                                 this.columnTypUmowy,
@@ -541,10 +553,24 @@ namespace Infra.KP.Slowniki {
                 }
             }
             
-            public string _DataZmUstawyNULL {
+            public System.DateTime _NULLDateTime {
                 get {
                     try {
-                        return ((string)(this[this.tableKPSlZUmowy._DataZmUstawyNULLColumn]));
+                        return ((System.DateTime)(this[this.tableKPSlZUmowy._NULLDateTimeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPSlZUmowy._NULLDateTimeColumn] = value;
+                }
+            }
+            
+            public System.DateTime _DataZmUstawyNULL {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPSlZUmowy._DataZmUstawyNULLColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -601,6 +627,14 @@ namespace Infra.KP.Slowniki {
             
             public void Set_TrybZakonczOpisNull() {
                 this[this.tableKPSlZUmowy._TrybZakonczOpisColumn] = System.Convert.DBNull;
+            }
+            
+            public bool Is_NULLDateTimeNull() {
+                return this.IsNull(this.tableKPSlZUmowy._NULLDateTimeColumn);
+            }
+            
+            public void Set_NULLDateTimeNull() {
+                this[this.tableKPSlZUmowy._NULLDateTimeColumn] = System.Convert.DBNull;
             }
             
             public bool Is_DataZmUstawyNULLNull() {
