@@ -515,6 +515,12 @@ WHERE   m.NrMiasta = @0";
             }
         }
 
+        /// <summary>Miejscowość o numerze nrMiasta (nazwa, pod którą wołają ją moduły).</summary>
+        public static XSlMiast DajObiekt(int nrMiasta)
+        {
+            return GetByNumber(nrMiasta);
+        }
+
         //zwraca obiekt o danym kluczu
         public static XSlMiast GetByNumber(int nrMiasta)
         {

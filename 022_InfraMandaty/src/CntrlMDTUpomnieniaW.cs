@@ -45,7 +45,7 @@ namespace Infra.Mandaty
             }
 
             SyvaTia.WzorceCntrl ctrl = new SyvaTia.WzorceCntrl();
-            ctrl.EdytujNowyLubIstniejacyWzorzec("MDT", "UPOM", "UPW", "Upomnienie Ważenie");
+            ctrl.EdytujNowyLubIstniejacyWzorzec("MDT", "UPOM", "UPW", "Upomnienie Ważenie", 0, null);
         }
 
         [InfraExecutable("MDT", "Słownik upomnień - Ważenie"), InfraPerm("MDT", "SLOW", "UPOMNIENIAW")]

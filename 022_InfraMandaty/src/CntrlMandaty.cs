@@ -393,8 +393,8 @@ namespace Infra.Mandaty
 			}
 			catch{}
 
-			Typy.SetBaza(bd);
-			Typy typ = new Typy("MDT", "UPOM", "Upomnienia modułu Mandaty", 0);
+			SyvaTia.Typy.SetBaza(bd);
+			SyvaTia.Typy typ = new SyvaTia.Typy("MDT", "UPOM", "Upomnienia modułu Mandaty", 0);
 			try
 			{
 				typ.Dopisz();

@@ -6,7 +6,7 @@ using System.Linq;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formularze;
-using Infra.Funkcje;
+
 using Infra.Standardy;
 using Infra.Mandaty.DecyzjeWITD;
 using Infra.Formy;

@@ -92,7 +92,7 @@ permissions.Login,System.Data.DbType.AnsiString,permissions.Login.Length,
 			// transaction decides the outcome.
 			bool iTrans = baza.OtworzTransakcje();
 
-			this.oper = this.permissions.Login;
+			this.oper = permissions.Login;
 			this.dataCzas = DateTime.Now;
 
 			try

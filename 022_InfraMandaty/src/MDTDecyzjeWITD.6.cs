@@ -7,7 +7,7 @@ using Infra.Bazy;
 using Infra.Standardy;
 using Infra.Formy;
 using Infra.Wydruki;
-using Infra.Okna;
+
 using Infra.Obliczenia;
 using NFK.Mandaty.Formy;
 

@@ -302,7 +302,7 @@ namespace Infra.Mandaty
 			return "";
 		}
 		
-		public string GetKey()
+		public string I_DajKlucz()
 		{
 			return "";
 		}

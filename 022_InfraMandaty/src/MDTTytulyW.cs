@@ -167,7 +167,7 @@ namespace Infra.Mandaty
         {
             return "";
         }
-        public string GetKey() { return ""; }
+        public string I_DajKlucz() { return ""; }
 
         public static void UsunStare()
         {

@@ -219,6 +219,6 @@ namespace Infra.Mandaty
         {
             return "";
         }
-        public string GetKey() { return ""; }
+        public string I_DajKlucz() { return ""; }
     }
 }

@@ -394,7 +394,7 @@ namespace Infra.Mandaty {
         }
 
         /// <summary>Zwraca sumę wszystkich wpłat dla decyzji zadanego rodzaju dla wpłaty wplata</summary>
-        public static decimal DajSumeWplat(MDTDecyzje decyzja, MDTWplaty wplata, string[] rodzaje) {
+        public static decimal DajSumeWplat(MDTDecyzje decyzja, MDTWplaty wplata, params string[] rodzaje) {
             string rodzajeW = "(";
             for (int i = 0; i < rodzaje.Length; ++i) {
                 rodzajeW += "'" + (rodzaje[i] ?? "").Replace("'", "''") + "'";

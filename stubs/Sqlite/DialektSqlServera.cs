@@ -10,6 +10,7 @@
 //   INSERT t -> INSERT INTO t;  INSERT t (..) (SELECT ..) -> INSERT INTO t (..) SELECT ..;  DELETE t -> DELETE FROM t
 //   INFORMATION_SCHEMA.TABLES/COLUMNS/TABLE_CONSTRAINTS/KEY_COLUMN_USAGE/REFERENTIAL_CONSTRAINTS -> subqueries over
 //   sqlite_master and the table_info/foreign_key_list pragmas (constraint names made up as PK_table, FK_table_n)
+//   OUTER APPLY (SELECT e1 c1, .. FROM ..) a -> dropped, each a.cN -> (SELECT eN FROM ..) (a correlated scalar subquery)
 //   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
@@ -80,6 +81,7 @@ namespace Infra.Bazy
             {
                 List<Tok> t = Tokeny(s);
                 Lokalne(t);
+                Apply(t);
                 Top(t);
                 Konkatenacje(t, 0, t.Count);
                 Ddl(t);
@@ -331,6 +333,44 @@ namespace Infra.Bazy
                 }
                 else if (Slowo(t, i, "delete") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "from") && !Slowo(t, n, "top"))
                     k.T += " from";
+            }
+        }
+
+        /// <summary>OUTER APPLY (SELECT [TOP ..] e1 c1, e2 c2 [FROM ..]) a: the clause goes, every a.cN becomes (SELECT [TOP ..] eN [FROM ..]).</summary>
+        private static void Apply(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int o = Nast(t, Nast(t, i)), s = Nast(t, o);
+                if (!Slowo(t, i, "outer") || !Slowo(t, Nast(t, i), "apply") || !Znak(t, o, "(") || !Slowo(t, s, "select"))
+                    continue;
+                int z = Zamkniecie(t, o), al = Slowo(t, Nast(t, z), "as") ? Nast(t, Nast(t, z)) : Nast(t, z), p = Nast(t, s), g = 0;
+                if (Slowo(t, p, "top")) p = Znak(t, Nast(t, p), "(") ? Nast(t, Zamkniecie(t, Nast(t, p))) : Nast(t, Nast(t, p));
+                var kol = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                int k = p, pocz = p;
+                for (; k <= z; k++)
+                {
+                    if (Znak(t, k, "(")) g++;
+                    else if (Znak(t, k, ")") && g > 0) g--;
+                    else if (g == 0 && (Znak(t, k, ",") || k == z || Slowo(t, k, "from")))
+                    {
+                        int n = Poprz(t, k), e = Slowo(t, Poprz(t, n), "as") ? Poprz(t, n) : n;
+                        kol[Bez(t[n].T)] = Tekst(t, pocz, e);
+                        pocz = k + 1;
+                        if (!Znak(t, k, ",")) break;
+                    }
+                }
+                string glowa = Tekst(t, s, p), reszta = Tekst(t, k, z), alias = Bez(t[al].T);
+                t.RemoveRange(i, al - i + 1);
+                for (int j = 0; j + 2 < t.Count; j++)
+                    if (t[j].R == R.Nazwa && Bez(t[j].T).Equals(alias, StringComparison.OrdinalIgnoreCase) && Znak(t, j + 1, ".") && kol.ContainsKey(Bez(t[j + 2].T)))
+                    {
+                        List<Tok> w = Tokeny("(" + glowa + kol[Bez(t[j + 2].T)] + " " + reszta + ")");
+                        t.RemoveRange(j, 3);
+                        t.InsertRange(j, w);
+                        j += w.Count - 1;
+                    }
+                i--;
             }
         }
 

@@ -67,7 +67,7 @@ namespace Infra.Mandaty.Decyzje
             // The caption report reads the one-row RapWyboru table, not the decision rows.
             rptRapWyboru.DataSource.Recordset = dane.RapWyboru;
 
-            Infra.Wydruki.Prezentacja.FrmWydruk frm = new Infra.Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-NIEDOKRES", 
+            global::Wydruki.Prezentacja.FrmWydruk frm = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-NIEDOKRES", 
                           rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, null, true, null, newBindgSource, new System.Collections.Generic.Dictionary<string, string>(), new string[] { });
             // The dialog opens only if the preview form has not set Anuluj while it was being
             // built.

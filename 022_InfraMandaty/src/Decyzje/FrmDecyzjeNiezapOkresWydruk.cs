@@ -69,7 +69,7 @@ namespace Infra.Mandaty.Decyzje
             // above.
             rptRapWyboru.DataSource.Recordset = dane.RapWyboru;
 
-            Infra.Wydruki.Prezentacja.FrmWydruk frm = new Infra.Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-NIEZOKRES",
+            global::Wydruki.Prezentacja.FrmWydruk frm = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-NIEZOKRES",
                           rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, null, true, null, newBindgSource, new System.Collections.Generic.Dictionary<string, string>(), new string[] { });
             // When the preview sets Anuluj during construction, ShowDialog is skipped and nothing
             // is shown.

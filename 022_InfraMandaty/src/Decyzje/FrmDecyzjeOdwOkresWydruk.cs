@@ -64,7 +64,7 @@ namespace Infra.Mandaty.Decyzje
             // The caption report's recordset is the one-row RapWyboru table.
             rptRapWyboru.DataSource.Recordset = dane.RapWyboru;
 
-            Infra.Wydruki.Prezentacja.FrmWydruk frm = new Infra.Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-ODWOKRES",
+            global::Wydruki.Prezentacja.FrmWydruk frm = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-ODWOKRES",
                           rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, null, true, null, newBindgSource, new System.Collections.Generic.Dictionary<string, string>(), new string[] { });
             // ShowDialog runs only when Anuluj is false after the preview form is constructed.
             if (!frm.Anuluj)

@@ -64,7 +64,7 @@ namespace Infra.Mandaty.Decyzje
             // The caption report gets the one-row RapWyboru table instead of the decision rows.
             rptRapWyboru.DataSource.Recordset = dane.RapWyboru;
 
-            Infra.Wydruki.Prezentacja.FrmWydruk frm = new Infra.Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-RATYOKRES",
+            global::Wydruki.Prezentacja.FrmWydruk frm = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-RATYOKRES",
                           rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, null, true, null, newBindgSource, new System.Collections.Generic.Dictionary<string, string>(), new string[] { });
             // The preview is shown modally, and only when it has not set Anuluj while being built.
             if (!frm.Anuluj)

@@ -67,7 +67,7 @@ namespace Infra.Mandaty.Decyzje
             // The caption report reads only the single row added to RapWyboru.
             rptRapWyboru.DataSource.Recordset = dane.RapWyboru;
 
-            Infra.Wydruki.Prezentacja.FrmWydruk frm = new Infra.Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-SKARGIOKRES",
+            global::Wydruki.Prezentacja.FrmWydruk frm = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-SKARGIOKRES",
                           rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, null, true, null, newBindgSource, new System.Collections.Generic.Dictionary<string, string>(), new string[] { });
             // If the preview marked itself cancelled in its constructor, it is not shown.
             if (!frm.Anuluj)

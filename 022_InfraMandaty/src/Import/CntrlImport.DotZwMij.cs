@@ -10,6 +10,7 @@ using Infra.GarmeTor;
 using C1.C1Excel;
 using NFK.Wyliczenia;
 using System.IO;
+using Infra.FrameworkExtensions.StringExtensions;
 
 namespace Infra.Mandaty.Import
 {

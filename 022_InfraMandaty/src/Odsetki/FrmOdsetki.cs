@@ -508,7 +508,7 @@ namespace Infra.Mandaty.Odsetki
 			CntrlOdsetki co = new CntrlOdsetki(upr);
 			// Overdue decisions are loaded up to the period end only; OD is applied later, when
 			// each row's start is clamped.
-			Infra.Mandaty.Decyzje.MDTDecyzje.DajPrzeterminowaneRptOdsetki(dsP, DO);
+			Infra.Mandaty.MDTDecyzje.DajPrzeterminowaneRptOdsetki(dsP, DO);
 			foreach (DSOdsetki.MDTDecyzjeRow row in dsP.MDTDecyzje.Rows)
 			{
 				MDTDecyzje dec = MDTDecyzje.DajObiekt(row.NrDec);

@@ -252,7 +252,7 @@ namespace Infra.Mandaty.OdsetkiW
         private void FrmDecyzje_Load(object sender, EventArgs e)
         {
             dgTotal.DataSource = bdsSumy;
-            Narzedzia.PoprawUlozenieToolStrip(toolStripContainer1.TopToolStripPanel);
+            Infra.Formy.Narzedzia.PoprawUlozenieToolStrip(toolStripContainer1.TopToolStripPanel);
             LoadData();
             infraFormExtender1.ExtendForm();
         }

@@ -12,7 +12,7 @@ using Infra.Mandaty.Upomnienia;
 using System.Data.SqlClient;
 using Infra.Mandaty.Decyzje;
 using Infra.Windows.Raporty;
-using Infra.Mandaty.Wydruki;
+
 using Infra.Mandaty.Wplaty;
 using Infra.Mandaty.DecyzjeWITD;
 using Infra.Mandaty.WplatyWITD;

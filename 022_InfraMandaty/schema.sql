@@ -1,0 +1,673 @@
+-- Tabele modułu Mandaty (Mandaty.dll) w postaci SQL Servera, którą czyta też SQLite (SqliteDostepBd).
+-- Kolumny i typy z poleceń klas MDT* (odczyt wiersza DataRow2..., DbType parametrów, DecimalParameter(wartość, p, s)).
+
+CREATE TABLE MDTDecyzje (
+    Dluznik int NULL,
+    NrDec varchar(100) NOT NULL,
+    NrPorz varchar(100) NULL,
+    DataWystawienia datetime NULL,
+    DataWprowadzenia datetime NULL,
+    DataOtrzymania datetime NULL,
+    TerminPlatnosci datetime NULL,
+    KwotaDecyzji decimal(10,2) NULL,
+    NrPary varchar(100) NULL,
+    NrKonta varchar(100) NULL,
+    WskGITD bit NULL,
+    DataWplGITD datetime NULL,
+    DataRozstGITD datetime NULL,
+    DataGITD datetime NULL,
+    DataOtrzGITD datetime NULL,
+    WynikGITD varchar(100) NULL,
+    NrDecGITD varchar(100) NULL,
+    KwotaGITD decimal(10,2) NULL,
+    WskSad bit NULL,
+    DataRozstSad datetime NULL,
+    DataSad datetime NULL,
+    WynikSad varchar(100) NULL,
+    KwotaSad decimal(10,2) NULL,
+    WskWstrzymaj bit NULL,
+    WskRaty bit NULL,
+    DataWplywuRaty datetime NULL,
+    DataRozstRaty datetime NULL,
+    WynikRaty varchar(100) NULL,
+    KwotaRaty decimal(10,2) NULL,
+    WskTytul bit NULL,
+    KwotaTytul decimal(10,2) NULL,
+    DataTytul datetime NULL,
+    NrTyt varchar(100) NULL,
+    Uwagi varchar(max) NULL,
+    WskOdsetki bit NULL,
+    DataUmorzenia datetime NULL,
+    DataSkutCzyn datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTDecyzje PRIMARY KEY (NrDec)
+)
+GO
+
+CREATE TABLE MDTDecyzjeW (
+    Dluznik int NULL,
+    NrDec varchar(100) NOT NULL,
+    NrPorz varchar(100) NULL,
+    DataWystawienia datetime NULL,
+    DataWprowadzenia datetime NULL,
+    DataOtrzymania datetime NULL,
+    TerminPlatnosci datetime NULL,
+    KwotaDecyzji decimal(10,2) NULL,
+    NrPary varchar(100) NULL,
+    NrKonta varchar(100) NULL,
+    WskGITD bit NULL,
+    DataWplGITD datetime NULL,
+    DataRozstGITD datetime NULL,
+    DataGITD datetime NULL,
+    DataOtrzGITD datetime NULL,
+    WynikGITD varchar(100) NULL,
+    NrDecGITD varchar(100) NULL,
+    KwotaGITD decimal(10,2) NULL,
+    WskSad bit NULL,
+    DataRozstSad datetime NULL,
+    DataPrawomSad datetime NULL,
+    DataSad datetime NULL,
+    WynikSad varchar(100) NULL,
+    KwotaSad decimal(10,2) NULL,
+    WskWstrzymaj bit NULL,
+    WskRaty bit NULL,
+    DataWplywuRaty datetime NULL,
+    DataRozstRaty datetime NULL,
+    WynikRaty varchar(100) NULL,
+    KwotaRaty decimal(10,2) NULL,
+    WskTytul bit NULL,
+    KwotaTytul decimal(10,2) NULL,
+    DataTytul datetime NULL,
+    NrTyt varchar(100) NULL,
+    Uwagi varchar(max) NULL,
+    WskOdsetki bit NULL,
+    ZarzDrogi int NULL,
+    DataUmorzenia datetime NULL,
+    DataSkutCzyn datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTDecyzjeW PRIMARY KEY (NrDec)
+)
+GO
+
+CREATE TABLE MDTDecyzjeWITD (
+    Dluznik int NULL,
+    SySlow varchar(100) NULL,
+    SyKth varchar(100) NULL,
+    NrDec varchar(100) NOT NULL,
+    NrPorz varchar(100) NULL,
+    DataWystawienia datetime NULL,
+    DataWprowadzenia datetime NULL,
+    DataOtrzymania datetime NULL,
+    TerminPlatnosci datetime NULL,
+    KwotaDecyzji decimal(10,2) NULL,
+    NrPary varchar(100) NULL,
+    NrKonta varchar(100) NULL,
+    WskGITD bit NULL,
+    DataWplGITD datetime NULL,
+    DataRozstGITD datetime NULL,
+    DataGITD datetime NULL,
+    DataOtrzGITD datetime NULL,
+    WynikGITD varchar(100) NULL,
+    NrDecGITD varchar(100) NULL,
+    KwotaGITD decimal(10,2) NULL,
+    WskSad bit NULL,
+    DataRozstSad datetime NULL,
+    DataSad datetime NULL,
+    WynikSad varchar(100) NULL,
+    KwotaSad decimal(10,2) NULL,
+    WskWstrzymaj bit NULL,
+    WskRaty bit NULL,
+    DataWplywuRaty datetime NULL,
+    DataRozstRaty datetime NULL,
+    WynikRaty varchar(100) NULL,
+    KwotaRaty decimal(10,2) NULL,
+    WskTytul bit NULL,
+    KwotaTytul decimal(10,2) NULL,
+    DataTytul datetime NULL,
+    NrTyt varchar(100) NULL,
+    Uwagi varchar(max) NULL,
+    WskOdsetki bit NULL,
+    DataUmorzenia datetime NULL,
+    DataSkutCzyn datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTDecyzjeWITD PRIMARY KEY (NrDec)
+)
+GO
+
+CREATE TABLE MDTDluznicy (
+    Symbol int NOT NULL,
+    NIP varchar(100) NULL,
+    NzSkr varchar(100) NULL,
+    RodzPlat char(1) NULL,
+    NrUS varchar(100) NULL,
+    NrMiasta int NULL,
+    Nz1 varchar(100) NULL,
+    Nz2 varchar(100) NULL,
+    Nz3 varchar(100) NULL,
+    Ulica varchar(100) NULL,
+    NrDomu varchar(100) NULL,
+    NrLokalu varchar(100) NULL,
+    Kod varchar(100) NULL,
+    Poczta varchar(100) NULL,
+    Regon varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTDluznicy PRIMARY KEY (Symbol)
+)
+GO
+
+CREATE TABLE MDTDluznicyW (
+    Symbol int NOT NULL,
+    NIP varchar(100) NULL,
+    NzSkr varchar(100) NULL,
+    RodzPlat char(1) NULL,
+    NrUS varchar(100) NULL,
+    NrMiasta int NULL,
+    Nz1 varchar(100) NULL,
+    Nz2 varchar(100) NULL,
+    Nz3 varchar(100) NULL,
+    Ulica varchar(100) NULL,
+    NrDomu varchar(100) NULL,
+    NrLokalu varchar(100) NULL,
+    Kod varchar(100) NULL,
+    Poczta varchar(100) NULL,
+    Regon varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTDluznicyW PRIMARY KEY (Symbol)
+)
+GO
+
+CREATE TABLE MDTDluznicyWITD (
+    Symbol int NOT NULL,
+    NIP varchar(100) NULL,
+    NzSkr varchar(100) NULL,
+    RodzPlat char(1) NULL,
+    NrUS varchar(100) NULL,
+    NrMiasta int NULL,
+    Nz1 varchar(100) NULL,
+    Nz2 varchar(100) NULL,
+    Nz3 varchar(100) NULL,
+    Ulica varchar(100) NULL,
+    NrDomu varchar(100) NULL,
+    NrLokalu varchar(100) NULL,
+    Kod varchar(100) NULL,
+    Poczta varchar(100) NULL,
+    Regon varchar(100) NULL,
+    SySlow varchar(100) NULL,
+    SyAnal varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTDluznicyWITD PRIMARY KEY (Symbol)
+)
+GO
+
+CREATE TABLE MDTDaneDodatkowe (
+    Dluznik int NULL,
+    NrKol int NULL,
+    Imie varchar(100) NULL,
+    Nazwisko varchar(100) NULL,
+    NIPDod varchar(100) NULL,
+    NrMiasta int NULL,
+    Ulica varchar(100) NULL,
+    NrDomu varchar(100) NULL,
+    Kod varchar(100) NULL,
+    Poczta varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTFormularze (
+    Kod varchar(100) NOT NULL,
+    ObowOd datetime NOT NULL,
+    Nazwa varchar(100) NULL,
+    Plik varchar(100) NULL,
+    Dokument varbinary(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTFormularze PRIMARY KEY (Kod, ObowOd)
+)
+GO
+
+CREATE TABLE MDTKaucje (
+    Decyzja varchar(100) NULL,
+    DataWplaty datetime NULL,
+    DokumentWplaty varchar(100) NULL,
+    WB varchar(100) NULL,
+    NumerProtokolu varchar(100) NULL,
+    Kwota decimal(10,2) NULL,
+    DataPrzeksiegowania datetime NULL,
+    Dluznik int NULL,
+    Uwagi varchar(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTKaucjeW (
+    Decyzja varchar(100) NULL,
+    DataWplaty datetime NULL,
+    DokumentWplaty varchar(100) NULL,
+    WB varchar(100) NULL,
+    NumerProtokolu varchar(100) NULL,
+    Kwota decimal(10,2) NULL,
+    DataPrzeksiegowania datetime NULL,
+    Dluznik int NULL,
+    Uwagi varchar(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTKaucjeWITD (
+    Decyzja varchar(100) NULL,
+    DataWplaty datetime NULL,
+    DokumentWplaty varchar(100) NULL,
+    WB varchar(100) NULL,
+    NumerProtokolu varchar(100) NULL,
+    Kwota decimal(10,2) NULL,
+    DataPrzeksiegowania datetime NULL,
+    Dluznik int NULL,
+    Uwagi varchar(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTKolejneTytuly (
+    NrDec varchar(100) NULL,
+    NrTyt varchar(100) NULL,
+    KwotaTytul decimal(10,2) NULL,
+    DataTytul datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTKolejneTytulyW (
+    NrDec varchar(100) NULL,
+    NrTyt varchar(100) NULL,
+    KwotaTytul decimal(10,2) NULL,
+    DataTytul datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTKorespondencja (
+    NrDec varchar(100) NOT NULL,
+    NrKol int NOT NULL,
+    Podmiot varchar(100) NULL,
+    Data datetime NULL,
+    Kierunek char(1) NULL,
+    Temat varchar(100) NULL,
+    Tekst varchar(max) NULL,
+    DataCzas datetime NULL,
+    Oper varchar(20) NULL,
+    CONSTRAINT PK_MDTKorespondencja PRIMARY KEY (NrDec, NrKol)
+)
+GO
+
+CREATE TABLE MDTKorespondencjaW (
+    NrDec varchar(100) NOT NULL,
+    NrKol int NOT NULL,
+    Podmiot varchar(100) NULL,
+    Data datetime NULL,
+    Kierunek char(1) NULL,
+    Temat varchar(100) NULL,
+    Tekst varchar(max) NULL,
+    DataCzas datetime NULL,
+    Oper varchar(20) NULL,
+    CONSTRAINT PK_MDTKorespondencjaW PRIMARY KEY (NrDec, NrKol)
+)
+GO
+
+CREATE TABLE MDTKorespondencjaWITD (
+    NrDec varchar(100) NOT NULL,
+    NrKol int NOT NULL,
+    Podmiot varchar(100) NULL,
+    Data datetime NULL,
+    Kierunek char(1) NULL,
+    Temat varchar(100) NULL,
+    Tekst varchar(max) NULL,
+    DataCzas datetime NULL,
+    Oper varchar(20) NULL,
+    CONSTRAINT PK_MDTKorespondencjaWITD PRIMARY KEY (NrDec, NrKol)
+)
+GO
+
+CREATE TABLE MDTParGlob (
+    SyParam varchar(100) NOT NULL,
+    Typ char(1) NULL,
+    NaParam varchar(100) NULL,
+    SyGrupy varchar(100) NULL,
+    NaGrupy varchar(100) NULL,
+    TekstParam varchar(100) NULL,
+    DodOpisParam varchar(100) NULL,
+    Status varchar(100) NULL,
+    Aktywna bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTParGlob PRIMARY KEY (SyParam)
+)
+GO
+
+CREATE TABLE MDTRaty (
+    NrDec varchar(100) NOT NULL,
+    NrRaty int NOT NULL,
+    KwotaRaty decimal(10,2) NULL,
+    DataRaty datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTRaty PRIMARY KEY (NrDec, NrRaty)
+)
+GO
+
+CREATE TABLE MDTRatyW (
+    NrDec varchar(100) NOT NULL,
+    NrRaty int NOT NULL,
+    KwotaRaty decimal(10,2) NULL,
+    DataRaty datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTRatyW PRIMARY KEY (NrDec, NrRaty)
+)
+GO
+
+CREATE TABLE MDTRatyWITD (
+    NrDec varchar(100) NOT NULL,
+    NrRaty int NOT NULL,
+    KwotaRaty decimal(10,2) NULL,
+    DataRaty datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTRatyWITD PRIMARY KEY (NrDec, NrRaty)
+)
+GO
+
+CREATE TABLE MDTTytuly (
+    NrDec varchar(100) NULL,
+    Dokument varchar(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTTytulyW (
+    NrDec varchar(100) NULL,
+    Dokument varbinary(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTTytulyWITD (
+    NrDec varchar(100) NULL,
+    Dokument varchar(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTUpomnienia (
+    NrUpomnienia varchar(100) NOT NULL,
+    DataWyst datetime NULL,
+    DataOtrz datetime NULL,
+    DataPlat datetime NULL,
+    NrDec varchar(100) NULL,
+    Koszt decimal(10,2) NULL,
+    Aktywne bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTUpomnienia PRIMARY KEY (NrUpomnienia)
+)
+GO
+
+CREATE TABLE MDTUpomnieniaW (
+    NrUpomnienia varchar(100) NOT NULL,
+    DataWyst datetime NULL,
+    DataOtrz datetime NULL,
+    DataPlat datetime NULL,
+    NrDec varchar(100) NULL,
+    Koszt decimal(10,2) NULL,
+    Aktywne bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTUpomnieniaW PRIMARY KEY (NrUpomnienia)
+)
+GO
+
+CREATE TABLE MDTUpomnieniaWITD (
+    NrUpomnienia varchar(100) NOT NULL,
+    DataWyst datetime NULL,
+    DataOtrz datetime NULL,
+    DataPlat datetime NULL,
+    NrDec varchar(100) NULL,
+    Koszt decimal(10,2) NULL,
+    Aktywne bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTUpomnieniaWITD PRIMARY KEY (NrUpomnienia)
+)
+GO
+
+CREATE TABLE MDTUpomnieniaAnulowane (
+    NrUpomnienia varchar(100) NULL,
+    DataWyst datetime NULL,
+    DataOtrz datetime NULL,
+    DataPlat datetime NULL,
+    NrDec varchar(100) NULL,
+    Koszt decimal(10,2) NULL,
+    Aktywne bit NULL,
+    DataAnulowania datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTUpomnieniaAnulowaneW (
+    NrUpomnienia varchar(100) NULL,
+    DataWyst datetime NULL,
+    DataOtrz datetime NULL,
+    DataPlat datetime NULL,
+    NrDec varchar(100) NULL,
+    Koszt decimal(10,2) NULL,
+    Aktywne bit NULL,
+    DataAnulowania datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTUpomnieniaAnulowaneWITD (
+    NrUpomnienia varchar(100) NULL,
+    DataWyst datetime NULL,
+    DataOtrz datetime NULL,
+    DataPlat datetime NULL,
+    NrDec varchar(100) NULL,
+    Koszt decimal(10,2) NULL,
+    Aktywne bit NULL,
+    DataAnulowania datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTUpomnieniaOdsetki (
+    NrDec varchar(100) NULL,
+    NrUpomnienia varchar(100) NULL,
+    NrUpomnieniaKol int NULL,
+    Naleznosc decimal(10,2) NULL,
+    TerminPlatnosci datetime NULL,
+    RodzStawki char(1) NULL,
+    Stawka decimal(6,4) NULL,
+    IloscDni int NULL,
+    DataOd datetime NULL,
+    DataDo datetime NULL,
+    Odsetki decimal(10,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTUpomnieniaOdsetkiW (
+    NrDec varchar(100) NULL,
+    NrUpomnienia varchar(100) NULL,
+    NrUpomnieniaKol int NULL,
+    Naleznosc decimal(10,2) NULL,
+    TerminPlatnosci datetime NULL,
+    RodzStawki char(1) NULL,
+    Stawka decimal(6,4) NULL,
+    IloscDni int NULL,
+    DataOd datetime NULL,
+    DataDo datetime NULL,
+    Odsetki decimal(10,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTUpomnieniaOdsetkiWITD (
+    NrDec varchar(100) NULL,
+    NrUpomnienia varchar(100) NULL,
+    NrUpomnieniaKol int NULL,
+    Naleznosc decimal(10,2) NULL,
+    TerminPlatnosci datetime NULL,
+    RodzStawki char(1) NULL,
+    Stawka decimal(6,4) NULL,
+    IloscDni int NULL,
+    DataOd datetime NULL,
+    DataDo datetime NULL,
+    Odsetki decimal(10,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE MDTWplaty (
+    NrDec varchar(100) NOT NULL,
+    NrKol int NOT NULL,
+    Kwota decimal(10,2) NULL,
+    Data datetime NULL,
+    OplataKomornicza decimal(10,2) NULL,
+    ProwizjaBankowa decimal(10,2) NULL,
+    RodzWplaty char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    DataKsiegowa datetime NULL,
+    CONSTRAINT PK_MDTWplaty PRIMARY KEY (NrDec, NrKol)
+)
+GO
+
+CREATE TABLE MDTWplatyW (
+    NrDec varchar(100) NOT NULL,
+    NrKol int NOT NULL,
+    Kwota decimal(10,2) NULL,
+    Data datetime NULL,
+    OplataKomornicza decimal(10,2) NULL,
+    ProwizjaBankowa decimal(10,2) NULL,
+    RodzWplaty char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    DataKsiegowa datetime NULL,
+    CONSTRAINT PK_MDTWplatyW PRIMARY KEY (NrDec, NrKol)
+)
+GO
+
+CREATE TABLE MDTWplatyWITD (
+    NrDec varchar(100) NOT NULL,
+    NrKol int NOT NULL,
+    Kwota decimal(10,2) NULL,
+    Data datetime NULL,
+    OplataKomornicza decimal(10,2) NULL,
+    ProwizjaBankowa decimal(10,2) NULL,
+    RodzWplaty char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    DataKsiegowa datetime NULL,
+    CONSTRAINT PK_MDTWplatyWITD PRIMARY KEY (NrDec, NrKol)
+)
+GO
+
+CREATE TABLE MDTWplatySzczegoly (
+    NrDec varchar(100) NOT NULL,
+    NrWplaty int NOT NULL,
+    NrWplatyKol int NOT NULL,
+    NrRaty int NULL,
+    NrUpomnienia varchar(100) NULL,
+    RodzWplaty char(1) NULL,
+    Naleznosc decimal(10,2) NULL,
+    TerminPlatnosci datetime NULL,
+    RodzStawki char(1) NULL,
+    Stawka decimal(6,4) NULL,
+    IloscDni int NULL,
+    DataOd datetime NULL,
+    DataDo datetime NULL,
+    Odsetki decimal(8,4) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTWplatySzczegoly PRIMARY KEY (NrDec, NrWplaty, NrWplatyKol)
+)
+GO
+
+CREATE TABLE MDTWplatySzczegolyW (
+    NrDec varchar(100) NOT NULL,
+    NrWplaty int NOT NULL,
+    NrWplatyKol int NOT NULL,
+    NrRaty int NULL,
+    NrUpomnienia varchar(100) NULL,
+    RodzWplaty char(1) NULL,
+    Naleznosc decimal(10,2) NULL,
+    TerminPlatnosci datetime NULL,
+    RodzStawki char(1) NULL,
+    Stawka decimal(6,4) NULL,
+    IloscDni int NULL,
+    DataOd datetime NULL,
+    DataDo datetime NULL,
+    Odsetki decimal(8,4) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTWplatySzczegolyW PRIMARY KEY (NrDec, NrWplaty, NrWplatyKol)
+)
+GO
+
+CREATE TABLE MDTWplatySzczegolyWITD (
+    NrDec varchar(100) NOT NULL,
+    NrWplaty int NOT NULL,
+    NrWplatyKol int NOT NULL,
+    NrRaty int NULL,
+    NrUpomnienia varchar(100) NULL,
+    RodzWplaty char(1) NULL,
+    Naleznosc decimal(10,2) NULL,
+    TerminPlatnosci datetime NULL,
+    RodzStawki char(1) NULL,
+    Stawka decimal(6,4) NULL,
+    IloscDni int NULL,
+    DataOd datetime NULL,
+    DataDo datetime NULL,
+    Odsetki decimal(8,4) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTWplatySzczegolyWITD PRIMARY KEY (NrDec, NrWplaty, NrWplatyKol)
+)
+GO
+
+CREATE TABLE MDTZarzDrog (
+    IDPodm int NOT NULL,
+    PodmZarz varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_MDTZarzDrog PRIMARY KEY (IDPodm)
+)
+GO
+
+-- Dłużnicy w postaci, w jakiej zestawienia decyzji łączą ich z decyzjami (alias l, po l.symbol i l.Poczta).
+CREATE VIEW GetMDTDluznicyW AS SELECT * FROM MDTDluznicyW
+GO
+
+CREATE VIEW GetMDTDluznicyWITD AS SELECT * FROM MDTDluznicyWITD
+GO

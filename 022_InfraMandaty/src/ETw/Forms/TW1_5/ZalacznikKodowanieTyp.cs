@@ -1,0 +1,15 @@
+namespace ETw.Forms.TW1_5 {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/struktura/2009/11/16/")]
+    public enum ZalacznikKodowanieTyp {
+
+        /// <remarks/>
+        URI,
+
+        /// <remarks/>
+        base64,
+    }
+}
