@@ -11,6 +11,8 @@
 //   INFORMATION_SCHEMA.TABLES/COLUMNS/TABLE_CONSTRAINTS/KEY_COLUMN_USAGE/REFERENTIAL_CONSTRAINTS -> subqueries over
 //   sqlite_master and the table_info/foreign_key_list pragmas (constraint names made up as PK_table, FK_table_n)
 //   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT
+//   OUTER APPLY (subquery) alias -> dropped from FROM, each alias.column -> (select alias.column from (subquery) alias);
+//   right for subqueries of at most one row (aggregates, TOP 1, select without FROM), which is how the code uses it
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
 //   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
@@ -80,6 +82,7 @@ namespace Infra.Bazy
             {
                 List<Tok> t = Tokeny(s);
                 Lokalne(t);
+                Apply(t);
                 Top(t);
                 Konkatenacje(t, 0, t.Count);
                 Ddl(t);
@@ -331,6 +334,48 @@ namespace Infra.Bazy
                 }
                 else if (Slowo(t, i, "delete") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "from") && !Slowo(t, n, "top"))
                     k.T += " from";
+            }
+        }
+
+        /// <summary>
+        /// OUTER APPLY (podzapytanie) alias: SQLite nie ma złączeń bocznych, więc klauzula znika z FROM,
+        /// a każde alias.kolumna w poleceniu (także w dalszych APPLY) staje się podzapytaniem skalarnym
+        /// (select alias.kolumna from (podzapytanie) alias), skorelowanym jak w SQL Serverze. Wiersz bez
+        /// wyniku podzapytania daje NULL, jak OUTER APPLY; podzapytanie ma dawać najwyżej jeden wiersz.
+        /// </summary>
+        private static void Apply(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int j = Nast(t, i), otw = Nast(t, j);
+                if (!Slowo(t, i, "outer") || !Slowo(t, j, "apply") || !Znak(t, otw, "("))
+                    continue;
+                int zam = Zamkniecie(t, otw), a = Nast(t, zam);
+                if (Slowo(t, a, "as"))
+                    a = Nast(t, a);
+                if (a >= t.Count || t[a].R != R.Nazwa)
+                    continue;
+                string alias = Bez(t[a].T);
+                List<Tok> podzapytanie = t.GetRange(otw, zam - otw + 1);
+                t.RemoveRange(i, a - i + 1);
+                t.Insert(i, new Tok(R.Bialy, " "));
+                for (int k = 0; k + 2 < t.Count; k++)
+                {
+                    if (t[k].R != R.Nazwa || !string.Equals(Bez(t[k].T), alias, StringComparison.OrdinalIgnoreCase)
+                        || !Znak(t, k + 1, ".") || t[k + 2].R != R.Nazwa || Znak(t, k - 1, "."))
+                        continue;
+                    List<Tok> z = new List<Tok> { new Tok(R.Znak, "("), new Tok(R.Nazwa, "select"), new Tok(R.Bialy, " "),
+                        new Tok(R.Nazwa, alias), new Tok(R.Znak, "."), t[k + 2], new Tok(R.Bialy, " "), new Tok(R.Nazwa, "from"), new Tok(R.Bialy, " ") };
+                    foreach (Tok p in podzapytanie)
+                        z.Add(new Tok(p.R, p.T));
+                    z.Add(new Tok(R.Bialy, " "));
+                    z.Add(new Tok(R.Nazwa, alias));
+                    z.Add(new Tok(R.Znak, ")"));
+                    t.RemoveRange(k, 3);
+                    t.InsertRange(k, z);
+                    k += z.Count - 1;
+                }
+                i--;
             }
         }
 
