@@ -126,13 +126,15 @@ namespace Infra.Zentenor
                 W(dSP), DbType.AnsiString, dSP == null ? 1 : dSP.Length, W(nrInw), DbType.AnsiString, nrInw == null ? 1 : nrInw.Length,
                 W(nazwa), DbType.AnsiString, nazwa == null ? 1 : nazwa.Length,
                 W(syZak), DbType.Int32, 4, W(syStan), DbType.Int32, 4, W(syMod), DbType.Int32, 4,
-                W(wPBrutto), DbType.Decimal, 9, W(puste111), DbType.Decimal, 9, W(amBilNarast), DbType.Decimal, 9, W(amPodNarast), DbType.Decimal, 9,
+                Kwota(wPBrutto), DbType.Decimal, 9, Kwota(puste111), DbType.Decimal, 9, Kwota(amBilNarast), DbType.Decimal, 9, Kwota(amPodNarast), DbType.Decimal, 9,
                 W(blokadaBil), DbType.Boolean, 1, W(blokadaPod), DbType.Boolean, 1,
                 W(dzZakup), DbType.DateTime, 8, W(dzPrzych), DbType.DateTime, 8,
                 upr.Login, DbType.AnsiString, upr.Login.Length };
         }
 
         static object W(object o) { return o ?? DBNull.Value; }
+
+        static Paczka Kwota(decimal? d) { return new Paczka(W(d), 18, 2); }
 
         internal static bool CzyIstnieje(string tabela, int rok, int miesiac, int kRST, string nrInw)
         {

@@ -41,6 +41,9 @@ namespace Infra.Zentenor.KartotekaSrodkowTrwalych
                 d.Checked = false;
             }
             txtNazwa.Width = 250;
+            foreach (System.Reflection.FieldInfo f in GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+                if (typeof(Control).IsAssignableFrom(f.FieldType) && f.GetValue(this) != tlp)
+                    ((Control)f.GetValue(this)).Name = f.Name;
             Controls.Add(tlp);
         }
 

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// Testy sięgają do metod wewnętrznych kontrolerów (rozliczenie polisy, kontrola sum wskaźników).
+[assembly: InternalsVisibleTo("Infra.Tests")]

@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Formy;
+using Infra.Tests.Bazy;
+using Infra.Xml;
+using Infra.Zentenor;
+using Infra.Zentenor.KategorieUbezpieczeniowe;
+using Infra.Zentenor.RozdzielnikKosztow;
+using Infra.Zentenor.RozdzielnikKosztow.Wskaznik;
+using Infra.Zentenor.Ubezpieczenia;
+using Infra.Zentenor.WartoscOdtworzeniowa;
+using Infra.Zentenor.WyborRoku;
+using Xunit;
+
+namespace Infra.Tests.Zentenor
+{
+    /// <summary>Funkcje menu Zentenor.xml za logowaniem: okno każdej funkcji z wierszami z bazy zastępczej.</summary>
+    public class ZentenorFunkcjeTests : ZentenorBaza
+    {
+        [Fact]
+        public void Menu_21FunkcjiToMetodyZInfraExecutableKlasZDajUchwyt()
+        {
+            TreeView drzewo = new TreeView();
+            new Xml2TreeView(System.Text.Encoding.UTF8, typeof(global::Infra.MethodInfoClass)).ReadXML(Path.Combine(BazaTestowa.Repo, "027_InfraZentenor/Zentenor.xml"), drzewo);
+            var liscie = drzewo.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Select(n => (global::Infra.MethodInfoClass)n.Tag).ToList();
+            Assert.Equal(21, liscie.Count);
+            foreach (global::Infra.MethodInfoClass f in liscie)
+            {
+                Type klasa = typeof(AMNKaSTra).Assembly.GetType(f.ClassName, true);
+                Assert.Equal("Zentenor.dll", f.Assembly);
+                Assert.NotNull(klasa.GetMethod("DajUchwyt", new[] { typeof(Infra.Bezpieczenstwo.Uprawnienia) }));
+                InfraExecutable ie = (InfraExecutable)klasa.GetMethod(f.Method, new Type[0]).GetCustomAttributes(typeof(InfraExecutable), false).Single();
+                Assert.Equal(ie.system, f.System);
+                Assert.Equal(ie.opis, f.Description);
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(CntrlAMGrupRoMa), "insert into AMGrupRoMa(Rok, SyGrRoMaj, NaGrRoMaj) values (2024, 'G1', 'Budynki')", "SyGrRoMaj", "G1")]
+        [InlineData(typeof(CntrlAMPolisy), "insert into AMPolisy(Numer, DataOd, DataDo, Nazwa, Skladka, WskWartUbepieczenia, WskStawki, WartoscStawki) values ('P/1', '2024-01-01', '2024-12-31', 'Mienie', 120, 'K', 'P', 0.5)", "Numer", "P/1")]
+        [InlineData(typeof(CntrlAMRoMaj), "insert into AMRoMaj(Rok, SyRoMaj, NaRoMaj) values (2024, 'R1', 'Hale')", "SyRoMaj", "R1")]
+        [InlineData(typeof(CntrlAMRodzDz), "insert into AMRodzDz(Rok, SyRoDz, NaRoDz) values (2024, 'D1', 'Produkcja')", "SyRoDz", "D1")]
+        [InlineData(typeof(CntrlAMRodzWNP), "insert into AMRodzWNP(Rok, SyRodzWNP, NaRodzWNP) values (2024, 'W1', 'Licencje')", "SyRodzWNP", "W1")]
+        [InlineData(typeof(CntrlAMSDotac), "insert into AMSDotac(Rok, SyDotac, NaDotac) values (2024, 'UE', 'Fundusze')", "SyDotac", "UE")]
+        [InlineData(typeof(CntrlAMSGrpWNP), "insert into AMSGrpWNP(Rok, SyGrWNP, NaGrWNP) values (2024, 'GW', 'Prawa')", "SyGrWNP", "GW")]
+        [InlineData(typeof(CntrlAMSKRST), "insert into AMSKRST(Rok, KRST, Nazwa1) values (2024, 1, 'Budynki i lokale')", "KRST", "1")]
+        [InlineData(typeof(CntrlAMSMOd), "insert into AMSMOd(Rok, SyZak, SyStan, SyMOd, NaMOd) values (2024, 1, 1, 7, 'Kowalski')", "NaMOd", "Kowalski")]
+        [InlineData(typeof(CntrlAMSSGW), "insert into AMSSGW(Rok, SyGoWy, NaGoWy) values (2024, 'S1', 'Najem')", "SyGoWy", "S1")]
+        [InlineData(typeof(CntrlAMSTyp), "insert into AMSTyp(Rok, SyTyp, NaTyp) values (2024, 'T1', 'Ruchomy')", "SyTyp", "T1")]
+        [InlineData(typeof(CntrlAMStanKosz), "insert into AMStanKosz(Rok, SyZak, SyStan, NaStan) values (2024, 1, 3, 'Warsztat')", "NaStan", "Warsztat")]
+        public void Slownik_OknoZWierszemRoku(Type klasa, string wiersz, string kolumna, string wartosc)
+        {
+            baza.PolBezW(wiersz);
+            baza.PolBezW(wiersz.Replace("2024", "2023").Replace("'P/1'", "'P/0'").Replace("'2024-", "'2022-"));
+            string[] wiersze = null;
+            Func<Exception> blad = GdyOkno<Form>(okno => wiersze = Wiersze(okno, kolumna));
+            Uruchom(klasa, "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Contains(wartosc, wiersze);
+            // Słowniki roczne: tylko rok wybrany (2024); polisy: wszystkie.
+            Assert.Equal(klasa == typeof(CntrlAMPolisy) ? 2 : 1, wiersze.Length);
+        }
+
+        [Fact]
+        public void WartoscOdtworzeniowa_SrodkiZObuKartotekZWartosciami()
+        {
+            Srodek("AMNKaSTra", 1, "B/1", "Hala", 1, 100000m, 150000m, 10000m, false);
+            Srodek("AMNKaSTraBA", 4, "M/1", "Tokarka", 1, 20000m, 0m, 0m, false);
+            string[] wiersze = null;
+            Func<Exception> blad = GdyOkno<FrmWartoscOdtworzeniowa>(okno => wiersze = Wiersze(okno, "NrInw", "WPBrutto", "Puste111"));
+            Uruchom(typeof(CntrlWartoscOdtworzeniowa), "Pokaz");
+            Assert.Null(blad());
+            Assert.Equal(new[] { "B/1|100000|150000", "M/1|20000|0" }, wiersze);
+        }
+
+        [Fact]
+        public void WyborRoku_OknoZLatamiKartoteki()
+        {
+            baza.PolBezW("insert into AMParZentenor([Okres_obrot.], ROK, MIES) values ('2023-12', 2023, 12)");
+            string[] lata = null;
+            Func<Exception> blad = GdyOkno<FrmWyborRoku>(okno =>
+            {
+                ComboBox c = Kontrolki<ComboBox>(okno).First();
+                lata = c.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                c.SelectedIndex = Array.IndexOf(lata, "2023");
+                Kontrolki<Button>(okno).First(b => b.Name == "btnOK").PerformClick();
+            });
+            Uruchom(typeof(CntrlWyborRoku), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Equal(new[] { "2023", "2024" }, lata.OrderBy(l => l).ToArray());
+            Assert.Equal(2023, CntrlWyborRoku.Rok);
+        }
+    }
+}
