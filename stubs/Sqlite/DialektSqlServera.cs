@@ -10,8 +10,9 @@
 //   INSERT t -> INSERT INTO t;  INSERT t (..) (SELECT ..) -> INSERT INTO t (..) SELECT ..;  DELETE t -> DELETE FROM t
 //   INFORMATION_SCHEMA.TABLES/COLUMNS/TABLE_CONSTRAINTS/KEY_COLUMN_USAGE/REFERENTIAL_CONSTRAINTS -> subqueries over
 //   sqlite_master and the table_info/foreign_key_list pragmas (constraint names made up as PK_table, FK_table_n)
-//   OUTER APPLY (SELECT e1 c1, .. FROM ..) a -> dropped, each a.cN -> (SELECT eN FROM ..) (a correlated scalar subquery)
 //   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT
+//   OUTER APPLY (subquery) alias -> dropped from FROM, each alias.column -> (select alias.column from (subquery) alias);
+//   right for subqueries of at most one row (aggregates, TOP 1, select without FROM), which is how the code uses it
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
 //   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
@@ -336,40 +337,44 @@ namespace Infra.Bazy
             }
         }
 
-        /// <summary>OUTER APPLY (SELECT [TOP ..] e1 c1, e2 c2 [FROM ..]) a: the clause goes, every a.cN becomes (SELECT [TOP ..] eN [FROM ..]).</summary>
+        /// <summary>
+        /// OUTER APPLY (podzapytanie) alias: SQLite nie ma złączeń bocznych, więc klauzula znika z FROM,
+        /// a każde alias.kolumna w poleceniu (także w dalszych APPLY) staje się podzapytaniem skalarnym
+        /// (select alias.kolumna from (podzapytanie) alias), skorelowanym jak w SQL Serverze. Wiersz bez
+        /// wyniku podzapytania daje NULL, jak OUTER APPLY; podzapytanie ma dawać najwyżej jeden wiersz.
+        /// </summary>
         private static void Apply(List<Tok> t)
         {
             for (int i = 0; i < t.Count; i++)
             {
-                int o = Nast(t, Nast(t, i)), s = Nast(t, o);
-                if (!Slowo(t, i, "outer") || !Slowo(t, Nast(t, i), "apply") || !Znak(t, o, "(") || !Slowo(t, s, "select"))
+                int j = Nast(t, i), otw = Nast(t, j);
+                if (!Slowo(t, i, "outer") || !Slowo(t, j, "apply") || !Znak(t, otw, "("))
                     continue;
-                int z = Zamkniecie(t, o), al = Slowo(t, Nast(t, z), "as") ? Nast(t, Nast(t, z)) : Nast(t, z), p = Nast(t, s), g = 0;
-                if (Slowo(t, p, "top")) p = Znak(t, Nast(t, p), "(") ? Nast(t, Zamkniecie(t, Nast(t, p))) : Nast(t, Nast(t, p));
-                var kol = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                int k = p, pocz = p;
-                for (; k <= z; k++)
+                int zam = Zamkniecie(t, otw), a = Nast(t, zam);
+                if (Slowo(t, a, "as"))
+                    a = Nast(t, a);
+                if (a >= t.Count || t[a].R != R.Nazwa)
+                    continue;
+                string alias = Bez(t[a].T);
+                List<Tok> podzapytanie = t.GetRange(otw, zam - otw + 1);
+                t.RemoveRange(i, a - i + 1);
+                t.Insert(i, new Tok(R.Bialy, " "));
+                for (int k = 0; k + 2 < t.Count; k++)
                 {
-                    if (Znak(t, k, "(")) g++;
-                    else if (Znak(t, k, ")") && g > 0) g--;
-                    else if (g == 0 && (Znak(t, k, ",") || k == z || Slowo(t, k, "from")))
-                    {
-                        int n = Poprz(t, k), e = Slowo(t, Poprz(t, n), "as") ? Poprz(t, n) : n;
-                        kol[Bez(t[n].T)] = Tekst(t, pocz, e);
-                        pocz = k + 1;
-                        if (!Znak(t, k, ",")) break;
-                    }
+                    if (t[k].R != R.Nazwa || !string.Equals(Bez(t[k].T), alias, StringComparison.OrdinalIgnoreCase)
+                        || !Znak(t, k + 1, ".") || t[k + 2].R != R.Nazwa || Znak(t, k - 1, "."))
+                        continue;
+                    List<Tok> z = new List<Tok> { new Tok(R.Znak, "("), new Tok(R.Nazwa, "select"), new Tok(R.Bialy, " "),
+                        new Tok(R.Nazwa, alias), new Tok(R.Znak, "."), t[k + 2], new Tok(R.Bialy, " "), new Tok(R.Nazwa, "from"), new Tok(R.Bialy, " ") };
+                    foreach (Tok p in podzapytanie)
+                        z.Add(new Tok(p.R, p.T));
+                    z.Add(new Tok(R.Bialy, " "));
+                    z.Add(new Tok(R.Nazwa, alias));
+                    z.Add(new Tok(R.Znak, ")"));
+                    t.RemoveRange(k, 3);
+                    t.InsertRange(k, z);
+                    k += z.Count - 1;
                 }
-                string glowa = Tekst(t, s, p), reszta = Tekst(t, k, z), alias = Bez(t[al].T);
-                t.RemoveRange(i, al - i + 1);
-                for (int j = 0; j + 2 < t.Count; j++)
-                    if (t[j].R == R.Nazwa && Bez(t[j].T).Equals(alias, StringComparison.OrdinalIgnoreCase) && Znak(t, j + 1, ".") && kol.ContainsKey(Bez(t[j + 2].T)))
-                    {
-                        List<Tok> w = Tokeny("(" + glowa + kol[Bez(t[j + 2].T)] + " " + reszta + ")");
-                        t.RemoveRange(j, 3);
-                        t.InsertRange(j, w);
-                        j += w.Count - 1;
-                    }
                 i--;
             }
         }
