@@ -22,6 +22,12 @@ namespace Infra.Enums
         Canceled = Cancel,
         Anulowano = Cancel,
         RB_BtnCancel = Cancel,
-        DialogResultCancel = Cancel
+        DialogResultCancel = Cancel,
+        // The WPF windows (034) read a save as Accepted / Save / Close and a cancel as Refused / Anuluj.
+        Accepted = OK,
+        Save = OK,
+        Close = OK,
+        Refused = Cancel,
+        Anuluj = Cancel
     }
 }

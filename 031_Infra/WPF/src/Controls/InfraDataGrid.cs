@@ -1,0 +1,7 @@
+using Syncfusion.UI.Xaml.Grid;
+
+namespace Infra.Controls
+{
+    /// <summary>Siatka list okien WPF (SfDataGrid).</summary>
+    public class InfraDataGrid : SfDataGrid { }
+}
