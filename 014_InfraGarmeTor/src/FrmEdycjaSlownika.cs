@@ -21,6 +21,7 @@ namespace Infra.GarmeTor
         protected readonly Button btnAnuluj;
         private readonly Panel pola;
         private readonly List<Control[]> wiersze = new List<Control[]>();
+        private int szerokoscPol;
         protected bool modyfikacja;
         protected T modyfikowany;
         private T ret;
@@ -73,7 +74,7 @@ namespace Infra.GarmeTor
             {
                 Size d = dol.GetPreferredSize(Size.Empty);
                 AutoSize = false;
-                ClientSize = new Size(Math.Max(pola.Width, d.Width), pola.Height + d.Height);
+                ClientSize = new Size(Math.Max(szerokoscPol, d.Width), pola.Height + d.Height);
             };
         }
 
@@ -105,7 +106,8 @@ namespace Infra.GarmeTor
                 w[1].Location = new Point(8 + szerEtykiet + 6, y + (h - w[1].Height) / 2);
                 y += h + 6;
             }
-            pola.Size = new Size(8 + szerEtykiet + 6 + 320 + 24, y + 2);
+            szerokoscPol = 8 + szerEtykiet + 6 + 320 + 32;
+            pola.Height = y + 2;
         }
 
         /// <summary>Pole tekstowe INFRA o podanej długości; wymagane nie może zostać puste.</summary>

@@ -272,26 +272,34 @@ namespace Infra.Formy
         /// <summary>
         /// Mono liczy rozmiar okna bez paska tytułu, gdy ControlBox = false ustawiono przy pustym tytule (designer
         /// ustawia Text na końcu), i trzyma go, gdy tytuł się pojawia: obszar roboczy traci wysokość paska, a pola
-        /// zachodzą na przyciski zadokowane u dołu. Przed utworzeniem okna obszar roboczy dostaje rozmiar z designera
-        /// (przeskalowany jak reszta formy), jak w .NET.
+        /// zachodzą na przyciski zadokowane u dołu. Przed utworzeniem okna obszar roboczy rośnie z powrotem, aż
+        /// zmieszczą się kontrolki ułożone w designerze (z marginesem jak nad najwyższą z nich).
         /// </summary>
         private static void PrzywrocWysokoscPodTytulem(Form f)
         {
             if (Type.GetType("Mono.Runtime") == null || f.ControlBox || f.Text.Length == 0
                 || f.FormBorderStyle == FormBorderStyle.None || f.IsHandleCreated || !f.TopLevel)
                 return;
-            SizeF skala = new SizeF(1, 1);
-            if (f.AutoScaleMode != AutoScaleMode.None && !f.AutoScaleDimensions.IsEmpty)
-                skala = new SizeF(f.CurrentAutoScaleDimensions.Width / f.AutoScaleDimensions.Width,
-                    f.CurrentAutoScaleDimensions.Height / f.AutoScaleDimensions.Height);
-            Size rozmiar = f.Size;
-            string tytul = f.Text;
-            f.Text = "";
-            f.ClientSize = rozmiar;
-            Size ramka = f.Size - rozmiar;
-            f.Text = tytul;
-            f.ClientSize = new Size(rozmiar.Width - (int)Math.Round(ramka.Width * skala.Width),
-                rozmiar.Height - (int)Math.Round(ramka.Height * skala.Height));
+            int dol = 0, zadokowane = 0, zakotwiczone = 0, gora = int.MaxValue;
+            foreach (Control c in f.Controls)
+            {
+                if (c is InfraFormExtender)
+                    continue;
+                if (c.Dock == DockStyle.Bottom)
+                    zadokowane += c.Height;
+                else if (c.Dock == DockStyle.None && (c.Anchor & AnchorStyles.Bottom) != 0 && (c.Anchor & AnchorStyles.Top) == 0)
+                    zakotwiczone = Math.Max(zakotwiczone, f.ClientSize.Height - c.Top);
+                else if (c.Dock == DockStyle.None)
+                {
+                    dol = Math.Max(dol, c.Bottom);
+                    gora = Math.Min(gora, c.Top);
+                }
+            }
+            if (gora == int.MaxValue)
+                return;
+            int potrzebna = dol + Math.Max(zadokowane, zakotwiczone) + Math.Max(gora, 0);
+            if (potrzebna > f.ClientSize.Height)
+                f.ClientSize = new Size(f.ClientSize.Width, potrzebna);
         }
 
         private void OdlaczForme()

@@ -18,9 +18,20 @@ namespace Infra.Standardy
 
         private static DialogResult PokazMessageBox(IWin32Window owner, string tekst, string tytul, MessageBoxButtons przyciski, MessageBoxIcon ikona)
         {
-            if (owner == null)
-                return MessageBox.Show(tekst, tytul, przyciski, ikona);
-            return MessageBox.Show(owner, tekst, tytul, przyciski, ikona);
+            FiltrZnakuIgnoruj filtr = null;
+            if (Type.GetType("Mono.Runtime") != null && przyciski != MessageBoxButtons.AbortRetryIgnore && przyciski != MessageBoxButtons.YesNoCancel)
+                Application.AddMessageFilter(filtr = new FiltrZnakuIgnoruj());
+            try
+            {
+                if (owner == null)
+                    return MessageBox.Show(tekst, tytul, przyciski, ikona);
+                return MessageBox.Show(owner, tekst, tytul, przyciski, ikona);
+            }
+            finally
+            {
+                if (filtr != null)
+                    Application.RemoveMessageFilter(filtr);
+            }
         }
 
         private static DialogResult Pokaz(IWin32Window owner, string tekst, string tytul, MessageBoxButtons przyciski, MessageBoxIcon ikona)

@@ -19,7 +19,6 @@ namespace Infra.Tests.GarmeTor.NFK
     {
         public FKParGlobTests() : base("EM-SLOW-MAGAZ")
         {
-            Naglowek("XSM", "Słownik magazynów", 3);
             baza.PolBezW("insert into FKParGlob(OkresO, SyParam, TekstParam) values (1, '05AktTPK', 'False')");
             baza.PolBezW("insert into FKParGlob(OkresO, SyParam, TekstParam) values (1, '10ZnakR', NULL)");
         }

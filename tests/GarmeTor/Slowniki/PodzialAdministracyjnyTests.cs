@@ -63,6 +63,7 @@ namespace Infra.Tests.GarmeTor.Slowniki
                 Label etykieta = Kontrolki(okno).OfType<Label>().Single(l => l.Text == "Nazwa:");
                 InfraTextBox[] pola = Kontrolki(okno).OfType<InfraTextBox>().ToArray();
                 Assert.True(pola[1].Left > etykieta.Right && Math.Abs(pola[1].Top - etykieta.Top) < pola[1].Height);
+                Assert.True(pola[1].Right <= okno.ClientSize.Width);
                 pola[0].Text = "OP";
                 pola[1].Text = "opolskie";
                 pola[2].Text = "16";
