@@ -86,7 +86,7 @@ namespace Infra.Tests.Zentenor
         /// <summary>Wiersze pierwszej siatki okna (wartości kolumn przez '|', bez wiersza filtra).</summary>
         protected static string[] Wiersze(Control okno, params string[] kolumny)
         {
-            InfraFlexGrid siatka = Kontrolki<InfraFlexGrid>(okno).First();
+            InfraFlexGrid siatka = Kontrolki<InfraFlexGrid>(okno).OrderBy(g => g.Name == "dgPrzypisane").First();
             List<string> w = new List<string>();
             for (int r = siatka.Rows.Fixed; r < siatka.Rows.Count; r++)
                 w.Add(string.Join("|", kolumny.Select(k => Convert.ToString(siatka[r, k], System.Globalization.CultureInfo.InvariantCulture))));

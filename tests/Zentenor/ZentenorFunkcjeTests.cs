@@ -49,6 +49,7 @@ namespace Infra.Tests.Zentenor
         [InlineData(typeof(CntrlAMSMOd), "insert into AMSMOd(Rok, SyZak, SyStan, SyMOd, NaMOd) values (2024, 1, 1, 7, 'Kowalski')", "NaMOd", "Kowalski")]
         [InlineData(typeof(CntrlAMSSGW), "insert into AMSSGW(Rok, SyGoWy, NaGoWy) values (2024, 'S1', 'Najem')", "SyGoWy", "S1")]
         [InlineData(typeof(CntrlAMSTyp), "insert into AMSTyp(Rok, SyTyp, NaTyp) values (2024, 'T1', 'Ruchomy')", "SyTyp", "T1")]
+        [InlineData(typeof(CntrlAMSZakl), "insert into AMSZakl(Rok, SyZak, NaZak) values (2024, 1, 'Zakład Poznań')", "NaZak", "Zakład Poznań")]
         [InlineData(typeof(CntrlAMStanKosz), "insert into AMStanKosz(Rok, SyZak, SyStan, NaStan) values (2024, 1, 3, 'Warsztat')", "NaStan", "Warsztat")]
         public void Slownik_OknoZWierszemRoku(Type klasa, string wiersz, string kolumna, string wartosc)
         {
@@ -73,6 +74,41 @@ namespace Infra.Tests.Zentenor
             Uruchom(typeof(CntrlWartoscOdtworzeniowa), "Pokaz");
             Assert.Null(blad());
             Assert.Equal(new[] { "B/1|100000|150000", "M/1|20000|0" }, wiersze);
+        }
+
+        [Fact]
+        public void Ubezpieczenia_SrodkiMiesiacaIPolisyRoku()
+        {
+            Srodek("AMNKaSTra", 1, "B/1", "Hala", 1, 100000m, 150000m, 10000m, false);
+            baza.PolBezW("insert into AMPolisy(Numer, DataOd, DataDo, Nazwa, Skladka, WskWartUbepieczenia, WskStawki, WartoscStawki) values ('P/1', '2024-01-01', '2024-12-31', 'Mienie', 120, 'O', 'P', 0.5)");
+            string[] wiersze = null;
+            string polisa = null;
+            Func<Exception> blad = GdyOkno<FrmUbezpieczenia>(okno =>
+            {
+                wiersze = Wiersze(okno, "NrInw", "Nazwa");
+                polisa = Kontrolki<ComboBox>(okno).First().Text;
+            });
+            Uruchom(typeof(CntrlUbezpieczenia), "Pokaz");
+            Assert.Null(blad());
+            Assert.Equal("P/1", polisa);
+            Assert.Equal("B/1|Hala", string.Join(";", wiersze));
+        }
+
+        [Fact]
+        public void KategoriePrzyporzadkowanie_SrodekDostajeKategorie()
+        {
+            Srodek("AMNKaSTraBA", 4, "M/1", "Tokarka", 1, 20000m, 0m, 0m, false);
+            baza.PolBezW("insert into AMKatUbezp(Rok, Kod, Poziom, Nazwa) values (2024, 'M', 1, 'Maszyny')");
+            string[] wiersze = null;
+            Func<Exception> blad = GdyOkno<FrmKategorieUbezpieczeniowePrzyporzadkowanie>(okno =>
+            {
+                wiersze = Wiersze(okno, "NrInw");
+                Kontrolki<Button>(okno).First(b => b.Text == "Przyporządkuj").PerformClick();
+            });
+            Uruchom(typeof(CntrlKategorieUbezpieczeniowe), "PokazPrzyporzadkowanie");
+            Assert.Null(blad());
+            Assert.Equal("M/1", string.Join(";", wiersze));
+            Assert.Equal("M", AMNKaSTraBAKatUbezp.DajObiekt(2024, 3, 4, "M/1").katUbezp);
         }
 
         [Fact]

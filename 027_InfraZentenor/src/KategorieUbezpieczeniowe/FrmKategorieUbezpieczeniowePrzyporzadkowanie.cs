@@ -37,6 +37,8 @@ namespace Infra.Zentenor.KategorieUbezpieczeniowe
             SplitContainer sc = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             dgSrodki.Dock = dgPrzypisane.Dock = DockStyle.Fill;
             dgSrodki.AllowEditing = dgPrzypisane.AllowEditing = false;
+            dgSrodki.Name = "dgSrodki";
+            dgPrzypisane.Name = "dgPrzypisane";
             sc.Panel1.Controls.Add(dgSrodki);
             sc.Panel2.Controls.Add(dgPrzypisane);
             Controls.Add(sc);
@@ -53,9 +55,9 @@ namespace Infra.Zentenor.KategorieUbezpieczeniowe
             DataTable kat = ds.Tables["AMKatUbezp"];
             if (!kat.Columns.Contains("Opis2"))
                 kat.Columns.Add("Opis2", typeof(string), "Kod + ' - ' + Nazwa");
-            cmbKategoria.DataSource = kat;
             cmbKategoria.DisplayMember = "Opis2";
             cmbKategoria.ValueMember = "Kod";
+            cmbKategoria.DataSource = kat;
             bdsSrodki.DataSource = ds;
             bdsSrodki.DataMember = "AMNKaSTra";
             dgSrodki.DataSource = bdsSrodki;

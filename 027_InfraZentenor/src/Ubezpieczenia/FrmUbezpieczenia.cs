@@ -44,6 +44,8 @@ namespace Infra.Zentenor.Ubezpieczenia
             SplitContainer sc = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             dgSrodki.Dock = dgPrzypisane.Dock = DockStyle.Fill;
             dgSrodki.AllowEditing = dgPrzypisane.AllowEditing = false;
+            dgSrodki.Name = "dgSrodki";
+            dgPrzypisane.Name = "dgPrzypisane";
             sc.Panel1.Controls.Add(dgSrodki);
             sc.Panel2.Controls.Add(dgPrzypisane);
             Controls.Add(sc);
@@ -66,9 +68,9 @@ namespace Infra.Zentenor.Ubezpieczenia
             bdsPrzypisane.DataSource = ds;
             bdsPrzypisane.DataMember = ds.AMNKaSTraP.TableName;
             dgPrzypisane.DataSource = bdsPrzypisane;
-            cmbPolisa.DataSource = ds.AMPolisy;
             cmbPolisa.DisplayMember = "Numer";
             cmbPolisa.ValueMember = "Numer";
+            cmbPolisa.DataSource = ds.AMPolisy;
             PokazPolise();
         }
 
