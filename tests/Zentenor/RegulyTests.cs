@@ -75,5 +75,22 @@ namespace Infra.Tests.Zentenor
             ds.AMDefKontPodzial[4].UdzialWartosc = 0m;
             Assert.Throws<DivideByZeroException>(() => c.ObliczUdzialProcent(ds));
         }
+
+        [Fact]
+        public void WskaznikiMiesiaca_AmortyzacjaIPolisaZKartotekiMiesiacaBilansu()
+        {
+            Srodek("AMNKaSTra", 1, "B/1", "Hala", 1, 100000m, 0m, 10000m, false);
+            Srodek("AMNKaSTra", 4, "M/1", "Tokarka", 1, 20000m, 0m, 20000m, false);
+            baza.PolBezW("insert into AMNKaSTraPolisy(Rok, Miesiac, KRST, NrInw, NumerPolisy) values (2024, 12, 4, 'M/1', 'P/1')");
+            baza.PolBezW("insert into AMDefKontPodzial(Rok, Mies, KRST, NrInw, NrKol, MPKSKUP, UdzialWartosc, UdzialProcent) values (2024, 12, 1, 'B/1', 1, '500', 1, 100)");
+            baza.PolBezW("insert into AMDefKontPodzial(Rok, Mies, KRST, NrInw, NrKol, MPKSKUP, UdzialWartosc, UdzialProcent) values (2024, 12, 4, 'M/1', 1, '501', 1, 100)");
+            DSWskaznik ds = new DSWskaznik();
+
+            // Grudzień: kartoteka z marca (ostatni miesiąc, jaki ma), polisy z grudnia (OUTER APPLY).
+            CntrlRozdzielnikKosztow.DajUchwyt(upr).DajDaneAMDefKontPodzial(new Infra.Typy.RokMiesiac(2024, 12), ds);
+
+            Assert.Equal(new[] { "B/1|Hala|True|False", "M/1|Tokarka|False|True" }, ds.AMDefKontPodzial.OrderBy(r => r.NrInw)
+                .Select(r => r.NrInw + "|" + r.AMNKaSTraNazwa + "|" + r.AMNKaSTraCzyAmortyzacja + "|" + r.AMNKaSTraPolisyCzyPolisa).ToArray());
+        }
     }
 }
