@@ -99,11 +99,13 @@ GO
 -- Rejestry dowodów księgowych (kasy, PP - listy płac, RD, ...) w okresie.
 CREATE TABLE FKRejestry (
     OkresO smallint NOT NULL,
-    SyRejestru varchar(6) NOT NULL,
+    SyRejestru varchar(10) NOT NULL,
     NzRejestru varchar(60) NULL,
-    RdRejestru varchar(2) NULL,
+    RdRejestru varchar(3) NULL,
+    SySlow varchar(10) NULL,
     Konto varchar(60) NULL,
     SyWaluty varchar(3) NULL,
+    JakNumeracja char(1) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_FKRejestry PRIMARY KEY (OkresO, SyRejestru)
