@@ -38,9 +38,8 @@ namespace Infra.KP.Slowniki
                 grid.Cols[i + 1].Caption = kolumny[2 * i + 1];
             }
             Panel panel = new Panel { Dock = DockStyle.Bottom, Height = 40 };
-            infraForm5Buttons.Location = new System.Drawing.Point(260, 8);
             infraForm5Buttons.Size = new System.Drawing.Size(400, 23);
-            infraForm5Buttons.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            infraForm5Buttons.Dock = DockStyle.Right;
             panel.Controls.Add(infraForm5Buttons);
             StatusStrip status = new StatusStrip();
             status.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel("Data aktualizacji:"), statusDataAktualizacji, new ToolStripStatusLabel("Operator:"), statusOperator });
