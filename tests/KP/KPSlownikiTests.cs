@@ -2,6 +2,7 @@ using System;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.Slowniki;
+using Infra.Standardy;
 using Xunit;
 
 namespace Infra.Tests.KP
@@ -100,6 +101,22 @@ namespace Infra.Tests.KP
                 WierszeOkna<SlZUmowy>(typeof(CtrlKPSlZUmowy), "WywolanieSlZUmowyUZPelnaObsluga", "gridZUmowy", "Kod", "Nazwa"));
             Assert.Empty(WierszeOkna<SlZUmowy>(typeof(CtrlKPSlZUmowy), "WywolanieSlZUmowyUODPelnaObsluga", "gridZUmowy", "Kod"));
             Assert.Empty(WierszeOkna<SlZUmowy>(typeof(CtrlKPSlZUmowy), "WywolanieSlZUmowyIPelnaObsluga", "gridZUmowy", "Kod"));
+        }
+
+        [Fact]
+        public void KluczPolaSlownikowego_KomorkaISystemPlacyWgNazwKlasZPowiazaniaKont()
+        {
+            Naglowek("XSW", "Systemy płacy", 10);
+            CtrlKPSlKOrg.DajUchwyt(upr).ZapisanieDanychDoBazy(Komorka("K01", "Dział kadr"));
+            CtrlKPSlSysPl.DajUchwyt(upr).ZapisanieDanychDoBazy(new KPSlSysPl("XSW", "S1", "Czasowy", '1', "", 10, XKPConst.DataZerowa, XKPConst.DataZerowa, "", DateTime.Now));
+
+            // Nazwy klas, które okno powiązania kont GarmeTor podaje polu słownikowemu z kpnet.dll.
+            IKlasaDziedzinowa korg = (IKlasaDziedzinowa)Activator.CreateInstance(typeof(KPSlKOrg).Assembly.GetType("Infra.KP.Slowniki.KPSlKOrg"));
+            IKlasaDziedzinowa syspl = (IKlasaDziedzinowa)Activator.CreateInstance(typeof(KPSlKOrg).Assembly.GetType("Infra.KP.Slowniki.KPSlSysPl"));
+            Assert.True(korg.I_SprawdzPoprawnosc(KlasaDziedzinowa.BudowanieKlucza("XSK", "K01")));
+            Assert.Equal("Dział kadr", korg.I_PobierzOpis(KlasaDziedzinowa.BudowanieKlucza("XSK", "K01")));
+            Assert.False(korg.I_SprawdzPoprawnosc(KlasaDziedzinowa.BudowanieKlucza("XSK", "K99")));
+            Assert.True(syspl.I_SprawdzPoprawnosc(KlasaDziedzinowa.BudowanieKlucza("XSW", "S1")));
         }
     }
 }
