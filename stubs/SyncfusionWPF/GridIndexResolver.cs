@@ -6,10 +6,10 @@ namespace Syncfusion.UI.Xaml.Grid
     {
         internal const int PierwszyWiersz = 1;
 
-        public static int ResolveToStartColumnIndex(SfDataGrid dataGrid) => 0;
+        public static int ResolveToStartColumnIndex(this SfDataGrid dataGrid) => 0;
 
-        public static int ResolveToGridVisibleColumnIndex(SfDataGrid dataGrid, int columnIndex) => columnIndex - ResolveToStartColumnIndex(dataGrid);
+        public static int ResolveToGridVisibleColumnIndex(this SfDataGrid dataGrid, int columnIndex) => columnIndex - ResolveToStartColumnIndex(dataGrid);
 
-        public static int ResolveToRecordIndex(SfDataGrid dataGrid, int rowIndex) => rowIndex - PierwszyWiersz;
+        public static int ResolveToRecordIndex(this SfDataGrid dataGrid, int rowIndex) => rowIndex - PierwszyWiersz;
     }
 }

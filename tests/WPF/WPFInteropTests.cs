@@ -12,12 +12,12 @@ namespace Infra.Tests.WPF
 {
     /// <summary>
     /// Funkcje menu WPFInterop.dll (006): najnowsza paczka WPFApps&lt;data&gt;.zip rozpakowana w WPFApps, domena
-    /// aplikacji oparta w WPFApps i tworzenie w niej typu WinFormsInterop. Same aplikacje WPF (034, 032) nie
-    /// działają na Mono i nie są jeszcze budowane, więc droga kończy się na braku GarmeTor.Desktop.dll w paczce.
+    /// aplikacji oparta w WPFApps i tworzenie w niej typu WinFormsInterop z GarmeTor.Desktop.dll (034) paczki. Okna
+    /// WPF nie działają na Mono: konstruktor WinFormsInterop otwiera okno WPF, więc droga kończy się na braku WPF.
     /// </summary>
     public class WPFInteropTests
     {
-        static string Paczka(string folder, string nazwa, string plik)
+        static string Paczka(string folder, string nazwa, string plik, params string[] dolaczone)
         {
             string sciezka = Path.Combine(folder, nazwa);
             using (var zip = new ZipOutputStream(File.Create(sciezka)))
@@ -26,6 +26,13 @@ namespace Infra.Tests.WPF
                 byte[] b = System.Text.Encoding.UTF8.GetBytes(nazwa);
                 zip.Write(b, 0, b.Length);
                 zip.CloseEntry();
+                foreach (string p in dolaczone)
+                {
+                    zip.PutNextEntry(new ZipEntry(Path.GetFileName(p)));
+                    byte[] d = File.ReadAllBytes(p);
+                    zip.Write(d, 0, d.Length);
+                    zip.CloseEntry();
+                }
             }
             return sciezka;
         }
@@ -56,7 +63,8 @@ namespace Infra.Tests.WPF
             Directory.CreateDirectory(wpfApps);
             File.WriteAllText(Path.Combine(wpfApps, "stary.txt"), "x");
             string starsza = Paczka(wpfApps, "WPFApps20240101.zip", "wersja.txt");
-            Paczka(wpfApps, "WPFApps20250301.zip", "wersja.txt");
+            // Najnowsza paczka niesie to, co build składa w out/WPFApps (aplikacje WPF, MVM, Infralib, Infralib.WPF, ...).
+            Paczka(wpfApps, "WPFApps20250301.zip", "wersja.txt", Directory.GetFiles(Path.Combine(BazaTestowa.Repo, "out", "WPFApps")));
             var baza = BazaTestowa.Nowa("035_GarmeTorObszary/schema.sql", "033_PrzesylkiKurierskie/schema.sql");
             var upr = BazaTestowa.Zaloguj(baza, "JAN", "Infra-Infra-Typy dokumentów");
 
@@ -69,7 +77,10 @@ namespace Infra.Tests.WPF
             Assert.False(File.Exists(Path.Combine(wpfApps, "stary.txt")));
             Assert.False(File.Exists(starsza));
             Assert.Equal(Path.GetFullPath(wpfApps), Path.GetFullPath(WPFAppDomain.Instance.BaseDirectory).TrimEnd('/'));
-            Assert.Contains("GarmeTor.Desktop.dll", ex.ToString());
+            // GarmeTor.Desktop.dll z paczki ładuje się w domenie WPFApps i typ WinFormsInterop powstaje, ale jego konstruktor
+            // sięga po okno WPF (DokTypyView), a Mono nie ma PresentationFramework.
+            Assert.True(File.Exists(Path.Combine(wpfApps, "GarmeTor.Desktop.dll")));
+            Assert.Contains("PresentationFramework", ex.ToString());
         }
     }
 }

@@ -24,6 +24,16 @@ namespace Infra.Automaty
             login = login1;
         }
 
+        /// <summary>
+        /// Powiadomienia okna WPF (aplikacji PrzesylkiKurierskie.Desktop): login z uprawnień aplikacji, a gdy okno
+        /// przestaje być widoczne (zamknięte), jego powiadomienia znikają.
+        /// </summary>
+        public static void InitInfraToastNotifier(System.Windows.UIElement okno)
+        {
+            login = Infra.KlasyBazowe.Aplikacja.App.Upr?.Login;
+            okno.IsVisibleChanged += (s, e) => { if (!(bool)e.NewValue) Zamknij(); };
+        }
+
         public static void Informacja(string tresc, string tytul = "")
         {
             Pokaz(tresc, tytul, "Informacja", Color.FromArgb(0, 99, 177));

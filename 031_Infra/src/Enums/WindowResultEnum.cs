@@ -23,11 +23,12 @@ namespace Infra.Enums
         Anulowano = Cancel,
         RB_BtnCancel = Cancel,
         DialogResultCancel = Cancel,
-        // The WPF windows (034) read a save as Accepted / Save / Close and a cancel as Refused / Anuluj.
+        // The WPF windows (034, 032) read a save as Accepted / Save / Close / Success and a cancel as Refused / Anuluj.
         Accepted = OK,
         Save = OK,
         Close = OK,
         Refused = Cancel,
-        Anuluj = Cancel
+        Anuluj = Cancel,
+        Success = OK
     }
 }

@@ -13,10 +13,7 @@ using PrzesylkiKurierskie.Obszary.Przesylki;
 using GarmeTor.Desktop.Obszary.Geografia;
 using GarmeTor.Desktop.Obszary.Kontrahenci;
 using GarmeTor.Obszary.Geografia;
-using GarmeTor.Obszary.General;
 using GarmeTor.Obszary.Kontrahenci;
-using GarmeTor.Obszary.Obce;
-using Filtr = GarmeTor.Obszary.Geografia.Filtr;
 
 namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
 {

@@ -6,7 +6,6 @@ using Infra;
 using Infra.Interfejsy;
 using GarmeTor;
 using Infra.Enums;
-using GarmeTor.Dane;
 using PrzesylkiKurierskie.Obszary.Przesylki;
 using System.Windows.Controls;
 using Infra.Automaty;
