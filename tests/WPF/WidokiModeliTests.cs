@@ -77,6 +77,20 @@ namespace Infra.Tests.WPF
         }
 
         [Fact]
+        public void Pakunek_BezNazwyNieZapisany_KomunikatBledowFormy()
+        {
+            var vm = new PKPakunkiDMViewModel();
+            DMFormResultEventArgs wynik = null;
+            vm.DMResultEvent += e => wynik = e;
+            vm.Waga = 2m;
+            vm.btnOKExecute();
+            Assert.Equal(new[] { "Proszę wypełnić pole" }, vm.GetErrors("Nazwa").Cast<string>());
+            Assert.Empty(vm.GetErrors("Waga").Cast<string>());
+            Assert.Equal(MessageTypeEnum.Error, wynik.MessageType);
+            Assert.Null(vm.GetNewObject());
+        }
+
+        [Fact]
         public void Przesylki_ProtokolyDoWezwaniaKuriera_TylkoPobraneBezWezwania()
         {
             var vm = new PKPrzesylkiViewModel();
