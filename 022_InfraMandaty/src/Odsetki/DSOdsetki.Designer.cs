@@ -32,6 +32,8 @@ namespace Infra.Mandaty.Odsetki {
         
         private SumyDataTable tableSumy;
         
+        private RapWyboruDataTable tableRapWyboru;
+        
         public DSOdsetki() {
             this.BeginInit();
             this.InitClass();
@@ -68,6 +70,9 @@ namespace Infra.Mandaty.Odsetki {
                 }
                 if ((ds.Tables["Sumy"] != null)) {
                     this.Tables.Add(new SumyDataTable(ds.Tables["Sumy"]));
+                }
+                if ((ds.Tables["RapWyboru"] != null)) {
+                    this.Tables.Add(new RapWyboruDataTable(ds.Tables["RapWyboru"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -129,6 +134,14 @@ namespace Infra.Mandaty.Odsetki {
             }
         }
         
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public RapWyboruDataTable RapWyboru {
+            get {
+                return this.tableRapWyboru;
+            }
+        }
+        
         public override System.Data.DataSet Clone() {
             DSOdsetki cln = ((DSOdsetki)(base.Clone()));
             cln.InitVars();
@@ -178,6 +191,9 @@ namespace Infra.Mandaty.Odsetki {
             if ((ds.Tables["Sumy"] != null)) {
                 this.Tables.Add(new SumyDataTable(ds.Tables["Sumy"]));
             }
+            if ((ds.Tables["RapWyboru"] != null)) {
+                this.Tables.Add(new RapWyboruDataTable(ds.Tables["RapWyboru"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -226,6 +242,12 @@ namespace Infra.Mandaty.Odsetki {
                     this.tableSumy.InitVars();
                 }
             }
+            this.tableRapWyboru = ((RapWyboruDataTable)(this.Tables["RapWyboru"]));
+            if ((initTable == true)) {
+                if ((this.tableRapWyboru != null)) {
+                    this.tableRapWyboru.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -245,6 +267,8 @@ namespace Infra.Mandaty.Odsetki {
             this.Tables.Add(this.tableMDTWplaty);
             this.tableSumy = new SumyDataTable();
             this.Tables.Add(this.tableSumy);
+            this.tableRapWyboru = new RapWyboruDataTable();
+            this.Tables.Add(this.tableRapWyboru);
         }
         
         private bool ShouldSerializeDecyzjeOdsetki() {
@@ -267,6 +291,10 @@ namespace Infra.Mandaty.Odsetki {
             return false;
         }
         
+        private bool ShouldSerializeRapWyboru() {
+            return false;
+        }
+        
         private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -282,6 +310,8 @@ namespace Infra.Mandaty.Odsetki {
         public delegate void MDTWplatyRowChangeEventHandler(object sender, MDTWplatyRowChangeEvent e);
         
         public delegate void SumyRowChangeEventHandler(object sender, SumyRowChangeEvent e);
+        
+        public delegate void RapWyboruRowChangeEventHandler(object sender, RapWyboruRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -5204,6 +5234,199 @@ namespace Infra.Mandaty.Odsetki {
             }
             
             public SumyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RapWyboruDataTable : System.Data.TypedTableBase<RapWyboruRow> {
+            
+            private System.Data.DataColumn columnTytul;
+            
+            internal RapWyboruDataTable() {
+                this.TableName = "RapWyboru";
+                this.InitClass();
+            }
+            
+            protected RapWyboruDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal RapWyboruDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn TytulColumn {
+                get {
+                    return this.columnTytul;
+                }
+            }
+            
+            public RapWyboruRow this[int index] {
+                get {
+                    return ((RapWyboruRow)(this.Rows[index]));
+                }
+            }
+            
+            public event RapWyboruRowChangeEventHandler RapWyboruRowChanged;
+            
+            public event RapWyboruRowChangeEventHandler RapWyboruRowChanging;
+            
+            public event RapWyboruRowChangeEventHandler RapWyboruRowDeleted;
+            
+            public event RapWyboruRowChangeEventHandler RapWyboruRowDeleting;
+            
+            public void AddRapWyboruRow(RapWyboruRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public RapWyboruRow AddRapWyboruRow(string Tytul) {
+                RapWyboruRow rowRapWyboruRow = ((RapWyboruRow)(this.NewRow()));
+                rowRapWyboruRow.ItemArray = new object[] {
+                        Tytul};
+                this.Rows.Add(rowRapWyboruRow);
+                return rowRapWyboruRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                RapWyboruDataTable cln = ((RapWyboruDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new RapWyboruDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnTytul = this.Columns["Tytul"];
+            }
+            
+            private void InitClass() {
+                this.columnTytul = new System.Data.DataColumn("Tytul", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTytul);
+            }
+            
+            public RapWyboruRow NewRapWyboruRow() {
+                return ((RapWyboruRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new RapWyboruRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(RapWyboruRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.RapWyboruRowChanged != null)) {
+                    this.RapWyboruRowChanged(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.RapWyboruRowChanging != null)) {
+                    this.RapWyboruRowChanging(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.RapWyboruRowDeleted != null)) {
+                    this.RapWyboruRowDeleted(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.RapWyboruRowDeleting != null)) {
+                    this.RapWyboruRowDeleting(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveRapWyboruRow(RapWyboruRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RapWyboruRow : System.Data.DataRow {
+            
+            private RapWyboruDataTable tableRapWyboru;
+            
+            internal RapWyboruRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableRapWyboru = ((RapWyboruDataTable)(this.Table));
+            }
+            
+            public string Tytul {
+                get {
+                    try {
+                        return ((string)(this[this.tableRapWyboru.TytulColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRapWyboru.TytulColumn] = value;
+                }
+            }
+            
+            public bool IsTytulNull() {
+                return this.IsNull(this.tableRapWyboru.TytulColumn);
+            }
+            
+            public void SetTytulNull() {
+                this[this.tableRapWyboru.TytulColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class RapWyboruRowChangeEvent : System.EventArgs {
+            
+            private RapWyboruRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public RapWyboruRowChangeEvent(RapWyboruRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public RapWyboruRow Row {
                 get {
                     return this.eventRow;
                 }

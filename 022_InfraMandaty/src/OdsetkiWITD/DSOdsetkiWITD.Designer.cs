@@ -30,9 +30,9 @@ namespace Infra.Mandaty.OdsetkiWITD {
         
         private SumyDataTable tableSumy;
         
-        private MDTWplatyWITDDataTable tableMDTWplatyWITD;
-        
         private RapWyboruDataTable tableRapWyboru;
+        
+        private MDTWplatyWITDDataTable tableMDTWplatyWITD;
         
         public DSOdsetkiWITD() {
             this.BeginInit();
@@ -68,11 +68,11 @@ namespace Infra.Mandaty.OdsetkiWITD {
                 if ((ds.Tables["Sumy"] != null)) {
                     this.Tables.Add(new SumyDataTable(ds.Tables["Sumy"]));
                 }
-                if ((ds.Tables["MDTWplatyWITD"] != null)) {
-                    this.Tables.Add(new MDTWplatyWITDDataTable(ds.Tables["MDTWplatyWITD"]));
-                }
                 if ((ds.Tables["RapWyboru"] != null)) {
                     this.Tables.Add(new RapWyboruDataTable(ds.Tables["RapWyboru"]));
+                }
+                if ((ds.Tables["MDTWplatyWITD"] != null)) {
+                    this.Tables.Add(new MDTWplatyWITDDataTable(ds.Tables["MDTWplatyWITD"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -128,17 +128,17 @@ namespace Infra.Mandaty.OdsetkiWITD {
         
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public MDTWplatyWITDDataTable MDTWplatyWITD {
+        public RapWyboruDataTable RapWyboru {
             get {
-                return this.tableMDTWplatyWITD;
+                return this.tableRapWyboru;
             }
         }
         
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public RapWyboruDataTable RapWyboru {
+        public MDTWplatyWITDDataTable MDTWplatyWITD {
             get {
-                return this.tableRapWyboru;
+                return this.tableMDTWplatyWITD;
             }
         }
         
@@ -188,11 +188,11 @@ namespace Infra.Mandaty.OdsetkiWITD {
             if ((ds.Tables["Sumy"] != null)) {
                 this.Tables.Add(new SumyDataTable(ds.Tables["Sumy"]));
             }
-            if ((ds.Tables["MDTWplatyWITD"] != null)) {
-                this.Tables.Add(new MDTWplatyWITDDataTable(ds.Tables["MDTWplatyWITD"]));
-            }
             if ((ds.Tables["RapWyboru"] != null)) {
                 this.Tables.Add(new RapWyboruDataTable(ds.Tables["RapWyboru"]));
+            }
+            if ((ds.Tables["MDTWplatyWITD"] != null)) {
+                this.Tables.Add(new MDTWplatyWITDDataTable(ds.Tables["MDTWplatyWITD"]));
             }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
@@ -236,16 +236,16 @@ namespace Infra.Mandaty.OdsetkiWITD {
                     this.tableSumy.InitVars();
                 }
             }
-            this.tableMDTWplatyWITD = ((MDTWplatyWITDDataTable)(this.Tables["MDTWplatyWITD"]));
-            if ((initTable == true)) {
-                if ((this.tableMDTWplatyWITD != null)) {
-                    this.tableMDTWplatyWITD.InitVars();
-                }
-            }
             this.tableRapWyboru = ((RapWyboruDataTable)(this.Tables["RapWyboru"]));
             if ((initTable == true)) {
                 if ((this.tableRapWyboru != null)) {
                     this.tableRapWyboru.InitVars();
+                }
+            }
+            this.tableMDTWplatyWITD = ((MDTWplatyWITDDataTable)(this.Tables["MDTWplatyWITD"]));
+            if ((initTable == true)) {
+                if ((this.tableMDTWplatyWITD != null)) {
+                    this.tableMDTWplatyWITD.InitVars();
                 }
             }
         }
@@ -265,10 +265,10 @@ namespace Infra.Mandaty.OdsetkiWITD {
             this.Tables.Add(this.tableMDTRatyWITD);
             this.tableSumy = new SumyDataTable();
             this.Tables.Add(this.tableSumy);
-            this.tableMDTWplatyWITD = new MDTWplatyWITDDataTable();
-            this.Tables.Add(this.tableMDTWplatyWITD);
             this.tableRapWyboru = new RapWyboruDataTable();
             this.Tables.Add(this.tableRapWyboru);
+            this.tableMDTWplatyWITD = new MDTWplatyWITDDataTable();
+            this.Tables.Add(this.tableMDTWplatyWITD);
         }
         
         private bool ShouldSerializeDecyzjeOdsetki() {
@@ -287,11 +287,11 @@ namespace Infra.Mandaty.OdsetkiWITD {
             return false;
         }
         
-        private bool ShouldSerializeMDTWplatyWITD() {
+        private bool ShouldSerializeRapWyboru() {
             return false;
         }
         
-        private bool ShouldSerializeRapWyboru() {
+        private bool ShouldSerializeMDTWplatyWITD() {
             return false;
         }
         
@@ -309,9 +309,9 @@ namespace Infra.Mandaty.OdsetkiWITD {
         
         public delegate void SumyRowChangeEventHandler(object sender, SumyRowChangeEvent e);
         
-        public delegate void MDTWplatyWITDRowChangeEventHandler(object sender, MDTWplatyWITDRowChangeEvent e);
-        
         public delegate void RapWyboruRowChangeEventHandler(object sender, RapWyboruRowChangeEvent e);
+        
+        public delegate void MDTWplatyWITDRowChangeEventHandler(object sender, MDTWplatyWITDRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -4887,6 +4887,199 @@ namespace Infra.Mandaty.OdsetkiWITD {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RapWyboruDataTable : System.Data.TypedTableBase<RapWyboruRow> {
+            
+            private System.Data.DataColumn columnTytul;
+            
+            internal RapWyboruDataTable() {
+                this.TableName = "RapWyboru";
+                this.InitClass();
+            }
+            
+            protected RapWyboruDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal RapWyboruDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn TytulColumn {
+                get {
+                    return this.columnTytul;
+                }
+            }
+            
+            public RapWyboruRow this[int index] {
+                get {
+                    return ((RapWyboruRow)(this.Rows[index]));
+                }
+            }
+            
+            public event RapWyboruRowChangeEventHandler RapWyboruRowChanged;
+            
+            public event RapWyboruRowChangeEventHandler RapWyboruRowChanging;
+            
+            public event RapWyboruRowChangeEventHandler RapWyboruRowDeleted;
+            
+            public event RapWyboruRowChangeEventHandler RapWyboruRowDeleting;
+            
+            public void AddRapWyboruRow(RapWyboruRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public RapWyboruRow AddRapWyboruRow(string Tytul) {
+                RapWyboruRow rowRapWyboruRow = ((RapWyboruRow)(this.NewRow()));
+                rowRapWyboruRow.ItemArray = new object[] {
+                        Tytul};
+                this.Rows.Add(rowRapWyboruRow);
+                return rowRapWyboruRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                RapWyboruDataTable cln = ((RapWyboruDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new RapWyboruDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnTytul = this.Columns["Tytul"];
+            }
+            
+            private void InitClass() {
+                this.columnTytul = new System.Data.DataColumn("Tytul", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTytul);
+            }
+            
+            public RapWyboruRow NewRapWyboruRow() {
+                return ((RapWyboruRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new RapWyboruRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(RapWyboruRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.RapWyboruRowChanged != null)) {
+                    this.RapWyboruRowChanged(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.RapWyboruRowChanging != null)) {
+                    this.RapWyboruRowChanging(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.RapWyboruRowDeleted != null)) {
+                    this.RapWyboruRowDeleted(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.RapWyboruRowDeleting != null)) {
+                    this.RapWyboruRowDeleting(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveRapWyboruRow(RapWyboruRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RapWyboruRow : System.Data.DataRow {
+            
+            private RapWyboruDataTable tableRapWyboru;
+            
+            internal RapWyboruRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableRapWyboru = ((RapWyboruDataTable)(this.Table));
+            }
+            
+            public string Tytul {
+                get {
+                    try {
+                        return ((string)(this[this.tableRapWyboru.TytulColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRapWyboru.TytulColumn] = value;
+                }
+            }
+            
+            public bool IsTytulNull() {
+                return this.IsNull(this.tableRapWyboru.TytulColumn);
+            }
+            
+            public void SetTytulNull() {
+                this[this.tableRapWyboru.TytulColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class RapWyboruRowChangeEvent : System.EventArgs {
+            
+            private RapWyboruRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public RapWyboruRowChangeEvent(RapWyboruRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public RapWyboruRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
         public partial class MDTWplatyWITDDataTable : System.Data.TypedTableBase<MDTWplatyWITDRow> {
             
             private System.Data.DataColumn columnNrDec;
@@ -5372,165 +5565,6 @@ namespace Infra.Mandaty.OdsetkiWITD {
             }
             
             public MDTWplatyWITDRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-            
-            public System.Data.DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
-        }
-        
-        [System.Serializable()]
-        [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RapWyboruDataTable : System.Data.TypedTableBase<RapWyboruRow> {
-            
-            internal RapWyboruDataTable() {
-                this.TableName = "RapWyboru";
-                this.InitClass();
-            }
-            
-            protected RapWyboruDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            internal RapWyboruDataTable(System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-                this.DisplayExpression = table.DisplayExpression;
-            }
-            
-            [System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-            
-            public RapWyboruRow this[int index] {
-                get {
-                    return ((RapWyboruRow)(this.Rows[index]));
-                }
-            }
-            
-            public event RapWyboruRowChangeEventHandler RapWyboruRowChanged;
-            
-            public event RapWyboruRowChangeEventHandler RapWyboruRowChanging;
-            
-            public event RapWyboruRowChangeEventHandler RapWyboruRowDeleted;
-            
-            public event RapWyboruRowChangeEventHandler RapWyboruRowDeleting;
-            
-            public void AddRapWyboruRow(RapWyboruRow row) {
-                this.Rows.Add(row);
-            }
-            
-            public RapWyboruRow AddRapWyboruRow() {
-                RapWyboruRow rowRapWyboruRow = ((RapWyboruRow)(this.NewRow()));
-                rowRapWyboruRow.ItemArray = new object[0];
-                this.Rows.Add(rowRapWyboruRow);
-                return rowRapWyboruRow;
-            }
-            
-            public override System.Data.DataTable Clone() {
-                RapWyboruDataTable cln = ((RapWyboruDataTable)(base.Clone()));
-                cln.InitVars();
-                return cln;
-            }
-            
-            protected override System.Data.DataTable CreateInstance() {
-                return new RapWyboruDataTable();
-            }
-            
-            internal void InitVars() {
-            }
-            
-            private void InitClass() {
-            }
-            
-            public RapWyboruRow NewRapWyboruRow() {
-                return ((RapWyboruRow)(this.NewRow()));
-            }
-            
-            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
-                return new RapWyboruRow(builder);
-            }
-            
-            protected override System.Type GetRowType() {
-                return typeof(RapWyboruRow);
-            }
-            
-            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.RapWyboruRowChanged != null)) {
-                    this.RapWyboruRowChanged(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
-                }
-            }
-            
-            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.RapWyboruRowChanging != null)) {
-                    this.RapWyboruRowChanging(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
-                }
-            }
-            
-            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.RapWyboruRowDeleted != null)) {
-                    this.RapWyboruRowDeleted(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
-                }
-            }
-            
-            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.RapWyboruRowDeleting != null)) {
-                    this.RapWyboruRowDeleting(this, new RapWyboruRowChangeEvent(((RapWyboruRow)(e.Row)), e.Action));
-                }
-            }
-            
-            public void RemoveRapWyboruRow(RapWyboruRow row) {
-                this.Rows.Remove(row);
-            }
-        }
-        
-        [System.Diagnostics.DebuggerStepThrough()]
-        public partial class RapWyboruRow : System.Data.DataRow {
-            
-            private RapWyboruDataTable tableRapWyboru;
-            
-            internal RapWyboruRow(System.Data.DataRowBuilder rb) : 
-                    base(rb) {
-                this.tableRapWyboru = ((RapWyboruDataTable)(this.Table));
-            }
-        }
-        
-        [System.Diagnostics.DebuggerStepThrough()]
-        public class RapWyboruRowChangeEvent : System.EventArgs {
-            
-            private RapWyboruRow eventRow;
-            
-            private System.Data.DataRowAction eventAction;
-            
-            public RapWyboruRowChangeEvent(RapWyboruRow row, System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-            
-            public RapWyboruRow Row {
                 get {
                     return this.eventRow;
                 }

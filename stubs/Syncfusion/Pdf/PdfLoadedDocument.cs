@@ -12,6 +12,7 @@ namespace Syncfusion.Pdf.Parsing
 
         public PdfLoadedDocument(string file)
         {
+            CzcionkiSystemowe.Zapewnij();
             doc = PdfReader.Open(file, PdfDocumentOpenMode.Modify);
         }
 

@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Bazy;
+using Infra.Bezpieczenstwo;
+using Infra.GarmeTor;
+using Infra.Standardy;
+using Infra.Tests.Bazy;
+
+namespace Infra.Tests.Mandaty
+{
+    /// <summary>
+    /// Baza zastępcza z tabelami okresów, słowników GarmeTor, NFK i modułu Mandaty, logowanie z prawami do funkcji
+    /// modułu, klasy Mandaty.dll przygotowane jak w SystemPrepare, okres firmy 1 (rok 2024) i parametry modułu
+    /// (MDTParGlob): odsetki ustawowe 'U', bez przesuwania terminu na weekendy i święta, bez progu i bez COVID-19.
+    /// </summary>
+    public abstract class MandatyBaza : IDisposable
+    {
+        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "NFK/schema.sql", "022_InfraMandaty/schema.sql");
+        protected readonly Uprawnienia upr;
+        protected readonly List<string> komunikaty = new List<string>();
+        private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> oryginal = OknaDialogowe.PokazOkno;
+
+        protected MandatyBaza()
+        {
+            upr = BazaTestowa.Zaloguj(baza, "JAN", "MDT-SLOW-ODSETKI", "MDT-SLOW-UPOMNIENIA", "MDT-SLOW-IMPORT", "MDT-SLOW-DECYZJE", "MDT-SLOW-PARGLOB");
+            BazaTestowa.Przygotuj(typeof(Infra.Mandaty.MDTParGlob).Assembly, upr);
+            BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
+            BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);
+            BazaTestowa.Przygotuj(typeof(Infra.NFK.FKParGlob).Assembly, upr);
+            CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
+            CntrlXOkresy.okresFirmy.Dodaj();
+            foreach (string[] p in new[] { new[] { "100Odsetki", "U" }, new[] { "900COVID19", "False" }, new[] { "130ProgOds", "False" },
+                new[] { "150OdsSobota", "False" }, new[] { "151OdsNiedziela", "False" }, new[] { "152OdsSwieta", "False" } })
+                baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
+                    p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
+            OknaDialogowe.PokazOkno = (o, tekst, tytul, b, i) => { komunikaty.Add(tekst); return DialogResult.OK; };
+        }
+
+        public void Dispose()
+        {
+            OknaDialogowe.PokazOkno = oryginal;
+            CntrlXOkresy.okresFirmy = null;
+            baza.Dispose();
+        }
+
+        /// <summary>Stawka odsetek ustawowych obowiązująca od dnia od (XSlOdsetek).</summary>
+        protected void Stawka(DateTime od, decimal stawka)
+        {
+            baza.PolBezW("insert into XSlOdsetek(RodzajStawek, DataOd, NrKol, Stawka, ZaokrOdsetek, Aktywne) values ('U', @0, 1, @1, 2, 1)",
+                od, System.Data.DbType.DateTime, 4, new Infra.Bazy.Paczka(stawka, 9, 4), System.Data.DbType.Decimal, 5);
+        }
+
+        /// <summary>Funkcja menu tak, jak uruchamia ją Infra.exe (MethodInvoker): DajUchwyt(upr), potem metoda.</summary>
+        protected void Uruchom(Type klasa, string metoda)
+        {
+            object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]);
+        }
+
+        /// <summary>Gdy pokaże się okno typu T, wykonuje na nim akcję (błąd akcji zamyka okno); zwraca dostęp do błędu.</summary>
+        protected static Func<Exception> GdyOkno<T>(Action<T> akcja) where T : Form
+        {
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                zegar.Dispose();
+                try { akcja(okno); }
+                catch (Exception ex) { blad = ex; }
+                okno.Close();
+            };
+            zegar.Start();
+            return () => blad;
+        }
+    }
+}
