@@ -19,7 +19,7 @@ namespace Infra.PakietPrzewozowy
         {
             // The fields are also set here after the base constructor, so they hold these values
             // whatever the base did.
-            this.upr = upr;
+            this.permissions = upr;
 			syGrupy = sygrupy;
         }
 

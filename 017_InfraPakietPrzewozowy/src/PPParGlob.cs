@@ -6,7 +6,6 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using System.Data;
 using Infra.Okresy;
-using Infra.Funkcje;
 using Infra.Formy;
 
 namespace Infra.PakietPrzewozowy

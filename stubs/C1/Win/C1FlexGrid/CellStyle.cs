@@ -58,7 +58,7 @@ namespace C1.Win.C1FlexGrid
 
         public Color BackColor { get { return Get("BackColor", SystemColors.Window); } set { Set("BackColor", value); } }
         public Color ForeColor { get { return Get("ForeColor", SystemColors.WindowText); } set { Set("ForeColor", value); } }
-        public Font Font { get { return Get<Font>("Font", null); } set { Set("Font", value); } }
+        public Font Font { get { return Get<Font>("Font", Owner?.GridFont); } set { Set("Font", value); } }
         public TextAlignEnum TextAlign { get { return Get("TextAlign", TextAlignEnum.GeneralCenter); } set { Set("TextAlign", value); } }
         public ImageAlignEnum ImageAlign { get { return Get("ImageAlign", ImageAlignEnum.LeftCenter); } set { Set("ImageAlign", value); } }
         public string Format { get { return Get("Format", ""); } set { Set("Format", value ?? ""); } }

@@ -13,6 +13,9 @@ namespace C1.Win.C1FlexGrid
         private readonly Dictionary<string, CellStyle> styles = new Dictionary<string, CellStyle>(StringComparer.OrdinalIgnoreCase);
         private readonly List<CellStyle> order = new List<CellStyle>();
 
+        /// <summary>The grid's font: the font of a style that sets none, as in C1.</summary>
+        internal Font GridFont => grid?.Font;
+
         internal CellStyleCollection(C1FlexGrid grid)
         {
             this.grid = grid;
