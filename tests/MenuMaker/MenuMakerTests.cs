@@ -35,9 +35,22 @@ namespace Infra.Tests.MenuMaker
         [Fact]
         public void EdytorMenu_DodajeFunkcjeZBibliotekiDoGrupyIZapisujePlik()
         {
-            global::MenuMaker.FrmMain uzytkownik = (global::MenuMaker.FrmMain)frmMain.GetMethod("DajUchwyt").Invoke(null, new object[] { null });
-            uzytkownik.HideAdministrativeItems();
-            Assert.False(Pole<TreeView>(uzytkownik, "trvDll").Visible);
+            bool? drzewoBibliotek = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                global::MenuMaker.FrmMain okno = Application.OpenForms.OfType<global::MenuMaker.FrmMain>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                drzewoBibliotek = Pole<TreeView>(okno, "trvDll").Visible;
+                okno.Close();
+            };
+            zegar.Start();
+            object uchwyt = frmMain.GetMethod("DajUchwyt").Invoke(null, new object[] { null });
+            frmMain.GetMethod("PokazSlownikUser").Invoke(uchwyt, new object[0]);
+            zegar.Dispose();
+            Assert.False(drzewoBibliotek);
 
             string plik = Path.Combine(Path.GetTempPath(), "menu-" + Guid.NewGuid().ToString("N") + ".xml");
             File.Copy(Path.Combine(BazaTestowa.Repo, "016_Klient/Klient.xml"), plik);
