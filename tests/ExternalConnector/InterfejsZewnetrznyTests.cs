@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using Infra.Formy;
 using Infra.GarmeTor;
+using Infra.Tests.Bazy;
 using Infra.Tests.GarmeTor.Kontrahenci;
 using Xunit;
 
@@ -22,11 +23,7 @@ namespace Infra.Tests.ExternalConnector
             c.DopiszInt(Kontrahent("ABC", "ABC sp. z o.o.", "526-000-12-46"), null);
             c.DopiszInt(Kontrahent("XYZ", "XYZ SA", "123-456-32-18"), null);
 
-            // Infra.exe składa ścieżkę modułu z katalogu programu zakończonego separatorem, jak go podaje .NET;
-            // host testów podaje go bez separatora.
-            System.AppDomainSetup domena = (System.AppDomainSetup)typeof(System.AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(System.AppDomain.CurrentDomain);
-            if (!domena.ApplicationBase.EndsWith("/"))
-                domena.ApplicationBase += "/";
+            BazaTestowa.FolderProgramuJakInfraExe();
             using (FrmInfra frm = new FrmInfra(true, false, "JAN", "x", null, null, null, null, null, null))
             {
                 Licencja infra = new Licencja("Infra%1%2099-12-31") { zalogowany = true };
