@@ -2090,9 +2090,17 @@ namespace Infra.GarmeTor.KontrolkaKonto
             _ClearErrors();
         }
 
+        // On Mono, selecting the text box from the control's own Enter raises Enter again before
+        // the focus moves; the flag stops that recursion.
+        private bool wejscie = false;
+
         private void KontrolkaKonto_Enter(object sender, EventArgs e)
         {
-            GetFocus();
+            if (wejscie)
+                return;
+            wejscie = true;
+            try { GetFocus(); }
+            finally { wejscie = false; }
             if (txtKonto.Text == "")
             {
                 try
