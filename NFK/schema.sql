@@ -8,3 +8,198 @@ CREATE TABLE FKParGlob (
     CONSTRAINT PK_FKParGlob PRIMARY KEY (OkresO, SyParam)
 )
 GO
+
+-- Rejestry księgowe okresu (kasy "KA", banki, VAT): nazwa, słownik podrejestrów, waluta, konto, numeracja dowodów.
+CREATE TABLE FKRejestry (
+    OkresO smallint NOT NULL,
+    SyRejestru varchar(10) NOT NULL,
+    NzRejestru varchar(60) NULL,
+    RdRejestru varchar(3) NULL,
+    SySlow varchar(10) NULL,
+    SyWaluty varchar(3) NULL,
+    Konto varchar(40) NULL,
+    JakNumeracja char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FKRejestry PRIMARY KEY (OkresO, SyRejestru)
+)
+GO
+
+-- Symbole dokumentów rejestrów.
+CREATE TABLE FKRejestryDokumenty (
+    OkresO smallint NOT NULL,
+    SyRejestru varchar(10) NOT NULL,
+    SyDokumentu varchar(10) NOT NULL,
+    CONSTRAINT PK_FKRejestryDokumenty PRIMARY KEY (OkresO, SyRejestru, SyDokumentu)
+)
+GO
+
+-- Obiekty ewidencyjne (słowniki analityk) dowodów rejestru.
+CREATE TABLE FKRejestryObEw (
+    OkresO smallint NOT NULL,
+    SyRejestru varchar(10) NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    CONSTRAINT PK_FKRejestryObEw PRIMARY KEY (OkresO, SyRejestru, SySlow)
+)
+GO
+
+-- Miesiące sprawozdawcze okresu, Status 'O' otwarty / 'Z' zamknięty.
+CREATE TABLE FKOkresySprawozdawcze (
+    OkresO smallint NOT NULL,
+    Rok smallint NOT NULL,
+    Mies smallint NOT NULL,
+    Status char(1) NULL,
+    CONSTRAINT PK_FKOkresySprawozdawcze PRIMARY KEY (OkresO, Rok, Mies)
+)
+GO
+
+-- Stos numeracji dowodów rejestru w miesiącu; Wzorzec z polami {MM} {RRRR} {REJ} {NR}.
+CREATE TABLE FKStosNumDok (
+    OkresO smallint NOT NULL,
+    SyRejestru varchar(10) NOT NULL,
+    Rok smallint NOT NULL,
+    Mies smallint NOT NULL,
+    Numer int NULL,
+    Wzorzec varchar(40) NULL,
+    CONSTRAINT PK_FKStosNumDok PRIMARY KEY (OkresO, SyRejestru, Rok, Mies)
+)
+GO
+
+-- Schematy dekretacji i ich pozycje (konta Wn/Ma, [SYSLOW] = analityka słownika).
+CREATE TABLE FKSchematyWykaz (
+    OkresO smallint NOT NULL,
+    SySchematu varchar(10) NOT NULL,
+    NzSchematu varchar(60) NULL,
+    RdRejestru varchar(3) NULL,
+    SyRozrachTran varchar(3) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FKSchematyWykaz PRIMARY KEY (OkresO, SySchematu)
+)
+GO
+
+CREATE TABLE FKSchematyPozycje (
+    OkresO smallint NOT NULL,
+    SySchematu varchar(10) NOT NULL,
+    LpPozycji int NOT NULL,
+    KontoWN varchar(40) NULL,
+    KontoMA varchar(40) NULL,
+    Tresc varchar(100) NULL,
+    CONSTRAINT PK_FKSchematyPozycje PRIMARY KEY (OkresO, SySchematu, LpPozycji)
+)
+GO
+
+-- Dowody księgowe i ich dekrety.
+CREATE TABLE FKDowNag (
+    OkresO smallint NOT NULL,
+    SyRejestru varchar(10) NOT NULL,
+    DowodNr varchar(20) NOT NULL,
+    Rok smallint NULL,
+    Mies smallint NULL,
+    SyDanych varchar(10) NULL,
+    SyDokumentu varchar(10) NULL,
+    DowodStatus varchar(3) NULL,
+    DowodDtSporzadzenia datetime NULL,
+    DowodDtOperacji datetime NULL,
+    DowodTresc varchar(255) NULL,
+    DowodOpis varchar(255) NULL,
+    DowodObWN decimal(15,2) NULL,
+    DowodObMA decimal(15,2) NULL,
+    OperRejestrujacy varchar(20) NULL,
+    DowodDtrejestracji datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FKDowNag PRIMARY KEY (OkresO, SyRejestru, DowodNr)
+)
+GO
+
+CREATE TABLE FKDekrety (
+    OkresO smallint NOT NULL,
+    SyRejestru varchar(10) NOT NULL,
+    DowodNr varchar(20) NOT NULL,
+    Rok smallint NULL,
+    Mies smallint NULL,
+    FKDekretKlucz varchar(40) NOT NULL,
+    LpDekretu int NULL,
+    DekretTresc varchar(255) NULL,
+    KontoWN varchar(40) NULL,
+    KontoMA varchar(40) NULL,
+    DekretKwotaWN decimal(15,2) NULL,
+    DekretKwotaMA decimal(15,2) NULL,
+    NrPary varchar(60) NULL,
+    NrDokumentu varchar(60) NULL,
+    DataOperacji datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FKDekrety PRIMARY KEY (OkresO, FKDekretKlucz)
+)
+GO
+
+-- Obroty bieżące kont planu kont w miesiącu.
+CREATE TABLE XTPKObroty (
+    OkresO smallint NOT NULL,
+    Rok smallint NOT NULL,
+    Mies smallint NOT NULL,
+    Konto varchar(40) NOT NULL,
+    ObrotyWN decimal(15,2) NULL,
+    ObrotyMA decimal(15,2) NULL,
+    CONSTRAINT PK_XTPKObroty PRIMARY KEY (OkresO, Rok, Mies, Konto)
+)
+GO
+
+-- Treści dekretów do wyboru (grupa 'B' operacje bankowe i kasowe).
+CREATE TABLE FKTresciDekrety (
+    GrupaTresci char(1) NOT NULL,
+    SyTresci varchar(10) NOT NULL,
+    Tresc varchar(100) NULL,
+    CzyDomyslna bit NULL,
+    CzyAktywna bit NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FKTresciDekrety PRIMARY KEY (GrupaTresci, SyTresci)
+)
+GO
+
+-- Rodzaje transakcji rozrachunkowych okresu.
+CREATE TABLE FKRozrachTran (
+    OkresO smallint NOT NULL,
+    SyRozrachTran varchar(3) NOT NULL,
+    NzRozrachTran varchar(60) NULL,
+    Opis varchar(255) NULL,
+    CzyZaplata bit NULL,
+    Strona int NULL,
+    CzyAktywna bit NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FKRozrachTran PRIMARY KEY (OkresO, SyRozrachTran)
+)
+GO
+
+-- Rozrachunki kontrahentów: kwota dokumentu i zapłacono.
+CREATE TABLE FKRozrachunki (
+    OkresO smallint NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    SyRozrachTran varchar(3) NULL,
+    NrDokumentu varchar(60) NOT NULL,
+    DataDokumentu datetime NULL,
+    SyWaluty varchar(3) NULL,
+    Kwota decimal(15,2) NULL,
+    Zaplacono decimal(15,2) NULL,
+    CONSTRAINT PK_FKRozrachunki PRIMARY KEY (OkresO, SySlow, SyKth, NrDokumentu)
+)
+GO
+
+-- Klucze dostępu operatorów do dowodów rejestrów.
+CREATE TABLE FKZarzadzanieDowOperKlucze (
+    OkresO smallint NOT NULL,
+    Oper varchar(20) NOT NULL,
+    SyRejestru varchar(10) NOT NULL,
+    SyKlucza varchar(20) NOT NULL,
+    CONSTRAINT PK_FKZarzadzanieDowOperKlucze PRIMARY KEY (OkresO, Oper, SyRejestru, SyKlucza)
+)
+GO

@@ -69,7 +69,7 @@ namespace Infra.Kasa
 			this.menu.Items["parametryMenuItem"].Visible = (this.upr.CzyUprawniony("KA", "KONFIG", "PARAM") && this.operatorKasa);
 			this.menu.Items["bilansOtwarciaMenuItem"].Visible = (this.upr.CzyUprawniony("KA", "KONFIG", "BO") && this.operatorKasa);
 			this.menu.Items["rodzajeDokumKasyMenuItem"].Visible = (this.upr.CzyUprawniony("KA", "KONFIG", "DOKUM") && this.operatorKasa);
-			this.menu.Items["operacjeDlaWszystkichKasMenuItem"].Visible = (this.upr.CzyUprawniony("KA", "ZBIOROWE", "RAPORT") && this.operatorKasa);
+			this.menu.Items["operacjeDlaWszystkichkasMenuItem"].Visible = (this.upr.CzyUprawniony("KA", "ZBIOROWE", "RAPORT") && this.operatorKasa);
 			// Unlike the other buttons, posting is always visible when not in cash-operator mode,
 			// whatever the rights.
 			this.btnDekretuj.Visible = (this.upr.CzyUprawniony("KA", "KASA", "RAPORT", "DEKRETUJ") || !this.operatorKasa);

@@ -37,7 +37,7 @@ namespace Infra.Kasa
             {
                 if (dtpData.Value.Date < dataPoprz)
                 {
-                    MessageBox.Show("Data otwarcia nie może być wcześniejsza niż zamknięcie poprzedniego raportu (" + dataPoprz.ToString("dd.MM.yyyy") + ")", "Błąd");
+                    Infra.Standardy.OknaDialogowe.ErrorSzablon("Data otwarcia nie może być wcześniejsza niż zamknięcie poprzedniego raportu (" + dataPoprz.ToString("dd.MM.yyyy") + ")", "Błąd");
                     return;
                 }
                 frmDataOtwarcia = dtpData.Value.Date;

@@ -33,7 +33,7 @@ namespace Infra.Kasa
         protected override bool PrzepiszPola()
         {
             DateTime d;
-            if (!DateTime.TryParse(tbDataBO.Text, out d)) { MessageBox.Show("Błędna data BO", "Błąd"); tbDataBO.Focus(); return false; }
+            if (!DateTime.TryParse(tbDataBO.Text, out d)) { Infra.Standardy.OknaDialogowe.ErrorSzablon("Błędna data BO", "Błąd"); tbDataBO.Focus(); return false; }
             decimal? wn, ma;
             int? nr;
             if (!Kwota(tbBOWn, out wn) || !Kwota(tbBOMa, out ma) || !Liczba(tbNr1Raportu, out nr))

@@ -95,7 +95,7 @@ namespace Infra.Kasa
             decimal d;
             w = null;
             if (t.Text.Trim() == "") { w = 0; return true; }
-            if (!decimal.TryParse(t.Text, out d)) { MessageBox.Show("Błędna kwota: " + t.Text, "Błąd"); t.Focus(); return false; }
+            if (!decimal.TryParse(t.Text, out d)) { Infra.Standardy.OknaDialogowe.ErrorSzablon("Błędna kwota: " + t.Text, "Błąd"); t.Focus(); return false; }
             w = Math.Round(d, 2);
             return true;
         }
@@ -104,7 +104,7 @@ namespace Infra.Kasa
         {
             int i;
             w = null;
-            if (!int.TryParse(t.Text, out i)) { MessageBox.Show("Błędna liczba: " + t.Text, "Błąd"); t.Focus(); return false; }
+            if (!int.TryParse(t.Text, out i)) { Infra.Standardy.OknaDialogowe.ErrorSzablon("Błędna liczba: " + t.Text, "Błąd"); t.Focus(); return false; }
             w = i;
             return true;
         }

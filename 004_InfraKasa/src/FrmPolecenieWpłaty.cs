@@ -37,7 +37,7 @@ namespace Infra.Kasa
             {
                 if (!decimal.TryParse(tbKwota.Text, out kwota) || kwota <= 0)
                 {
-                    MessageBox.Show("Podaj kwotę wpłaty", "Błąd");
+                    Infra.Standardy.OknaDialogowe.ErrorSzablon("Podaj kwotę wpłaty", "Błąd");
                     tbKwota.Focus();
                     return;
                 }

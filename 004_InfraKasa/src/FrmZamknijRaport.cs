@@ -64,7 +64,7 @@ namespace Infra.Kasa
         {
             if (data < najwczesniej)
             {
-                MessageBox.Show("Data zamknięcia nie może być wcześniejsza niż " + najwczesniej.ToString("dd.MM.yyyy"), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Infra.Standardy.OknaDialogowe.ErrorSzablon("Data zamknięcia nie może być wcześniejsza niż " + najwczesniej.ToString("dd.MM.yyyy"), "Błąd");
                 return;
             }
             frmDataZamkniecia = data;

@@ -12,10 +12,11 @@ namespace Infra.Formy
         public string system;
         public string opis;
 
-        public InfraExecutable(string symP, string opisFunkcji)
+        /// <summary>System i opis podaje się kolejno albo z nazwą: symP/opisFunkcji lub gKod/gNazwa.</summary>
+        public InfraExecutable(string symP = null, string opisFunkcji = null, string gKod = null, string gNazwa = null)
         {
-            system = symP;
-            opis = opisFunkcji;
+            system = symP ?? gKod;
+            opis = opisFunkcji ?? gNazwa;
         }
     }
 }

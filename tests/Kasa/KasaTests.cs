@@ -1,0 +1,175 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Formy;
+using Infra.Kasa;
+using Infra.Tests.Bazy;
+using Infra.Xml;
+using Xunit;
+
+namespace Infra.Tests.Kasa
+{
+    /// <summary>Funkcje menu Kasa.xml za logowaniem (okna z wierszami z bazy) i reguły raportu kasowego: saldo, obroty, numeracja, zamknięcie.</summary>
+    public class KasaTests : KasaBaza
+    {
+        [Fact]
+        public void Menu_FunkcjeToMetodyKlasKasy()
+        {
+            TreeView drzewo = new TreeView();
+            new Xml2TreeView(System.Text.Encoding.UTF8, typeof(global::Infra.MethodInfoClass)).ReadXML(Path.Combine(BazaTestowa.Repo, "004_InfraKasa/Kasa.xml"), drzewo);
+            var liscie = drzewo.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Select(n => (global::Infra.MethodInfoClass)n.Tag).ToList();
+            Assert.Equal(5, liscie.Count);
+            foreach (var f in liscie)
+            {
+                Type klasa = typeof(CntrlKasa).Assembly.GetType(f.ClassName);
+                Assert.NotNull(klasa.GetMethod("DajUchwyt"));
+                InfraExecutable ie = (InfraExecutable)klasa.GetMethod(f.Method, new Type[0]).GetCustomAttributes(typeof(InfraExecutable), false).Single();
+                Assert.Equal(ie.system + "|" + ie.opis, f.System + "|" + f.Description);
+            }
+        }
+
+        [Fact]
+        public void ObslugaRaportow_OknoZRaportamiKasy()
+        {
+            Raport(1, 1000);
+            int wiersze = -1;
+            string kasa = null;
+            Func<Exception> blad = GdyOkno<Form>(okno =>
+            {
+                kasa = Kontrolka<ComboBox>(okno, "cbRejestry").Text;
+                wiersze = Kontrolka<InfraFlexGrid>(okno, "dgMain").Rows.Count - Kontrolka<InfraFlexGrid>(okno, "dgMain").Rows.Fixed;
+            });
+            Uruchom(typeof(CntrlObslugaKas), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Equal("K1", kasa);
+            Assert.Equal(1, wiersze);
+        }
+
+        [Fact]
+        public void ObslugaRaportowDlaFK_OknoZRaportamiKasy()
+        {
+            Raport(1, 1000);
+            string tytul = null;
+            Func<Exception> blad = GdyOkno<Form>(okno => tytul = okno.GetType().Name);
+            Uruchom(typeof(CntrlObslugaKasDlaFK), "PokazRaporty");
+            Assert.Null(blad());
+            Assert.Equal("FrmObslugaKas", tytul);
+        }
+
+        [Fact]
+        public void BilansOtwarcia_ZapisujeParametryKasy()
+        {
+            Func<Exception> blad = GdyOkno<Form>(okno =>
+            {
+                Kontrolka<TextBox>(okno, "tbBOWn").Text = 1500.50m.ToString();
+                Kontrolka<TextBox>(okno, "tbNrpierwszegoraportu").Text = "abc";
+                okno.Controls.OfType<Button>().Single(b => b.Text == "Zapisz").PerformClick();
+                Kontrolka<TextBox>(okno, "tbNrpierwszegoraportu").Text = "3";
+                okno.Controls.OfType<Button>().Single(b => b.Text == "Zapisz").PerformClick();
+            });
+            Uruchom(Klasa("CntrlParamBO"), "PokazSlownik");
+            Assert.Null(blad());
+            KASAParametry p = KASAParametry.DajObiekt(1, "K1");
+            Assert.Equal(new[] { "Błędna liczba: abc" }, komunikaty);
+            Assert.Equal(1500.50m, p.bOWn);
+            Assert.Equal(3, p.nr1Raportu);
+        }
+
+        [Fact]
+        public void ZakresEwidencji_ZapisujeNumeracjeKPKW()
+        {
+            Func<Exception> blad = GdyOkno<Form>(okno =>
+            {
+                Kontrolka<TextBox>(okno, "tbOstatninrKP").Text = "12";
+                Kontrolka<TextBox>(okno, "tbOstatninrKW").Text = "7";
+                okno.Controls.OfType<Button>().Single(b => b.Text == "Zapisz").PerformClick();
+            });
+            Uruchom(Klasa("CntrlParamZakEwid"), "PokazSlownik");
+            Assert.Null(blad());
+            KASAParametry p = KASAParametry.DajObiekt(1, "K1");
+            Assert.Equal(new int?[] { 12, 7 }, new[] { p.nrOstatniKP, p.nrOstatniKW });
+        }
+
+        [Fact]
+        public void SlownikRodzajowDokumentow_OknoZKasamiOkresu()
+        {
+            string[] kasy = null;
+            Func<Exception> blad = GdyOkno<Form>(okno =>
+            {
+                DSSlowRodzDokum ds = (DSSlowRodzDokum)okno.GetType().GetField("ds", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(okno);
+                for (int i = 0; i < 40 && ds.FKRejestry.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                kasy = ds.FKRejestry.Select(r => r.SyRejestru + "|" + r.NzRejestru).ToArray();
+            });
+            Uruchom(Klasa("CntrlSlowRodzajeDokumentow"), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Equal(new[] { "K1|Kasa główna" }, kasy);
+        }
+
+        [Fact]
+        public void RodzajeDokumentowKasy_NazwyDzialanZSlownika()
+        {
+            object cntrl = Klasa("CntrlSlowRodzajeDokumentow").GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            cntrl.GetType().GetField("syRejestru").SetValue(cntrl, "K1");
+            DSSlowRodzDokum ds = new DSSlowRodzDokum();
+            cntrl.GetType().GetMethod("DajDaneDoGrida").Invoke(cntrl, new object[] { ds });
+            Assert.Equal(new[] { "KP|Przychód|K1|True", "KW|Rozchód|K1|True" },
+                ds.KASASlowRodzajeDok.Select(r => r.SyRodzDokumentu + "|" + r.Dzialanie + "|" + r.SyRejestru + "|" + r.NumeracjaWlasna).OrderBy(x => x).ToArray());
+        }
+
+        [Fact]
+        public void RaportZDwomaDokumentami_SaldoIObroty()
+        {
+            CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
+            cntrl.SyRejestru = "K1";
+            cntrl.kasaRaportyObroty = Raport(1, 1000);
+            Dokument(1, 1, "KP", 1, 250.25m);
+            Dokument(1, 2, "KW", 1, 100m);
+
+            // Stan kasy: stan początkowy + przychody - rozchody.
+            Assert.Equal(1150.25m, cntrl.DajRazemRaport());
+
+            cntrl.ZliczObrotyKasy();
+            KASARaportyObroty r = KASARaportyObroty.DajObiekt(1, "K1", 1, "", "");
+            Assert.Equal(new decimal?[] { 250.25m, 100m }, new[] { r.obrotyWn, r.obrotyMa });
+            Assert.Equal(new int?[] { 1, 1 }, new[] { r.iloscPozWn, r.iloscPozMa });
+        }
+
+        [Fact]
+        public void UsuniecieDokumentu_ObrotyINumeracjaWracaja()
+        {
+            CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
+            cntrl.SyRejestru = "K1";
+            cntrl.kasaRaportyObroty = Raport(1, 0);
+            Dokument(1, 1, "KP", 1, 40m);
+            Dokument(1, 2, "KP", 2, 60m);
+            cntrl.ZliczObrotyKasy();
+            cntrl.kasaRaportyObroty = KASARaportyObroty.DajObiekt(1, "K1", 1, "", "");
+
+            Assert.True(cntrl.DokumentUsun(KASADokumentyNaglowki.DajObiekt(1, "K1", 1, 2)));
+
+            Assert.Equal(40m, KASARaportyObroty.DajObiekt(1, "K1", 1, "", "").obrotyWn);
+            // Numeracja własna rodzaju: ostatni numer wraca do najwyższego pozostałego.
+            Assert.Equal(1, KASARodzajeDok.DajObiekt(1, "K1", "KP").nrOstatniDokumentu);
+            Assert.Equal(2, KASADokumentyNaglowki.DajOstatniNrDokumentu(1, "K1", "KP", 0) + 1);
+        }
+
+        [Fact]
+        public void ZamkniecieRaportu_DataNieWczesniejszaNizOperacje()
+        {
+            CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
+            cntrl.SyRejestru = "K1";
+            cntrl.kasaRaportyObroty = Raport(1, 0);
+            Dokument(1, 1, "KP", 1, 40m);
+            DataSet ds = new DataSet();
+            KASADokumentyNaglowki.DajDokumentyRaportu(1, "K1", 1, ds);
+            FrmZamknijRaport frm = new FrmZamknijRaport(upr, cntrl, ds);
+            frm.Zatwierdz(new DateTime(2024, 3, 1));
+            Assert.False(frm.frmOK);
+            frm.Zatwierdz(new DateTime(2024, 3, 2));
+            Assert.True(frm.frmOK);
+            Assert.Equal(new DateTime(2024, 3, 2), frm.frmDataZamkniecia);
+        }
+    }
+}
