@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using Infra;
 using Infra.Bezpieczenstwo;
-using GarmeTor;
+using GarmeTor = Infra.GarmeTor;
 using Infra.Narzedzia;
 using Infra.GarmeTor;
 using Infra.Formy;

@@ -11,7 +11,7 @@ using Infra.Formy;
 using Infra.Standardy;
 using Infra.GarmeTor;
 using SyvaTia;
-using GarmeTor;
+using GarmeTor = Infra.GarmeTor;
 
 namespace Faktura
 {
