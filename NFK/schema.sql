@@ -203,3 +203,12 @@ CREATE TABLE FKZarzadzanieDowOperKlucze (
     CONSTRAINT PK_FKZarzadzanieDowOperKlucze PRIMARY KEY (OkresO, Oper, SyRejestru, SyKlucza)
 )
 GO
+
+CREATE TABLE FKZnacznikiWykaz (
+    OkresO smallint NOT NULL,
+    ZnacznikiGrupa varchar(10) NOT NULL,
+    ZnacznikiSymb varchar(20) NOT NULL,
+    ZnacznikiSymbNz varchar(255) NULL,
+    CONSTRAINT PK_FKZnacznikiWykaz PRIMARY KEY (OkresO, ZnacznikiGrupa, ZnacznikiSymb)
+)
+GO

@@ -169,6 +169,10 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnNazwa;
+            
+            private System.Data.DataColumn columnRejestr;
+            
             internal SumyRejestrMiesiacDataTable() {
                 this.TableName = "SumyRejestrMiesiac";
                 this.InitClass();
@@ -208,6 +212,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn NazwaColumn {
+                get {
+                    return this.columnNazwa;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrColumn {
+                get {
+                    return this.columnRejestr;
+                }
+            }
+            
             public SumyRejestrMiesiacRow this[int index] {
                 get {
                     return ((SumyRejestrMiesiacRow)(this.Rows[index]));
@@ -226,10 +242,12 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public SumyRejestrMiesiacRow AddSumyRejestrMiesiacRow(int Id) {
+            public SumyRejestrMiesiacRow AddSumyRejestrMiesiacRow(int Id, string Nazwa, string Rejestr) {
                 SumyRejestrMiesiacRow rowSumyRejestrMiesiacRow = ((SumyRejestrMiesiacRow)(this.NewRow()));
                 rowSumyRejestrMiesiacRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        Nazwa,
+                        Rejestr};
                 this.Rows.Add(rowSumyRejestrMiesiacRow);
                 return rowSumyRejestrMiesiacRow;
             }
@@ -246,11 +264,17 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnNazwa = this.Columns["Nazwa"];
+                this.columnRejestr = this.Columns["Rejestr"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnNazwa = new System.Data.DataColumn("Nazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwa);
+                this.columnRejestr = new System.Data.DataColumn("Rejestr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestr);
             }
             
             public SumyRejestrMiesiacRow NewSumyRejestrMiesiacRow() {
@@ -322,12 +346,56 @@ namespace Faktura {
                 }
             }
             
+            public string Nazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumyRejestrMiesiac.NazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumyRejestrMiesiac.NazwaColumn] = value;
+                }
+            }
+            
+            public string Rejestr {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumyRejestrMiesiac.RejestrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumyRejestrMiesiac.RejestrColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableSumyRejestrMiesiac.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableSumyRejestrMiesiac.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaNull() {
+                return this.IsNull(this.tableSumyRejestrMiesiac.NazwaColumn);
+            }
+            
+            public void SetNazwaNull() {
+                this[this.tableSumyRejestrMiesiac.NazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRejestrNull() {
+                return this.IsNull(this.tableSumyRejestrMiesiac.RejestrColumn);
+            }
+            
+            public void SetRejestrNull() {
+                this[this.tableSumyRejestrMiesiac.RejestrColumn] = System.Convert.DBNull;
             }
         }
         

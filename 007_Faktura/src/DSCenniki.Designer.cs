@@ -562,6 +562,8 @@ namespace Faktura {
             
             private System.Data.DataColumn columnDataCzas;
             
+            private System.Data.DataColumn columnNazwa;
+            
             internal FAPozCenDataTable() {
                 this.TableName = "FAPozCen";
                 this.InitClass();
@@ -703,6 +705,12 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn NazwaColumn {
+                get {
+                    return this.columnNazwa;
+                }
+            }
+            
             public FAPozCenRow this[int index] {
                 get {
                     return ((FAPozCenRow)(this.Rows[index]));
@@ -732,14 +740,15 @@ namespace Faktura {
                         string JednostkaMiary, 
                         decimal VATProcent, 
                         string SWW, 
-                        string MaxUpust, 
+                        decimal MaxUpust, 
                         decimal Cena1, 
                         decimal Cena2, 
                         decimal Cena3, 
                         decimal Cena4, 
                         decimal Cena5, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        string Nazwa) {
                 FAPozCenRow rowFAPozCenRow = ((FAPozCenRow)(this.NewRow()));
                 rowFAPozCenRow.ItemArray = new object[] {
                         KodCennika,
@@ -759,7 +768,8 @@ namespace Faktura {
                         Cena4,
                         Cena5,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        Nazwa};
                 this.Rows.Add(rowFAPozCenRow);
                 return rowFAPozCenRow;
             }
@@ -793,6 +803,7 @@ namespace Faktura {
                 this.columnCena5 = this.Columns["Cena5"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnNazwa = this.Columns["Nazwa"];
             }
             
             private void InitClass() {
@@ -816,7 +827,7 @@ namespace Faktura {
                 this.Columns.Add(this.columnVATProcent);
                 this.columnSWW = new System.Data.DataColumn("SWW", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSWW);
-                this.columnMaxUpust = new System.Data.DataColumn("MaxUpust", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMaxUpust = new System.Data.DataColumn("MaxUpust", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMaxUpust);
                 this.columnCena1 = new System.Data.DataColumn("Cena1", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCena1);
@@ -832,6 +843,8 @@ namespace Faktura {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnNazwa = new System.Data.DataColumn("Nazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwa);
             }
             
             public FAPozCenRow NewFAPozCenRow() {
@@ -1029,10 +1042,10 @@ namespace Faktura {
                 }
             }
             
-            public string MaxUpust {
+            public decimal MaxUpust {
                 get {
                     try {
-                        return ((string)(this[this.tableFAPozCen.MaxUpustColumn]));
+                        return ((decimal)(this[this.tableFAPozCen.MaxUpustColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1138,6 +1151,20 @@ namespace Faktura {
                 }
                 set {
                     this[this.tableFAPozCen.DataCzasColumn] = value;
+                }
+            }
+            
+            public string Nazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAPozCen.NazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAPozCen.NazwaColumn] = value;
                 }
             }
             
@@ -1283,6 +1310,14 @@ namespace Faktura {
             
             public void SetDataCzasNull() {
                 this[this.tableFAPozCen.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaNull() {
+                return this.IsNull(this.tableFAPozCen.NazwaColumn);
+            }
+            
+            public void SetNazwaNull() {
+                this[this.tableFAPozCen.NazwaColumn] = System.Convert.DBNull;
             }
         }
         

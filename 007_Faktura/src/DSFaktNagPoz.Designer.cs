@@ -595,6 +595,32 @@ namespace Faktura {
             
             private System.Data.DataColumn columnDataCzas;
             
+            private System.Data.DataColumn columnBruttoWartosc;
+            
+            private System.Data.DataColumn columnKlucz;
+            
+            private System.Data.DataColumn columnKontrahNazwa;
+            
+            private System.Data.DataColumn columnKontrahent;
+            
+            private System.Data.DataColumn columnNrFaktTXT;
+            
+            private System.Data.DataColumn columnPozycja;
+            
+            private System.Data.DataColumn columnWalutaPrzelwZL;
+            
+            private System.Data.DataColumn columnWalutaSymbol;
+            
+            private System.Data.DataColumn columnZalLp;
+            
+            private System.Data.DataColumn columnZalMiesiacSprzedazy;
+            
+            private System.Data.DataColumn columnZalNrFaktury;
+            
+            private System.Data.DataColumn columnZalRejestrFaktur;
+            
+            private System.Data.DataColumn columnZalRokSprzedazy;
+            
             internal FAFaktPozDataTable() {
                 this.TableName = "FAFaktPoz";
                 this.InitClass();
@@ -832,6 +858,84 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn BruttoWartoscColumn {
+                get {
+                    return this.columnBruttoWartosc;
+                }
+            }
+            
+            public System.Data.DataColumn KluczColumn {
+                get {
+                    return this.columnKlucz;
+                }
+            }
+            
+            public System.Data.DataColumn KontrahNazwaColumn {
+                get {
+                    return this.columnKontrahNazwa;
+                }
+            }
+            
+            public System.Data.DataColumn KontrahentColumn {
+                get {
+                    return this.columnKontrahent;
+                }
+            }
+            
+            public System.Data.DataColumn NrFaktTXTColumn {
+                get {
+                    return this.columnNrFaktTXT;
+                }
+            }
+            
+            public System.Data.DataColumn PozycjaColumn {
+                get {
+                    return this.columnPozycja;
+                }
+            }
+            
+            public System.Data.DataColumn WalutaPrzelwZLColumn {
+                get {
+                    return this.columnWalutaPrzelwZL;
+                }
+            }
+            
+            public System.Data.DataColumn WalutaSymbolColumn {
+                get {
+                    return this.columnWalutaSymbol;
+                }
+            }
+            
+            public System.Data.DataColumn ZalLpColumn {
+                get {
+                    return this.columnZalLp;
+                }
+            }
+            
+            public System.Data.DataColumn ZalMiesiacSprzedazyColumn {
+                get {
+                    return this.columnZalMiesiacSprzedazy;
+                }
+            }
+            
+            public System.Data.DataColumn ZalNrFakturyColumn {
+                get {
+                    return this.columnZalNrFaktury;
+                }
+            }
+            
+            public System.Data.DataColumn ZalRejestrFakturColumn {
+                get {
+                    return this.columnZalRejestrFaktur;
+                }
+            }
+            
+            public System.Data.DataColumn ZalRokSprzedazyColumn {
+                get {
+                    return this.columnZalRokSprzedazy;
+                }
+            }
+            
             public FAFaktPozRow this[int index] {
                 get {
                     return ((FAFaktPozRow)(this.Rows[index]));
@@ -853,8 +957,8 @@ namespace Faktura {
             public FAFaktPozRow AddFAFaktPozRow(
                         string RejestrFaktur, 
                         int NrFaktury, 
-                        string RokSprzedazy, 
-                        string MiesiacSprzedazy, 
+                        int RokSprzedazy, 
+                        int MiesiacSprzedazy, 
                         int Lp, 
                         string KodCennika, 
                         string NazwaCennika, 
@@ -867,24 +971,37 @@ namespace Faktura {
                         string JednostkaMiary, 
                         decimal Ilosc, 
                         decimal CenaJednostkowa, 
-                        string UpustProcent, 
-                        string UpustWartosc, 
+                        decimal UpustProcent, 
+                        decimal UpustWartosc, 
                         decimal CenaPoUpuscie, 
                         decimal NettoWartosc, 
                         string PozVat, 
                         decimal VatProcent, 
                         decimal VatWartosc, 
                         string SWW, 
-                        string SyZak, 
-                        string SyMag, 
+                        int SyZak, 
+                        int SyMag, 
                         string SyMat, 
-                        string WyrCen, 
-                        string PozycjaZaliczkowa, 
-                        string CenIleMiejscDzies, 
+                        int WyrCen, 
+                        bool PozycjaZaliczkowa, 
+                        int CenIleMiejscDzies, 
                         int NrLinii, 
                         string Tekst, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        decimal BruttoWartosc, 
+                        string Klucz, 
+                        string KontrahNazwa, 
+                        string Kontrahent, 
+                        string NrFaktTXT, 
+                        string Pozycja, 
+                        decimal WalutaPrzelwZL, 
+                        string WalutaSymbol, 
+                        int ZalLp, 
+                        int ZalMiesiacSprzedazy, 
+                        int ZalNrFaktury, 
+                        string ZalRejestrFaktur, 
+                        int ZalRokSprzedazy) {
                 FAFaktPozRow rowFAFaktPozRow = ((FAFaktPozRow)(this.NewRow()));
                 rowFAFaktPozRow.ItemArray = new object[] {
                         RejestrFaktur,
@@ -920,7 +1037,20 @@ namespace Faktura {
                         NrLinii,
                         Tekst,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        BruttoWartosc,
+                        Klucz,
+                        KontrahNazwa,
+                        Kontrahent,
+                        NrFaktTXT,
+                        Pozycja,
+                        WalutaPrzelwZL,
+                        WalutaSymbol,
+                        ZalLp,
+                        ZalMiesiacSprzedazy,
+                        ZalNrFaktury,
+                        ZalRejestrFaktur,
+                        ZalRokSprzedazy};
                 this.Rows.Add(rowFAFaktPozRow);
                 return rowFAFaktPozRow;
             }
@@ -970,6 +1100,19 @@ namespace Faktura {
                 this.columnTekst = this.Columns["Tekst"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnBruttoWartosc = this.Columns["BruttoWartosc"];
+                this.columnKlucz = this.Columns["Klucz"];
+                this.columnKontrahNazwa = this.Columns["KontrahNazwa"];
+                this.columnKontrahent = this.Columns["Kontrahent"];
+                this.columnNrFaktTXT = this.Columns["NrFaktTXT"];
+                this.columnPozycja = this.Columns["Pozycja"];
+                this.columnWalutaPrzelwZL = this.Columns["WalutaPrzelwZL"];
+                this.columnWalutaSymbol = this.Columns["WalutaSymbol"];
+                this.columnZalLp = this.Columns["ZalLp"];
+                this.columnZalMiesiacSprzedazy = this.Columns["ZalMiesiacSprzedazy"];
+                this.columnZalNrFaktury = this.Columns["ZalNrFaktury"];
+                this.columnZalRejestrFaktur = this.Columns["ZalRejestrFaktur"];
+                this.columnZalRokSprzedazy = this.Columns["ZalRokSprzedazy"];
             }
             
             private void InitClass() {
@@ -977,9 +1120,9 @@ namespace Faktura {
                 this.Columns.Add(this.columnRejestrFaktur);
                 this.columnNrFaktury = new System.Data.DataColumn("NrFaktury", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrFaktury);
-                this.columnRokSprzedazy = new System.Data.DataColumn("RokSprzedazy", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRokSprzedazy = new System.Data.DataColumn("RokSprzedazy", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRokSprzedazy);
-                this.columnMiesiacSprzedazy = new System.Data.DataColumn("MiesiacSprzedazy", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMiesiacSprzedazy = new System.Data.DataColumn("MiesiacSprzedazy", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMiesiacSprzedazy);
                 this.columnLp = new System.Data.DataColumn("Lp", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnLp);
@@ -1005,9 +1148,9 @@ namespace Faktura {
                 this.Columns.Add(this.columnIlosc);
                 this.columnCenaJednostkowa = new System.Data.DataColumn("CenaJednostkowa", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCenaJednostkowa);
-                this.columnUpustProcent = new System.Data.DataColumn("UpustProcent", typeof(string), null, System.Data.MappingType.Element);
+                this.columnUpustProcent = new System.Data.DataColumn("UpustProcent", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnUpustProcent);
-                this.columnUpustWartosc = new System.Data.DataColumn("UpustWartosc", typeof(string), null, System.Data.MappingType.Element);
+                this.columnUpustWartosc = new System.Data.DataColumn("UpustWartosc", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnUpustWartosc);
                 this.columnCenaPoUpuscie = new System.Data.DataColumn("CenaPoUpuscie", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCenaPoUpuscie);
@@ -1021,17 +1164,17 @@ namespace Faktura {
                 this.Columns.Add(this.columnVatWartosc);
                 this.columnSWW = new System.Data.DataColumn("SWW", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSWW);
-                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyZak);
-                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyMag);
                 this.columnSyMat = new System.Data.DataColumn("SyMat", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyMat);
-                this.columnWyrCen = new System.Data.DataColumn("WyrCen", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWyrCen = new System.Data.DataColumn("WyrCen", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWyrCen);
-                this.columnPozycjaZaliczkowa = new System.Data.DataColumn("PozycjaZaliczkowa", typeof(string), null, System.Data.MappingType.Element);
+                this.columnPozycjaZaliczkowa = new System.Data.DataColumn("PozycjaZaliczkowa", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnPozycjaZaliczkowa);
-                this.columnCenIleMiejscDzies = new System.Data.DataColumn("CenIleMiejscDzies", typeof(string), null, System.Data.MappingType.Element);
+                this.columnCenIleMiejscDzies = new System.Data.DataColumn("CenIleMiejscDzies", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCenIleMiejscDzies);
                 this.columnNrLinii = new System.Data.DataColumn("NrLinii", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrLinii);
@@ -1041,6 +1184,32 @@ namespace Faktura {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnBruttoWartosc = new System.Data.DataColumn("BruttoWartosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnBruttoWartosc);
+                this.columnKlucz = new System.Data.DataColumn("Klucz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKlucz);
+                this.columnKontrahNazwa = new System.Data.DataColumn("KontrahNazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKontrahNazwa);
+                this.columnKontrahent = new System.Data.DataColumn("Kontrahent", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKontrahent);
+                this.columnNrFaktTXT = new System.Data.DataColumn("NrFaktTXT", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrFaktTXT);
+                this.columnPozycja = new System.Data.DataColumn("Pozycja", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozycja);
+                this.columnWalutaPrzelwZL = new System.Data.DataColumn("WalutaPrzelwZL", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWalutaPrzelwZL);
+                this.columnWalutaSymbol = new System.Data.DataColumn("WalutaSymbol", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWalutaSymbol);
+                this.columnZalLp = new System.Data.DataColumn("ZalLp", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZalLp);
+                this.columnZalMiesiacSprzedazy = new System.Data.DataColumn("ZalMiesiacSprzedazy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZalMiesiacSprzedazy);
+                this.columnZalNrFaktury = new System.Data.DataColumn("ZalNrFaktury", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZalNrFaktury);
+                this.columnZalRejestrFaktur = new System.Data.DataColumn("ZalRejestrFaktur", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZalRejestrFaktur);
+                this.columnZalRokSprzedazy = new System.Data.DataColumn("ZalRokSprzedazy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZalRokSprzedazy);
             }
             
             public FAFaktPozRow NewFAFaktPozRow() {
@@ -1126,10 +1295,10 @@ namespace Faktura {
                 }
             }
             
-            public string RokSprzedazy {
+            public int RokSprzedazy {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.RokSprzedazyColumn]));
+                        return ((int)(this[this.tableFAFaktPoz.RokSprzedazyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1140,10 +1309,10 @@ namespace Faktura {
                 }
             }
             
-            public string MiesiacSprzedazy {
+            public int MiesiacSprzedazy {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.MiesiacSprzedazyColumn]));
+                        return ((int)(this[this.tableFAFaktPoz.MiesiacSprzedazyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1322,10 +1491,10 @@ namespace Faktura {
                 }
             }
             
-            public string UpustProcent {
+            public decimal UpustProcent {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.UpustProcentColumn]));
+                        return ((decimal)(this[this.tableFAFaktPoz.UpustProcentColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1336,10 +1505,10 @@ namespace Faktura {
                 }
             }
             
-            public string UpustWartosc {
+            public decimal UpustWartosc {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.UpustWartoscColumn]));
+                        return ((decimal)(this[this.tableFAFaktPoz.UpustWartoscColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1434,10 +1603,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyZak {
+            public int SyZak {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.SyZakColumn]));
+                        return ((int)(this[this.tableFAFaktPoz.SyZakColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1448,10 +1617,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyMag {
+            public int SyMag {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.SyMagColumn]));
+                        return ((int)(this[this.tableFAFaktPoz.SyMagColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1476,10 +1645,10 @@ namespace Faktura {
                 }
             }
             
-            public string WyrCen {
+            public int WyrCen {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.WyrCenColumn]));
+                        return ((int)(this[this.tableFAFaktPoz.WyrCenColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1490,10 +1659,10 @@ namespace Faktura {
                 }
             }
             
-            public string PozycjaZaliczkowa {
+            public bool PozycjaZaliczkowa {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.PozycjaZaliczkowaColumn]));
+                        return ((bool)(this[this.tableFAFaktPoz.PozycjaZaliczkowaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1504,10 +1673,10 @@ namespace Faktura {
                 }
             }
             
-            public string CenIleMiejscDzies {
+            public int CenIleMiejscDzies {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.CenIleMiejscDziesColumn]));
+                        return ((int)(this[this.tableFAFaktPoz.CenIleMiejscDziesColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1571,6 +1740,188 @@ namespace Faktura {
                 }
                 set {
                     this[this.tableFAFaktPoz.DataCzasColumn] = value;
+                }
+            }
+            
+            public decimal BruttoWartosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAFaktPoz.BruttoWartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.BruttoWartoscColumn] = value;
+                }
+            }
+            
+            public string Klucz {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktPoz.KluczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.KluczColumn] = value;
+                }
+            }
+            
+            public string KontrahNazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktPoz.KontrahNazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.KontrahNazwaColumn] = value;
+                }
+            }
+            
+            public string Kontrahent {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktPoz.KontrahentColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.KontrahentColumn] = value;
+                }
+            }
+            
+            public string NrFaktTXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktPoz.NrFaktTXTColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.NrFaktTXTColumn] = value;
+                }
+            }
+            
+            public string Pozycja {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktPoz.PozycjaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.PozycjaColumn] = value;
+                }
+            }
+            
+            public decimal WalutaPrzelwZL {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAFaktPoz.WalutaPrzelwZLColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.WalutaPrzelwZLColumn] = value;
+                }
+            }
+            
+            public string WalutaSymbol {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktPoz.WalutaSymbolColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.WalutaSymbolColumn] = value;
+                }
+            }
+            
+            public int ZalLp {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktPoz.ZalLpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.ZalLpColumn] = value;
+                }
+            }
+            
+            public int ZalMiesiacSprzedazy {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn] = value;
+                }
+            }
+            
+            public int ZalNrFaktury {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktPoz.ZalNrFakturyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.ZalNrFakturyColumn] = value;
+                }
+            }
+            
+            public string ZalRejestrFaktur {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktPoz.ZalRejestrFakturColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.ZalRejestrFakturColumn] = value;
+                }
+            }
+            
+            public int ZalRokSprzedazy {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktPoz.ZalRokSprzedazyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.ZalRokSprzedazyColumn] = value;
                 }
             }
             
@@ -1845,6 +2196,110 @@ namespace Faktura {
             public void SetDataCzasNull() {
                 this[this.tableFAFaktPoz.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsBruttoWartoscNull() {
+                return this.IsNull(this.tableFAFaktPoz.BruttoWartoscColumn);
+            }
+            
+            public void SetBruttoWartoscNull() {
+                this[this.tableFAFaktPoz.BruttoWartoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKluczNull() {
+                return this.IsNull(this.tableFAFaktPoz.KluczColumn);
+            }
+            
+            public void SetKluczNull() {
+                this[this.tableFAFaktPoz.KluczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKontrahNazwaNull() {
+                return this.IsNull(this.tableFAFaktPoz.KontrahNazwaColumn);
+            }
+            
+            public void SetKontrahNazwaNull() {
+                this[this.tableFAFaktPoz.KontrahNazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKontrahentNull() {
+                return this.IsNull(this.tableFAFaktPoz.KontrahentColumn);
+            }
+            
+            public void SetKontrahentNull() {
+                this[this.tableFAFaktPoz.KontrahentColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrFaktTXTNull() {
+                return this.IsNull(this.tableFAFaktPoz.NrFaktTXTColumn);
+            }
+            
+            public void SetNrFaktTXTNull() {
+                this[this.tableFAFaktPoz.NrFaktTXTColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPozycjaNull() {
+                return this.IsNull(this.tableFAFaktPoz.PozycjaColumn);
+            }
+            
+            public void SetPozycjaNull() {
+                this[this.tableFAFaktPoz.PozycjaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWalutaPrzelwZLNull() {
+                return this.IsNull(this.tableFAFaktPoz.WalutaPrzelwZLColumn);
+            }
+            
+            public void SetWalutaPrzelwZLNull() {
+                this[this.tableFAFaktPoz.WalutaPrzelwZLColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWalutaSymbolNull() {
+                return this.IsNull(this.tableFAFaktPoz.WalutaSymbolColumn);
+            }
+            
+            public void SetWalutaSymbolNull() {
+                this[this.tableFAFaktPoz.WalutaSymbolColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZalLpNull() {
+                return this.IsNull(this.tableFAFaktPoz.ZalLpColumn);
+            }
+            
+            public void SetZalLpNull() {
+                this[this.tableFAFaktPoz.ZalLpColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZalMiesiacSprzedazyNull() {
+                return this.IsNull(this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn);
+            }
+            
+            public void SetZalMiesiacSprzedazyNull() {
+                this[this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZalNrFakturyNull() {
+                return this.IsNull(this.tableFAFaktPoz.ZalNrFakturyColumn);
+            }
+            
+            public void SetZalNrFakturyNull() {
+                this[this.tableFAFaktPoz.ZalNrFakturyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZalRejestrFakturNull() {
+                return this.IsNull(this.tableFAFaktPoz.ZalRejestrFakturColumn);
+            }
+            
+            public void SetZalRejestrFakturNull() {
+                this[this.tableFAFaktPoz.ZalRejestrFakturColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZalRokSprzedazyNull() {
+                return this.IsNull(this.tableFAFaktPoz.ZalRokSprzedazyColumn);
+            }
+            
+            public void SetZalRokSprzedazyNull() {
+                this[this.tableFAFaktPoz.ZalRokSprzedazyColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1929,6 +2384,42 @@ namespace Faktura {
             private System.Data.DataColumn columnOper;
             
             private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnBruttoWartosc;
+            
+            private System.Data.DataColumn columnCenaJednostkowa;
+            
+            private System.Data.DataColumn columnKorBruttoWartosc;
+            
+            private System.Data.DataColumn columnKorCenaJednostkowa;
+            
+            private System.Data.DataColumn columnKorIlosc;
+            
+            private System.Data.DataColumn columnKorJednostkaMiary;
+            
+            private System.Data.DataColumn columnKorKodCennika;
+            
+            private System.Data.DataColumn columnKorKodPozycjiCennikowej;
+            
+            private System.Data.DataColumn columnKorNazwaCennika;
+            
+            private System.Data.DataColumn columnKorNazwaPozycji1;
+            
+            private System.Data.DataColumn columnKorNazwaPozycji2;
+            
+            private System.Data.DataColumn columnKorNazwaPozycji3;
+            
+            private System.Data.DataColumn columnKorNazwaPozycji4;
+            
+            private System.Data.DataColumn columnKorNazwaPozycji5;
+            
+            private System.Data.DataColumn columnKorNettoWartosc;
+            
+            private System.Data.DataColumn columnKorSWW;
+            
+            private System.Data.DataColumn columnKorVatProcent;
+            
+            private System.Data.DataColumn columnKorVatWartosc;
             
             internal FAKorPozDataTable() {
                 this.TableName = "FAKorPoz";
@@ -2125,6 +2616,114 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn BruttoWartoscColumn {
+                get {
+                    return this.columnBruttoWartosc;
+                }
+            }
+            
+            public System.Data.DataColumn CenaJednostkowaColumn {
+                get {
+                    return this.columnCenaJednostkowa;
+                }
+            }
+            
+            public System.Data.DataColumn KorBruttoWartoscColumn {
+                get {
+                    return this.columnKorBruttoWartosc;
+                }
+            }
+            
+            public System.Data.DataColumn KorCenaJednostkowaColumn {
+                get {
+                    return this.columnKorCenaJednostkowa;
+                }
+            }
+            
+            public System.Data.DataColumn KorIloscColumn {
+                get {
+                    return this.columnKorIlosc;
+                }
+            }
+            
+            public System.Data.DataColumn KorJednostkaMiaryColumn {
+                get {
+                    return this.columnKorJednostkaMiary;
+                }
+            }
+            
+            public System.Data.DataColumn KorKodCennikaColumn {
+                get {
+                    return this.columnKorKodCennika;
+                }
+            }
+            
+            public System.Data.DataColumn KorKodPozycjiCennikowejColumn {
+                get {
+                    return this.columnKorKodPozycjiCennikowej;
+                }
+            }
+            
+            public System.Data.DataColumn KorNazwaCennikaColumn {
+                get {
+                    return this.columnKorNazwaCennika;
+                }
+            }
+            
+            public System.Data.DataColumn KorNazwaPozycji1Column {
+                get {
+                    return this.columnKorNazwaPozycji1;
+                }
+            }
+            
+            public System.Data.DataColumn KorNazwaPozycji2Column {
+                get {
+                    return this.columnKorNazwaPozycji2;
+                }
+            }
+            
+            public System.Data.DataColumn KorNazwaPozycji3Column {
+                get {
+                    return this.columnKorNazwaPozycji3;
+                }
+            }
+            
+            public System.Data.DataColumn KorNazwaPozycji4Column {
+                get {
+                    return this.columnKorNazwaPozycji4;
+                }
+            }
+            
+            public System.Data.DataColumn KorNazwaPozycji5Column {
+                get {
+                    return this.columnKorNazwaPozycji5;
+                }
+            }
+            
+            public System.Data.DataColumn KorNettoWartoscColumn {
+                get {
+                    return this.columnKorNettoWartosc;
+                }
+            }
+            
+            public System.Data.DataColumn KorSWWColumn {
+                get {
+                    return this.columnKorSWW;
+                }
+            }
+            
+            public System.Data.DataColumn KorVatProcentColumn {
+                get {
+                    return this.columnKorVatProcent;
+                }
+            }
+            
+            public System.Data.DataColumn KorVatWartoscColumn {
+                get {
+                    return this.columnKorVatWartosc;
+                }
+            }
+            
             public FAKorPozRow this[int index] {
                 get {
                     return ((FAKorPozRow)(this.Rows[index]));
@@ -2146,8 +2745,8 @@ namespace Faktura {
             public FAKorPozRow AddFAKorPozRow(
                         string RejestrKorekt, 
                         int NrKorekty, 
-                        string RokKorekty, 
-                        string MiesiacKorekty, 
+                        int RokKorekty, 
+                        int MiesiacKorekty, 
                         int Lp, 
                         string KodCennika, 
                         string NazwaCennika, 
@@ -2165,12 +2764,30 @@ namespace Faktura {
                         decimal VatProcent, 
                         decimal VatWartosc, 
                         string SWW, 
-                        string SyZak, 
-                        string SyMag, 
+                        int SyZak, 
+                        int SyMag, 
                         string SyMat, 
-                        string WyrCen, 
+                        int WyrCen, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        decimal BruttoWartosc, 
+                        decimal CenaJednostkowa, 
+                        decimal KorBruttoWartosc, 
+                        decimal KorCenaJednostkowa, 
+                        decimal KorIlosc, 
+                        string KorJednostkaMiary, 
+                        string KorKodCennika, 
+                        string KorKodPozycjiCennikowej, 
+                        string KorNazwaCennika, 
+                        string KorNazwaPozycji1, 
+                        string KorNazwaPozycji2, 
+                        string KorNazwaPozycji3, 
+                        string KorNazwaPozycji4, 
+                        string KorNazwaPozycji5, 
+                        decimal KorNettoWartosc, 
+                        string KorSWW, 
+                        decimal KorVatProcent, 
+                        decimal KorVatWartosc) {
                 FAKorPozRow rowFAKorPozRow = ((FAKorPozRow)(this.NewRow()));
                 rowFAKorPozRow.ItemArray = new object[] {
                         RejestrKorekt,
@@ -2199,7 +2816,25 @@ namespace Faktura {
                         SyMat,
                         WyrCen,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        BruttoWartosc,
+                        CenaJednostkowa,
+                        KorBruttoWartosc,
+                        KorCenaJednostkowa,
+                        KorIlosc,
+                        KorJednostkaMiary,
+                        KorKodCennika,
+                        KorKodPozycjiCennikowej,
+                        KorNazwaCennika,
+                        KorNazwaPozycji1,
+                        KorNazwaPozycji2,
+                        KorNazwaPozycji3,
+                        KorNazwaPozycji4,
+                        KorNazwaPozycji5,
+                        KorNettoWartosc,
+                        KorSWW,
+                        KorVatProcent,
+                        KorVatWartosc};
                 this.Rows.Add(rowFAKorPozRow);
                 return rowFAKorPozRow;
             }
@@ -2242,6 +2877,24 @@ namespace Faktura {
                 this.columnWyrCen = this.Columns["WyrCen"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnBruttoWartosc = this.Columns["BruttoWartosc"];
+                this.columnCenaJednostkowa = this.Columns["CenaJednostkowa"];
+                this.columnKorBruttoWartosc = this.Columns["KorBruttoWartosc"];
+                this.columnKorCenaJednostkowa = this.Columns["KorCenaJednostkowa"];
+                this.columnKorIlosc = this.Columns["KorIlosc"];
+                this.columnKorJednostkaMiary = this.Columns["KorJednostkaMiary"];
+                this.columnKorKodCennika = this.Columns["KorKodCennika"];
+                this.columnKorKodPozycjiCennikowej = this.Columns["KorKodPozycjiCennikowej"];
+                this.columnKorNazwaCennika = this.Columns["KorNazwaCennika"];
+                this.columnKorNazwaPozycji1 = this.Columns["KorNazwaPozycji1"];
+                this.columnKorNazwaPozycji2 = this.Columns["KorNazwaPozycji2"];
+                this.columnKorNazwaPozycji3 = this.Columns["KorNazwaPozycji3"];
+                this.columnKorNazwaPozycji4 = this.Columns["KorNazwaPozycji4"];
+                this.columnKorNazwaPozycji5 = this.Columns["KorNazwaPozycji5"];
+                this.columnKorNettoWartosc = this.Columns["KorNettoWartosc"];
+                this.columnKorSWW = this.Columns["KorSWW"];
+                this.columnKorVatProcent = this.Columns["KorVatProcent"];
+                this.columnKorVatWartosc = this.Columns["KorVatWartosc"];
             }
             
             private void InitClass() {
@@ -2249,9 +2902,9 @@ namespace Faktura {
                 this.Columns.Add(this.columnRejestrKorekt);
                 this.columnNrKorekty = new System.Data.DataColumn("NrKorekty", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrKorekty);
-                this.columnRokKorekty = new System.Data.DataColumn("RokKorekty", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRokKorekty = new System.Data.DataColumn("RokKorekty", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRokKorekty);
-                this.columnMiesiacKorekty = new System.Data.DataColumn("MiesiacKorekty", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMiesiacKorekty = new System.Data.DataColumn("MiesiacKorekty", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMiesiacKorekty);
                 this.columnLp = new System.Data.DataColumn("Lp", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnLp);
@@ -2287,18 +2940,54 @@ namespace Faktura {
                 this.Columns.Add(this.columnVatWartosc);
                 this.columnSWW = new System.Data.DataColumn("SWW", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSWW);
-                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyZak);
-                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyMag);
                 this.columnSyMat = new System.Data.DataColumn("SyMat", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyMat);
-                this.columnWyrCen = new System.Data.DataColumn("WyrCen", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWyrCen = new System.Data.DataColumn("WyrCen", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWyrCen);
                 this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnBruttoWartosc = new System.Data.DataColumn("BruttoWartosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnBruttoWartosc);
+                this.columnCenaJednostkowa = new System.Data.DataColumn("CenaJednostkowa", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCenaJednostkowa);
+                this.columnKorBruttoWartosc = new System.Data.DataColumn("KorBruttoWartosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorBruttoWartosc);
+                this.columnKorCenaJednostkowa = new System.Data.DataColumn("KorCenaJednostkowa", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorCenaJednostkowa);
+                this.columnKorIlosc = new System.Data.DataColumn("KorIlosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorIlosc);
+                this.columnKorJednostkaMiary = new System.Data.DataColumn("KorJednostkaMiary", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorJednostkaMiary);
+                this.columnKorKodCennika = new System.Data.DataColumn("KorKodCennika", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorKodCennika);
+                this.columnKorKodPozycjiCennikowej = new System.Data.DataColumn("KorKodPozycjiCennikowej", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorKodPozycjiCennikowej);
+                this.columnKorNazwaCennika = new System.Data.DataColumn("KorNazwaCennika", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorNazwaCennika);
+                this.columnKorNazwaPozycji1 = new System.Data.DataColumn("KorNazwaPozycji1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorNazwaPozycji1);
+                this.columnKorNazwaPozycji2 = new System.Data.DataColumn("KorNazwaPozycji2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorNazwaPozycji2);
+                this.columnKorNazwaPozycji3 = new System.Data.DataColumn("KorNazwaPozycji3", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorNazwaPozycji3);
+                this.columnKorNazwaPozycji4 = new System.Data.DataColumn("KorNazwaPozycji4", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorNazwaPozycji4);
+                this.columnKorNazwaPozycji5 = new System.Data.DataColumn("KorNazwaPozycji5", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorNazwaPozycji5);
+                this.columnKorNettoWartosc = new System.Data.DataColumn("KorNettoWartosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorNettoWartosc);
+                this.columnKorSWW = new System.Data.DataColumn("KorSWW", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorSWW);
+                this.columnKorVatProcent = new System.Data.DataColumn("KorVatProcent", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorVatProcent);
+                this.columnKorVatWartosc = new System.Data.DataColumn("KorVatWartosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKorVatWartosc);
             }
             
             public FAKorPozRow NewFAKorPozRow() {
@@ -2384,10 +3073,10 @@ namespace Faktura {
                 }
             }
             
-            public string RokKorekty {
+            public int RokKorekty {
                 get {
                     try {
-                        return ((string)(this[this.tableFAKorPoz.RokKorektyColumn]));
+                        return ((int)(this[this.tableFAKorPoz.RokKorektyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2398,10 +3087,10 @@ namespace Faktura {
                 }
             }
             
-            public string MiesiacKorekty {
+            public int MiesiacKorekty {
                 get {
                     try {
-                        return ((string)(this[this.tableFAKorPoz.MiesiacKorektyColumn]));
+                        return ((int)(this[this.tableFAKorPoz.MiesiacKorektyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2650,10 +3339,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyZak {
+            public int SyZak {
                 get {
                     try {
-                        return ((string)(this[this.tableFAKorPoz.SyZakColumn]));
+                        return ((int)(this[this.tableFAKorPoz.SyZakColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2664,10 +3353,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyMag {
+            public int SyMag {
                 get {
                     try {
-                        return ((string)(this[this.tableFAKorPoz.SyMagColumn]));
+                        return ((int)(this[this.tableFAKorPoz.SyMagColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2692,10 +3381,10 @@ namespace Faktura {
                 }
             }
             
-            public string WyrCen {
+            public int WyrCen {
                 get {
                     try {
-                        return ((string)(this[this.tableFAKorPoz.WyrCenColumn]));
+                        return ((int)(this[this.tableFAKorPoz.WyrCenColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2731,6 +3420,258 @@ namespace Faktura {
                 }
                 set {
                     this[this.tableFAKorPoz.DataCzasColumn] = value;
+                }
+            }
+            
+            public decimal BruttoWartosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz.BruttoWartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.BruttoWartoscColumn] = value;
+                }
+            }
+            
+            public decimal CenaJednostkowa {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz.CenaJednostkowaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.CenaJednostkowaColumn] = value;
+                }
+            }
+            
+            public decimal KorBruttoWartosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz.KorBruttoWartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorBruttoWartoscColumn] = value;
+                }
+            }
+            
+            public decimal KorCenaJednostkowa {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz.KorCenaJednostkowaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorCenaJednostkowaColumn] = value;
+                }
+            }
+            
+            public decimal KorIlosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz.KorIloscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorIloscColumn] = value;
+                }
+            }
+            
+            public string KorJednostkaMiary {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorJednostkaMiaryColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorJednostkaMiaryColumn] = value;
+                }
+            }
+            
+            public string KorKodCennika {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorKodCennikaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorKodCennikaColumn] = value;
+                }
+            }
+            
+            public string KorKodPozycjiCennikowej {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorKodPozycjiCennikowejColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorKodPozycjiCennikowejColumn] = value;
+                }
+            }
+            
+            public string KorNazwaCennika {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorNazwaCennikaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorNazwaCennikaColumn] = value;
+                }
+            }
+            
+            public string KorNazwaPozycji1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorNazwaPozycji1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorNazwaPozycji1Column] = value;
+                }
+            }
+            
+            public string KorNazwaPozycji2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorNazwaPozycji2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorNazwaPozycji2Column] = value;
+                }
+            }
+            
+            public string KorNazwaPozycji3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorNazwaPozycji3Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorNazwaPozycji3Column] = value;
+                }
+            }
+            
+            public string KorNazwaPozycji4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorNazwaPozycji4Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorNazwaPozycji4Column] = value;
+                }
+            }
+            
+            public string KorNazwaPozycji5 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorNazwaPozycji5Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorNazwaPozycji5Column] = value;
+                }
+            }
+            
+            public decimal KorNettoWartosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz.KorNettoWartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorNettoWartoscColumn] = value;
+                }
+            }
+            
+            public string KorSWW {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz.KorSWWColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorSWWColumn] = value;
+                }
+            }
+            
+            public decimal KorVatProcent {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz.KorVatProcentColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorVatProcentColumn] = value;
+                }
+            }
+            
+            public decimal KorVatWartosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz.KorVatWartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz.KorVatWartoscColumn] = value;
                 }
             }
             
@@ -2949,6 +3890,150 @@ namespace Faktura {
             public void SetDataCzasNull() {
                 this[this.tableFAKorPoz.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsBruttoWartoscNull() {
+                return this.IsNull(this.tableFAKorPoz.BruttoWartoscColumn);
+            }
+            
+            public void SetBruttoWartoscNull() {
+                this[this.tableFAKorPoz.BruttoWartoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaJednostkowaNull() {
+                return this.IsNull(this.tableFAKorPoz.CenaJednostkowaColumn);
+            }
+            
+            public void SetCenaJednostkowaNull() {
+                this[this.tableFAKorPoz.CenaJednostkowaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorBruttoWartoscNull() {
+                return this.IsNull(this.tableFAKorPoz.KorBruttoWartoscColumn);
+            }
+            
+            public void SetKorBruttoWartoscNull() {
+                this[this.tableFAKorPoz.KorBruttoWartoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorCenaJednostkowaNull() {
+                return this.IsNull(this.tableFAKorPoz.KorCenaJednostkowaColumn);
+            }
+            
+            public void SetKorCenaJednostkowaNull() {
+                this[this.tableFAKorPoz.KorCenaJednostkowaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorIloscNull() {
+                return this.IsNull(this.tableFAKorPoz.KorIloscColumn);
+            }
+            
+            public void SetKorIloscNull() {
+                this[this.tableFAKorPoz.KorIloscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorJednostkaMiaryNull() {
+                return this.IsNull(this.tableFAKorPoz.KorJednostkaMiaryColumn);
+            }
+            
+            public void SetKorJednostkaMiaryNull() {
+                this[this.tableFAKorPoz.KorJednostkaMiaryColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorKodCennikaNull() {
+                return this.IsNull(this.tableFAKorPoz.KorKodCennikaColumn);
+            }
+            
+            public void SetKorKodCennikaNull() {
+                this[this.tableFAKorPoz.KorKodCennikaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorKodPozycjiCennikowejNull() {
+                return this.IsNull(this.tableFAKorPoz.KorKodPozycjiCennikowejColumn);
+            }
+            
+            public void SetKorKodPozycjiCennikowejNull() {
+                this[this.tableFAKorPoz.KorKodPozycjiCennikowejColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorNazwaCennikaNull() {
+                return this.IsNull(this.tableFAKorPoz.KorNazwaCennikaColumn);
+            }
+            
+            public void SetKorNazwaCennikaNull() {
+                this[this.tableFAKorPoz.KorNazwaCennikaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorNazwaPozycji1Null() {
+                return this.IsNull(this.tableFAKorPoz.KorNazwaPozycji1Column);
+            }
+            
+            public void SetKorNazwaPozycji1Null() {
+                this[this.tableFAKorPoz.KorNazwaPozycji1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorNazwaPozycji2Null() {
+                return this.IsNull(this.tableFAKorPoz.KorNazwaPozycji2Column);
+            }
+            
+            public void SetKorNazwaPozycji2Null() {
+                this[this.tableFAKorPoz.KorNazwaPozycji2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorNazwaPozycji3Null() {
+                return this.IsNull(this.tableFAKorPoz.KorNazwaPozycji3Column);
+            }
+            
+            public void SetKorNazwaPozycji3Null() {
+                this[this.tableFAKorPoz.KorNazwaPozycji3Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorNazwaPozycji4Null() {
+                return this.IsNull(this.tableFAKorPoz.KorNazwaPozycji4Column);
+            }
+            
+            public void SetKorNazwaPozycji4Null() {
+                this[this.tableFAKorPoz.KorNazwaPozycji4Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorNazwaPozycji5Null() {
+                return this.IsNull(this.tableFAKorPoz.KorNazwaPozycji5Column);
+            }
+            
+            public void SetKorNazwaPozycji5Null() {
+                this[this.tableFAKorPoz.KorNazwaPozycji5Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorNettoWartoscNull() {
+                return this.IsNull(this.tableFAKorPoz.KorNettoWartoscColumn);
+            }
+            
+            public void SetKorNettoWartoscNull() {
+                this[this.tableFAKorPoz.KorNettoWartoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorSWWNull() {
+                return this.IsNull(this.tableFAKorPoz.KorSWWColumn);
+            }
+            
+            public void SetKorSWWNull() {
+                this[this.tableFAKorPoz.KorSWWColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorVatProcentNull() {
+                return this.IsNull(this.tableFAKorPoz.KorVatProcentColumn);
+            }
+            
+            public void SetKorVatProcentNull() {
+                this[this.tableFAKorPoz.KorVatProcentColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKorVatWartoscNull() {
+                return this.IsNull(this.tableFAKorPoz.KorVatWartoscColumn);
+            }
+            
+            public void SetKorVatWartoscNull() {
+                this[this.tableFAKorPoz.KorVatWartoscColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -2981,6 +4066,14 @@ namespace Faktura {
         public partial class FAFaktNagHelpDataTable : System.Data.TypedTableBase<FAFaktNagHelpRow> {
             
             private System.Data.DataColumn columnId;
+            
+            private System.Data.DataColumn columnMiesiacSprzedazy;
+            
+            private System.Data.DataColumn columnNrFaktury;
+            
+            private System.Data.DataColumn columnRejestrFaktur;
+            
+            private System.Data.DataColumn columnRokSprzedazy;
             
             internal FAFaktNagHelpDataTable() {
                 this.TableName = "FAFaktNagHelp";
@@ -3021,6 +4114,30 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn MiesiacSprzedazyColumn {
+                get {
+                    return this.columnMiesiacSprzedazy;
+                }
+            }
+            
+            public System.Data.DataColumn NrFakturyColumn {
+                get {
+                    return this.columnNrFaktury;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrFakturColumn {
+                get {
+                    return this.columnRejestrFaktur;
+                }
+            }
+            
+            public System.Data.DataColumn RokSprzedazyColumn {
+                get {
+                    return this.columnRokSprzedazy;
+                }
+            }
+            
             public FAFaktNagHelpRow this[int index] {
                 get {
                     return ((FAFaktNagHelpRow)(this.Rows[index]));
@@ -3039,10 +4156,14 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public FAFaktNagHelpRow AddFAFaktNagHelpRow(int Id) {
+            public FAFaktNagHelpRow AddFAFaktNagHelpRow(int Id, int MiesiacSprzedazy, int NrFaktury, string RejestrFaktur, int RokSprzedazy) {
                 FAFaktNagHelpRow rowFAFaktNagHelpRow = ((FAFaktNagHelpRow)(this.NewRow()));
                 rowFAFaktNagHelpRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        MiesiacSprzedazy,
+                        NrFaktury,
+                        RejestrFaktur,
+                        RokSprzedazy};
                 this.Rows.Add(rowFAFaktNagHelpRow);
                 return rowFAFaktNagHelpRow;
             }
@@ -3059,11 +4180,23 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnMiesiacSprzedazy = this.Columns["MiesiacSprzedazy"];
+                this.columnNrFaktury = this.Columns["NrFaktury"];
+                this.columnRejestrFaktur = this.Columns["RejestrFaktur"];
+                this.columnRokSprzedazy = this.Columns["RokSprzedazy"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnMiesiacSprzedazy = new System.Data.DataColumn("MiesiacSprzedazy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMiesiacSprzedazy);
+                this.columnNrFaktury = new System.Data.DataColumn("NrFaktury", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrFaktury);
+                this.columnRejestrFaktur = new System.Data.DataColumn("RejestrFaktur", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrFaktur);
+                this.columnRokSprzedazy = new System.Data.DataColumn("RokSprzedazy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokSprzedazy);
             }
             
             public FAFaktNagHelpRow NewFAFaktNagHelpRow() {
@@ -3135,12 +4268,100 @@ namespace Faktura {
                 }
             }
             
+            public int MiesiacSprzedazy {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktNagHelp.MiesiacSprzedazyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktNagHelp.MiesiacSprzedazyColumn] = value;
+                }
+            }
+            
+            public int NrFaktury {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktNagHelp.NrFakturyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktNagHelp.NrFakturyColumn] = value;
+                }
+            }
+            
+            public string RejestrFaktur {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktNagHelp.RejestrFakturColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktNagHelp.RejestrFakturColumn] = value;
+                }
+            }
+            
+            public int RokSprzedazy {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktNagHelp.RokSprzedazyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktNagHelp.RokSprzedazyColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableFAFaktNagHelp.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableFAFaktNagHelp.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMiesiacSprzedazyNull() {
+                return this.IsNull(this.tableFAFaktNagHelp.MiesiacSprzedazyColumn);
+            }
+            
+            public void SetMiesiacSprzedazyNull() {
+                this[this.tableFAFaktNagHelp.MiesiacSprzedazyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrFakturyNull() {
+                return this.IsNull(this.tableFAFaktNagHelp.NrFakturyColumn);
+            }
+            
+            public void SetNrFakturyNull() {
+                this[this.tableFAFaktNagHelp.NrFakturyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRejestrFakturNull() {
+                return this.IsNull(this.tableFAFaktNagHelp.RejestrFakturColumn);
+            }
+            
+            public void SetRejestrFakturNull() {
+                this[this.tableFAFaktNagHelp.RejestrFakturColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokSprzedazyNull() {
+                return this.IsNull(this.tableFAFaktNagHelp.RokSprzedazyColumn);
+            }
+            
+            public void SetRokSprzedazyNull() {
+                this[this.tableFAFaktNagHelp.RokSprzedazyColumn] = System.Convert.DBNull;
             }
         }
         
@@ -4104,6 +5325,10 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnKodCennika;
+            
+            private System.Data.DataColumn columnNazwaCennika;
+            
             internal CennikiDataTable() {
                 this.TableName = "Cenniki";
                 this.InitClass();
@@ -4143,6 +5368,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn KodCennikaColumn {
+                get {
+                    return this.columnKodCennika;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaCennikaColumn {
+                get {
+                    return this.columnNazwaCennika;
+                }
+            }
+            
             public CennikiRow this[int index] {
                 get {
                     return ((CennikiRow)(this.Rows[index]));
@@ -4161,10 +5398,12 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public CennikiRow AddCennikiRow(int Id) {
+            public CennikiRow AddCennikiRow(int Id, string KodCennika, string NazwaCennika) {
                 CennikiRow rowCennikiRow = ((CennikiRow)(this.NewRow()));
                 rowCennikiRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        KodCennika,
+                        NazwaCennika};
                 this.Rows.Add(rowCennikiRow);
                 return rowCennikiRow;
             }
@@ -4181,11 +5420,17 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnKodCennika = this.Columns["KodCennika"];
+                this.columnNazwaCennika = this.Columns["NazwaCennika"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnKodCennika = new System.Data.DataColumn("KodCennika", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodCennika);
+                this.columnNazwaCennika = new System.Data.DataColumn("NazwaCennika", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaCennika);
             }
             
             public CennikiRow NewCennikiRow() {
@@ -4257,12 +5502,56 @@ namespace Faktura {
                 }
             }
             
+            public string KodCennika {
+                get {
+                    try {
+                        return ((string)(this[this.tableCenniki.KodCennikaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCenniki.KodCennikaColumn] = value;
+                }
+            }
+            
+            public string NazwaCennika {
+                get {
+                    try {
+                        return ((string)(this[this.tableCenniki.NazwaCennikaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCenniki.NazwaCennikaColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableCenniki.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableCenniki.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodCennikaNull() {
+                return this.IsNull(this.tableCenniki.KodCennikaColumn);
+            }
+            
+            public void SetKodCennikaNull() {
+                this[this.tableCenniki.KodCennikaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaCennikaNull() {
+                return this.IsNull(this.tableCenniki.NazwaCennikaColumn);
+            }
+            
+            public void SetNazwaCennikaNull() {
+                this[this.tableCenniki.NazwaCennikaColumn] = System.Convert.DBNull;
             }
         }
         
@@ -4422,6 +5711,10 @@ namespace Faktura {
             private System.Data.DataColumn columnOper;
             
             private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnIleDniPoTerm;
+            
+            private System.Data.DataColumn columnZaplaty;
             
             internal FAFaktNagDataTable() {
                 this.TableName = "FAFaktNag";
@@ -4840,6 +6133,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn IleDniPoTermColumn {
+                get {
+                    return this.columnIleDniPoTerm;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplatyColumn {
+                get {
+                    return this.columnZaplaty;
+                }
+            }
+            
             public FAFaktNagRow this[int index] {
                 get {
                     return ((FAFaktNagRow)(this.Rows[index]));
@@ -4863,27 +6168,27 @@ namespace Faktura {
                         int NrFaktury, 
                         string FormatNumeruFaktury, 
                         string ZnakRozdzielajacy, 
-                        string RokSprzedazy, 
-                        string MiesiacSprzedazy, 
+                        int RokSprzedazy, 
+                        int MiesiacSprzedazy, 
                         System.DateTime DataSprzedazy, 
                         System.DateTime DataWystawienia, 
-                        string SposobZaplaty, 
-                        string NazwaSposobuZaplaty, 
-                        string TypZaplaty, 
-                        string TerminZaplaty, 
+                        decimal SposobZaplaty, 
+                        decimal NazwaSposobuZaplaty, 
+                        decimal TypZaplaty, 
+                        System.DateTime TerminZaplaty, 
                         string WystawilUpowazniony, 
-                        string Wydrukowano, 
+                        bool Wydrukowano, 
                         string ZamowienieOferta, 
                         string SrodekTransportu, 
                         string Pole30, 
                         string TekstDodatkowy, 
                         string WalutaSymbol, 
-                        string WalutaKwota, 
-                        string WalutaPrzelwZl, 
-                        int NrTabeliKursow, 
+                        decimal WalutaKwota, 
+                        decimal WalutaPrzelwZl, 
+                        string NrTabeliKursow, 
                         int NrParag, 
-                        int NrKasyFis, 
-                        string PrzetranDoFK, 
+                        string NrKasyFis, 
+                        bool PrzetranDoFK, 
                         string PlatnikSySlow, 
                         string PlatnikSyKth, 
                         string PlatnikTypKth, 
@@ -4922,7 +6227,9 @@ namespace Faktura {
                         string OdbiorcaNIP, 
                         string MiejsceWystawienia, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        int IleDniPoTerm, 
+                        decimal Zaplaty) {
                 FAFaktNagRow rowFAFaktNagRow = ((FAFaktNagRow)(this.NewRow()));
                 rowFAFaktNagRow.ItemArray = new object[] {
                         RejestrFaktur,
@@ -4988,7 +6295,9 @@ namespace Faktura {
                         OdbiorcaNIP,
                         MiejsceWystawienia,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        IleDniPoTerm,
+                        Zaplaty};
                 this.Rows.Add(rowFAFaktNagRow);
                 return rowFAFaktNagRow;
             }
@@ -5068,6 +6377,8 @@ namespace Faktura {
                 this.columnMiejsceWystawienia = this.Columns["MiejsceWystawienia"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnIleDniPoTerm = this.Columns["IleDniPoTerm"];
+                this.columnZaplaty = this.Columns["Zaplaty"];
             }
             
             private void InitClass() {
@@ -5079,25 +6390,25 @@ namespace Faktura {
                 this.Columns.Add(this.columnFormatNumeruFaktury);
                 this.columnZnakRozdzielajacy = new System.Data.DataColumn("ZnakRozdzielajacy", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZnakRozdzielajacy);
-                this.columnRokSprzedazy = new System.Data.DataColumn("RokSprzedazy", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRokSprzedazy = new System.Data.DataColumn("RokSprzedazy", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRokSprzedazy);
-                this.columnMiesiacSprzedazy = new System.Data.DataColumn("MiesiacSprzedazy", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMiesiacSprzedazy = new System.Data.DataColumn("MiesiacSprzedazy", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMiesiacSprzedazy);
                 this.columnDataSprzedazy = new System.Data.DataColumn("DataSprzedazy", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataSprzedazy);
                 this.columnDataWystawienia = new System.Data.DataColumn("DataWystawienia", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataWystawienia);
-                this.columnSposobZaplaty = new System.Data.DataColumn("SposobZaplaty", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSposobZaplaty = new System.Data.DataColumn("SposobZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSposobZaplaty);
-                this.columnNazwaSposobuZaplaty = new System.Data.DataColumn("NazwaSposobuZaplaty", typeof(string), null, System.Data.MappingType.Element);
+                this.columnNazwaSposobuZaplaty = new System.Data.DataColumn("NazwaSposobuZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNazwaSposobuZaplaty);
-                this.columnTypZaplaty = new System.Data.DataColumn("TypZaplaty", typeof(string), null, System.Data.MappingType.Element);
+                this.columnTypZaplaty = new System.Data.DataColumn("TypZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTypZaplaty);
-                this.columnTerminZaplaty = new System.Data.DataColumn("TerminZaplaty", typeof(string), null, System.Data.MappingType.Element);
+                this.columnTerminZaplaty = new System.Data.DataColumn("TerminZaplaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTerminZaplaty);
                 this.columnWystawilUpowazniony = new System.Data.DataColumn("WystawilUpowazniony", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWystawilUpowazniony);
-                this.columnWydrukowano = new System.Data.DataColumn("Wydrukowano", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWydrukowano = new System.Data.DataColumn("Wydrukowano", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWydrukowano);
                 this.columnZamowienieOferta = new System.Data.DataColumn("ZamowienieOferta", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZamowienieOferta);
@@ -5109,17 +6420,17 @@ namespace Faktura {
                 this.Columns.Add(this.columnTekstDodatkowy);
                 this.columnWalutaSymbol = new System.Data.DataColumn("WalutaSymbol", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWalutaSymbol);
-                this.columnWalutaKwota = new System.Data.DataColumn("WalutaKwota", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWalutaKwota = new System.Data.DataColumn("WalutaKwota", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWalutaKwota);
-                this.columnWalutaPrzelwZl = new System.Data.DataColumn("WalutaPrzelwZl", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWalutaPrzelwZl = new System.Data.DataColumn("WalutaPrzelwZl", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWalutaPrzelwZl);
-                this.columnNrTabeliKursow = new System.Data.DataColumn("NrTabeliKursow", typeof(int), null, System.Data.MappingType.Element);
+                this.columnNrTabeliKursow = new System.Data.DataColumn("NrTabeliKursow", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrTabeliKursow);
                 this.columnNrParag = new System.Data.DataColumn("NrParag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrParag);
-                this.columnNrKasyFis = new System.Data.DataColumn("NrKasyFis", typeof(int), null, System.Data.MappingType.Element);
+                this.columnNrKasyFis = new System.Data.DataColumn("NrKasyFis", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrKasyFis);
-                this.columnPrzetranDoFK = new System.Data.DataColumn("PrzetranDoFK", typeof(string), null, System.Data.MappingType.Element);
+                this.columnPrzetranDoFK = new System.Data.DataColumn("PrzetranDoFK", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnPrzetranDoFK);
                 this.columnPlatnikSySlow = new System.Data.DataColumn("PlatnikSySlow", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnPlatnikSySlow);
@@ -5199,6 +6510,10 @@ namespace Faktura {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnIleDniPoTerm = new System.Data.DataColumn("IleDniPoTerm", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIleDniPoTerm);
+                this.columnZaplaty = new System.Data.DataColumn("Zaplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaty);
             }
             
             public FAFaktNagRow NewFAFaktNagRow() {
@@ -5312,10 +6627,10 @@ namespace Faktura {
                 }
             }
             
-            public string RokSprzedazy {
+            public int RokSprzedazy {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.RokSprzedazyColumn]));
+                        return ((int)(this[this.tableFAFaktNag.RokSprzedazyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5326,10 +6641,10 @@ namespace Faktura {
                 }
             }
             
-            public string MiesiacSprzedazy {
+            public int MiesiacSprzedazy {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.MiesiacSprzedazyColumn]));
+                        return ((int)(this[this.tableFAFaktNag.MiesiacSprzedazyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5368,10 +6683,10 @@ namespace Faktura {
                 }
             }
             
-            public string SposobZaplaty {
+            public decimal SposobZaplaty {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.SposobZaplatyColumn]));
+                        return ((decimal)(this[this.tableFAFaktNag.SposobZaplatyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5382,10 +6697,10 @@ namespace Faktura {
                 }
             }
             
-            public string NazwaSposobuZaplaty {
+            public decimal NazwaSposobuZaplaty {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.NazwaSposobuZaplatyColumn]));
+                        return ((decimal)(this[this.tableFAFaktNag.NazwaSposobuZaplatyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5396,10 +6711,10 @@ namespace Faktura {
                 }
             }
             
-            public string TypZaplaty {
+            public decimal TypZaplaty {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.TypZaplatyColumn]));
+                        return ((decimal)(this[this.tableFAFaktNag.TypZaplatyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5410,10 +6725,10 @@ namespace Faktura {
                 }
             }
             
-            public string TerminZaplaty {
+            public System.DateTime TerminZaplaty {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.TerminZaplatyColumn]));
+                        return ((System.DateTime)(this[this.tableFAFaktNag.TerminZaplatyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5438,10 +6753,10 @@ namespace Faktura {
                 }
             }
             
-            public string Wydrukowano {
+            public bool Wydrukowano {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.WydrukowanoColumn]));
+                        return ((bool)(this[this.tableFAFaktNag.WydrukowanoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5522,10 +6837,10 @@ namespace Faktura {
                 }
             }
             
-            public string WalutaKwota {
+            public decimal WalutaKwota {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.WalutaKwotaColumn]));
+                        return ((decimal)(this[this.tableFAFaktNag.WalutaKwotaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5536,10 +6851,10 @@ namespace Faktura {
                 }
             }
             
-            public string WalutaPrzelwZl {
+            public decimal WalutaPrzelwZl {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.WalutaPrzelwZlColumn]));
+                        return ((decimal)(this[this.tableFAFaktNag.WalutaPrzelwZlColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5550,10 +6865,10 @@ namespace Faktura {
                 }
             }
             
-            public int NrTabeliKursow {
+            public string NrTabeliKursow {
                 get {
                     try {
-                        return ((int)(this[this.tableFAFaktNag.NrTabeliKursowColumn]));
+                        return ((string)(this[this.tableFAFaktNag.NrTabeliKursowColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5578,10 +6893,10 @@ namespace Faktura {
                 }
             }
             
-            public int NrKasyFis {
+            public string NrKasyFis {
                 get {
                     try {
-                        return ((int)(this[this.tableFAFaktNag.NrKasyFisColumn]));
+                        return ((string)(this[this.tableFAFaktNag.NrKasyFisColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5592,10 +6907,10 @@ namespace Faktura {
                 }
             }
             
-            public string PrzetranDoFK {
+            public bool PrzetranDoFK {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktNag.PrzetranDoFKColumn]));
+                        return ((bool)(this[this.tableFAFaktNag.PrzetranDoFKColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -6152,6 +7467,34 @@ namespace Faktura {
                 }
             }
             
+            public int IleDniPoTerm {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktNag.IleDniPoTermColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktNag.IleDniPoTermColumn] = value;
+                }
+            }
+            
+            public decimal Zaplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAFaktNag.ZaplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktNag.ZaplatyColumn] = value;
+                }
+            }
+            
             public bool IsRejestrFakturNull() {
                 return this.IsNull(this.tableFAFaktNag.RejestrFakturColumn);
             }
@@ -6663,6 +8006,22 @@ namespace Faktura {
             public void SetDataCzasNull() {
                 this[this.tableFAFaktNag.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsIleDniPoTermNull() {
+                return this.IsNull(this.tableFAFaktNag.IleDniPoTermColumn);
+            }
+            
+            public void SetIleDniPoTermNull() {
+                this[this.tableFAFaktNag.IleDniPoTermColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplatyNull() {
+                return this.IsNull(this.tableFAFaktNag.ZaplatyColumn);
+            }
+            
+            public void SetZaplatyNull() {
+                this[this.tableFAFaktNag.ZaplatyColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -6695,6 +8054,12 @@ namespace Faktura {
         public partial class FAKorNagHelpDataTable : System.Data.TypedTableBase<FAKorNagHelpRow> {
             
             private System.Data.DataColumn columnId;
+            
+            private System.Data.DataColumn columnMiesiacKorekty;
+            
+            private System.Data.DataColumn columnRejestrKorekt;
+            
+            private System.Data.DataColumn columnRokKorekty;
             
             internal FAKorNagHelpDataTable() {
                 this.TableName = "FAKorNagHelp";
@@ -6735,6 +8100,24 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn MiesiacKorektyColumn {
+                get {
+                    return this.columnMiesiacKorekty;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrKorektColumn {
+                get {
+                    return this.columnRejestrKorekt;
+                }
+            }
+            
+            public System.Data.DataColumn RokKorektyColumn {
+                get {
+                    return this.columnRokKorekty;
+                }
+            }
+            
             public FAKorNagHelpRow this[int index] {
                 get {
                     return ((FAKorNagHelpRow)(this.Rows[index]));
@@ -6753,10 +8136,13 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public FAKorNagHelpRow AddFAKorNagHelpRow(int Id) {
+            public FAKorNagHelpRow AddFAKorNagHelpRow(int Id, int MiesiacKorekty, string RejestrKorekt, int RokKorekty) {
                 FAKorNagHelpRow rowFAKorNagHelpRow = ((FAKorNagHelpRow)(this.NewRow()));
                 rowFAKorNagHelpRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        MiesiacKorekty,
+                        RejestrKorekt,
+                        RokKorekty};
                 this.Rows.Add(rowFAKorNagHelpRow);
                 return rowFAKorNagHelpRow;
             }
@@ -6773,11 +8159,20 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnMiesiacKorekty = this.Columns["MiesiacKorekty"];
+                this.columnRejestrKorekt = this.Columns["RejestrKorekt"];
+                this.columnRokKorekty = this.Columns["RokKorekty"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnMiesiacKorekty = new System.Data.DataColumn("MiesiacKorekty", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMiesiacKorekty);
+                this.columnRejestrKorekt = new System.Data.DataColumn("RejestrKorekt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrKorekt);
+                this.columnRokKorekty = new System.Data.DataColumn("RokKorekty", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokKorekty);
             }
             
             public FAKorNagHelpRow NewFAKorNagHelpRow() {
@@ -6849,12 +8244,78 @@ namespace Faktura {
                 }
             }
             
+            public int MiesiacKorekty {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAKorNagHelp.MiesiacKorektyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorNagHelp.MiesiacKorektyColumn] = value;
+                }
+            }
+            
+            public string RejestrKorekt {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorNagHelp.RejestrKorektColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorNagHelp.RejestrKorektColumn] = value;
+                }
+            }
+            
+            public int RokKorekty {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAKorNagHelp.RokKorektyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorNagHelp.RokKorektyColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableFAKorNagHelp.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableFAKorNagHelp.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMiesiacKorektyNull() {
+                return this.IsNull(this.tableFAKorNagHelp.MiesiacKorektyColumn);
+            }
+            
+            public void SetMiesiacKorektyNull() {
+                this[this.tableFAKorNagHelp.MiesiacKorektyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRejestrKorektNull() {
+                return this.IsNull(this.tableFAKorNagHelp.RejestrKorektColumn);
+            }
+            
+            public void SetRejestrKorektNull() {
+                this[this.tableFAKorNagHelp.RejestrKorektColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokKorektyNull() {
+                return this.IsNull(this.tableFAKorNagHelp.RokKorektyColumn);
+            }
+            
+            public void SetRokKorektyNull() {
+                this[this.tableFAKorNagHelp.RokKorektyColumn] = System.Convert.DBNull;
             }
         }
         
@@ -7751,6 +9212,28 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnCenaNetto;
+            
+            private System.Data.DataColumn columnJednMiary;
+            
+            private System.Data.DataColumn columnKodCennika;
+            
+            private System.Data.DataColumn columnKodPozycji;
+            
+            private System.Data.DataColumn columnNazwaPozycji1;
+            
+            private System.Data.DataColumn columnNazwaPozycji2;
+            
+            private System.Data.DataColumn columnNazwaPozycji3;
+            
+            private System.Data.DataColumn columnNazwaPozycji4;
+            
+            private System.Data.DataColumn columnNazwaPozycji5;
+            
+            private System.Data.DataColumn columnSWW;
+            
+            private System.Data.DataColumn columnVatProcent;
+            
             internal PozycjeCennikaDataTable() {
                 this.TableName = "PozycjeCennika";
                 this.InitClass();
@@ -7790,6 +9273,72 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn CenaNettoColumn {
+                get {
+                    return this.columnCenaNetto;
+                }
+            }
+            
+            public System.Data.DataColumn JednMiaryColumn {
+                get {
+                    return this.columnJednMiary;
+                }
+            }
+            
+            public System.Data.DataColumn KodCennikaColumn {
+                get {
+                    return this.columnKodCennika;
+                }
+            }
+            
+            public System.Data.DataColumn KodPozycjiColumn {
+                get {
+                    return this.columnKodPozycji;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaPozycji1Column {
+                get {
+                    return this.columnNazwaPozycji1;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaPozycji2Column {
+                get {
+                    return this.columnNazwaPozycji2;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaPozycji3Column {
+                get {
+                    return this.columnNazwaPozycji3;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaPozycji4Column {
+                get {
+                    return this.columnNazwaPozycji4;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaPozycji5Column {
+                get {
+                    return this.columnNazwaPozycji5;
+                }
+            }
+            
+            public System.Data.DataColumn SWWColumn {
+                get {
+                    return this.columnSWW;
+                }
+            }
+            
+            public System.Data.DataColumn VatProcentColumn {
+                get {
+                    return this.columnVatProcent;
+                }
+            }
+            
             public PozycjeCennikaRow this[int index] {
                 get {
                     return ((PozycjeCennikaRow)(this.Rows[index]));
@@ -7808,10 +9357,21 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public PozycjeCennikaRow AddPozycjeCennikaRow(int Id) {
+            public PozycjeCennikaRow AddPozycjeCennikaRow(int Id, decimal CenaNetto, string JednMiary, string KodCennika, string KodPozycji, string NazwaPozycji1, string NazwaPozycji2, string NazwaPozycji3, string NazwaPozycji4, string NazwaPozycji5, string SWW, decimal VatProcent) {
                 PozycjeCennikaRow rowPozycjeCennikaRow = ((PozycjeCennikaRow)(this.NewRow()));
                 rowPozycjeCennikaRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        CenaNetto,
+                        JednMiary,
+                        KodCennika,
+                        KodPozycji,
+                        NazwaPozycji1,
+                        NazwaPozycji2,
+                        NazwaPozycji3,
+                        NazwaPozycji4,
+                        NazwaPozycji5,
+                        SWW,
+                        VatProcent};
                 this.Rows.Add(rowPozycjeCennikaRow);
                 return rowPozycjeCennikaRow;
             }
@@ -7828,11 +9388,44 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnCenaNetto = this.Columns["CenaNetto"];
+                this.columnJednMiary = this.Columns["JednMiary"];
+                this.columnKodCennika = this.Columns["KodCennika"];
+                this.columnKodPozycji = this.Columns["KodPozycji"];
+                this.columnNazwaPozycji1 = this.Columns["NazwaPozycji1"];
+                this.columnNazwaPozycji2 = this.Columns["NazwaPozycji2"];
+                this.columnNazwaPozycji3 = this.Columns["NazwaPozycji3"];
+                this.columnNazwaPozycji4 = this.Columns["NazwaPozycji4"];
+                this.columnNazwaPozycji5 = this.Columns["NazwaPozycji5"];
+                this.columnSWW = this.Columns["SWW"];
+                this.columnVatProcent = this.Columns["VatProcent"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnCenaNetto = new System.Data.DataColumn("CenaNetto", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCenaNetto);
+                this.columnJednMiary = new System.Data.DataColumn("JednMiary", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnJednMiary);
+                this.columnKodCennika = new System.Data.DataColumn("KodCennika", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodCennika);
+                this.columnKodPozycji = new System.Data.DataColumn("KodPozycji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPozycji);
+                this.columnNazwaPozycji1 = new System.Data.DataColumn("NazwaPozycji1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaPozycji1);
+                this.columnNazwaPozycji2 = new System.Data.DataColumn("NazwaPozycji2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaPozycji2);
+                this.columnNazwaPozycji3 = new System.Data.DataColumn("NazwaPozycji3", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaPozycji3);
+                this.columnNazwaPozycji4 = new System.Data.DataColumn("NazwaPozycji4", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaPozycji4);
+                this.columnNazwaPozycji5 = new System.Data.DataColumn("NazwaPozycji5", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaPozycji5);
+                this.columnSWW = new System.Data.DataColumn("SWW", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSWW);
+                this.columnVatProcent = new System.Data.DataColumn("VatProcent", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnVatProcent);
             }
             
             public PozycjeCennikaRow NewPozycjeCennikaRow() {
@@ -7904,12 +9497,254 @@ namespace Faktura {
                 }
             }
             
+            public decimal CenaNetto {
+                get {
+                    try {
+                        return ((decimal)(this[this.tablePozycjeCennika.CenaNettoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.CenaNettoColumn] = value;
+                }
+            }
+            
+            public string JednMiary {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.JednMiaryColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.JednMiaryColumn] = value;
+                }
+            }
+            
+            public string KodCennika {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.KodCennikaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.KodCennikaColumn] = value;
+                }
+            }
+            
+            public string KodPozycji {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.KodPozycjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.KodPozycjiColumn] = value;
+                }
+            }
+            
+            public string NazwaPozycji1 {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.NazwaPozycji1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.NazwaPozycji1Column] = value;
+                }
+            }
+            
+            public string NazwaPozycji2 {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.NazwaPozycji2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.NazwaPozycji2Column] = value;
+                }
+            }
+            
+            public string NazwaPozycji3 {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.NazwaPozycji3Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.NazwaPozycji3Column] = value;
+                }
+            }
+            
+            public string NazwaPozycji4 {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.NazwaPozycji4Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.NazwaPozycji4Column] = value;
+                }
+            }
+            
+            public string NazwaPozycji5 {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.NazwaPozycji5Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.NazwaPozycji5Column] = value;
+                }
+            }
+            
+            public string SWW {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.SWWColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.SWWColumn] = value;
+                }
+            }
+            
+            public decimal VatProcent {
+                get {
+                    try {
+                        return ((decimal)(this[this.tablePozycjeCennika.VatProcentColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.VatProcentColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tablePozycjeCennika.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tablePozycjeCennika.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaNettoNull() {
+                return this.IsNull(this.tablePozycjeCennika.CenaNettoColumn);
+            }
+            
+            public void SetCenaNettoNull() {
+                this[this.tablePozycjeCennika.CenaNettoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsJednMiaryNull() {
+                return this.IsNull(this.tablePozycjeCennika.JednMiaryColumn);
+            }
+            
+            public void SetJednMiaryNull() {
+                this[this.tablePozycjeCennika.JednMiaryColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodCennikaNull() {
+                return this.IsNull(this.tablePozycjeCennika.KodCennikaColumn);
+            }
+            
+            public void SetKodCennikaNull() {
+                this[this.tablePozycjeCennika.KodCennikaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodPozycjiNull() {
+                return this.IsNull(this.tablePozycjeCennika.KodPozycjiColumn);
+            }
+            
+            public void SetKodPozycjiNull() {
+                this[this.tablePozycjeCennika.KodPozycjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaPozycji1Null() {
+                return this.IsNull(this.tablePozycjeCennika.NazwaPozycji1Column);
+            }
+            
+            public void SetNazwaPozycji1Null() {
+                this[this.tablePozycjeCennika.NazwaPozycji1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaPozycji2Null() {
+                return this.IsNull(this.tablePozycjeCennika.NazwaPozycji2Column);
+            }
+            
+            public void SetNazwaPozycji2Null() {
+                this[this.tablePozycjeCennika.NazwaPozycji2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaPozycji3Null() {
+                return this.IsNull(this.tablePozycjeCennika.NazwaPozycji3Column);
+            }
+            
+            public void SetNazwaPozycji3Null() {
+                this[this.tablePozycjeCennika.NazwaPozycji3Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaPozycji4Null() {
+                return this.IsNull(this.tablePozycjeCennika.NazwaPozycji4Column);
+            }
+            
+            public void SetNazwaPozycji4Null() {
+                this[this.tablePozycjeCennika.NazwaPozycji4Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaPozycji5Null() {
+                return this.IsNull(this.tablePozycjeCennika.NazwaPozycji5Column);
+            }
+            
+            public void SetNazwaPozycji5Null() {
+                this[this.tablePozycjeCennika.NazwaPozycji5Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsSWWNull() {
+                return this.IsNull(this.tablePozycjeCennika.SWWColumn);
+            }
+            
+            public void SetSWWNull() {
+                this[this.tablePozycjeCennika.SWWColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsVatProcentNull() {
+                return this.IsNull(this.tablePozycjeCennika.VatProcentColumn);
+            }
+            
+            public void SetVatProcentNull() {
+                this[this.tablePozycjeCennika.VatProcentColumn] = System.Convert.DBNull;
             }
         }
         
@@ -8663,6 +10498,10 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnNettoWartosc;
+            
+            private System.Data.DataColumn columnVatWartosc;
+            
             internal SumyVATDataTable() {
                 this.TableName = "SumyVAT";
                 this.InitClass();
@@ -8702,6 +10541,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn NettoWartoscColumn {
+                get {
+                    return this.columnNettoWartosc;
+                }
+            }
+            
+            public System.Data.DataColumn VatWartoscColumn {
+                get {
+                    return this.columnVatWartosc;
+                }
+            }
+            
             public SumyVATRow this[int index] {
                 get {
                     return ((SumyVATRow)(this.Rows[index]));
@@ -8720,10 +10571,12 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public SumyVATRow AddSumyVATRow(int Id) {
+            public SumyVATRow AddSumyVATRow(int Id, decimal NettoWartosc, decimal VatWartosc) {
                 SumyVATRow rowSumyVATRow = ((SumyVATRow)(this.NewRow()));
                 rowSumyVATRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        NettoWartosc,
+                        VatWartosc};
                 this.Rows.Add(rowSumyVATRow);
                 return rowSumyVATRow;
             }
@@ -8740,11 +10593,17 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnNettoWartosc = this.Columns["NettoWartosc"];
+                this.columnVatWartosc = this.Columns["VatWartosc"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnNettoWartosc = new System.Data.DataColumn("NettoWartosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNettoWartosc);
+                this.columnVatWartosc = new System.Data.DataColumn("VatWartosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnVatWartosc);
             }
             
             public SumyVATRow NewSumyVATRow() {
@@ -8816,12 +10675,56 @@ namespace Faktura {
                 }
             }
             
+            public decimal NettoWartosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumyVAT.NettoWartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumyVAT.NettoWartoscColumn] = value;
+                }
+            }
+            
+            public decimal VatWartosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumyVAT.VatWartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumyVAT.VatWartoscColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableSumyVAT.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableSumyVAT.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNettoWartoscNull() {
+                return this.IsNull(this.tableSumyVAT.NettoWartoscColumn);
+            }
+            
+            public void SetNettoWartoscNull() {
+                this[this.tableSumyVAT.NettoWartoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsVatWartoscNull() {
+                return this.IsNull(this.tableSumyVAT.VatWartoscColumn);
+            }
+            
+            public void SetVatWartoscNull() {
+                this[this.tableSumyVAT.VatWartoscColumn] = System.Convert.DBNull;
             }
         }
         
@@ -8855,6 +10758,32 @@ namespace Faktura {
         public partial class FAKorPoz1DataTable : System.Data.TypedTableBase<FAKorPoz1Row> {
             
             private System.Data.DataColumn columnId;
+            
+            private System.Data.DataColumn columnCena;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnKontrahent;
+            
+            private System.Data.DataColumn columnMiesiacKorekty;
+            
+            private System.Data.DataColumn columnNettoWartosc;
+            
+            private System.Data.DataColumn columnNrFaktTXT;
+            
+            private System.Data.DataColumn columnNrKorTXT;
+            
+            private System.Data.DataColumn columnNrKorekty;
+            
+            private System.Data.DataColumn columnPozVat;
+            
+            private System.Data.DataColumn columnRejestrKorekt;
+            
+            private System.Data.DataColumn columnRokKorekty;
+            
+            private System.Data.DataColumn columnVatProcent;
+            
+            private System.Data.DataColumn columnVatWartosc;
             
             internal FAKorPoz1DataTable() {
                 this.TableName = "FAKorPoz1";
@@ -8895,6 +10824,84 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn CenaColumn {
+                get {
+                    return this.columnCena;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn KontrahentColumn {
+                get {
+                    return this.columnKontrahent;
+                }
+            }
+            
+            public System.Data.DataColumn MiesiacKorektyColumn {
+                get {
+                    return this.columnMiesiacKorekty;
+                }
+            }
+            
+            public System.Data.DataColumn NettoWartoscColumn {
+                get {
+                    return this.columnNettoWartosc;
+                }
+            }
+            
+            public System.Data.DataColumn NrFaktTXTColumn {
+                get {
+                    return this.columnNrFaktTXT;
+                }
+            }
+            
+            public System.Data.DataColumn NrKorTXTColumn {
+                get {
+                    return this.columnNrKorTXT;
+                }
+            }
+            
+            public System.Data.DataColumn NrKorektyColumn {
+                get {
+                    return this.columnNrKorekty;
+                }
+            }
+            
+            public System.Data.DataColumn PozVatColumn {
+                get {
+                    return this.columnPozVat;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrKorektColumn {
+                get {
+                    return this.columnRejestrKorekt;
+                }
+            }
+            
+            public System.Data.DataColumn RokKorektyColumn {
+                get {
+                    return this.columnRokKorekty;
+                }
+            }
+            
+            public System.Data.DataColumn VatProcentColumn {
+                get {
+                    return this.columnVatProcent;
+                }
+            }
+            
+            public System.Data.DataColumn VatWartoscColumn {
+                get {
+                    return this.columnVatWartosc;
+                }
+            }
+            
             public FAKorPoz1Row this[int index] {
                 get {
                     return ((FAKorPoz1Row)(this.Rows[index]));
@@ -8913,10 +10920,23 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public FAKorPoz1Row AddFAKorPoz1Row(int Id) {
+            public FAKorPoz1Row AddFAKorPoz1Row(int Id, decimal Cena, System.DateTime DataCzas, string Kontrahent, int MiesiacKorekty, decimal NettoWartosc, string NrFaktTXT, string NrKorTXT, int NrKorekty, string PozVat, string RejestrKorekt, int RokKorekty, decimal VatProcent, decimal VatWartosc) {
                 FAKorPoz1Row rowFAKorPoz1Row = ((FAKorPoz1Row)(this.NewRow()));
                 rowFAKorPoz1Row.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        Cena,
+                        DataCzas,
+                        Kontrahent,
+                        MiesiacKorekty,
+                        NettoWartosc,
+                        NrFaktTXT,
+                        NrKorTXT,
+                        NrKorekty,
+                        PozVat,
+                        RejestrKorekt,
+                        RokKorekty,
+                        VatProcent,
+                        VatWartosc};
                 this.Rows.Add(rowFAKorPoz1Row);
                 return rowFAKorPoz1Row;
             }
@@ -8933,11 +10953,50 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnCena = this.Columns["Cena"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnKontrahent = this.Columns["Kontrahent"];
+                this.columnMiesiacKorekty = this.Columns["MiesiacKorekty"];
+                this.columnNettoWartosc = this.Columns["NettoWartosc"];
+                this.columnNrFaktTXT = this.Columns["NrFaktTXT"];
+                this.columnNrKorTXT = this.Columns["NrKorTXT"];
+                this.columnNrKorekty = this.Columns["NrKorekty"];
+                this.columnPozVat = this.Columns["PozVat"];
+                this.columnRejestrKorekt = this.Columns["RejestrKorekt"];
+                this.columnRokKorekty = this.Columns["RokKorekty"];
+                this.columnVatProcent = this.Columns["VatProcent"];
+                this.columnVatWartosc = this.Columns["VatWartosc"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnCena = new System.Data.DataColumn("Cena", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.columnKontrahent = new System.Data.DataColumn("Kontrahent", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKontrahent);
+                this.columnMiesiacKorekty = new System.Data.DataColumn("MiesiacKorekty", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMiesiacKorekty);
+                this.columnNettoWartosc = new System.Data.DataColumn("NettoWartosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNettoWartosc);
+                this.columnNrFaktTXT = new System.Data.DataColumn("NrFaktTXT", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrFaktTXT);
+                this.columnNrKorTXT = new System.Data.DataColumn("NrKorTXT", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrKorTXT);
+                this.columnNrKorekty = new System.Data.DataColumn("NrKorekty", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrKorekty);
+                this.columnPozVat = new System.Data.DataColumn("PozVat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozVat);
+                this.columnRejestrKorekt = new System.Data.DataColumn("RejestrKorekt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrKorekt);
+                this.columnRokKorekty = new System.Data.DataColumn("RokKorekty", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokKorekty);
+                this.columnVatProcent = new System.Data.DataColumn("VatProcent", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnVatProcent);
+                this.columnVatWartosc = new System.Data.DataColumn("VatWartosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnVatWartosc);
             }
             
             public FAKorPoz1Row NewFAKorPoz1Row() {
@@ -9009,12 +11068,298 @@ namespace Faktura {
                 }
             }
             
+            public decimal Cena {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz1.CenaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.CenaColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFAKorPoz1.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.DataCzasColumn] = value;
+                }
+            }
+            
+            public string Kontrahent {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz1.KontrahentColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.KontrahentColumn] = value;
+                }
+            }
+            
+            public int MiesiacKorekty {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAKorPoz1.MiesiacKorektyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.MiesiacKorektyColumn] = value;
+                }
+            }
+            
+            public decimal NettoWartosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz1.NettoWartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.NettoWartoscColumn] = value;
+                }
+            }
+            
+            public string NrFaktTXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz1.NrFaktTXTColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.NrFaktTXTColumn] = value;
+                }
+            }
+            
+            public string NrKorTXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz1.NrKorTXTColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.NrKorTXTColumn] = value;
+                }
+            }
+            
+            public int NrKorekty {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAKorPoz1.NrKorektyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.NrKorektyColumn] = value;
+                }
+            }
+            
+            public string PozVat {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz1.PozVatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.PozVatColumn] = value;
+                }
+            }
+            
+            public string RejestrKorekt {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorPoz1.RejestrKorektColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.RejestrKorektColumn] = value;
+                }
+            }
+            
+            public int RokKorekty {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAKorPoz1.RokKorektyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.RokKorektyColumn] = value;
+                }
+            }
+            
+            public decimal VatProcent {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz1.VatProcentColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.VatProcentColumn] = value;
+                }
+            }
+            
+            public decimal VatWartosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAKorPoz1.VatWartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorPoz1.VatWartoscColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableFAKorPoz1.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableFAKorPoz1.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaNull() {
+                return this.IsNull(this.tableFAKorPoz1.CenaColumn);
+            }
+            
+            public void SetCenaNull() {
+                this[this.tableFAKorPoz1.CenaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableFAKorPoz1.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableFAKorPoz1.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKontrahentNull() {
+                return this.IsNull(this.tableFAKorPoz1.KontrahentColumn);
+            }
+            
+            public void SetKontrahentNull() {
+                this[this.tableFAKorPoz1.KontrahentColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMiesiacKorektyNull() {
+                return this.IsNull(this.tableFAKorPoz1.MiesiacKorektyColumn);
+            }
+            
+            public void SetMiesiacKorektyNull() {
+                this[this.tableFAKorPoz1.MiesiacKorektyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNettoWartoscNull() {
+                return this.IsNull(this.tableFAKorPoz1.NettoWartoscColumn);
+            }
+            
+            public void SetNettoWartoscNull() {
+                this[this.tableFAKorPoz1.NettoWartoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrFaktTXTNull() {
+                return this.IsNull(this.tableFAKorPoz1.NrFaktTXTColumn);
+            }
+            
+            public void SetNrFaktTXTNull() {
+                this[this.tableFAKorPoz1.NrFaktTXTColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrKorTXTNull() {
+                return this.IsNull(this.tableFAKorPoz1.NrKorTXTColumn);
+            }
+            
+            public void SetNrKorTXTNull() {
+                this[this.tableFAKorPoz1.NrKorTXTColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrKorektyNull() {
+                return this.IsNull(this.tableFAKorPoz1.NrKorektyColumn);
+            }
+            
+            public void SetNrKorektyNull() {
+                this[this.tableFAKorPoz1.NrKorektyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPozVatNull() {
+                return this.IsNull(this.tableFAKorPoz1.PozVatColumn);
+            }
+            
+            public void SetPozVatNull() {
+                this[this.tableFAKorPoz1.PozVatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRejestrKorektNull() {
+                return this.IsNull(this.tableFAKorPoz1.RejestrKorektColumn);
+            }
+            
+            public void SetRejestrKorektNull() {
+                this[this.tableFAKorPoz1.RejestrKorektColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokKorektyNull() {
+                return this.IsNull(this.tableFAKorPoz1.RokKorektyColumn);
+            }
+            
+            public void SetRokKorektyNull() {
+                this[this.tableFAKorPoz1.RokKorektyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsVatProcentNull() {
+                return this.IsNull(this.tableFAKorPoz1.VatProcentColumn);
+            }
+            
+            public void SetVatProcentNull() {
+                this[this.tableFAKorPoz1.VatProcentColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsVatWartoscNull() {
+                return this.IsNull(this.tableFAKorPoz1.VatWartoscColumn);
+            }
+            
+            public void SetVatWartoscNull() {
+                this[this.tableFAKorPoz1.VatWartoscColumn] = System.Convert.DBNull;
             }
         }
         

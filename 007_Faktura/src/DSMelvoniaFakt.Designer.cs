@@ -489,6 +489,12 @@ namespace Faktura {
             
             private System.Data.DataColumn columnSyBranz;
             
+            private System.Data.DataColumn columnDataWyst;
+            
+            private System.Data.DataColumn columnLp;
+            
+            private System.Data.DataColumn columnZaznacz;
+            
             internal DokOperDataTable() {
                 this.TableName = "DokOper";
                 this.InitClass();
@@ -768,6 +774,24 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn DataWystColumn {
+                get {
+                    return this.columnDataWyst;
+                }
+            }
+            
+            public System.Data.DataColumn LpColumn {
+                get {
+                    return this.columnLp;
+                }
+            }
+            
+            public System.Data.DataColumn ZaznaczColumn {
+                get {
+                    return this.columnZaznacz;
+                }
+            }
+            
             public DokOperRow this[int index] {
                 get {
                     return ((DokOperRow)(this.Rows[index]));
@@ -787,47 +811,50 @@ namespace Faktura {
             }
             
             public DokOperRow AddDokOperRow(
-                        string SyZak, 
-                        string SyMag, 
+                        int SyZak, 
+                        int SyMag, 
                         string SyDok, 
-                        int NrDok, 
+                        long NrDok, 
                         string DzSyst, 
                         string DzWyst, 
                         string DzReal, 
-                        string Potw, 
-                        string PrzeTran, 
-                        string Akcept, 
+                        bool Potw, 
+                        bool PrzeTran, 
+                        bool Akcept, 
                         string DowodFk, 
-                        string Konto1, 
-                        string Konto2, 
-                        string Konto3, 
-                        string MPK1, 
-                        string MPK2, 
-                        string MPK3, 
+                        int Konto1, 
+                        int Konto2, 
+                        long Konto3, 
+                        int MPK1, 
+                        int MPK2, 
+                        long MPK3, 
                         string GRZ_MPK, 
                         string Zdarz_MPK, 
-                        string SyStan, 
+                        long SyStan, 
                         string SyZlec, 
                         string Treść, 
                         string RD_Analityki, 
-                        string Partner, 
+                        long Partner, 
                         string DowodKth, 
                         string Koment, 
                         string SyBranż, 
-                        string Rok, 
-                        string Mies, 
-                        string Wedycji, 
-                        int Nrzam, 
-                        string SyMOd, 
+                        int Rok, 
+                        int Mies, 
+                        bool Wedycji, 
+                        string Nrzam, 
+                        long SyMOd, 
                         string PartSyDok, 
-                        string BylaFaktura, 
-                        string IloPrzekIDokDod, 
-                        string GdyTPPto1, 
-                        string Temperatura, 
+                        bool BylaFaktura, 
+                        decimal IloPrzekIDokDod, 
+                        decimal GdyTPPto1, 
+                        decimal Temperatura, 
                         string Opis1, 
-                        string SystemFakt, 
-                        string Auto_Zwrot, 
-                        string SyBranz) {
+                        bool SystemFakt, 
+                        bool Auto_Zwrot, 
+                        long SyBranz, 
+                        System.DateTime DataWyst, 
+                        int Lp, 
+                        bool Zaznacz) {
                 DokOperRow rowDokOperRow = ((DokOperRow)(this.NewRow()));
                 rowDokOperRow.ItemArray = new object[] {
                         SyZak,
@@ -870,7 +897,10 @@ namespace Faktura {
                         Opis1,
                         SystemFakt,
                         Auto_Zwrot,
-                        SyBranz};
+                        SyBranz,
+                        DataWyst,
+                        Lp,
+                        Zaznacz};
                 this.Rows.Add(rowDokOperRow);
                 return rowDokOperRow;
             }
@@ -927,16 +957,19 @@ namespace Faktura {
                 this.columnSystemFakt = this.Columns["SystemFakt"];
                 this.columnAuto_Zwrot = this.Columns["Auto_Zwrot"];
                 this.columnSyBranz = this.Columns["SyBranz"];
+                this.columnDataWyst = this.Columns["DataWyst"];
+                this.columnLp = this.Columns["Lp"];
+                this.columnZaznacz = this.Columns["Zaznacz"];
             }
             
             private void InitClass() {
-                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyZak);
-                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyMag);
                 this.columnSyDok = new System.Data.DataColumn("SyDok", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyDok);
-                this.columnNrDok = new System.Data.DataColumn("NrDok", typeof(int), null, System.Data.MappingType.Element);
+                this.columnNrDok = new System.Data.DataColumn("NrDok", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrDok);
                 this.columnDzSyst = new System.Data.DataColumn("DzSyst", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDzSyst);
@@ -944,31 +977,31 @@ namespace Faktura {
                 this.Columns.Add(this.columnDzWyst);
                 this.columnDzReal = new System.Data.DataColumn("DzReal", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDzReal);
-                this.columnPotw = new System.Data.DataColumn("Potw", typeof(string), null, System.Data.MappingType.Element);
+                this.columnPotw = new System.Data.DataColumn("Potw", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnPotw);
-                this.columnPrzeTran = new System.Data.DataColumn("PrzeTran", typeof(string), null, System.Data.MappingType.Element);
+                this.columnPrzeTran = new System.Data.DataColumn("PrzeTran", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnPrzeTran);
-                this.columnAkcept = new System.Data.DataColumn("Akcept", typeof(string), null, System.Data.MappingType.Element);
+                this.columnAkcept = new System.Data.DataColumn("Akcept", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnAkcept);
                 this.columnDowodFk = new System.Data.DataColumn("DowodFk", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDowodFk);
-                this.columnKonto1 = new System.Data.DataColumn("Konto1", typeof(string), null, System.Data.MappingType.Element);
+                this.columnKonto1 = new System.Data.DataColumn("Konto1", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKonto1);
-                this.columnKonto2 = new System.Data.DataColumn("Konto2", typeof(string), null, System.Data.MappingType.Element);
+                this.columnKonto2 = new System.Data.DataColumn("Konto2", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKonto2);
-                this.columnKonto3 = new System.Data.DataColumn("Konto3", typeof(string), null, System.Data.MappingType.Element);
+                this.columnKonto3 = new System.Data.DataColumn("Konto3", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKonto3);
-                this.columnMPK1 = new System.Data.DataColumn("MPK1", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMPK1 = new System.Data.DataColumn("MPK1", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMPK1);
-                this.columnMPK2 = new System.Data.DataColumn("MPK2", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMPK2 = new System.Data.DataColumn("MPK2", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMPK2);
-                this.columnMPK3 = new System.Data.DataColumn("MPK3", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMPK3 = new System.Data.DataColumn("MPK3", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMPK3);
                 this.columnGRZ_MPK = new System.Data.DataColumn("GRZ_MPK", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnGRZ_MPK);
                 this.columnZdarz_MPK = new System.Data.DataColumn("Zdarz_MPK", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZdarz_MPK);
-                this.columnSyStan = new System.Data.DataColumn("SyStan", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyStan = new System.Data.DataColumn("SyStan", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyStan);
                 this.columnSyZlec = new System.Data.DataColumn("SyZlec", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyZlec);
@@ -976,7 +1009,7 @@ namespace Faktura {
                 this.Columns.Add(this.columnTreść);
                 this.columnRD_Analityki = new System.Data.DataColumn("RD_Analityki", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRD_Analityki);
-                this.columnPartner = new System.Data.DataColumn("Partner", typeof(string), null, System.Data.MappingType.Element);
+                this.columnPartner = new System.Data.DataColumn("Partner", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnPartner);
                 this.columnDowodKth = new System.Data.DataColumn("DowodKth", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDowodKth);
@@ -984,34 +1017,40 @@ namespace Faktura {
                 this.Columns.Add(this.columnKoment);
                 this.columnSyBranż = new System.Data.DataColumn("SyBranż", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyBranż);
-                this.columnRok = new System.Data.DataColumn("Rok", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRok = new System.Data.DataColumn("Rok", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRok);
-                this.columnMies = new System.Data.DataColumn("Mies", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMies = new System.Data.DataColumn("Mies", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMies);
-                this.columnWedycji = new System.Data.DataColumn("Wedycji", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWedycji = new System.Data.DataColumn("Wedycji", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWedycji);
-                this.columnNrzam = new System.Data.DataColumn("Nrzam", typeof(int), null, System.Data.MappingType.Element);
+                this.columnNrzam = new System.Data.DataColumn("Nrzam", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrzam);
-                this.columnSyMOd = new System.Data.DataColumn("SyMOd", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyMOd = new System.Data.DataColumn("SyMOd", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyMOd);
                 this.columnPartSyDok = new System.Data.DataColumn("PartSyDok", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnPartSyDok);
-                this.columnBylaFaktura = new System.Data.DataColumn("BylaFaktura", typeof(string), null, System.Data.MappingType.Element);
+                this.columnBylaFaktura = new System.Data.DataColumn("BylaFaktura", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnBylaFaktura);
-                this.columnIloPrzekIDokDod = new System.Data.DataColumn("IloPrzekIDokDod", typeof(string), null, System.Data.MappingType.Element);
+                this.columnIloPrzekIDokDod = new System.Data.DataColumn("IloPrzekIDokDod", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnIloPrzekIDokDod);
-                this.columnGdyTPPto1 = new System.Data.DataColumn("GdyTPPto1", typeof(string), null, System.Data.MappingType.Element);
+                this.columnGdyTPPto1 = new System.Data.DataColumn("GdyTPPto1", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnGdyTPPto1);
-                this.columnTemperatura = new System.Data.DataColumn("Temperatura", typeof(string), null, System.Data.MappingType.Element);
+                this.columnTemperatura = new System.Data.DataColumn("Temperatura", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTemperatura);
                 this.columnOpis1 = new System.Data.DataColumn("Opis1", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOpis1);
-                this.columnSystemFakt = new System.Data.DataColumn("SystemFakt", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSystemFakt = new System.Data.DataColumn("SystemFakt", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSystemFakt);
-                this.columnAuto_Zwrot = new System.Data.DataColumn("Auto_Zwrot", typeof(string), null, System.Data.MappingType.Element);
+                this.columnAuto_Zwrot = new System.Data.DataColumn("Auto_Zwrot", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnAuto_Zwrot);
-                this.columnSyBranz = new System.Data.DataColumn("SyBranz", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyBranz = new System.Data.DataColumn("SyBranz", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyBranz);
+                this.columnDataWyst = new System.Data.DataColumn("DataWyst", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataWyst);
+                this.columnLp = new System.Data.DataColumn("Lp", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLp);
+                this.columnZaznacz = new System.Data.DataColumn("Zaznacz", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaznacz);
             }
             
             public DokOperRow NewDokOperRow() {
@@ -1069,10 +1108,10 @@ namespace Faktura {
                 this.tableDokOper = ((DokOperDataTable)(this.Table));
             }
             
-            public string SyZak {
+            public int SyZak {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.SyZakColumn]));
+                        return ((int)(this[this.tableDokOper.SyZakColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1083,10 +1122,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyMag {
+            public int SyMag {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.SyMagColumn]));
+                        return ((int)(this[this.tableDokOper.SyMagColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1111,10 +1150,10 @@ namespace Faktura {
                 }
             }
             
-            public int NrDok {
+            public long NrDok {
                 get {
                     try {
-                        return ((int)(this[this.tableDokOper.NrDokColumn]));
+                        return ((long)(this[this.tableDokOper.NrDokColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1167,10 +1206,10 @@ namespace Faktura {
                 }
             }
             
-            public string Potw {
+            public bool Potw {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.PotwColumn]));
+                        return ((bool)(this[this.tableDokOper.PotwColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1181,10 +1220,10 @@ namespace Faktura {
                 }
             }
             
-            public string PrzeTran {
+            public bool PrzeTran {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.PrzeTranColumn]));
+                        return ((bool)(this[this.tableDokOper.PrzeTranColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1195,10 +1234,10 @@ namespace Faktura {
                 }
             }
             
-            public string Akcept {
+            public bool Akcept {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.AkceptColumn]));
+                        return ((bool)(this[this.tableDokOper.AkceptColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1223,10 +1262,10 @@ namespace Faktura {
                 }
             }
             
-            public string Konto1 {
+            public int Konto1 {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.Konto1Column]));
+                        return ((int)(this[this.tableDokOper.Konto1Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1237,10 +1276,10 @@ namespace Faktura {
                 }
             }
             
-            public string Konto2 {
+            public int Konto2 {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.Konto2Column]));
+                        return ((int)(this[this.tableDokOper.Konto2Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1251,10 +1290,10 @@ namespace Faktura {
                 }
             }
             
-            public string Konto3 {
+            public long Konto3 {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.Konto3Column]));
+                        return ((long)(this[this.tableDokOper.Konto3Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1265,10 +1304,10 @@ namespace Faktura {
                 }
             }
             
-            public string MPK1 {
+            public int MPK1 {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.MPK1Column]));
+                        return ((int)(this[this.tableDokOper.MPK1Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1279,10 +1318,10 @@ namespace Faktura {
                 }
             }
             
-            public string MPK2 {
+            public int MPK2 {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.MPK2Column]));
+                        return ((int)(this[this.tableDokOper.MPK2Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1293,10 +1332,10 @@ namespace Faktura {
                 }
             }
             
-            public string MPK3 {
+            public long MPK3 {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.MPK3Column]));
+                        return ((long)(this[this.tableDokOper.MPK3Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1335,10 +1374,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyStan {
+            public long SyStan {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.SyStanColumn]));
+                        return ((long)(this[this.tableDokOper.SyStanColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1391,10 +1430,10 @@ namespace Faktura {
                 }
             }
             
-            public string Partner {
+            public long Partner {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.PartnerColumn]));
+                        return ((long)(this[this.tableDokOper.PartnerColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1447,10 +1486,10 @@ namespace Faktura {
                 }
             }
             
-            public string Rok {
+            public int Rok {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.RokColumn]));
+                        return ((int)(this[this.tableDokOper.RokColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1461,10 +1500,10 @@ namespace Faktura {
                 }
             }
             
-            public string Mies {
+            public int Mies {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.MiesColumn]));
+                        return ((int)(this[this.tableDokOper.MiesColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1475,10 +1514,10 @@ namespace Faktura {
                 }
             }
             
-            public string Wedycji {
+            public bool Wedycji {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.WedycjiColumn]));
+                        return ((bool)(this[this.tableDokOper.WedycjiColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1489,10 +1528,10 @@ namespace Faktura {
                 }
             }
             
-            public int Nrzam {
+            public string Nrzam {
                 get {
                     try {
-                        return ((int)(this[this.tableDokOper.NrzamColumn]));
+                        return ((string)(this[this.tableDokOper.NrzamColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1503,10 +1542,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyMOd {
+            public long SyMOd {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.SyMOdColumn]));
+                        return ((long)(this[this.tableDokOper.SyMOdColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1531,10 +1570,10 @@ namespace Faktura {
                 }
             }
             
-            public string BylaFaktura {
+            public bool BylaFaktura {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.BylaFakturaColumn]));
+                        return ((bool)(this[this.tableDokOper.BylaFakturaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1545,10 +1584,10 @@ namespace Faktura {
                 }
             }
             
-            public string IloPrzekIDokDod {
+            public decimal IloPrzekIDokDod {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.IloPrzekIDokDodColumn]));
+                        return ((decimal)(this[this.tableDokOper.IloPrzekIDokDodColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1559,10 +1598,10 @@ namespace Faktura {
                 }
             }
             
-            public string GdyTPPto1 {
+            public decimal GdyTPPto1 {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.GdyTPPto1Column]));
+                        return ((decimal)(this[this.tableDokOper.GdyTPPto1Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1573,10 +1612,10 @@ namespace Faktura {
                 }
             }
             
-            public string Temperatura {
+            public decimal Temperatura {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.TemperaturaColumn]));
+                        return ((decimal)(this[this.tableDokOper.TemperaturaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1601,10 +1640,10 @@ namespace Faktura {
                 }
             }
             
-            public string SystemFakt {
+            public bool SystemFakt {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.SystemFaktColumn]));
+                        return ((bool)(this[this.tableDokOper.SystemFaktColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1615,10 +1654,10 @@ namespace Faktura {
                 }
             }
             
-            public string Auto_Zwrot {
+            public bool Auto_Zwrot {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.Auto_ZwrotColumn]));
+                        return ((bool)(this[this.tableDokOper.Auto_ZwrotColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1629,10 +1668,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyBranz {
+            public long SyBranz {
                 get {
                     try {
-                        return ((string)(this[this.tableDokOper.SyBranzColumn]));
+                        return ((long)(this[this.tableDokOper.SyBranzColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -1640,6 +1679,48 @@ namespace Faktura {
                 }
                 set {
                     this[this.tableDokOper.SyBranzColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataWyst {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDokOper.DataWystColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDokOper.DataWystColumn] = value;
+                }
+            }
+            
+            public int Lp {
+                get {
+                    try {
+                        return ((int)(this[this.tableDokOper.LpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDokOper.LpColumn] = value;
+                }
+            }
+            
+            public bool Zaznacz {
+                get {
+                    try {
+                        return ((bool)(this[this.tableDokOper.ZaznaczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDokOper.ZaznaczColumn] = value;
                 }
             }
             
@@ -1969,6 +2050,30 @@ namespace Faktura {
             
             public void SetSyBranzNull() {
                 this[this.tableDokOper.SyBranzColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataWystNull() {
+                return this.IsNull(this.tableDokOper.DataWystColumn);
+            }
+            
+            public void SetDataWystNull() {
+                this[this.tableDokOper.DataWystColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLpNull() {
+                return this.IsNull(this.tableDokOper.LpColumn);
+            }
+            
+            public void SetLpNull() {
+                this[this.tableDokOper.LpColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaznaczNull() {
+                return this.IsNull(this.tableDokOper.ZaznaczColumn);
+            }
+            
+            public void SetZaznaczNull() {
+                this[this.tableDokOper.ZaznaczColumn] = System.Convert.DBNull;
             }
         }
         
@@ -2520,8 +2625,8 @@ namespace Faktura {
             public FAFaktPozRow AddFAFaktPozRow(
                         string RejestrFaktur, 
                         int NrFaktury, 
-                        string RokSprzedazy, 
-                        string MiesiacSprzedazy, 
+                        int RokSprzedazy, 
+                        int MiesiacSprzedazy, 
                         int Lp, 
                         string KodCennika, 
                         string NazwaCennika, 
@@ -2534,8 +2639,8 @@ namespace Faktura {
                         string JednostkaMiary, 
                         decimal Ilosc, 
                         decimal CenaJednostkowa, 
-                        string UpustProcent, 
-                        string UpustWartosc, 
+                        decimal UpustProcent, 
+                        decimal UpustWartosc, 
                         decimal CenaPoUpuscie, 
                         decimal NettoWartosc, 
                         string PozVat, 
@@ -2644,9 +2749,9 @@ namespace Faktura {
                 this.Columns.Add(this.columnRejestrFaktur);
                 this.columnNrFaktury = new System.Data.DataColumn("NrFaktury", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrFaktury);
-                this.columnRokSprzedazy = new System.Data.DataColumn("RokSprzedazy", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRokSprzedazy = new System.Data.DataColumn("RokSprzedazy", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRokSprzedazy);
-                this.columnMiesiacSprzedazy = new System.Data.DataColumn("MiesiacSprzedazy", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMiesiacSprzedazy = new System.Data.DataColumn("MiesiacSprzedazy", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMiesiacSprzedazy);
                 this.columnLp = new System.Data.DataColumn("Lp", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnLp);
@@ -2672,9 +2777,9 @@ namespace Faktura {
                 this.Columns.Add(this.columnIlosc);
                 this.columnCenaJednostkowa = new System.Data.DataColumn("CenaJednostkowa", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCenaJednostkowa);
-                this.columnUpustProcent = new System.Data.DataColumn("UpustProcent", typeof(string), null, System.Data.MappingType.Element);
+                this.columnUpustProcent = new System.Data.DataColumn("UpustProcent", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnUpustProcent);
-                this.columnUpustWartosc = new System.Data.DataColumn("UpustWartosc", typeof(string), null, System.Data.MappingType.Element);
+                this.columnUpustWartosc = new System.Data.DataColumn("UpustWartosc", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnUpustWartosc);
                 this.columnCenaPoUpuscie = new System.Data.DataColumn("CenaPoUpuscie", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCenaPoUpuscie);
@@ -2793,10 +2898,10 @@ namespace Faktura {
                 }
             }
             
-            public string RokSprzedazy {
+            public int RokSprzedazy {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.RokSprzedazyColumn]));
+                        return ((int)(this[this.tableFAFaktPoz.RokSprzedazyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2807,10 +2912,10 @@ namespace Faktura {
                 }
             }
             
-            public string MiesiacSprzedazy {
+            public int MiesiacSprzedazy {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.MiesiacSprzedazyColumn]));
+                        return ((int)(this[this.tableFAFaktPoz.MiesiacSprzedazyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -2989,10 +3094,10 @@ namespace Faktura {
                 }
             }
             
-            public string UpustProcent {
+            public decimal UpustProcent {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.UpustProcentColumn]));
+                        return ((decimal)(this[this.tableFAFaktPoz.UpustProcentColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -3003,10 +3108,10 @@ namespace Faktura {
                 }
             }
             
-            public string UpustWartosc {
+            public decimal UpustWartosc {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.UpustWartoscColumn]));
+                        return ((decimal)(this[this.tableFAFaktPoz.UpustWartoscColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -4544,6 +4649,40 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnCenaEw;
+            
+            private System.Data.DataColumn columnCenaPrzedUp;
+            
+            private System.Data.DataColumn columnCenaSp;
+            
+            private System.Data.DataColumn columnIlo;
+            
+            private System.Data.DataColumn columnLpDow;
+            
+            private System.Data.DataColumn columnMies;
+            
+            private System.Data.DataColumn columnNaMat;
+            
+            private System.Data.DataColumn columnNrDok;
+            
+            private System.Data.DataColumn columnProRab;
+            
+            private System.Data.DataColumn columnRok;
+            
+            private System.Data.DataColumn columnSyDok;
+            
+            private System.Data.DataColumn columnSyMag;
+            
+            private System.Data.DataColumn columnSyMat;
+            
+            private System.Data.DataColumn columnSyZak;
+            
+            private System.Data.DataColumn columnWarRab;
+            
+            private System.Data.DataColumn columnWarVAT;
+            
+            private System.Data.DataColumn columnWyrCen;
+            
             internal TranDataTable() {
                 this.TableName = "Tran";
                 this.InitClass();
@@ -4583,6 +4722,108 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn CenaEwColumn {
+                get {
+                    return this.columnCenaEw;
+                }
+            }
+            
+            public System.Data.DataColumn CenaPrzedUpColumn {
+                get {
+                    return this.columnCenaPrzedUp;
+                }
+            }
+            
+            public System.Data.DataColumn CenaSpColumn {
+                get {
+                    return this.columnCenaSp;
+                }
+            }
+            
+            public System.Data.DataColumn IloColumn {
+                get {
+                    return this.columnIlo;
+                }
+            }
+            
+            public System.Data.DataColumn LpDowColumn {
+                get {
+                    return this.columnLpDow;
+                }
+            }
+            
+            public System.Data.DataColumn MiesColumn {
+                get {
+                    return this.columnMies;
+                }
+            }
+            
+            public System.Data.DataColumn NaMatColumn {
+                get {
+                    return this.columnNaMat;
+                }
+            }
+            
+            public System.Data.DataColumn NrDokColumn {
+                get {
+                    return this.columnNrDok;
+                }
+            }
+            
+            public System.Data.DataColumn ProRabColumn {
+                get {
+                    return this.columnProRab;
+                }
+            }
+            
+            public System.Data.DataColumn RokColumn {
+                get {
+                    return this.columnRok;
+                }
+            }
+            
+            public System.Data.DataColumn SyDokColumn {
+                get {
+                    return this.columnSyDok;
+                }
+            }
+            
+            public System.Data.DataColumn SyMagColumn {
+                get {
+                    return this.columnSyMag;
+                }
+            }
+            
+            public System.Data.DataColumn SyMatColumn {
+                get {
+                    return this.columnSyMat;
+                }
+            }
+            
+            public System.Data.DataColumn SyZakColumn {
+                get {
+                    return this.columnSyZak;
+                }
+            }
+            
+            public System.Data.DataColumn WarRabColumn {
+                get {
+                    return this.columnWarRab;
+                }
+            }
+            
+            public System.Data.DataColumn WarVATColumn {
+                get {
+                    return this.columnWarVAT;
+                }
+            }
+            
+            public System.Data.DataColumn WyrCenColumn {
+                get {
+                    return this.columnWyrCen;
+                }
+            }
+            
             public TranRow this[int index] {
                 get {
                     return ((TranRow)(this.Rows[index]));
@@ -4601,10 +4842,45 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public TranRow AddTranRow(int Id) {
+            public TranRow AddTranRow(
+                        int Id, 
+                        decimal CenaEw, 
+                        decimal CenaPrzedUp, 
+                        decimal CenaSp, 
+                        decimal Ilo, 
+                        int LpDow, 
+                        int Mies, 
+                        string NaMat, 
+                        int NrDok, 
+                        decimal ProRab, 
+                        int Rok, 
+                        string SyDok, 
+                        int SyMag, 
+                        string SyMat, 
+                        int SyZak, 
+                        decimal WarRab, 
+                        decimal WarVAT, 
+                        int WyrCen) {
                 TranRow rowTranRow = ((TranRow)(this.NewRow()));
                 rowTranRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        CenaEw,
+                        CenaPrzedUp,
+                        CenaSp,
+                        Ilo,
+                        LpDow,
+                        Mies,
+                        NaMat,
+                        NrDok,
+                        ProRab,
+                        Rok,
+                        SyDok,
+                        SyMag,
+                        SyMat,
+                        SyZak,
+                        WarRab,
+                        WarVAT,
+                        WyrCen};
                 this.Rows.Add(rowTranRow);
                 return rowTranRow;
             }
@@ -4621,11 +4897,62 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnCenaEw = this.Columns["CenaEw"];
+                this.columnCenaPrzedUp = this.Columns["CenaPrzedUp"];
+                this.columnCenaSp = this.Columns["CenaSp"];
+                this.columnIlo = this.Columns["Ilo"];
+                this.columnLpDow = this.Columns["LpDow"];
+                this.columnMies = this.Columns["Mies"];
+                this.columnNaMat = this.Columns["NaMat"];
+                this.columnNrDok = this.Columns["NrDok"];
+                this.columnProRab = this.Columns["ProRab"];
+                this.columnRok = this.Columns["Rok"];
+                this.columnSyDok = this.Columns["SyDok"];
+                this.columnSyMag = this.Columns["SyMag"];
+                this.columnSyMat = this.Columns["SyMat"];
+                this.columnSyZak = this.Columns["SyZak"];
+                this.columnWarRab = this.Columns["WarRab"];
+                this.columnWarVAT = this.Columns["WarVAT"];
+                this.columnWyrCen = this.Columns["WyrCen"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnCenaEw = new System.Data.DataColumn("CenaEw", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCenaEw);
+                this.columnCenaPrzedUp = new System.Data.DataColumn("CenaPrzedUp", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCenaPrzedUp);
+                this.columnCenaSp = new System.Data.DataColumn("CenaSp", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCenaSp);
+                this.columnIlo = new System.Data.DataColumn("Ilo", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIlo);
+                this.columnLpDow = new System.Data.DataColumn("LpDow", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLpDow);
+                this.columnMies = new System.Data.DataColumn("Mies", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMies);
+                this.columnNaMat = new System.Data.DataColumn("NaMat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaMat);
+                this.columnNrDok = new System.Data.DataColumn("NrDok", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDok);
+                this.columnProRab = new System.Data.DataColumn("ProRab", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnProRab);
+                this.columnRok = new System.Data.DataColumn("Rok", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRok);
+                this.columnSyDok = new System.Data.DataColumn("SyDok", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyDok);
+                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyMag);
+                this.columnSyMat = new System.Data.DataColumn("SyMat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyMat);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyZak);
+                this.columnWarRab = new System.Data.DataColumn("WarRab", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWarRab);
+                this.columnWarVAT = new System.Data.DataColumn("WarVAT", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWarVAT);
+                this.columnWyrCen = new System.Data.DataColumn("WyrCen", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWyrCen);
             }
             
             public TranRow NewTranRow() {
@@ -4697,12 +5024,386 @@ namespace Faktura {
                 }
             }
             
+            public decimal CenaEw {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableTran.CenaEwColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.CenaEwColumn] = value;
+                }
+            }
+            
+            public decimal CenaPrzedUp {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableTran.CenaPrzedUpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.CenaPrzedUpColumn] = value;
+                }
+            }
+            
+            public decimal CenaSp {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableTran.CenaSpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.CenaSpColumn] = value;
+                }
+            }
+            
+            public decimal Ilo {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableTran.IloColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.IloColumn] = value;
+                }
+            }
+            
+            public int LpDow {
+                get {
+                    try {
+                        return ((int)(this[this.tableTran.LpDowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.LpDowColumn] = value;
+                }
+            }
+            
+            public int Mies {
+                get {
+                    try {
+                        return ((int)(this[this.tableTran.MiesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.MiesColumn] = value;
+                }
+            }
+            
+            public string NaMat {
+                get {
+                    try {
+                        return ((string)(this[this.tableTran.NaMatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.NaMatColumn] = value;
+                }
+            }
+            
+            public int NrDok {
+                get {
+                    try {
+                        return ((int)(this[this.tableTran.NrDokColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.NrDokColumn] = value;
+                }
+            }
+            
+            public decimal ProRab {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableTran.ProRabColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.ProRabColumn] = value;
+                }
+            }
+            
+            public int Rok {
+                get {
+                    try {
+                        return ((int)(this[this.tableTran.RokColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.RokColumn] = value;
+                }
+            }
+            
+            public string SyDok {
+                get {
+                    try {
+                        return ((string)(this[this.tableTran.SyDokColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.SyDokColumn] = value;
+                }
+            }
+            
+            public int SyMag {
+                get {
+                    try {
+                        return ((int)(this[this.tableTran.SyMagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.SyMagColumn] = value;
+                }
+            }
+            
+            public string SyMat {
+                get {
+                    try {
+                        return ((string)(this[this.tableTran.SyMatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.SyMatColumn] = value;
+                }
+            }
+            
+            public int SyZak {
+                get {
+                    try {
+                        return ((int)(this[this.tableTran.SyZakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.SyZakColumn] = value;
+                }
+            }
+            
+            public decimal WarRab {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableTran.WarRabColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.WarRabColumn] = value;
+                }
+            }
+            
+            public decimal WarVAT {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableTran.WarVATColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.WarVATColumn] = value;
+                }
+            }
+            
+            public int WyrCen {
+                get {
+                    try {
+                        return ((int)(this[this.tableTran.WyrCenColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableTran.WyrCenColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableTran.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableTran.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaEwNull() {
+                return this.IsNull(this.tableTran.CenaEwColumn);
+            }
+            
+            public void SetCenaEwNull() {
+                this[this.tableTran.CenaEwColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaPrzedUpNull() {
+                return this.IsNull(this.tableTran.CenaPrzedUpColumn);
+            }
+            
+            public void SetCenaPrzedUpNull() {
+                this[this.tableTran.CenaPrzedUpColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaSpNull() {
+                return this.IsNull(this.tableTran.CenaSpColumn);
+            }
+            
+            public void SetCenaSpNull() {
+                this[this.tableTran.CenaSpColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIloNull() {
+                return this.IsNull(this.tableTran.IloColumn);
+            }
+            
+            public void SetIloNull() {
+                this[this.tableTran.IloColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLpDowNull() {
+                return this.IsNull(this.tableTran.LpDowColumn);
+            }
+            
+            public void SetLpDowNull() {
+                this[this.tableTran.LpDowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMiesNull() {
+                return this.IsNull(this.tableTran.MiesColumn);
+            }
+            
+            public void SetMiesNull() {
+                this[this.tableTran.MiesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaMatNull() {
+                return this.IsNull(this.tableTran.NaMatColumn);
+            }
+            
+            public void SetNaMatNull() {
+                this[this.tableTran.NaMatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrDokNull() {
+                return this.IsNull(this.tableTran.NrDokColumn);
+            }
+            
+            public void SetNrDokNull() {
+                this[this.tableTran.NrDokColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsProRabNull() {
+                return this.IsNull(this.tableTran.ProRabColumn);
+            }
+            
+            public void SetProRabNull() {
+                this[this.tableTran.ProRabColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokNull() {
+                return this.IsNull(this.tableTran.RokColumn);
+            }
+            
+            public void SetRokNull() {
+                this[this.tableTran.RokColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyDokNull() {
+                return this.IsNull(this.tableTran.SyDokColumn);
+            }
+            
+            public void SetSyDokNull() {
+                this[this.tableTran.SyDokColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyMagNull() {
+                return this.IsNull(this.tableTran.SyMagColumn);
+            }
+            
+            public void SetSyMagNull() {
+                this[this.tableTran.SyMagColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyMatNull() {
+                return this.IsNull(this.tableTran.SyMatColumn);
+            }
+            
+            public void SetSyMatNull() {
+                this[this.tableTran.SyMatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyZakNull() {
+                return this.IsNull(this.tableTran.SyZakColumn);
+            }
+            
+            public void SetSyZakNull() {
+                this[this.tableTran.SyZakColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWarRabNull() {
+                return this.IsNull(this.tableTran.WarRabColumn);
+            }
+            
+            public void SetWarRabNull() {
+                this[this.tableTran.WarRabColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWarVATNull() {
+                return this.IsNull(this.tableTran.WarVATColumn);
+            }
+            
+            public void SetWarVATNull() {
+                this[this.tableTran.WarVATColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWyrCenNull() {
+                return this.IsNull(this.tableTran.WyrCenColumn);
+            }
+            
+            public void SetWyrCenNull() {
+                this[this.tableTran.WyrCenColumn] = System.Convert.DBNull;
             }
         }
         
@@ -4930,6 +5631,10 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnDataDok;
+            
+            private System.Data.DataColumn columnDzWyst;
+            
             internal NumeryWZDataTable() {
                 this.TableName = "NumeryWZ";
                 this.InitClass();
@@ -4969,6 +5674,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn DataDokColumn {
+                get {
+                    return this.columnDataDok;
+                }
+            }
+            
+            public System.Data.DataColumn DzWystColumn {
+                get {
+                    return this.columnDzWyst;
+                }
+            }
+            
             public NumeryWZRow this[int index] {
                 get {
                     return ((NumeryWZRow)(this.Rows[index]));
@@ -4987,10 +5704,12 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public NumeryWZRow AddNumeryWZRow(int Id) {
+            public NumeryWZRow AddNumeryWZRow(int Id, System.DateTime DataDok, string DzWyst) {
                 NumeryWZRow rowNumeryWZRow = ((NumeryWZRow)(this.NewRow()));
                 rowNumeryWZRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        DataDok,
+                        DzWyst};
                 this.Rows.Add(rowNumeryWZRow);
                 return rowNumeryWZRow;
             }
@@ -5007,11 +5726,17 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnDataDok = this.Columns["DataDok"];
+                this.columnDzWyst = this.Columns["DzWyst"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnDataDok = new System.Data.DataColumn("DataDok", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDok);
+                this.columnDzWyst = new System.Data.DataColumn("DzWyst", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDzWyst);
             }
             
             public NumeryWZRow NewNumeryWZRow() {
@@ -5083,12 +5808,56 @@ namespace Faktura {
                 }
             }
             
+            public System.DateTime DataDok {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableNumeryWZ.DataDokColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableNumeryWZ.DataDokColumn] = value;
+                }
+            }
+            
+            public string DzWyst {
+                get {
+                    try {
+                        return ((string)(this[this.tableNumeryWZ.DzWystColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableNumeryWZ.DzWystColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableNumeryWZ.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableNumeryWZ.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDokNull() {
+                return this.IsNull(this.tableNumeryWZ.DataDokColumn);
+            }
+            
+            public void SetDataDokNull() {
+                this[this.tableNumeryWZ.DataDokColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDzWystNull() {
+                return this.IsNull(this.tableNumeryWZ.DzWystColumn);
+            }
+            
+            public void SetDzWystNull() {
+                this[this.tableNumeryWZ.DzWystColumn] = System.Convert.DBNull;
             }
         }
         

@@ -169,6 +169,10 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnOper;
+            
             internal FAZaplatyDataTable() {
                 this.TableName = "FAZaplaty";
                 this.InitClass();
@@ -208,6 +212,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
             public FAZaplatyRow this[int index] {
                 get {
                     return ((FAZaplatyRow)(this.Rows[index]));
@@ -226,10 +242,12 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public FAZaplatyRow AddFAZaplatyRow(int Id) {
+            public FAZaplatyRow AddFAZaplatyRow(int Id, System.DateTime DataCzas, string Oper) {
                 FAZaplatyRow rowFAZaplatyRow = ((FAZaplatyRow)(this.NewRow()));
                 rowFAZaplatyRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        DataCzas,
+                        Oper};
                 this.Rows.Add(rowFAZaplatyRow);
                 return rowFAZaplatyRow;
             }
@@ -246,11 +264,17 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnOper = this.Columns["Oper"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
             }
             
             public FAZaplatyRow NewFAZaplatyRow() {
@@ -322,12 +346,56 @@ namespace Faktura {
                 }
             }
             
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFAZaplaty.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAZaplaty.DataCzasColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAZaplaty.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAZaplaty.OperColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableFAZaplaty.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableFAZaplaty.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableFAZaplaty.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableFAZaplaty.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableFAZaplaty.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableFAZaplaty.OperColumn] = System.Convert.DBNull;
             }
         }
         

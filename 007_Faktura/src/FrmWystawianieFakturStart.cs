@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
-using Infra.Logowanie;
+using static Infra.Bezpieczenstwo.Logowanie;
 using Infra.GarmeTor;
 using Infra.Narzedzia;
 using Infra;

@@ -255,6 +255,10 @@ namespace Faktura.FendaRo {
             
             private System.Data.DataColumn columnDataCzas;
             
+            private System.Data.DataColumn columnCena;
+            
+            private System.Data.DataColumn columnWskaznik;
+            
             internal FAGOperacDataTable() {
                 this.TableName = "FAGOperac";
                 this.InitClass();
@@ -372,6 +376,18 @@ namespace Faktura.FendaRo {
                 }
             }
             
+            public System.Data.DataColumn CenaColumn {
+                get {
+                    return this.columnCena;
+                }
+            }
+            
+            public System.Data.DataColumn WskaznikColumn {
+                get {
+                    return this.columnWskaznik;
+                }
+            }
+            
             public FAGOperacRow this[int index] {
                 get {
                     return ((FAGOperacRow)(this.Rows[index]));
@@ -390,7 +406,23 @@ namespace Faktura.FendaRo {
                 this.Rows.Add(row);
             }
             
-            public FAGOperacRow AddFAGOperacRow(string Rok, string Numer, string SymbDok, int NrDokum, decimal Ilosc, string SySlow, string SyKth, string WystawilSymbol, System.DateTime DataWystaw, System.DateTime DataZwrotu, string WystawionaFaktura, decimal IloscZwrot, string OdbieraWZ, System.DateTime DataCzas) {
+            public FAGOperacRow AddFAGOperacRow(
+                        int Rok, 
+                        string Numer, 
+                        string SymbDok, 
+                        int NrDokum, 
+                        decimal Ilosc, 
+                        string SySlow, 
+                        string SyKth, 
+                        string WystawilSymbol, 
+                        System.DateTime DataWystaw, 
+                        System.DateTime DataZwrotu, 
+                        string WystawionaFaktura, 
+                        decimal IloscZwrot, 
+                        string OdbieraWZ, 
+                        System.DateTime DataCzas, 
+                        decimal Cena, 
+                        string Wskaznik) {
                 FAGOperacRow rowFAGOperacRow = ((FAGOperacRow)(this.NewRow()));
                 rowFAGOperacRow.ItemArray = new object[] {
                         Rok,
@@ -406,7 +438,9 @@ namespace Faktura.FendaRo {
                         WystawionaFaktura,
                         IloscZwrot,
                         OdbieraWZ,
-                        DataCzas};
+                        DataCzas,
+                        Cena,
+                        Wskaznik};
                 this.Rows.Add(rowFAGOperacRow);
                 return rowFAGOperacRow;
             }
@@ -436,10 +470,12 @@ namespace Faktura.FendaRo {
                 this.columnIloscZwrot = this.Columns["IloscZwrot"];
                 this.columnOdbieraWZ = this.Columns["OdbieraWZ"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnCena = this.Columns["Cena"];
+                this.columnWskaznik = this.Columns["Wskaznik"];
             }
             
             private void InitClass() {
-                this.columnRok = new System.Data.DataColumn("Rok", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRok = new System.Data.DataColumn("Rok", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRok);
                 this.columnNumer = new System.Data.DataColumn("Numer", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNumer);
@@ -467,6 +503,10 @@ namespace Faktura.FendaRo {
                 this.Columns.Add(this.columnOdbieraWZ);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnCena = new System.Data.DataColumn("Cena", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena);
+                this.columnWskaznik = new System.Data.DataColumn("Wskaznik", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWskaznik);
             }
             
             public FAGOperacRow NewFAGOperacRow() {
@@ -524,10 +564,10 @@ namespace Faktura.FendaRo {
                 this.tableFAGOperac = ((FAGOperacDataTable)(this.Table));
             }
             
-            public string Rok {
+            public int Rok {
                 get {
                     try {
-                        return ((string)(this[this.tableFAGOperac.RokColumn]));
+                        return ((int)(this[this.tableFAGOperac.RokColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -720,6 +760,34 @@ namespace Faktura.FendaRo {
                 }
             }
             
+            public decimal Cena {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAGOperac.CenaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGOperac.CenaColumn] = value;
+                }
+            }
+            
+            public string Wskaznik {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAGOperac.WskaznikColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGOperac.WskaznikColumn] = value;
+                }
+            }
+            
             public bool IsRokNull() {
                 return this.IsNull(this.tableFAGOperac.RokColumn);
             }
@@ -830,6 +898,22 @@ namespace Faktura.FendaRo {
             
             public void SetDataCzasNull() {
                 this[this.tableFAGOperac.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaNull() {
+                return this.IsNull(this.tableFAGOperac.CenaColumn);
+            }
+            
+            public void SetCenaNull() {
+                this[this.tableFAGOperac.CenaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWskaznikNull() {
+                return this.IsNull(this.tableFAGOperac.WskaznikColumn);
+            }
+            
+            public void SetWskaznikNull() {
+                this[this.tableFAGOperac.WskaznikColumn] = System.Convert.DBNull;
             }
         }
         

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Xml;
 using System.ComponentModel;
+using Infra.GarmeTor.MDF;
 
 namespace Faktura.MDF
 {

@@ -140,3 +140,10 @@ namespace NFK.Okresy
     {
     }
 }
+
+namespace Infra.NFK.Znaczniki.DataSets
+{
+    internal static class ZnacznikPrzestrzeni
+    {
+    }
+}

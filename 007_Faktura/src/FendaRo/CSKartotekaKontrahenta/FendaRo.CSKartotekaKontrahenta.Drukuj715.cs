@@ -10,6 +10,7 @@ namespace Faktura.FendaRo.CSKartotekaKontrahenta {
     using QuabeVo.Attribute;
     using Faktura.Model;
     using Infra.GarmeTor;
+    using Language = QuabeVo.Lang.Language;
     public class Drukuj715 {
         public ExecutionControl executionControl;
         public FieldStack reflect;

@@ -1,0 +1,60 @@
+using System;
+using Infra.Bezpieczenstwo;
+using Infra.GarmeTor;
+
+namespace Faktura
+{
+    /// <summary>
+    /// Kontroler okna zapłat (FrmFAZaplaty): filtr okresu i kontrahenta, który okno ustawia, oraz dane do gridów.
+    /// </summary>
+    public class CntrlFAZaplaty
+    {
+        private Uprawnienia upr;
+        public bool zaOkres;
+        public DateTime dataOd;
+        public DateTime dataDo;
+        public bool tylko1Kontrahent;
+        public string sySlow = "";
+        public string slKth = "";
+
+        public CntrlFAZaplaty(Uprawnienia pUpr)
+        {
+            upr = pUpr;
+        }
+
+        public DSXSlKth GetDataXNagObEwXSlKth(DSXSlKth ds)
+        {
+            ds.XNagObEw.Clear();
+            XNagObEw.DajWszystkoSingleTableKategoria(ds, 'K');
+            ds.XSlKth.Clear();
+            return ds;
+        }
+
+        // zapłaty według filtra okna: za okres i/lub jednego kontrahenta
+        public DSZaplaty GetData(DSZaplaty ds)
+        {
+            ds.FAZaplaty.Clear();
+            if (zaOkres && tylko1Kontrahent)
+                FAZaplaty.DajWszystkoDoGrida(dataOd, dataDo, sySlow, slKth, ds);
+            else if (zaOkres)
+                FAZaplaty.DajWszystkoDoGrida(dataOd, dataDo, ds);
+            else if (tylko1Kontrahent)
+                FAZaplaty.DajWszystkoDoGrida(sySlow, slKth, ds);
+            else
+                FAZaplaty.DajWszystkoDoGrida(ds);
+            return ds;
+        }
+
+        // zapłaty płatnika faktury wybranej na liście faktur
+        public void PokazZaplatyFaktury(decimal pKwota, FAFaktNag pFaktura)
+        {
+            tylko1Kontrahent = true;
+            sySlow = pFaktura.platnikSySlow;
+            slKth = pFaktura.platnikSyKth;
+            using (FrmFAZaplaty frm = new FrmFAZaplaty(upr, this))
+            {
+                frm.ShowDialog();
+            }
+        }
+    }
+}
