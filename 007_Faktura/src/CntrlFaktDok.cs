@@ -15,6 +15,8 @@ using Wydruki;
 
 namespace Faktura
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
     /// <summary>
     /// Fills the tags of a Word template for a sales invoice or a correcting invoice and previews,
     /// prints or saves the result. `korekta` selects which header (`faFaktNag` or `faKorNag`) the

@@ -73,7 +73,7 @@ namespace Faktura
             if (upr.CzyUprawniony("FAKT", "FAKTURY", "WIDOK"))
             {
                 FrmWyborZakMag frm = new FrmWyborZakMag(new CntrlTT(null, null, DateTime.Today.Year, DateTime.Today.Month, upr) { tylkoPokaz = true });
-                frm.Pokaz();
+                frm.Pokaz(null);
             }
             else 
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
@@ -88,7 +88,7 @@ namespace Faktura
             if (upr.CzyUprawniony("FAKT", "FAKTURY", "WIDOK", "EDYCJA"))
             {
                 using (FrmWystawianieFakturStart frm = new FrmWystawianieFakturStart(false, upr, this))
-                    frm.Dodaj();
+                    frm.Dodaj(null);
             }
             else 
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();

@@ -435,7 +435,7 @@ namespace Faktura {
             }
             
             public CRMZlecPozRow AddCRMZlecPozRow(
-                        int NrZlec, 
+                        string NrZlec, 
                         int Lp, 
                         string KodGrupyProduktow, 
                         string KodProduktu, 
@@ -454,11 +454,11 @@ namespace Faktura {
                         string SyDok, 
                         int NrDok, 
                         int LpDow, 
-                        string RokMELVONIA, 
-                        string MiesMELVONIA, 
-                        string SyZak, 
-                        string WyrCen, 
-                        string SyMag, 
+                        int RokMELVONIA, 
+                        int MiesMELVONIA, 
+                        int SyZak, 
+                        int WyrCen, 
+                        int SyMag, 
                         string SyMat, 
                         string Oper, 
                         System.DateTime DataCzas) {
@@ -536,7 +536,7 @@ namespace Faktura {
             }
             
             private void InitClass() {
-                this.columnNrZlec = new System.Data.DataColumn("NrZlec", typeof(int), null, System.Data.MappingType.Element);
+                this.columnNrZlec = new System.Data.DataColumn("NrZlec", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrZlec);
                 this.columnLp = new System.Data.DataColumn("Lp", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnLp);
@@ -574,15 +574,15 @@ namespace Faktura {
                 this.Columns.Add(this.columnNrDok);
                 this.columnLpDow = new System.Data.DataColumn("LpDow", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnLpDow);
-                this.columnRokMELVONIA = new System.Data.DataColumn("RokMELVONIA", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRokMELVONIA = new System.Data.DataColumn("RokMELVONIA", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRokMELVONIA);
-                this.columnMiesMELVONIA = new System.Data.DataColumn("MiesMELVONIA", typeof(string), null, System.Data.MappingType.Element);
+                this.columnMiesMELVONIA = new System.Data.DataColumn("MiesMELVONIA", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnMiesMELVONIA);
-                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyZak);
-                this.columnWyrCen = new System.Data.DataColumn("WyrCen", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWyrCen = new System.Data.DataColumn("WyrCen", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWyrCen);
-                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(string), null, System.Data.MappingType.Element);
+                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyMag);
                 this.columnSyMat = new System.Data.DataColumn("SyMat", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyMat);
@@ -647,10 +647,10 @@ namespace Faktura {
                 this.tableCRMZlecPoz = ((CRMZlecPozDataTable)(this.Table));
             }
             
-            public int NrZlec {
+            public string NrZlec {
                 get {
                     try {
-                        return ((int)(this[this.tableCRMZlecPoz.NrZlecColumn]));
+                        return ((string)(this[this.tableCRMZlecPoz.NrZlecColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -913,10 +913,10 @@ namespace Faktura {
                 }
             }
             
-            public string RokMELVONIA {
+            public int RokMELVONIA {
                 get {
                     try {
-                        return ((string)(this[this.tableCRMZlecPoz.RokMELVONIAColumn]));
+                        return ((int)(this[this.tableCRMZlecPoz.RokMELVONIAColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -927,10 +927,10 @@ namespace Faktura {
                 }
             }
             
-            public string MiesMELVONIA {
+            public int MiesMELVONIA {
                 get {
                     try {
-                        return ((string)(this[this.tableCRMZlecPoz.MiesMELVONIAColumn]));
+                        return ((int)(this[this.tableCRMZlecPoz.MiesMELVONIAColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -941,10 +941,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyZak {
+            public int SyZak {
                 get {
                     try {
-                        return ((string)(this[this.tableCRMZlecPoz.SyZakColumn]));
+                        return ((int)(this[this.tableCRMZlecPoz.SyZakColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -955,10 +955,10 @@ namespace Faktura {
                 }
             }
             
-            public string WyrCen {
+            public int WyrCen {
                 get {
                     try {
-                        return ((string)(this[this.tableCRMZlecPoz.WyrCenColumn]));
+                        return ((int)(this[this.tableCRMZlecPoz.WyrCenColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -969,10 +969,10 @@ namespace Faktura {
                 }
             }
             
-            public string SyMag {
+            public int SyMag {
                 get {
                     try {
-                        return ((string)(this[this.tableCRMZlecPoz.SyMagColumn]));
+                        return ((int)(this[this.tableCRMZlecPoz.SyMagColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

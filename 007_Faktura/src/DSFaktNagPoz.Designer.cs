@@ -48,6 +48,8 @@ namespace Faktura {
         
         private FAKorPoz1DataTable tableFAKorPoz1;
         
+        private System.Data.DataRelation relationFK_FAFaktNag_FAFaktPoz;
+        
         public DSFaktNagPoz() {
             this.BeginInit();
             this.InitClass();
@@ -402,6 +404,7 @@ namespace Faktura {
                     this.tableFAKorPoz1.InitVars();
                 }
             }
+            this.relationFK_FAFaktNag_FAFaktPoz = this.Relations["FK_FAFaktNag_FAFaktPoz"];
         }
         
         private void InitClass() {
@@ -437,6 +440,30 @@ namespace Faktura {
             this.Tables.Add(this.tableSumyVAT);
             this.tableFAKorPoz1 = new FAKorPoz1DataTable();
             this.Tables.Add(this.tableFAKorPoz1);
+            System.Data.ForeignKeyConstraint fkc;
+            fkc = new System.Data.ForeignKeyConstraint("FK_FAFaktNag_FAFaktPoz", new System.Data.DataColumn[] {
+                        this.tableFAFaktNag.RejestrFakturColumn,
+                        this.tableFAFaktNag.NrFakturyColumn,
+                        this.tableFAFaktNag.RokSprzedazyColumn,
+                        this.tableFAFaktNag.MiesiacSprzedazyColumn}, new System.Data.DataColumn[] {
+                        this.tableFAFaktPoz.RejestrFakturColumn,
+                        this.tableFAFaktPoz.NrFakturyColumn,
+                        this.tableFAFaktPoz.RokSprzedazyColumn,
+                        this.tableFAFaktPoz.MiesiacSprzedazyColumn});
+            this.tableFAFaktPoz.Constraints.Add(fkc);
+            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = System.Data.Rule.Cascade;
+            fkc.UpdateRule = System.Data.Rule.Cascade;
+            this.relationFK_FAFaktNag_FAFaktPoz = new System.Data.DataRelation("FK_FAFaktNag_FAFaktPoz", new System.Data.DataColumn[] {
+                        this.tableFAFaktNag.RejestrFakturColumn,
+                        this.tableFAFaktNag.NrFakturyColumn,
+                        this.tableFAFaktNag.RokSprzedazyColumn,
+                        this.tableFAFaktNag.MiesiacSprzedazyColumn}, new System.Data.DataColumn[] {
+                        this.tableFAFaktPoz.RejestrFakturColumn,
+                        this.tableFAFaktPoz.NrFakturyColumn,
+                        this.tableFAFaktPoz.RokSprzedazyColumn,
+                        this.tableFAFaktPoz.MiesiacSprzedazyColumn}, false);
+            this.Relations.Add(this.relationFK_FAFaktNag_FAFaktPoz);
         }
         
         private bool ShouldSerializeFAFaktPoz() {
@@ -1055,6 +1082,15 @@ namespace Faktura {
                 return rowFAFaktPozRow;
             }
             
+            public FAFaktPozRow FindByRejestrFakturNrFakturyRokSprzedazyMiesiacSprzedazyLp(string RejestrFaktur, int NrFaktury, int RokSprzedazy, int MiesiacSprzedazy, int Lp) {
+                return ((FAFaktPozRow)(this.Rows.Find(new object[] {
+                            RejestrFaktur,
+                            NrFaktury,
+                            RokSprzedazy,
+                            MiesiacSprzedazy,
+                            Lp})));
+            }
+            
             public override System.Data.DataTable Clone() {
                 FAFaktPozDataTable cln = ((FAFaktPozDataTable)(base.Clone()));
                 cln.InitVars();
@@ -1210,6 +1246,17 @@ namespace Faktura {
                 this.Columns.Add(this.columnZalRejestrFaktur);
                 this.columnZalRokSprzedazy = new System.Data.DataColumn("ZalRokSprzedazy", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZalRokSprzedazy);
+                this.Constraints.Add(new System.Data.UniqueConstraint("FAFaktPozKey", new System.Data.DataColumn[] {
+                                this.columnRejestrFaktur,
+                                this.columnNrFaktury,
+                                this.columnRokSprzedazy,
+                                this.columnMiesiacSprzedazy,
+                                this.columnLp}, true));
+                this.columnRejestrFaktur.AllowDBNull = false;
+                this.columnNrFaktury.AllowDBNull = false;
+                this.columnRokSprzedazy.AllowDBNull = false;
+                this.columnMiesiacSprzedazy.AllowDBNull = false;
+                this.columnLp.AllowDBNull = false;
             }
             
             public FAFaktPozRow NewFAFaktPozRow() {
@@ -1269,12 +1316,7 @@ namespace Faktura {
             
             public string RejestrFaktur {
                 get {
-                    try {
-                        return ((string)(this[this.tableFAFaktPoz.RejestrFakturColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((string)(this[this.tableFAFaktPoz.RejestrFakturColumn]));
                 }
                 set {
                     this[this.tableFAFaktPoz.RejestrFakturColumn] = value;
@@ -1283,12 +1325,7 @@ namespace Faktura {
             
             public int NrFaktury {
                 get {
-                    try {
-                        return ((int)(this[this.tableFAFaktPoz.NrFakturyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((int)(this[this.tableFAFaktPoz.NrFakturyColumn]));
                 }
                 set {
                     this[this.tableFAFaktPoz.NrFakturyColumn] = value;
@@ -1297,12 +1334,7 @@ namespace Faktura {
             
             public int RokSprzedazy {
                 get {
-                    try {
-                        return ((int)(this[this.tableFAFaktPoz.RokSprzedazyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((int)(this[this.tableFAFaktPoz.RokSprzedazyColumn]));
                 }
                 set {
                     this[this.tableFAFaktPoz.RokSprzedazyColumn] = value;
@@ -1311,12 +1343,7 @@ namespace Faktura {
             
             public int MiesiacSprzedazy {
                 get {
-                    try {
-                        return ((int)(this[this.tableFAFaktPoz.MiesiacSprzedazyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((int)(this[this.tableFAFaktPoz.MiesiacSprzedazyColumn]));
                 }
                 set {
                     this[this.tableFAFaktPoz.MiesiacSprzedazyColumn] = value;
@@ -1325,12 +1352,7 @@ namespace Faktura {
             
             public int Lp {
                 get {
-                    try {
-                        return ((int)(this[this.tableFAFaktPoz.LpColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((int)(this[this.tableFAFaktPoz.LpColumn]));
                 }
                 set {
                     this[this.tableFAFaktPoz.LpColumn] = value;
@@ -1925,44 +1947,13 @@ namespace Faktura {
                 }
             }
             
-            public bool IsRejestrFakturNull() {
-                return this.IsNull(this.tableFAFaktPoz.RejestrFakturColumn);
-            }
-            
-            public void SetRejestrFakturNull() {
-                this[this.tableFAFaktPoz.RejestrFakturColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNrFakturyNull() {
-                return this.IsNull(this.tableFAFaktPoz.NrFakturyColumn);
-            }
-            
-            public void SetNrFakturyNull() {
-                this[this.tableFAFaktPoz.NrFakturyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsRokSprzedazyNull() {
-                return this.IsNull(this.tableFAFaktPoz.RokSprzedazyColumn);
-            }
-            
-            public void SetRokSprzedazyNull() {
-                this[this.tableFAFaktPoz.RokSprzedazyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsMiesiacSprzedazyNull() {
-                return this.IsNull(this.tableFAFaktPoz.MiesiacSprzedazyColumn);
-            }
-            
-            public void SetMiesiacSprzedazyNull() {
-                this[this.tableFAFaktPoz.MiesiacSprzedazyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsLpNull() {
-                return this.IsNull(this.tableFAFaktPoz.LpColumn);
-            }
-            
-            public void SetLpNull() {
-                this[this.tableFAFaktPoz.LpColumn] = System.Convert.DBNull;
+            public FAFaktNagRow FAFaktNagRowParent {
+                get {
+                    return ((FAFaktNagRow)(this.GetParentRow(this.Table.ParentRelations["FK_FAFaktNag_FAFaktPoz"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["FK_FAFaktNag_FAFaktPoz"]);
+                }
             }
             
             public bool IsKodCennikaNull() {
@@ -5323,7 +5314,7 @@ namespace Faktura {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class CennikiDataTable : System.Data.TypedTableBase<CennikiRow> {
             
-            private System.Data.DataColumn columnId;
+            private System.Data.DataColumn columnRodzaj;
             
             private System.Data.DataColumn columnKodCennika;
             
@@ -5362,9 +5353,9 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn IdColumn {
+            public System.Data.DataColumn RodzajColumn {
                 get {
-                    return this.columnId;
+                    return this.columnRodzaj;
                 }
             }
             
@@ -5398,10 +5389,10 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public CennikiRow AddCennikiRow(int Id, string KodCennika, string NazwaCennika) {
+            public CennikiRow AddCennikiRow(string Rodzaj, string KodCennika, string NazwaCennika) {
                 CennikiRow rowCennikiRow = ((CennikiRow)(this.NewRow()));
                 rowCennikiRow.ItemArray = new object[] {
-                        Id,
+                        Rodzaj,
                         KodCennika,
                         NazwaCennika};
                 this.Rows.Add(rowCennikiRow);
@@ -5419,14 +5410,14 @@ namespace Faktura {
             }
             
             internal void InitVars() {
-                this.columnId = this.Columns["Id"];
+                this.columnRodzaj = this.Columns["Rodzaj"];
                 this.columnKodCennika = this.Columns["KodCennika"];
                 this.columnNazwaCennika = this.Columns["NazwaCennika"];
             }
             
             private void InitClass() {
-                this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnId);
+                this.columnRodzaj = new System.Data.DataColumn("Rodzaj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRodzaj);
                 this.columnKodCennika = new System.Data.DataColumn("KodCennika", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodCennika);
                 this.columnNazwaCennika = new System.Data.DataColumn("NazwaCennika", typeof(string), null, System.Data.MappingType.Element);
@@ -5488,17 +5479,17 @@ namespace Faktura {
                 this.tableCenniki = ((CennikiDataTable)(this.Table));
             }
             
-            public int Id {
+            public string Rodzaj {
                 get {
                     try {
-                        return ((int)(this[this.tableCenniki.IdColumn]));
+                        return ((string)(this[this.tableCenniki.RodzajColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCenniki.IdColumn] = value;
+                    this[this.tableCenniki.RodzajColumn] = value;
                 }
             }
             
@@ -5530,12 +5521,12 @@ namespace Faktura {
                 }
             }
             
-            public bool IsIdNull() {
-                return this.IsNull(this.tableCenniki.IdColumn);
+            public bool IsRodzajNull() {
+                return this.IsNull(this.tableCenniki.RodzajColumn);
             }
             
-            public void SetIdNull() {
-                this[this.tableCenniki.IdColumn] = System.Convert.DBNull;
+            public void SetRodzajNull() {
+                this[this.tableCenniki.RodzajColumn] = System.Convert.DBNull;
             }
             
             public bool IsKodCennikaNull() {
@@ -6172,9 +6163,9 @@ namespace Faktura {
                         int MiesiacSprzedazy, 
                         System.DateTime DataSprzedazy, 
                         System.DateTime DataWystawienia, 
-                        decimal SposobZaplaty, 
-                        decimal NazwaSposobuZaplaty, 
-                        decimal TypZaplaty, 
+                        string SposobZaplaty, 
+                        string NazwaSposobuZaplaty, 
+                        string TypZaplaty, 
                         System.DateTime TerminZaplaty, 
                         string WystawilUpowazniony, 
                         bool Wydrukowano, 
@@ -6302,6 +6293,14 @@ namespace Faktura {
                 return rowFAFaktNagRow;
             }
             
+            public FAFaktNagRow FindByRejestrFakturNrFakturyRokSprzedazyMiesiacSprzedazy(string RejestrFaktur, int NrFaktury, int RokSprzedazy, int MiesiacSprzedazy) {
+                return ((FAFaktNagRow)(this.Rows.Find(new object[] {
+                            RejestrFaktur,
+                            NrFaktury,
+                            RokSprzedazy,
+                            MiesiacSprzedazy})));
+            }
+            
             public override System.Data.DataTable Clone() {
                 FAFaktNagDataTable cln = ((FAFaktNagDataTable)(base.Clone()));
                 cln.InitVars();
@@ -6398,11 +6397,11 @@ namespace Faktura {
                 this.Columns.Add(this.columnDataSprzedazy);
                 this.columnDataWystawienia = new System.Data.DataColumn("DataWystawienia", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataWystawienia);
-                this.columnSposobZaplaty = new System.Data.DataColumn("SposobZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.columnSposobZaplaty = new System.Data.DataColumn("SposobZaplaty", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSposobZaplaty);
-                this.columnNazwaSposobuZaplaty = new System.Data.DataColumn("NazwaSposobuZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.columnNazwaSposobuZaplaty = new System.Data.DataColumn("NazwaSposobuZaplaty", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNazwaSposobuZaplaty);
-                this.columnTypZaplaty = new System.Data.DataColumn("TypZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.columnTypZaplaty = new System.Data.DataColumn("TypZaplaty", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTypZaplaty);
                 this.columnTerminZaplaty = new System.Data.DataColumn("TerminZaplaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTerminZaplaty);
@@ -6514,6 +6513,15 @@ namespace Faktura {
                 this.Columns.Add(this.columnIleDniPoTerm);
                 this.columnZaplaty = new System.Data.DataColumn("Zaplaty", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZaplaty);
+                this.Constraints.Add(new System.Data.UniqueConstraint("FAFaktNagKey", new System.Data.DataColumn[] {
+                                this.columnRejestrFaktur,
+                                this.columnNrFaktury,
+                                this.columnRokSprzedazy,
+                                this.columnMiesiacSprzedazy}, true));
+                this.columnRejestrFaktur.AllowDBNull = false;
+                this.columnNrFaktury.AllowDBNull = false;
+                this.columnRokSprzedazy.AllowDBNull = false;
+                this.columnMiesiacSprzedazy.AllowDBNull = false;
             }
             
             public FAFaktNagRow NewFAFaktNagRow() {
@@ -6573,12 +6581,7 @@ namespace Faktura {
             
             public string RejestrFaktur {
                 get {
-                    try {
-                        return ((string)(this[this.tableFAFaktNag.RejestrFakturColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((string)(this[this.tableFAFaktNag.RejestrFakturColumn]));
                 }
                 set {
                     this[this.tableFAFaktNag.RejestrFakturColumn] = value;
@@ -6587,12 +6590,7 @@ namespace Faktura {
             
             public int NrFaktury {
                 get {
-                    try {
-                        return ((int)(this[this.tableFAFaktNag.NrFakturyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((int)(this[this.tableFAFaktNag.NrFakturyColumn]));
                 }
                 set {
                     this[this.tableFAFaktNag.NrFakturyColumn] = value;
@@ -6629,12 +6627,7 @@ namespace Faktura {
             
             public int RokSprzedazy {
                 get {
-                    try {
-                        return ((int)(this[this.tableFAFaktNag.RokSprzedazyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((int)(this[this.tableFAFaktNag.RokSprzedazyColumn]));
                 }
                 set {
                     this[this.tableFAFaktNag.RokSprzedazyColumn] = value;
@@ -6643,12 +6636,7 @@ namespace Faktura {
             
             public int MiesiacSprzedazy {
                 get {
-                    try {
-                        return ((int)(this[this.tableFAFaktNag.MiesiacSprzedazyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((int)(this[this.tableFAFaktNag.MiesiacSprzedazyColumn]));
                 }
                 set {
                     this[this.tableFAFaktNag.MiesiacSprzedazyColumn] = value;
@@ -6683,10 +6671,10 @@ namespace Faktura {
                 }
             }
             
-            public decimal SposobZaplaty {
+            public string SposobZaplaty {
                 get {
                     try {
-                        return ((decimal)(this[this.tableFAFaktNag.SposobZaplatyColumn]));
+                        return ((string)(this[this.tableFAFaktNag.SposobZaplatyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -6697,10 +6685,10 @@ namespace Faktura {
                 }
             }
             
-            public decimal NazwaSposobuZaplaty {
+            public string NazwaSposobuZaplaty {
                 get {
                     try {
-                        return ((decimal)(this[this.tableFAFaktNag.NazwaSposobuZaplatyColumn]));
+                        return ((string)(this[this.tableFAFaktNag.NazwaSposobuZaplatyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -6711,10 +6699,10 @@ namespace Faktura {
                 }
             }
             
-            public decimal TypZaplaty {
+            public string TypZaplaty {
                 get {
                     try {
-                        return ((decimal)(this[this.tableFAFaktNag.TypZaplatyColumn]));
+                        return ((string)(this[this.tableFAFaktNag.TypZaplatyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -7495,22 +7483,6 @@ namespace Faktura {
                 }
             }
             
-            public bool IsRejestrFakturNull() {
-                return this.IsNull(this.tableFAFaktNag.RejestrFakturColumn);
-            }
-            
-            public void SetRejestrFakturNull() {
-                this[this.tableFAFaktNag.RejestrFakturColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNrFakturyNull() {
-                return this.IsNull(this.tableFAFaktNag.NrFakturyColumn);
-            }
-            
-            public void SetNrFakturyNull() {
-                this[this.tableFAFaktNag.NrFakturyColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsFormatNumeruFakturyNull() {
                 return this.IsNull(this.tableFAFaktNag.FormatNumeruFakturyColumn);
             }
@@ -7525,22 +7497,6 @@ namespace Faktura {
             
             public void SetZnakRozdzielajacyNull() {
                 this[this.tableFAFaktNag.ZnakRozdzielajacyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsRokSprzedazyNull() {
-                return this.IsNull(this.tableFAFaktNag.RokSprzedazyColumn);
-            }
-            
-            public void SetRokSprzedazyNull() {
-                this[this.tableFAFaktNag.RokSprzedazyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsMiesiacSprzedazyNull() {
-                return this.IsNull(this.tableFAFaktNag.MiesiacSprzedazyColumn);
-            }
-            
-            public void SetMiesiacSprzedazyNull() {
-                this[this.tableFAFaktNag.MiesiacSprzedazyColumn] = System.Convert.DBNull;
             }
             
             public bool IsDataSprzedazyNull() {
@@ -8021,6 +7977,10 @@ namespace Faktura {
             
             public void SetZaplatyNull() {
                 this[this.tableFAFaktNag.ZaplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public FAFaktPozRow[] GetFAFaktPozRows() {
+                return ((FAFaktPozRow[])(this.GetChildRows(this.Table.ChildRelations["FK_FAFaktNag_FAFaktPoz"])));
             }
         }
         
@@ -9210,11 +9170,7 @@ namespace Faktura {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class PozycjeCennikaDataTable : System.Data.TypedTableBase<PozycjeCennikaRow> {
             
-            private System.Data.DataColumn columnId;
-            
-            private System.Data.DataColumn columnCenaNetto;
-            
-            private System.Data.DataColumn columnJednMiary;
+            private System.Data.DataColumn columnRodzaj;
             
             private System.Data.DataColumn columnKodCennika;
             
@@ -9230,9 +9186,23 @@ namespace Faktura {
             
             private System.Data.DataColumn columnNazwaPozycji5;
             
-            private System.Data.DataColumn columnSWW;
+            private System.Data.DataColumn columnJednMiary;
             
             private System.Data.DataColumn columnVatProcent;
+            
+            private System.Data.DataColumn columnSWW;
+            
+            private System.Data.DataColumn columnCenaNetto;
+            
+            private System.Data.DataColumn columnCena1;
+            
+            private System.Data.DataColumn columnCena2;
+            
+            private System.Data.DataColumn columnCena3;
+            
+            private System.Data.DataColumn columnCena4;
+            
+            private System.Data.DataColumn columnCena5;
             
             internal PozycjeCennikaDataTable() {
                 this.TableName = "PozycjeCennika";
@@ -9267,21 +9237,9 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn IdColumn {
+            public System.Data.DataColumn RodzajColumn {
                 get {
-                    return this.columnId;
-                }
-            }
-            
-            public System.Data.DataColumn CenaNettoColumn {
-                get {
-                    return this.columnCenaNetto;
-                }
-            }
-            
-            public System.Data.DataColumn JednMiaryColumn {
-                get {
-                    return this.columnJednMiary;
+                    return this.columnRodzaj;
                 }
             }
             
@@ -9327,15 +9285,57 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn SWWColumn {
+            public System.Data.DataColumn JednMiaryColumn {
                 get {
-                    return this.columnSWW;
+                    return this.columnJednMiary;
                 }
             }
             
             public System.Data.DataColumn VatProcentColumn {
                 get {
                     return this.columnVatProcent;
+                }
+            }
+            
+            public System.Data.DataColumn SWWColumn {
+                get {
+                    return this.columnSWW;
+                }
+            }
+            
+            public System.Data.DataColumn CenaNettoColumn {
+                get {
+                    return this.columnCenaNetto;
+                }
+            }
+            
+            public System.Data.DataColumn Cena1Column {
+                get {
+                    return this.columnCena1;
+                }
+            }
+            
+            public System.Data.DataColumn Cena2Column {
+                get {
+                    return this.columnCena2;
+                }
+            }
+            
+            public System.Data.DataColumn Cena3Column {
+                get {
+                    return this.columnCena3;
+                }
+            }
+            
+            public System.Data.DataColumn Cena4Column {
+                get {
+                    return this.columnCena4;
+                }
+            }
+            
+            public System.Data.DataColumn Cena5Column {
+                get {
+                    return this.columnCena5;
                 }
             }
             
@@ -9357,12 +9357,27 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public PozycjeCennikaRow AddPozycjeCennikaRow(int Id, decimal CenaNetto, string JednMiary, string KodCennika, string KodPozycji, string NazwaPozycji1, string NazwaPozycji2, string NazwaPozycji3, string NazwaPozycji4, string NazwaPozycji5, string SWW, decimal VatProcent) {
+            public PozycjeCennikaRow AddPozycjeCennikaRow(
+                        string Rodzaj, 
+                        string KodCennika, 
+                        string KodPozycji, 
+                        string NazwaPozycji1, 
+                        string NazwaPozycji2, 
+                        string NazwaPozycji3, 
+                        string NazwaPozycji4, 
+                        string NazwaPozycji5, 
+                        string JednMiary, 
+                        string VatProcent, 
+                        string SWW, 
+                        decimal CenaNetto, 
+                        decimal Cena1, 
+                        decimal Cena2, 
+                        decimal Cena3, 
+                        decimal Cena4, 
+                        decimal Cena5) {
                 PozycjeCennikaRow rowPozycjeCennikaRow = ((PozycjeCennikaRow)(this.NewRow()));
                 rowPozycjeCennikaRow.ItemArray = new object[] {
-                        Id,
-                        CenaNetto,
-                        JednMiary,
+                        Rodzaj,
                         KodCennika,
                         KodPozycji,
                         NazwaPozycji1,
@@ -9370,8 +9385,15 @@ namespace Faktura {
                         NazwaPozycji3,
                         NazwaPozycji4,
                         NazwaPozycji5,
+                        JednMiary,
+                        VatProcent,
                         SWW,
-                        VatProcent};
+                        CenaNetto,
+                        Cena1,
+                        Cena2,
+                        Cena3,
+                        Cena4,
+                        Cena5};
                 this.Rows.Add(rowPozycjeCennikaRow);
                 return rowPozycjeCennikaRow;
             }
@@ -9387,9 +9409,7 @@ namespace Faktura {
             }
             
             internal void InitVars() {
-                this.columnId = this.Columns["Id"];
-                this.columnCenaNetto = this.Columns["CenaNetto"];
-                this.columnJednMiary = this.Columns["JednMiary"];
+                this.columnRodzaj = this.Columns["Rodzaj"];
                 this.columnKodCennika = this.Columns["KodCennika"];
                 this.columnKodPozycji = this.Columns["KodPozycji"];
                 this.columnNazwaPozycji1 = this.Columns["NazwaPozycji1"];
@@ -9397,17 +9417,20 @@ namespace Faktura {
                 this.columnNazwaPozycji3 = this.Columns["NazwaPozycji3"];
                 this.columnNazwaPozycji4 = this.Columns["NazwaPozycji4"];
                 this.columnNazwaPozycji5 = this.Columns["NazwaPozycji5"];
-                this.columnSWW = this.Columns["SWW"];
+                this.columnJednMiary = this.Columns["JednMiary"];
                 this.columnVatProcent = this.Columns["VatProcent"];
+                this.columnSWW = this.Columns["SWW"];
+                this.columnCenaNetto = this.Columns["CenaNetto"];
+                this.columnCena1 = this.Columns["Cena1"];
+                this.columnCena2 = this.Columns["Cena2"];
+                this.columnCena3 = this.Columns["Cena3"];
+                this.columnCena4 = this.Columns["Cena4"];
+                this.columnCena5 = this.Columns["Cena5"];
             }
             
             private void InitClass() {
-                this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnId);
-                this.columnCenaNetto = new System.Data.DataColumn("CenaNetto", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnCenaNetto);
-                this.columnJednMiary = new System.Data.DataColumn("JednMiary", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnJednMiary);
+                this.columnRodzaj = new System.Data.DataColumn("Rodzaj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRodzaj);
                 this.columnKodCennika = new System.Data.DataColumn("KodCennika", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodCennika);
                 this.columnKodPozycji = new System.Data.DataColumn("KodPozycji", typeof(string), null, System.Data.MappingType.Element);
@@ -9422,10 +9445,24 @@ namespace Faktura {
                 this.Columns.Add(this.columnNazwaPozycji4);
                 this.columnNazwaPozycji5 = new System.Data.DataColumn("NazwaPozycji5", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNazwaPozycji5);
+                this.columnJednMiary = new System.Data.DataColumn("JednMiary", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnJednMiary);
+                this.columnVatProcent = new System.Data.DataColumn("VatProcent", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnVatProcent);
                 this.columnSWW = new System.Data.DataColumn("SWW", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSWW);
-                this.columnVatProcent = new System.Data.DataColumn("VatProcent", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnVatProcent);
+                this.columnCenaNetto = new System.Data.DataColumn("CenaNetto", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCenaNetto);
+                this.columnCena1 = new System.Data.DataColumn("Cena1", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena1);
+                this.columnCena2 = new System.Data.DataColumn("Cena2", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena2);
+                this.columnCena3 = new System.Data.DataColumn("Cena3", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena3);
+                this.columnCena4 = new System.Data.DataColumn("Cena4", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena4);
+                this.columnCena5 = new System.Data.DataColumn("Cena5", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena5);
             }
             
             public PozycjeCennikaRow NewPozycjeCennikaRow() {
@@ -9483,45 +9520,17 @@ namespace Faktura {
                 this.tablePozycjeCennika = ((PozycjeCennikaDataTable)(this.Table));
             }
             
-            public int Id {
+            public string Rodzaj {
                 get {
                     try {
-                        return ((int)(this[this.tablePozycjeCennika.IdColumn]));
+                        return ((string)(this[this.tablePozycjeCennika.RodzajColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tablePozycjeCennika.IdColumn] = value;
-                }
-            }
-            
-            public decimal CenaNetto {
-                get {
-                    try {
-                        return ((decimal)(this[this.tablePozycjeCennika.CenaNettoColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tablePozycjeCennika.CenaNettoColumn] = value;
-                }
-            }
-            
-            public string JednMiary {
-                get {
-                    try {
-                        return ((string)(this[this.tablePozycjeCennika.JednMiaryColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tablePozycjeCennika.JednMiaryColumn] = value;
+                    this[this.tablePozycjeCennika.RodzajColumn] = value;
                 }
             }
             
@@ -9623,6 +9632,34 @@ namespace Faktura {
                 }
             }
             
+            public string JednMiary {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.JednMiaryColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.JednMiaryColumn] = value;
+                }
+            }
+            
+            public string VatProcent {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycjeCennika.VatProcentColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.VatProcentColumn] = value;
+                }
+            }
+            
             public string SWW {
                 get {
                     try {
@@ -9637,42 +9674,96 @@ namespace Faktura {
                 }
             }
             
-            public decimal VatProcent {
+            public decimal CenaNetto {
                 get {
                     try {
-                        return ((decimal)(this[this.tablePozycjeCennika.VatProcentColumn]));
+                        return ((decimal)(this[this.tablePozycjeCennika.CenaNettoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tablePozycjeCennika.VatProcentColumn] = value;
+                    this[this.tablePozycjeCennika.CenaNettoColumn] = value;
                 }
             }
             
-            public bool IsIdNull() {
-                return this.IsNull(this.tablePozycjeCennika.IdColumn);
+            public decimal Cena1 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tablePozycjeCennika.Cena1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.Cena1Column] = value;
+                }
             }
             
-            public void SetIdNull() {
-                this[this.tablePozycjeCennika.IdColumn] = System.Convert.DBNull;
+            public decimal Cena2 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tablePozycjeCennika.Cena2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.Cena2Column] = value;
+                }
             }
             
-            public bool IsCenaNettoNull() {
-                return this.IsNull(this.tablePozycjeCennika.CenaNettoColumn);
+            public decimal Cena3 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tablePozycjeCennika.Cena3Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.Cena3Column] = value;
+                }
             }
             
-            public void SetCenaNettoNull() {
-                this[this.tablePozycjeCennika.CenaNettoColumn] = System.Convert.DBNull;
+            public decimal Cena4 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tablePozycjeCennika.Cena4Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.Cena4Column] = value;
+                }
             }
             
-            public bool IsJednMiaryNull() {
-                return this.IsNull(this.tablePozycjeCennika.JednMiaryColumn);
+            public decimal Cena5 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tablePozycjeCennika.Cena5Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycjeCennika.Cena5Column] = value;
+                }
             }
             
-            public void SetJednMiaryNull() {
-                this[this.tablePozycjeCennika.JednMiaryColumn] = System.Convert.DBNull;
+            public bool IsRodzajNull() {
+                return this.IsNull(this.tablePozycjeCennika.RodzajColumn);
+            }
+            
+            public void SetRodzajNull() {
+                this[this.tablePozycjeCennika.RodzajColumn] = System.Convert.DBNull;
             }
             
             public bool IsKodCennikaNull() {
@@ -9731,12 +9822,12 @@ namespace Faktura {
                 this[this.tablePozycjeCennika.NazwaPozycji5Column] = System.Convert.DBNull;
             }
             
-            public bool IsSWWNull() {
-                return this.IsNull(this.tablePozycjeCennika.SWWColumn);
+            public bool IsJednMiaryNull() {
+                return this.IsNull(this.tablePozycjeCennika.JednMiaryColumn);
             }
             
-            public void SetSWWNull() {
-                this[this.tablePozycjeCennika.SWWColumn] = System.Convert.DBNull;
+            public void SetJednMiaryNull() {
+                this[this.tablePozycjeCennika.JednMiaryColumn] = System.Convert.DBNull;
             }
             
             public bool IsVatProcentNull() {
@@ -9745,6 +9836,62 @@ namespace Faktura {
             
             public void SetVatProcentNull() {
                 this[this.tablePozycjeCennika.VatProcentColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSWWNull() {
+                return this.IsNull(this.tablePozycjeCennika.SWWColumn);
+            }
+            
+            public void SetSWWNull() {
+                this[this.tablePozycjeCennika.SWWColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaNettoNull() {
+                return this.IsNull(this.tablePozycjeCennika.CenaNettoColumn);
+            }
+            
+            public void SetCenaNettoNull() {
+                this[this.tablePozycjeCennika.CenaNettoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCena1Null() {
+                return this.IsNull(this.tablePozycjeCennika.Cena1Column);
+            }
+            
+            public void SetCena1Null() {
+                this[this.tablePozycjeCennika.Cena1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsCena2Null() {
+                return this.IsNull(this.tablePozycjeCennika.Cena2Column);
+            }
+            
+            public void SetCena2Null() {
+                this[this.tablePozycjeCennika.Cena2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsCena3Null() {
+                return this.IsNull(this.tablePozycjeCennika.Cena3Column);
+            }
+            
+            public void SetCena3Null() {
+                this[this.tablePozycjeCennika.Cena3Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsCena4Null() {
+                return this.IsNull(this.tablePozycjeCennika.Cena4Column);
+            }
+            
+            public void SetCena4Null() {
+                this[this.tablePozycjeCennika.Cena4Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsCena5Null() {
+                return this.IsNull(this.tablePozycjeCennika.Cena5Column);
+            }
+            
+            public void SetCena5Null() {
+                this[this.tablePozycjeCennika.Cena5Column] = System.Convert.DBNull;
             }
         }
         
@@ -10496,7 +10643,11 @@ namespace Faktura {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class SumyVATDataTable : System.Data.TypedTableBase<SumyVATRow> {
             
-            private System.Data.DataColumn columnId;
+            private System.Data.DataColumn columnRejestrFaktur;
+            
+            private System.Data.DataColumn columnNrFaktury;
+            
+            private System.Data.DataColumn columnPozVat;
             
             private System.Data.DataColumn columnNettoWartosc;
             
@@ -10535,9 +10686,21 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn IdColumn {
+            public System.Data.DataColumn RejestrFakturColumn {
                 get {
-                    return this.columnId;
+                    return this.columnRejestrFaktur;
+                }
+            }
+            
+            public System.Data.DataColumn NrFakturyColumn {
+                get {
+                    return this.columnNrFaktury;
+                }
+            }
+            
+            public System.Data.DataColumn PozVatColumn {
+                get {
+                    return this.columnPozVat;
                 }
             }
             
@@ -10571,14 +10734,23 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public SumyVATRow AddSumyVATRow(int Id, decimal NettoWartosc, decimal VatWartosc) {
+            public SumyVATRow AddSumyVATRow(string RejestrFaktur, string NrFaktury, string PozVat, decimal NettoWartosc, decimal VatWartosc) {
                 SumyVATRow rowSumyVATRow = ((SumyVATRow)(this.NewRow()));
                 rowSumyVATRow.ItemArray = new object[] {
-                        Id,
+                        RejestrFaktur,
+                        NrFaktury,
+                        PozVat,
                         NettoWartosc,
                         VatWartosc};
                 this.Rows.Add(rowSumyVATRow);
                 return rowSumyVATRow;
+            }
+            
+            public SumyVATRow FindByRejestrFakturNrFakturyPozVat(string RejestrFaktur, string NrFaktury, string PozVat) {
+                return ((SumyVATRow)(this.Rows.Find(new object[] {
+                            RejestrFaktur,
+                            NrFaktury,
+                            PozVat})));
             }
             
             public override System.Data.DataTable Clone() {
@@ -10592,18 +10764,31 @@ namespace Faktura {
             }
             
             internal void InitVars() {
-                this.columnId = this.Columns["Id"];
+                this.columnRejestrFaktur = this.Columns["RejestrFaktur"];
+                this.columnNrFaktury = this.Columns["NrFaktury"];
+                this.columnPozVat = this.Columns["PozVat"];
                 this.columnNettoWartosc = this.Columns["NettoWartosc"];
                 this.columnVatWartosc = this.Columns["VatWartosc"];
             }
             
             private void InitClass() {
-                this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnId);
+                this.columnRejestrFaktur = new System.Data.DataColumn("RejestrFaktur", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrFaktur);
+                this.columnNrFaktury = new System.Data.DataColumn("NrFaktury", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrFaktury);
+                this.columnPozVat = new System.Data.DataColumn("PozVat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozVat);
                 this.columnNettoWartosc = new System.Data.DataColumn("NettoWartosc", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNettoWartosc);
                 this.columnVatWartosc = new System.Data.DataColumn("VatWartosc", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnVatWartosc);
+                this.Constraints.Add(new System.Data.UniqueConstraint("SumyVATKey", new System.Data.DataColumn[] {
+                                this.columnRejestrFaktur,
+                                this.columnNrFaktury,
+                                this.columnPozVat}, true));
+                this.columnRejestrFaktur.AllowDBNull = false;
+                this.columnNrFaktury.AllowDBNull = false;
+                this.columnPozVat.AllowDBNull = false;
             }
             
             public SumyVATRow NewSumyVATRow() {
@@ -10661,17 +10846,30 @@ namespace Faktura {
                 this.tableSumyVAT = ((SumyVATDataTable)(this.Table));
             }
             
-            public int Id {
+            public string RejestrFaktur {
                 get {
-                    try {
-                        return ((int)(this[this.tableSumyVAT.IdColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((string)(this[this.tableSumyVAT.RejestrFakturColumn]));
                 }
                 set {
-                    this[this.tableSumyVAT.IdColumn] = value;
+                    this[this.tableSumyVAT.RejestrFakturColumn] = value;
+                }
+            }
+            
+            public string NrFaktury {
+                get {
+                    return ((string)(this[this.tableSumyVAT.NrFakturyColumn]));
+                }
+                set {
+                    this[this.tableSumyVAT.NrFakturyColumn] = value;
+                }
+            }
+            
+            public string PozVat {
+                get {
+                    return ((string)(this[this.tableSumyVAT.PozVatColumn]));
+                }
+                set {
+                    this[this.tableSumyVAT.PozVatColumn] = value;
                 }
             }
             
@@ -10701,14 +10899,6 @@ namespace Faktura {
                 set {
                     this[this.tableSumyVAT.VatWartoscColumn] = value;
                 }
-            }
-            
-            public bool IsIdNull() {
-                return this.IsNull(this.tableSumyVAT.IdColumn);
-            }
-            
-            public void SetIdNull() {
-                this[this.tableSumyVAT.IdColumn] = System.Convert.DBNull;
             }
             
             public bool IsNettoWartoscNull() {

@@ -575,14 +575,14 @@ namespace Faktura {
                         string SposobNumeracji, 
                         string FormatNumeruFaktury, 
                         string ZnakRozdzielenia, 
-                        string RejFiskal, 
-                        string OdBrutto, 
-                        string RejWalut, 
-                        string Zaliczki, 
-                        string RejKorekt, 
-                        int NrWlasny, 
-                        string IleNaWskaznik, 
-                        string WspolnaNumeracja, 
+                        bool RejFiskal, 
+                        bool OdBrutto, 
+                        bool RejWalut, 
+                        bool Zaliczki, 
+                        bool RejKorekt, 
+                        bool NrWlasny, 
+                        int IleNaWskaznik, 
+                        bool WspolnaNumeracja, 
                         string TrescDoFK, 
                         string Oper, 
                         System.DateTime DataCzas) {
@@ -606,6 +606,11 @@ namespace Faktura {
                         DataCzas};
                 this.Rows.Add(rowFARejFaktRow);
                 return rowFARejFaktRow;
+            }
+            
+            public FARejFaktRow FindByRejestrFaktur(string RejestrFaktur) {
+                return ((FARejFaktRow)(this.Rows.Find(new object[] {
+                            RejestrFaktur})));
             }
             
             public override System.Data.DataTable Clone() {
@@ -648,21 +653,21 @@ namespace Faktura {
                 this.Columns.Add(this.columnFormatNumeruFaktury);
                 this.columnZnakRozdzielenia = new System.Data.DataColumn("ZnakRozdzielenia", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZnakRozdzielenia);
-                this.columnRejFiskal = new System.Data.DataColumn("RejFiskal", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRejFiskal = new System.Data.DataColumn("RejFiskal", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRejFiskal);
-                this.columnOdBrutto = new System.Data.DataColumn("OdBrutto", typeof(string), null, System.Data.MappingType.Element);
+                this.columnOdBrutto = new System.Data.DataColumn("OdBrutto", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOdBrutto);
-                this.columnRejWalut = new System.Data.DataColumn("RejWalut", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRejWalut = new System.Data.DataColumn("RejWalut", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRejWalut);
-                this.columnZaliczki = new System.Data.DataColumn("Zaliczki", typeof(string), null, System.Data.MappingType.Element);
+                this.columnZaliczki = new System.Data.DataColumn("Zaliczki", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZaliczki);
-                this.columnRejKorekt = new System.Data.DataColumn("RejKorekt", typeof(string), null, System.Data.MappingType.Element);
+                this.columnRejKorekt = new System.Data.DataColumn("RejKorekt", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRejKorekt);
-                this.columnNrWlasny = new System.Data.DataColumn("NrWlasny", typeof(int), null, System.Data.MappingType.Element);
+                this.columnNrWlasny = new System.Data.DataColumn("NrWlasny", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrWlasny);
-                this.columnIleNaWskaznik = new System.Data.DataColumn("IleNaWskaznik", typeof(string), null, System.Data.MappingType.Element);
+                this.columnIleNaWskaznik = new System.Data.DataColumn("IleNaWskaznik", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnIleNaWskaznik);
-                this.columnWspolnaNumeracja = new System.Data.DataColumn("WspolnaNumeracja", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWspolnaNumeracja = new System.Data.DataColumn("WspolnaNumeracja", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWspolnaNumeracja);
                 this.columnTrescDoFK = new System.Data.DataColumn("TrescDoFK", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTrescDoFK);
@@ -670,6 +675,10 @@ namespace Faktura {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("FARejFaktKey", new System.Data.DataColumn[] {
+                                this.columnRejestrFaktur}, true));
+                this.columnRejestrFaktur.AllowDBNull = false;
+                this.columnRejestrFaktur.Unique = true;
             }
             
             public FARejFaktRow NewFARejFaktRow() {
@@ -729,12 +738,7 @@ namespace Faktura {
             
             public string RejestrFaktur {
                 get {
-                    try {
-                        return ((string)(this[this.tableFARejFakt.RejestrFakturColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((string)(this[this.tableFARejFakt.RejestrFakturColumn]));
                 }
                 set {
                     this[this.tableFARejFakt.RejestrFakturColumn] = value;
@@ -797,10 +801,10 @@ namespace Faktura {
                 }
             }
             
-            public string RejFiskal {
+            public bool RejFiskal {
                 get {
                     try {
-                        return ((string)(this[this.tableFARejFakt.RejFiskalColumn]));
+                        return ((bool)(this[this.tableFARejFakt.RejFiskalColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -811,10 +815,10 @@ namespace Faktura {
                 }
             }
             
-            public string OdBrutto {
+            public bool OdBrutto {
                 get {
                     try {
-                        return ((string)(this[this.tableFARejFakt.OdBruttoColumn]));
+                        return ((bool)(this[this.tableFARejFakt.OdBruttoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -825,10 +829,10 @@ namespace Faktura {
                 }
             }
             
-            public string RejWalut {
+            public bool RejWalut {
                 get {
                     try {
-                        return ((string)(this[this.tableFARejFakt.RejWalutColumn]));
+                        return ((bool)(this[this.tableFARejFakt.RejWalutColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -839,10 +843,10 @@ namespace Faktura {
                 }
             }
             
-            public string Zaliczki {
+            public bool Zaliczki {
                 get {
                     try {
-                        return ((string)(this[this.tableFARejFakt.ZaliczkiColumn]));
+                        return ((bool)(this[this.tableFARejFakt.ZaliczkiColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -853,10 +857,10 @@ namespace Faktura {
                 }
             }
             
-            public string RejKorekt {
+            public bool RejKorekt {
                 get {
                     try {
-                        return ((string)(this[this.tableFARejFakt.RejKorektColumn]));
+                        return ((bool)(this[this.tableFARejFakt.RejKorektColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -867,10 +871,10 @@ namespace Faktura {
                 }
             }
             
-            public int NrWlasny {
+            public bool NrWlasny {
                 get {
                     try {
-                        return ((int)(this[this.tableFARejFakt.NrWlasnyColumn]));
+                        return ((bool)(this[this.tableFARejFakt.NrWlasnyColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -881,10 +885,10 @@ namespace Faktura {
                 }
             }
             
-            public string IleNaWskaznik {
+            public int IleNaWskaznik {
                 get {
                     try {
-                        return ((string)(this[this.tableFARejFakt.IleNaWskaznikColumn]));
+                        return ((int)(this[this.tableFARejFakt.IleNaWskaznikColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -895,10 +899,10 @@ namespace Faktura {
                 }
             }
             
-            public string WspolnaNumeracja {
+            public bool WspolnaNumeracja {
                 get {
                     try {
-                        return ((string)(this[this.tableFARejFakt.WspolnaNumeracjaColumn]));
+                        return ((bool)(this[this.tableFARejFakt.WspolnaNumeracjaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -949,14 +953,6 @@ namespace Faktura {
                 set {
                     this[this.tableFARejFakt.DataCzasColumn] = value;
                 }
-            }
-            
-            public bool IsRejestrFakturNull() {
-                return this.IsNull(this.tableFARejFakt.RejestrFakturColumn);
-            }
-            
-            public void SetRejestrFakturNull() {
-                this[this.tableFARejFakt.RejestrFakturColumn] = System.Convert.DBNull;
             }
             
             public bool IsNazwaNull() {

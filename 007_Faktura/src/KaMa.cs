@@ -31,7 +31,7 @@ namespace Faktura
             KaMa.baza = baza1;
         }
 
-        public static KaMa DajObiekt(int pSyZak, int pSyMag, string pSyMat, int pWyrCen)
+        public static KaMa DajObiekt(int? pSyZak, int? pSyMag, string pSyMat, int? pWyrCen)
         {
             DataTable dt = baza.PolDajDT_DA("select k.*, i.NaMat from KaMa k left outer join KaIM i on i.SyMat=k.SyMat and i.WyrCen=k.WyrCen " +
                 "where k.SyZak=@0 and k.SyMag=@1 and k.SyMat=@2 and k.WyrCen=@3",

@@ -186,7 +186,7 @@ namespace Infra.GarmeTor {
         /// np. w automatacjach zakupowo-sprzedażowych
         /// </summary>
         /// <param name="vSySlows">Tablica określająca SySlowy, z którch wylistowani zostaną Kontrahenci</param>
-        public Counterparty Szukaj(string[] vSySlows, IWin32Window oknoRodzica) {
+        public XSlKth Szukaj(string[] vSySlows, IWin32Window oknoRodzica) {
             return Szukaj(vSySlows, null, null, oknoRodzica);
         }
 
@@ -201,7 +201,7 @@ namespace Infra.GarmeTor {
         /// </summary>
         /// <param name="vSySlow">Określenie SySlowu do którego należy wybrany przez użytkownika kontrahent</param>
         /// <param name="vSyKth">Określenie Sykth (symbolu kontrahenta), kursor frimatu zostanie ustawiony na tym kontrahencie</param>
-        public Counterparty Szukaj(string vSySlow, string vSyKth, IWin32Window oknoRodzica) {
+        public XSlKth Szukaj(string vSySlow, string vSyKth, IWin32Window oknoRodzica) {
             return Szukaj(new string[] { vSySlow }, vSySlow, vSyKth, oknoRodzica);
         }
 
@@ -209,7 +209,7 @@ namespace Infra.GarmeTor {
         /// <param name="sySlowWybrKth">SySlow kontrahenta, wartość NULL oznacza okreslenie w okę formatu</param>
         /// <param name="syKthWybrKth">Sykth (symbol kontrahenta), wartość NULL oznacza określenie w oknie formatu</param>
         /// <param name="oknoRodzica">Obiekt okna rodzica</param>
-        public Counterparty Szukaj(string[] vSySlows, string sySlowWybrKth, string syKthWybrKth, IWin32Window oknoRodzica) {
+        public XSlKth Szukaj(string[] vSySlows, string sySlowWybrKth, string syKthWybrKth, IWin32Window oknoRodzica) {
             if (!upr.CzyUprawniony("XX", "SLOW", "KONTRAH")) {
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
                 return null;
@@ -231,7 +231,7 @@ namespace Infra.GarmeTor {
             fSzuk = new FrmXSlKth(this, upr, true);
             fSzuk.UstawSzukanie();
             fSzuk.Szukaj(sySlowWybrKth, syKthWybrKth, oknoRodzica);
-            return znaleziony;
+            return znaleziony == null ? null : new XSlKth(znaleziony);
         }
 
         #region methods used by form

@@ -202,6 +202,12 @@ namespace Infra.GarmeTor
             return frmMain.Szukaj(oknoRodzica);
         }
 
+        // the name the modules (Faktura) call Search by
+        public XSlowPomPozycje Szukaj(String pSlownik, IWin32Window oknoRodzica)
+        {
+            return Search(pSlownik, oknoRodzica);
+        }
+
 
         #endregion
     }

@@ -651,7 +651,9 @@ LEFT OUTER JOIN AdresyEMail_CTE
         public enum TrybAuto
         {
             Sequential,
-            WgPrzedzialow
+            WgPrzedzialow,
+            // the name the modules (Faktura) use for Sequential
+            ciagla = Sequential
         }
 
         /// <summary>

@@ -29,7 +29,9 @@ namespace Infra.GarmeTor
         public string nIP { get { return Nip; } set { Nip = value; } }
         public string nIPKlucz { get { return NipKey; } set { NipKey = value; } }
 
-        private XSlKth(Counterparty k)
+        public bool Modyfikuj() { return Update(); }
+
+        internal XSlKth(Counterparty k)
         {
             foreach (FieldInfo f in typeof(Counterparty).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 f.SetValue(this, f.GetValue(k));

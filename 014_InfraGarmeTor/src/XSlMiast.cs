@@ -279,6 +279,37 @@ WHERE   m.NrMiasta = @0";
             return ent;
         }
 
+        // Names the modules (Faktura) use for the renamed members.
+        public string nazwaKlucz { get { return KeyName; } set { KeyName = value; } }
+        public string syKraj { get { return CountryCode; } set { CountryCode = value; } }
+        public static String ObliczNazwaKlucz(string nazwa) { return ComputeKeyName(nazwa); }
+        public bool Modyfikuj() { return Update(); }
+
+        /// <summary>Czy w kraju syKraj jest miejscowość o kluczu nazwy nazwaKlucz.</summary>
+        public static bool CzyIstniejeNazwaKluczWKraju(string nazwaKlucz, string syKraj)
+        {
+            DataTable dt = baza.PolDajDT_DA("select nrMiasta from XSlMiast where nazwaKlucz=@0 AND syKraj=@1",
+                nazwaKlucz, DbType.String, nazwaKlucz.Length, syKraj, DbType.String, syKraj.Length);
+            return dt.Rows.Count > 0;
+        }
+
+        /// <summary>Numer polskiej miejscowości o kluczu nazwy obliczonym z nazwy; 0, gdy jej nie ma.</summary>
+        public static int SzukajNMiastaPLpoKluczu(string nazwa)
+        {
+            string klucz = ComputeKeyName(nazwa);
+            DataTable dt = baza.PolDajDT_DA("select nrMiasta from XSlMiast where nazwaKlucz=@0 AND syKraj='PL' order by nrMiasta",
+                klucz, DbType.String, klucz.Length);
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0]["nrMiasta"]) : 0;
+        }
+
+        /// <summary>Numer miejscowości o nazwie nazwa w kraju syKraj; 0, gdy jej nie ma.</summary>
+        public static int SzukajNMiastaWKraj(string nazwa, string syKraj)
+        {
+            DataTable dt = baza.PolDajDT_DA("select nrMiasta from XSlMiast where nMiasta=@0 AND syKraj=@1 order by nrMiasta",
+                nazwa, DbType.String, nazwa.Length, syKraj, DbType.String, syKraj.Length);
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0]["nrMiasta"]) : 0;
+        }
+
         public static void SetBaza(DostepBd baza1)
         {
             baza = baza1;

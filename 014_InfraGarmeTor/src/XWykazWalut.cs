@@ -12,7 +12,7 @@ namespace Infra.GarmeTor
         {
         }
 
-        private XWykazWalut(CurrencyList w)
+        internal XWykazWalut(CurrencyList w)
         {
             foreach (FieldInfo f in typeof(CurrencyList).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 f.SetValue(this, f.GetValue(w));

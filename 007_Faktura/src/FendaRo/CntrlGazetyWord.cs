@@ -8,6 +8,8 @@ using Infra.GarmeTor;
 
 namespace Faktura.FendaRo
 {
+    // XOkresy.dll also holds a namespace XOkresy, which would hide this type from a using outside the namespace.
+    using XOkresy = Infra.GarmeTor.XOkresy;
     public class CntrlGazetyWord
     {
         public Uprawnienia upr;

@@ -417,12 +417,12 @@ namespace Faktura.FendaRo {
                         string WystawilSymbol, 
                         System.DateTime DataWystaw, 
                         System.DateTime DataZwrotu, 
-                        string WystawionaFaktura, 
+                        bool WystawionaFaktura, 
                         decimal IloscZwrot, 
                         string OdbieraWZ, 
                         System.DateTime DataCzas, 
                         decimal Cena, 
-                        string Wskaznik) {
+                        bool Wskaznik) {
                 FAGOperacRow rowFAGOperacRow = ((FAGOperacRow)(this.NewRow()));
                 rowFAGOperacRow.ItemArray = new object[] {
                         Rok,
@@ -495,7 +495,7 @@ namespace Faktura.FendaRo {
                 this.Columns.Add(this.columnDataWystaw);
                 this.columnDataZwrotu = new System.Data.DataColumn("DataZwrotu", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataZwrotu);
-                this.columnWystawionaFaktura = new System.Data.DataColumn("WystawionaFaktura", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWystawionaFaktura = new System.Data.DataColumn("WystawionaFaktura", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWystawionaFaktura);
                 this.columnIloscZwrot = new System.Data.DataColumn("IloscZwrot", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnIloscZwrot);
@@ -505,7 +505,7 @@ namespace Faktura.FendaRo {
                 this.Columns.Add(this.columnDataCzas);
                 this.columnCena = new System.Data.DataColumn("Cena", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCena);
-                this.columnWskaznik = new System.Data.DataColumn("Wskaznik", typeof(string), null, System.Data.MappingType.Element);
+                this.columnWskaznik = new System.Data.DataColumn("Wskaznik", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWskaznik);
             }
             
@@ -704,10 +704,10 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public string WystawionaFaktura {
+            public bool WystawionaFaktura {
                 get {
                     try {
-                        return ((string)(this[this.tableFAGOperac.WystawionaFakturaColumn]));
+                        return ((bool)(this[this.tableFAGOperac.WystawionaFakturaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -774,10 +774,10 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public string Wskaznik {
+            public bool Wskaznik {
                 get {
                     try {
-                        return ((string)(this[this.tableFAGOperac.WskaznikColumn]));
+                        return ((bool)(this[this.tableFAGOperac.WskaznikColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
