@@ -643,12 +643,3 @@ CREATE TABLE kaopis (
 )
 GO
 
--- FKOkresySprawozdawcze: okresy sprawozdawcze (miesiące) okresu obrachunkowego księgowości (CntrlZarzadzanieRaportami, Infra.Labels)
-CREATE TABLE FKOkresySprawozdawcze (
-    OkresO int NOT NULL,
-    Rok int NOT NULL,
-    Mies int NOT NULL,
-    Status char(1) NULL,
-    CONSTRAINT PK_FKOkresySprawozdawcze PRIMARY KEY (OkresO, Rok, Mies)
-)
-GO
