@@ -5,7 +5,6 @@ using Infra.Formy;
 using Infra.Standardy;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
-using Infra.Funkcje;
 
 namespace CRM
 {

@@ -1,0 +1,92 @@
+-- Tabele modułu CRM (CRM.dll) w postaci SQL Servera, którą czyta też SQLite (SqliteDostepBd.NowaBaza /
+-- WykonajSkrypt). Kolumny i typy z poleceń klas CRM* (DbType parametrów: AnsiString -> varchar, Int32 -> int,
+-- Boolean -> bit).
+
+-- Statusy realizacji zleceń (CRMStatusyRealizacji); CzyMailPrzyStarcie: przy zmianie na ten status trzeba wysłać e-mail.
+CREATE TABLE CRMStatusyRealizacji (
+    StatusSymbol varchar(10) NOT NULL,
+    Nazwa varchar(60) NULL,
+    CzyMailPrzyStarcie bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMStatusyRealizacji PRIMARY KEY (StatusSymbol)
+)
+GO
+
+-- Nazwy statusów w językach (CRMStatusyRealizacjiJez).
+CREATE TABLE CRMStatusyRealizacjiJez (
+    StatusSymbol varchar(10) NOT NULL,
+    Jezyk varchar(10) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMStatusyRealizacjiJez PRIMARY KEY (StatusSymbol, Jezyk)
+)
+GO
+
+-- Statusy operatora (CRMStatusyOperatora): StatusStartowy 1 - z których może zmieniać, 0 - na które może zmienić;
+-- brak wierszy danego rodzaju: wszystkie.
+CREATE TABLE CRMStatusyOperatora (
+    Operat varchar(20) NOT NULL,
+    StatusSymbol varchar(10) NOT NULL,
+    StatusStartowy bit NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMStatusyOperatora PRIMARY KEY (Operat, StatusSymbol, StatusStartowy)
+)
+GO
+
+-- Zlecenia (nagłówki), z poleceń klasy CRMZlecNag.
+CREATE TABLE CRMZlecNag (
+    NrZlec varchar(100) NOT NULL,
+    NrZlecNumer int NULL,
+    KodGrupyProduktow varchar(100) NULL,
+    DataZlec datetime NULL,
+    DataRealizacji datetime NULL,
+    SymbolZaplaty varchar(100) NULL,
+    TerminZaplaty datetime NULL,
+    Realizuje varchar(100) NULL,
+    StatusRealizacji varchar(100) NULL,
+    OkresO int NULL,
+    ZakladRealiz varchar(100) NULL,
+    PlatnikSySlow varchar(100) NULL,
+    PlatnikSyKth varchar(100) NULL,
+    PlatnikIdMedia varchar(100) NULL,
+    PlatnikIdMediaTel varchar(100) NULL,
+    Zaplacono bit NULL,
+    Uwagi varchar(max) NULL,
+    UwagiFakt varchar(max) NULL,
+    Zrodlo varchar(100) NULL,
+    ZrodloNick varchar(100) NULL,
+    OdbiorcaSySlow varchar(100) NULL,
+    OdbiorcaSyKth varchar(100) NULL,
+    OdbiorcaTypKth char(1) NULL,
+    OdbiorcaSyKraj varchar(100) NULL,
+    OdbiorcaNaSkrKth varchar(100) NULL,
+    OdbiorcaNaKth1 varchar(100) NULL,
+    OdbiorcaNaKth2 varchar(100) NULL,
+    OdbiorcaNaKth3 varchar(100) NULL,
+    OdbiorcaNaKth4 varchar(100) NULL,
+    OdbiorcaNaKth5 varchar(100) NULL,
+    OdbiorcaNaKth6 varchar(100) NULL,
+    OdbiorcaKodPoczt varchar(100) NULL,
+    OdbiorcaPoczta varchar(100) NULL,
+    OdbiorcaMiejscowosc varchar(100) NULL,
+    OdbiorcaUlica varchar(100) NULL,
+    OdbiorcaNrDomu varchar(100) NULL,
+    OdbiorcaNrLokalu varchar(100) NULL,
+    OdbiorcaNIP varchar(100) NULL,
+    OdbiorcaTel varchar(100) NULL,
+    SyWaluty varchar(100) NULL,
+    WartoscZlec decimal(18,2) NULL,
+    KategoriaKolor varchar(100) NULL,
+    SyJezyka varchar(100) NULL,
+    RejestrFaktur varchar(100) NULL,
+    MiesiacSprzedazy int NULL,
+    NrFaktury int NULL,
+    RokSprzedazy int NULL,
+    Oper varchar(100) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZlecNag PRIMARY KEY (NrZlec)
+)
+GO
