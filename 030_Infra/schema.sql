@@ -101,3 +101,15 @@ CREATE TABLE KPTerminy (
     CONSTRAINT PK_KPTerminy PRIMARY KEY (AkcjaTermin, Termin)
 )
 GO
+
+-- Miejsca pracy i ich znaczniki (wiersz z IdRodzica=IdMPracy to miejsce pracy): KPSlMPracy, CtrlKPSlMPracy, SlMPracy.
+CREATE TABLE KPSlMPracy (
+    IdRodzica smallint NOT NULL,
+    IdMPracy smallint NOT NULL,
+    Znacznik varchar(255) NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlMPracy PRIMARY KEY (IdRodzica, IdMPracy)
+)
+GO

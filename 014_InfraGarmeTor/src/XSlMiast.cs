@@ -279,6 +279,14 @@ WHERE   m.NrMiasta = @0";
             return ent;
         }
 
+        //zwraca obiekt o danym numerze lub null
+        public static XSlMiast DajObiekt(int nrMiasta)
+        {
+            DataTable dt = baza.PolDajDT_DA("select nrMiasta, nMiasta, lpGmina, nazwaKlucz, syKraj, komentarzKodPoczt, komentarzSyWoj, miastoWies, oper, dataCzas "
+            + "from XSlMiast where nrMiasta=@0", nrMiasta, DbType.Int32, 4);
+            return dt.Rows.Count > 0 ? DataRow2XSlMiast(dt.Rows[0]) : null;
+        }
+
         public static void SetBaza(DostepBd baza1)
         {
             baza = baza1;

@@ -19,7 +19,7 @@ namespace Infra.KP.Slowniki
 
         #endregion
 
-        public Bezpieczenstwo.Uprawnienia UprawnieniaOperatora { get { return refCtrl.UprawnieniaOperatora; } }
+        public Infra.Bezpieczenstwo.Uprawnienia UprawnieniaOperatora { get { return refCtrl.UprawnieniaOperatora; } }
 
         public void WywolanieInfraMenu(IWin32Window oknoRodzica)
         {
