@@ -109,3 +109,71 @@ CREATE TABLE FKRejestry (
     CONSTRAINT PK_FKRejestry PRIMARY KEY (OkresO, SyRejestru)
 )
 GO
+
+-- Interfejs dokumentów obcych systemów (MAGIC): nagłówki i pozycje czekające na dekretację.
+CREATE TABLE XIDokNagDoD (
+    OkresO smallint NOT NULL,
+    Rok smallint NOT NULL,
+    Mies smallint NOT NULL,
+    SyDokumentu varchar(20) NOT NULL,
+    SyRejestru varchar(6) NOT NULL,
+    DokNr varchar(30) NOT NULL,
+    DowodNr varchar(30) NOT NULL,
+    DokDtWys datetime NULL,
+    Tresc varchar(250) NULL,
+    SySlow varchar(6) NOT NULL,
+    Analityka varchar(30) NOT NULL,
+    OperWczytuje varchar(20) NULL,
+    DataCzasWczytania datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XIDokNagDoD PRIMARY KEY (OkresO, Rok, Mies, SyDokumentu, SyRejestru, DokNr, DowodNr, SySlow, Analityka)
+)
+GO
+
+CREATE TABLE XIPozDoD (
+    Rok smallint NOT NULL,
+    NrDokumentu varchar(30) NOT NULL,
+    LpPozDok int NOT NULL,
+    CzyZaksFK bit NOT NULL,
+    Kwota1 decimal(18, 2) NULL,
+    Tresc1 varchar(250) NULL,
+    KontoWN varchar(60) NULL,
+    KontoMA varchar(60) NULL
+)
+GO
+
+-- Dowody księgowe (nagłówki) i ich dekrety.
+CREATE TABLE FKDowNag (
+    OkresO smallint NOT NULL,
+    Rok smallint NOT NULL,
+    Mies smallint NOT NULL,
+    DowodNr varchar(30) NOT NULL,
+    SyDanych varchar(10) NULL,
+    SyDokumentu varchar(20) NULL,
+    SyRejestru varchar(6) NULL,
+    DowodTresc varchar(250) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FKDowNag PRIMARY KEY (OkresO, Rok, Mies, DowodNr)
+)
+GO
+
+CREATE TABLE FKDekrety (
+    OkresO smallint NOT NULL,
+    Rok smallint NOT NULL,
+    Mies smallint NOT NULL,
+    DowodNr varchar(30) NOT NULL,
+    NrPozycjiKs int NOT NULL,
+    NrDekretu int NOT NULL,
+    KontoWN varchar(60) NULL,
+    KontoMA varchar(60) NULL,
+    DekretKwotaWN decimal(18, 2) NULL,
+    DekretKwotaMA decimal(18, 2) NULL,
+    DekretTresc varchar(250) NULL,
+    DekretDokNr varchar(30) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FKDekrety PRIMARY KEY (OkresO, Rok, Mies, DowodNr, NrPozycjiKs, NrDekretu)
+)
+GO
