@@ -218,6 +218,9 @@ CREATE TABLE FKDekrety (
     DataOperacji datetime NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
+    NrPozycjiKs int NOT NULL,
+    NrDekretu int NOT NULL,
+    DekretDokNr varchar(30) NULL,
     CONSTRAINT PK_FKDekrety PRIMARY KEY (OkresO, FKDekretKlucz)
 )
 GO
@@ -297,5 +300,38 @@ CREATE TABLE FKZnacznikiWykaz (
     ZnacznikiSymb varchar(20) NOT NULL,
     ZnacznikiSymbNz varchar(255) NULL,
     CONSTRAINT PK_FKZnacznikiWykaz PRIMARY KEY (OkresO, ZnacznikiGrupa, ZnacznikiSymb)
+)
+GO
+
+-- Interfejs dokumentów obcych systemów (MAGIC): nagłówki i pozycje czekające na dekretację.
+CREATE TABLE XIDokNagDoD (
+    OkresO smallint NOT NULL,
+    Rok smallint NOT NULL,
+    Mies smallint NOT NULL,
+    SyDokumentu varchar(20) NOT NULL,
+    SyRejestru varchar(6) NOT NULL,
+    DokNr varchar(30) NOT NULL,
+    DowodNr varchar(30) NOT NULL,
+    DokDtWys datetime NULL,
+    Tresc varchar(250) NULL,
+    SySlow varchar(6) NOT NULL,
+    Analityka varchar(30) NOT NULL,
+    OperWczytuje varchar(20) NULL,
+    DataCzasWczytania datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XIDokNagDoD PRIMARY KEY (OkresO, Rok, Mies, SyDokumentu, SyRejestru, DokNr, DowodNr, SySlow, Analityka)
+)
+GO
+
+CREATE TABLE XIPozDoD (
+    Rok smallint NOT NULL,
+    NrDokumentu varchar(30) NOT NULL,
+    LpPozDok int NOT NULL,
+    CzyZaksFK bit NOT NULL,
+    Kwota1 decimal(18, 2) NULL,
+    Tresc1 varchar(250) NULL,
+    KontoWN varchar(60) NULL,
+    KontoMA varchar(60) NULL
 )
 GO
