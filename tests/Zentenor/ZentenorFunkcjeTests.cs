@@ -111,6 +111,20 @@ namespace Infra.Tests.Zentenor
             Assert.Equal("M", AMNKaSTraBAKatUbezp.DajObiekt(2024, 3, 4, "M/1").katUbezp);
         }
 
+        // Opis jak zapisuje go to okno ("" dla nowego węzła); wiersz z Opis NULL przerywa Load (StrongTypingException).
+        [Fact]
+        public void KategorieEdycja_DrzewoKategoriiRoku()
+        {
+            baza.PolBezW("insert into AMKatUbezp(Rok, Kod, Poziom, Nazwa, Opis) values (2024, '1', 0, 'Maszyny', '')");
+            baza.PolBezW("insert into AMKatUbezp(Rok, Kod, Poziom, Nazwa, Ojciec, Opis) values (2024, '2', 1, 'Tokarki', '1', 'CNC')");
+            string[] wezly = null;
+            Func<Exception> blad = GdyOkno<FrmKategorieUbezpieczenioweEdycja>(okno =>
+                wezly = okno.AsList().Select(n => n.Text).ToArray());
+            Uruchom(typeof(CntrlKategorieUbezpieczeniowe), "PokazEdycja");
+            Assert.Null(blad());
+            Assert.Equal(new[] { "Maszyny (1)", "Tokarki (2)" }, wezly);
+        }
+
         [Fact]
         public void WyborRoku_OknoZLatamiKartoteki()
         {
