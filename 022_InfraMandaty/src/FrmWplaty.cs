@@ -254,7 +254,7 @@ namespace Infra.Mandaty
                             mdt.nrKol, 
                             i,
                             drSzcz.IsNrRatyNull() ? (int?)null : drSzcz.NrRaty,
-                            drSzcz.IsNrUpomnieniaNull() ? (int?)null : drSzcz.NrUpomnienia,
+                            drSzcz.IsNrUpomnieniaNull() ? (string)null : drSzcz.NrUpomnienia,
                             drSzcz.RodzWplaty[0], 
                             -drSzcz.Naleznosc, 
                             DateTime.Today,

@@ -248,7 +248,7 @@ namespace Infra.Mandaty
                         // read order. Only the first character of RodzWplaty and RodzStawki is
                         // carried over.
                         MDTWplatySzczegolyWITD szczegolDopisz = new MDTWplatySzczegolyWITD(wplata.nrDec, wplata.nrKol,
-                            i, szczegol.IsNrRatyNull() ? (int?)null : szczegol.NrRaty, szczegol.IsNrUpomnieniaNull() ? (int?)null : szczegol.NrUpomnienia, szczegol.RodzWplaty[0],
+                            i, szczegol.IsNrRatyNull() ? (int?)null : szczegol.NrRaty, szczegol.IsNrUpomnieniaNull() ? (string)null : szczegol.NrUpomnienia, szczegol.RodzWplaty[0],
                             -szczegol.Naleznosc, DateTime.Today, szczegol.RodzStawki[0], -szczegol.Stawka, 0, DateTime.Today, DateTime.Today, -szczegol.Odsetki, upr.Login, DateTime.Now);
 
                         listaSzczegolow.Add(szczegolDopisz);

@@ -53,16 +53,16 @@ namespace Infra.Mandaty.OdsetkiWITD
             rptTabelaNaglowkowINFRA.DataSource.Recordset = bs;
             rptTabelaNumerowINFRA.DataSource.Recordset = bs;
 
-            Wydruki.Prezentacja.FrmWydruk frmW = null;
+            global::Wydruki.Prezentacja.FrmWydruk frmW = null;
             // The 100ProgFK_ parameter picks the layouts. "INFRA" uses the INFRA report set, and
             // any other value uses the standard one.
             if (MDTParGlob.DajObiekt("100ProgFK_").tekstParam != "INFRA")
             {
-                frmW = new Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-ODS-OKRESWITD", rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, bs, new Dictionary<string, string>());
+                frmW = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-ODS-OKRESWITD", rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, bs, new Dictionary<string, string>());
             }
             else
             {
-                frmW = new Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-ODS-OKRESWITD", rptRapWyboru, null, rptTabelaNaglowkowINFRA, rptTabelaNumerowINFRA, rptDetaleINFRA, null, bs, new Dictionary<string, string>());
+                frmW = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "MDT", "MDT-ODS-OKRESWITD", rptRapWyboru, null, rptTabelaNaglowkowINFRA, rptTabelaNumerowINFRA, rptDetaleINFRA, null, bs, new Dictionary<string, string>());
             }
 
             // The dialog is shown only when FrmWydruk was not cancelled while it was being built.
