@@ -68,12 +68,15 @@ namespace Infra.NFK.ObceSystemy
                 foreach (DataRow p in poz.Rows)
                 {
                     nrDekretu++;
-                    baza.PolBezW("insert into FKDekrety(OkresO, Rok, Mies, DowodNr, NrPozycjiKs, NrDekretu, KontoWN, KontoMA, DekretKwotaWN, DekretKwotaMA, DekretTresc, DekretDokNr, Oper, DataCzas) values (@0, @1, @2, @3, 1, @4, @5, @6, @7, @7, @8, @9, @10, @11)",
+                    // Klucz dekretu jak przy zapisie dowodu (CntrlObslugaDowodow): numer dowodu / numer dekretu.
+                    string klucz = dowodNr + "/" + nrDekretu;
+                    baza.PolBezW("insert into FKDekrety(OkresO, Rok, Mies, DowodNr, NrPozycjiKs, NrDekretu, KontoWN, KontoMA, DekretKwotaWN, DekretKwotaMA, DekretTresc, DekretDokNr, Oper, DataCzas, SyRejestru, FKDekretKlucz) values (@0, @1, @2, @3, 1, @4, @5, @6, @7, @7, @8, @9, @10, @11, @12, @13)",
                         new object[] { okresO, DbType.Int16, 2, Convert.ToInt16(n["Rok"]), DbType.Int16, 2, Convert.ToInt16(n["Mies"]), DbType.Int16, 2, dowodNr, DbType.AnsiString, dowodNr.Length,
                             nrDekretu, DbType.Int32, 4, p["KontoWN"], DbType.AnsiString, p["KontoWN"].ToString().Length + 1,
                             p["KontoMA"], DbType.AnsiString, p["KontoMA"].ToString().Length + 1, new Paczka(Convert.ToDecimal(p["Kwota1"]), 18, 2), DbType.Decimal, 5,
                             p["Tresc1"], DbType.AnsiString, p["Tresc1"].ToString().Length + 1, n["DokNr"], DbType.AnsiString, n["DokNr"].ToString().Length + 1,
-                            oper, DbType.AnsiString, oper.Length, DateTime.Now, DbType.DateTime, 4 });
+                            oper, DbType.AnsiString, oper.Length, DateTime.Now, DbType.DateTime, 4,
+                            n["SyRejestru"], DbType.AnsiString, n["SyRejestru"].ToString().Length + 1, klucz, DbType.AnsiString, klucz.Length });
                 }
                 baza.PolBezW("update XIPozDoD set CzyZaksFK=1 where Rok=@0 and NrDokumentu=@1 and CzyZaksFK=0",
                     new object[] { Convert.ToInt16(n["Rok"]), DbType.Int16, 2, n["DokNr"], DbType.AnsiString, n["DokNr"].ToString().Length + 1 });

@@ -29,9 +29,10 @@ namespace Infra.Tests.GarmeTor.NFK
                 typeof(FrmInfra).GetField("licencje", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, new Hashtable { { "Infra", infra } });
                 typeof(FrmInfra).GetField("upr", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, upr);
                 System.IntPtr uchwyt = frm.Handle;
-                ExternalInterfaceLocalObject.Init(18117, frm);
-
-                bool wynik = new ExternalInterfaceLocalObject().Ksieguj("1", "JAN");
+                // Jak ExternalInterfaceLocalObject.Ksieguj(okres, oper) (kanał interfejsu zewnętrznego otwiera już test
+                // ExternalConnector, a w procesie może być jeden): Run okna głównego, potem wynik logiczny.
+                frm.Run("NFK.dll", "Infra.NFK.ObceSystemy.CntrlObceSystemy", "DekretacjaMagic", "JAN", "1", null);
+                bool wynik = frm.GetBoolResult();
                 Assert.Empty(komunikaty);
                 Assert.True(wynik);
             }
