@@ -145,6 +145,16 @@ namespace Infra.Tests.Okresy
         public void Dopisz_ProponujeKolejnyNumerIOkresPoOstatnim()
         {
             Dodaj(1, new DateTime(2024, 4, 1), new DateTime(2025, 3, 31));
+            // Nowy okres otwiera się też w GarmeTor.dll z folderu programu: okno kopiowania tabel zamykane po końcu kopiowania.
+            BazaTestowa.FolderProgramuJakInfraExe();
+            Timer kopiowanie = new Timer { Interval = 100 };
+            kopiowanie.Tick += (s, e) =>
+            {
+                Form k = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmGarmeTorOkresyModulyKopiowanieTabel");
+                if (k != null && k.Controls.Find("btnAnuluj", true).Single().Text == "&Zamknij")
+                    k.Close();
+            };
+            kopiowanie.Start();
             Func<Exception> blad = GdyOkno<FrmXOkresy>(okno =>
             {
                 Func<Exception> bladDm = GdyOkno<Form>(dm =>
@@ -159,6 +169,7 @@ namespace Infra.Tests.Okresy
             });
 
             Uruchom("PokazSlownik");
+            kopiowanie.Dispose();
 
             Assert.Null(blad());
             Okres nowy = Okres.DajXOkres(2);
