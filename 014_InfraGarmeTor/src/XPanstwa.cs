@@ -108,6 +108,8 @@ namespace Infra.GarmeTor
         public string NameEn = "";
         public string kontynent = "";
         public bool IsEu = false;
+        /// <summary>Kraj Unii Europejskiej (kolumna czyUE) pod nazwą, której używają moduły.</summary>
+        public bool czyUE { get { return IsEu; } set { IsEu = value; } }
         public string status = "";
         public bool aktywne = false;
         public string syWaluty = "";

@@ -43,5 +43,14 @@ namespace Infra.GarmeTor
             Counterparty k = GetObject(sySlow, syKth);
             return k == null ? null : new XSlKth(k);
         }
+
+        /// <summary>Kontrahenci o danym NIP bez kresek i spacji (kolumna NIPKlucz).</summary>
+        public static System.Data.DataTable DajXSlKthZNIPKlucz(string nip) { return GetByNipKey(nip); }
+
+        /// <summary>Kontrahenci o danym numerze VAT UE.</summary>
+        public static System.Data.DataTable DajXSlKthZNIPUE(string nipUE) { return GetByNipEu(nipUE); }
+
+        /// <summary>Kontrahent z wiersza tabeli XSlKth.</summary>
+        public static new XSlKth DataRow2XSlKth(System.Data.DataRow dr) { return new XSlKth(Counterparty.DataRow2XSlKth(dr)); }
     }
 }

@@ -62,7 +62,7 @@ namespace Infra.Tests.MenuMaker
             Wywolaj(edytor, "WczytajDll", typeof(Infra.PakietPrzewozowy.PPParGlob).Assembly.Location);
             TreeView dll = Pole<TreeView>(edytor, "trvDll");
             TreeNode system = dll.Nodes.Cast<TreeNode>().Single(n => n.Text == "PP");
-            Assert.Equal(new[] { "Parametry modułu INFRA Pakiet Przewozowy" }, system.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            Assert.Equal(new[] { "Parametry modułu INFRA Pakiet Przewozowy", "Transporty", "Transporty2" }, system.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
             dll.SelectedNode = system.Nodes[0];
             menu.SelectedNode = menu.Nodes[0];
             Wywolaj(edytor, "mnuDodajWezel_Click", null, null);

@@ -215,7 +215,7 @@ namespace Infra.PakietPrzewozowy.Formularze
                 return null;
         }
 
-        internal void UzupelnijTranportODaneSent110(Infra.Interfejsy.WCF.PPTransporty transport, Formularz formularz)
+        internal void UzupelnijTranportODaneSent110(PPTransporty transport, Formularz formularz)
         {
             Sent110_1.CntrlFormularz cntrl = new Sent110_1.CntrlFormularz(upr);
             // Only the number and the three keys are copied. Every other transport field is left
@@ -233,7 +233,7 @@ namespace Infra.PakietPrzewozowy.Formularze
         /// addresses. The transport object passed in is changed directly and is also the Transport
         /// in the result.
         /// </summary>
-        internal Transporty.DaneTransportu OdczytajDaneTransporuZSent110(Infra.Interfejsy.WCF.PPTransporty transport, Formularz formularz)
+        internal Transporty.DaneTransportu OdczytajDaneTransporuZSent110(PPTransporty transport, Formularz formularz)
         {
             Transporty.CntrlTransporty cntrl = new PakietPrzewozowy.Transporty.CntrlTransporty(upr);
 
@@ -422,7 +422,7 @@ namespace Infra.PakietPrzewozowy.Formularze
         /// Same role as the SENT_110 reader, but it also copies the carrier, vehicle, dates,
         /// transport document, route and closing data from a SENT_111 notice.
         /// </summary>
-        internal Transporty.DaneTransportu OdczytajDaneTransporuZSent111(Infra.Interfejsy.WCF.PPTransporty transport, Formularz formularz)
+        internal Transporty.DaneTransportu OdczytajDaneTransporuZSent111(PPTransporty transport, Formularz formularz)
         {
             Transporty.CntrlTransporty cntrl = new PakietPrzewozowy.Transporty.CntrlTransporty(upr);
 
@@ -700,7 +700,7 @@ namespace Infra.PakietPrzewozowy.Formularze
         /// Same as the SENT_111 reader, and additionally takes the delivery address from the
         /// notice.
         /// </summary>
-        internal Transporty.DaneTransportu OdczytajDaneTransporuZSent112(Infra.Interfejsy.WCF.PPTransporty transport, Formularz formularz)
+        internal Transporty.DaneTransportu OdczytajDaneTransporuZSent112(PPTransporty transport, Formularz formularz)
         {
             Transporty.CntrlTransporty cntrl = new PakietPrzewozowy.Transporty.CntrlTransporty(upr);
 

@@ -1173,11 +1173,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string Kierunek {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPTransporty.KierunekColumn]));
+                    if (this.IsKierunekNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPTransporty.KierunekColumn]));
                     }
                 }
                 set {
@@ -1187,11 +1187,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string Stan {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPTransporty.StanColumn]));
+                    if (this.IsStanNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPTransporty.StanColumn]));
                     }
                 }
                 set {
@@ -1341,11 +1341,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string TowarJednostka {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPTransporty.TowarJednostkaColumn]));
+                    if (this.IsTowarJednostkaNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPTransporty.TowarJednostkaColumn]));
                     }
                 }
                 set {
@@ -1663,11 +1663,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string NumerSENT {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPTransporty.NumerSENTColumn]));
+                    if (this.IsNumerSENTNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPTransporty.NumerSENTColumn]));
                     }
                 }
                 set {
@@ -2734,11 +2734,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string SyKraj {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPAdresy.SyKrajColumn]));
+                    if (this.IsSyKrajNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPAdresy.SyKrajColumn]));
                     }
                 }
                 set {
@@ -2748,11 +2748,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string Ulica {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPAdresy.UlicaColumn]));
+                    if (this.IsUlicaNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPAdresy.UlicaColumn]));
                     }
                 }
                 set {
@@ -2762,11 +2762,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string NrDomu {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPAdresy.NrDomuColumn]));
+                    if (this.IsNrDomuNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPAdresy.NrDomuColumn]));
                     }
                 }
                 set {
@@ -2776,11 +2776,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string NrLokalu {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPAdresy.NrLokaluColumn]));
+                    if (this.IsNrLokaluNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPAdresy.NrLokaluColumn]));
                     }
                 }
                 set {
@@ -2790,11 +2790,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string Miejscowosc {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPAdresy.MiejscowoscColumn]));
+                    if (this.IsMiejscowoscNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPAdresy.MiejscowoscColumn]));
                     }
                 }
                 set {
@@ -2804,11 +2804,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string KodPocztowy {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPAdresy.KodPocztowyColumn]));
+                    if (this.IsKodPocztowyNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPAdresy.KodPocztowyColumn]));
                     }
                 }
                 set {
@@ -3209,11 +3209,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string NazwaPodmiotu {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPPodmioty.NazwaPodmiotuColumn]));
+                    if (this.IsNazwaPodmiotuNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPPodmioty.NazwaPodmiotuColumn]));
                     }
                 }
                 set {
@@ -3715,11 +3715,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string NrRef {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPTransportDokumenty.NrRefColumn]));
+                    if (this.IsNrRefNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPTransportDokumenty.NrRefColumn]));
                     }
                 }
                 set {
@@ -3729,11 +3729,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string NrRefKorelacja {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPTransportDokumenty.NrRefKorelacjaColumn]));
+                    if (this.IsNrRefKorelacjaNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPTransportDokumenty.NrRefKorelacjaColumn]));
                     }
                 }
                 set {
@@ -3743,11 +3743,11 @@ namespace Infra.PakietPrzewozowy.Transporty {
             
             public string TypDokumentu {
                 get {
-                    try {
-                        return ((string)(this[this.tablePPTransportDokumenty.TypDokumentuColumn]));
+                    if (this.IsTypDokumentuNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tablePPTransportDokumenty.TypDokumentuColumn]));
                     }
                 }
                 set {
