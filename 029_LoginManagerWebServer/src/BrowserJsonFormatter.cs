@@ -15,7 +15,7 @@ namespace LoginManagerWebServer
             this.SerializerSettings.Formatting = Formatting.Indented;
         }
 
-        public override void SetDefaultContentHeaders(Type type, HttpContentHeaders headers, MediaTypeHeaderValue mediaType)
+        public override void SetDefaultContentHeaders(Type type, HttpContentHeaders headers, string mediaType)
         {
             base.SetDefaultContentHeaders(type, headers, mediaType);
             // Whatever media type was negotiated, the response is labelled application/json, so

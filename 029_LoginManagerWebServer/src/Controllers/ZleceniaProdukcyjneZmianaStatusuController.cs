@@ -120,6 +120,7 @@ namespace LoginManagerWebServer.Controllers
             return null;
         }
 
+#if CRM_CNTRLZLECENIA // CRM.CntrlZlecenia is not in CRM.dll yet: see 029_LoginManagerWebServer/LoginManagerWebServer.csproj
         [HttpPost, ActionName("ZmienStatusZlecenia")]
         public string ZmienStatusZlecenia([FromBody] Credentials credentials, [FromUri] string id, [FromUri] string parametr)
         {
@@ -187,6 +188,7 @@ namespace LoginManagerWebServer.Controllers
                 logowanie.Wyloguj();
             }
         }
+#endif
 
         /// <summary>
         /// Returns false for a missing target, an empty result set or no match; symbols compare
