@@ -19,11 +19,11 @@ namespace Infra.Tests.LoginManagerWebServer
         public const string Adres = "http://localhost:18141/api/";
 
         private readonly SHWSAppDomainObsluga shws;
+        private readonly string katalog = Path.Combine(Path.GetTempPath(), "SHWS-" + Guid.NewGuid().ToString("N"));
 
         public SerwerWWW()
         {
             RuntimeHelpers.RunClassConstructor(typeof(Infra.Tests.Start.StartTests).TypeHandle);
-            string katalog = Path.Combine(Path.GetTempPath(), "SHWS-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(katalog);
             foreach (string plik in Directory.GetFiles(Path.Combine(BazaTestowa.Repo, "out", "SHWS")))
                 File.Copy(plik, Path.Combine(katalog, Path.GetFileName(plik)));
@@ -52,6 +52,7 @@ namespace Infra.Tests.LoginManagerWebServer
         {
             shws.ObiektUslugi.Stop();
             shws.UsunAppDomain();
+            Directory.Delete(katalog, true);
         }
     }
 
