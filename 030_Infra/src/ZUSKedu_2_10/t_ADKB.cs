@@ -1,0 +1,108 @@
+namespace ZUSKedu_2_10 {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.zus.pl/2021/KEDU_5_3")]
+    public partial class t_ADKB {
+        
+        private string p1Field;
+        
+        private string p2Field;
+        
+        private string p3Field;
+        
+        private string p4Field;
+        
+        private string p5Field;
+        
+        private string p7Field;
+        
+        private string p8Field;
+        
+        private string p9Field;
+        
+        /// <remarks/>
+        public string p1 {
+            get {
+                return this.p1Field;
+            }
+            set {
+                this.p1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string p2 {
+            get {
+                return this.p2Field;
+            }
+            set {
+                this.p2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string p3 {
+            get {
+                return this.p3Field;
+            }
+            set {
+                this.p3Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string p4 {
+            get {
+                return this.p4Field;
+            }
+            set {
+                this.p4Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string p5 {
+            get {
+                return this.p5Field;
+            }
+            set {
+                this.p5Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string p7 {
+            get {
+                return this.p7Field;
+            }
+            set {
+                this.p7Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string p8 {
+            get {
+                return this.p8Field;
+            }
+            set {
+                this.p8Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string p9 {
+            get {
+                return this.p9Field;
+            }
+            set {
+                this.p9Field = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+namespace ZUSKedu_2_10 {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3081.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.zus.pl/2021/KEDU_5_3")]
+    public partial class t_LSKD {
+        
+        private string p1Field;
+        
+        private string p2Field;
+        
+        private decimal p3Field;
+        
+        private bool p3FieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="nonNegativeInteger")]
+        public string p1 {
+            get {
+                return this.p1Field;
+            }
+            set {
+                this.p1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="nonNegativeInteger")]
+        public string p2 {
+            get {
+                return this.p2Field;
+            }
+            set {
+                this.p2Field = value;
+            }
+        }
+        
+        public decimal p3 {
+            get {
+                return this.p3Field;
+            }
+            set {
+                this.p3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool p3Specified {
+            get {
+                return this.p3FieldSpecified;
+            }
+            set {
+                this.p3FieldSpecified = value;
+            }
+        }
+    }
+}
