@@ -13,6 +13,7 @@ using CsvHelper;
 
 
 namespace Infra.KP.FormularzeZUS_2_1 {
+    using XKP = Infra.GarmeTor.XKP;
     ///<summary>
     /// FormularzZUS - zbiory DIPL, DAU i DOOPWSW
     ///</summary>
