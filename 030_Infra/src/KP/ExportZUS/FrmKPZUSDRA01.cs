@@ -9,6 +9,7 @@ using C1.Win.C1Report;
 
 namespace Infra.KP.ExportZUS
 {
+    using Wydruki = global::Wydruki;
     public partial class FrmKPZUSDRA01 : Form
     {
 
