@@ -113,3 +113,48 @@ CREATE TABLE KPSlMPracy (
     CONSTRAINT PK_KPSlMPracy PRIMARY KEY (IdRodzica, IdMPracy)
 )
 GO
+
+-- Szablony dokumentów płacowych i ich składniki: KPSzablonyDokPlac, KPSzablonyDokPlacDef, CntrlKPSzablonyDokPlac.
+CREATE TABLE KPSzablonyDokPlac (
+    SymbolSzablonu varchar(20) NOT NULL,
+    NazwaSzablonu varchar(100) NULL,
+    CzyDokument bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSzablonyDokPlac PRIMARY KEY (SymbolSzablonu)
+)
+GO
+
+CREATE TABLE KPSzablonyDokPlacDef (
+    SymbolSzablonu varchar(20) NOT NULL,
+    KodSkl varchar(10) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSzablonyDokPlacDef PRIMARY KEY (SymbolSzablonu, KodSkl)
+)
+GO
+
+-- Domyślne powiązania karty pracy z listą płac (składniki płacowe rodzaju godzin 0-3): KPTPowEKPLp, CntrlKPTPowEKPLp.
+CREATE TABLE KPTPowEKPLp (
+    RodzajGodzin char(1) NOT NULL,
+    KodGodz0 varchar(10) NULL,
+    KodGodz1_50 varchar(10) NULL,
+    KodGodz1_100 varchar(10) NULL,
+    KodGodz1_Noc varchar(10) NULL,
+    KodGodz2 varchar(10) NULL,
+    KodGodz3 varchar(10) NULL,
+    KodGodzWolne varchar(10) NULL,
+    KodGodzSIN varchar(10) NULL,
+    KodGodzSwBranz varchar(10) NULL,
+    KodGodz2ZM varchar(10) NULL,
+    KodGodz3Zm varchar(10) NULL,
+    KodGodzSzk1 varchar(10) NULL,
+    KodGodzSzk2 varchar(10) NULL,
+    KodGodzSzk3 varchar(10) NULL,
+    KodGodzSzk4 varchar(10) NULL,
+    KodGodzNiebezp varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPTPowEKPLp PRIMARY KEY (RodzajGodzin)
+)
+GO

@@ -180,6 +180,18 @@ namespace Infra.Formy
             base.CollapseAll();
         }
 
+        /// <summary>
+        /// Ustawia na wierszu o podanych wartościach pól na danym poziomie drzewa (0 - wiersze tej
+        /// siatki, 1 - wiersze rozwiniętych podsiatek, ...); false, gdy go nie ma.
+        /// </summary>
+        public bool _UstawNaWierszu(int poziom, params string[] pary)
+        {
+            if (poziom <= 0) return _UstawNaWierszu(pary);
+            foreach (C1FlexDataTree p in podsiatki.Values)
+                if (p._UstawNaWierszu(poziom - 1, pary)) return true;
+            return false;
+        }
+
         /// <summary>Wiersz danych bieżący w najgłębszej aktywnej siatce.</summary>
         public DataRow _SelectedRow()
         {

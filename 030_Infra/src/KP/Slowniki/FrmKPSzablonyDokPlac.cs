@@ -120,6 +120,8 @@ namespace Infra.KP.Slowniki
                 if (tl == null)
                     return;
                 string name = tl.GetListName(null);
+                // Mono's BindingSource names its list by the item type (DataRowView), not by the table.
+                if (tl == bds) name = bds.DataMember;
                 dt = ds.Tables[name];
             }
                 
