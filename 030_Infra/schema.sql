@@ -158,3 +158,33 @@ CREATE TABLE KPTPowEKPLp (
     CONSTRAINT PK_KPTPowEKPLp PRIMARY KEY (RodzajGodzin)
 )
 GO
+
+-- Rodzaje przychodów i ich powiązania z polami formularzy PIT: KPSlRodzPrzy, KPTPrzychPIT, CntrlKPSlRodzPrzy.
+CREATE TABLE KPSlRodzPrzy (
+    KodPrzych varchar(10) NOT NULL,
+    Nazwa varchar(50) NOT NULL,
+    RejestrLP char(1) NULL,
+    TypKUP char(1) NULL,
+    TypPodatku char(1) NULL,
+    SklProcKUP varchar(4) NULL,
+    SklProcPodatku varchar(4) NULL,
+    KodSklKUP varchar(4) NULL,
+    KodSklPodatku varchar(4) NULL,
+    NrTablicyKPPodR smallint NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlRodzPrzy PRIMARY KEY (KodPrzych)
+)
+GO
+
+CREATE TABLE KPTPrzychPIT (
+    Rok smallint NOT NULL,
+    KodPrzych varchar(10) NOT NULL,
+    SymbPit varchar(10) NOT NULL,
+    NrPolaPrzych varchar(10) NULL,
+    NumerWzoru smallint NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPTPrzychPIT PRIMARY KEY (Rok, KodPrzych, SymbPit, NumerWzoru)
+)
+GO
