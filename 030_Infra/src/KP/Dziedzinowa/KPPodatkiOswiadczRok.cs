@@ -10,6 +10,7 @@ using Infra.Wyjatki;
 using Infra.GarmeTor;
 namespace Infra.KP.Dziedzinowa
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
 	/// <summary>
 	/// Definicja klasy dziedzinowej.
 	/// </summary>
