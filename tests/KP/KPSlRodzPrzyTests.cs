@@ -50,5 +50,29 @@ namespace Infra.Tests.KP
             cntrl.Usun(p01);
             Assert.Null(KPSlRodzPrzy.DajObiekt("P01"));
         }
+        [Fact]
+        public void RodzajePrzychodow_ZestawSkladnikow_DodanySkladnikDostajeKodRodzaju()
+        {
+            CntrlKPSlRodzPrzy cntrl = CntrlKPSlRodzPrzy.DajUchwyt(upr);
+            KPSlRodzPrzy p01 = Rodzaj("P01", "Wynagrodzenie", 'S', null);
+            cntrl.DodajInt(p01);
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                FormModyfikacjaZestawu okno = Application.OpenForms.OfType<FormModyfikacjaZestawu>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                // Pierwszy składnik bez rodzaju przychodu przeniesiony do zestawu, potem OK.
+                ((Button)okno.Controls.Find("btnDodaj", true).Single()).PerformClick();
+                ((Button)okno.Controls.Find("btnOK", true).Single()).PerformClick();
+            };
+            zegar.Start();
+            cntrl.EdycjaZestawu(p01, null);
+            zegar.Dispose();
+
+            Assert.Equal(1, baza.PolDajInt("select count(*) from XSlSkPl where KodPrzych = 'P01'"));
+            Assert.Equal(1, baza.PolDajInt("select count(*) from XSlSkPl where KodPrzych is null"));
+        }
     }
 }
