@@ -2,10 +2,10 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using GarmeTor = Infra.GarmeTor;
 
 namespace Faktura
 {
+   using GarmeTor = Infra.GarmeTor;
    /// <summary>
    /// Kontroler wydruków.
    /// </summary>

@@ -34,6 +34,8 @@ namespace Faktura {
         
         private FAFaktNagDataTable tableFAFaktNag;
         
+        private FAKorNagDataTable tableFAKorNag;
+        
         private FAKorNagHelpDataTable tableFAKorNagHelp;
         
         private XTabVatDataTable tableXTabVat;
@@ -89,6 +91,9 @@ namespace Faktura {
                 }
                 if ((ds.Tables["FAFaktNag"] != null)) {
                     this.Tables.Add(new FAFaktNagDataTable(ds.Tables["FAFaktNag"]));
+                }
+                if ((ds.Tables["FAKorNag"] != null)) {
+                    this.Tables.Add(new FAKorNagDataTable(ds.Tables["FAKorNag"]));
                 }
                 if ((ds.Tables["FAKorNagHelp"] != null)) {
                     this.Tables.Add(new FAKorNagHelpDataTable(ds.Tables["FAKorNagHelp"]));
@@ -176,6 +181,14 @@ namespace Faktura {
         public FAFaktNagDataTable FAFaktNag {
             get {
                 return this.tableFAFaktNag;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FAKorNagDataTable FAKorNag {
+            get {
+                return this.tableFAKorNag;
             }
         }
         
@@ -287,6 +300,9 @@ namespace Faktura {
             if ((ds.Tables["FAFaktNag"] != null)) {
                 this.Tables.Add(new FAFaktNagDataTable(ds.Tables["FAFaktNag"]));
             }
+            if ((ds.Tables["FAKorNag"] != null)) {
+                this.Tables.Add(new FAKorNagDataTable(ds.Tables["FAKorNag"]));
+            }
             if ((ds.Tables["FAKorNagHelp"] != null)) {
                 this.Tables.Add(new FAKorNagHelpDataTable(ds.Tables["FAKorNagHelp"]));
             }
@@ -362,6 +378,12 @@ namespace Faktura {
                     this.tableFAFaktNag.InitVars();
                 }
             }
+            this.tableFAKorNag = ((FAKorNagDataTable)(this.Tables["FAKorNag"]));
+            if ((initTable == true)) {
+                if ((this.tableFAKorNag != null)) {
+                    this.tableFAKorNag.InitVars();
+                }
+            }
             this.tableFAKorNagHelp = ((FAKorNagHelpDataTable)(this.Tables["FAKorNagHelp"]));
             if ((initTable == true)) {
                 if ((this.tableFAKorNagHelp != null)) {
@@ -426,6 +448,8 @@ namespace Faktura {
             this.Tables.Add(this.tableCenniki);
             this.tableFAFaktNag = new FAFaktNagDataTable();
             this.Tables.Add(this.tableFAFaktNag);
+            this.tableFAKorNag = new FAKorNagDataTable();
+            this.Tables.Add(this.tableFAKorNag);
             this.tableFAKorNagHelp = new FAKorNagHelpDataTable();
             this.Tables.Add(this.tableFAKorNagHelp);
             this.tableXTabVat = new XTabVatDataTable();
@@ -490,6 +514,10 @@ namespace Faktura {
             return false;
         }
         
+        private bool ShouldSerializeFAKorNag() {
+            return false;
+        }
+        
         private bool ShouldSerializeFAKorNagHelp() {
             return false;
         }
@@ -535,6 +563,8 @@ namespace Faktura {
         public delegate void CennikiRowChangeEventHandler(object sender, CennikiRowChangeEvent e);
         
         public delegate void FAFaktNagRowChangeEventHandler(object sender, FAFaktNagRowChangeEvent e);
+        
+        public delegate void FAKorNagRowChangeEventHandler(object sender, FAKorNagRowChangeEvent e);
         
         public delegate void FAKorNagHelpRowChangeEventHandler(object sender, FAKorNagHelpRowChangeEvent e);
         
@@ -594,8 +624,6 @@ namespace Faktura {
             
             private System.Data.DataColumn columnNettoWartosc;
             
-            private System.Data.DataColumn columnPozVat;
-            
             private System.Data.DataColumn columnVatProcent;
             
             private System.Data.DataColumn columnVatWartosc;
@@ -624,29 +652,33 @@ namespace Faktura {
             
             private System.Data.DataColumn columnBruttoWartosc;
             
-            private System.Data.DataColumn columnKlucz;
+            private System.Data.DataColumn columnKontrahent;
             
             private System.Data.DataColumn columnKontrahNazwa;
             
-            private System.Data.DataColumn columnKontrahent;
+            private System.Data.DataColumn columnKontrahAdres;
             
             private System.Data.DataColumn columnNrFaktTXT;
             
-            private System.Data.DataColumn columnPozycja;
+            private System.Data.DataColumn columnPozVat;
             
-            private System.Data.DataColumn columnWalutaPrzelwZL;
+            private System.Data.DataColumn columnPozycja;
             
             private System.Data.DataColumn columnWalutaSymbol;
             
-            private System.Data.DataColumn columnZalLp;
-            
-            private System.Data.DataColumn columnZalMiesiacSprzedazy;
-            
-            private System.Data.DataColumn columnZalNrFaktury;
+            private System.Data.DataColumn columnWalutaPrzelwZL;
             
             private System.Data.DataColumn columnZalRejestrFaktur;
             
+            private System.Data.DataColumn columnZalNrFaktury;
+            
             private System.Data.DataColumn columnZalRokSprzedazy;
+            
+            private System.Data.DataColumn columnZalMiesiacSprzedazy;
+            
+            private System.Data.DataColumn columnZalLp;
+            
+            private System.Data.DataColumn columnKlucz;
             
             internal FAFaktPozDataTable() {
                 this.TableName = "FAFaktPoz";
@@ -801,12 +833,6 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn PozVatColumn {
-                get {
-                    return this.columnPozVat;
-                }
-            }
-            
             public System.Data.DataColumn VatProcentColumn {
                 get {
                     return this.columnVatProcent;
@@ -891,9 +917,9 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn KluczColumn {
+            public System.Data.DataColumn KontrahentColumn {
                 get {
-                    return this.columnKlucz;
+                    return this.columnKontrahent;
                 }
             }
             
@@ -903,9 +929,9 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn KontrahentColumn {
+            public System.Data.DataColumn KontrahAdresColumn {
                 get {
-                    return this.columnKontrahent;
+                    return this.columnKontrahAdres;
                 }
             }
             
@@ -915,15 +941,15 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn PozycjaColumn {
+            public System.Data.DataColumn PozVatColumn {
                 get {
-                    return this.columnPozycja;
+                    return this.columnPozVat;
                 }
             }
             
-            public System.Data.DataColumn WalutaPrzelwZLColumn {
+            public System.Data.DataColumn PozycjaColumn {
                 get {
-                    return this.columnWalutaPrzelwZL;
+                    return this.columnPozycja;
                 }
             }
             
@@ -933,21 +959,9 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn ZalLpColumn {
+            public System.Data.DataColumn WalutaPrzelwZLColumn {
                 get {
-                    return this.columnZalLp;
-                }
-            }
-            
-            public System.Data.DataColumn ZalMiesiacSprzedazyColumn {
-                get {
-                    return this.columnZalMiesiacSprzedazy;
-                }
-            }
-            
-            public System.Data.DataColumn ZalNrFakturyColumn {
-                get {
-                    return this.columnZalNrFaktury;
+                    return this.columnWalutaPrzelwZL;
                 }
             }
             
@@ -957,9 +971,33 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn ZalNrFakturyColumn {
+                get {
+                    return this.columnZalNrFaktury;
+                }
+            }
+            
             public System.Data.DataColumn ZalRokSprzedazyColumn {
                 get {
                     return this.columnZalRokSprzedazy;
+                }
+            }
+            
+            public System.Data.DataColumn ZalMiesiacSprzedazyColumn {
+                get {
+                    return this.columnZalMiesiacSprzedazy;
+                }
+            }
+            
+            public System.Data.DataColumn ZalLpColumn {
+                get {
+                    return this.columnZalLp;
+                }
+            }
+            
+            public System.Data.DataColumn KluczColumn {
+                get {
+                    return this.columnKlucz;
                 }
             }
             
@@ -1002,7 +1040,6 @@ namespace Faktura {
                         decimal UpustWartosc, 
                         decimal CenaPoUpuscie, 
                         decimal NettoWartosc, 
-                        string PozVat, 
                         decimal VatProcent, 
                         decimal VatWartosc, 
                         string SWW, 
@@ -1017,18 +1054,20 @@ namespace Faktura {
                         string Oper, 
                         System.DateTime DataCzas, 
                         decimal BruttoWartosc, 
-                        string Klucz, 
-                        string KontrahNazwa, 
                         string Kontrahent, 
+                        string KontrahNazwa, 
+                        string KontrahAdres, 
                         string NrFaktTXT, 
+                        string PozVat, 
                         string Pozycja, 
-                        decimal WalutaPrzelwZL, 
                         string WalutaSymbol, 
-                        int ZalLp, 
-                        int ZalMiesiacSprzedazy, 
-                        int ZalNrFaktury, 
+                        decimal WalutaPrzelwZL, 
                         string ZalRejestrFaktur, 
-                        int ZalRokSprzedazy) {
+                        int ZalNrFaktury, 
+                        int ZalRokSprzedazy, 
+                        int ZalMiesiacSprzedazy, 
+                        int ZalLp, 
+                        string Klucz) {
                 FAFaktPozRow rowFAFaktPozRow = ((FAFaktPozRow)(this.NewRow()));
                 rowFAFaktPozRow.ItemArray = new object[] {
                         RejestrFaktur,
@@ -1051,7 +1090,6 @@ namespace Faktura {
                         UpustWartosc,
                         CenaPoUpuscie,
                         NettoWartosc,
-                        PozVat,
                         VatProcent,
                         VatWartosc,
                         SWW,
@@ -1066,18 +1104,20 @@ namespace Faktura {
                         Oper,
                         DataCzas,
                         BruttoWartosc,
-                        Klucz,
-                        KontrahNazwa,
                         Kontrahent,
+                        KontrahNazwa,
+                        KontrahAdres,
                         NrFaktTXT,
+                        PozVat,
                         Pozycja,
-                        WalutaPrzelwZL,
                         WalutaSymbol,
-                        ZalLp,
-                        ZalMiesiacSprzedazy,
-                        ZalNrFaktury,
+                        WalutaPrzelwZL,
                         ZalRejestrFaktur,
-                        ZalRokSprzedazy};
+                        ZalNrFaktury,
+                        ZalRokSprzedazy,
+                        ZalMiesiacSprzedazy,
+                        ZalLp,
+                        Klucz};
                 this.Rows.Add(rowFAFaktPozRow);
                 return rowFAFaktPozRow;
             }
@@ -1122,7 +1162,6 @@ namespace Faktura {
                 this.columnUpustWartosc = this.Columns["UpustWartosc"];
                 this.columnCenaPoUpuscie = this.Columns["CenaPoUpuscie"];
                 this.columnNettoWartosc = this.Columns["NettoWartosc"];
-                this.columnPozVat = this.Columns["PozVat"];
                 this.columnVatProcent = this.Columns["VatProcent"];
                 this.columnVatWartosc = this.Columns["VatWartosc"];
                 this.columnSWW = this.Columns["SWW"];
@@ -1137,18 +1176,20 @@ namespace Faktura {
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnBruttoWartosc = this.Columns["BruttoWartosc"];
-                this.columnKlucz = this.Columns["Klucz"];
-                this.columnKontrahNazwa = this.Columns["KontrahNazwa"];
                 this.columnKontrahent = this.Columns["Kontrahent"];
+                this.columnKontrahNazwa = this.Columns["KontrahNazwa"];
+                this.columnKontrahAdres = this.Columns["KontrahAdres"];
                 this.columnNrFaktTXT = this.Columns["NrFaktTXT"];
+                this.columnPozVat = this.Columns["PozVat"];
                 this.columnPozycja = this.Columns["Pozycja"];
-                this.columnWalutaPrzelwZL = this.Columns["WalutaPrzelwZL"];
                 this.columnWalutaSymbol = this.Columns["WalutaSymbol"];
-                this.columnZalLp = this.Columns["ZalLp"];
-                this.columnZalMiesiacSprzedazy = this.Columns["ZalMiesiacSprzedazy"];
-                this.columnZalNrFaktury = this.Columns["ZalNrFaktury"];
+                this.columnWalutaPrzelwZL = this.Columns["WalutaPrzelwZL"];
                 this.columnZalRejestrFaktur = this.Columns["ZalRejestrFaktur"];
+                this.columnZalNrFaktury = this.Columns["ZalNrFaktury"];
                 this.columnZalRokSprzedazy = this.Columns["ZalRokSprzedazy"];
+                this.columnZalMiesiacSprzedazy = this.Columns["ZalMiesiacSprzedazy"];
+                this.columnZalLp = this.Columns["ZalLp"];
+                this.columnKlucz = this.Columns["Klucz"];
             }
             
             private void InitClass() {
@@ -1192,8 +1233,6 @@ namespace Faktura {
                 this.Columns.Add(this.columnCenaPoUpuscie);
                 this.columnNettoWartosc = new System.Data.DataColumn("NettoWartosc", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNettoWartosc);
-                this.columnPozVat = new System.Data.DataColumn("PozVat", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnPozVat);
                 this.columnVatProcent = new System.Data.DataColumn("VatProcent", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnVatProcent);
                 this.columnVatWartosc = new System.Data.DataColumn("VatWartosc", typeof(decimal), null, System.Data.MappingType.Element);
@@ -1222,30 +1261,34 @@ namespace Faktura {
                 this.Columns.Add(this.columnDataCzas);
                 this.columnBruttoWartosc = new System.Data.DataColumn("BruttoWartosc", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnBruttoWartosc);
-                this.columnKlucz = new System.Data.DataColumn("Klucz", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKlucz);
-                this.columnKontrahNazwa = new System.Data.DataColumn("KontrahNazwa", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKontrahNazwa);
                 this.columnKontrahent = new System.Data.DataColumn("Kontrahent", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKontrahent);
+                this.columnKontrahNazwa = new System.Data.DataColumn("KontrahNazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKontrahNazwa);
+                this.columnKontrahAdres = new System.Data.DataColumn("KontrahAdres", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKontrahAdres);
                 this.columnNrFaktTXT = new System.Data.DataColumn("NrFaktTXT", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrFaktTXT);
+                this.columnPozVat = new System.Data.DataColumn("PozVat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozVat);
                 this.columnPozycja = new System.Data.DataColumn("Pozycja", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnPozycja);
-                this.columnWalutaPrzelwZL = new System.Data.DataColumn("WalutaPrzelwZL", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWalutaPrzelwZL);
                 this.columnWalutaSymbol = new System.Data.DataColumn("WalutaSymbol", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWalutaSymbol);
-                this.columnZalLp = new System.Data.DataColumn("ZalLp", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnZalLp);
-                this.columnZalMiesiacSprzedazy = new System.Data.DataColumn("ZalMiesiacSprzedazy", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnZalMiesiacSprzedazy);
-                this.columnZalNrFaktury = new System.Data.DataColumn("ZalNrFaktury", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnZalNrFaktury);
+                this.columnWalutaPrzelwZL = new System.Data.DataColumn("WalutaPrzelwZL", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWalutaPrzelwZL);
                 this.columnZalRejestrFaktur = new System.Data.DataColumn("ZalRejestrFaktur", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZalRejestrFaktur);
+                this.columnZalNrFaktury = new System.Data.DataColumn("ZalNrFaktury", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZalNrFaktury);
                 this.columnZalRokSprzedazy = new System.Data.DataColumn("ZalRokSprzedazy", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZalRokSprzedazy);
+                this.columnZalMiesiacSprzedazy = new System.Data.DataColumn("ZalMiesiacSprzedazy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZalMiesiacSprzedazy);
+                this.columnZalLp = new System.Data.DataColumn("ZalLp", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZalLp);
+                this.columnKlucz = new System.Data.DataColumn("Klucz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKlucz);
                 this.Constraints.Add(new System.Data.UniqueConstraint("FAFaktPozKey", new System.Data.DataColumn[] {
                                 this.columnRejestrFaktur,
                                 this.columnNrFaktury,
@@ -1569,20 +1612,6 @@ namespace Faktura {
                 }
             }
             
-            public string PozVat {
-                get {
-                    try {
-                        return ((string)(this[this.tableFAFaktPoz.PozVatColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFAFaktPoz.PozVatColumn] = value;
-                }
-            }
-            
             public decimal VatProcent {
                 get {
                     try {
@@ -1779,17 +1808,17 @@ namespace Faktura {
                 }
             }
             
-            public string Klucz {
+            public string Kontrahent {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.KluczColumn]));
+                        return ((string)(this[this.tableFAFaktPoz.KontrahentColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableFAFaktPoz.KluczColumn] = value;
+                    this[this.tableFAFaktPoz.KontrahentColumn] = value;
                 }
             }
             
@@ -1807,17 +1836,17 @@ namespace Faktura {
                 }
             }
             
-            public string Kontrahent {
+            public string KontrahAdres {
                 get {
                     try {
-                        return ((string)(this[this.tableFAFaktPoz.KontrahentColumn]));
+                        return ((string)(this[this.tableFAFaktPoz.KontrahAdresColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableFAFaktPoz.KontrahentColumn] = value;
+                    this[this.tableFAFaktPoz.KontrahAdresColumn] = value;
                 }
             }
             
@@ -1835,6 +1864,20 @@ namespace Faktura {
                 }
             }
             
+            public string PozVat {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktPoz.PozVatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.PozVatColumn] = value;
+                }
+            }
+            
             public string Pozycja {
                 get {
                     try {
@@ -1846,20 +1889,6 @@ namespace Faktura {
                 }
                 set {
                     this[this.tableFAFaktPoz.PozycjaColumn] = value;
-                }
-            }
-            
-            public decimal WalutaPrzelwZL {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableFAFaktPoz.WalutaPrzelwZLColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFAFaktPoz.WalutaPrzelwZLColumn] = value;
                 }
             }
             
@@ -1877,45 +1906,17 @@ namespace Faktura {
                 }
             }
             
-            public int ZalLp {
+            public decimal WalutaPrzelwZL {
                 get {
                     try {
-                        return ((int)(this[this.tableFAFaktPoz.ZalLpColumn]));
+                        return ((decimal)(this[this.tableFAFaktPoz.WalutaPrzelwZLColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableFAFaktPoz.ZalLpColumn] = value;
-                }
-            }
-            
-            public int ZalMiesiacSprzedazy {
-                get {
-                    try {
-                        return ((int)(this[this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn] = value;
-                }
-            }
-            
-            public int ZalNrFaktury {
-                get {
-                    try {
-                        return ((int)(this[this.tableFAFaktPoz.ZalNrFakturyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableFAFaktPoz.ZalNrFakturyColumn] = value;
+                    this[this.tableFAFaktPoz.WalutaPrzelwZLColumn] = value;
                 }
             }
             
@@ -1933,6 +1934,20 @@ namespace Faktura {
                 }
             }
             
+            public int ZalNrFaktury {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktPoz.ZalNrFakturyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.ZalNrFakturyColumn] = value;
+                }
+            }
+            
             public int ZalRokSprzedazy {
                 get {
                     try {
@@ -1944,6 +1959,48 @@ namespace Faktura {
                 }
                 set {
                     this[this.tableFAFaktPoz.ZalRokSprzedazyColumn] = value;
+                }
+            }
+            
+            public int ZalMiesiacSprzedazy {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn] = value;
+                }
+            }
+            
+            public int ZalLp {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAFaktPoz.ZalLpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.ZalLpColumn] = value;
+                }
+            }
+            
+            public string Klucz {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktPoz.KluczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktPoz.KluczColumn] = value;
                 }
             }
             
@@ -2076,14 +2133,6 @@ namespace Faktura {
                 this[this.tableFAFaktPoz.NettoWartoscColumn] = System.Convert.DBNull;
             }
             
-            public bool IsPozVatNull() {
-                return this.IsNull(this.tableFAFaktPoz.PozVatColumn);
-            }
-            
-            public void SetPozVatNull() {
-                this[this.tableFAFaktPoz.PozVatColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsVatProcentNull() {
                 return this.IsNull(this.tableFAFaktPoz.VatProcentColumn);
             }
@@ -2196,12 +2245,12 @@ namespace Faktura {
                 this[this.tableFAFaktPoz.BruttoWartoscColumn] = System.Convert.DBNull;
             }
             
-            public bool IsKluczNull() {
-                return this.IsNull(this.tableFAFaktPoz.KluczColumn);
+            public bool IsKontrahentNull() {
+                return this.IsNull(this.tableFAFaktPoz.KontrahentColumn);
             }
             
-            public void SetKluczNull() {
-                this[this.tableFAFaktPoz.KluczColumn] = System.Convert.DBNull;
+            public void SetKontrahentNull() {
+                this[this.tableFAFaktPoz.KontrahentColumn] = System.Convert.DBNull;
             }
             
             public bool IsKontrahNazwaNull() {
@@ -2212,12 +2261,12 @@ namespace Faktura {
                 this[this.tableFAFaktPoz.KontrahNazwaColumn] = System.Convert.DBNull;
             }
             
-            public bool IsKontrahentNull() {
-                return this.IsNull(this.tableFAFaktPoz.KontrahentColumn);
+            public bool IsKontrahAdresNull() {
+                return this.IsNull(this.tableFAFaktPoz.KontrahAdresColumn);
             }
             
-            public void SetKontrahentNull() {
-                this[this.tableFAFaktPoz.KontrahentColumn] = System.Convert.DBNull;
+            public void SetKontrahAdresNull() {
+                this[this.tableFAFaktPoz.KontrahAdresColumn] = System.Convert.DBNull;
             }
             
             public bool IsNrFaktTXTNull() {
@@ -2228,20 +2277,20 @@ namespace Faktura {
                 this[this.tableFAFaktPoz.NrFaktTXTColumn] = System.Convert.DBNull;
             }
             
+            public bool IsPozVatNull() {
+                return this.IsNull(this.tableFAFaktPoz.PozVatColumn);
+            }
+            
+            public void SetPozVatNull() {
+                this[this.tableFAFaktPoz.PozVatColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsPozycjaNull() {
                 return this.IsNull(this.tableFAFaktPoz.PozycjaColumn);
             }
             
             public void SetPozycjaNull() {
                 this[this.tableFAFaktPoz.PozycjaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWalutaPrzelwZLNull() {
-                return this.IsNull(this.tableFAFaktPoz.WalutaPrzelwZLColumn);
-            }
-            
-            public void SetWalutaPrzelwZLNull() {
-                this[this.tableFAFaktPoz.WalutaPrzelwZLColumn] = System.Convert.DBNull;
             }
             
             public bool IsWalutaSymbolNull() {
@@ -2252,28 +2301,12 @@ namespace Faktura {
                 this[this.tableFAFaktPoz.WalutaSymbolColumn] = System.Convert.DBNull;
             }
             
-            public bool IsZalLpNull() {
-                return this.IsNull(this.tableFAFaktPoz.ZalLpColumn);
+            public bool IsWalutaPrzelwZLNull() {
+                return this.IsNull(this.tableFAFaktPoz.WalutaPrzelwZLColumn);
             }
             
-            public void SetZalLpNull() {
-                this[this.tableFAFaktPoz.ZalLpColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsZalMiesiacSprzedazyNull() {
-                return this.IsNull(this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn);
-            }
-            
-            public void SetZalMiesiacSprzedazyNull() {
-                this[this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsZalNrFakturyNull() {
-                return this.IsNull(this.tableFAFaktPoz.ZalNrFakturyColumn);
-            }
-            
-            public void SetZalNrFakturyNull() {
-                this[this.tableFAFaktPoz.ZalNrFakturyColumn] = System.Convert.DBNull;
+            public void SetWalutaPrzelwZLNull() {
+                this[this.tableFAFaktPoz.WalutaPrzelwZLColumn] = System.Convert.DBNull;
             }
             
             public bool IsZalRejestrFakturNull() {
@@ -2284,12 +2317,44 @@ namespace Faktura {
                 this[this.tableFAFaktPoz.ZalRejestrFakturColumn] = System.Convert.DBNull;
             }
             
+            public bool IsZalNrFakturyNull() {
+                return this.IsNull(this.tableFAFaktPoz.ZalNrFakturyColumn);
+            }
+            
+            public void SetZalNrFakturyNull() {
+                this[this.tableFAFaktPoz.ZalNrFakturyColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsZalRokSprzedazyNull() {
                 return this.IsNull(this.tableFAFaktPoz.ZalRokSprzedazyColumn);
             }
             
             public void SetZalRokSprzedazyNull() {
                 this[this.tableFAFaktPoz.ZalRokSprzedazyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZalMiesiacSprzedazyNull() {
+                return this.IsNull(this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn);
+            }
+            
+            public void SetZalMiesiacSprzedazyNull() {
+                this[this.tableFAFaktPoz.ZalMiesiacSprzedazyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZalLpNull() {
+                return this.IsNull(this.tableFAFaktPoz.ZalLpColumn);
+            }
+            
+            public void SetZalLpNull() {
+                this[this.tableFAFaktPoz.ZalLpColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKluczNull() {
+                return this.IsNull(this.tableFAFaktPoz.KluczColumn);
+            }
+            
+            public void SetKluczNull() {
+                this[this.tableFAFaktPoz.KluczColumn] = System.Convert.DBNull;
             }
         }
         
@@ -7997,6 +8062,301 @@ namespace Faktura {
             }
             
             public FAFaktNagRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FAKorNagDataTable : System.Data.TypedTableBase<FAKorNagRow> {
+            
+            private System.Data.DataColumn columnRejestrKorekt;
+            
+            private System.Data.DataColumn columnNrKorekty;
+            
+            private System.Data.DataColumn columnRokKorekty;
+            
+            private System.Data.DataColumn columnMiesiacKorekty;
+            
+            internal FAKorNagDataTable() {
+                this.TableName = "FAKorNag";
+                this.InitClass();
+            }
+            
+            protected FAKorNagDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal FAKorNagDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrKorektColumn {
+                get {
+                    return this.columnRejestrKorekt;
+                }
+            }
+            
+            public System.Data.DataColumn NrKorektyColumn {
+                get {
+                    return this.columnNrKorekty;
+                }
+            }
+            
+            public System.Data.DataColumn RokKorektyColumn {
+                get {
+                    return this.columnRokKorekty;
+                }
+            }
+            
+            public System.Data.DataColumn MiesiacKorektyColumn {
+                get {
+                    return this.columnMiesiacKorekty;
+                }
+            }
+            
+            public FAKorNagRow this[int index] {
+                get {
+                    return ((FAKorNagRow)(this.Rows[index]));
+                }
+            }
+            
+            public event FAKorNagRowChangeEventHandler FAKorNagRowChanged;
+            
+            public event FAKorNagRowChangeEventHandler FAKorNagRowChanging;
+            
+            public event FAKorNagRowChangeEventHandler FAKorNagRowDeleted;
+            
+            public event FAKorNagRowChangeEventHandler FAKorNagRowDeleting;
+            
+            public void AddFAKorNagRow(FAKorNagRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public FAKorNagRow AddFAKorNagRow(string RejestrKorekt, int NrKorekty, int RokKorekty, int MiesiacKorekty) {
+                FAKorNagRow rowFAKorNagRow = ((FAKorNagRow)(this.NewRow()));
+                rowFAKorNagRow.ItemArray = new object[] {
+                        RejestrKorekt,
+                        NrKorekty,
+                        RokKorekty,
+                        MiesiacKorekty};
+                this.Rows.Add(rowFAKorNagRow);
+                return rowFAKorNagRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                FAKorNagDataTable cln = ((FAKorNagDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new FAKorNagDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnRejestrKorekt = this.Columns["RejestrKorekt"];
+                this.columnNrKorekty = this.Columns["NrKorekty"];
+                this.columnRokKorekty = this.Columns["RokKorekty"];
+                this.columnMiesiacKorekty = this.Columns["MiesiacKorekty"];
+            }
+            
+            private void InitClass() {
+                this.columnRejestrKorekt = new System.Data.DataColumn("RejestrKorekt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrKorekt);
+                this.columnNrKorekty = new System.Data.DataColumn("NrKorekty", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrKorekty);
+                this.columnRokKorekty = new System.Data.DataColumn("RokKorekty", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokKorekty);
+                this.columnMiesiacKorekty = new System.Data.DataColumn("MiesiacKorekty", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMiesiacKorekty);
+            }
+            
+            public FAKorNagRow NewFAKorNagRow() {
+                return ((FAKorNagRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new FAKorNagRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(FAKorNagRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FAKorNagRowChanged != null)) {
+                    this.FAKorNagRowChanged(this, new FAKorNagRowChangeEvent(((FAKorNagRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FAKorNagRowChanging != null)) {
+                    this.FAKorNagRowChanging(this, new FAKorNagRowChangeEvent(((FAKorNagRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FAKorNagRowDeleted != null)) {
+                    this.FAKorNagRowDeleted(this, new FAKorNagRowChangeEvent(((FAKorNagRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FAKorNagRowDeleting != null)) {
+                    this.FAKorNagRowDeleting(this, new FAKorNagRowChangeEvent(((FAKorNagRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveFAKorNagRow(FAKorNagRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FAKorNagRow : System.Data.DataRow {
+            
+            private FAKorNagDataTable tableFAKorNag;
+            
+            internal FAKorNagRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFAKorNag = ((FAKorNagDataTable)(this.Table));
+            }
+            
+            public string RejestrKorekt {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAKorNag.RejestrKorektColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorNag.RejestrKorektColumn] = value;
+                }
+            }
+            
+            public int NrKorekty {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAKorNag.NrKorektyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorNag.NrKorektyColumn] = value;
+                }
+            }
+            
+            public int RokKorekty {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAKorNag.RokKorektyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorNag.RokKorektyColumn] = value;
+                }
+            }
+            
+            public int MiesiacKorekty {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAKorNag.MiesiacKorektyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAKorNag.MiesiacKorektyColumn] = value;
+                }
+            }
+            
+            public bool IsRejestrKorektNull() {
+                return this.IsNull(this.tableFAKorNag.RejestrKorektColumn);
+            }
+            
+            public void SetRejestrKorektNull() {
+                this[this.tableFAKorNag.RejestrKorektColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrKorektyNull() {
+                return this.IsNull(this.tableFAKorNag.NrKorektyColumn);
+            }
+            
+            public void SetNrKorektyNull() {
+                this[this.tableFAKorNag.NrKorektyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokKorektyNull() {
+                return this.IsNull(this.tableFAKorNag.RokKorektyColumn);
+            }
+            
+            public void SetRokKorektyNull() {
+                this[this.tableFAKorNag.RokKorektyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMiesiacKorektyNull() {
+                return this.IsNull(this.tableFAKorNag.MiesiacKorektyColumn);
+            }
+            
+            public void SetMiesiacKorektyNull() {
+                this[this.tableFAKorNag.MiesiacKorektyColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class FAKorNagRowChangeEvent : System.EventArgs {
+            
+            private FAKorNagRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public FAKorNagRowChangeEvent(FAKorNagRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public FAKorNagRow Row {
                 get {
                     return this.eventRow;
                 }

@@ -2622,8 +2622,6 @@ namespace Faktura {
             
             private System.Data.DataColumn columnGrMedia;
             
-            private System.Data.DataColumn columnTyp;
-            
             private System.Data.DataColumn columnNaMedia;
             
             private System.Data.DataColumn columnStanowisko;
@@ -2653,12 +2651,6 @@ namespace Faktura {
             private System.Data.DataColumn columnOper;
             
             private System.Data.DataColumn columnDataCzas;
-            
-            private System.Data.DataColumn columnTypMedia;
-            
-            private System.Data.DataColumn columnNazwiskoImie;
-            
-            private System.Data.DataColumn columnNaGrMedia;
             
             internal XMediaDataTable() {
                 this.TableName = "XMedia";
@@ -2726,12 +2718,6 @@ namespace Faktura {
             public System.Data.DataColumn GrMediaColumn {
                 get {
                     return this.columnGrMedia;
-                }
-            }
-            
-            public System.Data.DataColumn TypColumn {
-                get {
-                    return this.columnTyp;
                 }
             }
             
@@ -2825,24 +2811,6 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn TypMediaColumn {
-                get {
-                    return this.columnTypMedia;
-                }
-            }
-            
-            public System.Data.DataColumn NazwiskoImieColumn {
-                get {
-                    return this.columnNazwiskoImie;
-                }
-            }
-            
-            public System.Data.DataColumn NaGrMediaColumn {
-                get {
-                    return this.columnNaGrMedia;
-                }
-            }
-            
             public XMediaRow this[int index] {
                 get {
                     return ((XMediaRow)(this.Rows[index]));
@@ -2868,7 +2836,6 @@ namespace Faktura {
                         string SyMedia, 
                         string KategoriaM, 
                         string GrMedia, 
-                        string Typ, 
                         string NaMedia, 
                         string Stanowisko, 
                         string Nazwisko, 
@@ -2883,10 +2850,7 @@ namespace Faktura {
                         string Opis, 
                         string OperPoufny, 
                         string Oper, 
-                        System.DateTime DataCzas, 
-                        string TypMedia, 
-                        string NazwiskoImie, 
-                        string NaGrMedia) {
+                        System.DateTime DataCzas) {
                 XMediaRow rowXMediaRow = ((XMediaRow)(this.NewRow()));
                 rowXMediaRow.ItemArray = new object[] {
                         SySlow,
@@ -2895,7 +2859,6 @@ namespace Faktura {
                         SyMedia,
                         KategoriaM,
                         GrMedia,
-                        Typ,
                         NaMedia,
                         Stanowisko,
                         Nazwisko,
@@ -2910,10 +2873,7 @@ namespace Faktura {
                         Opis,
                         OperPoufny,
                         Oper,
-                        DataCzas,
-                        TypMedia,
-                        NazwiskoImie,
-                        NaGrMedia};
+                        DataCzas};
                 this.Rows.Add(rowXMediaRow);
                 return rowXMediaRow;
             }
@@ -2935,7 +2895,6 @@ namespace Faktura {
                 this.columnSyMedia = this.Columns["SyMedia"];
                 this.columnKategoriaM = this.Columns["KategoriaM"];
                 this.columnGrMedia = this.Columns["GrMedia"];
-                this.columnTyp = this.Columns["Typ"];
                 this.columnNaMedia = this.Columns["NaMedia"];
                 this.columnStanowisko = this.Columns["Stanowisko"];
                 this.columnNazwisko = this.Columns["Nazwisko"];
@@ -2951,9 +2910,6 @@ namespace Faktura {
                 this.columnOperPoufny = this.Columns["OperPoufny"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
-                this.columnTypMedia = this.Columns["TypMedia"];
-                this.columnNazwiskoImie = this.Columns["NazwiskoImie"];
-                this.columnNaGrMedia = this.Columns["NaGrMedia"];
             }
             
             private void InitClass() {
@@ -2969,8 +2925,6 @@ namespace Faktura {
                 this.Columns.Add(this.columnKategoriaM);
                 this.columnGrMedia = new System.Data.DataColumn("GrMedia", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnGrMedia);
-                this.columnTyp = new System.Data.DataColumn("Typ", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnTyp);
                 this.columnNaMedia = new System.Data.DataColumn("NaMedia", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNaMedia);
                 this.columnStanowisko = new System.Data.DataColumn("Stanowisko", typeof(string), null, System.Data.MappingType.Element);
@@ -3001,12 +2955,6 @@ namespace Faktura {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
-                this.columnTypMedia = new System.Data.DataColumn("TypMedia", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnTypMedia);
-                this.columnNazwiskoImie = new System.Data.DataColumn("NazwiskoImie", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNazwiskoImie);
-                this.columnNaGrMedia = new System.Data.DataColumn("NaGrMedia", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaGrMedia);
             }
             
             public XMediaRow NewXMediaRow() {
@@ -3145,20 +3093,6 @@ namespace Faktura {
                 }
                 set {
                     this[this.tableXMedia.GrMediaColumn] = value;
-                }
-            }
-            
-            public string Typ {
-                get {
-                    try {
-                        return ((string)(this[this.tableXMedia.TypColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXMedia.TypColumn] = value;
                 }
             }
             
@@ -3372,48 +3306,6 @@ namespace Faktura {
                 }
             }
             
-            public string TypMedia {
-                get {
-                    try {
-                        return ((string)(this[this.tableXMedia.TypMediaColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXMedia.TypMediaColumn] = value;
-                }
-            }
-            
-            public string NazwiskoImie {
-                get {
-                    try {
-                        return ((string)(this[this.tableXMedia.NazwiskoImieColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXMedia.NazwiskoImieColumn] = value;
-                }
-            }
-            
-            public string NaGrMedia {
-                get {
-                    try {
-                        return ((string)(this[this.tableXMedia.NaGrMediaColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXMedia.NaGrMediaColumn] = value;
-                }
-            }
-            
             public bool IsSySlowNull() {
                 return this.IsNull(this.tableXMedia.SySlowColumn);
             }
@@ -3460,14 +3352,6 @@ namespace Faktura {
             
             public void SetGrMediaNull() {
                 this[this.tableXMedia.GrMediaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsTypNull() {
-                return this.IsNull(this.tableXMedia.TypColumn);
-            }
-            
-            public void SetTypNull() {
-                this[this.tableXMedia.TypColumn] = System.Convert.DBNull;
             }
             
             public bool IsNaMediaNull() {
@@ -3588,30 +3472,6 @@ namespace Faktura {
             
             public void SetDataCzasNull() {
                 this[this.tableXMedia.DataCzasColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsTypMediaNull() {
-                return this.IsNull(this.tableXMedia.TypMediaColumn);
-            }
-            
-            public void SetTypMediaNull() {
-                this[this.tableXMedia.TypMediaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNazwiskoImieNull() {
-                return this.IsNull(this.tableXMedia.NazwiskoImieColumn);
-            }
-            
-            public void SetNazwiskoImieNull() {
-                this[this.tableXMedia.NazwiskoImieColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNaGrMediaNull() {
-                return this.IsNull(this.tableXMedia.NaGrMediaColumn);
-            }
-            
-            public void SetNaGrMediaNull() {
-                this[this.tableXMedia.NaGrMediaColumn] = System.Convert.DBNull;
             }
         }
         

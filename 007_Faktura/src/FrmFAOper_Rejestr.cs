@@ -100,7 +100,7 @@ namespace Faktura
             this.panel1 = new Panel();
             this.btnOK = new Button();
             this.dgMain.BeginInit();
-            this.bds.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.bds).BeginInit();
             this.dsfaParGlob.BeginInit();
             this.panel1.SuspendLayout();
             base.SuspendLayout();
@@ -153,7 +153,7 @@ namespace Faktura
             this.Text = "Przydział rejestrów dla operatora";
             base.FormClosing += new FormClosingEventHandler(this.FrmFAOper_Rejestr_FormClosing);
             this.dgMain.EndInit();
-            this.bds.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.bds).EndInit();
             this.dsfaParGlob.EndInit();
             this.panel1.ResumeLayout(false);
             base.ResumeLayout(false);

@@ -283,7 +283,7 @@ namespace Faktura
             {
                 // In edit mode the existing line is located by warehouse keys, document number,
                 // sale year and month, item symbol and price variant.
-                Tran tran = Infra.KMPBaza.Tran.DajObiekt(kama.syZak.Value, kama.syMag.Value, cntrlTT.syDokWZ, cntrlTT.nrDok, cntrlTT.faFaktNag.rokSprzedazy.Value, cntrlTT.faFaktNag.miesiacSprzedazy.Value, kama.syMat, kama.wyrCen.Value);
+                Tran tran = Tran.DajObiekt(kama.syZak.Value, kama.syMag.Value, cntrlTT.syDokWZ, cntrlTT.nrDok, cntrlTT.faFaktNag.rokSprzedazy.Value, cntrlTT.faFaktNag.miesiacSprzedazy.Value, kama.syMat, kama.wyrCen.Value);
                 cntrlTT.EdytujTranWZFakt(tran, (decimal)tbxCenaSprzed.Value, (decimal)tbxIlosc.Value, (decimal)tbxUpust.Value, (decimal)tbxNetto.Value, (decimal)tbxVAT.Value, (decimal)tbxProcUpust.Value);
             }
             CntrlTT.baza.ZamknijTransakcje(true);

@@ -314,7 +314,7 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XNaszaPocztaRow AddXNaszaPocztaRow(string IdPoczty, string ServerSMTP, int PortSMTP, string ServerPOP3, int PortPOP3, string UserLogin, string UserPassword, string AdresMail, bool PolaczenieSSL, bool Domyslny, string Oper, System.DateTime DataCzas) {
+            public XNaszaPocztaRow AddXNaszaPocztaRow(int IdPoczty, string ServerSMTP, int PortSMTP, string ServerPOP3, int PortPOP3, string UserLogin, string UserPassword, string AdresMail, bool PolaczenieSSL, bool Domyslny, string Oper, System.DateTime DataCzas) {
                 XNaszaPocztaRow rowXNaszaPocztaRow = ((XNaszaPocztaRow)(this.NewRow()));
                 rowXNaszaPocztaRow.ItemArray = new object[] {
                         IdPoczty,
@@ -333,7 +333,7 @@ namespace Infra.GarmeTor {
                 return rowXNaszaPocztaRow;
             }
             
-            public XNaszaPocztaRow FindByIdPoczty(string IdPoczty) {
+            public XNaszaPocztaRow FindByIdPoczty(int IdPoczty) {
                 return ((XNaszaPocztaRow)(this.Rows.Find(new object[] {
                             IdPoczty})));
             }
@@ -364,7 +364,7 @@ namespace Infra.GarmeTor {
             }
             
             private void InitClass() {
-                this.columnIdPoczty = new System.Data.DataColumn("IdPoczty", typeof(string), null, System.Data.MappingType.Element);
+                this.columnIdPoczty = new System.Data.DataColumn("IdPoczty", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnIdPoczty);
                 this.columnServerSMTP = new System.Data.DataColumn("ServerSMTP", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnServerSMTP);
@@ -449,9 +449,9 @@ namespace Infra.GarmeTor {
                 this.tableXNaszaPoczta = ((XNaszaPocztaDataTable)(this.Table));
             }
             
-            public string IdPoczty {
+            public int IdPoczty {
                 get {
-                    return ((string)(this[this.tableXNaszaPoczta.IdPocztyColumn]));
+                    return ((int)(this[this.tableXNaszaPoczta.IdPocztyColumn]));
                 }
                 set {
                     this[this.tableXNaszaPoczta.IdPocztyColumn] = value;

@@ -26,6 +26,8 @@ namespace Faktura.FendaRo {
         
         private XSlKthDataTable tableXSlKth;
         
+        private FAGCenyDataTable tableFAGCeny;
+        
         private FAGNumerDataTable tableFAGNumer;
         
         public DSGazety() {
@@ -55,6 +57,9 @@ namespace Faktura.FendaRo {
                 }
                 if ((ds.Tables["XSlKth"] != null)) {
                     this.Tables.Add(new XSlKthDataTable(ds.Tables["XSlKth"]));
+                }
+                if ((ds.Tables["FAGCeny"] != null)) {
+                    this.Tables.Add(new FAGCenyDataTable(ds.Tables["FAGCeny"]));
                 }
                 if ((ds.Tables["FAGNumer"] != null)) {
                     this.Tables.Add(new FAGNumerDataTable(ds.Tables["FAGNumer"]));
@@ -92,6 +97,14 @@ namespace Faktura.FendaRo {
         public XSlKthDataTable XSlKth {
             get {
                 return this.tableXSlKth;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FAGCenyDataTable FAGCeny {
+            get {
+                return this.tableFAGCeny;
             }
         }
         
@@ -143,6 +156,9 @@ namespace Faktura.FendaRo {
             if ((ds.Tables["XSlKth"] != null)) {
                 this.Tables.Add(new XSlKthDataTable(ds.Tables["XSlKth"]));
             }
+            if ((ds.Tables["FAGCeny"] != null)) {
+                this.Tables.Add(new FAGCenyDataTable(ds.Tables["FAGCeny"]));
+            }
             if ((ds.Tables["FAGNumer"] != null)) {
                 this.Tables.Add(new FAGNumerDataTable(ds.Tables["FAGNumer"]));
             }
@@ -176,6 +192,12 @@ namespace Faktura.FendaRo {
                     this.tableXSlKth.InitVars();
                 }
             }
+            this.tableFAGCeny = ((FAGCenyDataTable)(this.Tables["FAGCeny"]));
+            if ((initTable == true)) {
+                if ((this.tableFAGCeny != null)) {
+                    this.tableFAGCeny.InitVars();
+                }
+            }
             this.tableFAGNumer = ((FAGNumerDataTable)(this.Tables["FAGNumer"]));
             if ((initTable == true)) {
                 if ((this.tableFAGNumer != null)) {
@@ -195,6 +217,8 @@ namespace Faktura.FendaRo {
             this.Tables.Add(this.tableFAGOperac);
             this.tableXSlKth = new XSlKthDataTable();
             this.Tables.Add(this.tableXSlKth);
+            this.tableFAGCeny = new FAGCenyDataTable();
+            this.Tables.Add(this.tableFAGCeny);
             this.tableFAGNumer = new FAGNumerDataTable();
             this.Tables.Add(this.tableFAGNumer);
         }
@@ -204,6 +228,10 @@ namespace Faktura.FendaRo {
         }
         
         private bool ShouldSerializeXSlKth() {
+            return false;
+        }
+        
+        private bool ShouldSerializeFAGCeny() {
             return false;
         }
         
@@ -220,6 +248,8 @@ namespace Faktura.FendaRo {
         public delegate void FAGOperacRowChangeEventHandler(object sender, FAGOperacRowChangeEvent e);
         
         public delegate void XSlKthRowChangeEventHandler(object sender, XSlKthRowChangeEvent e);
+        
+        public delegate void FAGCenyRowChangeEventHandler(object sender, FAGCenyRowChangeEvent e);
         
         public delegate void FAGNumerRowChangeEventHandler(object sender, FAGNumerRowChangeEvent e);
         
@@ -2244,6 +2274,403 @@ namespace Faktura.FendaRo {
             }
             
             public XSlKthRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FAGCenyDataTable : System.Data.TypedTableBase<FAGCenyRow> {
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyKth;
+            
+            private System.Data.DataColumn columnRokWydaniaNumeru;
+            
+            private System.Data.DataColumn columnNumer;
+            
+            private System.Data.DataColumn columnCena;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal FAGCenyDataTable() {
+                this.TableName = "FAGCeny";
+                this.InitClass();
+            }
+            
+            protected FAGCenyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal FAGCenyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyKthColumn {
+                get {
+                    return this.columnSyKth;
+                }
+            }
+            
+            public System.Data.DataColumn RokWydaniaNumeruColumn {
+                get {
+                    return this.columnRokWydaniaNumeru;
+                }
+            }
+            
+            public System.Data.DataColumn NumerColumn {
+                get {
+                    return this.columnNumer;
+                }
+            }
+            
+            public System.Data.DataColumn CenaColumn {
+                get {
+                    return this.columnCena;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public FAGCenyRow this[int index] {
+                get {
+                    return ((FAGCenyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event FAGCenyRowChangeEventHandler FAGCenyRowChanged;
+            
+            public event FAGCenyRowChangeEventHandler FAGCenyRowChanging;
+            
+            public event FAGCenyRowChangeEventHandler FAGCenyRowDeleted;
+            
+            public event FAGCenyRowChangeEventHandler FAGCenyRowDeleting;
+            
+            public void AddFAGCenyRow(FAGCenyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public FAGCenyRow AddFAGCenyRow(string SySlow, string SyKth, int RokWydaniaNumeru, int Numer, decimal Cena, string Oper, System.DateTime DataCzas) {
+                FAGCenyRow rowFAGCenyRow = ((FAGCenyRow)(this.NewRow()));
+                rowFAGCenyRow.ItemArray = new object[] {
+                        SySlow,
+                        SyKth,
+                        RokWydaniaNumeru,
+                        Numer,
+                        Cena,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowFAGCenyRow);
+                return rowFAGCenyRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                FAGCenyDataTable cln = ((FAGCenyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new FAGCenyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyKth = this.Columns["SyKth"];
+                this.columnRokWydaniaNumeru = this.Columns["RokWydaniaNumeru"];
+                this.columnNumer = this.Columns["Numer"];
+                this.columnCena = this.Columns["Cena"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyKth = new System.Data.DataColumn("SyKth", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKth);
+                this.columnRokWydaniaNumeru = new System.Data.DataColumn("RokWydaniaNumeru", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokWydaniaNumeru);
+                this.columnNumer = new System.Data.DataColumn("Numer", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNumer);
+                this.columnCena = new System.Data.DataColumn("Cena", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+            }
+            
+            public FAGCenyRow NewFAGCenyRow() {
+                return ((FAGCenyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new FAGCenyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(FAGCenyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FAGCenyRowChanged != null)) {
+                    this.FAGCenyRowChanged(this, new FAGCenyRowChangeEvent(((FAGCenyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FAGCenyRowChanging != null)) {
+                    this.FAGCenyRowChanging(this, new FAGCenyRowChangeEvent(((FAGCenyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FAGCenyRowDeleted != null)) {
+                    this.FAGCenyRowDeleted(this, new FAGCenyRowChangeEvent(((FAGCenyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FAGCenyRowDeleting != null)) {
+                    this.FAGCenyRowDeleting(this, new FAGCenyRowChangeEvent(((FAGCenyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveFAGCenyRow(FAGCenyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FAGCenyRow : System.Data.DataRow {
+            
+            private FAGCenyDataTable tableFAGCeny;
+            
+            internal FAGCenyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFAGCeny = ((FAGCenyDataTable)(this.Table));
+            }
+            
+            public string SySlow {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAGCeny.SySlowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGCeny.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyKth {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAGCeny.SyKthColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGCeny.SyKthColumn] = value;
+                }
+            }
+            
+            public int RokWydaniaNumeru {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAGCeny.RokWydaniaNumeruColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGCeny.RokWydaniaNumeruColumn] = value;
+                }
+            }
+            
+            public int Numer {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAGCeny.NumerColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGCeny.NumerColumn] = value;
+                }
+            }
+            
+            public decimal Cena {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFAGCeny.CenaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGCeny.CenaColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAGCeny.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGCeny.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFAGCeny.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGCeny.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsSySlowNull() {
+                return this.IsNull(this.tableFAGCeny.SySlowColumn);
+            }
+            
+            public void SetSySlowNull() {
+                this[this.tableFAGCeny.SySlowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyKthNull() {
+                return this.IsNull(this.tableFAGCeny.SyKthColumn);
+            }
+            
+            public void SetSyKthNull() {
+                this[this.tableFAGCeny.SyKthColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokWydaniaNumeruNull() {
+                return this.IsNull(this.tableFAGCeny.RokWydaniaNumeruColumn);
+            }
+            
+            public void SetRokWydaniaNumeruNull() {
+                this[this.tableFAGCeny.RokWydaniaNumeruColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNumerNull() {
+                return this.IsNull(this.tableFAGCeny.NumerColumn);
+            }
+            
+            public void SetNumerNull() {
+                this[this.tableFAGCeny.NumerColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaNull() {
+                return this.IsNull(this.tableFAGCeny.CenaColumn);
+            }
+            
+            public void SetCenaNull() {
+                this[this.tableFAGCeny.CenaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableFAGCeny.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableFAGCeny.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableFAGCeny.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableFAGCeny.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class FAGCenyRowChangeEvent : System.EventArgs {
+            
+            private FAGCenyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public FAGCenyRowChangeEvent(FAGCenyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public FAGCenyRow Row {
                 get {
                     return this.eventRow;
                 }

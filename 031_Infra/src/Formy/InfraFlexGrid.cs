@@ -170,6 +170,17 @@ namespace Infra.Formy
             return true;
         }
 
+        /// <summary>Ustawia siatkę na wierszu danych o numerze wiersz (od 0); pokaz przewija siatkę do niego.</summary>
+        public bool _UstawNaWierszu(int wiersz, bool pokaz)
+        {
+            int r = Rows.Fixed + wiersz;
+            if (r == NumerWierszaFiltra) r++;
+            if (wiersz < 0 || r >= Rows.Count) return false;
+            Row = r;
+            if (pokaz) ShowCell(r, Math.Max(Col, Cols.Fixed));
+            return true;
+        }
+
         /// <summary>Zapamiętuje bieżący wiersz (po wartościach podanych pól).</summary>
         public PozycjaSiatki _DajPozycjeSiatki(params string[] kolumny)
         {
