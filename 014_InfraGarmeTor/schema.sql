@@ -1366,3 +1366,15 @@ BEGIN
     RETURN (CAST(@dec AS int) + ROUND((@dec - CAST(@dec AS int)) * 60, 0) / 100)
 END
 GO
+
+-- Sposoby zapłaty (XSposobyZaplaty): symbol, nazwa, czy z terminem, czy kartą.
+CREATE TABLE XSposobyZaplaty (
+    SymbolZaplaty varchar(10) NOT NULL,
+    Nazwa varchar(60) NULL,
+    CzyTermin bit NULL,
+    CzyKarta bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSposobyZaplaty PRIMARY KEY (SymbolZaplaty)
+)
+GO

@@ -335,3 +335,52 @@ CREATE TABLE XIPozDoD (
     KontoMA varchar(60) NULL
 )
 GO
+
+-- Settlements of postings (FKRDekrety): one row per side of a posting with its settlement balance, due date and pair.
+CREATE TABLE FKRDekrety (
+    OkresO smallint NOT NULL,
+    Rok int NOT NULL,
+    Mies int NOT NULL,
+    DowodNr varchar(30) NOT NULL,
+    NrPozycjiKs int NOT NULL,
+    NrDekretu int NOT NULL,
+    ZStrony char(2) NOT NULL,
+    NrPozycjiRozr int NOT NULL,
+    RodzOperRozr varchar(10) NULL,
+    StatusR char(1) NULL,
+    SaldoRozlWN decimal(18,2) NULL,
+    SaldoRozlMA decimal(18,2) NULL,
+    SaldoRozlWalWN decimal(18,2) NULL,
+    SaldoRozlWalMA decimal(18,2) NULL,
+    StatusWalR char(1) NULL,
+    SyWalRozl varchar(3) NULL,
+    KursRozl decimal(18,6) NULL,
+    KursJednPrzelRozl int NULL,
+    DataKursuRozl datetime NULL,
+    TKursuOkresO smallint NULL,
+    TKursuBank varchar(10) NULL,
+    TKursuNz varchar(30) NULL,
+    SyRozrachTran varchar(10) NULL,
+    NrPary varchar(30) NULL,
+    NrParyArchiwum int NULL,
+    RozlZatwierdzone bit NULL,
+    DekretTermZapl datetime NULL,
+    DekretIloscDniZapl int NULL,
+    DekretDtZaplaty datetime NULL,
+    RKursowa varchar(10) NULL,
+    WskNotyOds bit NULL,
+    NrNoty varchar(30) NULL,
+    WskPrzelewu bit NULL,
+    NrPrzelewu varchar(30) NULL,
+    Archiwum bit NULL,
+    OstatnieKonto varchar(40) NULL,
+    ArchiwumDataOd datetime NULL,
+    OstatniOkresO smallint NULL,
+    KontoDataDo datetime NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FKRDekrety PRIMARY KEY (OkresO, Rok, Mies, DowodNr, NrPozycjiKs, NrDekretu, ZStrony, NrPozycjiRozr)
+)
+GO

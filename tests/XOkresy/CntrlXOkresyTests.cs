@@ -11,10 +11,12 @@ using Infra.GarmeTor;
 using Infra.Standardy;
 using Infra.Tests.Bazy;
 using Xunit;
-using Okres = Infra.GarmeTor.XOkresy;
 
 namespace Infra.Tests.Okresy
 {
+    // Inside the namespace: Faktura.dll has a namespace Okres, which an alias at file level would clash with.
+    using Okres = Infra.GarmeTor.XOkresy;
+
     /// <summary>
     /// Okresy obrachunkowe (XOkresy.dll) za logowaniem, na bazie zastępczej: funkcje menu wołane tak,
     /// jak woła je Infra.exe (DajUchwyt, potem metoda), i reguły okresów.

@@ -1,0 +1,398 @@
+-- Faktura.dll (007): the invoicing tables its jobs read and write, as the SQL in 007_Faktura/src names them
+-- (invoices and their positions, corrections, registers, numbering, price lists, payments, parameters, newspapers).
+
+CREATE TABLE FAFaktNag (
+    RejestrFaktur varchar(100) NOT NULL,
+    NrFaktury int NOT NULL,
+    FormatNumeruFaktury varchar(255) NULL,
+    ZnakRozdzielajacy varchar(255) NULL,
+    RokSprzedazy int NOT NULL,
+    MiesiacSprzedazy int NOT NULL,
+    DataSprzedazy datetime NULL,
+    DataWystawienia datetime NULL,
+    SposobZaplaty varchar(255) NULL,
+    NazwaSposobuZaplaty varchar(255) NULL,
+    TypZaplaty varchar(255) NULL,
+    TerminZaplaty datetime NULL,
+    WystawilUpowazniony varchar(255) NULL,
+    Wydrukowano bit NULL,
+    ZamowienieOferta varchar(255) NULL,
+    SrodekTransportu varchar(255) NULL,
+    Pole30 varchar(255) NULL,
+    TekstDodatkowy varchar(500) NULL,
+    WalutaSymbol varchar(255) NULL,
+    WalutaKwota decimal(18,4) NULL,
+    WalutaPrzelwZl decimal(18,4) NULL,
+    NrTabeliKursow varchar(255) NULL,
+    NrParag int NULL,
+    NrKasyFis varchar(255) NULL,
+    PrzetranDoFK bit NULL,
+    PlatnikSySlow varchar(255) NULL,
+    PlatnikSyKth varchar(255) NULL,
+    PlatnikTypKth char(1) NULL,
+    PlatnikSyKraj varchar(255) NULL,
+    PlatnikNaSkrKth varchar(255) NULL,
+    PlatnikNaKth1 varchar(255) NULL,
+    PlatnikNaKth2 varchar(255) NULL,
+    PlatnikNaKth3 varchar(255) NULL,
+    PlatnikNaKth4 varchar(255) NULL,
+    PlatnikNaKth5 varchar(255) NULL,
+    PlatnikNaKth6 varchar(255) NULL,
+    PlatnikKodPoczt varchar(255) NULL,
+    PlatnikPoczta varchar(255) NULL,
+    PlatnikMiejscowosc varchar(255) NULL,
+    PlatnikUlica varchar(255) NULL,
+    PlatnikNrDomu varchar(255) NULL,
+    PlatnikNrLokalu varchar(255) NULL,
+    PlatnikNIP varchar(255) NULL,
+    OdbiorcaSySlow varchar(255) NULL,
+    OdbiorcaSyKth varchar(255) NULL,
+    OdbiorcaTypKth char(1) NULL,
+    OdbiorcaSyKraj varchar(255) NULL,
+    OdbiorcaNaSkrKth varchar(255) NULL,
+    OdbiorcaNaKth1 varchar(255) NULL,
+    OdbiorcaNaKth2 varchar(255) NULL,
+    OdbiorcaNaKth3 varchar(255) NULL,
+    OdbiorcaNaKth4 varchar(255) NULL,
+    OdbiorcaNaKth5 varchar(255) NULL,
+    OdbiorcaNaKth6 varchar(255) NULL,
+    OdbiorcaKodPoczt varchar(255) NULL,
+    OdbiorcaPoczta varchar(255) NULL,
+    OdbiorcaMiejscowosc varchar(255) NULL,
+    OdbiorcaUlica varchar(255) NULL,
+    OdbiorcaNrDomu varchar(255) NULL,
+    OdbiorcaNrLokalu varchar(255) NULL,
+    OdbiorcaNIP varchar(255) NULL,
+    MiejsceWystawienia varchar(255) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAFaktNag PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy)
+)
+GO
+
+CREATE TABLE FAFaktNagDodInfo (
+    RejestrFaktur varchar(100) NOT NULL,
+    NrFaktury int NOT NULL,
+    RokSprzedazy int NOT NULL,
+    MiesiacSprzedazy int NOT NULL,
+    RozliczonaZaliczka bit NULL,
+    BankNasz varchar(255) NULL,
+    KontoNasze varchar(255) NULL,
+    Sprzedawca varchar(255) NULL,
+    UzytyWzorzec varchar(255) NULL,
+    Sporzadzil varchar(255) NULL,
+    PrzedpZaliczkaKwota decimal(18,4) NULL,
+    PrzedpZaliczkaData datetime NULL,
+    CzynszKlucz varchar(255) NULL,
+    CzynszAdres varchar(255) NULL,
+    TypDokumentuVat varchar(255) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAFaktNagDodInfo PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy)
+)
+GO
+
+CREATE TABLE FAFaktNagZnaczniki (
+    RejestrFaktur varchar(100) NOT NULL,
+    NrFaktury int NOT NULL,
+    RokSprzedazy int NOT NULL,
+    MiesiacSprzedazy int NOT NULL,
+    ZnacznikiGrupa varchar(100) NOT NULL,
+    ZnacznikiSymb varchar(100) NOT NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAFaktNagZnaczniki PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, ZnacznikiGrupa, ZnacznikiSymb)
+)
+GO
+
+CREATE TABLE FAFaktPoz (
+    RejestrFaktur varchar(100) NOT NULL,
+    NrFaktury int NOT NULL,
+    RokSprzedazy int NOT NULL,
+    MiesiacSprzedazy int NOT NULL,
+    Lp int NOT NULL,
+    KodCennika varchar(255) NULL,
+    NazwaCennika varchar(255) NULL,
+    KodPozycjiCennikowej varchar(255) NULL,
+    NazwaPozycji1 varchar(255) NULL,
+    NazwaPozycji2 varchar(255) NULL,
+    NazwaPozycji3 varchar(255) NULL,
+    NazwaPozycji4 varchar(255) NULL,
+    NazwaPozycji5 varchar(255) NULL,
+    JednostkaMiary varchar(255) NULL,
+    Ilosc decimal(18,4) NULL,
+    CenaJednostkowa decimal(18,4) NULL,
+    UpustProcent decimal(18,4) NULL,
+    UpustWartosc decimal(18,4) NULL,
+    CenaPoUpuscie decimal(18,4) NULL,
+    NettoWartosc decimal(18,4) NULL,
+    PozVat varchar(255) NULL,
+    VatProcent decimal(18,4) NULL,
+    VatWartosc decimal(18,4) NULL,
+    SWW varchar(255) NULL,
+    SyZak int NULL,
+    SyMag int NULL,
+    SyMat varchar(255) NULL,
+    WyrCen int NULL,
+    PozycjaZaliczkowa bit NULL,
+    CenIleMiejscDzies int NULL,
+    NrLinii int NULL,
+    Tekst varchar(500) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAFaktPoz PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Lp)
+)
+GO
+
+CREATE TABLE FAFaktPozDodInfo (
+    RejestrFaktur varchar(100) NOT NULL,
+    NrFaktury int NOT NULL,
+    RokSprzedazy int NOT NULL,
+    MiesiacSprzedazy int NOT NULL,
+    Lp int NOT NULL,
+    RejestrFakturZal varchar(255) NULL,
+    NrFakturyZal int NULL,
+    RokSprzedazyZal int NULL,
+    MiesiacSprzedazyZal int NULL,
+    LpZal int NULL,
+    RozliczonaZaliczka bit NULL,
+    KluczInfo varchar(255) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAFaktPozDodInfo PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Lp)
+)
+GO
+
+CREATE TABLE FAFaktury_Zaplaty (
+    IdZaplaty int NOT NULL,
+    RejestrFaktur varchar(100) NOT NULL,
+    NrFaktury int NOT NULL,
+    RokSprzedazy int NOT NULL,
+    MiesiacSprzedazy int NOT NULL,
+    Kwota decimal(18,4) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAFaktury_Zaplaty PRIMARY KEY (IdZaplaty, RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy)
+)
+GO
+
+CREATE TABLE FAKorNag (
+    RejestrKorekt varchar(100) NOT NULL,
+    NrKorekty int NOT NULL,
+    RokKorekty int NOT NULL,
+    MiesiacKorekty int NOT NULL,
+    FormatNumeruKorekty varchar(255) NULL,
+    ZnakRozdzielajacy varchar(255) NULL,
+    RejestrFaktur varchar(255) NULL,
+    NrFaktury int NULL,
+    RokSprzedazy int NULL,
+    MiesiacSprzedazy int NULL,
+    DataKorekty datetime NULL,
+    SposobZaplaty varchar(255) NULL,
+    NazwaSposobuZaplaty varchar(255) NULL,
+    TypZaplaty varchar(255) NULL,
+    TerminZaplaty datetime NULL,
+    WystawilUpowazniony varchar(255) NULL,
+    Wydrukowano bit NULL,
+    PrzyczynaKorekty varchar(255) NULL,
+    PrzetranDoFK bit NULL,
+    PlatnikSySlow varchar(255) NULL,
+    PlatnikSyKth varchar(255) NULL,
+    PlatnikTypKth char(1) NULL,
+    PlatnikSyKraj varchar(255) NULL,
+    PlatnikNaSkrKth varchar(255) NULL,
+    PlatnikNaKth1 varchar(255) NULL,
+    PlatnikNaKth2 varchar(255) NULL,
+    PlatnikNaKth3 varchar(255) NULL,
+    PlatnikNaKth4 varchar(255) NULL,
+    PlatnikNaKth5 varchar(255) NULL,
+    PlatnikNaKth6 varchar(255) NULL,
+    PlatnikKodPoczt varchar(255) NULL,
+    PlatnikPoczta varchar(255) NULL,
+    PlatnikMiejscowosc varchar(255) NULL,
+    PlatnikUlica varchar(255) NULL,
+    PlatnikNrDomu varchar(255) NULL,
+    PlatnikNrLokalu varchar(255) NULL,
+    PlatnikNIP varchar(255) NULL,
+    Pole60 varchar(255) NULL,
+    TekstDodatkowy varchar(500) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAKorNag PRIMARY KEY (RejestrKorekt, NrKorekty, RokKorekty, MiesiacKorekty)
+)
+GO
+
+CREATE TABLE FAKorPoz (
+    RejestrKorekt varchar(100) NOT NULL,
+    NrKorekty int NOT NULL,
+    RokKorekty int NOT NULL,
+    MiesiacKorekty int NOT NULL,
+    Lp int NOT NULL,
+    KodCennika varchar(255) NULL,
+    NazwaCennika varchar(255) NULL,
+    KodPozycjiCennikowej varchar(255) NULL,
+    NazwaPozycji1 varchar(255) NULL,
+    NazwaPozycji2 varchar(255) NULL,
+    NazwaPozycji3 varchar(255) NULL,
+    NazwaPozycji4 varchar(255) NULL,
+    NazwaPozycji5 varchar(255) NULL,
+    JednostkaMiary varchar(255) NULL,
+    Ilosc decimal(18,4) NULL,
+    Cena decimal(18,4) NULL,
+    NettoWartosc decimal(18,4) NULL,
+    PozVat varchar(255) NULL,
+    VatProcent decimal(18,4) NULL,
+    VatWartosc decimal(18,4) NULL,
+    SWW varchar(255) NULL,
+    SyZak int NULL,
+    SyMag int NULL,
+    SyMat varchar(255) NULL,
+    WyrCen int NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAKorPoz PRIMARY KEY (RejestrKorekt, NrKorekty, RokKorekty, MiesiacKorekty, Lp)
+)
+GO
+
+CREATE TABLE FAOper_Rejestr (
+    OperLogin varchar(100) NOT NULL,
+    RejestrFaktur varchar(100) NOT NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAOper_Rejestr PRIMARY KEY (OperLogin, RejestrFaktur)
+)
+GO
+
+CREATE TABLE FAParGlob (
+    SyParam varchar(100) NOT NULL,
+    LpPrezentacji int NULL,
+    NaParam varchar(255) NULL,
+    WartoscParam varchar(255) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAParGlob PRIMARY KEY (SyParam)
+)
+GO
+
+CREATE TABLE FAPozCen (
+    KodCennika varchar(100) NOT NULL,
+    KodPozycjiCennikowej varchar(100) NOT NULL,
+    NazwaPozycji1 varchar(255) NULL,
+    NazwaPozycji2 varchar(255) NULL,
+    NazwaPozycji3 varchar(255) NULL,
+    NazwaPozycji4 varchar(255) NULL,
+    NazwaPozycji5 varchar(255) NULL,
+    JednostkaMiary varchar(255) NULL,
+    VATProcent decimal(18,4) NULL,
+    SWW varchar(255) NULL,
+    MaxUpust decimal(18,4) NULL,
+    Cena1 decimal(18,4) NULL,
+    Cena2 decimal(18,4) NULL,
+    Cena3 decimal(18,4) NULL,
+    Cena4 decimal(18,4) NULL,
+    Cena5 decimal(18,4) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAPozCen PRIMARY KEY (KodCennika, KodPozycjiCennikowej)
+)
+GO
+
+CREATE TABLE FARejNrSyst (
+    RejestrFaktur varchar(100) NOT NULL,
+    NrSystemu char(1) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FARejNrSyst PRIMARY KEY (RejestrFaktur)
+)
+GO
+
+CREATE TABLE FARejFakt (
+    RejestrFaktur varchar(100) NOT NULL,
+    Nazwa varchar(255) NULL,
+    SposobNumeracji varchar(255) NULL,
+    FormatNumeruFaktury varchar(255) NULL,
+    ZnakRozdzielenia varchar(255) NULL,
+    RejFiskal bit NULL,
+    OdBrutto bit NULL,
+    RejWalut bit NULL,
+    Zaliczki bit NULL,
+    RejKorekt bit NULL,
+    NrWlasny bit NULL,
+    IleNaWskaznik int NULL,
+    WspolnaNumeracja bit NULL,
+    TrescDoFK varchar(255) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FARejFakt PRIMARY KEY (RejestrFaktur)
+)
+GO
+
+CREATE TABLE FAWykCen (
+    KodCennika varchar(100) NOT NULL,
+    Nazwa varchar(255) NULL,
+    MaxUpust decimal(18,4) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAWykCen PRIMARY KEY (KodCennika)
+)
+GO
+
+CREATE TABLE FAZaplaty (
+    IdZaplaty int IDENTITY(1,1) NOT NULL,
+    PlatnikSySlow varchar(255) NULL,
+    PlatnikSyKth varchar(255) NULL,
+    DataZaplaty datetime NULL,
+    KwotaWplaty decimal(18,4) NULL,
+    SyWal varchar(255) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAZaplaty PRIMARY KEY (IdZaplaty)
+)
+GO
+
+CREATE TABLE FAGCeny (
+    SySlow varchar(100) NOT NULL,
+    SyKth varchar(100) NOT NULL,
+    RokWydaniaNumeru int NOT NULL,
+    Numer int NOT NULL,
+    Cena decimal(18,4) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAGCeny PRIMARY KEY (SySlow, SyKth, RokWydaniaNumeru, Numer)
+)
+GO
+
+CREATE TABLE FAGNumer (
+    Rok int NOT NULL,
+    Numer int NOT NULL,
+    DataNumeru datetime NULL,
+    Naklad int NULL,
+    AktualnyStan int NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAGNumer PRIMARY KEY (Rok, Numer)
+)
+GO
+
+CREATE TABLE FAGOperac (
+    Rok int NOT NULL,
+    Numer int NOT NULL,
+    SymbDok varchar(100) NOT NULL,
+    NrDokum int NOT NULL,
+    Ilosc int NULL,
+    Cena decimal(18,4) NULL,
+    SySlow varchar(255) NULL,
+    SyKth varchar(255) NULL,
+    WystawilSymbol varchar(255) NULL,
+    WystawilNazwa varchar(255) NULL,
+    DataWystaw datetime NULL,
+    DataZwrotu datetime NULL,
+    WystawionaFaktura bit NULL,
+    IloscZwrot int NULL,
+    OdbieraWZ varchar(255) NULL,
+    Oper varchar(255) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_FAGOperac PRIMARY KEY (Rok, Numer, SymbDok, NrDokum)
+)
+GO
+

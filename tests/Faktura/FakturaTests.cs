@@ -1,0 +1,138 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Faktura;
+using Infra.Formy;
+using Infra.Tests.Bazy;
+using Infra.Xml;
+using Xunit;
+
+namespace Infra.Tests.Faktura
+{
+    /// <summary>
+    /// Funkcje menu Faktura.xml za logowaniem i reguły faktur: zapis faktury z pozycjami (numer z numeracji rejestru,
+    /// kwota = suma netto + VAT pozycji, pozycja VAT ze stawki), numeracja z lukami, korekta zapisująca różnice.
+    /// </summary>
+    public class FakturaTests : FakturaBaza
+    {
+        [Fact]
+        public void Menu_FunkcjeToMetodyKlasFaktury()
+        {
+            TreeView drzewo = new TreeView();
+            new Xml2TreeView(System.Text.Encoding.UTF8, typeof(global::Infra.MethodInfoClass)).ReadXML(Path.Combine(BazaTestowa.Repo, "007_Faktura/Faktura.xml"), drzewo);
+            var liscie = drzewo.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Select(n => (global::Infra.MethodInfoClass)n.Tag).ToList();
+            Assert.Equal(22, liscie.Count);
+            foreach (var f in liscie)
+            {
+                Type klasa = typeof(CntrlWystawianieFaktur).Assembly.GetType(f.ClassName, true);
+                Assert.NotNull(klasa.GetMethod("DajUchwyt"));
+                InfraExecutable ie = (InfraExecutable)klasa.GetMethod(f.Method, new Type[0]).GetCustomAttributes(typeof(InfraExecutable), false).Single();
+                Assert.Equal(ie.system + "|" + ie.opis, f.System + "|" + f.Description);
+            }
+        }
+
+        [Fact]
+        public void WystawianieFaktur_OknoZRejestramiFaktur()
+        {
+            string okno = null;
+            int rejestry = -1;
+            Func<Exception> blad = GdyOkno<Form>(f =>
+            {
+                okno = f.GetType().Name;
+                rejestry = ((DSRejFakt)f.GetType().GetField("dsRejFakt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).FARejFakt.Count;
+            });
+            Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+            Assert.Null(blad());
+            Assert.Equal("FrmWystawianieFakturStart", okno);
+            // Okno faktur podaje tylko rejestry faktur: rejestr korekt KOR jest pominięty.
+            Assert.Equal(1, rejestry);
+        }
+
+        [Fact]
+        public void ZapisFaktury_DwiePozycje_NumerKwotaIPozycjeZBazy()
+        {
+            FAFaktNag zapisana = Wystaw();
+
+            FAFaktNag n = FAFaktNag.DajObiekt("FV", 1, 2024, 3);
+            Assert.Equal(1, zapisana.nrFaktury);
+            // 3 x 10,15 = 30,45 + VAT 23% 7,00 (7,0035); 2 x 19,99 = 39,98 + VAT 8% 3,20 (3,1984)
+            Assert.Equal(80.63m, n.walutaKwota);
+            Assert.Equal("K", n.platnikSySlow);
+            Assert.Equal("100", n.platnikSyKth);
+            DataSet ds = new DataSet();
+            FAFaktPoz.DajPozycjeFaktury("FV", 1, 2024, 3, ds);
+            var poz = ds.Tables["FAFaktPoz"].Rows.Cast<DataRow>().Select(FAFaktPoz.DataRow2FAFaktPoz).OrderBy(p => p.lp).ToList();
+            Assert.Equal(new[] { 1, 2 }, poz.Select(p => p.lp.Value));
+            Assert.Equal(new[] { "Papier A4", "Książka" }, poz.Select(p => p.nazwaPozycji1));
+            Assert.Equal(new[] { 30.45m, 39.98m }, poz.Select(p => p.nettoWartosc.Value));
+            Assert.Equal(new[] { 7.00m, 3.20m }, poz.Select(p => p.vatWartosc.Value));
+            // Pozycja bez symbolu stawki dostaje go z tabeli VAT okresu po procencie.
+            Assert.Equal(new[] { "23", "8" }, poz.Select(p => FAFaktPoz.DajObiekt("FV", 1, 2024, 3, p.lp).pozVat));
+        }
+
+        [Fact]
+        public void Numeracja_PierwszaLukaPotemKolejnyNumer_MiesiecznaOdNowa()
+        {
+            Wystaw(1);
+            Wystaw(2);
+            Wystaw(4);
+            Assert.Equal(3, Wystaw().nrFaktury);
+            Assert.Equal(5, Wystaw().nrFaktury);
+            // Rejestr FV numeruje w roku: faktura kwietniowa ciągnie numerację marca.
+            Assert.Equal(6, Wystaw(0, 4).nrFaktury);
+            // Numeracja miesięczna liczy tylko faktury miesiąca: w kwietniu jest jedna (nr 6), w maju żadnej.
+            Assert.Equal(7, FAFaktNag.DajKolejnyNrFakt("FV", true, 4, 2024));
+            Assert.Equal(1, FAFaktNag.DajKolejnyNrFakt("FV", true, 5, 2024));
+        }
+
+        [Fact]
+        public void Korekta_ZapisujeRozniceNettoIVat_KolejnaKorektaLiczyOdStanuPoPierwszej()
+        {
+            FAFaktNag faktura = Wystaw();
+            CntrlWystawianieKorekt k = CntrlWystawianieKorekt.DajUchwyt(upr);
+            Koryguj(k, faktura, 2m);
+            DataSet ds = new DataSet();
+            FAKorPoz.DajPozycjeKorekty("KOR", 1, 2024, 3, ds);
+            FAKorPoz p1 = ds.Tables["FAKorPoz"].Rows.Cast<DataRow>().Select(FAKorPoz.DataRow2FAKorPoz).Single(p => p.lp == 1);
+            FAKorPoz p2 = ds.Tables["FAKorPoz"].Rows.Cast<DataRow>().Select(FAKorPoz.DataRow2FAKorPoz).Single(p => p.lp == 2);
+            // 3 -> 2 szt. po 10,15: netto 20,30 (różnica -10,15), VAT 4,67 (różnica -2,33); druga pozycja bez zmian.
+            Assert.Equal(-10.15m, p1.nettoWartosc);
+            Assert.Equal(-2.33m, p1.vatWartosc);
+            Assert.Equal(2m, p1.ilosc);
+            Assert.Equal(0m, p2.nettoWartosc);
+            Assert.Equal(0m, p2.vatWartosc);
+
+            // Druga korekta: stan przed nią to faktura z pierwszą korektą (2 szt., netto 20,30); numer korekty kolejny w miesiącu.
+            CntrlWystawianieKorekt k2 = CntrlWystawianieKorekt.DajUchwyt(upr);
+            Koryguj(k2, faktura, 1m);
+            Assert.Equal(2, k2.faKorNag.nrKorekty);
+            ds = new DataSet();
+            FAKorPoz.DajPozycjeKorekty("KOR", 2, 2024, 3, ds);
+            FAKorPoz q1 = ds.Tables["FAKorPoz"].Rows.Cast<DataRow>().Select(FAKorPoz.DataRow2FAKorPoz).Single(p => p.lp == 1);
+            Assert.Equal(-10.15m, q1.nettoWartosc);
+            Assert.Equal(-2.34m, q1.vatWartosc);
+        }
+
+        /// <summary>Korekta ilości pierwszej pozycji faktury do nowaIlosc tak, jak okno korekty: siatka z kontrolera, netto i VAT po korekcie, zapis.</summary>
+        private static void Koryguj(CntrlWystawianieKorekt k, FAFaktNag faktura, decimal nowaIlosc)
+        {
+            k.faFaktNag = faktura;
+            k.ds = new DSFaktNagPoz();
+            k.DajPozycjeDoGrida(k.ds);
+            DSFaktNagPoz.FAKorPozRow r = (DSFaktNagPoz.FAKorPozRow)k.ds.FAKorPoz.Rows[0];
+            r.KorIlosc = nowaIlosc;
+            r.KorNettoWartosc = Math.Round(r.KorCenaJednostkowa * nowaIlosc, 2, MidpointRounding.AwayFromZero);
+            r.KorVatWartosc = Math.Round(r.KorNettoWartosc * r.KorVatProcent / 100, 2, MidpointRounding.AwayFromZero);
+            r.KorBruttoWartosc = r.KorNettoWartosc + r.KorVatWartosc;
+            k.faKorNag = new FAKorNag
+            {
+                rejestrKorekt = "KOR", formatNumeruKorekty = "1234", znakRozdzielajacy = "/", nrKorekty = 0, rokKorekty = 2024, miesiacKorekty = 3, dataKorekty = new DateTime(2024, 3, 20),
+                rejestrFaktur = faktura.rejestrFaktur, nrFaktury = faktura.nrFaktury, rokSprzedazy = faktura.rokSprzedazy, miesiacSprzedazy = faktura.miesiacSprzedazy,
+                platnikSySlow = faktura.platnikSySlow, platnikSyKth = faktura.platnikSyKth, platnikTypKth = 'F', przyczynaKorekty = "Zwrot towaru"
+            };
+            Assert.True(k.ZapiszKorekte());
+        }
+    }
+}
