@@ -591,7 +591,7 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public FAParGlobRow AddFAParGlobRow(string SyParam, int LpPrezentacji, string NaParam, decimal WartoscParam, string Oper, System.DateTime DataCzas) {
+            public FAParGlobRow AddFAParGlobRow(string SyParam, int LpPrezentacji, string NaParam, string WartoscParam, string Oper, System.DateTime DataCzas) {
                 FAParGlobRow rowFAParGlobRow = ((FAParGlobRow)(this.NewRow()));
                 rowFAParGlobRow.ItemArray = new object[] {
                         SyParam,
@@ -630,7 +630,7 @@ namespace Faktura {
                 this.Columns.Add(this.columnLpPrezentacji);
                 this.columnNaParam = new System.Data.DataColumn("NaParam", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNaParam);
-                this.columnWartoscParam = new System.Data.DataColumn("WartoscParam", typeof(decimal), null, System.Data.MappingType.Element);
+                this.columnWartoscParam = new System.Data.DataColumn("WartoscParam", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWartoscParam);
                 this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOper);
@@ -735,10 +735,10 @@ namespace Faktura {
                 }
             }
             
-            public decimal WartoscParam {
+            public string WartoscParam {
                 get {
                     try {
-                        return ((decimal)(this[this.tableFAParGlob.WartoscParamColumn]));
+                        return ((string)(this[this.tableFAParGlob.WartoscParamColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

@@ -26,7 +26,7 @@ namespace Infra.Tests.Faktura
         protected FakturaBaza()
         {
             BazaTestowa.FolderProgramuJakInfraExe();
-            upr = BazaTestowa.Zaloguj(baza, "JAN", "FAKT-FAKTURY-WIDOK", "FAKT-FAKTURY-EDYCJA", "FAKT-FAKTURY-WIDOK-EDYCJA");
+            upr = BazaTestowa.Zaloguj(baza, "JAN", "FAKT-FAKTURY-WIDOK", "FAKT-FAKTURY-EDYCJA", "FAKT-FAKTURY-WIDOK-EDYCJA", "FAKT-SLOWNIKI-WIDOK", "INFRA-INFRA-INFRA");
             BazaTestowa.Przygotuj(typeof(CntrlWystawianieFaktur).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);
@@ -40,9 +40,12 @@ namespace Infra.Tests.Faktura
                 baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values (@0, 1, @0, 'N', 'JAN')", p, System.Data.DbType.AnsiString, p.Length);
             baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('MIEJSCEFAK', 1, 'Miejsce wystawienia', 'Opole', 'JAN')");
             baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('REJESTRSTART', 1, 'Rejestr na start', 'FV', 'JAN')");
+            foreach (string[] p in new[] { new[] { "GAZETYSYSLOW", "K" }, new[] { "GAZETYREJESTRGOTOWKA", "FV" }, new[] { "GAZETYREJESTRPRZELEW", "FV" }, new[] { "GAZETYCENNIK", "C1" }, new[] { "GAZETYPOZYCJA", "GAZ" } })
+                baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values (@0, 1, @0, @1, 'JAN')", p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
             baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
                 + " values ('K', 'K', 'S', 1, 'Kontrahenci', '', '', 'A', 10, 10, 0, 'T', '', '', '', 0, 0, '', 'FAKT', 0, 0, 'JAN', '2024-01-01', 'AAAAAAAAAA', 'JAN', '2024-01-01')");
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, NaSkrKth, NaKth1) values ('K', '100', 'F', 'Hurtownia Nowak', 'Hurtownia Nowak sp. z o.o.')");
+            baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin, CzyKarta, Oper) values ('P', 'Przelew', 1, 0, 'JAN')");
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, NaSkrFirmy, Aktywny) values (1, 'XFC', 'F1', 'Firma testowa', 1)");
             baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz) values (1, '23', 'Stawka 23%', 23, 1)");
             baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz) values (1, '8', 'Stawka 8%', 8, 1)");
