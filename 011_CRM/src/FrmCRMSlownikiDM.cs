@@ -4,6 +4,7 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using System.Windows.Forms;
 using Infra.Standardy;
+using Infra.Formy;
 namespace CRM
 {
 	public partial class FrmCRMSlownikiDM : Form
@@ -181,7 +182,7 @@ namespace CRM
 				// same language does not collide with itself. If the new language already exists,
 				// the old row stays removed and the changed one is not added.
 				DataRow r = this.dsSlowniki.CRMSlownikiJez.FindByKodSlownikaKodJezyk(entOld.kodSlownika, entOld.kod, entOld.jezyk);
-				this.dsSlowniki.CRMSlownikiJez.RemoveCRMSlownikiJezRow(r);
+				this.dsSlowniki.CRMSlownikiJez.RemoveCRMSlownikiJezRow((DSCRMSlowniki.CRMSlownikiJezRow)r);
 			}
 
 			// Key is dictionary code, entry code and language; a second translation in the same
