@@ -90,3 +90,130 @@ CREATE TABLE CRMZlecNag (
     CONSTRAINT PK_CRMZlecNag PRIMARY KEY (NrZlec)
 )
 GO
+
+-- Słownik kolorów (CRMKolory, numer nadaje baza: @@IDENTITY) i ich nazwy w językach (CRMKoloryJez).
+CREATE TABLE CRMKolory (
+    Kod int IDENTITY(1,1) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Atrybut1 char(1) NULL,
+    Atrybut2 char(1) NULL,
+    Atrybut3 char(1) NULL,
+    Atrybut4 char(1) NULL,
+    Atrybut5 char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMKolory PRIMARY KEY (Kod)
+)
+GO
+
+CREATE TABLE CRMKoloryJez (
+    Kod int NOT NULL,
+    Jezyk varchar(10) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMKoloryJez PRIMARY KEY (Kod, Jezyk)
+)
+GO
+
+-- Grupy kolorów (CRMGrupyKolorow) i kolory w grupach (CRMGrupyKolorow_Kolory).
+CREATE TABLE CRMGrupyKolorow (
+    Kod varchar(10) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMGrupyKolorow PRIMARY KEY (Kod)
+)
+GO
+
+CREATE TABLE CRMGrupyKolorow_Kolory (
+    KodGrupy varchar(10) NOT NULL,
+    KodKoloru int NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMGrupyKolorow_Kolory PRIMARY KEY (KodGrupy, KodKoloru)
+)
+GO
+
+-- Parametry modułu (CRMParGlob).
+CREATE TABLE CRMParGlob (
+    SyParam varchar(20) NOT NULL,
+    LpPrezentacji smallint NULL,
+    NaParam varchar(30) NULL,
+    WartoscParam varchar(255) NULL,
+    Oper varchar(20) NOT NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMParGlob PRIMARY KEY (SyParam)
+)
+GO
+
+-- Wykaz słowników pomocniczych (CRMWykazSlownikow), ich pozycje (CRMSlowniki) i nazwy pozycji w językach (CRMSlownikiJez).
+CREATE TABLE CRMWykazSlownikow (
+    KodSlownika varchar(20) NOT NULL,
+    Nazwa varchar(60) NULL,
+    AutoDopiszNowe bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMWykazSlownikow PRIMARY KEY (KodSlownika)
+)
+GO
+
+CREATE TABLE CRMSlowniki (
+    KodSlownika varchar(20) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    Nazwa varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMSlowniki PRIMARY KEY (KodSlownika, Kod)
+)
+GO
+
+CREATE TABLE CRMSlownikiJez (
+    KodSlownika varchar(20) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    Jezyk varchar(10) NOT NULL,
+    Nazwa varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMSlownikiJez PRIMARY KEY (KodSlownika, Kod, Jezyk)
+)
+GO
+
+-- Wzorce e-maili (CRMWzoryMaile), opcjonalnie dla statusu realizacji; numer nadaje baza.
+CREATE TABLE CRMWzoryMaile (
+    IdWzoru int IDENTITY(1,1) NOT NULL,
+    StatusSymbol varchar(10) NULL,
+    Temat varchar(255) NULL,
+    Tresc varchar(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMWzoryMaile PRIMARY KEY (IdWzoru)
+)
+GO
+
+-- Załączniki (CRMZalaczniki: wysłane e-maile, do zamówienia lub zlecenia) i ich pliki (CRMZalacznikiPliki).
+CREATE TABLE CRMZalaczniki (
+    IdZalacznika int IDENTITY(1,1) NOT NULL,
+    IdZamow int NULL,
+    NrZlec varchar(100) NULL,
+    Opis varchar(255) NULL,
+    Temat varchar(255) NULL,
+    Komentarz varchar(max) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZalaczniki PRIMARY KEY (IdZalacznika)
+)
+GO
+
+CREATE TABLE CRMZalacznikiPliki (
+    IdZalacznika int NOT NULL,
+    Lp int NOT NULL,
+    PlikNazwa varchar(255) NULL,
+    Plik varbinary(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZalacznikiPliki PRIMARY KEY (IdZalacznika, Lp)
+)
+GO

@@ -345,6 +345,44 @@ CREATE TABLE XNaszaPoczta (
 )
 GO
 
+-- Konto pocztowe, z którego ostatnio pisano do kontrahenta (XNaszaPoczta_XSlKth, okno e-maila CRM).
+CREATE TABLE XNaszaPoczta_XSlKth (
+    IdPoczty int NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    SyKth varchar(20) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNaszaPoczta_XSlKth PRIMARY KEY (SySlow, SyKth)
+)
+GO
+
+-- Media kontrahentów i innych kartotek (XMedia): telefony, e-maile (GrMedia 40EMAIL), ...; klucz SySlow, SyKlucz, IdMedia.
+CREATE TABLE XMedia (
+    SySlow varchar(3) NOT NULL,
+    SyKlucz varchar(20) NOT NULL,
+    IdMedia varchar(20) NOT NULL,
+    SyMedia varchar(10) NULL,
+    KategoriaM varchar(10) NULL,
+    GrMedia varchar(10) NULL,
+    NaMedia varchar(60) NULL,
+    Stanowisko varchar(60) NULL,
+    Nazwisko varchar(60) NULL,
+    Imie varchar(60) NULL,
+    Zawartosc varchar(255) NULL,
+    Poufny bit NULL,
+    SyKth varchar(20) NULL,
+    NrBanku varchar(20) NULL,
+    SyPodm varchar(20) NULL,
+    NrEwid int NULL,
+    NrUS varchar(20) NULL,
+    Opis varchar(255) NULL,
+    OperPoufny varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XMedia PRIMARY KEY (SySlow, SyKlucz, IdMedia)
+)
+GO
+
 -- Wykaz walut (CurrencyList); słownik państw wskazuje walutę kraju.
 CREATE TABLE XWykazWalut (
     SyWaluty varchar(3) NOT NULL,
