@@ -217,3 +217,50 @@ CREATE TABLE CRMZalacznikiPliki (
     CONSTRAINT PK_CRMZalacznikiPliki PRIMARY KEY (IdZalacznika, Lp)
 )
 GO
+
+-- Pozycje zleceń (CRMZlecPoz) i wartości parametrów produktu na pozycji (CRMZlecPozWart).
+CREATE TABLE CRMZlecPoz (
+    NrZlec varchar(100) NOT NULL,
+    Lp smallint NOT NULL,
+    KodGrupyProduktow varchar(10) NULL,
+    KodProduktu varchar(20) NULL,
+    Ilosc decimal(18,3) NULL,
+    Cena decimal(18,2) NULL,
+    CzyCenaBrutto bit NULL,
+    OkresOVat smallint NULL,
+    PozVat varchar(10) NULL,
+    Uwagi varchar(max) NULL,
+    Nazwa1 varchar(255) NULL,
+    Nazwa2 varchar(255) NULL,
+    Nazwa3 varchar(255) NULL,
+    Nazwa4 varchar(255) NULL,
+    Nazwa5 varchar(255) NULL,
+    JednostkaMiary varchar(10) NULL,
+    SyDok varchar(10) NULL,
+    NrDok int NULL,
+    LpDow int NULL,
+    RokMELVONIA int NULL,
+    MiesMELVONIA int NULL,
+    SyZak int NULL,
+    WyrCen varchar(20) NULL,
+    SyMag int NULL,
+    SyMat varchar(40) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZlecPoz PRIMARY KEY (NrZlec, Lp)
+)
+GO
+
+CREATE TABLE CRMZlecPozWart (
+    NrZlec varchar(100) NOT NULL,
+    Lp int NOT NULL,
+    KodPar varchar(20) NOT NULL,
+    KodGrupyProduktow varchar(10) NULL,
+    KodProduktu varchar(20) NULL,
+    KodWgSlow varchar(20) NULL,
+    Wartosc varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZlecPozWart PRIMARY KEY (NrZlec, Lp, KodPar)
+)
+GO

@@ -1,0 +1,62 @@
+using System;
+using System.Data;
+using CRM;
+using Xunit;
+
+namespace Infra.Tests.CRM
+{
+    /// <summary>Słowniki CRM z menu (kolory, grupy kolorów, parametry, wykaz słowników i słowniki pomocnicze, wzorce e-maili) za logowaniem.</summary>
+    public class SlownikiTests : CRMBaza
+    {
+        [Fact]
+        public void Kolory_PokazSlownik()
+        {
+            new CRMKolory { nazwa = "Czerwony", atrybut1 = 'T', atrybut2 = ' ', atrybut3 = ' ', atrybut4 = ' ', atrybut5 = ' ' }.Dopisz();
+            new CRMKolory { nazwa = "Biały", atrybut1 = 'N', atrybut2 = ' ', atrybut3 = ' ', atrybut4 = ' ', atrybut5 = ' ' }.Dopisz();
+
+            Assert.Equal(new[] { "2|Biały|False", "1|Czerwony|True" }, WierszeOkna("CntrlCRMKolory", "FrmCRMKolory", "Kod", "Nazwa", "Atrybut1Logiczny"));
+        }
+
+        [Fact]
+        public void GrupyKolorow_PokazSlownik_KoloryGrupy()
+        {
+            new CRMKolory { nazwa = "Czerwony", atrybut1 = 'T', atrybut2 = ' ', atrybut3 = ' ', atrybut4 = ' ', atrybut5 = ' ' }.Dopisz();
+            new CRMGrupyKolorow { kod = "CIEPLE", nazwa = "Ciepłe" }.Dopisz();
+            new CRMGrupyKolorow_Kolory("CIEPLE", 1, "JAN", DateTime.Now).Dopisz();
+
+            Assert.Equal(new[] { "CIEPLE|Ciepłe" }, WierszeOkna("CntrlCRMGrupyKolorow", "FrmCRMGrupyKolorow", "Kod", "Nazwa"));
+            DSCRMGrupyKolorow ds = new CntrlCRMGrupyKolorow(upr).GetData(new DSCRMGrupyKolorow());
+            // Nazwa i znacznik koloru w grupie pochodzą ze słownika kolorów.
+            Assert.Equal("Czerwony", ds.CRMGrupyKolorow_Kolory[0].Nazwa);
+            Assert.True(ds.CRMGrupyKolorow_Kolory[0].Atrybut1Logiczny);
+        }
+
+        [Fact]
+        public void Parametry_PokazSlownik_ZapisWartosci()
+        {
+            new CRMParGlob { syParam = "FORMATZLECENIA", lpPrezentacji = 1, naParam = "Format numeru zlecenia", wartoscParam = "0" }.Dopisz();
+
+            Assert.Equal(new[] { "FORMATZLECENIA|0" }, WierszeOkna("CntrlCRMParGlob", "FrmCRMParGlob", "SyParam", "WartoscParam"));
+            Assert.Equal("0", CRMParGlob.DajWartoscString("FORMATZLECENIA"));
+        }
+
+        [Fact]
+        public void WykazSlownikow_IPozycjeSlownika()
+        {
+            new CRMWykazSlownikow { kodSlownika = "ZRODLA", nazwa = "Źródła zleceń", autoDopiszNowe = true }.Dopisz();
+            new CRMSlowniki { kodSlownika = "ZRODLA", kod = "WWW", nazwa = "Strona internetowa" }.Dopisz();
+            new CRMSlowniki { kodSlownika = "ZRODLA", kod = "TEL", nazwa = "Telefon" }.Dopisz();
+
+            Assert.Equal(new[] { "ZRODLA|Źródła zleceń" }, WierszeOkna("CntrlCRMWykazSlownikow", "FrmCRMWykazSlownikow", "KodSlownika", "Nazwa"));
+            Assert.Equal(new[] { "TEL|Telefon", "WWW|Strona internetowa" }, WierszeOkna("CntrlCRMSlowniki", "FrmCRMSlowniki", "Kod", "Nazwa"));
+        }
+
+        [Fact]
+        public void WzorceEMaili_PokazSlownik()
+        {
+            new CRMWzoryMaile { statusSymbol = "GOT", temat = "Zlecenie gotowe", tresc = "Zlecenie czeka na odbiór." }.Dopisz();
+
+            Assert.Equal(new[] { "1|Zlecenie gotowe" }, WierszeOkna("CntrlCRMWzoryMaile", "FrmCRMWzoryMaile", "IdWzoru", "Temat"));
+        }
+    }
+}
