@@ -264,3 +264,41 @@ CREATE TABLE CRMZlecPozWart (
     CONSTRAINT PK_CRMZlecPozWart PRIMARY KEY (NrZlec, Lp, KodPar)
 )
 GO
+
+-- Grupy produktów (CRMGrupyProduktow), produkty (CRMProdukty, stawka VAT z XTabVat okresu OkresOVat) i ich nazwy w językach (CRMProduktyJez).
+CREATE TABLE CRMGrupyProduktow (
+    Kod varchar(10) NOT NULL,
+    KodNum int NULL,
+    Nazwa varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMGrupyProduktow PRIMARY KEY (Kod)
+)
+GO
+
+CREATE TABLE CRMProdukty (
+    KodGrupy varchar(10) NOT NULL,
+    KodProduktu varchar(20) NOT NULL,
+    Nazwa varchar(100) NULL,
+    JednMiary varchar(10) NULL,
+    OkresOVat smallint NULL,
+    PozVat varchar(10) NULL,
+    SWW varchar(20) NULL,
+    WyliczCene bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMProdukty PRIMARY KEY (KodGrupy, KodProduktu)
+)
+GO
+
+CREATE TABLE CRMProduktyJez (
+    KodGrupy varchar(10) NOT NULL,
+    KodProduktu varchar(20) NOT NULL,
+    Jezyk varchar(10) NOT NULL,
+    Nazwa varchar(100) NULL,
+    JednMiary varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMProduktyJez PRIMARY KEY (KodGrupy, KodProduktu, Jezyk)
+)
+GO

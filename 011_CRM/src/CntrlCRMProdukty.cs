@@ -15,8 +15,8 @@ namespace CRM
     /// Entry point of the product dictionary: opens the list, edit and search forms and loads their
     /// data.
     /// </summary>
-    [InfraExecutableAttribute("Infra", "CRM")]
-    [DbVersionAttribute(2, 66)]
+    [InfraExecutable("Infra", "CRM")]
+    [DbVersion(2, 66)]
     public class  CntrlCRMProdukty
     {
     	

@@ -32,7 +32,7 @@ namespace CRM
 
             // The VAT list is limited to rates valid in the period containing today's date, and
             // the same period is stored on the product as its VAT period when saving.
-            XOkresy tmpOkres = Infra.GarmeTor.XOkresy.DajOkresDlaDaty(DateTime.Today, true);
+            Infra.GarmeTor.XOkresy tmpOkres = Infra.GarmeTor.XOkresy.DajOkresDlaDaty(DateTime.Today, true);
             cntrl.okresO = tmpOkres.okresO;
             dsXTabVat=(DSXTabVat)Infra.GarmeTor.XTabVat.DajWszystkoOkresSprzedaz(dsXTabVat,tmpOkres.okresO);
             bdsXTabVat.DataSource = dsXTabVat;

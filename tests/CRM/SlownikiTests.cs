@@ -58,5 +58,15 @@ namespace Infra.Tests.CRM
 
             Assert.Equal(new[] { "1|Zlecenie gotowe" }, WierszeOkna("CntrlCRMWzoryMaile", "FrmCRMWzoryMaile", "IdWzoru", "Temat"));
         }
+        [Fact]
+        public void Produkty_PokazSlownik_StawkaVat()
+        {
+            baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz, Blokada) values (1, '23', 'VAT 23%', 23, 1, 0)");
+            new CRMGrupyProduktow { kod = "OKNA", kodNum = 1, nazwa = "Okna" }.Dopisz();
+            new CRMProdukty { kodGrupy = "OKNA", kodProduktu = "O-100", nazwa = "Okno uchylne", jednMiary = "szt", okresOVat = 1, pozVat = "23", wyliczCene = false }.Dopisz();
+
+            // Nazwa stawki VAT produktu pochodzi z tabeli VAT okresu.
+            Assert.Equal(new[] { "O-100|Okno uchylne|VAT 23%" }, WierszeOkna("CntrlCRMProdukty", "FrmCRMProdukty", "KodProduktu", "Nazwa", "NzPozVat"));
+        }
     }
 }
