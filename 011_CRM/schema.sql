@@ -90,3 +90,215 @@ CREATE TABLE CRMZlecNag (
     CONSTRAINT PK_CRMZlecNag PRIMARY KEY (NrZlec)
 )
 GO
+
+-- Słownik kolorów (CRMKolory, numer nadaje baza: @@IDENTITY) i ich nazwy w językach (CRMKoloryJez).
+CREATE TABLE CRMKolory (
+    Kod int IDENTITY(1,1) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Atrybut1 char(1) NULL,
+    Atrybut2 char(1) NULL,
+    Atrybut3 char(1) NULL,
+    Atrybut4 char(1) NULL,
+    Atrybut5 char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMKolory PRIMARY KEY (Kod)
+)
+GO
+
+CREATE TABLE CRMKoloryJez (
+    Kod int NOT NULL,
+    Jezyk varchar(10) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMKoloryJez PRIMARY KEY (Kod, Jezyk)
+)
+GO
+
+-- Grupy kolorów (CRMGrupyKolorow) i kolory w grupach (CRMGrupyKolorow_Kolory).
+CREATE TABLE CRMGrupyKolorow (
+    Kod varchar(10) NOT NULL,
+    Nazwa varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMGrupyKolorow PRIMARY KEY (Kod)
+)
+GO
+
+CREATE TABLE CRMGrupyKolorow_Kolory (
+    KodGrupy varchar(10) NOT NULL,
+    KodKoloru int NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMGrupyKolorow_Kolory PRIMARY KEY (KodGrupy, KodKoloru)
+)
+GO
+
+-- Parametry modułu (CRMParGlob).
+CREATE TABLE CRMParGlob (
+    SyParam varchar(20) NOT NULL,
+    LpPrezentacji smallint NULL,
+    NaParam varchar(30) NULL,
+    WartoscParam varchar(255) NULL,
+    Oper varchar(20) NOT NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMParGlob PRIMARY KEY (SyParam)
+)
+GO
+
+-- Wykaz słowników pomocniczych (CRMWykazSlownikow), ich pozycje (CRMSlowniki) i nazwy pozycji w językach (CRMSlownikiJez).
+CREATE TABLE CRMWykazSlownikow (
+    KodSlownika varchar(20) NOT NULL,
+    Nazwa varchar(60) NULL,
+    AutoDopiszNowe bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMWykazSlownikow PRIMARY KEY (KodSlownika)
+)
+GO
+
+CREATE TABLE CRMSlowniki (
+    KodSlownika varchar(20) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    Nazwa varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMSlowniki PRIMARY KEY (KodSlownika, Kod)
+)
+GO
+
+CREATE TABLE CRMSlownikiJez (
+    KodSlownika varchar(20) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    Jezyk varchar(10) NOT NULL,
+    Nazwa varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMSlownikiJez PRIMARY KEY (KodSlownika, Kod, Jezyk)
+)
+GO
+
+-- Wzorce e-maili (CRMWzoryMaile), opcjonalnie dla statusu realizacji; numer nadaje baza.
+CREATE TABLE CRMWzoryMaile (
+    IdWzoru int IDENTITY(1,1) NOT NULL,
+    StatusSymbol varchar(10) NULL,
+    Temat varchar(255) NULL,
+    Tresc varchar(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMWzoryMaile PRIMARY KEY (IdWzoru)
+)
+GO
+
+-- Załączniki (CRMZalaczniki: wysłane e-maile, do zamówienia lub zlecenia) i ich pliki (CRMZalacznikiPliki).
+CREATE TABLE CRMZalaczniki (
+    IdZalacznika int IDENTITY(1,1) NOT NULL,
+    IdZamow int NULL,
+    NrZlec varchar(100) NULL,
+    Opis varchar(255) NULL,
+    Temat varchar(255) NULL,
+    Komentarz varchar(max) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZalaczniki PRIMARY KEY (IdZalacznika)
+)
+GO
+
+CREATE TABLE CRMZalacznikiPliki (
+    IdZalacznika int NOT NULL,
+    Lp int NOT NULL,
+    PlikNazwa varchar(255) NULL,
+    Plik varbinary(max) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZalacznikiPliki PRIMARY KEY (IdZalacznika, Lp)
+)
+GO
+
+-- Pozycje zleceń (CRMZlecPoz) i wartości parametrów produktu na pozycji (CRMZlecPozWart).
+CREATE TABLE CRMZlecPoz (
+    NrZlec varchar(100) NOT NULL,
+    Lp smallint NOT NULL,
+    KodGrupyProduktow varchar(10) NULL,
+    KodProduktu varchar(20) NULL,
+    Ilosc decimal(18,3) NULL,
+    Cena decimal(18,2) NULL,
+    CzyCenaBrutto bit NULL,
+    OkresOVat smallint NULL,
+    PozVat varchar(10) NULL,
+    Uwagi varchar(max) NULL,
+    Nazwa1 varchar(255) NULL,
+    Nazwa2 varchar(255) NULL,
+    Nazwa3 varchar(255) NULL,
+    Nazwa4 varchar(255) NULL,
+    Nazwa5 varchar(255) NULL,
+    JednostkaMiary varchar(10) NULL,
+    SyDok varchar(10) NULL,
+    NrDok int NULL,
+    LpDow int NULL,
+    RokMELVONIA int NULL,
+    MiesMELVONIA int NULL,
+    SyZak int NULL,
+    WyrCen varchar(20) NULL,
+    SyMag int NULL,
+    SyMat varchar(40) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZlecPoz PRIMARY KEY (NrZlec, Lp)
+)
+GO
+
+CREATE TABLE CRMZlecPozWart (
+    NrZlec varchar(100) NOT NULL,
+    Lp int NOT NULL,
+    KodPar varchar(20) NOT NULL,
+    KodGrupyProduktow varchar(10) NULL,
+    KodProduktu varchar(20) NULL,
+    KodWgSlow varchar(20) NULL,
+    Wartosc varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZlecPozWart PRIMARY KEY (NrZlec, Lp, KodPar)
+)
+GO
+
+-- Grupy produktów (CRMGrupyProduktow), produkty (CRMProdukty, stawka VAT z XTabVat okresu OkresOVat) i ich nazwy w językach (CRMProduktyJez).
+CREATE TABLE CRMGrupyProduktow (
+    Kod varchar(10) NOT NULL,
+    KodNum int NULL,
+    Nazwa varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMGrupyProduktow PRIMARY KEY (Kod)
+)
+GO
+
+CREATE TABLE CRMProdukty (
+    KodGrupy varchar(10) NOT NULL,
+    KodProduktu varchar(20) NOT NULL,
+    Nazwa varchar(100) NULL,
+    JednMiary varchar(10) NULL,
+    OkresOVat smallint NULL,
+    PozVat varchar(10) NULL,
+    SWW varchar(20) NULL,
+    WyliczCene bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMProdukty PRIMARY KEY (KodGrupy, KodProduktu)
+)
+GO
+
+CREATE TABLE CRMProduktyJez (
+    KodGrupy varchar(10) NOT NULL,
+    KodProduktu varchar(20) NOT NULL,
+    Jezyk varchar(10) NOT NULL,
+    Nazwa varchar(100) NULL,
+    JednMiary varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMProduktyJez PRIMARY KEY (KodGrupy, KodProduktu, Jezyk)
+)
+GO
