@@ -51,6 +51,16 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void WystawianieFaktur_BezNabywcy_OknoNieZapisuje()
+        {
+            Func<Exception> blad = GdyOkno<Form>(f => f.Controls.Find("btnOk", true).Cast<Button>().Single(b => b.Text.Replace("&", "") == "Zapisz fakturę").PerformClick());
+            Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+            Assert.Null(blad());
+            Assert.Single(komunikaty);
+            Assert.Equal(0, baza.PolDajInt("select count(*) from FAFaktNag"));
+        }
+
+        [Fact]
         public void ZapisFaktury_DwiePozycje_NumerKwotaIPozycjeZBazy()
         {
             FAFaktNag zapisana = Wystaw();
