@@ -52,6 +52,8 @@ namespace Faktura {
         
         private System.Data.DataRelation relationFK_FAFaktNag_FAFaktPoz;
         
+        private System.Data.DataRelation relationCenniki_PozycjeCennika;
+        
         public DSFaktNagPoz() {
             this.BeginInit();
             this.InitClass();
@@ -427,6 +429,7 @@ namespace Faktura {
                 }
             }
             this.relationFK_FAFaktNag_FAFaktPoz = this.Relations["FK_FAFaktNag_FAFaktPoz"];
+            this.relationCenniki_PozycjeCennika = this.Relations["Cenniki_PozycjeCennika"];
         }
         
         private void InitClass() {
@@ -478,6 +481,15 @@ namespace Faktura {
             fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = System.Data.Rule.Cascade;
             fkc.UpdateRule = System.Data.Rule.Cascade;
+            fkc = new System.Data.ForeignKeyConstraint("Cenniki_PozycjeCennika", new System.Data.DataColumn[] {
+                        this.tableCenniki.TypCennikaColumn,
+                        this.tableCenniki.KodCennikaColumn}, new System.Data.DataColumn[] {
+                        this.tablePozycjeCennika.TypCennikaColumn,
+                        this.tablePozycjeCennika.KodCennikaColumn});
+            this.tablePozycjeCennika.Constraints.Add(fkc);
+            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = System.Data.Rule.Cascade;
+            fkc.UpdateRule = System.Data.Rule.Cascade;
             this.relationFK_FAFaktNag_FAFaktPoz = new System.Data.DataRelation("FK_FAFaktNag_FAFaktPoz", new System.Data.DataColumn[] {
                         this.tableFAFaktNag.RejestrFakturColumn,
                         this.tableFAFaktNag.NrFakturyColumn,
@@ -488,6 +500,12 @@ namespace Faktura {
                         this.tableFAFaktPoz.RokSprzedazyColumn,
                         this.tableFAFaktPoz.MiesiacSprzedazyColumn}, false);
             this.Relations.Add(this.relationFK_FAFaktNag_FAFaktPoz);
+            this.relationCenniki_PozycjeCennika = new System.Data.DataRelation("Cenniki_PozycjeCennika", new System.Data.DataColumn[] {
+                        this.tableCenniki.TypCennikaColumn,
+                        this.tableCenniki.KodCennikaColumn}, new System.Data.DataColumn[] {
+                        this.tablePozycjeCennika.TypCennikaColumn,
+                        this.tablePozycjeCennika.KodCennikaColumn}, false);
+            this.Relations.Add(this.relationCenniki_PozycjeCennika);
         }
         
         private bool ShouldSerializeFAFaktPoz() {
@@ -5379,7 +5397,7 @@ namespace Faktura {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class CennikiDataTable : System.Data.TypedTableBase<CennikiRow> {
             
-            private System.Data.DataColumn columnRodzaj;
+            private System.Data.DataColumn columnTypCennika;
             
             private System.Data.DataColumn columnKodCennika;
             
@@ -5418,9 +5436,9 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn RodzajColumn {
+            public System.Data.DataColumn TypCennikaColumn {
                 get {
-                    return this.columnRodzaj;
+                    return this.columnTypCennika;
                 }
             }
             
@@ -5454,10 +5472,10 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public CennikiRow AddCennikiRow(string Rodzaj, string KodCennika, string NazwaCennika) {
+            public CennikiRow AddCennikiRow(string TypCennika, string KodCennika, string NazwaCennika) {
                 CennikiRow rowCennikiRow = ((CennikiRow)(this.NewRow()));
                 rowCennikiRow.ItemArray = new object[] {
-                        Rodzaj,
+                        TypCennika,
                         KodCennika,
                         NazwaCennika};
                 this.Rows.Add(rowCennikiRow);
@@ -5475,18 +5493,21 @@ namespace Faktura {
             }
             
             internal void InitVars() {
-                this.columnRodzaj = this.Columns["Rodzaj"];
+                this.columnTypCennika = this.Columns["TypCennika"];
                 this.columnKodCennika = this.Columns["KodCennika"];
                 this.columnNazwaCennika = this.Columns["NazwaCennika"];
             }
             
             private void InitClass() {
-                this.columnRodzaj = new System.Data.DataColumn("Rodzaj", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnRodzaj);
+                this.columnTypCennika = new System.Data.DataColumn("TypCennika", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypCennika);
                 this.columnKodCennika = new System.Data.DataColumn("KodCennika", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodCennika);
                 this.columnNazwaCennika = new System.Data.DataColumn("NazwaCennika", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNazwaCennika);
+                this.Constraints.Add(new System.Data.UniqueConstraint("CennikiKey", new System.Data.DataColumn[] {
+                                this.columnTypCennika,
+                                this.columnKodCennika}, false));
             }
             
             public CennikiRow NewCennikiRow() {
@@ -5544,17 +5565,17 @@ namespace Faktura {
                 this.tableCenniki = ((CennikiDataTable)(this.Table));
             }
             
-            public string Rodzaj {
+            public string TypCennika {
                 get {
                     try {
-                        return ((string)(this[this.tableCenniki.RodzajColumn]));
+                        return ((string)(this[this.tableCenniki.TypCennikaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableCenniki.RodzajColumn] = value;
+                    this[this.tableCenniki.TypCennikaColumn] = value;
                 }
             }
             
@@ -5586,12 +5607,12 @@ namespace Faktura {
                 }
             }
             
-            public bool IsRodzajNull() {
-                return this.IsNull(this.tableCenniki.RodzajColumn);
+            public bool IsTypCennikaNull() {
+                return this.IsNull(this.tableCenniki.TypCennikaColumn);
             }
             
-            public void SetRodzajNull() {
-                this[this.tableCenniki.RodzajColumn] = System.Convert.DBNull;
+            public void SetTypCennikaNull() {
+                this[this.tableCenniki.TypCennikaColumn] = System.Convert.DBNull;
             }
             
             public bool IsKodCennikaNull() {
@@ -5608,6 +5629,10 @@ namespace Faktura {
             
             public void SetNazwaCennikaNull() {
                 this[this.tableCenniki.NazwaCennikaColumn] = System.Convert.DBNull;
+            }
+            
+            public PozycjeCennikaRow[] GetPozycjeCennikaRows() {
+                return ((PozycjeCennikaRow[])(this.GetChildRows(this.Table.ChildRelations["Cenniki_PozycjeCennika"])));
             }
         }
         
@@ -9530,7 +9555,7 @@ namespace Faktura {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class PozycjeCennikaDataTable : System.Data.TypedTableBase<PozycjeCennikaRow> {
             
-            private System.Data.DataColumn columnRodzaj;
+            private System.Data.DataColumn columnTypCennika;
             
             private System.Data.DataColumn columnKodCennika;
             
@@ -9597,9 +9622,9 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn RodzajColumn {
+            public System.Data.DataColumn TypCennikaColumn {
                 get {
-                    return this.columnRodzaj;
+                    return this.columnTypCennika;
                 }
             }
             
@@ -9718,7 +9743,7 @@ namespace Faktura {
             }
             
             public PozycjeCennikaRow AddPozycjeCennikaRow(
-                        string Rodzaj, 
+                        string TypCennika, 
                         string KodCennika, 
                         string KodPozycji, 
                         string NazwaPozycji1, 
@@ -9737,7 +9762,7 @@ namespace Faktura {
                         decimal Cena5) {
                 PozycjeCennikaRow rowPozycjeCennikaRow = ((PozycjeCennikaRow)(this.NewRow()));
                 rowPozycjeCennikaRow.ItemArray = new object[] {
-                        Rodzaj,
+                        TypCennika,
                         KodCennika,
                         KodPozycji,
                         NazwaPozycji1,
@@ -9769,7 +9794,7 @@ namespace Faktura {
             }
             
             internal void InitVars() {
-                this.columnRodzaj = this.Columns["Rodzaj"];
+                this.columnTypCennika = this.Columns["TypCennika"];
                 this.columnKodCennika = this.Columns["KodCennika"];
                 this.columnKodPozycji = this.Columns["KodPozycji"];
                 this.columnNazwaPozycji1 = this.Columns["NazwaPozycji1"];
@@ -9789,8 +9814,8 @@ namespace Faktura {
             }
             
             private void InitClass() {
-                this.columnRodzaj = new System.Data.DataColumn("Rodzaj", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnRodzaj);
+                this.columnTypCennika = new System.Data.DataColumn("TypCennika", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypCennika);
                 this.columnKodCennika = new System.Data.DataColumn("KodCennika", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodCennika);
                 this.columnKodPozycji = new System.Data.DataColumn("KodPozycji", typeof(string), null, System.Data.MappingType.Element);
@@ -9880,17 +9905,17 @@ namespace Faktura {
                 this.tablePozycjeCennika = ((PozycjeCennikaDataTable)(this.Table));
             }
             
-            public string Rodzaj {
+            public string TypCennika {
                 get {
                     try {
-                        return ((string)(this[this.tablePozycjeCennika.RodzajColumn]));
+                        return ((string)(this[this.tablePozycjeCennika.TypCennikaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tablePozycjeCennika.RodzajColumn] = value;
+                    this[this.tablePozycjeCennika.TypCennikaColumn] = value;
                 }
             }
             
@@ -10118,12 +10143,21 @@ namespace Faktura {
                 }
             }
             
-            public bool IsRodzajNull() {
-                return this.IsNull(this.tablePozycjeCennika.RodzajColumn);
+            public CennikiRow CennikiRowParent {
+                get {
+                    return ((CennikiRow)(this.GetParentRow(this.Table.ParentRelations["Cenniki_PozycjeCennika"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["Cenniki_PozycjeCennika"]);
+                }
             }
             
-            public void SetRodzajNull() {
-                this[this.tablePozycjeCennika.RodzajColumn] = System.Convert.DBNull;
+            public bool IsTypCennikaNull() {
+                return this.IsNull(this.tablePozycjeCennika.TypCennikaColumn);
+            }
+            
+            public void SetTypCennikaNull() {
+                this[this.tablePozycjeCennika.TypCennikaColumn] = System.Convert.DBNull;
             }
             
             public bool IsKodCennikaNull() {
