@@ -13,6 +13,11 @@
 //   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT
 //   OUTER APPLY (subquery) alias -> dropped from FROM, each alias.column -> (select alias.column from (subquery) alias);
 //   right for subqueries of at most one row (aggregates, TOP 1, select without FROM), which is how the code uses it
+//   UPDATE alias SET alias.column = .. FROM table alias WHERE .. (FROM holding only the target, once OUTER APPLY is
+//   gone) -> UPDATE table AS alias SET column = .. WHERE ..
+//   x / y where x or y reads a decimal/numeric/money column (as CREATE TABLE declared it) -> CAST(x AS REAL) / y
+//   (x: the whole chain of * / % before the '/'):
+//   SQLite keeps a whole decimal value as an integer and would divide it as integers, SQL Server divides decimals
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
 //   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
@@ -44,6 +49,9 @@ namespace Infra.Bazy
         private static readonly HashSet<string> granice = Zbior("select from where and or not as on when then else end in like between is order group by having set values union all join inner left right outer cross distinct top into limit asc desc exists update insert delete with escape over partition");
         private static readonly HashSet<string> opcjeSesji = Zbior("datefirst nocount dateformat ansi_nulls ansi_warnings ansi_padding arithabort quoted_identifier xact_abort language concat_null_yields_null transaction lock_timeout deadlock_priority numeric_roundabort");
         private static readonly HashSet<string> ograniczenia = Zbior("constraint primary unique foreign check index");
+        /// <summary>Kolumny zadeklarowane (CREATE TABLE) jako decimal, numeric, money lub smallmoney, po nazwie.</summary>
+        private static readonly ConcurrentDictionary<string, bool> kolumnyDziesietne = new ConcurrentDictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
+        private static readonly HashSet<string> typyDziesietne = Zbior("decimal numeric money smallmoney");
         private static readonly HashSet<string> poczatkiPolecen = Zbior("select insert update delete with create drop alter begin if declare exec execute set");
 
         /// <summary>Widoki INFORMATION_SCHEMA SQL Servera odtworzone z katalogu SQLite.</summary>
@@ -83,6 +91,8 @@ namespace Infra.Bazy
                 List<Tok> t = Tokeny(s);
                 Lokalne(t);
                 Apply(t);
+                UpdateFrom(t);
+                Dzielenie(t);
                 Top(t);
                 Konkatenacje(t, 0, t.Count);
                 Ddl(t);
@@ -379,6 +389,131 @@ namespace Infra.Bazy
             }
         }
 
+        /// <summary>
+        /// UPDATE alias SET alias.kolumna = ... FROM tabela alias WHERE ...: SQLite nie zna celu UPDATE podanego aliasem
+        /// z FROM, więc gdy FROM (po przepisaniu OUTER APPLY) ma sam cel, polecenie staje się
+        /// UPDATE tabela AS alias SET kolumna = ... WHERE ... (kolumny SET bez aliasu, jak chce SQLite).
+        /// </summary>
+        private static void UpdateFrom(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int a = Nast(t, i), s = Nast(t, a);
+                if (!Slowo(t, i, "update") || a >= t.Count || t[a].R != R.Nazwa || !Slowo(t, s, "set"))
+                    continue;
+                int from = -1, koniec = t.Count;
+                for (int j = s; j < t.Count; j++)
+                {
+                    if (Znak(t, j, "(")) j = Zamkniecie(t, j);
+                    else if (Znak(t, j, ";") || Znak(t, j, ")") || (from >= 0 && Slowo(t, j, "where"))) { koniec = j; break; }
+                    else if (from < 0 && Slowo(t, j, "from")) from = j;
+                }
+                if (from < 0)
+                    continue;
+                string alias = Bez(t[a].T);
+                int tab = Nast(t, from), al = Nast(t, tab);
+                if (Slowo(t, al, "as"))
+                    al = Nast(t, al);
+                bool samCel = tab < koniec && t[tab].R == R.Nazwa
+                    && (al < koniec ? t[al].R == R.Nazwa && string.Equals(Bez(t[al].T), alias, StringComparison.OrdinalIgnoreCase) && Nast(t, al) >= koniec
+                                    : string.Equals(Bez(t[tab].T), alias, StringComparison.OrdinalIgnoreCase));
+                if (!samCel)
+                    continue;
+                string tabela = t[tab].T;
+                t.RemoveRange(from, koniec - from);
+                t.Insert(from, new Tok(R.Bialy, "\n"));
+                for (int j = Nast(t, s); j < from; j = Nast(t, j))
+                {
+                    if (Znak(t, j, "("))
+                        j = Zamkniecie(t, j);
+                    else if (t[j].R == R.Nazwa && string.Equals(Bez(t[j].T), alias, StringComparison.OrdinalIgnoreCase) && Znak(t, j + 1, ".")
+                        && (Poprz(t, j) == s || Znak(t, Poprz(t, j), ",")))
+                    {
+                        t.RemoveRange(j, 2);
+                        from -= 2;
+                        j--;
+                    }
+                }
+                t[a] = new Tok(R.Nazwa, tabela + " AS " + t[a].T);
+            }
+        }
+
+        /// <summary>
+        /// '/' jak w SQL Serverze, gdzie dzieli bez reszty tylko liczby całkowite: SQLite trzyma liczbę z kolumny
+        /// decimal bez części ułamkowej jako całkowitą i dzieliłby ją bez reszty, więc gdy któryś argument czyta
+        /// kolumnę dziesiętną (kolumnyDziesietne), lewy argument (łańcuch * / % przed '/') staje się CAST(argument AS REAL).
+        /// </summary>
+        private static void Dzielenie(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!Znak(t, i, "/"))
+                    continue;
+                int lk = Poprz(t, i), lp = PoczatekArgumentu(t, lk);
+                // lewy argument to cały łańcuch mnożeń i dzieleń przed '/' (działania od lewej)
+                while (lp > 0 && (Znak(t, Poprz(t, lp), "*") || Znak(t, Poprz(t, lp), "/") || Znak(t, Poprz(t, lp), "%")) && PoczatekArgumentu(t, Poprz(t, Poprz(t, lp))) >= 0)
+                    lp = PoczatekArgumentu(t, Poprz(t, Poprz(t, lp)));
+                int rp = Nast(t, i), rk = KoniecArgumentu(t, rp);
+                if (lp < 0 || rk >= t.Count || (!CzytaDziesietna(t, lp, lk) && !CzytaDziesietna(t, rp, rk)))
+                    continue;
+                t.InsertRange(lk + 1, new[] { new Tok(R.Bialy, " "), new Tok(R.Nazwa, "AS"), new Tok(R.Bialy, " "), new Tok(R.Nazwa, "REAL"), new Tok(R.Znak, ")") });
+                t.InsertRange(lp, new[] { new Tok(R.Nazwa, "CAST"), new Tok(R.Znak, "(") });
+                i += 7;
+            }
+        }
+
+        /// <summary>Początek argumentu kończącego się tokenem k: kolumna (z aliasem), liczba, parametr, (...) lub funkcja(...).</summary>
+        private static int PoczatekArgumentu(List<Tok> t, int k)
+        {
+            if (k < 0)
+                return -1;
+            if (Znak(t, k, ")"))
+            {
+                int g = 0, o = k;
+                for (; o >= 0; o--)
+                    if (Znak(t, o, ")")) g++;
+                    else if (Znak(t, o, "(") && --g == 0) break;
+                int f = Poprz(t, o);
+                return f >= 0 && t[f].R == R.Nazwa && t[f].T[0] != '[' && !granice.Contains(t[f].T) && !poczatkiPolecen.Contains(t[f].T) ? f : o;
+            }
+            if (t[k].R != R.Nazwa && t[k].R != R.Liczba && t[k].R != R.Parametr)
+                return -1;
+            while (Znak(t, k - 1, ".") && k >= 2 && t[k - 2].R == R.Nazwa)
+                k -= 2;
+            return k;
+        }
+
+        /// <summary>Ostatni token argumentu od tokenu p: jak w PoczatekArgumentu, także CASE ... END i znak przed nim.</summary>
+        private static int KoniecArgumentu(List<Tok> t, int p)
+        {
+            if (p >= t.Count)
+                return t.Count;
+            if (Znak(t, p, "-") || Znak(t, p, "+"))
+                return KoniecArgumentu(t, Nast(t, p));
+            if (Znak(t, p, "("))
+                return Zamkniecie(t, p);
+            if (Slowo(t, p, "case"))
+                return KoniecCase(t, p, t.Count);
+            if (t[p].R == R.Liczba || t[p].R == R.Parametr)
+                return p;
+            if (t[p].R != R.Nazwa)
+                return t.Count;
+            if (Znak(t, Nast(t, p), "("))
+                return Zamkniecie(t, Nast(t, p));
+            while (Znak(t, p + 1, ".") && p + 2 < t.Count && t[p + 2].R == R.Nazwa)
+                p += 2;
+            return p;
+        }
+
+        /// <summary>Czy tokeny od..doo czytają kolumnę dziesiętną (nazwa kolumny, nie funkcji).</summary>
+        private static bool CzytaDziesietna(List<Tok> t, int od, int doo)
+        {
+            for (int j = od; j <= doo && j < t.Count; j++)
+                if (t[j].R == R.Nazwa && !Znak(t, Nast(t, j), "(") && kolumnyDziesietne.ContainsKey(Bez(t[j].T)))
+                    return true;
+            return false;
+        }
+
         /// <summary>SELECT [DISTINCT] TOP n / TOP (n): LIMIT n na końcu tego SELECT-a (przed jego ')' lub ';').</summary>
         private static void Top(List<Tok> t)
         {
@@ -642,6 +777,8 @@ namespace Infra.Bazy
                 }
                 else if (!collate && typyTekstowe.Contains(Bez(t[typ].T)))
                     t[koniecTypu].T += " COLLATE Polish_CI_AS";
+                if (typyDziesietne.Contains(Bez(t[typ].T)))
+                    kolumnyDziesietne[Bez(t[nazwa].T)] = true;
             }
         }
 

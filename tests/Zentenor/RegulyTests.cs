@@ -76,6 +76,30 @@ namespace Infra.Tests.Zentenor
             Assert.Throws<DivideByZeroException>(() => c.ObliczUdzialProcent(ds));
         }
 
+        // Procenty w bazie (UPDATE ... FROM z OUTER APPLY) po każdym dopisaniu, zmianie i usunięciu wskaźnika środka.
+        [Fact]
+        public void WskaznikiWBazie_ProcentZWagPrzeliczanyPoKazdejZmianie()
+        {
+            CntrlRozdzielnikKosztow c = CntrlRozdzielnikKosztow.DajUchwyt(upr);
+            Func<string> procenty = () => string.Join(";", baza.PolDajDT_DA("select NrInw, NrKol, UdzialProcent from AMDefKontPodzial order by NrInw, NrKol")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "/" + r[1] + "=" + Convert.ToDecimal(r[2]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)));
+            c.DopiszAMDefKontPodzial(new AMDefKontPodzial(2024, 3, 1, "B/1", null, "500", "", 300m, 0m, null, null));
+            c.DopiszAMDefKontPodzial(new AMDefKontPodzial(2024, 3, 1, "B/1", null, "501", "", 100m, 0m, null, null));
+            c.DopiszAMDefKontPodzial(new AMDefKontPodzial(2024, 3, 4, "M/1", null, "500", "", 1m, 0m, null, null));
+            Assert.Equal("B/1/1=75;B/1/2=25;M/1/1=100", procenty());
+
+            c.DopiszAMDefKontPodzial(new AMDefKontPodzial(2024, 3, 1, "B/1", null, "502", "", 100m, 0m, null, null));
+            Assert.Equal("B/1/1=60;B/1/2=20;B/1/3=20;M/1/1=100", procenty());
+            AMDefKontPodzial druga = AMDefKontPodzial.DajObiekt(2024, 3, 1, "B/1", 2);
+            druga.udzialWartosc = 0m;
+            c.ZmienAMDefKontPodzial(druga);
+            Assert.Equal("B/1/1=75;B/1/2=0;B/1/3=25;M/1/1=100", procenty());
+            c.UsunAMDefKontPodzial(AMDefKontPodzial.DajObiekt(2024, 3, 1, "B/1", 1));
+            c.UsunAMDefKontPodzial(AMDefKontPodzial.DajObiekt(2024, 3, 1, "B/1", 3));
+            // Suma wag 0: procent 0, bez dzielenia przez zero.
+            Assert.Equal("B/1/2=0;M/1/1=100", procenty());
+        }
+
         [Fact]
         public void WskaznikiMiesiaca_AmortyzacjaIPolisaZKartotekiMiesiacaBilansu()
         {
