@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Infra.Formy;
+using Infra.GarmeTor;
 using Infra.Tests.Bazy;
 using Infra.Xml;
 using Infra.Zentenor;
@@ -123,6 +124,26 @@ namespace Infra.Tests.Zentenor
             Uruchom(typeof(CntrlKategorieUbezpieczeniowe), "PokazEdycja");
             Assert.Null(blad());
             Assert.Equal(new[] { "Maszyny (1)", "Tokarki (2)" }, wezly);
+        }
+
+        // Hala amortyzowana bez polisy, tokarka umorzona z polisą: każdy tryb okna pokazuje swoje środki.
+        [Theory]
+        [InlineData("PokazWskaznikiAMDefKontPodzialAmortyzacja", "B/1|Hala|100")]
+        [InlineData("PokazWskaznikiAMDefKontPodzialPolisy", "M/1|Tokarka|100")]
+        public void Rozdzielnik_WskaznikiMiesiacaWTrybieOkna(string metoda, string wiersz)
+        {
+            baza.PolBezW("insert into FKOkresySprawozdawcze(OkresO, Rok, Mies) values (@0, 2024, 3)", CntrlXOkresy.okresFirmy.okresO, System.Data.DbType.Int16, 2);
+            Srodek("AMNKaSTra", 1, "B/1", "Hala", 1, 100000m, 0m, 10000m, false);
+            Srodek("AMNKaSTra", 4, "M/1", "Tokarka", 1, 20000m, 0m, 20000m, false);
+            baza.PolBezW("insert into AMNKaSTraPolisy(Rok, Miesiac, KRST, NrInw, NumerPolisy) values (2024, 3, 4, 'M/1', 'P/1')");
+            baza.PolBezW("insert into AMDefKontPodzial(Rok, Mies, KRST, NrInw, NrKol, MPKSKUP, UdzialWartosc, UdzialProcent) values (2024, 3, 1, 'B/1', 1, '500', 1, 100)");
+            baza.PolBezW("insert into AMDefKontPodzial(Rok, Mies, KRST, NrInw, NrKol, MPKSKUP, UdzialWartosc, UdzialProcent) values (2024, 3, 4, 'M/1', 1, '501', 1, 100)");
+            string[] wiersze = null;
+            Func<Exception> blad = GdyOkno<FrmAMDefKontPodzial>(okno => wiersze = Wiersze(okno, "NrInw", "AMNKaSTraNazwa", "UdzialProcent"));
+            Uruchom(typeof(CntrlRozdzielnikKosztow), metoda);
+            Assert.Null(blad());
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { wiersz }, wiersze);
         }
 
         [Fact]
