@@ -6,6 +6,7 @@ using Infra.Typy;
 using Infra.Zentenor;
 using Infra.Zentenor.KartotekaSrodkowTrwalych;
 using Infra.Zentenor.RozdzielnikKosztow;
+using Infra.Zentenor.Ubezpieczenia;
 using Xunit;
 
 namespace Infra.Tests.Zentenor
@@ -50,6 +51,24 @@ namespace Infra.Tests.Zentenor
             AMNKaSTraBA hala = AMNKaSTraBA.DajObiekt(2024, 3, 1, "B/1");
             Assert.Equal("JAN", hala.oper);
             Assert.Equal(150000m, hala.puste111);
+
+            // Oba dopisane środki na polisę na wartość księgową (K) 1%: sumy 1000 i 200, składka polisy (1200, marzec) po nich.
+            baza.PolBezW("insert into AMPolisy(Numer, DataOd, DataDo, Nazwa, Skladka, WskWartUbepieczenia, WskStawki, WartoscStawki) values ('P/1', '2024-03-01', '2024-03-31', 'Mienie', 1200, 'K', 'P', 1)");
+            blad = GdyOkno<FrmUbezpieczenia>(okno =>
+            {
+                InfraFlexGrid srodki = Kontrolki<InfraFlexGrid>(okno).First(g => g.Name != "dgPrzypisane");
+                for (int r = srodki.Rows.Fixed; r < srodki.Rows.Count; r++)
+                {
+                    srodki.Row = r;
+                    Kontrolki<Button>(okno).First(b => b.Text == "Przypisz do polisy").PerformClick();
+                }
+                Kontrolki<Button>(okno).First(b => b.Text == "&Zapisz").PerformClick();
+            });
+            Uruchom(typeof(CntrlUbezpieczenia), "Pokaz");
+            Assert.Null(blad());
+            Assert.Equal(new[] { "B/1|100000|1000|1000", "M/1|20000|200|200" }, baza.PolDajDT_DA("select p.NrInw, p.WartoscUbezpieczenia, p.WartoscUbRazyStawka, m.Skladka from AMNKaSTraPolisy p"
+                + " join AMNKaSTraPolisaNaMce m on m.KRST = p.KRST and m.NrInw = p.NrInw and m.Miesiac = p.Miesiac order by p.NrInw").Rows.Cast<System.Data.DataRow>()
+                .Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : v.ToString()))).ToArray());
         }
 
         [Fact]

@@ -33,6 +33,11 @@ namespace Infra.Zentenor.RozdzielnikKosztow.Wskaznik
             dg.DataSource = bds;
             Controls.Add(dg);
             Controls.Add(btnOdswiez);
+        }
+
+        /// <summary>Kolumny poza widokiem; siatka ma kolumny dopiero po związaniu z danymi.</summary>
+        private void UkryjKolumny()
+        {
             foreach (string k in new[] { "Rok", "Mies", "Oper", "DataCzas", "AMNKaSTraCzyAmortyzacja", "AMNKaSTraPolisyCzyPolisa" })
                 if (dg.Cols.Contains(k))
                     dg.Cols[k].Visible = false;
@@ -80,6 +85,7 @@ namespace Infra.Zentenor.RozdzielnikKosztow.Wskaznik
             bds.RaiseListChangedEvents = true;
             bds.Filter = filtrDodatkowy;
             bds.ResetBindings(false);
+            UkryjKolumny();
             if (wybranyObiekt != null && wybranyObiekt.kRST.HasValue && wybranyObiekt.nrKol.HasValue)
                 UstawNa(wybranyObiekt.kRST.Value, wybranyObiekt.nrInw, wybranyObiekt.nrKol.Value);
             else if (pozycja != null)
