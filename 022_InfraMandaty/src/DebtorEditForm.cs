@@ -37,7 +37,7 @@ namespace Infra.Mandaty
 
 			// The tax office list must be loaded after InitializeComponent, because ds is created
 			// there.
-			GarmeTor.XSlUS.DajWszystko(ds);
+			GarmeTor.TaxOffice.GetAll(ds);
 		}
 
     //===========================================================================
@@ -122,15 +122,15 @@ namespace Infra.Mandaty
     
     private void cmbUS_BtnSzukajClick(object sender, EventArgs e)
 		{
-			GarmeTor.CntrlXSlUS cX = new GarmeTor.CntrlXSlUS(upr);
-			GarmeTor.XSlUS slus = cX.Szukaj(cmbUS.SelectedValue == null ? "" : cmbUS.SelectedValue.ToString(), this);
+			GarmeTor.TaxOfficeController cX = new GarmeTor.TaxOfficeController(upr);
+			GarmeTor.TaxOffice slus = cX.FindByNumber(cmbUS.SelectedValue == null ? "" : cmbUS.SelectedValue.ToString(), this);
 			if (slus != null)
 			{
 				// The list is cleared before reloading, so reading the rows again after a search
 				// does not leave duplicates.
 				ds.XSlUS.Clear();
-				GarmeTor.XSlUS.DajWszystko(ds);
-				cmbUS.SelectedValue = slus.nrUS;
+				GarmeTor.TaxOffice.GetAll(ds);
+				cmbUS.SelectedValue = slus.OfficeNumber;
 			}
 		}
 

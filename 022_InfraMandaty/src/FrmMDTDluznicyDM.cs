@@ -41,7 +41,7 @@ namespace Infra.Mandaty
                         }
                         // Loads the tax office list into the data set behind cmbUS before any
                         // record values are assigned to it.
-                        XSlUS.DajWszystko(ds);
+                        TaxOffice.GetAll(ds);
                 }
                 
                 /// <summary>
@@ -145,15 +145,15 @@ namespace Infra.Mandaty
 
                 private void cmbUS_BtnSzukajClick(object sender, EventArgs e)
                 {
-                        XSlUS obj = new CntrlXSlUS(upr).Szukaj(cmbUS.SelectedValue == null ? "" : cmbUS.SelectedValue.ToString(), this);
+                        TaxOffice obj = new TaxOfficeController(upr).FindByNumber(cmbUS.SelectedValue == null ? "" : cmbUS.SelectedValue.ToString(), this);
                         if (obj != null)
                         {
                                 // The list is reloaded after a search because the search window
                                 // may have added or changed tax offices. Without the reload, the
                                 // returned number might be missing from the list.
                                 ds.XSlUS.Clear();
-                                XSlUS.DajWszystko(ds);
-                                cmbUS.SelectedValue = obj.nrUS;
+                                TaxOffice.GetAll(ds);
+                                cmbUS.SelectedValue = obj.OfficeNumber;
                         }
                 }
                 #endregion

@@ -26,7 +26,7 @@ namespace Infra.Mandaty
             // bool.FalseString ("False"). A missing flag keeps it required.
             if  (pPoczWym != null && pPoczWym.tekstParam == bool.FalseString) 
                 this.txtPoczta._PoleWymagane = false;
-            XSlUS.DajWszystko(ds);
+            TaxOffice.GetAll(ds);
         }
 
 
@@ -95,14 +95,14 @@ namespace Infra.Mandaty
 
         private void cmbUS_BtnSzukajClick(object sender, EventArgs e)
         {                        
-            XSlUS slUS = new CntrlXSlUS(upr).Szukaj(cmbUS.SelectedValue == null ? "" : cmbUS.SelectedValue.ToString(), this);
+            TaxOffice slUS = new TaxOfficeController(upr).FindByNumber(cmbUS.SelectedValue == null ? "" : cmbUS.SelectedValue.ToString(), this);
             if (slUS != null)
             {
                 // The tax-office list is reloaded before selecting, so an office added inside the
                 // search dialog is present in the data source when it is selected.
                 ds.XSlUS.Clear();
-                XSlUS.DajWszystko(ds);
-                cmbUS.SelectedValue = slUS.nrUS;
+                TaxOffice.GetAll(ds);
+                cmbUS.SelectedValue = slUS.OfficeNumber;
             }
         }
 

@@ -24,7 +24,8 @@ namespace Infra.Tests.Mandaty
 
         protected MandatyBaza()
         {
-            upr = BazaTestowa.Zaloguj(baza, "JAN", "MDT-SLOW-ODSETKI", "MDT-SLOW-UPOMNIENIA", "MDT-SLOW-IMPORT", "MDT-SLOW-DECYZJE", "MDT-SLOW-PARGLOB");
+            upr = BazaTestowa.Zaloguj(baza, "JAN", "MDT-SLOW-ODSETKI", "MDT-SLOW-UPOMNIENIA", "MDT-SLOW-IMPORT", "MDT-SLOW-DECYZJE", "MDT-SLOW-PARGLOB",
+                "MDT-SLOW-ZARZDROG", "MDT-SLOW-DLUZNICY", "MDT-SLOW-DLUZNICYWITD", "MDT-SLOW-DLUZNICYW", "MDT-SLOW-FORMULARZE", "MDT-SLOW-KAUCJEW");
             BazaTestowa.Przygotuj(typeof(Infra.Mandaty.MDTParGlob).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);
@@ -57,6 +58,22 @@ namespace Infra.Tests.Mandaty
         {
             object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
             klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]);
+        }
+
+        /// <summary>Wiersze danych siatki okna wykazu (pierwsza siatka FlexGrid lub DataGridView w oknie).</summary>
+        protected static int WierszeWykazu(Control okno)
+        {
+            foreach (Control c in okno.Controls)
+            {
+                if (c is C1.Win.C1FlexGrid.C1FlexGrid)
+                    return ((C1.Win.C1FlexGrid.C1FlexGrid)c).Rows.Count - ((C1.Win.C1FlexGrid.C1FlexGrid)c).Rows.Fixed;
+                if (c is DataGridView)
+                    return ((DataGridView)c).Rows.Count;
+                int w = WierszeWykazu(c);
+                if (w >= 0)
+                    return w;
+            }
+            return -1;
         }
 
         /// <summary>Gdy pokaże się okno typu T, wykonuje na nim akcję (błąd akcji zamyka okno); zwraca dostęp do błędu.</summary>
