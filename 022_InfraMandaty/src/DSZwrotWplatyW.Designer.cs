@@ -351,7 +351,7 @@ namespace Infra.Mandaty {
                         int NrWplaty, 
                         int NrWplatyKol, 
                         int NrRaty, 
-                        int NrUpomnienia, 
+                        string NrUpomnienia, 
                         string RodzWplaty, 
                         decimal Naleznosc, 
                         System.DateTime TerminPlatnosci, 
@@ -423,7 +423,7 @@ namespace Infra.Mandaty {
                 this.Columns.Add(this.columnNrWplatyKol);
                 this.columnNrRaty = new System.Data.DataColumn("NrRaty", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrRaty);
-                this.columnNrUpomnienia = new System.Data.DataColumn("NrUpomnienia", typeof(int), null, System.Data.MappingType.Element);
+                this.columnNrUpomnienia = new System.Data.DataColumn("NrUpomnienia", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrUpomnienia);
                 this.columnRodzWplaty = new System.Data.DataColumn("RodzWplaty", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRodzWplaty);
@@ -560,10 +560,10 @@ namespace Infra.Mandaty {
                 }
             }
             
-            public int NrUpomnienia {
+            public string NrUpomnienia {
                 get {
                     try {
-                        return ((int)(this[this.tableMDTWplatySzczegolyW.NrUpomnieniaColumn]));
+                        return ((string)(this[this.tableMDTWplatySzczegolyW.NrUpomnieniaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

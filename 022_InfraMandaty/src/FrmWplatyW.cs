@@ -223,7 +223,7 @@ namespace Infra.Mandaty
                         // under the new payment's nrDec/nrKol, renumbered by position i from 0;
                         // the first character of RodzWplaty and RodzStawki is kept.
                         PaymentDetail ws = new PaymentDetail(wp.nrDec, wp.nrKol, i, row.IsNrRatyNull() ? (int?)null : row.NrRaty,
-                            row.IsNrUpomnieniaNull() ? (int?)null : row.NrUpomnienia, row.RodzWplaty[0], -row.Naleznosc, DateTime.Today, 
+                            row.IsNrUpomnieniaNull() ? (string)null : row.NrUpomnienia, row.RodzWplaty[0], -row.Naleznosc, DateTime.Today, 
                             row.RodzStawki[0], -row.Stawka, 0, DateTime.Today, DateTime.Today, -row.Odsetki, upr.Login, DateTime.Now);
                         wss.Add(ws);
                     }
