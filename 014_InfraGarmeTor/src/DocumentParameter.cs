@@ -384,6 +384,8 @@ namespace Infra.GarmeTor
       /// permissions - przekazane uprawnienia
       /// </summary>
       protected Uprawnienia permissions;
+      /// <summary>upr - uprawnienia, pod tą nazwą w kontrolerach parametrów modułów (KP)</summary>
+      protected Uprawnienia upr;
       protected string syGrupy = "";
 
       /// <summary>

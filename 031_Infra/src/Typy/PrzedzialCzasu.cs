@@ -43,6 +43,12 @@ namespace Infra.Typy
             set { dataDo = value; }
         }
 
+        /// <summary>Przedział jako tekst "od - do", obie daty w podanym formacie (pusta strona, gdy nieograniczony).</summary>
+        public string ToString(string format)
+        {
+            return (dataOd?.ToString(format) ?? "") + " - " + (dataDo?.ToString(format) ?? "");
+        }
+
         /// <summary>Początek przedziału (DateTime.MinValue, gdy nieograniczony).</summary>
         private DateTime Od
         {

@@ -9,6 +9,7 @@ using System.Data;
 using System.Windows.Forms;
 
 namespace Infra.KP.Kadry {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     /// <summary>
     /// Okno słownika XParGlob - konteksta parametrów systemowych dla operatora
     /// </summary>
