@@ -188,3 +188,15 @@ CREATE TABLE KPTPrzychPIT (
     CONSTRAINT PK_KPTPrzychPIT PRIMARY KEY (Rok, KodPrzych, SymbPit, NumerWzoru)
 )
 GO
+
+-- Parametry kadr i płac własne operatora (KPParOper; CtrlKPParOper łączy je z KPParGlob).
+CREATE TABLE KPParOper (
+    OkresO int NOT NULL,
+    SyParam varchar(20) NOT NULL,
+    Operatr varchar(20) NOT NULL,
+    TekstParam varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPParOper PRIMARY KEY (OkresO, SyParam, Operatr)
+)
+GO
