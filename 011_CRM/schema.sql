@@ -265,6 +265,18 @@ CREATE TABLE CRMZlecPozWart (
 )
 GO
 
+-- Historia zleceń (CRMZlecHistoria): zmiany statusu (TypZmiany 'STATUS') i inne; numer nadaje baza (@@IDENTITY).
+CREATE TABLE CRMZlecHistoria (
+    Identyfikator int IDENTITY(1,1) NOT NULL,
+    NrZlec varchar(100) NULL,
+    TypZmiany varchar(20) NULL,
+    Opis varchar(2000) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZlecHistoria PRIMARY KEY (Identyfikator)
+)
+GO
+
 -- Grupy produktów (CRMGrupyProduktow), produkty (CRMProdukty, stawka VAT z XTabVat okresu OkresOVat) i ich nazwy w językach (CRMProduktyJez).
 CREATE TABLE CRMGrupyProduktow (
     Kod varchar(10) NOT NULL,
