@@ -72,6 +72,12 @@ namespace Infra.Tests.CRM
             Assert.Equal("JAN", zapisane.oper);
             Assert.Equal("W produkcji", CRMStatusyRealizacji.DajObiekt(zapisane.statusRealizacji).nazwa);
 
+            // Wpis historii zmiany statusu (jak CntrlZlecenia.ZapiszHistorieZmianaStatusu) i jego odczyt.
+            Assert.True(new CRMZlecHistoria { nrZlec = "Z/1/2024", typZmiany = "STATUS", opis = "Zmiana statusu. Status: W produkcji" }.Dopisz());
+            DSZleceniaHistoria hist = new DSZleceniaHistoria();
+            CRMZlecHistoria.DajZlecenie("Z/1/2024", "STATUS", hist);
+            Assert.Equal("JAN", Assert.Single(hist.CRMZlecHistoria).Oper);
+
             // Usunięcie statusów operatora znosi ograniczenie.
             CRMStatusyOperatora.UsunOpratora("JAN");
             Assert.Equal(3, Dozwolone("JAN", "PRD").Length);
