@@ -681,7 +681,7 @@ ds.Tables["CZNaliczeniaMc"].Columns["Rok"],ds.Tables["CZNaliczeniaMc"].Columns["
             try
             {
                 // Usuñ fakturê
-                Faktura.FAFaktNag fak = Faktura.FAFaktNag.DajObiekt(n.syRejestru, int.Parse(n.nrDowodu), n.rok, n.mc);
+                global::Faktura.FAFaktNag fak = global::Faktura.FAFaktNag.DajObiekt(n.syRejestru, int.Parse(n.nrDowodu), n.rok, n.mc);
                 // This is read before fak.Usun, so the returned number is that of an invoice that
                 // was actually being removed. With several charges it holds the last one reached.
                 nrFaktury = fak.nrFaktury.Value;
