@@ -17,7 +17,7 @@ namespace Infra.Czynsze
             upr = pUpr;
         }
 
-        public static CntrlCZParGlob Create(Uprawnienia pUpr)
+        public static CntrlCZParGlob DajUchwyt(Uprawnienia pUpr)
         {
             return new CntrlCZParGlob(pUpr);
         }
