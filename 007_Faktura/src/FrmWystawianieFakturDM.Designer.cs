@@ -151,7 +151,6 @@ namespace Faktura
             // 
             this.bdsCenniki.DataMember = "Cenniki";
             this.bdsCenniki.DataSource = this.ds1;
-            this.bdsCenniki.Sort = "TypCennika,KodCennika";
             // 
             // ds1
             // 
@@ -633,6 +632,7 @@ namespace Faktura
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bdsCenniki)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ds1)).EndInit();
+            this.bdsCenniki.Sort = "TypCennika,KodCennika";
             ((System.ComponentModel.ISupportInitialize)(this.cbbPozycje)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsPozCennikowe)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbnCena)).EndInit();

@@ -61,6 +61,21 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void DodaniePozycji_OknoPozycjiFaktury()
+        {
+            CntrlWystawianieFaktur c = CntrlWystawianieFaktur.DajUchwyt(upr);
+            c.ds = new DSFaktNagPoz();
+            c.faFaktNag = Naglowek();
+            c.DopiszNaglowekFaktury();
+            bool otwarte = false;
+            Func<Exception> blad = GdyOkno<FrmWystawianieFakturDM>(f => otwarte = true);
+            // Jak przycisk dodania pozycji w oknie faktury; okno zamknięte bez zapisu nie daje pozycji.
+            Assert.Null(c.DodajPozycje(null));
+            Assert.Null(blad());
+            Assert.True(otwarte);
+        }
+
+        [Fact]
         public void ZapisFaktury_DwiePozycje_NumerKwotaIPozycjeZBazy()
         {
             FAFaktNag zapisana = Wystaw();
