@@ -77,7 +77,7 @@ namespace Infra.GarmeTor.XKP
             this.infraFormExtender = new Infra.Formy.InfraFormExtender(this.components);
             this.statusOknoWyboruKP = new System.Windows.Forms.StatusStrip();
             this.toolOknoWyboruKP = new System.Windows.Forms.ToolStrip();
-            this.wyborosobDataSet = new WYBOROSOBDataSet();
+            this.wyborosobDataSet = new WYBOROSOBXKOPDataSet();
             this.menuOknoWyboruKP.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitOknoWyboruKP)).BeginInit();
             this.splitOknoWyboruKP.Panel1.SuspendLayout();
@@ -636,7 +636,7 @@ namespace Infra.GarmeTor.XKP
         private System.Windows.Forms.ToolStripMenuItem systemyPłacyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem słownikTerminówOperacjiKPToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem słownikMiejscWypłatyToolStripMenuItem;
-        private WYBOROSOBDataSet wyborosobDataSet;
+        private WYBOROSOBXKOPDataSet wyborosobDataSet;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem parametryToolStripMenuItem;
         protected Infra.GarmeTor.UcXSOTree ucXSOTree;

@@ -40,7 +40,7 @@ namespace Infra.GarmeTor.XKP
             Infra.Standardy.OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKP.XKP005);
         }
 
-        public virtual Bezpieczenstwo.Uprawnienia UprawnieniaOperatora
+        public virtual Infra.Bezpieczenstwo.Uprawnienia UprawnieniaOperatora
         {
             // Every dictionary menu handler passes this value to DajUchwyt. The base class
             // supplies null, and descendants override it with the operator's permissions.

@@ -90,7 +90,7 @@ namespace Infra.GarmeTor.XKP
         /// A new, empty dataset and binding source are made on each read. Data put into one is not
         /// seen on the next read.
         /// </summary>
-        public IWYBOROSOBDataSet WyborOsobDataSet { get { return new WyborOsobXKOP.DSProstyWyborOsob() ; } }
+        public IWYBOROSOBDataSet WyborOsobDataSet { get { return new WYBOROSOBXKOPDataSet() ; } }
         public BindingSource WyborOsobBindingSource { get { return new BindingSource(); } }
         public IWywolaniaOkienKolekcja WywolaniaOkienWyborOsob { get { return kolekcja; }
             set { kolekcja = value; }

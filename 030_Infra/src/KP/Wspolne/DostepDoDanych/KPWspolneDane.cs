@@ -8,7 +8,7 @@ using Slowniki = Infra.KP.Slowniki;
 
 using SD = Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.Wspolne.Model;
-using Infra.KP.Wspolne.Model.DSListaOsob;
+using static Infra.KP.Wspolne.Model.DSListaOsob;
 using Infra.GarmeTor.XKP.Wspolne.Model;
 
 namespace Infra.KP.Wspolne.DostepDoDanych

@@ -12,7 +12,7 @@ using Infra.KP.Wspolne.Model;
 
 using SD = Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.Kadry.KPZATR.Logika;
-using Infra.KP.Wspolne.Model.DSListaOsob;
+using static Infra.KP.Wspolne.Model.DSListaOsob;
 using Infra.GarmeTor.XKP.Wspolne.Model;
 
 namespace Infra.KP.Wspolne.Logika
