@@ -200,3 +200,18 @@ CREATE TABLE KPParOper (
     CONSTRAINT PK_KPParOper PRIMARY KEY (OkresO, SyParam, Operatr)
 )
 GO
+
+-- Zestawy dokumentów do umowy (KPZDokU; CntrlKPZDokU, FrmKPZDokU): wzorce dokumentów dla typu umowy,
+-- rodzaju umowy i systemu wynagradzania.
+CREATE TABLE KPZDokU (
+    TypUmowy char(1) NOT NULL,
+    KodUmowy varchar(10) NOT NULL,
+    SysWynagr varchar(20) NOT NULL,
+    SymbolDok varchar(20) NOT NULL,
+    TypDok varchar(5) NULL,
+    OpisDok varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPZDokU PRIMARY KEY (TypUmowy, KodUmowy, SysWynagr, SymbolDok)
+)
+GO

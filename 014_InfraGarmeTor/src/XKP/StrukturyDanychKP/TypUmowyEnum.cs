@@ -23,6 +23,14 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowa zlecenie</summary>
         Zlecenie = UmowaZlecenie,
         /// <summary>Filtr umów: umowy o pracę (typ '1')</summary>
-        cpl = UmowaOPrace
+        cpl = UmowaOPrace,
+        /// <summary>Zestawy dokumentów do umów cywilnoprawnych (FrmKPZDokU): umowa o dzieło</summary>
+        UmowaUPiD = UmowaODzielo,
+        /// <summary>Zestawy dokumentów do umów cywilnoprawnych: umowa zlecenie</summary>
+        UmowaUZlecenie = UmowaZlecenie,
+        /// <summary>Zestawy dokumentów do umów cywilnoprawnych: umowa cywilnoprawna (o robotę)</summary>
+        UmowaORobote = UmowaCywilnoprawna,
+        /// <summary>Zestawy dokumentów do umów cywilnoprawnych: inna umowa cywilnoprawna</summary>
+        Inna = Inne
     }
 }
