@@ -200,3 +200,140 @@ CREATE TABLE KPParOper (
     CONSTRAINT PK_KPParOper PRIMARY KEY (OkresO, SyParam, Operatr)
 )
 GO
+
+-- PPK (src/KP/PPK): instytucje PPK firmy (XFirmaCechyPPK), zdarzenia uczestników (KPKOP_PPK), dane osobowe
+-- do plików wymiany (KPKOP_PPKInfo), rachunki PPK w innych instytucjach (KPKOP_PPKInneRachunki), składki i
+-- korekty przekazane do instytucji (PPKSkladki, PPKKorekty); kolumny z poleceń tych klas.
+CREATE TABLE XFirmaCechyPPK (
+    IdPPK varchar(20) NOT NULL,
+    NazwaPPK varchar(255) NULL,
+    SyGrKth varchar(3) NULL,
+    SySlow varchar(3) NULL,
+    SyKth varchar(20) NULL,
+    KodPracodawcyPPK varchar(50) NULL,
+    NrUmowyPPK varchar(50) NULL,
+    DataUmowy datetime NULL,
+    DataUruchomienia datetime NULL,
+    DataZakonczenia datetime NULL,
+    RachBankowyWplat varchar(50) NULL,
+    Aktywny bit NULL,
+    FirmaKontakt varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XFirmaCechyPPK PRIMARY KEY (IdPPK)
+)
+GO
+
+CREATE TABLE KPKOP_PPK (
+    NrEwid int NOT NULL,
+    IdPPK varchar(20) NOT NULL,
+    DataPrzystapieniaZmiany datetime NOT NULL,
+    DataWystapienia datetime NULL,
+    NrEksportu int NULL,
+    DataEksportu datetime NULL,
+    CzyIndywWplata bit NULL,
+    IndywWplataProcent decimal(5,2) NULL,
+    IndywWplataDodatProcent decimal(5,2) NULL,
+    Data1Naliczenia datetime NULL,
+    DataAutoWznowienia datetime NULL,
+    PrzyczynaWystapienia char(1) NULL,
+    Aktywny bit NULL,
+    DataZapisuKStale datetime NULL,
+    RachunekPPK varchar(50) NULL,
+    IdEPPK varchar(50) NULL,
+    Zdarzenie varchar(30) NOT NULL,
+    Zgloszono bit NULL,
+    FirmaDodProcent decimal(5,2) NULL,
+    FirmaDodProcOpis varchar(255) NULL,
+    KontaktEMail varchar(100) NULL,
+    KontaktTelefon varchar(50) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOP_PPK PRIMARY KEY (NrEwid, IdPPK, DataPrzystapieniaZmiany, Zdarzenie)
+)
+GO
+
+CREATE TABLE KPKOP_PPKInfo (
+    NrEwid int NOT NULL,
+    Nazwisko nvarchar(255) NOT NULL,
+    Imie nvarchar(255) NOT NULL,
+    Imie2 nvarchar(255) NOT NULL,
+    Obywatelstwo nvarchar(255) NOT NULL,
+    PESEL nvarchar(255) NOT NULL,
+    Plec char(1) NOT NULL,
+    TypDokTozsamosciXkop nvarchar(255) NOT NULL,
+    NrDokTozsamosci nvarchar(255) NOT NULL,
+    NrKadrowy nvarchar(255) NOT NULL,
+    AdStalyKraj nvarchar(255) NOT NULL,
+    AdStalyMiejscowosc nvarchar(255) NOT NULL,
+    AdStalyKodPocztowy nvarchar(255) NOT NULL,
+    AdStalyPoczta nvarchar(255) NOT NULL,
+    AdStalyUlica nvarchar(255) NOT NULL,
+    AdStalyNrDomu nvarchar(255) NOT NULL,
+    AdStalyNrMieszkania nvarchar(255) NOT NULL,
+    AdSKorespKraj nvarchar(255) NOT NULL,
+    AdSKorespMiejscowosc nvarchar(255) NOT NULL,
+    AdSKorespKodPocztowy nvarchar(255) NOT NULL,
+    AdKorespPoczta nvarchar(255) NOT NULL,
+    AdKorespUlica nvarchar(255) NOT NULL,
+    AdKorespNrDomu nvarchar(255) NOT NULL,
+    AdkoresNrMieszkania nvarchar(255) NOT NULL,
+    DataUrodzenia datetime NULL,
+    InneInformacje nvarchar(255) NOT NULL,
+    Oper nvarchar(255) NOT NULL,
+    DataCzas datetime NOT NULL,
+    CONSTRAINT PK_KPKOP_PPKInfo PRIMARY KEY (NrEwid)
+)
+GO
+
+CREATE TABLE KPKOP_PPKInneRachunki (
+    NrEwid int NOT NULL,
+    DataOswiadczenia datetime NOT NULL,
+    NrRachunkuPPK varchar(50) NOT NULL,
+    NIPPodmiotuPPK varchar(20) NULL,
+    NazwaPodmiotuPPK varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOP_PPKInneRachunki PRIMARY KEY (NrEwid, DataOswiadczenia, NrRachunkuPPK)
+)
+GO
+
+CREATE TABLE PPKSkladki (
+    IdPPK varchar(20) NOT NULL,
+    NrEwid int NOT NULL,
+    Rok int NOT NULL,
+    mies int NOT NULL,
+    SkladkaPodZak decimal(18,2) NULL,
+    SkladkaPodUcz decimal(18,2) NULL,
+    SkladkaDodZak decimal(18,2) NULL,
+    SkladkaDodUcz decimal(18,2) NULL,
+    PodstawaSkladek decimal(18,2) NULL,
+    DataObliczeniaPodatku datetime NULL,
+    DataPrzekazaniaPliku datetime NULL,
+    PodstSkladkaObnizona char(1) NULL,
+    RejestrLP char(1) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_PPKSkladki PRIMARY KEY (IdPPK, NrEwid, Rok, mies, RejestrLP)
+)
+GO
+
+CREATE TABLE PPKKorekty (
+    IdPPK varchar(20) NOT NULL,
+    NrEwid int NOT NULL,
+    Rok int NOT NULL,
+    mies int NOT NULL,
+    SkladkaPodZak decimal(18,2) NULL,
+    SkladkaPodUcz decimal(18,2) NULL,
+    SkladkaDodZak decimal(18,2) NULL,
+    SkladkaDodUcz decimal(18,2) NULL,
+    PodstawaSkladek decimal(18,2) NULL,
+    DataObliczeniaPodatku datetime NULL,
+    DataPrzekazaniaPliku datetime NULL,
+    PodstSkladkaObnizona char(1) NULL,
+    RejestrLP char(1) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_PPKKorekty PRIMARY KEY (IdPPK, NrEwid, Rok, mies, RejestrLP)
+)
+GO

@@ -11,6 +11,9 @@ using Infra.Typy;
 
 namespace Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML
 {
+    // Infra.Dane (the framework's namespace) would hide the Dane class here.
+    using Dane = Infra.KP.PPK.PlikiWymiany.Wspolne.Dane;
+
     /// <summary>
     /// Base for the XML notices. TworzPlik sets up the shared data before any participant is built.
     /// </summary>

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 
 namespace Infra.KP.PPK.PlikiWymiany.PekaoEPPK_CSV
 {
+    // Infra.Dane (the framework's namespace) would hide the Dane class here.
+    using Dane = Infra.KP.PPK.PlikiWymiany.Wspolne.Dane;
+
     /// <summary>
     /// Template for one export file. TworzPlik loads shared data and then delegates the rows to the
     /// subclass.
@@ -39,7 +42,7 @@ namespace Infra.KP.PPK.PlikiWymiany.PekaoEPPK_CSV
         protected abstract object[] TworzDaneSzczegolowe(string idPPK, DSPPK ds);
 
         public abstract string DajNazwePliku();
-        public abstract CsvHelper.Configuration.CsvClassMap DajCSVClassMap();
+        public abstract CsvHelper.Configuration.ClassMap DajCSVClassMap();
 
         /// <summary>
         /// Accepts both the staff codes and the one-letter file codes. Any other value gives null,

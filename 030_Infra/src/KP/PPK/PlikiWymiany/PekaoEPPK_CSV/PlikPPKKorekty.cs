@@ -22,7 +22,7 @@ namespace Infra.KP.PPK.PlikiWymiany.PekaoEPPK_CSV
             return ("KORSKLADKA_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv");
         }
 
-        public override CsvClassMap DajCSVClassMap()
+        public override ClassMap DajCSVClassMap()
         {
             return new SkladkaKorektaPPKzCSVClassMap();
         }

@@ -16,7 +16,7 @@ namespace Infra.KP.PPK.PlikiWymiany.PekaoEPPK_CSV
             ) : base(sciezkaFolderu, bledyIUwagi) { }
 
 
-        public override CsvClassMap DajCSVClassMap()
+        public override ClassMap DajCSVClassMap()
         {
             return new SkladkaPPKzCSVClassMap();
         }

@@ -276,7 +276,7 @@ namespace Infra.KP.PPK.PlikiWymiany.PekaoEPPK_CSV
         private string ZapiszCSVDoPliku(string sciezkaFolderu, 
             string nazwaPliku, 
             object[] dane, 
-            CsvHelper.Configuration.CsvClassMap classMap)
+            CsvHelper.Configuration.ClassMap classMap)
         {
             string sciezkaPliku = null;
             // No rows means no file, and null is returned. An existing file with the same name is

@@ -20,7 +20,7 @@ namespace Infra.KP.PPK.PlikiWymiany.PekaoEPPK_CSV
 
     }
 
-    public sealed class SkladkaKorektaPPKzCSVClassMap : CsvClassMap<SkladkaKorektaPPKzCSV>
+    public sealed class SkladkaKorektaPPKzCSVClassMap : ClassMap<SkladkaKorektaPPKzCSV>
     {
         /// <summary>
         /// The indexes define the exported column order. Here the account number comes before the

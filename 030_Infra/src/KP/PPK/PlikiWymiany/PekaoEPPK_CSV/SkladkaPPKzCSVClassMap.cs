@@ -9,7 +9,7 @@ namespace Infra.KP.PPK.PlikiWymiany.PekaoEPPK_CSV
     /// Maps columns by position, so the CSV column order is fixed by these indexes and not by
     /// property declaration order. The mapped type here is the one declared in this namespace.
     /// </summary>
-    public sealed class SkladkaPPKzCSVClassMap : CsvClassMap<SkladkaPPKzCSV>
+    public sealed class SkladkaPPKzCSVClassMap : ClassMap<SkladkaPPKzCSV>
     {
         public SkladkaPPKzCSVClassMap()
         {

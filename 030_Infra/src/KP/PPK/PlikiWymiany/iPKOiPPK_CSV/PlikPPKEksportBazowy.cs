@@ -4,6 +4,9 @@ using System.Collections.Generic;
 
 namespace Infra.KP.PPK.PlikiWymiany.iPKOiPPK_CSV
 {
+    // Infra.Dane (the framework's namespace) would hide the Dane class here.
+    using Dane = Infra.KP.PPK.PlikiWymiany.Wspolne.Dane;
+
     /// <summary>
     /// Shared base for the CSV exports. TworzPlik must run first, because it creates the shared
     /// data that DajPPKInfo reads. Calling a helper earlier fails on a null field.
@@ -32,7 +35,7 @@ namespace Infra.KP.PPK.PlikiWymiany.iPKOiPPK_CSV
 
         public abstract string DajNazwePliku();
         
-        public abstract CsvHelper.Configuration.CsvClassMap DajCSVClassMap();
+        public abstract CsvHelper.Configuration.ClassMap DajCSVClassMap();
 
         protected KPKOP_PPKInfo DajPPKInfo(int nrEwid)
         {

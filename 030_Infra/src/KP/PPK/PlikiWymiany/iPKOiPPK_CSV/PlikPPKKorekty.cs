@@ -17,7 +17,7 @@ namespace Infra.KP.PPK.PlikiWymiany.iPKOiPPK_CSV
             return $"KORSKLADKA_{DateTime.Now.ToString("yyyyMMdd_HHmmss")}.csv";
         }
 
-        public override CsvHelper.Configuration.CsvClassMap DajCSVClassMap()
+        public override CsvHelper.Configuration.ClassMap DajCSVClassMap()
         {
             return new SkladkaKorektaPPKzCSVClassMap();
         }

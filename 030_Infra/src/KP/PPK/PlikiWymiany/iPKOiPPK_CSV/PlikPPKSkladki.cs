@@ -10,7 +10,7 @@ namespace Infra.KP.PPK.PlikiWymiany.iPKOiPPK_CSV
             : base(sciezkaFolderu, bledyIUwagi)
         { }
 
-        public override CsvHelper.Configuration.CsvClassMap DajCSVClassMap()
+        public override CsvHelper.Configuration.ClassMap DajCSVClassMap()
         {
             return new SkladkaPPKzCSVClassMap();
         }

@@ -94,7 +94,7 @@ namespace Infra.KP.PPK.PlikiWymiany.iPKOiPPK_CSV
         }
 
         private string ZapiszCSVDoPliku(string sciezkaFolderu, string nazwaPliku, object[] dane, 
-            CsvHelper.Configuration.CsvClassMap classMap)
+            CsvHelper.Configuration.ClassMap classMap)
         {
             string sciezkaPliku = null;
             // With no records no file is created and null is returned. The caller uses this to

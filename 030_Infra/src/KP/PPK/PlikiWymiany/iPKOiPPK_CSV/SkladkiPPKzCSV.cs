@@ -35,7 +35,7 @@ namespace Infra.KP.PPK.PlikiWymiany.iPKOiPPK_CSV
     /// employee amounts (7 and 8, then 9 and 10). Swapping indexes silently swaps money between
     /// columns.
     /// </summary>
-    public sealed class SkladkaKorektaPPKzCSVClassMap : CsvClassMap<SkladkaKorektaPPKzCSV>
+    public sealed class SkladkaKorektaPPKzCSVClassMap : ClassMap<SkladkaKorektaPPKzCSV>
     {
         public SkladkaKorektaPPKzCSVClassMap()
         {
@@ -73,7 +73,7 @@ namespace Infra.KP.PPK.PlikiWymiany.iPKOiPPK_CSV
     /// The same layout as the correction map. The two files differ only in file name and source
     /// table.
     /// </summary>
-    public sealed class SkladkaPPKzCSVClassMap : CsvClassMap<SkladkaPPKzCSV>
+    public sealed class SkladkaPPKzCSVClassMap : ClassMap<SkladkaPPKzCSV>
     {
         public SkladkaPPKzCSVClassMap()
         {
