@@ -653,7 +653,9 @@ LEFT OUTER JOIN AdresyEMail_CTE
             Sequential,
             WgPrzedzialow,
             // the name the modules (Faktura) use for Sequential
-            ciagla = Sequential
+            ciagla = Sequential,
+            // the name InfraErp uses: the next symbol padded to the user symbol length (dlSymbUzyt)
+            WGDlSymbUzyt = Sequential
         }
 
         /// <summary>

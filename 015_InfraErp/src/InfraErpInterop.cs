@@ -7,10 +7,10 @@ using System.Data;
 using Infra;
 using Infra.Bezpieczenstwo;
 using Infra.Kryptografia;
-using Infra.Logika.Algorytmy;
+using Infra.FrameworkExtensions.StringExtensions;
 using Infra.Standardy;
 using Infra.WrapperDB;
-using Infra.Logika;
+using Infra.Helpers;
 
 using Infra.GarmeTor;
 using Infra.NFK;
@@ -18,6 +18,8 @@ using Faktura;
 
 namespace InfraErp
 {
+	// XOkresy.dll also holds a namespace XOkresy, which would hide this type from the usings outside the namespace.
+	using XOkresy = Infra.GarmeTor.XOkresy;
 	public class InfraErpInterop
 	{
 		string sySlow = "";
