@@ -215,3 +215,76 @@ CREATE TABLE KPZDokU (
     CONSTRAINT PK_KPZDokU PRIMARY KEY (TypUmowy, KodUmowy, SysWynagr, SymbolDok)
 )
 GO
+
+-- Umowy osób (KPKUPiC): umowy o pracę i cywilnoprawne; DaneAbsencje sprawdza po ich datach, na której
+-- umowie stoi absencja.
+CREATE TABLE KPKUPiC (
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    PodstDodat char(1) NULL,
+    KodUmowy varchar(10) NULL,
+    DataUmowyOd datetime NULL,
+    DataUmowyDo datetime NULL,
+    DataZakoncz datetime NULL,
+    KodZakoncz varchar(10) NULL,
+    LLMMDD varchar(6) NULL,
+    PierwszaPraca bit NULL,
+    KierunPrzyj varchar(10) NULL,
+    StatusZatrudn varchar(2) NULL,
+    PrzedmUC varchar(255) NULL,
+    NrUmSwiadPr varchar(20) NULL,
+    SkOkWyp bit NULL,
+    SkOkWypPodst varchar(10) NULL,
+    DzienWypl int NULL,
+    IloscRatUC int NULL,
+    IlMcyPowt int NULL,
+    KodPrzych varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKUPiC PRIMARY KEY (TypUmowy, NrEwid, NrUmowy)
+)
+GO
+
+-- Absencje osób na umowach (KPAbsenc; DaneAbsencje, KPAbsenc).
+CREATE TABLE KPAbsenc (
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrAbsencji int NOT NULL,
+    NrUmowy varchar(20) NULL,
+    PodstDodat char(1) NULL,
+    KodAbsencji varchar(10) NULL,
+    DataOd datetime NULL,
+    DataDo datetime NULL,
+    Godzinowa bit NULL,
+    GodzRozpocz datetime NULL,
+    GodzZakoncz datetime NULL,
+    WyPrywatne bit NULL,
+    DniKalend smallint NULL,
+    DniRobocze smallint NULL,
+    GodzRobocze decimal(8,2) NULL,
+    TrybUdzielenia char(1) NULL,
+    Opis10 varchar(10) NULL,
+    Zawiesza char(1) NULL,
+    LLMMDD varchar(6) NULL,
+    Anulowanie bit NULL,
+    DataAnul datetime NULL,
+    NrAbsAnul int NULL,
+    NrDokumentu varchar(20) NULL,
+    SyDokumentu varchar(10) NULL,
+    WniosekData datetime NULL,
+    WniosekAkceptacja bit NULL,
+    WniosekDataAkcept datetime NULL,
+    WniosekOperAkcept varchar(20) NULL,
+    DCiagAbsencji datetime NULL,
+    DCiagOkresZas datetime NULL,
+    DCiagPodstawy datetime NULL,
+    NazwiskoImieCzR varchar(100) NULL,
+    PokrewienstwoCzR char(1) NULL,
+    DataUrodzCzR datetime NULL,
+    PodstawaPrawna varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPAbsenc PRIMARY KEY (TypUmowy, NrEwid, NrAbsencji)
+)
+GO

@@ -5,6 +5,7 @@ using C1.Win.C1Report;
 
 namespace Infra.KP.Kadry.KPEKP_ABSENC
 {
+    using Wydruki = global::Wydruki;
     /// <summary>
     /// Print form for the leave-limit report. It holds the report definitions and chooses which
     /// header and detail pair to use for each print.
@@ -13,7 +14,7 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
     {
         private C1Report rptNaglowek;
         private C1Report rptDetale;
-        private Bezpieczenstwo.Uprawnienia upr;
+        private Infra.Bezpieczenstwo.Uprawnienia upr;
         private string txt_1;
         private string txt_2;
         private string txt_3;
@@ -29,7 +30,7 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
         private C1Report repDetale_I;
         private C1Report repDetale_IAlf;
 
-        public RptWydrukAbsencjiLimit(Bezpieczenstwo.Uprawnienia up)
+        public RptWydrukAbsencjiLimit(Infra.Bezpieczenstwo.Uprawnienia up)
         {
             upr = up;
 

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 
 using Infra.Bazy;
-using Operacje = Infra.KP.Kadry.KPEKP.Model.DSAbsencje;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.KP.Kadry.KPEKP.DostepDoDanych
 {
+    using Operacje = Infra.KP.Kadry.KPEKP.Model.DSAbsencje;
     /// <summary>
     /// Reads and writes absences, entitlement limits, schedules and calendars through DostepBd.
     /// Record-level changes are delegated to the Dziedzinowa objects.
