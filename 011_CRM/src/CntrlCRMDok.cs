@@ -33,7 +33,7 @@ namespace CRM
             this.upr = upr;
             // The accounting period is fixed once from today's date and used for every later
             // parameter lookup by this instance.
-            XOkresy okres = XOkresy.DajOkresDlaDaty(DateTime.Today, true);
+            Infra.GarmeTor.XOkresy okres = Infra.GarmeTor.XOkresy.DajOkresDlaDaty(DateTime.Today, true);
             okresO = okres.okresO;
         }
 

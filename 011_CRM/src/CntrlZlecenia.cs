@@ -76,7 +76,7 @@ namespace CRM
         {
             this.upr = pUpr;
             //wyliczanie okresu
-            XOkresy ob = XOkresy.DajOkresDlaDaty(DateTime.Today, true);
+            Infra.GarmeTor.XOkresy ob = Infra.GarmeTor.XOkresy.DajOkresDlaDaty(DateTime.Today, true);
             this.okresO = ob.okresO;
 
             // With no ZLECGRUPAREALIZUJE the group stays empty, and the customer assignment

@@ -32,6 +32,12 @@ namespace CRM {
         
         private XMediaDataTable tableXMedia;
         
+        private XSposobyZaplatyDataTable tableXSposobyZaplaty;
+        
+        private XZakladyDataTable tableXZaklady;
+        
+        private XWykazWalutDataTable tableXWykazWalut;
+        
         private System.Data.DataRelation relationCRMGrupyProduktow_CRMProdukty;
         
         private System.Data.DataRelation relationXNagObEw_XSlKth;
@@ -74,6 +80,15 @@ namespace CRM {
                 }
                 if ((ds.Tables["XMedia"] != null)) {
                     this.Tables.Add(new XMediaDataTable(ds.Tables["XMedia"]));
+                }
+                if ((ds.Tables["XSposobyZaplaty"] != null)) {
+                    this.Tables.Add(new XSposobyZaplatyDataTable(ds.Tables["XSposobyZaplaty"]));
+                }
+                if ((ds.Tables["XZaklady"] != null)) {
+                    this.Tables.Add(new XZakladyDataTable(ds.Tables["XZaklady"]));
+                }
+                if ((ds.Tables["XWykazWalut"] != null)) {
+                    this.Tables.Add(new XWykazWalutDataTable(ds.Tables["XWykazWalut"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -135,6 +150,30 @@ namespace CRM {
             }
         }
         
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XSposobyZaplatyDataTable XSposobyZaplaty {
+            get {
+                return this.tableXSposobyZaplaty;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XZakladyDataTable XZaklady {
+            get {
+                return this.tableXZaklady;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XWykazWalutDataTable XWykazWalut {
+            get {
+                return this.tableXWykazWalut;
+            }
+        }
+        
         public override System.Data.DataSet Clone() {
             DSCRMGrupyProduktow cln = ((DSCRMGrupyProduktow)(base.Clone()));
             cln.InitVars();
@@ -184,6 +223,15 @@ namespace CRM {
             if ((ds.Tables["XMedia"] != null)) {
                 this.Tables.Add(new XMediaDataTable(ds.Tables["XMedia"]));
             }
+            if ((ds.Tables["XSposobyZaplaty"] != null)) {
+                this.Tables.Add(new XSposobyZaplatyDataTable(ds.Tables["XSposobyZaplaty"]));
+            }
+            if ((ds.Tables["XZaklady"] != null)) {
+                this.Tables.Add(new XZakladyDataTable(ds.Tables["XZaklady"]));
+            }
+            if ((ds.Tables["XWykazWalut"] != null)) {
+                this.Tables.Add(new XWykazWalutDataTable(ds.Tables["XWykazWalut"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -232,6 +280,24 @@ namespace CRM {
                     this.tableXMedia.InitVars();
                 }
             }
+            this.tableXSposobyZaplaty = ((XSposobyZaplatyDataTable)(this.Tables["XSposobyZaplaty"]));
+            if ((initTable == true)) {
+                if ((this.tableXSposobyZaplaty != null)) {
+                    this.tableXSposobyZaplaty.InitVars();
+                }
+            }
+            this.tableXZaklady = ((XZakladyDataTable)(this.Tables["XZaklady"]));
+            if ((initTable == true)) {
+                if ((this.tableXZaklady != null)) {
+                    this.tableXZaklady.InitVars();
+                }
+            }
+            this.tableXWykazWalut = ((XWykazWalutDataTable)(this.Tables["XWykazWalut"]));
+            if ((initTable == true)) {
+                if ((this.tableXWykazWalut != null)) {
+                    this.tableXWykazWalut.InitVars();
+                }
+            }
             this.relationCRMGrupyProduktow_CRMProdukty = this.Relations["CRMGrupyProduktow_CRMProdukty"];
             this.relationXNagObEw_XSlKth = this.Relations["XNagObEw_XSlKth"];
             this.relationXSlKth_XMedia = this.Relations["XSlKth_XMedia"];
@@ -254,6 +320,12 @@ namespace CRM {
             this.Tables.Add(this.tableXSlKth);
             this.tableXMedia = new XMediaDataTable();
             this.Tables.Add(this.tableXMedia);
+            this.tableXSposobyZaplaty = new XSposobyZaplatyDataTable();
+            this.Tables.Add(this.tableXSposobyZaplaty);
+            this.tableXZaklady = new XZakladyDataTable();
+            this.Tables.Add(this.tableXZaklady);
+            this.tableXWykazWalut = new XWykazWalutDataTable();
+            this.Tables.Add(this.tableXWykazWalut);
             this.relationCRMGrupyProduktow_CRMProdukty = new System.Data.DataRelation("CRMGrupyProduktow_CRMProdukty", new System.Data.DataColumn[] {
                         this.tableCRMGrupyProduktow.KodColumn}, new System.Data.DataColumn[] {
                         this.tableCRMProdukty.KodGrupyColumn}, false);
@@ -290,6 +362,18 @@ namespace CRM {
             return false;
         }
         
+        private bool ShouldSerializeXSposobyZaplaty() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXZaklady() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXWykazWalut() {
+            return false;
+        }
+        
         private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -305,6 +389,12 @@ namespace CRM {
         public delegate void XSlKthRowChangeEventHandler(object sender, XSlKthRowChangeEvent e);
         
         public delegate void XMediaRowChangeEventHandler(object sender, XMediaRowChangeEvent e);
+        
+        public delegate void XSposobyZaplatyRowChangeEventHandler(object sender, XSposobyZaplatyRowChangeEvent e);
+        
+        public delegate void XZakladyRowChangeEventHandler(object sender, XZakladyRowChangeEvent e);
+        
+        public delegate void XWykazWalutRowChangeEventHandler(object sender, XWykazWalutRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -2085,6 +2175,1242 @@ namespace CRM {
             }
             
             public XMediaRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSposobyZaplatyDataTable : System.Data.TypedTableBase<XSposobyZaplatyRow> {
+            
+            private System.Data.DataColumn columnSymbolZaplaty;
+            
+            private System.Data.DataColumn columnNazwa;
+            
+            private System.Data.DataColumn columnCzyTermin;
+            
+            private System.Data.DataColumn columnCzyKarta;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XSposobyZaplatyDataTable() {
+                this.TableName = "XSposobyZaplaty";
+                this.InitClass();
+            }
+            
+            protected XSposobyZaplatyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XSposobyZaplatyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SymbolZaplatyColumn {
+                get {
+                    return this.columnSymbolZaplaty;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaColumn {
+                get {
+                    return this.columnNazwa;
+                }
+            }
+            
+            public System.Data.DataColumn CzyTerminColumn {
+                get {
+                    return this.columnCzyTermin;
+                }
+            }
+            
+            public System.Data.DataColumn CzyKartaColumn {
+                get {
+                    return this.columnCzyKarta;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XSposobyZaplatyRow this[int index] {
+                get {
+                    return ((XSposobyZaplatyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XSposobyZaplatyRowChangeEventHandler XSposobyZaplatyRowChanged;
+            
+            public event XSposobyZaplatyRowChangeEventHandler XSposobyZaplatyRowChanging;
+            
+            public event XSposobyZaplatyRowChangeEventHandler XSposobyZaplatyRowDeleted;
+            
+            public event XSposobyZaplatyRowChangeEventHandler XSposobyZaplatyRowDeleting;
+            
+            public void AddXSposobyZaplatyRow(XSposobyZaplatyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XSposobyZaplatyRow AddXSposobyZaplatyRow(string SymbolZaplaty, string Nazwa, bool CzyTermin, bool CzyKarta, string Oper, System.DateTime DataCzas) {
+                XSposobyZaplatyRow rowXSposobyZaplatyRow = ((XSposobyZaplatyRow)(this.NewRow()));
+                rowXSposobyZaplatyRow.ItemArray = new object[] {
+                        SymbolZaplaty,
+                        Nazwa,
+                        CzyTermin,
+                        CzyKarta,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXSposobyZaplatyRow);
+                return rowXSposobyZaplatyRow;
+            }
+            
+            public XSposobyZaplatyRow FindBySymbolZaplaty(string SymbolZaplaty) {
+                return ((XSposobyZaplatyRow)(this.Rows.Find(new object[] {
+                            SymbolZaplaty})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XSposobyZaplatyDataTable cln = ((XSposobyZaplatyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XSposobyZaplatyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSymbolZaplaty = this.Columns["SymbolZaplaty"];
+                this.columnNazwa = this.Columns["Nazwa"];
+                this.columnCzyTermin = this.Columns["CzyTermin"];
+                this.columnCzyKarta = this.Columns["CzyKarta"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnSymbolZaplaty = new System.Data.DataColumn("SymbolZaplaty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSymbolZaplaty);
+                this.columnNazwa = new System.Data.DataColumn("Nazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwa);
+                this.columnCzyTermin = new System.Data.DataColumn("CzyTermin", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyTermin);
+                this.columnCzyKarta = new System.Data.DataColumn("CzyKarta", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyKarta);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XSposobyZaplatyKey1", new System.Data.DataColumn[] {
+                                this.columnSymbolZaplaty}, true));
+                this.columnSymbolZaplaty.AllowDBNull = false;
+                this.columnSymbolZaplaty.Unique = true;
+            }
+            
+            public XSposobyZaplatyRow NewXSposobyZaplatyRow() {
+                return ((XSposobyZaplatyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XSposobyZaplatyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XSposobyZaplatyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XSposobyZaplatyRowChanged != null)) {
+                    this.XSposobyZaplatyRowChanged(this, new XSposobyZaplatyRowChangeEvent(((XSposobyZaplatyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XSposobyZaplatyRowChanging != null)) {
+                    this.XSposobyZaplatyRowChanging(this, new XSposobyZaplatyRowChangeEvent(((XSposobyZaplatyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XSposobyZaplatyRowDeleted != null)) {
+                    this.XSposobyZaplatyRowDeleted(this, new XSposobyZaplatyRowChangeEvent(((XSposobyZaplatyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XSposobyZaplatyRowDeleting != null)) {
+                    this.XSposobyZaplatyRowDeleting(this, new XSposobyZaplatyRowChangeEvent(((XSposobyZaplatyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXSposobyZaplatyRow(XSposobyZaplatyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSposobyZaplatyRow : System.Data.DataRow {
+            
+            private XSposobyZaplatyDataTable tableXSposobyZaplaty;
+            
+            internal XSposobyZaplatyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXSposobyZaplaty = ((XSposobyZaplatyDataTable)(this.Table));
+            }
+            
+            public string SymbolZaplaty {
+                get {
+                    return ((string)(this[this.tableXSposobyZaplaty.SymbolZaplatyColumn]));
+                }
+                set {
+                    this[this.tableXSposobyZaplaty.SymbolZaplatyColumn] = value;
+                }
+            }
+            
+            public string Nazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSposobyZaplaty.NazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSposobyZaplaty.NazwaColumn] = value;
+                }
+            }
+            
+            public bool CzyTermin {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXSposobyZaplaty.CzyTerminColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSposobyZaplaty.CzyTerminColumn] = value;
+                }
+            }
+            
+            public bool CzyKarta {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXSposobyZaplaty.CzyKartaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSposobyZaplaty.CzyKartaColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSposobyZaplaty.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSposobyZaplaty.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXSposobyZaplaty.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSposobyZaplaty.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsNazwaNull() {
+                return this.IsNull(this.tableXSposobyZaplaty.NazwaColumn);
+            }
+            
+            public void SetNazwaNull() {
+                this[this.tableXSposobyZaplaty.NazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyTerminNull() {
+                return this.IsNull(this.tableXSposobyZaplaty.CzyTerminColumn);
+            }
+            
+            public void SetCzyTerminNull() {
+                this[this.tableXSposobyZaplaty.CzyTerminColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyKartaNull() {
+                return this.IsNull(this.tableXSposobyZaplaty.CzyKartaColumn);
+            }
+            
+            public void SetCzyKartaNull() {
+                this[this.tableXSposobyZaplaty.CzyKartaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXSposobyZaplaty.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXSposobyZaplaty.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXSposobyZaplaty.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXSposobyZaplaty.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XSposobyZaplatyRowChangeEvent : System.EventArgs {
+            
+            private XSposobyZaplatyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XSposobyZaplatyRowChangeEvent(XSposobyZaplatyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XSposobyZaplatyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XZakladyDataTable : System.Data.TypedTableBase<XZakladyRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyZak;
+            
+            private System.Data.DataColumn columnGrZak;
+            
+            private System.Data.DataColumn columnNaZak;
+            
+            private System.Data.DataColumn columnLokalizacja;
+            
+            private System.Data.DataColumn columnOpis;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XZakladyDataTable() {
+                this.TableName = "XZaklady";
+                this.InitClass();
+            }
+            
+            protected XZakladyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XZakladyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyZakColumn {
+                get {
+                    return this.columnSyZak;
+                }
+            }
+            
+            public System.Data.DataColumn GrZakColumn {
+                get {
+                    return this.columnGrZak;
+                }
+            }
+            
+            public System.Data.DataColumn NaZakColumn {
+                get {
+                    return this.columnNaZak;
+                }
+            }
+            
+            public System.Data.DataColumn LokalizacjaColumn {
+                get {
+                    return this.columnLokalizacja;
+                }
+            }
+            
+            public System.Data.DataColumn OpisColumn {
+                get {
+                    return this.columnOpis;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XZakladyRow this[int index] {
+                get {
+                    return ((XZakladyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XZakladyRowChangeEventHandler XZakladyRowChanged;
+            
+            public event XZakladyRowChangeEventHandler XZakladyRowChanging;
+            
+            public event XZakladyRowChangeEventHandler XZakladyRowDeleted;
+            
+            public event XZakladyRowChangeEventHandler XZakladyRowDeleting;
+            
+            public void AddXZakladyRow(XZakladyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XZakladyRow AddXZakladyRow(short OkresO, string SySlow, string SyZak, string GrZak, string NaZak, string Lokalizacja, string Opis, string Oper, System.DateTime DataCzas) {
+                XZakladyRow rowXZakladyRow = ((XZakladyRow)(this.NewRow()));
+                rowXZakladyRow.ItemArray = new object[] {
+                        OkresO,
+                        SySlow,
+                        SyZak,
+                        GrZak,
+                        NaZak,
+                        Lokalizacja,
+                        Opis,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXZakladyRow);
+                return rowXZakladyRow;
+            }
+            
+            public XZakladyRow FindByOkresOSyZak(short OkresO, string SyZak) {
+                return ((XZakladyRow)(this.Rows.Find(new object[] {
+                            OkresO,
+                            SyZak})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XZakladyDataTable cln = ((XZakladyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XZakladyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyZak = this.Columns["SyZak"];
+                this.columnGrZak = this.Columns["GrZak"];
+                this.columnNaZak = this.Columns["NaZak"];
+                this.columnLokalizacja = this.Columns["Lokalizacja"];
+                this.columnOpis = this.Columns["Opis"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyZak);
+                this.columnGrZak = new System.Data.DataColumn("GrZak", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGrZak);
+                this.columnNaZak = new System.Data.DataColumn("NaZak", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaZak);
+                this.columnLokalizacja = new System.Data.DataColumn("Lokalizacja", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLokalizacja);
+                this.columnOpis = new System.Data.DataColumn("Opis", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpis);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XZakladyKey1", new System.Data.DataColumn[] {
+                                this.columnOkresO,
+                                this.columnSyZak}, true));
+                this.columnOkresO.AllowDBNull = false;
+                this.columnSyZak.AllowDBNull = false;
+            }
+            
+            public XZakladyRow NewXZakladyRow() {
+                return ((XZakladyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XZakladyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XZakladyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XZakladyRowChanged != null)) {
+                    this.XZakladyRowChanged(this, new XZakladyRowChangeEvent(((XZakladyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XZakladyRowChanging != null)) {
+                    this.XZakladyRowChanging(this, new XZakladyRowChangeEvent(((XZakladyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XZakladyRowDeleted != null)) {
+                    this.XZakladyRowDeleted(this, new XZakladyRowChangeEvent(((XZakladyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XZakladyRowDeleting != null)) {
+                    this.XZakladyRowDeleting(this, new XZakladyRowChangeEvent(((XZakladyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXZakladyRow(XZakladyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XZakladyRow : System.Data.DataRow {
+            
+            private XZakladyDataTable tableXZaklady;
+            
+            internal XZakladyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXZaklady = ((XZakladyDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    return ((short)(this[this.tableXZaklady.OkresOColumn]));
+                }
+                set {
+                    this[this.tableXZaklady.OkresOColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.SySlowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyZak {
+                get {
+                    return ((string)(this[this.tableXZaklady.SyZakColumn]));
+                }
+                set {
+                    this[this.tableXZaklady.SyZakColumn] = value;
+                }
+            }
+            
+            public string GrZak {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.GrZakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.GrZakColumn] = value;
+                }
+            }
+            
+            public string NaZak {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.NaZakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.NaZakColumn] = value;
+                }
+            }
+            
+            public string Lokalizacja {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.LokalizacjaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.LokalizacjaColumn] = value;
+                }
+            }
+            
+            public string Opis {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.OpisColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.OpisColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXZaklady.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXZaklady.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXZaklady.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsSySlowNull() {
+                return this.IsNull(this.tableXZaklady.SySlowColumn);
+            }
+            
+            public void SetSySlowNull() {
+                this[this.tableXZaklady.SySlowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGrZakNull() {
+                return this.IsNull(this.tableXZaklady.GrZakColumn);
+            }
+            
+            public void SetGrZakNull() {
+                this[this.tableXZaklady.GrZakColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaZakNull() {
+                return this.IsNull(this.tableXZaklady.NaZakColumn);
+            }
+            
+            public void SetNaZakNull() {
+                this[this.tableXZaklady.NaZakColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLokalizacjaNull() {
+                return this.IsNull(this.tableXZaklady.LokalizacjaColumn);
+            }
+            
+            public void SetLokalizacjaNull() {
+                this[this.tableXZaklady.LokalizacjaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisNull() {
+                return this.IsNull(this.tableXZaklady.OpisColumn);
+            }
+            
+            public void SetOpisNull() {
+                this[this.tableXZaklady.OpisColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXZaklady.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXZaklady.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXZaklady.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXZaklady.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XZakladyRowChangeEvent : System.EventArgs {
+            
+            private XZakladyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XZakladyRowChangeEvent(XZakladyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XZakladyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XWykazWalutDataTable : System.Data.TypedTableBase<XWykazWalutRow> {
+            
+            private System.Data.DataColumn columnSyWaluty;
+            
+            private System.Data.DataColumn columnNaWaluty;
+            
+            private System.Data.DataColumn columnJePrzelicz;
+            
+            private System.Data.DataColumn columnISO;
+            
+            private System.Data.DataColumn columnAktywny;
+            
+            private System.Data.DataColumn columnStatus;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XWykazWalutDataTable() {
+                this.TableName = "XWykazWalut";
+                this.InitClass();
+            }
+            
+            protected XWykazWalutDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XWykazWalutDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SyWalutyColumn {
+                get {
+                    return this.columnSyWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn NaWalutyColumn {
+                get {
+                    return this.columnNaWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn JePrzeliczColumn {
+                get {
+                    return this.columnJePrzelicz;
+                }
+            }
+            
+            public System.Data.DataColumn ISOColumn {
+                get {
+                    return this.columnISO;
+                }
+            }
+            
+            public System.Data.DataColumn AktywnyColumn {
+                get {
+                    return this.columnAktywny;
+                }
+            }
+            
+            public System.Data.DataColumn StatusColumn {
+                get {
+                    return this.columnStatus;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XWykazWalutRow this[int index] {
+                get {
+                    return ((XWykazWalutRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XWykazWalutRowChangeEventHandler XWykazWalutRowChanged;
+            
+            public event XWykazWalutRowChangeEventHandler XWykazWalutRowChanging;
+            
+            public event XWykazWalutRowChangeEventHandler XWykazWalutRowDeleted;
+            
+            public event XWykazWalutRowChangeEventHandler XWykazWalutRowDeleting;
+            
+            public void AddXWykazWalutRow(XWykazWalutRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XWykazWalutRow AddXWykazWalutRow(string SyWaluty, string NaWaluty, int JePrzelicz, int ISO, bool Aktywny, string Status, string Oper, System.DateTime DataCzas) {
+                XWykazWalutRow rowXWykazWalutRow = ((XWykazWalutRow)(this.NewRow()));
+                rowXWykazWalutRow.ItemArray = new object[] {
+                        SyWaluty,
+                        NaWaluty,
+                        JePrzelicz,
+                        ISO,
+                        Aktywny,
+                        Status,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXWykazWalutRow);
+                return rowXWykazWalutRow;
+            }
+            
+            public XWykazWalutRow FindBySyWaluty(string SyWaluty) {
+                return ((XWykazWalutRow)(this.Rows.Find(new object[] {
+                            SyWaluty})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XWykazWalutDataTable cln = ((XWykazWalutDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XWykazWalutDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSyWaluty = this.Columns["SyWaluty"];
+                this.columnNaWaluty = this.Columns["NaWaluty"];
+                this.columnJePrzelicz = this.Columns["JePrzelicz"];
+                this.columnISO = this.Columns["ISO"];
+                this.columnAktywny = this.Columns["Aktywny"];
+                this.columnStatus = this.Columns["Status"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyWaluty);
+                this.columnNaWaluty = new System.Data.DataColumn("NaWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaWaluty);
+                this.columnJePrzelicz = new System.Data.DataColumn("JePrzelicz", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnJePrzelicz);
+                this.columnISO = new System.Data.DataColumn("ISO", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnISO);
+                this.columnAktywny = new System.Data.DataColumn("Aktywny", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAktywny);
+                this.columnStatus = new System.Data.DataColumn("Status", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatus);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XWykazWalutKey1", new System.Data.DataColumn[] {
+                                this.columnSyWaluty}, true));
+                this.columnSyWaluty.AllowDBNull = false;
+                this.columnSyWaluty.Unique = true;
+            }
+            
+            public XWykazWalutRow NewXWykazWalutRow() {
+                return ((XWykazWalutRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XWykazWalutRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XWykazWalutRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XWykazWalutRowChanged != null)) {
+                    this.XWykazWalutRowChanged(this, new XWykazWalutRowChangeEvent(((XWykazWalutRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XWykazWalutRowChanging != null)) {
+                    this.XWykazWalutRowChanging(this, new XWykazWalutRowChangeEvent(((XWykazWalutRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XWykazWalutRowDeleted != null)) {
+                    this.XWykazWalutRowDeleted(this, new XWykazWalutRowChangeEvent(((XWykazWalutRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XWykazWalutRowDeleting != null)) {
+                    this.XWykazWalutRowDeleting(this, new XWykazWalutRowChangeEvent(((XWykazWalutRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXWykazWalutRow(XWykazWalutRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XWykazWalutRow : System.Data.DataRow {
+            
+            private XWykazWalutDataTable tableXWykazWalut;
+            
+            internal XWykazWalutRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXWykazWalut = ((XWykazWalutDataTable)(this.Table));
+            }
+            
+            public string SyWaluty {
+                get {
+                    return ((string)(this[this.tableXWykazWalut.SyWalutyColumn]));
+                }
+                set {
+                    this[this.tableXWykazWalut.SyWalutyColumn] = value;
+                }
+            }
+            
+            public string NaWaluty {
+                get {
+                    try {
+                        return ((string)(this[this.tableXWykazWalut.NaWalutyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXWykazWalut.NaWalutyColumn] = value;
+                }
+            }
+            
+            public int JePrzelicz {
+                get {
+                    try {
+                        return ((int)(this[this.tableXWykazWalut.JePrzeliczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXWykazWalut.JePrzeliczColumn] = value;
+                }
+            }
+            
+            public int ISO {
+                get {
+                    try {
+                        return ((int)(this[this.tableXWykazWalut.ISOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXWykazWalut.ISOColumn] = value;
+                }
+            }
+            
+            public bool Aktywny {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXWykazWalut.AktywnyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXWykazWalut.AktywnyColumn] = value;
+                }
+            }
+            
+            public string Status {
+                get {
+                    try {
+                        return ((string)(this[this.tableXWykazWalut.StatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXWykazWalut.StatusColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXWykazWalut.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXWykazWalut.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXWykazWalut.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXWykazWalut.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsNaWalutyNull() {
+                return this.IsNull(this.tableXWykazWalut.NaWalutyColumn);
+            }
+            
+            public void SetNaWalutyNull() {
+                this[this.tableXWykazWalut.NaWalutyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsJePrzeliczNull() {
+                return this.IsNull(this.tableXWykazWalut.JePrzeliczColumn);
+            }
+            
+            public void SetJePrzeliczNull() {
+                this[this.tableXWykazWalut.JePrzeliczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsISONull() {
+                return this.IsNull(this.tableXWykazWalut.ISOColumn);
+            }
+            
+            public void SetISONull() {
+                this[this.tableXWykazWalut.ISOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAktywnyNull() {
+                return this.IsNull(this.tableXWykazWalut.AktywnyColumn);
+            }
+            
+            public void SetAktywnyNull() {
+                this[this.tableXWykazWalut.AktywnyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusNull() {
+                return this.IsNull(this.tableXWykazWalut.StatusColumn);
+            }
+            
+            public void SetStatusNull() {
+                this[this.tableXWykazWalut.StatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXWykazWalut.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXWykazWalut.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXWykazWalut.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXWykazWalut.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XWykazWalutRowChangeEvent : System.EventArgs {
+            
+            private XWykazWalutRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XWykazWalutRowChangeEvent(XWykazWalutRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XWykazWalutRow Row {
                 get {
                     return this.eventRow;
                 }

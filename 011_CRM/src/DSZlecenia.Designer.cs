@@ -22,7 +22,25 @@ namespace CRM {
     [System.Xml.Serialization.XmlRootAttribute("DSZlecenia")]
     public partial class DSZlecenia : System.Data.DataSet {
         
+        private CRMZlecNagDataTable tableCRMZlecNag;
+        
+        private CRMZlecPozDataTable tableCRMZlecPoz;
+        
         private CRMZlecPozWartDataTable tableCRMZlecPozWart;
+        
+        private PozycjeDataTable tablePozycje;
+        
+        private CRMSlownikiDataTable tableCRMSlowniki;
+        
+        private StatDatyDataTable tableStatDaty;
+        
+        private StatGrupyDataTable tableStatGrupy;
+        
+        private System.Data.DataRelation relationCRMZlecNag_CRMZlecPoz;
+        
+        private System.Data.DataRelation relationCRMZlecPoz_CRMZlecPozWart;
+        
+        private System.Data.DataRelation relationStatDaty_StatGrupy;
         
         public DSZlecenia() {
             this.BeginInit();
@@ -46,8 +64,26 @@ namespace CRM {
             if ((strSchema != null)) {
                 System.Data.DataSet ds = new System.Data.DataSet();
                 ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
+                if ((ds.Tables["CRMZlecNag"] != null)) {
+                    this.Tables.Add(new CRMZlecNagDataTable(ds.Tables["CRMZlecNag"]));
+                }
+                if ((ds.Tables["CRMZlecPoz"] != null)) {
+                    this.Tables.Add(new CRMZlecPozDataTable(ds.Tables["CRMZlecPoz"]));
+                }
                 if ((ds.Tables["CRMZlecPozWart"] != null)) {
                     this.Tables.Add(new CRMZlecPozWartDataTable(ds.Tables["CRMZlecPozWart"]));
+                }
+                if ((ds.Tables["Pozycje"] != null)) {
+                    this.Tables.Add(new PozycjeDataTable(ds.Tables["Pozycje"]));
+                }
+                if ((ds.Tables["CRMSlowniki"] != null)) {
+                    this.Tables.Add(new CRMSlownikiDataTable(ds.Tables["CRMSlowniki"]));
+                }
+                if ((ds.Tables["StatDaty"] != null)) {
+                    this.Tables.Add(new StatDatyDataTable(ds.Tables["StatDaty"]));
+                }
+                if ((ds.Tables["StatGrupy"] != null)) {
+                    this.Tables.Add(new StatGrupyDataTable(ds.Tables["StatGrupy"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -71,9 +107,57 @@ namespace CRM {
         
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public CRMZlecNagDataTable CRMZlecNag {
+            get {
+                return this.tableCRMZlecNag;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public CRMZlecPozDataTable CRMZlecPoz {
+            get {
+                return this.tableCRMZlecPoz;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
         public CRMZlecPozWartDataTable CRMZlecPozWart {
             get {
                 return this.tableCRMZlecPozWart;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public PozycjeDataTable Pozycje {
+            get {
+                return this.tablePozycje;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public CRMSlownikiDataTable CRMSlowniki {
+            get {
+                return this.tableCRMSlowniki;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public StatDatyDataTable StatDaty {
+            get {
+                return this.tableStatDaty;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public StatGrupyDataTable StatGrupy {
+            get {
+                return this.tableStatGrupy;
             }
         }
         
@@ -111,8 +195,26 @@ namespace CRM {
             this.Reset();
             System.Data.DataSet ds = new System.Data.DataSet();
             ds.ReadXml(reader);
+            if ((ds.Tables["CRMZlecNag"] != null)) {
+                this.Tables.Add(new CRMZlecNagDataTable(ds.Tables["CRMZlecNag"]));
+            }
+            if ((ds.Tables["CRMZlecPoz"] != null)) {
+                this.Tables.Add(new CRMZlecPozDataTable(ds.Tables["CRMZlecPoz"]));
+            }
             if ((ds.Tables["CRMZlecPozWart"] != null)) {
                 this.Tables.Add(new CRMZlecPozWartDataTable(ds.Tables["CRMZlecPozWart"]));
+            }
+            if ((ds.Tables["Pozycje"] != null)) {
+                this.Tables.Add(new PozycjeDataTable(ds.Tables["Pozycje"]));
+            }
+            if ((ds.Tables["CRMSlowniki"] != null)) {
+                this.Tables.Add(new CRMSlownikiDataTable(ds.Tables["CRMSlowniki"]));
+            }
+            if ((ds.Tables["StatDaty"] != null)) {
+                this.Tables.Add(new StatDatyDataTable(ds.Tables["StatDaty"]));
+            }
+            if ((ds.Tables["StatGrupy"] != null)) {
+                this.Tables.Add(new StatGrupyDataTable(ds.Tables["StatGrupy"]));
             }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
@@ -132,12 +234,51 @@ namespace CRM {
         }
         
         internal void InitVars(bool initTable) {
+            this.tableCRMZlecNag = ((CRMZlecNagDataTable)(this.Tables["CRMZlecNag"]));
+            if ((initTable == true)) {
+                if ((this.tableCRMZlecNag != null)) {
+                    this.tableCRMZlecNag.InitVars();
+                }
+            }
+            this.tableCRMZlecPoz = ((CRMZlecPozDataTable)(this.Tables["CRMZlecPoz"]));
+            if ((initTable == true)) {
+                if ((this.tableCRMZlecPoz != null)) {
+                    this.tableCRMZlecPoz.InitVars();
+                }
+            }
             this.tableCRMZlecPozWart = ((CRMZlecPozWartDataTable)(this.Tables["CRMZlecPozWart"]));
             if ((initTable == true)) {
                 if ((this.tableCRMZlecPozWart != null)) {
                     this.tableCRMZlecPozWart.InitVars();
                 }
             }
+            this.tablePozycje = ((PozycjeDataTable)(this.Tables["Pozycje"]));
+            if ((initTable == true)) {
+                if ((this.tablePozycje != null)) {
+                    this.tablePozycje.InitVars();
+                }
+            }
+            this.tableCRMSlowniki = ((CRMSlownikiDataTable)(this.Tables["CRMSlowniki"]));
+            if ((initTable == true)) {
+                if ((this.tableCRMSlowniki != null)) {
+                    this.tableCRMSlowniki.InitVars();
+                }
+            }
+            this.tableStatDaty = ((StatDatyDataTable)(this.Tables["StatDaty"]));
+            if ((initTable == true)) {
+                if ((this.tableStatDaty != null)) {
+                    this.tableStatDaty.InitVars();
+                }
+            }
+            this.tableStatGrupy = ((StatGrupyDataTable)(this.Tables["StatGrupy"]));
+            if ((initTable == true)) {
+                if ((this.tableStatGrupy != null)) {
+                    this.tableStatGrupy.InitVars();
+                }
+            }
+            this.relationCRMZlecNag_CRMZlecPoz = this.Relations["CRMZlecNag_CRMZlecPoz"];
+            this.relationCRMZlecPoz_CRMZlecPozWart = this.Relations["CRMZlecPoz_CRMZlecPozWart"];
+            this.relationStatDaty_StatGrupy = this.Relations["StatDaty_StatGrupy"];
         }
         
         private void InitClass() {
@@ -147,11 +288,61 @@ namespace CRM {
             this.Locale = new System.Globalization.CultureInfo("");
             this.CaseSensitive = false;
             this.EnforceConstraints = true;
+            this.tableCRMZlecNag = new CRMZlecNagDataTable();
+            this.Tables.Add(this.tableCRMZlecNag);
+            this.tableCRMZlecPoz = new CRMZlecPozDataTable();
+            this.Tables.Add(this.tableCRMZlecPoz);
             this.tableCRMZlecPozWart = new CRMZlecPozWartDataTable();
             this.Tables.Add(this.tableCRMZlecPozWart);
+            this.tablePozycje = new PozycjeDataTable();
+            this.Tables.Add(this.tablePozycje);
+            this.tableCRMSlowniki = new CRMSlownikiDataTable();
+            this.Tables.Add(this.tableCRMSlowniki);
+            this.tableStatDaty = new StatDatyDataTable();
+            this.Tables.Add(this.tableStatDaty);
+            this.tableStatGrupy = new StatGrupyDataTable();
+            this.Tables.Add(this.tableStatGrupy);
+            this.relationCRMZlecNag_CRMZlecPoz = new System.Data.DataRelation("CRMZlecNag_CRMZlecPoz", new System.Data.DataColumn[] {
+                        this.tableCRMZlecNag.NrZlecColumn}, new System.Data.DataColumn[] {
+                        this.tableCRMZlecPoz.NrZlecColumn}, false);
+            this.Relations.Add(this.relationCRMZlecNag_CRMZlecPoz);
+            this.relationCRMZlecPoz_CRMZlecPozWart = new System.Data.DataRelation("CRMZlecPoz_CRMZlecPozWart", new System.Data.DataColumn[] {
+                        this.tableCRMZlecPoz.NrZlecColumn,
+                        this.tableCRMZlecPoz.LpColumn}, new System.Data.DataColumn[] {
+                        this.tableCRMZlecPozWart.NrZlecColumn,
+                        this.tableCRMZlecPozWart.LpColumn}, false);
+            this.Relations.Add(this.relationCRMZlecPoz_CRMZlecPozWart);
+            this.relationStatDaty_StatGrupy = new System.Data.DataRelation("StatDaty_StatGrupy", new System.Data.DataColumn[] {
+                        this.tableStatDaty.KodDataColumn}, new System.Data.DataColumn[] {
+                        this.tableStatGrupy.KodDataColumn}, false);
+            this.Relations.Add(this.relationStatDaty_StatGrupy);
+        }
+        
+        private bool ShouldSerializeCRMZlecNag() {
+            return false;
+        }
+        
+        private bool ShouldSerializeCRMZlecPoz() {
+            return false;
         }
         
         private bool ShouldSerializeCRMZlecPozWart() {
+            return false;
+        }
+        
+        private bool ShouldSerializePozycje() {
+            return false;
+        }
+        
+        private bool ShouldSerializeCRMSlowniki() {
+            return false;
+        }
+        
+        private bool ShouldSerializeStatDaty() {
+            return false;
+        }
+        
+        private bool ShouldSerializeStatGrupy() {
             return false;
         }
         
@@ -161,7 +352,2016 @@ namespace CRM {
             }
         }
         
+        public delegate void CRMZlecNagRowChangeEventHandler(object sender, CRMZlecNagRowChangeEvent e);
+        
+        public delegate void CRMZlecPozRowChangeEventHandler(object sender, CRMZlecPozRowChangeEvent e);
+        
         public delegate void CRMZlecPozWartRowChangeEventHandler(object sender, CRMZlecPozWartRowChangeEvent e);
+        
+        public delegate void PozycjeRowChangeEventHandler(object sender, PozycjeRowChangeEvent e);
+        
+        public delegate void CRMSlownikiRowChangeEventHandler(object sender, CRMSlownikiRowChangeEvent e);
+        
+        public delegate void StatDatyRowChangeEventHandler(object sender, StatDatyRowChangeEvent e);
+        
+        public delegate void StatGrupyRowChangeEventHandler(object sender, StatGrupyRowChangeEvent e);
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class CRMZlecNagDataTable : System.Data.TypedTableBase<CRMZlecNagRow> {
+            
+            private System.Data.DataColumn columnNrZlec;
+            
+            private System.Data.DataColumn columnKodGrupyProduktow;
+            
+            private System.Data.DataColumn columnNazwaGrupyProduktow;
+            
+            private System.Data.DataColumn columnDataZlec;
+            
+            private System.Data.DataColumn columnDataRealizacji;
+            
+            private System.Data.DataColumn columnSymbolZaplaty;
+            
+            private System.Data.DataColumn columnTerminZaplaty;
+            
+            private System.Data.DataColumn columnRealizuje;
+            
+            private System.Data.DataColumn columnStatusRealizacji;
+            
+            private System.Data.DataColumn columnStatusNazwa;
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnZakladRealiz;
+            
+            private System.Data.DataColumn columnPlatnikSySlow;
+            
+            private System.Data.DataColumn columnPlatnikSyKth;
+            
+            private System.Data.DataColumn columnPlatnikIdMedia;
+            
+            private System.Data.DataColumn columnPlatnikIdMediaTel;
+            
+            private System.Data.DataColumn columnPlatnikNazwaSkr;
+            
+            private System.Data.DataColumn columnZaplacono;
+            
+            private System.Data.DataColumn columnUwagi;
+            
+            private System.Data.DataColumn columnZrodlo;
+            
+            private System.Data.DataColumn columnZrodloNick;
+            
+            private System.Data.DataColumn columnSyWaluty;
+            
+            private System.Data.DataColumn columnWartoscZlec;
+            
+            private System.Data.DataColumn columnNrFaktury;
+            
+            private System.Data.DataColumn columnRokSprzedazy;
+            
+            private System.Data.DataColumn columnSyJezyka;
+            
+            private System.Data.DataColumn columnMiesiacSprzedazy;
+            
+            private System.Data.DataColumn columnRejestrFaktur;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnPlatnikKontakt;
+            
+            private System.Data.DataColumn columnSaZalaczniki;
+            
+            private System.Data.DataColumn columnIdZamow;
+            
+            private System.Data.DataColumn columnKategoriaKolor;
+            
+            private System.Data.DataColumn columnWybor;
+            
+            internal CRMZlecNagDataTable() {
+                this.TableName = "CRMZlecNag";
+                this.InitClass();
+            }
+            
+            protected CRMZlecNagDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal CRMZlecNagDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrZlecColumn {
+                get {
+                    return this.columnNrZlec;
+                }
+            }
+            
+            public System.Data.DataColumn KodGrupyProduktowColumn {
+                get {
+                    return this.columnKodGrupyProduktow;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaGrupyProduktowColumn {
+                get {
+                    return this.columnNazwaGrupyProduktow;
+                }
+            }
+            
+            public System.Data.DataColumn DataZlecColumn {
+                get {
+                    return this.columnDataZlec;
+                }
+            }
+            
+            public System.Data.DataColumn DataRealizacjiColumn {
+                get {
+                    return this.columnDataRealizacji;
+                }
+            }
+            
+            public System.Data.DataColumn SymbolZaplatyColumn {
+                get {
+                    return this.columnSymbolZaplaty;
+                }
+            }
+            
+            public System.Data.DataColumn TerminZaplatyColumn {
+                get {
+                    return this.columnTerminZaplaty;
+                }
+            }
+            
+            public System.Data.DataColumn RealizujeColumn {
+                get {
+                    return this.columnRealizuje;
+                }
+            }
+            
+            public System.Data.DataColumn StatusRealizacjiColumn {
+                get {
+                    return this.columnStatusRealizacji;
+                }
+            }
+            
+            public System.Data.DataColumn StatusNazwaColumn {
+                get {
+                    return this.columnStatusNazwa;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn ZakladRealizColumn {
+                get {
+                    return this.columnZakladRealiz;
+                }
+            }
+            
+            public System.Data.DataColumn PlatnikSySlowColumn {
+                get {
+                    return this.columnPlatnikSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn PlatnikSyKthColumn {
+                get {
+                    return this.columnPlatnikSyKth;
+                }
+            }
+            
+            public System.Data.DataColumn PlatnikIdMediaColumn {
+                get {
+                    return this.columnPlatnikIdMedia;
+                }
+            }
+            
+            public System.Data.DataColumn PlatnikIdMediaTelColumn {
+                get {
+                    return this.columnPlatnikIdMediaTel;
+                }
+            }
+            
+            public System.Data.DataColumn PlatnikNazwaSkrColumn {
+                get {
+                    return this.columnPlatnikNazwaSkr;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoColumn {
+                get {
+                    return this.columnZaplacono;
+                }
+            }
+            
+            public System.Data.DataColumn UwagiColumn {
+                get {
+                    return this.columnUwagi;
+                }
+            }
+            
+            public System.Data.DataColumn ZrodloColumn {
+                get {
+                    return this.columnZrodlo;
+                }
+            }
+            
+            public System.Data.DataColumn ZrodloNickColumn {
+                get {
+                    return this.columnZrodloNick;
+                }
+            }
+            
+            public System.Data.DataColumn SyWalutyColumn {
+                get {
+                    return this.columnSyWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn WartoscZlecColumn {
+                get {
+                    return this.columnWartoscZlec;
+                }
+            }
+            
+            public System.Data.DataColumn NrFakturyColumn {
+                get {
+                    return this.columnNrFaktury;
+                }
+            }
+            
+            public System.Data.DataColumn RokSprzedazyColumn {
+                get {
+                    return this.columnRokSprzedazy;
+                }
+            }
+            
+            public System.Data.DataColumn SyJezykaColumn {
+                get {
+                    return this.columnSyJezyka;
+                }
+            }
+            
+            public System.Data.DataColumn MiesiacSprzedazyColumn {
+                get {
+                    return this.columnMiesiacSprzedazy;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrFakturColumn {
+                get {
+                    return this.columnRejestrFaktur;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn PlatnikKontaktColumn {
+                get {
+                    return this.columnPlatnikKontakt;
+                }
+            }
+            
+            public System.Data.DataColumn SaZalacznikiColumn {
+                get {
+                    return this.columnSaZalaczniki;
+                }
+            }
+            
+            public System.Data.DataColumn IdZamowColumn {
+                get {
+                    return this.columnIdZamow;
+                }
+            }
+            
+            public System.Data.DataColumn KategoriaKolorColumn {
+                get {
+                    return this.columnKategoriaKolor;
+                }
+            }
+            
+            public System.Data.DataColumn WyborColumn {
+                get {
+                    return this.columnWybor;
+                }
+            }
+            
+            public CRMZlecNagRow this[int index] {
+                get {
+                    return ((CRMZlecNagRow)(this.Rows[index]));
+                }
+            }
+            
+            public event CRMZlecNagRowChangeEventHandler CRMZlecNagRowChanged;
+            
+            public event CRMZlecNagRowChangeEventHandler CRMZlecNagRowChanging;
+            
+            public event CRMZlecNagRowChangeEventHandler CRMZlecNagRowDeleted;
+            
+            public event CRMZlecNagRowChangeEventHandler CRMZlecNagRowDeleting;
+            
+            public void AddCRMZlecNagRow(CRMZlecNagRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public CRMZlecNagRow AddCRMZlecNagRow(
+                        string NrZlec, 
+                        string KodGrupyProduktow, 
+                        string NazwaGrupyProduktow, 
+                        System.DateTime DataZlec, 
+                        System.DateTime DataRealizacji, 
+                        string SymbolZaplaty, 
+                        System.DateTime TerminZaplaty, 
+                        string Realizuje, 
+                        string StatusRealizacji, 
+                        string StatusNazwa, 
+                        int OkresO, 
+                        string ZakladRealiz, 
+                        string PlatnikSySlow, 
+                        string PlatnikSyKth, 
+                        string PlatnikIdMedia, 
+                        string PlatnikIdMediaTel, 
+                        string PlatnikNazwaSkr, 
+                        bool Zaplacono, 
+                        string Uwagi, 
+                        string Zrodlo, 
+                        string ZrodloNick, 
+                        string SyWaluty, 
+                        decimal WartoscZlec, 
+                        int NrFaktury, 
+                        int RokSprzedazy, 
+                        string SyJezyka, 
+                        int MiesiacSprzedazy, 
+                        string RejestrFaktur, 
+                        string Oper, 
+                        System.DateTime DataCzas, 
+                        string PlatnikKontakt, 
+                        bool SaZalaczniki, 
+                        string IdZamow, 
+                        string KategoriaKolor, 
+                        bool Wybor) {
+                CRMZlecNagRow rowCRMZlecNagRow = ((CRMZlecNagRow)(this.NewRow()));
+                rowCRMZlecNagRow.ItemArray = new object[] {
+                        NrZlec,
+                        KodGrupyProduktow,
+                        NazwaGrupyProduktow,
+                        DataZlec,
+                        DataRealizacji,
+                        SymbolZaplaty,
+                        TerminZaplaty,
+                        Realizuje,
+                        StatusRealizacji,
+                        StatusNazwa,
+                        OkresO,
+                        ZakladRealiz,
+                        PlatnikSySlow,
+                        PlatnikSyKth,
+                        PlatnikIdMedia,
+                        PlatnikIdMediaTel,
+                        PlatnikNazwaSkr,
+                        Zaplacono,
+                        Uwagi,
+                        Zrodlo,
+                        ZrodloNick,
+                        SyWaluty,
+                        WartoscZlec,
+                        NrFaktury,
+                        RokSprzedazy,
+                        SyJezyka,
+                        MiesiacSprzedazy,
+                        RejestrFaktur,
+                        Oper,
+                        DataCzas,
+                        PlatnikKontakt,
+                        SaZalaczniki,
+                        IdZamow,
+                        KategoriaKolor,
+                        Wybor};
+                this.Rows.Add(rowCRMZlecNagRow);
+                return rowCRMZlecNagRow;
+            }
+            
+            public CRMZlecNagRow FindByNrZlec(string NrZlec) {
+                return ((CRMZlecNagRow)(this.Rows.Find(new object[] {
+                            NrZlec})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                CRMZlecNagDataTable cln = ((CRMZlecNagDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new CRMZlecNagDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrZlec = this.Columns["NrZlec"];
+                this.columnKodGrupyProduktow = this.Columns["KodGrupyProduktow"];
+                this.columnNazwaGrupyProduktow = this.Columns["NazwaGrupyProduktow"];
+                this.columnDataZlec = this.Columns["DataZlec"];
+                this.columnDataRealizacji = this.Columns["DataRealizacji"];
+                this.columnSymbolZaplaty = this.Columns["SymbolZaplaty"];
+                this.columnTerminZaplaty = this.Columns["TerminZaplaty"];
+                this.columnRealizuje = this.Columns["Realizuje"];
+                this.columnStatusRealizacji = this.Columns["StatusRealizacji"];
+                this.columnStatusNazwa = this.Columns["StatusNazwa"];
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnZakladRealiz = this.Columns["ZakladRealiz"];
+                this.columnPlatnikSySlow = this.Columns["PlatnikSySlow"];
+                this.columnPlatnikSyKth = this.Columns["PlatnikSyKth"];
+                this.columnPlatnikIdMedia = this.Columns["PlatnikIdMedia"];
+                this.columnPlatnikIdMediaTel = this.Columns["PlatnikIdMediaTel"];
+                this.columnPlatnikNazwaSkr = this.Columns["PlatnikNazwaSkr"];
+                this.columnZaplacono = this.Columns["Zaplacono"];
+                this.columnUwagi = this.Columns["Uwagi"];
+                this.columnZrodlo = this.Columns["Zrodlo"];
+                this.columnZrodloNick = this.Columns["ZrodloNick"];
+                this.columnSyWaluty = this.Columns["SyWaluty"];
+                this.columnWartoscZlec = this.Columns["WartoscZlec"];
+                this.columnNrFaktury = this.Columns["NrFaktury"];
+                this.columnRokSprzedazy = this.Columns["RokSprzedazy"];
+                this.columnSyJezyka = this.Columns["SyJezyka"];
+                this.columnMiesiacSprzedazy = this.Columns["MiesiacSprzedazy"];
+                this.columnRejestrFaktur = this.Columns["RejestrFaktur"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnPlatnikKontakt = this.Columns["PlatnikKontakt"];
+                this.columnSaZalaczniki = this.Columns["SaZalaczniki"];
+                this.columnIdZamow = this.Columns["IdZamow"];
+                this.columnKategoriaKolor = this.Columns["KategoriaKolor"];
+                this.columnWybor = this.Columns["Wybor"];
+            }
+            
+            private void InitClass() {
+                this.columnNrZlec = new System.Data.DataColumn("NrZlec", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrZlec);
+                this.columnKodGrupyProduktow = new System.Data.DataColumn("KodGrupyProduktow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodGrupyProduktow);
+                this.columnNazwaGrupyProduktow = new System.Data.DataColumn("NazwaGrupyProduktow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaGrupyProduktow);
+                this.columnDataZlec = new System.Data.DataColumn("DataZlec", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataZlec);
+                this.columnDataRealizacji = new System.Data.DataColumn("DataRealizacji", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataRealizacji);
+                this.columnSymbolZaplaty = new System.Data.DataColumn("SymbolZaplaty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSymbolZaplaty);
+                this.columnTerminZaplaty = new System.Data.DataColumn("TerminZaplaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTerminZaplaty);
+                this.columnRealizuje = new System.Data.DataColumn("Realizuje", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRealizuje);
+                this.columnStatusRealizacji = new System.Data.DataColumn("StatusRealizacji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatusRealizacji);
+                this.columnStatusNazwa = new System.Data.DataColumn("StatusNazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatusNazwa);
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnZakladRealiz = new System.Data.DataColumn("ZakladRealiz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZakladRealiz);
+                this.columnPlatnikSySlow = new System.Data.DataColumn("PlatnikSySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlatnikSySlow);
+                this.columnPlatnikSyKth = new System.Data.DataColumn("PlatnikSyKth", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlatnikSyKth);
+                this.columnPlatnikIdMedia = new System.Data.DataColumn("PlatnikIdMedia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlatnikIdMedia);
+                this.columnPlatnikIdMediaTel = new System.Data.DataColumn("PlatnikIdMediaTel", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlatnikIdMediaTel);
+                this.columnPlatnikNazwaSkr = new System.Data.DataColumn("PlatnikNazwaSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlatnikNazwaSkr);
+                this.columnZaplacono = new System.Data.DataColumn("Zaplacono", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplacono);
+                this.columnUwagi = new System.Data.DataColumn("Uwagi", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUwagi);
+                this.columnZrodlo = new System.Data.DataColumn("Zrodlo", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZrodlo);
+                this.columnZrodloNick = new System.Data.DataColumn("ZrodloNick", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZrodloNick);
+                this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyWaluty);
+                this.columnWartoscZlec = new System.Data.DataColumn("WartoscZlec", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWartoscZlec);
+                this.columnNrFaktury = new System.Data.DataColumn("NrFaktury", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrFaktury);
+                this.columnRokSprzedazy = new System.Data.DataColumn("RokSprzedazy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokSprzedazy);
+                this.columnSyJezyka = new System.Data.DataColumn("SyJezyka", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyJezyka);
+                this.columnMiesiacSprzedazy = new System.Data.DataColumn("MiesiacSprzedazy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMiesiacSprzedazy);
+                this.columnRejestrFaktur = new System.Data.DataColumn("RejestrFaktur", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrFaktur);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.columnPlatnikKontakt = new System.Data.DataColumn("PlatnikKontakt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlatnikKontakt);
+                this.columnSaZalaczniki = new System.Data.DataColumn("SaZalaczniki", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSaZalaczniki);
+                this.columnIdZamow = new System.Data.DataColumn("IdZamow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIdZamow);
+                this.columnKategoriaKolor = new System.Data.DataColumn("KategoriaKolor", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKategoriaKolor);
+                this.columnWybor = new System.Data.DataColumn("Wybor", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWybor);
+                this.Constraints.Add(new System.Data.UniqueConstraint("CRMZlecNagKey1", new System.Data.DataColumn[] {
+                                this.columnNrZlec}, true));
+                this.columnNrZlec.AllowDBNull = false;
+                this.columnNrZlec.Unique = true;
+                this.columnWybor.DefaultValue = false;
+            }
+            
+            public CRMZlecNagRow NewCRMZlecNagRow() {
+                return ((CRMZlecNagRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new CRMZlecNagRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(CRMZlecNagRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.CRMZlecNagRowChanged != null)) {
+                    this.CRMZlecNagRowChanged(this, new CRMZlecNagRowChangeEvent(((CRMZlecNagRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.CRMZlecNagRowChanging != null)) {
+                    this.CRMZlecNagRowChanging(this, new CRMZlecNagRowChangeEvent(((CRMZlecNagRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.CRMZlecNagRowDeleted != null)) {
+                    this.CRMZlecNagRowDeleted(this, new CRMZlecNagRowChangeEvent(((CRMZlecNagRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.CRMZlecNagRowDeleting != null)) {
+                    this.CRMZlecNagRowDeleting(this, new CRMZlecNagRowChangeEvent(((CRMZlecNagRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveCRMZlecNagRow(CRMZlecNagRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class CRMZlecNagRow : System.Data.DataRow {
+            
+            private CRMZlecNagDataTable tableCRMZlecNag;
+            
+            internal CRMZlecNagRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableCRMZlecNag = ((CRMZlecNagDataTable)(this.Table));
+            }
+            
+            public string NrZlec {
+                get {
+                    return ((string)(this[this.tableCRMZlecNag.NrZlecColumn]));
+                }
+                set {
+                    this[this.tableCRMZlecNag.NrZlecColumn] = value;
+                }
+            }
+            
+            public string KodGrupyProduktow {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.KodGrupyProduktowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.KodGrupyProduktowColumn] = value;
+                }
+            }
+            
+            public string NazwaGrupyProduktow {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.NazwaGrupyProduktowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.NazwaGrupyProduktowColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataZlec {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableCRMZlecNag.DataZlecColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.DataZlecColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataRealizacji {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableCRMZlecNag.DataRealizacjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.DataRealizacjiColumn] = value;
+                }
+            }
+            
+            public string SymbolZaplaty {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.SymbolZaplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.SymbolZaplatyColumn] = value;
+                }
+            }
+            
+            public System.DateTime TerminZaplaty {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableCRMZlecNag.TerminZaplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.TerminZaplatyColumn] = value;
+                }
+            }
+            
+            public string Realizuje {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.RealizujeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.RealizujeColumn] = value;
+                }
+            }
+            
+            public string StatusRealizacji {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.StatusRealizacjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.StatusRealizacjiColumn] = value;
+                }
+            }
+            
+            public string StatusNazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.StatusNazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.StatusNazwaColumn] = value;
+                }
+            }
+            
+            public int OkresO {
+                get {
+                    try {
+                        return ((int)(this[this.tableCRMZlecNag.OkresOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.OkresOColumn] = value;
+                }
+            }
+            
+            public string ZakladRealiz {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.ZakladRealizColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.ZakladRealizColumn] = value;
+                }
+            }
+            
+            public string PlatnikSySlow {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.PlatnikSySlowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.PlatnikSySlowColumn] = value;
+                }
+            }
+            
+            public string PlatnikSyKth {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.PlatnikSyKthColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.PlatnikSyKthColumn] = value;
+                }
+            }
+            
+            public string PlatnikIdMedia {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.PlatnikIdMediaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.PlatnikIdMediaColumn] = value;
+                }
+            }
+            
+            public string PlatnikIdMediaTel {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.PlatnikIdMediaTelColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.PlatnikIdMediaTelColumn] = value;
+                }
+            }
+            
+            public string PlatnikNazwaSkr {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.PlatnikNazwaSkrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.PlatnikNazwaSkrColumn] = value;
+                }
+            }
+            
+            public bool Zaplacono {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCRMZlecNag.ZaplaconoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.ZaplaconoColumn] = value;
+                }
+            }
+            
+            public string Uwagi {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.UwagiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.UwagiColumn] = value;
+                }
+            }
+            
+            public string Zrodlo {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.ZrodloColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.ZrodloColumn] = value;
+                }
+            }
+            
+            public string ZrodloNick {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.ZrodloNickColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.ZrodloNickColumn] = value;
+                }
+            }
+            
+            public string SyWaluty {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.SyWalutyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.SyWalutyColumn] = value;
+                }
+            }
+            
+            public decimal WartoscZlec {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCRMZlecNag.WartoscZlecColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.WartoscZlecColumn] = value;
+                }
+            }
+            
+            public int NrFaktury {
+                get {
+                    try {
+                        return ((int)(this[this.tableCRMZlecNag.NrFakturyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.NrFakturyColumn] = value;
+                }
+            }
+            
+            public int RokSprzedazy {
+                get {
+                    try {
+                        return ((int)(this[this.tableCRMZlecNag.RokSprzedazyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.RokSprzedazyColumn] = value;
+                }
+            }
+            
+            public string SyJezyka {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.SyJezykaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.SyJezykaColumn] = value;
+                }
+            }
+            
+            public int MiesiacSprzedazy {
+                get {
+                    try {
+                        return ((int)(this[this.tableCRMZlecNag.MiesiacSprzedazyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.MiesiacSprzedazyColumn] = value;
+                }
+            }
+            
+            public string RejestrFaktur {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.RejestrFakturColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.RejestrFakturColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableCRMZlecNag.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.DataCzasColumn] = value;
+                }
+            }
+            
+            public string PlatnikKontakt {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.PlatnikKontaktColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.PlatnikKontaktColumn] = value;
+                }
+            }
+            
+            public bool SaZalaczniki {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCRMZlecNag.SaZalacznikiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.SaZalacznikiColumn] = value;
+                }
+            }
+            
+            public string IdZamow {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.IdZamowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.IdZamowColumn] = value;
+                }
+            }
+            
+            public string KategoriaKolor {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecNag.KategoriaKolorColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.KategoriaKolorColumn] = value;
+                }
+            }
+            
+            public bool Wybor {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCRMZlecNag.WyborColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecNag.WyborColumn] = value;
+                }
+            }
+            
+            public bool IsKodGrupyProduktowNull() {
+                return this.IsNull(this.tableCRMZlecNag.KodGrupyProduktowColumn);
+            }
+            
+            public void SetKodGrupyProduktowNull() {
+                this[this.tableCRMZlecNag.KodGrupyProduktowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaGrupyProduktowNull() {
+                return this.IsNull(this.tableCRMZlecNag.NazwaGrupyProduktowColumn);
+            }
+            
+            public void SetNazwaGrupyProduktowNull() {
+                this[this.tableCRMZlecNag.NazwaGrupyProduktowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataZlecNull() {
+                return this.IsNull(this.tableCRMZlecNag.DataZlecColumn);
+            }
+            
+            public void SetDataZlecNull() {
+                this[this.tableCRMZlecNag.DataZlecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataRealizacjiNull() {
+                return this.IsNull(this.tableCRMZlecNag.DataRealizacjiColumn);
+            }
+            
+            public void SetDataRealizacjiNull() {
+                this[this.tableCRMZlecNag.DataRealizacjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSymbolZaplatyNull() {
+                return this.IsNull(this.tableCRMZlecNag.SymbolZaplatyColumn);
+            }
+            
+            public void SetSymbolZaplatyNull() {
+                this[this.tableCRMZlecNag.SymbolZaplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTerminZaplatyNull() {
+                return this.IsNull(this.tableCRMZlecNag.TerminZaplatyColumn);
+            }
+            
+            public void SetTerminZaplatyNull() {
+                this[this.tableCRMZlecNag.TerminZaplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRealizujeNull() {
+                return this.IsNull(this.tableCRMZlecNag.RealizujeColumn);
+            }
+            
+            public void SetRealizujeNull() {
+                this[this.tableCRMZlecNag.RealizujeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusRealizacjiNull() {
+                return this.IsNull(this.tableCRMZlecNag.StatusRealizacjiColumn);
+            }
+            
+            public void SetStatusRealizacjiNull() {
+                this[this.tableCRMZlecNag.StatusRealizacjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusNazwaNull() {
+                return this.IsNull(this.tableCRMZlecNag.StatusNazwaColumn);
+            }
+            
+            public void SetStatusNazwaNull() {
+                this[this.tableCRMZlecNag.StatusNazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOkresONull() {
+                return this.IsNull(this.tableCRMZlecNag.OkresOColumn);
+            }
+            
+            public void SetOkresONull() {
+                this[this.tableCRMZlecNag.OkresOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZakladRealizNull() {
+                return this.IsNull(this.tableCRMZlecNag.ZakladRealizColumn);
+            }
+            
+            public void SetZakladRealizNull() {
+                this[this.tableCRMZlecNag.ZakladRealizColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlatnikSySlowNull() {
+                return this.IsNull(this.tableCRMZlecNag.PlatnikSySlowColumn);
+            }
+            
+            public void SetPlatnikSySlowNull() {
+                this[this.tableCRMZlecNag.PlatnikSySlowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlatnikSyKthNull() {
+                return this.IsNull(this.tableCRMZlecNag.PlatnikSyKthColumn);
+            }
+            
+            public void SetPlatnikSyKthNull() {
+                this[this.tableCRMZlecNag.PlatnikSyKthColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlatnikIdMediaNull() {
+                return this.IsNull(this.tableCRMZlecNag.PlatnikIdMediaColumn);
+            }
+            
+            public void SetPlatnikIdMediaNull() {
+                this[this.tableCRMZlecNag.PlatnikIdMediaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlatnikIdMediaTelNull() {
+                return this.IsNull(this.tableCRMZlecNag.PlatnikIdMediaTelColumn);
+            }
+            
+            public void SetPlatnikIdMediaTelNull() {
+                this[this.tableCRMZlecNag.PlatnikIdMediaTelColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlatnikNazwaSkrNull() {
+                return this.IsNull(this.tableCRMZlecNag.PlatnikNazwaSkrColumn);
+            }
+            
+            public void SetPlatnikNazwaSkrNull() {
+                this[this.tableCRMZlecNag.PlatnikNazwaSkrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNull() {
+                return this.IsNull(this.tableCRMZlecNag.ZaplaconoColumn);
+            }
+            
+            public void SetZaplaconoNull() {
+                this[this.tableCRMZlecNag.ZaplaconoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUwagiNull() {
+                return this.IsNull(this.tableCRMZlecNag.UwagiColumn);
+            }
+            
+            public void SetUwagiNull() {
+                this[this.tableCRMZlecNag.UwagiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZrodloNull() {
+                return this.IsNull(this.tableCRMZlecNag.ZrodloColumn);
+            }
+            
+            public void SetZrodloNull() {
+                this[this.tableCRMZlecNag.ZrodloColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZrodloNickNull() {
+                return this.IsNull(this.tableCRMZlecNag.ZrodloNickColumn);
+            }
+            
+            public void SetZrodloNickNull() {
+                this[this.tableCRMZlecNag.ZrodloNickColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyWalutyNull() {
+                return this.IsNull(this.tableCRMZlecNag.SyWalutyColumn);
+            }
+            
+            public void SetSyWalutyNull() {
+                this[this.tableCRMZlecNag.SyWalutyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWartoscZlecNull() {
+                return this.IsNull(this.tableCRMZlecNag.WartoscZlecColumn);
+            }
+            
+            public void SetWartoscZlecNull() {
+                this[this.tableCRMZlecNag.WartoscZlecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrFakturyNull() {
+                return this.IsNull(this.tableCRMZlecNag.NrFakturyColumn);
+            }
+            
+            public void SetNrFakturyNull() {
+                this[this.tableCRMZlecNag.NrFakturyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokSprzedazyNull() {
+                return this.IsNull(this.tableCRMZlecNag.RokSprzedazyColumn);
+            }
+            
+            public void SetRokSprzedazyNull() {
+                this[this.tableCRMZlecNag.RokSprzedazyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyJezykaNull() {
+                return this.IsNull(this.tableCRMZlecNag.SyJezykaColumn);
+            }
+            
+            public void SetSyJezykaNull() {
+                this[this.tableCRMZlecNag.SyJezykaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMiesiacSprzedazyNull() {
+                return this.IsNull(this.tableCRMZlecNag.MiesiacSprzedazyColumn);
+            }
+            
+            public void SetMiesiacSprzedazyNull() {
+                this[this.tableCRMZlecNag.MiesiacSprzedazyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRejestrFakturNull() {
+                return this.IsNull(this.tableCRMZlecNag.RejestrFakturColumn);
+            }
+            
+            public void SetRejestrFakturNull() {
+                this[this.tableCRMZlecNag.RejestrFakturColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableCRMZlecNag.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableCRMZlecNag.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableCRMZlecNag.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableCRMZlecNag.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlatnikKontaktNull() {
+                return this.IsNull(this.tableCRMZlecNag.PlatnikKontaktColumn);
+            }
+            
+            public void SetPlatnikKontaktNull() {
+                this[this.tableCRMZlecNag.PlatnikKontaktColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSaZalacznikiNull() {
+                return this.IsNull(this.tableCRMZlecNag.SaZalacznikiColumn);
+            }
+            
+            public void SetSaZalacznikiNull() {
+                this[this.tableCRMZlecNag.SaZalacznikiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIdZamowNull() {
+                return this.IsNull(this.tableCRMZlecNag.IdZamowColumn);
+            }
+            
+            public void SetIdZamowNull() {
+                this[this.tableCRMZlecNag.IdZamowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKategoriaKolorNull() {
+                return this.IsNull(this.tableCRMZlecNag.KategoriaKolorColumn);
+            }
+            
+            public void SetKategoriaKolorNull() {
+                this[this.tableCRMZlecNag.KategoriaKolorColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWyborNull() {
+                return this.IsNull(this.tableCRMZlecNag.WyborColumn);
+            }
+            
+            public void SetWyborNull() {
+                this[this.tableCRMZlecNag.WyborColumn] = System.Convert.DBNull;
+            }
+            
+            public CRMZlecPozRow[] GetCRMZlecPozRows() {
+                return ((CRMZlecPozRow[])(this.GetChildRows(this.Table.ChildRelations["CRMZlecNag_CRMZlecPoz"])));
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class CRMZlecNagRowChangeEvent : System.EventArgs {
+            
+            private CRMZlecNagRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public CRMZlecNagRowChangeEvent(CRMZlecNagRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public CRMZlecNagRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class CRMZlecPozDataTable : System.Data.TypedTableBase<CRMZlecPozRow> {
+            
+            private System.Data.DataColumn columnNrZlec;
+            
+            private System.Data.DataColumn columnLp;
+            
+            private System.Data.DataColumn columnKodGrupyProduktow;
+            
+            private System.Data.DataColumn columnKodProduktu;
+            
+            private System.Data.DataColumn columnNazwaProduktu;
+            
+            private System.Data.DataColumn columnIlosc;
+            
+            private System.Data.DataColumn columnCena;
+            
+            private System.Data.DataColumn columnCzyCenaBrutto;
+            
+            private System.Data.DataColumn columnOkresOVat;
+            
+            private System.Data.DataColumn columnPozVat;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnSyWaluty;
+            
+            private System.Data.DataColumn columnNrKol;
+            
+            internal CRMZlecPozDataTable() {
+                this.TableName = "CRMZlecPoz";
+                this.InitClass();
+            }
+            
+            protected CRMZlecPozDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal CRMZlecPozDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrZlecColumn {
+                get {
+                    return this.columnNrZlec;
+                }
+            }
+            
+            public System.Data.DataColumn LpColumn {
+                get {
+                    return this.columnLp;
+                }
+            }
+            
+            public System.Data.DataColumn KodGrupyProduktowColumn {
+                get {
+                    return this.columnKodGrupyProduktow;
+                }
+            }
+            
+            public System.Data.DataColumn KodProduktuColumn {
+                get {
+                    return this.columnKodProduktu;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaProduktuColumn {
+                get {
+                    return this.columnNazwaProduktu;
+                }
+            }
+            
+            public System.Data.DataColumn IloscColumn {
+                get {
+                    return this.columnIlosc;
+                }
+            }
+            
+            public System.Data.DataColumn CenaColumn {
+                get {
+                    return this.columnCena;
+                }
+            }
+            
+            public System.Data.DataColumn CzyCenaBruttoColumn {
+                get {
+                    return this.columnCzyCenaBrutto;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOVatColumn {
+                get {
+                    return this.columnOkresOVat;
+                }
+            }
+            
+            public System.Data.DataColumn PozVatColumn {
+                get {
+                    return this.columnPozVat;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn SyWalutyColumn {
+                get {
+                    return this.columnSyWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn NrKolColumn {
+                get {
+                    return this.columnNrKol;
+                }
+            }
+            
+            public CRMZlecPozRow this[int index] {
+                get {
+                    return ((CRMZlecPozRow)(this.Rows[index]));
+                }
+            }
+            
+            public event CRMZlecPozRowChangeEventHandler CRMZlecPozRowChanged;
+            
+            public event CRMZlecPozRowChangeEventHandler CRMZlecPozRowChanging;
+            
+            public event CRMZlecPozRowChangeEventHandler CRMZlecPozRowDeleted;
+            
+            public event CRMZlecPozRowChangeEventHandler CRMZlecPozRowDeleting;
+            
+            public void AddCRMZlecPozRow(CRMZlecPozRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public CRMZlecPozRow AddCRMZlecPozRow(CRMZlecNagRow parentCRMZlecNagRowByCRMZlecNag_CRMZlecPoz, int Lp, string KodGrupyProduktow, string KodProduktu, string NazwaProduktu, decimal Ilosc, decimal Cena, bool CzyCenaBrutto, short OkresOVat, string PozVat, string Oper, System.DateTime DataCzas, string SyWaluty, int NrKol) {
+                CRMZlecPozRow rowCRMZlecPozRow = ((CRMZlecPozRow)(this.NewRow()));
+                rowCRMZlecPozRow.ItemArray = new object[] {
+                        parentCRMZlecNagRowByCRMZlecNag_CRMZlecPoz[0],
+                        Lp,
+                        KodGrupyProduktow,
+                        KodProduktu,
+                        NazwaProduktu,
+                        Ilosc,
+                        Cena,
+                        CzyCenaBrutto,
+                        OkresOVat,
+                        PozVat,
+                        Oper,
+                        DataCzas,
+                        SyWaluty,
+                        NrKol};
+                this.Rows.Add(rowCRMZlecPozRow);
+                return rowCRMZlecPozRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                CRMZlecPozDataTable cln = ((CRMZlecPozDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new CRMZlecPozDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrZlec = this.Columns["NrZlec"];
+                this.columnLp = this.Columns["Lp"];
+                this.columnKodGrupyProduktow = this.Columns["KodGrupyProduktow"];
+                this.columnKodProduktu = this.Columns["KodProduktu"];
+                this.columnNazwaProduktu = this.Columns["NazwaProduktu"];
+                this.columnIlosc = this.Columns["Ilosc"];
+                this.columnCena = this.Columns["Cena"];
+                this.columnCzyCenaBrutto = this.Columns["CzyCenaBrutto"];
+                this.columnOkresOVat = this.Columns["OkresOVat"];
+                this.columnPozVat = this.Columns["PozVat"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnSyWaluty = this.Columns["SyWaluty"];
+                this.columnNrKol = this.Columns["NrKol"];
+            }
+            
+            private void InitClass() {
+                this.columnNrZlec = new System.Data.DataColumn("NrZlec", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrZlec);
+                this.columnLp = new System.Data.DataColumn("Lp", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLp);
+                this.columnKodGrupyProduktow = new System.Data.DataColumn("KodGrupyProduktow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodGrupyProduktow);
+                this.columnKodProduktu = new System.Data.DataColumn("KodProduktu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodProduktu);
+                this.columnNazwaProduktu = new System.Data.DataColumn("NazwaProduktu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaProduktu);
+                this.columnIlosc = new System.Data.DataColumn("Ilosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIlosc);
+                this.columnCena = new System.Data.DataColumn("Cena", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena);
+                this.columnCzyCenaBrutto = new System.Data.DataColumn("CzyCenaBrutto", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyCenaBrutto);
+                this.columnOkresOVat = new System.Data.DataColumn("OkresOVat", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresOVat);
+                this.columnPozVat = new System.Data.DataColumn("PozVat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozVat);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyWaluty);
+                this.columnNrKol = new System.Data.DataColumn("NrKol", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrKol);
+                this.columnNrZlec.AllowDBNull = false;
+                this.columnLp.AllowDBNull = false;
+                this.columnNrKol.AllowDBNull = false;
+            }
+            
+            public CRMZlecPozRow NewCRMZlecPozRow() {
+                return ((CRMZlecPozRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new CRMZlecPozRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(CRMZlecPozRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.CRMZlecPozRowChanged != null)) {
+                    this.CRMZlecPozRowChanged(this, new CRMZlecPozRowChangeEvent(((CRMZlecPozRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.CRMZlecPozRowChanging != null)) {
+                    this.CRMZlecPozRowChanging(this, new CRMZlecPozRowChangeEvent(((CRMZlecPozRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.CRMZlecPozRowDeleted != null)) {
+                    this.CRMZlecPozRowDeleted(this, new CRMZlecPozRowChangeEvent(((CRMZlecPozRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.CRMZlecPozRowDeleting != null)) {
+                    this.CRMZlecPozRowDeleting(this, new CRMZlecPozRowChangeEvent(((CRMZlecPozRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveCRMZlecPozRow(CRMZlecPozRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class CRMZlecPozRow : System.Data.DataRow {
+            
+            private CRMZlecPozDataTable tableCRMZlecPoz;
+            
+            internal CRMZlecPozRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableCRMZlecPoz = ((CRMZlecPozDataTable)(this.Table));
+            }
+            
+            public string NrZlec {
+                get {
+                    return ((string)(this[this.tableCRMZlecPoz.NrZlecColumn]));
+                }
+                set {
+                    this[this.tableCRMZlecPoz.NrZlecColumn] = value;
+                }
+            }
+            
+            public int Lp {
+                get {
+                    return ((int)(this[this.tableCRMZlecPoz.LpColumn]));
+                }
+                set {
+                    this[this.tableCRMZlecPoz.LpColumn] = value;
+                }
+            }
+            
+            public string KodGrupyProduktow {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecPoz.KodGrupyProduktowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.KodGrupyProduktowColumn] = value;
+                }
+            }
+            
+            public string KodProduktu {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecPoz.KodProduktuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.KodProduktuColumn] = value;
+                }
+            }
+            
+            public string NazwaProduktu {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecPoz.NazwaProduktuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.NazwaProduktuColumn] = value;
+                }
+            }
+            
+            public decimal Ilosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCRMZlecPoz.IloscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.IloscColumn] = value;
+                }
+            }
+            
+            public decimal Cena {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCRMZlecPoz.CenaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.CenaColumn] = value;
+                }
+            }
+            
+            public bool CzyCenaBrutto {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCRMZlecPoz.CzyCenaBruttoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.CzyCenaBruttoColumn] = value;
+                }
+            }
+            
+            public short OkresOVat {
+                get {
+                    try {
+                        return ((short)(this[this.tableCRMZlecPoz.OkresOVatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.OkresOVatColumn] = value;
+                }
+            }
+            
+            public string PozVat {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecPoz.PozVatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.PozVatColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecPoz.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableCRMZlecPoz.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.DataCzasColumn] = value;
+                }
+            }
+            
+            public string SyWaluty {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMZlecPoz.SyWalutyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMZlecPoz.SyWalutyColumn] = value;
+                }
+            }
+            
+            public int NrKol {
+                get {
+                    return ((int)(this[this.tableCRMZlecPoz.NrKolColumn]));
+                }
+                set {
+                    this[this.tableCRMZlecPoz.NrKolColumn] = value;
+                }
+            }
+            
+            public CRMZlecNagRow CRMZlecNagRow {
+                get {
+                    return ((CRMZlecNagRow)(this.GetParentRow(this.Table.ParentRelations["CRMZlecNag_CRMZlecPoz"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["CRMZlecNag_CRMZlecPoz"]);
+                }
+            }
+            
+            public bool IsKodGrupyProduktowNull() {
+                return this.IsNull(this.tableCRMZlecPoz.KodGrupyProduktowColumn);
+            }
+            
+            public void SetKodGrupyProduktowNull() {
+                this[this.tableCRMZlecPoz.KodGrupyProduktowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodProduktuNull() {
+                return this.IsNull(this.tableCRMZlecPoz.KodProduktuColumn);
+            }
+            
+            public void SetKodProduktuNull() {
+                this[this.tableCRMZlecPoz.KodProduktuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaProduktuNull() {
+                return this.IsNull(this.tableCRMZlecPoz.NazwaProduktuColumn);
+            }
+            
+            public void SetNazwaProduktuNull() {
+                this[this.tableCRMZlecPoz.NazwaProduktuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIloscNull() {
+                return this.IsNull(this.tableCRMZlecPoz.IloscColumn);
+            }
+            
+            public void SetIloscNull() {
+                this[this.tableCRMZlecPoz.IloscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaNull() {
+                return this.IsNull(this.tableCRMZlecPoz.CenaColumn);
+            }
+            
+            public void SetCenaNull() {
+                this[this.tableCRMZlecPoz.CenaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyCenaBruttoNull() {
+                return this.IsNull(this.tableCRMZlecPoz.CzyCenaBruttoColumn);
+            }
+            
+            public void SetCzyCenaBruttoNull() {
+                this[this.tableCRMZlecPoz.CzyCenaBruttoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOkresOVatNull() {
+                return this.IsNull(this.tableCRMZlecPoz.OkresOVatColumn);
+            }
+            
+            public void SetOkresOVatNull() {
+                this[this.tableCRMZlecPoz.OkresOVatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPozVatNull() {
+                return this.IsNull(this.tableCRMZlecPoz.PozVatColumn);
+            }
+            
+            public void SetPozVatNull() {
+                this[this.tableCRMZlecPoz.PozVatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableCRMZlecPoz.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableCRMZlecPoz.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableCRMZlecPoz.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableCRMZlecPoz.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyWalutyNull() {
+                return this.IsNull(this.tableCRMZlecPoz.SyWalutyColumn);
+            }
+            
+            public void SetSyWalutyNull() {
+                this[this.tableCRMZlecPoz.SyWalutyColumn] = System.Convert.DBNull;
+            }
+            
+            public CRMZlecPozWartRow[] GetCRMZlecPozWartRows() {
+                return ((CRMZlecPozWartRow[])(this.GetChildRows(this.Table.ChildRelations["CRMZlecPoz_CRMZlecPozWart"])));
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class CRMZlecPozRowChangeEvent : System.EventArgs {
+            
+            private CRMZlecPozRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public CRMZlecPozRowChangeEvent(CRMZlecPozRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public CRMZlecPozRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -555,6 +2755,15 @@ namespace CRM {
                 }
             }
             
+            public CRMZlecPozRow CRMZlecPozRowParent {
+                get {
+                    return ((CRMZlecPozRow)(this.GetParentRow(this.Table.ParentRelations["CRMZlecPoz_CRMZlecPozWart"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["CRMZlecPoz_CRMZlecPozWart"]);
+                }
+            }
+            
             public bool IsKodGrupyProduktowNull() {
                 return this.IsNull(this.tableCRMZlecPozWart.KodGrupyProduktowColumn);
             }
@@ -625,6 +2834,1267 @@ namespace CRM {
             }
             
             public CRMZlecPozWartRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class PozycjeDataTable : System.Data.TypedTableBase<PozycjeRow> {
+            
+            private System.Data.DataColumn columnLpPrezentacji;
+            
+            private System.Data.DataColumn columnKodPar;
+            
+            private System.Data.DataColumn columnNazwaPar;
+            
+            private System.Data.DataColumn columnTypPar;
+            
+            private System.Data.DataColumn columnTypWartosciPar;
+            
+            private System.Data.DataColumn columnKodSlownikaPar;
+            
+            private System.Data.DataColumn columnPrecyzjaWart;
+            
+            private System.Data.DataColumn columnWyrazenie;
+            
+            private System.Data.DataColumn columnWartosc;
+            
+            private System.Data.DataColumn columnKodWgSlow;
+            
+            internal PozycjeDataTable() {
+                this.TableName = "Pozycje";
+                this.InitClass();
+            }
+            
+            protected PozycjeDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal PozycjeDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn LpPrezentacjiColumn {
+                get {
+                    return this.columnLpPrezentacji;
+                }
+            }
+            
+            public System.Data.DataColumn KodParColumn {
+                get {
+                    return this.columnKodPar;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaParColumn {
+                get {
+                    return this.columnNazwaPar;
+                }
+            }
+            
+            public System.Data.DataColumn TypParColumn {
+                get {
+                    return this.columnTypPar;
+                }
+            }
+            
+            public System.Data.DataColumn TypWartosciParColumn {
+                get {
+                    return this.columnTypWartosciPar;
+                }
+            }
+            
+            public System.Data.DataColumn KodSlownikaParColumn {
+                get {
+                    return this.columnKodSlownikaPar;
+                }
+            }
+            
+            public System.Data.DataColumn PrecyzjaWartColumn {
+                get {
+                    return this.columnPrecyzjaWart;
+                }
+            }
+            
+            public System.Data.DataColumn WyrazenieColumn {
+                get {
+                    return this.columnWyrazenie;
+                }
+            }
+            
+            public System.Data.DataColumn WartoscColumn {
+                get {
+                    return this.columnWartosc;
+                }
+            }
+            
+            public System.Data.DataColumn KodWgSlowColumn {
+                get {
+                    return this.columnKodWgSlow;
+                }
+            }
+            
+            public PozycjeRow this[int index] {
+                get {
+                    return ((PozycjeRow)(this.Rows[index]));
+                }
+            }
+            
+            public event PozycjeRowChangeEventHandler PozycjeRowChanged;
+            
+            public event PozycjeRowChangeEventHandler PozycjeRowChanging;
+            
+            public event PozycjeRowChangeEventHandler PozycjeRowDeleted;
+            
+            public event PozycjeRowChangeEventHandler PozycjeRowDeleting;
+            
+            public void AddPozycjeRow(PozycjeRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public PozycjeRow AddPozycjeRow(short LpPrezentacji, string KodPar, string NazwaPar, string TypPar, string TypWartosciPar, string KodSlownikaPar, int PrecyzjaWart, string Wyrazenie, string Wartosc, string KodWgSlow) {
+                PozycjeRow rowPozycjeRow = ((PozycjeRow)(this.NewRow()));
+                rowPozycjeRow.ItemArray = new object[] {
+                        LpPrezentacji,
+                        KodPar,
+                        NazwaPar,
+                        TypPar,
+                        TypWartosciPar,
+                        KodSlownikaPar,
+                        PrecyzjaWart,
+                        Wyrazenie,
+                        Wartosc,
+                        KodWgSlow};
+                this.Rows.Add(rowPozycjeRow);
+                return rowPozycjeRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                PozycjeDataTable cln = ((PozycjeDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new PozycjeDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnLpPrezentacji = this.Columns["LpPrezentacji"];
+                this.columnKodPar = this.Columns["KodPar"];
+                this.columnNazwaPar = this.Columns["NazwaPar"];
+                this.columnTypPar = this.Columns["TypPar"];
+                this.columnTypWartosciPar = this.Columns["TypWartosciPar"];
+                this.columnKodSlownikaPar = this.Columns["KodSlownikaPar"];
+                this.columnPrecyzjaWart = this.Columns["PrecyzjaWart"];
+                this.columnWyrazenie = this.Columns["Wyrazenie"];
+                this.columnWartosc = this.Columns["Wartosc"];
+                this.columnKodWgSlow = this.Columns["KodWgSlow"];
+            }
+            
+            private void InitClass() {
+                this.columnLpPrezentacji = new System.Data.DataColumn("LpPrezentacji", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLpPrezentacji);
+                this.columnKodPar = new System.Data.DataColumn("KodPar", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPar);
+                this.columnNazwaPar = new System.Data.DataColumn("NazwaPar", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaPar);
+                this.columnTypPar = new System.Data.DataColumn("TypPar", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypPar);
+                this.columnTypWartosciPar = new System.Data.DataColumn("TypWartosciPar", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypWartosciPar);
+                this.columnKodSlownikaPar = new System.Data.DataColumn("KodSlownikaPar", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodSlownikaPar);
+                this.columnPrecyzjaWart = new System.Data.DataColumn("PrecyzjaWart", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPrecyzjaWart);
+                this.columnWyrazenie = new System.Data.DataColumn("Wyrazenie", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWyrazenie);
+                this.columnWartosc = new System.Data.DataColumn("Wartosc", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWartosc);
+                this.columnKodWgSlow = new System.Data.DataColumn("KodWgSlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodWgSlow);
+            }
+            
+            public PozycjeRow NewPozycjeRow() {
+                return ((PozycjeRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new PozycjeRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(PozycjeRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.PozycjeRowChanged != null)) {
+                    this.PozycjeRowChanged(this, new PozycjeRowChangeEvent(((PozycjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.PozycjeRowChanging != null)) {
+                    this.PozycjeRowChanging(this, new PozycjeRowChangeEvent(((PozycjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.PozycjeRowDeleted != null)) {
+                    this.PozycjeRowDeleted(this, new PozycjeRowChangeEvent(((PozycjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.PozycjeRowDeleting != null)) {
+                    this.PozycjeRowDeleting(this, new PozycjeRowChangeEvent(((PozycjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemovePozycjeRow(PozycjeRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class PozycjeRow : System.Data.DataRow {
+            
+            private PozycjeDataTable tablePozycje;
+            
+            internal PozycjeRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tablePozycje = ((PozycjeDataTable)(this.Table));
+            }
+            
+            public short LpPrezentacji {
+                get {
+                    try {
+                        return ((short)(this[this.tablePozycje.LpPrezentacjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.LpPrezentacjiColumn] = value;
+                }
+            }
+            
+            public string KodPar {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycje.KodParColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.KodParColumn] = value;
+                }
+            }
+            
+            public string NazwaPar {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycje.NazwaParColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.NazwaParColumn] = value;
+                }
+            }
+            
+            public string TypPar {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycje.TypParColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.TypParColumn] = value;
+                }
+            }
+            
+            public string TypWartosciPar {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycje.TypWartosciParColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.TypWartosciParColumn] = value;
+                }
+            }
+            
+            public string KodSlownikaPar {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycje.KodSlownikaParColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.KodSlownikaParColumn] = value;
+                }
+            }
+            
+            public int PrecyzjaWart {
+                get {
+                    try {
+                        return ((int)(this[this.tablePozycje.PrecyzjaWartColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.PrecyzjaWartColumn] = value;
+                }
+            }
+            
+            public string Wyrazenie {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycje.WyrazenieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.WyrazenieColumn] = value;
+                }
+            }
+            
+            public string Wartosc {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycje.WartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.WartoscColumn] = value;
+                }
+            }
+            
+            public string KodWgSlow {
+                get {
+                    try {
+                        return ((string)(this[this.tablePozycje.KodWgSlowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablePozycje.KodWgSlowColumn] = value;
+                }
+            }
+            
+            public bool IsLpPrezentacjiNull() {
+                return this.IsNull(this.tablePozycje.LpPrezentacjiColumn);
+            }
+            
+            public void SetLpPrezentacjiNull() {
+                this[this.tablePozycje.LpPrezentacjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodParNull() {
+                return this.IsNull(this.tablePozycje.KodParColumn);
+            }
+            
+            public void SetKodParNull() {
+                this[this.tablePozycje.KodParColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaParNull() {
+                return this.IsNull(this.tablePozycje.NazwaParColumn);
+            }
+            
+            public void SetNazwaParNull() {
+                this[this.tablePozycje.NazwaParColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTypParNull() {
+                return this.IsNull(this.tablePozycje.TypParColumn);
+            }
+            
+            public void SetTypParNull() {
+                this[this.tablePozycje.TypParColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTypWartosciParNull() {
+                return this.IsNull(this.tablePozycje.TypWartosciParColumn);
+            }
+            
+            public void SetTypWartosciParNull() {
+                this[this.tablePozycje.TypWartosciParColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodSlownikaParNull() {
+                return this.IsNull(this.tablePozycje.KodSlownikaParColumn);
+            }
+            
+            public void SetKodSlownikaParNull() {
+                this[this.tablePozycje.KodSlownikaParColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPrecyzjaWartNull() {
+                return this.IsNull(this.tablePozycje.PrecyzjaWartColumn);
+            }
+            
+            public void SetPrecyzjaWartNull() {
+                this[this.tablePozycje.PrecyzjaWartColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWyrazenieNull() {
+                return this.IsNull(this.tablePozycje.WyrazenieColumn);
+            }
+            
+            public void SetWyrazenieNull() {
+                this[this.tablePozycje.WyrazenieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWartoscNull() {
+                return this.IsNull(this.tablePozycje.WartoscColumn);
+            }
+            
+            public void SetWartoscNull() {
+                this[this.tablePozycje.WartoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodWgSlowNull() {
+                return this.IsNull(this.tablePozycje.KodWgSlowColumn);
+            }
+            
+            public void SetKodWgSlowNull() {
+                this[this.tablePozycje.KodWgSlowColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class PozycjeRowChangeEvent : System.EventArgs {
+            
+            private PozycjeRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public PozycjeRowChangeEvent(PozycjeRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public PozycjeRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class CRMSlownikiDataTable : System.Data.TypedTableBase<CRMSlownikiRow> {
+            
+            private System.Data.DataColumn columnKodSlownika;
+            
+            private System.Data.DataColumn columnKod;
+            
+            private System.Data.DataColumn columnNazwa;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal CRMSlownikiDataTable() {
+                this.TableName = "CRMSlowniki";
+                this.InitClass();
+            }
+            
+            protected CRMSlownikiDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal CRMSlownikiDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn KodSlownikaColumn {
+                get {
+                    return this.columnKodSlownika;
+                }
+            }
+            
+            public System.Data.DataColumn KodColumn {
+                get {
+                    return this.columnKod;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaColumn {
+                get {
+                    return this.columnNazwa;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public CRMSlownikiRow this[int index] {
+                get {
+                    return ((CRMSlownikiRow)(this.Rows[index]));
+                }
+            }
+            
+            public event CRMSlownikiRowChangeEventHandler CRMSlownikiRowChanged;
+            
+            public event CRMSlownikiRowChangeEventHandler CRMSlownikiRowChanging;
+            
+            public event CRMSlownikiRowChangeEventHandler CRMSlownikiRowDeleted;
+            
+            public event CRMSlownikiRowChangeEventHandler CRMSlownikiRowDeleting;
+            
+            public void AddCRMSlownikiRow(CRMSlownikiRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public CRMSlownikiRow AddCRMSlownikiRow(string KodSlownika, string Kod, string Nazwa, string Oper, System.DateTime DataCzas) {
+                CRMSlownikiRow rowCRMSlownikiRow = ((CRMSlownikiRow)(this.NewRow()));
+                rowCRMSlownikiRow.ItemArray = new object[] {
+                        KodSlownika,
+                        Kod,
+                        Nazwa,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowCRMSlownikiRow);
+                return rowCRMSlownikiRow;
+            }
+            
+            public CRMSlownikiRow FindByKodSlownikaKod(string KodSlownika, string Kod) {
+                return ((CRMSlownikiRow)(this.Rows.Find(new object[] {
+                            KodSlownika,
+                            Kod})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                CRMSlownikiDataTable cln = ((CRMSlownikiDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new CRMSlownikiDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnKodSlownika = this.Columns["KodSlownika"];
+                this.columnKod = this.Columns["Kod"];
+                this.columnNazwa = this.Columns["Nazwa"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnKodSlownika = new System.Data.DataColumn("KodSlownika", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodSlownika);
+                this.columnKod = new System.Data.DataColumn("Kod", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKod);
+                this.columnNazwa = new System.Data.DataColumn("Nazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwa);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("CRMSlownikiKey1", new System.Data.DataColumn[] {
+                                this.columnKodSlownika,
+                                this.columnKod}, true));
+                this.columnKodSlownika.AllowDBNull = false;
+                this.columnKod.AllowDBNull = false;
+            }
+            
+            public CRMSlownikiRow NewCRMSlownikiRow() {
+                return ((CRMSlownikiRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new CRMSlownikiRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(CRMSlownikiRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.CRMSlownikiRowChanged != null)) {
+                    this.CRMSlownikiRowChanged(this, new CRMSlownikiRowChangeEvent(((CRMSlownikiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.CRMSlownikiRowChanging != null)) {
+                    this.CRMSlownikiRowChanging(this, new CRMSlownikiRowChangeEvent(((CRMSlownikiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.CRMSlownikiRowDeleted != null)) {
+                    this.CRMSlownikiRowDeleted(this, new CRMSlownikiRowChangeEvent(((CRMSlownikiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.CRMSlownikiRowDeleting != null)) {
+                    this.CRMSlownikiRowDeleting(this, new CRMSlownikiRowChangeEvent(((CRMSlownikiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveCRMSlownikiRow(CRMSlownikiRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class CRMSlownikiRow : System.Data.DataRow {
+            
+            private CRMSlownikiDataTable tableCRMSlowniki;
+            
+            internal CRMSlownikiRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableCRMSlowniki = ((CRMSlownikiDataTable)(this.Table));
+            }
+            
+            public string KodSlownika {
+                get {
+                    return ((string)(this[this.tableCRMSlowniki.KodSlownikaColumn]));
+                }
+                set {
+                    this[this.tableCRMSlowniki.KodSlownikaColumn] = value;
+                }
+            }
+            
+            public string Kod {
+                get {
+                    return ((string)(this[this.tableCRMSlowniki.KodColumn]));
+                }
+                set {
+                    this[this.tableCRMSlowniki.KodColumn] = value;
+                }
+            }
+            
+            public string Nazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMSlowniki.NazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMSlowniki.NazwaColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableCRMSlowniki.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMSlowniki.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableCRMSlowniki.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableCRMSlowniki.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsNazwaNull() {
+                return this.IsNull(this.tableCRMSlowniki.NazwaColumn);
+            }
+            
+            public void SetNazwaNull() {
+                this[this.tableCRMSlowniki.NazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableCRMSlowniki.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableCRMSlowniki.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableCRMSlowniki.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableCRMSlowniki.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class CRMSlownikiRowChangeEvent : System.EventArgs {
+            
+            private CRMSlownikiRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public CRMSlownikiRowChangeEvent(CRMSlownikiRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public CRMSlownikiRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class StatDatyDataTable : System.Data.TypedTableBase<StatDatyRow> {
+            
+            private System.Data.DataColumn columnKodData;
+            
+            internal StatDatyDataTable() {
+                this.TableName = "StatDaty";
+                this.InitClass();
+            }
+            
+            protected StatDatyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal StatDatyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn KodDataColumn {
+                get {
+                    return this.columnKodData;
+                }
+            }
+            
+            public StatDatyRow this[int index] {
+                get {
+                    return ((StatDatyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event StatDatyRowChangeEventHandler StatDatyRowChanged;
+            
+            public event StatDatyRowChangeEventHandler StatDatyRowChanging;
+            
+            public event StatDatyRowChangeEventHandler StatDatyRowDeleted;
+            
+            public event StatDatyRowChangeEventHandler StatDatyRowDeleting;
+            
+            public void AddStatDatyRow(StatDatyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public StatDatyRow AddStatDatyRow(string KodData) {
+                StatDatyRow rowStatDatyRow = ((StatDatyRow)(this.NewRow()));
+                rowStatDatyRow.ItemArray = new object[] {
+                        KodData};
+                this.Rows.Add(rowStatDatyRow);
+                return rowStatDatyRow;
+            }
+            
+            public StatDatyRow FindByKodData(string KodData) {
+                return ((StatDatyRow)(this.Rows.Find(new object[] {
+                            KodData})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                StatDatyDataTable cln = ((StatDatyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new StatDatyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnKodData = this.Columns["KodData"];
+            }
+            
+            private void InitClass() {
+                this.columnKodData = new System.Data.DataColumn("KodData", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodData);
+                this.Constraints.Add(new System.Data.UniqueConstraint("StatDatyKey1", new System.Data.DataColumn[] {
+                                this.columnKodData}, true));
+                this.columnKodData.AllowDBNull = false;
+                this.columnKodData.Unique = true;
+            }
+            
+            public StatDatyRow NewStatDatyRow() {
+                return ((StatDatyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new StatDatyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(StatDatyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.StatDatyRowChanged != null)) {
+                    this.StatDatyRowChanged(this, new StatDatyRowChangeEvent(((StatDatyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.StatDatyRowChanging != null)) {
+                    this.StatDatyRowChanging(this, new StatDatyRowChangeEvent(((StatDatyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.StatDatyRowDeleted != null)) {
+                    this.StatDatyRowDeleted(this, new StatDatyRowChangeEvent(((StatDatyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.StatDatyRowDeleting != null)) {
+                    this.StatDatyRowDeleting(this, new StatDatyRowChangeEvent(((StatDatyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveStatDatyRow(StatDatyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class StatDatyRow : System.Data.DataRow {
+            
+            private StatDatyDataTable tableStatDaty;
+            
+            internal StatDatyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableStatDaty = ((StatDatyDataTable)(this.Table));
+            }
+            
+            public string KodData {
+                get {
+                    return ((string)(this[this.tableStatDaty.KodDataColumn]));
+                }
+                set {
+                    this[this.tableStatDaty.KodDataColumn] = value;
+                }
+            }
+            
+            public StatGrupyRow[] GetStatGrupyRows() {
+                return ((StatGrupyRow[])(this.GetChildRows(this.Table.ChildRelations["StatDaty_StatGrupy"])));
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class StatDatyRowChangeEvent : System.EventArgs {
+            
+            private StatDatyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public StatDatyRowChangeEvent(StatDatyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public StatDatyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class StatGrupyDataTable : System.Data.TypedTableBase<StatGrupyRow> {
+            
+            private System.Data.DataColumn columnKodData;
+            
+            private System.Data.DataColumn columnGrupa;
+            
+            private System.Data.DataColumn columnIlosc;
+            
+            internal StatGrupyDataTable() {
+                this.TableName = "StatGrupy";
+                this.InitClass();
+            }
+            
+            protected StatGrupyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal StatGrupyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn KodDataColumn {
+                get {
+                    return this.columnKodData;
+                }
+            }
+            
+            public System.Data.DataColumn GrupaColumn {
+                get {
+                    return this.columnGrupa;
+                }
+            }
+            
+            public System.Data.DataColumn IloscColumn {
+                get {
+                    return this.columnIlosc;
+                }
+            }
+            
+            public StatGrupyRow this[int index] {
+                get {
+                    return ((StatGrupyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event StatGrupyRowChangeEventHandler StatGrupyRowChanged;
+            
+            public event StatGrupyRowChangeEventHandler StatGrupyRowChanging;
+            
+            public event StatGrupyRowChangeEventHandler StatGrupyRowDeleted;
+            
+            public event StatGrupyRowChangeEventHandler StatGrupyRowDeleting;
+            
+            public void AddStatGrupyRow(StatGrupyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public StatGrupyRow AddStatGrupyRow(StatDatyRow parentStatDatyRowByStatDaty_StatGrupy, string Grupa, decimal Ilosc) {
+                StatGrupyRow rowStatGrupyRow = ((StatGrupyRow)(this.NewRow()));
+                rowStatGrupyRow.ItemArray = new object[] {
+                        parentStatDatyRowByStatDaty_StatGrupy[0],
+                        Grupa,
+                        Ilosc};
+                this.Rows.Add(rowStatGrupyRow);
+                return rowStatGrupyRow;
+            }
+            
+            public StatGrupyRow FindByKodDataGrupa(string KodData, string Grupa) {
+                return ((StatGrupyRow)(this.Rows.Find(new object[] {
+                            KodData,
+                            Grupa})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                StatGrupyDataTable cln = ((StatGrupyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new StatGrupyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnKodData = this.Columns["KodData"];
+                this.columnGrupa = this.Columns["Grupa"];
+                this.columnIlosc = this.Columns["Ilosc"];
+            }
+            
+            private void InitClass() {
+                this.columnKodData = new System.Data.DataColumn("KodData", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodData);
+                this.columnGrupa = new System.Data.DataColumn("Grupa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGrupa);
+                this.columnIlosc = new System.Data.DataColumn("Ilosc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIlosc);
+                this.Constraints.Add(new System.Data.UniqueConstraint("StatGrupyKey1", new System.Data.DataColumn[] {
+                                this.columnKodData,
+                                this.columnGrupa}, true));
+                this.columnKodData.AllowDBNull = false;
+                this.columnGrupa.AllowDBNull = false;
+            }
+            
+            public StatGrupyRow NewStatGrupyRow() {
+                return ((StatGrupyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new StatGrupyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(StatGrupyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.StatGrupyRowChanged != null)) {
+                    this.StatGrupyRowChanged(this, new StatGrupyRowChangeEvent(((StatGrupyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.StatGrupyRowChanging != null)) {
+                    this.StatGrupyRowChanging(this, new StatGrupyRowChangeEvent(((StatGrupyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.StatGrupyRowDeleted != null)) {
+                    this.StatGrupyRowDeleted(this, new StatGrupyRowChangeEvent(((StatGrupyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.StatGrupyRowDeleting != null)) {
+                    this.StatGrupyRowDeleting(this, new StatGrupyRowChangeEvent(((StatGrupyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveStatGrupyRow(StatGrupyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class StatGrupyRow : System.Data.DataRow {
+            
+            private StatGrupyDataTable tableStatGrupy;
+            
+            internal StatGrupyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableStatGrupy = ((StatGrupyDataTable)(this.Table));
+            }
+            
+            public string KodData {
+                get {
+                    return ((string)(this[this.tableStatGrupy.KodDataColumn]));
+                }
+                set {
+                    this[this.tableStatGrupy.KodDataColumn] = value;
+                }
+            }
+            
+            public string Grupa {
+                get {
+                    return ((string)(this[this.tableStatGrupy.GrupaColumn]));
+                }
+                set {
+                    this[this.tableStatGrupy.GrupaColumn] = value;
+                }
+            }
+            
+            public decimal Ilosc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableStatGrupy.IloscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableStatGrupy.IloscColumn] = value;
+                }
+            }
+            
+            public StatDatyRow StatDatyRow {
+                get {
+                    return ((StatDatyRow)(this.GetParentRow(this.Table.ParentRelations["StatDaty_StatGrupy"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["StatDaty_StatGrupy"]);
+                }
+            }
+            
+            public bool IsIloscNull() {
+                return this.IsNull(this.tableStatGrupy.IloscColumn);
+            }
+            
+            public void SetIloscNull() {
+                this[this.tableStatGrupy.IloscColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class StatGrupyRowChangeEvent : System.EventArgs {
+            
+            private StatGrupyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public StatGrupyRowChangeEvent(StatGrupyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public StatGrupyRow Row {
                 get {
                     return this.eventRow;
                 }

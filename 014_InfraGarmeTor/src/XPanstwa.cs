@@ -110,6 +110,8 @@ namespace Infra.GarmeTor
         public bool IsEu = false;
         /// <summary>Kraj Unii Europejskiej (kolumna czyUE) pod nazwą, której używają moduły.</summary>
         public bool czyUE { get { return IsEu; } set { IsEu = value; } }
+        /// <summary>Symbol kraju (kolumna SyKraj) pod nazwą, której używają moduły.</summary>
+        public string syKraj { get { return CountryCode; } set { CountryCode = value; } }
         public string status = "";
         public bool aktywne = false;
         public string syWaluty = "";

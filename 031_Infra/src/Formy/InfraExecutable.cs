@@ -18,5 +18,10 @@ namespace Infra.Formy
             system = symP ?? gKod;
             opis = opisFunkcji ?? gNazwa;
         }
+
+        /// <summary>System podany z nazwą właściwości (ownerClassName = "Infra").</summary>
+        public string ownerClassName { get { return system; } set { system = value; } }
+        /// <summary>Opis funkcji podany z nazwą właściwości (sessionName = "CRM: ...").</summary>
+        public string sessionName { get { return opis; } set { opis = value; } }
     }
 }
