@@ -77,5 +77,11 @@ namespace Infra.Tests.LoginManagerWebServer
         {
             Assert.Equal("null", SerwerWWW.Wyslij("ZleceniaProdukcyjneZmianaStatusu/PobierzStatusy/Z%252F1", "JAN"));
         }
+
+        [Fact]
+        public void ZmienStatusZlecenia_LogowanieOdrzucone_StatusBezZmiany()
+        {
+            Assert.Equal("\"ERROR:Błąd logowania\"", SerwerWWW.Wyslij("ZleceniaProdukcyjneZmianaStatusu/ZmienStatusZlecenia/Z1/W", "JAN"));
+        }
     }
 }

@@ -120,7 +120,6 @@ namespace LoginManagerWebServer.Controllers
             return null;
         }
 
-#if CRM_CNTRLZLECENIA // CRM.CntrlZlecenia is not in CRM.dll yet: see 029_LoginManagerWebServer/LoginManagerWebServer.csproj
         [HttpPost, ActionName("ZmienStatusZlecenia")]
         public string ZmienStatusZlecenia([FromBody] Credentials credentials, [FromUri] string id, [FromUri] string parametr)
         {
@@ -188,7 +187,6 @@ namespace LoginManagerWebServer.Controllers
                 logowanie.Wyloguj();
             }
         }
-#endif
 
         /// <summary>
         /// Returns false for a missing target, an empty result set or no match; symbols compare
