@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
-using Infra.Okna;
 using Infra.Standardy;
 using Infra.Tekst;
 

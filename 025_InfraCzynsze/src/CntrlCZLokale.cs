@@ -94,7 +94,7 @@ namespace Infra.Czynsze
             // Cleared first so repeated calls don't add rows twice. Cities, streets and buildings
             // load before the premises.
             ds.Clear();
-            XSlMiast.DajWszystkoDlaCzynsze(ds, "PL");
+            XSlMiast.GetAllByCountry(ds, "PL");
             CZSlUlic.DajWszystko(ds);
             BuildingRecord.DajWszystko(ds);
             CZLokale.GetAll(ds);

@@ -94,7 +94,7 @@ namespace Infra.Czynsze
             ds.Clear();
 
             // Cities are loaded before streets.
-            XSlMiast.DajWszystkoDlaCzynsze(ds, "PL"); //pobranie slownika miast
+            XSlMiast.GetAllByCountry(ds, "PL"); //pobranie slownika miast
             CZSlUlic.DajWszystko(ds);
             return ds;
         }

@@ -110,7 +110,7 @@ public class CntrlCZZarzadcy
 		ds.XNagObEw.Clear();
 		ds.XSlKth.Clear();
 		XNagObEw.DajWszystkoSingleTable(ds);
-		CounterpartyLookup.DajWszystko(ds);
+		XSlKth.DajWszystko(ds);
 
 		return ds;
 
@@ -119,7 +119,7 @@ public class CntrlCZZarzadcy
 }
 
 [InitDb]
-[InitUprAttribute()]
+[InitUpr()]
 public class CZZarzadcy : IKlasaDziedzinowa
 {
     public string kodBudynku;

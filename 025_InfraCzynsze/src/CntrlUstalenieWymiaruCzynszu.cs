@@ -56,7 +56,7 @@ namespace Infra.Czynsze
         {
             if (upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK"))
             {
-                Faktura.CntrlListaFaktur cFaktury = new Faktura.CntrlListaFaktur(upr);
+                global::Faktura.CntrlListaFaktur cFaktury = new global::Faktura.CntrlListaFaktur(upr);
                 string dopuszczalneRejestry = "";
                 try
                 {
@@ -80,7 +80,7 @@ namespace Infra.Czynsze
         [InfraExecutable("CZM", "Czynsze: Lista lokatorów i użytkowników lokali")]
         public void CzynszeListaLokatorów()
         {
-            Faktura.CntrlFakturaPrzegladarki cFinf = new Faktura.CntrlFakturaPrzegladarki(upr);
+            global::Faktura.CntrlFakturaPrzegladarki cFinf = new global::Faktura.CntrlFakturaPrzegladarki(upr);
             cFinf.PrzegladanieLokatorow();
         }
 
@@ -637,7 +637,7 @@ namespace Infra.Czynsze
         public bool CzyNaliczenieZaksiegowane(CZNaliczeniaMc pNaliczenie)
         {
             if (String.IsNullOrWhiteSpace(pNaliczenie.nrDowodu)) return false;
-            return Faktura.FAFaktNag.CzyFakturaZaksiegowana(pNaliczenie.syRejestru, pNaliczenie.rok.Value, pNaliczenie.mc.Value, int.Parse(pNaliczenie.nrDowodu));
+            return global::Faktura.FAFaktNag.CzyFakturaZaksiegowana(pNaliczenie.syRejestru, pNaliczenie.rok.Value, pNaliczenie.mc.Value, int.Parse(pNaliczenie.nrDowodu));
         }
 
         private void AktualizujCZIlosciMc(int pRok, int pMies, DateTime pDataOd, DateTime pDataDo,CZLokatorzyZmiany pLokatorZmiany, CZLokatorzy pLokator, CZLokale pLokal)
@@ -697,7 +697,7 @@ namespace Infra.Czynsze
             }
             return nrDowod;
         }
-        private FAFaktNag ObliczLokatorZaMc_DopiszNaliczenieIFakture(int pNrFaktOld, string pRejFakt, string pSposobZaplaty, DateTime pDataWystawienia, DateTime pTerminZaplaty,int pMies,int pRok, CounterpartyLookup kth, bool pOsobyFizyczne,string pGrupaSkladnikow,DateTime pDataOd,DateTime pDataDo,RentMeasureDataSet ds)
+        private FAFaktNag ObliczLokatorZaMc_DopiszNaliczenieIFakture(int pNrFaktOld, string pRejFakt, string pSposobZaplaty, DateTime pDataWystawienia, DateTime pTerminZaplaty,int pMies,int pRok, XSlKth kth, bool pOsobyFizyczne,string pGrupaSkladnikow,DateTime pDataOd,DateTime pDataDo,RentMeasureDataSet ds)
         {
             // This value is only written as the maximum discount of the rent price list and its
             // items; it plays no part in numbering.
@@ -1144,7 +1144,7 @@ namespace Infra.Czynsze
             }
 
             DataSet dsFakPoz = new System.Data.DataSet();
-            Faktura.FAFaktPoz.DajPozycjeFaktury(fn.rejestrFaktur, fn.nrFaktury.Value, fn.rokSprzedazy.Value, fn.miesiacSprzedazy.Value, dsFakPoz);
+            global::Faktura.FAFaktPoz.DajPozycjeFaktury(fn.rejestrFaktur, fn.nrFaktury.Value, fn.rokSprzedazy.Value, fn.miesiacSprzedazy.Value, dsFakPoz);
 
             CZNaliczeniaMc czN = CZNaliczeniaMc.DajObiektDlaDowodu(fn.rokSprzedazy.Value, fn.miesiacSprzedazy.Value, czKlucz[0], czKlucz[1], czKlucz[2], int.Parse(czKlucz[3]), fn.nrFaktury.ToString());
 
@@ -1248,7 +1248,7 @@ namespace Infra.Czynsze
             if(String.IsNullOrWhiteSpace(symSlow) || String.IsNullOrWhiteSpace(symKth))
                 return true;
 
-            CounterpartyLookup kth = CounterpartyLookup.DajObiekt(symSlow, symKth);
+            XSlKth kth = XSlKth.DajObiekt(symSlow, symKth);
             if (kth == null)
                 return true;
 

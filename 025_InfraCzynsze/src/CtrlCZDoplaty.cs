@@ -10,7 +10,6 @@ using Infra.Komunikaty;
 using Infra.Obiekty.Kontrahenci;
 using Infra.Garmetor.Mapowanie;
 using Infra.Obiekty.Universal;
-using Infra.GarmeTor.Json.RequestModels;
 using Infra.NFK;
 using Faktura;
 using Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow;

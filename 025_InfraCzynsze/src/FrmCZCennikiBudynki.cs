@@ -146,7 +146,7 @@ namespace Infra.Czynsze
             }
             else
             {
-                Infra.GarmeTor.XSlMiast.DajWszystkoDlaCzynsze(ds, "PL"); 
+                Infra.GarmeTor.XSlMiast.GetAllByCountry(ds, "PL"); 
                 CZSlUlic.DajWszystko(ds);
                 Infra.Czynsze.BuildingRecord.DajWszystko(ds);
                 cbMiasta.Enabled = true;

@@ -125,7 +125,7 @@ namespace Infra.Czynsze
         private void cbxSyNaj_BtnSzukajClick(object sender, EventArgs e)
         {
             CntrlXSlKth cXSlKth = new CntrlXSlKth(upr);
-            CounterpartyLookup XSlKthKontr = null;
+            XSlKth XSlKthKontr = null;
             Kontrahent kontr = cbxSyNaj.Value as Kontrahent;
 
             if (kontr == null)

@@ -75,7 +75,7 @@ namespace Infra.Czynsze
             // user did not ask for a summary.
             rptDetale.Sections["Budynek_Footer"].Visible = podsumowanie;
 
-            Wydruki.Prezentacja.FrmWydruk f2 = new Wydruki.Prezentacja.FrmWydruk(
+            global::Wydruki.Prezentacja.FrmWydruk f2 = new global::Wydruki.Prezentacja.FrmWydruk(
                 oknoRodzica,                      //oknoRodzica,
                 upr,         //upr, 
                 "CZM",            //clmKod,

@@ -561,7 +561,7 @@ namespace Infra.Czynsze
 		private void cbxSyKth_BtnSzukajClick(object sender, System.EventArgs e)
 		{
 			CntrlXSlKth kthCntrl = new CntrlXSlKth(upr);
-			CounterpartyLookup slKth = null;
+			XSlKth slKth = null;
 
 			Kontrahent slKntr = cbxSyWlasciciel.Value as Kontrahent;
 
@@ -601,7 +601,7 @@ namespace Infra.Czynsze
 		private void cbxSyNaj_BtnSzukajClick(object sender, System.EventArgs e)
 		{
 			CntrlXSlKth kthCntrl = new CntrlXSlKth(upr);
-			CounterpartyLookup slKth = null;
+			XSlKth slKth = null;
 
 			Kontrahent slKntr = cbxSyNaj.Value as Kontrahent;
 

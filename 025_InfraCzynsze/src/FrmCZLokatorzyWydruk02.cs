@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
-using Infra.XOkresy.Uchwaly;
 using Infra.GarmeTor;
 using Wydruki;
 using C1.Win.C1Report;

@@ -194,7 +194,7 @@ namespace Infra.Czynsze
             ds.XSlKth.Clear();
 
             XNagObEw.DajWszystkoSingleTable(ds);
-            CounterpartyLookup.DajWszystko(ds);
+            XSlKth.DajWszystko(ds);
 
             return ds;
         }

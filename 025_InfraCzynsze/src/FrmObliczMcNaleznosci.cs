@@ -58,7 +58,7 @@ namespace Infra.Czynsze
             this.ifeExtender.ExtendForm();
             // The company period is kept so the default month can be clamped to its end when the
             // form is shown.
-            XOkresy okresFirmy = CntrlXOkresy.okresFirmy;
+            GarmeTor.XOkresy okresFirmy = CntrlXOkresy.okresFirmy;
             this.vDataOkresuOd = okresFirmy.dataOd;
             this.vDataOkresuDo = okresFirmy.dataDo;
         }

@@ -23,14 +23,14 @@ namespace Infra.Czynsze
         public int ileEgzemplarzy = 1;
 
         public CZLokatorzy lokator;
-        private CounterpartyLookup vKontrahent;
+        private XSlKth vKontrahent;
 
         public RentDocumentController(Uprawnienia upr)
         {
             this.Permissions = upr;
             // The period is fixed at the date of construction and used for every later parameter
             // lookup, so a long-lived instance keeps that first period.
-            XOkresy okr = XOkresy.DajOkresDlaDaty(DateTime.Today, true);
+            GarmeTor.XOkresy okr = GarmeTor.XOkresy.DajOkresDlaDaty(DateTime.Today, true);
             okresO = okr.okresO;
         }
 
@@ -76,8 +76,8 @@ namespace Infra.Czynsze
             }
             Start.UstawSrodowisko(xg.tekstParam, Application.StartupPath);
 
-            Dokumenty.SetTyp(this.typ);
-            Dokumenty.SetKategoria(this.kategoria);
+            SyvaTia.Dokumenty.SetTyp(this.typ);
+            SyvaTia.Dokumenty.SetKategoria(this.kategoria);
             Wzorce.BezPrawaDoEdycji = false;
             this.wzorzec = Start.WybierzWzorzec(kategoria, typ, oknoRodzica);
         }
@@ -96,8 +96,8 @@ namespace Infra.Czynsze
             }
             Start.UstawSrodowisko(xg.tekstParam, Application.StartupPath);
 
-            Dokumenty.SetTyp(this.typ);
-            Dokumenty.SetKategoria(this.kategoria);
+            SyvaTia.Dokumenty.SetTyp(this.typ);
+            SyvaTia.Dokumenty.SetKategoria(this.kategoria);
             Wzorce.BezPrawaDoEdycji = false;
         }
     
@@ -321,7 +321,7 @@ namespace Infra.Czynsze
                 // vKontrahent is set here and read by DrukujDokument after this method returns, so
                 // the payer's marker generation depends on this call coming first. If the lookup
                 // throws, vKontrahent keeps its earlier value.
-                vKontrahent = CounterpartyLookup.DajObiekt(kodSys, kodKTH);
+                vKontrahent = XSlKth.DajObiekt(kodSys, kodKTH);
             }
             catch
             {
