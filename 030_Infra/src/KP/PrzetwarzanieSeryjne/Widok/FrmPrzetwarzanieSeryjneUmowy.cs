@@ -15,6 +15,8 @@ using Infra.Formy.RaportPostepuBGW;
 // Form wyboru daty dla wszystkich pracowników wydruku umowy
 
 namespace Infra.KP.PrzetwarzanieSeryjne.Widok {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     public class FrmPrzetwarzanieSeryjneUmowy : Form {
         #region Pola
 
