@@ -16,6 +16,8 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.KP.RocznaKartaPracy
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
+
     [InfraExecutable("Infra", "Wydruk rocznej karty pracy")]
     [DbVersion(2, 47)]
     public class CntrlRocznaKartaPracy
