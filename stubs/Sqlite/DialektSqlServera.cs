@@ -1,7 +1,7 @@
 // Stand-in for SQL Server (part of SqliteDostepBd): a light rewrite of the SQL Server dialect of the
 // project's SQL into SQLite's, done on tokens so that text inside string literals is never touched.
 // What it rewrites, and nothing more:
-//   N'..' -> '..';  dbo. / [dbo]. dropped;  @@IDENTITY, SCOPE_IDENTITY() -> last_insert_rowid();  @@ROWCOUNT -> changes()
+//   N'..' -> '..';  a date literal 'MM-dd-yyyy' -> 'yyyy-MM-dd 00:00:00.000' (the stored form);  dbo. / [dbo]. dropped;  @@IDENTITY, SCOPE_IDENTITY() -> last_insert_rowid();  @@ROWCOUNT -> changes()
 //   ISNULL( -> ifnull(;  LEFT( / RIGHT( -> sqlserver_left( / sqlserver_right(
 //   DATEPART/DATEADD/DATEDIFF(part, ..) -> part as text (DATEPART of a weekday or week also gets DATEFIRST)
 //   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
@@ -81,6 +81,20 @@ namespace Infra.Bazy
         private static HashSet<string> Zbior(string s) { return new HashSet<string>(s.Split(' '), StringComparer.OrdinalIgnoreCase); }
 
         /// <summary>Polecenie SQL Servera w postaci dla SQLite (wynik zapamiętany dla kolejnych wywołań).</summary>
+        private static readonly Regex dataMdr = new Regex(@"^'(\d\d)-(\d\d)-(\d{4})'$");
+
+        /// <summary>
+        /// A date literal 'MM-dd-yyyy' (month first, as SQL Server reads it under us_english) becomes the date in
+        /// the form this database keeps dates in, so that comparing it with a date column compares dates.
+        /// </summary>
+        private static string DataMiesiacDzienRok(string napis)
+        {
+            Match m = dataMdr.Match(napis);
+            if (!m.Success)
+                return napis;
+            return "'" + m.Groups[3].Value + "-" + m.Groups[1].Value + "-" + m.Groups[2].Value + " 00:00:00.000'";
+        }
+
         public static string Przepisz(string sql)
         {
             if (sql == null)
@@ -142,7 +156,7 @@ namespace Infra.Bazy
                     i++;
                     while (i < s.Length && !(s[i] == '\'' && (i + 1 >= s.Length || s[i + 1] != '\''))) i += s[i] == '\'' ? 2 : 1;
                     i = Math.Min(i + 1, s.Length);
-                    t.Add(new Tok(R.Napis, s.Substring(p, i - p)));
+                    t.Add(new Tok(R.Napis, DataMiesiacDzienRok(s.Substring(p, i - p))));
                 }
                 else if (c == '[' || c == '"')
                 {
