@@ -94,9 +94,9 @@ namespace Infra.KP.PPK.PlikiWymiany.PekaoEPPK_CSV
             List<int> niewczytaneOsoby = new List<int>();
             List<string> bledyIUwagi = new List<string>();
 
-            CsvHelper.Configuration.CsvConfiguration conf = new CsvHelper.Configuration.CsvConfiguration();
+            CsvHelper.Configuration.CsvConfiguration conf = new CsvHelper.Configuration.CsvConfiguration(System.Globalization.CultureInfo.CurrentCulture);
             conf.Delimiter = ";";
-            conf.WillThrowOnMissingField = false;
+            conf.MissingFieldFound = null;
             conf.HasHeaderRecord = false;
             // Code page 1250 and no header row must match the manager's file, or the fields will
             // be misread or shifted.
@@ -290,24 +290,24 @@ namespace Infra.KP.PPK.PlikiWymiany.PekaoEPPK_CSV
                     File.Delete(sciezkaPliku);
                 }
 
-                CsvHelper.Configuration.CsvConfiguration conf = new CsvHelper.Configuration.CsvConfiguration();
+                CsvHelper.Configuration.CsvConfiguration conf = new CsvHelper.Configuration.CsvConfiguration(System.Globalization.CultureInfo.GetCultureInfo("pl-pl"));
                 conf.Delimiter = ";";
-                conf.WillThrowOnMissingField = false;
+                conf.MissingFieldFound = null;
                 conf.HasHeaderRecord = true;
                 conf.Encoding = Encoding.GetEncoding(1250);
                 // Polish culture writes decimals with a comma, which does not clash with the ";"
                 // delimiter.
-                conf.CultureInfo = System.Globalization.CultureInfo.GetCultureInfo("pl-pl");
-                if (classMap != null)
-                    conf.RegisterClassMap(classMap);
 
                 using (var fileWriter = new StreamWriter(sciezkaPliku, false, conf.Encoding))
                 {
                     using (var csvFile = new CsvHelper.CsvWriter(fileWriter, conf))
                     {
+                        if (classMap != null)
+                            csvFile.Context.RegisterClassMap(classMap);
                         // The header is taken from the first record's type, so all records must
                         // share that type.
                         csvFile.WriteHeader(dane[0].GetType());
+                        csvFile.NextRecord();
                         csvFile.WriteRecords(dane);
                     }
                 }

@@ -106,9 +106,9 @@ namespace Infra.KP.PPK.PlikiWymiany.iPKOiPPK_CSV
                 // A file with the same name is deleted first, so the newest export replaces it.
                 if (File.Exists(sciezkaPliku)) File.Delete(sciezkaPliku);
 
-                CsvHelper.Configuration.CsvConfiguration conf = new CsvHelper.Configuration.CsvConfiguration();
+                CsvHelper.Configuration.CsvConfiguration conf = new CsvHelper.Configuration.CsvConfiguration(System.Globalization.CultureInfo.GetCultureInfo("pl-pl"));
                 conf.Delimiter = ";";
-                conf.WillThrowOnMissingField = false;
+                conf.MissingFieldFound = null;
                 conf.HasHeaderRecord = true;
                 // Code page 1250, the Central European Windows code page, is used for both the
                 // writer and the configuration, so Polish letters are encoded the same way
@@ -116,17 +116,16 @@ namespace Infra.KP.PPK.PlikiWymiany.iPKOiPPK_CSV
                 conf.Encoding = System.Text.Encoding.GetEncoding(1250);
                 // The Polish culture makes decimals use a comma separator, for example 12,50. This
                 // cannot clash with the ";" delimiter.
-                conf.CultureInfo = System.Globalization.CultureInfo.GetCultureInfo("pl-pl");
-                conf.QuoteAllFields = true;
-
-                if (classMap != null) conf.RegisterClassMap(classMap);
+                conf.ShouldQuote = args => true;
 
                 using (var writer = new StreamWriter(sciezkaPliku, false, conf.Encoding))
                 using (var csv = new CsvWriter(writer, conf))
                 {
+                    if (classMap != null) csv.Context.RegisterClassMap(classMap);
                     // The header is taken from the first record's runtime type. It assumes every
                     // record in the array has that same type.
                     csv.WriteHeader(dane[0].GetType());
+                    csv.NextRecord();
                     csv.WriteRecords(dane);
                 }
             }
