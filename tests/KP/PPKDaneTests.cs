@@ -1,5 +1,9 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using Infra.KP.PPK;
+using Infra.Tests.Bazy;
 using Xunit;
 
 namespace Infra.Tests.KP
@@ -18,6 +22,22 @@ namespace Infra.Tests.KP
         private static void Zdarzenie(int nrEwid, DateTime data, string zdarzenie, bool zgloszono)
         {
             new KPKOP_PPK { nrEwid = nrEwid, idPPK = "PKO", dataPrzystapieniaZmiany = data, zdarzenie = zdarzenie, zgloszono = zgloszono }.Dopisz();
+        }
+
+        [Fact]
+        public void EksportPPK_FunkcjeMenuZKpnetXml_DajUchwytIMetoda()
+        {
+            XDocument menu = XDocument.Load(Path.Combine(BazaTestowa.Repo, "030_Infra/kpnet.xml"));
+            string[] funkcje = menu.Descendants("Node").Where(n => (string)n.Attribute("ClassName") == typeof(CntrlExportImport).FullName)
+                .Select(n => (string)n.Attribute("Method")).ToArray();
+            Assert.Equal(new[] { "PPK_Zgloszenie", "PPK_Skladki" }, funkcje);
+            // Funkcje mają w pierwszym commicie puste ciała: uchwyt czyta okres dnia dzisiejszego, metoda nic nie robi.
+            foreach (string metoda in funkcje)
+            {
+                object uchwyt = typeof(CntrlExportImport).GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+                typeof(CntrlExportImport).GetMethod(metoda).Invoke(uchwyt, new object[0]);
+            }
+            Assert.Empty(komunikaty);
         }
 
         [Fact]

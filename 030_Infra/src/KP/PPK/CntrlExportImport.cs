@@ -11,6 +11,8 @@ using Infra.GarmeTor;
 
 namespace Infra.KP.PPK
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     [InfraExecutable("Infra", "Eksport dokumentów PPK")]
     public class CntrlExportImport
     {
