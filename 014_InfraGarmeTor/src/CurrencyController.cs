@@ -22,6 +22,11 @@ namespace Infra.GarmeTor
             return new CurrencyController(upr);
         }
 
+        public void PokazSlownik()
+        {
+            PokazSlownik(true, null);
+        }
+
         public void PokazSlownik(bool modal, IWin32Window oknoRodzica)
         {
             FrmXWykazWalut frm = new FrmXWykazWalut(upr, this);
