@@ -1416,3 +1416,49 @@ CREATE TABLE XSposobyZaplaty (
     CONSTRAINT PK_XSposobyZaplaty PRIMARY KEY (SymbolZaplaty)
 )
 GO
+
+-- Osoby (XKP/Person.cs, XKopBase: XKOP): klucz SySlow + NrEwid, kolumny z polecenia dopisania osoby.
+CREATE TABLE XKOP (
+    SySlow varchar(3) NOT NULL,
+    NrEwid int NOT NULL,
+    Status varchar(2) NULL,
+    Nazwisko varchar(60) NULL,
+    Imie1 varchar(30) NULL,
+    Imie2 varchar(30) NULL,
+    NazwaSkr varchar(35) NULL,
+    PESEL varchar(11) NULL,
+    NIP varchar(13) NULL,
+    Plec char(1) NULL,
+    AdStKraj varchar(3) NULL,
+    AdStNrMiasta int NULL,
+    AdStNrPoczta int NULL,
+    AdStKod varchar(10) NULL,
+    AdStUlica varchar(60) NULL,
+    AdStNrDomu varchar(10) NULL,
+    AdStNrMiesz varchar(10) NULL,
+    AdTKraj varchar(3) NULL,
+    AdTNrMiasta int NULL,
+    AdTNrPoczta int NULL,
+    AdTKod varchar(10) NULL,
+    AdTUlica varchar(60) NULL,
+    AdTNrDomu varchar(10) NULL,
+    AdTNrMiesz varchar(10) NULL,
+    AdKKraj varchar(3) NULL,
+    AdKNrMiasta int NULL,
+    AdNrKPoczta int NULL,
+    AdKKod varchar(10) NULL,
+    AdKUlica varchar(60) NULL,
+    AdKNrDomu varchar(10) NULL,
+    AdKNrMiesz varchar(10) NULL,
+    NrUS varchar(10) NULL,
+    DataUrodz datetime NULL,
+    NrAkt varchar(20) NULL,
+    ZrodloInfor varchar(20) NULL,
+    DataZaloz datetime NULL,
+    OperZaloz varchar(20) NULL,
+    ZgodaNaPrzetw char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKOP PRIMARY KEY (SySlow, NrEwid)
+)
+GO

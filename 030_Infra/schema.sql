@@ -200,3 +200,68 @@ CREATE TABLE KPParOper (
     CONSTRAINT PK_KPParOper PRIMARY KEY (OkresO, SyParam, Operatr)
 )
 GO
+
+-- Historia zmian umów osoby (KPKHP): kolumny z polecenia dopisania (Dziedzinowa/KPKHP.cs); lista osób do wyboru
+-- (XKOP.DajOsobyDoListyOsob) bierze komórkę z ostatniej zmiany typu U lub A.
+CREATE TABLE KPKHP (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    TypZmiany char(1) NOT NULL,
+    KodUmowy varchar(10) NULL,
+    DataUmowy datetime NULL,
+    DataWazn datetime NULL,
+    DataZakoncz datetime NULL,
+    Zaklad varchar(20) NULL,
+    Komorka varchar(20) NULL,
+    StanowPr varchar(20) NULL,
+    SysWynagr varchar(20) NULL,
+    Kalendarz int NULL,
+    KodZawiesz varchar(10) NULL,
+    DZawieszOd datetime NULL,
+    DZawieszDo datetime NULL,
+    KodZwoln varchar(10) NULL,
+    Etat varchar(10) NULL,
+    MiejsceWypl varchar(20) NULL,
+    MiejscePracy varchar(20) NULL,
+    NzZaklad varchar(100) NULL,
+    NzKomorka varchar(100) NULL,
+    NzStanowPr varchar(100) NULL,
+    NzSysWynagr varchar(100) NULL,
+    NzKalendarz varchar(100) NULL,
+    NzMiejsceWypl varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKHP PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany)
+)
+GO
+
+-- Umowy osoby (KPKUPiC): kolumny z polecenia dopisania (Dziedzinowa/KPKUPiC.cs).
+CREATE TABLE KPKUPiC (
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    PodstDodat char(1) NULL,
+    KodUmowy varchar(10) NULL,
+    DataUmowyOd datetime NULL,
+    DataUmowyDo datetime NULL,
+    DataZakoncz datetime NULL,
+    KodZakoncz varchar(10) NULL,
+    LLMMDD varchar(6) NULL,
+    PierwszaPraca bit NULL,
+    KierunPrzyj varchar(10) NULL,
+    StatusZatrudn varchar(10) NULL,
+    PrzedmUC varchar(200) NULL,
+    NrUmSwiadPr varchar(20) NULL,
+    SkOkWyp bit NULL,
+    SkOkWypPodst varchar(10) NULL,
+    DzienWypl int NULL,
+    IloscRatUC int NULL,
+    IlMcyPowt int NULL,
+    KodPrzych varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKUPiC PRIMARY KEY (TypUmowy, NrEwid, NrUmowy)
+)
+GO
