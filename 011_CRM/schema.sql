@@ -314,3 +314,119 @@ CREATE TABLE CRMProduktyJez (
     CONSTRAINT PK_CRMProduktyJez PRIMARY KEY (KodGrupy, KodProduktu, Jezyk)
 )
 GO
+
+-- Dodatki (koszty dodatkowe) pozycji zleceń (CRMZlecPozDodatki): kolejne NrKol pozycji NrZlec/Lp.
+CREATE TABLE CRMZlecPozDodatki (
+    NrZlec varchar(100) NOT NULL,
+    Lp smallint NOT NULL,
+    NrKol int NOT NULL,
+    KodSlownika varchar(20) NULL,
+    KodWgSlow varchar(20) NULL,
+    Pozycja varchar(255) NULL,
+    CenaProcent decimal(18,2) NULL,
+    CenaProcTyp char(1) NULL,
+    OkresOVat smallint NULL,
+    PozVat varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZlecPozDodatki PRIMARY KEY (NrZlec, Lp, NrKol)
+)
+GO
+
+-- Zamówienia klientów (CRMZamow, numer nadaje baza: @@IDENTITY) i ich zlecenia (CRMZamow_Zlec).
+CREATE TABLE CRMZamow (
+    IdZamow int IDENTITY(1,1) NOT NULL,
+    NrZamowNumer int NULL,
+    NrZamowKth varchar(100) NULL,
+    SySlow varchar(100) NULL,
+    SyKth varchar(100) NULL,
+    KthIdMedia varchar(100) NULL,
+    KthIdMediaTel varchar(100) NULL,
+    Opis varchar(max) NULL,
+    DataZamow datetime NULL,
+    TerminZamow datetime NULL,
+    OdbiorcaSySlow varchar(100) NULL,
+    OdbiorcaSyKth varchar(100) NULL,
+    OdbiorcaTypKth char(1) NULL,
+    OdbiorcaSyKraj varchar(100) NULL,
+    OdbiorcaNaSkrKth varchar(100) NULL,
+    OdbiorcaNaKth1 varchar(100) NULL,
+    OdbiorcaNaKth2 varchar(100) NULL,
+    OdbiorcaNaKth3 varchar(100) NULL,
+    OdbiorcaNaKth4 varchar(100) NULL,
+    OdbiorcaNaKth5 varchar(100) NULL,
+    OdbiorcaNaKth6 varchar(100) NULL,
+    OdbiorcaKodPoczt varchar(100) NULL,
+    OdbiorcaPoczta varchar(100) NULL,
+    OdbiorcaMiejscowosc varchar(100) NULL,
+    OdbiorcaUlica varchar(100) NULL,
+    OdbiorcaNrDomu varchar(100) NULL,
+    OdbiorcaNrLokalu varchar(100) NULL,
+    OdbiorcaNIP varchar(100) NULL,
+    OdbiorcaTel varchar(100) NULL,
+    Zlecil varchar(100) NULL,
+    Realizuje varchar(100) NULL,
+    Zakonczona bit NULL,
+    OkresO int NULL,
+    ZakladRealiz varchar(100) NULL,
+    SyJezyka varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZamow PRIMARY KEY (IdZamow)
+)
+GO
+
+CREATE TABLE CRMZamow_Zlec (
+    IdZamow int NOT NULL,
+    NrZlec varchar(100) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMZamow_Zlec PRIMARY KEY (IdZamow, NrZlec)
+)
+GO
+
+-- Parametry produktów (CRMProduktyPar: wprowadzane, słownikowe, obliczane z wyrażenia) i ich nazwy w językach.
+CREATE TABLE CRMProduktyPar (
+    KodGrupy varchar(10) NOT NULL,
+    KodProduktu varchar(20) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    LpPrezentacji int NULL,
+    Nazwa varchar(100) NULL,
+    Typ char(1) NULL,
+    KodSlownika varchar(20) NULL,
+    Wyrazenie varchar(2000) NULL,
+    TypWartosci char(1) NULL,
+    Precyzja smallint NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMProduktyPar PRIMARY KEY (KodGrupy, KodProduktu, Kod)
+)
+GO
+
+CREATE TABLE CRMProduktyParJez (
+    KodGrupy varchar(10) NOT NULL,
+    KodProduktu varchar(20) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    Jezyk varchar(10) NOT NULL,
+    Nazwa varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMProduktyParJez PRIMARY KEY (KodGrupy, KodProduktu, Kod, Jezyk)
+)
+GO
+
+-- Tabela cen (CRMTabelaCen): cena cennika Kod w walucie od daty, wg rozmiarów L1, L2 albo pozycji słownika T.
+CREATE TABLE CRMTabelaCen (
+    Kod varchar(20) NOT NULL,
+    DataOd datetime NOT NULL,
+    Waluta varchar(10) NOT NULL,
+    L1 decimal(12,5) NOT NULL,
+    L2 decimal(12,5) NOT NULL,
+    T varchar(20) NOT NULL,
+    Cena decimal(14,5) NULL,
+    CenaBrutto bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_CRMTabelaCen PRIMARY KEY (Kod, DataOd, Waluta, L1, L2, T)
+)
+GO

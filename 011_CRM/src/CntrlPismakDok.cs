@@ -23,7 +23,7 @@ namespace CRM
             this.upr = upr;
             // The accounting period is fixed once, from today's date, when the object is built. An
             // instance kept past a period boundary still reads parameters for the old period.
-            XOkresy okres = XOkresy.DajOkresDlaDaty(System.DateTime.Today, true);
+            Infra.GarmeTor.XOkresy okres = Infra.GarmeTor.XOkresy.DajOkresDlaDaty(System.DateTime.Today, true);
             okresO = okres.okresO;
         }
 
@@ -81,7 +81,7 @@ namespace CRM
                 return;
             }
 
-            XDokRejWyk rejWyk = Wzorce.DajDokument(kategoria, typ, wzorzec);
+            string rejWyk = Wzorce.DajDokument(kategoria, typ, wzorzec);
             Druk kartka = new Druk(rejWyk);
 
             // These Druk settings are static, so they apply to every Druk, not only this one.

@@ -27,7 +27,7 @@ namespace CRM
         {
             upr = pUpr;
             // The starting period is taken from today's date when the controller is built.
-            XOkresy okres = XOkresy.DajOkresDlaDaty(DateTime.Today, true);
+            Infra.GarmeTor.XOkresy okres = Infra.GarmeTor.XOkresy.DajOkresDlaDaty(DateTime.Today, true);
             this.okresO = okres.okresO;
         }
 

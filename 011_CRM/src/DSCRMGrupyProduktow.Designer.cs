@@ -38,6 +38,10 @@ namespace CRM {
         
         private XWykazWalutDataTable tableXWykazWalut;
         
+        private XSlKthOdbDataTable tableXSlKthOdb;
+        
+        private XMediaOdbDataTable tableXMediaOdb;
+        
         private System.Data.DataRelation relationCRMGrupyProduktow_CRMProdukty;
         
         private System.Data.DataRelation relationXNagObEw_XSlKth;
@@ -89,6 +93,12 @@ namespace CRM {
                 }
                 if ((ds.Tables["XWykazWalut"] != null)) {
                     this.Tables.Add(new XWykazWalutDataTable(ds.Tables["XWykazWalut"]));
+                }
+                if ((ds.Tables["XSlKthOdb"] != null)) {
+                    this.Tables.Add(new XSlKthOdbDataTable(ds.Tables["XSlKthOdb"]));
+                }
+                if ((ds.Tables["XMediaOdb"] != null)) {
+                    this.Tables.Add(new XMediaOdbDataTable(ds.Tables["XMediaOdb"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -174,6 +184,22 @@ namespace CRM {
             }
         }
         
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XSlKthOdbDataTable XSlKthOdb {
+            get {
+                return this.tableXSlKthOdb;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XMediaOdbDataTable XMediaOdb {
+            get {
+                return this.tableXMediaOdb;
+            }
+        }
+        
         public override System.Data.DataSet Clone() {
             DSCRMGrupyProduktow cln = ((DSCRMGrupyProduktow)(base.Clone()));
             cln.InitVars();
@@ -231,6 +257,12 @@ namespace CRM {
             }
             if ((ds.Tables["XWykazWalut"] != null)) {
                 this.Tables.Add(new XWykazWalutDataTable(ds.Tables["XWykazWalut"]));
+            }
+            if ((ds.Tables["XSlKthOdb"] != null)) {
+                this.Tables.Add(new XSlKthOdbDataTable(ds.Tables["XSlKthOdb"]));
+            }
+            if ((ds.Tables["XMediaOdb"] != null)) {
+                this.Tables.Add(new XMediaOdbDataTable(ds.Tables["XMediaOdb"]));
             }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
@@ -298,6 +330,18 @@ namespace CRM {
                     this.tableXWykazWalut.InitVars();
                 }
             }
+            this.tableXSlKthOdb = ((XSlKthOdbDataTable)(this.Tables["XSlKthOdb"]));
+            if ((initTable == true)) {
+                if ((this.tableXSlKthOdb != null)) {
+                    this.tableXSlKthOdb.InitVars();
+                }
+            }
+            this.tableXMediaOdb = ((XMediaOdbDataTable)(this.Tables["XMediaOdb"]));
+            if ((initTable == true)) {
+                if ((this.tableXMediaOdb != null)) {
+                    this.tableXMediaOdb.InitVars();
+                }
+            }
             this.relationCRMGrupyProduktow_CRMProdukty = this.Relations["CRMGrupyProduktow_CRMProdukty"];
             this.relationXNagObEw_XSlKth = this.Relations["XNagObEw_XSlKth"];
             this.relationXSlKth_XMedia = this.Relations["XSlKth_XMedia"];
@@ -326,6 +370,10 @@ namespace CRM {
             this.Tables.Add(this.tableXZaklady);
             this.tableXWykazWalut = new XWykazWalutDataTable();
             this.Tables.Add(this.tableXWykazWalut);
+            this.tableXSlKthOdb = new XSlKthOdbDataTable();
+            this.Tables.Add(this.tableXSlKthOdb);
+            this.tableXMediaOdb = new XMediaOdbDataTable();
+            this.Tables.Add(this.tableXMediaOdb);
             this.relationCRMGrupyProduktow_CRMProdukty = new System.Data.DataRelation("CRMGrupyProduktow_CRMProdukty", new System.Data.DataColumn[] {
                         this.tableCRMGrupyProduktow.KodColumn}, new System.Data.DataColumn[] {
                         this.tableCRMProdukty.KodGrupyColumn}, false);
@@ -374,6 +422,14 @@ namespace CRM {
             return false;
         }
         
+        private bool ShouldSerializeXSlKthOdb() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXMediaOdb() {
+            return false;
+        }
+        
         private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -395,6 +451,10 @@ namespace CRM {
         public delegate void XZakladyRowChangeEventHandler(object sender, XZakladyRowChangeEvent e);
         
         public delegate void XWykazWalutRowChangeEventHandler(object sender, XWykazWalutRowChangeEvent e);
+        
+        public delegate void XSlKthOdbRowChangeEventHandler(object sender, XSlKthOdbRowChangeEvent e);
+        
+        public delegate void XMediaOdbRowChangeEventHandler(object sender, XMediaOdbRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -3411,6 +3471,638 @@ namespace CRM {
             }
             
             public XWykazWalutRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSlKthOdbDataTable : System.Data.TypedTableBase<XSlKthOdbRow> {
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyKth;
+            
+            private System.Data.DataColumn columnTypKth;
+            
+            private System.Data.DataColumn columnNaSkrKth;
+            
+            private System.Data.DataColumn columnNaKth1;
+            
+            internal XSlKthOdbDataTable() {
+                this.TableName = "XSlKthOdb";
+                this.InitClass();
+            }
+            
+            protected XSlKthOdbDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XSlKthOdbDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyKthColumn {
+                get {
+                    return this.columnSyKth;
+                }
+            }
+            
+            public System.Data.DataColumn TypKthColumn {
+                get {
+                    return this.columnTypKth;
+                }
+            }
+            
+            public System.Data.DataColumn NaSkrKthColumn {
+                get {
+                    return this.columnNaSkrKth;
+                }
+            }
+            
+            public System.Data.DataColumn NaKth1Column {
+                get {
+                    return this.columnNaKth1;
+                }
+            }
+            
+            public XSlKthOdbRow this[int index] {
+                get {
+                    return ((XSlKthOdbRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XSlKthOdbRowChangeEventHandler XSlKthOdbRowChanged;
+            
+            public event XSlKthOdbRowChangeEventHandler XSlKthOdbRowChanging;
+            
+            public event XSlKthOdbRowChangeEventHandler XSlKthOdbRowDeleted;
+            
+            public event XSlKthOdbRowChangeEventHandler XSlKthOdbRowDeleting;
+            
+            public void AddXSlKthOdbRow(XSlKthOdbRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XSlKthOdbRow AddXSlKthOdbRow(string SySlow, string SyKth, string TypKth, string NaSkrKth, string NaKth1) {
+                XSlKthOdbRow rowXSlKthOdbRow = ((XSlKthOdbRow)(this.NewRow()));
+                rowXSlKthOdbRow.ItemArray = new object[] {
+                        SySlow,
+                        SyKth,
+                        TypKth,
+                        NaSkrKth,
+                        NaKth1};
+                this.Rows.Add(rowXSlKthOdbRow);
+                return rowXSlKthOdbRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XSlKthOdbDataTable cln = ((XSlKthOdbDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XSlKthOdbDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyKth = this.Columns["SyKth"];
+                this.columnTypKth = this.Columns["TypKth"];
+                this.columnNaSkrKth = this.Columns["NaSkrKth"];
+                this.columnNaKth1 = this.Columns["NaKth1"];
+            }
+            
+            private void InitClass() {
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyKth = new System.Data.DataColumn("SyKth", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKth);
+                this.columnTypKth = new System.Data.DataColumn("TypKth", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypKth);
+                this.columnNaSkrKth = new System.Data.DataColumn("NaSkrKth", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaSkrKth);
+                this.columnNaKth1 = new System.Data.DataColumn("NaKth1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaKth1);
+                this.columnSySlow.AllowDBNull = false;
+                this.columnSyKth.AllowDBNull = false;
+            }
+            
+            public XSlKthOdbRow NewXSlKthOdbRow() {
+                return ((XSlKthOdbRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XSlKthOdbRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XSlKthOdbRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XSlKthOdbRowChanged != null)) {
+                    this.XSlKthOdbRowChanged(this, new XSlKthOdbRowChangeEvent(((XSlKthOdbRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XSlKthOdbRowChanging != null)) {
+                    this.XSlKthOdbRowChanging(this, new XSlKthOdbRowChangeEvent(((XSlKthOdbRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XSlKthOdbRowDeleted != null)) {
+                    this.XSlKthOdbRowDeleted(this, new XSlKthOdbRowChangeEvent(((XSlKthOdbRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XSlKthOdbRowDeleting != null)) {
+                    this.XSlKthOdbRowDeleting(this, new XSlKthOdbRowChangeEvent(((XSlKthOdbRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXSlKthOdbRow(XSlKthOdbRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSlKthOdbRow : System.Data.DataRow {
+            
+            private XSlKthOdbDataTable tableXSlKthOdb;
+            
+            internal XSlKthOdbRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXSlKthOdb = ((XSlKthOdbDataTable)(this.Table));
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableXSlKthOdb.SySlowColumn]));
+                }
+                set {
+                    this[this.tableXSlKthOdb.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyKth {
+                get {
+                    return ((string)(this[this.tableXSlKthOdb.SyKthColumn]));
+                }
+                set {
+                    this[this.tableXSlKthOdb.SyKthColumn] = value;
+                }
+            }
+            
+            public string TypKth {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlKthOdb.TypKthColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlKthOdb.TypKthColumn] = value;
+                }
+            }
+            
+            public string NaSkrKth {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlKthOdb.NaSkrKthColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlKthOdb.NaSkrKthColumn] = value;
+                }
+            }
+            
+            public string NaKth1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlKthOdb.NaKth1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlKthOdb.NaKth1Column] = value;
+                }
+            }
+            
+            public bool IsTypKthNull() {
+                return this.IsNull(this.tableXSlKthOdb.TypKthColumn);
+            }
+            
+            public void SetTypKthNull() {
+                this[this.tableXSlKthOdb.TypKthColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaSkrKthNull() {
+                return this.IsNull(this.tableXSlKthOdb.NaSkrKthColumn);
+            }
+            
+            public void SetNaSkrKthNull() {
+                this[this.tableXSlKthOdb.NaSkrKthColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaKth1Null() {
+                return this.IsNull(this.tableXSlKthOdb.NaKth1Column);
+            }
+            
+            public void SetNaKth1Null() {
+                this[this.tableXSlKthOdb.NaKth1Column] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XSlKthOdbRowChangeEvent : System.EventArgs {
+            
+            private XSlKthOdbRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XSlKthOdbRowChangeEvent(XSlKthOdbRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XSlKthOdbRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XMediaOdbDataTable : System.Data.TypedTableBase<XMediaOdbRow> {
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyKlucz;
+            
+            private System.Data.DataColumn columnIdMedia;
+            
+            private System.Data.DataColumn columnGrMedia;
+            
+            private System.Data.DataColumn columnZawartosc;
+            
+            private System.Data.DataColumn columnSyKth;
+            
+            internal XMediaOdbDataTable() {
+                this.TableName = "XMediaOdb";
+                this.InitClass();
+            }
+            
+            protected XMediaOdbDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XMediaOdbDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyKluczColumn {
+                get {
+                    return this.columnSyKlucz;
+                }
+            }
+            
+            public System.Data.DataColumn IdMediaColumn {
+                get {
+                    return this.columnIdMedia;
+                }
+            }
+            
+            public System.Data.DataColumn GrMediaColumn {
+                get {
+                    return this.columnGrMedia;
+                }
+            }
+            
+            public System.Data.DataColumn ZawartoscColumn {
+                get {
+                    return this.columnZawartosc;
+                }
+            }
+            
+            public System.Data.DataColumn SyKthColumn {
+                get {
+                    return this.columnSyKth;
+                }
+            }
+            
+            public XMediaOdbRow this[int index] {
+                get {
+                    return ((XMediaOdbRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XMediaOdbRowChangeEventHandler XMediaOdbRowChanged;
+            
+            public event XMediaOdbRowChangeEventHandler XMediaOdbRowChanging;
+            
+            public event XMediaOdbRowChangeEventHandler XMediaOdbRowDeleted;
+            
+            public event XMediaOdbRowChangeEventHandler XMediaOdbRowDeleting;
+            
+            public void AddXMediaOdbRow(XMediaOdbRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XMediaOdbRow AddXMediaOdbRow(string SySlow, string SyKlucz, string IdMedia, string GrMedia, string Zawartosc, string SyKth) {
+                XMediaOdbRow rowXMediaOdbRow = ((XMediaOdbRow)(this.NewRow()));
+                rowXMediaOdbRow.ItemArray = new object[] {
+                        SySlow,
+                        SyKlucz,
+                        IdMedia,
+                        GrMedia,
+                        Zawartosc,
+                        SyKth};
+                this.Rows.Add(rowXMediaOdbRow);
+                return rowXMediaOdbRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XMediaOdbDataTable cln = ((XMediaOdbDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XMediaOdbDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyKlucz = this.Columns["SyKlucz"];
+                this.columnIdMedia = this.Columns["IdMedia"];
+                this.columnGrMedia = this.Columns["GrMedia"];
+                this.columnZawartosc = this.Columns["Zawartosc"];
+                this.columnSyKth = this.Columns["SyKth"];
+            }
+            
+            private void InitClass() {
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyKlucz = new System.Data.DataColumn("SyKlucz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKlucz);
+                this.columnIdMedia = new System.Data.DataColumn("IdMedia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIdMedia);
+                this.columnGrMedia = new System.Data.DataColumn("GrMedia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGrMedia);
+                this.columnZawartosc = new System.Data.DataColumn("Zawartosc", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZawartosc);
+                this.columnSyKth = new System.Data.DataColumn("SyKth", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKth);
+                this.columnSySlow.AllowDBNull = false;
+                this.columnSyKlucz.AllowDBNull = false;
+                this.columnIdMedia.AllowDBNull = false;
+            }
+            
+            public XMediaOdbRow NewXMediaOdbRow() {
+                return ((XMediaOdbRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XMediaOdbRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XMediaOdbRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XMediaOdbRowChanged != null)) {
+                    this.XMediaOdbRowChanged(this, new XMediaOdbRowChangeEvent(((XMediaOdbRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XMediaOdbRowChanging != null)) {
+                    this.XMediaOdbRowChanging(this, new XMediaOdbRowChangeEvent(((XMediaOdbRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XMediaOdbRowDeleted != null)) {
+                    this.XMediaOdbRowDeleted(this, new XMediaOdbRowChangeEvent(((XMediaOdbRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XMediaOdbRowDeleting != null)) {
+                    this.XMediaOdbRowDeleting(this, new XMediaOdbRowChangeEvent(((XMediaOdbRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXMediaOdbRow(XMediaOdbRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XMediaOdbRow : System.Data.DataRow {
+            
+            private XMediaOdbDataTable tableXMediaOdb;
+            
+            internal XMediaOdbRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXMediaOdb = ((XMediaOdbDataTable)(this.Table));
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableXMediaOdb.SySlowColumn]));
+                }
+                set {
+                    this[this.tableXMediaOdb.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyKlucz {
+                get {
+                    return ((string)(this[this.tableXMediaOdb.SyKluczColumn]));
+                }
+                set {
+                    this[this.tableXMediaOdb.SyKluczColumn] = value;
+                }
+            }
+            
+            public string IdMedia {
+                get {
+                    return ((string)(this[this.tableXMediaOdb.IdMediaColumn]));
+                }
+                set {
+                    this[this.tableXMediaOdb.IdMediaColumn] = value;
+                }
+            }
+            
+            public string GrMedia {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMediaOdb.GrMediaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMediaOdb.GrMediaColumn] = value;
+                }
+            }
+            
+            public string Zawartosc {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMediaOdb.ZawartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMediaOdb.ZawartoscColumn] = value;
+                }
+            }
+            
+            public string SyKth {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMediaOdb.SyKthColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMediaOdb.SyKthColumn] = value;
+                }
+            }
+            
+            public bool IsGrMediaNull() {
+                return this.IsNull(this.tableXMediaOdb.GrMediaColumn);
+            }
+            
+            public void SetGrMediaNull() {
+                this[this.tableXMediaOdb.GrMediaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZawartoscNull() {
+                return this.IsNull(this.tableXMediaOdb.ZawartoscColumn);
+            }
+            
+            public void SetZawartoscNull() {
+                this[this.tableXMediaOdb.ZawartoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyKthNull() {
+                return this.IsNull(this.tableXMediaOdb.SyKthColumn);
+            }
+            
+            public void SetSyKthNull() {
+                this[this.tableXMediaOdb.SyKthColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XMediaOdbRowChangeEvent : System.EventArgs {
+            
+            private XMediaOdbRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XMediaOdbRowChangeEvent(XMediaOdbRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XMediaOdbRow Row {
                 get {
                     return this.eventRow;
                 }

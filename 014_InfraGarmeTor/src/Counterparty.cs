@@ -653,7 +653,9 @@ LEFT OUTER JOIN AdresyEMail_CTE
             Sequential,
             WgPrzedzialow,
             // the name the modules (Faktura) use for Sequential
-            ciagla = Sequential
+            ciagla = Sequential,
+            // the name CRM (FrmZamowDM) uses for Sequential
+            KolejnyWolny = Sequential
         }
 
         /// <summary>

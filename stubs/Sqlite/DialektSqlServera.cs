@@ -1,7 +1,8 @@
 // Stand-in for SQL Server (part of SqliteDostepBd): a light rewrite of the SQL Server dialect of the
 // project's SQL into SQLite's, done on tokens so that text inside string literals is never touched.
 // What it rewrites, and nothing more:
-//   N'..' -> '..';  dbo. / [dbo]. dropped;  @@IDENTITY, SCOPE_IDENTITY() -> last_insert_rowid();  @@ROWCOUNT -> changes()
+//   N'..' -> '..';  'yyyy-MM-dd' after a comparison (=, <, <=, >, >=, <>) -> 'yyyy-MM-dd 00:00:00.000' (SQL Server reads
+//   it as that day's midnight; a datetime is held here as text with its time);  dbo. / [dbo]. dropped;  @@IDENTITY, SCOPE_IDENTITY() -> last_insert_rowid();  @@ROWCOUNT -> changes()
 //   ISNULL( -> ifnull(;  LEFT( / RIGHT( -> sqlserver_left( / sqlserver_right(
 //   DATEPART/DATEADD/DATEDIFF(part, ..) -> part as text (DATEPART of a weekday or week also gets DATEFIRST)
 //   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
@@ -43,6 +44,8 @@ namespace Infra.Bazy
         private static readonly ConcurrentDictionary<string, string> przepisane = new ConcurrentDictionary<string, string>();
 
         private static readonly HashSet<string> typy = Zbior("char varchar nchar nvarchar text ntext sysname int integer bigint smallint tinyint bit decimal numeric money smallmoney float real datetime datetime2 smalldatetime date time uniqueidentifier");
+        private static readonly Regex dataBezGodziny = new Regex(@"^'\d{4}-\d{2}-\d{2}'$");
+        private static readonly HashSet<string> porownania = new HashSet<string> { "=", "<", "<=", ">", ">=", "<>", "!=" };
         private static readonly HashSet<string> typyTekstowe = Zbior("char varchar nchar nvarchar text ntext sysname");
         private static readonly HashSet<string> funkcjeTekstowe = Zbior("ltrim rtrim trim upper lower sqlserver_left sqlserver_right substring substr replace str space char nchar stuff reverse format concat");
         private static readonly HashSet<string> funkcjeZastepcze = Zbior("ifnull coalesce iif nullif");
@@ -242,6 +245,11 @@ namespace Infra.Bazy
                 if (k.R == R.Nazwa && (k.T == "N" || k.T == "n") && i + 1 < t.Count && t[i + 1].R == R.Napis)
                 {
                     t.RemoveAt(i--);
+                }
+                else if (k.R == R.Napis && dataBezGodziny.IsMatch(k.T) && Poprz(t, i) >= 0 && t[Poprz(t, i)].R == R.Znak
+                    && porownania.Contains(t[Poprz(t, i)].T))
+                {
+                    t[i] = new Tok(R.Napis, k.T.Insert(11, " 00:00:00.000"));
                 }
                 else if (Slowo(t, i, "information_schema") && Znak(t, n, ".") && Nast(t, n) < t.Count && informationSchema.ContainsKey(Bez(t[Nast(t, n)].T)))
                 {

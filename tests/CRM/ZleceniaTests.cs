@@ -1,0 +1,93 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CRM;
+using Xunit;
+
+namespace Infra.Tests.CRM
+{
+    /// <summary>
+    /// Zlecenia (CntrlZlecenia), zamówienia kontrahentów (CntrlZamow), parametry produktów i wzorce Pismaka z menu
+    /// za logowaniem; zmiana statusu zlecenia w jego oknie z wpisem historii.
+    /// </summary>
+    public class ZleceniaTests : CRMBaza
+    {
+        public ZleceniaTests()
+        {
+            new Infra.GarmeTor.XOkresy(1, new DateTime(DateTime.Today.Year, 1, 1), new DateTime(DateTime.Today.Year, 12, 31), "Rok", "JAN", DateTime.Now, "JAN", DateTime.Now).Dodaj();
+            foreach (string s in new[] { "NOW|Nowe", "PRD|W produkcji" })
+                baza.PolBezW("insert into CRMStatusyRealizacji(StatusSymbol, Nazwa, CzyMailPrzyStarcie, Oper, DataCzas) values (@0, @1, @2, 'JAN', GetDate())",
+                    s.Split('|')[0], DbType.AnsiString, 3, s.Split('|')[1], DbType.AnsiString, s.Length, false, DbType.Boolean, 1);
+            new CRMGrupyProduktow { kod = "OKNA", kodNum = 1, nazwa = "Okna" }.Dopisz();
+            new CRMProdukty { kodGrupy = "OKNA", kodProduktu = "O-100", nazwa = "Okno uchylne", jednMiary = "szt", okresOVat = 1, pozVat = "23", wyliczCene = false }.Dopisz();
+        }
+
+        private static CRMZlecNag ZlecenieZDwiemaPozycjami()
+        {
+            CRMZlecNag zlec = new CRMZlecNag { nrZlec = "Z/7/2024", nrZlecNumer = 7, kodGrupyProduktow = "OKNA", dataZlec = DateTime.Today, statusRealizacji = "NOW", okresO = 1, syWaluty = "PLN" };
+            Assert.True(zlec.Dopisz());
+            new CRMZlecPoz { nrZlec = "Z/7/2024", lp = 1, kodGrupyProduktow = "OKNA", kodProduktu = "O-100", ilosc = 2, cena = 450m, czyCenaBrutto = false, okresOVat = 1, pozVat = "23" }.Dopisz();
+            new CRMZlecPoz { nrZlec = "Z/7/2024", lp = 2, kodGrupyProduktow = "OKNA", kodProduktu = "O-100", ilosc = 1, cena = 899.99m, czyCenaBrutto = false, okresOVat = 1, pozVat = "23" }.Dopisz();
+            return zlec;
+        }
+
+        [Fact]
+        public void Zlecenia_PokazSlownik_ZlecenieZPozycjami()
+        {
+            ZlecenieZDwiemaPozycjami();
+
+            Assert.Equal(new[] { "Z/7/2024|Nowe|Okna|PLN" }, WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec", "StatusNazwa", "NazwaGrupyProduktow", "SyWaluty"));
+            // Pozycje zlecenia (siatka pod zleceniami: relacja CRMZlecNag_CRMZlecPoz) z nazwą produktu.
+            DSZlecenia ds = new CntrlZlecenia(upr).DajDaneDoGrida(new DSZlecenia(), "Z/7/2024");
+            Assert.Equal(new[] { "1|Okno uchylne", "2|Okno uchylne" }, ds.CRMZlecNag[0].GetCRMZlecPozRows().Select(p => p.Lp + "|" + p.NazwaProduktu).ToArray());
+        }
+
+        [Fact]
+        public void ZmianaStatusu_WOknieStatusu_ZapisIHistoria()
+        {
+            CRMZlecNag zlec = ZlecenieZDwiemaPozycjami();
+            Func<Exception> blad = GdyOkno("FrmZleceniaStatus", f =>
+            {
+                Pole<ComboBox>(f, "cbStatusy").SelectedValue = "PRD";
+                Wywolaj(f, "btnOk_Click");
+            });
+
+            CRMZlecNag wynik = new CntrlZlecenia(upr).Status(zlec, null);
+
+            Assert.Null(blad());
+            Assert.Equal("PRD", CRMZlecNag.DajObiekt("Z/7/2024").statusRealizacji);
+            DSZleceniaHistoria hist = new DSZleceniaHistoria();
+            new CntrlZlecenia(upr).DajHistorie("Z/7/2024", hist);
+            Assert.Equal("Zmiana statusu.  Status: W produkcji", Assert.Single(hist.CRMZlecHistoria).Opis);
+        }
+
+        [Fact]
+        public void ZamowieniaKontrahentow_PokazSlownik()
+        {
+            Assert.True(new CRMZamow { nrZamowNumer = 1, nrZamowKth = "ZK/1", sySlow = "KTH", syKth = "K001", opis = "Okna do biura", dataZamow = DateTime.Today, terminZamow = DateTime.Today.AddDays(14), okresO = 1 }.Dopisz());
+
+            Assert.Equal(new[] { "ZK/1|Okna do biura" }, WierszeOkna("CntrlZamow", "FrmZamow", "NrZamowKth", "Opis"));
+        }
+
+        [Fact]
+        public void ParametryProduktow_CenaWyliczana_ParametryCenyIWaluty()
+        {
+            new CRMProdukty { kodGrupy = "OKNA", kodProduktu = "O-200", nazwa = "Okno stałe", jednMiary = "szt", okresOVat = 1, pozVat = "23", wyliczCene = true }.Dopisz();
+            new CRMProduktyPar { kodGrupy = "OKNA", kodProduktu = "O-100", kod = "SZER", lpPrezentacji = 1, nazwa = "Szerokość", typ = 'W', typWartosci = 'N', precyzja = 0 }.Dopisz();
+
+            // Dane okna parametrów (jego kontroler): produkt z ceną wyliczaną dostaje parametry ceny i waluty.
+            DSCRMProduktyPar ds = new CntrlCRMProduktyPar(upr).GetData(new DSCRMProduktyPar());
+            Assert.Equal(new[] { "O-100|SZER|Wprowadzana|Numeryczna", "O-200|ZZZ_CENA|Obliczana|Numeryczna", "O-200|ZZZ_WALUTA|Wprowadzana|Alfabetyczna" },
+                ds.CRMProduktyPar.Select(p => p.KodProduktu + "|" + p.Kod + "|" + p.TypStr + "|" + p.TypWartosciStr).OrderBy(x => x).ToArray());
+        }
+
+        [Fact]
+        public void Pismak_DefiniujWzorce_BezParametrowInfra()
+        {
+            Uruchom("CntrlPismakDok", "DefiniujWzorce");
+
+            Assert.Equal("Proszę zainstalować parametry domyślne systemu INFRA", Assert.Single(komunikaty));
+        }
+    }
+}
