@@ -655,7 +655,9 @@ LEFT OUTER JOIN AdresyEMail_CTE
             // the name the modules (Faktura) use for Sequential
             ciagla = Sequential,
             // the name InfraErp uses: the next symbol padded to the user symbol length (dlSymbUzyt)
-            WGDlSymbUzyt = Sequential
+            WGDlSymbUzyt = Sequential,
+            // the name CRM (FrmZamowDM) uses for Sequential
+            KolejnyWolny = Sequential
         }
 
         /// <summary>
