@@ -202,7 +202,7 @@ namespace Infra.Czynsze
                 }
 
                 // Items outside the premises type, zone or building are left out.
-                if (czSkladnik.CzyKodBudynku(czLokaleRow.TypZasobu) && czSkladnik.CzyStrefa(czBudynek.strefa) && czSkladnik.CzyKodBudynku(czLokaleRow.KodBudynku))
+                if (czSkladnik.CzyTypLokalu(czLokaleRow.TypZasobu) && czSkladnik.CzyStrefa(czBudynek.strefa) && czSkladnik.CzyKodBudynku(czLokaleRow.KodBudynku))
                 {
                     // Without an algorithm, or with one not listed below, the quantity stays 1.
                     decimal ilosc = 1;

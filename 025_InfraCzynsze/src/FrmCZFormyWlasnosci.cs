@@ -28,6 +28,7 @@ namespace Infra.Czynsze
             cntrl = pCntrl;
             Text = "Czynsze: Formy własności";
             ClientSize = new Size(520, 360);
+            dgMain.Name = "dgMain";
             dgMain.SetBounds(8, 8, 504, 304);
             dgMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             dgMain.ReadOnly = true;

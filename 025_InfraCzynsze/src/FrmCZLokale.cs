@@ -27,6 +27,7 @@ namespace Infra.Czynsze
             cntrl = pCntrl;
             Text = "Czynsze: Lokale";
             ClientSize = new Size(760, 420);
+            dgMain.Name = "dgMain";
             dgMain.SetBounds(8, 8, 744, 366);
             dgMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             dgMain.ReadOnly = true;

@@ -32,6 +32,7 @@ namespace Infra.Czynsze
             cbxSlownik.SetBounds(8, 8, 400, 24);
             cbxSlownik.DropDownStyle = ComboBoxStyle.DropDownList;
             cbxSlownik.SelectedIndexChanged += (s, e) => Filtruj();
+            dgMain.Name = "dgMain";
             dgMain.SetBounds(8, 40, 584, 312);
             dgMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             dgMain.ReadOnly = true;

@@ -26,6 +26,7 @@ namespace Infra.Czynsze
             cntrl = pCntrl;
             Text = "Ustalenie wymiaru czynszu";
             ClientSize = new Size(760, 420);
+            dgMain.Name = "dgMain";
             dgMain.SetBounds(8, 8, 744, 370);
             dgMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             dgMain.ReadOnly = true;

@@ -35,6 +35,7 @@ namespace Infra.Czynsze
             dtpData.SetBounds(180, 8, 140, 24);
             dtpData.Format = DateTimePickerFormat.Short;
             dtpData.Value = cntrl.vDataZmianyWymiaru;
+            dgMain.Name = "dgMain";
             dgMain.SetBounds(8, 40, 804, 370);
             dgMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             dgMain.AllowUserToAddRows = false;

@@ -25,6 +25,12 @@ namespace Infra.Czynsze
         public CZLokatorzy lokator;
         private XSlKth vKontrahent;
 
+        /// <summary>Instance for a menu function, as Infra.exe's MethodInvoker asks for it.</summary>
+        public static RentDocumentController DajUchwyt(Uprawnienia upr)
+        {
+            return new RentDocumentController(upr);
+        }
+
         public RentDocumentController(Uprawnienia upr)
         {
             this.Permissions = upr;

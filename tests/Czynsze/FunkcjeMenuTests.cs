@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infra.Formy;
+using Xunit;
+
+namespace Infra.Tests.Czynsze
+{
+    /// <summary>
+    /// Funkcje menu Czynsze.xml tak, jak uruchamia je Infra.exe: DajUchwyt(upr), potem metoda; każda
+    /// otwiera swoje okno z wierszami z bazy zastępczej.
+    /// </summary>
+    public class FunkcjeMenuTests : CzynszeBaza
+    {
+        public FunkcjeMenuTests()
+        {
+            baza.PolBezW("insert into CZFormyWlasnosci(KodFormyWlasnosci, NazwaFormyWlasnosci) values ('GM', 'Gminna')");
+            baza.PolBezW("insert into CZGrupySkladnikow(TypGrupy, GrupaSkladnikow, NzGrupy) values ('F', 'CZ', 'Czynsz')");
+            baza.PolBezW("insert into CZZarzadcy(KodBudynku, ZarzadcaNazwa) values ('B1', 'ZGM Opole')");
+            baza.PolBezW("insert into CZParGlob(SyParam, WartoscParam) values ('FAREJNIEFIRMA', 'CZ'), ('FAREJDOTAC', 'CD'), ('FAREJFIRMA', 'CF')");
+            Lokal("1", 48.50m, 1m);
+            Skladnik("CZYN", "G", 2, 4.10m);
+        }
+
+        /// <summary>Funkcja menu, nazwa okna, które otwiera, i najmniejsza liczba wierszy jego siatki dgMain (-1: okno bez niej).</summary>
+        [Theory]
+        [InlineData("CntrlCZFormyWlasnosci", "PokazSlownik", "FrmCZFormyWlasnosci", 1)]
+        [InlineData("CntrlCZGrupySkladnikow", "PokazSlownik", "FrmCZGrupySkladnikow", 1)]
+        [InlineData("CntrlCZLokale", "PokazSlownik", "FrmCZLokale", 1)]
+        [InlineData("CntrlCZLokale", "Wydruk01", "FrmCZLokaleWydruk01Wybor", -1)]
+        [InlineData("CntrlCZLokale", "Wydruk02", "FrmCZLokaleWydruk01Wybor", -1)]
+        [InlineData("CntrlCZSkladniki", "PokazSlownik", "FrmCZSkladniki", 1)]
+        [InlineData("CntrlCZSkladniki", "ADMKopiujSkladniki", "FrmADMKopiujSkladniki", -1)]
+        [InlineData("CntrlCZZarzadcy", "PokazSlownik", "FrmCZZarzadcy", 1)]
+        [InlineData("CntrlUstalenieWymiaruCzynszu", "PokazSlownik", "FrmCZWymiarLokatora_Start", 1)]
+        [InlineData("CntrlUstalenieWymiaruCzynszu", "ObliczMcNaleznosc", "FrmObliczMcNaleznosci", -1)]
+        [InlineData("CntrlUstalenieWymiaruCzynszu", "Aneksy", "FrmAneksy", -1)]
+        public void FunkcjaMenu_OtwieraOkno(string klasa, string metoda, string okno, int wiersze)
+        {
+            string otwarte = null;
+            int liczba = -1;
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
+                if (f == null)
+                    return;
+                zegar.Stop();
+                try
+                {
+                    otwarte = f.GetType().Name;
+                    Control siatka = f.Controls.Find("dgMain", true).FirstOrDefault();
+                    if (siatka is DataGridView)
+                        liczba = ((DataGridView)siatka).Rows.Count;
+                    else if (siatka is InfraFlexGrid)
+                        liczba = ((BindingSource)((InfraFlexGrid)siatka).DataSource).Count;
+                }
+                catch (Exception ex) { blad = ex; }
+                f.Close();
+            };
+            zegar.Start();
+            Type t = typeof(Infra.Czynsze.CntrlCZParGlob).Assembly.GetType("Infra.Czynsze." + klasa);
+            object uchwyt = t.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            t.GetMethod(metoda, Type.EmptyTypes).Invoke(uchwyt, null);
+            zegar.Dispose();
+            Assert.Null(blad);
+            Assert.Equal(okno, otwarte);
+            Assert.True(liczba >= wiersze, "wierszy: " + liczba);
+        }
+    
+        [Fact]
+        public void DefiniujWzorce_BezParametruPolaczeniaZDokumentami_Komunikat()
+        {
+            Infra.Czynsze.RentDocumentController.DajUchwyt(upr).DefiniujWzorce();
+            Assert.Contains(komunikaty, k => k.StartsWith("Proszę zainstalować parametry domyślne systemu INFRA"));
+        }
+    }
+}
