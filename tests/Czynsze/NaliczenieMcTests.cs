@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Czynsze;
+using Xunit;
+
+namespace Infra.Tests.Czynsze
+{
+    /// <summary>
+    /// Obliczenie opłat za miesiąc (CntrlUstalenieWymiaruCzynszu.ObliczLokatoraZaMc, z okna "Obliczenie opłat za
+    /// miesiąc"): z zapisanego wymiaru lokatora naliczenie CZNaliczeniaMc i dokument sprzedaży w Faktura.dll.
+    /// </summary>
+    public class NaliczenieMcTests : CzynszeBaza
+    {
+        [Fact]
+        public void DwaLokale_NaliczenieZaMarzecIFakturaZWymiaru()
+        {
+            baza.PolBezW("insert into CZParGlob(SyParam, WartoscParam) values ('CZYWSPSTBAZOWEJTOSTANDARD', '1'), ('ZAOKRSTBAZOWEJPOWSPKOR', '1'), ('FAREJNIEFIRMA', 'CZ'), ('FAREJDOTAC', 'CD'), ('FASPOSZAPZAW', 'P')");
+            baza.PolBezW("insert into FARejFakt(RejestrFaktur, Nazwa, SposobNumeracji, RejFiskal, OdBrutto, RejWalut, Zaliczki, RejKorekt, NrWlasny, IleNaWskaznik, WspolnaNumeracja) values ('CZ', 'Czynsze', 'M', 0, 0, 0, 0, 0, 0, 0, 0), ('CD', 'Dotacje', 'M', 0, 0, 0, 0, 0, 0, 0, 0)");
+            baza.PolBezW("insert into FAParGlob(SyParam, WartoscParam) values ('MIEJSCEFAK', 'Opole')");
+            baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin) values ('P', 'Przelew', 1)");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, PlaciVAT, IdMiejscowosc, IdPocztaMiejsc) values ('LOK', 'K1', 'Kowalski', 'Jan Kowalski', 0, 0, 0), ('LOK', 'K2', 'Nowak', 'Anna Nowak', 0, 0, 0)");
+            Lokal("1", 48.50m, 1.00m);
+            Lokal("2", 61.25m, 1.20m);
+            baza.PolBezW("update CZLokale set Kondygnacja=1, IloscIzb=2, IloscPomDodat=0, PowOgolem=PowUzyt, PowMieszkalna=PowUzyt, PowGarazy=0, PowGrzewcza=PowUzyt, PowKomorek=0, PowPiwnic=0, PowDodatkowa=0, PowReklamy=0");
+            baza.PolBezW("update CZLokatorzy set NajemcaSySlow='LOK', NajemcaSyKth=case NrLokalu when '1' then 'K1' else 'K2' end");
+            Skladnik("BAZA", "B", 16, 4.10m);
+            Skladnik("CZYN", "G", 2, null);
+
+            // Wymiar na 1 marca zapisany dla obu lokali, jak okno wymiaru lokatora.
+            CntrlUstalenieWymiaruCzynszu cntrl = CntrlUstalenieWymiaruCzynszu.DajUchwyt(upr);
+            DateTime data = new DateTime(2024, 3, 1);
+            foreach (string nr in new[] { "1", "2" })
+            {
+                RentMeasureDataSet ds = new RentMeasureDataSet { EnforceConstraints = false };
+                CZLokale.DajWszystkoMiastoUlicaBudynek(0, 0, "*", ds);
+                cntrl.czLokaleRow = ds.CZLokale.Single(l => l.NrLokalu == nr);
+                cntrl.DopiszPierwszeWymiary(data, ds);
+                cntrl.DopiszGlobalneWymiary(data, ds);
+                foreach (RentMeasureDataSet.CZWymiaryRow w in ds.CZWymiary.Rows)
+                    CZWymiary.DataRow2CZWymiary(w).Dopisz();
+            }
+
+            // Błędy ObliczLokatoraZaMc idą do MessageBox: zegar je zapisuje i zamyka.
+            List<string> okna = new List<string>();
+            Timer zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+                {
+                    okna.Add(f.Text + ": " + string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(p => p.FieldType == typeof(string)).Select(p => p.GetValue(f))));
+                    f.Close();
+                }
+            };
+            zegar.Start();
+            foreach (string nr in new[] { "1", "2" })
+            {
+                CZLokatorzy lokator = CZLokatorzy.DajObiekt("B1", "1", nr, 1);
+                bool wynik = cntrl.ObliczLokatoraZaMc(2024, 3, new DateTime(2024, 3, 1), new DateTime(2024, 3, 15), true, "", lokator, CZLokale.GetObject("B1", "1", nr));
+                Assert.True(wynik, string.Join("; ", okna));
+            }
+            zegar.Dispose();
+
+            DataTable nal = baza.PolDajDT_DA("select NrLokalu, WartoscNetto, WartoscBrutto from CZNaliczeniaMc where Rok=2024 and Mc=3 and KodSkladnika='CZYN' order by NrLokalu");
+            Assert.Equal(new[] { "1|198.85|214.76", "2|301.35|325.46" },
+                nal.Rows.Cast<DataRow>().Select(r => r["NrLokalu"] + "|" + Convert.ToDecimal(r["WartoscNetto"]).ToString(CultureInfo.InvariantCulture) + "|" + Convert.ToDecimal(r["WartoscBrutto"]).ToString(CultureInfo.InvariantCulture)).ToArray());
+            DataTable fak = baza.PolDajDT_DA("select RejestrFaktur, PlatnikSyKth from FAFaktNag where RokSprzedazy=2024 and MiesiacSprzedazy=3 order by PlatnikSyKth");
+            Assert.Equal(new[] { "CZ|K1", "CZ|K2" }, fak.Rows.Cast<DataRow>().Select(r => r["RejestrFaktur"] + "|" + r["PlatnikSyKth"]).ToArray());
+        }
+    }
+}
