@@ -5797,6 +5797,10 @@ namespace Faktura {
             
             private System.Data.DataColumn columnZaplaty;
             
+            private System.Data.DataColumn columnSporzadzil;
+            
+            private System.Data.DataColumn columnSprzedawca;
+            
             internal FAFaktNagDataTable() {
                 this.TableName = "FAFaktNag";
                 this.InitClass();
@@ -6226,6 +6230,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn SporzadzilColumn {
+                get {
+                    return this.columnSporzadzil;
+                }
+            }
+            
+            public System.Data.DataColumn SprzedawcaColumn {
+                get {
+                    return this.columnSprzedawca;
+                }
+            }
+            
             public FAFaktNagRow this[int index] {
                 get {
                     return ((FAFaktNagRow)(this.Rows[index]));
@@ -6310,7 +6326,9 @@ namespace Faktura {
                         string Oper, 
                         System.DateTime DataCzas, 
                         int IleDniPoTerm, 
-                        decimal Zaplaty) {
+                        decimal Zaplaty, 
+                        string Sporzadzil, 
+                        string Sprzedawca) {
                 FAFaktNagRow rowFAFaktNagRow = ((FAFaktNagRow)(this.NewRow()));
                 rowFAFaktNagRow.ItemArray = new object[] {
                         RejestrFaktur,
@@ -6378,7 +6396,9 @@ namespace Faktura {
                         Oper,
                         DataCzas,
                         IleDniPoTerm,
-                        Zaplaty};
+                        Zaplaty,
+                        Sporzadzil,
+                        Sprzedawca};
                 this.Rows.Add(rowFAFaktNagRow);
                 return rowFAFaktNagRow;
             }
@@ -6468,6 +6488,8 @@ namespace Faktura {
                 this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnIleDniPoTerm = this.Columns["IleDniPoTerm"];
                 this.columnZaplaty = this.Columns["Zaplaty"];
+                this.columnSporzadzil = this.Columns["Sporzadzil"];
+                this.columnSprzedawca = this.Columns["Sprzedawca"];
             }
             
             private void InitClass() {
@@ -6603,6 +6625,10 @@ namespace Faktura {
                 this.Columns.Add(this.columnIleDniPoTerm);
                 this.columnZaplaty = new System.Data.DataColumn("Zaplaty", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZaplaty);
+                this.columnSporzadzil = new System.Data.DataColumn("Sporzadzil", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSporzadzil);
+                this.columnSprzedawca = new System.Data.DataColumn("Sprzedawca", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSprzedawca);
                 this.Constraints.Add(new System.Data.UniqueConstraint("FAFaktNagKey", new System.Data.DataColumn[] {
                                 this.columnRejestrFaktur,
                                 this.columnNrFaktury,
@@ -7573,6 +7599,34 @@ namespace Faktura {
                 }
             }
             
+            public string Sporzadzil {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktNag.SporzadzilColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktNag.SporzadzilColumn] = value;
+                }
+            }
+            
+            public string Sprzedawca {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAFaktNag.SprzedawcaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAFaktNag.SprzedawcaColumn] = value;
+                }
+            }
+            
             public bool IsFormatNumeruFakturyNull() {
                 return this.IsNull(this.tableFAFaktNag.FormatNumeruFakturyColumn);
             }
@@ -8067,6 +8121,22 @@ namespace Faktura {
             
             public void SetZaplatyNull() {
                 this[this.tableFAFaktNag.ZaplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSporzadzilNull() {
+                return this.IsNull(this.tableFAFaktNag.SporzadzilColumn);
+            }
+            
+            public void SetSporzadzilNull() {
+                this[this.tableFAFaktNag.SporzadzilColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSprzedawcaNull() {
+                return this.IsNull(this.tableFAFaktNag.SprzedawcaColumn);
+            }
+            
+            public void SetSprzedawcaNull() {
+                this[this.tableFAFaktNag.SprzedawcaColumn] = System.Convert.DBNull;
             }
             
             public FAFaktPozRow[] GetFAFaktPozRows() {

@@ -95,7 +95,7 @@ namespace Faktura
                 grid.Cols["Zaplaty"].Visible = false;
                 grid.Cols["IleDniPoTerm"].Visible = false;
                 this.btnZaplaty.Visible = false;
-                menuPodstawowe.Items["Raporty"].Visible = false;
+                menuPodstawowe.Items["raporty"].Visible = false;
             }
 
             if (FAParGlob.DajObiekt("CZYTAJSPRZEDAWCA").wartoscParam != "T")

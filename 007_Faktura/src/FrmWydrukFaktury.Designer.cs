@@ -112,7 +112,6 @@ namespace Faktura
             this.bdsMagicWrd.AllowNew = false;
             this.bdsMagicWrd.DataMember = "Wzorce";
             this.bdsMagicWrd.DataSource = this.dsMagicWord;
-            this.bdsMagicWrd.Sort = "Lp, Symbol";
             // 
             // dsMagicWord
             // 
@@ -768,6 +767,7 @@ namespace Faktura
             this.Shown += new System.EventHandler(this.FrmWydrukFaktury_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.bdsMagicWrd)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsMagicWord)).EndInit();
+            this.bdsMagicWrd.Sort = "Lp, Symbol";
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cbWzorzec)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsRejFakt)).EndInit();

@@ -100,7 +100,7 @@ namespace Infra.Tests.Faktura
         }
 
         /// <summary>Faktura z dwiema pozycjami zapisana przez kontroler tak, jak zapisuje ją okno wystawiania (OK).</summary>
-        protected FAFaktNag Wystaw(int nr = 0, int mies = 3)
+        protected FAFaktNag Wystaw(int nr = 0, int mies = 3, Action<DSFaktNagPoz> pozycje = null)
         {
             CntrlWystawianieFaktur c = CntrlWystawianieFaktur.DajUchwyt(upr);
             c.ds = new DSFaktNagPoz();
@@ -108,8 +108,13 @@ namespace Infra.Tests.Faktura
             c.faFaktNagDodInfo = new FAFaktNagDodInfo { rozliczonaZaliczka = false, oper = "JAN", dataCzas = DateTime.Now };
             // Nagłówek w zbiorze okna, jak przed dopisaniem pozycji w oknie wystawiania.
             c.DopiszNaglowekFaktury();
-            Pozycja(c.ds, "Papier A4", 3, 10.15m, 23);
-            Pozycja(c.ds, "Książka", 2, 19.99m, 8);
+            if (pozycje != null)
+                pozycje(c.ds);
+            else
+            {
+                Pozycja(c.ds, "Papier A4", 3, 10.15m, 23);
+                Pozycja(c.ds, "Książka", 2, 19.99m, 8);
+            }
             if (!c.ZapiszFakture(true, null))
                 throw new InvalidOperationException("Faktura nie zapisana: " + string.Join(" | ", komunikaty));
             return c.faFaktNag;

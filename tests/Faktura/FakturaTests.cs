@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using Faktura;
 using Infra.Formy;
@@ -138,6 +140,88 @@ namespace Infra.Tests.Faktura
             FAKorPoz q1 = ds.Tables["FAKorPoz"].Rows.Cast<DataRow>().Select(FAKorPoz.DataRow2FAKorPoz).Single(p => p.lp == 1);
             Assert.Equal(-10.15m, q1.nettoWartosc);
             Assert.Equal(-2.34m, q1.vatWartosc);
+        }
+
+        [Fact]
+        public void WystawianieFaktur_DwiePozycjeZOknaPozycji_FakturaNaLiscieFaktur()
+        {
+            baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'FK', 'JAN')");
+            // Katalog kontrahentów okna (zapytanie z PIVOT, którego SQLite nie czyta): płatnik K/100 z bazy.
+            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = InfraKthCombo.DostawcaKatalogu;
+            InfraKthCombo.DostawcaKatalogu = s => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "K", SyKth = "100", NazwaSkr = baza.PolDajStr("select NaSkrKth from XSlKth where SyKth='100'") } };
+            var bledy = new List<Func<Exception>>();
+            // Pozycja poza cennikiem (jedyny "cennik" pustej bazy) tak, jak wpisuje ją użytkownik: nazwa, stawka VAT, cena i ilość (wyjście z pola liczy kwoty), OK.
+            Action<string, float, decimal, decimal> pozycja = (nazwa, vat, cena, ilosc) => bledy.Add(GdyOkno<FrmWystawianieFakturDM>(dm =>
+            {
+                Pole<TextBox>(dm, "tbxNazwa1").Text = nazwa;
+                Pole<ComboBox>(dm, "cbProcVAT").SelectedValue = vat;
+                foreach (var p in new[] { Tuple.Create("tbnCena", cena), Tuple.Create("tbnIlosc", ilosc) })
+                {
+                    InfraNumericEdit pole = Pole<InfraNumericEdit>(dm, p.Item1);
+                    pole.Value = p.Item2;
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pole, new object[] { EventArgs.Empty });
+                }
+                Pole<Button>(dm, "btnOk").PerformClick();
+            }));
+            bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
+            {
+                Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
+                Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
+                pozycja("Papier A4", 23f, 10.15m, 3);
+                dopisz.PerformClick();
+                pozycja("Książka", 8f, 19.99m, 2);
+                dopisz.PerformClick();
+                if (Pole<DSFaktNagPoz>(f, "ds").FAFaktPoz.Count != 2)
+                    throw new InvalidOperationException("Pozycji: " + Pole<DSFaktNagPoz>(f, "ds").FAFaktPoz.Count + " " + string.Join(" | ", komunikaty));
+                Pole<Button>(f, "btnOk").PerformClick();
+            }));
+            try { Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz"); }
+            finally { InfraKthCombo.DostawcaKatalogu = katalog; }
+
+            DataTable lista = null;
+            bledy.Add(GdyOkno<FrmListaFaktur>(f => lista = Pole<DSFaktNagPoz>(f, "ds").FAFaktNag.Copy()));
+            Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien");
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Empty(komunikaty);
+            DataRow r = lista.Rows.Cast<DataRow>().Single();
+            Assert.Equal("FV", r["RejestrFaktur"]);
+            Assert.Equal(1, r["NrFaktury"]);
+            Assert.Equal("100", r["PlatnikSyKth"]);
+            // 3 x 10,15 = 30,45 + VAT 23% 7,00; 2 x 19,99 = 39,98 + VAT 8% 3,20
+            Assert.Equal(80.63m, r["WalutaKwota"]);
+        }
+
+        [Fact]
+        public void WydrukFaktury_SumyWgStawek_VatZaokraglanyNaPozycjachIDodawany()
+        {
+            FAFaktNag faktura = Wystaw(0, 3, ds =>
+            {
+                for (int i = 0; i < 3; i++)
+                    Pozycja(ds, "Ołówek " + i, 1, 0.07m, 23);
+                Pozycja(ds, "Książka", 2, 19.99m, 8);
+            });
+            global::SyvaTia.Druk druk = new global::SyvaTia.Druk("");
+            new CntrlFaktDok(faktura, upr).Znaczniki_Faktura(druk);
+            var z = Pole<System.Collections.Generic.Dictionary<string, string>>(druk, "znaczniki");
+            // Stawka 23%: 3 x VAT 0,02 (0,0161) = 0,06, nie 0,05 z 0,21 x 23%; stawka 8% (ostatni wiersz podsumowania): 39,98 + 3,20.
+            Assert.Equal(string.Join("|", 39.98m.ToString("n2"), "8", 3.20m.ToString("n2"), 43.18m.ToString("n2"), 39.98m.ToString("n2")), z["FPOZVAT"]);
+            Assert.Equal(40.19m.ToString("n2"), z["FNNETTO"]);
+            Assert.Equal(3.26m.ToString("n2"), z["FNVAT"]);
+            Assert.Equal(43.45m.ToString("n2"), z["FNBRUTTO"]);
+        }
+
+        [Fact]
+        public void OtwarcieOkresu_XOkresyOtwierajaModulFAKTPoNazwie()
+        {
+            new global::Infra.GarmeTor.CntrlXOkresyRefleksja(upr).OtworzOkresFAKT(1);
+            Assert.Equal("O", global::Infra.GarmeTor.XOkresyModuly.DajOkres(1, "FAKT").status);
+            Assert.Equal(new[] { "Moduł otwarty w okresie" }, komunikaty);
+        }
+
+        private static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>Korekta ilości pierwszej pozycji faktury do nowaIlosc tak, jak okno korekty: siatka z kontrolera, netto i VAT po korekcie, zapis.</summary>
