@@ -182,7 +182,9 @@ namespace Infra.GarmeTor
 
         protected override void Zapisz(Counterparty ent)
         {
-            if (modyfikacja && !dopisanieWRejestrze)
+            // Dopisanie w rejestrze (Dopisz_RS): kontrahenta już zapisał wołający (InfraErp.DopiszKth), więc pod tym samym
+            // symbolem okno zapisuje zmiany; nowy symbol dopisuje jak dotąd.
+            if (modyfikacja && (!dopisanieWRejestrze || Counterparty.CzyIstnieje(ent.sySlow, ent.Symbol)))
             {
                 cntrl.ModyfikujInt(ent);
                 return;
