@@ -671,3 +671,21 @@ GO
 
 CREATE VIEW GetMDTDluznicyWITD AS SELECT * FROM MDTDluznicyWITD
 GO
+
+-- Registers and posting schemes of external documents (GarmeTor's XIDokObceRejestrySchematy): CntrlKsiegowanie
+-- finds the register of issued decisions (group 'M', subgroup '1', "WystawienieDec") in the decision's period.
+CREATE TABLE XIDokObceRejestrySchematy (
+    OkresO smallint NOT NULL,
+    GrupaDokRodzSystemu char(1) NOT NULL,
+    PodgrupaNrSystemu char(1) NOT NULL,
+    OdDnia datetime NOT NULL,
+    Info1 varchar(50) NOT NULL,
+    Info2 varchar(50) NULL,
+    Info3 varchar(50) NULL,
+    SyRejestruFK varchar(10) NULL,
+    SySchematu varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XIDokObceRejestrySchematy PRIMARY KEY (OkresO, GrupaDokRodzSystemu, PodgrupaNrSystemu, OdDnia, Info1)
+)
+GO

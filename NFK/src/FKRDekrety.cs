@@ -12,9 +12,54 @@ namespace Infra.NFK
     {
         private static DostepBd baza;
 
+        public int okresO;
+        public int rok;
+        public int mies;
+        public string dowodNr;
+        public int nrPozycjiKs;
+        public int nrDekretu;
+        public string zStrony;
+        public int nrPozycjiRozr;
+        public string syRozrachTran;
+        public System.DateTime? dekretTermZapl;
+        public string oper;
+        public System.DateTime? dataCzas;
+
         public static void SetBaza(DostepBd baza1)
         {
             baza = baza1;
+        }
+
+        /// <summary>Rozrachunek dekretu z wiersza tabeli FKRDekrety (klucz, transakcja, termin zapłaty, operator).</summary>
+        public static FKRDekrety DataRow2FKRDekrety(DataRow dr)
+        {
+            FKRDekrety x = new FKRDekrety();
+            x.okresO = System.Convert.ToInt32(dr["OkresO"]);
+            x.rok = System.Convert.ToInt32(dr["Rok"]);
+            x.mies = System.Convert.ToInt32(dr["Mies"]);
+            x.dowodNr = dr["DowodNr"].ToString();
+            x.nrPozycjiKs = System.Convert.ToInt32(dr["NrPozycjiKs"]);
+            x.nrDekretu = System.Convert.ToInt32(dr["NrDekretu"]);
+            x.zStrony = dr["ZStrony"].ToString();
+            x.nrPozycjiRozr = System.Convert.ToInt32(dr["NrPozycjiRozr"]);
+            x.syRozrachTran = dr.IsNull("SyRozrachTran") ? null : dr["SyRozrachTran"].ToString();
+            x.dekretTermZapl = dr.IsNull("DekretTermZapl") ? (System.DateTime?)null : System.Convert.ToDateTime(dr["DekretTermZapl"]);
+            x.oper = dr.IsNull("Oper") ? null : dr["Oper"].ToString();
+            x.dataCzas = dr.IsNull("DataCzas") ? (System.DateTime?)null : System.Convert.ToDateTime(dr["DataCzas"]);
+            return x;
+        }
+
+        /// <summary>Zapisuje transakcję rozrachunkową, termin zapłaty i operatora rozrachunku dekretu.</summary>
+        public bool Modyfikuj()
+        {
+            baza.PolBezW("update FKRDekrety set SyRozrachTran=@0, DekretTermZapl=@1, Oper=@2, DataCzas=@3 where OkresO=@4 and Rok=@5 and Mies=@6 and DowodNr=@7 and NrPozycjiKs=@8 and NrDekretu=@9 and ZStrony=@10 and NrPozycjiRozr=@11",
+                new object[] { (object)syRozrachTran ?? System.DBNull.Value, DbType.AnsiString, syRozrachTran == null ? 1 : syRozrachTran.Length,
+                    (object)dekretTermZapl ?? System.DBNull.Value, DbType.DateTime, 4,
+                    (object)oper ?? System.DBNull.Value, DbType.AnsiString, oper == null ? 1 : oper.Length,
+                    (object)dataCzas ?? System.DBNull.Value, DbType.DateTime, 4,
+                    okresO, DbType.Int16, 2, rok, DbType.Int32, 4, mies, DbType.Int32, 4, dowodNr, DbType.AnsiString, dowodNr.Length,
+                    nrPozycjiKs, DbType.Int32, 4, nrDekretu, DbType.Int32, 4, zStrony, DbType.AnsiString, zStrony.Length, nrPozycjiRozr, DbType.Int32, 4 });
+            return true;
         }
 
         /// <summary>

@@ -10,9 +10,23 @@ namespace Infra.NFK
 	{
 		private static DostepBd baza;
 
+		public string nzRozrachTran;
+
 		public static void SetBaza(DostepBd baza1)
 		{
 			baza = baza1;
+		}
+
+		/// <summary>Transakcja rozrachunkowa okresu o symbolu syRozrachTran (jej nazwa) albo null.</summary>
+		public static FKRozrachTran DajObiekt(int okresO, string syRozrachTran)
+		{
+			DataTable dt = baza.PolDajDT_DA("select NzRozrachTran from FKRozrachTran where OkresO=@0 and SyRozrachTran=@1",
+				new object[] { okresO, DbType.Int16, 2, syRozrachTran, DbType.AnsiString, syRozrachTran.Length });
+			if (dt == null || dt.Rows.Count == 0)
+				return null;
+			FKRozrachTran x = new FKRozrachTran();
+			x.nzRozrachTran = dt.Rows[0].IsNull("NzRozrachTran") ? null : dt.Rows[0]["NzRozrachTran"].ToString();
+			return x;
 		}
 
 		/// <summary>Transakcje okresu, które są (czyZaplata) albo nie są zapłatami, w tabeli "FKRozrachTran".</summary>

@@ -13,9 +13,11 @@ using Infra.NFK;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using Infra.Automaty;
+using Infra.FrameworkExtensions.StringExtensions;
 
 namespace Infra.Mandaty.Ksiegowanie
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     [InfraExecutable("MDT", "Księgowanie")]
     public class CntrlKsiegowanie
     {
