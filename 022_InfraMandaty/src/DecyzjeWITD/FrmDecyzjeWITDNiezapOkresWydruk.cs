@@ -9,6 +9,7 @@ using Infra.Formy;
 
 namespace Infra.Mandaty.DecyzjeWITD
 {
+    using Wydruki = global::Wydruki;
     /// <summary>
     /// Hosts the report components only; the form itself is used as the owner of the preview
     /// dialog.

@@ -93,7 +93,7 @@ namespace Infra.Mandaty.OdsetkiWITD
             return odsetki;
         }
 
-        public decimal NaliczOdsetki(decimal dotychczasZaplaconeOdsetki, decimal kwota, DateTime? terminZaplaty, DateTime dataPlatnosci, string algorytm,
+        public decimal NaliczOdsetki(decimal dotychczasZaplaconeOdsetki, decimal kwota, DateTime? terminZaplaty, DateTime dataPlatnosci, string algorytm = "N",
             bool niePrzesuwaj = false, bool pominProg = false)
         {
             if (terminZaplaty == null)
