@@ -1416,3 +1416,39 @@ CREATE TABLE XSposobyZaplaty (
     CONSTRAINT PK_XSposobyZaplaty PRIMARY KEY (SymbolZaplaty)
 )
 GO
+
+-- Osoby kartoteki (XKOP, Person.cs): pracownicy (SySlow 'XKP') z nazwiskiem, imionami i adresami.
+CREATE TABLE XKOP (
+    SySlow varchar(10) NOT NULL,
+    NrEwid int NOT NULL,
+    Status varchar(2) NULL,
+    Nazwisko varchar(50) NULL,
+    Imie1 varchar(30) NULL,
+    Imie2 varchar(30) NULL,
+    NazwaSkr varchar(35) NULL,
+    PESEL varchar(11) NULL,
+    NIP varchar(13) NULL,
+    Plec char(1) NULL,
+    AdStKod varchar(10) NULL,
+    AdStUlica varchar(50) NULL,
+    AdStNrDomu varchar(10) NULL,
+    AdStNrMiesz varchar(10) NULL,
+    AdTKod varchar(10) NULL,
+    AdTUlica varchar(50) NULL,
+    AdTNrDomu varchar(10) NULL,
+    AdTNrMiesz varchar(10) NULL,
+    AdKKod varchar(10) NULL,
+    AdKUlica varchar(50) NULL,
+    AdKNrDomu varchar(10) NULL,
+    AdKNrMiesz varchar(10) NULL,
+    DataUrodz datetime NULL,
+    NrAkt varchar(20) NULL,
+    ZrodloInfor varchar(50) NULL,
+    DataZaloz datetime NULL,
+    OperZaloz varchar(20) NULL,
+    ZgodaNaPrzetw char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKOP PRIMARY KEY (SySlow, NrEwid)
+)
+GO

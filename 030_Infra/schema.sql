@@ -425,3 +425,90 @@ CREATE TABLE KPAbsenc (
     CONSTRAINT PK_KPAbsenc PRIMARY KEY (TypUmowy, NrEwid, NrAbsencji)
 )
 GO
+
+-- Harmonogram czasu pracy umowy na dzień (KPHarmCzP, DaneHarmonogramy, DaneAbsencje.DajDaneZKPHarmCzP).
+CREATE TABLE KPHarmCzP (
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataDD datetime NOT NULL,
+    OkresR smallint NULL,
+    NrKal smallint NULL,
+    GodzNomin decimal(5,2) NULL,
+    RodzajDnia varchar(2) NULL,
+    PlanRozpPracy datetime NULL,
+    PlanNrZmiany char(1) NULL,
+    NrAbsencji int NULL,
+    GodzAbs decimal(5,2) NULL,
+    TypZapisu char(1) NULL,
+    PlanGodzPrzerwy decimal(5,2) NULL,
+    Zamkniety bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPHarmCzP PRIMARY KEY (TypUmowy, NrEwid, NrUmowy, DataDD)
+)
+GO
+
+-- Historia zatrudnienia umowy: zmiany komórki, kalendarza, etatu, zawieszenia (KPKHP, DaneAbsencje.DajKalendarzZKPKHP).
+CREATE TABLE KPKHP (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    TypZmiany char(1) NOT NULL,
+    KodUmowy varchar(10) NULL,
+    DataUmowy datetime NULL,
+    DataWazn datetime NULL,
+    DataZakoncz datetime NULL,
+    Zaklad varchar(20) NULL,
+    Komorka varchar(20) NULL,
+    StanowPr varchar(20) NULL,
+    SysWynagr varchar(10) NULL,
+    Kalendarz smallint NULL,
+    KodZawiesz varchar(10) NULL,
+    DZawieszOd datetime NULL,
+    DZawieszDo datetime NULL,
+    KodZwoln varchar(10) NULL,
+    Etat varchar(7) NULL,
+    MiejsceWypl varchar(10) NULL,
+    MiejscePracy varchar(20) NULL,
+    NzZaklad varchar(100) NULL,
+    NzKomorka varchar(100) NULL,
+    NzStanowPr varchar(100) NULL,
+    NzSysWynagr varchar(100) NULL,
+    NzKalendarz varchar(100) NULL,
+    NzMiejsceWypl varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKHP PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany)
+)
+GO
+
+-- Limity absencji pracownika na rok: uprawnienie od dnia, norma dobowa, wymiar (KPLimityAbsPrac, CntrlAbsencje).
+CREATE TABLE KPLimityAbsPrac (
+    NrEwid int NOT NULL,
+    Rok smallint NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    KodSkl varchar(10) NOT NULL,
+    DataUprawn datetime NOT NULL,
+    LpZapisu int NOT NULL,
+    TypUmowy char(1) NULL,
+    NrUmowy varchar(20) NULL,
+    Akcja3 varchar(3) NULL,
+    WymEtatu varchar(7) NULL,
+    NormaDob decimal(5,2) NULL,
+    WymNabytyStaz decimal(8,3) NULL,
+    WymNabytyStazEtat decimal(8,3) NULL,
+    Opis varchar(255) NULL,
+    IlMcyZatrudn int NULL,
+    WymPrzysPropDni decimal(8,3) NULL,
+    LimitDni decimal(8,3) NULL,
+    LimitGodz decimal(8,2) NULL,
+    LimitNaZadanie decimal(8,3) NULL,
+    ZapisOperatora bit NULL,
+    CzyProporcja bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPLimityAbsPrac PRIMARY KEY (NrEwid, Rok, PodstDodat, KodSkl, DataUprawn, LpZapisu)
+)
+GO

@@ -31,6 +31,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Zestawy dokumentów do umów cywilnoprawnych: umowa cywilnoprawna (o robotę)</summary>
         UmowaORobote = UmowaCywilnoprawna,
         /// <summary>Zestawy dokumentów do umów cywilnoprawnych: inna umowa cywilnoprawna</summary>
-        Inna = Inne
+        Inna = Inne,
+        /// <summary>Umowa pracownicza (o pracę): prawo do urlopu wypoczynkowego (CntrlAbsencje)</summary>
+        Pracownicza = UmowaOPrace
     }
 }

@@ -5,9 +5,9 @@ namespace Infra.KP.Dziedzinowa
     /// <summary>
     /// Suma dni i godzin roboczych absencji (KPAbsenc.DajSumeDniGodzRoboczhychDlaNrEwidTrybUdzieleniaTypAbs).
     /// </summary>
-    public class DniGodzRobocze
+    public struct DniGodzRobocze
     {
-        public int DniRobocze { get; set; }
-        public WymiarCzasuHMS GodzinyRobocze { get; set; }
+        public int DniRobocze;
+        public WymiarCzasuHMS GodzinyRobocze;
     }
 }

@@ -25,6 +25,8 @@ using Infra.KP.Kadry.KPEKP_ABSENC;
 
 namespace Infra.KP.Kadry.KPEKP_ABSENC
 {
+    // Infra.KP.Bezpieczenstwo (KPUprawnienia) would hide the framework's Bezpieczenstwo.Uprawnienia here.
+    using Bezpieczenstwo = global::Infra.Bezpieczenstwo;
     /// <summary>
     /// Menu entry points for the absence printouts and the monthly absence export.
     /// </summary>

@@ -80,8 +80,8 @@ namespace Infra.KP.Kadry.KPEKP.Logika
         /// Generate and Aktualizuj take the same range and hours code; both report progress through
         /// reporter, so a long run can be shown to the user.
         /// </summary>
-        void KPEKP_CZEWID_Generuj(UmowaIdentyfikator umowaId, DateTime dataOd, DateTime dataDo, string kodGodzin, IRaportPostepu reporter);
-        void KPEKP_CZEWID_Aktualizuj(UmowaIdentyfikator umowaId, DateTime dataOd, DateTime dataDo, string kodGodzin, IRaportPostepu reporter);
+        void KPEKP_CZEWID_Generuj(UmowaIdentyfikator umowaId, DateTime dataOd, DateTime dataDo, string kodGodzin = null, IRaportPostepu reporter = null);
+        void KPEKP_CZEWID_Aktualizuj(UmowaIdentyfikator umowaId, DateTime dataOd, DateTime dataDo, string kodGodzin = null, IRaportPostepu reporter = null);
         /// <summary>
         /// With symulacja set, the closing runs over dt for the month; the flag is passed in so a
         /// trial run and a real closing share one routine.
