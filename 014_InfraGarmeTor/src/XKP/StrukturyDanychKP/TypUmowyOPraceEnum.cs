@@ -9,10 +9,6 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowa podstawowa</summary>
         Podstawowa = 'P',
         /// <summary>Umowa dodatkowa</summary>
-        Dodatkowa = 'D',
-        /// <summary>Limity absencji umowy podstawowej (CntrlMenu.HR_WYDRUKI_ABSLIMGEN, podstawa 'P')</summary>
-        UmowaOPrace = Podstawowa,
-        /// <summary>Limity absencji umowy dodatkowej (CntrlMenu.HR_WYDRUKI_ABSLIMGEN, podstawa inna niż 'P')</summary>
-        UmowaNienazwana = Dodatkowa
+        Dodatkowa = 'D'
     }
 }

@@ -232,7 +232,7 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
 
                             {
                                 KPLimityAbsPrac[] pLaPrac = KPLimityAbsPrac.
-                                    DajLimityAbsencjiDlaUmowySkaldnika(xnrewid, (pPodstDodat=="P" ? TypUmowyOPraceEnum.UmowaOPrace : TypUmowyOPraceEnum.UmowaNienazwana), pKodAbs);
+                                    DajLimityAbsencjiDlaUmowySkaldnika(xnrewid, (pPodstDodat=="P" ? TypUmowyOPraceEnum.Podstawowa : TypUmowyOPraceEnum.Dodatkowa), pKodAbs);
 
                                 decimal xnorma = 0;
                                 decimal xstaz = 0;
