@@ -40,7 +40,7 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
             cmbPoziomSum.Items.AddRange(new object[] { "Poziom sum 1", "Poziom sum 2" });
             cmbPoziomSum.SelectedIndex = 0;
 
-            FlowLayoutPanel warunki = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
+            FlowLayoutPanel warunki = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
             Button btnPokaz = new Button { Name = "btnPokaz", Text = "Pokaż", AutoSize = true };
             Button btnDrukuj = new Button { Name = "btnDrukuj", Text = "Drukuj", AutoSize = true };
             Button btnZamknij = new Button { Name = "btnZamknij", Text = "Zamknij", AutoSize = true };

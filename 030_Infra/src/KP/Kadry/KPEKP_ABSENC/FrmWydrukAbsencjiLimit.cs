@@ -41,7 +41,7 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
             cmbKodAbs.ValueMember = "Symbol";
             cmbKodAbs.DataSource = XSlSkPl.DajSkladniki(TypySkladnikowPlac.SlownikA.UrlopWypoczynkowy);
 
-            FlowLayoutPanel warunki = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
+            FlowLayoutPanel warunki = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
             Button btnPokaz = new Button { Name = "btnPokaz", Text = "Pokaż", AutoSize = true };
             Button btnDrukuj = new Button { Name = "btnDrukuj", Text = "Drukuj", AutoSize = true };
             Button btnZamknij = new Button { Name = "btnZamknij", Text = "Zamknij", AutoSize = true };
