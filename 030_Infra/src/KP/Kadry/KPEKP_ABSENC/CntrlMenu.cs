@@ -25,6 +25,8 @@ using Infra.KP.Kadry.KPEKP_ABSENC;
 
 namespace Infra.KP.Kadry.KPEKP_ABSENC
 {
+    // Infra.KP.Bezpieczenstwo (KPUprawnienia) would hide the framework's Bezpieczenstwo.Uprawnienia here.
+    using Bezpieczenstwo = global::Infra.Bezpieczenstwo;
     /// <summary>
     /// Menu entry points for the absence printouts and the monthly absence export.
     /// </summary>
@@ -230,7 +232,7 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
 
                             {
                                 KPLimityAbsPrac[] pLaPrac = KPLimityAbsPrac.
-                                    DajLimityAbsencjiDlaUmowySkaldnika(xnrewid, (pPodstDodat=="P" ? TypUmowyOPraceEnum.UmowaOPrace : TypUmowyOPraceEnum.UmowaNienazwana), pKodAbs);
+                                    DajLimityAbsencjiDlaUmowySkaldnika(xnrewid, (pPodstDodat=="P" ? TypUmowyOPraceEnum.Podstawowa : TypUmowyOPraceEnum.Dodatkowa), pKodAbs);
 
                                 decimal xnorma = 0;
                                 decimal xstaz = 0;
