@@ -25,9 +25,9 @@ namespace Infra.KP.Kooperacja.EInfra.Widok
         /// </summary>
         private const string KolumnaWybor = "Wybor";
 
-        private Bezpieczenstwo.Uprawnienia upr;
+        private Infra.Bezpieczenstwo.Uprawnienia upr;
         
-        public FrmZarzadzanieKontami(Bezpieczenstwo.Uprawnienia upr)
+        public FrmZarzadzanieKontami(Infra.Bezpieczenstwo.Uprawnienia upr)
         {
             InitializeComponent();
 
