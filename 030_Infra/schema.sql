@@ -425,3 +425,88 @@ CREATE TABLE KPAbsenc (
     CONSTRAINT PK_KPAbsenc PRIMARY KEY (TypUmowy, NrEwid, NrAbsencji)
 )
 GO
+
+-- Data exchange (issue 19): the e-ZLA sick notes imported from ZUS and the contracts they are assigned to
+-- (Dziedzinowa KPImportZLA, KPImportZLAUmowy, read and written by ImportZUS), the e-usługi account report
+-- (Dziedzinowa KPEUslugiRaport, written by Kooperacja's CntrlKooperacja); columns from their SQL and fields.
+CREATE TABLE KPImportZLA (
+    Seria varchar(10) NOT NULL,
+    Numer varchar(20) NOT NULL,
+    Pesel varchar(11) NOT NULL,
+    Imie varchar(50) NULL,
+    Nazwisko varchar(80) NULL,
+    Ubezpieczony char(1) NULL,
+    Paszport varchar(20) NULL,
+    DataUrodz datetime NULL,
+    KodPoczt varchar(10) NULL,
+    Miejscowosc varchar(60) NULL,
+    Ulica varchar(60) NULL,
+    NrDomu varchar(10) NULL,
+    NrLokalu varchar(10) NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    SzpiOdDnia datetime NULL,
+    SzpiDoDnia datetime NULL,
+    Wskazanie char(1) NULL,
+    Kodych varchar(10) NULL,
+    NrStatCh varchar(10) NULL,
+    Pokrew char(1) NULL,
+    DataUrodzCzR datetime NULL,
+    RodzIdPlatnika char(1) NULL,
+    IdPlatnika varchar(20) NULL,
+    PrzychNazwa varchar(255) NULL,
+    PrzychKodPoczt varchar(10) NULL,
+    PrzychMiasto varchar(60) NULL,
+    PrzychUlica varchar(60) NULL,
+    PrzychNrDomu varchar(10) NULL,
+    PrzychNrLokalu varchar(10) NULL,
+    NrLekarza int NULL,
+    ImieLekarza varchar(50) NULL,
+    NazwiskoLekarza varchar(80) NULL,
+    DataWystawienia datetime NULL,
+    NrEwid int NULL,
+    Kodch1 char(1) NULL,
+    Kodch2 char(1) NULL,
+    Kodch3 char(1) NULL,
+    Kodch4 char(1) NULL,
+    Zarejestrowany bit NULL,
+    NrBledu int NULL,
+    TrescBledu varchar(255) NULL,
+    OperPobiera varchar(20) NULL,
+    DataPobrania datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPImportZLA PRIMARY KEY (Seria, Numer, Pesel)
+)
+GO
+CREATE TABLE KPImportZLAUmowy (
+    Seria varchar(10) NOT NULL,
+    Numer varchar(20) NOT NULL,
+    Pesel varchar(11) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    TypUmowy char(1) NULL,
+    PodstDodat char(1) NULL,
+    Zakonczona bit NULL,
+    TypAbsencji varchar(10) NULL,
+    KodAbsencjiLimit varchar(10) NULL,
+    KodAbsSzpitalLimit varchar(10) NULL,
+    KodAbsNast varchar(10) NULL,
+    KodAbsSzpitalNast varchar(10) NULL,
+    DataRejestracji datetime NULL,
+    OperRejestruje varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPImportZLAUmowy PRIMARY KEY (Seria, Numer, Pesel, NrUmowy)
+)
+GO
+CREATE TABLE KPEUslugiRaport (
+    NrKol smallint NOT NULL,
+    NrEwid int NULL,
+    HasloStartowe varchar(50) NULL,
+    Akcja1 char(1) NULL,
+    DataAkcji datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPEUslugiRaport PRIMARY KEY (NrKol)
+)
+GO

@@ -7,7 +7,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
     {
         UtworzenieKonta,
         SkasowanieKonta,
-        Utworzenie,
-        Skasowanie
+        // Kooperacja's CntrlKooperacja names the two actions shorter: the same actions, the same codes.
+        Utworzenie = UtworzenieKonta,
+        Skasowanie = SkasowanieKonta
     }
 }
