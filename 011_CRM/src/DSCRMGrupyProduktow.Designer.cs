@@ -38,6 +38,8 @@ namespace CRM {
         
         private XWykazWalutDataTable tableXWykazWalut;
         
+        private XJezykiDataTable tableXJezyki;
+        
         private XSlKthOdbDataTable tableXSlKthOdb;
         
         private XMediaOdbDataTable tableXMediaOdb;
@@ -93,6 +95,9 @@ namespace CRM {
                 }
                 if ((ds.Tables["XWykazWalut"] != null)) {
                     this.Tables.Add(new XWykazWalutDataTable(ds.Tables["XWykazWalut"]));
+                }
+                if ((ds.Tables["XJezyki"] != null)) {
+                    this.Tables.Add(new XJezykiDataTable(ds.Tables["XJezyki"]));
                 }
                 if ((ds.Tables["XSlKthOdb"] != null)) {
                     this.Tables.Add(new XSlKthOdbDataTable(ds.Tables["XSlKthOdb"]));
@@ -186,6 +191,14 @@ namespace CRM {
         
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XJezykiDataTable XJezyki {
+            get {
+                return this.tableXJezyki;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
         public XSlKthOdbDataTable XSlKthOdb {
             get {
                 return this.tableXSlKthOdb;
@@ -257,6 +270,9 @@ namespace CRM {
             }
             if ((ds.Tables["XWykazWalut"] != null)) {
                 this.Tables.Add(new XWykazWalutDataTable(ds.Tables["XWykazWalut"]));
+            }
+            if ((ds.Tables["XJezyki"] != null)) {
+                this.Tables.Add(new XJezykiDataTable(ds.Tables["XJezyki"]));
             }
             if ((ds.Tables["XSlKthOdb"] != null)) {
                 this.Tables.Add(new XSlKthOdbDataTable(ds.Tables["XSlKthOdb"]));
@@ -330,6 +346,12 @@ namespace CRM {
                     this.tableXWykazWalut.InitVars();
                 }
             }
+            this.tableXJezyki = ((XJezykiDataTable)(this.Tables["XJezyki"]));
+            if ((initTable == true)) {
+                if ((this.tableXJezyki != null)) {
+                    this.tableXJezyki.InitVars();
+                }
+            }
             this.tableXSlKthOdb = ((XSlKthOdbDataTable)(this.Tables["XSlKthOdb"]));
             if ((initTable == true)) {
                 if ((this.tableXSlKthOdb != null)) {
@@ -370,6 +392,8 @@ namespace CRM {
             this.Tables.Add(this.tableXZaklady);
             this.tableXWykazWalut = new XWykazWalutDataTable();
             this.Tables.Add(this.tableXWykazWalut);
+            this.tableXJezyki = new XJezykiDataTable();
+            this.Tables.Add(this.tableXJezyki);
             this.tableXSlKthOdb = new XSlKthOdbDataTable();
             this.Tables.Add(this.tableXSlKthOdb);
             this.tableXMediaOdb = new XMediaOdbDataTable();
@@ -422,6 +446,10 @@ namespace CRM {
             return false;
         }
         
+        private bool ShouldSerializeXJezyki() {
+            return false;
+        }
+        
         private bool ShouldSerializeXSlKthOdb() {
             return false;
         }
@@ -451,6 +479,8 @@ namespace CRM {
         public delegate void XZakladyRowChangeEventHandler(object sender, XZakladyRowChangeEvent e);
         
         public delegate void XWykazWalutRowChangeEventHandler(object sender, XWykazWalutRowChangeEvent e);
+        
+        public delegate void XJezykiRowChangeEventHandler(object sender, XJezykiRowChangeEvent e);
         
         public delegate void XSlKthOdbRowChangeEventHandler(object sender, XSlKthOdbRowChangeEvent e);
         
@@ -3471,6 +3501,289 @@ namespace CRM {
             }
             
             public XWykazWalutRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XJezykiDataTable : System.Data.TypedTableBase<XJezykiRow> {
+            
+            private System.Data.DataColumn columnSyJezyka;
+            
+            private System.Data.DataColumn columnNazwa;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XJezykiDataTable() {
+                this.TableName = "XJezyki";
+                this.InitClass();
+            }
+            
+            protected XJezykiDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XJezykiDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SyJezykaColumn {
+                get {
+                    return this.columnSyJezyka;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaColumn {
+                get {
+                    return this.columnNazwa;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XJezykiRow this[int index] {
+                get {
+                    return ((XJezykiRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XJezykiRowChangeEventHandler XJezykiRowChanged;
+            
+            public event XJezykiRowChangeEventHandler XJezykiRowChanging;
+            
+            public event XJezykiRowChangeEventHandler XJezykiRowDeleted;
+            
+            public event XJezykiRowChangeEventHandler XJezykiRowDeleting;
+            
+            public void AddXJezykiRow(XJezykiRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XJezykiRow AddXJezykiRow(string SyJezyka, string Nazwa, string Oper, System.DateTime DataCzas) {
+                XJezykiRow rowXJezykiRow = ((XJezykiRow)(this.NewRow()));
+                rowXJezykiRow.ItemArray = new object[] {
+                        SyJezyka,
+                        Nazwa,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXJezykiRow);
+                return rowXJezykiRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XJezykiDataTable cln = ((XJezykiDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XJezykiDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSyJezyka = this.Columns["SyJezyka"];
+                this.columnNazwa = this.Columns["Nazwa"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnSyJezyka = new System.Data.DataColumn("SyJezyka", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyJezyka);
+                this.columnNazwa = new System.Data.DataColumn("Nazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwa);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.columnSyJezyka.AllowDBNull = false;
+            }
+            
+            public XJezykiRow NewXJezykiRow() {
+                return ((XJezykiRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XJezykiRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XJezykiRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XJezykiRowChanged != null)) {
+                    this.XJezykiRowChanged(this, new XJezykiRowChangeEvent(((XJezykiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XJezykiRowChanging != null)) {
+                    this.XJezykiRowChanging(this, new XJezykiRowChangeEvent(((XJezykiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XJezykiRowDeleted != null)) {
+                    this.XJezykiRowDeleted(this, new XJezykiRowChangeEvent(((XJezykiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XJezykiRowDeleting != null)) {
+                    this.XJezykiRowDeleting(this, new XJezykiRowChangeEvent(((XJezykiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXJezykiRow(XJezykiRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XJezykiRow : System.Data.DataRow {
+            
+            private XJezykiDataTable tableXJezyki;
+            
+            internal XJezykiRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXJezyki = ((XJezykiDataTable)(this.Table));
+            }
+            
+            public string SyJezyka {
+                get {
+                    return ((string)(this[this.tableXJezyki.SyJezykaColumn]));
+                }
+                set {
+                    this[this.tableXJezyki.SyJezykaColumn] = value;
+                }
+            }
+            
+            public string Nazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableXJezyki.NazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXJezyki.NazwaColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXJezyki.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXJezyki.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXJezyki.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXJezyki.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsNazwaNull() {
+                return this.IsNull(this.tableXJezyki.NazwaColumn);
+            }
+            
+            public void SetNazwaNull() {
+                this[this.tableXJezyki.NazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXJezyki.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXJezyki.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXJezyki.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXJezyki.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XJezykiRowChangeEvent : System.EventArgs {
+            
+            private XJezykiRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XJezykiRowChangeEvent(XJezykiRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XJezykiRow Row {
                 get {
                     return this.eventRow;
                 }

@@ -1,0 +1,55 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CRM;
+using Xunit;
+
+namespace Infra.Tests.CRM
+{
+    /// <summary>Nowe zlecenie wpisane w oknie FrmZleceniaDM (CntrlZlecenia.Dodaj).</summary>
+    public class ZleceniaOknoTests : CRMBaza
+    {
+        public ZleceniaOknoTests()
+        {
+            CntrlXOkresyUstaw();
+            baza.PolBezW("CREATE TABLE XJezyki (SyJezyka varchar(5) NOT NULL, Nazwa varchar(50) NOT NULL, Oper varchar(20) NULL, DataCzas datetime NULL)");
+            baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('PL', 'Polski')");
+            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty, JePrzelicz, Aktywny) values ('PLN', 'Złoty', 1, 1)");
+            baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin, CzyKarta) values ('GOT', 'Gotówka', 0, 0)");
+            baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +
+                "values ('KTH', 'K', 'O', 1, 'Odbiorcy', 'XSlKth', 'Kontrahenci', 'A', 20, 20, 0, '', '', '', 0, 0, 'XSlKth', 'XX', 0, 'JAN', '2024-01-01', '', 'JAN', '2024-01-01', 'N', 0)");
+            new CRMWykazSlownikow { kodSlownika = "ZZ", nazwa = "Źródła zleceń", autoDopiszNowe = true }.Dopisz();
+            new CRMParGlob { syParam = "SLOWZRODLAZLECEN", lpPrezentacji = 1, naParam = "Słownik źródeł", wartoscParam = "ZZ" }.Dopisz();
+            foreach (string s in new[] { "NOW|Nowe", "PRD|W produkcji" })
+                baza.PolBezW("insert into CRMStatusyRealizacji(StatusSymbol, Nazwa, CzyMailPrzyStarcie, Oper, DataCzas) values (@0, @1, @2, 'JAN', GetDate())",
+                    s.Split('|')[0], DbType.AnsiString, 3, s.Split('|')[1], DbType.AnsiString, s.Length, false, DbType.Boolean, 1);
+            new CRMGrupyProduktow { kod = "OKNA", kodNum = 1, nazwa = "Okna" }.Dopisz();
+            new CRMProdukty { kodGrupy = "OKNA", kodProduktu = "O-100", nazwa = "Okno uchylne", jednMiary = "szt", okresOVat = 1, pozVat = "23", wyliczCene = false }.Dopisz();
+        }
+
+        private static void CntrlXOkresyUstaw()
+        {
+            Infra.GarmeTor.CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(DateTime.Today.Year, 1, 1), new DateTime(DateTime.Today.Year, 12, 31), "Rok", "JAN", DateTime.Now, "JAN", DateTime.Now);
+            Infra.GarmeTor.CntrlXOkresy.okresFirmy.Dodaj();
+        }
+
+        [Fact]
+        public void NoweZlecenie_OknoOtwarte()
+        {
+            string jezyk = null, waluta = null;
+            Func<Exception> blad = GdyOkno("FrmZleceniaDM", f =>
+            {
+                jezyk = Pole<ComboBox>(f, "cbJezyki").SelectedValue as string;
+                waluta = Pole<ComboBox>(f, "cbWaluta").SelectedValue as string;
+                using (var p = System.Diagnostics.Process.Start("import", "-window root /tmp/crm_dm.png")) p.WaitForExit();
+                f.Close();
+            });
+
+            Assert.Null(new CntrlZlecenia(upr).Dodaj("PL", null));
+
+            Assert.Null(blad());
+            Assert.Equal("PL|PLN", jezyk + "|" + waluta);
+        }
+    }
+}
