@@ -35,21 +35,31 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
-        public void NoweZlecenie_OknoOtwarte()
+        public void NoweZlecenie_BezNumeru_Odmowa()
         {
             string jezyk = null, waluta = null;
+            bool otwarte = false;
             Func<Exception> blad = GdyOkno("FrmZleceniaDM", f =>
             {
                 jezyk = Pole<ComboBox>(f, "cbJezyki").SelectedValue as string;
                 waluta = Pole<ComboBox>(f, "cbWaluta").SelectedValue as string;
-                using (var p = System.Diagnostics.Process.Start("import", "-window root /tmp/crm_dm.png")) p.WaitForExit();
-                f.Close();
+                // Numer zlecenia (pole wymagane) pusty: zapis odrzucony, okno zostaje.
+                Pole<Control>(f, "txtNrZlec").Text = "";
+                Wywolaj(f, "btnOk_Click");
+                otwarte = f.Visible;
+                System.Diagnostics.Process.Start("import", "-window root /tmp/crm_dm.png");
+                Timer z = new Timer { Interval = 2000 };
+                z.Tick += (s, e) => { z.Stop(); f.Close(); };
+                z.Start();
             });
 
             Assert.Null(new CntrlZlecenia(upr).Dodaj("PL", null));
 
             Assert.Null(blad());
             Assert.Equal("PL|PLN", jezyk + "|" + waluta);
+            Assert.True(otwarte);
+            Assert.Single(komunikaty);
+            Assert.Equal(0, baza.PolDajDT_DA("select NrZlec from CRMZlecNag").Rows.Count);
         }
     }
 }
