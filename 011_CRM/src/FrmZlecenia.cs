@@ -147,6 +147,9 @@ namespace CRM
                 cntrl.dataZamDO = DateTime.MaxValue;
             }
             cntrl.DajDaneDoGrida(ds, "");
+            // Mono binds a relation over a BindingSource only once the parent has rows: bound again after the load.
+            bdsPozycje.DataMember = "";
+            bdsPozycje.DataMember = "CRMZlecNag_CRMZlecPoz";
             // After every reload the grid is sorted descending on column 2, so any sort the user
             // chose is replaced.
             dgMain.Sort(C1.Win.C1FlexGrid.SortFlags.Descending, 2);

@@ -37,7 +37,10 @@ namespace Infra.Tests.CRM
         {
             ZlecenieZDwiemaPozycjami();
 
+            int pozycjeWOknie = -1;
+            GdyOkno("FrmZlecenia", f => pozycjeWOknie = Pole<BindingSource>(f, "bdsPozycje").Count);
             Assert.Equal(new[] { "Z/7/2024|Nowe|Okna|PLN" }, WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec", "StatusNazwa", "NazwaGrupyProduktow", "SyWaluty"));
+            Assert.Equal(2, pozycjeWOknie);
             // Pozycje zlecenia (siatka pod zleceniami: relacja CRMZlecNag_CRMZlecPoz) z nazwą produktu.
             DSZlecenia ds = new CntrlZlecenia(upr).DajDaneDoGrida(new DSZlecenia(), "Z/7/2024");
             Assert.Equal(new[] { "1|Okno uchylne", "2|Okno uchylne" }, ds.CRMZlecNag[0].GetCRMZlecPozRows().Select(p => p.Lp + "|" + p.NazwaProduktu).ToArray());
