@@ -75,6 +75,9 @@ namespace Infra.Tests.CRM
             return () => blad;
         }
 
+        /// <summary>Sprawdzenie okna wykonywane przez WierszeOkna przed jego zamknięciem.</summary>
+        protected Action<Form> takzeWOknie;
+
         /// <summary>Funkcja menu klasy: okno z wierszami jego siatki (wartości kolumn przez '|'), potem zamknięte.</summary>
         protected string[] WierszeOkna(string klasa, string okno, params string[] kolumny)
         {
@@ -87,6 +90,7 @@ namespace Infra.Tests.CRM
                 string czlonek = (string)siatka.GetType().GetProperty("DataMember").GetValue(siatka);
                 foreach (System.ComponentModel.ICustomTypeDescriptor w in ListBindingHelper.GetList(zrodlo, czlonek) as System.Collections.IList)
                     wiersze.Add(string.Join("|", kolumny.Select(k => Convert.ToString(((System.Data.DataRowView)w)[k], System.Globalization.CultureInfo.InvariantCulture))));
+                if (takzeWOknie != null) takzeWOknie(f);
                 f.Close();
             });
             Uruchom(klasa, klasa == "CntrlEMail" ? "Pokaz" : "PokazSlownik");

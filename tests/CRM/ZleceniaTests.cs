@@ -38,7 +38,7 @@ namespace Infra.Tests.CRM
             ZlecenieZDwiemaPozycjami();
 
             int pozycjeWOknie = -1;
-            GdyOkno("FrmZlecenia", f => pozycjeWOknie = Pole<BindingSource>(f, "bdsPozycje").Count);
+            takzeWOknie = (f => pozycjeWOknie = Pole<BindingSource>(f, "bdsPozycje").Count);
             Assert.Equal(new[] { "Z/7/2024|Nowe|Okna|PLN" }, WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec", "StatusNazwa", "NazwaGrupyProduktow", "SyWaluty"));
             Assert.Equal(2, pozycjeWOknie);
             // Pozycje zlecenia (siatka pod zleceniami: relacja CRMZlecNag_CRMZlecPoz) z nazwą produktu.
@@ -70,7 +70,11 @@ namespace Infra.Tests.CRM
         {
             Assert.True(new CRMZamow { nrZamowNumer = 1, nrZamowKth = "ZK/1", sySlow = "KTH", syKth = "K001", opis = "Okna do biura", dataZamow = DateTime.Today, terminZamow = DateTime.Today.AddDays(14), okresO = 1 }.Dopisz());
 
+            int zleceniaWOknie = -1;
+            takzeWOknie = (f => zleceniaWOknie = Pole<BindingSource>(f, "bdsSprawyZlecenia").Count);
             Assert.Equal(new[] { "ZK/1|Okna do biura" }, WierszeOkna("CntrlZamow", "FrmZamow", "NrZamowKth", "Opis"));
+            // Dolna siatka: zlecenia tego zamówienia (relacja CRMZamow_SprawyZlecNag), nie wiersze zamówień.
+            Assert.Equal(0, zleceniaWOknie);
         }
 
         [Fact]
