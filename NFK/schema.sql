@@ -176,6 +176,18 @@ CREATE TABLE FKSchematyPozycje (
 )
 GO
 
+-- Definicje dekretów pozycji schematu: obrazy kont (CtrlCZDoplaty.KsiegujDotacje).
+CREATE TABLE FKSchematyDef (
+    OkresO smallint NOT NULL,
+    SySchematu varchar(10) NOT NULL,
+    LpPozycji int NOT NULL,
+    LpDekretu int NOT NULL,
+    KontoObrazWN varchar(60) NULL,
+    KontoObrazMA varchar(60) NULL,
+    CONSTRAINT PK_FKSchematyDef PRIMARY KEY (OkresO, SySchematu, LpPozycji, LpDekretu)
+)
+GO
+
 -- Dowody księgowe i ich dekrety.
 CREATE TABLE FKDowNag (
     OkresO smallint NOT NULL,
@@ -196,6 +208,7 @@ CREATE TABLE FKDowNag (
     DowodDtrejestracji datetime NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
+    DowodLpDzKolWpr int NULL,
     CONSTRAINT PK_FKDowNag PRIMARY KEY (OkresO, SyRejestru, DowodNr)
 )
 GO

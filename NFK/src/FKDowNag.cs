@@ -23,5 +23,11 @@ namespace Infra.NFK
 			return baza.PolDajInt("select count(*) from FKDowNag where OkresO=@0 AND DowodNr=@1",
 				okresO, DbType.Int16, 2, dowodNr, DbType.AnsiString, dowodNr.Length) > 0;
 		}
+
+		/// <summary>Następny numer kolejny wpisu do dziennika (DowodLpDzKolWpr) w okresie okresO: największy dotąd + 1.</summary>
+		public static int DajNastDowodLpDzKolWprOkresO(int okresO)
+		{
+			return baza.PolDajInt("select coalesce(max(DowodLpDzKolWpr), 0) + 1 from FKDowNag where OkresO=@0", okresO, DbType.Int16, 2);
+		}
 	}
 }

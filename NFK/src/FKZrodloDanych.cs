@@ -18,6 +18,44 @@ namespace Infra.NFK
         private static DostepBd baza;
         private static Infra.Bezpieczenstwo.Uprawnienia upr;
 
+        public int okresO;
+        public string syDanych;
+        public string nzDanych;
+        public string opisDanych;
+        public bool blokada;
+        public string operZaloz;
+        public DateTime dataCzasZaloz;
+        public string oper;
+        public DateTime dataCzas;
+
+        public FKZrodloDanych(int okresO, string syDanych, string nzDanych, string opisDanych, bool blokada, string operZaloz, DateTime dataCzasZaloz, string oper, DateTime dataCzas)
+        {
+            this.okresO = okresO;
+            this.syDanych = syDanych;
+            this.nzDanych = nzDanych;
+            this.opisDanych = opisDanych;
+            this.blokada = blokada;
+            this.operZaloz = operZaloz;
+            this.dataCzasZaloz = dataCzasZaloz;
+            this.oper = oper;
+            this.dataCzas = dataCzas;
+        }
+
+        /// <summary>Czy w okresie okresO jest źródło danych o symbolu syDanych.</summary>
+        public static bool CzyIstnieje(int okresO, string syDanych)
+        {
+            return baza.PolDajInt("select count(*) from FKZrodloDanych where OkresO=@0 AND SyDanych=@1",
+                okresO, DbType.Int16, 2, syDanych, DbType.AnsiString, syDanych.Length) > 0;
+        }
+
+        /// <summary>Dopisuje to źródło danych do tabeli FKZrodloDanych.</summary>
+        public void Dopisz()
+        {
+            baza.PolBezW("insert into FKZrodloDanych(OkresO, SyDanych, NzDanych, OpisDanych, Blokada, OperZaloz, DataCzasZaloz, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, @7, @8)",
+                okresO, DbType.Int16, 2, syDanych, DbType.AnsiString, syDanych.Length, nzDanych, DbType.AnsiString, nzDanych.Length, opisDanych, DbType.AnsiString, opisDanych.Length,
+                blokada, DbType.Boolean, 1, operZaloz, DbType.AnsiString, operZaloz.Length, dataCzasZaloz, DbType.DateTime, 4, oper, DbType.AnsiString, oper.Length, dataCzas, DbType.DateTime, 4);
+        }
+
         public static void SetBaza(DostepBd baza1)
         {
             baza = baza1;

@@ -33,20 +33,38 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow
 						throw new InvalidOperationException("Dowód " + n.DowodNr + " już istnieje w rejestrze " + n.SyRejestru);
 					baza.PolBezW("delete from FKDekrety where OkresO=@0 AND SyRejestru=@1 AND DowodNr=@2", k);
 					baza.PolBezW("delete from FKDowNag where OkresO=@0 AND SyRejestru=@1 AND DowodNr=@2", k);
-					baza.PolBezW("insert into FKDowNag(OkresO, SyRejestru, DowodNr, Rok, Mies, SyDanych, SyDokumentu, DowodStatus, DowodDtSporzadzenia, DowodDtOperacji, DowodTresc, DowodOpis, DowodObWN, DowodObMA, OperRejestrujacy, DowodDtrejestracji, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, @16, GetDate())",
+					baza.PolBezW("delete from FKRDekrety where OkresO=@0 AND DowodNr=@2", k);
+					baza.PolBezW("insert into FKDowNag(OkresO, SyRejestru, DowodNr, Rok, Mies, SyDanych, SyDokumentu, DowodStatus, DowodDtSporzadzenia, DowodDtOperacji, DowodTresc, DowodOpis, DowodObWN, DowodObMA, OperRejestrujacy, DowodDtrejestracji, Oper, DataCzas, DowodLpDzKolWpr) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, @16, GetDate(), @17)",
 						Dolacz(k, n.Rok, n.Mies, Pole(n, "SyDanych"), Pole(n, "SyDokumentu"), Pole(n, "DowodStatus"), Pole(n, "DowodDtSporzadzenia"), Pole(n, "DowodDtOperacji"),
-							Pole(n, "DowodTresc"), Pole(n, "DowodOpis"), Pole(n, "DowodObWN"), Pole(n, "DowodObMA"), Pole(n, "OperRejestrujacy"), Pole(n, "DowodDtrejestracji"), upr.Login));
+							Pole(n, "DowodTresc"), Pole(n, "DowodOpis"), Pole(n, "DowodObWN"), Pole(n, "DowodObMA"), Pole(n, "OperRejestrujacy"), Pole(n, "DowodDtrejestracji"), upr.Login, Pole(n, "DowodLpDzKolWpr")));
 				}
 				int lp = 0;
 				foreach (DSFKObslugaDowodu.FKDekretyRow d in ds.FKDekrety.Rows)
 				{
 					lp++;
+					// Dekret bez rejestru należy do dowodu o tym numerze.
+					if (d.IsSyRejestruNull())
+						d.SyRejestru = ((DSFKObslugaDowodu.FKDowNagRow)ds.FKDowNag.Select("DowodNr='" + d.DowodNr.Replace("'", "''") + "'")[0]).SyRejestru;
 					if (d.IsFKDekretKluczNull() || d.FKDekretKlucz == "")
 						d.FKDekretKlucz = d.DowodNr + "/" + lp;
 					object[] k = { d.OkresO, DbType.Int16, 2, d.SyRejestru, DbType.AnsiString, d.SyRejestru.Length, d.DowodNr, DbType.AnsiString, d.DowodNr.Length };
-					baza.PolBezW("insert into FKDekrety(OkresO, SyRejestru, DowodNr, Rok, Mies, FKDekretKlucz, LpDekretu, DekretTresc, KontoWN, KontoMA, DekretKwotaWN, DekretKwotaMA, NrPary, NrDokumentu, DataOperacji, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, GetDate())",
+					baza.PolBezW("insert into FKDekrety(OkresO, SyRejestru, DowodNr, Rok, Mies, FKDekretKlucz, LpDekretu, DekretTresc, KontoWN, KontoMA, DekretKwotaWN, DekretKwotaMA, NrPary, NrDokumentu, DataOperacji, Oper, DataCzas, NrPozycjiKs, NrDekretu, DekretDokNr) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, GetDate(), @16, @17, @18)",
 						Dolacz(k, d.Rok, d.Mies, d.FKDekretKlucz, lp, Pole(d, "DekretTresc"), Pole(d, "KontoWN"), Pole(d, "KontoMA"), Pole(d, "DekretKwotaWN"), Pole(d, "DekretKwotaMA"),
-							Pole(d, "NrPary"), Pole(d, "NrDokumentu"), Pole(d, "DataOperacji"), upr.Login));
+							Pole(d, "NrPary"), Pole(d, "NrDokumentu"), Pole(d, "DataOperacji"), upr.Login,
+							d.IsNrPozycjiKsNull() ? lp : d.NrPozycjiKs, d.IsNrDekretuNull() ? lp : d.NrDekretu, Pole(d, "DekretDokNr")));
+				}
+				// Rozrachunki dekretów (FKRDekrety): wszystkie kolumny zbioru, jak są.
+				foreach (DSFKObslugaDowodu.FKRDekretyRow r in ds.FKRDekrety.Rows)
+				{
+					string kolumny = "", wart = "";
+					object[] p = new object[0];
+					foreach (DataColumn c in ds.FKRDekrety.Columns)
+					{
+						kolumny += (kolumny == "" ? "" : ", ") + c.ColumnName;
+						wart += (wart == "" ? "@" : ", @") + (p.Length / 3);
+						p = Dolacz(p, r[c]);
+					}
+					baza.PolBezW("insert into FKRDekrety(" + kolumny + ") values (" + wart + ")", p);
 				}
 				baza.ZamknijTransakcje(true);
 			}
@@ -59,6 +77,15 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow
 			{
 				baza.ZamknijPolaczenie();
 			}
+		}
+
+		/// <summary>
+		/// Status dowodu zbilansowanego według parametru 20KiedyZatw okresu firmy: "Z" (zatwierdzony), gdy
+		/// dowody zatwierdza się od razu (parametr "Z"), inaczej "BZ" (zbilansowany).
+		/// </summary>
+		public static string DajStatusZbilansowanyWgParametrow(Uprawnienia upr)
+		{
+			return FKParGlob.DajWartoscParametru(Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO, "20KiedyZatw", "") == "Z" ? "Z" : "BZ";
 		}
 
 		static object Pole(DataRow r, string kolumna)

@@ -26,6 +26,8 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
         
         private FKDekretyDataTable tableFKDekrety;
         
+        private FKRDekretyDataTable tableFKRDekrety;
+        
         public DSFKObslugaDowodu() {
             this.BeginInit();
             this.InitClass();
@@ -53,6 +55,9 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 }
                 if ((ds.Tables["FKDekrety"] != null)) {
                     this.Tables.Add(new FKDekretyDataTable(ds.Tables["FKDekrety"]));
+                }
+                if ((ds.Tables["FKRDekrety"] != null)) {
+                    this.Tables.Add(new FKRDekretyDataTable(ds.Tables["FKRDekrety"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -87,6 +92,14 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
         public FKDekretyDataTable FKDekrety {
             get {
                 return this.tableFKDekrety;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FKRDekretyDataTable FKRDekrety {
+            get {
+                return this.tableFKRDekrety;
             }
         }
         
@@ -130,6 +143,9 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
             if ((ds.Tables["FKDekrety"] != null)) {
                 this.Tables.Add(new FKDekretyDataTable(ds.Tables["FKDekrety"]));
             }
+            if ((ds.Tables["FKRDekrety"] != null)) {
+                this.Tables.Add(new FKRDekretyDataTable(ds.Tables["FKRDekrety"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -160,6 +176,12 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                     this.tableFKDekrety.InitVars();
                 }
             }
+            this.tableFKRDekrety = ((FKRDekretyDataTable)(this.Tables["FKRDekrety"]));
+            if ((initTable == true)) {
+                if ((this.tableFKRDekrety != null)) {
+                    this.tableFKRDekrety.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -173,6 +195,8 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
             this.Tables.Add(this.tableFKDowNag);
             this.tableFKDekrety = new FKDekretyDataTable();
             this.Tables.Add(this.tableFKDekrety);
+            this.tableFKRDekrety = new FKRDekretyDataTable();
+            this.Tables.Add(this.tableFKRDekrety);
         }
         
         private bool ShouldSerializeFKDowNag() {
@@ -180,6 +204,10 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
         }
         
         private bool ShouldSerializeFKDekrety() {
+            return false;
+        }
+        
+        private bool ShouldSerializeFKRDekrety() {
             return false;
         }
         
@@ -192,6 +220,8 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
         public delegate void FKDowNagRowChangeEventHandler(object sender, FKDowNagRowChangeEvent e);
         
         public delegate void FKDekretyRowChangeEventHandler(object sender, FKDekretyRowChangeEvent e);
+        
+        public delegate void FKRDekretyRowChangeEventHandler(object sender, FKRDekretyRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -266,6 +296,8 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
             private System.Data.DataColumn columnOper;
             
             private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnBzBo;
             
             internal FKDowNagDataTable() {
                 this.TableName = "FKDowNag";
@@ -510,6 +542,12 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 }
             }
             
+            public System.Data.DataColumn BzBoColumn {
+                get {
+                    return this.columnBzBo;
+                }
+            }
+            
             public FKDowNagRow this[int index] {
                 get {
                     return ((FKDowNagRow)(this.Rows[index]));
@@ -563,7 +601,8 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                         string DowKorDowodNr, 
                         int DowodNrStos, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        bool BzBo) {
                 FKDowNagRow rowFKDowNagRow = ((FKDowNagRow)(this.NewRow()));
                 rowFKDowNagRow.ItemArray = new object[] {
                         OkresO,
@@ -600,7 +639,8 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                         DowKorDowodNr,
                         DowodNrStos,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        BzBo};
                 this.Rows.Add(rowFKDowNagRow);
                 return rowFKDowNagRow;
             }
@@ -658,6 +698,7 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 this.columnDowodNrStos = this.Columns["DowodNrStos"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnBzBo = this.Columns["BzBo"];
             }
             
             private void InitClass() {
@@ -731,6 +772,8 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnBzBo = new System.Data.DataColumn("BzBo", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnBzBo);
                 this.Constraints.Add(new System.Data.UniqueConstraint("Constraint1", new System.Data.DataColumn[] {
                                 this.columnOkresO,
                                 this.columnSyRejestru,
@@ -1270,6 +1313,20 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 }
             }
             
+            public bool BzBo {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKDowNag.BzBoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDowNag.BzBoColumn] = value;
+                }
+            }
+            
             public bool IsRokNull() {
                 return this.IsNull(this.tableFKDowNag.RokColumn);
             }
@@ -1525,6 +1582,14 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
             public void SetDataCzasNull() {
                 this[this.tableFKDowNag.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsBzBoNull() {
+                return this.IsNull(this.tableFKDowNag.BzBoColumn);
+            }
+            
+            public void SetBzBoNull() {
+                this[this.tableFKDowNag.BzBoColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1595,6 +1660,52 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
             private System.Data.DataColumn columnOper;
             
             private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnNrPozycjiKs;
+            
+            private System.Data.DataColumn columnNrDekretu;
+            
+            private System.Data.DataColumn columnDekretLpDz;
+            
+            private System.Data.DataColumn columnOperZaloz;
+            
+            private System.Data.DataColumn columnDataCzasZaloz;
+            
+            private System.Data.DataColumn columnDekretDokNr;
+            
+            private System.Data.DataColumn columnDekretDokDtWys;
+            
+            private System.Data.DataColumn columnDekretOpis;
+            
+            private System.Data.DataColumn columnDekretySySchematu;
+            
+            private System.Data.DataColumn columnDataZobPodWN;
+            
+            private System.Data.DataColumn columnDataZobPodMA;
+            
+            private System.Data.DataColumn columnDoUzupDUMA;
+            
+            private System.Data.DataColumn columnDoUzupDUWN;
+            
+            private System.Data.DataColumn columnDoUzupKontoMA;
+            
+            private System.Data.DataColumn columnDoUzupKontoWN;
+            
+            private System.Data.DataColumn columnDoUzupKwotaMA;
+            
+            private System.Data.DataColumn columnDoUzupKwotaWN;
+            
+            private System.Data.DataColumn columnDoUzupParaMA;
+            
+            private System.Data.DataColumn columnDoUzupParaWN;
+            
+            private System.Data.DataColumn columnPodatekMA;
+            
+            private System.Data.DataColumn columnPodatekWN;
+            
+            private System.Data.DataColumn columnRKursowaMA;
+            
+            private System.Data.DataColumn columnRKursowaWN;
             
             internal FKDekretyDataTable() {
                 this.TableName = "FKDekrety";
@@ -1749,6 +1860,144 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 }
             }
             
+            public System.Data.DataColumn NrPozycjiKsColumn {
+                get {
+                    return this.columnNrPozycjiKs;
+                }
+            }
+            
+            public System.Data.DataColumn NrDekretuColumn {
+                get {
+                    return this.columnNrDekretu;
+                }
+            }
+            
+            public System.Data.DataColumn DekretLpDzColumn {
+                get {
+                    return this.columnDekretLpDz;
+                }
+            }
+            
+            public System.Data.DataColumn OperZalozColumn {
+                get {
+                    return this.columnOperZaloz;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasZalozColumn {
+                get {
+                    return this.columnDataCzasZaloz;
+                }
+            }
+            
+            public System.Data.DataColumn DekretDokNrColumn {
+                get {
+                    return this.columnDekretDokNr;
+                }
+            }
+            
+            public System.Data.DataColumn DekretDokDtWysColumn {
+                get {
+                    return this.columnDekretDokDtWys;
+                }
+            }
+            
+            public System.Data.DataColumn DekretOpisColumn {
+                get {
+                    return this.columnDekretOpis;
+                }
+            }
+            
+            public System.Data.DataColumn DekretySySchematuColumn {
+                get {
+                    return this.columnDekretySySchematu;
+                }
+            }
+            
+            public System.Data.DataColumn DataZobPodWNColumn {
+                get {
+                    return this.columnDataZobPodWN;
+                }
+            }
+            
+            public System.Data.DataColumn DataZobPodMAColumn {
+                get {
+                    return this.columnDataZobPodMA;
+                }
+            }
+            
+            public System.Data.DataColumn DoUzupDUMAColumn {
+                get {
+                    return this.columnDoUzupDUMA;
+                }
+            }
+            
+            public System.Data.DataColumn DoUzupDUWNColumn {
+                get {
+                    return this.columnDoUzupDUWN;
+                }
+            }
+            
+            public System.Data.DataColumn DoUzupKontoMAColumn {
+                get {
+                    return this.columnDoUzupKontoMA;
+                }
+            }
+            
+            public System.Data.DataColumn DoUzupKontoWNColumn {
+                get {
+                    return this.columnDoUzupKontoWN;
+                }
+            }
+            
+            public System.Data.DataColumn DoUzupKwotaMAColumn {
+                get {
+                    return this.columnDoUzupKwotaMA;
+                }
+            }
+            
+            public System.Data.DataColumn DoUzupKwotaWNColumn {
+                get {
+                    return this.columnDoUzupKwotaWN;
+                }
+            }
+            
+            public System.Data.DataColumn DoUzupParaMAColumn {
+                get {
+                    return this.columnDoUzupParaMA;
+                }
+            }
+            
+            public System.Data.DataColumn DoUzupParaWNColumn {
+                get {
+                    return this.columnDoUzupParaWN;
+                }
+            }
+            
+            public System.Data.DataColumn PodatekMAColumn {
+                get {
+                    return this.columnPodatekMA;
+                }
+            }
+            
+            public System.Data.DataColumn PodatekWNColumn {
+                get {
+                    return this.columnPodatekWN;
+                }
+            }
+            
+            public System.Data.DataColumn RKursowaMAColumn {
+                get {
+                    return this.columnRKursowaMA;
+                }
+            }
+            
+            public System.Data.DataColumn RKursowaWNColumn {
+                get {
+                    return this.columnRKursowaWN;
+                }
+            }
+            
             public FKDekretyRow this[int index] {
                 get {
                     return ((FKDekretyRow)(this.Rows[index]));
@@ -1787,7 +2036,30 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                         System.DateTime DataOperacji, 
                         string NrDokumentu, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        short NrPozycjiKs, 
+                        short NrDekretu, 
+                        short DekretLpDz, 
+                        string OperZaloz, 
+                        System.DateTime DataCzasZaloz, 
+                        string DekretDokNr, 
+                        System.DateTime DekretDokDtWys, 
+                        string DekretOpis, 
+                        string DekretySySchematu, 
+                        System.DateTime DataZobPodWN, 
+                        System.DateTime DataZobPodMA, 
+                        bool DoUzupDUMA, 
+                        bool DoUzupDUWN, 
+                        bool DoUzupKontoMA, 
+                        bool DoUzupKontoWN, 
+                        bool DoUzupKwotaMA, 
+                        bool DoUzupKwotaWN, 
+                        bool DoUzupParaMA, 
+                        bool DoUzupParaWN, 
+                        char PodatekMA, 
+                        char PodatekWN, 
+                        char RKursowaMA, 
+                        char RKursowaWN) {
                 FKDekretyRow rowFKDekretyRow = ((FKDekretyRow)(this.NewRow()));
                 rowFKDekretyRow.ItemArray = new object[] {
                         OkresO,
@@ -1809,7 +2081,30 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                         DataOperacji,
                         NrDokumentu,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        NrPozycjiKs,
+                        NrDekretu,
+                        DekretLpDz,
+                        OperZaloz,
+                        DataCzasZaloz,
+                        DekretDokNr,
+                        DekretDokDtWys,
+                        DekretOpis,
+                        DekretySySchematu,
+                        DataZobPodWN,
+                        DataZobPodMA,
+                        DoUzupDUMA,
+                        DoUzupDUWN,
+                        DoUzupKontoMA,
+                        DoUzupKontoWN,
+                        DoUzupKwotaMA,
+                        DoUzupKwotaWN,
+                        DoUzupParaMA,
+                        DoUzupParaWN,
+                        PodatekMA,
+                        PodatekWN,
+                        RKursowaMA,
+                        RKursowaWN};
                 this.Rows.Add(rowFKDekretyRow);
                 return rowFKDekretyRow;
             }
@@ -1845,6 +2140,29 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 this.columnNrDokumentu = this.Columns["NrDokumentu"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnNrPozycjiKs = this.Columns["NrPozycjiKs"];
+                this.columnNrDekretu = this.Columns["NrDekretu"];
+                this.columnDekretLpDz = this.Columns["DekretLpDz"];
+                this.columnOperZaloz = this.Columns["OperZaloz"];
+                this.columnDataCzasZaloz = this.Columns["DataCzasZaloz"];
+                this.columnDekretDokNr = this.Columns["DekretDokNr"];
+                this.columnDekretDokDtWys = this.Columns["DekretDokDtWys"];
+                this.columnDekretOpis = this.Columns["DekretOpis"];
+                this.columnDekretySySchematu = this.Columns["DekretySySchematu"];
+                this.columnDataZobPodWN = this.Columns["DataZobPodWN"];
+                this.columnDataZobPodMA = this.Columns["DataZobPodMA"];
+                this.columnDoUzupDUMA = this.Columns["DoUzupDUMA"];
+                this.columnDoUzupDUWN = this.Columns["DoUzupDUWN"];
+                this.columnDoUzupKontoMA = this.Columns["DoUzupKontoMA"];
+                this.columnDoUzupKontoWN = this.Columns["DoUzupKontoWN"];
+                this.columnDoUzupKwotaMA = this.Columns["DoUzupKwotaMA"];
+                this.columnDoUzupKwotaWN = this.Columns["DoUzupKwotaWN"];
+                this.columnDoUzupParaMA = this.Columns["DoUzupParaMA"];
+                this.columnDoUzupParaWN = this.Columns["DoUzupParaWN"];
+                this.columnPodatekMA = this.Columns["PodatekMA"];
+                this.columnPodatekWN = this.Columns["PodatekWN"];
+                this.columnRKursowaMA = this.Columns["RKursowaMA"];
+                this.columnRKursowaWN = this.Columns["RKursowaWN"];
             }
             
             private void InitClass() {
@@ -1888,6 +2206,52 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnNrPozycjiKs = new System.Data.DataColumn("NrPozycjiKs", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrPozycjiKs);
+                this.columnNrDekretu = new System.Data.DataColumn("NrDekretu", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDekretu);
+                this.columnDekretLpDz = new System.Data.DataColumn("DekretLpDz", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDekretLpDz);
+                this.columnOperZaloz = new System.Data.DataColumn("OperZaloz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperZaloz);
+                this.columnDataCzasZaloz = new System.Data.DataColumn("DataCzasZaloz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzasZaloz);
+                this.columnDekretDokNr = new System.Data.DataColumn("DekretDokNr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDekretDokNr);
+                this.columnDekretDokDtWys = new System.Data.DataColumn("DekretDokDtWys", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDekretDokDtWys);
+                this.columnDekretOpis = new System.Data.DataColumn("DekretOpis", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDekretOpis);
+                this.columnDekretySySchematu = new System.Data.DataColumn("DekretySySchematu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDekretySySchematu);
+                this.columnDataZobPodWN = new System.Data.DataColumn("DataZobPodWN", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataZobPodWN);
+                this.columnDataZobPodMA = new System.Data.DataColumn("DataZobPodMA", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataZobPodMA);
+                this.columnDoUzupDUMA = new System.Data.DataColumn("DoUzupDUMA", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoUzupDUMA);
+                this.columnDoUzupDUWN = new System.Data.DataColumn("DoUzupDUWN", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoUzupDUWN);
+                this.columnDoUzupKontoMA = new System.Data.DataColumn("DoUzupKontoMA", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoUzupKontoMA);
+                this.columnDoUzupKontoWN = new System.Data.DataColumn("DoUzupKontoWN", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoUzupKontoWN);
+                this.columnDoUzupKwotaMA = new System.Data.DataColumn("DoUzupKwotaMA", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoUzupKwotaMA);
+                this.columnDoUzupKwotaWN = new System.Data.DataColumn("DoUzupKwotaWN", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoUzupKwotaWN);
+                this.columnDoUzupParaMA = new System.Data.DataColumn("DoUzupParaMA", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoUzupParaMA);
+                this.columnDoUzupParaWN = new System.Data.DataColumn("DoUzupParaWN", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoUzupParaWN);
+                this.columnPodatekMA = new System.Data.DataColumn("PodatekMA", typeof(char), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPodatekMA);
+                this.columnPodatekWN = new System.Data.DataColumn("PodatekWN", typeof(char), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPodatekWN);
+                this.columnRKursowaMA = new System.Data.DataColumn("RKursowaMA", typeof(char), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRKursowaMA);
+                this.columnRKursowaWN = new System.Data.DataColumn("RKursowaWN", typeof(char), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRKursowaWN);
             }
             
             public FKDekretyRow NewFKDekretyRow() {
@@ -2225,6 +2589,328 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 }
             }
             
+            public short NrPozycjiKs {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKDekrety.NrPozycjiKsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.NrPozycjiKsColumn] = value;
+                }
+            }
+            
+            public short NrDekretu {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKDekrety.NrDekretuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.NrDekretuColumn] = value;
+                }
+            }
+            
+            public short DekretLpDz {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKDekrety.DekretLpDzColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DekretLpDzColumn] = value;
+                }
+            }
+            
+            public string OperZaloz {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKDekrety.OperZalozColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.OperZalozColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzasZaloz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKDekrety.DataCzasZalozColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DataCzasZalozColumn] = value;
+                }
+            }
+            
+            public string DekretDokNr {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKDekrety.DekretDokNrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DekretDokNrColumn] = value;
+                }
+            }
+            
+            public System.DateTime DekretDokDtWys {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKDekrety.DekretDokDtWysColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DekretDokDtWysColumn] = value;
+                }
+            }
+            
+            public string DekretOpis {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKDekrety.DekretOpisColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DekretOpisColumn] = value;
+                }
+            }
+            
+            public string DekretySySchematu {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKDekrety.DekretySySchematuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DekretySySchematuColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataZobPodWN {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKDekrety.DataZobPodWNColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DataZobPodWNColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataZobPodMA {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKDekrety.DataZobPodMAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DataZobPodMAColumn] = value;
+                }
+            }
+            
+            public bool DoUzupDUMA {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKDekrety.DoUzupDUMAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DoUzupDUMAColumn] = value;
+                }
+            }
+            
+            public bool DoUzupDUWN {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKDekrety.DoUzupDUWNColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DoUzupDUWNColumn] = value;
+                }
+            }
+            
+            public bool DoUzupKontoMA {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKDekrety.DoUzupKontoMAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DoUzupKontoMAColumn] = value;
+                }
+            }
+            
+            public bool DoUzupKontoWN {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKDekrety.DoUzupKontoWNColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DoUzupKontoWNColumn] = value;
+                }
+            }
+            
+            public bool DoUzupKwotaMA {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKDekrety.DoUzupKwotaMAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DoUzupKwotaMAColumn] = value;
+                }
+            }
+            
+            public bool DoUzupKwotaWN {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKDekrety.DoUzupKwotaWNColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DoUzupKwotaWNColumn] = value;
+                }
+            }
+            
+            public bool DoUzupParaMA {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKDekrety.DoUzupParaMAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DoUzupParaMAColumn] = value;
+                }
+            }
+            
+            public bool DoUzupParaWN {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKDekrety.DoUzupParaWNColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DoUzupParaWNColumn] = value;
+                }
+            }
+            
+            public char PodatekMA {
+                get {
+                    try {
+                        return ((char)(this[this.tableFKDekrety.PodatekMAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.PodatekMAColumn] = value;
+                }
+            }
+            
+            public char PodatekWN {
+                get {
+                    try {
+                        return ((char)(this[this.tableFKDekrety.PodatekWNColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.PodatekWNColumn] = value;
+                }
+            }
+            
+            public char RKursowaMA {
+                get {
+                    try {
+                        return ((char)(this[this.tableFKDekrety.RKursowaMAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.RKursowaMAColumn] = value;
+                }
+            }
+            
+            public char RKursowaWN {
+                get {
+                    try {
+                        return ((char)(this[this.tableFKDekrety.RKursowaWNColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.RKursowaWNColumn] = value;
+                }
+            }
+            
             public bool IsOkresONull() {
                 return this.IsNull(this.tableFKDekrety.OkresOColumn);
             }
@@ -2384,6 +3070,190 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
             public void SetDataCzasNull() {
                 this[this.tableFKDekrety.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsNrPozycjiKsNull() {
+                return this.IsNull(this.tableFKDekrety.NrPozycjiKsColumn);
+            }
+            
+            public void SetNrPozycjiKsNull() {
+                this[this.tableFKDekrety.NrPozycjiKsColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrDekretuNull() {
+                return this.IsNull(this.tableFKDekrety.NrDekretuColumn);
+            }
+            
+            public void SetNrDekretuNull() {
+                this[this.tableFKDekrety.NrDekretuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDekretLpDzNull() {
+                return this.IsNull(this.tableFKDekrety.DekretLpDzColumn);
+            }
+            
+            public void SetDekretLpDzNull() {
+                this[this.tableFKDekrety.DekretLpDzColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperZalozNull() {
+                return this.IsNull(this.tableFKDekrety.OperZalozColumn);
+            }
+            
+            public void SetOperZalozNull() {
+                this[this.tableFKDekrety.OperZalozColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasZalozNull() {
+                return this.IsNull(this.tableFKDekrety.DataCzasZalozColumn);
+            }
+            
+            public void SetDataCzasZalozNull() {
+                this[this.tableFKDekrety.DataCzasZalozColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDekretDokNrNull() {
+                return this.IsNull(this.tableFKDekrety.DekretDokNrColumn);
+            }
+            
+            public void SetDekretDokNrNull() {
+                this[this.tableFKDekrety.DekretDokNrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDekretDokDtWysNull() {
+                return this.IsNull(this.tableFKDekrety.DekretDokDtWysColumn);
+            }
+            
+            public void SetDekretDokDtWysNull() {
+                this[this.tableFKDekrety.DekretDokDtWysColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDekretOpisNull() {
+                return this.IsNull(this.tableFKDekrety.DekretOpisColumn);
+            }
+            
+            public void SetDekretOpisNull() {
+                this[this.tableFKDekrety.DekretOpisColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDekretySySchematuNull() {
+                return this.IsNull(this.tableFKDekrety.DekretySySchematuColumn);
+            }
+            
+            public void SetDekretySySchematuNull() {
+                this[this.tableFKDekrety.DekretySySchematuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataZobPodWNNull() {
+                return this.IsNull(this.tableFKDekrety.DataZobPodWNColumn);
+            }
+            
+            public void SetDataZobPodWNNull() {
+                this[this.tableFKDekrety.DataZobPodWNColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataZobPodMANull() {
+                return this.IsNull(this.tableFKDekrety.DataZobPodMAColumn);
+            }
+            
+            public void SetDataZobPodMANull() {
+                this[this.tableFKDekrety.DataZobPodMAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoUzupDUMANull() {
+                return this.IsNull(this.tableFKDekrety.DoUzupDUMAColumn);
+            }
+            
+            public void SetDoUzupDUMANull() {
+                this[this.tableFKDekrety.DoUzupDUMAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoUzupDUWNNull() {
+                return this.IsNull(this.tableFKDekrety.DoUzupDUWNColumn);
+            }
+            
+            public void SetDoUzupDUWNNull() {
+                this[this.tableFKDekrety.DoUzupDUWNColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoUzupKontoMANull() {
+                return this.IsNull(this.tableFKDekrety.DoUzupKontoMAColumn);
+            }
+            
+            public void SetDoUzupKontoMANull() {
+                this[this.tableFKDekrety.DoUzupKontoMAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoUzupKontoWNNull() {
+                return this.IsNull(this.tableFKDekrety.DoUzupKontoWNColumn);
+            }
+            
+            public void SetDoUzupKontoWNNull() {
+                this[this.tableFKDekrety.DoUzupKontoWNColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoUzupKwotaMANull() {
+                return this.IsNull(this.tableFKDekrety.DoUzupKwotaMAColumn);
+            }
+            
+            public void SetDoUzupKwotaMANull() {
+                this[this.tableFKDekrety.DoUzupKwotaMAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoUzupKwotaWNNull() {
+                return this.IsNull(this.tableFKDekrety.DoUzupKwotaWNColumn);
+            }
+            
+            public void SetDoUzupKwotaWNNull() {
+                this[this.tableFKDekrety.DoUzupKwotaWNColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoUzupParaMANull() {
+                return this.IsNull(this.tableFKDekrety.DoUzupParaMAColumn);
+            }
+            
+            public void SetDoUzupParaMANull() {
+                this[this.tableFKDekrety.DoUzupParaMAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoUzupParaWNNull() {
+                return this.IsNull(this.tableFKDekrety.DoUzupParaWNColumn);
+            }
+            
+            public void SetDoUzupParaWNNull() {
+                this[this.tableFKDekrety.DoUzupParaWNColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPodatekMANull() {
+                return this.IsNull(this.tableFKDekrety.PodatekMAColumn);
+            }
+            
+            public void SetPodatekMANull() {
+                this[this.tableFKDekrety.PodatekMAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPodatekWNNull() {
+                return this.IsNull(this.tableFKDekrety.PodatekWNColumn);
+            }
+            
+            public void SetPodatekWNNull() {
+                this[this.tableFKDekrety.PodatekWNColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRKursowaMANull() {
+                return this.IsNull(this.tableFKDekrety.RKursowaMAColumn);
+            }
+            
+            public void SetRKursowaMANull() {
+                this[this.tableFKDekrety.RKursowaMAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRKursowaWNNull() {
+                return this.IsNull(this.tableFKDekrety.RKursowaWNColumn);
+            }
+            
+            public void SetRKursowaWNNull() {
+                this[this.tableFKDekrety.RKursowaWNColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -2399,6 +3269,1670 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
             }
             
             public FKDekretyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FKRDekretyDataTable : System.Data.TypedTableBase<FKRDekretyRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnRok;
+            
+            private System.Data.DataColumn columnMies;
+            
+            private System.Data.DataColumn columnDowodNr;
+            
+            private System.Data.DataColumn columnNrPozycjiKs;
+            
+            private System.Data.DataColumn columnNrDekretu;
+            
+            private System.Data.DataColumn columnZStrony;
+            
+            private System.Data.DataColumn columnNrPozycjiRozr;
+            
+            private System.Data.DataColumn columnRodzOperRozr;
+            
+            private System.Data.DataColumn columnStatusR;
+            
+            private System.Data.DataColumn columnSaldoRozlWN;
+            
+            private System.Data.DataColumn columnSaldoRozlMA;
+            
+            private System.Data.DataColumn columnSaldoRozlWalWN;
+            
+            private System.Data.DataColumn columnSaldoRozlWalMA;
+            
+            private System.Data.DataColumn columnStatusWalR;
+            
+            private System.Data.DataColumn columnSyWalRozl;
+            
+            private System.Data.DataColumn columnKursRozl;
+            
+            private System.Data.DataColumn columnKursJednPrzelRozl;
+            
+            private System.Data.DataColumn columnDataKursuRozl;
+            
+            private System.Data.DataColumn columnTKursuOkresO;
+            
+            private System.Data.DataColumn columnTKursuBank;
+            
+            private System.Data.DataColumn columnTKursuNz;
+            
+            private System.Data.DataColumn columnSyRozrachTran;
+            
+            private System.Data.DataColumn columnNrPary;
+            
+            private System.Data.DataColumn columnNrParyArchiwum;
+            
+            private System.Data.DataColumn columnRozlZatwierdzone;
+            
+            private System.Data.DataColumn columnDekretTermZapl;
+            
+            private System.Data.DataColumn columnDekretIloscDniZapl;
+            
+            private System.Data.DataColumn columnDekretDtZaplaty;
+            
+            private System.Data.DataColumn columnRKursowa;
+            
+            private System.Data.DataColumn columnWskNotyOds;
+            
+            private System.Data.DataColumn columnNrNoty;
+            
+            private System.Data.DataColumn columnWskPrzelewu;
+            
+            private System.Data.DataColumn columnNrPrzelewu;
+            
+            private System.Data.DataColumn columnArchiwum;
+            
+            private System.Data.DataColumn columnOstatnieKonto;
+            
+            private System.Data.DataColumn columnArchiwumDataOd;
+            
+            private System.Data.DataColumn columnOstatniOkresO;
+            
+            private System.Data.DataColumn columnKontoDataDo;
+            
+            private System.Data.DataColumn columnOperZaloz;
+            
+            private System.Data.DataColumn columnDataCzasZaloz;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal FKRDekretyDataTable() {
+                this.TableName = "FKRDekrety";
+                this.InitClass();
+            }
+            
+            protected FKRDekretyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal FKRDekretyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn RokColumn {
+                get {
+                    return this.columnRok;
+                }
+            }
+            
+            public System.Data.DataColumn MiesColumn {
+                get {
+                    return this.columnMies;
+                }
+            }
+            
+            public System.Data.DataColumn DowodNrColumn {
+                get {
+                    return this.columnDowodNr;
+                }
+            }
+            
+            public System.Data.DataColumn NrPozycjiKsColumn {
+                get {
+                    return this.columnNrPozycjiKs;
+                }
+            }
+            
+            public System.Data.DataColumn NrDekretuColumn {
+                get {
+                    return this.columnNrDekretu;
+                }
+            }
+            
+            public System.Data.DataColumn ZStronyColumn {
+                get {
+                    return this.columnZStrony;
+                }
+            }
+            
+            public System.Data.DataColumn NrPozycjiRozrColumn {
+                get {
+                    return this.columnNrPozycjiRozr;
+                }
+            }
+            
+            public System.Data.DataColumn RodzOperRozrColumn {
+                get {
+                    return this.columnRodzOperRozr;
+                }
+            }
+            
+            public System.Data.DataColumn StatusRColumn {
+                get {
+                    return this.columnStatusR;
+                }
+            }
+            
+            public System.Data.DataColumn SaldoRozlWNColumn {
+                get {
+                    return this.columnSaldoRozlWN;
+                }
+            }
+            
+            public System.Data.DataColumn SaldoRozlMAColumn {
+                get {
+                    return this.columnSaldoRozlMA;
+                }
+            }
+            
+            public System.Data.DataColumn SaldoRozlWalWNColumn {
+                get {
+                    return this.columnSaldoRozlWalWN;
+                }
+            }
+            
+            public System.Data.DataColumn SaldoRozlWalMAColumn {
+                get {
+                    return this.columnSaldoRozlWalMA;
+                }
+            }
+            
+            public System.Data.DataColumn StatusWalRColumn {
+                get {
+                    return this.columnStatusWalR;
+                }
+            }
+            
+            public System.Data.DataColumn SyWalRozlColumn {
+                get {
+                    return this.columnSyWalRozl;
+                }
+            }
+            
+            public System.Data.DataColumn KursRozlColumn {
+                get {
+                    return this.columnKursRozl;
+                }
+            }
+            
+            public System.Data.DataColumn KursJednPrzelRozlColumn {
+                get {
+                    return this.columnKursJednPrzelRozl;
+                }
+            }
+            
+            public System.Data.DataColumn DataKursuRozlColumn {
+                get {
+                    return this.columnDataKursuRozl;
+                }
+            }
+            
+            public System.Data.DataColumn TKursuOkresOColumn {
+                get {
+                    return this.columnTKursuOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn TKursuBankColumn {
+                get {
+                    return this.columnTKursuBank;
+                }
+            }
+            
+            public System.Data.DataColumn TKursuNzColumn {
+                get {
+                    return this.columnTKursuNz;
+                }
+            }
+            
+            public System.Data.DataColumn SyRozrachTranColumn {
+                get {
+                    return this.columnSyRozrachTran;
+                }
+            }
+            
+            public System.Data.DataColumn NrParyColumn {
+                get {
+                    return this.columnNrPary;
+                }
+            }
+            
+            public System.Data.DataColumn NrParyArchiwumColumn {
+                get {
+                    return this.columnNrParyArchiwum;
+                }
+            }
+            
+            public System.Data.DataColumn RozlZatwierdzoneColumn {
+                get {
+                    return this.columnRozlZatwierdzone;
+                }
+            }
+            
+            public System.Data.DataColumn DekretTermZaplColumn {
+                get {
+                    return this.columnDekretTermZapl;
+                }
+            }
+            
+            public System.Data.DataColumn DekretIloscDniZaplColumn {
+                get {
+                    return this.columnDekretIloscDniZapl;
+                }
+            }
+            
+            public System.Data.DataColumn DekretDtZaplatyColumn {
+                get {
+                    return this.columnDekretDtZaplaty;
+                }
+            }
+            
+            public System.Data.DataColumn RKursowaColumn {
+                get {
+                    return this.columnRKursowa;
+                }
+            }
+            
+            public System.Data.DataColumn WskNotyOdsColumn {
+                get {
+                    return this.columnWskNotyOds;
+                }
+            }
+            
+            public System.Data.DataColumn NrNotyColumn {
+                get {
+                    return this.columnNrNoty;
+                }
+            }
+            
+            public System.Data.DataColumn WskPrzelewuColumn {
+                get {
+                    return this.columnWskPrzelewu;
+                }
+            }
+            
+            public System.Data.DataColumn NrPrzelewuColumn {
+                get {
+                    return this.columnNrPrzelewu;
+                }
+            }
+            
+            public System.Data.DataColumn ArchiwumColumn {
+                get {
+                    return this.columnArchiwum;
+                }
+            }
+            
+            public System.Data.DataColumn OstatnieKontoColumn {
+                get {
+                    return this.columnOstatnieKonto;
+                }
+            }
+            
+            public System.Data.DataColumn ArchiwumDataOdColumn {
+                get {
+                    return this.columnArchiwumDataOd;
+                }
+            }
+            
+            public System.Data.DataColumn OstatniOkresOColumn {
+                get {
+                    return this.columnOstatniOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn KontoDataDoColumn {
+                get {
+                    return this.columnKontoDataDo;
+                }
+            }
+            
+            public System.Data.DataColumn OperZalozColumn {
+                get {
+                    return this.columnOperZaloz;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasZalozColumn {
+                get {
+                    return this.columnDataCzasZaloz;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public FKRDekretyRow this[int index] {
+                get {
+                    return ((FKRDekretyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event FKRDekretyRowChangeEventHandler FKRDekretyRowChanged;
+            
+            public event FKRDekretyRowChangeEventHandler FKRDekretyRowChanging;
+            
+            public event FKRDekretyRowChangeEventHandler FKRDekretyRowDeleted;
+            
+            public event FKRDekretyRowChangeEventHandler FKRDekretyRowDeleting;
+            
+            public void AddFKRDekretyRow(FKRDekretyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public FKRDekretyRow AddFKRDekretyRow(
+                        short OkresO, 
+                        short Rok, 
+                        short Mies, 
+                        string DowodNr, 
+                        short NrPozycjiKs, 
+                        short NrDekretu, 
+                        string ZStrony, 
+                        int NrPozycjiRozr, 
+                        string RodzOperRozr, 
+                        string StatusR, 
+                        decimal SaldoRozlWN, 
+                        decimal SaldoRozlMA, 
+                        decimal SaldoRozlWalWN, 
+                        decimal SaldoRozlWalMA, 
+                        string StatusWalR, 
+                        string SyWalRozl, 
+                        decimal KursRozl, 
+                        int KursJednPrzelRozl, 
+                        System.DateTime DataKursuRozl, 
+                        short TKursuOkresO, 
+                        string TKursuBank, 
+                        string TKursuNz, 
+                        string SyRozrachTran, 
+                        string NrPary, 
+                        int NrParyArchiwum, 
+                        bool RozlZatwierdzone, 
+                        System.DateTime DekretTermZapl, 
+                        int DekretIloscDniZapl, 
+                        System.DateTime DekretDtZaplaty, 
+                        string RKursowa, 
+                        bool WskNotyOds, 
+                        string NrNoty, 
+                        bool WskPrzelewu, 
+                        string NrPrzelewu, 
+                        bool Archiwum, 
+                        string OstatnieKonto, 
+                        System.DateTime ArchiwumDataOd, 
+                        short OstatniOkresO, 
+                        System.DateTime KontoDataDo, 
+                        string OperZaloz, 
+                        System.DateTime DataCzasZaloz, 
+                        string Oper, 
+                        System.DateTime DataCzas) {
+                FKRDekretyRow rowFKRDekretyRow = ((FKRDekretyRow)(this.NewRow()));
+                rowFKRDekretyRow.ItemArray = new object[] {
+                        OkresO,
+                        Rok,
+                        Mies,
+                        DowodNr,
+                        NrPozycjiKs,
+                        NrDekretu,
+                        ZStrony,
+                        NrPozycjiRozr,
+                        RodzOperRozr,
+                        StatusR,
+                        SaldoRozlWN,
+                        SaldoRozlMA,
+                        SaldoRozlWalWN,
+                        SaldoRozlWalMA,
+                        StatusWalR,
+                        SyWalRozl,
+                        KursRozl,
+                        KursJednPrzelRozl,
+                        DataKursuRozl,
+                        TKursuOkresO,
+                        TKursuBank,
+                        TKursuNz,
+                        SyRozrachTran,
+                        NrPary,
+                        NrParyArchiwum,
+                        RozlZatwierdzone,
+                        DekretTermZapl,
+                        DekretIloscDniZapl,
+                        DekretDtZaplaty,
+                        RKursowa,
+                        WskNotyOds,
+                        NrNoty,
+                        WskPrzelewu,
+                        NrPrzelewu,
+                        Archiwum,
+                        OstatnieKonto,
+                        ArchiwumDataOd,
+                        OstatniOkresO,
+                        KontoDataDo,
+                        OperZaloz,
+                        DataCzasZaloz,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowFKRDekretyRow);
+                return rowFKRDekretyRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                FKRDekretyDataTable cln = ((FKRDekretyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new FKRDekretyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnRok = this.Columns["Rok"];
+                this.columnMies = this.Columns["Mies"];
+                this.columnDowodNr = this.Columns["DowodNr"];
+                this.columnNrPozycjiKs = this.Columns["NrPozycjiKs"];
+                this.columnNrDekretu = this.Columns["NrDekretu"];
+                this.columnZStrony = this.Columns["ZStrony"];
+                this.columnNrPozycjiRozr = this.Columns["NrPozycjiRozr"];
+                this.columnRodzOperRozr = this.Columns["RodzOperRozr"];
+                this.columnStatusR = this.Columns["StatusR"];
+                this.columnSaldoRozlWN = this.Columns["SaldoRozlWN"];
+                this.columnSaldoRozlMA = this.Columns["SaldoRozlMA"];
+                this.columnSaldoRozlWalWN = this.Columns["SaldoRozlWalWN"];
+                this.columnSaldoRozlWalMA = this.Columns["SaldoRozlWalMA"];
+                this.columnStatusWalR = this.Columns["StatusWalR"];
+                this.columnSyWalRozl = this.Columns["SyWalRozl"];
+                this.columnKursRozl = this.Columns["KursRozl"];
+                this.columnKursJednPrzelRozl = this.Columns["KursJednPrzelRozl"];
+                this.columnDataKursuRozl = this.Columns["DataKursuRozl"];
+                this.columnTKursuOkresO = this.Columns["TKursuOkresO"];
+                this.columnTKursuBank = this.Columns["TKursuBank"];
+                this.columnTKursuNz = this.Columns["TKursuNz"];
+                this.columnSyRozrachTran = this.Columns["SyRozrachTran"];
+                this.columnNrPary = this.Columns["NrPary"];
+                this.columnNrParyArchiwum = this.Columns["NrParyArchiwum"];
+                this.columnRozlZatwierdzone = this.Columns["RozlZatwierdzone"];
+                this.columnDekretTermZapl = this.Columns["DekretTermZapl"];
+                this.columnDekretIloscDniZapl = this.Columns["DekretIloscDniZapl"];
+                this.columnDekretDtZaplaty = this.Columns["DekretDtZaplaty"];
+                this.columnRKursowa = this.Columns["RKursowa"];
+                this.columnWskNotyOds = this.Columns["WskNotyOds"];
+                this.columnNrNoty = this.Columns["NrNoty"];
+                this.columnWskPrzelewu = this.Columns["WskPrzelewu"];
+                this.columnNrPrzelewu = this.Columns["NrPrzelewu"];
+                this.columnArchiwum = this.Columns["Archiwum"];
+                this.columnOstatnieKonto = this.Columns["OstatnieKonto"];
+                this.columnArchiwumDataOd = this.Columns["ArchiwumDataOd"];
+                this.columnOstatniOkresO = this.Columns["OstatniOkresO"];
+                this.columnKontoDataDo = this.Columns["KontoDataDo"];
+                this.columnOperZaloz = this.Columns["OperZaloz"];
+                this.columnDataCzasZaloz = this.Columns["DataCzasZaloz"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnRok = new System.Data.DataColumn("Rok", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRok);
+                this.columnMies = new System.Data.DataColumn("Mies", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMies);
+                this.columnDowodNr = new System.Data.DataColumn("DowodNr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDowodNr);
+                this.columnNrPozycjiKs = new System.Data.DataColumn("NrPozycjiKs", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrPozycjiKs);
+                this.columnNrDekretu = new System.Data.DataColumn("NrDekretu", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDekretu);
+                this.columnZStrony = new System.Data.DataColumn("ZStrony", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZStrony);
+                this.columnNrPozycjiRozr = new System.Data.DataColumn("NrPozycjiRozr", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrPozycjiRozr);
+                this.columnRodzOperRozr = new System.Data.DataColumn("RodzOperRozr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRodzOperRozr);
+                this.columnStatusR = new System.Data.DataColumn("StatusR", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatusR);
+                this.columnSaldoRozlWN = new System.Data.DataColumn("SaldoRozlWN", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSaldoRozlWN);
+                this.columnSaldoRozlMA = new System.Data.DataColumn("SaldoRozlMA", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSaldoRozlMA);
+                this.columnSaldoRozlWalWN = new System.Data.DataColumn("SaldoRozlWalWN", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSaldoRozlWalWN);
+                this.columnSaldoRozlWalMA = new System.Data.DataColumn("SaldoRozlWalMA", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSaldoRozlWalMA);
+                this.columnStatusWalR = new System.Data.DataColumn("StatusWalR", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatusWalR);
+                this.columnSyWalRozl = new System.Data.DataColumn("SyWalRozl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyWalRozl);
+                this.columnKursRozl = new System.Data.DataColumn("KursRozl", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKursRozl);
+                this.columnKursJednPrzelRozl = new System.Data.DataColumn("KursJednPrzelRozl", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKursJednPrzelRozl);
+                this.columnDataKursuRozl = new System.Data.DataColumn("DataKursuRozl", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataKursuRozl);
+                this.columnTKursuOkresO = new System.Data.DataColumn("TKursuOkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTKursuOkresO);
+                this.columnTKursuBank = new System.Data.DataColumn("TKursuBank", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTKursuBank);
+                this.columnTKursuNz = new System.Data.DataColumn("TKursuNz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTKursuNz);
+                this.columnSyRozrachTran = new System.Data.DataColumn("SyRozrachTran", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyRozrachTran);
+                this.columnNrPary = new System.Data.DataColumn("NrPary", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrPary);
+                this.columnNrParyArchiwum = new System.Data.DataColumn("NrParyArchiwum", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrParyArchiwum);
+                this.columnRozlZatwierdzone = new System.Data.DataColumn("RozlZatwierdzone", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRozlZatwierdzone);
+                this.columnDekretTermZapl = new System.Data.DataColumn("DekretTermZapl", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDekretTermZapl);
+                this.columnDekretIloscDniZapl = new System.Data.DataColumn("DekretIloscDniZapl", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDekretIloscDniZapl);
+                this.columnDekretDtZaplaty = new System.Data.DataColumn("DekretDtZaplaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDekretDtZaplaty);
+                this.columnRKursowa = new System.Data.DataColumn("RKursowa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRKursowa);
+                this.columnWskNotyOds = new System.Data.DataColumn("WskNotyOds", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWskNotyOds);
+                this.columnNrNoty = new System.Data.DataColumn("NrNoty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrNoty);
+                this.columnWskPrzelewu = new System.Data.DataColumn("WskPrzelewu", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWskPrzelewu);
+                this.columnNrPrzelewu = new System.Data.DataColumn("NrPrzelewu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrPrzelewu);
+                this.columnArchiwum = new System.Data.DataColumn("Archiwum", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnArchiwum);
+                this.columnOstatnieKonto = new System.Data.DataColumn("OstatnieKonto", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOstatnieKonto);
+                this.columnArchiwumDataOd = new System.Data.DataColumn("ArchiwumDataOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnArchiwumDataOd);
+                this.columnOstatniOkresO = new System.Data.DataColumn("OstatniOkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOstatniOkresO);
+                this.columnKontoDataDo = new System.Data.DataColumn("KontoDataDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKontoDataDo);
+                this.columnOperZaloz = new System.Data.DataColumn("OperZaloz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperZaloz);
+                this.columnDataCzasZaloz = new System.Data.DataColumn("DataCzasZaloz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzasZaloz);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+            }
+            
+            public FKRDekretyRow NewFKRDekretyRow() {
+                return ((FKRDekretyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new FKRDekretyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(FKRDekretyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FKRDekretyRowChanged != null)) {
+                    this.FKRDekretyRowChanged(this, new FKRDekretyRowChangeEvent(((FKRDekretyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FKRDekretyRowChanging != null)) {
+                    this.FKRDekretyRowChanging(this, new FKRDekretyRowChangeEvent(((FKRDekretyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FKRDekretyRowDeleted != null)) {
+                    this.FKRDekretyRowDeleted(this, new FKRDekretyRowChangeEvent(((FKRDekretyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FKRDekretyRowDeleting != null)) {
+                    this.FKRDekretyRowDeleting(this, new FKRDekretyRowChangeEvent(((FKRDekretyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveFKRDekretyRow(FKRDekretyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FKRDekretyRow : System.Data.DataRow {
+            
+            private FKRDekretyDataTable tableFKRDekrety;
+            
+            internal FKRDekretyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFKRDekrety = ((FKRDekretyDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKRDekrety.OkresOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.OkresOColumn] = value;
+                }
+            }
+            
+            public short Rok {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKRDekrety.RokColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.RokColumn] = value;
+                }
+            }
+            
+            public short Mies {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKRDekrety.MiesColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.MiesColumn] = value;
+                }
+            }
+            
+            public string DowodNr {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.DowodNrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.DowodNrColumn] = value;
+                }
+            }
+            
+            public short NrPozycjiKs {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKRDekrety.NrPozycjiKsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.NrPozycjiKsColumn] = value;
+                }
+            }
+            
+            public short NrDekretu {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKRDekrety.NrDekretuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.NrDekretuColumn] = value;
+                }
+            }
+            
+            public string ZStrony {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.ZStronyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.ZStronyColumn] = value;
+                }
+            }
+            
+            public int NrPozycjiRozr {
+                get {
+                    try {
+                        return ((int)(this[this.tableFKRDekrety.NrPozycjiRozrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.NrPozycjiRozrColumn] = value;
+                }
+            }
+            
+            public string RodzOperRozr {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.RodzOperRozrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.RodzOperRozrColumn] = value;
+                }
+            }
+            
+            public string StatusR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.StatusRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.StatusRColumn] = value;
+                }
+            }
+            
+            public decimal SaldoRozlWN {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFKRDekrety.SaldoRozlWNColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.SaldoRozlWNColumn] = value;
+                }
+            }
+            
+            public decimal SaldoRozlMA {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFKRDekrety.SaldoRozlMAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.SaldoRozlMAColumn] = value;
+                }
+            }
+            
+            public decimal SaldoRozlWalWN {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFKRDekrety.SaldoRozlWalWNColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.SaldoRozlWalWNColumn] = value;
+                }
+            }
+            
+            public decimal SaldoRozlWalMA {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFKRDekrety.SaldoRozlWalMAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.SaldoRozlWalMAColumn] = value;
+                }
+            }
+            
+            public string StatusWalR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.StatusWalRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.StatusWalRColumn] = value;
+                }
+            }
+            
+            public string SyWalRozl {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.SyWalRozlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.SyWalRozlColumn] = value;
+                }
+            }
+            
+            public decimal KursRozl {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFKRDekrety.KursRozlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.KursRozlColumn] = value;
+                }
+            }
+            
+            public int KursJednPrzelRozl {
+                get {
+                    try {
+                        return ((int)(this[this.tableFKRDekrety.KursJednPrzelRozlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.KursJednPrzelRozlColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataKursuRozl {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKRDekrety.DataKursuRozlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.DataKursuRozlColumn] = value;
+                }
+            }
+            
+            public short TKursuOkresO {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKRDekrety.TKursuOkresOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.TKursuOkresOColumn] = value;
+                }
+            }
+            
+            public string TKursuBank {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.TKursuBankColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.TKursuBankColumn] = value;
+                }
+            }
+            
+            public string TKursuNz {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.TKursuNzColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.TKursuNzColumn] = value;
+                }
+            }
+            
+            public string SyRozrachTran {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.SyRozrachTranColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.SyRozrachTranColumn] = value;
+                }
+            }
+            
+            public string NrPary {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.NrParyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.NrParyColumn] = value;
+                }
+            }
+            
+            public int NrParyArchiwum {
+                get {
+                    try {
+                        return ((int)(this[this.tableFKRDekrety.NrParyArchiwumColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.NrParyArchiwumColumn] = value;
+                }
+            }
+            
+            public bool RozlZatwierdzone {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKRDekrety.RozlZatwierdzoneColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.RozlZatwierdzoneColumn] = value;
+                }
+            }
+            
+            public System.DateTime DekretTermZapl {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKRDekrety.DekretTermZaplColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.DekretTermZaplColumn] = value;
+                }
+            }
+            
+            public int DekretIloscDniZapl {
+                get {
+                    try {
+                        return ((int)(this[this.tableFKRDekrety.DekretIloscDniZaplColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.DekretIloscDniZaplColumn] = value;
+                }
+            }
+            
+            public System.DateTime DekretDtZaplaty {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKRDekrety.DekretDtZaplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.DekretDtZaplatyColumn] = value;
+                }
+            }
+            
+            public string RKursowa {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.RKursowaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.RKursowaColumn] = value;
+                }
+            }
+            
+            public bool WskNotyOds {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKRDekrety.WskNotyOdsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.WskNotyOdsColumn] = value;
+                }
+            }
+            
+            public string NrNoty {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.NrNotyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.NrNotyColumn] = value;
+                }
+            }
+            
+            public bool WskPrzelewu {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKRDekrety.WskPrzelewuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.WskPrzelewuColumn] = value;
+                }
+            }
+            
+            public string NrPrzelewu {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.NrPrzelewuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.NrPrzelewuColumn] = value;
+                }
+            }
+            
+            public bool Archiwum {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFKRDekrety.ArchiwumColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.ArchiwumColumn] = value;
+                }
+            }
+            
+            public string OstatnieKonto {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.OstatnieKontoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.OstatnieKontoColumn] = value;
+                }
+            }
+            
+            public System.DateTime ArchiwumDataOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKRDekrety.ArchiwumDataOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.ArchiwumDataOdColumn] = value;
+                }
+            }
+            
+            public short OstatniOkresO {
+                get {
+                    try {
+                        return ((short)(this[this.tableFKRDekrety.OstatniOkresOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.OstatniOkresOColumn] = value;
+                }
+            }
+            
+            public System.DateTime KontoDataDo {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKRDekrety.KontoDataDoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.KontoDataDoColumn] = value;
+                }
+            }
+            
+            public string OperZaloz {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.OperZalozColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.OperZalozColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzasZaloz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKRDekrety.DataCzasZalozColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.DataCzasZalozColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKRDekrety.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFKRDekrety.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKRDekrety.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsOkresONull() {
+                return this.IsNull(this.tableFKRDekrety.OkresOColumn);
+            }
+            
+            public void SetOkresONull() {
+                this[this.tableFKRDekrety.OkresOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokNull() {
+                return this.IsNull(this.tableFKRDekrety.RokColumn);
+            }
+            
+            public void SetRokNull() {
+                this[this.tableFKRDekrety.RokColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMiesNull() {
+                return this.IsNull(this.tableFKRDekrety.MiesColumn);
+            }
+            
+            public void SetMiesNull() {
+                this[this.tableFKRDekrety.MiesColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDowodNrNull() {
+                return this.IsNull(this.tableFKRDekrety.DowodNrColumn);
+            }
+            
+            public void SetDowodNrNull() {
+                this[this.tableFKRDekrety.DowodNrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrPozycjiKsNull() {
+                return this.IsNull(this.tableFKRDekrety.NrPozycjiKsColumn);
+            }
+            
+            public void SetNrPozycjiKsNull() {
+                this[this.tableFKRDekrety.NrPozycjiKsColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrDekretuNull() {
+                return this.IsNull(this.tableFKRDekrety.NrDekretuColumn);
+            }
+            
+            public void SetNrDekretuNull() {
+                this[this.tableFKRDekrety.NrDekretuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZStronyNull() {
+                return this.IsNull(this.tableFKRDekrety.ZStronyColumn);
+            }
+            
+            public void SetZStronyNull() {
+                this[this.tableFKRDekrety.ZStronyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrPozycjiRozrNull() {
+                return this.IsNull(this.tableFKRDekrety.NrPozycjiRozrColumn);
+            }
+            
+            public void SetNrPozycjiRozrNull() {
+                this[this.tableFKRDekrety.NrPozycjiRozrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRodzOperRozrNull() {
+                return this.IsNull(this.tableFKRDekrety.RodzOperRozrColumn);
+            }
+            
+            public void SetRodzOperRozrNull() {
+                this[this.tableFKRDekrety.RodzOperRozrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusRNull() {
+                return this.IsNull(this.tableFKRDekrety.StatusRColumn);
+            }
+            
+            public void SetStatusRNull() {
+                this[this.tableFKRDekrety.StatusRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSaldoRozlWNNull() {
+                return this.IsNull(this.tableFKRDekrety.SaldoRozlWNColumn);
+            }
+            
+            public void SetSaldoRozlWNNull() {
+                this[this.tableFKRDekrety.SaldoRozlWNColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSaldoRozlMANull() {
+                return this.IsNull(this.tableFKRDekrety.SaldoRozlMAColumn);
+            }
+            
+            public void SetSaldoRozlMANull() {
+                this[this.tableFKRDekrety.SaldoRozlMAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSaldoRozlWalWNNull() {
+                return this.IsNull(this.tableFKRDekrety.SaldoRozlWalWNColumn);
+            }
+            
+            public void SetSaldoRozlWalWNNull() {
+                this[this.tableFKRDekrety.SaldoRozlWalWNColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSaldoRozlWalMANull() {
+                return this.IsNull(this.tableFKRDekrety.SaldoRozlWalMAColumn);
+            }
+            
+            public void SetSaldoRozlWalMANull() {
+                this[this.tableFKRDekrety.SaldoRozlWalMAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusWalRNull() {
+                return this.IsNull(this.tableFKRDekrety.StatusWalRColumn);
+            }
+            
+            public void SetStatusWalRNull() {
+                this[this.tableFKRDekrety.StatusWalRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyWalRozlNull() {
+                return this.IsNull(this.tableFKRDekrety.SyWalRozlColumn);
+            }
+            
+            public void SetSyWalRozlNull() {
+                this[this.tableFKRDekrety.SyWalRozlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKursRozlNull() {
+                return this.IsNull(this.tableFKRDekrety.KursRozlColumn);
+            }
+            
+            public void SetKursRozlNull() {
+                this[this.tableFKRDekrety.KursRozlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKursJednPrzelRozlNull() {
+                return this.IsNull(this.tableFKRDekrety.KursJednPrzelRozlColumn);
+            }
+            
+            public void SetKursJednPrzelRozlNull() {
+                this[this.tableFKRDekrety.KursJednPrzelRozlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataKursuRozlNull() {
+                return this.IsNull(this.tableFKRDekrety.DataKursuRozlColumn);
+            }
+            
+            public void SetDataKursuRozlNull() {
+                this[this.tableFKRDekrety.DataKursuRozlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTKursuOkresONull() {
+                return this.IsNull(this.tableFKRDekrety.TKursuOkresOColumn);
+            }
+            
+            public void SetTKursuOkresONull() {
+                this[this.tableFKRDekrety.TKursuOkresOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTKursuBankNull() {
+                return this.IsNull(this.tableFKRDekrety.TKursuBankColumn);
+            }
+            
+            public void SetTKursuBankNull() {
+                this[this.tableFKRDekrety.TKursuBankColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTKursuNzNull() {
+                return this.IsNull(this.tableFKRDekrety.TKursuNzColumn);
+            }
+            
+            public void SetTKursuNzNull() {
+                this[this.tableFKRDekrety.TKursuNzColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyRozrachTranNull() {
+                return this.IsNull(this.tableFKRDekrety.SyRozrachTranColumn);
+            }
+            
+            public void SetSyRozrachTranNull() {
+                this[this.tableFKRDekrety.SyRozrachTranColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrParyNull() {
+                return this.IsNull(this.tableFKRDekrety.NrParyColumn);
+            }
+            
+            public void SetNrParyNull() {
+                this[this.tableFKRDekrety.NrParyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrParyArchiwumNull() {
+                return this.IsNull(this.tableFKRDekrety.NrParyArchiwumColumn);
+            }
+            
+            public void SetNrParyArchiwumNull() {
+                this[this.tableFKRDekrety.NrParyArchiwumColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRozlZatwierdzoneNull() {
+                return this.IsNull(this.tableFKRDekrety.RozlZatwierdzoneColumn);
+            }
+            
+            public void SetRozlZatwierdzoneNull() {
+                this[this.tableFKRDekrety.RozlZatwierdzoneColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDekretTermZaplNull() {
+                return this.IsNull(this.tableFKRDekrety.DekretTermZaplColumn);
+            }
+            
+            public void SetDekretTermZaplNull() {
+                this[this.tableFKRDekrety.DekretTermZaplColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDekretIloscDniZaplNull() {
+                return this.IsNull(this.tableFKRDekrety.DekretIloscDniZaplColumn);
+            }
+            
+            public void SetDekretIloscDniZaplNull() {
+                this[this.tableFKRDekrety.DekretIloscDniZaplColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDekretDtZaplatyNull() {
+                return this.IsNull(this.tableFKRDekrety.DekretDtZaplatyColumn);
+            }
+            
+            public void SetDekretDtZaplatyNull() {
+                this[this.tableFKRDekrety.DekretDtZaplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRKursowaNull() {
+                return this.IsNull(this.tableFKRDekrety.RKursowaColumn);
+            }
+            
+            public void SetRKursowaNull() {
+                this[this.tableFKRDekrety.RKursowaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWskNotyOdsNull() {
+                return this.IsNull(this.tableFKRDekrety.WskNotyOdsColumn);
+            }
+            
+            public void SetWskNotyOdsNull() {
+                this[this.tableFKRDekrety.WskNotyOdsColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrNotyNull() {
+                return this.IsNull(this.tableFKRDekrety.NrNotyColumn);
+            }
+            
+            public void SetNrNotyNull() {
+                this[this.tableFKRDekrety.NrNotyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWskPrzelewuNull() {
+                return this.IsNull(this.tableFKRDekrety.WskPrzelewuColumn);
+            }
+            
+            public void SetWskPrzelewuNull() {
+                this[this.tableFKRDekrety.WskPrzelewuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrPrzelewuNull() {
+                return this.IsNull(this.tableFKRDekrety.NrPrzelewuColumn);
+            }
+            
+            public void SetNrPrzelewuNull() {
+                this[this.tableFKRDekrety.NrPrzelewuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsArchiwumNull() {
+                return this.IsNull(this.tableFKRDekrety.ArchiwumColumn);
+            }
+            
+            public void SetArchiwumNull() {
+                this[this.tableFKRDekrety.ArchiwumColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOstatnieKontoNull() {
+                return this.IsNull(this.tableFKRDekrety.OstatnieKontoColumn);
+            }
+            
+            public void SetOstatnieKontoNull() {
+                this[this.tableFKRDekrety.OstatnieKontoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsArchiwumDataOdNull() {
+                return this.IsNull(this.tableFKRDekrety.ArchiwumDataOdColumn);
+            }
+            
+            public void SetArchiwumDataOdNull() {
+                this[this.tableFKRDekrety.ArchiwumDataOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOstatniOkresONull() {
+                return this.IsNull(this.tableFKRDekrety.OstatniOkresOColumn);
+            }
+            
+            public void SetOstatniOkresONull() {
+                this[this.tableFKRDekrety.OstatniOkresOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKontoDataDoNull() {
+                return this.IsNull(this.tableFKRDekrety.KontoDataDoColumn);
+            }
+            
+            public void SetKontoDataDoNull() {
+                this[this.tableFKRDekrety.KontoDataDoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperZalozNull() {
+                return this.IsNull(this.tableFKRDekrety.OperZalozColumn);
+            }
+            
+            public void SetOperZalozNull() {
+                this[this.tableFKRDekrety.OperZalozColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasZalozNull() {
+                return this.IsNull(this.tableFKRDekrety.DataCzasZalozColumn);
+            }
+            
+            public void SetDataCzasZalozNull() {
+                this[this.tableFKRDekrety.DataCzasZalozColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableFKRDekrety.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableFKRDekrety.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableFKRDekrety.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableFKRDekrety.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class FKRDekretyRowChangeEvent : System.EventArgs {
+            
+            private FKRDekretyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public FKRDekretyRowChangeEvent(FKRDekretyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public FKRDekretyRow Row {
                 get {
                     return this.eventRow;
                 }
