@@ -22,6 +22,7 @@ namespace Infra.Tests.Czynsze
             baza.PolBezW("insert into CZParGlob(SyParam, WartoscParam) values ('FAREJNIEFIRMA', 'CZ'), ('FAREJDOTAC', 'CD'), ('FAREJFIRMA', 'CF')");
             Lokal("1", 48.50m, 1m);
             Skladnik("CZYN", "G", 2, 4.10m);
+            baza.PolBezW("insert into CZDoplaty(SySlowLokatora, SyKthLokatora, KodBudynku, NrDomu, NrLokalu, RokOd, McOd, KwotaMc) values ('K', 'L1', 'B1', '1', '1', 2024, 1, 120)");
         }
 
         /// <summary>Funkcja menu, nazwa okna, które otwiera, i najmniejsza liczba wierszy jego siatki dgMain (-1: okno bez niej).</summary>
@@ -37,6 +38,9 @@ namespace Infra.Tests.Czynsze
         [InlineData("CntrlUstalenieWymiaruCzynszu", "PokazSlownik", "FrmCZWymiarLokatora_Start", 1)]
         [InlineData("CntrlUstalenieWymiaruCzynszu", "ObliczMcNaleznosc", "FrmObliczMcNaleznosci", -1)]
         [InlineData("CntrlUstalenieWymiaruCzynszu", "Aneksy", "FrmAneksy", -1)]
+        [InlineData("CtrlCZDoplaty", "PokazSlownik", "FrmCZDoplaty", 1)]
+        [InlineData("CtrlCZDoplaty", "Doplaty_RozliczFK", "FrmDoplaty_RozliczFK", -1)]
+        [InlineData("CtrlCZDoplaty", "WydrukDoplatZaOkres", "FrmWydrukDoplat", -1)]
         public void FunkcjaMenu_OtwieraOkno(string klasa, string metoda, string okno, int wiersze)
         {
             string otwarte = null;
