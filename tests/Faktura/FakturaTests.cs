@@ -143,6 +143,45 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void WystawianieKorekt_ZOknaKorekty_ZapisujeRozniceDoFaktury()
+        {
+            Wystaw();
+            var bledy = new List<Func<Exception>>();
+            // Okno korekty z menu: faktura FV 1 z 03.2024, rejestr KOR, "Utwórz" wczytuje pozycje, pierwsza 3 -> 2 szt., "Zapisz".
+            bledy.Add(GdyOkno<FrmWystawianieKorektStart>(f =>
+            {
+                Pole<Infra.Formy.InfraCombo>(f, "cbbRejestr").SelectedValue = "FV";
+                Pole<Infra.Formy.NumBox>(f, "nbxMiesiac").Wartosc = 3;
+                Pole<Infra.Formy.NumBox>(f, "nbxRok").Wartosc = 2024;
+                Zdarzenie(f, "cbxNrFaktury_Enter");
+                Pole<Infra.Formy.InfraC1Combo>(f, "cbxNrFaktury").Text = "1";
+                Zdarzenie(f, "cbxNrFaktury_Leave");
+                Pole<Infra.Formy.InfraCombo>(f, "cbbRejKorekt").SelectedValue = "KOR";
+                Pole<Infra.Formy.InfraC1Combo>(f, "cbxNrKorekty").Text = "0";
+                Pole<Infra.Formy.InfraDateEdit>(f, "datDataKorekty").Value = new DateTime(2024, 3, 20);
+                Pole<Infra.Formy.InfraC1Combo>(f, "cbSposobZaplaty").SelectedValue = "P";
+                Pole<Infra.Formy.InfraTextBox>(f, "tbxPrzyczyna").Text = "Zwrot towaru";
+                Pole<Button>(f, "btnUtworz").PerformClick();
+                // Wartości po korekcie wpisane w wiersz siatki tak, jak zapisuje je okno pozycji (FrmWystawianieKorektEdycja).
+                DSFaktNagPoz.FAKorPozRow r = (DSFaktNagPoz.FAKorPozRow)Pole<DSFaktNagPoz>(f, "ds").FAKorPoz.Rows[0];
+                r.KorIlosc = 2; r.KorNettoWartosc = 20.30m; r.KorVatWartosc = 4.67m; r.KorBruttoWartosc = 24.97m;
+                Pole<Button>(f, "btnOk").PerformClick();
+            }));
+            Uruchom(typeof(CntrlWystawianieKorekt), "Dopisz");
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Equal(new string[0], komunikaty);
+            FAKorNag kor = FAKorNag.DajObiekt("KOR", 1, 2024, 3);
+            Assert.Equal(1, kor.nrFaktury);
+            Assert.Equal("FV", kor.rejestrFaktur);
+            DataSet ds = new DataSet();
+            FAKorPoz.DajPozycjeKorekty("KOR", 1, 2024, 3, ds);
+            FAKorPoz p1 = ds.Tables["FAKorPoz"].Rows.Cast<DataRow>().Select(FAKorPoz.DataRow2FAKorPoz).Single(p => p.lp == 1);
+            // 3 -> 2 szt. po 10,15: kwoty korekty to różnice netto -10,15 i VAT -2,33 (7,00 -> 4,67).
+            Assert.Equal(-10.15m, p1.nettoWartosc);
+            Assert.Equal(-2.33m, p1.vatWartosc);
+        }
+
+        [Fact]
         public void WystawianieFaktur_DwiePozycjeZOknaPozycji_FakturaNaLiscieFaktur()
         {
             baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'FK', 'JAN')");
@@ -217,6 +256,11 @@ namespace Infra.Tests.Faktura
             new global::Infra.GarmeTor.CntrlXOkresyRefleksja(upr).OtworzOkresFAKT(1);
             Assert.Equal("O", global::Infra.GarmeTor.XOkresyModuly.DajOkres(1, "FAKT").status);
             Assert.Equal(new[] { "Moduł otwarty w okresie" }, komunikaty);
+        }
+
+        private static void Zdarzenie(Form f, string metoda)
+        {
+            f.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
         private static T Pole<T>(object o, string nazwa)
