@@ -93,7 +93,7 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow
 			return r[kolumna];
 		}
 
-		/// <summary>Parametry klucza i dalsze wartości jako trójki wartość, typ, rozmiar.</summary>
+		/// <summary>Parametry klucza i dalsze wartości jako trójki wartość, typ, rozmiar; liczba dziesiętna idzie w paczce (Paczka) z precyzją i skalą.</summary>
 		static object[] Dolacz(object[] klucz, params object[] wartosci)
 		{
 			object[] p = new object[klucz.Length + wartosci.Length * 3];
@@ -102,7 +102,7 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow
 			{
 				object v = wartosci[i] ?? DBNull.Value;
 				DbType t = v is string ? DbType.AnsiString : v is DateTime ? DbType.DateTime : v is decimal ? DbType.Decimal : v is bool ? DbType.Boolean : DbType.Int32;
-				p[klucz.Length + i * 3] = v;
+				p[klucz.Length + i * 3] = v is decimal ? new Paczka(v, 18, 6) : v;
 				p[klucz.Length + i * 3 + 1] = t;
 				p[klucz.Length + i * 3 + 2] = v is string ? Math.Max(1, ((string)v).Length) : 16;
 			}
