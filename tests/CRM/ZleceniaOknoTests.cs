@@ -61,5 +61,56 @@ namespace Infra.Tests.CRM
             Assert.Single(komunikaty);
             Assert.Equal(0, baza.PolDajDT_DA("select NrZlec from CRMZlecNag").Rows.Count);
         }
+
+        [Fact]
+        public void NoweZlecenie_ZMenu_KontrahentIDwiePozycje()
+        {
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('KTH', 'K001', 'Okmet', 'Okmet Sp. z o.o.', 'Polna 1')");
+            // Katalog kontrahentów: zapytanie T-SQL z PIVOT nie działa na bazie zastępczej (jak w FakturaTests).
+            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = Infra.Formy.InfraKthCombo.DostawcaKatalogu;
+            Infra.Formy.InfraKthCombo.DostawcaKatalogu = s => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "KTH", SyKth = "K001", NazwaSkr = "Okmet" } };
+            new CRMParGlob { syParam = "CENAZEROPOZZLEC", lpPrezentacji = 2, naParam = "Cena zero", wartoscParam = "0" }.Dopisz();
+            new CRMParGlob { syParam = "FORMATZLECENIA", lpPrezentacji = 3, naParam = "Format numeru", wartoscParam = "0" }.Dopisz();
+            Func<Exception> bladPoz = null;
+            Action<Form, decimal, decimal> pozycja = (dm, ilosc, cena) =>
+            {
+                bladPoz = GdyOkno("FrmZleceniaPozDM", p =>
+                {
+                    Pole<ComboBox>(p, "cbProdukt").SelectedValue = "O-100";
+                    Pole<Infra.Formy.InfraNumericEdit>(p, "txtIlosc").Value = ilosc;
+                    Pole<Infra.Formy.InfraNumericEdit>(p, "txtCena").Value = cena;
+                    Wywolaj(p, "btnOk_Click");
+                });
+                Wywolaj(dm, "infraForm4Buttons1_DopiszClick");
+                Assert.Null(bladPoz());
+            };
+            Func<Exception> bladDm = null;
+            int pozycjeWOknie = -1;
+            string zlecenieWOknie = null;
+            takzeWOknie = (f =>
+            {
+                bladDm = GdyOkno("FrmZleceniaDM", dm =>
+                {
+                    Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth").WybierzKth("KTH", "K001");
+                    pozycja(dm, 2m, 450m);
+                    pozycja(dm, 1m, 899.99m);
+                    Wywolaj(dm, "btnOk_Click");
+                });
+                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+                pozycjeWOknie = Pole<BindingSource>(f, "bdsPozycje").Count;
+                // Nowe zlecenie: bieżący wiersz siatki zleceń po powrocie do okna.
+                DataRowView w = (DataRowView)Pole<BindingSource>(f, "bdsZamowienia").Current;
+                zlecenieWOknie = w["PlatnikSyKth"] + "|" + Pole<BindingSource>(f, "bdsZamowienia").Count;
+            });
+            Assert.Empty(WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec"));
+            Infra.Formy.InfraKthCombo.DostawcaKatalogu = katalog;
+
+            Assert.Null(bladDm());
+            Assert.Empty(komunikaty);
+            Assert.Equal("K001|1", zlecenieWOknie);
+            Assert.Equal(2, pozycjeWOknie);
+            Assert.Equal(new[] { "1|2|450", "2|1|899.99" }, baza.PolDajDT_DA("select Lp, Ilosc, Cena from CRMZlecPoz order by Lp").AsEnumerable()
+                .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "|" + Convert.ToDecimal(r[2]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).ToArray());
+        }
     }
 }
