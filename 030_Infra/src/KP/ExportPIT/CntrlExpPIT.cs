@@ -22,7 +22,7 @@ namespace Infra.KP.ExportPIT
     using System.Runtime.InteropServices;
     using System.Text;
     using System.Windows.Forms;
-    using Wydruki.Prezentacja;
+    using global::Wydruki.Prezentacja;
 
     /// <summary>
     /// Controller for the PIT export. Instances are created only through DajUchwyt, so every

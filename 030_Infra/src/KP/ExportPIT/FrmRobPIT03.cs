@@ -8,9 +8,7 @@ using Infra.KP.Properties;
 
 using C1.Win.C1FlexGrid;
 
-using FRTD1100;
 
-using FRPD3.FORMULARZE;
 
 namespace Infra.KP.ExportPIT
 {

@@ -196,6 +196,7 @@ namespace Infra.KP.ImportZUS {
                             case (int)Enums.Kolumny.DataUrodzenia:
                             case (int)Enums.Kolumny.OdDnia:
                             case (int)Enums.Kolumny.DoDnia:
+                            case (int)Enums.Kolumny.ZachSzpOdDnia:
                             case (int)Enums.Kolumny.ZachSzpDoDnia:
                             case (int)Enums.Kolumny.ZamkniecieOkresu:
                             case (int)Enums.Kolumny.UrodzCzR:
