@@ -1,5 +1,4 @@
 using System.Data;
-using Infra.GarmeTor.Dostep;
 using Infra.KP.Eksport.EInfra.Model;
 using Infra.GarmeTor.XKP;
 using Infra.Bazy;

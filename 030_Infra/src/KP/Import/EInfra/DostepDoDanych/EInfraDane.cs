@@ -1,4 +1,3 @@
-using Infra.KP.KP_Dane.Dziedzinowa;
 using Infra.Bazy;
 using System.Data;
 using Infra.KP.Import.EInfra.Model;
