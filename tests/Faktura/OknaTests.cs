@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,7 +17,6 @@ namespace Infra.Tests.Faktura
         [InlineData("Faktura.CntrlListaKontrahentow", "PokazSlownikVIP")]
         [InlineData("Faktura.CntrlWystawianieFaktur", "WgWzorca")]
         [InlineData("Faktura.CntrlWystawianieFaktur", "GenerujPrzedzialWgPoprzednich")]
-        [InlineData("Faktura.CntrlFakturaPrzegladarki", "PrzegladanieKontrahentowBezUprawnien")]
         [InlineData("Faktura.CntrlImportZMagica", "ImportujZMagica")]
         [InlineData("Faktura.FendaRo.CntrlGazety", "PokazRejestrNumerow")]
         [InlineData("Faktura.FendaRo.CntrlGazety", "DystrybucjaGazet")]
@@ -29,6 +31,26 @@ namespace Infra.Tests.Faktura
             Assert.Null(blad());
             Assert.NotNull(okno);
             Assert.Empty(komunikaty);
+        }
+
+        [Fact]
+        public void PrzegladanieKontrahentow_KontrahenciGrupyZeStatusemVIP()
+        {
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, NaSkrKth, NaKth1) values ('K', '200', 'F', 'Sklep Kowalski', 'Sklep Kowalski')");
+            baza.PolBezW("insert into XSlKthInfo(SySlow, SyKth, SyInfo, Info1War) values ('K', '200', '220VIP', 'True')");
+            List<string> kontrahenci = new List<string>();
+            Func<Exception> blad = GdyOkno<global::Faktura.FrmListaKontrahentow>(f =>
+            {
+                Infra.Formy.InfraFlexGrid grid = f.Controls.Find("grid", true).OfType<Infra.Formy.InfraFlexGrid>().Single();
+                // Rysowanie wierszy (OwnerDrawCell czyta VIP każdego wiersza).
+                using (Bitmap b = new Bitmap(grid.Width, grid.Height))
+                    grid.DrawToBitmap(b, new Rectangle(0, 0, grid.Width, grid.Height));
+                for (int i = grid.Rows.Fixed; i < grid.Rows.Count; i++)
+                    kontrahenci.Add(grid[i, "SyKth"] + ((bool)grid[i, "VIP"] ? " VIP" : ""));
+            });
+            Uruchom(typeof(global::Faktura.CntrlFakturaPrzegladarki), "PrzegladanieKontrahentowBezUprawnien");
+            Assert.Null(blad());
+            Assert.Equal(new[] { "100", "200 VIP" }, kontrahenci);
         }
     }
 }
