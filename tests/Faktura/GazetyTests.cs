@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Faktura.FendaRo;
+using Xunit;
+
+namespace Infra.Tests.Faktura
+{
+    /// <summary>
+    /// Dystrybucja gazet: faktura za dostawy (WZ) kontrahenta z kartoteki gazet; ilość = wydane - zwrócone,
+    /// VAT z pozycji cennika GAZETYCENNIK/GAZETYPOZYCJA, dostawy oznaczone jako zafakturowane.
+    /// </summary>
+    public class GazetyTests : FakturaBaza
+    {
+        public GazetyTests()
+        {
+            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik gazet', 0, 'JAN')");
+            baza.PolBezW("insert into FAPozCen(KodCennika, KodPozycjiCennikowej, NazwaPozycji1, JednostkaMiary, VATProcent, Oper) values ('C1', 'GAZ', 'Gazeta Opolska', 'egz', 8, 'JAN')");
+            baza.PolBezW("insert into FAGNumer(Rok, Numer, DataNumeru, Naklad, AktualnyStan, Oper) values (2024, 1, '2024-03-01', 100, 50, 'JAN')");
+            baza.PolBezW("insert into FAGNumer(Rok, Numer, DataNumeru, Naklad, AktualnyStan, Oper) values (2024, 2, '2024-03-08', 100, 97, 'JAN')");
+            // Dostawy: 50 egz. (12 zwrotów) po 2.50 i 3 egz. po 1.15.
+            baza.PolBezW("insert into FAGOperac(Rok, Numer, SymbDok, NrDokum, Ilosc, Cena, SySlow, SyKth, WystawilSymbol, WystawilNazwa, DataWystaw, WystawionaFaktura, IloscZwrot, OdbieraWZ, Oper)"
+                + " values (2024, 1, 'WZ', 1, 50, 2.50, 'K', '100', 'JAN', 'Jan', '2024-03-01', 0, 12, '', 'JAN')");
+            baza.PolBezW("insert into FAGOperac(Rok, Numer, SymbDok, NrDokum, Ilosc, Cena, SySlow, SyKth, WystawilSymbol, WystawilNazwa, DataWystaw, WystawionaFaktura, IloscZwrot, OdbieraWZ, Oper)"
+                + " values (2024, 2, 'WZ', 2, 3, 1.15, 'K', '100', 'JAN', 'Jan', '2024-03-08', 0, 0, '', 'JAN')");
+        }
+
+        private static T Pole<T>(Form f, string nazwa) => (T)f.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        private static void Kliknij(Form f, string przycisk) => f.Controls.Find(przycisk, true).OfType<Button>().Single().PerformClick();
+
+        private string Wiersze(string sql) => string.Join(";", baza.PolDajDT_DA(sql).Rows.Cast<System.Data.DataRow>()
+            .Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)))));
+
+        [Fact]
+        public void DystrybucjaGazet_FakturaZaDostawyZKartoteki()
+        {
+            string faktura = null;
+            Func<Exception> bladFaktury = null, bladParametrow = null, bladKartoteki = null;
+            Func<Exception> blad = GdyOkno<FrmDystrybucjaGazet>(d =>
+            {
+                bladKartoteki = GdyOkno<FrmKartotekaGazet>(k =>
+                {
+                    // Zaznaczone obie dostawy, jak w kolumnie wskaźnika kartoteki.
+                    foreach (DSGazety.FAGOperacRow r in Pole<DSGazety>(k, "ds").FAGOperac)
+                        r.Wskaznik = true;
+                    bladParametrow = GdyOkno<FrmKartotekaGazetGenerujFakture>(p =>
+                    {
+                        bladFaktury = GdyOkno<global::Faktura.FrmWystawianieFakturStart>(f => faktura = f.Text);
+                        Kliknij(p, "btnOk");
+                    });
+                    Kliknij(k, "btnFakturaWystaw");
+                });
+                Kliknij(d, "btnKartoteka");
+            });
+            Uruchom(typeof(CntrlGazety), "DystrybucjaGazet");
+            Assert.Null(blad());
+            Assert.Null(bladKartoteki());
+            Assert.Null(bladParametrow());
+            Assert.Null(bladFaktury());
+            Assert.NotNull(faktura);
+            // Netto 38 x 2.50 = 95.00 (VAT 7.60) i 3 x 1.15 = 3.45 (VAT 0.276 -> 0.28).
+            Assert.Equal("106.33", Wiersze("select WalutaKwota from FAFaktNag where RejestrFaktur='FV' and NrFaktury=1 and PlatnikSyKth='100'"));
+            Assert.Equal("38|95|7.6;3|3.45|0.28", Wiersze("select Ilosc, NettoWartosc, VatWartosc from FAFaktPoz order by NettoWartosc desc"));
+            Assert.Equal(2, baza.PolDajInt("select count(*) from FAGOperac where WystawionaFaktura=1"));
+        }
+    }
+}
