@@ -407,7 +407,7 @@ GO
 
 CREATE TABLE MDTTytulyWITD (
     NrDec varchar(100) NULL,
-    Dokument varchar(max) NULL,
+    Dokument varbinary(max) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL
 )

@@ -486,7 +486,7 @@ namespace Infra.Mandaty.DecyzjeWITD
                 XSlPow powiatWierzyciela = null;
                 try
                 {
-                    powiatWierzyciela = XSlPow.DajObiekt(gminaWierzyciela.lpPow);
+                    powiatWierzyciela = XSlPow.GetByNumber(gminaWierzyciela.lpPow);
                 }
                 catch
                 {
@@ -494,7 +494,7 @@ namespace Infra.Mandaty.DecyzjeWITD
                 XSlWoj wojWierzyciela = null;
                 try
                 {
-                    wojWierzyciela = XSlWoj.DajObiekt(powiatWierzyciela.syWoj);
+                    wojWierzyciela = XSlWoj.DajObiekt(powiatWierzyciela.RegionCode);
                 }
                 catch
                 {
@@ -962,7 +962,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             XSlPow powiatWierzyciela = null;
             try
             {
-                powiatWierzyciela = XSlPow.DajObiekt(gminaWierzyciela.lpPow);
+                powiatWierzyciela = XSlPow.GetByNumber(gminaWierzyciela.lpPow);
             }
             catch
             {
@@ -970,7 +970,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             XSlWoj wojWierzyciela = null;
             try
             {
-                wojWierzyciela = XSlWoj.DajObiekt(powiatWierzyciela.syWoj);
+                wojWierzyciela = XSlWoj.DajObiekt(powiatWierzyciela.RegionCode);
             }
             catch
             {
@@ -2903,8 +2903,8 @@ namespace Infra.Mandaty.DecyzjeWITD
                 try
                 {
                     gmina = XSlGmin.DajObiekt(miasto.lpGmina);
-                    powiat = XSlPow.DajObiekt(gmina.lpPow);
-                    woj = XSlWoj.DajObiekt(powiat.syWoj);
+                    powiat = XSlPow.GetByNumber(gmina.lpPow);
+                    woj = XSlWoj.DajObiekt(powiat.RegionCode);
                 }
                 catch
                 {
