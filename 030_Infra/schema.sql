@@ -32,6 +32,46 @@ CREATE TABLE KPSlStPr (
 )
 GO
 
+-- Nagłówki słowników różnych (Dziedzinowa/KPSlowniki): TypKoduDostepu 'K' kod użytkownika, 'N' numer automatyczny;
+-- słowniki użytkownika mają symbole 500-599.
+CREATE TABLE KPSlowniki (
+    SymbSlow varchar(10) NOT NULL,
+    Nazwa varchar(100) NULL,
+    KlasyfGus bit NULL,
+    KlasyfZus bit NULL,
+    TypKoduDostepu char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlowniki PRIMARY KEY (SymbSlow)
+)
+GO
+
+-- Pozycje słowników różnych (Dziedzinowa/KPSlRozne, CntrlKPSlRozne): co najwyżej jedna domyślna w słowniku.
+CREATE TABLE KPSlRozne (
+    SymbSlow varchar(10) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    Nazwa varchar(100) NULL,
+    Opis varchar(255) NULL,
+    KodGUS varchar(20) NULL,
+    KodZus varchar(20) NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlRozne PRIMARY KEY (SymbSlow, Kod)
+)
+GO
+
+-- Znajomość języków osoby (Dziedzinowa/KPKOPJezyki): StopZnajom to kod ze słownika różnego stopni znajomości.
+CREATE TABLE KPKOPJezyki (
+    NrEwid int NOT NULL,
+    SyJezyka varchar(10) NOT NULL,
+    StopZnajom varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPJezyki PRIMARY KEY (NrEwid, SyJezyka)
+)
+GO
+
 -- Rodzaje umów (o pracę: TypUmowy '1', cywilnoprawnych: pozostałe typy): KPSlUmowy, CtrlKPSlUmowy.
 CREATE TABLE KPSlUmowy (
     TypUmowy char(1) NOT NULL,

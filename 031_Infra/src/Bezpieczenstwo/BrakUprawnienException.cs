@@ -8,6 +8,10 @@ namespace Infra.Bezpieczenstwo
     [Serializable]
     public class BrakUprawnienException : Exception
     {
+        public BrakUprawnienException() : base("Brak uprawnień.")
+        {
+        }
+
         public BrakUprawnienException(string message) : base(message)
         {
         }

@@ -76,6 +76,12 @@ namespace Infra.Bezpieczenstwo
             return CzyUprawniony(uprawnienia, modul, grupa, funkcja);
         }
 
+        /// <summary>The right given as its path: module, group, function and the right itself.</summary>
+        public bool CzyUprawniony(string[] sciezka)
+        {
+            return CzyUprawniony(sciezka[0], sciezka[1], sciezka[2], sciezka[3]);
+        }
+
         /// <summary>
         /// Tries every mix of exact name and '*' for module, group and function. A matching "False"
         /// row denies at once, whatever the order. Otherwise one "True" row grants, and no match

@@ -16,6 +16,7 @@ using Infra.Standardy;
 using Infra.KP.Slowniki.KPSlRozne;
 using Infra.KP.Slowniki.KPSlRozne.Logika;
 using Infra.KP.Slowniki.KPSlRozne.Model;
+using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 
 
 namespace Infra.KP.Slowniki
@@ -448,7 +449,7 @@ namespace Infra.KP.Slowniki
 			// also drops the selection.
 			string wpisanyKodSlRozne = this.cmbKodWarSzczeg.SelectedValue as string;
 
-            Bezpieczenstwo.Uprawnienia operUprawnienia = refCtrl.UprawnieniaOperatora;
+            Infra.Bezpieczenstwo.Uprawnienia operUprawnienia = refCtrl.UprawnieniaOperatora;
             CntrlKPSlRozne cntrlKPSlRozne = new CntrlKPSlRozne(operUprawnienia);
             CntrlFrmKPSlRozne cntrlFrmKPSlRozne = new CntrlFrmKPSlRozne(operUprawnienia, cntrlKPSlRozne);
 
