@@ -514,6 +514,39 @@ CREATE TABLE KPLimityAbsPrac (
 )
 GO
 
+-- Przydział umów o pracę do kont i stanowisk kosztów (KPKUPiCStKosz; CntrlKPZATR_StKosz, FrmKPZATR_StKosz) i do
+-- segmentów struktury organizacyjnej (KPKUPiCSlowSO; CntrlKPZATR_XSlowSO): kolumny z poleceń klas dziedzinowych.
+CREATE TABLE KPKUPiCStKosz (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    OkresO smallint NOT NULL,
+    DataZmiany datetime NOT NULL,
+    KontoKosztow varchar(30) NULL,
+    SyZak varchar(10) NULL,
+    SyStan varchar(10) NULL,
+    SyZlec varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, OkresO, DataZmiany)
+)
+GO
+CREATE TABLE KPKUPiCSlowSO (
+    OkresO smallint NOT NULL,
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    Kod varchar(20) NOT NULL,
+    PodstDodat char(1) NULL,
+    DataWaznosci datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    PRIMARY KEY (OkresO, NrEwid, TypUmowy, NrUmowy, SySlow, DataZmiany, Kod)
+)
+GO
+
 -- Data exchange (issue 19): the e-ZLA sick notes imported from ZUS and the contracts they are assigned to
 -- (Dziedzinowa KPImportZLA, KPImportZLAUmowy, read and written by ImportZUS), the e-usługi account report
 -- (Dziedzinowa KPEUslugiRaport, written by Kooperacja's CntrlKooperacja); columns from their SQL and fields.

@@ -2175,7 +2175,10 @@ namespace Infra.GarmeTor.KontrolkaKonto
             Szesc,
             Siedem,
             Osiem,
-            Dziewiec
+            Dziewiec,
+            // Zespoły kont 0-9 pod nazwami, którymi woła je kadrowy wybór konta (GrbWczytajKontoZlecenie).
+            Zespol1 = Zero, Zespol2 = Jeden, Zespol3 = Dwa, Zespol4 = Trzy, Zespol5 = Cztery,
+            Zespol6 = Piec, Zespol7 = Szesc, Zespol8 = Siedem, Zespol9 = Osiem, Zespol10 = Dziewiec
         }
 
 

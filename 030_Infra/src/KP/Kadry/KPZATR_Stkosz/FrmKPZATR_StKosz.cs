@@ -13,6 +13,8 @@ using Infra.GarmeTor.XKP;
 
 namespace Infra.KP.Kadry.KPZATR_Stkosz
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+    using Narzedzia = Infra.Formy.Narzedzia;
     public partial class FrmKPZATR_StKosz : Form
     {
         /// <summary>

@@ -13,6 +13,7 @@ using Infra.Standardy;
 
 namespace Infra.KP.Kadry.KPZATR_Stkosz
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
   public partial class FrmKPZATR_StKosz_Edycja : Form
   {
     XOkresy okresUmowy;

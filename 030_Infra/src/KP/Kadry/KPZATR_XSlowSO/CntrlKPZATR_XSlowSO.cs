@@ -5,7 +5,6 @@ using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.KP.Kadry.KPZATR_XSlowSO;
 using Infra.KP.Slowniki;
-using Infra.KP.Kadry.KPZATR_XSlowSO.Wydruki;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Dziedzinowa.StrukturyBazDanych;
 using Infra.GarmeTor;

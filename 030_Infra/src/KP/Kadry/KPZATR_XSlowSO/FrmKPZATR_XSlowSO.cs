@@ -7,9 +7,8 @@ using Infra.KP.OkresyObrachunkowe;
 using Infra.KP.OkresyObrachunkowe.Dziedzinowa;
 using Infra.KP.Prezentacja;
 using Infra.GarmeTor;
-using Infra.GarmeTor.XOkresy;
 using Infra.Formy;
-using Infra.KP.Formy.SortZlozonyCtrl;
+using Infra.Formy.SortZlozonyCtrl;
 using Asf = Infra.Standardy.AnalizaStatusuFormularza;
 using Str = Infra.Standardy.Wyliczenia;
 using Infra.Standardy;
@@ -20,6 +19,8 @@ using Infra.GarmeTor.XKP;
 
 namespace Infra.KP.Kadry.KPZATR_XSlowSO
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+    using Narzedzia = Infra.Formy.Narzedzia;
     public partial class FrmKPZATR_XSlowSO : Form
     {
         Uprawnienia upr;

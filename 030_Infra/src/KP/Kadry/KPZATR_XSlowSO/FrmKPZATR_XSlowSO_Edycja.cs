@@ -10,6 +10,8 @@ using Infra.Formy;
 
 namespace Infra.KP.Kadry.KPZATR_XSlowSO
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     public partial class FrmKPZATR_XSlowSO_Edycja : Form
     {
         private XOkresy okresUmowy;

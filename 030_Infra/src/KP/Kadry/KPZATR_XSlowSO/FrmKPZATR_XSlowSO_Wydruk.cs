@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 namespace Infra.KP.Kadry.KPZATR_XSlowSO
 {
+    using Wydruki = global::Wydruki;
     /// <summary>
     /// Klasa ta jest formatką dla okna Raportów - okna wyboru sposobu prezentacji wydruku.
     /// </summary>

@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using Infra.KP.Dziedzinowa;
+using Infra.KP.Kadry.KPZATR;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Daty umów i ich nakładanie się (umowy osoby w KPZATRDataSet, wybierane przez KPKUPiCInfraTable): osoba 7 ma umowę
+    /// o pracę podstawową U1 od 1 stycznia do 31 grudnia 2024 rozwiązaną 30 czerwca, U2 od 1 lipca bez końca i dodatkową D1
+    /// na marzec.
+    /// </summary>
+    public class KPUmowyTests : KPBaza
+    {
+        private readonly KPZATRDataSet ds = new KPZATRDataSet();
+
+        public KPUmowyTests() : base()
+        {
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd, DataUmowyDo, DataZakoncz) values ('1', 7, 'U1', 'P', '2024-01-01', '2024-12-31', '2024-06-30')");
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd) values ('1', 7, 'U2', 'P', '2024-07-01')");
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd, DataUmowyDo) values ('1', 7, 'D1', 'D', '2024-03-01', '2024-03-31')");
+            KPKUPiC.DajUmowy(7, ds);
+        }
+
+        private string[] Wazne(int rok, int miesiac, int dzien)
+        {
+            return ds.KPKUPiC.WybierzWazneUmowyOsoby(7, new DateTime(rok, miesiac, dzien)).Select(r => (string)r["NrUmowy"]).ToArray();
+        }
+
+        [Fact]
+        public void UmowaWaznaNaDzien_KoniecToWczesniejszaZDatRozwiazaniaIDo()
+        {
+            Assert.Equal(new[] { "U1" }, Wazne(2024, 6, 30));
+            Assert.Equal(new[] { "U2" }, Wazne(2024, 7, 1));
+            Assert.Equal(new[] { "U2" }, Wazne(2031, 1, 1));
+            // Podstawowa przed dodatkową (PodstDodat malejąco); obie graniczne daty D1 w jej dniach.
+            Assert.Equal(new[] { "U1", "D1" }, Wazne(2024, 3, 1));
+            Assert.Equal(new[] { "U1", "D1" }, Wazne(2024, 3, 31));
+            Assert.Empty(Wazne(2023, 12, 31));
+            Assert.Equal(new[] { "D1" }, ds.KPKUPiC.WybierzUmowyOsoby(7, "1", "D", new DateTime(2024, 3, 15)).Select(r => (string)r["NrUmowy"]));
+        }
+
+        [Fact]
+        public void UmowyNakladajaceSieNaOkres_OstatniaToNajpozniejRozpoczeta()
+        {
+            DateTime od = new DateTime(2024, 6, 1), doDnia = new DateTime(2024, 7, 31);
+            Assert.Equal("U2", KPKUPiCInfraTable.WybierzOstatniaUmowaOkres(7, "1", "P", od, doDnia, ds.KPKUPiC)["NrUmowy"]);
+            Assert.Equal("U1", KPKUPiCInfraTable.WybierzOstatniaUmowaOkres(7, "1", "P", od, new DateTime(2024, 6, 30), ds.KPKUPiC)["NrUmowy"]);
+            Assert.Null(KPKUPiCInfraTable.WybierzPierwszaUmowaOkres(7, "1", "D", od, doDnia, ds.KPKUPiC));
+            Assert.Equal("D1", KPKUPiCInfraTable.WybierzPierwszaUmowaOkres(7, "1", "D", new DateTime(2024, 2, 1), new DateTime(2024, 3, 1), ds.KPKUPiC)["NrUmowy"]);
+        }
+    }
+}
