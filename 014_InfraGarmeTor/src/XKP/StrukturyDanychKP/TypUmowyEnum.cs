@@ -22,6 +22,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         RodzajeUmowCywilnoprawnych = UmowaZlecenie,
         /// <summary>Umowa zlecenie</summary>
         Zlecenie = UmowaZlecenie,
+        /// <summary>Umowa o pracę (etat): absencje z wniosków urlopowych e-usługi (Import.EInfra.CntrlEInfra)</summary>
+        KodEtatu = UmowaOPrace,
         /// <summary>Filtr umów: umowy o pracę (typ '1')</summary>
         cpl = UmowaOPrace,
         /// <summary>Zestawy dokumentów do umów cywilnoprawnych (FrmKPZDokU): umowa o dzieło</summary>
