@@ -689,3 +689,32 @@ CREATE TABLE XIDokObceRejestrySchematy (
     CONSTRAINT PK_XIDokObceRejestrySchematy PRIMARY KEY (OkresO, GrupaDokRodzSystemu, PodgrupaNrSystemu, OdDnia, Info1)
 )
 GO
+
+-- Kolejne tytuły wykonawcze decyzji WITD (MDTKolejneTytulyWITD, FrmMDTKolejneTytulyWITD, wykaz tytułów WITD).
+CREATE TABLE MDTKolejneTytulyWITD (
+    NrDec varchar(100) NULL,
+    NrTyt varchar(100) NULL,
+    KwotaTytul decimal(10,2) NULL,
+    DataTytul datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+-- Wpłacono na decyzję WITD, jak ją tworzy MDTDluznicyWITD (wpłaty G, R, U, 1, 3 ze szczegółów i prowizje banku).
+CREATE FUNCTION dbo.MDTDecZaplaconoWITD (@NrDec varchar(128))
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select COALESCE((select sum(ws.Naleznosc) from MDTWplatySzczegolyWITD ws where ws.NrDec=d.NrDec and ws.RodzWplaty in ('G', 'R', 'U', '1', '3')), 0) + COALESCE((select sum(w1.ProwizjaBankowa) from MDTWplatyWITD w1 where w1.NrDec=d.NrDec), 0) from MDTDecyzjeWITD d where d.NrDec=@NrDec))
+END
+GO
+
+-- Aktualna kwota decyzji WITD, jak MDTDecyzjeWITD.KwotaDecyzjiPoZmianach: raty, potem sąd, potem GITD, potem kwota decyzji.
+CREATE FUNCTION dbo.MDTDecAktualnaKwotaWITD (@NrDec varchar(128))
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select CASE WHEN d.WskRaty=1 AND d.KwotaRaty IS NOT NULL THEN d.KwotaRaty WHEN d.WskSad=1 AND d.KwotaSad IS NOT NULL THEN d.KwotaSad WHEN d.WskGITD=1 AND d.KwotaGITD IS NOT NULL THEN d.KwotaGITD ELSE d.KwotaDecyzji END from MDTDecyzjeWITD d where d.NrDec=@NrDec))
+END
+GO

@@ -1,0 +1,59 @@
+using System;
+using System.Windows.Forms;
+using Infra.Mandaty;
+using Infra.Mandaty.DecyzjeWITD;
+using Xunit;
+
+namespace Infra.Tests.Mandaty
+{
+    /// <summary>Decyzje i upomnienia WITD: okna z funkcji menu (DajUchwyt(upr), potem metoda) z wierszami z bazy.</summary>
+    public class DecyzjeWITDTests : MandatyBaza
+    {
+        public DecyzjeWITDTests()
+        {
+            foreach (string[] p in new[] { new[] { "900COVID19_", "False" }, new[] { "05NumDec_", "False" }, new[] { "10NumWITD_", "WITD" }, new[] { "50Miasto", "KRAKÓW" } })
+                baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
+                    p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
+            baza.PolBezW("insert into MDTDluznicyWITD(Symbol, NzSkr, RodzPlat, Nz1, Nz2, Nz3, Poczta, Oper) values (1, 'KOWALSKI', '0', 'Jan', 'Kowalski', '', 'KRAKÓW', 'JAN')");
+            // Okno decyzji pokazuje na starcie decyzje wystawione w ostatnim roku.
+            foreach (int n in new[] { 1, 2 })
+                new MDTDecyzjeWITD(1, null, null, "WITD/" + n + "/2024", n.ToString(), DateTime.Today.AddDays(-30 * n), DateTime.Today.AddDays(-30 * n), DateTime.Today.AddDays(-28 * n),
+                    DateTime.Today.AddDays(-14 * n), 1000m * n, null, "12 3456", false, null, null, null, null, null, null, null, false, null, null, null, null, false, false,
+                    null, null, null, null, false, null, null, null, null, true, null, null, "JAN", DateTime.Now).Dopisz();
+            baza.PolBezW("insert into MDTUpomnieniaWITD(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values ('U/1/2024', '2024-02-01', '2024-02-05', '2024-02-12', 'WITD/1/2024', 11.60, 1)");
+        }
+
+        private int Wykaz<T>(Type kontroler, string metoda = "PokazSlownik") where T : Form
+        {
+            int wiersze = -1;
+            var blad = GdyOkno<T>(okno => wiersze = WierszeWykazu(okno));
+            Uruchom(kontroler, metoda);
+            Assert.Null(blad());
+            return wiersze;
+        }
+
+        [Fact]
+        public void SlownikDecyzjiWITD_WykazZBazy()
+        {
+            Assert.Equal(2, Wykaz<FrmDecyzjeWITD>(typeof(CntrlDecyzjeWITD)));
+        }
+
+        [Fact]
+        public void OdsetkiDecyzjiWITD_OknoOtwarte()
+        {
+            Assert.NotEqual(-2, Wykaz<FrmOdsetkiDecyzjiWITD>(typeof(CntrlDecyzjeWITD), "PokazOdsetki"));
+        }
+
+        [Fact]
+        public void WykazTytulowWITD_OknoOtwarte()
+        {
+            Assert.NotEqual(-2, Wykaz<FrmRaportTytulyWybor>(typeof(CntrlDecyzjeWITD), "PokazRaport"));
+        }
+
+        [Fact]
+        public void SlownikUpomnienWITD_WykazZBazy()
+        {
+            Assert.Equal(1, Wykaz<FrmMDTUpomnieniaWITD>(typeof(CntrlMDTUpomnieniaWITD)));
+        }
+    }
+}
