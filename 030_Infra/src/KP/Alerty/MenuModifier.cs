@@ -12,6 +12,7 @@ using Infra.Standardy;
 using Infra.Automaty;
 using Infra.Formy;
 using System.Security.Cryptography;
+using Infra.FrameworkExtensions.StringExtensions;
 
 namespace Infra.KP.Alerty
 {

@@ -120,7 +120,7 @@ namespace Infra.KP.Slowniki {
 		public DateTime? dataCzas;
 
         private static Bazy.DostepBd baza;
-        private static Bezpieczenstwo.Uprawnienia upr;
+        private static Infra.Bezpieczenstwo.Uprawnienia upr;
         public static void SetBaza(Infra.Bazy.DostepBd baza1)
         {
             KPAlgorytmy.baza = baza1;

@@ -32,6 +32,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
         
         private KPKOPWyksztDataTable tableKPKOPWykszt;
         
+        private KPObcyPracDataTable tableKPObcyPrac;
+        
         public XKOPEWOSDataSet() {
             this.BeginInit();
             this.InitClass();
@@ -68,6 +70,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
                 if ((ds.Tables["KPKOPWykszt"] != null)) {
                     this.Tables.Add(new KPKOPWyksztDataTable(ds.Tables["KPKOPWykszt"]));
+                }
+                if ((ds.Tables["KPObcyPrac"] != null)) {
+                    this.Tables.Add(new KPObcyPracDataTable(ds.Tables["KPObcyPrac"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -129,6 +134,14 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             }
         }
         
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public KPObcyPracDataTable KPObcyPrac {
+            get {
+                return this.tableKPObcyPrac;
+            }
+        }
+        
         public override System.Data.DataSet Clone() {
             XKOPEWOSDataSet cln = ((XKOPEWOSDataSet)(base.Clone()));
             cln.InitVars();
@@ -178,6 +191,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             if ((ds.Tables["KPKOPWykszt"] != null)) {
                 this.Tables.Add(new KPKOPWyksztDataTable(ds.Tables["KPKOPWykszt"]));
             }
+            if ((ds.Tables["KPObcyPrac"] != null)) {
+                this.Tables.Add(new KPObcyPracDataTable(ds.Tables["KPObcyPrac"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -226,6 +242,12 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                     this.tableKPKOPWykszt.InitVars();
                 }
             }
+            this.tableKPObcyPrac = ((KPObcyPracDataTable)(this.Tables["KPObcyPrac"]));
+            if ((initTable == true)) {
+                if ((this.tableKPObcyPrac != null)) {
+                    this.tableKPObcyPrac.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -245,6 +267,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             this.Tables.Add(this.tableKPKOPUprZawod);
             this.tableKPKOPWykszt = new KPKOPWyksztDataTable();
             this.Tables.Add(this.tableKPKOPWykszt);
+            this.tableKPObcyPrac = new KPObcyPracDataTable();
+            this.Tables.Add(this.tableKPObcyPrac);
         }
         
         private bool ShouldSerializeKPKOPInwal() {
@@ -267,6 +291,10 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             return false;
         }
         
+        private bool ShouldSerializeKPObcyPrac() {
+            return false;
+        }
+        
         private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -282,6 +310,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
         public delegate void KPKOPUprZawodRowChangeEventHandler(object sender, KPKOPUprZawodRowChangeEvent e);
         
         public delegate void KPKOPWyksztRowChangeEventHandler(object sender, KPKOPWyksztRowChangeEvent e);
+        
+        public delegate void KPObcyPracRowChangeEventHandler(object sender, KPObcyPracRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -3519,6 +3549,710 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             }
             
             public KPKOPWyksztRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPObcyPracDataTable : System.Data.TypedTableBase<KPObcyPracRow> {
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnLpZapisu;
+            
+            private System.Data.DataColumn columnDzZatrOd;
+            
+            private System.Data.DataColumn columnDzZatrDo;
+            
+            private System.Data.DataColumn columnNZaklad;
+            
+            private System.Data.DataColumn columnKodZwoln;
+            
+            private System.Data.DataColumn columnLLMMDD;
+            
+            private System.Data.DataColumn columnStPracy;
+            
+            private System.Data.DataColumn columnEtat;
+            
+            private System.Data.DataColumn columnKodZawodu;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnKPSlZUmowyNazwaKodZwoln;
+            
+            private System.Data.DataColumn columnKPSlRozneNazwaKodZawodu;
+            
+            private System.Data.DataColumn columnSyKraj;
+            
+            private System.Data.DataColumn columnXPanstwaNaPl;
+            
+            internal KPObcyPracDataTable() {
+                this.TableName = "KPObcyPrac";
+                this.InitClass();
+            }
+            
+            protected KPObcyPracDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal KPObcyPracDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn LpZapisuColumn {
+                get {
+                    return this.columnLpZapisu;
+                }
+            }
+            
+            public System.Data.DataColumn DzZatrOdColumn {
+                get {
+                    return this.columnDzZatrOd;
+                }
+            }
+            
+            public System.Data.DataColumn DzZatrDoColumn {
+                get {
+                    return this.columnDzZatrDo;
+                }
+            }
+            
+            public System.Data.DataColumn NZakladColumn {
+                get {
+                    return this.columnNZaklad;
+                }
+            }
+            
+            public System.Data.DataColumn KodZwolnColumn {
+                get {
+                    return this.columnKodZwoln;
+                }
+            }
+            
+            public System.Data.DataColumn LLMMDDColumn {
+                get {
+                    return this.columnLLMMDD;
+                }
+            }
+            
+            public System.Data.DataColumn StPracyColumn {
+                get {
+                    return this.columnStPracy;
+                }
+            }
+            
+            public System.Data.DataColumn EtatColumn {
+                get {
+                    return this.columnEtat;
+                }
+            }
+            
+            public System.Data.DataColumn KodZawoduColumn {
+                get {
+                    return this.columnKodZawodu;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn KPSlZUmowyNazwaKodZwolnColumn {
+                get {
+                    return this.columnKPSlZUmowyNazwaKodZwoln;
+                }
+            }
+            
+            public System.Data.DataColumn KPSlRozneNazwaKodZawoduColumn {
+                get {
+                    return this.columnKPSlRozneNazwaKodZawodu;
+                }
+            }
+            
+            public System.Data.DataColumn SyKrajColumn {
+                get {
+                    return this.columnSyKraj;
+                }
+            }
+            
+            public System.Data.DataColumn XPanstwaNaPlColumn {
+                get {
+                    return this.columnXPanstwaNaPl;
+                }
+            }
+            
+            public KPObcyPracRow this[int index] {
+                get {
+                    return ((KPObcyPracRow)(this.Rows[index]));
+                }
+            }
+            
+            public event KPObcyPracRowChangeEventHandler KPObcyPracRowChanged;
+            
+            public event KPObcyPracRowChangeEventHandler KPObcyPracRowChanging;
+            
+            public event KPObcyPracRowChangeEventHandler KPObcyPracRowDeleted;
+            
+            public event KPObcyPracRowChangeEventHandler KPObcyPracRowDeleting;
+            
+            public void AddKPObcyPracRow(KPObcyPracRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public KPObcyPracRow AddKPObcyPracRow(
+                        int NrEwid, 
+                        int LpZapisu, 
+                        System.DateTime DzZatrOd, 
+                        System.DateTime DzZatrDo, 
+                        string NZaklad, 
+                        string KodZwoln, 
+                        string LLMMDD, 
+                        string StPracy, 
+                        string Etat, 
+                        string KodZawodu, 
+                        string Oper, 
+                        System.DateTime DataCzas, 
+                        string KPSlZUmowyNazwaKodZwoln, 
+                        string KPSlRozneNazwaKodZawodu, 
+                        string SyKraj, 
+                        string XPanstwaNaPl) {
+                KPObcyPracRow rowKPObcyPracRow = ((KPObcyPracRow)(this.NewRow()));
+                rowKPObcyPracRow.ItemArray = new object[] {
+                        NrEwid,
+                        LpZapisu,
+                        DzZatrOd,
+                        DzZatrDo,
+                        NZaklad,
+                        KodZwoln,
+                        LLMMDD,
+                        StPracy,
+                        Etat,
+                        KodZawodu,
+                        Oper,
+                        DataCzas,
+                        KPSlZUmowyNazwaKodZwoln,
+                        KPSlRozneNazwaKodZawodu,
+                        SyKraj,
+                        XPanstwaNaPl};
+                this.Rows.Add(rowKPObcyPracRow);
+                return rowKPObcyPracRow;
+            }
+            
+            public KPObcyPracRow FindByNrEwidLpZapisu(int NrEwid, int LpZapisu) {
+                return ((KPObcyPracRow)(this.Rows.Find(new object[] {
+                            NrEwid,
+                            LpZapisu})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                KPObcyPracDataTable cln = ((KPObcyPracDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new KPObcyPracDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnLpZapisu = this.Columns["LpZapisu"];
+                this.columnDzZatrOd = this.Columns["DzZatrOd"];
+                this.columnDzZatrDo = this.Columns["DzZatrDo"];
+                this.columnNZaklad = this.Columns["NZaklad"];
+                this.columnKodZwoln = this.Columns["KodZwoln"];
+                this.columnLLMMDD = this.Columns["LLMMDD"];
+                this.columnStPracy = this.Columns["StPracy"];
+                this.columnEtat = this.Columns["Etat"];
+                this.columnKodZawodu = this.Columns["KodZawodu"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnKPSlZUmowyNazwaKodZwoln = this.Columns["KPSlZUmowyNazwaKodZwoln"];
+                this.columnKPSlRozneNazwaKodZawodu = this.Columns["KPSlRozneNazwaKodZawodu"];
+                this.columnSyKraj = this.Columns["SyKraj"];
+                this.columnXPanstwaNaPl = this.Columns["XPanstwaNaPl"];
+            }
+            
+            private void InitClass() {
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnLpZapisu = new System.Data.DataColumn("LpZapisu", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLpZapisu);
+                this.columnDzZatrOd = new System.Data.DataColumn("DzZatrOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDzZatrOd);
+                this.columnDzZatrDo = new System.Data.DataColumn("DzZatrDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDzZatrDo);
+                this.columnNZaklad = new System.Data.DataColumn("NZaklad", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNZaklad);
+                this.columnKodZwoln = new System.Data.DataColumn("KodZwoln", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZwoln);
+                this.columnLLMMDD = new System.Data.DataColumn("LLMMDD", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLLMMDD);
+                this.columnStPracy = new System.Data.DataColumn("StPracy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStPracy);
+                this.columnEtat = new System.Data.DataColumn("Etat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnEtat);
+                this.columnKodZawodu = new System.Data.DataColumn("KodZawodu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZawodu);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.columnKPSlZUmowyNazwaKodZwoln = new System.Data.DataColumn("KPSlZUmowyNazwaKodZwoln", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKPSlZUmowyNazwaKodZwoln);
+                this.columnKPSlRozneNazwaKodZawodu = new System.Data.DataColumn("KPSlRozneNazwaKodZawodu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKPSlRozneNazwaKodZawodu);
+                this.columnSyKraj = new System.Data.DataColumn("SyKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKraj);
+                this.columnXPanstwaNaPl = new System.Data.DataColumn("XPanstwaNaPl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnXPanstwaNaPl);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey6", new System.Data.DataColumn[] {
+                                this.columnNrEwid,
+                                this.columnLpZapisu}, true));
+                this.columnNrEwid.AllowDBNull = false;
+                this.columnLpZapisu.AllowDBNull = false;
+            }
+            
+            public KPObcyPracRow NewKPObcyPracRow() {
+                return ((KPObcyPracRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new KPObcyPracRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(KPObcyPracRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.KPObcyPracRowChanged != null)) {
+                    this.KPObcyPracRowChanged(this, new KPObcyPracRowChangeEvent(((KPObcyPracRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.KPObcyPracRowChanging != null)) {
+                    this.KPObcyPracRowChanging(this, new KPObcyPracRowChangeEvent(((KPObcyPracRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.KPObcyPracRowDeleted != null)) {
+                    this.KPObcyPracRowDeleted(this, new KPObcyPracRowChangeEvent(((KPObcyPracRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.KPObcyPracRowDeleting != null)) {
+                    this.KPObcyPracRowDeleting(this, new KPObcyPracRowChangeEvent(((KPObcyPracRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveKPObcyPracRow(KPObcyPracRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPObcyPracRow : System.Data.DataRow {
+            
+            private KPObcyPracDataTable tableKPObcyPrac;
+            
+            internal KPObcyPracRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableKPObcyPrac = ((KPObcyPracDataTable)(this.Table));
+            }
+            
+            public int NrEwid {
+                get {
+                    return ((int)(this[this.tableKPObcyPrac.NrEwidColumn]));
+                }
+                set {
+                    this[this.tableKPObcyPrac.NrEwidColumn] = value;
+                }
+            }
+            
+            public int LpZapisu {
+                get {
+                    return ((int)(this[this.tableKPObcyPrac.LpZapisuColumn]));
+                }
+                set {
+                    this[this.tableKPObcyPrac.LpZapisuColumn] = value;
+                }
+            }
+            
+            public System.DateTime DzZatrOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPObcyPrac.DzZatrOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.DzZatrOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime DzZatrDo {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPObcyPrac.DzZatrDoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.DzZatrDoColumn] = value;
+                }
+            }
+            
+            public string NZaklad {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.NZakladColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.NZakladColumn] = value;
+                }
+            }
+            
+            public string KodZwoln {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.KodZwolnColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.KodZwolnColumn] = value;
+                }
+            }
+            
+            public string LLMMDD {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.LLMMDDColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.LLMMDDColumn] = value;
+                }
+            }
+            
+            public string StPracy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.StPracyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.StPracyColumn] = value;
+                }
+            }
+            
+            public string Etat {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.EtatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.EtatColumn] = value;
+                }
+            }
+            
+            public string KodZawodu {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.KodZawoduColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.KodZawoduColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPObcyPrac.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.DataCzasColumn] = value;
+                }
+            }
+            
+            public string KPSlZUmowyNazwaKodZwoln {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.KPSlZUmowyNazwaKodZwolnColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.KPSlZUmowyNazwaKodZwolnColumn] = value;
+                }
+            }
+            
+            public string KPSlRozneNazwaKodZawodu {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.KPSlRozneNazwaKodZawoduColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.KPSlRozneNazwaKodZawoduColumn] = value;
+                }
+            }
+            
+            public string SyKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.SyKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.SyKrajColumn] = value;
+                }
+            }
+            
+            public string XPanstwaNaPl {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPObcyPrac.XPanstwaNaPlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPObcyPrac.XPanstwaNaPlColumn] = value;
+                }
+            }
+            
+            public bool IsDzZatrOdNull() {
+                return this.IsNull(this.tableKPObcyPrac.DzZatrOdColumn);
+            }
+            
+            public void SetDzZatrOdNull() {
+                this[this.tableKPObcyPrac.DzZatrOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDzZatrDoNull() {
+                return this.IsNull(this.tableKPObcyPrac.DzZatrDoColumn);
+            }
+            
+            public void SetDzZatrDoNull() {
+                this[this.tableKPObcyPrac.DzZatrDoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNZakladNull() {
+                return this.IsNull(this.tableKPObcyPrac.NZakladColumn);
+            }
+            
+            public void SetNZakladNull() {
+                this[this.tableKPObcyPrac.NZakladColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodZwolnNull() {
+                return this.IsNull(this.tableKPObcyPrac.KodZwolnColumn);
+            }
+            
+            public void SetKodZwolnNull() {
+                this[this.tableKPObcyPrac.KodZwolnColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLLMMDDNull() {
+                return this.IsNull(this.tableKPObcyPrac.LLMMDDColumn);
+            }
+            
+            public void SetLLMMDDNull() {
+                this[this.tableKPObcyPrac.LLMMDDColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStPracyNull() {
+                return this.IsNull(this.tableKPObcyPrac.StPracyColumn);
+            }
+            
+            public void SetStPracyNull() {
+                this[this.tableKPObcyPrac.StPracyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsEtatNull() {
+                return this.IsNull(this.tableKPObcyPrac.EtatColumn);
+            }
+            
+            public void SetEtatNull() {
+                this[this.tableKPObcyPrac.EtatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodZawoduNull() {
+                return this.IsNull(this.tableKPObcyPrac.KodZawoduColumn);
+            }
+            
+            public void SetKodZawoduNull() {
+                this[this.tableKPObcyPrac.KodZawoduColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableKPObcyPrac.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableKPObcyPrac.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableKPObcyPrac.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableKPObcyPrac.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKPSlZUmowyNazwaKodZwolnNull() {
+                return this.IsNull(this.tableKPObcyPrac.KPSlZUmowyNazwaKodZwolnColumn);
+            }
+            
+            public void SetKPSlZUmowyNazwaKodZwolnNull() {
+                this[this.tableKPObcyPrac.KPSlZUmowyNazwaKodZwolnColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKPSlRozneNazwaKodZawoduNull() {
+                return this.IsNull(this.tableKPObcyPrac.KPSlRozneNazwaKodZawoduColumn);
+            }
+            
+            public void SetKPSlRozneNazwaKodZawoduNull() {
+                this[this.tableKPObcyPrac.KPSlRozneNazwaKodZawoduColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyKrajNull() {
+                return this.IsNull(this.tableKPObcyPrac.SyKrajColumn);
+            }
+            
+            public void SetSyKrajNull() {
+                this[this.tableKPObcyPrac.SyKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsXPanstwaNaPlNull() {
+                return this.IsNull(this.tableKPObcyPrac.XPanstwaNaPlColumn);
+            }
+            
+            public void SetXPanstwaNaPlNull() {
+                this[this.tableKPObcyPrac.XPanstwaNaPlColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class KPObcyPracRowChangeEvent : System.EventArgs {
+            
+            private KPObcyPracRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public KPObcyPracRowChangeEvent(KPObcyPracRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public KPObcyPracRow Row {
                 get {
                     return this.eventRow;
                 }
