@@ -14,6 +14,28 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Stażyści</summary>
         Stazysci,
         /// <summary>Osoby obce</summary>
-        OsobyObce
+        OsobyObce,
+        /// <summary>Wszyscy (nazwy grup osób w WewRaportMiesiecznyWarunki.DajOpisSlowny: W, P, U, T, S, O)</summary>
+        wszyscy = Wszyscy,
+        /// <summary>Pracownicy</summary>
+        pracownicy = Pracownicy,
+        /// <summary>Uczniowie</summary>
+        uczniowie = Uczniowie,
+        /// <summary>Tymczasowi</summary>
+        tymczasowi = Tymczasowi,
+        /// <summary>Stażyści</summary>
+        stazysci = Stazysci,
+        /// <summary>Obcy</summary>
+        obcy = OsobyObce,
+        /// <summary>Wszystkie umowy (raport wewnętrzny ruchu zatrudnienia)</summary>
+        Wszystkie = Wszyscy,
+        /// <summary>Umowy aktywne</summary>
+        Aktywne,
+        /// <summary>Umowy zakończone</summary>
+        Zakończone,
+        /// <summary>Umowy nowe</summary>
+        Nowe,
+        /// <summary>Umowy wyłączone z listy rejestrów</summary>
+        WylaczoneZListyRejestrow
     }
 }

@@ -33,6 +33,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Zestawy dokumentów do umów cywilnoprawnych: inna umowa cywilnoprawna</summary>
         Inna = Inne,
         /// <summary>Umowa pracownicza (o pracę): prawo do urlopu wypoczynkowego (CntrlAbsencje)</summary>
-        Pracownicza = UmowaOPrace
+        Pracownicza = UmowaOPrace,
+        /// <summary>Umowy o pracę podstawowe (raport ruchu zatrudnienia: typ '1' z PodstDodat 'P')</summary>
+        Podstawowa = UmowaOPrace
     }
 }

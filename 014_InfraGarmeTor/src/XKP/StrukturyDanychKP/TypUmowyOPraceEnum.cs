@@ -9,6 +9,14 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowa podstawowa</summary>
         Podstawowa = 'P',
         /// <summary>Umowa dodatkowa</summary>
-        Dodatkowa = 'D'
+        Dodatkowa = 'D',
+        /// <summary>Umowy podstawowe (grupa umów raportu wewnętrznego ruchu zatrudnienia)</summary>
+        Podstawowe = Podstawowa,
+        /// <summary>Umowy dodatkowe</summary>
+        Dodatkowe = Dodatkowa,
+        /// <summary>Wszystkie umowy o pracę: podstawowe i dodatkowe</summary>
+        Wszystkie = 'W',
+        /// <summary>Umowy o pracę</summary>
+        UmowyOPrace = 'U'
     }
 }

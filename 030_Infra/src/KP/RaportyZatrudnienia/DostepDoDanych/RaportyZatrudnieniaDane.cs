@@ -10,6 +10,7 @@ using Infra.GarmeTor.XKP;
 
 namespace Infra.KP.RaportyZatrudnienia.DostepDoDanych
 {
+  using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
   /// <summary>
   /// Read-only queries for the monthly staff movement report. Each method builds a fresh typed
   /// dataset, fills one table and returns it. Nothing is cached between calls.

@@ -13,6 +13,8 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using System.Windows.Forms;
 namespace Infra.KP.RaportyZatrudnienia.Logika
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     [InfraExecutable("Infra", "Raporoty zatrudnienia wewnetrzne FENLANIX")]
     [DbVersion(1,55)]
     public class CntrlRaportyZatrudnieniaWewnetrzne

@@ -7,6 +7,8 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Bezpieczenstwo;
 
 namespace Infra.KP.RaportyZatrudnienia.Widok {
+	using Wydruki = global::Wydruki;
+
 	internal partial class RptWewRaportMiesieczny : Form {
 		private Uprawnienia upr;
 		private CntrlRaportyZatrudnieniaWewnetrzne cntrl;
@@ -260,7 +262,7 @@ namespace Infra.KP.RaportyZatrudnienia.Widok {
 			// For Wszyscy the caller's array itself is returned, so the Array.Sort that follows
 			// reorders the caller's array. With a status filter, FindAll returns a new array,
 			// which may be empty.
-			if (warunki.StatusOsob != StatusEnum.Wszyscy) {
+			if (warunki.StatusOsob != StatusUmowyEnum.Wszyscy) {
 				string statusKod = WewRaportMiesiecznyWarunki.DajKod(warunki.StatusOsob);
 				ret = Array.FindAll(dane, ruch => ruch.Status == statusKod);
 			}
