@@ -54,7 +54,7 @@ namespace Infra.KP.RaportyZatrudnienia.Widok
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = false;
             MinimizeBox = false;
-            ClientSize = new Size(400, 250);
+            ClientSize = new Size(430, 250);
 
             ideMiesiacRok = new InfraDateEdit { Name = "ideMiesiacRok", _NazwaPola = "Miesiąc / rok raportu", _Wymagane = true, CustomFormat = "MM\\/yyyy",
                 FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat, EmptyAsNull = true, Location = new Point(150, 15), Size = new Size(220, 20) };
@@ -70,14 +70,14 @@ namespace Infra.KP.RaportyZatrudnienia.Widok
             rbWariantZbiorczy = new RadioButton { Text = "Zbiorczy", Location = new Point(10, 18), AutoSize = true, Checked = true };
             rbWariantImienny = new RadioButton { Text = "Imienny", Location = new Point(10, 42), AutoSize = true };
             grbWariant.Controls.AddRange(new Control[] { rbWariantZbiorczy, rbWariantImienny });
-            GroupBox grbSumy = new GroupBox { Text = "Poziom sum", Location = new Point(205, 105), Size = new Size(180, 70) };
+            GroupBox grbSumy = new GroupBox { Text = "Poziom sum", Location = new Point(205, 105), Size = new Size(212, 70) };
             rbSumyOgolem = new RadioButton { Text = "Ogółem", Location = new Point(10, 18), AutoSize = true, Checked = true };
             rbSumyWgKomorek = new RadioButton { Text = "Wg komórek organizacyjnych", Location = new Point(10, 42), AutoSize = true };
             grbSumy.Controls.AddRange(new Control[] { rbSumyOgolem, rbSumyWgKomorek });
 
-            btnDrukuj = new Button { Name = "btnDrukuj", Text = "Drukuj", Location = new Point(214, 210), Size = new Size(80, 25) };
+            btnDrukuj = new Button { Name = "btnDrukuj", Text = "Drukuj", Location = new Point(244, 210), Size = new Size(80, 25) };
             btnDrukuj.Click += btnDrukuj_Click;
-            btnZamknij = new Button { Text = "Zamknij", Location = new Point(305, 210), Size = new Size(80, 25), DialogResult = DialogResult.Cancel };
+            btnZamknij = new Button { Text = "Zamknij", Location = new Point(335, 210), Size = new Size(80, 25), DialogResult = DialogResult.Cancel };
             btnZamknij.Click += (s, e) => Close();
             CancelButton = btnZamknij;
 
