@@ -13,8 +13,6 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Informacja,
         Rachunek,
         Staz,
-        Zawieszenie,
-        Zatrudnienie,
         Przemieszczenie,
         StazPracy,
         UmowaOPrace,
@@ -22,6 +20,10 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Rozwiazanie,
         Zaswiadczenie,
         TytulyCivil,
-        UmowaStaz
+        UmowaStaz,
+        // Nazwy, którymi historię pracy zawiesza i rozpoznaje logika zatrudnienia (CntrlZatrudnienie): zawieszenie umowy
+        // (kod C) i wpis zatrudnienia, czyli umowy (kod U).
+        Zawieszenie = ZawieszenieUmowy,
+        Zatrudnienie = Umowa
     }
 }
