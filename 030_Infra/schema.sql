@@ -600,3 +600,49 @@ CREATE TABLE KPEUslugiRaport (
     CONSTRAINT PK_KPEUslugiRaport PRIMARY KEY (NrKol)
 )
 GO
+
+-- Data exchange (issue 19): the employees' HR data and the HR dictionaries (education, profession,
+-- nationality) the e-usługi export (Eksport/EInfra EInfraDane.DajKPPersonalne) joins to XKOP; columns from
+-- WybraneOsobyXKOP's and KPSlRozne's inserts.
+CREATE TABLE KPKOP (
+    NrEwid int NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    StatusUm char(1) NULL,
+    ImieOjca varchar(30) NULL,
+    ImieMatki varchar(30) NULL,
+    NazRodMatki varchar(60) NULL,
+    NazRodowe varchar(60) NULL,
+    MiejsceUrodz varchar(60) NULL,
+    Plec char(1) NULL,
+    KodWykszt varchar(10) NULL,
+    TytulNauk varchar(30) NULL,
+    EmRen char(1) NULL,
+    DataEmRen datetime NULL,
+    DataAtual datetime NULL,
+    OperAkual varchar(20) NULL,
+    OperKadr varchar(20) NULL,
+    OperPlac varchar(20) NULL,
+    StanCyw varchar(10) NULL,
+    Narodowosc varchar(10) NULL,
+    ObywKraj varchar(3) NULL,
+    KodZawoduWyucz varchar(10) NULL,
+    KodZawoduWykon varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOP PRIMARY KEY (SySlow, NrEwid)
+)
+GO
+
+CREATE TABLE KPSlRozne (
+    SymbSlow varchar(10) NOT NULL,
+    Kod varchar(10) NOT NULL,
+    Nazwa varchar(100) NULL,
+    Opis varchar(255) NULL,
+    KodGUS varchar(10) NULL,
+    KodZus varchar(10) NULL,
+    Domyslny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlRozne PRIMARY KEY (SymbSlow, Kod)
+)
+GO
