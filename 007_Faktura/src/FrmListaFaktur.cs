@@ -167,6 +167,10 @@ namespace Faktura
                 cntrl.dataDO = new DateTime(DateTime.Today.Year + 1, 12, 31);
             }
             cntrl.DajDaneDoGrida(ds);
+            // Mono binds a relation over a BindingSource only once the parent has rows: bound again after the load
+            // (till then the positions' source shares the invoices' list and resets its filter).
+            bdsFaktPoz.DataMember = "";
+            bdsFaktPoz.DataMember = "FAFaktNag_FAFaktPoz_FK1";
             if (cbOtwarte.Checked == true)
             {
                 // The open-items filter keeps only rows where the invoice amount differs from the
@@ -638,15 +642,20 @@ namespace Faktura
             }
         }
 
+        private bool ustawianieFiltra;
+
         private void bdsFaktNag_CurrentChanged(object sender, EventArgs e)
         {
             // Reapplies the open-items filter if something cleared it while the checkbox is still
-            // ticked.
-            if (String.IsNullOrEmpty(bdsFaktNag.Filter))
+            // ticked. Mono's BindingSource raises this event again while it sets the filter, before
+            // it keeps it: that call is skipped (otherwise it sets it again, without end).
+            if (String.IsNullOrEmpty(bdsFaktNag.Filter) && !ustawianieFiltra)
             {
                 if (cbOtwarte.Checked == true)
                 {
+                    ustawianieFiltra = true;
                     bdsFaktNag.Filter = "WalutaKwota<>Zaplaty";
+                    ustawianieFiltra = false;
                 }
             }
         }

@@ -251,6 +251,50 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void ListaFaktur_ZaleglePoTerminie_ZaplatyPlatnika()
+        {
+            baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'MDF', 'JAN')");
+            Wystaw();
+            Wystaw();
+            // Wystawione 20 dni temu (okno pokazuje dwa ostatnie miesiące), termin FV 1 minął 5 dni temu;
+            // faktura bez terminu zapłaty liczy się jako zapłacona.
+            baza.PolBezW("update FAFaktNag set DataWystawienia=@0, TerminZaplaty=case when NrFaktury=1 then @1 end",
+                DateTime.Today.AddDays(-20), System.Data.DbType.DateTime, 8, DateTime.Today.AddDays(-5), System.Data.DbType.DateTime, 8);
+            foreach (string kth in new[] { "100", "200" })
+                baza.PolBezW("insert into FAZaplaty(PlatnikSySlow, PlatnikSyKth, DataZaplaty, KwotaWplaty, SyWal, Oper, DataCzas) values ('K', @0, @1, 50, 'PLN', 'JAN', @1)",
+                    kth, System.Data.DbType.AnsiString, 3, DateTime.Today.AddDays(-1), System.Data.DbType.DateTime, 8);
+            string[] lista = null, otwarte = null, zaplaty = null;
+            Func<Exception> bladZaplat = null;
+            Func<Exception> blad = GdyOkno<FrmListaFaktur>(f =>
+            {
+                lista = Pole<DSFaktNagPoz>(f, "ds").FAFaktNag.Select(r => r.NrFaktury + "|" + (r.WalutaKwota - r.Zaplaty) + "|" + (r.IsIleDniPoTermNull() ? 0 : r.IleDniPoTerm)).ToArray();
+                // "Tylko otwarte": faktury, których kwota różni się od zapłat.
+                Pole<CheckBox>(f, "cbOtwarte").Checked = true;
+                otwarte = Pole<BindingSource>(f, "bdsFaktNag").Cast<DataRowView>().Select(r => r["NrFaktury"].ToString()).ToArray();
+                bladZaplat = GdyOkno<FrmFAZaplaty>(z =>
+                {
+                    // Jeden kontrahent (K/100), za ostatni miesiąc, Odśwież.
+                    Pole<CheckBox>(z, "cbxJedenKontrahent").Checked = true;
+                    Pole<InfraKthCombo>(z, "cbxSyKth").WybierzKth("K", "100");
+                    Pole<Button>(z, "btnOdswiez").PerformClick();
+                    zaplaty = Pole<DSZaplaty>(z, "ds").FAZaplaty.Select(r => r["PlatnikSyKth"] + "|" + Convert.ToDecimal(r["KwotaWplaty"]).ToString("0.##")).ToArray();
+                });
+                Pole<Button>(f, "btnZaplaty").PerformClick();
+            });
+            // Katalog kontrahentów (zapytanie z PIVOT, którego SQLite nie czyta): kontrahent K/100 z bazy.
+            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = InfraKthCombo.DostawcaKatalogu;
+            InfraKthCombo.DostawcaKatalogu = x => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "K", SyKth = "100", NazwaSkr = "Hurtownia Nowak" } };
+            try { Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien"); }
+            finally { InfraKthCombo.DostawcaKatalogu = katalog; }
+            Assert.Null(blad());
+            Assert.Null(bladZaplat());
+            Assert.Equal(new[] { "1|80.63|5", "2|0.00|0" }, lista.OrderBy(x => x).ToArray());
+            Assert.Equal(new[] { "1" }, otwarte);
+            // Zapłaty płatnika wybranej faktury z ostatniego miesiąca.
+            Assert.Equal(new[] { "100|50" }, zaplaty);
+        }
+
+        [Fact]
         public void OtwarcieOkresu_XOkresyOtwierajaModulFAKTPoNazwie()
         {
             new global::Infra.GarmeTor.CntrlXOkresyRefleksja(upr).OtworzOkresFAKT(1);
