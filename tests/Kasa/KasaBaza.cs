@@ -24,7 +24,7 @@ namespace Infra.Tests.Kasa
 
         protected KasaBaza()
         {
-            upr = BazaTestowa.Zaloguj(baza, "JAN", "KA-KASA-RAPORT", "KA-KONFIG-BO", "KA-KONFIG-PARAM", "KA-KONFIG-DOKUM", "KA-KONFIG-DOKUM-EDYCJA", "FK-OBS-OBSLUGADOWODOW");
+            upr = BazaTestowa.Zaloguj(baza, "JAN", "KA-KASA-RAPORT", "KA-KASA-RAPORT-EDYCJA", "KA-KONFIG-BO", "KA-KONFIG-PARAM", "KA-KONFIG-DOKUM", "KA-KONFIG-DOKUM-EDYCJA", "FK-OBS-OBSLUGADOWODOW");
             BazaTestowa.Przygotuj(typeof(CntrlObslugaKas).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);

@@ -137,6 +137,36 @@ namespace Infra.Tests.Kasa
         }
 
         [Fact]
+        public void ObslugaRaportow_RaportZDwomaDokumentami_StanKasyWOknieDokumentu()
+        {
+            Raport(1, 1000);
+            Dokument(1, 1, "KP", 1, 250.25m);
+            Dokument(1, 2, "KW", 1, 100m);
+            string stan = null;
+            int dokumenty = -1;
+            Func<Exception> bladRaportu = null, bladDokumentu = null;
+            // Raport z listy kasy (OK), w nim "Dopisz": okno nowego dokumentu pokazuje stan kasy.
+            Func<Exception> blad = GdyOkno<FrmObslugaKas>(o =>
+            {
+                bladRaportu = GdyOkno<FrmRaportWprowadzanie>(r =>
+                {
+                    dokumenty = Kontrolka<InfraFlexGrid>(r, "dgMain").Rows.Count - Kontrolka<InfraFlexGrid>(r, "dgMain").Rows.Fixed;
+                    bladDokumentu = GdyOkno<FrmDokumentWprowadzanie>(d => stan = Kontrolka<TextBox>(d, "tbxStanKasy").Text);
+                    Kontrolka<InfraForm5Buttons>(r, "infraForm5Buttons").BtnDopisz.PerformClick();
+                });
+                Kontrolka<Button>(o, "btnOk").PerformClick();
+            });
+            Uruchom(typeof(CntrlObslugaKas), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Empty(komunikaty);
+            Assert.Null(bladRaportu());
+            Assert.Null(bladDokumentu());
+            Assert.Equal(2, dokumenty);
+            // Stan początkowy 1000 + KP 250,25 - KW 100.
+            Assert.Equal(1150.25m.ToString("n2"), stan);
+        }
+
+        [Fact]
         public void UsuniecieDokumentu_ObrotyINumeracjaWracaja()
         {
             CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
