@@ -702,11 +702,12 @@ CREATE TABLE MDTKolejneTytulyWITD (
 GO
 
 -- Wpłacono na decyzję WITD, jak ją tworzy MDTDluznicyWITD (wpłaty G, R, U, 1, 3 ze szczegółów i prowizje banku).
+-- Aliasy w ciałach funkcji (fz..., fk...) różne od aliasów zapytań, które je wołają: zastępca wstawia ciało w miejsce wywołania.
 CREATE FUNCTION dbo.MDTDecZaplaconoWITD (@NrDec varchar(128))
 RETURNS decimal(10,2)
 AS
 BEGIN
-    RETURN ((select COALESCE((select sum(ws.Naleznosc) from MDTWplatySzczegolyWITD ws where ws.NrDec=d.NrDec and ws.RodzWplaty in ('G', 'R', 'U', '1', '3')), 0) + COALESCE((select sum(w1.ProwizjaBankowa) from MDTWplatyWITD w1 where w1.NrDec=d.NrDec), 0) from MDTDecyzjeWITD d where d.NrDec=@NrDec))
+    RETURN ((select COALESCE((select sum(fzws.Naleznosc) from MDTWplatySzczegolyWITD fzws where fzws.NrDec=fzd.NrDec and fzws.RodzWplaty in ('G', 'R', 'U', '1', '3')), 0) + COALESCE((select sum(fzw.ProwizjaBankowa) from MDTWplatyWITD fzw where fzw.NrDec=fzd.NrDec), 0) from MDTDecyzjeWITD fzd where fzd.NrDec=@NrDec))
 END
 GO
 
@@ -715,6 +716,6 @@ CREATE FUNCTION dbo.MDTDecAktualnaKwotaWITD (@NrDec varchar(128))
 RETURNS decimal(10,2)
 AS
 BEGIN
-    RETURN ((select CASE WHEN d.WskRaty=1 AND d.KwotaRaty IS NOT NULL THEN d.KwotaRaty WHEN d.WskSad=1 AND d.KwotaSad IS NOT NULL THEN d.KwotaSad WHEN d.WskGITD=1 AND d.KwotaGITD IS NOT NULL THEN d.KwotaGITD ELSE d.KwotaDecyzji END from MDTDecyzjeWITD d where d.NrDec=@NrDec))
+    RETURN ((select CASE WHEN fkd.WskRaty=1 AND fkd.KwotaRaty IS NOT NULL THEN fkd.KwotaRaty WHEN fkd.WskSad=1 AND fkd.KwotaSad IS NOT NULL THEN fkd.KwotaSad WHEN fkd.WskGITD=1 AND fkd.KwotaGITD IS NOT NULL THEN fkd.KwotaGITD ELSE fkd.KwotaDecyzji END from MDTDecyzjeWITD fkd where fkd.NrDec=@NrDec))
 END
 GO

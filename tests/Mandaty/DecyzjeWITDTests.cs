@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infra.Mandaty;
 using Infra.Mandaty.DecyzjeWITD;
@@ -54,6 +55,31 @@ namespace Infra.Tests.Mandaty
         public void SlownikUpomnienWITD_WykazZBazy()
         {
             Assert.Equal(1, Wykaz<FrmMDTUpomnieniaWITD>(typeof(CntrlMDTUpomnieniaWITD)));
+        }
+    
+
+        /// <summary>Decyzja WITD, jak ją zapisuje okno decyzji: kwota, termin płatności.</summary>
+        private static void Decyzja(string nrDec, decimal kwota, DateTime termin)
+        {
+            new MDTDecyzjeWITD(1, null, null, nrDec, nrDec.Split('/')[1], DateTime.Today.AddDays(-40), DateTime.Today.AddDays(-40), DateTime.Today.AddDays(-38),
+                termin, kwota, null, "12 3456", false, null, null, null, null, null, null, null, false, null, null, null, null, false, false,
+                null, null, null, null, false, null, null, null, null, true, null, null, "JAN", DateTime.Now).Dopisz();
+        }
+
+        [Fact]
+        public void Upomnienie_TylkoDlaPrzeterminowanejNiezaplaconejBezAktywnegoUpomnienia()
+        {
+            // WITD/1: po terminie, ale z aktywnym upomnieniem; WITD/2: po terminie, nic nie zapłacono.
+            Decyzja("WITD/3/2024", 300m, DateTime.Today.AddDays(-20));   // po terminie, zapłacona w całości
+            baza.PolBezW("insert into MDTWplatySzczegolyWITD(NrDec, NrWplaty, NrWplatyKol, RodzWplaty, Naleznosc) values ('WITD/3/2024', 1, 1, 'G', 300)");
+            Decyzja("WITD/4/2024", 400m, DateTime.Today.AddDays(5));     // termin jeszcze nie minął
+            Decyzja("WITD/5/2024", 500m, DateTime.Today.AddDays(-20));   // po terminie, zapłacona część
+            baza.PolBezW("insert into MDTWplatySzczegolyWITD(NrDec, NrWplaty, NrWplatyKol, RodzWplaty, Naleznosc) values ('WITD/5/2024', 1, 1, 'G', 200)");
+
+            DSDecyzjeWITD ds = new DSDecyzjeWITD();
+            MDTDecyzjeWITD.DajPrzeterminowaneUpomFrmMDTDecyzje(ds, DateTime.Today.AddYears(-1), DateTime.Today, DateTime.Today, 0);
+
+            Assert.Equal(new[] { "WITD/2/2024", "WITD/5/2024" }, ds.MDTDecyzjeWITD.Select(w => w.NrDec).OrderBy(n => n).ToArray());
         }
     }
 }
