@@ -12,7 +12,7 @@ namespace Infra.Tests.Mandaty
     {
         public DecyzjeWITDTests()
         {
-            foreach (string[] p in new[] { new[] { "900COVID19_", "False" }, new[] { "05NumDec_", "False" }, new[] { "10NumWITD_", "WITD" }, new[] { "50Miasto", "KRAKÓW" } })
+            foreach (string[] p in new[] { new[] { "900COVID19_", "False" }, new[] { "130ProgOds_", "False" }, new[] { "05NumDec_", "False" }, new[] { "10NumWITD_", "WITD" }, new[] { "50Miasto", "KRAKÓW" } })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
                     p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
             baza.PolBezW("insert into MDTDluznicyWITD(Symbol, NzSkr, RodzPlat, Nz1, Nz2, Nz3, Poczta, Oper) values (1, 'KOWALSKI', '0', 'Jan', 'Kowalski', '', 'KRAKÓW', 'JAN')");
@@ -81,5 +81,56 @@ namespace Infra.Tests.Mandaty
 
             Assert.Equal(new[] { "WITD/2/2024", "WITD/5/2024" }, ds.MDTDecyzjeWITD.Select(w => w.NrDec).OrderBy(n => n).ToArray());
         }
-    }
+    
+        private static T Pole<T>(Form okno, string nazwa)
+        {
+            return (T)okno.GetType().GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
+        }
+
+        /// <summary>Nowa decyzja w oknie dopisywania (FrmDecyzjeWITDDM): dłużnik, numer, daty, kwota, OK.</summary>
+        private MDTDecyzjeWITD Dopisz(string nrDec)
+        {
+            foreach (string p in new[] { "10TermPlatDec_", "30TermPlatGITD_", "40TermPlatSad_" })
+                baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, '14', 1)", p, System.Data.DbType.AnsiString, p.Length);
+            // Dłużnicy ze słownika modułu (nie z kartoteki kontrahentów FK).
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('100ProgFK_', 'T', '100ProgFK_', 'MDT', 1)");
+            // Rachunek, który okno wpisuje do nowej decyzji.
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('110Konto_', 'T', '110Konto_', '12 3456 7890', 1)");
+            var blad = GdyOkno<FrmDecyzjeWITDDM>(okno =>
+            {
+                Pole<Infra.Formy.ProstySlownikKontrolka>(okno, "pskDluznik").Text = "1";
+                Pole<Infra.Formy.InfraTextBox>(okno, "txtNrDec").Text = nrDec;
+                Pole<Infra.Formy.InfraTextBox>(okno, "txtNrPorz").Text = "7";
+                Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataDec").Value = new DateTime(2024, 3, 1);
+                Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataOtrz").Value = new DateTime(2024, 3, 4);
+                Pole<Infra.Formy.InfraNumericEdit>(okno, "nudKwotaDec").Value = 800m;
+                Pole<Button>(okno, "btnOK").PerformClick();
+            });
+            new FrmDecyzjeWITDDM(new CntrlDecyzjeWITD(upr), upr).Dopisz(null);
+            Assert.Null(blad());
+            return MDTDecyzjeWITD.FindByDecisionNumber(nrDec);
+        }
+
+        [Fact]
+        public void NowaDecyzja_TerminPlatnosciOdDoreczeniaIOdsetkiPoTerminie()
+        {
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            MDTDecyzjeWITD dec = Dopisz("WITD/7/2024");
+            Assert.True(dec != null, string.Join(" | ", komunikaty));
+            Assert.Equal(800m, dec.DecisionAmount);
+            // Termin płatności: 14 dni (10TermPlatDec_) od doręczenia 4.03.2024.
+            Assert.Equal(new DateTime(2024, 3, 18), dec.terminPlatnosci);
+            Assert.True(dec.InterestIndicator);
+            // Odsetki od 800 zł za 30 dni po terminie po 10%: 6,58.
+            Assert.Equal(6.58m, new Infra.Mandaty.OdsetkiWITD.CntrlOdsetkiWITD(upr).NaliczOdsetki(0, dec.DecisionAmount.Value, dec.terminPlatnosci, new DateTime(2024, 4, 17)));
+        }
+
+        [Fact]
+        public void NowaDecyzja_BezNumeruNieZapisana()
+        {
+            Assert.Null(Dopisz(""));
+            Assert.Contains(komunikaty, k => k.Contains("wymagane"));
+            Assert.Equal(2, baza.PolDajInt("select count(*) from MDTDecyzjeWITD"));
+        }
+}
 }
