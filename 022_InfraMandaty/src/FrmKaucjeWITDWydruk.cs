@@ -11,6 +11,7 @@ using C1.Win.C1Report;
 using System.ComponentModel;
 
 namespace Infra.Mandaty {
+    using Wydruki = global::Wydruki;
     // Klasa wykonująca okno wydruku kaucji od decyzji WITD.
     public class FrmKaucjeWITDWydruk : Form {
         // Uprawnienie.

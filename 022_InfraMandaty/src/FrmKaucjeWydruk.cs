@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace Infra.Mandaty
 {
+    using Wydruki = global::Wydruki;
     public partial class FrmKaucjeWydruk : Form
     {
         Infra.Bezpieczenstwo.Uprawnienia upr;

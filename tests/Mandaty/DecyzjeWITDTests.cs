@@ -132,5 +132,13 @@ namespace Infra.Tests.Mandaty
             Assert.Contains(komunikaty, k => k.Contains("wymagane"));
             Assert.Equal(2, baza.PolDajInt("select count(*) from MDTDecyzjeWITD"));
         }
+
+        [Fact]
+        public void WzorzecUpomnienWITD_BezOdblokowaniaFunkcjaZablokowana()
+        {
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('01MagicWord', 'T', '01MagicWord', 'False', 1)");
+            Uruchom(typeof(CntrlMDTUpomnieniaWITD), "EdytujWzorzec");
+            Assert.Contains(komunikaty, k => k.Contains("zablokowana"));
+        }
 }
 }
