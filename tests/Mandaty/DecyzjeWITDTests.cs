@@ -40,9 +40,21 @@ namespace Infra.Tests.Mandaty
         }
 
         [Fact]
-        public void OdsetkiDecyzjiWITD_OknoOtwarte()
+        public void OdsetkiDecyzjiWITD_KwotaIOdsetkiDoDzis()
         {
-            Assert.NotEqual(-2, Wykaz<FrmOdsetkiDecyzjiWITD>(typeof(CntrlDecyzjeWITD), "PokazOdsetki"));
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            decimal kwota = -1, odsetki = -1;
+            var blad = GdyOkno<FrmOdsetkiDecyzjiWITD>(okno =>
+            {
+                Pole<Infra.Formy.ProstySlownikKontrolka>(okno, "pskDecyzja").Text = "WITD/2/2024";
+                kwota = Convert.ToDecimal(Pole<Infra.Formy.InfraNumericEdit>(okno, "nudKwotaDec").Value);
+                odsetki = Convert.ToDecimal(Pole<Infra.Formy.InfraNumericEdit>(okno, "nudOdsetki").Value);
+            });
+            Uruchom(typeof(CntrlDecyzjeWITD), "PokazOdsetki");
+            Assert.Null(blad());
+            // 2000 zł po terminie sprzed 28 dni, nic nie zapłacono: 28 dni po 10% = 15,34.
+            Assert.Equal(2000m, kwota);
+            Assert.Equal(15.34m, odsetki);
         }
 
         [Fact]
