@@ -706,16 +706,3 @@ CREATE TABLE KPKOP (
 )
 GO
 
-CREATE TABLE KPSlRozne (
-    SymbSlow varchar(10) NOT NULL,
-    Kod varchar(10) NOT NULL,
-    Nazwa varchar(100) NULL,
-    Opis varchar(255) NULL,
-    KodGUS varchar(10) NULL,
-    KodZus varchar(10) NULL,
-    Domyslny bit NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_KPSlRozne PRIMARY KEY (SymbSlow, Kod)
-)
-GO
