@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
+using Infra.KP.Dziedzinowa;
+using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.KP.Kadry.KPZATR.DostepDoDanych;
 using Infra.KP.Kadry.KPZATR.Logika;
 using Infra.Testy;
@@ -62,6 +64,24 @@ namespace Infra.Tests.KP
                 Assert.Equal("C:UB:01-01-01-02", Wpis("2024-01-01"));
                 Assert.Throws<ArgumentException>(() => cz.KPZawieszenieUmowy(u1, new DateTime(2024, 5, 1), new DateTime(2024, 5, 2), "UB"));
                 Assert.Equal("A::-", Wpis("2024-05-01"));
+            }
+            finally
+            {
+                IoC.UsunZrodloObiektow("FENLANIX");
+            }
+        }
+
+        [Fact]
+        public void AkceptacjaAbsencjiZawieszajacej_ZawieszaUmoweRaz()
+        {
+            try
+            {
+                baza.PolBezW("insert into KPAbsenc(TypUmowy, NrEwid, NrAbsencji, NrUmowy, PodstDodat, KodAbsencji, DataOd, DataDo, Godzinowa, WyPrywatne, Anulowanie, TrybUdzielenia, Zawiesza, WniosekAkceptacja) values ('1', 7, 1, 'U1', 'P', 'UB', @0, @1, 0, 0, 0, 'W', 'T', 0)",
+                    new DateTime(2024, 3, 4), DbType.DateTime, 4, new DateTime(2024, 3, 8), DbType.DateTime, 4);
+                CntrlAbsencje absencje = new CntrlAbsencje(upr);
+                absencje.AkceptujAbsencje(KPAbsenc.DajObiekt('1', 7, 1));
+                Assert.Equal("C:UB:03-04-03-08", Wpis("2024-03-04"));
+                Assert.Throws<InvalidOperationException>(() => absencje.AkceptujAbsencje(KPAbsenc.DajObiekt('1', 7, 1)));
             }
             finally
             {
