@@ -99,7 +99,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             try
             {
                 string tablename = WyborOsobDataSet.XKOPforWYBOROSOB.TableName;
-                Infra.GarmeTor.XKP.XKOPEWOS.XKOP.DajXKOPEWOSwgDS(WyborOsobDataSet.ObiektDataSet, WyborOsobDataSet.XKOPforWYBOROSOB.TableName, SymbolXNagObEw);
+                Infra.GarmeTor.XKP.XKOP.DajXKOPEWOSwgDS(WyborOsobDataSet.ObiektDataSet, WyborOsobDataSet.XKOPforWYBOROSOB.TableName, SymbolXNagObEw);
                 Infra.KP.Slowniki.KPSlKOrg.DajNazwyObszarSlownika(XKPConst.SymbolSlKOrg, WyborOsobDataSet.ObiektDataSet);
             }
             catch
@@ -122,7 +122,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             try
             {
                 string tablename = WyborOsobDataSet.XKOPforWYBOROSOB.TableName;
-                Infra.GarmeTor.XKP.XKOPEWOS.XKOP.DajXKOPEWOSwgDS(WyborOsobDataSet.ObiektDataSet, WyborOsobDataSet.XKOPforWYBOROSOB.TableName, SymbolXNagObEw,nrewid);
+                Infra.GarmeTor.XKP.XKOP.DajXKOPEWOSwgDS(WyborOsobDataSet.ObiektDataSet, WyborOsobDataSet.XKOPforWYBOROSOB.TableName, SymbolXNagObEw,nrewid);
             }
             catch
             {

@@ -38,7 +38,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 			this.pskKodUprZawod.CzlonPrzed = XKPConst.KPSlRozneSymbSlowKodUprZawod;
 		}
 
-        public FrmXKOPEWOS_UPRZAWOD_Dopisz(Bezpieczenstwo.Uprawnienia upr)
+        public FrmXKOPEWOS_UPRZAWOD_Dopisz(Infra.Bezpieczenstwo.Uprawnienia upr)
             : this()
         {
             this.upr = upr;

@@ -12,7 +12,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
         private WartosciPoczatkowe wartosciPoczatkowe;
         private ICtrlXKOPEWOS_KONTAB referencjaCtrl;
-        private Bezpieczenstwo.Uprawnienia uprawnienia;
+        private Infra.Bezpieczenstwo.Uprawnienia uprawnienia;
         private int priorytetWartoscPocz;
         private bool embednumPriorytetTrybPoModyfikacji;
         #endregion
