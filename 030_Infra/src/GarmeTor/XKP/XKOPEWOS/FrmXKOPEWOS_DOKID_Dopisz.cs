@@ -465,12 +465,12 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             // same mask used for suggestions.
             if (jeden_dwa == 1)
             {
-                DSKPSlRozne ds = cntrlSlRozne.DajKodDlaNazwyIMaskiKPSlRozne("5%", this.txtBOrganWydajacy.Text);
+                string ds = cntrlSlRozne.DajKodDlaNazwyIMaskiKPSlRozne("5%", this.txtBOrganWydajacy.Text);
                 return ds != null;
             }
             else
             {
-                DSKPSlRozne ds = cntrlSlRozne.DajKodDlaNazwyIMaskiKPSlRozne("5%", this.txtBMiejsceWydania.Text);
+                string ds = cntrlSlRozne.DajKodDlaNazwyIMaskiKPSlRozne("5%", this.txtBMiejsceWydania.Text);
                 return ds != null;
             }
         }
