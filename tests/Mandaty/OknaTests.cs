@@ -63,5 +63,13 @@ namespace Infra.Tests.Mandaty
             baza.PolBezW("insert into MDTKaucjeW(Decyzja, NumerProtokolu, Kwota, Oper) values ('W/1/2024', 'P-1', 500, 'JAN')");
             Assert.Equal(1, Wykaz<FrmMDTKaucjeW>(typeof(CntrlMDTKaucjeW)));
         }
+
+        [Fact]
+        public void ImportDecyzji_OknaOtwarte()
+        {
+            // Oba okna importu z menu; wiersze pokazują dopiero po wczytaniu arkusza (ImportTests).
+            Assert.Equal(0, Wykaz<Infra.Mandaty.Import.FrmImport>(typeof(Infra.Mandaty.Import.CntrlImport)));
+            Assert.True(Wykaz<Infra.Mandaty.Import.FrmImportCalosciowy>(typeof(Infra.Mandaty.Import.CntrlImport), "PokazSlownikC") >= 0);
+        }
     }
 }
