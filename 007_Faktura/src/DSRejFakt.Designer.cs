@@ -197,7 +197,13 @@ namespace Faktura {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class FARejNrSystDataTable : System.Data.TypedTableBase<FARejNrSystRow> {
             
-            private System.Data.DataColumn columnId;
+            private System.Data.DataColumn columnRejestrFaktur;
+            
+            private System.Data.DataColumn columnNrSystemu;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
             
             internal FARejNrSystDataTable() {
                 this.TableName = "FARejNrSyst";
@@ -232,9 +238,27 @@ namespace Faktura {
                 }
             }
             
-            public System.Data.DataColumn IdColumn {
+            public System.Data.DataColumn RejestrFakturColumn {
                 get {
-                    return this.columnId;
+                    return this.columnRejestrFaktur;
+                }
+            }
+            
+            public System.Data.DataColumn NrSystemuColumn {
+                get {
+                    return this.columnNrSystemu;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
                 }
             }
             
@@ -256,10 +280,13 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public FARejNrSystRow AddFARejNrSystRow(int Id) {
+            public FARejNrSystRow AddFARejNrSystRow(string RejestrFaktur, string NrSystemu, string Oper, System.DateTime DataCzas) {
                 FARejNrSystRow rowFARejNrSystRow = ((FARejNrSystRow)(this.NewRow()));
                 rowFARejNrSystRow.ItemArray = new object[] {
-                        Id};
+                        RejestrFaktur,
+                        NrSystemu,
+                        Oper,
+                        DataCzas};
                 this.Rows.Add(rowFARejNrSystRow);
                 return rowFARejNrSystRow;
             }
@@ -275,12 +302,21 @@ namespace Faktura {
             }
             
             internal void InitVars() {
-                this.columnId = this.Columns["Id"];
+                this.columnRejestrFaktur = this.Columns["RejestrFaktur"];
+                this.columnNrSystemu = this.Columns["NrSystemu"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
             }
             
             private void InitClass() {
-                this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnId);
+                this.columnRejestrFaktur = new System.Data.DataColumn("RejestrFaktur", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrFaktur);
+                this.columnNrSystemu = new System.Data.DataColumn("NrSystemu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrSystemu);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
             }
             
             public FARejNrSystRow NewFARejNrSystRow() {
@@ -338,26 +374,92 @@ namespace Faktura {
                 this.tableFARejNrSyst = ((FARejNrSystDataTable)(this.Table));
             }
             
-            public int Id {
+            public string RejestrFaktur {
                 get {
                     try {
-                        return ((int)(this[this.tableFARejNrSyst.IdColumn]));
+                        return ((string)(this[this.tableFARejNrSyst.RejestrFakturColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableFARejNrSyst.IdColumn] = value;
+                    this[this.tableFARejNrSyst.RejestrFakturColumn] = value;
                 }
             }
             
-            public bool IsIdNull() {
-                return this.IsNull(this.tableFARejNrSyst.IdColumn);
+            public string NrSystemu {
+                get {
+                    try {
+                        return ((string)(this[this.tableFARejNrSyst.NrSystemuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFARejNrSyst.NrSystemuColumn] = value;
+                }
             }
             
-            public void SetIdNull() {
-                this[this.tableFARejNrSyst.IdColumn] = System.Convert.DBNull;
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableFARejNrSyst.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFARejNrSyst.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFARejNrSyst.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFARejNrSyst.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsRejestrFakturNull() {
+                return this.IsNull(this.tableFARejNrSyst.RejestrFakturColumn);
+            }
+            
+            public void SetRejestrFakturNull() {
+                this[this.tableFARejNrSyst.RejestrFakturColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrSystemuNull() {
+                return this.IsNull(this.tableFARejNrSyst.NrSystemuColumn);
+            }
+            
+            public void SetNrSystemuNull() {
+                this[this.tableFARejNrSyst.NrSystemuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableFARejNrSyst.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableFARejNrSyst.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableFARejNrSyst.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableFARejNrSyst.DataCzasColumn] = System.Convert.DBNull;
             }
         }
         
