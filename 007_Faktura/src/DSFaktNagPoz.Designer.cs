@@ -50,7 +50,7 @@ namespace Faktura {
         
         private FAKorPoz1DataTable tableFAKorPoz1;
         
-        private System.Data.DataRelation relationFK_FAFaktNag_FAFaktPoz;
+        private System.Data.DataRelation relationFAFaktNag_FAFaktPoz_FK1;
         
         private System.Data.DataRelation relationCenniki_PozycjeCennika;
         
@@ -428,7 +428,7 @@ namespace Faktura {
                     this.tableFAKorPoz1.InitVars();
                 }
             }
-            this.relationFK_FAFaktNag_FAFaktPoz = this.Relations["FK_FAFaktNag_FAFaktPoz"];
+            this.relationFAFaktNag_FAFaktPoz_FK1 = this.Relations["FAFaktNag_FAFaktPoz_FK1"];
             this.relationCenniki_PozycjeCennika = this.Relations["Cenniki_PozycjeCennika"];
         }
         
@@ -490,7 +490,7 @@ namespace Faktura {
             fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = System.Data.Rule.Cascade;
             fkc.UpdateRule = System.Data.Rule.Cascade;
-            this.relationFK_FAFaktNag_FAFaktPoz = new System.Data.DataRelation("FK_FAFaktNag_FAFaktPoz", new System.Data.DataColumn[] {
+            this.relationFAFaktNag_FAFaktPoz_FK1 = new System.Data.DataRelation("FAFaktNag_FAFaktPoz_FK1", new System.Data.DataColumn[] {
                         this.tableFAFaktNag.RejestrFakturColumn,
                         this.tableFAFaktNag.NrFakturyColumn,
                         this.tableFAFaktNag.RokSprzedazyColumn,
@@ -499,7 +499,7 @@ namespace Faktura {
                         this.tableFAFaktPoz.NrFakturyColumn,
                         this.tableFAFaktPoz.RokSprzedazyColumn,
                         this.tableFAFaktPoz.MiesiacSprzedazyColumn}, false);
-            this.Relations.Add(this.relationFK_FAFaktNag_FAFaktPoz);
+            this.Relations.Add(this.relationFAFaktNag_FAFaktPoz_FK1);
             this.relationCenniki_PozycjeCennika = new System.Data.DataRelation("Cenniki_PozycjeCennika", new System.Data.DataColumn[] {
                         this.tableCenniki.TypCennikaColumn,
                         this.tableCenniki.KodCennikaColumn}, new System.Data.DataColumn[] {
@@ -2024,10 +2024,10 @@ namespace Faktura {
             
             public FAFaktNagRow FAFaktNagRowParent {
                 get {
-                    return ((FAFaktNagRow)(this.GetParentRow(this.Table.ParentRelations["FK_FAFaktNag_FAFaktPoz"])));
+                    return ((FAFaktNagRow)(this.GetParentRow(this.Table.ParentRelations["FAFaktNag_FAFaktPoz_FK1"])));
                 }
                 set {
-                    this.SetParentRow(value, this.Table.ParentRelations["FK_FAFaktNag_FAFaktPoz"]);
+                    this.SetParentRow(value, this.Table.ParentRelations["FAFaktNag_FAFaktPoz_FK1"]);
                 }
             }
             
@@ -8140,7 +8140,7 @@ namespace Faktura {
             }
             
             public FAFaktPozRow[] GetFAFaktPozRows() {
-                return ((FAFaktPozRow[])(this.GetChildRows(this.Table.ChildRelations["FK_FAFaktNag_FAFaktPoz"])));
+                return ((FAFaktPozRow[])(this.GetChildRows(this.Table.ChildRelations["FAFaktNag_FAFaktPoz_FK1"])));
             }
         }
         

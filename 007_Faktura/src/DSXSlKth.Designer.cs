@@ -28,6 +28,8 @@ namespace Faktura {
         
         private XMediaDataTable tableXMedia;
         
+        private System.Data.DataRelation relationXNagObEw_XSlKth;
+        
         public DSXSlKth() {
             this.BeginInit();
             this.InitClass();
@@ -182,6 +184,7 @@ namespace Faktura {
                     this.tableXMedia.InitVars();
                 }
             }
+            this.relationXNagObEw_XSlKth = this.Relations["XNagObEw_XSlKth"];
         }
         
         private void InitClass() {
@@ -197,6 +200,10 @@ namespace Faktura {
             this.Tables.Add(this.tableXSlKth);
             this.tableXMedia = new XMediaDataTable();
             this.Tables.Add(this.tableXMedia);
+            this.relationXNagObEw_XSlKth = new System.Data.DataRelation("XNagObEw_XSlKth", new System.Data.DataColumn[] {
+                        this.tableXNagObEw.SySlowColumn}, new System.Data.DataColumn[] {
+                        this.tableXSlKth.SySlowColumn}, false);
+            this.Relations.Add(this.relationXNagObEw_XSlKth);
         }
         
         private bool ShouldSerializeXNagObEw() {
@@ -1265,6 +1272,10 @@ namespace Faktura {
             public void SetDataCzasNull() {
                 this[this.tableXNagObEw.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public XSlKthRow[] GetXSlKthRows() {
+                return ((XSlKthRow[])(this.GetChildRows(this.Table.ChildRelations["XNagObEw_XSlKth"])));
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1347,6 +1358,10 @@ namespace Faktura {
             private System.Data.DataColumn columnNIP;
             
             private System.Data.DataColumn columnNIPKlucz;
+            
+            private System.Data.DataColumn columnNrUmowy;
+            
+            private System.Data.DataColumn columnVIP;
             
             private System.Data.DataColumn columnNIPUE;
             
@@ -1551,6 +1566,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn NrUmowyColumn {
+                get {
+                    return this.columnNrUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn VIPColumn {
+                get {
+                    return this.columnVIP;
+                }
+            }
+            
             public System.Data.DataColumn NIPUEColumn {
                 get {
                     return this.columnNIPUE;
@@ -1612,7 +1639,7 @@ namespace Faktura {
             }
             
             public XSlKthRow AddXSlKthRow(
-                        string SySlow, 
+                        XNagObEwRow parentXNagObEwRowByXNagObEw_XSlKth, 
                         string SyKth, 
                         string TypKth, 
                         string SyKraj, 
@@ -1638,6 +1665,8 @@ namespace Faktura {
                         bool PlaciVAT, 
                         string NIP, 
                         string NIPKlucz, 
+                        string NrUmowy, 
+                        bool VIP, 
                         string NIPUE, 
                         string Pesel, 
                         string Regon, 
@@ -1647,7 +1676,7 @@ namespace Faktura {
                         System.DateTime DataCzas) {
                 XSlKthRow rowXSlKthRow = ((XSlKthRow)(this.NewRow()));
                 rowXSlKthRow.ItemArray = new object[] {
-                        SySlow,
+                        parentXNagObEwRowByXNagObEw_XSlKth[0],
                         SyKth,
                         TypKth,
                         SyKraj,
@@ -1673,6 +1702,8 @@ namespace Faktura {
                         PlaciVAT,
                         NIP,
                         NIPKlucz,
+                        NrUmowy,
+                        VIP,
                         NIPUE,
                         Pesel,
                         Regon,
@@ -1721,6 +1752,8 @@ namespace Faktura {
                 this.columnPlaciVAT = this.Columns["PlaciVAT"];
                 this.columnNIP = this.Columns["NIP"];
                 this.columnNIPKlucz = this.Columns["NIPKlucz"];
+                this.columnNrUmowy = this.Columns["NrUmowy"];
+                this.columnVIP = this.Columns["VIP"];
                 this.columnNIPUE = this.Columns["NIPUE"];
                 this.columnPesel = this.Columns["Pesel"];
                 this.columnRegon = this.Columns["Regon"];
@@ -1783,6 +1816,10 @@ namespace Faktura {
                 this.Columns.Add(this.columnNIP);
                 this.columnNIPKlucz = new System.Data.DataColumn("NIPKlucz", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNIPKlucz);
+                this.columnNrUmowy = new System.Data.DataColumn("NrUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUmowy);
+                this.columnVIP = new System.Data.DataColumn("VIP", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnVIP);
                 this.columnNIPUE = new System.Data.DataColumn("NIPUE", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNIPUE);
                 this.columnPesel = new System.Data.DataColumn("Pesel", typeof(string), null, System.Data.MappingType.Element);
@@ -2218,6 +2255,34 @@ namespace Faktura {
                 }
             }
             
+            public string NrUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlKth.NrUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlKth.NrUmowyColumn] = value;
+                }
+            }
+            
+            public bool VIP {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXSlKth.VIPColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlKth.VIPColumn] = value;
+                }
+            }
+            
             public string NIPUE {
                 get {
                     try {
@@ -2313,6 +2378,15 @@ namespace Faktura {
                 }
                 set {
                     this[this.tableXSlKth.DataCzasColumn] = value;
+                }
+            }
+            
+            public XNagObEwRow XNagObEwRow {
+                get {
+                    return ((XNagObEwRow)(this.GetParentRow(this.Table.ParentRelations["XNagObEw_XSlKth"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["XNagObEw_XSlKth"]);
                 }
             }
             
@@ -2522,6 +2596,22 @@ namespace Faktura {
             
             public void SetNIPKluczNull() {
                 this[this.tableXSlKth.NIPKluczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUmowyNull() {
+                return this.IsNull(this.tableXSlKth.NrUmowyColumn);
+            }
+            
+            public void SetNrUmowyNull() {
+                this[this.tableXSlKth.NrUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsVIPNull() {
+                return this.IsNull(this.tableXSlKth.VIPColumn);
+            }
+            
+            public void SetVIPNull() {
+                this[this.tableXSlKth.VIPColumn] = System.Convert.DBNull;
             }
             
             public bool IsNIPUENull() {

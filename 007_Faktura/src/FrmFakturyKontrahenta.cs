@@ -6,7 +6,7 @@ namespace Faktura
 {
     /// <summary>
     /// Faktury wystawione kontrahentowi (cntrl.sySlow, cntrl.syKth): nagłówki u góry, pozycje wskazanej
-    /// faktury u dołu (relacja FK_FAFaktNag_FAFaktPoz).
+    /// faktury u dołu (relacja FAFaktNag_FAFaktPoz_FK1).
     /// </summary>
     internal class FrmFakturyKontrahenta : Form
     {
@@ -35,7 +35,7 @@ namespace Faktura
             cntrl.DajFakturyKontrahenta(ds);
             BindingSource bdsNag = new BindingSource(ds, "FAFaktNag");
             dgNaglowki.DataSource = bdsNag;
-            dgPozycje.DataSource = new BindingSource(bdsNag, "FK_FAFaktNag_FAFaktPoz");
+            dgPozycje.DataSource = new BindingSource(bdsNag, "FAFaktNag_FAFaktPoz_FK1");
         }
 
         private static DataGridView Siatka()

@@ -20,6 +20,7 @@ namespace Infra.Tests.Czynsze
             baza.PolBezW("insert into CZGrupySkladnikow(TypGrupy, GrupaSkladnikow, NzGrupy) values ('F', 'CZ', 'Czynsz')");
             baza.PolBezW("insert into CZZarzadcy(KodBudynku, ZarzadcaNazwa) values ('B1', 'ZGM Opole')");
             baza.PolBezW("insert into CZParGlob(SyParam, WartoscParam) values ('FAREJNIEFIRMA', 'CZ'), ('FAREJDOTAC', 'CD'), ('FAREJFIRMA', 'CF')");
+            baza.PolBezW("insert into FAParGlob(SyParam, WartoscParam) values ('FK-MDF', 'FK'), ('CZYTAJSPRZEDAWCA', 'N')");
             Lokal("1", 48.50m, 1m);
             Skladnik("CZYN", "G", 2, 4.10m);
             baza.PolBezW("insert into CZDoplaty(SySlowLokatora, SyKthLokatora, KodBudynku, NrDomu, NrLokalu, RokOd, McOd, KwotaMc) values ('K', 'L1', 'B1', '1', '1', 2024, 1, 120)");
@@ -38,6 +39,8 @@ namespace Infra.Tests.Czynsze
         [InlineData("CntrlUstalenieWymiaruCzynszu", "PokazSlownik", "FrmCZWymiarLokatora_Start", 1)]
         [InlineData("CntrlUstalenieWymiaruCzynszu", "ObliczMcNaleznosc", "FrmObliczMcNaleznosci", -1)]
         [InlineData("CntrlUstalenieWymiaruCzynszu", "Aneksy", "FrmAneksy", -1)]
+        [InlineData("CntrlUstalenieWymiaruCzynszu", "CzynszeListaFaktur", "FrmListaFaktur", -1)]
+        [InlineData("CntrlUstalenieWymiaruCzynszu", "CzynszeListaLokatorów", "FrmListaKontrahentow", -1)]
         [InlineData("CtrlCZDoplaty", "PokazSlownik", "FrmCZDoplaty", 1)]
         [InlineData("CtrlCZDoplaty", "Doplaty_RozliczFK", "FrmDoplaty_RozliczFK", -1)]
         [InlineData("CtrlCZDoplaty", "WydrukDoplatZaOkres", "FrmWydrukDoplat", -1)]

@@ -67,8 +67,14 @@ namespace Infra.Tests.Czynsze
             DataTable nal = baza.PolDajDT_DA("select NrLokalu, WartoscNetto, WartoscBrutto from CZNaliczeniaMc where Rok=2024 and Mc=3 and KodSkladnika='CZYN' order by NrLokalu");
             Assert.Equal(new[] { "1|198.85|214.76", "2|301.35|325.46" },
                 nal.Rows.Cast<DataRow>().Select(r => r["NrLokalu"] + "|" + Convert.ToDecimal(r["WartoscNetto"]).ToString(CultureInfo.InvariantCulture) + "|" + Convert.ToDecimal(r["WartoscBrutto"]).ToString(CultureInfo.InvariantCulture)).ToArray());
-            DataTable fak = baza.PolDajDT_DA("select RejestrFaktur, PlatnikSyKth from FAFaktNag where RokSprzedazy=2024 and MiesiacSprzedazy=3 order by PlatnikSyKth");
-            Assert.Equal(new[] { "CZ|K1", "CZ|K2" }, fak.Rows.Cast<DataRow>().Select(r => r["RejestrFaktur"] + "|" + r["PlatnikSyKth"]).ToArray());
+            // Dokument sprzedaży na lokatora w rejestrze CZ: kwota = netto + VAT pozycji; pozycja składnika z ilością
+            // (powierzchnia), ceną jednostkową (netto / ilość) i kwotami naliczenia. Składnik bazowy nie jest fakturowany.
+            Func<object, string> d = v => Convert.ToDecimal(v).ToString("0.00##", CultureInfo.InvariantCulture);
+            DataTable fak = baza.PolDajDT_DA("select RejestrFaktur, NrFaktury, PlatnikSyKth, WalutaKwota from FAFaktNag where RokSprzedazy=2024 and MiesiacSprzedazy=3 order by PlatnikSyKth");
+            Assert.Equal(new[] { "CZ|1|K1|214.76", "CZ|2|K2|325.46" }, fak.Rows.Cast<DataRow>().Select(r => r["RejestrFaktur"] + "|" + r["NrFaktury"] + "|" + r["PlatnikSyKth"] + "|" + d(r["WalutaKwota"])).ToArray());
+            DataTable poz = baza.PolDajDT_DA("select NrFaktury, KodPozycjiCennikowej, Ilosc, CenaJednostkowa, NettoWartosc, VatWartosc from FAFaktPoz where RejestrFaktur='CZ' order by NrFaktury, Lp");
+            Assert.Equal(new[] { "1|CZYN|48.50|4.10|198.85|15.91", "2|CZYN|61.25|4.92|301.35|24.11" },
+                poz.Rows.Cast<DataRow>().Select(r => r["NrFaktury"] + "|" + r["KodPozycjiCennikowej"] + "|" + d(r["Ilosc"]) + "|" + d(r["CenaJednostkowa"]) + "|" + d(r["NettoWartosc"]) + "|" + d(r["VatWartosc"])).ToArray());
         }
     }
 }

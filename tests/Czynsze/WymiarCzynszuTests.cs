@@ -11,12 +11,12 @@ namespace Infra.Tests.Czynsze
     /// </summary>
     public class WymiarCzynszuTests : CzynszeBaza
     {
-        private RentMeasureDataSet.CZWymiaryRow Wymiar(RentMeasureDataSet ds, string nrLokalu)
+        private RentMeasureDataSet.CZWymiaryRow Wymiar(RentMeasureDataSet ds, string nrLokalu, DateTime? naDzien = null)
         {
             CntrlUstalenieWymiaruCzynszu cntrl = CntrlUstalenieWymiaruCzynszu.DajUchwyt(upr);
             CZLokale.DajWszystkoMiastoUlicaBudynek(0, 0, "*", ds);
             cntrl.czLokaleRow = ds.CZLokale.Single(l => l.NrLokalu == nrLokalu);
-            DateTime data = new DateTime(2024, 3, 1);
+            DateTime data = naDzien ?? new DateTime(2024, 3, 1);
             cntrl.DopiszPierwszeWymiary(data, ds);
             cntrl.DopiszGlobalneWymiary(data, ds);
             return ds.CZWymiary.Single(w => w.NrLokalu == nrLokalu && w.KodSkladnika == "CZYN");
@@ -45,6 +45,22 @@ namespace Infra.Tests.Czynsze
             Assert.Equal(1.20m, l2.ProcCeny);
             Assert.Equal(301.35m, l2.WartoscNetto);
             Assert.Equal(325.46m, l2.WartoscBrutto);
+        }
+
+        [Fact]
+        public void ZmianaStawkiWOkresie_WymiarZeStawkiNaDzienZmiany_StawkaBudynkuPrzedOgolna()
+        {
+            Lokal("1", 48.50m, 1.00m);
+            Skladnik("BAZA", "B", 16, 4.10m);
+            Skladnik("CZYN", "G", 2, null);
+            baza.PolBezW("insert into CZParGlob(SyParam, WartoscParam) values ('CZYWSPSTBAZOWEJTOSTANDARD', '1'), ('ZAOKRSTBAZOWEJPOWSPKOR', '1')");
+            // Stawka ogólna zmieniona od 15 marca, stawka budynku B1 od 1 kwietnia.
+            baza.PolBezW("insert into CZCennikiBudynki(NrCennika, KodBudynku, KodSkladnika, DataCeny, JM, CenaNetto, ProcVat, CenaBrutto) values (1, '', 'BAZA', '2024-03-15', 'm2', 4.50, 8, 4.50), (1, 'B1', 'BAZA', '2024-04-01', 'm2', 5.00, 8, 5.00)");
+
+            // 48,50 m2 x 4,10 do 14 marca, x 4,50 od 15 marca, x 5,00 (budynek) od 1 kwietnia.
+            Assert.Equal(198.85m, Wymiar(new RentMeasureDataSet { EnforceConstraints = false }, "1", new DateTime(2024, 3, 14)).WartoscNetto);
+            Assert.Equal(218.25m, Wymiar(new RentMeasureDataSet { EnforceConstraints = false }, "1", new DateTime(2024, 3, 15)).WartoscNetto);
+            Assert.Equal(242.50m, Wymiar(new RentMeasureDataSet { EnforceConstraints = false }, "1", new DateTime(2024, 4, 1)).WartoscNetto);
         }
     }
 }
