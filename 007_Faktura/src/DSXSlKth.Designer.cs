@@ -1359,6 +1359,8 @@ namespace Faktura {
             
             private System.Data.DataColumn columnNIPKlucz;
             
+            private System.Data.DataColumn columnNrUmowy;
+            
             private System.Data.DataColumn columnNIPUE;
             
             private System.Data.DataColumn columnPesel;
@@ -1564,6 +1566,12 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn NrUmowyColumn {
+                get {
+                    return this.columnNrUmowy;
+                }
+            }
+            
             public System.Data.DataColumn NIPUEColumn {
                 get {
                     return this.columnNIPUE;
@@ -1657,6 +1665,7 @@ namespace Faktura {
                         bool PlaciVAT, 
                         string NIP, 
                         string NIPKlucz, 
+                        string NrUmowy, 
                         string NIPUE, 
                         string Pesel, 
                         string Regon, 
@@ -1693,6 +1702,7 @@ namespace Faktura {
                         PlaciVAT,
                         NIP,
                         NIPKlucz,
+                        NrUmowy,
                         NIPUE,
                         Pesel,
                         Regon,
@@ -1742,6 +1752,7 @@ namespace Faktura {
                 this.columnPlaciVAT = this.Columns["PlaciVAT"];
                 this.columnNIP = this.Columns["NIP"];
                 this.columnNIPKlucz = this.Columns["NIPKlucz"];
+                this.columnNrUmowy = this.Columns["NrUmowy"];
                 this.columnNIPUE = this.Columns["NIPUE"];
                 this.columnPesel = this.Columns["Pesel"];
                 this.columnRegon = this.Columns["Regon"];
@@ -1805,6 +1816,8 @@ namespace Faktura {
                 this.Columns.Add(this.columnNIP);
                 this.columnNIPKlucz = new System.Data.DataColumn("NIPKlucz", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNIPKlucz);
+                this.columnNrUmowy = new System.Data.DataColumn("NrUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUmowy);
                 this.columnNIPUE = new System.Data.DataColumn("NIPUE", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNIPUE);
                 this.columnPesel = new System.Data.DataColumn("Pesel", typeof(string), null, System.Data.MappingType.Element);
@@ -2242,6 +2255,20 @@ namespace Faktura {
                 }
             }
             
+            public string NrUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlKth.NrUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlKth.NrUmowyColumn] = value;
+                }
+            }
+            
             public string NIPUE {
                 get {
                     try {
@@ -2569,6 +2596,14 @@ namespace Faktura {
             
             public void SetNIPKluczNull() {
                 this[this.tableXSlKth.NIPKluczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUmowyNull() {
+                return this.IsNull(this.tableXSlKth.NrUmowyColumn);
+            }
+            
+            public void SetNrUmowyNull() {
+                this[this.tableXSlKth.NrUmowyColumn] = System.Convert.DBNull;
             }
             
             public bool IsNIPUENull() {
