@@ -31,6 +31,8 @@ namespace Faktura
         internal FrmListaFaktur(Uprawnienia pUpr, CntrlListaFaktur pCntrl)
         {
             InitializeComponent();
+            // Mono's BindingSource drops a relation DataMember set while its parent initializes: set again.
+            bdsFaktPoz.DataMember = "FAFaktNag_FAFaktPoz_FK1";
             upr = pUpr;
             cntrl = pCntrl;
             this.infraFormExtender1.ExtendForm();

@@ -23,6 +23,8 @@ namespace Faktura
         internal FrmListaKontrahentow(Uprawnienia pUpr,CntrlListaKontrahentow pCntrl)
         {
             InitializeComponent();
+            // Mono's BindingSource drops a relation DataMember set while its parent initializes: set again.
+            bdsDane.DataMember = "XNagObEw_XSlKth";
             upr = pUpr;
             cntrl = pCntrl;
             ifeExtender.ExtendForm();
