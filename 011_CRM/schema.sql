@@ -39,7 +39,7 @@ GO
 -- Zlecenia (nagłówki), z poleceń klasy CRMZlecNag.
 CREATE TABLE CRMZlecNag (
     NrZlec varchar(100) NOT NULL,
-    NrZlecNumer int NULL,
+    NrZlecNumer bigint NULL,
     KodGrupyProduktow varchar(100) NULL,
     DataZlec datetime NULL,
     DataRealizacji datetime NULL,

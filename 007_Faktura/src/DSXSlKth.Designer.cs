@@ -28,6 +28,8 @@ namespace Faktura {
         
         private XMediaDataTable tableXMedia;
         
+        private System.Data.DataRelation relationXNagObEw_XSlKth;
+        
         public DSXSlKth() {
             this.BeginInit();
             this.InitClass();
@@ -182,6 +184,7 @@ namespace Faktura {
                     this.tableXMedia.InitVars();
                 }
             }
+            this.relationXNagObEw_XSlKth = this.Relations["XNagObEw_XSlKth"];
         }
         
         private void InitClass() {
@@ -197,6 +200,10 @@ namespace Faktura {
             this.Tables.Add(this.tableXSlKth);
             this.tableXMedia = new XMediaDataTable();
             this.Tables.Add(this.tableXMedia);
+            this.relationXNagObEw_XSlKth = new System.Data.DataRelation("XNagObEw_XSlKth", new System.Data.DataColumn[] {
+                        this.tableXNagObEw.SySlowColumn}, new System.Data.DataColumn[] {
+                        this.tableXSlKth.SySlowColumn}, false);
+            this.Relations.Add(this.relationXNagObEw_XSlKth);
         }
         
         private bool ShouldSerializeXNagObEw() {
@@ -1265,6 +1272,10 @@ namespace Faktura {
             public void SetDataCzasNull() {
                 this[this.tableXNagObEw.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public XSlKthRow[] GetXSlKthRows() {
+                return ((XSlKthRow[])(this.GetChildRows(this.Table.ChildRelations["XNagObEw_XSlKth"])));
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1361,6 +1372,8 @@ namespace Faktura {
             private System.Data.DataColumn columnOper;
             
             private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnWybor;
             
             internal XSlKthDataTable() {
                 this.TableName = "XSlKth";
@@ -1593,6 +1606,12 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn WyborColumn {
+                get {
+                    return this.columnWybor;
+                }
+            }
+            
             public XSlKthRow this[int index] {
                 get {
                     return ((XSlKthRow)(this.Rows[index]));
@@ -1612,7 +1631,7 @@ namespace Faktura {
             }
             
             public XSlKthRow AddXSlKthRow(
-                        string SySlow, 
+                        XNagObEwRow parentXNagObEwRowByXNagObEw_XSlKth, 
                         string SyKth, 
                         string TypKth, 
                         string SyKraj, 
@@ -1644,10 +1663,11 @@ namespace Faktura {
                         string OperOtw, 
                         System.DateTime DataOtw, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        bool Wybor) {
                 XSlKthRow rowXSlKthRow = ((XSlKthRow)(this.NewRow()));
                 rowXSlKthRow.ItemArray = new object[] {
-                        SySlow,
+                        parentXNagObEwRowByXNagObEw_XSlKth[0],
                         SyKth,
                         TypKth,
                         SyKraj,
@@ -1679,7 +1699,8 @@ namespace Faktura {
                         OperOtw,
                         DataOtw,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        Wybor};
                 this.Rows.Add(rowXSlKthRow);
                 return rowXSlKthRow;
             }
@@ -1728,6 +1749,7 @@ namespace Faktura {
                 this.columnDataOtw = this.Columns["DataOtw"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnWybor = this.Columns["Wybor"];
             }
             
             private void InitClass() {
@@ -1797,6 +1819,9 @@ namespace Faktura {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnWybor = new System.Data.DataColumn("Wybor", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWybor);
+                this.columnWybor.DefaultValue = false;
             }
             
             public XSlKthRow NewXSlKthRow() {
@@ -2316,6 +2341,29 @@ namespace Faktura {
                 }
             }
             
+            public bool Wybor {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXSlKth.WyborColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlKth.WyborColumn] = value;
+                }
+            }
+            
+            public XNagObEwRow XNagObEwRow {
+                get {
+                    return ((XNagObEwRow)(this.GetParentRow(this.Table.ParentRelations["XNagObEw_XSlKth"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["XNagObEw_XSlKth"]);
+                }
+            }
+            
             public bool IsSySlowNull() {
                 return this.IsNull(this.tableXSlKth.SySlowColumn);
             }
@@ -2578,6 +2626,14 @@ namespace Faktura {
             
             public void SetDataCzasNull() {
                 this[this.tableXSlKth.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWyborNull() {
+                return this.IsNull(this.tableXSlKth.WyborColumn);
+            }
+            
+            public void SetWyborNull() {
+                this[this.tableXSlKth.WyborColumn] = System.Convert.DBNull;
             }
         }
         

@@ -63,6 +63,44 @@ namespace CRM
 		}
 
 		/// <summary>
+		/// Metoda dopisuje do bazy CRMStatusyRealizacji aktualny rekord; Oper to bieżący login.
+		/// </summary>
+		public bool Dopisz()
+		{
+			baza.PolBezW("insert into CRMStatusyRealizacji(StatusSymbol, Nazwa, CzyMailPrzyStarcie, Oper, DataCzas) values (@0, @1, @2, @3, GetDate())",
+				(object)statusSymbol ?? DBNull.Value, DbType.AnsiString, (statusSymbol == null ? 1 : statusSymbol.Length),
+				(object)nazwa ?? DBNull.Value, DbType.AnsiString, (nazwa == null ? 1 : nazwa.Length),
+				(object)czyMailPrzyStarcie ?? DBNull.Value, DbType.Boolean, 1,
+				upr.Login, DbType.AnsiString, upr.Login.Length);
+			return (true);
+		}
+
+		/// <summary>
+		/// Metoda zmienia nazwę i znacznik e-maila rekordu o kluczu statusSymbol.
+		/// </summary>
+		public bool Modyfikuj()
+		{
+			baza.PolBezW("update CRMStatusyRealizacji set Nazwa=@0, CzyMailPrzyStarcie=@1, Oper=@2, DataCzas=GetDate() where StatusSymbol=@3",
+				(object)nazwa ?? DBNull.Value, DbType.AnsiString, (nazwa == null ? 1 : nazwa.Length),
+				(object)czyMailPrzyStarcie ?? DBNull.Value, DbType.Boolean, 1,
+				upr.Login, DbType.AnsiString, upr.Login.Length,
+				(object)statusSymbol ?? DBNull.Value, DbType.AnsiString, (statusSymbol == null ? 1 : statusSymbol.Length));
+			return (true);
+		}
+
+		/// <summary>
+		/// Metoda usuwa status wraz z jego nazwami w językach.
+		/// </summary>
+		public bool Usun()
+		{
+			baza.PolBezW("delete from CRMStatusyRealizacjiJez where StatusSymbol=@0",
+				(object)statusSymbol ?? DBNull.Value, DbType.AnsiString, (statusSymbol == null ? 1 : statusSymbol.Length));
+			baza.PolBezW("delete from CRMStatusyRealizacji where StatusSymbol=@0",
+				(object)statusSymbol ?? DBNull.Value, DbType.AnsiString, (statusSymbol == null ? 1 : statusSymbol.Length));
+			return (true);
+		}
+
+		/// <summary>
 		/// Metoda tworząca obiekt zawierający dane pochodzące z wiersza DataRow.
 		/// </summary>
 		public static CRMStatusyRealizacji DataRow2CRMStatusyRealizacji(DataRow dr)

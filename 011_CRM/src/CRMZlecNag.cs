@@ -25,7 +25,7 @@ namespace CRM
     public class CRMZlecNag : IKlasaDziedzinowa
     {
         public string nrZlec;
-        public Int32? nrZlecNumer;
+        public Int64? nrZlecNumer;
         public string kodGrupyProduktow;
         public DateTime? dataZlec;
         public DateTime? dataRealizacji;
@@ -80,7 +80,7 @@ namespace CRM
         public static void SetBaza(DostepBd baza1) { baza = baza1; }
         public static void SetUprawnienia(Uprawnienia upr1) { upr = upr1; }
 
-        public CRMZlecNag(string nrZlec, Int32? nrZlecNumer, string kodGrupyProduktow, DateTime? dataZlec, DateTime? dataRealizacji, string symbolZaplaty, DateTime? terminZaplaty, string realizuje, string statusRealizacji, Int32? okresO, string zakladRealiz, string platnikSySlow, string platnikSyKth, string platnikIdMedia, string platnikIdMediaTel, Boolean? zaplacono, string uwagi, string uwagiFakt, string zrodlo, string zrodloNick, string odbiorcaSySlow, string odbiorcaSyKth, char? odbiorcaTypKth, string odbiorcaSyKraj, string odbiorcaNaSkrKth, string odbiorcaNaKth1, string odbiorcaNaKth2, string odbiorcaNaKth3, string odbiorcaNaKth4, string odbiorcaNaKth5, string odbiorcaNaKth6, string odbiorcaKodPoczt, string odbiorcaPoczta, string odbiorcaMiejscowosc, string odbiorcaUlica, string odbiorcaNrDomu, string odbiorcaNrLokalu, string odbiorcaNIP, string odbiorcaTel, string syWaluty, decimal? wartoscZlec, string kategoriaKolor, string syJezyka, string rejestrFaktur, Int32? miesiacSprzedazy, Int32? nrFaktury, Int32? rokSprzedazy, string oper, DateTime? dataCzas)
+        public CRMZlecNag(string nrZlec, Int64? nrZlecNumer, string kodGrupyProduktow, DateTime? dataZlec, DateTime? dataRealizacji, string symbolZaplaty, DateTime? terminZaplaty, string realizuje, string statusRealizacji, Int32? okresO, string zakladRealiz, string platnikSySlow, string platnikSyKth, string platnikIdMedia, string platnikIdMediaTel, Boolean? zaplacono, string uwagi, string uwagiFakt, string zrodlo, string zrodloNick, string odbiorcaSySlow, string odbiorcaSyKth, char? odbiorcaTypKth, string odbiorcaSyKraj, string odbiorcaNaSkrKth, string odbiorcaNaKth1, string odbiorcaNaKth2, string odbiorcaNaKth3, string odbiorcaNaKth4, string odbiorcaNaKth5, string odbiorcaNaKth6, string odbiorcaKodPoczt, string odbiorcaPoczta, string odbiorcaMiejscowosc, string odbiorcaUlica, string odbiorcaNrDomu, string odbiorcaNrLokalu, string odbiorcaNIP, string odbiorcaTel, string syWaluty, decimal? wartoscZlec, string kategoriaKolor, string syJezyka, string rejestrFaktur, Int32? miesiacSprzedazy, Int32? nrFaktury, Int32? rokSprzedazy, string oper, DateTime? dataCzas)
             : this()
         {
             this.nrZlec = nrZlec;
@@ -221,7 +221,7 @@ namespace CRM
             DostepBd db = baza;
             db.PolBezW("insert into CRMZlecNag(NrZlec, NrZlecNumer, KodGrupyProduktow, DataZlec, DataRealizacji, SymbolZaplaty, TerminZaplaty, Realizuje, StatusRealizacji, OkresO, ZakladRealiz, PlatnikSySlow, PlatnikSyKth, PlatnikIdMedia, PlatnikIdMediaTel, Zaplacono, Uwagi, UwagiFakt, Zrodlo, ZrodloNick, OdbiorcaSySlow, OdbiorcaSyKth, OdbiorcaTypKth, OdbiorcaSyKraj, OdbiorcaNaSkrKth, OdbiorcaNaKth1, OdbiorcaNaKth2, OdbiorcaNaKth3, OdbiorcaNaKth4, OdbiorcaNaKth5, OdbiorcaNaKth6, OdbiorcaKodPoczt, OdbiorcaPoczta, OdbiorcaMiejscowosc, OdbiorcaUlica, OdbiorcaNrDomu, OdbiorcaNrLokalu, OdbiorcaNIP, OdbiorcaTel, SyWaluty, WartoscZlec, KategoriaKolor, SyJezyka, RejestrFaktur, MiesiacSprzedazy, NrFaktury, RokSprzedazy, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, @16, @17, @18, @19, @20, @21, @22, @23, @24, @25, @26, @27, @28, @29, @30, @31, @32, @33, @34, @35, @36, @37, @38, @39, @40, @41, @42, @43, @44, @45, @46, @47, GetDate())"
             ,nrZlec==null?(object)DBNull.Value:nrZlec, System.Data.DbType.AnsiString, nrZlec==null?1:nrZlec.Length
-            ,nrZlecNumer==null?(object)DBNull.Value:(object)nrZlecNumer, System.Data.DbType.Int32, nrZlecNumer==null?1:sizeof(Int32)
+            ,nrZlecNumer==null?(object)DBNull.Value:(object)nrZlecNumer, System.Data.DbType.Int64, nrZlecNumer==null?1:sizeof(Int64)
             ,kodGrupyProduktow==null?(object)DBNull.Value:kodGrupyProduktow, System.Data.DbType.AnsiString, kodGrupyProduktow==null?1:kodGrupyProduktow.Length
             ,dataZlec==null?(object)DBNull.Value:(object)dataZlec, System.Data.DbType.DateTime, dataZlec==null?1:4
             ,dataRealizacji==null?(object)DBNull.Value:(object)dataRealizacji, System.Data.DbType.DateTime, dataRealizacji==null?1:4
@@ -279,7 +279,7 @@ namespace CRM
             // the WHERE clause is last.
             db.PolBezW("update CRMZlecNag set NrZlec=@0, NrZlecNumer=@1, KodGrupyProduktow=@2, DataZlec=@3, DataRealizacji=@4, SymbolZaplaty=@5, TerminZaplaty=@6, Realizuje=@7, StatusRealizacji=@8, OkresO=@9, ZakladRealiz=@10, PlatnikSySlow=@11, PlatnikSyKth=@12, PlatnikIdMedia=@13, PlatnikIdMediaTel=@14, Zaplacono=@15, Uwagi=@16, UwagiFakt=@17, Zrodlo=@18, ZrodloNick=@19, OdbiorcaSySlow=@20, OdbiorcaSyKth=@21, OdbiorcaTypKth=@22, OdbiorcaSyKraj=@23, OdbiorcaNaSkrKth=@24, OdbiorcaNaKth1=@25, OdbiorcaNaKth2=@26, OdbiorcaNaKth3=@27, OdbiorcaNaKth4=@28, OdbiorcaNaKth5=@29, OdbiorcaNaKth6=@30, OdbiorcaKodPoczt=@31, OdbiorcaPoczta=@32, OdbiorcaMiejscowosc=@33, OdbiorcaUlica=@34, OdbiorcaNrDomu=@35, OdbiorcaNrLokalu=@36, OdbiorcaNIP=@37, OdbiorcaTel=@38, SyWaluty=@39, WartoscZlec=@40, KategoriaKolor=@41, SyJezyka=@42, RejestrFaktur=@43, MiesiacSprzedazy=@44, NrFaktury=@45, RokSprzedazy=@46, Oper=@47, DataCzas=GetDate() where NrZlec=@48"
             ,nrZlec==null?(object)DBNull.Value:nrZlec, System.Data.DbType.AnsiString, nrZlec==null?1:nrZlec.Length
-            ,nrZlecNumer==null?(object)DBNull.Value:(object)nrZlecNumer, System.Data.DbType.Int32, nrZlecNumer==null?1:sizeof(Int32)
+            ,nrZlecNumer==null?(object)DBNull.Value:(object)nrZlecNumer, System.Data.DbType.Int64, nrZlecNumer==null?1:sizeof(Int64)
             ,kodGrupyProduktow==null?(object)DBNull.Value:kodGrupyProduktow, System.Data.DbType.AnsiString, kodGrupyProduktow==null?1:kodGrupyProduktow.Length
             ,dataZlec==null?(object)DBNull.Value:(object)dataZlec, System.Data.DbType.DateTime, dataZlec==null?1:4
             ,dataRealizacji==null?(object)DBNull.Value:(object)dataRealizacji, System.Data.DbType.DateTime, dataRealizacji==null?1:4
@@ -380,7 +380,7 @@ namespace CRM
                 try { ret.nrZlec = dr.IsNull("NrZlec") ? null : dr["NrZlec"].ToString(); } catch { }
                 // Numbers and dates are parsed back from ToString() with the current culture, so
                 // the same culture must be in effect for formatting and parsing.
-                try { ret.nrZlecNumer = dr.IsNull("NrZlecNumer") ? (Int32?)null : (Int32?)Int32.Parse(dr["NrZlecNumer"].ToString()); } catch { }
+                try { ret.nrZlecNumer = dr.IsNull("NrZlecNumer") ? (Int64?)null : (Int64?)Int64.Parse(dr["NrZlecNumer"].ToString()); } catch { }
                 try { ret.kodGrupyProduktow = dr.IsNull("KodGrupyProduktow") ? null : dr["KodGrupyProduktow"].ToString(); } catch { }
                 try { ret.dataZlec = dr.IsNull("DataZlec") ? (DateTime?)null : (DateTime?)DateTime.Parse(dr["DataZlec"].ToString()); } catch { }
                 try { ret.dataRealizacji = dr.IsNull("DataRealizacji") ? (DateTime?)null : (DateTime?)DateTime.Parse(dr["DataRealizacji"].ToString()); } catch { }
@@ -530,10 +530,10 @@ namespace CRM
         /// value 0 builds a month-based number here. Any other value, or a value that does not
         /// parse, returns 0, so the caller has to treat 0 as "no automatic number".
         /// </summary>
-        public static Int32 DajNrZlecNumer(DateTime pDataZlec,Int32 pKodGrupyProdNum,string pKodGrupyProduktow)
+        public static Int64 DajNrZlecNumer(DateTime pDataZlec,Int32 pKodGrupyProdNum,string pKodGrupyProduktow)
         {
             Int32 StrategiaZast = 0;
-            Int32 NrZlecNumer = 0;
+            Int64 NrZlecNumer = 0;
             try
             {
                 StrategiaZast = Int32.Parse(CRM.CRMParGlob.DajObiekt("FORMATZLECENIA").wartoscParam);
@@ -554,13 +554,13 @@ namespace CRM
         /// March, group 5, highest stored sequence 17 gives (21*100+3)*100*10000 + 5*10000 + 17 =
         /// 2103050017.
         /// </summary>
-        public static  Int32 DajOstatniNrWMies(Int32 pRok,Int32 pMies,Int32 pKodGrupyProdNum,string pKodGrupyProduktow)
+        public static  Int64 DajOstatniNrWMies(Int32 pRok,Int32 pMies,Int32 pKodGrupyProdNum,string pKodGrupyProduktow)
         {
-            Int32 rr = pRok;
+            Int64 rr = pRok;
             // A four-digit year is cut to its last two digits (2021 -> 21) for the packed number.
             // The query below still filters on the full year.
             if (rr > 1000)
-                rr = Int32.Parse(rr.ToString().Substring(2,2));
+                rr = Int64.Parse(rr.ToString().Substring(2,2));
             Int32 OstatniNrZlec = 0;
             DataTable dtNumerZlec = new DataTable();
             try

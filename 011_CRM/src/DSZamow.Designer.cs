@@ -1926,7 +1926,7 @@ namespace CRM {
                 this.Rows.Add(row);
             }
             
-            public SprawyZlecNagRow AddSprawyZlecNagRow(CRMZamowRow parentCRMZamowRowByCRMZamow_SprawyZlecNag, string NrZlec, int NrZlecNumer, string KodGrupyProduktow, string NazwaGrupyProduktow, System.DateTime DataZlec, System.DateTime DataRealizacji, string StatusRealizacji, string StatusNazwa, string SyWaluty, decimal WartoscZlec, string Uwagi, string Oper, System.DateTime DataCzas) {
+            public SprawyZlecNagRow AddSprawyZlecNagRow(CRMZamowRow parentCRMZamowRowByCRMZamow_SprawyZlecNag, string NrZlec, long NrZlecNumer, string KodGrupyProduktow, string NazwaGrupyProduktow, System.DateTime DataZlec, System.DateTime DataRealizacji, string StatusRealizacji, string StatusNazwa, string SyWaluty, decimal WartoscZlec, string Uwagi, string Oper, System.DateTime DataCzas) {
                 SprawyZlecNagRow rowSprawyZlecNagRow = ((SprawyZlecNagRow)(this.NewRow()));
                 rowSprawyZlecNagRow.ItemArray = new object[] {
                         parentCRMZamowRowByCRMZamow_SprawyZlecNag[0],
@@ -1985,7 +1985,7 @@ namespace CRM {
                 this.Columns.Add(this.columnIdZamow);
                 this.columnNrZlec = new System.Data.DataColumn("NrZlec", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrZlec);
-                this.columnNrZlecNumer = new System.Data.DataColumn("NrZlecNumer", typeof(int), null, System.Data.MappingType.Element);
+                this.columnNrZlecNumer = new System.Data.DataColumn("NrZlecNumer", typeof(long), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrZlecNumer);
                 this.columnKodGrupyProduktow = new System.Data.DataColumn("KodGrupyProduktow", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodGrupyProduktow);
@@ -2089,10 +2089,10 @@ namespace CRM {
                 }
             }
             
-            public int NrZlecNumer {
+            public long NrZlecNumer {
                 get {
                     try {
-                        return ((int)(this[this.tableSprawyZlecNag.NrZlecNumerColumn]));
+                        return ((long)(this[this.tableSprawyZlecNag.NrZlecNumerColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

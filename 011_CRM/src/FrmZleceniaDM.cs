@@ -653,7 +653,7 @@ namespace CRM
             {
                 crmZlecNag.nrZlecNumer = 0;
                 if(CRMParGlob.DajObiekt("FORMATZLECENIA").wartoscParam.ToString()=="0")
-                    crmZlecNag.nrZlecNumer = int.Parse(txtNrZlec.Text);
+                    crmZlecNag.nrZlecNumer = long.Parse(txtNrZlec.Text);
                 crmZlecNag.Dopisz();
                 // Links the new order to the inquiry it came from; this happens only on the first
                 // insert.
@@ -885,7 +885,7 @@ namespace CRM
                         txtNrZlec.Text = CRMZlecNag.DajNrZlecNumer(txtDataZlecienia.Value,
                             CRMGrupyProduktow.DajObiekt(cbProdukt.SelectedValue.ToString()).kodNum.Value, cbProdukt.SelectedValue.ToString()).ToString();
                         while (CRMZlecNag.CzyIstnieje(txtNrZlec.Text))
-                            txtNrZlec.Text = (int.Parse(txtNrZlec.Text) + 1).ToString();
+                            txtNrZlec.Text = (long.Parse(txtNrZlec.Text) + 1).ToString();
                     }
                 }
                 catch { }

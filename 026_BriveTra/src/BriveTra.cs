@@ -245,6 +245,8 @@ namespace BriveTra
             try
             {
                 client.Send(wiadomosc);
+                // Mono's MailMessage.Dispose leaves the attachments (and their files) open.
+                wiadomosc.Attachments.Dispose();
                 wiadomosc.Dispose();
                 client.Dispose();
                 return "";

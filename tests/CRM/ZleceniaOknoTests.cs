@@ -108,6 +108,9 @@ namespace Infra.Tests.CRM
             Assert.Null(bladDm());
             Assert.Empty(komunikaty);
             Assert.Equal("K001|1", zlecenieWOknie);
+            // Numer nadany w formacie 0: RRMM, grupa OKNA (KodNum 1), pierwszy w miesiącu.
+            string numer = DateTime.Today.ToString("yyMM") + "010001";
+            Assert.Equal(numer + "|" + numer, baza.PolDajDT_DA("select NrZlec, NrZlecNumer from CRMZlecNag").AsEnumerable().Select(r => r[0] + "|" + r[1]).Single());
             Assert.Equal(2, pozycjeWOknie);
             Assert.Equal(new[] { "1|2|450", "2|1|899.99" }, baza.PolDajDT_DA("select Lp, Ilosc, Cena from CRMZlecPoz order by Lp").AsEnumerable()
                 .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "|" + Convert.ToDecimal(r[2]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).ToArray());

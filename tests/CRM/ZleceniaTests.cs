@@ -47,6 +47,18 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
+        public void NumerZlecenia_Format0_RokMiesiacGrupaKolejny()
+        {
+            new CRMParGlob { syParam = "FORMATZLECENIA", lpPrezentacji = 3, naParam = "Format numeru", wartoscParam = "0" }.Dopisz();
+            Assert.True(new CRMZlecNag { nrZlec = "2612010004", nrZlecNumer = 2612010004, kodGrupyProduktow = "OKNA", dataZlec = new DateTime(2026, 12, 3), statusRealizacji = "NOW", okresO = 1 }.Dopisz());
+
+            // RRMM, grupa produktów (KodNum) na dwóch cyfrach, kolejny numer w miesiącu na czterech.
+            Assert.Equal(2612010005, CRMZlecNag.DajNrZlecNumer(new DateTime(2026, 12, 14), 1, "OKNA"));
+            Assert.Equal(2701010001, CRMZlecNag.DajNrZlecNumer(new DateTime(2027, 1, 2), 1, "OKNA"));
+            Assert.Equal(2612010004, CRMZlecNag.DajObiekt("2612010004").nrZlecNumer);
+        }
+
+        [Fact]
         public void ZmianaStatusu_WOknieStatusu_ZapisIHistoria()
         {
             CRMZlecNag zlec = ZlecenieZDwiemaPozycjami();
