@@ -49,6 +49,9 @@ namespace CRM
         private void FrmPismak_Shown(object sender, EventArgs e)
         {
             cntrl.GetDataXNagObEwXSlKth(dsxSlKth);             
+            // Mono binds a relation over a BindingSource only once the parent has rows: bound again after the load.
+            bdsKth.DataMember = "";
+            bdsKth.DataMember = "XNagObEw_XSlKth";
             cbXNagObEw.SelectedIndex = 0;  
         }
 

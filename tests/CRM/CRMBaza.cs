@@ -93,7 +93,7 @@ namespace Infra.Tests.CRM
                 if (takzeWOknie != null) takzeWOknie(f);
                 f.Close();
             });
-            Uruchom(klasa, klasa == "CntrlEMail" ? "Pokaz" : "PokazSlownik");
+            Uruchom(klasa, klasa == "CntrlEMail" || klasa == "CntrlPismak" ? "Pokaz" : "PokazSlownik");
             Xunit.Assert.Null(blad());
             return wiersze.ToArray();
         }
