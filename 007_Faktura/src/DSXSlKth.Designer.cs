@@ -1377,6 +1377,8 @@ namespace Faktura {
             
             private System.Data.DataColumn columnVIP;
             
+            private System.Data.DataColumn columnWybor;
+            
             internal XSlKthDataTable() {
                 this.TableName = "XSlKth";
                 this.InitClass();
@@ -1620,6 +1622,12 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn WyborColumn {
+                get {
+                    return this.columnWybor;
+                }
+            }
+            
             public XSlKthRow this[int index] {
                 get {
                     return ((XSlKthRow)(this.Rows[index]));
@@ -1673,7 +1681,8 @@ namespace Faktura {
                         System.DateTime DataOtw, 
                         string Oper, 
                         System.DateTime DataCzas, 
-                        bool VIP) {
+                        bool VIP, 
+                        bool Wybor) {
                 XSlKthRow rowXSlKthRow = ((XSlKthRow)(this.NewRow()));
                 rowXSlKthRow.ItemArray = new object[] {
                         parentXNagObEwRowByXNagObEw_XSlKth[0],
@@ -1710,7 +1719,8 @@ namespace Faktura {
                         DataOtw,
                         Oper,
                         DataCzas,
-                        VIP};
+                        VIP,
+                        Wybor};
                 this.Rows.Add(rowXSlKthRow);
                 return rowXSlKthRow;
             }
@@ -1761,6 +1771,7 @@ namespace Faktura {
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnVIP = this.Columns["VIP"];
+                this.columnWybor = this.Columns["Wybor"];
             }
             
             private void InitClass() {
@@ -1834,6 +1845,9 @@ namespace Faktura {
                 this.Columns.Add(this.columnDataCzas);
                 this.columnVIP = new System.Data.DataColumn("VIP", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnVIP);
+                this.columnWybor = new System.Data.DataColumn("Wybor", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWybor);
+                this.columnWybor.DefaultValue = false;
             }
             
             public XSlKthRow NewXSlKthRow() {
@@ -2381,6 +2395,20 @@ namespace Faktura {
                 }
             }
             
+            public bool Wybor {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXSlKth.WyborColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlKth.WyborColumn] = value;
+                }
+            }
+            
             public XNagObEwRow XNagObEwRow {
                 get {
                     return ((XNagObEwRow)(this.GetParentRow(this.Table.ParentRelations["XNagObEw_XSlKth"])));
@@ -2668,6 +2696,14 @@ namespace Faktura {
             
             public void SetVIPNull() {
                 this[this.tableXSlKth.VIPColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWyborNull() {
+                return this.IsNull(this.tableXSlKth.WyborColumn);
+            }
+            
+            public void SetWyborNull() {
+                this[this.tableXSlKth.WyborColumn] = System.Convert.DBNull;
             }
         }
         
