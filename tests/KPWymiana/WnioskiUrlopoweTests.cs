@@ -18,6 +18,7 @@ namespace Infra.Tests.KPWymiana
     /// Nowak (8, Kadry) złożyli wnioski w e-usłudze (dokument WU-e); Kowalski ma też urlop wpisany ręcznie i wniosek
     /// już zaakceptowany. Usługi "FENLANIX" jak w RejestracjaInstancjiIoC.
     /// </summary>
+    [Collection("Konfiguracja procesu")]
     public class WnioskiUrlopoweTests : KPBaza, IDisposable
     {
         public WnioskiUrlopoweTests() : base("HR-SZEF-WNIOSEK", "HR-SZEF-WNIOSEK-AKCEPT", "EU-FENLANIX-WYMIANA", "EU-FENLANIX-WYMIANA-POBIERZ")
@@ -88,7 +89,12 @@ namespace Infra.Tests.KPWymiana
         [Fact]
         public void Pobieranie_BezKluczaEUslugi_KomunikatBledu()
         {
-            CntrlMenu.DajUchwyt(upr).PokazRuchZatrudnieniaWMiesiacu();
+            // Klient SOAP e-usługi (tworzony przed sprawdzeniem klucza) przełącza na Mono konfigurację procesu: wraca ona po wywołaniu.
+            var konfiguracja = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            System.Configuration.ConfigurationManager.AppSettings.Get(0);
+            object konfiguracjaTestow = konfiguracja.GetValue(null);
+            try { CntrlMenu.DajUchwyt(upr).PokazRuchZatrudnieniaWMiesiacu(); }
+            finally { konfiguracja.SetValue(null, konfiguracjaTestow); }
             Assert.Equal(2, komunikaty.Count);
             Assert.StartsWith("Wnioski wprowadzone przez e-usługę", komunikaty[0]);
             Assert.Contains("Brak prawidłowego klucza autoryzacji", komunikaty[1]);

@@ -13,6 +13,7 @@ namespace Infra.Tests.Klient
     /// którego baza zastępcza nie sięga), dlatego test podaje im bazę zastępczą przez SetBaza, jak
     /// robi to UstawCSKlienta, i wykonuje dalsze kroki funkcji: słownik systemów, potem klientów.
     /// </summary>
+    [Xunit.Collection("Konfiguracja procesu")]
     public class WysylkaNaWWWTests : KlientBaza
     {
         private readonly UslugaLicencji usluga = new UslugaLicencji(18087, CntrlKlient.Haslo());

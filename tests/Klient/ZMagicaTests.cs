@@ -11,6 +11,7 @@ namespace Infra.Tests.Klient
     /// "MAGIC: Dopisanie nowych klientów" (CntrlZMagica): kontrahenci z XSlKthObcy, których brak w
     /// XSlKth, są dopisywani z miejscowością ze słownika miast albo dopisaną do niego.
     /// </summary>
+    [Xunit.Collection("Konfiguracja procesu")]
     public class ZMagicaTests : KlientBaza
     {
         private void Obcy(string rd, string klucz, string nazwa, string miejscowosc, string kod, string kraj, string nip)

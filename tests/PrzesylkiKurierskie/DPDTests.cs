@@ -19,6 +19,7 @@ namespace Infra.Tests.PrzesylkiKurierskie
     /// Przesyłki są w pamięci; zapis numerów i dokumentów w bazie idzie przez SqlClient do SQL Servera, którego tu nie ma,
     /// więc drogi kończą się na tym zapisie (paczki przesyłki czyta się też tylko z bazy).
     /// </summary>
+    [Xunit.Collection("Konfiguracja procesu")]
     public class DPDTests : IDisposable
     {
         static readonly DPDService.SerwisDPD serwis = new DPDService.SerwisDPD(18086);
