@@ -48,62 +48,48 @@ namespace Faktura
         {
             DataSet ds = new DataSet();
             FAFaktNag.DajNiezaksiegowaneBezCzynszu(pOd, pDo, pRejOd, pRejDo, pNrOd, pNrDo, ds, vRejCzynsz);
-            return KsiegujFaktury(ds.Tables["FAFaktNag"], lblSlad);
+            return Ksieguj(ds.Tables["FAFaktNag"], "FAKT", "Faktura", kolFaktury, lblSlad);
         }
 
         public int KsiegowanieKorekt(DateTime pOd, DateTime pDo, string pRejOd, string pRejDo, int pNrOd, int pNrDo, Label lblSlad)
         {
             DataSet ds = new DataSet();
             FAKorNag.DajNiezaksiegowaneBezCzynszu(pOd, pDo, pRejOd, pRejDo, pNrOd, pNrDo, ds, vKorCzynsz);
-            return KsiegujKorekty(ds.Tables["FAKorNag"], lblSlad);
+            return Ksieguj(ds.Tables["FAKorNag"], "KOR", "Korekta", kolKorekty, lblSlad);
         }
 
         public int KsiegowanieFakturCzynsze(DateTime pOd, DateTime pDo, int pNrOd, int pNrDo, Label lblSlad)
         {
             DataSet ds = new DataSet();
             FAFaktNag.DajNiezaksiegowaneDlaRejestru(pOd, pDo, vRejCzynsz, pNrOd, pNrDo, ds);
-            return KsiegujFaktury(ds.Tables["FAFaktNag"], lblSlad);
+            return Ksieguj(ds.Tables["FAFaktNag"], "FAKT", "Faktura", kolFaktury, lblSlad);
         }
 
         public int KsiegowanieKorektCzynsze(DateTime pOd, DateTime pDo, int pNrOd, int pNrDo, Label lblSlad)
         {
             DataSet ds = new DataSet();
             FAKorNag.DajNiezaksiegowaneDlaRejestru(pOd, pDo, vKorCzynsz, pNrOd, pNrDo, ds);
-            return KsiegujKorekty(ds.Tables["FAKorNag"], lblSlad);
+            return Ksieguj(ds.Tables["FAKorNag"], "KOR", "Korekta", kolKorekty, lblSlad);
         }
 
-        int KsiegujFaktury(DataTable nag, Label lblSlad)
-        {
-            int ile = 0;
-            foreach (DataRow r in nag.Rows)
-            {
-                string rej = r["RejestrFaktur"].ToString();
-                int nr = Convert.ToInt32(r["NrFaktury"]), rok = Convert.ToInt32(r["RokSprzedazy"]), mies = Convert.ToInt32(r["MiesiacSprzedazy"]);
-                string dokNr = rej + "/" + nr + "/" + mies.ToString("00") + "/" + rok;
-                Slad(lblSlad, "Faktura " + dokNr);
-                DataTable poz = baza.PolDajDT_DA("select NettoWartosc, VatWartosc from FAFaktPoz where RejestrFaktur=@0 and NrFaktury=@1 and RokSprzedazy=@2 and MiesiacSprzedazy=@3",
-                    rej, DbType.AnsiString, rej.Length, nr, DbType.Int32, 4, rok, DbType.Int32, 4, mies, DbType.Int32, 4);
-                ZapiszDokument("FAKT", rej, rok, mies, dokNr, r["DataWystawienia"], "Faktura " + dokNr, r["PlatnikSySlow"], r["PlatnikSyKth"], poz);
-                baza.PolBezW("update FAFaktNag set PrzetranDoFK=1 where RejestrFaktur=@0 and NrFaktury=@1 and RokSprzedazy=@2 and MiesiacSprzedazy=@3",
-                    new object[] { rej, DbType.AnsiString, rej.Length, nr, DbType.Int32, 4, rok, DbType.Int32, 4, mies, DbType.Int32, 4 });
-                ile++;
-            }
-            return ile;
-        }
+        // Kolumny klucza faktury i korekty (rejestr, numer, rok, miesiąc) oraz data dokumentu.
+        static readonly string[] kolFaktury = { "FAFaktNag", "FAFaktPoz", "RejestrFaktur", "NrFaktury", "RokSprzedazy", "MiesiacSprzedazy", "DataWystawienia" };
+        static readonly string[] kolKorekty = { "FAKorNag", "FAKorPoz", "RejestrKorekt", "NrKorekty", "RokKorekty", "MiesiacKorekty", "DataKorekty" };
 
-        int KsiegujKorekty(DataTable nag, Label lblSlad)
+        int Ksieguj(DataTable nag, string syDok, string nazwa, string[] k, Label lblSlad)
         {
             int ile = 0;
+            string warunek = " where " + k[2] + "=@0 and " + k[3] + "=@1 and " + k[4] + "=@2 and " + k[5] + "=@3";
             foreach (DataRow r in nag.Rows)
             {
-                string rej = r["RejestrKorekt"].ToString();
-                int nr = Convert.ToInt32(r["NrKorekty"]), rok = Convert.ToInt32(r["RokKorekty"]), mies = Convert.ToInt32(r["MiesiacKorekty"]);
+                string rej = r[k[2]].ToString();
+                int nr = Convert.ToInt32(r[k[3]]), rok = Convert.ToInt32(r[k[4]]), mies = Convert.ToInt32(r[k[5]]);
                 string dokNr = rej + "/" + nr + "/" + mies.ToString("00") + "/" + rok;
-                Slad(lblSlad, "Korekta " + dokNr);
-                DataTable poz = baza.PolDajDT_DA("select NettoWartosc, VatWartosc from FAKorPoz where RejestrKorekt=@0 and NrKorekty=@1 and RokKorekty=@2 and MiesiacKorekty=@3",
+                Slad(lblSlad, nazwa + " " + dokNr);
+                DataTable poz = baza.PolDajDT_DA("select NettoWartosc, VatWartosc from " + k[1] + warunek,
                     rej, DbType.AnsiString, rej.Length, nr, DbType.Int32, 4, rok, DbType.Int32, 4, mies, DbType.Int32, 4);
-                ZapiszDokument("KOR", rej, rok, mies, dokNr, r["DataKorekty"], "Korekta " + dokNr, r["PlatnikSySlow"], r["PlatnikSyKth"], poz);
-                baza.PolBezW("update FAKorNag set PrzetranDoFK=1 where RejestrKorekt=@0 and NrKorekty=@1 and RokKorekty=@2 and MiesiacKorekty=@3",
+                ZapiszDokument(syDok, rej, rok, mies, dokNr, r[k[6]], nazwa + " " + dokNr, r["PlatnikSySlow"], r["PlatnikSyKth"], poz);
+                baza.PolBezW("update " + k[0] + " set PrzetranDoFK=1" + warunek,
                     new object[] { rej, DbType.AnsiString, rej.Length, nr, DbType.Int32, 4, rok, DbType.Int32, 4, mies, DbType.Int32, 4 });
                 ile++;
             }
