@@ -24,6 +24,10 @@ namespace Infra.KP.ExportZUS {
         
         private KPAbsencDataTable tableKPAbsenc;
         
+        private KPWyplatyRejestrDataTable tableKPWyplatyRejestr;
+        
+        private KpWyplatySkladnikiDataTable tableKpWyplatySkladniki;
+        
         public DSExportZus() {
             this.BeginInit();
             this.InitClass();
@@ -48,6 +52,12 @@ namespace Infra.KP.ExportZUS {
                 ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
                 if ((ds.Tables["KPAbsenc"] != null)) {
                     this.Tables.Add(new KPAbsencDataTable(ds.Tables["KPAbsenc"]));
+                }
+                if ((ds.Tables["KPWyplatyRejestr"] != null)) {
+                    this.Tables.Add(new KPWyplatyRejestrDataTable(ds.Tables["KPWyplatyRejestr"]));
+                }
+                if ((ds.Tables["KpWyplatySkladniki"] != null)) {
+                    this.Tables.Add(new KpWyplatySkladnikiDataTable(ds.Tables["KpWyplatySkladniki"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -74,6 +84,22 @@ namespace Infra.KP.ExportZUS {
         public KPAbsencDataTable KPAbsenc {
             get {
                 return this.tableKPAbsenc;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public KPWyplatyRejestrDataTable KPWyplatyRejestr {
+            get {
+                return this.tableKPWyplatyRejestr;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public KpWyplatySkladnikiDataTable KpWyplatySkladniki {
+            get {
+                return this.tableKpWyplatySkladniki;
             }
         }
         
@@ -114,6 +140,12 @@ namespace Infra.KP.ExportZUS {
             if ((ds.Tables["KPAbsenc"] != null)) {
                 this.Tables.Add(new KPAbsencDataTable(ds.Tables["KPAbsenc"]));
             }
+            if ((ds.Tables["KPWyplatyRejestr"] != null)) {
+                this.Tables.Add(new KPWyplatyRejestrDataTable(ds.Tables["KPWyplatyRejestr"]));
+            }
+            if ((ds.Tables["KpWyplatySkladniki"] != null)) {
+                this.Tables.Add(new KpWyplatySkladnikiDataTable(ds.Tables["KpWyplatySkladniki"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -138,6 +170,18 @@ namespace Infra.KP.ExportZUS {
                     this.tableKPAbsenc.InitVars();
                 }
             }
+            this.tableKPWyplatyRejestr = ((KPWyplatyRejestrDataTable)(this.Tables["KPWyplatyRejestr"]));
+            if ((initTable == true)) {
+                if ((this.tableKPWyplatyRejestr != null)) {
+                    this.tableKPWyplatyRejestr.InitVars();
+                }
+            }
+            this.tableKpWyplatySkladniki = ((KpWyplatySkladnikiDataTable)(this.Tables["KpWyplatySkladniki"]));
+            if ((initTable == true)) {
+                if ((this.tableKpWyplatySkladniki != null)) {
+                    this.tableKpWyplatySkladniki.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -149,9 +193,21 @@ namespace Infra.KP.ExportZUS {
             this.EnforceConstraints = true;
             this.tableKPAbsenc = new KPAbsencDataTable();
             this.Tables.Add(this.tableKPAbsenc);
+            this.tableKPWyplatyRejestr = new KPWyplatyRejestrDataTable();
+            this.Tables.Add(this.tableKPWyplatyRejestr);
+            this.tableKpWyplatySkladniki = new KpWyplatySkladnikiDataTable();
+            this.Tables.Add(this.tableKpWyplatySkladniki);
         }
         
         private bool ShouldSerializeKPAbsenc() {
+            return false;
+        }
+        
+        private bool ShouldSerializeKPWyplatyRejestr() {
+            return false;
+        }
+        
+        private bool ShouldSerializeKpWyplatySkladniki() {
             return false;
         }
         
@@ -162,6 +218,10 @@ namespace Infra.KP.ExportZUS {
         }
         
         public delegate void KPAbsencRowChangeEventHandler(object sender, KPAbsencRowChangeEvent e);
+        
+        public delegate void KPWyplatyRejestrRowChangeEventHandler(object sender, KPWyplatyRejestrRowChangeEvent e);
+        
+        public delegate void KpWyplatySkladnikiRowChangeEventHandler(object sender, KpWyplatySkladnikiRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1580,6 +1640,1569 @@ namespace Infra.KP.ExportZUS {
             }
             
             public KPAbsencRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPWyplatyRejestrDataTable : System.Data.TypedTableBase<KPWyplatyRejestrRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnRejestrLP;
+            
+            private System.Data.DataColumn columnRokObrach;
+            
+            private System.Data.DataColumn columnMcObrach;
+            
+            private System.Data.DataColumn columnNrListy;
+            
+            private System.Data.DataColumn columnWzorzec;
+            
+            private System.Data.DataColumn columnTytulListy;
+            
+            private System.Data.DataColumn columnTerminWyp;
+            
+            private System.Data.DataColumn columnDataWyplaty;
+            
+            private System.Data.DataColumn columnEtap;
+            
+            private System.Data.DataColumn columnSyWaluty;
+            
+            private System.Data.DataColumn columnDataOtwarcia;
+            
+            private System.Data.DataColumn columnOperOtwiera;
+            
+            private System.Data.DataColumn columnDataAkceptacji;
+            
+            private System.Data.DataColumn columnOperAkceptuje;
+            
+            private System.Data.DataColumn columnDataZamkniecia;
+            
+            private System.Data.DataColumn columnOperZamyka;
+            
+            private System.Data.DataColumn columnDataPrzekazFK;
+            
+            private System.Data.DataColumn columnOperPrzekazFK;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal KPWyplatyRejestrDataTable() {
+                this.TableName = "KPWyplatyRejestr";
+                this.InitClass();
+            }
+            
+            protected KPWyplatyRejestrDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal KPWyplatyRejestrDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrLPColumn {
+                get {
+                    return this.columnRejestrLP;
+                }
+            }
+            
+            public System.Data.DataColumn RokObrachColumn {
+                get {
+                    return this.columnRokObrach;
+                }
+            }
+            
+            public System.Data.DataColumn McObrachColumn {
+                get {
+                    return this.columnMcObrach;
+                }
+            }
+            
+            public System.Data.DataColumn NrListyColumn {
+                get {
+                    return this.columnNrListy;
+                }
+            }
+            
+            public System.Data.DataColumn WzorzecColumn {
+                get {
+                    return this.columnWzorzec;
+                }
+            }
+            
+            public System.Data.DataColumn TytulListyColumn {
+                get {
+                    return this.columnTytulListy;
+                }
+            }
+            
+            public System.Data.DataColumn TerminWypColumn {
+                get {
+                    return this.columnTerminWyp;
+                }
+            }
+            
+            public System.Data.DataColumn DataWyplatyColumn {
+                get {
+                    return this.columnDataWyplaty;
+                }
+            }
+            
+            public System.Data.DataColumn EtapColumn {
+                get {
+                    return this.columnEtap;
+                }
+            }
+            
+            public System.Data.DataColumn SyWalutyColumn {
+                get {
+                    return this.columnSyWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn DataOtwarciaColumn {
+                get {
+                    return this.columnDataOtwarcia;
+                }
+            }
+            
+            public System.Data.DataColumn OperOtwieraColumn {
+                get {
+                    return this.columnOperOtwiera;
+                }
+            }
+            
+            public System.Data.DataColumn DataAkceptacjiColumn {
+                get {
+                    return this.columnDataAkceptacji;
+                }
+            }
+            
+            public System.Data.DataColumn OperAkceptujeColumn {
+                get {
+                    return this.columnOperAkceptuje;
+                }
+            }
+            
+            public System.Data.DataColumn DataZamknieciaColumn {
+                get {
+                    return this.columnDataZamkniecia;
+                }
+            }
+            
+            public System.Data.DataColumn OperZamykaColumn {
+                get {
+                    return this.columnOperZamyka;
+                }
+            }
+            
+            public System.Data.DataColumn DataPrzekazFKColumn {
+                get {
+                    return this.columnDataPrzekazFK;
+                }
+            }
+            
+            public System.Data.DataColumn OperPrzekazFKColumn {
+                get {
+                    return this.columnOperPrzekazFK;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public KPWyplatyRejestrRow this[int index] {
+                get {
+                    return ((KPWyplatyRejestrRow)(this.Rows[index]));
+                }
+            }
+            
+            public event KPWyplatyRejestrRowChangeEventHandler KPWyplatyRejestrRowChanged;
+            
+            public event KPWyplatyRejestrRowChangeEventHandler KPWyplatyRejestrRowChanging;
+            
+            public event KPWyplatyRejestrRowChangeEventHandler KPWyplatyRejestrRowDeleted;
+            
+            public event KPWyplatyRejestrRowChangeEventHandler KPWyplatyRejestrRowDeleting;
+            
+            public void AddKPWyplatyRejestrRow(KPWyplatyRejestrRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public KPWyplatyRejestrRow AddKPWyplatyRejestrRow(
+                        int OkresO, 
+                        string RejestrLP, 
+                        int RokObrach, 
+                        int McObrach, 
+                        int NrListy, 
+                        string Wzorzec, 
+                        string TytulListy, 
+                        System.DateTime TerminWyp, 
+                        System.DateTime DataWyplaty, 
+                        string Etap, 
+                        string SyWaluty, 
+                        System.DateTime DataOtwarcia, 
+                        string OperOtwiera, 
+                        System.DateTime DataAkceptacji, 
+                        string OperAkceptuje, 
+                        System.DateTime DataZamkniecia, 
+                        string OperZamyka, 
+                        System.DateTime DataPrzekazFK, 
+                        string OperPrzekazFK, 
+                        string Oper, 
+                        System.DateTime DataCzas) {
+                KPWyplatyRejestrRow rowKPWyplatyRejestrRow = ((KPWyplatyRejestrRow)(this.NewRow()));
+                rowKPWyplatyRejestrRow.ItemArray = new object[] {
+                        OkresO,
+                        RejestrLP,
+                        RokObrach,
+                        McObrach,
+                        NrListy,
+                        Wzorzec,
+                        TytulListy,
+                        TerminWyp,
+                        DataWyplaty,
+                        Etap,
+                        SyWaluty,
+                        DataOtwarcia,
+                        OperOtwiera,
+                        DataAkceptacji,
+                        OperAkceptuje,
+                        DataZamkniecia,
+                        OperZamyka,
+                        DataPrzekazFK,
+                        OperPrzekazFK,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowKPWyplatyRejestrRow);
+                return rowKPWyplatyRejestrRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                KPWyplatyRejestrDataTable cln = ((KPWyplatyRejestrDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new KPWyplatyRejestrDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnRejestrLP = this.Columns["RejestrLP"];
+                this.columnRokObrach = this.Columns["RokObrach"];
+                this.columnMcObrach = this.Columns["McObrach"];
+                this.columnNrListy = this.Columns["NrListy"];
+                this.columnWzorzec = this.Columns["Wzorzec"];
+                this.columnTytulListy = this.Columns["TytulListy"];
+                this.columnTerminWyp = this.Columns["TerminWyp"];
+                this.columnDataWyplaty = this.Columns["DataWyplaty"];
+                this.columnEtap = this.Columns["Etap"];
+                this.columnSyWaluty = this.Columns["SyWaluty"];
+                this.columnDataOtwarcia = this.Columns["DataOtwarcia"];
+                this.columnOperOtwiera = this.Columns["OperOtwiera"];
+                this.columnDataAkceptacji = this.Columns["DataAkceptacji"];
+                this.columnOperAkceptuje = this.Columns["OperAkceptuje"];
+                this.columnDataZamkniecia = this.Columns["DataZamkniecia"];
+                this.columnOperZamyka = this.Columns["OperZamyka"];
+                this.columnDataPrzekazFK = this.Columns["DataPrzekazFK"];
+                this.columnOperPrzekazFK = this.Columns["OperPrzekazFK"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnRejestrLP = new System.Data.DataColumn("RejestrLP", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrLP);
+                this.columnRokObrach = new System.Data.DataColumn("RokObrach", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokObrach);
+                this.columnMcObrach = new System.Data.DataColumn("McObrach", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMcObrach);
+                this.columnNrListy = new System.Data.DataColumn("NrListy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrListy);
+                this.columnWzorzec = new System.Data.DataColumn("Wzorzec", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWzorzec);
+                this.columnTytulListy = new System.Data.DataColumn("TytulListy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTytulListy);
+                this.columnTerminWyp = new System.Data.DataColumn("TerminWyp", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTerminWyp);
+                this.columnDataWyplaty = new System.Data.DataColumn("DataWyplaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataWyplaty);
+                this.columnEtap = new System.Data.DataColumn("Etap", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnEtap);
+                this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyWaluty);
+                this.columnDataOtwarcia = new System.Data.DataColumn("DataOtwarcia", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataOtwarcia);
+                this.columnOperOtwiera = new System.Data.DataColumn("OperOtwiera", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperOtwiera);
+                this.columnDataAkceptacji = new System.Data.DataColumn("DataAkceptacji", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataAkceptacji);
+                this.columnOperAkceptuje = new System.Data.DataColumn("OperAkceptuje", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperAkceptuje);
+                this.columnDataZamkniecia = new System.Data.DataColumn("DataZamkniecia", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataZamkniecia);
+                this.columnOperZamyka = new System.Data.DataColumn("OperZamyka", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperZamyka);
+                this.columnDataPrzekazFK = new System.Data.DataColumn("DataPrzekazFK", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataPrzekazFK);
+                this.columnOperPrzekazFK = new System.Data.DataColumn("OperPrzekazFK", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperPrzekazFK);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+            }
+            
+            public KPWyplatyRejestrRow NewKPWyplatyRejestrRow() {
+                return ((KPWyplatyRejestrRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new KPWyplatyRejestrRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(KPWyplatyRejestrRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.KPWyplatyRejestrRowChanged != null)) {
+                    this.KPWyplatyRejestrRowChanged(this, new KPWyplatyRejestrRowChangeEvent(((KPWyplatyRejestrRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.KPWyplatyRejestrRowChanging != null)) {
+                    this.KPWyplatyRejestrRowChanging(this, new KPWyplatyRejestrRowChangeEvent(((KPWyplatyRejestrRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.KPWyplatyRejestrRowDeleted != null)) {
+                    this.KPWyplatyRejestrRowDeleted(this, new KPWyplatyRejestrRowChangeEvent(((KPWyplatyRejestrRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.KPWyplatyRejestrRowDeleting != null)) {
+                    this.KPWyplatyRejestrRowDeleting(this, new KPWyplatyRejestrRowChangeEvent(((KPWyplatyRejestrRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveKPWyplatyRejestrRow(KPWyplatyRejestrRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPWyplatyRejestrRow : System.Data.DataRow {
+            
+            private KPWyplatyRejestrDataTable tableKPWyplatyRejestr;
+            
+            internal KPWyplatyRejestrRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableKPWyplatyRejestr = ((KPWyplatyRejestrDataTable)(this.Table));
+            }
+            
+            public int OkresO {
+                get {
+                    try {
+                        return ((int)(this[this.tableKPWyplatyRejestr.OkresOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.OkresOColumn] = value;
+                }
+            }
+            
+            public string RejestrLP {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.RejestrLPColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.RejestrLPColumn] = value;
+                }
+            }
+            
+            public int RokObrach {
+                get {
+                    try {
+                        return ((int)(this[this.tableKPWyplatyRejestr.RokObrachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.RokObrachColumn] = value;
+                }
+            }
+            
+            public int McObrach {
+                get {
+                    try {
+                        return ((int)(this[this.tableKPWyplatyRejestr.McObrachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.McObrachColumn] = value;
+                }
+            }
+            
+            public int NrListy {
+                get {
+                    try {
+                        return ((int)(this[this.tableKPWyplatyRejestr.NrListyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.NrListyColumn] = value;
+                }
+            }
+            
+            public string Wzorzec {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.WzorzecColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.WzorzecColumn] = value;
+                }
+            }
+            
+            public string TytulListy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.TytulListyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.TytulListyColumn] = value;
+                }
+            }
+            
+            public System.DateTime TerminWyp {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPWyplatyRejestr.TerminWypColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.TerminWypColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataWyplaty {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPWyplatyRejestr.DataWyplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.DataWyplatyColumn] = value;
+                }
+            }
+            
+            public string Etap {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.EtapColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.EtapColumn] = value;
+                }
+            }
+            
+            public string SyWaluty {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.SyWalutyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.SyWalutyColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataOtwarcia {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPWyplatyRejestr.DataOtwarciaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.DataOtwarciaColumn] = value;
+                }
+            }
+            
+            public string OperOtwiera {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.OperOtwieraColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.OperOtwieraColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataAkceptacji {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPWyplatyRejestr.DataAkceptacjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.DataAkceptacjiColumn] = value;
+                }
+            }
+            
+            public string OperAkceptuje {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.OperAkceptujeColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.OperAkceptujeColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataZamkniecia {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPWyplatyRejestr.DataZamknieciaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.DataZamknieciaColumn] = value;
+                }
+            }
+            
+            public string OperZamyka {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.OperZamykaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.OperZamykaColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataPrzekazFK {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPWyplatyRejestr.DataPrzekazFKColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.DataPrzekazFKColumn] = value;
+                }
+            }
+            
+            public string OperPrzekazFK {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.OperPrzekazFKColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.OperPrzekazFKColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatyRejestr.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPWyplatyRejestr.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatyRejestr.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsOkresONull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.OkresOColumn);
+            }
+            
+            public void SetOkresONull() {
+                this[this.tableKPWyplatyRejestr.OkresOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRejestrLPNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.RejestrLPColumn);
+            }
+            
+            public void SetRejestrLPNull() {
+                this[this.tableKPWyplatyRejestr.RejestrLPColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokObrachNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.RokObrachColumn);
+            }
+            
+            public void SetRokObrachNull() {
+                this[this.tableKPWyplatyRejestr.RokObrachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMcObrachNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.McObrachColumn);
+            }
+            
+            public void SetMcObrachNull() {
+                this[this.tableKPWyplatyRejestr.McObrachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrListyNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.NrListyColumn);
+            }
+            
+            public void SetNrListyNull() {
+                this[this.tableKPWyplatyRejestr.NrListyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWzorzecNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.WzorzecColumn);
+            }
+            
+            public void SetWzorzecNull() {
+                this[this.tableKPWyplatyRejestr.WzorzecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTytulListyNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.TytulListyColumn);
+            }
+            
+            public void SetTytulListyNull() {
+                this[this.tableKPWyplatyRejestr.TytulListyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTerminWypNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.TerminWypColumn);
+            }
+            
+            public void SetTerminWypNull() {
+                this[this.tableKPWyplatyRejestr.TerminWypColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataWyplatyNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.DataWyplatyColumn);
+            }
+            
+            public void SetDataWyplatyNull() {
+                this[this.tableKPWyplatyRejestr.DataWyplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsEtapNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.EtapColumn);
+            }
+            
+            public void SetEtapNull() {
+                this[this.tableKPWyplatyRejestr.EtapColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyWalutyNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.SyWalutyColumn);
+            }
+            
+            public void SetSyWalutyNull() {
+                this[this.tableKPWyplatyRejestr.SyWalutyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataOtwarciaNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.DataOtwarciaColumn);
+            }
+            
+            public void SetDataOtwarciaNull() {
+                this[this.tableKPWyplatyRejestr.DataOtwarciaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperOtwieraNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.OperOtwieraColumn);
+            }
+            
+            public void SetOperOtwieraNull() {
+                this[this.tableKPWyplatyRejestr.OperOtwieraColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataAkceptacjiNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.DataAkceptacjiColumn);
+            }
+            
+            public void SetDataAkceptacjiNull() {
+                this[this.tableKPWyplatyRejestr.DataAkceptacjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperAkceptujeNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.OperAkceptujeColumn);
+            }
+            
+            public void SetOperAkceptujeNull() {
+                this[this.tableKPWyplatyRejestr.OperAkceptujeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataZamknieciaNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.DataZamknieciaColumn);
+            }
+            
+            public void SetDataZamknieciaNull() {
+                this[this.tableKPWyplatyRejestr.DataZamknieciaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperZamykaNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.OperZamykaColumn);
+            }
+            
+            public void SetOperZamykaNull() {
+                this[this.tableKPWyplatyRejestr.OperZamykaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataPrzekazFKNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.DataPrzekazFKColumn);
+            }
+            
+            public void SetDataPrzekazFKNull() {
+                this[this.tableKPWyplatyRejestr.DataPrzekazFKColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperPrzekazFKNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.OperPrzekazFKColumn);
+            }
+            
+            public void SetOperPrzekazFKNull() {
+                this[this.tableKPWyplatyRejestr.OperPrzekazFKColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableKPWyplatyRejestr.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableKPWyplatyRejestr.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableKPWyplatyRejestr.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class KPWyplatyRejestrRowChangeEvent : System.EventArgs {
+            
+            private KPWyplatyRejestrRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public KPWyplatyRejestrRowChangeEvent(KPWyplatyRejestrRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public KPWyplatyRejestrRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KpWyplatySkladnikiDataTable : System.Data.TypedTableBase<KpWyplatySkladnikiRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnRejestrLP;
+            
+            private System.Data.DataColumn columnRokObrach;
+            
+            private System.Data.DataColumn columnMcObrach;
+            
+            private System.Data.DataColumn columnNrListy;
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnTypUmowy;
+            
+            private System.Data.DataColumn columnNrUmowy;
+            
+            private System.Data.DataColumn columnNrUmowyWyplaty;
+            
+            private System.Data.DataColumn columnKodSkPl;
+            
+            private System.Data.DataColumn columnNrAbsencji;
+            
+            private System.Data.DataColumn columnOkresAbsOd;
+            
+            private System.Data.DataColumn columnOkresAbsDo;
+            
+            private System.Data.DataColumn columnOpisPzycji;
+            
+            private System.Data.DataColumn columnWartoscBilansowa;
+            
+            internal KpWyplatySkladnikiDataTable() {
+                this.TableName = "KpWyplatySkladniki";
+                this.InitClass();
+            }
+            
+            protected KpWyplatySkladnikiDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal KpWyplatySkladnikiDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrLPColumn {
+                get {
+                    return this.columnRejestrLP;
+                }
+            }
+            
+            public System.Data.DataColumn RokObrachColumn {
+                get {
+                    return this.columnRokObrach;
+                }
+            }
+            
+            public System.Data.DataColumn McObrachColumn {
+                get {
+                    return this.columnMcObrach;
+                }
+            }
+            
+            public System.Data.DataColumn NrListyColumn {
+                get {
+                    return this.columnNrListy;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn TypUmowyColumn {
+                get {
+                    return this.columnTypUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn NrUmowyColumn {
+                get {
+                    return this.columnNrUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn NrUmowyWyplatyColumn {
+                get {
+                    return this.columnNrUmowyWyplaty;
+                }
+            }
+            
+            public System.Data.DataColumn KodSkPlColumn {
+                get {
+                    return this.columnKodSkPl;
+                }
+            }
+            
+            public System.Data.DataColumn NrAbsencjiColumn {
+                get {
+                    return this.columnNrAbsencji;
+                }
+            }
+            
+            public System.Data.DataColumn OkresAbsOdColumn {
+                get {
+                    return this.columnOkresAbsOd;
+                }
+            }
+            
+            public System.Data.DataColumn OkresAbsDoColumn {
+                get {
+                    return this.columnOkresAbsDo;
+                }
+            }
+            
+            public System.Data.DataColumn OpisPzycjiColumn {
+                get {
+                    return this.columnOpisPzycji;
+                }
+            }
+            
+            public System.Data.DataColumn WartoscBilansowaColumn {
+                get {
+                    return this.columnWartoscBilansowa;
+                }
+            }
+            
+            public KpWyplatySkladnikiRow this[int index] {
+                get {
+                    return ((KpWyplatySkladnikiRow)(this.Rows[index]));
+                }
+            }
+            
+            public event KpWyplatySkladnikiRowChangeEventHandler KpWyplatySkladnikiRowChanged;
+            
+            public event KpWyplatySkladnikiRowChangeEventHandler KpWyplatySkladnikiRowChanging;
+            
+            public event KpWyplatySkladnikiRowChangeEventHandler KpWyplatySkladnikiRowDeleted;
+            
+            public event KpWyplatySkladnikiRowChangeEventHandler KpWyplatySkladnikiRowDeleting;
+            
+            public void AddKpWyplatySkladnikiRow(KpWyplatySkladnikiRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public KpWyplatySkladnikiRow AddKpWyplatySkladnikiRow(int OkresO, string RejestrLP, int RokObrach, int McObrach, int NrListy, int NrEwid, string TypUmowy, string NrUmowy, string NrUmowyWyplaty, string KodSkPl, int NrAbsencji, System.DateTime OkresAbsOd, System.DateTime OkresAbsDo, string OpisPzycji, decimal WartoscBilansowa) {
+                KpWyplatySkladnikiRow rowKpWyplatySkladnikiRow = ((KpWyplatySkladnikiRow)(this.NewRow()));
+                rowKpWyplatySkladnikiRow.ItemArray = new object[] {
+                        OkresO,
+                        RejestrLP,
+                        RokObrach,
+                        McObrach,
+                        NrListy,
+                        NrEwid,
+                        TypUmowy,
+                        NrUmowy,
+                        NrUmowyWyplaty,
+                        KodSkPl,
+                        NrAbsencji,
+                        OkresAbsOd,
+                        OkresAbsDo,
+                        OpisPzycji,
+                        WartoscBilansowa};
+                this.Rows.Add(rowKpWyplatySkladnikiRow);
+                return rowKpWyplatySkladnikiRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                KpWyplatySkladnikiDataTable cln = ((KpWyplatySkladnikiDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new KpWyplatySkladnikiDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnRejestrLP = this.Columns["RejestrLP"];
+                this.columnRokObrach = this.Columns["RokObrach"];
+                this.columnMcObrach = this.Columns["McObrach"];
+                this.columnNrListy = this.Columns["NrListy"];
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnTypUmowy = this.Columns["TypUmowy"];
+                this.columnNrUmowy = this.Columns["NrUmowy"];
+                this.columnNrUmowyWyplaty = this.Columns["NrUmowyWyplaty"];
+                this.columnKodSkPl = this.Columns["KodSkPl"];
+                this.columnNrAbsencji = this.Columns["NrAbsencji"];
+                this.columnOkresAbsOd = this.Columns["OkresAbsOd"];
+                this.columnOkresAbsDo = this.Columns["OkresAbsDo"];
+                this.columnOpisPzycji = this.Columns["OpisPzycji"];
+                this.columnWartoscBilansowa = this.Columns["WartoscBilansowa"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnRejestrLP = new System.Data.DataColumn("RejestrLP", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrLP);
+                this.columnRokObrach = new System.Data.DataColumn("RokObrach", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokObrach);
+                this.columnMcObrach = new System.Data.DataColumn("McObrach", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMcObrach);
+                this.columnNrListy = new System.Data.DataColumn("NrListy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrListy);
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnTypUmowy = new System.Data.DataColumn("TypUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypUmowy);
+                this.columnNrUmowy = new System.Data.DataColumn("NrUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUmowy);
+                this.columnNrUmowyWyplaty = new System.Data.DataColumn("NrUmowyWyplaty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUmowyWyplaty);
+                this.columnKodSkPl = new System.Data.DataColumn("KodSkPl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodSkPl);
+                this.columnNrAbsencji = new System.Data.DataColumn("NrAbsencji", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrAbsencji);
+                this.columnOkresAbsOd = new System.Data.DataColumn("OkresAbsOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresAbsOd);
+                this.columnOkresAbsDo = new System.Data.DataColumn("OkresAbsDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresAbsDo);
+                this.columnOpisPzycji = new System.Data.DataColumn("OpisPzycji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpisPzycji);
+                this.columnWartoscBilansowa = new System.Data.DataColumn("WartoscBilansowa", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWartoscBilansowa);
+            }
+            
+            public KpWyplatySkladnikiRow NewKpWyplatySkladnikiRow() {
+                return ((KpWyplatySkladnikiRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new KpWyplatySkladnikiRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(KpWyplatySkladnikiRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.KpWyplatySkladnikiRowChanged != null)) {
+                    this.KpWyplatySkladnikiRowChanged(this, new KpWyplatySkladnikiRowChangeEvent(((KpWyplatySkladnikiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.KpWyplatySkladnikiRowChanging != null)) {
+                    this.KpWyplatySkladnikiRowChanging(this, new KpWyplatySkladnikiRowChangeEvent(((KpWyplatySkladnikiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.KpWyplatySkladnikiRowDeleted != null)) {
+                    this.KpWyplatySkladnikiRowDeleted(this, new KpWyplatySkladnikiRowChangeEvent(((KpWyplatySkladnikiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.KpWyplatySkladnikiRowDeleting != null)) {
+                    this.KpWyplatySkladnikiRowDeleting(this, new KpWyplatySkladnikiRowChangeEvent(((KpWyplatySkladnikiRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveKpWyplatySkladnikiRow(KpWyplatySkladnikiRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KpWyplatySkladnikiRow : System.Data.DataRow {
+            
+            private KpWyplatySkladnikiDataTable tableKpWyplatySkladniki;
+            
+            internal KpWyplatySkladnikiRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableKpWyplatySkladniki = ((KpWyplatySkladnikiDataTable)(this.Table));
+            }
+            
+            public int OkresO {
+                get {
+                    try {
+                        return ((int)(this[this.tableKpWyplatySkladniki.OkresOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.OkresOColumn] = value;
+                }
+            }
+            
+            public string RejestrLP {
+                get {
+                    try {
+                        return ((string)(this[this.tableKpWyplatySkladniki.RejestrLPColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.RejestrLPColumn] = value;
+                }
+            }
+            
+            public int RokObrach {
+                get {
+                    try {
+                        return ((int)(this[this.tableKpWyplatySkladniki.RokObrachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.RokObrachColumn] = value;
+                }
+            }
+            
+            public int McObrach {
+                get {
+                    try {
+                        return ((int)(this[this.tableKpWyplatySkladniki.McObrachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.McObrachColumn] = value;
+                }
+            }
+            
+            public int NrListy {
+                get {
+                    try {
+                        return ((int)(this[this.tableKpWyplatySkladniki.NrListyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.NrListyColumn] = value;
+                }
+            }
+            
+            public int NrEwid {
+                get {
+                    try {
+                        return ((int)(this[this.tableKpWyplatySkladniki.NrEwidColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.NrEwidColumn] = value;
+                }
+            }
+            
+            public string TypUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKpWyplatySkladniki.TypUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.TypUmowyColumn] = value;
+                }
+            }
+            
+            public string NrUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKpWyplatySkladniki.NrUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.NrUmowyColumn] = value;
+                }
+            }
+            
+            public string NrUmowyWyplaty {
+                get {
+                    try {
+                        return ((string)(this[this.tableKpWyplatySkladniki.NrUmowyWyplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.NrUmowyWyplatyColumn] = value;
+                }
+            }
+            
+            public string KodSkPl {
+                get {
+                    try {
+                        return ((string)(this[this.tableKpWyplatySkladniki.KodSkPlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.KodSkPlColumn] = value;
+                }
+            }
+            
+            public int NrAbsencji {
+                get {
+                    try {
+                        return ((int)(this[this.tableKpWyplatySkladniki.NrAbsencjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.NrAbsencjiColumn] = value;
+                }
+            }
+            
+            public System.DateTime OkresAbsOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKpWyplatySkladniki.OkresAbsOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.OkresAbsOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime OkresAbsDo {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKpWyplatySkladniki.OkresAbsDoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.OkresAbsDoColumn] = value;
+                }
+            }
+            
+            public string OpisPzycji {
+                get {
+                    try {
+                        return ((string)(this[this.tableKpWyplatySkladniki.OpisPzycjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.OpisPzycjiColumn] = value;
+                }
+            }
+            
+            public decimal WartoscBilansowa {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableKpWyplatySkladniki.WartoscBilansowaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKpWyplatySkladniki.WartoscBilansowaColumn] = value;
+                }
+            }
+            
+            public bool IsOkresONull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.OkresOColumn);
+            }
+            
+            public void SetOkresONull() {
+                this[this.tableKpWyplatySkladniki.OkresOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRejestrLPNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.RejestrLPColumn);
+            }
+            
+            public void SetRejestrLPNull() {
+                this[this.tableKpWyplatySkladniki.RejestrLPColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokObrachNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.RokObrachColumn);
+            }
+            
+            public void SetRokObrachNull() {
+                this[this.tableKpWyplatySkladniki.RokObrachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMcObrachNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.McObrachColumn);
+            }
+            
+            public void SetMcObrachNull() {
+                this[this.tableKpWyplatySkladniki.McObrachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrListyNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.NrListyColumn);
+            }
+            
+            public void SetNrListyNull() {
+                this[this.tableKpWyplatySkladniki.NrListyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrEwidNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.NrEwidColumn);
+            }
+            
+            public void SetNrEwidNull() {
+                this[this.tableKpWyplatySkladniki.NrEwidColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTypUmowyNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.TypUmowyColumn);
+            }
+            
+            public void SetTypUmowyNull() {
+                this[this.tableKpWyplatySkladniki.TypUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUmowyNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.NrUmowyColumn);
+            }
+            
+            public void SetNrUmowyNull() {
+                this[this.tableKpWyplatySkladniki.NrUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUmowyWyplatyNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.NrUmowyWyplatyColumn);
+            }
+            
+            public void SetNrUmowyWyplatyNull() {
+                this[this.tableKpWyplatySkladniki.NrUmowyWyplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodSkPlNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.KodSkPlColumn);
+            }
+            
+            public void SetKodSkPlNull() {
+                this[this.tableKpWyplatySkladniki.KodSkPlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrAbsencjiNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.NrAbsencjiColumn);
+            }
+            
+            public void SetNrAbsencjiNull() {
+                this[this.tableKpWyplatySkladniki.NrAbsencjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOkresAbsOdNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.OkresAbsOdColumn);
+            }
+            
+            public void SetOkresAbsOdNull() {
+                this[this.tableKpWyplatySkladniki.OkresAbsOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOkresAbsDoNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.OkresAbsDoColumn);
+            }
+            
+            public void SetOkresAbsDoNull() {
+                this[this.tableKpWyplatySkladniki.OkresAbsDoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisPzycjiNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.OpisPzycjiColumn);
+            }
+            
+            public void SetOpisPzycjiNull() {
+                this[this.tableKpWyplatySkladniki.OpisPzycjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWartoscBilansowaNull() {
+                return this.IsNull(this.tableKpWyplatySkladniki.WartoscBilansowaColumn);
+            }
+            
+            public void SetWartoscBilansowaNull() {
+                this[this.tableKpWyplatySkladniki.WartoscBilansowaColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class KpWyplatySkladnikiRowChangeEvent : System.EventArgs {
+            
+            private KpWyplatySkladnikiRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public KpWyplatySkladnikiRowChangeEvent(KpWyplatySkladnikiRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public KpWyplatySkladnikiRow Row {
                 get {
                     return this.eventRow;
                 }

@@ -17,6 +17,11 @@ using Infra.KP.Dziedzinowa;
 
 namespace Infra.KP.OkresyObrachunkowe
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+    using XMPK = Infra.GarmeTor.CostCentreDictionaryEntry;
+    using XKPSlowniki = Infra.GarmeTor.XKPSlowniki;
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
+
     [InfraExecutable("Infra", "Okresy obrachnkowe FENLANIX")]
     [DbVersion(1, 55)]
     public class CntrlKPOkresyObrachunkowe
