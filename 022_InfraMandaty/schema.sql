@@ -719,3 +719,20 @@ BEGIN
     RETURN ((select CASE WHEN fkd.WskRaty=1 AND fkd.KwotaRaty IS NOT NULL THEN fkd.KwotaRaty WHEN fkd.WskSad=1 AND fkd.KwotaSad IS NOT NULL THEN fkd.KwotaSad WHEN fkd.WskGITD=1 AND fkd.KwotaGITD IS NOT NULL THEN fkd.KwotaGITD ELSE fkd.KwotaDecyzji END from MDTDecyzjeWITD fkd where fkd.NrDec=@NrDec))
 END
 GO
+
+-- Te same dwie funkcje dla decyzji GITD (tabele bez WITD), które wołają zapytania okna decyzji i MDTDecyzje.Zaplacono.
+CREATE FUNCTION dbo.MDTDecZaplacono (@NrDec varchar(128))
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select COALESCE((select sum(fzws.Naleznosc) from MDTWplatySzczegoly fzws where fzws.NrDec=fzd.NrDec and fzws.RodzWplaty in ('G', 'R', 'U', '1', '3')), 0) + COALESCE((select sum(fzw.ProwizjaBankowa) from MDTWplaty fzw where fzw.NrDec=fzd.NrDec), 0) from MDTDecyzje fzd where fzd.NrDec=@NrDec))
+END
+GO
+
+CREATE FUNCTION dbo.MDTDecAktualnaKwota (@NrDec varchar(128))
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select CASE WHEN fkd.WskRaty=1 AND fkd.KwotaRaty IS NOT NULL THEN fkd.KwotaRaty WHEN fkd.WskSad=1 AND fkd.KwotaSad IS NOT NULL THEN fkd.KwotaSad WHEN fkd.WskGITD=1 AND fkd.KwotaGITD IS NOT NULL THEN fkd.KwotaGITD ELSE fkd.KwotaDecyzji END from MDTDecyzje fkd where fkd.NrDec=@NrDec))
+END
+GO

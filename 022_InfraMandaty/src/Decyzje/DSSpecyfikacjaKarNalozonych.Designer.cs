@@ -1826,6 +1826,14 @@ namespace Infra.Mandaty.Decyzje {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class ParamsDataTable : System.Data.TypedTableBase<ParamsRow> {
             
+            private System.Data.DataColumn columnTytul;
+            
+            private System.Data.DataColumn columnUzytkownik;
+            
+            private System.Data.DataColumn columnEmail;
+            
+            private System.Data.DataColumn columnTelefon;
+            
             internal ParamsDataTable() {
                 this.TableName = "Params";
                 this.InitClass();
@@ -1859,6 +1867,30 @@ namespace Infra.Mandaty.Decyzje {
                 }
             }
             
+            public System.Data.DataColumn TytulColumn {
+                get {
+                    return this.columnTytul;
+                }
+            }
+            
+            public System.Data.DataColumn UzytkownikColumn {
+                get {
+                    return this.columnUzytkownik;
+                }
+            }
+            
+            public System.Data.DataColumn EmailColumn {
+                get {
+                    return this.columnEmail;
+                }
+            }
+            
+            public System.Data.DataColumn TelefonColumn {
+                get {
+                    return this.columnTelefon;
+                }
+            }
+            
             public ParamsRow this[int index] {
                 get {
                     return ((ParamsRow)(this.Rows[index]));
@@ -1877,9 +1909,13 @@ namespace Infra.Mandaty.Decyzje {
                 this.Rows.Add(row);
             }
             
-            public ParamsRow AddParamsRow() {
+            public ParamsRow AddParamsRow(string Tytul, string Uzytkownik, string Email, string Telefon) {
                 ParamsRow rowParamsRow = ((ParamsRow)(this.NewRow()));
-                rowParamsRow.ItemArray = new object[0];
+                rowParamsRow.ItemArray = new object[] {
+                        Tytul,
+                        Uzytkownik,
+                        Email,
+                        Telefon};
                 this.Rows.Add(rowParamsRow);
                 return rowParamsRow;
             }
@@ -1895,9 +1931,21 @@ namespace Infra.Mandaty.Decyzje {
             }
             
             internal void InitVars() {
+                this.columnTytul = this.Columns["Tytul"];
+                this.columnUzytkownik = this.Columns["Uzytkownik"];
+                this.columnEmail = this.Columns["Email"];
+                this.columnTelefon = this.Columns["Telefon"];
             }
             
             private void InitClass() {
+                this.columnTytul = new System.Data.DataColumn("Tytul", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTytul);
+                this.columnUzytkownik = new System.Data.DataColumn("Uzytkownik", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUzytkownik);
+                this.columnEmail = new System.Data.DataColumn("Email", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnEmail);
+                this.columnTelefon = new System.Data.DataColumn("Telefon", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTelefon);
             }
             
             public ParamsRow NewParamsRow() {
@@ -1953,6 +2001,94 @@ namespace Infra.Mandaty.Decyzje {
             internal ParamsRow(System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tableParams = ((ParamsDataTable)(this.Table));
+            }
+            
+            public string Tytul {
+                get {
+                    try {
+                        return ((string)(this[this.tableParams.TytulColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableParams.TytulColumn] = value;
+                }
+            }
+            
+            public string Uzytkownik {
+                get {
+                    try {
+                        return ((string)(this[this.tableParams.UzytkownikColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableParams.UzytkownikColumn] = value;
+                }
+            }
+            
+            public string Email {
+                get {
+                    try {
+                        return ((string)(this[this.tableParams.EmailColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableParams.EmailColumn] = value;
+                }
+            }
+            
+            public string Telefon {
+                get {
+                    try {
+                        return ((string)(this[this.tableParams.TelefonColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableParams.TelefonColumn] = value;
+                }
+            }
+            
+            public bool IsTytulNull() {
+                return this.IsNull(this.tableParams.TytulColumn);
+            }
+            
+            public void SetTytulNull() {
+                this[this.tableParams.TytulColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUzytkownikNull() {
+                return this.IsNull(this.tableParams.UzytkownikColumn);
+            }
+            
+            public void SetUzytkownikNull() {
+                this[this.tableParams.UzytkownikColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsEmailNull() {
+                return this.IsNull(this.tableParams.EmailColumn);
+            }
+            
+            public void SetEmailNull() {
+                this[this.tableParams.EmailColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTelefonNull() {
+                return this.IsNull(this.tableParams.TelefonColumn);
+            }
+            
+            public void SetTelefonNull() {
+                this[this.tableParams.TelefonColumn] = System.Convert.DBNull;
             }
         }
         

@@ -18,6 +18,7 @@ using Wydruki.Prezentacja;
 
 namespace Infra.Mandaty.Decyzje
 {
+    using Wydruki = global::Wydruki;
     public class FrmTytulyWydruk : System.Windows.Forms.Form
     {
         private C1.Win.C1Report.C1Report rptDetale;

@@ -1901,8 +1901,8 @@ namespace Infra.Mandaty.Decyzje
                     // leaves the later ones unset, or holding values from a previous use of this
                     // object.
                     gmina = XSlGmin.DajObiekt(miasto.lpGmina);
-                    powiat = XSlPow.DajObiekt(gmina.lpPow);
-                    woj = XSlWoj.DajObiekt(powiat.syWoj);
+                    powiat = XSlPow.GetByNumber(gmina.lpPow);
+                    woj = XSlWoj.DajObiekt(powiat.RegionCode);
                 }
                 catch { }
             }

@@ -35,7 +35,7 @@ namespace Infra.Formy
         /// Układa paski narzędzi panelu w jednym rzędzie, jeden za drugim w kolejności kolekcji
         /// Controls (od ostatnio dodanego, jak układa je projektant), bez nakładania się i przerw.
         /// </summary>
-        public static void PoprawUlozenieToolStrip(ToolStripPanel panel)
+        public static void PoprawUlozenieToolStrip(this ToolStripPanel panel)
         {
             if (panel == null) return;
             List<ToolStrip> paski = new List<ToolStrip>();

@@ -119,12 +119,12 @@ namespace Infra.Standardy
         }
 
         /// <summary>Potwierdzenie usunięcia zaznaczonej pozycji (Tak / Nie, domyślnie nic nie jest usuwane bez Tak).</summary>
-        public static DialogResult Usunac(IWin32Window owner)
+        public static DialogResult Usunac(this IWin32Window owner)
         {
             return Usunac(owner, "Usuwanie", "Czy usunąć zaznaczoną pozycję?");
         }
 
-        public static DialogResult Usunac(IWin32Window owner, string tytul, string tekst)
+        public static DialogResult Usunac(this IWin32Window owner, string tytul, string tekst)
         {
             return Pokaz(owner, tekst, tytul, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
@@ -239,7 +239,7 @@ namespace Infra.Standardy
             return UsuniecieNiePowiodloSie(owner, null);
         }
 
-        public static DialogResult UsuniecieNiePowiodloSie(IWin32Window owner, Exception ex)
+        public static DialogResult UsuniecieNiePowiodloSie(this IWin32Window owner, Exception ex)
         {
             return Blad(owner, "Usunięcie nie powiodło się.", "Błąd", ex);
         }

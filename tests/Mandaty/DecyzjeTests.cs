@@ -1,0 +1,93 @@
+using System;
+using System.Windows.Forms;
+using Infra.Mandaty;
+using Infra.Mandaty.Decyzje;
+using Xunit;
+
+namespace Infra.Tests.Mandaty
+{
+    /// <summary>Decyzje i upomnienia GITD: okna z funkcji menu (DajUchwyt(upr), potem metoda) z wierszami z bazy; dopisanie decyzji.</summary>
+    public class DecyzjeTests : MandatyBaza
+    {
+        public DecyzjeTests()
+        {
+            foreach (string[] p in new[] { new[] { "900COVID19_", "False" }, new[] { "05NumDec", "False" }, new[] { "50Miasto", "KRAKÓW" } })
+                baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
+                    p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
+            baza.PolBezW("insert into MDTDluznicy(Symbol, NzSkr, RodzPlat, Nz1, Nz2, Nz3, Poczta, Oper) values (1, 'NOWAK', '0', 'Anna', 'Nowak', '', 'KRAKÓW', 'JAN')");
+            // Okno decyzji pokazuje na starcie decyzje wystawione w ostatnim roku.
+            foreach (int n in new[] { 1, 2 })
+                new MDTDecyzje(1, "GITD/" + n + "/2024", n.ToString(), DateTime.Today.AddDays(-30 * n), DateTime.Today.AddDays(-30 * n), DateTime.Today.AddDays(-28 * n),
+                    DateTime.Today.AddDays(-14 * n), 1000m * n, null, "12 3456", false, null, null, null, null, null, null, null, false, null, null, null, null, false, false,
+                    null, null, null, null, false, null, null, null, null, true, null, null, "JAN", DateTime.Now).Dopisz();
+            baza.PolBezW("insert into MDTUpomnienia(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values ('U/1/2024', '2024-02-01', '2024-02-05', '2024-02-12', 'GITD/1/2024', 11.60, 1)");
+        }
+
+        private int Wykaz<T>(Type kontroler, string metoda = "PokazSlownik") where T : Form
+        {
+            int wiersze = -1;
+            var blad = GdyOkno<T>(okno => wiersze = WierszeWykazu(okno));
+            Uruchom(kontroler, metoda);
+            Assert.Null(blad());
+            return wiersze;
+        }
+
+        [Fact]
+        public void SlownikDecyzji_WykazZBazy()
+        {
+            Assert.Equal(2, Wykaz<FrmDecyzje>(typeof(CntrlDecyzje)));
+        }
+
+        [Fact]
+        public void SlownikUpomnien_WykazZBazy()
+        {
+            Assert.Equal(1, Wykaz<FrmMDTUpomnienia>(typeof(CntrlMDTUpomnienia)));
+        }
+
+        private static T Pole<T>(Form okno, string nazwa)
+        {
+            return (T)okno.GetType().GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
+        }
+
+        /// <summary>Nowa decyzja w oknie dopisywania (FrmDecyzjeDM): dłużnik, numer, daty, kwota, OK.</summary>
+        private MDTDecyzje Dopisz(string nrDec)
+        {
+            foreach (string p in new[] { "10TermPlatDec", "30TermPlatGITD", "40TermPlatSad" })
+                baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, '14', 1)", p, System.Data.DbType.AnsiString, p.Length);
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('100ProgFK', 'T', '100ProgFK', 'MDT', 1)");
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('110Konto', 'T', '110Konto', '12 3456 7890', 1)");
+            var blad = GdyOkno<FrmDecyzjeDM>(okno =>
+            {
+                Pole<Infra.Formy.ProstySlownikKontrolka>(okno, "pskDluznik").Text = "1";
+                Pole<Infra.Formy.InfraTextBox>(okno, "txtNrDec").Text = nrDec;
+                Pole<Infra.Formy.InfraTextBox>(okno, "txtNrPorz").Text = "7";
+                Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataDec").Value = new DateTime(2024, 3, 1);
+                Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataOtrz").Value = new DateTime(2024, 3, 4);
+                Pole<Infra.Formy.InfraNumericEdit>(okno, "nudKwotaDec").Value = 800m;
+                Pole<Button>(okno, "btnOK").PerformClick();
+            });
+            new FrmDecyzjeDM(new CntrlDecyzje(upr), upr).Dopisz(null);
+            Assert.Null(blad());
+            return MDTDecyzje.DajObiekt(nrDec);
+        }
+
+        [Fact]
+        public void NowaDecyzja_TerminPlatnosciOdDoreczenia()
+        {
+            MDTDecyzje dec = Dopisz("GITD/7/2024");
+            Assert.True(dec != null, string.Join(" | ", komunikaty));
+            Assert.Equal(800m, dec.kwotaDecyzji);
+            // Termin płatności: 14 dni (10TermPlatDec) od doręczenia 4.03.2024.
+            Assert.Equal(new DateTime(2024, 3, 18), dec.terminPlatnosci);
+            Assert.Equal(3, baza.PolDajInt("select count(*) from MDTDecyzje"));
+        }
+
+        [Fact]
+        public void NowaDecyzja_BezNumeruNieZapisana()
+        {
+            Assert.Null(Dopisz(""));
+            Assert.Contains(komunikaty, k => k.Contains("wymagane"));
+            Assert.Equal(2, baza.PolDajInt("select count(*) from MDTDecyzje"));
+        }
+    }
+}
