@@ -468,6 +468,29 @@ GO
 
 -- Historia zmian umów osoby (KPKHP): kolumny z polecenia dopisania (Dziedzinowa/KPKHP.cs); lista osób do wyboru
 -- (XKOP.DajOsobyDoListyOsob) bierze komórkę z ostatniej zmiany typu U lub A.
+-- Okresy ubezpieczeń ZUS umów (Dziedzinowa KPKUPiCUZUS, tabela KPKUPiCUZUS DataSetów KPZATRDataSet i DSExportZus).
+CREATE TABLE KPKUPiCUZUS (
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    KodUbZUS varchar(6) NOT NULL,
+    OkresOd datetime NOT NULL,
+    OkresDo datetime NULL,
+    StatusUb char(1) NULL,
+    KodNFZ varchar(3) NULL,
+    UbPodstDodat char(1) NULL,
+    UbezpieczPrzerwa char(1) NULL,
+    DataDokZglosz datetime NULL,
+    DataDokWyrej datetime NULL,
+    KodZUSPrzerwy varchar(3) NULL,
+    KodAbsUbDodat varchar(10) NULL,
+    OpisPrzyczynyUbDod varchar(80) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKUPiCUZUS PRIMARY KEY (TypUmowy, NrEwid, NrUmowy, KodUbZUS, OkresOd)
+)
+GO
+
 CREATE TABLE KPKHP (
     NrEwid int NOT NULL,
     TypUmowy char(1) NOT NULL,

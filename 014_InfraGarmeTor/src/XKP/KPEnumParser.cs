@@ -6,7 +6,7 @@ namespace Infra.GarmeTor.XKP
     ///<summary>
     ///Parser enumeratorów na obiekty
     ///</summary>
-    public class KPEnumParser
+    public static class KPEnumParser
     {
         ///<summary>
         ///Parser danych enuma z ciągu znaków
@@ -82,7 +82,7 @@ namespace Infra.GarmeTor.XKP
             return eUslugiRaportAkcjaEnum;
         }
 
-        public static TypUmowyOPraceEnum DajTypUmowyOPrace(string kod)
+        public static TypUmowyOPraceEnum DajTypUmowyOPrace(this string kod)
         {
             TypUmowyOPraceEnum typUmowyOPrace;
 
@@ -98,7 +98,7 @@ namespace Infra.GarmeTor.XKP
             return typUmowyOPrace;
         }
 
-        public static TypUmowyEnum DajTypUmowy(string kod)
+        public static TypUmowyEnum DajTypUmowy(this string kod)
         {
             TypUmowyEnum typ;
 
@@ -119,7 +119,7 @@ namespace Infra.GarmeTor.XKP
             return typ;
         }
 
-        public static RodzajGodzinPracyEnum DajRodzajGodzinPracy(string kod)
+        public static RodzajGodzinPracyEnum DajRodzajGodzinPracy(this string kod)
         {
             RodzajGodzinPracyEnum typ;
 

@@ -67,6 +67,12 @@ namespace Infra.Typy
             return Od <= data && data <= Do;
         }
 
+        /// <summary>true, jeżeli dzień podanej daty leży w przedziale liczonym w dniach (końce włącznie).</summary>
+        public bool ZawierDzien(DateTime dzien)
+        {
+            return Od.Date <= dzien.Date && dzien.Date <= Do.Date;
+        }
+
         /// <summary>true, jeżeli cały podany przedział leży w tym przedziale.</summary>
         public bool Zawiera(PrzedzialCzasu inny)
         {

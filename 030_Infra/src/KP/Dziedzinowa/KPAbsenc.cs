@@ -15,7 +15,7 @@ namespace Infra.KP.Dziedzinowa
     /// </summary>
     [InitDb()]
     [InitUpr()]
-    public class KPAbsenc : Infra.Standardy.IKlasaDziedzinowa
+    public partial class KPAbsenc : Infra.Standardy.IKlasaDziedzinowa
     {
     #region Zmienne
 

@@ -24,6 +24,10 @@ namespace Infra.KP.ExportZUS {
         
         private KPAbsencDataTable tableKPAbsenc;
         
+        private KPKUPiCUZUSDataTable tableKPKUPiCUZUS;
+        
+        private RetListaOsobDataTable tableRetListaOsob;
+        
         public DSExportZus() {
             this.BeginInit();
             this.InitClass();
@@ -48,6 +52,12 @@ namespace Infra.KP.ExportZUS {
                 ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
                 if ((ds.Tables["KPAbsenc"] != null)) {
                     this.Tables.Add(new KPAbsencDataTable(ds.Tables["KPAbsenc"]));
+                }
+                if ((ds.Tables["KPKUPiCUZUS"] != null)) {
+                    this.Tables.Add(new KPKUPiCUZUSDataTable(ds.Tables["KPKUPiCUZUS"]));
+                }
+                if ((ds.Tables["RetListaOsob"] != null)) {
+                    this.Tables.Add(new RetListaOsobDataTable(ds.Tables["RetListaOsob"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -74,6 +84,22 @@ namespace Infra.KP.ExportZUS {
         public KPAbsencDataTable KPAbsenc {
             get {
                 return this.tableKPAbsenc;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public KPKUPiCUZUSDataTable KPKUPiCUZUS {
+            get {
+                return this.tableKPKUPiCUZUS;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public RetListaOsobDataTable RetListaOsob {
+            get {
+                return this.tableRetListaOsob;
             }
         }
         
@@ -114,6 +140,12 @@ namespace Infra.KP.ExportZUS {
             if ((ds.Tables["KPAbsenc"] != null)) {
                 this.Tables.Add(new KPAbsencDataTable(ds.Tables["KPAbsenc"]));
             }
+            if ((ds.Tables["KPKUPiCUZUS"] != null)) {
+                this.Tables.Add(new KPKUPiCUZUSDataTable(ds.Tables["KPKUPiCUZUS"]));
+            }
+            if ((ds.Tables["RetListaOsob"] != null)) {
+                this.Tables.Add(new RetListaOsobDataTable(ds.Tables["RetListaOsob"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -138,6 +170,18 @@ namespace Infra.KP.ExportZUS {
                     this.tableKPAbsenc.InitVars();
                 }
             }
+            this.tableKPKUPiCUZUS = ((KPKUPiCUZUSDataTable)(this.Tables["KPKUPiCUZUS"]));
+            if ((initTable == true)) {
+                if ((this.tableKPKUPiCUZUS != null)) {
+                    this.tableKPKUPiCUZUS.InitVars();
+                }
+            }
+            this.tableRetListaOsob = ((RetListaOsobDataTable)(this.Tables["RetListaOsob"]));
+            if ((initTable == true)) {
+                if ((this.tableRetListaOsob != null)) {
+                    this.tableRetListaOsob.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -149,9 +193,21 @@ namespace Infra.KP.ExportZUS {
             this.EnforceConstraints = true;
             this.tableKPAbsenc = new KPAbsencDataTable();
             this.Tables.Add(this.tableKPAbsenc);
+            this.tableKPKUPiCUZUS = new KPKUPiCUZUSDataTable();
+            this.Tables.Add(this.tableKPKUPiCUZUS);
+            this.tableRetListaOsob = new RetListaOsobDataTable();
+            this.Tables.Add(this.tableRetListaOsob);
         }
         
         private bool ShouldSerializeKPAbsenc() {
+            return false;
+        }
+        
+        private bool ShouldSerializeKPKUPiCUZUS() {
+            return false;
+        }
+        
+        private bool ShouldSerializeRetListaOsob() {
             return false;
         }
         
@@ -162,6 +218,10 @@ namespace Infra.KP.ExportZUS {
         }
         
         public delegate void KPAbsencRowChangeEventHandler(object sender, KPAbsencRowChangeEvent e);
+        
+        public delegate void KPKUPiCUZUSRowChangeEventHandler(object sender, KPKUPiCUZUSRowChangeEvent e);
+        
+        public delegate void RetListaOsobRowChangeEventHandler(object sender, RetListaOsobRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1580,6 +1640,2189 @@ namespace Infra.KP.ExportZUS {
             }
             
             public KPAbsencRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPKUPiCUZUSDataTable : System.Data.TypedTableBase<KPKUPiCUZUSRow> {
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnTypUmowy;
+            
+            private System.Data.DataColumn columnNrUmowy;
+            
+            private System.Data.DataColumn columnKodUbZUS;
+            
+            private System.Data.DataColumn columnOkresOd;
+            
+            private System.Data.DataColumn columnOkresDo;
+            
+            private System.Data.DataColumn columnStatusUb;
+            
+            private System.Data.DataColumn columnKodNFZ;
+            
+            private System.Data.DataColumn columnUbPodstDodat;
+            
+            private System.Data.DataColumn columnUbezpieczPrzerwa;
+            
+            private System.Data.DataColumn columnDataDokZglosz;
+            
+            private System.Data.DataColumn columnDataDokWyrej;
+            
+            private System.Data.DataColumn columnKodZUSPrzerwy;
+            
+            private System.Data.DataColumn columnKodAbsUbDodat;
+            
+            private System.Data.DataColumn columnOpisPrzyczynyUbDod;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnTytul_ubezp;
+            
+            internal KPKUPiCUZUSDataTable() {
+                this.TableName = "KPKUPiCUZUS";
+                this.InitClass();
+            }
+            
+            protected KPKUPiCUZUSDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal KPKUPiCUZUSDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn TypUmowyColumn {
+                get {
+                    return this.columnTypUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn NrUmowyColumn {
+                get {
+                    return this.columnNrUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn KodUbZUSColumn {
+                get {
+                    return this.columnKodUbZUS;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOdColumn {
+                get {
+                    return this.columnOkresOd;
+                }
+            }
+            
+            public System.Data.DataColumn OkresDoColumn {
+                get {
+                    return this.columnOkresDo;
+                }
+            }
+            
+            public System.Data.DataColumn StatusUbColumn {
+                get {
+                    return this.columnStatusUb;
+                }
+            }
+            
+            public System.Data.DataColumn KodNFZColumn {
+                get {
+                    return this.columnKodNFZ;
+                }
+            }
+            
+            public System.Data.DataColumn UbPodstDodatColumn {
+                get {
+                    return this.columnUbPodstDodat;
+                }
+            }
+            
+            public System.Data.DataColumn UbezpieczPrzerwaColumn {
+                get {
+                    return this.columnUbezpieczPrzerwa;
+                }
+            }
+            
+            public System.Data.DataColumn DataDokZgloszColumn {
+                get {
+                    return this.columnDataDokZglosz;
+                }
+            }
+            
+            public System.Data.DataColumn DataDokWyrejColumn {
+                get {
+                    return this.columnDataDokWyrej;
+                }
+            }
+            
+            public System.Data.DataColumn KodZUSPrzerwyColumn {
+                get {
+                    return this.columnKodZUSPrzerwy;
+                }
+            }
+            
+            public System.Data.DataColumn KodAbsUbDodatColumn {
+                get {
+                    return this.columnKodAbsUbDodat;
+                }
+            }
+            
+            public System.Data.DataColumn OpisPrzyczynyUbDodColumn {
+                get {
+                    return this.columnOpisPrzyczynyUbDod;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn Tytul_ubezpColumn {
+                get {
+                    return this.columnTytul_ubezp;
+                }
+            }
+            
+            public KPKUPiCUZUSRow this[int index] {
+                get {
+                    return ((KPKUPiCUZUSRow)(this.Rows[index]));
+                }
+            }
+            
+            public event KPKUPiCUZUSRowChangeEventHandler KPKUPiCUZUSRowChanged;
+            
+            public event KPKUPiCUZUSRowChangeEventHandler KPKUPiCUZUSRowChanging;
+            
+            public event KPKUPiCUZUSRowChangeEventHandler KPKUPiCUZUSRowDeleted;
+            
+            public event KPKUPiCUZUSRowChangeEventHandler KPKUPiCUZUSRowDeleting;
+            
+            public void AddKPKUPiCUZUSRow(KPKUPiCUZUSRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public KPKUPiCUZUSRow AddKPKUPiCUZUSRow(
+                        int NrEwid, 
+                        string TypUmowy, 
+                        string NrUmowy, 
+                        string KodUbZUS, 
+                        System.DateTime OkresOd, 
+                        System.DateTime OkresDo, 
+                        string StatusUb, 
+                        string KodNFZ, 
+                        string UbPodstDodat, 
+                        string UbezpieczPrzerwa, 
+                        System.DateTime DataDokZglosz, 
+                        System.DateTime DataDokWyrej, 
+                        string KodZUSPrzerwy, 
+                        string KodAbsUbDodat, 
+                        string OpisPrzyczynyUbDod, 
+                        string Oper, 
+                        System.DateTime DataCzas, 
+                        string Tytul_ubezp) {
+                KPKUPiCUZUSRow rowKPKUPiCUZUSRow = ((KPKUPiCUZUSRow)(this.NewRow()));
+                rowKPKUPiCUZUSRow.ItemArray = new object[] {
+                        NrEwid,
+                        TypUmowy,
+                        NrUmowy,
+                        KodUbZUS,
+                        OkresOd,
+                        OkresDo,
+                        StatusUb,
+                        KodNFZ,
+                        UbPodstDodat,
+                        UbezpieczPrzerwa,
+                        DataDokZglosz,
+                        DataDokWyrej,
+                        KodZUSPrzerwy,
+                        KodAbsUbDodat,
+                        OpisPrzyczynyUbDod,
+                        Oper,
+                        DataCzas,
+                        Tytul_ubezp};
+                this.Rows.Add(rowKPKUPiCUZUSRow);
+                return rowKPKUPiCUZUSRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                KPKUPiCUZUSDataTable cln = ((KPKUPiCUZUSDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new KPKUPiCUZUSDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnTypUmowy = this.Columns["TypUmowy"];
+                this.columnNrUmowy = this.Columns["NrUmowy"];
+                this.columnKodUbZUS = this.Columns["KodUbZUS"];
+                this.columnOkresOd = this.Columns["OkresOd"];
+                this.columnOkresDo = this.Columns["OkresDo"];
+                this.columnStatusUb = this.Columns["StatusUb"];
+                this.columnKodNFZ = this.Columns["KodNFZ"];
+                this.columnUbPodstDodat = this.Columns["UbPodstDodat"];
+                this.columnUbezpieczPrzerwa = this.Columns["UbezpieczPrzerwa"];
+                this.columnDataDokZglosz = this.Columns["DataDokZglosz"];
+                this.columnDataDokWyrej = this.Columns["DataDokWyrej"];
+                this.columnKodZUSPrzerwy = this.Columns["KodZUSPrzerwy"];
+                this.columnKodAbsUbDodat = this.Columns["KodAbsUbDodat"];
+                this.columnOpisPrzyczynyUbDod = this.Columns["OpisPrzyczynyUbDod"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnTytul_ubezp = this.Columns["Tytul_ubezp"];
+            }
+            
+            private void InitClass() {
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnTypUmowy = new System.Data.DataColumn("TypUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypUmowy);
+                this.columnNrUmowy = new System.Data.DataColumn("NrUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUmowy);
+                this.columnKodUbZUS = new System.Data.DataColumn("KodUbZUS", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodUbZUS);
+                this.columnOkresOd = new System.Data.DataColumn("OkresOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresOd);
+                this.columnOkresDo = new System.Data.DataColumn("OkresDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresDo);
+                this.columnStatusUb = new System.Data.DataColumn("StatusUb", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatusUb);
+                this.columnKodNFZ = new System.Data.DataColumn("KodNFZ", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodNFZ);
+                this.columnUbPodstDodat = new System.Data.DataColumn("UbPodstDodat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUbPodstDodat);
+                this.columnUbezpieczPrzerwa = new System.Data.DataColumn("UbezpieczPrzerwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUbezpieczPrzerwa);
+                this.columnDataDokZglosz = new System.Data.DataColumn("DataDokZglosz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDokZglosz);
+                this.columnDataDokWyrej = new System.Data.DataColumn("DataDokWyrej", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDokWyrej);
+                this.columnKodZUSPrzerwy = new System.Data.DataColumn("KodZUSPrzerwy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZUSPrzerwy);
+                this.columnKodAbsUbDodat = new System.Data.DataColumn("KodAbsUbDodat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodAbsUbDodat);
+                this.columnOpisPrzyczynyUbDod = new System.Data.DataColumn("OpisPrzyczynyUbDod", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpisPrzyczynyUbDod);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.columnTytul_ubezp = new System.Data.DataColumn("Tytul_ubezp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTytul_ubezp);
+                this.columnNrEwid.AllowDBNull = false;
+                this.columnTypUmowy.AllowDBNull = false;
+                this.columnNrUmowy.AllowDBNull = false;
+                this.columnKodUbZUS.AllowDBNull = false;
+                this.columnOkresOd.AllowDBNull = false;
+            }
+            
+            public KPKUPiCUZUSRow NewKPKUPiCUZUSRow() {
+                return ((KPKUPiCUZUSRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new KPKUPiCUZUSRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(KPKUPiCUZUSRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.KPKUPiCUZUSRowChanged != null)) {
+                    this.KPKUPiCUZUSRowChanged(this, new KPKUPiCUZUSRowChangeEvent(((KPKUPiCUZUSRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.KPKUPiCUZUSRowChanging != null)) {
+                    this.KPKUPiCUZUSRowChanging(this, new KPKUPiCUZUSRowChangeEvent(((KPKUPiCUZUSRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.KPKUPiCUZUSRowDeleted != null)) {
+                    this.KPKUPiCUZUSRowDeleted(this, new KPKUPiCUZUSRowChangeEvent(((KPKUPiCUZUSRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.KPKUPiCUZUSRowDeleting != null)) {
+                    this.KPKUPiCUZUSRowDeleting(this, new KPKUPiCUZUSRowChangeEvent(((KPKUPiCUZUSRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveKPKUPiCUZUSRow(KPKUPiCUZUSRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPKUPiCUZUSRow : System.Data.DataRow {
+            
+            private KPKUPiCUZUSDataTable tableKPKUPiCUZUS;
+            
+            internal KPKUPiCUZUSRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableKPKUPiCUZUS = ((KPKUPiCUZUSDataTable)(this.Table));
+            }
+            
+            public int NrEwid {
+                get {
+                    return ((int)(this[this.tableKPKUPiCUZUS.NrEwidColumn]));
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.NrEwidColumn] = value;
+                }
+            }
+            
+            public string TypUmowy {
+                get {
+                    return ((string)(this[this.tableKPKUPiCUZUS.TypUmowyColumn]));
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.TypUmowyColumn] = value;
+                }
+            }
+            
+            public string NrUmowy {
+                get {
+                    return ((string)(this[this.tableKPKUPiCUZUS.NrUmowyColumn]));
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.NrUmowyColumn] = value;
+                }
+            }
+            
+            public string KodUbZUS {
+                get {
+                    return ((string)(this[this.tableKPKUPiCUZUS.KodUbZUSColumn]));
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.KodUbZUSColumn] = value;
+                }
+            }
+            
+            public System.DateTime OkresOd {
+                get {
+                    return ((System.DateTime)(this[this.tableKPKUPiCUZUS.OkresOdColumn]));
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.OkresOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime OkresDo {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPKUPiCUZUS.OkresDoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.OkresDoColumn] = value;
+                }
+            }
+            
+            public string StatusUb {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.StatusUbColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.StatusUbColumn] = value;
+                }
+            }
+            
+            public string KodNFZ {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.KodNFZColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.KodNFZColumn] = value;
+                }
+            }
+            
+            public string UbPodstDodat {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.UbPodstDodatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.UbPodstDodatColumn] = value;
+                }
+            }
+            
+            public string UbezpieczPrzerwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.UbezpieczPrzerwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.UbezpieczPrzerwaColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDokZglosz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPKUPiCUZUS.DataDokZgloszColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.DataDokZgloszColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDokWyrej {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPKUPiCUZUS.DataDokWyrejColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.DataDokWyrejColumn] = value;
+                }
+            }
+            
+            public string KodZUSPrzerwy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.KodZUSPrzerwyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.KodZUSPrzerwyColumn] = value;
+                }
+            }
+            
+            public string KodAbsUbDodat {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.KodAbsUbDodatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.KodAbsUbDodatColumn] = value;
+                }
+            }
+            
+            public string OpisPrzyczynyUbDod {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.OpisPrzyczynyUbDodColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.OpisPrzyczynyUbDodColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPKUPiCUZUS.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.DataCzasColumn] = value;
+                }
+            }
+            
+            public string Tytul_ubezp {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.Tytul_ubezpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.Tytul_ubezpColumn] = value;
+                }
+            }
+            
+            public bool IsOkresDoNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.OkresDoColumn);
+            }
+            
+            public void SetOkresDoNull() {
+                this[this.tableKPKUPiCUZUS.OkresDoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusUbNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.StatusUbColumn);
+            }
+            
+            public void SetStatusUbNull() {
+                this[this.tableKPKUPiCUZUS.StatusUbColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodNFZNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.KodNFZColumn);
+            }
+            
+            public void SetKodNFZNull() {
+                this[this.tableKPKUPiCUZUS.KodNFZColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUbPodstDodatNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.UbPodstDodatColumn);
+            }
+            
+            public void SetUbPodstDodatNull() {
+                this[this.tableKPKUPiCUZUS.UbPodstDodatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUbezpieczPrzerwaNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.UbezpieczPrzerwaColumn);
+            }
+            
+            public void SetUbezpieczPrzerwaNull() {
+                this[this.tableKPKUPiCUZUS.UbezpieczPrzerwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDokZgloszNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.DataDokZgloszColumn);
+            }
+            
+            public void SetDataDokZgloszNull() {
+                this[this.tableKPKUPiCUZUS.DataDokZgloszColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDokWyrejNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.DataDokWyrejColumn);
+            }
+            
+            public void SetDataDokWyrejNull() {
+                this[this.tableKPKUPiCUZUS.DataDokWyrejColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodZUSPrzerwyNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.KodZUSPrzerwyColumn);
+            }
+            
+            public void SetKodZUSPrzerwyNull() {
+                this[this.tableKPKUPiCUZUS.KodZUSPrzerwyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodAbsUbDodatNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.KodAbsUbDodatColumn);
+            }
+            
+            public void SetKodAbsUbDodatNull() {
+                this[this.tableKPKUPiCUZUS.KodAbsUbDodatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisPrzyczynyUbDodNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.OpisPrzyczynyUbDodColumn);
+            }
+            
+            public void SetOpisPrzyczynyUbDodNull() {
+                this[this.tableKPKUPiCUZUS.OpisPrzyczynyUbDodColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableKPKUPiCUZUS.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableKPKUPiCUZUS.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTytul_ubezpNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.Tytul_ubezpColumn);
+            }
+            
+            public void SetTytul_ubezpNull() {
+                this[this.tableKPKUPiCUZUS.Tytul_ubezpColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class KPKUPiCUZUSRowChangeEvent : System.EventArgs {
+            
+            private KPKUPiCUZUSRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public KPKUPiCUZUSRowChangeEvent(KPKUPiCUZUSRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public KPKUPiCUZUSRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RetListaOsobDataTable : System.Data.TypedTableBase<RetListaOsobRow> {
+            
+            private System.Data.DataColumn columnTypUmowy;
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnNrUmowy;
+            
+            private System.Data.DataColumn columnKodUbZUS;
+            
+            private System.Data.DataColumn columnOkresOd;
+            
+            private System.Data.DataColumn columnOkresDo;
+            
+            private System.Data.DataColumn columnStatusUb;
+            
+            private System.Data.DataColumn columnKodNFZ;
+            
+            private System.Data.DataColumn columnUbPodstDodat;
+            
+            private System.Data.DataColumn columnUbezpieczPrzerwa;
+            
+            private System.Data.DataColumn columnDataDokZglosz;
+            
+            private System.Data.DataColumn columnDataDokWyrej;
+            
+            private System.Data.DataColumn columnKodZUSPrzerwy;
+            
+            private System.Data.DataColumn columnKodAbsUbDodat;
+            
+            private System.Data.DataColumn columnOpisPrzyczynyUbDod;
+            
+            private System.Data.DataColumn columnPodstDodat;
+            
+            private System.Data.DataColumn columnKodUmowy;
+            
+            private System.Data.DataColumn columnDataUmowyOd;
+            
+            private System.Data.DataColumn columnDataUmowyDo;
+            
+            private System.Data.DataColumn columnDataZakoncz;
+            
+            private System.Data.DataColumn columnKodZakoncz;
+            
+            private System.Data.DataColumn columnLLMMDD;
+            
+            private System.Data.DataColumn columnPierwszaPraca;
+            
+            private System.Data.DataColumn columnKierunPrzyj;
+            
+            private System.Data.DataColumn columnStatusZatrudn;
+            
+            private System.Data.DataColumn columnPrzedmUC;
+            
+            private System.Data.DataColumn columnNrUmSwiadPr;
+            
+            private System.Data.DataColumn columnSkOkWyp;
+            
+            private System.Data.DataColumn columnSkOkWypPodst;
+            
+            private System.Data.DataColumn columnDzienWypl;
+            
+            private System.Data.DataColumn columnIloscRatUC;
+            
+            private System.Data.DataColumn columnIlMcyPowt;
+            
+            private System.Data.DataColumn columnKodPrzych;
+            
+            private System.Data.DataColumn columnNazwisko;
+            
+            private System.Data.DataColumn columnImie1;
+            
+            private System.Data.DataColumn columnImie2;
+            
+            private System.Data.DataColumn columnZaznaczenie;
+            
+            internal RetListaOsobDataTable() {
+                this.TableName = "RetListaOsob";
+                this.InitClass();
+            }
+            
+            protected RetListaOsobDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal RetListaOsobDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn TypUmowyColumn {
+                get {
+                    return this.columnTypUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn NrUmowyColumn {
+                get {
+                    return this.columnNrUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn KodUbZUSColumn {
+                get {
+                    return this.columnKodUbZUS;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOdColumn {
+                get {
+                    return this.columnOkresOd;
+                }
+            }
+            
+            public System.Data.DataColumn OkresDoColumn {
+                get {
+                    return this.columnOkresDo;
+                }
+            }
+            
+            public System.Data.DataColumn StatusUbColumn {
+                get {
+                    return this.columnStatusUb;
+                }
+            }
+            
+            public System.Data.DataColumn KodNFZColumn {
+                get {
+                    return this.columnKodNFZ;
+                }
+            }
+            
+            public System.Data.DataColumn UbPodstDodatColumn {
+                get {
+                    return this.columnUbPodstDodat;
+                }
+            }
+            
+            public System.Data.DataColumn UbezpieczPrzerwaColumn {
+                get {
+                    return this.columnUbezpieczPrzerwa;
+                }
+            }
+            
+            public System.Data.DataColumn DataDokZgloszColumn {
+                get {
+                    return this.columnDataDokZglosz;
+                }
+            }
+            
+            public System.Data.DataColumn DataDokWyrejColumn {
+                get {
+                    return this.columnDataDokWyrej;
+                }
+            }
+            
+            public System.Data.DataColumn KodZUSPrzerwyColumn {
+                get {
+                    return this.columnKodZUSPrzerwy;
+                }
+            }
+            
+            public System.Data.DataColumn KodAbsUbDodatColumn {
+                get {
+                    return this.columnKodAbsUbDodat;
+                }
+            }
+            
+            public System.Data.DataColumn OpisPrzyczynyUbDodColumn {
+                get {
+                    return this.columnOpisPrzyczynyUbDod;
+                }
+            }
+            
+            public System.Data.DataColumn PodstDodatColumn {
+                get {
+                    return this.columnPodstDodat;
+                }
+            }
+            
+            public System.Data.DataColumn KodUmowyColumn {
+                get {
+                    return this.columnKodUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn DataUmowyOdColumn {
+                get {
+                    return this.columnDataUmowyOd;
+                }
+            }
+            
+            public System.Data.DataColumn DataUmowyDoColumn {
+                get {
+                    return this.columnDataUmowyDo;
+                }
+            }
+            
+            public System.Data.DataColumn DataZakonczColumn {
+                get {
+                    return this.columnDataZakoncz;
+                }
+            }
+            
+            public System.Data.DataColumn KodZakonczColumn {
+                get {
+                    return this.columnKodZakoncz;
+                }
+            }
+            
+            public System.Data.DataColumn LLMMDDColumn {
+                get {
+                    return this.columnLLMMDD;
+                }
+            }
+            
+            public System.Data.DataColumn PierwszaPracaColumn {
+                get {
+                    return this.columnPierwszaPraca;
+                }
+            }
+            
+            public System.Data.DataColumn KierunPrzyjColumn {
+                get {
+                    return this.columnKierunPrzyj;
+                }
+            }
+            
+            public System.Data.DataColumn StatusZatrudnColumn {
+                get {
+                    return this.columnStatusZatrudn;
+                }
+            }
+            
+            public System.Data.DataColumn PrzedmUCColumn {
+                get {
+                    return this.columnPrzedmUC;
+                }
+            }
+            
+            public System.Data.DataColumn NrUmSwiadPrColumn {
+                get {
+                    return this.columnNrUmSwiadPr;
+                }
+            }
+            
+            public System.Data.DataColumn SkOkWypColumn {
+                get {
+                    return this.columnSkOkWyp;
+                }
+            }
+            
+            public System.Data.DataColumn SkOkWypPodstColumn {
+                get {
+                    return this.columnSkOkWypPodst;
+                }
+            }
+            
+            public System.Data.DataColumn DzienWyplColumn {
+                get {
+                    return this.columnDzienWypl;
+                }
+            }
+            
+            public System.Data.DataColumn IloscRatUCColumn {
+                get {
+                    return this.columnIloscRatUC;
+                }
+            }
+            
+            public System.Data.DataColumn IlMcyPowtColumn {
+                get {
+                    return this.columnIlMcyPowt;
+                }
+            }
+            
+            public System.Data.DataColumn KodPrzychColumn {
+                get {
+                    return this.columnKodPrzych;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoColumn {
+                get {
+                    return this.columnNazwisko;
+                }
+            }
+            
+            public System.Data.DataColumn Imie1Column {
+                get {
+                    return this.columnImie1;
+                }
+            }
+            
+            public System.Data.DataColumn Imie2Column {
+                get {
+                    return this.columnImie2;
+                }
+            }
+            
+            public System.Data.DataColumn ZaznaczenieColumn {
+                get {
+                    return this.columnZaznaczenie;
+                }
+            }
+            
+            public RetListaOsobRow this[int index] {
+                get {
+                    return ((RetListaOsobRow)(this.Rows[index]));
+                }
+            }
+            
+            public event RetListaOsobRowChangeEventHandler RetListaOsobRowChanged;
+            
+            public event RetListaOsobRowChangeEventHandler RetListaOsobRowChanging;
+            
+            public event RetListaOsobRowChangeEventHandler RetListaOsobRowDeleted;
+            
+            public event RetListaOsobRowChangeEventHandler RetListaOsobRowDeleting;
+            
+            public void AddRetListaOsobRow(RetListaOsobRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public RetListaOsobRow AddRetListaOsobRow(
+                        string TypUmowy, 
+                        int NrEwid, 
+                        string NrUmowy, 
+                        string KodUbZUS, 
+                        System.DateTime OkresOd, 
+                        System.DateTime OkresDo, 
+                        string StatusUb, 
+                        string KodNFZ, 
+                        string UbPodstDodat, 
+                        string UbezpieczPrzerwa, 
+                        System.DateTime DataDokZglosz, 
+                        System.DateTime DataDokWyrej, 
+                        string KodZUSPrzerwy, 
+                        string KodAbsUbDodat, 
+                        string OpisPrzyczynyUbDod, 
+                        string PodstDodat, 
+                        string KodUmowy, 
+                        System.DateTime DataUmowyOd, 
+                        System.DateTime DataUmowyDo, 
+                        System.DateTime DataZakoncz, 
+                        string KodZakoncz, 
+                        string LLMMDD, 
+                        bool PierwszaPraca, 
+                        string KierunPrzyj, 
+                        string StatusZatrudn, 
+                        string PrzedmUC, 
+                        string NrUmSwiadPr, 
+                        bool SkOkWyp, 
+                        string SkOkWypPodst, 
+                        short DzienWypl, 
+                        short IloscRatUC, 
+                        short IlMcyPowt, 
+                        string KodPrzych, 
+                        string Nazwisko, 
+                        string Imie1, 
+                        string Imie2, 
+                        bool Zaznaczenie) {
+                RetListaOsobRow rowRetListaOsobRow = ((RetListaOsobRow)(this.NewRow()));
+                rowRetListaOsobRow.ItemArray = new object[] {
+                        TypUmowy,
+                        NrEwid,
+                        NrUmowy,
+                        KodUbZUS,
+                        OkresOd,
+                        OkresDo,
+                        StatusUb,
+                        KodNFZ,
+                        UbPodstDodat,
+                        UbezpieczPrzerwa,
+                        DataDokZglosz,
+                        DataDokWyrej,
+                        KodZUSPrzerwy,
+                        KodAbsUbDodat,
+                        OpisPrzyczynyUbDod,
+                        PodstDodat,
+                        KodUmowy,
+                        DataUmowyOd,
+                        DataUmowyDo,
+                        DataZakoncz,
+                        KodZakoncz,
+                        LLMMDD,
+                        PierwszaPraca,
+                        KierunPrzyj,
+                        StatusZatrudn,
+                        PrzedmUC,
+                        NrUmSwiadPr,
+                        SkOkWyp,
+                        SkOkWypPodst,
+                        DzienWypl,
+                        IloscRatUC,
+                        IlMcyPowt,
+                        KodPrzych,
+                        Nazwisko,
+                        Imie1,
+                        Imie2,
+                        Zaznaczenie};
+                this.Rows.Add(rowRetListaOsobRow);
+                return rowRetListaOsobRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                RetListaOsobDataTable cln = ((RetListaOsobDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new RetListaOsobDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnTypUmowy = this.Columns["TypUmowy"];
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnNrUmowy = this.Columns["NrUmowy"];
+                this.columnKodUbZUS = this.Columns["KodUbZUS"];
+                this.columnOkresOd = this.Columns["OkresOd"];
+                this.columnOkresDo = this.Columns["OkresDo"];
+                this.columnStatusUb = this.Columns["StatusUb"];
+                this.columnKodNFZ = this.Columns["KodNFZ"];
+                this.columnUbPodstDodat = this.Columns["UbPodstDodat"];
+                this.columnUbezpieczPrzerwa = this.Columns["UbezpieczPrzerwa"];
+                this.columnDataDokZglosz = this.Columns["DataDokZglosz"];
+                this.columnDataDokWyrej = this.Columns["DataDokWyrej"];
+                this.columnKodZUSPrzerwy = this.Columns["KodZUSPrzerwy"];
+                this.columnKodAbsUbDodat = this.Columns["KodAbsUbDodat"];
+                this.columnOpisPrzyczynyUbDod = this.Columns["OpisPrzyczynyUbDod"];
+                this.columnPodstDodat = this.Columns["PodstDodat"];
+                this.columnKodUmowy = this.Columns["KodUmowy"];
+                this.columnDataUmowyOd = this.Columns["DataUmowyOd"];
+                this.columnDataUmowyDo = this.Columns["DataUmowyDo"];
+                this.columnDataZakoncz = this.Columns["DataZakoncz"];
+                this.columnKodZakoncz = this.Columns["KodZakoncz"];
+                this.columnLLMMDD = this.Columns["LLMMDD"];
+                this.columnPierwszaPraca = this.Columns["PierwszaPraca"];
+                this.columnKierunPrzyj = this.Columns["KierunPrzyj"];
+                this.columnStatusZatrudn = this.Columns["StatusZatrudn"];
+                this.columnPrzedmUC = this.Columns["PrzedmUC"];
+                this.columnNrUmSwiadPr = this.Columns["NrUmSwiadPr"];
+                this.columnSkOkWyp = this.Columns["SkOkWyp"];
+                this.columnSkOkWypPodst = this.Columns["SkOkWypPodst"];
+                this.columnDzienWypl = this.Columns["DzienWypl"];
+                this.columnIloscRatUC = this.Columns["IloscRatUC"];
+                this.columnIlMcyPowt = this.Columns["IlMcyPowt"];
+                this.columnKodPrzych = this.Columns["KodPrzych"];
+                this.columnNazwisko = this.Columns["Nazwisko"];
+                this.columnImie1 = this.Columns["Imie1"];
+                this.columnImie2 = this.Columns["Imie2"];
+                this.columnZaznaczenie = this.Columns["Zaznaczenie"];
+            }
+            
+            private void InitClass() {
+                this.columnTypUmowy = new System.Data.DataColumn("TypUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypUmowy);
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnNrUmowy = new System.Data.DataColumn("NrUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUmowy);
+                this.columnKodUbZUS = new System.Data.DataColumn("KodUbZUS", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodUbZUS);
+                this.columnOkresOd = new System.Data.DataColumn("OkresOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresOd);
+                this.columnOkresDo = new System.Data.DataColumn("OkresDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresDo);
+                this.columnStatusUb = new System.Data.DataColumn("StatusUb", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatusUb);
+                this.columnKodNFZ = new System.Data.DataColumn("KodNFZ", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodNFZ);
+                this.columnUbPodstDodat = new System.Data.DataColumn("UbPodstDodat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUbPodstDodat);
+                this.columnUbezpieczPrzerwa = new System.Data.DataColumn("UbezpieczPrzerwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUbezpieczPrzerwa);
+                this.columnDataDokZglosz = new System.Data.DataColumn("DataDokZglosz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDokZglosz);
+                this.columnDataDokWyrej = new System.Data.DataColumn("DataDokWyrej", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDokWyrej);
+                this.columnKodZUSPrzerwy = new System.Data.DataColumn("KodZUSPrzerwy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZUSPrzerwy);
+                this.columnKodAbsUbDodat = new System.Data.DataColumn("KodAbsUbDodat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodAbsUbDodat);
+                this.columnOpisPrzyczynyUbDod = new System.Data.DataColumn("OpisPrzyczynyUbDod", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpisPrzyczynyUbDod);
+                this.columnPodstDodat = new System.Data.DataColumn("PodstDodat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPodstDodat);
+                this.columnKodUmowy = new System.Data.DataColumn("KodUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodUmowy);
+                this.columnDataUmowyOd = new System.Data.DataColumn("DataUmowyOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataUmowyOd);
+                this.columnDataUmowyDo = new System.Data.DataColumn("DataUmowyDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataUmowyDo);
+                this.columnDataZakoncz = new System.Data.DataColumn("DataZakoncz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataZakoncz);
+                this.columnKodZakoncz = new System.Data.DataColumn("KodZakoncz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZakoncz);
+                this.columnLLMMDD = new System.Data.DataColumn("LLMMDD", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLLMMDD);
+                this.columnPierwszaPraca = new System.Data.DataColumn("PierwszaPraca", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPierwszaPraca);
+                this.columnKierunPrzyj = new System.Data.DataColumn("KierunPrzyj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKierunPrzyj);
+                this.columnStatusZatrudn = new System.Data.DataColumn("StatusZatrudn", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatusZatrudn);
+                this.columnPrzedmUC = new System.Data.DataColumn("PrzedmUC", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPrzedmUC);
+                this.columnNrUmSwiadPr = new System.Data.DataColumn("NrUmSwiadPr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUmSwiadPr);
+                this.columnSkOkWyp = new System.Data.DataColumn("SkOkWyp", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSkOkWyp);
+                this.columnSkOkWypPodst = new System.Data.DataColumn("SkOkWypPodst", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSkOkWypPodst);
+                this.columnDzienWypl = new System.Data.DataColumn("DzienWypl", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDzienWypl);
+                this.columnIloscRatUC = new System.Data.DataColumn("IloscRatUC", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIloscRatUC);
+                this.columnIlMcyPowt = new System.Data.DataColumn("IlMcyPowt", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIlMcyPowt);
+                this.columnKodPrzych = new System.Data.DataColumn("KodPrzych", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPrzych);
+                this.columnNazwisko = new System.Data.DataColumn("Nazwisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwisko);
+                this.columnImie1 = new System.Data.DataColumn("Imie1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie1);
+                this.columnImie2 = new System.Data.DataColumn("Imie2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie2);
+                this.columnZaznaczenie = new System.Data.DataColumn("Zaznaczenie", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaznaczenie);
+            }
+            
+            public RetListaOsobRow NewRetListaOsobRow() {
+                return ((RetListaOsobRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new RetListaOsobRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(RetListaOsobRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.RetListaOsobRowChanged != null)) {
+                    this.RetListaOsobRowChanged(this, new RetListaOsobRowChangeEvent(((RetListaOsobRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.RetListaOsobRowChanging != null)) {
+                    this.RetListaOsobRowChanging(this, new RetListaOsobRowChangeEvent(((RetListaOsobRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.RetListaOsobRowDeleted != null)) {
+                    this.RetListaOsobRowDeleted(this, new RetListaOsobRowChangeEvent(((RetListaOsobRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.RetListaOsobRowDeleting != null)) {
+                    this.RetListaOsobRowDeleting(this, new RetListaOsobRowChangeEvent(((RetListaOsobRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveRetListaOsobRow(RetListaOsobRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RetListaOsobRow : System.Data.DataRow {
+            
+            private RetListaOsobDataTable tableRetListaOsob;
+            
+            internal RetListaOsobRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableRetListaOsob = ((RetListaOsobDataTable)(this.Table));
+            }
+            
+            public string TypUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.TypUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.TypUmowyColumn] = value;
+                }
+            }
+            
+            public int NrEwid {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetListaOsob.NrEwidColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.NrEwidColumn] = value;
+                }
+            }
+            
+            public string NrUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.NrUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.NrUmowyColumn] = value;
+                }
+            }
+            
+            public string KodUbZUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KodUbZUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KodUbZUSColumn] = value;
+                }
+            }
+            
+            public System.DateTime OkresOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.OkresOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.OkresOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime OkresDo {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.OkresDoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.OkresDoColumn] = value;
+                }
+            }
+            
+            public string StatusUb {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.StatusUbColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.StatusUbColumn] = value;
+                }
+            }
+            
+            public string KodNFZ {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KodNFZColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KodNFZColumn] = value;
+                }
+            }
+            
+            public string UbPodstDodat {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.UbPodstDodatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.UbPodstDodatColumn] = value;
+                }
+            }
+            
+            public string UbezpieczPrzerwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.UbezpieczPrzerwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.UbezpieczPrzerwaColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDokZglosz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataDokZgloszColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataDokZgloszColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDokWyrej {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataDokWyrejColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataDokWyrejColumn] = value;
+                }
+            }
+            
+            public string KodZUSPrzerwy {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KodZUSPrzerwyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KodZUSPrzerwyColumn] = value;
+                }
+            }
+            
+            public string KodAbsUbDodat {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KodAbsUbDodatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KodAbsUbDodatColumn] = value;
+                }
+            }
+            
+            public string OpisPrzyczynyUbDod {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.OpisPrzyczynyUbDodColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.OpisPrzyczynyUbDodColumn] = value;
+                }
+            }
+            
+            public string PodstDodat {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.PodstDodatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.PodstDodatColumn] = value;
+                }
+            }
+            
+            public string KodUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KodUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KodUmowyColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataUmowyOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataUmowyOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataUmowyOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataUmowyDo {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataUmowyDoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataUmowyDoColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataZakoncz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataZakonczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataZakonczColumn] = value;
+                }
+            }
+            
+            public string KodZakoncz {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KodZakonczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KodZakonczColumn] = value;
+                }
+            }
+            
+            public string LLMMDD {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.LLMMDDColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.LLMMDDColumn] = value;
+                }
+            }
+            
+            public bool PierwszaPraca {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRetListaOsob.PierwszaPracaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.PierwszaPracaColumn] = value;
+                }
+            }
+            
+            public string KierunPrzyj {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KierunPrzyjColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KierunPrzyjColumn] = value;
+                }
+            }
+            
+            public string StatusZatrudn {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.StatusZatrudnColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.StatusZatrudnColumn] = value;
+                }
+            }
+            
+            public string PrzedmUC {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.PrzedmUCColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.PrzedmUCColumn] = value;
+                }
+            }
+            
+            public string NrUmSwiadPr {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.NrUmSwiadPrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.NrUmSwiadPrColumn] = value;
+                }
+            }
+            
+            public bool SkOkWyp {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRetListaOsob.SkOkWypColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.SkOkWypColumn] = value;
+                }
+            }
+            
+            public string SkOkWypPodst {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.SkOkWypPodstColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.SkOkWypPodstColumn] = value;
+                }
+            }
+            
+            public short DzienWypl {
+                get {
+                    try {
+                        return ((short)(this[this.tableRetListaOsob.DzienWyplColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DzienWyplColumn] = value;
+                }
+            }
+            
+            public short IloscRatUC {
+                get {
+                    try {
+                        return ((short)(this[this.tableRetListaOsob.IloscRatUCColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.IloscRatUCColumn] = value;
+                }
+            }
+            
+            public short IlMcyPowt {
+                get {
+                    try {
+                        return ((short)(this[this.tableRetListaOsob.IlMcyPowtColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.IlMcyPowtColumn] = value;
+                }
+            }
+            
+            public string KodPrzych {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KodPrzychColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KodPrzychColumn] = value;
+                }
+            }
+            
+            public string Nazwisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.NazwiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.NazwiskoColumn] = value;
+                }
+            }
+            
+            public string Imie1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.Imie1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.Imie1Column] = value;
+                }
+            }
+            
+            public string Imie2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.Imie2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.Imie2Column] = value;
+                }
+            }
+            
+            public bool Zaznaczenie {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRetListaOsob.ZaznaczenieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.ZaznaczenieColumn] = value;
+                }
+            }
+            
+            public bool IsTypUmowyNull() {
+                return this.IsNull(this.tableRetListaOsob.TypUmowyColumn);
+            }
+            
+            public void SetTypUmowyNull() {
+                this[this.tableRetListaOsob.TypUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrEwidNull() {
+                return this.IsNull(this.tableRetListaOsob.NrEwidColumn);
+            }
+            
+            public void SetNrEwidNull() {
+                this[this.tableRetListaOsob.NrEwidColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUmowyNull() {
+                return this.IsNull(this.tableRetListaOsob.NrUmowyColumn);
+            }
+            
+            public void SetNrUmowyNull() {
+                this[this.tableRetListaOsob.NrUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodUbZUSNull() {
+                return this.IsNull(this.tableRetListaOsob.KodUbZUSColumn);
+            }
+            
+            public void SetKodUbZUSNull() {
+                this[this.tableRetListaOsob.KodUbZUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOkresOdNull() {
+                return this.IsNull(this.tableRetListaOsob.OkresOdColumn);
+            }
+            
+            public void SetOkresOdNull() {
+                this[this.tableRetListaOsob.OkresOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOkresDoNull() {
+                return this.IsNull(this.tableRetListaOsob.OkresDoColumn);
+            }
+            
+            public void SetOkresDoNull() {
+                this[this.tableRetListaOsob.OkresDoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusUbNull() {
+                return this.IsNull(this.tableRetListaOsob.StatusUbColumn);
+            }
+            
+            public void SetStatusUbNull() {
+                this[this.tableRetListaOsob.StatusUbColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodNFZNull() {
+                return this.IsNull(this.tableRetListaOsob.KodNFZColumn);
+            }
+            
+            public void SetKodNFZNull() {
+                this[this.tableRetListaOsob.KodNFZColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUbPodstDodatNull() {
+                return this.IsNull(this.tableRetListaOsob.UbPodstDodatColumn);
+            }
+            
+            public void SetUbPodstDodatNull() {
+                this[this.tableRetListaOsob.UbPodstDodatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUbezpieczPrzerwaNull() {
+                return this.IsNull(this.tableRetListaOsob.UbezpieczPrzerwaColumn);
+            }
+            
+            public void SetUbezpieczPrzerwaNull() {
+                this[this.tableRetListaOsob.UbezpieczPrzerwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDokZgloszNull() {
+                return this.IsNull(this.tableRetListaOsob.DataDokZgloszColumn);
+            }
+            
+            public void SetDataDokZgloszNull() {
+                this[this.tableRetListaOsob.DataDokZgloszColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDokWyrejNull() {
+                return this.IsNull(this.tableRetListaOsob.DataDokWyrejColumn);
+            }
+            
+            public void SetDataDokWyrejNull() {
+                this[this.tableRetListaOsob.DataDokWyrejColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodZUSPrzerwyNull() {
+                return this.IsNull(this.tableRetListaOsob.KodZUSPrzerwyColumn);
+            }
+            
+            public void SetKodZUSPrzerwyNull() {
+                this[this.tableRetListaOsob.KodZUSPrzerwyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodAbsUbDodatNull() {
+                return this.IsNull(this.tableRetListaOsob.KodAbsUbDodatColumn);
+            }
+            
+            public void SetKodAbsUbDodatNull() {
+                this[this.tableRetListaOsob.KodAbsUbDodatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisPrzyczynyUbDodNull() {
+                return this.IsNull(this.tableRetListaOsob.OpisPrzyczynyUbDodColumn);
+            }
+            
+            public void SetOpisPrzyczynyUbDodNull() {
+                this[this.tableRetListaOsob.OpisPrzyczynyUbDodColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPodstDodatNull() {
+                return this.IsNull(this.tableRetListaOsob.PodstDodatColumn);
+            }
+            
+            public void SetPodstDodatNull() {
+                this[this.tableRetListaOsob.PodstDodatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodUmowyNull() {
+                return this.IsNull(this.tableRetListaOsob.KodUmowyColumn);
+            }
+            
+            public void SetKodUmowyNull() {
+                this[this.tableRetListaOsob.KodUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataUmowyOdNull() {
+                return this.IsNull(this.tableRetListaOsob.DataUmowyOdColumn);
+            }
+            
+            public void SetDataUmowyOdNull() {
+                this[this.tableRetListaOsob.DataUmowyOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataUmowyDoNull() {
+                return this.IsNull(this.tableRetListaOsob.DataUmowyDoColumn);
+            }
+            
+            public void SetDataUmowyDoNull() {
+                this[this.tableRetListaOsob.DataUmowyDoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataZakonczNull() {
+                return this.IsNull(this.tableRetListaOsob.DataZakonczColumn);
+            }
+            
+            public void SetDataZakonczNull() {
+                this[this.tableRetListaOsob.DataZakonczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodZakonczNull() {
+                return this.IsNull(this.tableRetListaOsob.KodZakonczColumn);
+            }
+            
+            public void SetKodZakonczNull() {
+                this[this.tableRetListaOsob.KodZakonczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLLMMDDNull() {
+                return this.IsNull(this.tableRetListaOsob.LLMMDDColumn);
+            }
+            
+            public void SetLLMMDDNull() {
+                this[this.tableRetListaOsob.LLMMDDColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPierwszaPracaNull() {
+                return this.IsNull(this.tableRetListaOsob.PierwszaPracaColumn);
+            }
+            
+            public void SetPierwszaPracaNull() {
+                this[this.tableRetListaOsob.PierwszaPracaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKierunPrzyjNull() {
+                return this.IsNull(this.tableRetListaOsob.KierunPrzyjColumn);
+            }
+            
+            public void SetKierunPrzyjNull() {
+                this[this.tableRetListaOsob.KierunPrzyjColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusZatrudnNull() {
+                return this.IsNull(this.tableRetListaOsob.StatusZatrudnColumn);
+            }
+            
+            public void SetStatusZatrudnNull() {
+                this[this.tableRetListaOsob.StatusZatrudnColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPrzedmUCNull() {
+                return this.IsNull(this.tableRetListaOsob.PrzedmUCColumn);
+            }
+            
+            public void SetPrzedmUCNull() {
+                this[this.tableRetListaOsob.PrzedmUCColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUmSwiadPrNull() {
+                return this.IsNull(this.tableRetListaOsob.NrUmSwiadPrColumn);
+            }
+            
+            public void SetNrUmSwiadPrNull() {
+                this[this.tableRetListaOsob.NrUmSwiadPrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSkOkWypNull() {
+                return this.IsNull(this.tableRetListaOsob.SkOkWypColumn);
+            }
+            
+            public void SetSkOkWypNull() {
+                this[this.tableRetListaOsob.SkOkWypColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSkOkWypPodstNull() {
+                return this.IsNull(this.tableRetListaOsob.SkOkWypPodstColumn);
+            }
+            
+            public void SetSkOkWypPodstNull() {
+                this[this.tableRetListaOsob.SkOkWypPodstColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDzienWyplNull() {
+                return this.IsNull(this.tableRetListaOsob.DzienWyplColumn);
+            }
+            
+            public void SetDzienWyplNull() {
+                this[this.tableRetListaOsob.DzienWyplColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIloscRatUCNull() {
+                return this.IsNull(this.tableRetListaOsob.IloscRatUCColumn);
+            }
+            
+            public void SetIloscRatUCNull() {
+                this[this.tableRetListaOsob.IloscRatUCColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIlMcyPowtNull() {
+                return this.IsNull(this.tableRetListaOsob.IlMcyPowtColumn);
+            }
+            
+            public void SetIlMcyPowtNull() {
+                this[this.tableRetListaOsob.IlMcyPowtColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodPrzychNull() {
+                return this.IsNull(this.tableRetListaOsob.KodPrzychColumn);
+            }
+            
+            public void SetKodPrzychNull() {
+                this[this.tableRetListaOsob.KodPrzychColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwiskoNull() {
+                return this.IsNull(this.tableRetListaOsob.NazwiskoColumn);
+            }
+            
+            public void SetNazwiskoNull() {
+                this[this.tableRetListaOsob.NazwiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie1Null() {
+                return this.IsNull(this.tableRetListaOsob.Imie1Column);
+            }
+            
+            public void SetImie1Null() {
+                this[this.tableRetListaOsob.Imie1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie2Null() {
+                return this.IsNull(this.tableRetListaOsob.Imie2Column);
+            }
+            
+            public void SetImie2Null() {
+                this[this.tableRetListaOsob.Imie2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaznaczenieNull() {
+                return this.IsNull(this.tableRetListaOsob.ZaznaczenieColumn);
+            }
+            
+            public void SetZaznaczenieNull() {
+                this[this.tableRetListaOsob.ZaznaczenieColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class RetListaOsobRowChangeEvent : System.EventArgs {
+            
+            private RetListaOsobRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public RetListaOsobRowChangeEvent(RetListaOsobRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public RetListaOsobRow Row {
                 get {
                     return this.eventRow;
                 }

@@ -1,5 +1,5 @@
 using Infra.KP.Kadry.KPEKP.Model;
-using Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
+using static Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
 using Infra.KP.Slowniki;
 using Infra.KP.Wspolne.Logika;
 using Infra.GarmeTor.XKP;
@@ -24,7 +24,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika {
             var poFiltrze_ = dane.Cast<KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
             // The comparison uses the status code from DajKod, so it must match how
             // KPKUPiCStatusZatrudn is stored.
-            if (parametry.StatusOsob != KPKHPKUPStatusZatrudn.Brak)
+            if (parametry.StatusOsob != StatusUmowyEnum.Wszyscy)
                 poFiltrze_ = poFiltrze_.Where(d => d.KPKUPiCStatusZatrudn == parametry.StatusOsob.DajKod());
             if (parametry.Komorka != null)
                 poFiltrze_ = poFiltrze_.Where(d => d.KPKHPKomorka == parametry.Komorka.Symbol);
@@ -68,7 +68,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika {
         public BilCzPWydrukPracDane[] WyliczDaneOBilansieCzasuPracyWydrukOgolemImienny(ParametryWydrukuBilansu parametry, KPCzPBilansDataTable dane) {
             List<BilCzPWydrukPracDane> wynik_ = new List<BilCzPWydrukPracDane>();
             var poFiltrze_ = dane.Cast<KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
-            if (parametry.StatusOsob != KPKHPKUPStatusZatrudn.Brak)
+            if (parametry.StatusOsob != StatusUmowyEnum.Wszyscy)
                 poFiltrze_ = poFiltrze_.Where(d => d.KPKUPiCStatusZatrudn == parametry.StatusOsob.DajKod());
             if (parametry.Komorka != null)
                 poFiltrze_ = poFiltrze_.Where(d => d.KPKHPKomorka == parametry.Komorka.Symbol);
@@ -111,7 +111,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika {
         public BilCzPWydrukKomorkaPracDane[] WyliczDaneOBilansieCzasuPracyWydrukWgKomImienny(ParametryWydrukuBilansu parametry, KPCzPBilansDataTable dane) {
             List<BilCzPWydrukKomorkaPracDane> wynik_ = new List<BilCzPWydrukKomorkaPracDane>();
             var poFiltrze_ = dane.Cast<KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
-            if (parametry.StatusOsob != KPKHPKUPStatusZatrudn.Brak)
+            if (parametry.StatusOsob != StatusUmowyEnum.Wszyscy)
                 poFiltrze_ = poFiltrze_.Where(d => d.KPKUPiCStatusZatrudn == parametry.StatusOsob.DajKod());
             if (parametry.Komorka != null)
                 poFiltrze_ = poFiltrze_.Where(d => d.KPKHPKomorka == parametry.Komorka.Symbol);
@@ -199,7 +199,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika {
         public BilGodzNadlWydrukDane[] WyliczDaneOBilansieGodzNadlWydrukOgolemStat(ParametryWydrukuBilansu parametry, KPCzPBilansDataTable dane) {
             List<BilGodzNadlWydrukDane> wynik_ = new List<BilGodzNadlWydrukDane>();
             var poFiltrze_ = dane.Cast<KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
-            if (parametry.StatusOsob != KPKHPKUPStatusZatrudn.Brak)
+            if (parametry.StatusOsob != StatusUmowyEnum.Wszyscy)
                 poFiltrze_ = poFiltrze_.Where(d => d.KPKUPiCStatusZatrudn == parametry.StatusOsob.DajKod());
             if (parametry.Komorka != null)
                 poFiltrze_ = poFiltrze_.Where(d => d.KPKHPKomorka == parametry.Komorka.Symbol);

@@ -12,11 +12,6 @@ using cC = Infra.Miary.MConsta;
 using s1 = Infra.SIImiany.MDaneStaleAnalityki;
 using tmiary = Infra.Miary.MTypy.Miary;
 using m = Infra.KP.Kadry.KPEKP.Model;
-using mA = Infra.KP.Kadry.KPEKP.Model.GrupaAgreguj;
-using mGN = Infra.KP.Kadry.KPEKP.Model.GN_TypyPomocnicze;
-using mWR = Infra.KP.Kadry.KPEKP.Model.WykrR;
-using chsu = Infra.KP.Kadry.KPEKP.Model.HarmonogramSzablonuWlk;
-using dhg = Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
 
 
 using Infra.Bil.DostepDoDanych;
@@ -25,22 +20,15 @@ using Infra.Bil.Model;
 using Infra.Admin.DostepDoDanychWspolne;
 using Infra.Admin.Logika;
 using Infra.Admin.Model;
-using Infra.KP.Wspolne.DostepDoDanychWspolne;
 using Infra.KP.Wspolne.Logika;
 using Infra.KP.Wspolne.Model;
-using Infra.KP.Kadry.DostepDoDanychWspolne;
 using Infra.KP.Kadry.KPEKP;
 using Infra.KP.Kadry.KPEKP.DostepDoDanych;
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.KP.Kadry.KPEKP.Model;
-using Infra.KP.Kadry.KPEKP.WymNadlWymWanNB.Logika;
 
 using mKPSl = Infra.KP.Slowniki;
-using mWZmOpcje = Infra.Types.Dictionary<Infra.GarmeTor.WspolneFormularze.WZm, bool>;
-using mWZmOpcjeNaz = Infra.Types.Dictionary<Infra.GarmeTor.WspolneFormularze.WZm, System.String>;
-using mWZm = Infra.KP.Wspolne.Model.WZmKP;
 using XSt = Infra.GarmeTor.XKP.StrukturyDanychKP;
-using XRozl = Infra.GarmeTor.XKP.RozliczeniaKP;
 
 namespace Infra.KP.Kadry.KPEKP.Logika
 {
@@ -62,7 +50,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             var daneBilans = dane.Cast<m.DSHarmonogramy.KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
             // StatusPoWybozZwolnieniu disables the employment status filter. Any other value keeps
             // only rows whose status equals its code.
-            if (parametry.StatusOsob != XRozl.KPJednostkaProg.StatusPoWybozZwolnieniu)
+            if (parametry.StatusOsob != StatusUmowyEnum.Wszyscy)
                 daneBilans = daneBilans.Where(d => d.KPKUPiCStatusZatrudn == parametry.StatusOsob.DajKod());
             if (parametry.Komorka != null)
                 daneBilans = daneBilans.Where(d => d.KPKHPKomorka == parametry.Komorka.Symbol);
@@ -113,7 +101,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             List<Model.BilGodzNadlWydrukDane> daneBilNadlWydruk = new List<Model.BilGodzNadlWydrukDane>();
 
             var daneBilans = dane.Cast<m.DSHarmonogramy.KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
-            if (parametry.StatusOsob != XRozl.KPJednostkaProg.StatusPoWybozZwolnieniu)
+            if (parametry.StatusOsob != StatusUmowyEnum.Wszyscy)
                 daneBilans = daneBilans.Where(d => d.KPKUPiCStatusZatrudn == parametry.StatusOsob.DajKod());
             if(parametry.Komorka != null)
                 daneBilans = daneBilans.Where(d=>d.KPKHPKomorka == parametry.Komorka.Symbol);
@@ -158,7 +146,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             List<BilGodzNadlWydrukKomorkaDane> daneBilNadlWydruk = new List<BilGodzNadlWydrukKomorkaDane>();
 
             var daneBilans = dane.Cast<m.DSHarmonogramy.KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
-            if (parametry.StatusOsob != XRozl.KPJednostkaProg.StatusPoWybozZwolnieniu)
+            if (parametry.StatusOsob != StatusUmowyEnum.Wszyscy)
                 daneBilans = daneBilans.Where(d => d.KPKUPiCStatusZatrudn == parametry.StatusOsob.DajKod());
             if (parametry.Komorka != null)
                 daneBilans = daneBilans.Where(d => d.KPKHPKomorka == parametry.Komorka.Symbol);

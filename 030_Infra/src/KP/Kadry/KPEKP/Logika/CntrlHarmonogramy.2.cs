@@ -2,7 +2,7 @@ using System;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Kadry.KPEKP.DostepDoDanych;
 using Infra.KP.Kadry.KPEKP.Model;
-using Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
+using static Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
 
 using Infra.Standardy;
 using P = Infra.GarmeTor.Wspolne.Pomocnicze;

@@ -4,7 +4,6 @@ using System.Linq;
 using Infra.KP.Kadry.KPEKP.DostepDoDanych;
 using Infra.KP.Kadry.KPEKP.Model;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.KP.Kadry.KPEKP.PamiecPodreczna;
 using Infra.KP.Dziedzinowa;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKPSlowniki;
@@ -172,25 +171,25 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             switch (dataDD.DayOfWeek)
             {
                 case DayOfWeek.Monday:
-                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.nD1);
+                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.DailyNormMonday);
                     break;
                 case DayOfWeek.Tuesday:
-                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.nD2);
+                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.DailyNormTuesday);
                     break;
                 case DayOfWeek.Wednesday:
-                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.nD3);
+                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.DailyNormWednesday);
                     break;
                 case DayOfWeek.Thursday:
-                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.nD4);
+                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.DailyNormThursday);
                     break;
                 case DayOfWeek.Friday:
-                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.nD5);
+                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.DailyNormFriday);
                     break;
                 case DayOfWeek.Saturday:
-                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.nD6);
+                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.DailyNormSaturday);
                     break;
                 case DayOfWeek.Sunday:
-                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.nD7);
+                    czasTrwaniaPracy = WymiarCzasuHMS.FromInfraSqlHM(kalenN.DailyNormSunday);
                     break;
                 default:
                     czasTrwaniaPracy = new WymiarCzasuHMS(0,0,0);

@@ -7,11 +7,9 @@ using Infra.Bezpieczenstwo;
 using Infra.ControlFrame.Wspolne;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Kadry.KPEKP.DostepDoDanych;
-using Infra.KP.Kadry.KPEKP.DostepDoDanych.SQL;
 using Infra.KP.Kadry.KPEKP.Model;
 using Infra.KP.Wspolne.Logika;
 using Infra.Konwersje;
-using Infra.Logowanie.Logowanie;
 using Infra.Obliczenia;
 using Infra.Raporty;
 using Infra.Standardy;
@@ -21,9 +19,6 @@ using Infra.GarmeTor.Wspolne;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKP.Wspolne.Model;
-using Infra.GarmeTor.XKP.Wspolne.Pomocnicze;
-using Infra.GarmeTor.XKP.Wspolne.Pomocnicze.PomocnicaTerminarza;
-using Infra.GarmeTor.XKP.Wspolne.PomocniczeKalendarze;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.Zasoby;
 
@@ -153,7 +148,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             WymiarCzasuHMS wymiarPrzysl;
 
 
-            dane.DajSumeGodzinPracyOkresBilansCzP(umowaId, rokMiesiac.Rok, podstDodat, okresR, nrKal,
+            dane.DajSumeGodzinPracyOkresBilansCzP(umowaId, (short)rokMiesiac.Rok, podstDodat, okresR, nrKal,
                 out wymiarNormyRobRaw, out wymiarNormyRobNT, out wymiarPrzysl);
 
             // The shortfall is never negative. Example: with a period norm of 160, reported hours

@@ -1,15 +1,11 @@
 namespace Infra.KP.Kadry.KPEKP.Logika
 {
-    using Infra.KP.Dziedzinowa.ModDoPlac;
+    using Infra.KP.Dziedzinowa;
     using Infra.KP.Kadry.KPEKP.DostepDoDanych;
     using Infra.KP.Kadry.KPEKP.Model;
-    using Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
+    using static Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
     using Infra.KP.Kadry.KPZATR.Logika;
-    using Infra.KP.Moduly.ModLogKobiet.Logika;
-    using Infra.KP.MPKurs.Logika;
     using Infra.KP.Wspolne.Logika;
-    using Infra.KP.Wynagrodzenie.DostepDoDanych;
-    using Infra.KP.Wynagrodzenie.Logika;
     using Infra.Obliczenia;
     using Infra.Standardy;
     using Infra.Testy;
@@ -20,7 +16,6 @@ namespace Infra.KP.Kadry.KPEKP.Logika
     using Infra.GarmeTor.XKPSlowniki;
     using Infra.GarmeTor.Wspolne;
     using NFK;
-    using NFK.DostepDanych;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -131,7 +126,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             // Absences whose code is a delegation pay component ("D") are left out of the
             // printout.
             var skladnikiDelegacje = XSlSkPl.DajSkladnikiOTypieLubSySlow("D", "D");
-            absencje = absencje.Where(ab => !skladnikiDelegacje.Contains(ab.kodAbsencji)).ToArray();
+            absencje = absencje.Where(ab => !skladnikiDelegacje.Any(s => s.Kod == ab.kodAbsencji)).ToArray();
 
             // The calendar range goes one day past each end of the month because the loop also
             // looks at the day before and the day after each printed day.

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Infra.KP.Kadry.KPEKP.DostepDoDanych;
 using Infra.KP.Kadry.KPEKP.Model;
-using Infra.KP.Kadry.KPEKP.Model.DSAbsencje;
-using Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
+using static Infra.KP.Kadry.KPEKP.Model.DSAbsencje;
+using static Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
 using Infra.KP.Kadry.KPZATR.Logika;
 using Infra.KP.Wspolne.Logika;
 using Infra.Testy;
@@ -66,7 +66,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             // Do podziału dnia brane są tylko absencje ze składnikami typu delegacja; absencje bez
             // numeru składnika są pomijane.
             absencjeUmowy = absencjeUmowy.Where(t =>
-                t.nrSkladnika != null && skladnikiDelegacje.Contains(t.nrSkladnika.Value)).ToArray();
+                t.kodAbsencji != null && skladnikiDelegacje.Any(s => s.Kod == t.kodAbsencji)).ToArray();
             // Kalendarz jest pobierany o dzień szerzej z obu stron miesiąca, bo dane sąsiednich
             // dni są potrzebne przy dniach brzegowych.
             var harmonogram = cntrlAbs.KPJakiKalPrac(umowaId, true, startDataWydruk.AddDays(-1), rokMiesiac.KoniecMiesiaca.AddDays(1));
@@ -82,7 +82,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                     rodzCzDnia.Add(row.KPKalenDatyDataDD, RodzajDnia.RodzajDniaSymbol(row.KPKalenDatyRodzajDnia));
                 }
                 var nrKal = row.Kalendarz;
-                var slKal = kpslkal.FirstOrDefault(x => x.nrKalen == nrKal);
+                var slKal = kpslkal.FirstOrDefault(x => x.nrKal == nrKal);
                 if (slKal != null)
                 {
                     systemCzPra.Add(row.KPKalenDatyDataDD, slKal.systemCzasuPracy);

@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.KP.Base;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Kadry.KPEKP.DostepDoDanych;
 using Infra.KP.Kadry.KPEKP.Model;
-using Infra.KP.Kadry.KPEKP.Stale;
-using Infra.KP.PracHarmEksport.DostepDoDanych;
 using Infra.KP.Slowniki.KPTPowEKPLp.Logika;
-using Infra.GarmeTor.XKP.DostepDoDanych.StrukturyDanychKP;
 
 namespace Infra.KP.Kadry.KPEKP.Logika
 {

@@ -2,30 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Infra.KP.Kadry.Dziedzinowa;
 using Infra.KP.Kadry.KPEKP.DostepDoDanych;
 using Infra.KP.Kadry.KPEKP.Model;
 using static Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy;
-using Infra.KP.Kadry.ObslugaPlikow;
-using Infra.KP.Kadry.PortalKadrowy.Logika;
-using Infra.KP.Kadry.XKP.MetaDaneKP;
-using Infra.KP.Kadry.XKP.Narzedzia;
-using Infra.KP.Kadry.XKP.StrukturyDanychKP;
-using Infra.KP.Kadry.XKP.Wspolne;
-using Infra.KP.Kadry.XKPSlowniki;
 using Infra.Testy;
 using Infra.Typy;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XKP.PostepKadrowy;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.GarmeTor.XKP.StrukturyParametrow;
-using Infra.GarmeTor.XKP.StrukturyParametrow.PlatnosciRegularne;
 using Infra.GarmeTor.XKP.Wspolne;
 using Infra.GarmeTor.XKPSlowniki;
-using Infra.KP.Kadry.PortalKadrowy.Model.DSPK;
 using Infra.KP.Wspolne.Logika;
-using Infra.KP.Kadry.KPEKP.Wydruki.Dziedzinowe;
-using Infra.KP.Kadry.Aplikacja;
 
 namespace Infra.KP.Kadry.KPEKP.Logika
 {
@@ -350,7 +336,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             // set.
             var dbIter = dane.Cast<KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
 
-            if (parametry.StatusOsob != StatusOsobyEnum.wszyscy)
+            if (parametry.StatusOsob != StatusUmowyEnum.wszyscy)
             {
                 dbIter = dbIter.Where(d => d.KPKUPiCStatusZatrudn == parametry.StatusOsob.DajKod());
             }

@@ -3339,6 +3339,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
             
             private System.Data.DataColumn columnCustSumaGodzAbs;
             
+            private System.Data.DataColumn columnKPKalenDatyRodzajDnia;
+            
             internal KPCzPEwidDataTable() {
                 this.TableName = "KPCzPEwid";
                 this.InitClass();
@@ -3522,6 +3524,12 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 }
             }
             
+            public System.Data.DataColumn KPKalenDatyRodzajDniaColumn {
+                get {
+                    return this.columnKPKalenDatyRodzajDnia;
+                }
+            }
+            
             public KPCzPEwidRow this[int index] {
                 get {
                     return ((KPCzPEwidRow)(this.Rows[index]));
@@ -3565,7 +3573,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                         decimal GodzinyPracyHarm, 
                         decimal GodzinyPrzepracowane, 
                         string CustDaneAbsWDniu, 
-                        decimal CustSumaGodzAbs) {
+                        decimal CustSumaGodzAbs, 
+                        string KPKalenDatyRodzajDnia) {
                 KPCzPEwidRow rowKPCzPEwidRow = ((KPCzPEwidRow)(this.NewRow()));
                 rowKPCzPEwidRow.ItemArray = new object[] {
                         NrEwid,
@@ -3592,7 +3601,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                         GodzinyPracyHarm,
                         GodzinyPrzepracowane,
                         CustDaneAbsWDniu,
-                        CustSumaGodzAbs};
+                        CustSumaGodzAbs,
+                        KPKalenDatyRodzajDnia};
                 this.Rows.Add(rowKPCzPEwidRow);
                 return rowKPCzPEwidRow;
             }
@@ -3633,6 +3643,7 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 this.columnGodzinyPrzepracowane = this.Columns["GodzinyPrzepracowane"];
                 this.columnCustDaneAbsWDniu = this.Columns["CustDaneAbsWDniu"];
                 this.columnCustSumaGodzAbs = this.Columns["CustSumaGodzAbs"];
+                this.columnKPKalenDatyRodzajDnia = this.Columns["KPKalenDatyRodzajDnia"];
             }
             
             private void InitClass() {
@@ -3686,6 +3697,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 this.Columns.Add(this.columnCustDaneAbsWDniu);
                 this.columnCustSumaGodzAbs = new System.Data.DataColumn("CustSumaGodzAbs", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCustSumaGodzAbs);
+                this.columnKPKalenDatyRodzajDnia = new System.Data.DataColumn("KPKalenDatyRodzajDnia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKPKalenDatyRodzajDnia);
             }
             
             public KPCzPEwidRow NewKPCzPEwidRow() {
@@ -4093,6 +4106,20 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 }
             }
             
+            public string KPKalenDatyRodzajDnia {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPCzPEwid.KPKalenDatyRodzajDniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPCzPEwid.KPKalenDatyRodzajDniaColumn] = value;
+                }
+            }
+            
             public bool IsNrEwidNull() {
                 return this.IsNull(this.tableKPCzPEwid.NrEwidColumn);
             }
@@ -4291,6 +4318,14 @@ namespace Infra.KP.Kadry.KPEKP.Model {
             
             public void SetCustSumaGodzAbsNull() {
                 this[this.tableKPCzPEwid.CustSumaGodzAbsColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKPKalenDatyRodzajDniaNull() {
+                return this.IsNull(this.tableKPCzPEwid.KPKalenDatyRodzajDniaColumn);
+            }
+            
+            public void SetKPKalenDatyRodzajDniaNull() {
+                this[this.tableKPCzPEwid.KPKalenDatyRodzajDniaColumn] = System.Convert.DBNull;
             }
         }
         
@@ -5105,6 +5140,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
             
             private System.Data.DataColumn columnGodzWybrane;
             
+            private System.Data.DataColumn columnMaxTermin;
+            
             internal KPCzPEwidOdbiorWolnegoDataTable() {
                 this.TableName = "KPCzPEwidOdbiorWolnego";
                 this.InitClass();
@@ -5204,6 +5241,12 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 }
             }
             
+            public System.Data.DataColumn MaxTerminColumn {
+                get {
+                    return this.columnMaxTermin;
+                }
+            }
+            
             public KPCzPEwidOdbiorWolnegoRow this[int index] {
                 get {
                     return ((KPCzPEwidOdbiorWolnegoRow)(this.Rows[index]));
@@ -5222,7 +5265,7 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 this.Rows.Add(row);
             }
             
-            public KPCzPEwidOdbiorWolnegoRow AddKPCzPEwidOdbiorWolnegoRow(int NrEwid, string TypUmowy, string NrUmowy, int LpZapisu, System.DateTime DataDD, short NrKal, decimal CzasPracy, decimal PrzelicznikCzasuWolnego, decimal GodzinyWolnego, short OkresR, decimal GodzWybrane) {
+            public KPCzPEwidOdbiorWolnegoRow AddKPCzPEwidOdbiorWolnegoRow(int NrEwid, string TypUmowy, string NrUmowy, int LpZapisu, System.DateTime DataDD, short NrKal, decimal CzasPracy, decimal PrzelicznikCzasuWolnego, decimal GodzinyWolnego, short OkresR, decimal GodzWybrane, System.DateTime MaxTermin) {
                 KPCzPEwidOdbiorWolnegoRow rowKPCzPEwidOdbiorWolnegoRow = ((KPCzPEwidOdbiorWolnegoRow)(this.NewRow()));
                 rowKPCzPEwidOdbiorWolnegoRow.ItemArray = new object[] {
                         NrEwid,
@@ -5235,7 +5278,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                         PrzelicznikCzasuWolnego,
                         GodzinyWolnego,
                         OkresR,
-                        GodzWybrane};
+                        GodzWybrane,
+                        MaxTermin};
                 this.Rows.Add(rowKPCzPEwidOdbiorWolnegoRow);
                 return rowKPCzPEwidOdbiorWolnegoRow;
             }
@@ -5262,6 +5306,7 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 this.columnGodzinyWolnego = this.Columns["GodzinyWolnego"];
                 this.columnOkresR = this.Columns["OkresR"];
                 this.columnGodzWybrane = this.Columns["GodzWybrane"];
+                this.columnMaxTermin = this.Columns["MaxTermin"];
             }
             
             private void InitClass() {
@@ -5287,6 +5332,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 this.Columns.Add(this.columnOkresR);
                 this.columnGodzWybrane = new System.Data.DataColumn("GodzWybrane", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnGodzWybrane);
+                this.columnMaxTermin = new System.Data.DataColumn("MaxTermin", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMaxTermin);
             }
             
             public KPCzPEwidOdbiorWolnegoRow NewKPCzPEwidOdbiorWolnegoRow() {
@@ -5498,6 +5545,20 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 }
             }
             
+            public System.DateTime MaxTermin {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPCzPEwidOdbiorWolnego.MaxTerminColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPCzPEwidOdbiorWolnego.MaxTerminColumn] = value;
+                }
+            }
+            
             public bool IsNrEwidNull() {
                 return this.IsNull(this.tableKPCzPEwidOdbiorWolnego.NrEwidColumn);
             }
@@ -5584,6 +5645,14 @@ namespace Infra.KP.Kadry.KPEKP.Model {
             
             public void SetGodzWybraneNull() {
                 this[this.tableKPCzPEwidOdbiorWolnego.GodzWybraneColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMaxTerminNull() {
+                return this.IsNull(this.tableKPCzPEwidOdbiorWolnego.MaxTerminColumn);
+            }
+            
+            public void SetMaxTerminNull() {
+                this[this.tableKPCzPEwidOdbiorWolnego.MaxTerminColumn] = System.Convert.DBNull;
             }
         }
         
@@ -6003,6 +6072,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
             
             private System.Data.DataColumn columnXKOPImie2;
             
+            private System.Data.DataColumn columnCustGodzAbsNieuspr;
+            
             internal KPCzPBilansDataTable() {
                 this.TableName = "KPCzPBilans";
                 this.InitClass();
@@ -6210,6 +6281,12 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 }
             }
             
+            public System.Data.DataColumn CustGodzAbsNieusprColumn {
+                get {
+                    return this.columnCustGodzAbsNieuspr;
+                }
+            }
+            
             public KPCzPBilansRow this[int index] {
                 get {
                     return ((KPCzPBilansRow)(this.Rows[index]));
@@ -6257,7 +6334,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                         string KPKHPKomorka, 
                         string XKOPNazwisko, 
                         string XKOPImie1, 
-                        string XKOPImie2) {
+                        string XKOPImie2, 
+                        decimal CustGodzAbsNieuspr) {
                 KPCzPBilansRow rowKPCzPBilansRow = ((KPCzPBilansRow)(this.NewRow()));
                 rowKPCzPBilansRow.ItemArray = new object[] {
                         NrEwid,
@@ -6288,7 +6366,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                         KPKHPKomorka,
                         XKOPNazwisko,
                         XKOPImie1,
-                        XKOPImie2};
+                        XKOPImie2,
+                        CustGodzAbsNieuspr};
                 this.Rows.Add(rowKPCzPBilansRow);
                 return rowKPCzPBilansRow;
             }
@@ -6333,6 +6412,7 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 this.columnXKOPNazwisko = this.Columns["XKOPNazwisko"];
                 this.columnXKOPImie1 = this.Columns["XKOPImie1"];
                 this.columnXKOPImie2 = this.Columns["XKOPImie2"];
+                this.columnCustGodzAbsNieuspr = this.Columns["CustGodzAbsNieuspr"];
             }
             
             private void InitClass() {
@@ -6394,6 +6474,8 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 this.Columns.Add(this.columnXKOPImie1);
                 this.columnXKOPImie2 = new System.Data.DataColumn("XKOPImie2", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnXKOPImie2);
+                this.columnCustGodzAbsNieuspr = new System.Data.DataColumn("CustGodzAbsNieuspr", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCustGodzAbsNieuspr);
             }
             
             public KPCzPBilansRow NewKPCzPBilansRow() {
@@ -6857,6 +6939,20 @@ namespace Infra.KP.Kadry.KPEKP.Model {
                 }
             }
             
+            public decimal CustGodzAbsNieuspr {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableKPCzPBilans.CustGodzAbsNieusprColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPCzPBilans.CustGodzAbsNieusprColumn] = value;
+                }
+            }
+            
             public bool IsNrEwidNull() {
                 return this.IsNull(this.tableKPCzPBilans.NrEwidColumn);
             }
@@ -7087,6 +7183,14 @@ namespace Infra.KP.Kadry.KPEKP.Model {
             
             public void SetXKOPImie2Null() {
                 this[this.tableKPCzPBilans.XKOPImie2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsCustGodzAbsNieusprNull() {
+                return this.IsNull(this.tableKPCzPBilans.CustGodzAbsNieusprColumn);
+            }
+            
+            public void SetCustGodzAbsNieusprNull() {
+                this[this.tableKPCzPBilans.CustGodzAbsNieusprColumn] = System.Convert.DBNull;
             }
         }
         
