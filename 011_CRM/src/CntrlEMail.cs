@@ -28,13 +28,15 @@ namespace CRM
             this.syKth = pSyKth;
         }
 
-        public static CntrlEMail DajUchwyt(Uprawnienia pUpr, string pSyslow, string pSyKth)
+        public static CntrlEMail DajUchwyt(Uprawnienia pUpr)
         {
-            return new CntrlEMail(pUpr, pSyslow, pSyKth);
+            return new CntrlEMail(pUpr, "", "");
         }        
 
         [InfraExecutable("Infra", "CRM: Wysyłka EMail")]
         [InfraPerm("CRM", "EMAIL", "WYSYLKA")]
+        public void Pokaz() { Pokaz(null); }
+
         public void Pokaz(System.Windows.Forms.IWin32Window parent)
         {
             // The same permission triple as the InfraPerm attribute. Without it only the standard

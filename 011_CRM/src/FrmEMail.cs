@@ -148,7 +148,7 @@ namespace CRM {
             }
             // The text is set even without an order; the box is hidden by default.
             this.txtZamowZlec.Text = ("Do zlecenia nr " 
-                        + cntrl.crmZlecNag.nrZlec);
+                        + cntrl.crmZlecNag?.nrZlec);
         }
         
         private void DajXNagObEwKontrah() {

@@ -55,10 +55,12 @@ namespace Infra.Tests.CRM
             });
 
             Type t = Klasa("CntrlEMail");
-            object cntrl = t.GetMethod("DajUchwyt").Invoke(null, new object[] { upr, "KTH", "K001" });
+            object cntrl = t.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            t.GetField("sySlow").SetValue(cntrl, "KTH");
+            t.GetField("syKth").SetValue(cntrl, "K001");
             t.GetField("doZlecenia").SetValue(cntrl, true);
             t.GetField("crmZlecNag").SetValue(cntrl, CRMZlecNag.DajObiekt("Z/9/2024"));
-            t.GetMethod("Pokaz").Invoke(cntrl, new object[] { null });
+            t.GetMethod("Pokaz", new[] { typeof(IWin32Window) }).Invoke(cntrl, new object[] { null });
             File.Delete(plik);
 
             Assert.Null(blad());
@@ -76,6 +78,26 @@ namespace Infra.Tests.CRM
             Assert.Equal("EMail wysłany z adresu crm@firma.example.com na adres biuro@okmet.example.com", zal["Opis"]);
             CRMZalacznikiPliki zapisany = CRMZalacznikiPliki.DajObiektPierwszy(Convert.ToInt32(zal["IdZalacznika"]));
             Assert.Equal("Oferta na okna", System.Text.Encoding.UTF8.GetString(zapisany.plik));
+        }
+
+        [Fact]
+        public void WysylkaEMail_ZMenu_KontrahentWybranyWOknieDocieraDoSerwera()
+        {
+            Func<Exception> blad = GdyOkno("FrmEMail", f =>
+            {
+                Pole<ComboBox>(f, "cbXNagObEw").SelectedValue = "KTH";
+                Pole<Infra.Formy.InfraC1Combo>(f, "cmbSyKth").SelectedIndex = 0;
+                Pole<Infra.Formy.InfraC1Combo>(f, "cmbKthMail").SelectedIndex = 0;
+                Pole<Control>(f, "txtTemat").Text = "Oferta";
+                Wywolaj(f, "btnOk_Click");
+                if (f.Visible) f.Close();
+            });
+            Uruchom("CntrlEMail", "Pokaz");
+
+            Assert.Null(blad());
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { "biuro@okmet.example.com" }, serwer.Adresaci.ToArray());
+            Assert.Contains("Subject: Oferta", serwer.Dane);
         }
     }
 }

@@ -56,5 +56,35 @@ namespace Infra.Tests.CRM
             CRMStatusyRealizacji got = CRMStatusyRealizacji.DajObiekt("GOT");
             Assert.Equal("Gotowe do odbioru|True|JAN", got.nazwa + "|" + got.czyMailPrzyStarcie + "|" + got.oper);
         }
+
+        [Fact]
+        public void StatusyOperatorow_PokazStatusyOperatorow_ZapisZmiany()
+        {
+            upr.uzytkownicy.Rows.Add("ADAM", "Użytkownik ADAM");
+            new CRMStatusyOperatora { operat = "ADAM", statusSymbol = "NOW", statusStartowy = true, dataCzas = DateTime.Now, oper = "" }.Dopisz();
+
+            string[] operatorzy = null, wejscioweAdama = null;
+            Func<Exception> blad = GdyOkno("FrmCrmStatusyOperatora", f =>
+            {
+                operatorzy = Pole<DSCRMStatusyRealizacji>(f, "ds").Operatorzy.Select(o => o.Login).ToArray();
+                // Drugi operator w siatce: jego statusy (wejściowy NOW), potem JAN może zmieniać na PRD.
+                Infra.Formy.InfraFlexGrid siatka = Pole<Infra.Formy.InfraFlexGrid>(f, "dgMain");
+                CheckedListBox wej = Pole<CheckedListBox>(f, "clbStatusyIn"), wyj = Pole<CheckedListBox>(f, "clbStatusyOut");
+                siatka.Select(siatka.Rows.Fixed + 1, 1);
+                wejscioweAdama = wej.CheckedItems.Cast<object>().Select(o => o.ToString()).ToArray();
+                siatka.Select(siatka.Rows.Fixed, 1);
+                wyj.SetItemChecked(0, false);
+                wyj.SetItemChecked(1, false);
+                f.Close();
+            });
+            Uruchom("CntrlCRMStatusyRealizacji", "PokazStatusyOperatorow");
+
+            Assert.Null(blad());
+            Assert.Equal(new[] { "JAN", "ADAM" }, operatorzy);
+            Assert.Equal(new[] { "NOW - Nowe" }, wejscioweAdama);
+            DataSet ds = new DataSet();
+            CRMStatusyOperatora.DajStatusyOperatora("JAN", "NOW", ds);
+            Assert.Equal(new[] { "PRD" }, ds.Tables[0].AsEnumerable().Select(r => r["StatusSymbol"].ToString()).ToArray());
+        }
     }
 }
