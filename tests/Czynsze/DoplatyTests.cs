@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Czynsze;
+using Xunit;
+
+namespace Infra.Tests.Czynsze
+{
+    /// <summary>
+    /// Rejestr dopłat ("Czynsze: Rejestr dopłat", CtrlCZDoplaty.PokazSlownik): dopłaty wpisane w okno
+    /// FrmCZDoplatyDM przyciskiem Dopisz; rok OD wymagany.
+    /// </summary>
+    public class DoplatyTests : CzynszeBaza
+    {
+        public DoplatyTests()
+        {
+            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, NzSlow) values ('LOK', 'K', 'Lokatorzy')");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, PlaciVAT, IdMiejscowosc, IdPocztaMiejsc) values ('LOK', 'K1', 'Kowalski', 'Jan Kowalski', 0, 0, 0), ('LOK', 'K2', 'Nowak', 'Anna Nowak', 0, 0, 0)");
+            Lokal("1", 48.50m, 1m);
+            Lokal("2", 61.25m, 1m);
+            baza.PolBezW("update CZLokatorzy set DataZasiedlenia='2020-01-01', NajemcaSySlow='LOK', NajemcaSyKth=case NrLokalu when '1' then 'K1' else 'K2' end");
+        }
+
+        static T Pole<T>(Form f, string nazwa) where T : Control
+        {
+            return (T)f.Controls.Find(nazwa, true).Single();
+        }
+
+        [Fact]
+        public void DwieDoplatyZapisane_BezRokuOdOdrzucona()
+        {
+            // Wpisy: najemca, rok OD, miesiąc OD, ilość rat, kwota raty.
+            Queue<string[]> wpisy = new Queue<string[]>(new[]
+            {
+                new[] { "K1", "2024", "3", "3", "120" },
+                new[] { "K2", "2024", "11", "4", "85" },
+                new[] { "K1", "", "6", "2", "50" }
+            });
+            List<string> bledy = new List<string>();
+            int wierszy = -1;
+            Exception wyjatek = null;
+            Form kliknieta = null;
+            int tykniec = 0;
+            Timer zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                try
+                {
+                    if (++tykniec > 300)
+                        throw new TimeoutException("okna: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => x.Name)));
+                    Form[] otwarte = Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToArray();
+                    Form komunikat = otwarte.FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+                    Form dm = otwarte.OfType<FrmCZDoplatyDM>().FirstOrDefault();
+                    Form lista = otwarte.OfType<FrmCZDoplaty>().FirstOrDefault();
+                    if (komunikat != null)
+                    {
+                        bledy.Add(string.Join("|", komunikat.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Where(p => p.FieldType == typeof(string)).Select(p => p.GetValue(komunikat))));
+                        komunikat.Close();
+                        kliknieta = null;
+                    }
+                    else if (otwarte.LastOrDefault() == kliknieta)
+                        return;
+                    else if (dm != null && wpisy.Count == 0)
+                        dm.Close();
+                    else if (dm != null)
+                    {
+                        string[] w = wpisy.Dequeue();
+                        Pole<ComboBox>(dm, "cbxSySlowNajemca").SelectedValue = "LOK";
+                        Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyNaj").WybierzKth("LOK", w[0]);
+                        Pole<Control>(dm, "tbxOdRoku").Text = w[1];
+                        Pole<Control>(dm, "tbxOdMc").Text = w[2];
+                        Pole<Control>(dm, "tbxIleRat").Text = w[3];
+                        Pole<Control>(dm, "tbxKwotaMc").Text = w[4];
+                        // Okno komunikatu otwiera się modalnie: klik poza obsługą zegara.
+                        Button ok = Pole<Button>(dm, "btnOK");
+                        kliknieta = dm;
+                        dm.BeginInvoke(new Action(ok.PerformClick));
+                    }
+                    else if (lista != null && wpisy.Count > 0)
+                    {
+                        Button dopisz = Pole<Button>(lista, "btnDopisz");
+                        kliknieta = lista;
+                        lista.BeginInvoke(new Action(dopisz.PerformClick));
+                    }
+                    else if (lista != null)
+                    {
+                        wierszy = ((BindingSource)((Infra.Formy.InfraFlexGrid)Pole<Control>(lista, "dgMain")).DataSource).Count;
+                        zegar.Stop();
+                        lista.Close();
+                    }
+                }
+                catch (Exception ex) { wyjatek = ex; zegar.Stop(); foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); }
+            };
+            // Katalog kontrahentów (zapytanie z PIVOT, którego SQLite nie czyta): lokatorzy z XSlKth.
+            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = Infra.Formy.InfraKthCombo.DostawcaKatalogu;
+            Infra.Formy.InfraKthCombo.DostawcaKatalogu = f => baza.PolDajDT_DA("select SySlow, SyKth, NaSkrKth from XSlKth").Rows.Cast<System.Data.DataRow>()
+                .Select(r => new Infra.Standardy.KatalogKth.Kontrahent { SySlow = (string)r[0], SyKth = (string)r[1], NazwaSkr = (string)r[2] }).ToArray();
+            zegar.Start();
+            try { CtrlCZDoplaty.DajUchwyt(upr).PokazSlownik(); }
+            finally { Infra.Formy.InfraKthCombo.DostawcaKatalogu = katalog; }
+            zegar.Dispose();
+
+            Assert.Null(wyjatek);
+            Assert.Single(bledy);
+            Assert.Contains("Błędny rok OD", bledy[0]);
+            Assert.Equal(2, wierszy);
+            Assert.Equal(new[] { "K1|1|2024|3|2024|5|120.00", "K2|2|2024|11|2025|2|85.00" },
+                baza.PolDajDT_DA("select SyKthLokatora, NrLokalu, RokOd, McOd, RokDo, McDo, KwotaMc from CZDoplaty order by SyKthLokatora").Rows.Cast<System.Data.DataRow>()
+                    .Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : v.ToString()))).ToArray());
+        }
+    }
+}
