@@ -23,10 +23,16 @@ namespace Infra.Tests.Czynsze
             baza.PolBezW("insert into FAParGlob(SyParam, WartoscParam) values ('FK-MDF', 'FK'), ('CZYTAJSPRZEDAWCA', 'N')");
             Lokal("1", 48.50m, 1m);
             Skladnik("CZYN", "G", 2, 4.10m);
+            // Lokator L1 słownika LOK i dzisiejsza faktura czynszu w rejestrze CZ dla list Faktura.dll.
+            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, NzSlow) values ('LOK', 'K', 'Lokatorzy')");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, PlaciVAT, IdMiejscowosc, IdPocztaMiejsc) values ('LOK', 'L1', 'Kowalski', 'Jan Kowalski', 0, 0, 0)");
+            baza.PolBezW("update CZLokatorzy set NajemcaSySlow='LOK', NajemcaSyKth='L1', NrUmowy='U/1', DataZasiedlenia='2020-01-01'");
+            baza.PolBezW("insert into FAFaktNag(RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, DataWystawienia, TerminZaplaty, PlatnikSySlow, PlatnikSyKth, PlatnikNaSkrKth, WalutaKwota, Oper, DataCzas) values ('CZ', 1, 2024, 3, @0, @0, 'LOK', 'L1', 'Kowalski', 214.76, 'JAN', @0)",
+                DateTime.Today, System.Data.DbType.DateTime, 10);
             baza.PolBezW("insert into CZDoplaty(SySlowLokatora, SyKthLokatora, KodBudynku, NrDomu, NrLokalu, RokOd, McOd, KwotaMc) values ('K', 'L1', 'B1', '1', '1', 2024, 1, 120)");
         }
 
-        /// <summary>Funkcja menu, nazwa okna, które otwiera, i najmniejsza liczba wierszy jego siatki dgMain (-1: okno bez niej).</summary>
+        /// <summary>Funkcja menu, nazwa okna, które otwiera, i najmniejsza liczba wierszy jego siatki dgMain (list Faktura.dll: grid; -1: okno bez niej).</summary>
         [Theory]
         [InlineData("CntrlCZFormyWlasnosci", "PokazSlownik", "FrmCZFormyWlasnosci", 1)]
         [InlineData("CntrlCZGrupySkladnikow", "PokazSlownik", "FrmCZGrupySkladnikow", 1)]
@@ -39,8 +45,8 @@ namespace Infra.Tests.Czynsze
         [InlineData("CntrlUstalenieWymiaruCzynszu", "PokazSlownik", "FrmCZWymiarLokatora_Start", 1)]
         [InlineData("CntrlUstalenieWymiaruCzynszu", "ObliczMcNaleznosc", "FrmObliczMcNaleznosci", -1)]
         [InlineData("CntrlUstalenieWymiaruCzynszu", "Aneksy", "FrmAneksy", -1)]
-        [InlineData("CntrlUstalenieWymiaruCzynszu", "CzynszeListaFaktur", "FrmListaFaktur", -1)]
-        [InlineData("CntrlUstalenieWymiaruCzynszu", "CzynszeListaLokatorów", "FrmListaKontrahentow", -1)]
+        [InlineData("CntrlUstalenieWymiaruCzynszu", "CzynszeListaFaktur", "FrmListaFaktur", 1)]
+        [InlineData("CntrlUstalenieWymiaruCzynszu", "CzynszeListaLokatorów", "FrmListaKontrahentow", 1)]
         [InlineData("CtrlCZDoplaty", "PokazSlownik", "FrmCZDoplaty", 1)]
         [InlineData("CtrlCZDoplaty", "Doplaty_RozliczFK", "FrmDoplaty_RozliczFK", -1)]
         [InlineData("CtrlCZDoplaty", "WydrukDoplatZaOkres", "FrmWydrukDoplat", -1)]
@@ -59,7 +65,7 @@ namespace Infra.Tests.Czynsze
                 try
                 {
                     otwarte = f.GetType().Name;
-                    Control siatka = f.Controls.Find("dgMain", true).FirstOrDefault();
+                    Control siatka = f.Controls.Find("dgMain", true).FirstOrDefault() ?? f.Controls.Find("grid", true).FirstOrDefault();
                     if (siatka is DataGridView)
                         liczba = ((DataGridView)siatka).Rows.Count;
                     else if (siatka is InfraFlexGrid)
