@@ -19,7 +19,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika {
         public BilCzPWydrukKomorkaDane[] WyliczDaneOBilansieCzasuPracyWydrukWgKomStat(ParametryWydrukuBilansu parametry, KPCzPBilansDataTable dane) {
             List<BilCzPWydrukKomorkaDane> wynik_ = new List<BilCzPWydrukKomorkaDane>();
             // The calendar number filter always applies. The status filter is skipped when
-            // StatusOsob is Brak, and the unit filter is skipped when Komorka is null. An empty
+            // StatusOsob is Wszyscy, and the unit filter is skipped when Komorka is null. An empty
             // result returns an empty array, not null.
             var poFiltrze_ = dane.Cast<KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
             // The comparison uses the status code from DajKod, so it must match how

@@ -48,7 +48,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             List<BilGodzNadlWydrukKomorkaDane> daneBilNadlWydruk = new List<BilGodzNadlWydrukKomorkaDane>();
 
             var daneBilans = dane.Cast<m.DSHarmonogramy.KPCzPBilansRow>().Where(row => row.NrKal == parametry.NrKal);
-            // StatusPoWybozZwolnieniu disables the employment status filter. Any other value keeps
+            // StatusUmowyEnum.Wszyscy disables the employment status filter. Any other value keeps
             // only rows whose status equals its code.
             if (parametry.StatusOsob != StatusUmowyEnum.Wszyscy)
                 daneBilans = daneBilans.Where(d => d.KPKUPiCStatusZatrudn == parametry.StatusOsob.DajKod());
