@@ -706,3 +706,186 @@ CREATE TABLE KPKOP (
 )
 GO
 
+
+-- Payroll base (issue 18): registers of payroll lists, their components, tax records, list templates and the
+-- FENLANIX reporting months; columns from the select/insert lists of Dziedzinowa KPWyplatyRejestr, KPWyplatySkladniki,
+-- KPPodatki, KPWyplatyWzorce(Skladniki) and OkresyObrachunkowe/Dziedzinowa.
+
+-- Rejestr list płac (KPWyplatyRejestr).
+CREATE TABLE KPWyplatyRejestr (
+    OkresO int NOT NULL,
+    RejestrLP char(1) NOT NULL,
+    RokObrach int NOT NULL,
+    McObrach int NOT NULL,
+    NrListy int NOT NULL,
+    Wzorzec varchar(20) NULL,
+    TytulListy varchar(100) NULL,
+    TerminWyp int NULL,
+    DataWyplaty datetime NULL,
+    Etap varchar(2) NULL,
+    SyWaluty varchar(3) NULL,
+    DataOtwarcia datetime NULL,
+    OperOtwiera varchar(20) NULL,
+    DataAkceptacji datetime NULL,
+    OperAkceptuje varchar(20) NULL,
+    DataZamkniecia datetime NULL,
+    OperZamyka varchar(20) NULL,
+    DataPrzekazFK datetime NULL,
+    OperPrzekazFK varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPWyplatyRejestr PRIMARY KEY (OkresO, RejestrLP, RokObrach, McObrach, NrListy)
+)
+GO
+
+-- Składniki list płac (KPWyplatySkladniki).
+CREATE TABLE KPWyplatySkladniki (
+    OkresO int NOT NULL,
+    RejestrLP char(1) NOT NULL,
+    RokObrach int NOT NULL,
+    McObrach int NOT NULL,
+    NrListy int NOT NULL,
+    IdPozycjiLP int NOT NULL,
+    NrEwid int NULL,
+    NrUmowyWyplaty varchar(20) NULL,
+    TypUmowy char(1) NULL,
+    NrUmowy varchar(20) NULL,
+    PodstDodat char(1) NULL,
+    KodSkPl varchar(20) NULL,
+    OpisPzycji varchar(100) NULL,
+    WartoscLP decimal(18,4) NULL,
+    NrAbsencji int NULL,
+    NrZasilku int NULL,
+    OkresAbsOd datetime NULL,
+    OkresAbsDo datetime NULL,
+    RokNalezny int NULL,
+    McNalezny int NULL,
+    KwartalNalezny int NULL,
+    SyWaluty varchar(3) NULL,
+    KursDoWalutyBilansowej decimal(18,4) NULL,
+    WartoscBilansowa decimal(18,4) NULL,
+    KursDoWalutyLP decimal(18,4) NULL,
+    WartoscWalutyLP decimal(18,4) NULL,
+    SymbDokPlac varchar(20) NULL,
+    NrDokumZrodlo varchar(20) NULL,
+    PochodzenieEtap varchar(2) NULL,
+    KolejnoscObliczania int NULL,
+    KolejnoscPotracania int NULL,
+    IloscDniPracy int NULL,
+    DniRobAbsencji decimal(18,4) NULL,
+    GodzRobAbsencji decimal(18,4) NULL,
+    IndeksK int NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPWyplatySkladniki PRIMARY KEY (OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP)
+)
+GO
+
+-- Zapisy podatkowe pracownika (KPPodatki).
+CREATE TABLE KPPodatki (
+    NrEwid int NOT NULL,
+    LpZapisu int NOT NULL,
+    TypPodatku char(1) NULL,
+    DataPrzychodu datetime NULL,
+    RejestrLp char(1) NULL,
+    RokObrach int NULL,
+    McObrach int NULL,
+    NrListy int NULL,
+    KodPrzych varchar(20) NULL,
+    Przychod decimal(18,4) NULL,
+    SkladkiZUS decimal(18,4) NULL,
+    KosztyUzyskania decimal(18,4) NULL,
+    SumaOdliczOdPrzych decimal(18,4) NULL,
+    SumaOdliczOdPodat decimal(18,4) NULL,
+    Ulga decimal(18,4) NULL,
+    SkladkiUZ decimal(18,4) NULL,
+    SkladkiUZOdlicz decimal(18,4) NULL,
+    PodatekPobrany decimal(18,4) NULL,
+    PodatekZaniechany decimal(18,4) NULL,
+    PodatekRozliczenie decimal(18,4) NULL,
+    KosztyKorekta decimal(18,4) NULL,
+    KosztyKategoria varchar(20) NULL,
+    UlgaKorekta decimal(18,4) NULL,
+    UlgaKategoria varchar(20) NULL,
+    StopaPodatku decimal(18,4) NULL,
+    TypZapisu char(1) NULL,
+    SyZak varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPPodatki PRIMARY KEY (NrEwid, LpZapisu)
+)
+GO
+
+-- Wzorce list płac (KPWyplatyWzorce).
+CREATE TABLE KPWyplatyWzorce (
+    WzorzecLP varchar(20) NOT NULL,
+    RejestrLP char(1) NULL,
+    TytulLP varchar(100) NULL,
+    JakZSS_typU char(1) NULL,
+    JakZSS_typS char(1) NULL,
+    JakZSA char(1) NULL,
+    JakZSE char(1) NULL,
+    JakZSP char(1) NULL,
+    JakZSR char(1) NULL,
+    JakZSZ char(1) NULL,
+    JakZSU char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPWyplatyWzorce PRIMARY KEY (WzorzecLP)
+)
+GO
+
+-- Składniki wzorców list płac (KPWyplatyWzorceSkladniki).
+CREATE TABLE KPWyplatyWzorceSkladniki (
+    WzorzecLP varchar(20) NOT NULL,
+    KodSkl varchar(20) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPWyplatyWzorceSkladniki PRIMARY KEY (WzorzecLP, KodSkl)
+)
+GO
+
+-- Miesiące sprawozdawcze modułu FENLANIX (KPOkresySprawozdawcze); miesiąc 0/0 to zapis raportów okresu.
+CREATE TABLE KPOkresySprawozdawcze (
+    OkresO int NOT NULL,
+    Rok int NOT NULL,
+    Mies int NOT NULL,
+    SymbolModulu varchar(20) NULL,
+    Status varchar(2) NULL,
+    CzyPonowneOtwarcie bit NULL,
+    Blokada bit NULL,
+    OperOtw varchar(20) NULL,
+    DataOtw datetime NULL,
+    DataOstOper datetime NULL,
+    OperZamkn varchar(20) NULL,
+    DataZamkn datetime NULL,
+    OperPonowneOtw varchar(20) NULL,
+    DataPonowneOtw datetime NULL,
+    OperBlokada varchar(20) NULL,
+    DataBlokada datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPOkresySprawozdawcze PRIMARY KEY (OkresO, Rok, Mies)
+)
+GO
+
+-- Raporty otwarcia i zamknięcia miesięcy (KPOkresySprawRaporty).
+CREATE TABLE KPOkresySprawRaporty (
+    OkresO int NOT NULL,
+    Rok int NOT NULL,
+    Mies int NOT NULL,
+    Etap varchar(2) NOT NULL,
+    LpZapisu int NOT NULL,
+    Komentarz256 varchar(256) NULL,
+    NrBledu int NULL,
+    RejestrLp char(1) NULL,
+    NrListy int NULL,
+    NrEwid int NULL,
+    NrUmowy varchar(20) NULL,
+    Nazwisko varchar(100) NULL,
+    IdPozycjiLp varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPOkresySprawRaporty PRIMARY KEY (OkresO, Rok, Mies, Etap, LpZapisu)
+)
+GO

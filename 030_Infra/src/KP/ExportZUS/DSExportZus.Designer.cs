@@ -1883,7 +1883,7 @@ namespace Infra.KP.ExportZUS {
                         int NrListy, 
                         string Wzorzec, 
                         string TytulListy, 
-                        System.DateTime TerminWyp, 
+                        int TerminWyp, 
                         System.DateTime DataWyplaty, 
                         string Etap, 
                         string SyWaluty, 
@@ -1973,7 +1973,7 @@ namespace Infra.KP.ExportZUS {
                 this.Columns.Add(this.columnWzorzec);
                 this.columnTytulListy = new System.Data.DataColumn("TytulListy", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTytulListy);
-                this.columnTerminWyp = new System.Data.DataColumn("TerminWyp", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.columnTerminWyp = new System.Data.DataColumn("TerminWyp", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTerminWyp);
                 this.columnDataWyplaty = new System.Data.DataColumn("DataWyplaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataWyplaty);
@@ -2156,10 +2156,10 @@ namespace Infra.KP.ExportZUS {
                 }
             }
             
-            public System.DateTime TerminWyp {
+            public int TerminWyp {
                 get {
                     try {
-                        return ((System.DateTime)(this[this.tableKPWyplatyRejestr.TerminWypColumn]));
+                        return ((int)(this[this.tableKPWyplatyRejestr.TerminWypColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);

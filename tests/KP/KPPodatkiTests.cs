@@ -1,0 +1,56 @@
+using System;
+using System.Data;
+using Infra.KP.Dziedzinowa;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Zapisy podatkowe pracownika 5 (KPPodatki): zaliczki z list płac w rejestrze P (styczeń, marzec, kwiecień 2024),
+    /// zapis rejestru rachunków R w lutym, zapis rozliczenia rocznego RR i zapis z roku 2023. Na nich dochód narastający,
+    /// od którego zależy próg podatkowy, i roczne sumy do rozliczenia rocznego.
+    /// </summary>
+    public class KPPodatkiTests : KPBaza
+    {
+        public KPPodatkiTests() : base()
+        {
+            Zapis(1, "2024-01-31", 'P', "A", 6000m, 822.60m, 250m, 0m, 300m);
+            Zapis(2, "2024-02-28", 'R', "A", 1000m, 0m, 200m, 0m, 80m);
+            Zapis(3, "2024-03-31", 'P', "A", 6000m, 822.60m, 250m, 100m, 300m);
+            Zapis(4, "2024-04-30", 'P', "A", 7000m, 959.70m, 250m, 0m, 400m);
+            Zapis(5, "2024-12-31", 'P', "RR", 500m, 0m, 0m, 0m, 50m);
+            Zapis(6, "2023-12-31", 'P', "A", 9000m, 0m, 250m, 0m, 700m);
+        }
+
+        private void Zapis(int lp, string data, char rejestr, string kodPrzych, decimal przychod, decimal zus, decimal koszty, decimal odlicz, decimal podatek)
+        {
+            baza.PolBezW("insert into KPPodatki(NrEwid, LpZapisu, TypPodatku, DataPrzychodu, RejestrLp, RokObrach, McObrach, NrListy, KodPrzych, Przychod, SkladkiZUS, KosztyUzyskania, SumaOdliczOdPrzych, PodatekPobrany, PodatekZaniechany, Ulga, SkladkiUZOdlicz, SumaOdliczOdPodat, KosztyKorekta, UlgaKorekta) " +
+                "values (5, @0, 'Z', @1, @2, 2024, 1, 1, @3, @4, @5, @6, @7, @8, 0, 300, 0, 0, 0, 0)",
+                lp, DbType.Int32, 4, DateTime.Parse(data), DbType.DateTime, 8, rejestr, DbType.AnsiStringFixedLength, 1,
+                kodPrzych, DbType.AnsiString, kodPrzych.Length, przychod, DbType.Currency, 8, zus, DbType.Currency, 8,
+                koszty, DbType.Currency, 8, odlicz, DbType.Currency, 8, podatek, DbType.Currency, 8);
+        }
+
+        [Fact]
+        public void DochodNarastajacy_DoMiesiacaWlacznieTylkoRejestrP()
+        {
+            // Styczeń: 6000 - 250 - 822.60; marzec dokłada 6000 - 250 - 822.60 - 100; luty (rejestr R) nie wchodzi.
+            Assert.Equal(4927.40m, KPPodatki.DajDochodRokMc(5, 2024, 2));
+            Assert.Equal(9754.80m, KPPodatki.DajDochodRokMc(5, 2024, 3));
+            Assert.Equal(0m, KPPodatki.DajDochodRokMc(5, 2025, 12));
+        }
+
+        [Fact]
+        public void SumyRoczne_ZaliczkiRokuBezRozliczeniaRocznego()
+        {
+            var s = KPPodatki.DajSumyDlaPracownikaIRoku(5, 2024);
+            // Styczeń, luty (R) , marzec, kwiecień; bez RR i bez 2023.
+            Assert.Equal(20000m, s.SKwotaPrzych);
+            Assert.Equal(950m, s.SKwotaKUP);
+            Assert.Equal(2604.90m, s.SOdliczZUS);
+            Assert.Equal(1080m, s.SPodatek);
+            Assert.Equal(1200m, s.SKwotaUlgi);
+            Assert.Equal(20000m - 950m - 2604.90m - 100m, s.SDoPodatku);
+        }
+    }
+}
