@@ -37,6 +37,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowa pracownicza (o pracę): prawo do urlopu wypoczynkowego (CntrlAbsencje)</summary>
         Pracownicza = UmowaOPrace,
         /// <summary>Umowy o pracę podstawowe (raport ruchu zatrudnienia: typ '1' z PodstDodat 'P')</summary>
-        Podstawowa = UmowaOPrace
+        Podstawowa = UmowaOPrace,
+        /// <summary>Umowa o pracę: podstawy algorytmu 8 z rejestru list płac P (CntrlKPAlgorytmy)</summary>
+        umowaOPrace = UmowaOPrace
     }
 }

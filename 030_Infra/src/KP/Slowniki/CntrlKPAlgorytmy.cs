@@ -124,7 +124,6 @@ namespace Infra.KP.Slowniki {
                     '\0', "", "",
                     '\0', "", "",
                     '\0', "", "",
-                    '\0', "", "",
                     '\0', "", "", "",
                     DateTime.Now);
                 slAlg.Dopisz();
