@@ -706,3 +706,42 @@ CREATE TABLE KPKOP (
 )
 GO
 
+
+-- XKOPRodzina: członkowie rodziny osoby z kartoteki (Dziedzinowa XKOPRodzina; e-ZLA szuka w niej dziecka po dacie urodzenia,
+-- eksport ZUS zgłasza i wyrejestrowuje członków rodziny).
+CREATE TABLE XKOPRodzina (
+    SySlow varchar(3) NOT NULL,
+    NrEwid int NOT NULL,
+    LpCzR int NOT NULL,
+    KodPokrew varchar(2) NULL,
+    Nazwisko varchar(50) NULL,
+    Imie1 varchar(30) NULL,
+    Imie2 varchar(30) NULL,
+    Pesel varchar(11) NULL,
+    NIP varchar(13) NULL,
+    DataUrodz datetime NULL,
+    TypDokum varchar(2) NULL,
+    NrDokum varchar(20) NULL,
+    InnyAdresZam bit NULL,
+    AdStKraj varchar(3) NULL,
+    AdStNrMiasta int NULL,
+    AdStNrPoczta int NULL,
+    AdStKod varchar(6) NULL,
+    AdStUlica varchar(50) NULL,
+    AdStNrDomu varchar(10) NULL,
+    AdStNrMiesz varchar(10) NULL,
+    CzyUtrzymOsUbezp char(1) NULL,
+    CzyWspGospDom char(1) NULL,
+    KodStNiepelnospr char(1) NULL,
+    DataOdNiepelnospr datetime NULL,
+    DataDoNiepelnospr datetime NULL,
+    CzyUbezpZUS bit NULL,
+    DataOdZUS datetime NULL,
+    DataDoZUS datetime NULL,
+    DataDokZglosz datetime NULL,
+    DataDokWyrej datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKOPRodzina PRIMARY KEY (SySlow, NrEwid, LpCzR)
+)
+GO

@@ -736,7 +736,7 @@ namespace Infra.GarmeTor
             if (x != null)
             {
                 // update
-                if (XSlSkPlAbs.CzyIstnieje(x.ComponentCode))
+                if (XSlSkPlAbs.CzyIstnieje(x.kodSkl))
                     x.Update();
                 else
                     x.Dopisz();

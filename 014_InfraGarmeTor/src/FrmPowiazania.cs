@@ -120,8 +120,8 @@ namespace Infra.GarmeTor
                 XSlSkPlAbs x = XSlSkPlAbs.DataRow2XSlSkPlAbs(abs.Rows[0]);
                 txtKodyChoroby.Text = x.zLAKodyChoroby ?? "";
                 txtPokrewienstwo.Text = x.zLAPokrewienstwo.HasValue ? x.zLAPokrewienstwo.Value.ToString() : "";
-                nudOdWieku.Value = x.EligibleFromAge ?? 0;
-                nudDoWieku.Value = x.EligibleToAge ?? 0;
+                nudOdWieku.Value = x.przyslugujeOdWieku ?? 0;
+                nudDoWieku.Value = x.przyslugujeDoWieku ?? 0;
                 txtOkresZasilkowy.Text = x.jakiOkresZasilkowy ?? "";
             }
             txtPowiazany[0].Text = KodPowiazany(TypPowiazania1);

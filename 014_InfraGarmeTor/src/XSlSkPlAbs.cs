@@ -11,11 +11,11 @@ namespace Infra.GarmeTor
 	[InitUpr]
 	public class XSlSkPlAbs : IKlasaDziedzinowa
 	{
-		public string ComponentCode;
+		public string kodSkl;
 		public String zLAKodyChoroby;
 		public char? zLAPokrewienstwo;
-		public int? EligibleFromAge;
-		public int? EligibleToAge;
+		public int? przyslugujeOdWieku;
+		public int? przyslugujeDoWieku;
 		public String jakiOkresZasilkowy;
 		public String oper;
 		public DateTime? dataCzas;
@@ -31,11 +31,11 @@ namespace Infra.GarmeTor
 		}
 		public XSlSkPlAbs(string kodSkl, String zLAKodyChoroby, char? zLAPokrewienstwo, int? przyslugujeOdWieku, int? przyslugujeDoWieku, String jakiOkresZasilkowy, String oper, DateTime? dataCzas)
 		{
-			this.ComponentCode = kodSkl;
+			this.kodSkl = kodSkl;
 			this.zLAKodyChoroby = zLAKodyChoroby;
 			this.zLAPokrewienstwo = zLAPokrewienstwo;
-			this.EligibleFromAge = przyslugujeOdWieku;
-			this.EligibleToAge = przyslugujeDoWieku;
+			this.przyslugujeOdWieku = przyslugujeOdWieku;
+			this.przyslugujeDoWieku = przyslugujeDoWieku;
 			this.jakiOkresZasilkowy = jakiOkresZasilkowy;
 			this.oper = oper;
 			this.dataCzas = dataCzas;
@@ -51,7 +51,7 @@ namespace Infra.GarmeTor
 			ds.Tables["XSlSkPlAbs"].PrimaryKey = new DataColumn[] { ds.Tables["XSlSkPlAbs"].Columns["KodSkl"] };
 			return ds;
 		}
-		public static XSlSkPlAbs GetByCode(string kodSkl)
+		public static XSlSkPlAbs DajObiekt(string kodSkl)
 		{
 			// Gives null when no row has this code; if several match, only the first is used.
 			DataTable dt = baza.PolDajDT_DA("select kodSkl, zLAKodyChoroby, zLAPokrewienstwo, przyslugujeOdWieku, przyslugujeDoWieku, jakiOkresZasilkowy, oper, dataCzas from XSlSkPlAbs where KodSkl=@0", (object)kodSkl ?? DBNull.Value, DbType.AnsiString, kodSkl == null ? 1 : kodSkl.Length);
@@ -70,14 +70,14 @@ namespace Infra.GarmeTor
 			// Null strings and null numbers go out as DBNull with size 1. Oper is always the
 			// current login and DataCzas the server time, so the oper and dataCzas fields are not
 			// written.
-			baza.PolBezW("insert into XSlSkPlAbs(KodSkl, ZLAKodyChoroby, ZLAPokrewienstwo, PrzyslugujeOdWieku, PrzyslugujeDoWieku, JakiOkresZasilkowy, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, GetDate())", (object)ComponentCode ?? DBNull.Value, DbType.AnsiString, ComponentCode == null ? 1 : ComponentCode.Length, (object)zLAKodyChoroby ?? DBNull.Value, DbType.AnsiString, zLAKodyChoroby == null ? 1 : zLAKodyChoroby.Length, zLAPokrewienstwo == null ? DBNull.Value : (object)zLAPokrewienstwo, DbType.StringFixedLength, zLAPokrewienstwo == null ? 1 : 1, EligibleFromAge == null ? DBNull.Value : (object)EligibleFromAge, DbType.Int16, EligibleFromAge == null ? 1 : 2, EligibleToAge == null ? DBNull.Value : (object)EligibleToAge, DbType.Int16, EligibleToAge == null ? 1 : 2, (object)jakiOkresZasilkowy ?? DBNull.Value, DbType.AnsiString, jakiOkresZasilkowy == null ? 1 : jakiOkresZasilkowy.Length, upr.Login, DbType.AnsiString, upr.Login.Length);
+			baza.PolBezW("insert into XSlSkPlAbs(KodSkl, ZLAKodyChoroby, ZLAPokrewienstwo, PrzyslugujeOdWieku, PrzyslugujeDoWieku, JakiOkresZasilkowy, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, GetDate())", (object)kodSkl ?? DBNull.Value, DbType.AnsiString, kodSkl == null ? 1 : kodSkl.Length, (object)zLAKodyChoroby ?? DBNull.Value, DbType.AnsiString, zLAKodyChoroby == null ? 1 : zLAKodyChoroby.Length, zLAPokrewienstwo == null ? DBNull.Value : (object)zLAPokrewienstwo, DbType.StringFixedLength, zLAPokrewienstwo == null ? 1 : 1, przyslugujeOdWieku == null ? DBNull.Value : (object)przyslugujeOdWieku, DbType.Int16, przyslugujeOdWieku == null ? 1 : 2, przyslugujeDoWieku == null ? DBNull.Value : (object)przyslugujeDoWieku, DbType.Int16, przyslugujeDoWieku == null ? 1 : 2, (object)jakiOkresZasilkowy ?? DBNull.Value, DbType.AnsiString, jakiOkresZasilkowy == null ? 1 : jakiOkresZasilkowy.Length, upr.Login, DbType.AnsiString, upr.Login.Length);
 			return true;
 		}
 		public bool Update()
 		{
-			// The WHERE key (@7) is the same ComponentCode written to KodSkl, so this call never
+			// The WHERE key (@7) is the same kodSkl written to KodSkl, so this call never
 			// changes an entry's key; to re-key an entry, delete it and insert it again.
-			baza.PolBezW("update XSlSkPlAbs set KodSkl=@0, ZLAKodyChoroby=@1, ZLAPokrewienstwo=@2, PrzyslugujeOdWieku=@3, PrzyslugujeDoWieku=@4, JakiOkresZasilkowy=@5, Oper=@6, DataCzas=GetDate() where KodSkl=@7", (object)ComponentCode ?? DBNull.Value, DbType.AnsiString, ComponentCode == null ? 1 : ComponentCode.Length, (object)zLAKodyChoroby ?? DBNull.Value, DbType.AnsiString, zLAKodyChoroby == null ? 1 : zLAKodyChoroby.Length, zLAPokrewienstwo == null ? DBNull.Value : (object)zLAPokrewienstwo, DbType.StringFixedLength, zLAPokrewienstwo == null ? 1 : 1, EligibleFromAge == null ? DBNull.Value : (object)EligibleFromAge, DbType.Int16, EligibleFromAge == null ? 1 : 2, EligibleToAge == null ? DBNull.Value : (object)EligibleToAge, DbType.Int16, EligibleToAge == null ? 1 : 2, (object)jakiOkresZasilkowy ?? DBNull.Value, DbType.AnsiString, jakiOkresZasilkowy == null ? 1 : jakiOkresZasilkowy.Length, upr.Login, DbType.AnsiString, upr.Login.Length, (object)ComponentCode ?? DBNull.Value, DbType.AnsiString, ComponentCode == null ? 1 : ComponentCode.Length);
+			baza.PolBezW("update XSlSkPlAbs set KodSkl=@0, ZLAKodyChoroby=@1, ZLAPokrewienstwo=@2, PrzyslugujeOdWieku=@3, PrzyslugujeDoWieku=@4, JakiOkresZasilkowy=@5, Oper=@6, DataCzas=GetDate() where KodSkl=@7", (object)kodSkl ?? DBNull.Value, DbType.AnsiString, kodSkl == null ? 1 : kodSkl.Length, (object)zLAKodyChoroby ?? DBNull.Value, DbType.AnsiString, zLAKodyChoroby == null ? 1 : zLAKodyChoroby.Length, zLAPokrewienstwo == null ? DBNull.Value : (object)zLAPokrewienstwo, DbType.StringFixedLength, zLAPokrewienstwo == null ? 1 : 1, przyslugujeOdWieku == null ? DBNull.Value : (object)przyslugujeOdWieku, DbType.Int16, przyslugujeOdWieku == null ? 1 : 2, przyslugujeDoWieku == null ? DBNull.Value : (object)przyslugujeDoWieku, DbType.Int16, przyslugujeDoWieku == null ? 1 : 2, (object)jakiOkresZasilkowy ?? DBNull.Value, DbType.AnsiString, jakiOkresZasilkowy == null ? 1 : jakiOkresZasilkowy.Length, upr.Login, DbType.AnsiString, upr.Login.Length, (object)kodSkl ?? DBNull.Value, DbType.AnsiString, kodSkl == null ? 1 : kodSkl.Length);
 			return true;
 		}
 		public bool Usun()
@@ -95,7 +95,7 @@ namespace Infra.GarmeTor
 				// deleting it, with a fresh DataCzas, inside the same transaction as the delete.
 				this.Update();
 
-				baza.PolBezW("delete from XSlSkPlAbs where KodSkl=@0 ", (object)ComponentCode ?? DBNull.Value, DbType.AnsiString, ComponentCode == null ? 1 : ComponentCode.Length);
+				baza.PolBezW("delete from XSlSkPlAbs where KodSkl=@0 ", (object)kodSkl ?? DBNull.Value, DbType.AnsiString, kodSkl == null ? 1 : kodSkl.Length);
 
 				if (t)
 				{
@@ -126,7 +126,7 @@ namespace Infra.GarmeTor
 				XSlSkPlAbs x = new XSlSkPlAbs();
 				try
 				{
-					x.ComponentCode = dr.IsNull("KodSkl") ? null : dr["KodSkl"].ToString();
+					x.kodSkl = dr.IsNull("KodSkl") ? null : dr["KodSkl"].ToString();
 				}
 				catch { }
 				try
@@ -143,12 +143,12 @@ namespace Infra.GarmeTor
 				catch { }
 				try
 				{
-					x.EligibleFromAge = dr.IsNull("PrzyslugujeOdWieku") ? (int?)null : int.Parse(dr["PrzyslugujeOdWieku"].ToString());
+					x.przyslugujeOdWieku = dr.IsNull("PrzyslugujeOdWieku") ? (int?)null : int.Parse(dr["PrzyslugujeOdWieku"].ToString());
 				}
 				catch { }
 				try
 				{
-					x.EligibleToAge = dr.IsNull("PrzyslugujeDoWieku") ? (int?)null : int.Parse(dr["PrzyslugujeDoWieku"].ToString());
+					x.przyslugujeDoWieku = dr.IsNull("PrzyslugujeDoWieku") ? (int?)null : int.Parse(dr["PrzyslugujeDoWieku"].ToString());
 				}
 				catch { }
 				try
@@ -180,7 +180,7 @@ namespace Infra.GarmeTor
 			if (x != null)
 			{
 				int i;
-				for (i = 0; i < dt.Rows.Count && dt.Rows[i]["KodSkl"].ToString() != x.ComponentCode.ToString(); i++) ;
+				for (i = 0; i < dt.Rows.Count && dt.Rows[i]["KodSkl"].ToString() != x.kodSkl.ToString(); i++) ;
 				if (i != dt.Rows.Count)
 					return i;
 				else

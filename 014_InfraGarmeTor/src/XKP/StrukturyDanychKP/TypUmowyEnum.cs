@@ -37,6 +37,9 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowa pracownicza (o pracę): prawo do urlopu wypoczynkowego (CntrlAbsencje)</summary>
         Pracownicza = UmowaOPrace,
         /// <summary>Umowy o pracę podstawowe (raport ruchu zatrudnienia: typ '1' z PodstDodat 'P')</summary>
-        Podstawowa = UmowaOPrace
+        Podstawowa = UmowaOPrace,
+        // e-ZLA (ImportZUS): the contract an absence is assigned to, employment first, then a student's mandate.
+        Umowa_o_prace = UmowaOPrace,
+        Umowa_zlecenie_stud = UmowaZlecenie
     }
 }

@@ -19,6 +19,7 @@ using Infra.GarmeTor.XKP.Dziedzinowa;
 using Infra.KP.Dziedzinowa;
 
 namespace Infra.KP.ImportZUS {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     /// <summary>
     /// Funkcje związane z oblsługa importów z ZUS dot. Świadczeń
     /// </summary>

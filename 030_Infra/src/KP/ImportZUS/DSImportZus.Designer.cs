@@ -1051,6 +1051,7 @@ namespace Infra.KP.ImportZUS {
                 this.columnSeria.AllowDBNull = false;
                 this.columnNumer.AllowDBNull = false;
                 this.columnPesel.AllowDBNull = false;
+                this.columnZarejestrowany.DefaultValue = false;
             }
             
             public KPImportZLARow NewKPImportZLARow() {

@@ -223,7 +223,7 @@ namespace Infra.KP.ImportZUS
 
 
                 var cntrlAbs = Testy.IoC.DajObiekt<ICntrlAbsencje>();
-                var umId = new GarmeTor.XKP.StrukturyDanychKP.UmowaIdentyfikator(kpImportZLA.nrEwid.Value, retKPImpZLAUm.typUmowy.DajTypUmowyKPEnum(), retKPImpZLAUm.nrUmowy);
+                var umId = new GarmeTor.XKP.StrukturyDanychKP.UmowaIdentyfikator(kpImportZLA.nrEwid.Value, KPEnumParser.DajTypUmowy(retKPImpZLAUm.typUmowy.ToString()), retKPImpZLAUm.nrUmowy);
                 var podz = new PrzedzialCzasu(odDnia, doDnia);
                 var tryb = CzasAbsencjiEnum.GodzinyCalkowite;
 
@@ -239,7 +239,7 @@ namespace Infra.KP.ImportZUS
                 }
                 // The limit year comes from the narrowed period's start, so a period that crosses
                 // a year end is checked against the limit of its first year only.
-                var wynik = cntrlAbs.SPR_ABSUP_Limit(umId, podzTmp.DataOd.Value.Year, kodAbs, tryb, podzTmp, GarmeTor.XKP.StrukturyDanychKP.TrybUdzieleniaAbsencjiEnum.EZLA, sprOpcjeRozszerzone: true);
+                var wynik = cntrlAbs.SPR_ABSUP_Limit(umId, podzTmp.DataOd.Value.Year, kodAbs, tryb, podzTmp, GarmeTor.XKP.StrukturyDanychKP.TrybUdzieleniaAbsencjiEnum.EZLA, null, true);
 
                 var poraniencODnia = false;
                 // When the limit check rejects the whole absence, a follow-up code lets the entire

@@ -22,6 +22,7 @@ using Infra.Wydruki.C1R;
 
 namespace Infra.KP.ImportZUS
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     public partial class FrmEZLA_Kwalifikowanie : Form
     {
         private Uprawnienia upr;

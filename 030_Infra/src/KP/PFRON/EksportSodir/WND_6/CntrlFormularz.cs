@@ -26,12 +26,12 @@ namespace Infra.KP.PFRON.EksportSodir.WND_6
     public class CntrlFormularz 
     {
         #region zmienne
-        private Bezpieczenstwo.Uprawnienia upr;
+        private Infra.Bezpieczenstwo.Uprawnienia upr;
 
         #endregion zmienne
 
         #region konstruktory
-        public CntrlFormularz(Bezpieczenstwo.Uprawnienia upr)
+        public CntrlFormularz(Infra.Bezpieczenstwo.Uprawnienia upr)
         {
             this.upr = upr;
         }
