@@ -153,7 +153,7 @@ namespace Infra.Tests.KPWymiana
             Assert.Equal(new[] { "Pomyślnie dopisanych pozycji: 0" }, okna);
         }
 
-        /// <summary>Dysponowanie z menu: okno pokazuje niezarejestrowane zwolnienia z bazy.</summary>
+        /// <summary>Dysponowanie z menu: okno pokazuje niezarejestrowane zwolnienia z bazy i umowę bieżącego.</summary>
         [Fact]
         public void Dysponowanie_OknoZMenu_NiezarejestrowaneZwolnienia()
         {
@@ -173,12 +173,15 @@ namespace Infra.Tests.KPWymiana
                 Infra.Formy.InfraFlexGrid grid = (Infra.Formy.InfraFlexGrid)f.Controls.Find("dgMain", true).Single();
                 for (int r = grid.Rows.Fixed; r < grid.Rows.Count; r++)
                     wiersze.Add(grid[r, "Seria"] + "|" + grid[r, "Numer"]);
+                Infra.Formy.InfraFlexGrid umowy = (Infra.Formy.InfraFlexGrid)f.Controls.Find("dgUmowy", true).Single();
+                for (int r = umowy.Rows.Fixed; r < umowy.Rows.Count; r++)
+                    wiersze.Add("umowa " + umowy[r, "NrUmowy"]);
                 f.DialogResult = DialogResult.Cancel;
             };
             okno.Start();
             CntrlImportZUS.DajUchwyt(upr).KPIMPZUS_DysponowanieZLA();
             okno.Dispose();
-            Assert.Equal(new[] { "ZY|0001" }, wiersze);
+            Assert.Equal(new[] { "ZY|0001", "umowa U1" }, wiersze);
         }
     }
 }

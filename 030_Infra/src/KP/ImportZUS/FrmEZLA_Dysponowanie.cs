@@ -27,6 +27,8 @@ namespace Infra.KP.ImportZUS
         public FrmEZLA_Dysponowanie(Uprawnienia upr_,CntrlImportZUS cntrl_)
         {
             InitializeComponent();
+            // Mono's BindingSource drops a relation DataMember set while its parent initializes: set again.
+            bdsUmowy.DataMember = "KPImportZLA_KPImportZLAUmowy";
 
             infraFormExtender1.ExtendForm();
 
