@@ -39,6 +39,9 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowy o pracę podstawowe (raport ruchu zatrudnienia: typ '1' z PodstDodat 'P')</summary>
         Podstawowa = UmowaOPrace,
         /// <summary>Umowa o pracę: podstawy algorytmu 8 z rejestru list płac P (CntrlKPAlgorytmy)</summary>
-        umowaOPrace = UmowaOPrace
+        umowaOPrace = UmowaOPrace,
+        // e-ZLA (ImportZUS): the contract an absence is assigned to, employment first, then a student's mandate.
+        Umowa_o_prace = UmowaOPrace,
+        Umowa_zlecenie_stud = UmowaZlecenie
     }
 }

@@ -4082,6 +4082,26 @@ namespace Infra.KP.ExportZUS {
             
             private System.Data.DataColumn columnZaznaczenie;
             
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnLpCzR;
+            
+            private System.Data.DataColumn columnKodPokrew;
+            
+            private System.Data.DataColumn columnNazwiskoCZR;
+            
+            private System.Data.DataColumn columnImie1CZR;
+            
+            private System.Data.DataColumn columnImie2CZR;
+            
+            private System.Data.DataColumn columnCzyUbezpZUS;
+            
+            private System.Data.DataColumn columnDataOdZUS;
+            
+            private System.Data.DataColumn columnDataDoZUS;
+            
+            private System.Data.DataColumn columnCzyUtrzymOsUbezp;
+            
             internal RetListaOsobDataTable() {
                 this.TableName = "RetListaOsob";
                 this.InitClass();
@@ -4337,6 +4357,66 @@ namespace Infra.KP.ExportZUS {
                 }
             }
             
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn LpCzRColumn {
+                get {
+                    return this.columnLpCzR;
+                }
+            }
+            
+            public System.Data.DataColumn KodPokrewColumn {
+                get {
+                    return this.columnKodPokrew;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoCZRColumn {
+                get {
+                    return this.columnNazwiskoCZR;
+                }
+            }
+            
+            public System.Data.DataColumn Imie1CZRColumn {
+                get {
+                    return this.columnImie1CZR;
+                }
+            }
+            
+            public System.Data.DataColumn Imie2CZRColumn {
+                get {
+                    return this.columnImie2CZR;
+                }
+            }
+            
+            public System.Data.DataColumn CzyUbezpZUSColumn {
+                get {
+                    return this.columnCzyUbezpZUS;
+                }
+            }
+            
+            public System.Data.DataColumn DataOdZUSColumn {
+                get {
+                    return this.columnDataOdZUS;
+                }
+            }
+            
+            public System.Data.DataColumn DataDoZUSColumn {
+                get {
+                    return this.columnDataDoZUS;
+                }
+            }
+            
+            public System.Data.DataColumn CzyUtrzymOsUbezpColumn {
+                get {
+                    return this.columnCzyUtrzymOsUbezp;
+                }
+            }
+            
             public RetListaOsobRow this[int index] {
                 get {
                     return ((RetListaOsobRow)(this.Rows[index]));
@@ -4392,7 +4472,17 @@ namespace Infra.KP.ExportZUS {
                         string Nazwisko, 
                         string Imie1, 
                         string Imie2, 
-                        bool Zaznaczenie) {
+                        bool Zaznaczenie, 
+                        string SySlow, 
+                        int LpCzR, 
+                        string KodPokrew, 
+                        string NazwiskoCZR, 
+                        string Imie1CZR, 
+                        string Imie2CZR, 
+                        bool CzyUbezpZUS, 
+                        System.DateTime DataOdZUS, 
+                        System.DateTime DataDoZUS, 
+                        string CzyUtrzymOsUbezp) {
                 RetListaOsobRow rowRetListaOsobRow = ((RetListaOsobRow)(this.NewRow()));
                 rowRetListaOsobRow.ItemArray = new object[] {
                         TypUmowy,
@@ -4431,7 +4521,17 @@ namespace Infra.KP.ExportZUS {
                         Nazwisko,
                         Imie1,
                         Imie2,
-                        Zaznaczenie};
+                        Zaznaczenie,
+                        SySlow,
+                        LpCzR,
+                        KodPokrew,
+                        NazwiskoCZR,
+                        Imie1CZR,
+                        Imie2CZR,
+                        CzyUbezpZUS,
+                        DataOdZUS,
+                        DataDoZUS,
+                        CzyUtrzymOsUbezp};
                 this.Rows.Add(rowRetListaOsobRow);
                 return rowRetListaOsobRow;
             }
@@ -4484,6 +4584,16 @@ namespace Infra.KP.ExportZUS {
                 this.columnImie1 = this.Columns["Imie1"];
                 this.columnImie2 = this.Columns["Imie2"];
                 this.columnZaznaczenie = this.Columns["Zaznaczenie"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnLpCzR = this.Columns["LpCzR"];
+                this.columnKodPokrew = this.Columns["KodPokrew"];
+                this.columnNazwiskoCZR = this.Columns["NazwiskoCZR"];
+                this.columnImie1CZR = this.Columns["Imie1CZR"];
+                this.columnImie2CZR = this.Columns["Imie2CZR"];
+                this.columnCzyUbezpZUS = this.Columns["CzyUbezpZUS"];
+                this.columnDataOdZUS = this.Columns["DataOdZUS"];
+                this.columnDataDoZUS = this.Columns["DataDoZUS"];
+                this.columnCzyUtrzymOsUbezp = this.Columns["CzyUtrzymOsUbezp"];
             }
             
             private void InitClass() {
@@ -4561,6 +4671,26 @@ namespace Infra.KP.ExportZUS {
                 this.Columns.Add(this.columnImie2);
                 this.columnZaznaczenie = new System.Data.DataColumn("Zaznaczenie", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZaznaczenie);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnLpCzR = new System.Data.DataColumn("LpCzR", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLpCzR);
+                this.columnKodPokrew = new System.Data.DataColumn("KodPokrew", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPokrew);
+                this.columnNazwiskoCZR = new System.Data.DataColumn("NazwiskoCZR", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwiskoCZR);
+                this.columnImie1CZR = new System.Data.DataColumn("Imie1CZR", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie1CZR);
+                this.columnImie2CZR = new System.Data.DataColumn("Imie2CZR", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie2CZR);
+                this.columnCzyUbezpZUS = new System.Data.DataColumn("CzyUbezpZUS", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyUbezpZUS);
+                this.columnDataOdZUS = new System.Data.DataColumn("DataOdZUS", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataOdZUS);
+                this.columnDataDoZUS = new System.Data.DataColumn("DataDoZUS", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDoZUS);
+                this.columnCzyUtrzymOsUbezp = new System.Data.DataColumn("CzyUtrzymOsUbezp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyUtrzymOsUbezp);
             }
             
             public RetListaOsobRow NewRetListaOsobRow() {
@@ -5136,6 +5266,146 @@ namespace Infra.KP.ExportZUS {
                 }
             }
             
+            public string SySlow {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.SySlowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.SySlowColumn] = value;
+                }
+            }
+            
+            public int LpCzR {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetListaOsob.LpCzRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.LpCzRColumn] = value;
+                }
+            }
+            
+            public string KodPokrew {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KodPokrewColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KodPokrewColumn] = value;
+                }
+            }
+            
+            public string NazwiskoCZR {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.NazwiskoCZRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.NazwiskoCZRColumn] = value;
+                }
+            }
+            
+            public string Imie1CZR {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.Imie1CZRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.Imie1CZRColumn] = value;
+                }
+            }
+            
+            public string Imie2CZR {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.Imie2CZRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.Imie2CZRColumn] = value;
+                }
+            }
+            
+            public bool CzyUbezpZUS {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRetListaOsob.CzyUbezpZUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.CzyUbezpZUSColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataOdZUS {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataOdZUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataOdZUSColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDoZUS {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataDoZUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataDoZUSColumn] = value;
+                }
+            }
+            
+            public string CzyUtrzymOsUbezp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.CzyUtrzymOsUbezpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.CzyUtrzymOsUbezpColumn] = value;
+                }
+            }
+            
             public bool IsTypUmowyNull() {
                 return this.IsNull(this.tableRetListaOsob.TypUmowyColumn);
             }
@@ -5430,6 +5700,86 @@ namespace Infra.KP.ExportZUS {
             
             public void SetZaznaczenieNull() {
                 this[this.tableRetListaOsob.ZaznaczenieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSySlowNull() {
+                return this.IsNull(this.tableRetListaOsob.SySlowColumn);
+            }
+            
+            public void SetSySlowNull() {
+                this[this.tableRetListaOsob.SySlowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLpCzRNull() {
+                return this.IsNull(this.tableRetListaOsob.LpCzRColumn);
+            }
+            
+            public void SetLpCzRNull() {
+                this[this.tableRetListaOsob.LpCzRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodPokrewNull() {
+                return this.IsNull(this.tableRetListaOsob.KodPokrewColumn);
+            }
+            
+            public void SetKodPokrewNull() {
+                this[this.tableRetListaOsob.KodPokrewColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwiskoCZRNull() {
+                return this.IsNull(this.tableRetListaOsob.NazwiskoCZRColumn);
+            }
+            
+            public void SetNazwiskoCZRNull() {
+                this[this.tableRetListaOsob.NazwiskoCZRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie1CZRNull() {
+                return this.IsNull(this.tableRetListaOsob.Imie1CZRColumn);
+            }
+            
+            public void SetImie1CZRNull() {
+                this[this.tableRetListaOsob.Imie1CZRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie2CZRNull() {
+                return this.IsNull(this.tableRetListaOsob.Imie2CZRColumn);
+            }
+            
+            public void SetImie2CZRNull() {
+                this[this.tableRetListaOsob.Imie2CZRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyUbezpZUSNull() {
+                return this.IsNull(this.tableRetListaOsob.CzyUbezpZUSColumn);
+            }
+            
+            public void SetCzyUbezpZUSNull() {
+                this[this.tableRetListaOsob.CzyUbezpZUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataOdZUSNull() {
+                return this.IsNull(this.tableRetListaOsob.DataOdZUSColumn);
+            }
+            
+            public void SetDataOdZUSNull() {
+                this[this.tableRetListaOsob.DataOdZUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDoZUSNull() {
+                return this.IsNull(this.tableRetListaOsob.DataDoZUSColumn);
+            }
+            
+            public void SetDataDoZUSNull() {
+                this[this.tableRetListaOsob.DataDoZUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyUtrzymOsUbezpNull() {
+                return this.IsNull(this.tableRetListaOsob.CzyUtrzymOsUbezpColumn);
+            }
+            
+            public void SetCzyUtrzymOsUbezpNull() {
+                this[this.tableRetListaOsob.CzyUtrzymOsUbezpColumn] = System.Convert.DBNull;
             }
         }
         
