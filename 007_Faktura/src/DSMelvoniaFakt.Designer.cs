@@ -40,6 +40,8 @@ namespace Faktura {
         
         private smagDataTable tablesmag;
         
+        private System.Data.DataRelation relationszakl_smag;
+        
         public DSMelvoniaFakt() {
             this.BeginInit();
             this.InitClass();
@@ -314,6 +316,7 @@ namespace Faktura {
                     this.tablesmag.InitVars();
                 }
             }
+            this.relationszakl_smag = this.Relations["szakl_smag"];
         }
         
         private void InitClass() {
@@ -341,6 +344,18 @@ namespace Faktura {
             this.Tables.Add(this.tableSRoAs);
             this.tablesmag = new smagDataTable();
             this.Tables.Add(this.tablesmag);
+            System.Data.ForeignKeyConstraint fkc;
+            fkc = new System.Data.ForeignKeyConstraint("szakl_smag", new System.Data.DataColumn[] {
+                        this.tableszakl.SyZakColumn}, new System.Data.DataColumn[] {
+                        this.tablesmag.SyZakColumn});
+            this.tablesmag.Constraints.Add(fkc);
+            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = System.Data.Rule.Cascade;
+            fkc.UpdateRule = System.Data.Rule.Cascade;
+            this.relationszakl_smag = new System.Data.DataRelation("szakl_smag", new System.Data.DataColumn[] {
+                        this.tableszakl.SyZakColumn}, new System.Data.DataColumn[] {
+                        this.tablesmag.SyZakColumn}, false);
+            this.Relations.Add(this.relationszakl_smag);
         }
         
         private bool ShouldSerializeDokOper() {
@@ -2108,6 +2123,10 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnSyZak;
+            
+            private System.Data.DataColumn columnNaZak;
+            
             internal szaklDataTable() {
                 this.TableName = "szakl";
                 this.InitClass();
@@ -2147,6 +2166,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn SyZakColumn {
+                get {
+                    return this.columnSyZak;
+                }
+            }
+            
+            public System.Data.DataColumn NaZakColumn {
+                get {
+                    return this.columnNaZak;
+                }
+            }
+            
             public szaklRow this[int index] {
                 get {
                     return ((szaklRow)(this.Rows[index]));
@@ -2165,12 +2196,19 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public szaklRow AddszaklRow(int Id) {
+            public szaklRow AddszaklRow(int Id, int SyZak, string NaZak) {
                 szaklRow rowszaklRow = ((szaklRow)(this.NewRow()));
                 rowszaklRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        SyZak,
+                        NaZak};
                 this.Rows.Add(rowszaklRow);
                 return rowszaklRow;
+            }
+            
+            public szaklRow FindBySyZak(int SyZak) {
+                return ((szaklRow)(this.Rows.Find(new object[] {
+                            SyZak})));
             }
             
             public override System.Data.DataTable Clone() {
@@ -2185,11 +2223,21 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnSyZak = this.Columns["SyZak"];
+                this.columnNaZak = this.Columns["NaZak"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyZak);
+                this.columnNaZak = new System.Data.DataColumn("NaZak", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaZak);
+                this.Constraints.Add(new System.Data.UniqueConstraint("szakl_PK", new System.Data.DataColumn[] {
+                                this.columnSyZak}, true));
+                this.columnSyZak.AllowDBNull = false;
+                this.columnSyZak.Unique = true;
             }
             
             public szaklRow NewszaklRow() {
@@ -2261,12 +2309,47 @@ namespace Faktura {
                 }
             }
             
+            public int SyZak {
+                get {
+                    return ((int)(this[this.tableszakl.SyZakColumn]));
+                }
+                set {
+                    this[this.tableszakl.SyZakColumn] = value;
+                }
+            }
+            
+            public string NaZak {
+                get {
+                    try {
+                        return ((string)(this[this.tableszakl.NaZakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableszakl.NaZakColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableszakl.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableszakl.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaZakNull() {
+                return this.IsNull(this.tableszakl.NaZakColumn);
+            }
+            
+            public void SetNaZakNull() {
+                this[this.tableszakl.NaZakColumn] = System.Convert.DBNull;
+            }
+            
+            public smagRow[] GetsmagRows() {
+                return ((smagRow[])(this.GetChildRows(this.Table.ChildRelations["szakl_smag"])));
             }
         }
         
@@ -5892,6 +5975,10 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnRoAs;
+            
+            private System.Data.DataColumn columnNaRoAs;
+            
             internal SRoAsDataTable() {
                 this.TableName = "SRoAs";
                 this.InitClass();
@@ -5931,6 +6018,18 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn RoAsColumn {
+                get {
+                    return this.columnRoAs;
+                }
+            }
+            
+            public System.Data.DataColumn NaRoAsColumn {
+                get {
+                    return this.columnNaRoAs;
+                }
+            }
+            
             public SRoAsRow this[int index] {
                 get {
                     return ((SRoAsRow)(this.Rows[index]));
@@ -5949,10 +6048,12 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public SRoAsRow AddSRoAsRow(int Id) {
+            public SRoAsRow AddSRoAsRow(int Id, string RoAs, string NaRoAs) {
                 SRoAsRow rowSRoAsRow = ((SRoAsRow)(this.NewRow()));
                 rowSRoAsRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        RoAs,
+                        NaRoAs};
                 this.Rows.Add(rowSRoAsRow);
                 return rowSRoAsRow;
             }
@@ -5969,11 +6070,17 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnRoAs = this.Columns["RoAs"];
+                this.columnNaRoAs = this.Columns["NaRoAs"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnRoAs = new System.Data.DataColumn("RoAs", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRoAs);
+                this.columnNaRoAs = new System.Data.DataColumn("NaRoAs", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaRoAs);
             }
             
             public SRoAsRow NewSRoAsRow() {
@@ -6045,12 +6152,56 @@ namespace Faktura {
                 }
             }
             
+            public string RoAs {
+                get {
+                    try {
+                        return ((string)(this[this.tableSRoAs.RoAsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSRoAs.RoAsColumn] = value;
+                }
+            }
+            
+            public string NaRoAs {
+                get {
+                    try {
+                        return ((string)(this[this.tableSRoAs.NaRoAsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSRoAs.NaRoAsColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableSRoAs.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableSRoAs.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRoAsNull() {
+                return this.IsNull(this.tableSRoAs.RoAsColumn);
+            }
+            
+            public void SetRoAsNull() {
+                this[this.tableSRoAs.RoAsColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaRoAsNull() {
+                return this.IsNull(this.tableSRoAs.NaRoAsColumn);
+            }
+            
+            public void SetNaRoAsNull() {
+                this[this.tableSRoAs.NaRoAsColumn] = System.Convert.DBNull;
             }
         }
         
@@ -6084,6 +6235,12 @@ namespace Faktura {
         public partial class smagDataTable : System.Data.TypedTableBase<smagRow> {
             
             private System.Data.DataColumn columnId;
+            
+            private System.Data.DataColumn columnSyZak;
+            
+            private System.Data.DataColumn columnSyMag;
+            
+            private System.Data.DataColumn columnNaMag;
             
             internal smagDataTable() {
                 this.TableName = "smag";
@@ -6124,6 +6281,24 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn SyZakColumn {
+                get {
+                    return this.columnSyZak;
+                }
+            }
+            
+            public System.Data.DataColumn SyMagColumn {
+                get {
+                    return this.columnSyMag;
+                }
+            }
+            
+            public System.Data.DataColumn NaMagColumn {
+                get {
+                    return this.columnNaMag;
+                }
+            }
+            
             public smagRow this[int index] {
                 get {
                     return ((smagRow)(this.Rows[index]));
@@ -6142,10 +6317,13 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public smagRow AddsmagRow(int Id) {
+            public smagRow AddsmagRow(int Id, szaklRow parentszaklRowByszakl_smag, int SyMag, string NaMag) {
                 smagRow rowsmagRow = ((smagRow)(this.NewRow()));
                 rowsmagRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        parentszaklRowByszakl_smag[1],
+                        SyMag,
+                        NaMag};
                 this.Rows.Add(rowsmagRow);
                 return rowsmagRow;
             }
@@ -6162,11 +6340,20 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnSyZak = this.Columns["SyZak"];
+                this.columnSyMag = this.Columns["SyMag"];
+                this.columnNaMag = this.Columns["NaMag"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyZak);
+                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyMag);
+                this.columnNaMag = new System.Data.DataColumn("NaMag", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaMag);
             }
             
             public smagRow NewsmagRow() {
@@ -6238,12 +6425,87 @@ namespace Faktura {
                 }
             }
             
+            public int SyZak {
+                get {
+                    try {
+                        return ((int)(this[this.tablesmag.SyZakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablesmag.SyZakColumn] = value;
+                }
+            }
+            
+            public int SyMag {
+                get {
+                    try {
+                        return ((int)(this[this.tablesmag.SyMagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablesmag.SyMagColumn] = value;
+                }
+            }
+            
+            public string NaMag {
+                get {
+                    try {
+                        return ((string)(this[this.tablesmag.NaMagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tablesmag.NaMagColumn] = value;
+                }
+            }
+            
+            public szaklRow szaklRow {
+                get {
+                    return ((szaklRow)(this.GetParentRow(this.Table.ParentRelations["szakl_smag"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["szakl_smag"]);
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tablesmag.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tablesmag.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyZakNull() {
+                return this.IsNull(this.tablesmag.SyZakColumn);
+            }
+            
+            public void SetSyZakNull() {
+                this[this.tablesmag.SyZakColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyMagNull() {
+                return this.IsNull(this.tablesmag.SyMagColumn);
+            }
+            
+            public void SetSyMagNull() {
+                this[this.tablesmag.SyMagColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaMagNull() {
+                return this.IsNull(this.tablesmag.NaMagColumn);
+            }
+            
+            public void SetNaMagNull() {
+                this[this.tablesmag.NaMagColumn] = System.Convert.DBNull;
             }
         }
         

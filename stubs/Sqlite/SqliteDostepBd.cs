@@ -29,6 +29,9 @@ namespace Infra.Bazy
         private readonly string plikBazy;
         private readonly bool plikTymczasowy;
 
+        /// <summary>Bazy dołączone (ATTACH) do każdego połączenia pod nazwą bazy: SQL Servera "Baza.dbo.Tabela" czyta się tu jako "Baza.Tabela".</summary>
+        private readonly List<SqliteDostepBd> dolaczone = new List<SqliteDostepBd>();
+
         /// <summary>Teksty SQL zastępujące procedury składowane (SQLite ich nie ma), po nazwie procedury.</summary>
         private static readonly ConcurrentDictionary<string, string> procedury = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
@@ -114,6 +117,17 @@ namespace Infra.Bazy
         public override bool CzyOtwarta()
         {
             return (cnn.State == ConnectionState.Open);
+        }
+
+        /// <summary>
+        /// Druga baza widziana z tej pod swoją nazwą (DajNazweBazy), jak druga baza tego samego SQL Servera w
+        /// zapytaniach "Baza.dbo.Tabela"; dołączana do każdego połączenia otwieranego odtąd.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public void DolaczBaze(SqliteDostepBd baza)
+        {
+            dolaczone.Add(baza);
+            ZamknijPolaczenie();
         }
 
         public override string DajNazweBazy()
@@ -833,6 +847,11 @@ namespace Infra.Bazy
                 {
                     k.CommandText = "PRAGMA foreign_keys = ON";
                     k.ExecuteNonQuery();
+                    foreach (SqliteDostepBd d in dolaczone)
+                    {
+                        k.CommandText = "ATTACH DATABASE '" + d.plikBazy.Replace("'", "''") + "' AS [" + d.DajNazweBazy() + "]";
+                        k.ExecuteNonQuery();
+                    }
                 }
             }
         }

@@ -531,7 +531,7 @@ namespace C1.Win.C1Report
             var item = new PageItem
             {
                 Bounds = box,
-                Font = f.Font ?? Font,
+                Font = (Font)f.Font ?? Font,
                 ForeColor = f.ForeColor,
                 BackColor = f.BackStyleOpaque || f.BackColor.A > 0 ? f.BackColor : Color.Transparent,
                 Border = f.BorderStyle != BorderStyleEnum.Transparent,

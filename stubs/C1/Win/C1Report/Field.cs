@@ -29,7 +29,7 @@ namespace C1.Win.C1Report
         public double MarginLeft { get; set; }
         public double MarginRight { get; set; }
         public FieldAlignEnum Align { get; set; } = FieldAlignEnum.LeftTop;
-        public Font Font { get; set; }
+        public FontHolder Font { get; set; }
         public Color ForeColor { get; set; } = Color.Black;
         public Color BackColor { get; set; } = Color.Transparent;
         public bool BackStyleOpaque { get; set; }
