@@ -26,6 +26,8 @@ namespace Faktura
         internal FrmWystawianieFakturDM(Uprawnienia pUpr, CntrlWystawianieFaktur pCntrl)
         {
             InitializeComponent();
+            // Mono's BindingSource drops a relation DataMember set while its parent initializes: set again.
+            bdsPozCennikowe.DataMember = "Cenniki_PozycjeCennika";
             upr = pUpr;
             cntrl = pCntrl;
             ifeExtender.ExtendForm();
