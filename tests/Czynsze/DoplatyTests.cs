@@ -110,5 +110,39 @@ namespace Infra.Tests.Czynsze
                 baza.PolDajDT_DA("select SyKthLokatora, NrLokalu, RokOd, McOd, RokDo, McDo, KwotaMc from CZDoplaty order by SyKthLokatora").Rows.Cast<System.Data.DataRow>()
                     .Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : v.ToString()))).ToArray());
         }
+            [Fact]
+        public void WydrukDoplatZaOkres_MiesiaceDoplatyWOkresieRazyKwota()
+        {
+            baza.PolBezW("insert into CZDoplaty(SySlowLokatora, SyKthLokatora, KodBudynku, NrDomu, NrLokalu, RokOd, McOd, RokDo, McDo, KwotaMc) values "
+                + "('LOK', 'K1', 'B1', '1', '1', 2024, 3, 2024, 5, 120), ('LOK', 'K2', 'B1', '1', '2', 2024, 10, 2025, 1, 85), ('LOK', 'K1', 'B1', '1', '1', 2023, 1, 2023, 12, 60)");
+            List<string> wiersze = new List<string>();
+            Exception wyjatek = null;
+            Timer zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == "Wydruk dopłat za okres");
+                if (f == null)
+                    return;
+                zegar.Stop();
+                try
+                {
+                    DateTimePicker[] daty = f.Controls.OfType<DateTimePicker>().ToArray();
+                    daty[0].Value = new DateTime(2024, 4, 1);
+                    daty[1].Value = new DateTime(2024, 12, 31);
+                    f.Controls.OfType<Button>().Single(b => b.Text == "Pokaż").PerformClick();
+                    foreach (System.Data.DataRowView r in (System.Data.DataView)((System.ComponentModel.IListSource)f.Controls.OfType<DataGridView>().Single().DataSource).GetList())
+                        wiersze.Add(r["Lp"] + "|" + r["Lokator"] + "|" + r["Adres"] + "|" + r["IloscMcy"] + "|" + Convert.ToDecimal(r["Wartosc"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+                }
+                catch (Exception ex) { wyjatek = ex; }
+                f.Close();
+            };
+            zegar.Start();
+            CtrlCZDoplaty.DajUchwyt(upr).WydrukDoplatZaOkres();
+            zegar.Dispose();
+
+            Assert.Null(wyjatek);
+            // Kwiecień-grudzień 2024: dopłata od października liczona za 3 miesiące okresu, dopłata do maja za 2, dopłata z 2023 pominięta.
+            Assert.Equal(new[] { "1|Nowak|Opole, Lipowa 1/2|3|255.00", "2|Kowalski|Opole, Lipowa 1/1|2|240.00" }, wiersze.ToArray());
+        }
     }
 }
