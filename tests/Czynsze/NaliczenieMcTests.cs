@@ -44,25 +44,32 @@ namespace Infra.Tests.Czynsze
                     CZWymiary.DataRow2CZWymiary(w).Dopisz();
             }
 
-            // Błędy ObliczLokatoraZaMc idą do MessageBox: zegar je zapisuje i zamyka.
+            // Naliczenie za marzec oknem funkcji menu "Obliczenie opłat za miesiąc" (zapis otwiera modalnie okno
+            // komunikatu, stąd klik poza obsługą zegara); komunikaty zapisane i zamknięte.
             List<string> okna = new List<string>();
+            bool zapisane = false;
             Timer zegar = new Timer { Interval = 100 };
             zegar.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
+                if (f is FrmObliczMcNaleznosci && !zapisane)
+                {
+                    zapisane = true;
+                    ((Infra.Formy.NumBox)f.Controls.Find("nbxRok", true).Single()).Wartosc = 2024;
+                    ((Infra.Formy.NumBox)f.Controls.Find("nbxMiesiac", true).Single()).Wartosc = 3;
+                    Button zapisz = (Button)f.Controls.Find("btnZapisz", true).Single();
+                    f.BeginInvoke(new Action(zapisz.PerformClick));
+                }
+                else if (f != null && !(f is FrmObliczMcNaleznosci))
                 {
                     okna.Add(f.Text + ": " + string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(p => p.FieldType == typeof(string)).Select(p => p.GetValue(f))));
                     f.Close();
                 }
             };
             zegar.Start();
-            foreach (string nr in new[] { "1", "2" })
-            {
-                CZLokatorzy lokator = CZLokatorzy.DajObiekt("B1", "1", nr, 1);
-                bool wynik = cntrl.ObliczLokatoraZaMc(2024, 3, new DateTime(2024, 3, 1), new DateTime(2024, 3, 15), true, "", lokator, CZLokale.GetObject("B1", "1", nr));
-                Assert.True(wynik, string.Join("; ", okna));
-            }
+            CntrlUstalenieWymiaruCzynszu.DajUchwyt(upr).ObliczMcNaleznosc();
             zegar.Dispose();
+            Assert.Contains("Funkcja została wykonana", Assert.Single(okna));
 
             DataTable nal = baza.PolDajDT_DA("select NrLokalu, WartoscNetto, WartoscBrutto from CZNaliczeniaMc where Rok=2024 and Mc=3 and KodSkladnika='CZYN' order by NrLokalu");
             Assert.Equal(new[] { "1|198.85|214.76", "2|301.35|325.46" },
