@@ -25,6 +25,8 @@ using System.Linq;
 
 namespace Infra.KP.PFRON.EksportSodir.InfDP_8
 {
+    using Narzedzia = Infra.Bazy.Narzedzia;
+    using Parametry = Infra.KP.XSDSchematy.PFRON.Sodir.Parametry;
     /// <summary>
     /// Kontroler zarządzający kodem formularza INF-DP(8) do SODiR.
     /// </summary>

@@ -19,6 +19,7 @@ using Infra.Xml;
 
 namespace Infra.KP.PFRON.EksportSodir.InfDP_9
 {
+  using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
   public class CntrlFormularz
   {
     private Uprawnienia upr;
