@@ -234,6 +234,7 @@ CREATE TABLE FKDekrety (
     NrPozycjiKs int NOT NULL,
     NrDekretu int NOT NULL,
     DekretDokNr varchar(30) NULL,
+    DekretDokDtWys datetime NULL,
     CONSTRAINT PK_FKDekrety PRIMARY KEY (OkresO, FKDekretKlucz)
 )
 GO
@@ -271,6 +272,7 @@ CREATE TABLE FKRozrachTran (
     SyRozrachTran varchar(3) NOT NULL,
     NzRozrachTran varchar(60) NULL,
     Opis varchar(255) NULL,
+    RozrachTran char(1) NULL,
     CzyZaplata bit NULL,
     Strona int NULL,
     CzyAktywna bit NULL,

@@ -130,7 +130,7 @@ namespace CRM
                 else if (this.dsWybKont.FKWyborKontDef.Count > 0)
                 {
                     dsWKont = new DSWybKont();
-                    Infra.NFK.FKWyborKontDef[] defs = Narzedzia.DataTable2Obiekt<Infra.NFK.FKWyborKontDef>(this.dsWybKont.FKWyborKontDef, Infra.NFK.FKWyborKontDef.DataRow2FKWyborKontDef);
+                    Infra.NFK.FKWyborKontDef[] defs = Infra.Bazy.Narzedzia.DataTable2Obiekt<Infra.NFK.FKWyborKontDef>(this.dsWybKont.FKWyborKontDef, Infra.NFK.FKWyborKontDef.DataRow2FKWyborKontDef);
                     this.cZarzadzanie.DajKontaWgDefinicji(CntrlXOkresy.okresFirmy.okresO,
                             defs, null, dsWKont.FKWyborKontRozwiniecie);
                 }

@@ -24,5 +24,12 @@ namespace Infra.GarmeTor
             MailAccount k = MailAccount.DajObiekt(idPoczty);
             return k == null ? null : new XNaszaPoczta(k);
         }
+
+        /// <summary>Konto z wiersza tabeli XNaszaPoczta.</summary>
+        public static new XNaszaPoczta DataRow2XNaszaPoczta(System.Data.DataRow dr)
+        {
+            MailAccount k = MailAccount.DataRow2XNaszaPoczta(dr);
+            return k == null ? null : new XNaszaPoczta(k);
+        }
     }
 }

@@ -12,15 +12,19 @@ namespace Infra.NFK
     {
         private static DostepBd baza;
 
-        public int okresO;
-        public int rok;
-        public int mies;
+        public int? okresO;
+        public int? rok;
+        public int? mies;
         public string dowodNr;
-        public int nrPozycjiKs;
-        public int nrDekretu;
+        public int? nrPozycjiKs;
+        public int? nrDekretu;
         public string zStrony;
-        public int nrPozycjiRozr;
+        public int? nrPozycjiRozr;
+        public decimal? saldoRozlWN;
+        public decimal? saldoRozlWalWN;
+        public string syWalRozl;
         public string syRozrachTran;
+        public string nrPary;
         public System.DateTime? dekretTermZapl;
         public string oper;
         public System.DateTime? dataCzas;
@@ -42,7 +46,11 @@ namespace Infra.NFK
             x.nrDekretu = System.Convert.ToInt32(dr["NrDekretu"]);
             x.zStrony = dr["ZStrony"].ToString();
             x.nrPozycjiRozr = System.Convert.ToInt32(dr["NrPozycjiRozr"]);
+            x.saldoRozlWN = dr.IsNull("SaldoRozlWN") ? (decimal?)null : System.Convert.ToDecimal(dr["SaldoRozlWN"]);
+            x.saldoRozlWalWN = dr.IsNull("SaldoRozlWalWN") ? (decimal?)null : System.Convert.ToDecimal(dr["SaldoRozlWalWN"]);
+            x.syWalRozl = dr.IsNull("SyWalRozl") ? null : dr["SyWalRozl"].ToString();
             x.syRozrachTran = dr.IsNull("SyRozrachTran") ? null : dr["SyRozrachTran"].ToString();
+            x.nrPary = dr.IsNull("NrPary") ? null : dr["NrPary"].ToString();
             x.dekretTermZapl = dr.IsNull("DekretTermZapl") ? (System.DateTime?)null : System.Convert.ToDateTime(dr["DekretTermZapl"]);
             x.oper = dr.IsNull("Oper") ? null : dr["Oper"].ToString();
             x.dataCzas = dr.IsNull("DataCzas") ? (System.DateTime?)null : System.Convert.ToDateTime(dr["DataCzas"]);
@@ -69,6 +77,22 @@ namespace Infra.NFK
         public static DataTable DajRDekretyDoRozliczenWN(int okresO, string pSySlow, string pSyKth)
         {
             return baza.PolDajDT_DA(@"select r.* from FKRDekrety r
+inner join FKDekrety d on d.OkresO = r.OkresO and d.Rok = r.Rok and d.Mies = r.Mies and d.DowodNr = r.DowodNr
+    and d.NrPozycjiKs = r.NrPozycjiKs and d.NrDekretu = r.NrDekretu
+inner join XTPKOpis tpk on tpk.OkresO = r.OkresO and tpk.Konto = d.KontoWN
+where r.OkresO = @0 and r.ZStrony = 'WN' and tpk.SySlow = @1 and tpk.Analityka = @2 and r.SaldoRozlWN - r.SaldoRozlMA <> 0
+order by r.DekretTermZapl",
+                new object[] { okresO, DbType.Int16, 2, pSySlow, DbType.AnsiString, pSySlow.Length, pSyKth, DbType.AnsiString, pSyKth.Length });
+        }
+
+        /// <summary>
+        /// Rozrachunki strony WN kontrahenta w okresie, które czekają na rozliczenie stroną MA (zapłatą): dekrety, których
+        /// konto WN ma analitykę pSyKth słownika pSySlow, z saldem WN - MA różnym od zera, według terminu zapłaty; z kontem
+        /// WN dekretu w kolumnie Konto.
+        /// </summary>
+        public static DataTable DajRDekretyDoRozliczenMA(int okresO, string pSySlow, string pSyKth)
+        {
+            return baza.PolDajDT_DA(@"select r.*, d.KontoWN as Konto from FKRDekrety r
 inner join FKDekrety d on d.OkresO = r.OkresO and d.Rok = r.Rok and d.Mies = r.Mies and d.DowodNr = r.DowodNr
     and d.NrPozycjiKs = r.NrPozycjiKs and d.NrDekretu = r.NrDekretu
 inner join XTPKOpis tpk on tpk.OkresO = r.OkresO and tpk.Konto = d.KontoWN

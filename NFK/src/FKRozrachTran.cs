@@ -10,7 +10,11 @@ namespace Infra.NFK
 	{
 		private static DostepBd baza;
 
+		public string syRozrachTran;
 		public string nzRozrachTran;
+		/// <summary>Rodzaj transakcji: 'N' należności, 'Z' zobowiązania.</summary>
+		public char? rozrachTran;
+		public bool? rozrachZaplata;
 
 		public static void SetBaza(DostepBd baza1)
 		{
@@ -26,6 +30,24 @@ namespace Infra.NFK
 				return null;
 			FKRozrachTran x = new FKRozrachTran();
 			x.nzRozrachTran = dt.Rows[0].IsNull("NzRozrachTran") ? null : dt.Rows[0]["NzRozrachTran"].ToString();
+			return x;
+		}
+
+		/// <summary>Transakcje rozrachunkowe bieżącego okresu firmy w tabeli "FKRozrachTran".</summary>
+		public static DataSet DajWszystko(DataSet ds)
+		{
+			baza.PolDajDS_DA("select OkresO, SyRozrachTran, NzRozrachTran, RozrachTran, CzyZaplata from FKRozrachTran where OkresO=@0 order by SyRozrachTran",
+				"FKRozrachTran", ds, Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO, DbType.Int16, 2);
+			return ds;
+		}
+
+		public static FKRozrachTran DataRow2FKRozrachTran(DataRow dr)
+		{
+			FKRozrachTran x = new FKRozrachTran();
+			x.syRozrachTran = dr["SyRozrachTran"].ToString();
+			x.nzRozrachTran = dr.IsNull("NzRozrachTran") ? null : dr["NzRozrachTran"].ToString();
+			x.rozrachTran = dr.IsNull("RozrachTran") ? (char?)null : dr["RozrachTran"].ToString()[0];
+			x.rozrachZaplata = dr.IsNull("CzyZaplata") ? (bool?)null : System.Convert.ToBoolean(dr["CzyZaplata"]);
 			return x;
 		}
 

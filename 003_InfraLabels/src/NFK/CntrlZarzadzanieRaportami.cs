@@ -77,6 +77,58 @@ namespace Infra.NFK.ZarzadzanieRaportami
             }
         }
 
+        /// <summary>Konta planu kont okresu, które wybiera zapisany wybór kont (symbol, operator), do tabeli rozwinięcia.</summary>
+        public void DajKontaWgDefinicji(int okresO, string symbol, string operator_, Infra.Standardy.IRaportPostepu reporter, DSWybKont.FKWyborKontRozwiniecieDataTable wynik)
+        {
+            DataTable dt = Baza.PolDajDT_DA("select OkresO, Operator, WyborKontSymbDef, WyborKontLpDef, WyborKontRodzDef, WyborKontDzialanie, WyborKontKluczMaska, WyborKontPrzedzOd, WyborKontPrzedzDo, WyborKontKontoZTpk, OperZaloz, DataCzasZaloz, Oper, DataCzas from FKWyborKontDef where OkresO=@0 and Operator=@1 and WyborKontSymbDef=@2 order by WyborKontLpDef",
+                new object[] { okresO, DbType.Int16, 2, operator_ ?? "", DbType.AnsiString, Math.Max(1, (operator_ ?? "").Length), symbol ?? "", DbType.AnsiString, Math.Max(1, (symbol ?? "").Length) });
+            DajKontaWgDefinicji(okresO, Infra.Bazy.Narzedzia.DataTable2Obiekt<FKWyborKontDef>(dt, FKWyborKontDef.DataRow2FKWyborKontDef), reporter, wynik);
+        }
+
+        /// <summary>
+        /// Konta planu kont okresu wybrane wierszami definicji w kolejności Lp: '+' dołącza, '-' wyłącza konta, które
+        /// pasują do maski ('M': '?' jeden dowolny znak, '*' dowolny ciąg), leżą w przedziale od-do ('P') albo są kontem
+        /// z planu kont lub jego analityką ('T').
+        /// </summary>
+        public void DajKontaWgDefinicji(int okresO, FKWyborKontDef[] definicje, Infra.Standardy.IRaportPostepu reporter, DSWybKont.FKWyborKontRozwiniecieDataTable wynik)
+        {
+            DataTable konta = Baza.PolDajDT_DA("select Konto, NzKonta, Ksiegowalny from XTPKOpis where OkresO=@0 order by Konto",
+                new object[] { okresO, DbType.Int16, 2 });
+            var wybrane = new System.Collections.Generic.List<DataRow>();
+            Infra.Standardy.RaportPostepuRozszerzenia.RaportPoczatekPracyEx(reporter, definicje.Length);
+            foreach (FKWyborKontDef d in System.Linq.Enumerable.OrderBy(definicje, x => x.wyborKontLpDef))
+            {
+                foreach (DataRow k in konta.Rows)
+                {
+                    if (!PasujeDoDefinicji(k["Konto"].ToString(), d))
+                        continue;
+                    if (d.wyborKontDzialanie == '-')
+                        wybrane.Remove(k);
+                    else if (!wybrane.Contains(k))
+                        wybrane.Add(k);
+                }
+                Infra.Standardy.RaportPostepuRozszerzenia.RaportPostepEx(reporter, 1);
+            }
+            foreach (DataRow k in wybrane)
+                wynik.AddFKWyborKontRozwiniecieRow(k["Konto"].ToString(), k["Konto"].ToString(), k["NzKonta"].ToString(), !k.IsNull("Ksiegowalny") && Convert.ToBoolean(k["Ksiegowalny"]));
+            Infra.Standardy.RaportPostepuRozszerzenia.RaportKoniecPracyEx(reporter);
+        }
+
+        private static bool PasujeDoDefinicji(string konto, FKWyborKontDef d)
+        {
+            switch (d.wyborKontRodzDef)
+            {
+                case 'M':
+                    return System.Text.RegularExpressions.Regex.IsMatch(konto, "^" + System.Text.RegularExpressions.Regex.Escape(d.wyborKontKluczMaska ?? "").Replace("\\*", ".*").Replace("\\?", ".") + "$");
+                case 'P':
+                    return string.CompareOrdinal(konto, d.wyborKontPrzedzOd ?? "") >= 0 && string.CompareOrdinal(konto, d.wyborKontPrzedzDo ?? "") <= 0;
+                case 'T':
+                    return konto == d.wyborKontKontoZTPK || konto.StartsWith((d.wyborKontKontoZTPK ?? "") + "-");
+                default:
+                    return false;
+            }
+        }
+
         #endregion
 
         #region wybór dokumentów

@@ -26,6 +26,8 @@ namespace Infra.NFK.ZarzadzanieRaportami {
         
         private FKWyborKontDefDataTable tableFKWyborKontDef;
         
+        private FKWyborKontRozwiniecieDataTable tableFKWyborKontRozwiniecie;
+        
         public DSWybKont() {
             this.BeginInit();
             this.InitClass();
@@ -53,6 +55,9 @@ namespace Infra.NFK.ZarzadzanieRaportami {
                 }
                 if ((ds.Tables["FKWyborKontDef"] != null)) {
                     this.Tables.Add(new FKWyborKontDefDataTable(ds.Tables["FKWyborKontDef"]));
+                }
+                if ((ds.Tables["FKWyborKontRozwiniecie"] != null)) {
+                    this.Tables.Add(new FKWyborKontRozwiniecieDataTable(ds.Tables["FKWyborKontRozwiniecie"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -87,6 +92,14 @@ namespace Infra.NFK.ZarzadzanieRaportami {
         public FKWyborKontDefDataTable FKWyborKontDef {
             get {
                 return this.tableFKWyborKontDef;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FKWyborKontRozwiniecieDataTable FKWyborKontRozwiniecie {
+            get {
+                return this.tableFKWyborKontRozwiniecie;
             }
         }
         
@@ -130,6 +143,9 @@ namespace Infra.NFK.ZarzadzanieRaportami {
             if ((ds.Tables["FKWyborKontDef"] != null)) {
                 this.Tables.Add(new FKWyborKontDefDataTable(ds.Tables["FKWyborKontDef"]));
             }
+            if ((ds.Tables["FKWyborKontRozwiniecie"] != null)) {
+                this.Tables.Add(new FKWyborKontRozwiniecieDataTable(ds.Tables["FKWyborKontRozwiniecie"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -160,6 +176,12 @@ namespace Infra.NFK.ZarzadzanieRaportami {
                     this.tableFKWyborKontDef.InitVars();
                 }
             }
+            this.tableFKWyborKontRozwiniecie = ((FKWyborKontRozwiniecieDataTable)(this.Tables["FKWyborKontRozwiniecie"]));
+            if ((initTable == true)) {
+                if ((this.tableFKWyborKontRozwiniecie != null)) {
+                    this.tableFKWyborKontRozwiniecie.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -173,6 +195,8 @@ namespace Infra.NFK.ZarzadzanieRaportami {
             this.Tables.Add(this.tableFKWyborKontWyk);
             this.tableFKWyborKontDef = new FKWyborKontDefDataTable();
             this.Tables.Add(this.tableFKWyborKontDef);
+            this.tableFKWyborKontRozwiniecie = new FKWyborKontRozwiniecieDataTable();
+            this.Tables.Add(this.tableFKWyborKontRozwiniecie);
         }
         
         private bool ShouldSerializeFKWyborKontWyk() {
@@ -180,6 +204,10 @@ namespace Infra.NFK.ZarzadzanieRaportami {
         }
         
         private bool ShouldSerializeFKWyborKontDef() {
+            return false;
+        }
+        
+        private bool ShouldSerializeFKWyborKontRozwiniecie() {
             return false;
         }
         
@@ -192,6 +220,8 @@ namespace Infra.NFK.ZarzadzanieRaportami {
         public delegate void FKWyborKontWykRowChangeEventHandler(object sender, FKWyborKontWykRowChangeEvent e);
         
         public delegate void FKWyborKontDefRowChangeEventHandler(object sender, FKWyborKontDefRowChangeEvent e);
+        
+        public delegate void FKWyborKontRozwiniecieRowChangeEventHandler(object sender, FKWyborKontRozwiniecieRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1306,6 +1336,277 @@ namespace Infra.NFK.ZarzadzanieRaportami {
             }
             
             public FKWyborKontDefRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FKWyborKontRozwiniecieDataTable : System.Data.TypedTableBase<FKWyborKontRozwiniecieRow> {
+            
+            private System.Data.DataColumn columnKontoTPK;
+            
+            private System.Data.DataColumn columnKontoPrezentacja;
+            
+            private System.Data.DataColumn columnNzKonta;
+            
+            private System.Data.DataColumn columnKsiegowalny;
+            
+            internal FKWyborKontRozwiniecieDataTable() {
+                this.TableName = "FKWyborKontRozwiniecie";
+                this.InitClass();
+            }
+            
+            protected FKWyborKontRozwiniecieDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal FKWyborKontRozwiniecieDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn KontoTPKColumn {
+                get {
+                    return this.columnKontoTPK;
+                }
+            }
+            
+            public System.Data.DataColumn KontoPrezentacjaColumn {
+                get {
+                    return this.columnKontoPrezentacja;
+                }
+            }
+            
+            public System.Data.DataColumn NzKontaColumn {
+                get {
+                    return this.columnNzKonta;
+                }
+            }
+            
+            public System.Data.DataColumn KsiegowalnyColumn {
+                get {
+                    return this.columnKsiegowalny;
+                }
+            }
+            
+            public FKWyborKontRozwiniecieRow this[int index] {
+                get {
+                    return ((FKWyborKontRozwiniecieRow)(this.Rows[index]));
+                }
+            }
+            
+            public event FKWyborKontRozwiniecieRowChangeEventHandler FKWyborKontRozwiniecieRowChanged;
+            
+            public event FKWyborKontRozwiniecieRowChangeEventHandler FKWyborKontRozwiniecieRowChanging;
+            
+            public event FKWyborKontRozwiniecieRowChangeEventHandler FKWyborKontRozwiniecieRowDeleted;
+            
+            public event FKWyborKontRozwiniecieRowChangeEventHandler FKWyborKontRozwiniecieRowDeleting;
+            
+            public void AddFKWyborKontRozwiniecieRow(FKWyborKontRozwiniecieRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public FKWyborKontRozwiniecieRow AddFKWyborKontRozwiniecieRow(string KontoTPK, string KontoPrezentacja, string NzKonta, bool Ksiegowalny) {
+                FKWyborKontRozwiniecieRow rowFKWyborKontRozwiniecieRow = ((FKWyborKontRozwiniecieRow)(this.NewRow()));
+                rowFKWyborKontRozwiniecieRow.ItemArray = new object[] {
+                        KontoTPK,
+                        KontoPrezentacja,
+                        NzKonta,
+                        Ksiegowalny};
+                this.Rows.Add(rowFKWyborKontRozwiniecieRow);
+                return rowFKWyborKontRozwiniecieRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                FKWyborKontRozwiniecieDataTable cln = ((FKWyborKontRozwiniecieDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new FKWyborKontRozwiniecieDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnKontoTPK = this.Columns["KontoTPK"];
+                this.columnKontoPrezentacja = this.Columns["KontoPrezentacja"];
+                this.columnNzKonta = this.Columns["NzKonta"];
+                this.columnKsiegowalny = this.Columns["Ksiegowalny"];
+            }
+            
+            private void InitClass() {
+                this.columnKontoTPK = new System.Data.DataColumn("KontoTPK", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKontoTPK);
+                this.columnKontoPrezentacja = new System.Data.DataColumn("KontoPrezentacja", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKontoPrezentacja);
+                this.columnNzKonta = new System.Data.DataColumn("NzKonta", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNzKonta);
+                this.columnKsiegowalny = new System.Data.DataColumn("Ksiegowalny", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKsiegowalny);
+                this.columnKontoTPK.AllowDBNull = false;
+                this.columnKsiegowalny.AllowDBNull = false;
+            }
+            
+            public FKWyborKontRozwiniecieRow NewFKWyborKontRozwiniecieRow() {
+                return ((FKWyborKontRozwiniecieRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new FKWyborKontRozwiniecieRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(FKWyborKontRozwiniecieRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FKWyborKontRozwiniecieRowChanged != null)) {
+                    this.FKWyborKontRozwiniecieRowChanged(this, new FKWyborKontRozwiniecieRowChangeEvent(((FKWyborKontRozwiniecieRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FKWyborKontRozwiniecieRowChanging != null)) {
+                    this.FKWyborKontRozwiniecieRowChanging(this, new FKWyborKontRozwiniecieRowChangeEvent(((FKWyborKontRozwiniecieRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FKWyborKontRozwiniecieRowDeleted != null)) {
+                    this.FKWyborKontRozwiniecieRowDeleted(this, new FKWyborKontRozwiniecieRowChangeEvent(((FKWyborKontRozwiniecieRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FKWyborKontRozwiniecieRowDeleting != null)) {
+                    this.FKWyborKontRozwiniecieRowDeleting(this, new FKWyborKontRozwiniecieRowChangeEvent(((FKWyborKontRozwiniecieRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveFKWyborKontRozwiniecieRow(FKWyborKontRozwiniecieRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class FKWyborKontRozwiniecieRow : System.Data.DataRow {
+            
+            private FKWyborKontRozwiniecieDataTable tableFKWyborKontRozwiniecie;
+            
+            internal FKWyborKontRozwiniecieRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableFKWyborKontRozwiniecie = ((FKWyborKontRozwiniecieDataTable)(this.Table));
+            }
+            
+            public string KontoTPK {
+                get {
+                    return ((string)(this[this.tableFKWyborKontRozwiniecie.KontoTPKColumn]));
+                }
+                set {
+                    this[this.tableFKWyborKontRozwiniecie.KontoTPKColumn] = value;
+                }
+            }
+            
+            public string KontoPrezentacja {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKWyborKontRozwiniecie.KontoPrezentacjaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKWyborKontRozwiniecie.KontoPrezentacjaColumn] = value;
+                }
+            }
+            
+            public string NzKonta {
+                get {
+                    try {
+                        return ((string)(this[this.tableFKWyborKontRozwiniecie.NzKontaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKWyborKontRozwiniecie.NzKontaColumn] = value;
+                }
+            }
+            
+            public bool Ksiegowalny {
+                get {
+                    return ((bool)(this[this.tableFKWyborKontRozwiniecie.KsiegowalnyColumn]));
+                }
+                set {
+                    this[this.tableFKWyborKontRozwiniecie.KsiegowalnyColumn] = value;
+                }
+            }
+            
+            public bool IsKontoPrezentacjaNull() {
+                return this.IsNull(this.tableFKWyborKontRozwiniecie.KontoPrezentacjaColumn);
+            }
+            
+            public void SetKontoPrezentacjaNull() {
+                this[this.tableFKWyborKontRozwiniecie.KontoPrezentacjaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNzKontaNull() {
+                return this.IsNull(this.tableFKWyborKontRozwiniecie.NzKontaColumn);
+            }
+            
+            public void SetNzKontaNull() {
+                this[this.tableFKWyborKontRozwiniecie.NzKontaColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class FKWyborKontRozwiniecieRowChangeEvent : System.EventArgs {
+            
+            private FKWyborKontRozwiniecieRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public FKWyborKontRozwiniecieRowChangeEvent(FKWyborKontRozwiniecieRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public FKWyborKontRozwiniecieRow Row {
                 get {
                     return this.eventRow;
                 }
