@@ -736,3 +736,20 @@ BEGIN
     RETURN ((select CASE WHEN fkd.WskRaty=1 AND fkd.KwotaRaty IS NOT NULL THEN fkd.KwotaRaty WHEN fkd.WskSad=1 AND fkd.KwotaSad IS NOT NULL THEN fkd.KwotaSad WHEN fkd.WskGITD=1 AND fkd.KwotaGITD IS NOT NULL THEN fkd.KwotaGITD ELSE fkd.KwotaDecyzji END from MDTDecyzje fkd where fkd.NrDec=@NrDec))
 END
 GO
+
+-- I dla decyzji ważenia (tabele z końcówką W), które woła zapytanie okna decyzji ważenia.
+CREATE FUNCTION dbo.MDTDecZaplaconoW (@NrDec varchar(128))
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select COALESCE((select sum(fzws.Naleznosc) from MDTWplatySzczegolyW fzws where fzws.NrDec=fzd.NrDec and fzws.RodzWplaty in ('G', 'R', 'U', '1', '3')), 0) + COALESCE((select sum(fzw.ProwizjaBankowa) from MDTWplatyW fzw where fzw.NrDec=fzd.NrDec), 0) from MDTDecyzjeW fzd where fzd.NrDec=@NrDec))
+END
+GO
+
+CREATE FUNCTION dbo.MDTDecAktualnaKwotaW (@NrDec varchar(128))
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select CASE WHEN fkd.WskRaty=1 AND fkd.KwotaRaty IS NOT NULL THEN fkd.KwotaRaty WHEN fkd.WskSad=1 AND fkd.KwotaSad IS NOT NULL THEN fkd.KwotaSad WHEN fkd.WskGITD=1 AND fkd.KwotaGITD IS NOT NULL THEN fkd.KwotaGITD ELSE fkd.KwotaDecyzji END from MDTDecyzjeW fkd where fkd.NrDec=@NrDec))
+END
+GO

@@ -11,6 +11,7 @@ using Infra.Decyzje;
 using Wydruki.Prezentacja;
 namespace Infra.Mandaty
 {
+    using Wydruki = global::Wydruki;
     public partial class FrmUpomNiedWWydruk : Form {
         private Uprawnienia upr;
         private CntrlMDTUpomnieniaW cntrl;

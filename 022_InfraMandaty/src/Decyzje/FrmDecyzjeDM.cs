@@ -838,7 +838,7 @@ namespace Infra.Mandaty.Decyzje
             if (this.dtpDataOtrz.Value.Year > 1900)
             {
                 this.dtpTermPlat.Value = CntrlSpecjalne.COVID19TermPlat(this.dtpDataOtrz.Value, CntrlSpecjalne.TypDec.GITD,
-                    CntrlSpecjalne.TypTerm.GITD, Convert.ToInt32(this.pskDluznik.Text));
+                    CntrlSpecjalne.TypTerm.WITD, Convert.ToInt32(this.pskDluznik.Text));
             }
 		}
 

@@ -26,6 +26,8 @@ namespace Infra.Mandaty.DecyzjeW {
         
         private MDTZarzDrogDataTable tableMDTZarzDrog;
         
+        private MDTRatyWDataTable tableMDTRatyW;
+        
         private SumyDataTable tableSumy;
         
         public DSDecyzjeW() {
@@ -55,6 +57,9 @@ namespace Infra.Mandaty.DecyzjeW {
                 }
                 if ((ds.Tables["MDTZarzDrog"] != null)) {
                     this.Tables.Add(new MDTZarzDrogDataTable(ds.Tables["MDTZarzDrog"]));
+                }
+                if ((ds.Tables["MDTRatyW"] != null)) {
+                    this.Tables.Add(new MDTRatyWDataTable(ds.Tables["MDTRatyW"]));
                 }
                 if ((ds.Tables["Sumy"] != null)) {
                     this.Tables.Add(new SumyDataTable(ds.Tables["Sumy"]));
@@ -92,6 +97,14 @@ namespace Infra.Mandaty.DecyzjeW {
         public MDTZarzDrogDataTable MDTZarzDrog {
             get {
                 return this.tableMDTZarzDrog;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public MDTRatyWDataTable MDTRatyW {
+            get {
+                return this.tableMDTRatyW;
             }
         }
         
@@ -143,6 +156,9 @@ namespace Infra.Mandaty.DecyzjeW {
             if ((ds.Tables["MDTZarzDrog"] != null)) {
                 this.Tables.Add(new MDTZarzDrogDataTable(ds.Tables["MDTZarzDrog"]));
             }
+            if ((ds.Tables["MDTRatyW"] != null)) {
+                this.Tables.Add(new MDTRatyWDataTable(ds.Tables["MDTRatyW"]));
+            }
             if ((ds.Tables["Sumy"] != null)) {
                 this.Tables.Add(new SumyDataTable(ds.Tables["Sumy"]));
             }
@@ -176,6 +192,12 @@ namespace Infra.Mandaty.DecyzjeW {
                     this.tableMDTZarzDrog.InitVars();
                 }
             }
+            this.tableMDTRatyW = ((MDTRatyWDataTable)(this.Tables["MDTRatyW"]));
+            if ((initTable == true)) {
+                if ((this.tableMDTRatyW != null)) {
+                    this.tableMDTRatyW.InitVars();
+                }
+            }
             this.tableSumy = ((SumyDataTable)(this.Tables["Sumy"]));
             if ((initTable == true)) {
                 if ((this.tableSumy != null)) {
@@ -195,6 +217,8 @@ namespace Infra.Mandaty.DecyzjeW {
             this.Tables.Add(this.tableMDTDecyzjeW);
             this.tableMDTZarzDrog = new MDTZarzDrogDataTable();
             this.Tables.Add(this.tableMDTZarzDrog);
+            this.tableMDTRatyW = new MDTRatyWDataTable();
+            this.Tables.Add(this.tableMDTRatyW);
             this.tableSumy = new SumyDataTable();
             this.Tables.Add(this.tableSumy);
         }
@@ -204,6 +228,10 @@ namespace Infra.Mandaty.DecyzjeW {
         }
         
         private bool ShouldSerializeMDTZarzDrog() {
+            return false;
+        }
+        
+        private bool ShouldSerializeMDTRatyW() {
             return false;
         }
         
@@ -220,6 +248,8 @@ namespace Infra.Mandaty.DecyzjeW {
         public delegate void MDTDecyzjeWRowChangeEventHandler(object sender, MDTDecyzjeWRowChangeEvent e);
         
         public delegate void MDTZarzDrogRowChangeEventHandler(object sender, MDTZarzDrogRowChangeEvent e);
+        
+        public delegate void MDTRatyWRowChangeEventHandler(object sender, MDTRatyWRowChangeEvent e);
         
         public delegate void SumyRowChangeEventHandler(object sender, SumyRowChangeEvent e);
         
@@ -314,6 +344,40 @@ namespace Infra.Mandaty.DecyzjeW {
             private System.Data.DataColumn columnDluznikNazwa;
             
             private System.Data.DataColumn columnDoZaplaty;
+            
+            private System.Data.DataColumn columnWybrana;
+            
+            private System.Data.DataColumn columnUpomnienie;
+            
+            private System.Data.DataColumn columnKwotaDecyzjiAkt;
+            
+            private System.Data.DataColumn columnZaplacono;
+            
+            private System.Data.DataColumn columnZaplaconoDecyzji;
+            
+            private System.Data.DataColumn columnZaplaconoOplKom;
+            
+            private System.Data.DataColumn columnOpKomDec;
+            
+            private System.Data.DataColumn columnOpKomOds;
+            
+            private System.Data.DataColumn columnOpKomUpom;
+            
+            private System.Data.DataColumn columnZaplaconoPrBank;
+            
+            private System.Data.DataColumn columnZaplaconoUpomnienia;
+            
+            private System.Data.DataColumn columnZaplaconoOdsetki;
+            
+            private System.Data.DataColumn columnZaplaconoBezRat;
+            
+            private System.Data.DataColumn columnZaplaconoWRatach;
+            
+            private System.Data.DataColumn columnZaplaconoNadplaty;
+            
+            private System.Data.DataColumn columnSumaRat;
+            
+            private System.Data.DataColumn columnZarzDrogiOpis;
             
             internal MDTDecyzjeWDataTable() {
                 this.TableName = "MDTDecyzjeW";
@@ -612,6 +676,108 @@ namespace Infra.Mandaty.DecyzjeW {
                 }
             }
             
+            public System.Data.DataColumn WybranaColumn {
+                get {
+                    return this.columnWybrana;
+                }
+            }
+            
+            public System.Data.DataColumn UpomnienieColumn {
+                get {
+                    return this.columnUpomnienie;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaDecyzjiAktColumn {
+                get {
+                    return this.columnKwotaDecyzjiAkt;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoColumn {
+                get {
+                    return this.columnZaplacono;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoDecyzjiColumn {
+                get {
+                    return this.columnZaplaconoDecyzji;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOplKomColumn {
+                get {
+                    return this.columnZaplaconoOplKom;
+                }
+            }
+            
+            public System.Data.DataColumn OpKomDecColumn {
+                get {
+                    return this.columnOpKomDec;
+                }
+            }
+            
+            public System.Data.DataColumn OpKomOdsColumn {
+                get {
+                    return this.columnOpKomOds;
+                }
+            }
+            
+            public System.Data.DataColumn OpKomUpomColumn {
+                get {
+                    return this.columnOpKomUpom;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoPrBankColumn {
+                get {
+                    return this.columnZaplaconoPrBank;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoUpomnieniaColumn {
+                get {
+                    return this.columnZaplaconoUpomnienia;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOdsetkiColumn {
+                get {
+                    return this.columnZaplaconoOdsetki;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoBezRatColumn {
+                get {
+                    return this.columnZaplaconoBezRat;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoWRatachColumn {
+                get {
+                    return this.columnZaplaconoWRatach;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoNadplatyColumn {
+                get {
+                    return this.columnZaplaconoNadplaty;
+                }
+            }
+            
+            public System.Data.DataColumn SumaRatColumn {
+                get {
+                    return this.columnSumaRat;
+                }
+            }
+            
+            public System.Data.DataColumn ZarzDrogiOpisColumn {
+                get {
+                    return this.columnZarzDrogiOpis;
+                }
+            }
+            
             public MDTDecyzjeWRow this[int index] {
                 get {
                     return ((MDTDecyzjeWRow)(this.Rows[index]));
@@ -674,7 +840,24 @@ namespace Infra.Mandaty.DecyzjeW {
                         System.DateTime DataCzas, 
                         decimal KosztUpomnien, 
                         string DluznikNazwa, 
-                        decimal DoZaplaty) {
+                        decimal DoZaplaty, 
+                        bool Wybrana, 
+                        bool Upomnienie, 
+                        decimal KwotaDecyzjiAkt, 
+                        decimal Zaplacono, 
+                        decimal ZaplaconoDecyzji, 
+                        decimal ZaplaconoOplKom, 
+                        decimal OpKomDec, 
+                        decimal OpKomOds, 
+                        decimal OpKomUpom, 
+                        decimal ZaplaconoPrBank, 
+                        decimal ZaplaconoUpomnienia, 
+                        decimal ZaplaconoOdsetki, 
+                        decimal ZaplaconoBezRat, 
+                        decimal ZaplaconoWRatach, 
+                        decimal ZaplaconoNadplaty, 
+                        decimal SumaRat, 
+                        string ZarzDrogiOpis) {
                 MDTDecyzjeWRow rowMDTDecyzjeWRow = ((MDTDecyzjeWRow)(this.NewRow()));
                 rowMDTDecyzjeWRow.ItemArray = new object[] {
                         Dluznik,
@@ -720,7 +903,24 @@ namespace Infra.Mandaty.DecyzjeW {
                         DataCzas,
                         KosztUpomnien,
                         DluznikNazwa,
-                        DoZaplaty};
+                        DoZaplaty,
+                        Wybrana,
+                        Upomnienie,
+                        KwotaDecyzjiAkt,
+                        Zaplacono,
+                        ZaplaconoDecyzji,
+                        ZaplaconoOplKom,
+                        OpKomDec,
+                        OpKomOds,
+                        OpKomUpom,
+                        ZaplaconoPrBank,
+                        ZaplaconoUpomnienia,
+                        ZaplaconoOdsetki,
+                        ZaplaconoBezRat,
+                        ZaplaconoWRatach,
+                        ZaplaconoNadplaty,
+                        SumaRat,
+                        ZarzDrogiOpis};
                 this.Rows.Add(rowMDTDecyzjeWRow);
                 return rowMDTDecyzjeWRow;
             }
@@ -785,6 +985,23 @@ namespace Infra.Mandaty.DecyzjeW {
                 this.columnKosztUpomnien = this.Columns["KosztUpomnien"];
                 this.columnDluznikNazwa = this.Columns["DluznikNazwa"];
                 this.columnDoZaplaty = this.Columns["DoZaplaty"];
+                this.columnWybrana = this.Columns["Wybrana"];
+                this.columnUpomnienie = this.Columns["Upomnienie"];
+                this.columnKwotaDecyzjiAkt = this.Columns["KwotaDecyzjiAkt"];
+                this.columnZaplacono = this.Columns["Zaplacono"];
+                this.columnZaplaconoDecyzji = this.Columns["ZaplaconoDecyzji"];
+                this.columnZaplaconoOplKom = this.Columns["ZaplaconoOplKom"];
+                this.columnOpKomDec = this.Columns["OpKomDec"];
+                this.columnOpKomOds = this.Columns["OpKomOds"];
+                this.columnOpKomUpom = this.Columns["OpKomUpom"];
+                this.columnZaplaconoPrBank = this.Columns["ZaplaconoPrBank"];
+                this.columnZaplaconoUpomnienia = this.Columns["ZaplaconoUpomnienia"];
+                this.columnZaplaconoOdsetki = this.Columns["ZaplaconoOdsetki"];
+                this.columnZaplaconoBezRat = this.Columns["ZaplaconoBezRat"];
+                this.columnZaplaconoWRatach = this.Columns["ZaplaconoWRatach"];
+                this.columnZaplaconoNadplaty = this.Columns["ZaplaconoNadplaty"];
+                this.columnSumaRat = this.Columns["SumaRat"];
+                this.columnZarzDrogiOpis = this.Columns["ZarzDrogiOpis"];
             }
             
             private void InitClass() {
@@ -876,6 +1093,40 @@ namespace Infra.Mandaty.DecyzjeW {
                 this.Columns.Add(this.columnDluznikNazwa);
                 this.columnDoZaplaty = new System.Data.DataColumn("DoZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDoZaplaty);
+                this.columnWybrana = new System.Data.DataColumn("Wybrana", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWybrana);
+                this.columnUpomnienie = new System.Data.DataColumn("Upomnienie", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUpomnienie);
+                this.columnKwotaDecyzjiAkt = new System.Data.DataColumn("KwotaDecyzjiAkt", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaDecyzjiAkt);
+                this.columnZaplacono = new System.Data.DataColumn("Zaplacono", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplacono);
+                this.columnZaplaconoDecyzji = new System.Data.DataColumn("ZaplaconoDecyzji", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoDecyzji);
+                this.columnZaplaconoOplKom = new System.Data.DataColumn("ZaplaconoOplKom", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOplKom);
+                this.columnOpKomDec = new System.Data.DataColumn("OpKomDec", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpKomDec);
+                this.columnOpKomOds = new System.Data.DataColumn("OpKomOds", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpKomOds);
+                this.columnOpKomUpom = new System.Data.DataColumn("OpKomUpom", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpKomUpom);
+                this.columnZaplaconoPrBank = new System.Data.DataColumn("ZaplaconoPrBank", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoPrBank);
+                this.columnZaplaconoUpomnienia = new System.Data.DataColumn("ZaplaconoUpomnienia", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoUpomnienia);
+                this.columnZaplaconoOdsetki = new System.Data.DataColumn("ZaplaconoOdsetki", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOdsetki);
+                this.columnZaplaconoBezRat = new System.Data.DataColumn("ZaplaconoBezRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoBezRat);
+                this.columnZaplaconoWRatach = new System.Data.DataColumn("ZaplaconoWRatach", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoWRatach);
+                this.columnZaplaconoNadplaty = new System.Data.DataColumn("ZaplaconoNadplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoNadplaty);
+                this.columnSumaRat = new System.Data.DataColumn("SumaRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSumaRat);
+                this.columnZarzDrogiOpis = new System.Data.DataColumn("ZarzDrogiOpis", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZarzDrogiOpis);
                 this.Constraints.Add(new System.Data.UniqueConstraint("MDTDecyzjeWKey1", new System.Data.DataColumn[] {
                                 this.columnNrDec}, true));
                 this.columnNrDec.AllowDBNull = false;
@@ -1548,6 +1799,244 @@ namespace Infra.Mandaty.DecyzjeW {
                 }
             }
             
+            public bool Wybrana {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMDTDecyzjeW.WybranaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.WybranaColumn] = value;
+                }
+            }
+            
+            public bool Upomnienie {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMDTDecyzjeW.UpomnienieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.UpomnienieColumn] = value;
+                }
+            }
+            
+            public decimal KwotaDecyzjiAkt {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.KwotaDecyzjiAktColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.KwotaDecyzjiAktColumn] = value;
+                }
+            }
+            
+            public decimal Zaplacono {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoDecyzji {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoDecyzjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoDecyzjiColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOplKom {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoOplKomColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoOplKomColumn] = value;
+                }
+            }
+            
+            public decimal OpKomDec {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.OpKomDecColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.OpKomDecColumn] = value;
+                }
+            }
+            
+            public decimal OpKomOds {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.OpKomOdsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.OpKomOdsColumn] = value;
+                }
+            }
+            
+            public decimal OpKomUpom {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.OpKomUpomColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.OpKomUpomColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoPrBank {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoPrBankColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoPrBankColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoUpomnienia {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoUpomnieniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoUpomnieniaColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOdsetki {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoOdsetkiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoOdsetkiColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoBezRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoBezRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoBezRatColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoWRatach {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoWRatachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoWRatachColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoNadplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoNadplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoNadplatyColumn] = value;
+                }
+            }
+            
+            public decimal SumaRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.SumaRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.SumaRatColumn] = value;
+                }
+            }
+            
+            public string ZarzDrogiOpis {
+                get {
+                    try {
+                        return ((string)(this[this.tableMDTDecyzjeW.ZarzDrogiOpisColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZarzDrogiOpisColumn] = value;
+                }
+            }
+            
             public bool IsDluznikNull() {
                 return this.IsNull(this.tableMDTDecyzjeW.DluznikColumn);
             }
@@ -1891,6 +2380,142 @@ namespace Infra.Mandaty.DecyzjeW {
             public void SetDoZaplatyNull() {
                 this[this.tableMDTDecyzjeW.DoZaplatyColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsWybranaNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.WybranaColumn);
+            }
+            
+            public void SetWybranaNull() {
+                this[this.tableMDTDecyzjeW.WybranaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUpomnienieNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.UpomnienieColumn);
+            }
+            
+            public void SetUpomnienieNull() {
+                this[this.tableMDTDecyzjeW.UpomnienieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaDecyzjiAktNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.KwotaDecyzjiAktColumn);
+            }
+            
+            public void SetKwotaDecyzjiAktNull() {
+                this[this.tableMDTDecyzjeW.KwotaDecyzjiAktColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoColumn);
+            }
+            
+            public void SetZaplaconoNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoDecyzjiNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoDecyzjiColumn);
+            }
+            
+            public void SetZaplaconoDecyzjiNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoDecyzjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOplKomNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoOplKomColumn);
+            }
+            
+            public void SetZaplaconoOplKomNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoOplKomColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpKomDecNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.OpKomDecColumn);
+            }
+            
+            public void SetOpKomDecNull() {
+                this[this.tableMDTDecyzjeW.OpKomDecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpKomOdsNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.OpKomOdsColumn);
+            }
+            
+            public void SetOpKomOdsNull() {
+                this[this.tableMDTDecyzjeW.OpKomOdsColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpKomUpomNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.OpKomUpomColumn);
+            }
+            
+            public void SetOpKomUpomNull() {
+                this[this.tableMDTDecyzjeW.OpKomUpomColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoPrBankNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoPrBankColumn);
+            }
+            
+            public void SetZaplaconoPrBankNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoPrBankColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoUpomnieniaNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoUpomnieniaColumn);
+            }
+            
+            public void SetZaplaconoUpomnieniaNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoUpomnieniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOdsetkiNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoOdsetkiColumn);
+            }
+            
+            public void SetZaplaconoOdsetkiNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoOdsetkiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoBezRatNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoBezRatColumn);
+            }
+            
+            public void SetZaplaconoBezRatNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoBezRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoWRatachNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoWRatachColumn);
+            }
+            
+            public void SetZaplaconoWRatachNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoWRatachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNadplatyNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoNadplatyColumn);
+            }
+            
+            public void SetZaplaconoNadplatyNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoNadplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSumaRatNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.SumaRatColumn);
+            }
+            
+            public void SetSumaRatNull() {
+                this[this.tableMDTDecyzjeW.SumaRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZarzDrogiOpisNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZarzDrogiOpisColumn);
+            }
+            
+            public void SetZarzDrogiOpisNull() {
+                this[this.tableMDTDecyzjeW.ZarzDrogiOpisColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -2215,7 +2840,514 @@ namespace Infra.Mandaty.DecyzjeW {
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
+        public partial class MDTRatyWDataTable : System.Data.TypedTableBase<MDTRatyWRow> {
+            
+            private System.Data.DataColumn columnNrDec;
+            
+            private System.Data.DataColumn columnNrRaty;
+            
+            private System.Data.DataColumn columnKwotaRaty;
+            
+            private System.Data.DataColumn columnDataRaty;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnZaplacono;
+            
+            internal MDTRatyWDataTable() {
+                this.TableName = "MDTRatyW";
+                this.InitClass();
+            }
+            
+            protected MDTRatyWDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal MDTRatyWDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrDecColumn {
+                get {
+                    return this.columnNrDec;
+                }
+            }
+            
+            public System.Data.DataColumn NrRatyColumn {
+                get {
+                    return this.columnNrRaty;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaRatyColumn {
+                get {
+                    return this.columnKwotaRaty;
+                }
+            }
+            
+            public System.Data.DataColumn DataRatyColumn {
+                get {
+                    return this.columnDataRaty;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoColumn {
+                get {
+                    return this.columnZaplacono;
+                }
+            }
+            
+            public MDTRatyWRow this[int index] {
+                get {
+                    return ((MDTRatyWRow)(this.Rows[index]));
+                }
+            }
+            
+            public event MDTRatyWRowChangeEventHandler MDTRatyWRowChanged;
+            
+            public event MDTRatyWRowChangeEventHandler MDTRatyWRowChanging;
+            
+            public event MDTRatyWRowChangeEventHandler MDTRatyWRowDeleted;
+            
+            public event MDTRatyWRowChangeEventHandler MDTRatyWRowDeleting;
+            
+            public void AddMDTRatyWRow(MDTRatyWRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public MDTRatyWRow AddMDTRatyWRow(string NrDec, int NrRaty, decimal KwotaRaty, System.DateTime DataRaty, string Oper, System.DateTime DataCzas, decimal Zaplacono) {
+                MDTRatyWRow rowMDTRatyWRow = ((MDTRatyWRow)(this.NewRow()));
+                rowMDTRatyWRow.ItemArray = new object[] {
+                        NrDec,
+                        NrRaty,
+                        KwotaRaty,
+                        DataRaty,
+                        Oper,
+                        DataCzas,
+                        Zaplacono};
+                this.Rows.Add(rowMDTRatyWRow);
+                return rowMDTRatyWRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                MDTRatyWDataTable cln = ((MDTRatyWDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new MDTRatyWDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrDec = this.Columns["NrDec"];
+                this.columnNrRaty = this.Columns["NrRaty"];
+                this.columnKwotaRaty = this.Columns["KwotaRaty"];
+                this.columnDataRaty = this.Columns["DataRaty"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnZaplacono = this.Columns["Zaplacono"];
+            }
+            
+            private void InitClass() {
+                this.columnNrDec = new System.Data.DataColumn("NrDec", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDec);
+                this.columnNrRaty = new System.Data.DataColumn("NrRaty", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrRaty);
+                this.columnKwotaRaty = new System.Data.DataColumn("KwotaRaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaRaty);
+                this.columnDataRaty = new System.Data.DataColumn("DataRaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataRaty);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.columnZaplacono = new System.Data.DataColumn("Zaplacono", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplacono);
+            }
+            
+            public MDTRatyWRow NewMDTRatyWRow() {
+                return ((MDTRatyWRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new MDTRatyWRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(MDTRatyWRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.MDTRatyWRowChanged != null)) {
+                    this.MDTRatyWRowChanged(this, new MDTRatyWRowChangeEvent(((MDTRatyWRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.MDTRatyWRowChanging != null)) {
+                    this.MDTRatyWRowChanging(this, new MDTRatyWRowChangeEvent(((MDTRatyWRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.MDTRatyWRowDeleted != null)) {
+                    this.MDTRatyWRowDeleted(this, new MDTRatyWRowChangeEvent(((MDTRatyWRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.MDTRatyWRowDeleting != null)) {
+                    this.MDTRatyWRowDeleting(this, new MDTRatyWRowChangeEvent(((MDTRatyWRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveMDTRatyWRow(MDTRatyWRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class MDTRatyWRow : System.Data.DataRow {
+            
+            private MDTRatyWDataTable tableMDTRatyW;
+            
+            internal MDTRatyWRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableMDTRatyW = ((MDTRatyWDataTable)(this.Table));
+            }
+            
+            public string NrDec {
+                get {
+                    try {
+                        return ((string)(this[this.tableMDTRatyW.NrDecColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTRatyW.NrDecColumn] = value;
+                }
+            }
+            
+            public int NrRaty {
+                get {
+                    try {
+                        return ((int)(this[this.tableMDTRatyW.NrRatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTRatyW.NrRatyColumn] = value;
+                }
+            }
+            
+            public decimal KwotaRaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTRatyW.KwotaRatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTRatyW.KwotaRatyColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataRaty {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableMDTRatyW.DataRatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTRatyW.DataRatyColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableMDTRatyW.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTRatyW.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableMDTRatyW.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTRatyW.DataCzasColumn] = value;
+                }
+            }
+            
+            public decimal Zaplacono {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTRatyW.ZaplaconoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTRatyW.ZaplaconoColumn] = value;
+                }
+            }
+            
+            public bool IsNrDecNull() {
+                return this.IsNull(this.tableMDTRatyW.NrDecColumn);
+            }
+            
+            public void SetNrDecNull() {
+                this[this.tableMDTRatyW.NrDecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrRatyNull() {
+                return this.IsNull(this.tableMDTRatyW.NrRatyColumn);
+            }
+            
+            public void SetNrRatyNull() {
+                this[this.tableMDTRatyW.NrRatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaRatyNull() {
+                return this.IsNull(this.tableMDTRatyW.KwotaRatyColumn);
+            }
+            
+            public void SetKwotaRatyNull() {
+                this[this.tableMDTRatyW.KwotaRatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataRatyNull() {
+                return this.IsNull(this.tableMDTRatyW.DataRatyColumn);
+            }
+            
+            public void SetDataRatyNull() {
+                this[this.tableMDTRatyW.DataRatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableMDTRatyW.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableMDTRatyW.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableMDTRatyW.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableMDTRatyW.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNull() {
+                return this.IsNull(this.tableMDTRatyW.ZaplaconoColumn);
+            }
+            
+            public void SetZaplaconoNull() {
+                this[this.tableMDTRatyW.ZaplaconoColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class MDTRatyWRowChangeEvent : System.EventArgs {
+            
+            private MDTRatyWRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public MDTRatyWRowChangeEvent(MDTRatyWRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public MDTRatyWRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
         public partial class SumyDataTable : System.Data.TypedTableBase<SumyRow> {
+            
+            private System.Data.DataColumn columnKol1;
+            
+            private System.Data.DataColumn columnKol2;
+            
+            private System.Data.DataColumn columnKol3;
+            
+            private System.Data.DataColumn columnKol4;
+            
+            private System.Data.DataColumn columnNrDec;
+            
+            private System.Data.DataColumn columnKol5;
+            
+            private System.Data.DataColumn columnKol6;
+            
+            private System.Data.DataColumn columnKol7;
+            
+            private System.Data.DataColumn columnKol8;
+            
+            private System.Data.DataColumn columnKol9;
+            
+            private System.Data.DataColumn columnKwotaOrgin;
+            
+            private System.Data.DataColumn columnKwotaDecyzjiAkt;
+            
+            private System.Data.DataColumn columnKol10;
+            
+            private System.Data.DataColumn columnKol11;
+            
+            private System.Data.DataColumn columnKol12;
+            
+            private System.Data.DataColumn columnKol13;
+            
+            private System.Data.DataColumn columnKol14;
+            
+            private System.Data.DataColumn columnKol15;
+            
+            private System.Data.DataColumn columnKol16;
+            
+            private System.Data.DataColumn columnKol17;
+            
+            private System.Data.DataColumn columnKol18;
+            
+            private System.Data.DataColumn columnKoszt;
+            
+            private System.Data.DataColumn columnKol19;
+            
+            private System.Data.DataColumn columnKol20;
+            
+            private System.Data.DataColumn columnKol21;
+            
+            private System.Data.DataColumn columnKol22;
+            
+            private System.Data.DataColumn columnKwotaKomUpolPK;
+            
+            private System.Data.DataColumn columnKol23;
+            
+            private System.Data.DataColumn columnKol24;
+            
+            private System.Data.DataColumn columnKol25;
+            
+            private System.Data.DataColumn columnKol26;
+            
+            private System.Data.DataColumn columnKol27;
+            
+            private System.Data.DataColumn columnKwotaOpKomUpolWITD;
+            
+            private System.Data.DataColumn columnKol28;
+            
+            private System.Data.DataColumn columnKwotaRozliczenia;
+            
+            private System.Data.DataColumn columnKol29;
+            
+            private System.Data.DataColumn columnKol30;
+            
+            private System.Data.DataColumn columnKol31;
+            
+            private System.Data.DataColumn columnKol32;
+            
+            private System.Data.DataColumn columnKol33;
+            
+            private System.Data.DataColumn columnZaplacono;
+            
+            private System.Data.DataColumn columnZaplaconoDecyzji;
+            
+            private System.Data.DataColumn columnOpKomDec;
+            
+            private System.Data.DataColumn columnOpKomOds;
+            
+            private System.Data.DataColumn columnOpKomUpom;
+            
+            private System.Data.DataColumn columnZaplaconoOplKom;
+            
+            private System.Data.DataColumn columnZaplaconoPrBank;
+            
+            private System.Data.DataColumn columnZaplaconoUpomnienia;
+            
+            private System.Data.DataColumn columnZaplaconoOdsetki;
+            
+            private System.Data.DataColumn columnZaplaconoBezRat;
+            
+            private System.Data.DataColumn columnZaplaconoWRatach;
+            
+            private System.Data.DataColumn columnZaplaconoNadplaty;
+            
+            private System.Data.DataColumn columnKosztUpomnien;
+            
+            private System.Data.DataColumn columnSumaRat;
+            
+            private System.Data.DataColumn columnDoZaplaty;
             
             internal SumyDataTable() {
                 this.TableName = "Sumy";
@@ -2250,6 +3382,336 @@ namespace Infra.Mandaty.DecyzjeW {
                 }
             }
             
+            public System.Data.DataColumn Kol1Column {
+                get {
+                    return this.columnKol1;
+                }
+            }
+            
+            public System.Data.DataColumn Kol2Column {
+                get {
+                    return this.columnKol2;
+                }
+            }
+            
+            public System.Data.DataColumn Kol3Column {
+                get {
+                    return this.columnKol3;
+                }
+            }
+            
+            public System.Data.DataColumn Kol4Column {
+                get {
+                    return this.columnKol4;
+                }
+            }
+            
+            public System.Data.DataColumn NrDecColumn {
+                get {
+                    return this.columnNrDec;
+                }
+            }
+            
+            public System.Data.DataColumn Kol5Column {
+                get {
+                    return this.columnKol5;
+                }
+            }
+            
+            public System.Data.DataColumn Kol6Column {
+                get {
+                    return this.columnKol6;
+                }
+            }
+            
+            public System.Data.DataColumn Kol7Column {
+                get {
+                    return this.columnKol7;
+                }
+            }
+            
+            public System.Data.DataColumn Kol8Column {
+                get {
+                    return this.columnKol8;
+                }
+            }
+            
+            public System.Data.DataColumn Kol9Column {
+                get {
+                    return this.columnKol9;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaOrginColumn {
+                get {
+                    return this.columnKwotaOrgin;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaDecyzjiAktColumn {
+                get {
+                    return this.columnKwotaDecyzjiAkt;
+                }
+            }
+            
+            public System.Data.DataColumn Kol10Column {
+                get {
+                    return this.columnKol10;
+                }
+            }
+            
+            public System.Data.DataColumn Kol11Column {
+                get {
+                    return this.columnKol11;
+                }
+            }
+            
+            public System.Data.DataColumn Kol12Column {
+                get {
+                    return this.columnKol12;
+                }
+            }
+            
+            public System.Data.DataColumn Kol13Column {
+                get {
+                    return this.columnKol13;
+                }
+            }
+            
+            public System.Data.DataColumn Kol14Column {
+                get {
+                    return this.columnKol14;
+                }
+            }
+            
+            public System.Data.DataColumn Kol15Column {
+                get {
+                    return this.columnKol15;
+                }
+            }
+            
+            public System.Data.DataColumn Kol16Column {
+                get {
+                    return this.columnKol16;
+                }
+            }
+            
+            public System.Data.DataColumn Kol17Column {
+                get {
+                    return this.columnKol17;
+                }
+            }
+            
+            public System.Data.DataColumn Kol18Column {
+                get {
+                    return this.columnKol18;
+                }
+            }
+            
+            public System.Data.DataColumn KosztColumn {
+                get {
+                    return this.columnKoszt;
+                }
+            }
+            
+            public System.Data.DataColumn Kol19Column {
+                get {
+                    return this.columnKol19;
+                }
+            }
+            
+            public System.Data.DataColumn Kol20Column {
+                get {
+                    return this.columnKol20;
+                }
+            }
+            
+            public System.Data.DataColumn Kol21Column {
+                get {
+                    return this.columnKol21;
+                }
+            }
+            
+            public System.Data.DataColumn Kol22Column {
+                get {
+                    return this.columnKol22;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaKomUpolPKColumn {
+                get {
+                    return this.columnKwotaKomUpolPK;
+                }
+            }
+            
+            public System.Data.DataColumn Kol23Column {
+                get {
+                    return this.columnKol23;
+                }
+            }
+            
+            public System.Data.DataColumn Kol24Column {
+                get {
+                    return this.columnKol24;
+                }
+            }
+            
+            public System.Data.DataColumn Kol25Column {
+                get {
+                    return this.columnKol25;
+                }
+            }
+            
+            public System.Data.DataColumn Kol26Column {
+                get {
+                    return this.columnKol26;
+                }
+            }
+            
+            public System.Data.DataColumn Kol27Column {
+                get {
+                    return this.columnKol27;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaOpKomUpolWITDColumn {
+                get {
+                    return this.columnKwotaOpKomUpolWITD;
+                }
+            }
+            
+            public System.Data.DataColumn Kol28Column {
+                get {
+                    return this.columnKol28;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaRozliczeniaColumn {
+                get {
+                    return this.columnKwotaRozliczenia;
+                }
+            }
+            
+            public System.Data.DataColumn Kol29Column {
+                get {
+                    return this.columnKol29;
+                }
+            }
+            
+            public System.Data.DataColumn Kol30Column {
+                get {
+                    return this.columnKol30;
+                }
+            }
+            
+            public System.Data.DataColumn Kol31Column {
+                get {
+                    return this.columnKol31;
+                }
+            }
+            
+            public System.Data.DataColumn Kol32Column {
+                get {
+                    return this.columnKol32;
+                }
+            }
+            
+            public System.Data.DataColumn Kol33Column {
+                get {
+                    return this.columnKol33;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoColumn {
+                get {
+                    return this.columnZaplacono;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoDecyzjiColumn {
+                get {
+                    return this.columnZaplaconoDecyzji;
+                }
+            }
+            
+            public System.Data.DataColumn OpKomDecColumn {
+                get {
+                    return this.columnOpKomDec;
+                }
+            }
+            
+            public System.Data.DataColumn OpKomOdsColumn {
+                get {
+                    return this.columnOpKomOds;
+                }
+            }
+            
+            public System.Data.DataColumn OpKomUpomColumn {
+                get {
+                    return this.columnOpKomUpom;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOplKomColumn {
+                get {
+                    return this.columnZaplaconoOplKom;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoPrBankColumn {
+                get {
+                    return this.columnZaplaconoPrBank;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoUpomnieniaColumn {
+                get {
+                    return this.columnZaplaconoUpomnienia;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOdsetkiColumn {
+                get {
+                    return this.columnZaplaconoOdsetki;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoBezRatColumn {
+                get {
+                    return this.columnZaplaconoBezRat;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoWRatachColumn {
+                get {
+                    return this.columnZaplaconoWRatach;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoNadplatyColumn {
+                get {
+                    return this.columnZaplaconoNadplaty;
+                }
+            }
+            
+            public System.Data.DataColumn KosztUpomnienColumn {
+                get {
+                    return this.columnKosztUpomnien;
+                }
+            }
+            
+            public System.Data.DataColumn SumaRatColumn {
+                get {
+                    return this.columnSumaRat;
+                }
+            }
+            
+            public System.Data.DataColumn DoZaplatyColumn {
+                get {
+                    return this.columnDoZaplaty;
+                }
+            }
+            
             public SumyRow this[int index] {
                 get {
                     return ((SumyRow)(this.Rows[index]));
@@ -2268,9 +3730,119 @@ namespace Infra.Mandaty.DecyzjeW {
                 this.Rows.Add(row);
             }
             
-            public SumyRow AddSumyRow() {
+            public SumyRow AddSumyRow(
+                        string Kol1, 
+                        string Kol2, 
+                        string Kol3, 
+                        string Kol4, 
+                        string NrDec, 
+                        string Kol5, 
+                        string Kol6, 
+                        string Kol7, 
+                        string Kol8, 
+                        string Kol9, 
+                        decimal KwotaOrgin, 
+                        decimal KwotaDecyzjiAkt, 
+                        string Kol10, 
+                        string Kol11, 
+                        string Kol12, 
+                        string Kol13, 
+                        string Kol14, 
+                        string Kol15, 
+                        string Kol16, 
+                        string Kol17, 
+                        string Kol18, 
+                        decimal Koszt, 
+                        string Kol19, 
+                        string Kol20, 
+                        string Kol21, 
+                        string Kol22, 
+                        decimal KwotaKomUpolPK, 
+                        string Kol23, 
+                        string Kol24, 
+                        string Kol25, 
+                        string Kol26, 
+                        string Kol27, 
+                        decimal KwotaOpKomUpolWITD, 
+                        string Kol28, 
+                        decimal KwotaRozliczenia, 
+                        string Kol29, 
+                        string Kol30, 
+                        string Kol31, 
+                        string Kol32, 
+                        string Kol33, 
+                        decimal Zaplacono, 
+                        decimal ZaplaconoDecyzji, 
+                        decimal OpKomDec, 
+                        decimal OpKomOds, 
+                        decimal OpKomUpom, 
+                        decimal ZaplaconoOplKom, 
+                        decimal ZaplaconoPrBank, 
+                        decimal ZaplaconoUpomnienia, 
+                        decimal ZaplaconoOdsetki, 
+                        decimal ZaplaconoBezRat, 
+                        decimal ZaplaconoWRatach, 
+                        decimal ZaplaconoNadplaty, 
+                        decimal KosztUpomnien, 
+                        decimal SumaRat, 
+                        decimal DoZaplaty) {
                 SumyRow rowSumyRow = ((SumyRow)(this.NewRow()));
-                rowSumyRow.ItemArray = new object[0];
+                rowSumyRow.ItemArray = new object[] {
+                        Kol1,
+                        Kol2,
+                        Kol3,
+                        Kol4,
+                        NrDec,
+                        Kol5,
+                        Kol6,
+                        Kol7,
+                        Kol8,
+                        Kol9,
+                        KwotaOrgin,
+                        KwotaDecyzjiAkt,
+                        Kol10,
+                        Kol11,
+                        Kol12,
+                        Kol13,
+                        Kol14,
+                        Kol15,
+                        Kol16,
+                        Kol17,
+                        Kol18,
+                        Koszt,
+                        Kol19,
+                        Kol20,
+                        Kol21,
+                        Kol22,
+                        KwotaKomUpolPK,
+                        Kol23,
+                        Kol24,
+                        Kol25,
+                        Kol26,
+                        Kol27,
+                        KwotaOpKomUpolWITD,
+                        Kol28,
+                        KwotaRozliczenia,
+                        Kol29,
+                        Kol30,
+                        Kol31,
+                        Kol32,
+                        Kol33,
+                        Zaplacono,
+                        ZaplaconoDecyzji,
+                        OpKomDec,
+                        OpKomOds,
+                        OpKomUpom,
+                        ZaplaconoOplKom,
+                        ZaplaconoPrBank,
+                        ZaplaconoUpomnienia,
+                        ZaplaconoOdsetki,
+                        ZaplaconoBezRat,
+                        ZaplaconoWRatach,
+                        ZaplaconoNadplaty,
+                        KosztUpomnien,
+                        SumaRat,
+                        DoZaplaty};
                 this.Rows.Add(rowSumyRow);
                 return rowSumyRow;
             }
@@ -2286,9 +3858,174 @@ namespace Infra.Mandaty.DecyzjeW {
             }
             
             internal void InitVars() {
+                this.columnKol1 = this.Columns["Kol1"];
+                this.columnKol2 = this.Columns["Kol2"];
+                this.columnKol3 = this.Columns["Kol3"];
+                this.columnKol4 = this.Columns["Kol4"];
+                this.columnNrDec = this.Columns["NrDec"];
+                this.columnKol5 = this.Columns["Kol5"];
+                this.columnKol6 = this.Columns["Kol6"];
+                this.columnKol7 = this.Columns["Kol7"];
+                this.columnKol8 = this.Columns["Kol8"];
+                this.columnKol9 = this.Columns["Kol9"];
+                this.columnKwotaOrgin = this.Columns["KwotaOrgin"];
+                this.columnKwotaDecyzjiAkt = this.Columns["KwotaDecyzjiAkt"];
+                this.columnKol10 = this.Columns["Kol10"];
+                this.columnKol11 = this.Columns["Kol11"];
+                this.columnKol12 = this.Columns["Kol12"];
+                this.columnKol13 = this.Columns["Kol13"];
+                this.columnKol14 = this.Columns["Kol14"];
+                this.columnKol15 = this.Columns["Kol15"];
+                this.columnKol16 = this.Columns["Kol16"];
+                this.columnKol17 = this.Columns["Kol17"];
+                this.columnKol18 = this.Columns["Kol18"];
+                this.columnKoszt = this.Columns["Koszt"];
+                this.columnKol19 = this.Columns["Kol19"];
+                this.columnKol20 = this.Columns["Kol20"];
+                this.columnKol21 = this.Columns["Kol21"];
+                this.columnKol22 = this.Columns["Kol22"];
+                this.columnKwotaKomUpolPK = this.Columns["KwotaKomUpolPK"];
+                this.columnKol23 = this.Columns["Kol23"];
+                this.columnKol24 = this.Columns["Kol24"];
+                this.columnKol25 = this.Columns["Kol25"];
+                this.columnKol26 = this.Columns["Kol26"];
+                this.columnKol27 = this.Columns["Kol27"];
+                this.columnKwotaOpKomUpolWITD = this.Columns["KwotaOpKomUpolWITD"];
+                this.columnKol28 = this.Columns["Kol28"];
+                this.columnKwotaRozliczenia = this.Columns["KwotaRozliczenia"];
+                this.columnKol29 = this.Columns["Kol29"];
+                this.columnKol30 = this.Columns["Kol30"];
+                this.columnKol31 = this.Columns["Kol31"];
+                this.columnKol32 = this.Columns["Kol32"];
+                this.columnKol33 = this.Columns["Kol33"];
+                this.columnZaplacono = this.Columns["Zaplacono"];
+                this.columnZaplaconoDecyzji = this.Columns["ZaplaconoDecyzji"];
+                this.columnOpKomDec = this.Columns["OpKomDec"];
+                this.columnOpKomOds = this.Columns["OpKomOds"];
+                this.columnOpKomUpom = this.Columns["OpKomUpom"];
+                this.columnZaplaconoOplKom = this.Columns["ZaplaconoOplKom"];
+                this.columnZaplaconoPrBank = this.Columns["ZaplaconoPrBank"];
+                this.columnZaplaconoUpomnienia = this.Columns["ZaplaconoUpomnienia"];
+                this.columnZaplaconoOdsetki = this.Columns["ZaplaconoOdsetki"];
+                this.columnZaplaconoBezRat = this.Columns["ZaplaconoBezRat"];
+                this.columnZaplaconoWRatach = this.Columns["ZaplaconoWRatach"];
+                this.columnZaplaconoNadplaty = this.Columns["ZaplaconoNadplaty"];
+                this.columnKosztUpomnien = this.Columns["KosztUpomnien"];
+                this.columnSumaRat = this.Columns["SumaRat"];
+                this.columnDoZaplaty = this.Columns["DoZaplaty"];
             }
             
             private void InitClass() {
+                this.columnKol1 = new System.Data.DataColumn("Kol1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol1);
+                this.columnKol2 = new System.Data.DataColumn("Kol2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol2);
+                this.columnKol3 = new System.Data.DataColumn("Kol3", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol3);
+                this.columnKol4 = new System.Data.DataColumn("Kol4", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol4);
+                this.columnNrDec = new System.Data.DataColumn("NrDec", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDec);
+                this.columnKol5 = new System.Data.DataColumn("Kol5", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol5);
+                this.columnKol6 = new System.Data.DataColumn("Kol6", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol6);
+                this.columnKol7 = new System.Data.DataColumn("Kol7", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol7);
+                this.columnKol8 = new System.Data.DataColumn("Kol8", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol8);
+                this.columnKol9 = new System.Data.DataColumn("Kol9", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol9);
+                this.columnKwotaOrgin = new System.Data.DataColumn("KwotaOrgin", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaOrgin);
+                this.columnKwotaDecyzjiAkt = new System.Data.DataColumn("KwotaDecyzjiAkt", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaDecyzjiAkt);
+                this.columnKol10 = new System.Data.DataColumn("Kol10", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol10);
+                this.columnKol11 = new System.Data.DataColumn("Kol11", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol11);
+                this.columnKol12 = new System.Data.DataColumn("Kol12", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol12);
+                this.columnKol13 = new System.Data.DataColumn("Kol13", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol13);
+                this.columnKol14 = new System.Data.DataColumn("Kol14", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol14);
+                this.columnKol15 = new System.Data.DataColumn("Kol15", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol15);
+                this.columnKol16 = new System.Data.DataColumn("Kol16", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol16);
+                this.columnKol17 = new System.Data.DataColumn("Kol17", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol17);
+                this.columnKol18 = new System.Data.DataColumn("Kol18", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol18);
+                this.columnKoszt = new System.Data.DataColumn("Koszt", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKoszt);
+                this.columnKol19 = new System.Data.DataColumn("Kol19", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol19);
+                this.columnKol20 = new System.Data.DataColumn("Kol20", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol20);
+                this.columnKol21 = new System.Data.DataColumn("Kol21", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol21);
+                this.columnKol22 = new System.Data.DataColumn("Kol22", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol22);
+                this.columnKwotaKomUpolPK = new System.Data.DataColumn("KwotaKomUpolPK", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaKomUpolPK);
+                this.columnKol23 = new System.Data.DataColumn("Kol23", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol23);
+                this.columnKol24 = new System.Data.DataColumn("Kol24", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol24);
+                this.columnKol25 = new System.Data.DataColumn("Kol25", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol25);
+                this.columnKol26 = new System.Data.DataColumn("Kol26", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol26);
+                this.columnKol27 = new System.Data.DataColumn("Kol27", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol27);
+                this.columnKwotaOpKomUpolWITD = new System.Data.DataColumn("KwotaOpKomUpolWITD", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaOpKomUpolWITD);
+                this.columnKol28 = new System.Data.DataColumn("Kol28", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol28);
+                this.columnKwotaRozliczenia = new System.Data.DataColumn("KwotaRozliczenia", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaRozliczenia);
+                this.columnKol29 = new System.Data.DataColumn("Kol29", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol29);
+                this.columnKol30 = new System.Data.DataColumn("Kol30", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol30);
+                this.columnKol31 = new System.Data.DataColumn("Kol31", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol31);
+                this.columnKol32 = new System.Data.DataColumn("Kol32", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol32);
+                this.columnKol33 = new System.Data.DataColumn("Kol33", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKol33);
+                this.columnZaplacono = new System.Data.DataColumn("Zaplacono", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplacono);
+                this.columnZaplaconoDecyzji = new System.Data.DataColumn("ZaplaconoDecyzji", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoDecyzji);
+                this.columnOpKomDec = new System.Data.DataColumn("OpKomDec", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpKomDec);
+                this.columnOpKomOds = new System.Data.DataColumn("OpKomOds", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpKomOds);
+                this.columnOpKomUpom = new System.Data.DataColumn("OpKomUpom", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpKomUpom);
+                this.columnZaplaconoOplKom = new System.Data.DataColumn("ZaplaconoOplKom", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOplKom);
+                this.columnZaplaconoPrBank = new System.Data.DataColumn("ZaplaconoPrBank", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoPrBank);
+                this.columnZaplaconoUpomnienia = new System.Data.DataColumn("ZaplaconoUpomnienia", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoUpomnienia);
+                this.columnZaplaconoOdsetki = new System.Data.DataColumn("ZaplaconoOdsetki", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOdsetki);
+                this.columnZaplaconoBezRat = new System.Data.DataColumn("ZaplaconoBezRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoBezRat);
+                this.columnZaplaconoWRatach = new System.Data.DataColumn("ZaplaconoWRatach", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoWRatach);
+                this.columnZaplaconoNadplaty = new System.Data.DataColumn("ZaplaconoNadplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoNadplaty);
+                this.columnKosztUpomnien = new System.Data.DataColumn("KosztUpomnien", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKosztUpomnien);
+                this.columnSumaRat = new System.Data.DataColumn("SumaRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSumaRat);
+                this.columnDoZaplaty = new System.Data.DataColumn("DoZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoZaplaty);
             }
             
             public SumyRow NewSumyRow() {
@@ -2344,6 +4081,1216 @@ namespace Infra.Mandaty.DecyzjeW {
             internal SumyRow(System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tableSumy = ((SumyDataTable)(this.Table));
+            }
+            
+            public string Kol1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol1Column] = value;
+                }
+            }
+            
+            public string Kol2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol2Column] = value;
+                }
+            }
+            
+            public string Kol3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol3Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol3Column] = value;
+                }
+            }
+            
+            public string Kol4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol4Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol4Column] = value;
+                }
+            }
+            
+            public string NrDec {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.NrDecColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.NrDecColumn] = value;
+                }
+            }
+            
+            public string Kol5 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol5Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol5Column] = value;
+                }
+            }
+            
+            public string Kol6 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol6Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol6Column] = value;
+                }
+            }
+            
+            public string Kol7 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol7Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol7Column] = value;
+                }
+            }
+            
+            public string Kol8 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol8Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol8Column] = value;
+                }
+            }
+            
+            public string Kol9 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol9Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol9Column] = value;
+                }
+            }
+            
+            public decimal KwotaOrgin {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.KwotaOrginColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.KwotaOrginColumn] = value;
+                }
+            }
+            
+            public decimal KwotaDecyzjiAkt {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.KwotaDecyzjiAktColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.KwotaDecyzjiAktColumn] = value;
+                }
+            }
+            
+            public string Kol10 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol10Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol10Column] = value;
+                }
+            }
+            
+            public string Kol11 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol11Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol11Column] = value;
+                }
+            }
+            
+            public string Kol12 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol12Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol12Column] = value;
+                }
+            }
+            
+            public string Kol13 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol13Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol13Column] = value;
+                }
+            }
+            
+            public string Kol14 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol14Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol14Column] = value;
+                }
+            }
+            
+            public string Kol15 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol15Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol15Column] = value;
+                }
+            }
+            
+            public string Kol16 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol16Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol16Column] = value;
+                }
+            }
+            
+            public string Kol17 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol17Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol17Column] = value;
+                }
+            }
+            
+            public string Kol18 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol18Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol18Column] = value;
+                }
+            }
+            
+            public decimal Koszt {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.KosztColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.KosztColumn] = value;
+                }
+            }
+            
+            public string Kol19 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol19Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol19Column] = value;
+                }
+            }
+            
+            public string Kol20 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol20Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol20Column] = value;
+                }
+            }
+            
+            public string Kol21 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol21Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol21Column] = value;
+                }
+            }
+            
+            public string Kol22 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol22Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol22Column] = value;
+                }
+            }
+            
+            public decimal KwotaKomUpolPK {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.KwotaKomUpolPKColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.KwotaKomUpolPKColumn] = value;
+                }
+            }
+            
+            public string Kol23 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol23Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol23Column] = value;
+                }
+            }
+            
+            public string Kol24 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol24Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol24Column] = value;
+                }
+            }
+            
+            public string Kol25 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol25Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol25Column] = value;
+                }
+            }
+            
+            public string Kol26 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol26Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol26Column] = value;
+                }
+            }
+            
+            public string Kol27 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol27Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol27Column] = value;
+                }
+            }
+            
+            public decimal KwotaOpKomUpolWITD {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.KwotaOpKomUpolWITDColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.KwotaOpKomUpolWITDColumn] = value;
+                }
+            }
+            
+            public string Kol28 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol28Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol28Column] = value;
+                }
+            }
+            
+            public decimal KwotaRozliczenia {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.KwotaRozliczeniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.KwotaRozliczeniaColumn] = value;
+                }
+            }
+            
+            public string Kol29 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol29Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol29Column] = value;
+                }
+            }
+            
+            public string Kol30 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol30Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol30Column] = value;
+                }
+            }
+            
+            public string Kol31 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol31Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol31Column] = value;
+                }
+            }
+            
+            public string Kol32 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol32Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol32Column] = value;
+                }
+            }
+            
+            public string Kol33 {
+                get {
+                    try {
+                        return ((string)(this[this.tableSumy.Kol33Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.Kol33Column] = value;
+                }
+            }
+            
+            public decimal Zaplacono {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.ZaplaconoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.ZaplaconoColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoDecyzji {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.ZaplaconoDecyzjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.ZaplaconoDecyzjiColumn] = value;
+                }
+            }
+            
+            public decimal OpKomDec {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.OpKomDecColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.OpKomDecColumn] = value;
+                }
+            }
+            
+            public decimal OpKomOds {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.OpKomOdsColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.OpKomOdsColumn] = value;
+                }
+            }
+            
+            public decimal OpKomUpom {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.OpKomUpomColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.OpKomUpomColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOplKom {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.ZaplaconoOplKomColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.ZaplaconoOplKomColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoPrBank {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.ZaplaconoPrBankColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.ZaplaconoPrBankColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoUpomnienia {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.ZaplaconoUpomnieniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.ZaplaconoUpomnieniaColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOdsetki {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.ZaplaconoOdsetkiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.ZaplaconoOdsetkiColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoBezRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.ZaplaconoBezRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.ZaplaconoBezRatColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoWRatach {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.ZaplaconoWRatachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.ZaplaconoWRatachColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoNadplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.ZaplaconoNadplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.ZaplaconoNadplatyColumn] = value;
+                }
+            }
+            
+            public decimal KosztUpomnien {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.KosztUpomnienColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.KosztUpomnienColumn] = value;
+                }
+            }
+            
+            public decimal SumaRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.SumaRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.SumaRatColumn] = value;
+                }
+            }
+            
+            public decimal DoZaplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableSumy.DoZaplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableSumy.DoZaplatyColumn] = value;
+                }
+            }
+            
+            public bool IsKol1Null() {
+                return this.IsNull(this.tableSumy.Kol1Column);
+            }
+            
+            public void SetKol1Null() {
+                this[this.tableSumy.Kol1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol2Null() {
+                return this.IsNull(this.tableSumy.Kol2Column);
+            }
+            
+            public void SetKol2Null() {
+                this[this.tableSumy.Kol2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol3Null() {
+                return this.IsNull(this.tableSumy.Kol3Column);
+            }
+            
+            public void SetKol3Null() {
+                this[this.tableSumy.Kol3Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol4Null() {
+                return this.IsNull(this.tableSumy.Kol4Column);
+            }
+            
+            public void SetKol4Null() {
+                this[this.tableSumy.Kol4Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrDecNull() {
+                return this.IsNull(this.tableSumy.NrDecColumn);
+            }
+            
+            public void SetNrDecNull() {
+                this[this.tableSumy.NrDecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol5Null() {
+                return this.IsNull(this.tableSumy.Kol5Column);
+            }
+            
+            public void SetKol5Null() {
+                this[this.tableSumy.Kol5Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol6Null() {
+                return this.IsNull(this.tableSumy.Kol6Column);
+            }
+            
+            public void SetKol6Null() {
+                this[this.tableSumy.Kol6Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol7Null() {
+                return this.IsNull(this.tableSumy.Kol7Column);
+            }
+            
+            public void SetKol7Null() {
+                this[this.tableSumy.Kol7Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol8Null() {
+                return this.IsNull(this.tableSumy.Kol8Column);
+            }
+            
+            public void SetKol8Null() {
+                this[this.tableSumy.Kol8Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol9Null() {
+                return this.IsNull(this.tableSumy.Kol9Column);
+            }
+            
+            public void SetKol9Null() {
+                this[this.tableSumy.Kol9Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaOrginNull() {
+                return this.IsNull(this.tableSumy.KwotaOrginColumn);
+            }
+            
+            public void SetKwotaOrginNull() {
+                this[this.tableSumy.KwotaOrginColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaDecyzjiAktNull() {
+                return this.IsNull(this.tableSumy.KwotaDecyzjiAktColumn);
+            }
+            
+            public void SetKwotaDecyzjiAktNull() {
+                this[this.tableSumy.KwotaDecyzjiAktColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol10Null() {
+                return this.IsNull(this.tableSumy.Kol10Column);
+            }
+            
+            public void SetKol10Null() {
+                this[this.tableSumy.Kol10Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol11Null() {
+                return this.IsNull(this.tableSumy.Kol11Column);
+            }
+            
+            public void SetKol11Null() {
+                this[this.tableSumy.Kol11Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol12Null() {
+                return this.IsNull(this.tableSumy.Kol12Column);
+            }
+            
+            public void SetKol12Null() {
+                this[this.tableSumy.Kol12Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol13Null() {
+                return this.IsNull(this.tableSumy.Kol13Column);
+            }
+            
+            public void SetKol13Null() {
+                this[this.tableSumy.Kol13Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol14Null() {
+                return this.IsNull(this.tableSumy.Kol14Column);
+            }
+            
+            public void SetKol14Null() {
+                this[this.tableSumy.Kol14Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol15Null() {
+                return this.IsNull(this.tableSumy.Kol15Column);
+            }
+            
+            public void SetKol15Null() {
+                this[this.tableSumy.Kol15Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol16Null() {
+                return this.IsNull(this.tableSumy.Kol16Column);
+            }
+            
+            public void SetKol16Null() {
+                this[this.tableSumy.Kol16Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol17Null() {
+                return this.IsNull(this.tableSumy.Kol17Column);
+            }
+            
+            public void SetKol17Null() {
+                this[this.tableSumy.Kol17Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol18Null() {
+                return this.IsNull(this.tableSumy.Kol18Column);
+            }
+            
+            public void SetKol18Null() {
+                this[this.tableSumy.Kol18Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKosztNull() {
+                return this.IsNull(this.tableSumy.KosztColumn);
+            }
+            
+            public void SetKosztNull() {
+                this[this.tableSumy.KosztColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol19Null() {
+                return this.IsNull(this.tableSumy.Kol19Column);
+            }
+            
+            public void SetKol19Null() {
+                this[this.tableSumy.Kol19Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol20Null() {
+                return this.IsNull(this.tableSumy.Kol20Column);
+            }
+            
+            public void SetKol20Null() {
+                this[this.tableSumy.Kol20Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol21Null() {
+                return this.IsNull(this.tableSumy.Kol21Column);
+            }
+            
+            public void SetKol21Null() {
+                this[this.tableSumy.Kol21Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol22Null() {
+                return this.IsNull(this.tableSumy.Kol22Column);
+            }
+            
+            public void SetKol22Null() {
+                this[this.tableSumy.Kol22Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaKomUpolPKNull() {
+                return this.IsNull(this.tableSumy.KwotaKomUpolPKColumn);
+            }
+            
+            public void SetKwotaKomUpolPKNull() {
+                this[this.tableSumy.KwotaKomUpolPKColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol23Null() {
+                return this.IsNull(this.tableSumy.Kol23Column);
+            }
+            
+            public void SetKol23Null() {
+                this[this.tableSumy.Kol23Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol24Null() {
+                return this.IsNull(this.tableSumy.Kol24Column);
+            }
+            
+            public void SetKol24Null() {
+                this[this.tableSumy.Kol24Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol25Null() {
+                return this.IsNull(this.tableSumy.Kol25Column);
+            }
+            
+            public void SetKol25Null() {
+                this[this.tableSumy.Kol25Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol26Null() {
+                return this.IsNull(this.tableSumy.Kol26Column);
+            }
+            
+            public void SetKol26Null() {
+                this[this.tableSumy.Kol26Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol27Null() {
+                return this.IsNull(this.tableSumy.Kol27Column);
+            }
+            
+            public void SetKol27Null() {
+                this[this.tableSumy.Kol27Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaOpKomUpolWITDNull() {
+                return this.IsNull(this.tableSumy.KwotaOpKomUpolWITDColumn);
+            }
+            
+            public void SetKwotaOpKomUpolWITDNull() {
+                this[this.tableSumy.KwotaOpKomUpolWITDColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol28Null() {
+                return this.IsNull(this.tableSumy.Kol28Column);
+            }
+            
+            public void SetKol28Null() {
+                this[this.tableSumy.Kol28Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaRozliczeniaNull() {
+                return this.IsNull(this.tableSumy.KwotaRozliczeniaColumn);
+            }
+            
+            public void SetKwotaRozliczeniaNull() {
+                this[this.tableSumy.KwotaRozliczeniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol29Null() {
+                return this.IsNull(this.tableSumy.Kol29Column);
+            }
+            
+            public void SetKol29Null() {
+                this[this.tableSumy.Kol29Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol30Null() {
+                return this.IsNull(this.tableSumy.Kol30Column);
+            }
+            
+            public void SetKol30Null() {
+                this[this.tableSumy.Kol30Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol31Null() {
+                return this.IsNull(this.tableSumy.Kol31Column);
+            }
+            
+            public void SetKol31Null() {
+                this[this.tableSumy.Kol31Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol32Null() {
+                return this.IsNull(this.tableSumy.Kol32Column);
+            }
+            
+            public void SetKol32Null() {
+                this[this.tableSumy.Kol32Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKol33Null() {
+                return this.IsNull(this.tableSumy.Kol33Column);
+            }
+            
+            public void SetKol33Null() {
+                this[this.tableSumy.Kol33Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNull() {
+                return this.IsNull(this.tableSumy.ZaplaconoColumn);
+            }
+            
+            public void SetZaplaconoNull() {
+                this[this.tableSumy.ZaplaconoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoDecyzjiNull() {
+                return this.IsNull(this.tableSumy.ZaplaconoDecyzjiColumn);
+            }
+            
+            public void SetZaplaconoDecyzjiNull() {
+                this[this.tableSumy.ZaplaconoDecyzjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpKomDecNull() {
+                return this.IsNull(this.tableSumy.OpKomDecColumn);
+            }
+            
+            public void SetOpKomDecNull() {
+                this[this.tableSumy.OpKomDecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpKomOdsNull() {
+                return this.IsNull(this.tableSumy.OpKomOdsColumn);
+            }
+            
+            public void SetOpKomOdsNull() {
+                this[this.tableSumy.OpKomOdsColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpKomUpomNull() {
+                return this.IsNull(this.tableSumy.OpKomUpomColumn);
+            }
+            
+            public void SetOpKomUpomNull() {
+                this[this.tableSumy.OpKomUpomColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOplKomNull() {
+                return this.IsNull(this.tableSumy.ZaplaconoOplKomColumn);
+            }
+            
+            public void SetZaplaconoOplKomNull() {
+                this[this.tableSumy.ZaplaconoOplKomColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoPrBankNull() {
+                return this.IsNull(this.tableSumy.ZaplaconoPrBankColumn);
+            }
+            
+            public void SetZaplaconoPrBankNull() {
+                this[this.tableSumy.ZaplaconoPrBankColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoUpomnieniaNull() {
+                return this.IsNull(this.tableSumy.ZaplaconoUpomnieniaColumn);
+            }
+            
+            public void SetZaplaconoUpomnieniaNull() {
+                this[this.tableSumy.ZaplaconoUpomnieniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOdsetkiNull() {
+                return this.IsNull(this.tableSumy.ZaplaconoOdsetkiColumn);
+            }
+            
+            public void SetZaplaconoOdsetkiNull() {
+                this[this.tableSumy.ZaplaconoOdsetkiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoBezRatNull() {
+                return this.IsNull(this.tableSumy.ZaplaconoBezRatColumn);
+            }
+            
+            public void SetZaplaconoBezRatNull() {
+                this[this.tableSumy.ZaplaconoBezRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoWRatachNull() {
+                return this.IsNull(this.tableSumy.ZaplaconoWRatachColumn);
+            }
+            
+            public void SetZaplaconoWRatachNull() {
+                this[this.tableSumy.ZaplaconoWRatachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNadplatyNull() {
+                return this.IsNull(this.tableSumy.ZaplaconoNadplatyColumn);
+            }
+            
+            public void SetZaplaconoNadplatyNull() {
+                this[this.tableSumy.ZaplaconoNadplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKosztUpomnienNull() {
+                return this.IsNull(this.tableSumy.KosztUpomnienColumn);
+            }
+            
+            public void SetKosztUpomnienNull() {
+                this[this.tableSumy.KosztUpomnienColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSumaRatNull() {
+                return this.IsNull(this.tableSumy.SumaRatColumn);
+            }
+            
+            public void SetSumaRatNull() {
+                this[this.tableSumy.SumaRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoZaplatyNull() {
+                return this.IsNull(this.tableSumy.DoZaplatyColumn);
+            }
+            
+            public void SetDoZaplatyNull() {
+                this[this.tableSumy.DoZaplatyColumn] = System.Convert.DBNull;
             }
         }
         

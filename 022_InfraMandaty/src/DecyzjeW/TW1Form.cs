@@ -980,8 +980,8 @@ namespace Infra.Mandaty.DecyzjeW {
                 try
                 {
                     gmina = Infra.GarmeTor.XSlGmin.DajObiekt(miasto.lpGmina);
-                    powiat = Infra.GarmeTor.XSlPow.DajObiekt(gmina.lpPow);
-                    woj = Infra.GarmeTor.XSlWoj.DajObiekt(powiat.syWoj);
+                    powiat = Infra.GarmeTor.XSlPow.GetByNumber(gmina.lpPow);
+                    woj = Infra.GarmeTor.XSlWoj.DajObiekt(powiat.RegionCode);
                 }
                 catch { }
             }
