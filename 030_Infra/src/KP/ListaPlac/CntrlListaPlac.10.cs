@@ -12,7 +12,6 @@ using Infra.Formy;
 using Infra.Typy;
 using Infra.Standardy;
 using Infra.XSrodowisko;
-using Infra.GarmeTor.XKP.Dziedzinowa.KPEKP;
 
 
 namespace Infra.KP.ListaPlac

@@ -17,11 +17,9 @@ using Infra.OKDoskonale.Dziedzinowa;
 using Infra.OK.Logistyka;
 using Infra.OK.Ksiegowosc;
 using Infra.ZIK.Dziedzinowa;
-using Infra.NFK.Dziedzinowa;
 using Infra.KP.Dziedzinowa;
 using Infra.Okresy;
 using Infra.OKDoskonale.Plany;
-using Infra.KP.Drukowanie;
 using Infra.KP.PPK;
 
 namespace Infra.KP.ListaPlac

@@ -20,7 +20,6 @@ using Infra.Wydruki;
 using System.Data.Common;
 
 using Infra.GarmeTor;
-using Infra.GarmeTor.XKP.ObslugaGrupWypl;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 using Infra.Bazy.Klucze;
@@ -30,7 +29,6 @@ using System.Xml.Serialization;
 
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Slowniki;
-using Infra.KP.Narzedzia;
 using Infra.KP.DziedzinowePS;
 using Infra.TabeleOgolne;
 

@@ -5,7 +5,6 @@ using Infra.Formy;
 using Infra.KP;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Slowniki;
-using Infra.KP.NarzedziaKP;
 
 using Infra;
 using Infra.Bezpieczenstwo;
@@ -13,33 +12,13 @@ using System.Windows.Forms;
 using System.Data;
 using Infra.Core;
 using Infra.KP.ListaPlac;
-using Infra.KP.ListaPlac.RozliczenieRoczne;
 using Infra.PA.Slowniki;
 using Infra.GarmeTor;
 using Infra.KP.ListaPlac.Generowanie;
-using Infra.KP.Slowniki.ZUS;
-using Infra.GarmeTor.NFK;
-using Infra.GarmeTor.NFK.Okres;
-using Infra.GarmeTor.XKP.Eksporty;
-using Infra.KP.NarzedziaKP.Wydruk;
-using Infra.KP.ListaPlac.PFRON;
-using Infra.GarmeTor.XSlWalut;
-using Infra.Wydruki.CsvHelper;
 using Infra.GarmeTor.DaneFirmy;
 
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.OB;
-using Infra.GarmeTor.DaneFirmy.PanelNatywny;
-using Infra.KP.ListaPlac.PPKUSAB;
-using Infra.GarmeTor.NFK.Statystyki;
-using Infra.GarmeTor.NFK.EksportXL;
-using Infra.KP.ListaPlac.Chorob;
-using Infra.GarmeTor.NFK.GUS;
-using Infra.GarmeTor.Global;
 using Infra.PA.Dziedzinowa;
-using Infra.GarmeTor.XKP.PracownicyDzieci;
-using Infra.KP.Ubezpieczenia;
-using Infra.GarmeTor.SCP;
 
 namespace Infra.KP.ListaPlac
 {

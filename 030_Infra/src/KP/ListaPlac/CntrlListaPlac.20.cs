@@ -7,7 +7,6 @@ using Infra.Interfejsy;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.KP.Kadry.KPZATR.Logika;
-using Infra.KP.Wspolne.Dane;
 using Infra.KP.Wspolne.Model;
 using Infra.Model;
 using Infra.Testy;

@@ -13,7 +13,6 @@ using Infra.KP.Slowniki;
 using Infra.GarmeTor.XKP.Dziedzinowa;
 using Infra.Bezpieczenstwo;
 using System.Data.Common;
-using Infra.KP.Dziedzinowa.Base;
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKPSlowniki;

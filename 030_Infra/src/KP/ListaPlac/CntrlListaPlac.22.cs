@@ -6,7 +6,6 @@ using Infra.Typy;
 
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Slowniki;
-using Infra.KP.ListaPlac.KPKalk;
 
 
 namespace Infra.KP.ListaPlac

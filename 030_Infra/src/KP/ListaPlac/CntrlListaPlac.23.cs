@@ -1,5 +1,4 @@
 using Infra.Typy;
-using Infra.GarmeTor.XOgolne;
 using System;
 using System.Data;
 using System.Data.SqlClient;

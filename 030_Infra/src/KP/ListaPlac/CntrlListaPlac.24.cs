@@ -11,13 +11,10 @@ using Infra.GarmeTor;
 using Infra.KP.Dziedzinowa;
 using Infra.Wydruki;
 using Infra.GarmeTor.XKP;
-using Infra.KP.Zestawienia.Logika;
-using Infra.KP.Placowka.Logika;
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.KP.Slowniki;
 using Infra.XOkresy;
-using Infra.KP.ObslugaPlatnikaPIT.Logika;
 
 namespace Infra.KP.ListaPlac
 {

@@ -8,11 +8,9 @@ using Infra.KP.Dziedzinowa;
 using Infra.KP.Slowniki;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.Dziedzinowa;
-using Infra.KP.Kartoteki;
 using Infra.Typy;
 using Infra.Formy;
 using System.Windows.Forms;
-using Infra.KP.PrzelewMasowy;
 
 namespace Infra.KP.ListaPlac
 {

@@ -13,7 +13,6 @@ using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Dziedzinowa;
 using Infra.GarmeTor.XKPSlowniki;
-using Infra.GarmeTor.XSlowniki;
 using Infralib.Parametry;
 
 namespace Infra.KP.ListaPlac

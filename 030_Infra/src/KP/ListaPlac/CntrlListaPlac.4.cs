@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
-using Infra.GarmeTor.Zmienne;
 using Infra.GarmeTor.XKP.Dziedzinowa;
 using Infra.KP.Dziedzinowa;
 using Infra.Formy.Jednostkowe;

@@ -11,8 +11,6 @@ using Infra.Testy;
 using Infra.Typy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.Wspolne;
-using Nfk;
-using Nfk.Logi;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using System.Linq;
 

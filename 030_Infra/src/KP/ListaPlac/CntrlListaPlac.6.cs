@@ -11,22 +11,17 @@ using Infra.KP.Kadry.KPZATR.Logika;
 using Infra.KP.Statystyki;
 using Infra.Typy;
 using Infra.GarmeTor;
-using Infra.GarmeTor.Obieg;
 using Infra.GarmeTor.Wspolne;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Dziedzinowa;
-using Infra.GarmeTor.XKP.InterfejsyKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Formy;
 using Infra.Dziedzinowa;
 
 namespace Infra.KP.ListaPlac
 {
-	[InfraExecutable("Infra", "Lista płac")]
-	[DbVersion(1, 84)]
-	public class CntrlListaPlac
+	public partial class CntrlListaPlac
 	{
-		private Uprawnienia upr;
 
 		internal void KopiujSkladnikZListyDoListy(KPWyplatyRejestr listaPlac, KPWyplatyRejestr listaZrodlowa, string kodSkladnika,
 			bool nadpisacSkladnik)

@@ -16,6 +16,59 @@ namespace Infra.KP.ListaPlac
 {
     public partial class CntrlListaPlac
     {
+        // The anonymous types the closures below build: { umowa, okresUmowy } and the grouping key
+        // { nrEwid, rokObrach, mcObrach, nrListy }; equal when their values are equal, as anonymous types are.
+        sealed class bk<TUmowa, TOkres>
+        {
+            public readonly TUmowa umowa;
+            public readonly TOkres okresUmowy;
+
+            public bk(TUmowa umowa, TOkres okresUmowy)
+            {
+                this.umowa = umowa;
+                this.okresUmowy = okresUmowy;
+            }
+
+            public override bool Equals(object obj)
+            {
+                bk<TUmowa, TOkres> b = obj as bk<TUmowa, TOkres>;
+                return b != null && Equals(umowa, b.umowa) && Equals(okresUmowy, b.okresUmowy);
+            }
+
+            public override int GetHashCode()
+            {
+                return (umowa == null ? 0 : umowa.GetHashCode()) * 31 + (okresUmowy == null ? 0 : okresUmowy.GetHashCode());
+            }
+        }
+
+        sealed class bl<TNrEwid, TRok, TMies, TNrListy>
+        {
+            public readonly TNrEwid nrEwid;
+            public readonly TRok rokObrach;
+            public readonly TMies mcObrach;
+            public readonly TNrListy nrListy;
+
+            public bl(TNrEwid nrEwid, TRok rokObrach, TMies mcObrach, TNrListy nrListy)
+            {
+                this.nrEwid = nrEwid;
+                this.rokObrach = rokObrach;
+                this.mcObrach = mcObrach;
+                this.nrListy = nrListy;
+            }
+
+            public override bool Equals(object obj)
+            {
+                bl<TNrEwid, TRok, TMies, TNrListy> b = obj as bl<TNrEwid, TRok, TMies, TNrListy>;
+                return b != null && Equals(nrEwid, b.nrEwid) && Equals(rokObrach, b.rokObrach) && Equals(mcObrach, b.mcObrach) && Equals(nrListy, b.nrListy);
+            }
+
+            public override int GetHashCode()
+            {
+                return ((((nrEwid == null ? 0 : nrEwid.GetHashCode()) * 31 + (rokObrach == null ? 0 : rokObrach.GetHashCode())) * 31
+                    + (mcObrach == null ? 0 : mcObrach.GetHashCode())) * 31) + (nrListy == null ? 0 : nrListy.GetHashCode());
+            }
+        }
+
         sealed partial class iz
         {
             internal PrzedzialCzasu bmf(KrotkieDaneUmowy umowa)

@@ -15,23 +15,19 @@ using Infra.Wiersze;
 using Infra.Wydruki;
 using Infra.Xml;
 using Infra.GarmeTor;
-using Infra.GarmeTor.Dziedzinowa;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XOkresy;
+using XOkresy = Infra.GarmeTor.XOkresy;
 using System.Linq;
 using Infra.BazyDanych;
 using Infra.Charakterystyki;
 using Infra.Dziedzinowa;
 using Infra.KonfiguratorWydrukow;
 using Infra.KP.ListaPlac;
-using Infra.NFK.Przelewy;
 using Infra.UklMysMan;
 using Infra.Wydruki;
 using Infra.Xml;
 using Infra.GarmeTor;
-using Infra.GarmeTor.Dziedzinowa;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XOkresy;
 using Infra.KP.ListaPlac.Przelewy;
 
 

@@ -14,7 +14,6 @@ using Infra.Standardy;
 using Infra.Testy;
 using Infra.Typy;
 using Infra.GarmeTor;
-using Infra.GarmeTor.Struktury;
 using Infra.GarmeTor.Wspolne;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Narzedzia;

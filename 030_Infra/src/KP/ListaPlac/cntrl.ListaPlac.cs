@@ -13,7 +13,6 @@ using Infra.Wspolne.DataAccess;
 using Infra.Zbiory;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XComboboxItems;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Kadry;
 using Infra.KP.Kadry.KPZATR;

@@ -1,7 +1,6 @@
 using System;
 using Infra.KP.Dziedzinowa;
 using Infra.Typy;
-using P.XOkresy;
 using Infra.KP.ListaPlac.Rejestr;
 
 namespace Infra.KP.ListaPlac.Wydruki
