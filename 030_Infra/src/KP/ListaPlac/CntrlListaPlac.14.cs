@@ -21,6 +21,7 @@ using Infra.KP.Dziedzinowa;
 using Infra.Okresy;
 using Infra.OKDoskonale.Plany;
 using Infra.KP.PPK;
+using XKPSlowniki = Infra.GarmeTor.XKPSlowniki;
 
 namespace Infra.KP.ListaPlac
 {

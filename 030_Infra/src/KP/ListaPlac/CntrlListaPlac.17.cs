@@ -34,6 +34,7 @@ using Infra.TabeleOgolne;
 
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.KP.Kadry.KPEKP.Model;
+using XKPSlowniki = Infra.GarmeTor.XKPSlowniki;
 
 
 namespace Infra.KP.ListaPlac

@@ -19,6 +19,7 @@ using Infra.GarmeTor.DaneFirmy;
 
 using Infra.GarmeTor.XKP;
 using Infra.PA.Dziedzinowa;
+using XKPSlowniki = Infra.GarmeTor.XKPSlowniki;
 
 namespace Infra.KP.ListaPlac
 {

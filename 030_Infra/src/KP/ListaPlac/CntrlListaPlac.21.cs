@@ -16,6 +16,7 @@ using System.Data.Common;
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKPSlowniki;
+using XKPSlowniki = Infra.GarmeTor.XKPSlowniki;
 
 
 

@@ -15,6 +15,7 @@ using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.KP.Slowniki;
 using Infra.XOkresy;
+using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.KP.ListaPlac
 {

@@ -16,6 +16,7 @@ using Infra.Okresy;
 using Infra.GarmeTor;
 using Infra.KP.Dziedzinowa;
 using Infra.Typy;
+using XKP = Infra.GarmeTor.XKP;
 
 
 namespace Infra.KP.ListaPlac
@@ -51,7 +52,7 @@ namespace Infra.KP.ListaPlac
 
             decimal pozostalo = 0;
             decimal kwota = 0;
-            Kadry.KPWyplatyPrzelewy przelew = null;
+            Dziedzinowa.KPWyplatyPrzelewy przelew = null;
             Wyplaty.DSKPLpPrzelewy.XKOPBankRow dr=null;
             for (int i = 0; i < ds.XKOPBank.Count; i++)
             {

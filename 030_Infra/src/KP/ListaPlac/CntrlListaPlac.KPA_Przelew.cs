@@ -17,6 +17,7 @@ using Infra.Xml;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using XOkresy = Infra.GarmeTor.XOkresy;
+using Infra.FrameworkExtensions.StringExtensions;
 using System.Linq;
 using Infra.BazyDanych;
 using Infra.Charakterystyki;

@@ -19,6 +19,7 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Narzedzia;
 namespace Infra.KP.ListaPlac
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     [InfraExecutable("Infra", "Lista płac")]
     [DbVersion(1, 84)]
     public partial class CntrlListaPlac

@@ -11,6 +11,7 @@ using Infra.KP.Dziedzinowa;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 using Infra.Typy;
+using Infra.FrameworkExtensions.StringExtensions;
 
 namespace Infra.KP.ListaPlac
 {
