@@ -176,7 +176,7 @@ namespace Infra.KP.ListaPlac
 
 			decimal suma1_3_KK = 0;
 			decimal suma1_3_BK = 0;
-			List<string> skladnikiKosztUzyskaniaPrzychodow = KPOpisKlZal.DajKodySkladnikowDlaKlZal(KPParGlob.DajWartosc(0, "GFKBEZLIMPOT"));
+			List<string> skladnikiKosztUzyskaniaPrzychodow = new List<string>(KPOpisKlZal.DajKodySkladnikowDlaKlZal(KPParGlob.DajWartosc(0, "GFKBEZLIMPOT")));
 			foreach (string kodSkl in skladnikiKosztUzyskaniaPrzychodow)
 			{
 				decimal kwotaSkladnika = SS_MK(pNrEwid, pRejestr, new RokMiesiac(rok, miesiac), kodSkl, 'B');
