@@ -14,12 +14,12 @@ using Infra.Standardy;
 using Infra.Testy;
 using Infra.Typy;
 using Infra.GarmeTor;
-using Infra.GarmeTor.Struktury;
 using Infra.GarmeTor.Wspolne;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Narzedzia;
 namespace Infra.KP.ListaPlac
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     [InfraExecutable("Infra", "Lista płac")]
     [DbVersion(1, 84)]
     public partial class CntrlListaPlac
