@@ -912,3 +912,24 @@ CREATE TABLE KPOkresySprawRaporty (
     CONSTRAINT PK_KPOkresySprawRaporty PRIMARY KEY (OkresO, Rok, Mies, Etap, LpZapisu)
 )
 GO
+
+-- Statystyki: the archive of daily and monthly employment statistics calculations (KPStArchD/S).
+CREATE TABLE KPStArchD (
+    SySlow varchar(10) NOT NULL,
+    DataStanu datetime NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPStArchD PRIMARY KEY (SySlow, DataStanu)
+)
+GO
+
+CREATE TABLE KPStArchS (
+    SySlow varchar(10) NOT NULL,
+    LpNaliczenia int NOT NULL,
+    RokStanu smallint NULL,
+    McStanu smallint NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPStArchS PRIMARY KEY (SySlow, LpNaliczenia)
+)
+GO

@@ -14,11 +14,11 @@ namespace Infra.KP.Statystyki.Dziedzinowa
 		public DateTime? dataCzas;
 
 		private static Bazy.DostepBd baza;
-		private static Bezpieczenstwo.Uprawnienia upr;
+		private static Infra.Bezpieczenstwo.Uprawnienia upr;
 
 		#region Konstruktory i tym podobne
 		public static void SetBaza(Bazy.DostepBd baza1){baza=baza1;}
-		public static void SetUprawnienia(Bezpieczenstwo.Uprawnienia upr1) { upr = upr1; }
+		public static void SetUprawnienia(Infra.Bezpieczenstwo.Uprawnienia upr1) { upr = upr1; }
 		public KPStArchD(string sySlow, DateTime? dataStanu, string oper, DateTime? dataCzas)
 		{
 			this.sySlow = sySlow;
