@@ -24,6 +24,8 @@ using System.IO;
 
 namespace Infra.KP.Statystyki
 {
+	using XOkresy = Infra.GarmeTor.XOkresy;
+
 	/// <summary>
 	/// Kontroler funkcji do obliczania i wyświetlania statystyk zatrudnienia.
 	/// </summary>
