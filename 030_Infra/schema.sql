@@ -706,3 +706,91 @@ CREATE TABLE KPKOP (
 )
 GO
 
+
+-- Osoby (edytor osób CtrlXKOPEWOS): grupy mediów kontaktów (XMedia ich typ), dokumenty tożsamości,
+-- członkowie rodziny i konta bankowe osoby.
+CREATE TABLE XMediaInstal (
+    GrMedia varchar(10) NOT NULL,
+    NaGrMedia varchar(60) NULL,
+    NaSkrMed varchar(20) NULL,
+    TypMedia varchar(10) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XMediaInstal PRIMARY KEY (GrMedia)
+)
+GO
+
+CREATE TABLE XKOPDokId (
+    SySlow varchar(3) NOT NULL,
+    NrEwid int NOT NULL,
+    TypDokum varchar(10) NOT NULL,
+    NrDokum varchar(30) NOT NULL,
+    DataWyd datetime NULL,
+    OrganWyd varchar(100) NULL,
+    MiejsceWyd varchar(60) NULL,
+    DataWazn datetime NULL,
+    SyKraj varchar(3) NULL,
+    DoUrzSkarbowego bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKOPDokId PRIMARY KEY (SySlow, NrEwid, TypDokum, NrDokum)
+)
+GO
+
+CREATE TABLE XKOPRodzina (
+    SySlow varchar(3) NOT NULL,
+    NrEwid int NOT NULL,
+    LpCzR int NOT NULL,
+    KodPokrew varchar(10) NULL,
+    Nazwisko varchar(60) NULL,
+    Imie1 varchar(30) NULL,
+    Imie2 varchar(30) NULL,
+    Pesel varchar(11) NULL,
+    NIP varchar(13) NULL,
+    DataUrodz datetime NULL,
+    TypDokum varchar(10) NULL,
+    NrDokum varchar(30) NULL,
+    InnyAdresZam bit NULL,
+    AdStKraj varchar(3) NULL,
+    AdStNrMiasta int NULL,
+    AdStNrPoczta int NULL,
+    AdStKod varchar(10) NULL,
+    AdStUlica varchar(60) NULL,
+    AdStNrDomu varchar(10) NULL,
+    AdStNrMiesz varchar(10) NULL,
+    CzyUtrzymOsUbezp char(1) NULL,
+    CzyWspGospDom char(1) NULL,
+    KodStNiepelnospr char(1) NULL,
+    DataOdNiepelnospr datetime NULL,
+    DataDoNiepelnospr datetime NULL,
+    CzyUbezpZUS bit NULL,
+    DataOdZUS datetime NULL,
+    DataDoZUS datetime NULL,
+    DataDokZglosz datetime NULL,
+    DataDokWyrej datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKOPRodzina PRIMARY KEY (SySlow, NrEwid, LpCzR)
+)
+GO
+
+CREATE TABLE XKOPBank (
+    NrEwid int NOT NULL,
+    SySlow varchar(3) NOT NULL,
+    Rachunek varchar(40) NOT NULL,
+    NrBanku varchar(20) NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    SyWaluty varchar(3) NULL,
+    SyKraj varchar(3) NULL,
+    Priorytet int NULL,
+    ZLStKwota decimal(10, 2) NULL,
+    ZlStProc decimal(10, 2) NULL,
+    KodSklad varchar(10) NULL,
+    NazwaRach varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKOPBank PRIMARY KEY (SySlow, NrEwid, Rachunek)
+)
+GO

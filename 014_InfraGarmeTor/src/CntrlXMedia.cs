@@ -20,7 +20,7 @@ namespace Infra.GarmeTor
         /// The mode decides which parent dictionary the contact entries belong to and which columns
         /// of the bound row form its key.
         /// </summary>
-        public enum Slownik { XSlKth, XFirmaCechy, XKOP, XSlBank, XSlUS }
+        public enum Slownik { XSlKth, XFirmaCechy, XKOP, XSlBank, XSlUS, OsobaFizycznaKP = XKOP }
         
         Slownik tryb;
         Uprawnienia upr;

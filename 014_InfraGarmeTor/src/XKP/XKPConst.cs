@@ -278,15 +278,15 @@ namespace Infra.GarmeTor.XKP
         public string rachunek = "";
         public string nrBanku = "";
         /// <summary>
-        /// 1753-01-01 sits on DataMinimalna, so an unset ToDate is saved as NULL, an open-ended
+        /// 1753-01-01 sits on DataMinimalna, so an unset doDnia is saved as NULL, an open-ended
         /// account.
         /// </summary>
-        public DateTime FromDate = Convert.ToDateTime("1-1-1753");
-        public DateTime ToDate = Convert.ToDateTime("1-1-1753");
+        public DateTime odDnia = Convert.ToDateTime("1-1-1753");
+        public DateTime doDnia = Convert.ToDateTime("1-1-1753");
         public string syWaluty = "";
-        public string CountryCode = "";
+        public string syKraj = "";
         public int priorytet = 0;
-        public decimal TaxBaseAmount = 0;
+        public decimal zLStKwota = 0;
         public decimal zlStProc = 0;
         public string kodSklad = "";
         public string nazwaRach = "";
@@ -299,7 +299,7 @@ namespace Infra.GarmeTor.XKP
         public XKOPBank()
         {
             this.syWaluty = null;
-            this.CountryCode = null;
+            this.syKraj = null;
         }
 
 
@@ -309,7 +309,7 @@ namespace Infra.GarmeTor.XKP
             this.sySlow = symbolxnagobew;
             this.rachunek = nrkonta;
             this.syWaluty = null;
-            this.CountryCode = null;
+            this.syKraj = null;
         }
         #endregion
 
@@ -360,29 +360,29 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
             paramsy[10] = DbType.AnsiString;
             paramsy[11] = nrBanku.Length;
 
-            paramsy[12] = FromDate;
+            paramsy[12] = odDnia;
             paramsy[13] = DbType.DateTime;
             paramsy[14] = 4;
 
 
-            // A ToDate at or before 1753-01-01 (including the field default and 0001-01-01) is
+            // A doDnia at or before 1753-01-01 (including the field default and 0001-01-01) is
             // written as NULL, which the queries read as an open-ended account; the size 1 is only
             // a placeholder for the null value.
-            paramsy[15] = this.ToDate <= XKPConst.DataMinimalna ? (object)DBNull.Value : this.ToDate;
+            paramsy[15] = this.doDnia <= XKPConst.DataMinimalna ? (object)DBNull.Value : this.doDnia;
             paramsy[16] = DbType.DateTime;
-            paramsy[17] = this.ToDate <= XKPConst.DataMinimalna ? 1 : 4;
+            paramsy[17] = this.doDnia <= XKPConst.DataMinimalna ? 1 : 4;
 
 
-            // syWaluty and CountryCode are set to null by the parameterless and three-argument
+            // syWaluty and syKraj are set to null by the parameterless and three-argument
             // constructors, so they must be assigned before calling this method, or .Length
             // throws.
             paramsy[18] = syWaluty;
             paramsy[19] = DbType.AnsiString;
             paramsy[20] = syWaluty.Length;
 
-            paramsy[21] = CountryCode;
+            paramsy[21] = syKraj;
             paramsy[22] = DbType.AnsiString;
-            paramsy[23] = CountryCode.Length;
+            paramsy[23] = syKraj.Length;
 
             paramsy[24] = priorytet;
             paramsy[25] = DbType.Int32;
@@ -390,7 +390,7 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
 
             // Amount is sent as precision 10, scale 2 and the percentage as precision 6, scale 2;
             // the trailing 5 is the size passed with the decimal DbType.
-            paramsy[27] = new DbParameterPacket(this.TaxBaseAmount, 10, 2);
+            paramsy[27] = new DbParameterPacket(this.zLStKwota, 10, 2);
             paramsy[28] = DbType.Decimal;
             paramsy[29] = 5;
 
@@ -420,7 +420,7 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
             return true;
         }
 
-        public bool Update(string rachunek_wart_pocz)
+        public bool Modyfikuj(string rachunek_wart_pocz)
         {
             DostepBd baza = KlasaDziedzinowa.baza;
             string query = "update XKOPBank set NrEwid=@0, SySlow=@1, Rachunek=@2, NrBanku=@3, OdDnia=@4, DoDnia=@5, SyWaluty=@6, SyKraj=@7, Priorytet=@8, ZLStKwota=@9, ZlStProc=@10, KodSklad=@11, NazwaRach=@12, Oper=@13, DataCzas=@14 where NrEwid=@15 and SySlow=@16 and Rachunek=@17";
@@ -445,29 +445,29 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
             paramsy[10] = DbType.AnsiString;
             paramsy[11] = nrBanku.Length;
 
-            paramsy[12] = FromDate;
+            paramsy[12] = odDnia;
             paramsy[13] = DbType.DateTime;
             paramsy[14] = 4;
 
 
-            paramsy[15] = this.ToDate <= XKPConst.DataMinimalna ? (object)DBNull.Value : this.ToDate;
+            paramsy[15] = this.doDnia <= XKPConst.DataMinimalna ? (object)DBNull.Value : this.doDnia;
             paramsy[16] = DbType.DateTime;
-            paramsy[17] = this.ToDate <= XKPConst.DataMinimalna ? 1 : 4;
+            paramsy[17] = this.doDnia <= XKPConst.DataMinimalna ? 1 : 4;
 
 
             paramsy[18] = syWaluty;
             paramsy[19] = DbType.AnsiString;
             paramsy[20] = syWaluty.Length;
 
-            paramsy[21] = CountryCode;
+            paramsy[21] = syKraj;
             paramsy[22] = DbType.AnsiString;
-            paramsy[23] = CountryCode.Length;
+            paramsy[23] = syKraj.Length;
 
             paramsy[24] = priorytet;
             paramsy[25] = DbType.Int32;
             paramsy[26] = 4;
 
-            paramsy[27] = new DbParameterPacket(this.TaxBaseAmount, 10, 2);
+            paramsy[27] = new DbParameterPacket(this.zLStKwota, 10, 2);
             paramsy[28] = DbType.Decimal;
             paramsy[29] = 5;
 
@@ -544,7 +544,7 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
                 catch { }
                 try
                 {
-                    xkb.FromDate = DateTime.Parse(dr["OdDnia"].ToString());
+                    xkb.odDnia = DateTime.Parse(dr["OdDnia"].ToString());
                 }
                 catch { }
                 try
@@ -554,11 +554,11 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
                         // A NULL end date is read back as 0001-01-01, which Dopisz and Update turn
                         // into NULL again because it is not after DataMinimalna, so an open
                         // account round-trips as open.
-                        xkb.ToDate = XKPConst.DataZerowa;
+                        xkb.doDnia = XKPConst.DataZerowa;
                     }
                     else
                     {
-                        xkb.ToDate = DateTime.Parse(dr["DoDnia"].ToString());
+                        xkb.doDnia = DateTime.Parse(dr["DoDnia"].ToString());
                     }
                 }
                 catch { }
@@ -569,7 +569,7 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
                 catch { }
                 try
                 {
-                    xkb.CountryCode = dr["SyKraj"].ToString();
+                    xkb.syKraj = dr["SyKraj"].ToString();
                 }
                 catch { }
                 try
@@ -579,7 +579,7 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
                 catch { }
                 try
                 {
-                    xkb.TaxBaseAmount = decimal.Parse(dr["ZLStKwota"].ToString());
+                    xkb.zLStKwota = decimal.Parse(dr["ZLStKwota"].ToString());
                 }
                 catch { }
                 try
@@ -796,12 +796,12 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
             this.sySlow = sySlow;
             this.rachunek = rachunek;
             this.nrBanku = nrBanku;
-            this.FromDate = odDnia;
-            this.ToDate = doDnia;
+            this.odDnia = odDnia;
+            this.doDnia = doDnia;
             this.syWaluty = syWaluty;
-            this.CountryCode = syKraj;
+            this.syKraj = syKraj;
             this.priorytet = priorytet;
-            this.TaxBaseAmount = zLStKwota;
+            this.zLStKwota = zLStKwota;
             this.zlStProc = zlStProc;
             this.kodSklad = kodSklad;
             this.nazwaRach = nazwaRach;

@@ -91,5 +91,43 @@ namespace Infra.Narzedzia
             def.czyNull = w["IS_NULLABLE"].ToString() == "YES";
             return def;
         }
+            /// <summary>Nazwy kolumn klucza głównego tabeli, w kolejności klucza.</summary>
+        public ArrayList DajPKTabeli(string tabela)
+        {
+            DataTable dt = baza.PolDajDT_DA(
+                "select kcu.COLUMN_NAME " +
+                "from INFORMATION_SCHEMA.TABLE_CONSTRAINTS tc " +
+                "join INFORMATION_SCHEMA.KEY_COLUMN_USAGE kcu on kcu.CONSTRAINT_NAME = tc.CONSTRAINT_NAME " +
+                "where tc.TABLE_NAME = @0 and tc.CONSTRAINT_TYPE = 'PRIMARY KEY' order by kcu.ORDINAL_POSITION",
+                tabela, DbType.String, tabela.Length);
+            ArrayList wynik = new ArrayList();
+            foreach (DataRow w in dt.Rows)
+                wynik.Add(w["COLUMN_NAME"].ToString());
+            return wynik;
+        }
+
+        /// <summary>Definicje wszystkich kolumn tabeli (DefPolTabeli), w ich kolejności w tabeli.</summary>
+        public ArrayList DajDefPolTabeli(string tabela)
+        {
+            DataTable dt = baza.PolDajDT_DA(
+                "select COLUMN_NAME, DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE, IS_NULLABLE, " +
+                "COLUMNPROPERTY(OBJECT_ID(TABLE_NAME), COLUMN_NAME, 'IsIdentity') as IS_IDENTITY " +
+                "from INFORMATION_SCHEMA.COLUMNS where TABLE_NAME = @0 order by ORDINAL_POSITION",
+                tabela, DbType.String, tabela.Length);
+            ArrayList wynik = new ArrayList();
+            foreach (DataRow w in dt.Rows)
+            {
+                DefPolTabeli def = new DefPolTabeli();
+                def.nazwa = w["COLUMN_NAME"].ToString();
+                def.typ = w["DATA_TYPE"].ToString();
+                def.rozmiar = w["CHARACTER_MAXIMUM_LENGTH"] == DBNull.Value ? 0 : Convert.ToInt32(w["CHARACTER_MAXIMUM_LENGTH"]);
+                def.precyzja = w["NUMERIC_PRECISION"] == DBNull.Value ? 0 : Convert.ToInt32(w["NUMERIC_PRECISION"]);
+                def.skala = w["NUMERIC_SCALE"] == DBNull.Value ? 0 : Convert.ToInt32(w["NUMERIC_SCALE"]);
+                def.czyNull = w["IS_NULLABLE"].ToString() == "YES";
+                def.isIdentity = w["IS_IDENTITY"] == DBNull.Value ? 0 : Convert.ToInt32(w["IS_IDENTITY"]);
+                wynik.Add(def);
+            }
+            return wynik;
+        }
     }
 }

@@ -28,6 +28,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         PrzegladanieRekordow,
         PracaSprawdzanie,
         Wewnetrzne,
-        WidokFormularza
+        WidokFormularza,
+        /// <summary>Edycja z okna wywołanego z innego okna, do którego się wraca (FrmXKOPEWOS_JEZYKI)</summary>
+        Edycja_wykonaj_powrot
     }
 }

@@ -37,6 +37,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowa pracownicza (o pracę): prawo do urlopu wypoczynkowego (CntrlAbsencje)</summary>
         Pracownicza = UmowaOPrace,
         /// <summary>Umowy o pracę podstawowe (raport ruchu zatrudnienia: typ '1' z PodstDodat 'P')</summary>
-        Podstawowa = UmowaOPrace
+        Podstawowa = UmowaOPrace,
+        /// <summary>Umowy u poprzednich pracodawców (KPObcyPrac): sposoby ich rozwiązania są te umów o pracę</summary>
+        Obca = UmowaOPrace
     }
 }

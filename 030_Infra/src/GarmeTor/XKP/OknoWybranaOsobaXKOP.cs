@@ -298,7 +298,8 @@ namespace Infra.GarmeTor.XKP {
         private void OknoWybranaOsobaXKOP_FormClosing(object sender, FormClosingEventArgs e) {
             // This reverses any merge of this form's main menu into another strip, so the items do
             // not stay behind after the window closes.
-            ToolStripManager.RevertMerge(this.MainMenuStrip);
+            // Mono throws for a menu that was never merged, where .NET returns false.
+            try { ToolStripManager.RevertMerge(this.MainMenuStrip); } catch (ArgumentNullException) { }
             this.bindingsourceWybraneOsoby.CurrentChanged -= new System.EventHandler(WybraneOsoby_CurrentChanged);
         }
 

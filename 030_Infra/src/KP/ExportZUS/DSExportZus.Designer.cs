@@ -24,6 +24,8 @@ namespace Infra.KP.ExportZUS {
         
         private KPAbsencDataTable tableKPAbsenc;
         
+        private RetListaOsobDataTable tableRetListaOsob;
+        
         public DSExportZus() {
             this.BeginInit();
             this.InitClass();
@@ -48,6 +50,9 @@ namespace Infra.KP.ExportZUS {
                 ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
                 if ((ds.Tables["KPAbsenc"] != null)) {
                     this.Tables.Add(new KPAbsencDataTable(ds.Tables["KPAbsenc"]));
+                }
+                if ((ds.Tables["RetListaOsob"] != null)) {
+                    this.Tables.Add(new RetListaOsobDataTable(ds.Tables["RetListaOsob"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -74,6 +79,14 @@ namespace Infra.KP.ExportZUS {
         public KPAbsencDataTable KPAbsenc {
             get {
                 return this.tableKPAbsenc;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public RetListaOsobDataTable RetListaOsob {
+            get {
+                return this.tableRetListaOsob;
             }
         }
         
@@ -114,6 +127,9 @@ namespace Infra.KP.ExportZUS {
             if ((ds.Tables["KPAbsenc"] != null)) {
                 this.Tables.Add(new KPAbsencDataTable(ds.Tables["KPAbsenc"]));
             }
+            if ((ds.Tables["RetListaOsob"] != null)) {
+                this.Tables.Add(new RetListaOsobDataTable(ds.Tables["RetListaOsob"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -138,6 +154,12 @@ namespace Infra.KP.ExportZUS {
                     this.tableKPAbsenc.InitVars();
                 }
             }
+            this.tableRetListaOsob = ((RetListaOsobDataTable)(this.Tables["RetListaOsob"]));
+            if ((initTable == true)) {
+                if ((this.tableRetListaOsob != null)) {
+                    this.tableRetListaOsob.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -149,9 +171,15 @@ namespace Infra.KP.ExportZUS {
             this.EnforceConstraints = true;
             this.tableKPAbsenc = new KPAbsencDataTable();
             this.Tables.Add(this.tableKPAbsenc);
+            this.tableRetListaOsob = new RetListaOsobDataTable();
+            this.Tables.Add(this.tableRetListaOsob);
         }
         
         private bool ShouldSerializeKPAbsenc() {
+            return false;
+        }
+        
+        private bool ShouldSerializeRetListaOsob() {
             return false;
         }
         
@@ -162,6 +190,8 @@ namespace Infra.KP.ExportZUS {
         }
         
         public delegate void KPAbsencRowChangeEventHandler(object sender, KPAbsencRowChangeEvent e);
+        
+        public delegate void RetListaOsobRowChangeEventHandler(object sender, RetListaOsobRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1580,6 +1610,760 @@ namespace Infra.KP.ExportZUS {
             }
             
             public KPAbsencRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RetListaOsobDataTable : System.Data.TypedTableBase<RetListaOsobRow> {
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnLpCzR;
+            
+            private System.Data.DataColumn columnKodPokrew;
+            
+            private System.Data.DataColumn columnNazwiskoCZR;
+            
+            private System.Data.DataColumn columnImie1CZR;
+            
+            private System.Data.DataColumn columnImie2CZR;
+            
+            private System.Data.DataColumn columnCzyUbezpZUS;
+            
+            private System.Data.DataColumn columnDataOdZUS;
+            
+            private System.Data.DataColumn columnDataDoZUS;
+            
+            private System.Data.DataColumn columnDataDokZglosz;
+            
+            private System.Data.DataColumn columnDataDokWyrej;
+            
+            private System.Data.DataColumn columnCzyUtrzymOsUbezp;
+            
+            private System.Data.DataColumn columnNazwisko;
+            
+            private System.Data.DataColumn columnImie1;
+            
+            private System.Data.DataColumn columnImie2;
+            
+            private System.Data.DataColumn columnZaznaczenie;
+            
+            internal RetListaOsobDataTable() {
+                this.TableName = "RetListaOsob";
+                this.InitClass();
+            }
+            
+            protected RetListaOsobDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal RetListaOsobDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn LpCzRColumn {
+                get {
+                    return this.columnLpCzR;
+                }
+            }
+            
+            public System.Data.DataColumn KodPokrewColumn {
+                get {
+                    return this.columnKodPokrew;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoCZRColumn {
+                get {
+                    return this.columnNazwiskoCZR;
+                }
+            }
+            
+            public System.Data.DataColumn Imie1CZRColumn {
+                get {
+                    return this.columnImie1CZR;
+                }
+            }
+            
+            public System.Data.DataColumn Imie2CZRColumn {
+                get {
+                    return this.columnImie2CZR;
+                }
+            }
+            
+            public System.Data.DataColumn CzyUbezpZUSColumn {
+                get {
+                    return this.columnCzyUbezpZUS;
+                }
+            }
+            
+            public System.Data.DataColumn DataOdZUSColumn {
+                get {
+                    return this.columnDataOdZUS;
+                }
+            }
+            
+            public System.Data.DataColumn DataDoZUSColumn {
+                get {
+                    return this.columnDataDoZUS;
+                }
+            }
+            
+            public System.Data.DataColumn DataDokZgloszColumn {
+                get {
+                    return this.columnDataDokZglosz;
+                }
+            }
+            
+            public System.Data.DataColumn DataDokWyrejColumn {
+                get {
+                    return this.columnDataDokWyrej;
+                }
+            }
+            
+            public System.Data.DataColumn CzyUtrzymOsUbezpColumn {
+                get {
+                    return this.columnCzyUtrzymOsUbezp;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoColumn {
+                get {
+                    return this.columnNazwisko;
+                }
+            }
+            
+            public System.Data.DataColumn Imie1Column {
+                get {
+                    return this.columnImie1;
+                }
+            }
+            
+            public System.Data.DataColumn Imie2Column {
+                get {
+                    return this.columnImie2;
+                }
+            }
+            
+            public System.Data.DataColumn ZaznaczenieColumn {
+                get {
+                    return this.columnZaznaczenie;
+                }
+            }
+            
+            public RetListaOsobRow this[int index] {
+                get {
+                    return ((RetListaOsobRow)(this.Rows[index]));
+                }
+            }
+            
+            public event RetListaOsobRowChangeEventHandler RetListaOsobRowChanged;
+            
+            public event RetListaOsobRowChangeEventHandler RetListaOsobRowChanging;
+            
+            public event RetListaOsobRowChangeEventHandler RetListaOsobRowDeleted;
+            
+            public event RetListaOsobRowChangeEventHandler RetListaOsobRowDeleting;
+            
+            public void AddRetListaOsobRow(RetListaOsobRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public RetListaOsobRow AddRetListaOsobRow(
+                        string SySlow, 
+                        int NrEwid, 
+                        int LpCzR, 
+                        string KodPokrew, 
+                        string NazwiskoCZR, 
+                        string Imie1CZR, 
+                        string Imie2CZR, 
+                        bool CzyUbezpZUS, 
+                        System.DateTime DataOdZUS, 
+                        System.DateTime DataDoZUS, 
+                        System.DateTime DataDokZglosz, 
+                        System.DateTime DataDokWyrej, 
+                        string CzyUtrzymOsUbezp, 
+                        string Nazwisko, 
+                        string Imie1, 
+                        string Imie2, 
+                        bool Zaznaczenie) {
+                RetListaOsobRow rowRetListaOsobRow = ((RetListaOsobRow)(this.NewRow()));
+                rowRetListaOsobRow.ItemArray = new object[] {
+                        SySlow,
+                        NrEwid,
+                        LpCzR,
+                        KodPokrew,
+                        NazwiskoCZR,
+                        Imie1CZR,
+                        Imie2CZR,
+                        CzyUbezpZUS,
+                        DataOdZUS,
+                        DataDoZUS,
+                        DataDokZglosz,
+                        DataDokWyrej,
+                        CzyUtrzymOsUbezp,
+                        Nazwisko,
+                        Imie1,
+                        Imie2,
+                        Zaznaczenie};
+                this.Rows.Add(rowRetListaOsobRow);
+                return rowRetListaOsobRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                RetListaOsobDataTable cln = ((RetListaOsobDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new RetListaOsobDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnLpCzR = this.Columns["LpCzR"];
+                this.columnKodPokrew = this.Columns["KodPokrew"];
+                this.columnNazwiskoCZR = this.Columns["NazwiskoCZR"];
+                this.columnImie1CZR = this.Columns["Imie1CZR"];
+                this.columnImie2CZR = this.Columns["Imie2CZR"];
+                this.columnCzyUbezpZUS = this.Columns["CzyUbezpZUS"];
+                this.columnDataOdZUS = this.Columns["DataOdZUS"];
+                this.columnDataDoZUS = this.Columns["DataDoZUS"];
+                this.columnDataDokZglosz = this.Columns["DataDokZglosz"];
+                this.columnDataDokWyrej = this.Columns["DataDokWyrej"];
+                this.columnCzyUtrzymOsUbezp = this.Columns["CzyUtrzymOsUbezp"];
+                this.columnNazwisko = this.Columns["Nazwisko"];
+                this.columnImie1 = this.Columns["Imie1"];
+                this.columnImie2 = this.Columns["Imie2"];
+                this.columnZaznaczenie = this.Columns["Zaznaczenie"];
+            }
+            
+            private void InitClass() {
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnLpCzR = new System.Data.DataColumn("LpCzR", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLpCzR);
+                this.columnKodPokrew = new System.Data.DataColumn("KodPokrew", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPokrew);
+                this.columnNazwiskoCZR = new System.Data.DataColumn("NazwiskoCZR", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwiskoCZR);
+                this.columnImie1CZR = new System.Data.DataColumn("Imie1CZR", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie1CZR);
+                this.columnImie2CZR = new System.Data.DataColumn("Imie2CZR", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie2CZR);
+                this.columnCzyUbezpZUS = new System.Data.DataColumn("CzyUbezpZUS", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyUbezpZUS);
+                this.columnDataOdZUS = new System.Data.DataColumn("DataOdZUS", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataOdZUS);
+                this.columnDataDoZUS = new System.Data.DataColumn("DataDoZUS", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDoZUS);
+                this.columnDataDokZglosz = new System.Data.DataColumn("DataDokZglosz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDokZglosz);
+                this.columnDataDokWyrej = new System.Data.DataColumn("DataDokWyrej", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDokWyrej);
+                this.columnCzyUtrzymOsUbezp = new System.Data.DataColumn("CzyUtrzymOsUbezp", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyUtrzymOsUbezp);
+                this.columnNazwisko = new System.Data.DataColumn("Nazwisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwisko);
+                this.columnImie1 = new System.Data.DataColumn("Imie1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie1);
+                this.columnImie2 = new System.Data.DataColumn("Imie2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie2);
+                this.columnZaznaczenie = new System.Data.DataColumn("Zaznaczenie", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaznaczenie);
+            }
+            
+            public RetListaOsobRow NewRetListaOsobRow() {
+                return ((RetListaOsobRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new RetListaOsobRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(RetListaOsobRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.RetListaOsobRowChanged != null)) {
+                    this.RetListaOsobRowChanged(this, new RetListaOsobRowChangeEvent(((RetListaOsobRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.RetListaOsobRowChanging != null)) {
+                    this.RetListaOsobRowChanging(this, new RetListaOsobRowChangeEvent(((RetListaOsobRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.RetListaOsobRowDeleted != null)) {
+                    this.RetListaOsobRowDeleted(this, new RetListaOsobRowChangeEvent(((RetListaOsobRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.RetListaOsobRowDeleting != null)) {
+                    this.RetListaOsobRowDeleting(this, new RetListaOsobRowChangeEvent(((RetListaOsobRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveRetListaOsobRow(RetListaOsobRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RetListaOsobRow : System.Data.DataRow {
+            
+            private RetListaOsobDataTable tableRetListaOsob;
+            
+            internal RetListaOsobRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableRetListaOsob = ((RetListaOsobDataTable)(this.Table));
+            }
+            
+            public string SySlow {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.SySlowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.SySlowColumn] = value;
+                }
+            }
+            
+            public int NrEwid {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetListaOsob.NrEwidColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.NrEwidColumn] = value;
+                }
+            }
+            
+            public int LpCzR {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetListaOsob.LpCzRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.LpCzRColumn] = value;
+                }
+            }
+            
+            public string KodPokrew {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.KodPokrewColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.KodPokrewColumn] = value;
+                }
+            }
+            
+            public string NazwiskoCZR {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.NazwiskoCZRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.NazwiskoCZRColumn] = value;
+                }
+            }
+            
+            public string Imie1CZR {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.Imie1CZRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.Imie1CZRColumn] = value;
+                }
+            }
+            
+            public string Imie2CZR {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.Imie2CZRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.Imie2CZRColumn] = value;
+                }
+            }
+            
+            public bool CzyUbezpZUS {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRetListaOsob.CzyUbezpZUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.CzyUbezpZUSColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataOdZUS {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataOdZUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataOdZUSColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDoZUS {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataDoZUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataDoZUSColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDokZglosz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataDokZgloszColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataDokZgloszColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDokWyrej {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetListaOsob.DataDokWyrejColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.DataDokWyrejColumn] = value;
+                }
+            }
+            
+            public string CzyUtrzymOsUbezp {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.CzyUtrzymOsUbezpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.CzyUtrzymOsUbezpColumn] = value;
+                }
+            }
+            
+            public string Nazwisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.NazwiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.NazwiskoColumn] = value;
+                }
+            }
+            
+            public string Imie1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.Imie1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.Imie1Column] = value;
+                }
+            }
+            
+            public string Imie2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.Imie2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.Imie2Column] = value;
+                }
+            }
+            
+            public bool Zaznaczenie {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRetListaOsob.ZaznaczenieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.ZaznaczenieColumn] = value;
+                }
+            }
+            
+            public bool IsSySlowNull() {
+                return this.IsNull(this.tableRetListaOsob.SySlowColumn);
+            }
+            
+            public void SetSySlowNull() {
+                this[this.tableRetListaOsob.SySlowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrEwidNull() {
+                return this.IsNull(this.tableRetListaOsob.NrEwidColumn);
+            }
+            
+            public void SetNrEwidNull() {
+                this[this.tableRetListaOsob.NrEwidColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLpCzRNull() {
+                return this.IsNull(this.tableRetListaOsob.LpCzRColumn);
+            }
+            
+            public void SetLpCzRNull() {
+                this[this.tableRetListaOsob.LpCzRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodPokrewNull() {
+                return this.IsNull(this.tableRetListaOsob.KodPokrewColumn);
+            }
+            
+            public void SetKodPokrewNull() {
+                this[this.tableRetListaOsob.KodPokrewColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwiskoCZRNull() {
+                return this.IsNull(this.tableRetListaOsob.NazwiskoCZRColumn);
+            }
+            
+            public void SetNazwiskoCZRNull() {
+                this[this.tableRetListaOsob.NazwiskoCZRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie1CZRNull() {
+                return this.IsNull(this.tableRetListaOsob.Imie1CZRColumn);
+            }
+            
+            public void SetImie1CZRNull() {
+                this[this.tableRetListaOsob.Imie1CZRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie2CZRNull() {
+                return this.IsNull(this.tableRetListaOsob.Imie2CZRColumn);
+            }
+            
+            public void SetImie2CZRNull() {
+                this[this.tableRetListaOsob.Imie2CZRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyUbezpZUSNull() {
+                return this.IsNull(this.tableRetListaOsob.CzyUbezpZUSColumn);
+            }
+            
+            public void SetCzyUbezpZUSNull() {
+                this[this.tableRetListaOsob.CzyUbezpZUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataOdZUSNull() {
+                return this.IsNull(this.tableRetListaOsob.DataOdZUSColumn);
+            }
+            
+            public void SetDataOdZUSNull() {
+                this[this.tableRetListaOsob.DataOdZUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDoZUSNull() {
+                return this.IsNull(this.tableRetListaOsob.DataDoZUSColumn);
+            }
+            
+            public void SetDataDoZUSNull() {
+                this[this.tableRetListaOsob.DataDoZUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDokZgloszNull() {
+                return this.IsNull(this.tableRetListaOsob.DataDokZgloszColumn);
+            }
+            
+            public void SetDataDokZgloszNull() {
+                this[this.tableRetListaOsob.DataDokZgloszColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDokWyrejNull() {
+                return this.IsNull(this.tableRetListaOsob.DataDokWyrejColumn);
+            }
+            
+            public void SetDataDokWyrejNull() {
+                this[this.tableRetListaOsob.DataDokWyrejColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyUtrzymOsUbezpNull() {
+                return this.IsNull(this.tableRetListaOsob.CzyUtrzymOsUbezpColumn);
+            }
+            
+            public void SetCzyUtrzymOsUbezpNull() {
+                this[this.tableRetListaOsob.CzyUtrzymOsUbezpColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwiskoNull() {
+                return this.IsNull(this.tableRetListaOsob.NazwiskoColumn);
+            }
+            
+            public void SetNazwiskoNull() {
+                this[this.tableRetListaOsob.NazwiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie1Null() {
+                return this.IsNull(this.tableRetListaOsob.Imie1Column);
+            }
+            
+            public void SetImie1Null() {
+                this[this.tableRetListaOsob.Imie1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie2Null() {
+                return this.IsNull(this.tableRetListaOsob.Imie2Column);
+            }
+            
+            public void SetImie2Null() {
+                this[this.tableRetListaOsob.Imie2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaznaczenieNull() {
+                return this.IsNull(this.tableRetListaOsob.ZaznaczenieColumn);
+            }
+            
+            public void SetZaznaczenieNull() {
+                this[this.tableRetListaOsob.ZaznaczenieColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class RetListaOsobRowChangeEvent : System.EventArgs {
+            
+            private RetListaOsobRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public RetListaOsobRowChangeEvent(RetListaOsobRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public RetListaOsobRow Row {
                 get {
                     return this.eventRow;
                 }

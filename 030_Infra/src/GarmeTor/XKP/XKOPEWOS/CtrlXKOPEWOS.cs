@@ -6,6 +6,7 @@ using Infra.Bazy;
 
 using Infra.Standardy;
 using Infra.GarmeTor;
+using XSlUS = Infra.GarmeTor.TaxOffice;
 
 namespace Infra.GarmeTor.XKP.XKOPEWOS
 {
@@ -336,7 +337,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
                 string tablename = dataset.XSlUS.TableName;
                 // DajWszystko returns a DataSet that is cast back and replaces the field; this
                 // cast assumes the same typed DataSet is returned.
-                dataset = (XKOPEWOSDataSet)XSlUS.DajWszystko(dataset, dataset.XSlUS.TableName); // rozszerzanie
+                dataset = (XKOPEWOSDataSet)XSlUS.GetAllIntoTable(dataset, dataset.XSlUS.TableName); // rozszerzanie
             }
             catch
             {

@@ -2,7 +2,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 {
     using System;
     using System.Windows.Forms;
-    using Bezpieczenstwo;
+    using Infra.Bezpieczenstwo;
     using Formy;
     using KP.Dziedzinowa;
     using Narzedzia;

@@ -235,7 +235,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
 		private void FrmXKOPEWOS_INWAL_Load(object sender, System.EventArgs e)
 		{
-			Bezpieczenstwo.Uprawnienia up = cntrlInwal.CntrlXKOPEWOS.UprawnieniaOperatora;
+			Infra.Bezpieczenstwo.Uprawnienia up = cntrlInwal.CntrlXKOPEWOS.UprawnieniaOperatora;
 			// The EDYCJA right covers adding, changing and deleting. The separate NOWY, ZMIANA and
 			// USUN rights are checked only when it is missing.
 			if (!up.CzyUprawniony("KP", "EWOSOB", "INWAL", "EDYCJA"))
@@ -287,7 +287,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 				if (cntrlInwal.Dopisz(this) != null)
 					OdswiezInwalWybranejOsoby();
 			}
-			catch (Bezpieczenstwo.BrakUprawnienException)
+			catch (Infra.Bezpieczenstwo.BrakUprawnienException)
 			{
 				OknaDialogowe.BrakUprawnieniaDoFunkcji();
 			}
@@ -306,7 +306,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 					if (cntrlInwal.Modyfikuj(WybranyKontakt, this) != null)
 						OdswiezInwalWybranejOsoby();
 				}
-				catch (Bezpieczenstwo.BrakUprawnienException) {
+				catch (Infra.Bezpieczenstwo.BrakUprawnienException) {
 					OknaDialogowe.BrakUprawnieniaDoFunkcji();
 				}
 				catch (Exception exc) {
@@ -330,7 +330,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 						// data.
 						OdswiezInwalWybranejOsoby();
 					}
-					catch (Bezpieczenstwo.BrakUprawnienException) {
+					catch (Infra.Bezpieczenstwo.BrakUprawnienException) {
 						OknaDialogowe.BrakUprawnieniaDoFunkcji();
 					}
 					catch (Exception exc) {
@@ -345,7 +345,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 			try {
 				cntrlInwal.Drukuj(this.infraFlexGrid1, this.bdsInwal, this);
 			}
-			catch (Bezpieczenstwo.BrakUprawnienException) {
+			catch (Infra.Bezpieczenstwo.BrakUprawnienException) {
 				OknaDialogowe.BrakUprawnieniaDoFunkcji();
 			}
 		}

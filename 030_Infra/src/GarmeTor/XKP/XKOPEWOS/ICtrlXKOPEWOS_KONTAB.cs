@@ -10,7 +10,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
     {
         ICtrlXKOPEWOS CtrlXKOPEWOS { get; }
         XKOP XKop { get; }
-        XKOPBank XKopBank { get; }
+        XKOPBank XKopBank { get; set; }
 
         void WywolanieKPEWOS_KONTAB_Dopisz(Form oknowywolujace, bool modyfikacjakonta);
         bool WywolanieKPEWOS_KONTAB_Usun(Form oknowywolujace);

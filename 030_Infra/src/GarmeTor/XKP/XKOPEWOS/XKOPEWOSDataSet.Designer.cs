@@ -34,6 +34,38 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
         
         private KPObcyPracDataTable tableKPObcyPrac;
         
+        private XKOPDataTable tableXKOP;
+        
+        private KPKOPDataTable tableKPKOP;
+        
+        private XMediaDataTable tableXMedia;
+        
+        private XPanstwaDataTable tableXPanstwa;
+        
+        private XSlBankDataTable tableXSlBank;
+        
+        private XSlUSDataTable tableXSlUS;
+        
+        private XKOPBankDataTable tableXKOPBank;
+        
+        private System.Data.DataRelation relationKPKOP_KPKOPInwal;
+        
+        private System.Data.DataRelation relationKPKOP_KPKOPJezyki;
+        
+        private System.Data.DataRelation relationKPKOP_KPKOPKursy;
+        
+        private System.Data.DataRelation relationKPKOP_KPKOPUprZawod;
+        
+        private System.Data.DataRelation relationKPKOP_KPKOPWykszt;
+        
+        private System.Data.DataRelation relationKPKOP_KPObcyPrac;
+        
+        private System.Data.DataRelation relationFK_XKOP_XKOPBank;
+        
+        private System.Data.DataRelation relationXKOPBank_XSlBank;
+        
+        private System.Data.DataRelation relationXKOP_XMedia;
+        
         public XKOPEWOSDataSet() {
             this.BeginInit();
             this.InitClass();
@@ -73,6 +105,27 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
                 if ((ds.Tables["KPObcyPrac"] != null)) {
                     this.Tables.Add(new KPObcyPracDataTable(ds.Tables["KPObcyPrac"]));
+                }
+                if ((ds.Tables["XKOP"] != null)) {
+                    this.Tables.Add(new XKOPDataTable(ds.Tables["XKOP"]));
+                }
+                if ((ds.Tables["KPKOP"] != null)) {
+                    this.Tables.Add(new KPKOPDataTable(ds.Tables["KPKOP"]));
+                }
+                if ((ds.Tables["XMedia"] != null)) {
+                    this.Tables.Add(new XMediaDataTable(ds.Tables["XMedia"]));
+                }
+                if ((ds.Tables["XPanstwa"] != null)) {
+                    this.Tables.Add(new XPanstwaDataTable(ds.Tables["XPanstwa"]));
+                }
+                if ((ds.Tables["XSlBank"] != null)) {
+                    this.Tables.Add(new XSlBankDataTable(ds.Tables["XSlBank"]));
+                }
+                if ((ds.Tables["XSlUS"] != null)) {
+                    this.Tables.Add(new XSlUSDataTable(ds.Tables["XSlUS"]));
+                }
+                if ((ds.Tables["XKOPBank"] != null)) {
+                    this.Tables.Add(new XKOPBankDataTable(ds.Tables["XKOPBank"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -142,6 +195,62 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             }
         }
         
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XKOPDataTable XKOP {
+            get {
+                return this.tableXKOP;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public KPKOPDataTable KPKOP {
+            get {
+                return this.tableKPKOP;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XMediaDataTable XMedia {
+            get {
+                return this.tableXMedia;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XPanstwaDataTable XPanstwa {
+            get {
+                return this.tableXPanstwa;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XSlBankDataTable XSlBank {
+            get {
+                return this.tableXSlBank;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XSlUSDataTable XSlUS {
+            get {
+                return this.tableXSlUS;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XKOPBankDataTable XKOPBank {
+            get {
+                return this.tableXKOPBank;
+            }
+        }
+        
         public override System.Data.DataSet Clone() {
             XKOPEWOSDataSet cln = ((XKOPEWOSDataSet)(base.Clone()));
             cln.InitVars();
@@ -193,6 +302,27 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             }
             if ((ds.Tables["KPObcyPrac"] != null)) {
                 this.Tables.Add(new KPObcyPracDataTable(ds.Tables["KPObcyPrac"]));
+            }
+            if ((ds.Tables["XKOP"] != null)) {
+                this.Tables.Add(new XKOPDataTable(ds.Tables["XKOP"]));
+            }
+            if ((ds.Tables["KPKOP"] != null)) {
+                this.Tables.Add(new KPKOPDataTable(ds.Tables["KPKOP"]));
+            }
+            if ((ds.Tables["XMedia"] != null)) {
+                this.Tables.Add(new XMediaDataTable(ds.Tables["XMedia"]));
+            }
+            if ((ds.Tables["XPanstwa"] != null)) {
+                this.Tables.Add(new XPanstwaDataTable(ds.Tables["XPanstwa"]));
+            }
+            if ((ds.Tables["XSlBank"] != null)) {
+                this.Tables.Add(new XSlBankDataTable(ds.Tables["XSlBank"]));
+            }
+            if ((ds.Tables["XSlUS"] != null)) {
+                this.Tables.Add(new XSlUSDataTable(ds.Tables["XSlUS"]));
+            }
+            if ((ds.Tables["XKOPBank"] != null)) {
+                this.Tables.Add(new XKOPBankDataTable(ds.Tables["XKOPBank"]));
             }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
@@ -248,6 +378,57 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                     this.tableKPObcyPrac.InitVars();
                 }
             }
+            this.tableXKOP = ((XKOPDataTable)(this.Tables["XKOP"]));
+            if ((initTable == true)) {
+                if ((this.tableXKOP != null)) {
+                    this.tableXKOP.InitVars();
+                }
+            }
+            this.tableKPKOP = ((KPKOPDataTable)(this.Tables["KPKOP"]));
+            if ((initTable == true)) {
+                if ((this.tableKPKOP != null)) {
+                    this.tableKPKOP.InitVars();
+                }
+            }
+            this.tableXMedia = ((XMediaDataTable)(this.Tables["XMedia"]));
+            if ((initTable == true)) {
+                if ((this.tableXMedia != null)) {
+                    this.tableXMedia.InitVars();
+                }
+            }
+            this.tableXPanstwa = ((XPanstwaDataTable)(this.Tables["XPanstwa"]));
+            if ((initTable == true)) {
+                if ((this.tableXPanstwa != null)) {
+                    this.tableXPanstwa.InitVars();
+                }
+            }
+            this.tableXSlBank = ((XSlBankDataTable)(this.Tables["XSlBank"]));
+            if ((initTable == true)) {
+                if ((this.tableXSlBank != null)) {
+                    this.tableXSlBank.InitVars();
+                }
+            }
+            this.tableXSlUS = ((XSlUSDataTable)(this.Tables["XSlUS"]));
+            if ((initTable == true)) {
+                if ((this.tableXSlUS != null)) {
+                    this.tableXSlUS.InitVars();
+                }
+            }
+            this.tableXKOPBank = ((XKOPBankDataTable)(this.Tables["XKOPBank"]));
+            if ((initTable == true)) {
+                if ((this.tableXKOPBank != null)) {
+                    this.tableXKOPBank.InitVars();
+                }
+            }
+            this.relationKPKOP_KPKOPInwal = this.Relations["KPKOP_KPKOPInwal"];
+            this.relationKPKOP_KPKOPJezyki = this.Relations["KPKOP_KPKOPJezyki"];
+            this.relationKPKOP_KPKOPKursy = this.Relations["KPKOP_KPKOPKursy"];
+            this.relationKPKOP_KPKOPUprZawod = this.Relations["KPKOP_KPKOPUprZawod"];
+            this.relationKPKOP_KPKOPWykszt = this.Relations["KPKOP_KPKOPWykszt"];
+            this.relationKPKOP_KPObcyPrac = this.Relations["KPKOP_KPObcyPrac"];
+            this.relationFK_XKOP_XKOPBank = this.Relations["FK_XKOP_XKOPBank"];
+            this.relationXKOPBank_XSlBank = this.Relations["XKOPBank_XSlBank"];
+            this.relationXKOP_XMedia = this.Relations["XKOP_XMedia"];
         }
         
         private void InitClass() {
@@ -269,6 +450,61 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             this.Tables.Add(this.tableKPKOPWykszt);
             this.tableKPObcyPrac = new KPObcyPracDataTable();
             this.Tables.Add(this.tableKPObcyPrac);
+            this.tableXKOP = new XKOPDataTable();
+            this.Tables.Add(this.tableXKOP);
+            this.tableKPKOP = new KPKOPDataTable();
+            this.Tables.Add(this.tableKPKOP);
+            this.tableXMedia = new XMediaDataTable();
+            this.Tables.Add(this.tableXMedia);
+            this.tableXPanstwa = new XPanstwaDataTable();
+            this.Tables.Add(this.tableXPanstwa);
+            this.tableXSlBank = new XSlBankDataTable();
+            this.Tables.Add(this.tableXSlBank);
+            this.tableXSlUS = new XSlUSDataTable();
+            this.Tables.Add(this.tableXSlUS);
+            this.tableXKOPBank = new XKOPBankDataTable();
+            this.Tables.Add(this.tableXKOPBank);
+            this.relationKPKOP_KPKOPInwal = new System.Data.DataRelation("KPKOP_KPKOPInwal", new System.Data.DataColumn[] {
+                        this.tableKPKOP.NrEwidColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKOPInwal.NrEwidColumn}, false);
+            this.Relations.Add(this.relationKPKOP_KPKOPInwal);
+            this.relationKPKOP_KPKOPJezyki = new System.Data.DataRelation("KPKOP_KPKOPJezyki", new System.Data.DataColumn[] {
+                        this.tableKPKOP.NrEwidColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKOPJezyki.NrEwidColumn}, false);
+            this.Relations.Add(this.relationKPKOP_KPKOPJezyki);
+            this.relationKPKOP_KPKOPKursy = new System.Data.DataRelation("KPKOP_KPKOPKursy", new System.Data.DataColumn[] {
+                        this.tableKPKOP.NrEwidColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKOPKursy.NrEwidColumn}, false);
+            this.Relations.Add(this.relationKPKOP_KPKOPKursy);
+            this.relationKPKOP_KPKOPUprZawod = new System.Data.DataRelation("KPKOP_KPKOPUprZawod", new System.Data.DataColumn[] {
+                        this.tableKPKOP.NrEwidColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKOPUprZawod.NrEwidColumn}, false);
+            this.Relations.Add(this.relationKPKOP_KPKOPUprZawod);
+            this.relationKPKOP_KPKOPWykszt = new System.Data.DataRelation("KPKOP_KPKOPWykszt", new System.Data.DataColumn[] {
+                        this.tableKPKOP.NrEwidColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKOPWykszt.NrEwidColumn}, false);
+            this.Relations.Add(this.relationKPKOP_KPKOPWykszt);
+            this.relationKPKOP_KPObcyPrac = new System.Data.DataRelation("KPKOP_KPObcyPrac", new System.Data.DataColumn[] {
+                        this.tableKPKOP.NrEwidColumn}, new System.Data.DataColumn[] {
+                        this.tableKPObcyPrac.NrEwidColumn}, false);
+            this.Relations.Add(this.relationKPKOP_KPObcyPrac);
+            this.relationFK_XKOP_XKOPBank = new System.Data.DataRelation("FK_XKOP_XKOPBank", new System.Data.DataColumn[] {
+                        this.tableXKOP.SySlowColumn,
+                        this.tableXKOP.NrEwidColumn}, new System.Data.DataColumn[] {
+                        this.tableXKOPBank.SySlowColumn,
+                        this.tableXKOPBank.NrEwidColumn}, false);
+            this.Relations.Add(this.relationFK_XKOP_XKOPBank);
+            this.relationXKOPBank_XSlBank = new System.Data.DataRelation("XKOPBank_XSlBank", new System.Data.DataColumn[] {
+                        this.tableXKOPBank.NrBankuColumn}, new System.Data.DataColumn[] {
+                        this.tableXSlBank.NrBankuColumn}, false);
+            this.Relations.Add(this.relationXKOPBank_XSlBank);
+            this.relationXKOP_XMedia = new System.Data.DataRelation("XKOP_XMedia", new System.Data.DataColumn[] {
+                        this.tableXKOP.SySlowColumn,
+                        this.tableXKOP.NrEwidColumn}, new System.Data.DataColumn[] {
+                        this.tableXMedia.SySlowColumn,
+                        this.tableXMedia.NrEwidColumn}, false);
+            this.Relations.Add(this.relationXKOP_XMedia);
+            this.InitExpressions();
         }
         
         private bool ShouldSerializeKPKOPInwal() {
@@ -295,10 +531,50 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             return false;
         }
         
+        private bool ShouldSerializeXKOP() {
+            return false;
+        }
+        
+        private bool ShouldSerializeKPKOP() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXMedia() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXPanstwa() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXSlBank() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXSlUS() {
+            return false;
+        }
+        
+        private bool ShouldSerializeXKOPBank() {
+            return false;
+        }
+        
         private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
             }
+        }
+        
+        private void InitExpressions() {
+            this.tableKPKOPInwal.ExprKodINazwaSchorzeniaColumn.Expression = "IsNull(KodSchorzenia,\'\') + \' \' + IsNull(KPSlRozneNazwaKodSchorzenia,\'\')";
+            this.tableKPKOPInwal.ExprKodINazwaStopNiepelnosprColumn.Expression = "IsNull(StopNiepelnospr,\'\') + \' \' + IsNull(KPSlRozneNazwaStopNiepelnospr,\'\')";
+            this.tableKPKOPKursy.ExprKodINazwaKursuColumn.Expression = "IsNull(KodKursu,\'\') + \' \' + IsNull(KPSlRozneNazwaKodKursu,\'\')";
+            this.tableKPKOPKursy.ExprKodINazwaSpecjalizacjiColumn.Expression = "IsNull(KodSpecjalizacji,\'\') + \' \' + IsNull(KPSlRozneNazwaKodSpecjalizacji,\'\')";
+            this.tableKPKOPKursy.ExprKodINazwaNastKursuColumn.Expression = "IsNull(KodNastKursu,\'\') + \' \' + IsNull(KPSlRozneNazwaKodNastKursu,\'\')";
+            this.tableKPKOPUprZawod.ExprKodUprZawodINazwaColumn.Expression = "IsNull(KodUprZawod,\'\') + \' \' + IsNull(KPSlRozneNazwaKodUprZawod,\'\')";
+            this.tableKPKOPWykszt.ExprKodWyksztINazwaColumn.Expression = "IsNull(KodWykszt,\'\') + \' \' + IsNull(KPSlRozneNazwaKodWykszt,\'\')";
+            this.tableKPKOPWykszt.ExprKodZawoduWyuczINazwaColumn.Expression = "IsNull(KodZawoduWyucz,\'\') + \' \' + IsNull(KPSlRozneNazwaKodZawoduWyucz,\'\')";
+            this.tableKPKOPWykszt.ExprKodSpecjalizacjiINazwaColumn.Expression = "IsNull(KodSpecjalizacji,\'\') + \' \' + IsNull(KPSlRozneNazwaKodSpecjalizacji,\'\')";
         }
         
         public delegate void KPKOPInwalRowChangeEventHandler(object sender, KPKOPInwalRowChangeEvent e);
@@ -312,6 +588,20 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
         public delegate void KPKOPWyksztRowChangeEventHandler(object sender, KPKOPWyksztRowChangeEvent e);
         
         public delegate void KPObcyPracRowChangeEventHandler(object sender, KPObcyPracRowChangeEvent e);
+        
+        public delegate void XKOPRowChangeEventHandler(object sender, XKOPRowChangeEvent e);
+        
+        public delegate void KPKOPRowChangeEventHandler(object sender, KPKOPRowChangeEvent e);
+        
+        public delegate void XMediaRowChangeEventHandler(object sender, XMediaRowChangeEvent e);
+        
+        public delegate void XPanstwaRowChangeEventHandler(object sender, XPanstwaRowChangeEvent e);
+        
+        public delegate void XSlBankRowChangeEventHandler(object sender, XSlBankRowChangeEvent e);
+        
+        public delegate void XSlUSRowChangeEventHandler(object sender, XSlUSRowChangeEvent e);
+        
+        public delegate void XKOPBankRowChangeEventHandler(object sender, XKOPBankRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -342,6 +632,10 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             private System.Data.DataColumn columnKPSlRozneNazwaKodSchorzenia;
             
             private System.Data.DataColumn columnKPSlRozneOpisKodSchorzenia;
+            
+            private System.Data.DataColumn columnExprKodINazwaSchorzenia;
+            
+            private System.Data.DataColumn columnExprKodINazwaStopNiepelnospr;
             
             internal KPKOPInwalDataTable() {
                 this.TableName = "KPKOPInwal";
@@ -454,6 +748,18 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public System.Data.DataColumn ExprKodINazwaSchorzeniaColumn {
+                get {
+                    return this.columnExprKodINazwaSchorzenia;
+                }
+            }
+            
+            public System.Data.DataColumn ExprKodINazwaStopNiepelnosprColumn {
+                get {
+                    return this.columnExprKodINazwaStopNiepelnospr;
+                }
+            }
+            
             public KPKOPInwalRow this[int index] {
                 get {
                     return ((KPKOPInwalRow)(this.Rows[index]));
@@ -472,10 +778,10 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.Rows.Add(row);
             }
             
-            public KPKOPInwalRow AddKPKOPInwalRow(int NrEwid, System.DateTime DataPrzyznania, string StopNiepelnospr, System.DateTime DataWaznosci, string NrOrzeczenia, string KodSchorzenia, bool CzyPsychiczne, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaStopNiepelnospr, string KPSlRozneOpisStopNiepelnospr, string KPSlRozneNazwaKodSchorzenia, string KPSlRozneOpisKodSchorzenia) {
+            public KPKOPInwalRow AddKPKOPInwalRow(KPKOPRow parentKPKOPRowByKPKOP_KPKOPInwal, System.DateTime DataPrzyznania, string StopNiepelnospr, System.DateTime DataWaznosci, string NrOrzeczenia, string KodSchorzenia, bool CzyPsychiczne, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaStopNiepelnospr, string KPSlRozneOpisStopNiepelnospr, string KPSlRozneNazwaKodSchorzenia, string KPSlRozneOpisKodSchorzenia, string ExprKodINazwaSchorzenia, string ExprKodINazwaStopNiepelnospr) {
                 KPKOPInwalRow rowKPKOPInwalRow = ((KPKOPInwalRow)(this.NewRow()));
                 rowKPKOPInwalRow.ItemArray = new object[] {
-                        NrEwid,
+                        parentKPKOPRowByKPKOP_KPKOPInwal[0],
                         DataPrzyznania,
                         StopNiepelnospr,
                         DataWaznosci,
@@ -487,7 +793,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                         KPSlRozneNazwaStopNiepelnospr,
                         KPSlRozneOpisStopNiepelnospr,
                         KPSlRozneNazwaKodSchorzenia,
-                        KPSlRozneOpisKodSchorzenia};
+                        KPSlRozneOpisKodSchorzenia,
+                        ExprKodINazwaSchorzenia,
+                        ExprKodINazwaStopNiepelnospr};
                 this.Rows.Add(rowKPKOPInwalRow);
                 return rowKPKOPInwalRow;
             }
@@ -522,6 +830,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.columnKPSlRozneOpisStopNiepelnospr = this.Columns["KPSlRozneOpisStopNiepelnospr"];
                 this.columnKPSlRozneNazwaKodSchorzenia = this.Columns["KPSlRozneNazwaKodSchorzenia"];
                 this.columnKPSlRozneOpisKodSchorzenia = this.Columns["KPSlRozneOpisKodSchorzenia"];
+                this.columnExprKodINazwaSchorzenia = this.Columns["ExprKodINazwaSchorzenia"];
+                this.columnExprKodINazwaStopNiepelnospr = this.Columns["ExprKodINazwaStopNiepelnospr"];
             }
             
             private void InitClass() {
@@ -551,11 +861,17 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.Columns.Add(this.columnKPSlRozneNazwaKodSchorzenia);
                 this.columnKPSlRozneOpisKodSchorzenia = new System.Data.DataColumn("KPSlRozneOpisKodSchorzenia", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKPSlRozneOpisKodSchorzenia);
+                this.columnExprKodINazwaSchorzenia = new System.Data.DataColumn("ExprKodINazwaSchorzenia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodINazwaSchorzenia);
+                this.columnExprKodINazwaStopNiepelnospr = new System.Data.DataColumn("ExprKodINazwaStopNiepelnospr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodINazwaStopNiepelnospr);
                 this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnDataPrzyznania}, true));
                 this.columnNrEwid.AllowDBNull = false;
                 this.columnDataPrzyznania.AllowDBNull = false;
+                this.columnExprKodINazwaSchorzenia.ReadOnly = true;
+                this.columnExprKodINazwaStopNiepelnospr.ReadOnly = true;
             }
             
             public KPKOPInwalRow NewKPKOPInwalRow() {
@@ -785,6 +1101,43 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public string ExprKodINazwaSchorzenia {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPInwal.ExprKodINazwaSchorzeniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPInwal.ExprKodINazwaSchorzeniaColumn] = value;
+                }
+            }
+            
+            public string ExprKodINazwaStopNiepelnospr {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPInwal.ExprKodINazwaStopNiepelnosprColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPInwal.ExprKodINazwaStopNiepelnosprColumn] = value;
+                }
+            }
+            
+            public KPKOPRow KPKOPRow {
+                get {
+                    return ((KPKOPRow)(this.GetParentRow(this.Table.ParentRelations["KPKOP_KPKOPInwal"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKOP_KPKOPInwal"]);
+                }
+            }
+            
             public bool IsStopNiepelnosprNull() {
                 return this.IsNull(this.tableKPKOPInwal.StopNiepelnosprColumn);
             }
@@ -871,6 +1224,22 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             
             public void SetKPSlRozneOpisKodSchorzeniaNull() {
                 this[this.tableKPKOPInwal.KPSlRozneOpisKodSchorzeniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodINazwaSchorzeniaNull() {
+                return this.IsNull(this.tableKPKOPInwal.ExprKodINazwaSchorzeniaColumn);
+            }
+            
+            public void SetExprKodINazwaSchorzeniaNull() {
+                this[this.tableKPKOPInwal.ExprKodINazwaSchorzeniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodINazwaStopNiepelnosprNull() {
+                return this.IsNull(this.tableKPKOPInwal.ExprKodINazwaStopNiepelnosprColumn);
+            }
+            
+            public void SetExprKodINazwaStopNiepelnosprNull() {
+                this[this.tableKPKOPInwal.ExprKodINazwaStopNiepelnosprColumn] = System.Convert.DBNull;
             }
         }
         
@@ -1010,10 +1379,10 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.Rows.Add(row);
             }
             
-            public KPKOPJezykiRow AddKPKOPJezykiRow(int NrEwid, string SyJezyka, string StopZnajom, string Oper, System.DateTime DataCzas, string XJezykiNazwa, string KPSlRozneNazwa) {
+            public KPKOPJezykiRow AddKPKOPJezykiRow(KPKOPRow parentKPKOPRowByKPKOP_KPKOPJezyki, string SyJezyka, string StopZnajom, string Oper, System.DateTime DataCzas, string XJezykiNazwa, string KPSlRozneNazwa) {
                 KPKOPJezykiRow rowKPKOPJezykiRow = ((KPKOPJezykiRow)(this.NewRow()));
                 rowKPKOPJezykiRow.ItemArray = new object[] {
-                        NrEwid,
+                        parentKPKOPRowByKPKOP_KPKOPJezyki[0],
                         SyJezyka,
                         StopZnajom,
                         Oper,
@@ -1215,6 +1584,15 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public KPKOPRow KPKOPRow {
+                get {
+                    return ((KPKOPRow)(this.GetParentRow(this.Table.ParentRelations["KPKOP_KPKOPJezyki"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKOP_KPKOPJezyki"]);
+                }
+            }
+            
             public bool IsStopZnajomNull() {
                 return this.IsNull(this.tableKPKOPJezyki.StopZnajomColumn);
             }
@@ -1320,6 +1698,12 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             private System.Data.DataColumn columnKPSlRozneNazwaKodNastKursu;
             
             private System.Data.DataColumn columnKPSlRozneOpisKodNastKursu;
+            
+            private System.Data.DataColumn columnExprKodINazwaKursu;
+            
+            private System.Data.DataColumn columnExprKodINazwaSpecjalizacji;
+            
+            private System.Data.DataColumn columnExprKodINazwaNastKursu;
             
             internal KPKOPKursyDataTable() {
                 this.TableName = "KPKOPKursy";
@@ -1462,6 +1846,24 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public System.Data.DataColumn ExprKodINazwaKursuColumn {
+                get {
+                    return this.columnExprKodINazwaKursu;
+                }
+            }
+            
+            public System.Data.DataColumn ExprKodINazwaSpecjalizacjiColumn {
+                get {
+                    return this.columnExprKodINazwaSpecjalizacji;
+                }
+            }
+            
+            public System.Data.DataColumn ExprKodINazwaNastKursuColumn {
+                get {
+                    return this.columnExprKodINazwaNastKursu;
+                }
+            }
+            
             public KPKOPKursyRow this[int index] {
                 get {
                     return ((KPKOPKursyRow)(this.Rows[index]));
@@ -1481,7 +1883,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             }
             
             public KPKOPKursyRow AddKPKOPKursyRow(
-                        int NrEwid, 
+                        KPKOPRow parentKPKOPRowByKPKOP_KPKOPKursy, 
                         System.DateTime DataRozpoczecia, 
                         string KodKursu, 
                         System.DateTime DataUkonczenia, 
@@ -1498,10 +1900,13 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                         string KPSlRozneNazwaKodSpecjalizacji, 
                         string KPSlRozneOpisKodSpecjalizacji, 
                         string KPSlRozneNazwaKodNastKursu, 
-                        string KPSlRozneOpisKodNastKursu) {
+                        string KPSlRozneOpisKodNastKursu, 
+                        string ExprKodINazwaKursu, 
+                        string ExprKodINazwaSpecjalizacji, 
+                        string ExprKodINazwaNastKursu) {
                 KPKOPKursyRow rowKPKOPKursyRow = ((KPKOPKursyRow)(this.NewRow()));
                 rowKPKOPKursyRow.ItemArray = new object[] {
-                        NrEwid,
+                        parentKPKOPRowByKPKOP_KPKOPKursy[0],
                         DataRozpoczecia,
                         KodKursu,
                         DataUkonczenia,
@@ -1518,7 +1923,10 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                         KPSlRozneNazwaKodSpecjalizacji,
                         KPSlRozneOpisKodSpecjalizacji,
                         KPSlRozneNazwaKodNastKursu,
-                        KPSlRozneOpisKodNastKursu};
+                        KPSlRozneOpisKodNastKursu,
+                        ExprKodINazwaKursu,
+                        ExprKodINazwaSpecjalizacji,
+                        ExprKodINazwaNastKursu};
                 this.Rows.Add(rowKPKOPKursyRow);
                 return rowKPKOPKursyRow;
             }
@@ -1559,6 +1967,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.columnKPSlRozneOpisKodSpecjalizacji = this.Columns["KPSlRozneOpisKodSpecjalizacji"];
                 this.columnKPSlRozneNazwaKodNastKursu = this.Columns["KPSlRozneNazwaKodNastKursu"];
                 this.columnKPSlRozneOpisKodNastKursu = this.Columns["KPSlRozneOpisKodNastKursu"];
+                this.columnExprKodINazwaKursu = this.Columns["ExprKodINazwaKursu"];
+                this.columnExprKodINazwaSpecjalizacji = this.Columns["ExprKodINazwaSpecjalizacji"];
+                this.columnExprKodINazwaNastKursu = this.Columns["ExprKodINazwaNastKursu"];
             }
             
             private void InitClass() {
@@ -1598,6 +2009,12 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.Columns.Add(this.columnKPSlRozneNazwaKodNastKursu);
                 this.columnKPSlRozneOpisKodNastKursu = new System.Data.DataColumn("KPSlRozneOpisKodNastKursu", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKPSlRozneOpisKodNastKursu);
+                this.columnExprKodINazwaKursu = new System.Data.DataColumn("ExprKodINazwaKursu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodINazwaKursu);
+                this.columnExprKodINazwaSpecjalizacji = new System.Data.DataColumn("ExprKodINazwaSpecjalizacji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodINazwaSpecjalizacji);
+                this.columnExprKodINazwaNastKursu = new System.Data.DataColumn("ExprKodINazwaNastKursu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodINazwaNastKursu);
                 this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey3", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnDataRozpoczecia,
@@ -1605,6 +2022,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.columnNrEwid.AllowDBNull = false;
                 this.columnDataRozpoczecia.AllowDBNull = false;
                 this.columnKodKursu.AllowDBNull = false;
+                this.columnExprKodINazwaKursu.ReadOnly = true;
+                this.columnExprKodINazwaSpecjalizacji.ReadOnly = true;
+                this.columnExprKodINazwaNastKursu.ReadOnly = true;
             }
             
             public KPKOPKursyRow NewKPKOPKursyRow() {
@@ -1899,6 +2319,57 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public string ExprKodINazwaKursu {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPKursy.ExprKodINazwaKursuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPKursy.ExprKodINazwaKursuColumn] = value;
+                }
+            }
+            
+            public string ExprKodINazwaSpecjalizacji {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPKursy.ExprKodINazwaSpecjalizacjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPKursy.ExprKodINazwaSpecjalizacjiColumn] = value;
+                }
+            }
+            
+            public string ExprKodINazwaNastKursu {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPKursy.ExprKodINazwaNastKursuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPKursy.ExprKodINazwaNastKursuColumn] = value;
+                }
+            }
+            
+            public KPKOPRow KPKOPRow {
+                get {
+                    return ((KPKOPRow)(this.GetParentRow(this.Table.ParentRelations["KPKOP_KPKOPKursy"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKOP_KPKOPKursy"]);
+                }
+            }
+            
             public bool IsDataUkonczeniaNull() {
                 return this.IsNull(this.tableKPKOPKursy.DataUkonczeniaColumn);
             }
@@ -2018,6 +2489,30 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             public void SetKPSlRozneOpisKodNastKursuNull() {
                 this[this.tableKPKOPKursy.KPSlRozneOpisKodNastKursuColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsExprKodINazwaKursuNull() {
+                return this.IsNull(this.tableKPKOPKursy.ExprKodINazwaKursuColumn);
+            }
+            
+            public void SetExprKodINazwaKursuNull() {
+                this[this.tableKPKOPKursy.ExprKodINazwaKursuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodINazwaSpecjalizacjiNull() {
+                return this.IsNull(this.tableKPKOPKursy.ExprKodINazwaSpecjalizacjiColumn);
+            }
+            
+            public void SetExprKodINazwaSpecjalizacjiNull() {
+                this[this.tableKPKOPKursy.ExprKodINazwaSpecjalizacjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodINazwaNastKursuNull() {
+                return this.IsNull(this.tableKPKOPKursy.ExprKodINazwaNastKursuColumn);
+            }
+            
+            public void SetExprKodINazwaNastKursuNull() {
+                this[this.tableKPKOPKursy.ExprKodINazwaNastKursuColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -2072,6 +2567,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             private System.Data.DataColumn columnKPSlRozneNazwaKodUprZawod;
             
             private System.Data.DataColumn columnKPSlRozneOpisKodUprZawod;
+            
+            private System.Data.DataColumn columnExprKodUprZawodINazwa;
             
             internal KPKOPUprZawodDataTable() {
                 this.TableName = "KPKOPUprZawod";
@@ -2178,6 +2675,12 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public System.Data.DataColumn ExprKodUprZawodINazwaColumn {
+                get {
+                    return this.columnExprKodUprZawodINazwa;
+                }
+            }
+            
             public KPKOPUprZawodRow this[int index] {
                 get {
                     return ((KPKOPUprZawodRow)(this.Rows[index]));
@@ -2196,10 +2699,10 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.Rows.Add(row);
             }
             
-            public KPKOPUprZawodRow AddKPKOPUprZawodRow(int NrEwid, string KodUprZawod, System.DateTime DataNabycia, string NrDokumentu, System.DateTime DataDokum, System.DateTime DataWaznosci, string NazwaPodmiotu, string Komentarz, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodUprZawod, string KPSlRozneOpisKodUprZawod) {
+            public KPKOPUprZawodRow AddKPKOPUprZawodRow(KPKOPRow parentKPKOPRowByKPKOP_KPKOPUprZawod, string KodUprZawod, System.DateTime DataNabycia, string NrDokumentu, System.DateTime DataDokum, System.DateTime DataWaznosci, string NazwaPodmiotu, string Komentarz, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodUprZawod, string KPSlRozneOpisKodUprZawod, string ExprKodUprZawodINazwa) {
                 KPKOPUprZawodRow rowKPKOPUprZawodRow = ((KPKOPUprZawodRow)(this.NewRow()));
                 rowKPKOPUprZawodRow.ItemArray = new object[] {
-                        NrEwid,
+                        parentKPKOPRowByKPKOP_KPKOPUprZawod[0],
                         KodUprZawod,
                         DataNabycia,
                         NrDokumentu,
@@ -2210,7 +2713,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                         Oper,
                         DataCzas,
                         KPSlRozneNazwaKodUprZawod,
-                        KPSlRozneOpisKodUprZawod};
+                        KPSlRozneOpisKodUprZawod,
+                        ExprKodUprZawodINazwa};
                 this.Rows.Add(rowKPKOPUprZawodRow);
                 return rowKPKOPUprZawodRow;
             }
@@ -2245,6 +2749,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnKPSlRozneNazwaKodUprZawod = this.Columns["KPSlRozneNazwaKodUprZawod"];
                 this.columnKPSlRozneOpisKodUprZawod = this.Columns["KPSlRozneOpisKodUprZawod"];
+                this.columnExprKodUprZawodINazwa = this.Columns["ExprKodUprZawodINazwa"];
             }
             
             private void InitClass() {
@@ -2272,6 +2777,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.Columns.Add(this.columnKPSlRozneNazwaKodUprZawod);
                 this.columnKPSlRozneOpisKodUprZawod = new System.Data.DataColumn("KPSlRozneOpisKodUprZawod", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKPSlRozneOpisKodUprZawod);
+                this.columnExprKodUprZawodINazwa = new System.Data.DataColumn("ExprKodUprZawodINazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodUprZawodINazwa);
                 this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey4", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnKodUprZawod,
@@ -2279,6 +2786,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.columnNrEwid.AllowDBNull = false;
                 this.columnKodUprZawod.AllowDBNull = false;
                 this.columnDataNabycia.AllowDBNull = false;
+                this.columnExprKodUprZawodINazwa.ReadOnly = true;
             }
             
             public KPKOPUprZawodRow NewKPKOPUprZawodRow() {
@@ -2489,6 +2997,29 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public string ExprKodUprZawodINazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPUprZawod.ExprKodUprZawodINazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPUprZawod.ExprKodUprZawodINazwaColumn] = value;
+                }
+            }
+            
+            public KPKOPRow KPKOPRow {
+                get {
+                    return ((KPKOPRow)(this.GetParentRow(this.Table.ParentRelations["KPKOP_KPKOPUprZawod"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKOP_KPKOPUprZawod"]);
+                }
+            }
+            
             public bool IsNrDokumentuNull() {
                 return this.IsNull(this.tableKPKOPUprZawod.NrDokumentuColumn);
             }
@@ -2559,6 +3090,14 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             
             public void SetKPSlRozneOpisKodUprZawodNull() {
                 this[this.tableKPKOPUprZawod.KPSlRozneOpisKodUprZawodColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodUprZawodINazwaNull() {
+                return this.IsNull(this.tableKPKOPUprZawod.ExprKodUprZawodINazwaColumn);
+            }
+            
+            public void SetExprKodUprZawodINazwaNull() {
+                this[this.tableKPKOPUprZawod.ExprKodUprZawodINazwaColumn] = System.Convert.DBNull;
             }
         }
         
@@ -2638,6 +3177,12 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             private System.Data.DataColumn columnKPSlRozneNazwaKodSpecjalizacji;
             
             private System.Data.DataColumn columnKPSlRozneOpisKodSpecjalizacji;
+            
+            private System.Data.DataColumn columnExprKodWyksztINazwa;
+            
+            private System.Data.DataColumn columnExprKodZawoduWyuczINazwa;
+            
+            private System.Data.DataColumn columnExprKodSpecjalizacjiINazwa;
             
             internal KPKOPWyksztDataTable() {
                 this.TableName = "KPKOPWykszt";
@@ -2816,6 +3361,24 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public System.Data.DataColumn ExprKodWyksztINazwaColumn {
+                get {
+                    return this.columnExprKodWyksztINazwa;
+                }
+            }
+            
+            public System.Data.DataColumn ExprKodZawoduWyuczINazwaColumn {
+                get {
+                    return this.columnExprKodZawoduWyuczINazwa;
+                }
+            }
+            
+            public System.Data.DataColumn ExprKodSpecjalizacjiINazwaColumn {
+                get {
+                    return this.columnExprKodSpecjalizacjiINazwa;
+                }
+            }
+            
             public KPKOPWyksztRow this[int index] {
                 get {
                     return ((KPKOPWyksztRow)(this.Rows[index]));
@@ -2835,7 +3398,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             }
             
             public KPKOPWyksztRow AddKPKOPWyksztRow(
-                        int NrEwid, 
+                        KPKOPRow parentKPKOPRowByKPKOP_KPKOPWykszt, 
                         char GlowneRownol, 
                         System.DateTime DataUkonczenia, 
                         System.DateTime DataRozpoczecia, 
@@ -2858,10 +3421,13 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                         string KPSlRozneNazwaKodZawoduWyucz, 
                         string KPSlRozneOpisKodZawoduWyucz, 
                         string KPSlRozneNazwaKodSpecjalizacji, 
-                        string KPSlRozneOpisKodSpecjalizacji) {
+                        string KPSlRozneOpisKodSpecjalizacji, 
+                        string ExprKodWyksztINazwa, 
+                        string ExprKodZawoduWyuczINazwa, 
+                        string ExprKodSpecjalizacjiINazwa) {
                 KPKOPWyksztRow rowKPKOPWyksztRow = ((KPKOPWyksztRow)(this.NewRow()));
                 rowKPKOPWyksztRow.ItemArray = new object[] {
-                        NrEwid,
+                        parentKPKOPRowByKPKOP_KPKOPWykszt[0],
                         GlowneRownol,
                         DataUkonczenia,
                         DataRozpoczecia,
@@ -2884,7 +3450,10 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                         KPSlRozneNazwaKodZawoduWyucz,
                         KPSlRozneOpisKodZawoduWyucz,
                         KPSlRozneNazwaKodSpecjalizacji,
-                        KPSlRozneOpisKodSpecjalizacji};
+                        KPSlRozneOpisKodSpecjalizacji,
+                        ExprKodWyksztINazwa,
+                        ExprKodZawoduWyuczINazwa,
+                        ExprKodSpecjalizacjiINazwa};
                 this.Rows.Add(rowKPKOPWyksztRow);
                 return rowKPKOPWyksztRow;
             }
@@ -2931,6 +3500,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.columnKPSlRozneOpisKodZawoduWyucz = this.Columns["KPSlRozneOpisKodZawoduWyucz"];
                 this.columnKPSlRozneNazwaKodSpecjalizacji = this.Columns["KPSlRozneNazwaKodSpecjalizacji"];
                 this.columnKPSlRozneOpisKodSpecjalizacji = this.Columns["KPSlRozneOpisKodSpecjalizacji"];
+                this.columnExprKodWyksztINazwa = this.Columns["ExprKodWyksztINazwa"];
+                this.columnExprKodZawoduWyuczINazwa = this.Columns["ExprKodZawoduWyuczINazwa"];
+                this.columnExprKodSpecjalizacjiINazwa = this.Columns["ExprKodSpecjalizacjiINazwa"];
             }
             
             private void InitClass() {
@@ -2982,6 +3554,12 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.Columns.Add(this.columnKPSlRozneNazwaKodSpecjalizacji);
                 this.columnKPSlRozneOpisKodSpecjalizacji = new System.Data.DataColumn("KPSlRozneOpisKodSpecjalizacji", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKPSlRozneOpisKodSpecjalizacji);
+                this.columnExprKodWyksztINazwa = new System.Data.DataColumn("ExprKodWyksztINazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodWyksztINazwa);
+                this.columnExprKodZawoduWyuczINazwa = new System.Data.DataColumn("ExprKodZawoduWyuczINazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodZawoduWyuczINazwa);
+                this.columnExprKodSpecjalizacjiINazwa = new System.Data.DataColumn("ExprKodSpecjalizacjiINazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodSpecjalizacjiINazwa);
                 this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey5", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnGlowneRownol,
@@ -2989,6 +3567,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 this.columnNrEwid.AllowDBNull = false;
                 this.columnGlowneRownol.AllowDBNull = false;
                 this.columnDataUkonczenia.AllowDBNull = false;
+                this.columnExprKodWyksztINazwa.ReadOnly = true;
+                this.columnExprKodZawoduWyuczINazwa.ReadOnly = true;
+                this.columnExprKodSpecjalizacjiINazwa.ReadOnly = true;
             }
             
             public KPKOPWyksztRow NewKPKOPWyksztRow() {
@@ -3367,6 +3948,57 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public string ExprKodWyksztINazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPWykszt.ExprKodWyksztINazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPWykszt.ExprKodWyksztINazwaColumn] = value;
+                }
+            }
+            
+            public string ExprKodZawoduWyuczINazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPWykszt.ExprKodZawoduWyuczINazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPWykszt.ExprKodZawoduWyuczINazwaColumn] = value;
+                }
+            }
+            
+            public string ExprKodSpecjalizacjiINazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPWykszt.ExprKodSpecjalizacjiINazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPWykszt.ExprKodSpecjalizacjiINazwaColumn] = value;
+                }
+            }
+            
+            public KPKOPRow KPKOPRow {
+                get {
+                    return ((KPKOPRow)(this.GetParentRow(this.Table.ParentRelations["KPKOP_KPKOPWykszt"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKOP_KPKOPWykszt"]);
+                }
+            }
+            
             public bool IsDataRozpoczeciaNull() {
                 return this.IsNull(this.tableKPKOPWykszt.DataRozpoczeciaColumn);
             }
@@ -3533,6 +4165,30 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             
             public void SetKPSlRozneOpisKodSpecjalizacjiNull() {
                 this[this.tableKPKOPWykszt.KPSlRozneOpisKodSpecjalizacjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodWyksztINazwaNull() {
+                return this.IsNull(this.tableKPKOPWykszt.ExprKodWyksztINazwaColumn);
+            }
+            
+            public void SetExprKodWyksztINazwaNull() {
+                this[this.tableKPKOPWykszt.ExprKodWyksztINazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodZawoduWyuczINazwaNull() {
+                return this.IsNull(this.tableKPKOPWykszt.ExprKodZawoduWyuczINazwaColumn);
+            }
+            
+            public void SetExprKodZawoduWyuczINazwaNull() {
+                this[this.tableKPKOPWykszt.ExprKodZawoduWyuczINazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodSpecjalizacjiINazwaNull() {
+                return this.IsNull(this.tableKPKOPWykszt.ExprKodSpecjalizacjiINazwaColumn);
+            }
+            
+            public void SetExprKodSpecjalizacjiINazwaNull() {
+                this[this.tableKPKOPWykszt.ExprKodSpecjalizacjiINazwaColumn] = System.Convert.DBNull;
             }
         }
         
@@ -3745,7 +4401,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             }
             
             public KPObcyPracRow AddKPObcyPracRow(
-                        int NrEwid, 
+                        KPKOPRow parentKPKOPRowByKPKOP_KPObcyPrac, 
                         int LpZapisu, 
                         System.DateTime DzZatrOd, 
                         System.DateTime DzZatrDo, 
@@ -3763,7 +4419,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                         string XPanstwaNaPl) {
                 KPObcyPracRow rowKPObcyPracRow = ((KPObcyPracRow)(this.NewRow()));
                 rowKPObcyPracRow.ItemArray = new object[] {
-                        NrEwid,
+                        parentKPKOPRowByKPKOP_KPObcyPrac[0],
                         LpZapisu,
                         DzZatrOd,
                         DzZatrDo,
@@ -4127,6 +4783,15 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
                 }
             }
             
+            public KPKOPRow KPKOPRow {
+                get {
+                    return ((KPKOPRow)(this.GetParentRow(this.Table.ParentRelations["KPKOP_KPObcyPrac"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKOP_KPObcyPrac"]);
+                }
+            }
+            
             public bool IsDzZatrOdNull() {
                 return this.IsNull(this.tableKPObcyPrac.DzZatrOdColumn);
             }
@@ -4253,6 +4918,6056 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
             }
             
             public KPObcyPracRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XKOPDataTable : System.Data.TypedTableBase<XKOPRow> {
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnStatus;
+            
+            private System.Data.DataColumn columnNazwisko;
+            
+            private System.Data.DataColumn columnImie1;
+            
+            private System.Data.DataColumn columnImie2;
+            
+            private System.Data.DataColumn columnNazwaSkr;
+            
+            private System.Data.DataColumn columnPESEL;
+            
+            private System.Data.DataColumn columnNIP;
+            
+            private System.Data.DataColumn columnPlec;
+            
+            private System.Data.DataColumn columnAdStKraj;
+            
+            private System.Data.DataColumn columnAdStNrMiasta;
+            
+            private System.Data.DataColumn columnAdStNrPoczta;
+            
+            private System.Data.DataColumn columnAdStKod;
+            
+            private System.Data.DataColumn columnAdStUlica;
+            
+            private System.Data.DataColumn columnAdStNrDomu;
+            
+            private System.Data.DataColumn columnAdStNrMiesz;
+            
+            private System.Data.DataColumn columnAdTKraj;
+            
+            private System.Data.DataColumn columnAdTNrMiasta;
+            
+            private System.Data.DataColumn columnAdTNrPoczta;
+            
+            private System.Data.DataColumn columnAdTKod;
+            
+            private System.Data.DataColumn columnAdTUlica;
+            
+            private System.Data.DataColumn columnAdTNrDomu;
+            
+            private System.Data.DataColumn columnAdTNrMiesz;
+            
+            private System.Data.DataColumn columnAdKKraj;
+            
+            private System.Data.DataColumn columnAdKNrMiasta;
+            
+            private System.Data.DataColumn columnAdNrKPoczta;
+            
+            private System.Data.DataColumn columnAdKKod;
+            
+            private System.Data.DataColumn columnAdKUlica;
+            
+            private System.Data.DataColumn columnAdKNrDomu;
+            
+            private System.Data.DataColumn columnAdKNrMiesz;
+            
+            private System.Data.DataColumn columnNrUS;
+            
+            private System.Data.DataColumn columnDataUrodz;
+            
+            private System.Data.DataColumn columnNrAkt;
+            
+            private System.Data.DataColumn columnZrodloInfor;
+            
+            private System.Data.DataColumn columnDataZaloz;
+            
+            private System.Data.DataColumn columnOperZaloz;
+            
+            private System.Data.DataColumn columnZgodaNaPrzetw;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn column_XKONTAB_Loaded;
+            
+            internal XKOPDataTable() {
+                this.TableName = "XKOP";
+                this.InitClass();
+            }
+            
+            protected XKOPDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XKOPDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn StatusColumn {
+                get {
+                    return this.columnStatus;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoColumn {
+                get {
+                    return this.columnNazwisko;
+                }
+            }
+            
+            public System.Data.DataColumn Imie1Column {
+                get {
+                    return this.columnImie1;
+                }
+            }
+            
+            public System.Data.DataColumn Imie2Column {
+                get {
+                    return this.columnImie2;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaSkrColumn {
+                get {
+                    return this.columnNazwaSkr;
+                }
+            }
+            
+            public System.Data.DataColumn PESELColumn {
+                get {
+                    return this.columnPESEL;
+                }
+            }
+            
+            public System.Data.DataColumn NIPColumn {
+                get {
+                    return this.columnNIP;
+                }
+            }
+            
+            public System.Data.DataColumn PlecColumn {
+                get {
+                    return this.columnPlec;
+                }
+            }
+            
+            public System.Data.DataColumn AdStKrajColumn {
+                get {
+                    return this.columnAdStKraj;
+                }
+            }
+            
+            public System.Data.DataColumn AdStNrMiastaColumn {
+                get {
+                    return this.columnAdStNrMiasta;
+                }
+            }
+            
+            public System.Data.DataColumn AdStNrPocztaColumn {
+                get {
+                    return this.columnAdStNrPoczta;
+                }
+            }
+            
+            public System.Data.DataColumn AdStKodColumn {
+                get {
+                    return this.columnAdStKod;
+                }
+            }
+            
+            public System.Data.DataColumn AdStUlicaColumn {
+                get {
+                    return this.columnAdStUlica;
+                }
+            }
+            
+            public System.Data.DataColumn AdStNrDomuColumn {
+                get {
+                    return this.columnAdStNrDomu;
+                }
+            }
+            
+            public System.Data.DataColumn AdStNrMieszColumn {
+                get {
+                    return this.columnAdStNrMiesz;
+                }
+            }
+            
+            public System.Data.DataColumn AdTKrajColumn {
+                get {
+                    return this.columnAdTKraj;
+                }
+            }
+            
+            public System.Data.DataColumn AdTNrMiastaColumn {
+                get {
+                    return this.columnAdTNrMiasta;
+                }
+            }
+            
+            public System.Data.DataColumn AdTNrPocztaColumn {
+                get {
+                    return this.columnAdTNrPoczta;
+                }
+            }
+            
+            public System.Data.DataColumn AdTKodColumn {
+                get {
+                    return this.columnAdTKod;
+                }
+            }
+            
+            public System.Data.DataColumn AdTUlicaColumn {
+                get {
+                    return this.columnAdTUlica;
+                }
+            }
+            
+            public System.Data.DataColumn AdTNrDomuColumn {
+                get {
+                    return this.columnAdTNrDomu;
+                }
+            }
+            
+            public System.Data.DataColumn AdTNrMieszColumn {
+                get {
+                    return this.columnAdTNrMiesz;
+                }
+            }
+            
+            public System.Data.DataColumn AdKKrajColumn {
+                get {
+                    return this.columnAdKKraj;
+                }
+            }
+            
+            public System.Data.DataColumn AdKNrMiastaColumn {
+                get {
+                    return this.columnAdKNrMiasta;
+                }
+            }
+            
+            public System.Data.DataColumn AdNrKPocztaColumn {
+                get {
+                    return this.columnAdNrKPoczta;
+                }
+            }
+            
+            public System.Data.DataColumn AdKKodColumn {
+                get {
+                    return this.columnAdKKod;
+                }
+            }
+            
+            public System.Data.DataColumn AdKUlicaColumn {
+                get {
+                    return this.columnAdKUlica;
+                }
+            }
+            
+            public System.Data.DataColumn AdKNrDomuColumn {
+                get {
+                    return this.columnAdKNrDomu;
+                }
+            }
+            
+            public System.Data.DataColumn AdKNrMieszColumn {
+                get {
+                    return this.columnAdKNrMiesz;
+                }
+            }
+            
+            public System.Data.DataColumn NrUSColumn {
+                get {
+                    return this.columnNrUS;
+                }
+            }
+            
+            public System.Data.DataColumn DataUrodzColumn {
+                get {
+                    return this.columnDataUrodz;
+                }
+            }
+            
+            public System.Data.DataColumn NrAktColumn {
+                get {
+                    return this.columnNrAkt;
+                }
+            }
+            
+            public System.Data.DataColumn ZrodloInforColumn {
+                get {
+                    return this.columnZrodloInfor;
+                }
+            }
+            
+            public System.Data.DataColumn DataZalozColumn {
+                get {
+                    return this.columnDataZaloz;
+                }
+            }
+            
+            public System.Data.DataColumn OperZalozColumn {
+                get {
+                    return this.columnOperZaloz;
+                }
+            }
+            
+            public System.Data.DataColumn ZgodaNaPrzetwColumn {
+                get {
+                    return this.columnZgodaNaPrzetw;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn _XKONTAB_LoadedColumn {
+                get {
+                    return this.column_XKONTAB_Loaded;
+                }
+            }
+            
+            public XKOPRow this[int index] {
+                get {
+                    return ((XKOPRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XKOPRowChangeEventHandler XKOPRowChanged;
+            
+            public event XKOPRowChangeEventHandler XKOPRowChanging;
+            
+            public event XKOPRowChangeEventHandler XKOPRowDeleted;
+            
+            public event XKOPRowChangeEventHandler XKOPRowDeleting;
+            
+            public void AddXKOPRow(XKOPRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XKOPRow AddXKOPRow(
+                        string SySlow, 
+                        int NrEwid, 
+                        string Status, 
+                        string Nazwisko, 
+                        string Imie1, 
+                        string Imie2, 
+                        string NazwaSkr, 
+                        string PESEL, 
+                        string NIP, 
+                        string Plec, 
+                        string AdStKraj, 
+                        int AdStNrMiasta, 
+                        int AdStNrPoczta, 
+                        string AdStKod, 
+                        string AdStUlica, 
+                        string AdStNrDomu, 
+                        string AdStNrMiesz, 
+                        string AdTKraj, 
+                        int AdTNrMiasta, 
+                        int AdTNrPoczta, 
+                        string AdTKod, 
+                        string AdTUlica, 
+                        string AdTNrDomu, 
+                        string AdTNrMiesz, 
+                        string AdKKraj, 
+                        int AdKNrMiasta, 
+                        int AdNrKPoczta, 
+                        string AdKKod, 
+                        string AdKUlica, 
+                        string AdKNrDomu, 
+                        string AdKNrMiesz, 
+                        string NrUS, 
+                        System.DateTime DataUrodz, 
+                        string NrAkt, 
+                        string ZrodloInfor, 
+                        System.DateTime DataZaloz, 
+                        string OperZaloz, 
+                        string ZgodaNaPrzetw, 
+                        string Oper, 
+                        System.DateTime DataCzas, 
+                        bool _XKONTAB_Loaded) {
+                XKOPRow rowXKOPRow = ((XKOPRow)(this.NewRow()));
+                rowXKOPRow.ItemArray = new object[] {
+                        SySlow,
+                        NrEwid,
+                        Status,
+                        Nazwisko,
+                        Imie1,
+                        Imie2,
+                        NazwaSkr,
+                        PESEL,
+                        NIP,
+                        Plec,
+                        AdStKraj,
+                        AdStNrMiasta,
+                        AdStNrPoczta,
+                        AdStKod,
+                        AdStUlica,
+                        AdStNrDomu,
+                        AdStNrMiesz,
+                        AdTKraj,
+                        AdTNrMiasta,
+                        AdTNrPoczta,
+                        AdTKod,
+                        AdTUlica,
+                        AdTNrDomu,
+                        AdTNrMiesz,
+                        AdKKraj,
+                        AdKNrMiasta,
+                        AdNrKPoczta,
+                        AdKKod,
+                        AdKUlica,
+                        AdKNrDomu,
+                        AdKNrMiesz,
+                        NrUS,
+                        DataUrodz,
+                        NrAkt,
+                        ZrodloInfor,
+                        DataZaloz,
+                        OperZaloz,
+                        ZgodaNaPrzetw,
+                        Oper,
+                        DataCzas,
+                        _XKONTAB_Loaded};
+                this.Rows.Add(rowXKOPRow);
+                return rowXKOPRow;
+            }
+            
+            public XKOPRow FindBySySlowNrEwid(string SySlow, int NrEwid) {
+                return ((XKOPRow)(this.Rows.Find(new object[] {
+                            SySlow,
+                            NrEwid})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XKOPDataTable cln = ((XKOPDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XKOPDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnStatus = this.Columns["Status"];
+                this.columnNazwisko = this.Columns["Nazwisko"];
+                this.columnImie1 = this.Columns["Imie1"];
+                this.columnImie2 = this.Columns["Imie2"];
+                this.columnNazwaSkr = this.Columns["NazwaSkr"];
+                this.columnPESEL = this.Columns["PESEL"];
+                this.columnNIP = this.Columns["NIP"];
+                this.columnPlec = this.Columns["Plec"];
+                this.columnAdStKraj = this.Columns["AdStKraj"];
+                this.columnAdStNrMiasta = this.Columns["AdStNrMiasta"];
+                this.columnAdStNrPoczta = this.Columns["AdStNrPoczta"];
+                this.columnAdStKod = this.Columns["AdStKod"];
+                this.columnAdStUlica = this.Columns["AdStUlica"];
+                this.columnAdStNrDomu = this.Columns["AdStNrDomu"];
+                this.columnAdStNrMiesz = this.Columns["AdStNrMiesz"];
+                this.columnAdTKraj = this.Columns["AdTKraj"];
+                this.columnAdTNrMiasta = this.Columns["AdTNrMiasta"];
+                this.columnAdTNrPoczta = this.Columns["AdTNrPoczta"];
+                this.columnAdTKod = this.Columns["AdTKod"];
+                this.columnAdTUlica = this.Columns["AdTUlica"];
+                this.columnAdTNrDomu = this.Columns["AdTNrDomu"];
+                this.columnAdTNrMiesz = this.Columns["AdTNrMiesz"];
+                this.columnAdKKraj = this.Columns["AdKKraj"];
+                this.columnAdKNrMiasta = this.Columns["AdKNrMiasta"];
+                this.columnAdNrKPoczta = this.Columns["AdNrKPoczta"];
+                this.columnAdKKod = this.Columns["AdKKod"];
+                this.columnAdKUlica = this.Columns["AdKUlica"];
+                this.columnAdKNrDomu = this.Columns["AdKNrDomu"];
+                this.columnAdKNrMiesz = this.Columns["AdKNrMiesz"];
+                this.columnNrUS = this.Columns["NrUS"];
+                this.columnDataUrodz = this.Columns["DataUrodz"];
+                this.columnNrAkt = this.Columns["NrAkt"];
+                this.columnZrodloInfor = this.Columns["ZrodloInfor"];
+                this.columnDataZaloz = this.Columns["DataZaloz"];
+                this.columnOperZaloz = this.Columns["OperZaloz"];
+                this.columnZgodaNaPrzetw = this.Columns["ZgodaNaPrzetw"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.column_XKONTAB_Loaded = this.Columns["_XKONTAB_Loaded"];
+            }
+            
+            private void InitClass() {
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnStatus = new System.Data.DataColumn("Status", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatus);
+                this.columnNazwisko = new System.Data.DataColumn("Nazwisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwisko);
+                this.columnImie1 = new System.Data.DataColumn("Imie1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie1);
+                this.columnImie2 = new System.Data.DataColumn("Imie2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie2);
+                this.columnNazwaSkr = new System.Data.DataColumn("NazwaSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaSkr);
+                this.columnPESEL = new System.Data.DataColumn("PESEL", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPESEL);
+                this.columnNIP = new System.Data.DataColumn("NIP", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNIP);
+                this.columnPlec = new System.Data.DataColumn("Plec", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlec);
+                this.columnAdStKraj = new System.Data.DataColumn("AdStKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdStKraj);
+                this.columnAdStNrMiasta = new System.Data.DataColumn("AdStNrMiasta", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdStNrMiasta);
+                this.columnAdStNrPoczta = new System.Data.DataColumn("AdStNrPoczta", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdStNrPoczta);
+                this.columnAdStKod = new System.Data.DataColumn("AdStKod", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdStKod);
+                this.columnAdStUlica = new System.Data.DataColumn("AdStUlica", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdStUlica);
+                this.columnAdStNrDomu = new System.Data.DataColumn("AdStNrDomu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdStNrDomu);
+                this.columnAdStNrMiesz = new System.Data.DataColumn("AdStNrMiesz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdStNrMiesz);
+                this.columnAdTKraj = new System.Data.DataColumn("AdTKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdTKraj);
+                this.columnAdTNrMiasta = new System.Data.DataColumn("AdTNrMiasta", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdTNrMiasta);
+                this.columnAdTNrPoczta = new System.Data.DataColumn("AdTNrPoczta", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdTNrPoczta);
+                this.columnAdTKod = new System.Data.DataColumn("AdTKod", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdTKod);
+                this.columnAdTUlica = new System.Data.DataColumn("AdTUlica", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdTUlica);
+                this.columnAdTNrDomu = new System.Data.DataColumn("AdTNrDomu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdTNrDomu);
+                this.columnAdTNrMiesz = new System.Data.DataColumn("AdTNrMiesz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdTNrMiesz);
+                this.columnAdKKraj = new System.Data.DataColumn("AdKKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdKKraj);
+                this.columnAdKNrMiasta = new System.Data.DataColumn("AdKNrMiasta", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdKNrMiasta);
+                this.columnAdNrKPoczta = new System.Data.DataColumn("AdNrKPoczta", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdNrKPoczta);
+                this.columnAdKKod = new System.Data.DataColumn("AdKKod", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdKKod);
+                this.columnAdKUlica = new System.Data.DataColumn("AdKUlica", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdKUlica);
+                this.columnAdKNrDomu = new System.Data.DataColumn("AdKNrDomu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdKNrDomu);
+                this.columnAdKNrMiesz = new System.Data.DataColumn("AdKNrMiesz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAdKNrMiesz);
+                this.columnNrUS = new System.Data.DataColumn("NrUS", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUS);
+                this.columnDataUrodz = new System.Data.DataColumn("DataUrodz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataUrodz);
+                this.columnNrAkt = new System.Data.DataColumn("NrAkt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrAkt);
+                this.columnZrodloInfor = new System.Data.DataColumn("ZrodloInfor", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZrodloInfor);
+                this.columnDataZaloz = new System.Data.DataColumn("DataZaloz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataZaloz);
+                this.columnOperZaloz = new System.Data.DataColumn("OperZaloz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperZaloz);
+                this.columnZgodaNaPrzetw = new System.Data.DataColumn("ZgodaNaPrzetw", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZgodaNaPrzetw);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.column_XKONTAB_Loaded = new System.Data.DataColumn("_XKONTAB_Loaded", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.column_XKONTAB_Loaded);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey7", new System.Data.DataColumn[] {
+                                this.columnSySlow,
+                                this.columnNrEwid}, true));
+                this.columnSySlow.AllowDBNull = false;
+                this.columnNrEwid.AllowDBNull = false;
+                this.column_XKONTAB_Loaded.DefaultValue = false;
+            }
+            
+            public XKOPRow NewXKOPRow() {
+                return ((XKOPRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XKOPRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XKOPRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XKOPRowChanged != null)) {
+                    this.XKOPRowChanged(this, new XKOPRowChangeEvent(((XKOPRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XKOPRowChanging != null)) {
+                    this.XKOPRowChanging(this, new XKOPRowChangeEvent(((XKOPRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XKOPRowDeleted != null)) {
+                    this.XKOPRowDeleted(this, new XKOPRowChangeEvent(((XKOPRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XKOPRowDeleting != null)) {
+                    this.XKOPRowDeleting(this, new XKOPRowChangeEvent(((XKOPRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXKOPRow(XKOPRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XKOPRow : System.Data.DataRow {
+            
+            private XKOPDataTable tableXKOP;
+            
+            internal XKOPRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXKOP = ((XKOPDataTable)(this.Table));
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableXKOP.SySlowColumn]));
+                }
+                set {
+                    this[this.tableXKOP.SySlowColumn] = value;
+                }
+            }
+            
+            public int NrEwid {
+                get {
+                    return ((int)(this[this.tableXKOP.NrEwidColumn]));
+                }
+                set {
+                    this[this.tableXKOP.NrEwidColumn] = value;
+                }
+            }
+            
+            public string Status {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.StatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.StatusColumn] = value;
+                }
+            }
+            
+            public string Nazwisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.NazwiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.NazwiskoColumn] = value;
+                }
+            }
+            
+            public string Imie1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.Imie1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.Imie1Column] = value;
+                }
+            }
+            
+            public string Imie2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.Imie2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.Imie2Column] = value;
+                }
+            }
+            
+            public string NazwaSkr {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.NazwaSkrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.NazwaSkrColumn] = value;
+                }
+            }
+            
+            public string PESEL {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.PESELColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.PESELColumn] = value;
+                }
+            }
+            
+            public string NIP {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.NIPColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.NIPColumn] = value;
+                }
+            }
+            
+            public string Plec {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.PlecColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.PlecColumn] = value;
+                }
+            }
+            
+            public string AdStKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdStKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdStKrajColumn] = value;
+                }
+            }
+            
+            public int AdStNrMiasta {
+                get {
+                    try {
+                        return ((int)(this[this.tableXKOP.AdStNrMiastaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdStNrMiastaColumn] = value;
+                }
+            }
+            
+            public int AdStNrPoczta {
+                get {
+                    try {
+                        return ((int)(this[this.tableXKOP.AdStNrPocztaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdStNrPocztaColumn] = value;
+                }
+            }
+            
+            public string AdStKod {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdStKodColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdStKodColumn] = value;
+                }
+            }
+            
+            public string AdStUlica {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdStUlicaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdStUlicaColumn] = value;
+                }
+            }
+            
+            public string AdStNrDomu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdStNrDomuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdStNrDomuColumn] = value;
+                }
+            }
+            
+            public string AdStNrMiesz {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdStNrMieszColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdStNrMieszColumn] = value;
+                }
+            }
+            
+            public string AdTKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdTKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdTKrajColumn] = value;
+                }
+            }
+            
+            public int AdTNrMiasta {
+                get {
+                    try {
+                        return ((int)(this[this.tableXKOP.AdTNrMiastaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdTNrMiastaColumn] = value;
+                }
+            }
+            
+            public int AdTNrPoczta {
+                get {
+                    try {
+                        return ((int)(this[this.tableXKOP.AdTNrPocztaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdTNrPocztaColumn] = value;
+                }
+            }
+            
+            public string AdTKod {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdTKodColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdTKodColumn] = value;
+                }
+            }
+            
+            public string AdTUlica {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdTUlicaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdTUlicaColumn] = value;
+                }
+            }
+            
+            public string AdTNrDomu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdTNrDomuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdTNrDomuColumn] = value;
+                }
+            }
+            
+            public string AdTNrMiesz {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdTNrMieszColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdTNrMieszColumn] = value;
+                }
+            }
+            
+            public string AdKKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdKKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdKKrajColumn] = value;
+                }
+            }
+            
+            public int AdKNrMiasta {
+                get {
+                    try {
+                        return ((int)(this[this.tableXKOP.AdKNrMiastaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdKNrMiastaColumn] = value;
+                }
+            }
+            
+            public int AdNrKPoczta {
+                get {
+                    try {
+                        return ((int)(this[this.tableXKOP.AdNrKPocztaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdNrKPocztaColumn] = value;
+                }
+            }
+            
+            public string AdKKod {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdKKodColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdKKodColumn] = value;
+                }
+            }
+            
+            public string AdKUlica {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdKUlicaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdKUlicaColumn] = value;
+                }
+            }
+            
+            public string AdKNrDomu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdKNrDomuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdKNrDomuColumn] = value;
+                }
+            }
+            
+            public string AdKNrMiesz {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.AdKNrMieszColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.AdKNrMieszColumn] = value;
+                }
+            }
+            
+            public string NrUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.NrUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.NrUSColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataUrodz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXKOP.DataUrodzColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.DataUrodzColumn] = value;
+                }
+            }
+            
+            public string NrAkt {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.NrAktColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.NrAktColumn] = value;
+                }
+            }
+            
+            public string ZrodloInfor {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.ZrodloInforColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.ZrodloInforColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataZaloz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXKOP.DataZalozColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.DataZalozColumn] = value;
+                }
+            }
+            
+            public string OperZaloz {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.OperZalozColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.OperZalozColumn] = value;
+                }
+            }
+            
+            public string ZgodaNaPrzetw {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.ZgodaNaPrzetwColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.ZgodaNaPrzetwColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXKOP.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool _XKONTAB_Loaded {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXKOP._XKONTAB_LoadedColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP._XKONTAB_LoadedColumn] = value;
+                }
+            }
+            
+            public bool IsStatusNull() {
+                return this.IsNull(this.tableXKOP.StatusColumn);
+            }
+            
+            public void SetStatusNull() {
+                this[this.tableXKOP.StatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwiskoNull() {
+                return this.IsNull(this.tableXKOP.NazwiskoColumn);
+            }
+            
+            public void SetNazwiskoNull() {
+                this[this.tableXKOP.NazwiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie1Null() {
+                return this.IsNull(this.tableXKOP.Imie1Column);
+            }
+            
+            public void SetImie1Null() {
+                this[this.tableXKOP.Imie1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie2Null() {
+                return this.IsNull(this.tableXKOP.Imie2Column);
+            }
+            
+            public void SetImie2Null() {
+                this[this.tableXKOP.Imie2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaSkrNull() {
+                return this.IsNull(this.tableXKOP.NazwaSkrColumn);
+            }
+            
+            public void SetNazwaSkrNull() {
+                this[this.tableXKOP.NazwaSkrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPESELNull() {
+                return this.IsNull(this.tableXKOP.PESELColumn);
+            }
+            
+            public void SetPESELNull() {
+                this[this.tableXKOP.PESELColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNIPNull() {
+                return this.IsNull(this.tableXKOP.NIPColumn);
+            }
+            
+            public void SetNIPNull() {
+                this[this.tableXKOP.NIPColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlecNull() {
+                return this.IsNull(this.tableXKOP.PlecColumn);
+            }
+            
+            public void SetPlecNull() {
+                this[this.tableXKOP.PlecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdStKrajNull() {
+                return this.IsNull(this.tableXKOP.AdStKrajColumn);
+            }
+            
+            public void SetAdStKrajNull() {
+                this[this.tableXKOP.AdStKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdStNrMiastaNull() {
+                return this.IsNull(this.tableXKOP.AdStNrMiastaColumn);
+            }
+            
+            public void SetAdStNrMiastaNull() {
+                this[this.tableXKOP.AdStNrMiastaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdStNrPocztaNull() {
+                return this.IsNull(this.tableXKOP.AdStNrPocztaColumn);
+            }
+            
+            public void SetAdStNrPocztaNull() {
+                this[this.tableXKOP.AdStNrPocztaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdStKodNull() {
+                return this.IsNull(this.tableXKOP.AdStKodColumn);
+            }
+            
+            public void SetAdStKodNull() {
+                this[this.tableXKOP.AdStKodColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdStUlicaNull() {
+                return this.IsNull(this.tableXKOP.AdStUlicaColumn);
+            }
+            
+            public void SetAdStUlicaNull() {
+                this[this.tableXKOP.AdStUlicaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdStNrDomuNull() {
+                return this.IsNull(this.tableXKOP.AdStNrDomuColumn);
+            }
+            
+            public void SetAdStNrDomuNull() {
+                this[this.tableXKOP.AdStNrDomuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdStNrMieszNull() {
+                return this.IsNull(this.tableXKOP.AdStNrMieszColumn);
+            }
+            
+            public void SetAdStNrMieszNull() {
+                this[this.tableXKOP.AdStNrMieszColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdTKrajNull() {
+                return this.IsNull(this.tableXKOP.AdTKrajColumn);
+            }
+            
+            public void SetAdTKrajNull() {
+                this[this.tableXKOP.AdTKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdTNrMiastaNull() {
+                return this.IsNull(this.tableXKOP.AdTNrMiastaColumn);
+            }
+            
+            public void SetAdTNrMiastaNull() {
+                this[this.tableXKOP.AdTNrMiastaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdTNrPocztaNull() {
+                return this.IsNull(this.tableXKOP.AdTNrPocztaColumn);
+            }
+            
+            public void SetAdTNrPocztaNull() {
+                this[this.tableXKOP.AdTNrPocztaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdTKodNull() {
+                return this.IsNull(this.tableXKOP.AdTKodColumn);
+            }
+            
+            public void SetAdTKodNull() {
+                this[this.tableXKOP.AdTKodColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdTUlicaNull() {
+                return this.IsNull(this.tableXKOP.AdTUlicaColumn);
+            }
+            
+            public void SetAdTUlicaNull() {
+                this[this.tableXKOP.AdTUlicaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdTNrDomuNull() {
+                return this.IsNull(this.tableXKOP.AdTNrDomuColumn);
+            }
+            
+            public void SetAdTNrDomuNull() {
+                this[this.tableXKOP.AdTNrDomuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdTNrMieszNull() {
+                return this.IsNull(this.tableXKOP.AdTNrMieszColumn);
+            }
+            
+            public void SetAdTNrMieszNull() {
+                this[this.tableXKOP.AdTNrMieszColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdKKrajNull() {
+                return this.IsNull(this.tableXKOP.AdKKrajColumn);
+            }
+            
+            public void SetAdKKrajNull() {
+                this[this.tableXKOP.AdKKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdKNrMiastaNull() {
+                return this.IsNull(this.tableXKOP.AdKNrMiastaColumn);
+            }
+            
+            public void SetAdKNrMiastaNull() {
+                this[this.tableXKOP.AdKNrMiastaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdNrKPocztaNull() {
+                return this.IsNull(this.tableXKOP.AdNrKPocztaColumn);
+            }
+            
+            public void SetAdNrKPocztaNull() {
+                this[this.tableXKOP.AdNrKPocztaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdKKodNull() {
+                return this.IsNull(this.tableXKOP.AdKKodColumn);
+            }
+            
+            public void SetAdKKodNull() {
+                this[this.tableXKOP.AdKKodColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdKUlicaNull() {
+                return this.IsNull(this.tableXKOP.AdKUlicaColumn);
+            }
+            
+            public void SetAdKUlicaNull() {
+                this[this.tableXKOP.AdKUlicaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdKNrDomuNull() {
+                return this.IsNull(this.tableXKOP.AdKNrDomuColumn);
+            }
+            
+            public void SetAdKNrDomuNull() {
+                this[this.tableXKOP.AdKNrDomuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAdKNrMieszNull() {
+                return this.IsNull(this.tableXKOP.AdKNrMieszColumn);
+            }
+            
+            public void SetAdKNrMieszNull() {
+                this[this.tableXKOP.AdKNrMieszColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUSNull() {
+                return this.IsNull(this.tableXKOP.NrUSColumn);
+            }
+            
+            public void SetNrUSNull() {
+                this[this.tableXKOP.NrUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataUrodzNull() {
+                return this.IsNull(this.tableXKOP.DataUrodzColumn);
+            }
+            
+            public void SetDataUrodzNull() {
+                this[this.tableXKOP.DataUrodzColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrAktNull() {
+                return this.IsNull(this.tableXKOP.NrAktColumn);
+            }
+            
+            public void SetNrAktNull() {
+                this[this.tableXKOP.NrAktColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZrodloInforNull() {
+                return this.IsNull(this.tableXKOP.ZrodloInforColumn);
+            }
+            
+            public void SetZrodloInforNull() {
+                this[this.tableXKOP.ZrodloInforColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataZalozNull() {
+                return this.IsNull(this.tableXKOP.DataZalozColumn);
+            }
+            
+            public void SetDataZalozNull() {
+                this[this.tableXKOP.DataZalozColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperZalozNull() {
+                return this.IsNull(this.tableXKOP.OperZalozColumn);
+            }
+            
+            public void SetOperZalozNull() {
+                this[this.tableXKOP.OperZalozColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZgodaNaPrzetwNull() {
+                return this.IsNull(this.tableXKOP.ZgodaNaPrzetwColumn);
+            }
+            
+            public void SetZgodaNaPrzetwNull() {
+                this[this.tableXKOP.ZgodaNaPrzetwColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXKOP.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXKOP.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXKOP.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXKOP.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool Is_XKONTAB_LoadedNull() {
+                return this.IsNull(this.tableXKOP._XKONTAB_LoadedColumn);
+            }
+            
+            public void Set_XKONTAB_LoadedNull() {
+                this[this.tableXKOP._XKONTAB_LoadedColumn] = System.Convert.DBNull;
+            }
+            
+            public XKOPBankRow[] GetXKOPBankRows() {
+                return ((XKOPBankRow[])(this.GetChildRows(this.Table.ChildRelations["FK_XKOP_XKOPBank"])));
+            }
+            
+            public XMediaRow[] GetXMediaRows() {
+                return ((XMediaRow[])(this.GetChildRows(this.Table.ChildRelations["XKOP_XMedia"])));
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XKOPRowChangeEvent : System.EventArgs {
+            
+            private XKOPRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XKOPRowChangeEvent(XKOPRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XKOPRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPKOPDataTable : System.Data.TypedTableBase<KPKOPRow> {
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnStatusUm;
+            
+            private System.Data.DataColumn columnImieOjca;
+            
+            private System.Data.DataColumn columnImieMatki;
+            
+            private System.Data.DataColumn columnNazRodMatki;
+            
+            private System.Data.DataColumn columnNazRodowe;
+            
+            private System.Data.DataColumn columnMiejsceUrodz;
+            
+            private System.Data.DataColumn columnPlec;
+            
+            private System.Data.DataColumn columnKodWykszt;
+            
+            private System.Data.DataColumn columnTytulNauk;
+            
+            private System.Data.DataColumn columnEmRen;
+            
+            private System.Data.DataColumn columnDataEmRen;
+            
+            private System.Data.DataColumn columnDataAtual;
+            
+            private System.Data.DataColumn columnOperAkual;
+            
+            private System.Data.DataColumn columnOperKadr;
+            
+            private System.Data.DataColumn columnOperPlac;
+            
+            private System.Data.DataColumn columnStanCyw;
+            
+            private System.Data.DataColumn columnNarodowosc;
+            
+            private System.Data.DataColumn columnObywKraj;
+            
+            private System.Data.DataColumn columnKodZawoduWyucz;
+            
+            private System.Data.DataColumn columnKodZawoduWykon;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal KPKOPDataTable() {
+                this.TableName = "KPKOP";
+                this.InitClass();
+            }
+            
+            protected KPKOPDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal KPKOPDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn StatusUmColumn {
+                get {
+                    return this.columnStatusUm;
+                }
+            }
+            
+            public System.Data.DataColumn ImieOjcaColumn {
+                get {
+                    return this.columnImieOjca;
+                }
+            }
+            
+            public System.Data.DataColumn ImieMatkiColumn {
+                get {
+                    return this.columnImieMatki;
+                }
+            }
+            
+            public System.Data.DataColumn NazRodMatkiColumn {
+                get {
+                    return this.columnNazRodMatki;
+                }
+            }
+            
+            public System.Data.DataColumn NazRodoweColumn {
+                get {
+                    return this.columnNazRodowe;
+                }
+            }
+            
+            public System.Data.DataColumn MiejsceUrodzColumn {
+                get {
+                    return this.columnMiejsceUrodz;
+                }
+            }
+            
+            public System.Data.DataColumn PlecColumn {
+                get {
+                    return this.columnPlec;
+                }
+            }
+            
+            public System.Data.DataColumn KodWyksztColumn {
+                get {
+                    return this.columnKodWykszt;
+                }
+            }
+            
+            public System.Data.DataColumn TytulNaukColumn {
+                get {
+                    return this.columnTytulNauk;
+                }
+            }
+            
+            public System.Data.DataColumn EmRenColumn {
+                get {
+                    return this.columnEmRen;
+                }
+            }
+            
+            public System.Data.DataColumn DataEmRenColumn {
+                get {
+                    return this.columnDataEmRen;
+                }
+            }
+            
+            public System.Data.DataColumn DataAtualColumn {
+                get {
+                    return this.columnDataAtual;
+                }
+            }
+            
+            public System.Data.DataColumn OperAkualColumn {
+                get {
+                    return this.columnOperAkual;
+                }
+            }
+            
+            public System.Data.DataColumn OperKadrColumn {
+                get {
+                    return this.columnOperKadr;
+                }
+            }
+            
+            public System.Data.DataColumn OperPlacColumn {
+                get {
+                    return this.columnOperPlac;
+                }
+            }
+            
+            public System.Data.DataColumn StanCywColumn {
+                get {
+                    return this.columnStanCyw;
+                }
+            }
+            
+            public System.Data.DataColumn NarodowoscColumn {
+                get {
+                    return this.columnNarodowosc;
+                }
+            }
+            
+            public System.Data.DataColumn ObywKrajColumn {
+                get {
+                    return this.columnObywKraj;
+                }
+            }
+            
+            public System.Data.DataColumn KodZawoduWyuczColumn {
+                get {
+                    return this.columnKodZawoduWyucz;
+                }
+            }
+            
+            public System.Data.DataColumn KodZawoduWykonColumn {
+                get {
+                    return this.columnKodZawoduWykon;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public KPKOPRow this[int index] {
+                get {
+                    return ((KPKOPRow)(this.Rows[index]));
+                }
+            }
+            
+            public event KPKOPRowChangeEventHandler KPKOPRowChanged;
+            
+            public event KPKOPRowChangeEventHandler KPKOPRowChanging;
+            
+            public event KPKOPRowChangeEventHandler KPKOPRowDeleted;
+            
+            public event KPKOPRowChangeEventHandler KPKOPRowDeleting;
+            
+            public void AddKPKOPRow(KPKOPRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public KPKOPRow AddKPKOPRow(
+                        int NrEwid, 
+                        string SySlow, 
+                        string StatusUm, 
+                        string ImieOjca, 
+                        string ImieMatki, 
+                        string NazRodMatki, 
+                        string NazRodowe, 
+                        string MiejsceUrodz, 
+                        string Plec, 
+                        string KodWykszt, 
+                        string TytulNauk, 
+                        string EmRen, 
+                        System.DateTime DataEmRen, 
+                        System.DateTime DataAtual, 
+                        string OperAkual, 
+                        string OperKadr, 
+                        string OperPlac, 
+                        string StanCyw, 
+                        string Narodowosc, 
+                        string ObywKraj, 
+                        string KodZawoduWyucz, 
+                        string KodZawoduWykon, 
+                        string Oper, 
+                        System.DateTime DataCzas) {
+                KPKOPRow rowKPKOPRow = ((KPKOPRow)(this.NewRow()));
+                rowKPKOPRow.ItemArray = new object[] {
+                        NrEwid,
+                        SySlow,
+                        StatusUm,
+                        ImieOjca,
+                        ImieMatki,
+                        NazRodMatki,
+                        NazRodowe,
+                        MiejsceUrodz,
+                        Plec,
+                        KodWykszt,
+                        TytulNauk,
+                        EmRen,
+                        DataEmRen,
+                        DataAtual,
+                        OperAkual,
+                        OperKadr,
+                        OperPlac,
+                        StanCyw,
+                        Narodowosc,
+                        ObywKraj,
+                        KodZawoduWyucz,
+                        KodZawoduWykon,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowKPKOPRow);
+                return rowKPKOPRow;
+            }
+            
+            public KPKOPRow FindBySySlowNrEwid(string SySlow, int NrEwid) {
+                return ((KPKOPRow)(this.Rows.Find(new object[] {
+                            SySlow,
+                            NrEwid})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                KPKOPDataTable cln = ((KPKOPDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new KPKOPDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnStatusUm = this.Columns["StatusUm"];
+                this.columnImieOjca = this.Columns["ImieOjca"];
+                this.columnImieMatki = this.Columns["ImieMatki"];
+                this.columnNazRodMatki = this.Columns["NazRodMatki"];
+                this.columnNazRodowe = this.Columns["NazRodowe"];
+                this.columnMiejsceUrodz = this.Columns["MiejsceUrodz"];
+                this.columnPlec = this.Columns["Plec"];
+                this.columnKodWykszt = this.Columns["KodWykszt"];
+                this.columnTytulNauk = this.Columns["TytulNauk"];
+                this.columnEmRen = this.Columns["EmRen"];
+                this.columnDataEmRen = this.Columns["DataEmRen"];
+                this.columnDataAtual = this.Columns["DataAtual"];
+                this.columnOperAkual = this.Columns["OperAkual"];
+                this.columnOperKadr = this.Columns["OperKadr"];
+                this.columnOperPlac = this.Columns["OperPlac"];
+                this.columnStanCyw = this.Columns["StanCyw"];
+                this.columnNarodowosc = this.Columns["Narodowosc"];
+                this.columnObywKraj = this.Columns["ObywKraj"];
+                this.columnKodZawoduWyucz = this.Columns["KodZawoduWyucz"];
+                this.columnKodZawoduWykon = this.Columns["KodZawoduWykon"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnStatusUm = new System.Data.DataColumn("StatusUm", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatusUm);
+                this.columnImieOjca = new System.Data.DataColumn("ImieOjca", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImieOjca);
+                this.columnImieMatki = new System.Data.DataColumn("ImieMatki", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImieMatki);
+                this.columnNazRodMatki = new System.Data.DataColumn("NazRodMatki", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazRodMatki);
+                this.columnNazRodowe = new System.Data.DataColumn("NazRodowe", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazRodowe);
+                this.columnMiejsceUrodz = new System.Data.DataColumn("MiejsceUrodz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMiejsceUrodz);
+                this.columnPlec = new System.Data.DataColumn("Plec", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlec);
+                this.columnKodWykszt = new System.Data.DataColumn("KodWykszt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodWykszt);
+                this.columnTytulNauk = new System.Data.DataColumn("TytulNauk", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTytulNauk);
+                this.columnEmRen = new System.Data.DataColumn("EmRen", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnEmRen);
+                this.columnDataEmRen = new System.Data.DataColumn("DataEmRen", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataEmRen);
+                this.columnDataAtual = new System.Data.DataColumn("DataAtual", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataAtual);
+                this.columnOperAkual = new System.Data.DataColumn("OperAkual", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperAkual);
+                this.columnOperKadr = new System.Data.DataColumn("OperKadr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperKadr);
+                this.columnOperPlac = new System.Data.DataColumn("OperPlac", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperPlac);
+                this.columnStanCyw = new System.Data.DataColumn("StanCyw", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStanCyw);
+                this.columnNarodowosc = new System.Data.DataColumn("Narodowosc", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNarodowosc);
+                this.columnObywKraj = new System.Data.DataColumn("ObywKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnObywKraj);
+                this.columnKodZawoduWyucz = new System.Data.DataColumn("KodZawoduWyucz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZawoduWyucz);
+                this.columnKodZawoduWykon = new System.Data.DataColumn("KodZawoduWykon", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZawoduWykon);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey8", new System.Data.DataColumn[] {
+                                this.columnSySlow,
+                                this.columnNrEwid}, true));
+                this.columnNrEwid.AllowDBNull = false;
+                this.columnSySlow.AllowDBNull = false;
+            }
+            
+            public KPKOPRow NewKPKOPRow() {
+                return ((KPKOPRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new KPKOPRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(KPKOPRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.KPKOPRowChanged != null)) {
+                    this.KPKOPRowChanged(this, new KPKOPRowChangeEvent(((KPKOPRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.KPKOPRowChanging != null)) {
+                    this.KPKOPRowChanging(this, new KPKOPRowChangeEvent(((KPKOPRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.KPKOPRowDeleted != null)) {
+                    this.KPKOPRowDeleted(this, new KPKOPRowChangeEvent(((KPKOPRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.KPKOPRowDeleting != null)) {
+                    this.KPKOPRowDeleting(this, new KPKOPRowChangeEvent(((KPKOPRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveKPKOPRow(KPKOPRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPKOPRow : System.Data.DataRow {
+            
+            private KPKOPDataTable tableKPKOP;
+            
+            internal KPKOPRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableKPKOP = ((KPKOPDataTable)(this.Table));
+            }
+            
+            public int NrEwid {
+                get {
+                    return ((int)(this[this.tableKPKOP.NrEwidColumn]));
+                }
+                set {
+                    this[this.tableKPKOP.NrEwidColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableKPKOP.SySlowColumn]));
+                }
+                set {
+                    this[this.tableKPKOP.SySlowColumn] = value;
+                }
+            }
+            
+            public string StatusUm {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.StatusUmColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.StatusUmColumn] = value;
+                }
+            }
+            
+            public string ImieOjca {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.ImieOjcaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.ImieOjcaColumn] = value;
+                }
+            }
+            
+            public string ImieMatki {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.ImieMatkiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.ImieMatkiColumn] = value;
+                }
+            }
+            
+            public string NazRodMatki {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.NazRodMatkiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.NazRodMatkiColumn] = value;
+                }
+            }
+            
+            public string NazRodowe {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.NazRodoweColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.NazRodoweColumn] = value;
+                }
+            }
+            
+            public string MiejsceUrodz {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.MiejsceUrodzColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.MiejsceUrodzColumn] = value;
+                }
+            }
+            
+            public string Plec {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.PlecColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.PlecColumn] = value;
+                }
+            }
+            
+            public string KodWykszt {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.KodWyksztColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.KodWyksztColumn] = value;
+                }
+            }
+            
+            public string TytulNauk {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.TytulNaukColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.TytulNaukColumn] = value;
+                }
+            }
+            
+            public string EmRen {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.EmRenColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.EmRenColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataEmRen {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPKOP.DataEmRenColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.DataEmRenColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataAtual {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPKOP.DataAtualColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.DataAtualColumn] = value;
+                }
+            }
+            
+            public string OperAkual {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.OperAkualColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.OperAkualColumn] = value;
+                }
+            }
+            
+            public string OperKadr {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.OperKadrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.OperKadrColumn] = value;
+                }
+            }
+            
+            public string OperPlac {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.OperPlacColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.OperPlacColumn] = value;
+                }
+            }
+            
+            public string StanCyw {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.StanCywColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.StanCywColumn] = value;
+                }
+            }
+            
+            public string Narodowosc {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.NarodowoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.NarodowoscColumn] = value;
+                }
+            }
+            
+            public string ObywKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.ObywKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.ObywKrajColumn] = value;
+                }
+            }
+            
+            public string KodZawoduWyucz {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.KodZawoduWyuczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.KodZawoduWyuczColumn] = value;
+                }
+            }
+            
+            public string KodZawoduWykon {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.KodZawoduWykonColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.KodZawoduWykonColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOP.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPKOP.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsStatusUmNull() {
+                return this.IsNull(this.tableKPKOP.StatusUmColumn);
+            }
+            
+            public void SetStatusUmNull() {
+                this[this.tableKPKOP.StatusUmColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImieOjcaNull() {
+                return this.IsNull(this.tableKPKOP.ImieOjcaColumn);
+            }
+            
+            public void SetImieOjcaNull() {
+                this[this.tableKPKOP.ImieOjcaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImieMatkiNull() {
+                return this.IsNull(this.tableKPKOP.ImieMatkiColumn);
+            }
+            
+            public void SetImieMatkiNull() {
+                this[this.tableKPKOP.ImieMatkiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazRodMatkiNull() {
+                return this.IsNull(this.tableKPKOP.NazRodMatkiColumn);
+            }
+            
+            public void SetNazRodMatkiNull() {
+                this[this.tableKPKOP.NazRodMatkiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazRodoweNull() {
+                return this.IsNull(this.tableKPKOP.NazRodoweColumn);
+            }
+            
+            public void SetNazRodoweNull() {
+                this[this.tableKPKOP.NazRodoweColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMiejsceUrodzNull() {
+                return this.IsNull(this.tableKPKOP.MiejsceUrodzColumn);
+            }
+            
+            public void SetMiejsceUrodzNull() {
+                this[this.tableKPKOP.MiejsceUrodzColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlecNull() {
+                return this.IsNull(this.tableKPKOP.PlecColumn);
+            }
+            
+            public void SetPlecNull() {
+                this[this.tableKPKOP.PlecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodWyksztNull() {
+                return this.IsNull(this.tableKPKOP.KodWyksztColumn);
+            }
+            
+            public void SetKodWyksztNull() {
+                this[this.tableKPKOP.KodWyksztColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTytulNaukNull() {
+                return this.IsNull(this.tableKPKOP.TytulNaukColumn);
+            }
+            
+            public void SetTytulNaukNull() {
+                this[this.tableKPKOP.TytulNaukColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsEmRenNull() {
+                return this.IsNull(this.tableKPKOP.EmRenColumn);
+            }
+            
+            public void SetEmRenNull() {
+                this[this.tableKPKOP.EmRenColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataEmRenNull() {
+                return this.IsNull(this.tableKPKOP.DataEmRenColumn);
+            }
+            
+            public void SetDataEmRenNull() {
+                this[this.tableKPKOP.DataEmRenColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataAtualNull() {
+                return this.IsNull(this.tableKPKOP.DataAtualColumn);
+            }
+            
+            public void SetDataAtualNull() {
+                this[this.tableKPKOP.DataAtualColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperAkualNull() {
+                return this.IsNull(this.tableKPKOP.OperAkualColumn);
+            }
+            
+            public void SetOperAkualNull() {
+                this[this.tableKPKOP.OperAkualColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperKadrNull() {
+                return this.IsNull(this.tableKPKOP.OperKadrColumn);
+            }
+            
+            public void SetOperKadrNull() {
+                this[this.tableKPKOP.OperKadrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperPlacNull() {
+                return this.IsNull(this.tableKPKOP.OperPlacColumn);
+            }
+            
+            public void SetOperPlacNull() {
+                this[this.tableKPKOP.OperPlacColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStanCywNull() {
+                return this.IsNull(this.tableKPKOP.StanCywColumn);
+            }
+            
+            public void SetStanCywNull() {
+                this[this.tableKPKOP.StanCywColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNarodowoscNull() {
+                return this.IsNull(this.tableKPKOP.NarodowoscColumn);
+            }
+            
+            public void SetNarodowoscNull() {
+                this[this.tableKPKOP.NarodowoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsObywKrajNull() {
+                return this.IsNull(this.tableKPKOP.ObywKrajColumn);
+            }
+            
+            public void SetObywKrajNull() {
+                this[this.tableKPKOP.ObywKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodZawoduWyuczNull() {
+                return this.IsNull(this.tableKPKOP.KodZawoduWyuczColumn);
+            }
+            
+            public void SetKodZawoduWyuczNull() {
+                this[this.tableKPKOP.KodZawoduWyuczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodZawoduWykonNull() {
+                return this.IsNull(this.tableKPKOP.KodZawoduWykonColumn);
+            }
+            
+            public void SetKodZawoduWykonNull() {
+                this[this.tableKPKOP.KodZawoduWykonColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableKPKOP.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableKPKOP.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableKPKOP.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableKPKOP.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public KPKOPInwalRow[] GetKPKOPInwalRows() {
+                return ((KPKOPInwalRow[])(this.GetChildRows(this.Table.ChildRelations["KPKOP_KPKOPInwal"])));
+            }
+            
+            public KPKOPJezykiRow[] GetKPKOPJezykiRows() {
+                return ((KPKOPJezykiRow[])(this.GetChildRows(this.Table.ChildRelations["KPKOP_KPKOPJezyki"])));
+            }
+            
+            public KPKOPKursyRow[] GetKPKOPKursyRows() {
+                return ((KPKOPKursyRow[])(this.GetChildRows(this.Table.ChildRelations["KPKOP_KPKOPKursy"])));
+            }
+            
+            public KPKOPUprZawodRow[] GetKPKOPUprZawodRows() {
+                return ((KPKOPUprZawodRow[])(this.GetChildRows(this.Table.ChildRelations["KPKOP_KPKOPUprZawod"])));
+            }
+            
+            public KPKOPWyksztRow[] GetKPKOPWyksztRows() {
+                return ((KPKOPWyksztRow[])(this.GetChildRows(this.Table.ChildRelations["KPKOP_KPKOPWykszt"])));
+            }
+            
+            public KPObcyPracRow[] GetKPObcyPracRows() {
+                return ((KPObcyPracRow[])(this.GetChildRows(this.Table.ChildRelations["KPKOP_KPObcyPrac"])));
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class KPKOPRowChangeEvent : System.EventArgs {
+            
+            private KPKOPRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public KPKOPRowChangeEvent(KPKOPRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public KPKOPRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XMediaDataTable : System.Data.TypedTableBase<XMediaRow> {
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyKlucz;
+            
+            private System.Data.DataColumn columnIdMedia;
+            
+            private System.Data.DataColumn columnSyMedia;
+            
+            private System.Data.DataColumn columnKategoriaM;
+            
+            private System.Data.DataColumn columnGrMedia;
+            
+            private System.Data.DataColumn columnTyp;
+            
+            private System.Data.DataColumn columnNaMedia;
+            
+            private System.Data.DataColumn columnStanowisko;
+            
+            private System.Data.DataColumn columnNazwisko;
+            
+            private System.Data.DataColumn columnImie;
+            
+            private System.Data.DataColumn columnZawartosc;
+            
+            private System.Data.DataColumn columnPoufny;
+            
+            private System.Data.DataColumn columnSyKth;
+            
+            private System.Data.DataColumn columnNrBanku;
+            
+            private System.Data.DataColumn columnSyPodm;
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnNrUS;
+            
+            private System.Data.DataColumn columnOpis;
+            
+            private System.Data.DataColumn columnOperPoufny;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XMediaDataTable() {
+                this.TableName = "XMedia";
+                this.InitClass();
+            }
+            
+            protected XMediaDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XMediaDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyKluczColumn {
+                get {
+                    return this.columnSyKlucz;
+                }
+            }
+            
+            public System.Data.DataColumn IdMediaColumn {
+                get {
+                    return this.columnIdMedia;
+                }
+            }
+            
+            public System.Data.DataColumn SyMediaColumn {
+                get {
+                    return this.columnSyMedia;
+                }
+            }
+            
+            public System.Data.DataColumn KategoriaMColumn {
+                get {
+                    return this.columnKategoriaM;
+                }
+            }
+            
+            public System.Data.DataColumn GrMediaColumn {
+                get {
+                    return this.columnGrMedia;
+                }
+            }
+            
+            public System.Data.DataColumn TypColumn {
+                get {
+                    return this.columnTyp;
+                }
+            }
+            
+            public System.Data.DataColumn NaMediaColumn {
+                get {
+                    return this.columnNaMedia;
+                }
+            }
+            
+            public System.Data.DataColumn StanowiskoColumn {
+                get {
+                    return this.columnStanowisko;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoColumn {
+                get {
+                    return this.columnNazwisko;
+                }
+            }
+            
+            public System.Data.DataColumn ImieColumn {
+                get {
+                    return this.columnImie;
+                }
+            }
+            
+            public System.Data.DataColumn ZawartoscColumn {
+                get {
+                    return this.columnZawartosc;
+                }
+            }
+            
+            public System.Data.DataColumn PoufnyColumn {
+                get {
+                    return this.columnPoufny;
+                }
+            }
+            
+            public System.Data.DataColumn SyKthColumn {
+                get {
+                    return this.columnSyKth;
+                }
+            }
+            
+            public System.Data.DataColumn NrBankuColumn {
+                get {
+                    return this.columnNrBanku;
+                }
+            }
+            
+            public System.Data.DataColumn SyPodmColumn {
+                get {
+                    return this.columnSyPodm;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn NrUSColumn {
+                get {
+                    return this.columnNrUS;
+                }
+            }
+            
+            public System.Data.DataColumn OpisColumn {
+                get {
+                    return this.columnOpis;
+                }
+            }
+            
+            public System.Data.DataColumn OperPoufnyColumn {
+                get {
+                    return this.columnOperPoufny;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XMediaRow this[int index] {
+                get {
+                    return ((XMediaRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XMediaRowChangeEventHandler XMediaRowChanged;
+            
+            public event XMediaRowChangeEventHandler XMediaRowChanging;
+            
+            public event XMediaRowChangeEventHandler XMediaRowDeleted;
+            
+            public event XMediaRowChangeEventHandler XMediaRowDeleting;
+            
+            public void AddXMediaRow(XMediaRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XMediaRow AddXMediaRow(
+                        string SySlow, 
+                        string SyKlucz, 
+                        string IdMedia, 
+                        string SyMedia, 
+                        string KategoriaM, 
+                        string GrMedia, 
+                        string Typ, 
+                        string NaMedia, 
+                        string Stanowisko, 
+                        string Nazwisko, 
+                        string Imie, 
+                        string Zawartosc, 
+                        bool Poufny, 
+                        string SyKth, 
+                        string NrBanku, 
+                        string SyPodm, 
+                        int NrEwid, 
+                        string NrUS, 
+                        string Opis, 
+                        string OperPoufny, 
+                        string Oper, 
+                        System.DateTime DataCzas) {
+                XMediaRow rowXMediaRow = ((XMediaRow)(this.NewRow()));
+                rowXMediaRow.ItemArray = new object[] {
+                        SySlow,
+                        SyKlucz,
+                        IdMedia,
+                        SyMedia,
+                        KategoriaM,
+                        GrMedia,
+                        Typ,
+                        NaMedia,
+                        Stanowisko,
+                        Nazwisko,
+                        Imie,
+                        Zawartosc,
+                        Poufny,
+                        SyKth,
+                        NrBanku,
+                        SyPodm,
+                        NrEwid,
+                        NrUS,
+                        Opis,
+                        OperPoufny,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXMediaRow);
+                return rowXMediaRow;
+            }
+            
+            public XMediaRow FindBySySlowSyKluczIdMedia(string SySlow, string SyKlucz, string IdMedia) {
+                return ((XMediaRow)(this.Rows.Find(new object[] {
+                            SySlow,
+                            SyKlucz,
+                            IdMedia})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XMediaDataTable cln = ((XMediaDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XMediaDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyKlucz = this.Columns["SyKlucz"];
+                this.columnIdMedia = this.Columns["IdMedia"];
+                this.columnSyMedia = this.Columns["SyMedia"];
+                this.columnKategoriaM = this.Columns["KategoriaM"];
+                this.columnGrMedia = this.Columns["GrMedia"];
+                this.columnTyp = this.Columns["Typ"];
+                this.columnNaMedia = this.Columns["NaMedia"];
+                this.columnStanowisko = this.Columns["Stanowisko"];
+                this.columnNazwisko = this.Columns["Nazwisko"];
+                this.columnImie = this.Columns["Imie"];
+                this.columnZawartosc = this.Columns["Zawartosc"];
+                this.columnPoufny = this.Columns["Poufny"];
+                this.columnSyKth = this.Columns["SyKth"];
+                this.columnNrBanku = this.Columns["NrBanku"];
+                this.columnSyPodm = this.Columns["SyPodm"];
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnNrUS = this.Columns["NrUS"];
+                this.columnOpis = this.Columns["Opis"];
+                this.columnOperPoufny = this.Columns["OperPoufny"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyKlucz = new System.Data.DataColumn("SyKlucz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKlucz);
+                this.columnIdMedia = new System.Data.DataColumn("IdMedia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIdMedia);
+                this.columnSyMedia = new System.Data.DataColumn("SyMedia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyMedia);
+                this.columnKategoriaM = new System.Data.DataColumn("KategoriaM", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKategoriaM);
+                this.columnGrMedia = new System.Data.DataColumn("GrMedia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGrMedia);
+                this.columnTyp = new System.Data.DataColumn("Typ", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTyp);
+                this.columnNaMedia = new System.Data.DataColumn("NaMedia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaMedia);
+                this.columnStanowisko = new System.Data.DataColumn("Stanowisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStanowisko);
+                this.columnNazwisko = new System.Data.DataColumn("Nazwisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwisko);
+                this.columnImie = new System.Data.DataColumn("Imie", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie);
+                this.columnZawartosc = new System.Data.DataColumn("Zawartosc", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZawartosc);
+                this.columnPoufny = new System.Data.DataColumn("Poufny", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPoufny);
+                this.columnSyKth = new System.Data.DataColumn("SyKth", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKth);
+                this.columnNrBanku = new System.Data.DataColumn("NrBanku", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrBanku);
+                this.columnSyPodm = new System.Data.DataColumn("SyPodm", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyPodm);
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnNrUS = new System.Data.DataColumn("NrUS", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUS);
+                this.columnOpis = new System.Data.DataColumn("Opis", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpis);
+                this.columnOperPoufny = new System.Data.DataColumn("OperPoufny", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperPoufny);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey9", new System.Data.DataColumn[] {
+                                this.columnSySlow,
+                                this.columnSyKlucz,
+                                this.columnIdMedia}, true));
+                this.columnSySlow.AllowDBNull = false;
+                this.columnSyKlucz.AllowDBNull = false;
+                this.columnIdMedia.AllowDBNull = false;
+            }
+            
+            public XMediaRow NewXMediaRow() {
+                return ((XMediaRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XMediaRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XMediaRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XMediaRowChanged != null)) {
+                    this.XMediaRowChanged(this, new XMediaRowChangeEvent(((XMediaRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XMediaRowChanging != null)) {
+                    this.XMediaRowChanging(this, new XMediaRowChangeEvent(((XMediaRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XMediaRowDeleted != null)) {
+                    this.XMediaRowDeleted(this, new XMediaRowChangeEvent(((XMediaRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XMediaRowDeleting != null)) {
+                    this.XMediaRowDeleting(this, new XMediaRowChangeEvent(((XMediaRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXMediaRow(XMediaRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XMediaRow : System.Data.DataRow {
+            
+            private XMediaDataTable tableXMedia;
+            
+            internal XMediaRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXMedia = ((XMediaDataTable)(this.Table));
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableXMedia.SySlowColumn]));
+                }
+                set {
+                    this[this.tableXMedia.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyKlucz {
+                get {
+                    return ((string)(this[this.tableXMedia.SyKluczColumn]));
+                }
+                set {
+                    this[this.tableXMedia.SyKluczColumn] = value;
+                }
+            }
+            
+            public string IdMedia {
+                get {
+                    return ((string)(this[this.tableXMedia.IdMediaColumn]));
+                }
+                set {
+                    this[this.tableXMedia.IdMediaColumn] = value;
+                }
+            }
+            
+            public string SyMedia {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.SyMediaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.SyMediaColumn] = value;
+                }
+            }
+            
+            public string KategoriaM {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.KategoriaMColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.KategoriaMColumn] = value;
+                }
+            }
+            
+            public string GrMedia {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.GrMediaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.GrMediaColumn] = value;
+                }
+            }
+            
+            public string Typ {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.TypColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.TypColumn] = value;
+                }
+            }
+            
+            public string NaMedia {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.NaMediaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.NaMediaColumn] = value;
+                }
+            }
+            
+            public string Stanowisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.StanowiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.StanowiskoColumn] = value;
+                }
+            }
+            
+            public string Nazwisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.NazwiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.NazwiskoColumn] = value;
+                }
+            }
+            
+            public string Imie {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.ImieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.ImieColumn] = value;
+                }
+            }
+            
+            public string Zawartosc {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.ZawartoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.ZawartoscColumn] = value;
+                }
+            }
+            
+            public bool Poufny {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXMedia.PoufnyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.PoufnyColumn] = value;
+                }
+            }
+            
+            public string SyKth {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.SyKthColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.SyKthColumn] = value;
+                }
+            }
+            
+            public string NrBanku {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.NrBankuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.NrBankuColumn] = value;
+                }
+            }
+            
+            public string SyPodm {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.SyPodmColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.SyPodmColumn] = value;
+                }
+            }
+            
+            public int NrEwid {
+                get {
+                    try {
+                        return ((int)(this[this.tableXMedia.NrEwidColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.NrEwidColumn] = value;
+                }
+            }
+            
+            public string NrUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.NrUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.NrUSColumn] = value;
+                }
+            }
+            
+            public string Opis {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.OpisColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.OpisColumn] = value;
+                }
+            }
+            
+            public string OperPoufny {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.OperPoufnyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.OperPoufnyColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXMedia.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXMedia.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXMedia.DataCzasColumn] = value;
+                }
+            }
+            
+            public XKOPRow XKOPRowParent {
+                get {
+                    return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_XMedia"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["XKOP_XMedia"]);
+                }
+            }
+            
+            public bool IsSyMediaNull() {
+                return this.IsNull(this.tableXMedia.SyMediaColumn);
+            }
+            
+            public void SetSyMediaNull() {
+                this[this.tableXMedia.SyMediaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKategoriaMNull() {
+                return this.IsNull(this.tableXMedia.KategoriaMColumn);
+            }
+            
+            public void SetKategoriaMNull() {
+                this[this.tableXMedia.KategoriaMColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGrMediaNull() {
+                return this.IsNull(this.tableXMedia.GrMediaColumn);
+            }
+            
+            public void SetGrMediaNull() {
+                this[this.tableXMedia.GrMediaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTypNull() {
+                return this.IsNull(this.tableXMedia.TypColumn);
+            }
+            
+            public void SetTypNull() {
+                this[this.tableXMedia.TypColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaMediaNull() {
+                return this.IsNull(this.tableXMedia.NaMediaColumn);
+            }
+            
+            public void SetNaMediaNull() {
+                this[this.tableXMedia.NaMediaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStanowiskoNull() {
+                return this.IsNull(this.tableXMedia.StanowiskoColumn);
+            }
+            
+            public void SetStanowiskoNull() {
+                this[this.tableXMedia.StanowiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwiskoNull() {
+                return this.IsNull(this.tableXMedia.NazwiskoColumn);
+            }
+            
+            public void SetNazwiskoNull() {
+                this[this.tableXMedia.NazwiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImieNull() {
+                return this.IsNull(this.tableXMedia.ImieColumn);
+            }
+            
+            public void SetImieNull() {
+                this[this.tableXMedia.ImieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZawartoscNull() {
+                return this.IsNull(this.tableXMedia.ZawartoscColumn);
+            }
+            
+            public void SetZawartoscNull() {
+                this[this.tableXMedia.ZawartoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPoufnyNull() {
+                return this.IsNull(this.tableXMedia.PoufnyColumn);
+            }
+            
+            public void SetPoufnyNull() {
+                this[this.tableXMedia.PoufnyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyKthNull() {
+                return this.IsNull(this.tableXMedia.SyKthColumn);
+            }
+            
+            public void SetSyKthNull() {
+                this[this.tableXMedia.SyKthColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrBankuNull() {
+                return this.IsNull(this.tableXMedia.NrBankuColumn);
+            }
+            
+            public void SetNrBankuNull() {
+                this[this.tableXMedia.NrBankuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyPodmNull() {
+                return this.IsNull(this.tableXMedia.SyPodmColumn);
+            }
+            
+            public void SetSyPodmNull() {
+                this[this.tableXMedia.SyPodmColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrEwidNull() {
+                return this.IsNull(this.tableXMedia.NrEwidColumn);
+            }
+            
+            public void SetNrEwidNull() {
+                this[this.tableXMedia.NrEwidColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUSNull() {
+                return this.IsNull(this.tableXMedia.NrUSColumn);
+            }
+            
+            public void SetNrUSNull() {
+                this[this.tableXMedia.NrUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisNull() {
+                return this.IsNull(this.tableXMedia.OpisColumn);
+            }
+            
+            public void SetOpisNull() {
+                this[this.tableXMedia.OpisColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperPoufnyNull() {
+                return this.IsNull(this.tableXMedia.OperPoufnyColumn);
+            }
+            
+            public void SetOperPoufnyNull() {
+                this[this.tableXMedia.OperPoufnyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXMedia.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXMedia.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXMedia.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXMedia.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XMediaRowChangeEvent : System.EventArgs {
+            
+            private XMediaRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XMediaRowChangeEvent(XMediaRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XMediaRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XPanstwaDataTable : System.Data.TypedTableBase<XPanstwaRow> {
+            
+            private System.Data.DataColumn columnSyKraj;
+            
+            private System.Data.DataColumn columnNaPL;
+            
+            private System.Data.DataColumn columnNaAng;
+            
+            private System.Data.DataColumn columnKontynent;
+            
+            private System.Data.DataColumn columnCzyUE;
+            
+            private System.Data.DataColumn columnStatus;
+            
+            private System.Data.DataColumn columnAktywne;
+            
+            private System.Data.DataColumn columnSyWaluty;
+            
+            private System.Data.DataColumn columnWTO;
+            
+            private System.Data.DataColumn columnEFTA;
+            
+            private System.Data.DataColumn columnLDC;
+            
+            private System.Data.DataColumn columnDEV;
+            
+            private System.Data.DataColumn columnISO;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XPanstwaDataTable() {
+                this.TableName = "XPanstwa";
+                this.InitClass();
+            }
+            
+            protected XPanstwaDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XPanstwaDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn SyKrajColumn {
+                get {
+                    return this.columnSyKraj;
+                }
+            }
+            
+            public System.Data.DataColumn NaPLColumn {
+                get {
+                    return this.columnNaPL;
+                }
+            }
+            
+            public System.Data.DataColumn NaAngColumn {
+                get {
+                    return this.columnNaAng;
+                }
+            }
+            
+            public System.Data.DataColumn KontynentColumn {
+                get {
+                    return this.columnKontynent;
+                }
+            }
+            
+            public System.Data.DataColumn CzyUEColumn {
+                get {
+                    return this.columnCzyUE;
+                }
+            }
+            
+            public System.Data.DataColumn StatusColumn {
+                get {
+                    return this.columnStatus;
+                }
+            }
+            
+            public System.Data.DataColumn AktywneColumn {
+                get {
+                    return this.columnAktywne;
+                }
+            }
+            
+            public System.Data.DataColumn SyWalutyColumn {
+                get {
+                    return this.columnSyWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn WTOColumn {
+                get {
+                    return this.columnWTO;
+                }
+            }
+            
+            public System.Data.DataColumn EFTAColumn {
+                get {
+                    return this.columnEFTA;
+                }
+            }
+            
+            public System.Data.DataColumn LDCColumn {
+                get {
+                    return this.columnLDC;
+                }
+            }
+            
+            public System.Data.DataColumn DEVColumn {
+                get {
+                    return this.columnDEV;
+                }
+            }
+            
+            public System.Data.DataColumn ISOColumn {
+                get {
+                    return this.columnISO;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XPanstwaRow this[int index] {
+                get {
+                    return ((XPanstwaRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XPanstwaRowChangeEventHandler XPanstwaRowChanged;
+            
+            public event XPanstwaRowChangeEventHandler XPanstwaRowChanging;
+            
+            public event XPanstwaRowChangeEventHandler XPanstwaRowDeleted;
+            
+            public event XPanstwaRowChangeEventHandler XPanstwaRowDeleting;
+            
+            public void AddXPanstwaRow(XPanstwaRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XPanstwaRow AddXPanstwaRow(string SyKraj, string NaPL, string NaAng, string Kontynent, bool CzyUE, string Status, bool Aktywne, string SyWaluty, bool WTO, bool EFTA, bool LDC, bool DEV, short ISO, string Oper, System.DateTime DataCzas) {
+                XPanstwaRow rowXPanstwaRow = ((XPanstwaRow)(this.NewRow()));
+                rowXPanstwaRow.ItemArray = new object[] {
+                        SyKraj,
+                        NaPL,
+                        NaAng,
+                        Kontynent,
+                        CzyUE,
+                        Status,
+                        Aktywne,
+                        SyWaluty,
+                        WTO,
+                        EFTA,
+                        LDC,
+                        DEV,
+                        ISO,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXPanstwaRow);
+                return rowXPanstwaRow;
+            }
+            
+            public XPanstwaRow FindBySyKraj(string SyKraj) {
+                return ((XPanstwaRow)(this.Rows.Find(new object[] {
+                            SyKraj})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XPanstwaDataTable cln = ((XPanstwaDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XPanstwaDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnSyKraj = this.Columns["SyKraj"];
+                this.columnNaPL = this.Columns["NaPL"];
+                this.columnNaAng = this.Columns["NaAng"];
+                this.columnKontynent = this.Columns["Kontynent"];
+                this.columnCzyUE = this.Columns["CzyUE"];
+                this.columnStatus = this.Columns["Status"];
+                this.columnAktywne = this.Columns["Aktywne"];
+                this.columnSyWaluty = this.Columns["SyWaluty"];
+                this.columnWTO = this.Columns["WTO"];
+                this.columnEFTA = this.Columns["EFTA"];
+                this.columnLDC = this.Columns["LDC"];
+                this.columnDEV = this.Columns["DEV"];
+                this.columnISO = this.Columns["ISO"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnSyKraj = new System.Data.DataColumn("SyKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKraj);
+                this.columnNaPL = new System.Data.DataColumn("NaPL", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaPL);
+                this.columnNaAng = new System.Data.DataColumn("NaAng", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaAng);
+                this.columnKontynent = new System.Data.DataColumn("Kontynent", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKontynent);
+                this.columnCzyUE = new System.Data.DataColumn("CzyUE", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCzyUE);
+                this.columnStatus = new System.Data.DataColumn("Status", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatus);
+                this.columnAktywne = new System.Data.DataColumn("Aktywne", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAktywne);
+                this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyWaluty);
+                this.columnWTO = new System.Data.DataColumn("WTO", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWTO);
+                this.columnEFTA = new System.Data.DataColumn("EFTA", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnEFTA);
+                this.columnLDC = new System.Data.DataColumn("LDC", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLDC);
+                this.columnDEV = new System.Data.DataColumn("DEV", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDEV);
+                this.columnISO = new System.Data.DataColumn("ISO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnISO);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey10", new System.Data.DataColumn[] {
+                                this.columnSyKraj}, true));
+                this.columnSyKraj.AllowDBNull = false;
+                this.columnSyKraj.Unique = true;
+            }
+            
+            public XPanstwaRow NewXPanstwaRow() {
+                return ((XPanstwaRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XPanstwaRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XPanstwaRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XPanstwaRowChanged != null)) {
+                    this.XPanstwaRowChanged(this, new XPanstwaRowChangeEvent(((XPanstwaRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XPanstwaRowChanging != null)) {
+                    this.XPanstwaRowChanging(this, new XPanstwaRowChangeEvent(((XPanstwaRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XPanstwaRowDeleted != null)) {
+                    this.XPanstwaRowDeleted(this, new XPanstwaRowChangeEvent(((XPanstwaRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XPanstwaRowDeleting != null)) {
+                    this.XPanstwaRowDeleting(this, new XPanstwaRowChangeEvent(((XPanstwaRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXPanstwaRow(XPanstwaRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XPanstwaRow : System.Data.DataRow {
+            
+            private XPanstwaDataTable tableXPanstwa;
+            
+            internal XPanstwaRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXPanstwa = ((XPanstwaDataTable)(this.Table));
+            }
+            
+            public string SyKraj {
+                get {
+                    return ((string)(this[this.tableXPanstwa.SyKrajColumn]));
+                }
+                set {
+                    this[this.tableXPanstwa.SyKrajColumn] = value;
+                }
+            }
+            
+            public string NaPL {
+                get {
+                    try {
+                        return ((string)(this[this.tableXPanstwa.NaPLColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.NaPLColumn] = value;
+                }
+            }
+            
+            public string NaAng {
+                get {
+                    try {
+                        return ((string)(this[this.tableXPanstwa.NaAngColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.NaAngColumn] = value;
+                }
+            }
+            
+            public string Kontynent {
+                get {
+                    try {
+                        return ((string)(this[this.tableXPanstwa.KontynentColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.KontynentColumn] = value;
+                }
+            }
+            
+            public bool CzyUE {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXPanstwa.CzyUEColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.CzyUEColumn] = value;
+                }
+            }
+            
+            public string Status {
+                get {
+                    try {
+                        return ((string)(this[this.tableXPanstwa.StatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.StatusColumn] = value;
+                }
+            }
+            
+            public bool Aktywne {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXPanstwa.AktywneColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.AktywneColumn] = value;
+                }
+            }
+            
+            public string SyWaluty {
+                get {
+                    try {
+                        return ((string)(this[this.tableXPanstwa.SyWalutyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.SyWalutyColumn] = value;
+                }
+            }
+            
+            public bool WTO {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXPanstwa.WTOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.WTOColumn] = value;
+                }
+            }
+            
+            public bool EFTA {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXPanstwa.EFTAColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.EFTAColumn] = value;
+                }
+            }
+            
+            public bool LDC {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXPanstwa.LDCColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.LDCColumn] = value;
+                }
+            }
+            
+            public bool DEV {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXPanstwa.DEVColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.DEVColumn] = value;
+                }
+            }
+            
+            public short ISO {
+                get {
+                    try {
+                        return ((short)(this[this.tableXPanstwa.ISOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.ISOColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXPanstwa.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXPanstwa.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXPanstwa.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsNaPLNull() {
+                return this.IsNull(this.tableXPanstwa.NaPLColumn);
+            }
+            
+            public void SetNaPLNull() {
+                this[this.tableXPanstwa.NaPLColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaAngNull() {
+                return this.IsNull(this.tableXPanstwa.NaAngColumn);
+            }
+            
+            public void SetNaAngNull() {
+                this[this.tableXPanstwa.NaAngColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKontynentNull() {
+                return this.IsNull(this.tableXPanstwa.KontynentColumn);
+            }
+            
+            public void SetKontynentNull() {
+                this[this.tableXPanstwa.KontynentColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCzyUENull() {
+                return this.IsNull(this.tableXPanstwa.CzyUEColumn);
+            }
+            
+            public void SetCzyUENull() {
+                this[this.tableXPanstwa.CzyUEColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusNull() {
+                return this.IsNull(this.tableXPanstwa.StatusColumn);
+            }
+            
+            public void SetStatusNull() {
+                this[this.tableXPanstwa.StatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAktywneNull() {
+                return this.IsNull(this.tableXPanstwa.AktywneColumn);
+            }
+            
+            public void SetAktywneNull() {
+                this[this.tableXPanstwa.AktywneColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyWalutyNull() {
+                return this.IsNull(this.tableXPanstwa.SyWalutyColumn);
+            }
+            
+            public void SetSyWalutyNull() {
+                this[this.tableXPanstwa.SyWalutyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWTONull() {
+                return this.IsNull(this.tableXPanstwa.WTOColumn);
+            }
+            
+            public void SetWTONull() {
+                this[this.tableXPanstwa.WTOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsEFTANull() {
+                return this.IsNull(this.tableXPanstwa.EFTAColumn);
+            }
+            
+            public void SetEFTANull() {
+                this[this.tableXPanstwa.EFTAColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsLDCNull() {
+                return this.IsNull(this.tableXPanstwa.LDCColumn);
+            }
+            
+            public void SetLDCNull() {
+                this[this.tableXPanstwa.LDCColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDEVNull() {
+                return this.IsNull(this.tableXPanstwa.DEVColumn);
+            }
+            
+            public void SetDEVNull() {
+                this[this.tableXPanstwa.DEVColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsISONull() {
+                return this.IsNull(this.tableXPanstwa.ISOColumn);
+            }
+            
+            public void SetISONull() {
+                this[this.tableXPanstwa.ISOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXPanstwa.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXPanstwa.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXPanstwa.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXPanstwa.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XPanstwaRowChangeEvent : System.EventArgs {
+            
+            private XPanstwaRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XPanstwaRowChangeEvent(XPanstwaRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XPanstwaRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSlBankDataTable : System.Data.TypedTableBase<XSlBankRow> {
+            
+            private System.Data.DataColumn columnNrBanku;
+            
+            private System.Data.DataColumn columnSyKraj;
+            
+            private System.Data.DataColumn columnNzBank1;
+            
+            private System.Data.DataColumn columnNzBank2;
+            
+            private System.Data.DataColumn columnNazwaSkr;
+            
+            private System.Data.DataColumn columnWzorKonta;
+            
+            private System.Data.DataColumn columnKodSwift;
+            
+            private System.Data.DataColumn columnKodPoczt;
+            
+            private System.Data.DataColumn columnNrMiasta;
+            
+            private System.Data.DataColumn columnUlica;
+            
+            private System.Data.DataColumn columnNrDomu;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XSlBankDataTable() {
+                this.TableName = "XSlBank";
+                this.InitClass();
+            }
+            
+            protected XSlBankDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XSlBankDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrBankuColumn {
+                get {
+                    return this.columnNrBanku;
+                }
+            }
+            
+            public System.Data.DataColumn SyKrajColumn {
+                get {
+                    return this.columnSyKraj;
+                }
+            }
+            
+            public System.Data.DataColumn NzBank1Column {
+                get {
+                    return this.columnNzBank1;
+                }
+            }
+            
+            public System.Data.DataColumn NzBank2Column {
+                get {
+                    return this.columnNzBank2;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaSkrColumn {
+                get {
+                    return this.columnNazwaSkr;
+                }
+            }
+            
+            public System.Data.DataColumn WzorKontaColumn {
+                get {
+                    return this.columnWzorKonta;
+                }
+            }
+            
+            public System.Data.DataColumn KodSwiftColumn {
+                get {
+                    return this.columnKodSwift;
+                }
+            }
+            
+            public System.Data.DataColumn KodPocztColumn {
+                get {
+                    return this.columnKodPoczt;
+                }
+            }
+            
+            public System.Data.DataColumn NrMiastaColumn {
+                get {
+                    return this.columnNrMiasta;
+                }
+            }
+            
+            public System.Data.DataColumn UlicaColumn {
+                get {
+                    return this.columnUlica;
+                }
+            }
+            
+            public System.Data.DataColumn NrDomuColumn {
+                get {
+                    return this.columnNrDomu;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XSlBankRow this[int index] {
+                get {
+                    return ((XSlBankRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XSlBankRowChangeEventHandler XSlBankRowChanged;
+            
+            public event XSlBankRowChangeEventHandler XSlBankRowChanging;
+            
+            public event XSlBankRowChangeEventHandler XSlBankRowDeleted;
+            
+            public event XSlBankRowChangeEventHandler XSlBankRowDeleting;
+            
+            public void AddXSlBankRow(XSlBankRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XSlBankRow AddXSlBankRow(XKOPBankRow parentXKOPBankRowByXKOPBank_XSlBank, string SyKraj, string NzBank1, string NzBank2, string NazwaSkr, string WzorKonta, string KodSwift, string KodPoczt, short NrMiasta, string Ulica, string NrDomu, string Oper, System.DateTime DataCzas) {
+                XSlBankRow rowXSlBankRow = ((XSlBankRow)(this.NewRow()));
+                rowXSlBankRow.ItemArray = new object[] {
+                        parentXKOPBankRowByXKOPBank_XSlBank[3],
+                        SyKraj,
+                        NzBank1,
+                        NzBank2,
+                        NazwaSkr,
+                        WzorKonta,
+                        KodSwift,
+                        KodPoczt,
+                        NrMiasta,
+                        Ulica,
+                        NrDomu,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXSlBankRow);
+                return rowXSlBankRow;
+            }
+            
+            public XSlBankRow FindByNrBanku(string NrBanku) {
+                return ((XSlBankRow)(this.Rows.Find(new object[] {
+                            NrBanku})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XSlBankDataTable cln = ((XSlBankDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XSlBankDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrBanku = this.Columns["NrBanku"];
+                this.columnSyKraj = this.Columns["SyKraj"];
+                this.columnNzBank1 = this.Columns["NzBank1"];
+                this.columnNzBank2 = this.Columns["NzBank2"];
+                this.columnNazwaSkr = this.Columns["NazwaSkr"];
+                this.columnWzorKonta = this.Columns["WzorKonta"];
+                this.columnKodSwift = this.Columns["KodSwift"];
+                this.columnKodPoczt = this.Columns["KodPoczt"];
+                this.columnNrMiasta = this.Columns["NrMiasta"];
+                this.columnUlica = this.Columns["Ulica"];
+                this.columnNrDomu = this.Columns["NrDomu"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnNrBanku = new System.Data.DataColumn("NrBanku", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrBanku);
+                this.columnSyKraj = new System.Data.DataColumn("SyKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKraj);
+                this.columnNzBank1 = new System.Data.DataColumn("NzBank1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNzBank1);
+                this.columnNzBank2 = new System.Data.DataColumn("NzBank2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNzBank2);
+                this.columnNazwaSkr = new System.Data.DataColumn("NazwaSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaSkr);
+                this.columnWzorKonta = new System.Data.DataColumn("WzorKonta", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWzorKonta);
+                this.columnKodSwift = new System.Data.DataColumn("KodSwift", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodSwift);
+                this.columnKodPoczt = new System.Data.DataColumn("KodPoczt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPoczt);
+                this.columnNrMiasta = new System.Data.DataColumn("NrMiasta", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrMiasta);
+                this.columnUlica = new System.Data.DataColumn("Ulica", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUlica);
+                this.columnNrDomu = new System.Data.DataColumn("NrDomu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDomu);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey11", new System.Data.DataColumn[] {
+                                this.columnNrBanku}, true));
+                this.columnNrBanku.AllowDBNull = false;
+                this.columnNrBanku.Unique = true;
+            }
+            
+            public XSlBankRow NewXSlBankRow() {
+                return ((XSlBankRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XSlBankRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XSlBankRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XSlBankRowChanged != null)) {
+                    this.XSlBankRowChanged(this, new XSlBankRowChangeEvent(((XSlBankRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XSlBankRowChanging != null)) {
+                    this.XSlBankRowChanging(this, new XSlBankRowChangeEvent(((XSlBankRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XSlBankRowDeleted != null)) {
+                    this.XSlBankRowDeleted(this, new XSlBankRowChangeEvent(((XSlBankRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XSlBankRowDeleting != null)) {
+                    this.XSlBankRowDeleting(this, new XSlBankRowChangeEvent(((XSlBankRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXSlBankRow(XSlBankRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSlBankRow : System.Data.DataRow {
+            
+            private XSlBankDataTable tableXSlBank;
+            
+            internal XSlBankRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXSlBank = ((XSlBankDataTable)(this.Table));
+            }
+            
+            public string NrBanku {
+                get {
+                    return ((string)(this[this.tableXSlBank.NrBankuColumn]));
+                }
+                set {
+                    this[this.tableXSlBank.NrBankuColumn] = value;
+                }
+            }
+            
+            public string SyKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.SyKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.SyKrajColumn] = value;
+                }
+            }
+            
+            public string NzBank1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.NzBank1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.NzBank1Column] = value;
+                }
+            }
+            
+            public string NzBank2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.NzBank2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.NzBank2Column] = value;
+                }
+            }
+            
+            public string NazwaSkr {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.NazwaSkrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.NazwaSkrColumn] = value;
+                }
+            }
+            
+            public string WzorKonta {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.WzorKontaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.WzorKontaColumn] = value;
+                }
+            }
+            
+            public string KodSwift {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.KodSwiftColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.KodSwiftColumn] = value;
+                }
+            }
+            
+            public string KodPoczt {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.KodPocztColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.KodPocztColumn] = value;
+                }
+            }
+            
+            public short NrMiasta {
+                get {
+                    try {
+                        return ((short)(this[this.tableXSlBank.NrMiastaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.NrMiastaColumn] = value;
+                }
+            }
+            
+            public string Ulica {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.UlicaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.UlicaColumn] = value;
+                }
+            }
+            
+            public string NrDomu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.NrDomuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.NrDomuColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlBank.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXSlBank.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlBank.DataCzasColumn] = value;
+                }
+            }
+            
+            public XKOPBankRow XKOPBankRow {
+                get {
+                    return ((XKOPBankRow)(this.GetParentRow(this.Table.ParentRelations["XKOPBank_XSlBank"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["XKOPBank_XSlBank"]);
+                }
+            }
+            
+            public bool IsSyKrajNull() {
+                return this.IsNull(this.tableXSlBank.SyKrajColumn);
+            }
+            
+            public void SetSyKrajNull() {
+                this[this.tableXSlBank.SyKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNzBank1Null() {
+                return this.IsNull(this.tableXSlBank.NzBank1Column);
+            }
+            
+            public void SetNzBank1Null() {
+                this[this.tableXSlBank.NzBank1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNzBank2Null() {
+                return this.IsNull(this.tableXSlBank.NzBank2Column);
+            }
+            
+            public void SetNzBank2Null() {
+                this[this.tableXSlBank.NzBank2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaSkrNull() {
+                return this.IsNull(this.tableXSlBank.NazwaSkrColumn);
+            }
+            
+            public void SetNazwaSkrNull() {
+                this[this.tableXSlBank.NazwaSkrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWzorKontaNull() {
+                return this.IsNull(this.tableXSlBank.WzorKontaColumn);
+            }
+            
+            public void SetWzorKontaNull() {
+                this[this.tableXSlBank.WzorKontaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodSwiftNull() {
+                return this.IsNull(this.tableXSlBank.KodSwiftColumn);
+            }
+            
+            public void SetKodSwiftNull() {
+                this[this.tableXSlBank.KodSwiftColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodPocztNull() {
+                return this.IsNull(this.tableXSlBank.KodPocztColumn);
+            }
+            
+            public void SetKodPocztNull() {
+                this[this.tableXSlBank.KodPocztColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrMiastaNull() {
+                return this.IsNull(this.tableXSlBank.NrMiastaColumn);
+            }
+            
+            public void SetNrMiastaNull() {
+                this[this.tableXSlBank.NrMiastaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUlicaNull() {
+                return this.IsNull(this.tableXSlBank.UlicaColumn);
+            }
+            
+            public void SetUlicaNull() {
+                this[this.tableXSlBank.UlicaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrDomuNull() {
+                return this.IsNull(this.tableXSlBank.NrDomuColumn);
+            }
+            
+            public void SetNrDomuNull() {
+                this[this.tableXSlBank.NrDomuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXSlBank.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXSlBank.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXSlBank.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXSlBank.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XSlBankRowChangeEvent : System.EventArgs {
+            
+            private XSlBankRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XSlBankRowChangeEvent(XSlBankRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XSlBankRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSlUSDataTable : System.Data.TypedTableBase<XSlUSRow> {
+            
+            private System.Data.DataColumn columnNrUS;
+            
+            private System.Data.DataColumn columnNzUS1;
+            
+            private System.Data.DataColumn columnNzUS2;
+            
+            private System.Data.DataColumn columnNazwaSkr;
+            
+            private System.Data.DataColumn columnKodPoczt;
+            
+            private System.Data.DataColumn columnNrMiasta;
+            
+            private System.Data.DataColumn columnUlica;
+            
+            private System.Data.DataColumn columnNrDomu;
+            
+            private System.Data.DataColumn columnNrMieszk;
+            
+            private System.Data.DataColumn columnKodEUS;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal XSlUSDataTable() {
+                this.TableName = "XSlUS";
+                this.InitClass();
+            }
+            
+            protected XSlUSDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XSlUSDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrUSColumn {
+                get {
+                    return this.columnNrUS;
+                }
+            }
+            
+            public System.Data.DataColumn NzUS1Column {
+                get {
+                    return this.columnNzUS1;
+                }
+            }
+            
+            public System.Data.DataColumn NzUS2Column {
+                get {
+                    return this.columnNzUS2;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaSkrColumn {
+                get {
+                    return this.columnNazwaSkr;
+                }
+            }
+            
+            public System.Data.DataColumn KodPocztColumn {
+                get {
+                    return this.columnKodPoczt;
+                }
+            }
+            
+            public System.Data.DataColumn NrMiastaColumn {
+                get {
+                    return this.columnNrMiasta;
+                }
+            }
+            
+            public System.Data.DataColumn UlicaColumn {
+                get {
+                    return this.columnUlica;
+                }
+            }
+            
+            public System.Data.DataColumn NrDomuColumn {
+                get {
+                    return this.columnNrDomu;
+                }
+            }
+            
+            public System.Data.DataColumn NrMieszkColumn {
+                get {
+                    return this.columnNrMieszk;
+                }
+            }
+            
+            public System.Data.DataColumn KodEUSColumn {
+                get {
+                    return this.columnKodEUS;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public XSlUSRow this[int index] {
+                get {
+                    return ((XSlUSRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XSlUSRowChangeEventHandler XSlUSRowChanged;
+            
+            public event XSlUSRowChangeEventHandler XSlUSRowChanging;
+            
+            public event XSlUSRowChangeEventHandler XSlUSRowDeleted;
+            
+            public event XSlUSRowChangeEventHandler XSlUSRowDeleting;
+            
+            public void AddXSlUSRow(XSlUSRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XSlUSRow AddXSlUSRow(string NrUS, string NzUS1, string NzUS2, string NazwaSkr, string KodPoczt, short NrMiasta, string Ulica, string NrDomu, string NrMieszk, string KodEUS, string Oper, System.DateTime DataCzas) {
+                XSlUSRow rowXSlUSRow = ((XSlUSRow)(this.NewRow()));
+                rowXSlUSRow.ItemArray = new object[] {
+                        NrUS,
+                        NzUS1,
+                        NzUS2,
+                        NazwaSkr,
+                        KodPoczt,
+                        NrMiasta,
+                        Ulica,
+                        NrDomu,
+                        NrMieszk,
+                        KodEUS,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowXSlUSRow);
+                return rowXSlUSRow;
+            }
+            
+            public XSlUSRow FindByNrUS(string NrUS) {
+                return ((XSlUSRow)(this.Rows.Find(new object[] {
+                            NrUS})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XSlUSDataTable cln = ((XSlUSDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XSlUSDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrUS = this.Columns["NrUS"];
+                this.columnNzUS1 = this.Columns["NzUS1"];
+                this.columnNzUS2 = this.Columns["NzUS2"];
+                this.columnNazwaSkr = this.Columns["NazwaSkr"];
+                this.columnKodPoczt = this.Columns["KodPoczt"];
+                this.columnNrMiasta = this.Columns["NrMiasta"];
+                this.columnUlica = this.Columns["Ulica"];
+                this.columnNrDomu = this.Columns["NrDomu"];
+                this.columnNrMieszk = this.Columns["NrMieszk"];
+                this.columnKodEUS = this.Columns["KodEUS"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnNrUS = new System.Data.DataColumn("NrUS", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUS);
+                this.columnNzUS1 = new System.Data.DataColumn("NzUS1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNzUS1);
+                this.columnNzUS2 = new System.Data.DataColumn("NzUS2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNzUS2);
+                this.columnNazwaSkr = new System.Data.DataColumn("NazwaSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaSkr);
+                this.columnKodPoczt = new System.Data.DataColumn("KodPoczt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPoczt);
+                this.columnNrMiasta = new System.Data.DataColumn("NrMiasta", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrMiasta);
+                this.columnUlica = new System.Data.DataColumn("Ulica", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUlica);
+                this.columnNrDomu = new System.Data.DataColumn("NrDomu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDomu);
+                this.columnNrMieszk = new System.Data.DataColumn("NrMieszk", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrMieszk);
+                this.columnKodEUS = new System.Data.DataColumn("KodEUS", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodEUS);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey12", new System.Data.DataColumn[] {
+                                this.columnNrUS}, true));
+                this.columnNrUS.AllowDBNull = false;
+                this.columnNrUS.Unique = true;
+            }
+            
+            public XSlUSRow NewXSlUSRow() {
+                return ((XSlUSRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XSlUSRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XSlUSRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XSlUSRowChanged != null)) {
+                    this.XSlUSRowChanged(this, new XSlUSRowChangeEvent(((XSlUSRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XSlUSRowChanging != null)) {
+                    this.XSlUSRowChanging(this, new XSlUSRowChangeEvent(((XSlUSRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XSlUSRowDeleted != null)) {
+                    this.XSlUSRowDeleted(this, new XSlUSRowChangeEvent(((XSlUSRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XSlUSRowDeleting != null)) {
+                    this.XSlUSRowDeleting(this, new XSlUSRowChangeEvent(((XSlUSRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXSlUSRow(XSlUSRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XSlUSRow : System.Data.DataRow {
+            
+            private XSlUSDataTable tableXSlUS;
+            
+            internal XSlUSRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXSlUS = ((XSlUSDataTable)(this.Table));
+            }
+            
+            public string NrUS {
+                get {
+                    return ((string)(this[this.tableXSlUS.NrUSColumn]));
+                }
+                set {
+                    this[this.tableXSlUS.NrUSColumn] = value;
+                }
+            }
+            
+            public string NzUS1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlUS.NzUS1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.NzUS1Column] = value;
+                }
+            }
+            
+            public string NzUS2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlUS.NzUS2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.NzUS2Column] = value;
+                }
+            }
+            
+            public string NazwaSkr {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlUS.NazwaSkrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.NazwaSkrColumn] = value;
+                }
+            }
+            
+            public string KodPoczt {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlUS.KodPocztColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.KodPocztColumn] = value;
+                }
+            }
+            
+            public short NrMiasta {
+                get {
+                    try {
+                        return ((short)(this[this.tableXSlUS.NrMiastaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.NrMiastaColumn] = value;
+                }
+            }
+            
+            public string Ulica {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlUS.UlicaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.UlicaColumn] = value;
+                }
+            }
+            
+            public string NrDomu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlUS.NrDomuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.NrDomuColumn] = value;
+                }
+            }
+            
+            public string NrMieszk {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlUS.NrMieszkColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.NrMieszkColumn] = value;
+                }
+            }
+            
+            public string KodEUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlUS.KodEUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.KodEUSColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXSlUS.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXSlUS.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXSlUS.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsNzUS1Null() {
+                return this.IsNull(this.tableXSlUS.NzUS1Column);
+            }
+            
+            public void SetNzUS1Null() {
+                this[this.tableXSlUS.NzUS1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNzUS2Null() {
+                return this.IsNull(this.tableXSlUS.NzUS2Column);
+            }
+            
+            public void SetNzUS2Null() {
+                this[this.tableXSlUS.NzUS2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaSkrNull() {
+                return this.IsNull(this.tableXSlUS.NazwaSkrColumn);
+            }
+            
+            public void SetNazwaSkrNull() {
+                this[this.tableXSlUS.NazwaSkrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodPocztNull() {
+                return this.IsNull(this.tableXSlUS.KodPocztColumn);
+            }
+            
+            public void SetKodPocztNull() {
+                this[this.tableXSlUS.KodPocztColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrMiastaNull() {
+                return this.IsNull(this.tableXSlUS.NrMiastaColumn);
+            }
+            
+            public void SetNrMiastaNull() {
+                this[this.tableXSlUS.NrMiastaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUlicaNull() {
+                return this.IsNull(this.tableXSlUS.UlicaColumn);
+            }
+            
+            public void SetUlicaNull() {
+                this[this.tableXSlUS.UlicaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrDomuNull() {
+                return this.IsNull(this.tableXSlUS.NrDomuColumn);
+            }
+            
+            public void SetNrDomuNull() {
+                this[this.tableXSlUS.NrDomuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrMieszkNull() {
+                return this.IsNull(this.tableXSlUS.NrMieszkColumn);
+            }
+            
+            public void SetNrMieszkNull() {
+                this[this.tableXSlUS.NrMieszkColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodEUSNull() {
+                return this.IsNull(this.tableXSlUS.KodEUSColumn);
+            }
+            
+            public void SetKodEUSNull() {
+                this[this.tableXSlUS.KodEUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXSlUS.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXSlUS.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXSlUS.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXSlUS.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XSlUSRowChangeEvent : System.EventArgs {
+            
+            private XSlUSRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XSlUSRowChangeEvent(XSlUSRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XSlUSRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XKOPBankDataTable : System.Data.TypedTableBase<XKOPBankRow> {
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnRachunek;
+            
+            private System.Data.DataColumn columnNrBanku;
+            
+            private System.Data.DataColumn columnOdDnia;
+            
+            private System.Data.DataColumn columnDoDnia;
+            
+            private System.Data.DataColumn columnSyWaluty;
+            
+            private System.Data.DataColumn columnSyKraj;
+            
+            private System.Data.DataColumn columnPriorytet;
+            
+            private System.Data.DataColumn columnZLStKwota;
+            
+            private System.Data.DataColumn columnZlStProc;
+            
+            private System.Data.DataColumn columnKodSklad;
+            
+            private System.Data.DataColumn columnNazwaRach;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn column_ZlecenieOpis;
+            
+            internal XKOPBankDataTable() {
+                this.TableName = "XKOPBank";
+                this.InitClass();
+            }
+            
+            protected XKOPBankDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XKOPBankDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn RachunekColumn {
+                get {
+                    return this.columnRachunek;
+                }
+            }
+            
+            public System.Data.DataColumn NrBankuColumn {
+                get {
+                    return this.columnNrBanku;
+                }
+            }
+            
+            public System.Data.DataColumn OdDniaColumn {
+                get {
+                    return this.columnOdDnia;
+                }
+            }
+            
+            public System.Data.DataColumn DoDniaColumn {
+                get {
+                    return this.columnDoDnia;
+                }
+            }
+            
+            public System.Data.DataColumn SyWalutyColumn {
+                get {
+                    return this.columnSyWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn SyKrajColumn {
+                get {
+                    return this.columnSyKraj;
+                }
+            }
+            
+            public System.Data.DataColumn PriorytetColumn {
+                get {
+                    return this.columnPriorytet;
+                }
+            }
+            
+            public System.Data.DataColumn ZLStKwotaColumn {
+                get {
+                    return this.columnZLStKwota;
+                }
+            }
+            
+            public System.Data.DataColumn ZlStProcColumn {
+                get {
+                    return this.columnZlStProc;
+                }
+            }
+            
+            public System.Data.DataColumn KodSkladColumn {
+                get {
+                    return this.columnKodSklad;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaRachColumn {
+                get {
+                    return this.columnNazwaRach;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn _ZlecenieOpisColumn {
+                get {
+                    return this.column_ZlecenieOpis;
+                }
+            }
+            
+            public XKOPBankRow this[int index] {
+                get {
+                    return ((XKOPBankRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XKOPBankRowChangeEventHandler XKOPBankRowChanged;
+            
+            public event XKOPBankRowChangeEventHandler XKOPBankRowChanging;
+            
+            public event XKOPBankRowChangeEventHandler XKOPBankRowDeleted;
+            
+            public event XKOPBankRowChangeEventHandler XKOPBankRowDeleting;
+            
+            public void AddXKOPBankRow(XKOPBankRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XKOPBankRow AddXKOPBankRow(
+                        int NrEwid, 
+                        string SySlow, 
+                        string Rachunek, 
+                        string NrBanku, 
+                        System.DateTime OdDnia, 
+                        System.DateTime DoDnia, 
+                        string SyWaluty, 
+                        string SyKraj, 
+                        int Priorytet, 
+                        decimal ZLStKwota, 
+                        decimal ZlStProc, 
+                        string KodSklad, 
+                        string NazwaRach, 
+                        string Oper, 
+                        System.DateTime DataCzas, 
+                        string _ZlecenieOpis) {
+                XKOPBankRow rowXKOPBankRow = ((XKOPBankRow)(this.NewRow()));
+                rowXKOPBankRow.ItemArray = new object[] {
+                        NrEwid,
+                        SySlow,
+                        Rachunek,
+                        NrBanku,
+                        OdDnia,
+                        DoDnia,
+                        SyWaluty,
+                        SyKraj,
+                        Priorytet,
+                        ZLStKwota,
+                        ZlStProc,
+                        KodSklad,
+                        NazwaRach,
+                        Oper,
+                        DataCzas,
+                        _ZlecenieOpis};
+                this.Rows.Add(rowXKOPBankRow);
+                return rowXKOPBankRow;
+            }
+            
+            public XKOPBankRow FindBySySlowNrEwidRachunek(string SySlow, int NrEwid, string Rachunek) {
+                return ((XKOPBankRow)(this.Rows.Find(new object[] {
+                            SySlow,
+                            NrEwid,
+                            Rachunek})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XKOPBankDataTable cln = ((XKOPBankDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XKOPBankDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnRachunek = this.Columns["Rachunek"];
+                this.columnNrBanku = this.Columns["NrBanku"];
+                this.columnOdDnia = this.Columns["OdDnia"];
+                this.columnDoDnia = this.Columns["DoDnia"];
+                this.columnSyWaluty = this.Columns["SyWaluty"];
+                this.columnSyKraj = this.Columns["SyKraj"];
+                this.columnPriorytet = this.Columns["Priorytet"];
+                this.columnZLStKwota = this.Columns["ZLStKwota"];
+                this.columnZlStProc = this.Columns["ZlStProc"];
+                this.columnKodSklad = this.Columns["KodSklad"];
+                this.columnNazwaRach = this.Columns["NazwaRach"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.column_ZlecenieOpis = this.Columns["_ZlecenieOpis"];
+            }
+            
+            private void InitClass() {
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnRachunek = new System.Data.DataColumn("Rachunek", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRachunek);
+                this.columnNrBanku = new System.Data.DataColumn("NrBanku", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrBanku);
+                this.columnOdDnia = new System.Data.DataColumn("OdDnia", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOdDnia);
+                this.columnDoDnia = new System.Data.DataColumn("DoDnia", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoDnia);
+                this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyWaluty);
+                this.columnSyKraj = new System.Data.DataColumn("SyKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKraj);
+                this.columnPriorytet = new System.Data.DataColumn("Priorytet", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPriorytet);
+                this.columnZLStKwota = new System.Data.DataColumn("ZLStKwota", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZLStKwota);
+                this.columnZlStProc = new System.Data.DataColumn("ZlStProc", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZlStProc);
+                this.columnKodSklad = new System.Data.DataColumn("KodSklad", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodSklad);
+                this.columnNazwaRach = new System.Data.DataColumn("NazwaRach", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaRach);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.column_ZlecenieOpis = new System.Data.DataColumn("_ZlecenieOpis", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.column_ZlecenieOpis);
+                this.Constraints.Add(new System.Data.UniqueConstraint("XKOPEWOSDataSetKey13", new System.Data.DataColumn[] {
+                                this.columnSySlow,
+                                this.columnNrEwid,
+                                this.columnRachunek}, true));
+                this.columnNrEwid.AllowDBNull = false;
+                this.columnSySlow.AllowDBNull = false;
+                this.columnRachunek.AllowDBNull = false;
+            }
+            
+            public XKOPBankRow NewXKOPBankRow() {
+                return ((XKOPBankRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XKOPBankRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XKOPBankRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XKOPBankRowChanged != null)) {
+                    this.XKOPBankRowChanged(this, new XKOPBankRowChangeEvent(((XKOPBankRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XKOPBankRowChanging != null)) {
+                    this.XKOPBankRowChanging(this, new XKOPBankRowChangeEvent(((XKOPBankRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XKOPBankRowDeleted != null)) {
+                    this.XKOPBankRowDeleted(this, new XKOPBankRowChangeEvent(((XKOPBankRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XKOPBankRowDeleting != null)) {
+                    this.XKOPBankRowDeleting(this, new XKOPBankRowChangeEvent(((XKOPBankRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXKOPBankRow(XKOPBankRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XKOPBankRow : System.Data.DataRow {
+            
+            private XKOPBankDataTable tableXKOPBank;
+            
+            internal XKOPBankRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXKOPBank = ((XKOPBankDataTable)(this.Table));
+            }
+            
+            public int NrEwid {
+                get {
+                    return ((int)(this[this.tableXKOPBank.NrEwidColumn]));
+                }
+                set {
+                    this[this.tableXKOPBank.NrEwidColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    return ((string)(this[this.tableXKOPBank.SySlowColumn]));
+                }
+                set {
+                    this[this.tableXKOPBank.SySlowColumn] = value;
+                }
+            }
+            
+            public string Rachunek {
+                get {
+                    return ((string)(this[this.tableXKOPBank.RachunekColumn]));
+                }
+                set {
+                    this[this.tableXKOPBank.RachunekColumn] = value;
+                }
+            }
+            
+            public string NrBanku {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOPBank.NrBankuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.NrBankuColumn] = value;
+                }
+            }
+            
+            public System.DateTime OdDnia {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXKOPBank.OdDniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.OdDniaColumn] = value;
+                }
+            }
+            
+            public System.DateTime DoDnia {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXKOPBank.DoDniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.DoDniaColumn] = value;
+                }
+            }
+            
+            public string SyWaluty {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOPBank.SyWalutyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.SyWalutyColumn] = value;
+                }
+            }
+            
+            public string SyKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOPBank.SyKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.SyKrajColumn] = value;
+                }
+            }
+            
+            public int Priorytet {
+                get {
+                    try {
+                        return ((int)(this[this.tableXKOPBank.PriorytetColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.PriorytetColumn] = value;
+                }
+            }
+            
+            public decimal ZLStKwota {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableXKOPBank.ZLStKwotaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.ZLStKwotaColumn] = value;
+                }
+            }
+            
+            public decimal ZlStProc {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableXKOPBank.ZlStProcColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.ZlStProcColumn] = value;
+                }
+            }
+            
+            public string KodSklad {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOPBank.KodSkladColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.KodSkladColumn] = value;
+                }
+            }
+            
+            public string NazwaRach {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOPBank.NazwaRachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.NazwaRachColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOPBank.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXKOPBank.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank.DataCzasColumn] = value;
+                }
+            }
+            
+            public string _ZlecenieOpis {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOPBank._ZlecenieOpisColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOPBank._ZlecenieOpisColumn] = value;
+                }
+            }
+            
+            public XKOPRow XKOPRowParent {
+                get {
+                    return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["FK_XKOP_XKOPBank"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["FK_XKOP_XKOPBank"]);
+                }
+            }
+            
+            public bool IsNrBankuNull() {
+                return this.IsNull(this.tableXKOPBank.NrBankuColumn);
+            }
+            
+            public void SetNrBankuNull() {
+                this[this.tableXKOPBank.NrBankuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOdDniaNull() {
+                return this.IsNull(this.tableXKOPBank.OdDniaColumn);
+            }
+            
+            public void SetOdDniaNull() {
+                this[this.tableXKOPBank.OdDniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoDniaNull() {
+                return this.IsNull(this.tableXKOPBank.DoDniaColumn);
+            }
+            
+            public void SetDoDniaNull() {
+                this[this.tableXKOPBank.DoDniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyWalutyNull() {
+                return this.IsNull(this.tableXKOPBank.SyWalutyColumn);
+            }
+            
+            public void SetSyWalutyNull() {
+                this[this.tableXKOPBank.SyWalutyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyKrajNull() {
+                return this.IsNull(this.tableXKOPBank.SyKrajColumn);
+            }
+            
+            public void SetSyKrajNull() {
+                this[this.tableXKOPBank.SyKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPriorytetNull() {
+                return this.IsNull(this.tableXKOPBank.PriorytetColumn);
+            }
+            
+            public void SetPriorytetNull() {
+                this[this.tableXKOPBank.PriorytetColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZLStKwotaNull() {
+                return this.IsNull(this.tableXKOPBank.ZLStKwotaColumn);
+            }
+            
+            public void SetZLStKwotaNull() {
+                this[this.tableXKOPBank.ZLStKwotaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZlStProcNull() {
+                return this.IsNull(this.tableXKOPBank.ZlStProcColumn);
+            }
+            
+            public void SetZlStProcNull() {
+                this[this.tableXKOPBank.ZlStProcColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodSkladNull() {
+                return this.IsNull(this.tableXKOPBank.KodSkladColumn);
+            }
+            
+            public void SetKodSkladNull() {
+                this[this.tableXKOPBank.KodSkladColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaRachNull() {
+                return this.IsNull(this.tableXKOPBank.NazwaRachColumn);
+            }
+            
+            public void SetNazwaRachNull() {
+                this[this.tableXKOPBank.NazwaRachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXKOPBank.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXKOPBank.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXKOPBank.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXKOPBank.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool Is_ZlecenieOpisNull() {
+                return this.IsNull(this.tableXKOPBank._ZlecenieOpisColumn);
+            }
+            
+            public void Set_ZlecenieOpisNull() {
+                this[this.tableXKOPBank._ZlecenieOpisColumn] = System.Convert.DBNull;
+            }
+            
+            public XSlBankRow[] GetXSlBankRows() {
+                return ((XSlBankRow[])(this.GetChildRows(this.Table.ChildRelations["XKOPBank_XSlBank"])));
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XKOPBankRowChangeEvent : System.EventArgs {
+            
+            private XKOPBankRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XKOPBankRowChangeEvent(XKOPBankRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XKOPBankRow Row {
                 get {
                     return this.eventRow;
                 }

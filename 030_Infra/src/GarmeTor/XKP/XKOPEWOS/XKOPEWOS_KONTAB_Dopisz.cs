@@ -6,6 +6,7 @@ using Infra.Standardy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Pomocnicze;
+using static Infra.KP.KomunikatyKP;
 
 namespace Infra.GarmeTor.XKP.XKOPEWOS
 {

@@ -1,0 +1,28 @@
+namespace Infra.KP.Kadry.KPEWOS
+{
+    using System.Drawing;
+
+    /// <summary>
+    /// Button of the person selection window (OknoWyborOsobXKOPEWOS); the window wires its Click and
+    /// adds it when the operator holds the matching KP/EWOSOB right.
+    /// </summary>
+    public class KontaBToolStripButton : System.Windows.Forms.ToolStripButton
+    {
+        public KontaBToolStripButton()
+            : base()
+        {
+            this.Name = "KontaBToolStripButton";
+            this.Text = "Konta\n&bankowe";
+            this.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.Image = this.Image;
+        }
+
+        public override Image Image
+        {
+            get
+            {
+                return global::Infra.KP.Properties.Resources.Konta_bankowe_48;
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace Infra.KP.Kadry.KPEWOS
+{
+    using System.Drawing;
+
+    /// <summary>
+    /// Button of the person selection window (OknoWyborOsobXKOPEWOS); the window wires its Click and
+    /// adds it when the operator holds the matching KP/EWOSOB right.
+    /// </summary>
+    public class KontaktyToolStripButton : System.Windows.Forms.ToolStripButton
+    {
+        public KontaktyToolStripButton()
+            : base()
+        {
+            this.Name = "KontaktyToolStripButton";
+            this.Text = "&Kontakty";
+            this.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.Image = this.Image;
+        }
+
+        public override Image Image
+        {
+            get
+            {
+                return global::Infra.KP.Properties.Resources.Kontakty_48;
+            }
+        }
+    }
+}

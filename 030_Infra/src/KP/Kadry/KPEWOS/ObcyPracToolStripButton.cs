@@ -1,0 +1,28 @@
+namespace Infra.KP.Kadry.KPEWOS
+{
+    using System.Drawing;
+
+    /// <summary>
+    /// Button of the person selection window (OknoWyborOsobXKOPEWOS); the window wires its Click and
+    /// adds it when the operator holds the matching KP/EWOSOB right.
+    /// </summary>
+    public class ObcyPracToolStripButton : System.Windows.Forms.ToolStripButton
+    {
+        public ObcyPracToolStripButton()
+            : base()
+        {
+            this.Name = "ObcyPracToolStripButton";
+            this.Text = "&Poprzedni\npracodawcy";
+            this.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.Image = this.Image;
+        }
+
+        public override Image Image
+        {
+            get
+            {
+                return global::Infra.KP.Properties.Resources.Poprzedni_pracodawcy_48;
+            }
+        }
+    }
+}

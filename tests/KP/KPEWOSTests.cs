@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Bazy;
+using Infra.GarmeTor.XKP;
+using Infra.GarmeTor.XKP.XKOPEWOS;
+using Infra.KP.Kadry.KPEWOS;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Ewidencja osób (CtrlKPEWOS.OknoWyboruOsobKPEWOS): w oknie wyboru "Nowa osoba" (KPEWOS_N, pierwszy wolny numer
+    /// ewidencji XKP), potem dane personalne (XKOPEWOS_PERSONAL) zapisane do XKOP i KPKOP; archiwum osób.
+    /// </summary>
+    public class KPEWOSTests : KPBaza
+    {
+        /// <summary>
+        /// Procedura XKOPDajWolnyNrEwid (nie ma jej w żadnym pliku, SQLite procedur nie ma): pierwszy wolny numer
+        /// ewidencji od początku zakresu nagłówka XNagObEw, 0 gdy zakres jest pełny.
+        /// </summary>
+        private const string XKOPDajWolnyNrEwid =
+            "select coalesce(case when not exists (select 1 from XKOP where SySlow = @0 and NrEwid = cast(h.ZakresOd as int)) then cast(h.ZakresOd as int)"
+            + " else (select min(k.NrEwid) + 1 from XKOP k where k.SySlow = @0 and k.NrEwid >= cast(h.ZakresOd as int) and k.NrEwid < cast(h.ZakresDo as int)"
+            + " and not exists (select 1 from XKOP n where n.SySlow = @0 and n.NrEwid = k.NrEwid + 1)) end, 0)"
+            + " from XNagObEw h where h.SySlow = @0";
+
+        public KPEWOSTests() : base("KP-EWOSOB-OKNO", "KP-EWOSOB-NOWY", "KP-EWOSOB-PERSONAL", "KP-EWOSOB-ARCHIWUM")
+        {
+            SqliteDostepBd.ZdefiniujProcedure("XKOPDajWolnyNrEwid", XKOPDajWolnyNrEwid);
+            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
+                + " values ('XKP', 'X', 'S', 1, 'Ewidencja osób', '', '', 'N', 7, 7, 0, 'T', '', '1', '9999', 0, 0, '', 'KP', 1, 0, 'JAN', '2024-01-01', '9999999', 'JAN', '2024-01-01')");
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('XKP', 1, 'P', 'Nowak', 'Anna', '')");
+            baza.PolBezW("insert into KPKOP(SySlow, NrEwid) values ('XKP', 1)");
+        }
+
+        private static T Przycisk<T>(Control okno) where T : ToolStripItem
+        {
+            foreach (Control c in okno.Controls)
+            {
+                ToolStrip pasek = c as ToolStrip;
+                T p = pasek == null ? null : pasek.Items.OfType<T>().FirstOrDefault();
+                if (p == null)
+                    p = Przycisk<T>(c);
+                if (p != null)
+                    return p;
+            }
+            return null;
+        }
+
+        private static void Wpisz(Form okno, string pole, string tekst)
+        {
+            okno.Controls.Find(pole, true).Single().Text = tekst;
+        }
+
+        [Fact]
+        public void NowaOsoba_ZOknaWyboru_DanePersonalneZapisane_NazwiskoWymagane()
+        {
+            int krok = 0, tiki = 0;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                if (++tiki > 600)
+                    Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (krok == 0 && okno is OknoWyborOsobXKOPEWOS)
+                {
+                    krok = 1;
+                    NowaOsobaToolStripButton nowa = Przycisk<NowaOsobaToolStripButton>(okno);
+                    okno.BeginInvoke((Action)nowa.PerformClick);
+                }
+                else if (krok == 1 && okno is KPEWOS_N)
+                {
+                    Wpisz(okno, "nazwiskoTextBox", "Kowalski");
+                    Wpisz(okno, "imie1TextBox", "Jan");
+                    Wpisz(okno, "peselNumbers", "02070803628");
+                    krok = 2;
+                    Button ok = (Button)okno.Controls.Find("buttonOK", true).Single();
+                    okno.BeginInvoke((Action)ok.PerformClick);
+                }
+                else if (krok == 2 && okno is XKOPEWOS_PERSONAL)
+                {
+                    Button zapisz = okno.Controls.Cast<Control>().SelectMany(c => Wszystkie(c)).OfType<Button>().Single(b => b.Text == "Zapisz");
+                    // Najpierw bez nazwiska (odmowa), potem z nazwiskiem, ulicą i imieniem ojca.
+                    Wpisz(okno, "txtNazwisko", "");
+                    zapisz.PerformClick();
+                    Wpisz(okno, "txtNazwisko", "Kowalski-Nowak");
+                    Wpisz(okno, "txtUlica", "Polna");
+                    Wpisz(okno, "txtImieOjca", "Adam");
+                    zapisz.PerformClick();
+                    krok = 3;
+                    okno.Close();
+                }
+                else if (krok == 3 && okno is OknoWyborOsobXKOPEWOS)
+                {
+                    zegar.Stop();
+                    okno.Close();
+                }
+            };
+            zegar.Start();
+            CtrlKPEWOS ctrl = CtrlKPEWOS.DajUchwyt(upr);
+            Assert.NotNull(ctrl);
+            ctrl.OknoWyboruOsobKPEWOS();
+            zegar.Dispose();
+
+            Assert.Equal(3, krok);
+            Assert.Equal(new[] { "Pole \"Nazwisko\" jest wymagane." }, komunikaty);
+            XKOP osoba = XKOP.DajObiekt("XKP", 2);
+            Assert.Equal("Kowalski-Nowak|Jan|02070803628|Polna|O|JAN", osoba.nazwisko + "|" + osoba.imie1 + "|" + osoba.pESEL + "|" + osoba.adStUlica + "|" + osoba.status + "|" + osoba.oper);
+            Assert.Equal(new DateTime(1902, 7, 8), osoba.dataUrodz);
+            Assert.Equal("Adam", KPKOP.DajObiekt("XKP", 2).imieOjca);
+        }
+
+        private static IEnumerable<Control> Wszystkie(Control c)
+        {
+            yield return c;
+            foreach (Control d in c.Controls)
+                foreach (Control e in Wszystkie(d))
+                    yield return e;
+        }
+
+        [Fact]
+        public void Archiwum_StatusZLiteraA_PowrotDoPoprzedniego_GrupowoTylkoZakonczoneUmowy()
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('XKP', 2, 'P', 'Kowalski', 'Jan', '')");
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('XKP', 3, 'O', 'Obcy', 'Adam', '')");
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, DataUmowyOd, DataZakoncz) values ('1', 1, '1', '2020-01-01', '2023-06-30')");
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, DataUmowyOd) values ('1', 2, '1', '2020-01-01')");
+            CtrlKPEWOS ctrl = CtrlKPEWOS.DajUchwyt(upr);
+
+            // Osoba 1: wszystkie umowy zakończone; 2: umowa trwa; 3: bez umów.
+            Assert.Equal(new[] { 1 }, ctrl.OsobyDoArchiwum("XKP", new DateTime(2024, 1, 1)));
+            Assert.True(ctrl.KPEWOS_DO_ARCHIWUM("XKP", 1, false));
+            Assert.False(ctrl.KPEWOS_DO_ARCHIWUM("XKP", 1, false));
+            Assert.Equal("AP", XKOP.DajObiekt("XKP", 1).status);
+            Assert.Empty(ctrl.OsobyDoArchiwum("XKP", new DateTime(2024, 1, 1)));
+            Assert.True(ctrl.KPEWOS_Z_ARCHIWUM("XKP", 1));
+            Assert.False(ctrl.KPEWOS_Z_ARCHIWUM("XKP", 2));
+            Assert.Equal("P", XKOP.DajObiekt("XKP", 1).status);
+        }
+    }
+}
