@@ -9,6 +9,8 @@ using Infra.KP.Dziedzinowa;
 using Infra.KP.Slowniki;
 using Infra.Standardy;
 using Infra.GarmeTor.XKP;
+using static Infra.KP.KomunikatyKP;
+using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Bezpieczenstwo;
 
