@@ -42,6 +42,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         umowaOPrace = UmowaOPrace,
         // e-ZLA (ImportZUS): the contract an absence is assigned to, employment first, then a student's mandate.
         Umowa_o_prace = UmowaOPrace,
-        Umowa_zlecenie_stud = UmowaZlecenie
+        Umowa_zlecenie_stud = UmowaZlecenie,
+        /// <summary>Umowy u poprzednich pracodawców (KPObcyPrac): sposoby ich rozwiązania są te umów o pracę</summary>
+        Obca = UmowaOPrace
     }
 }
