@@ -17,7 +17,7 @@ namespace Infra.Tests.Czynsze
         public FunkcjeMenuTests()
         {
             baza.PolBezW("insert into CZFormyWlasnosci(KodFormyWlasnosci, NazwaFormyWlasnosci) values ('GM', 'Gminna')");
-            baza.PolBezW("insert into CZGrupySkladnikow(TypGrupy, GrupaSkladnikow, NzGrupy) values ('F', 'CZ', 'Czynsz')");
+            baza.PolBezW("insert into CZGrupySkladnikow(TypGrupy, GrupaSkladnikow, NzGrupy) values ('F', 'CZ', 'Czynsz'), ('Z', 'CZ', 'Czynsz')");
             baza.PolBezW("insert into CZZarzadcy(KodBudynku, ZarzadcaNazwa) values ('B1', 'ZGM Opole')");
             baza.PolBezW("insert into CZParGlob(SyParam, WartoscParam) values ('FAREJNIEFIRMA', 'CZ'), ('FAREJDOTAC', 'CD'), ('FAREJFIRMA', 'CF')");
             baza.PolBezW("insert into FAParGlob(SyParam, WartoscParam) values ('FK-MDF', 'FK'), ('CZYTAJSPRZEDAWCA', 'N')");
@@ -29,27 +29,31 @@ namespace Infra.Tests.Czynsze
             baza.PolBezW("update CZLokatorzy set NajemcaSySlow='LOK', NajemcaSyKth='L1', NrUmowy='U/1', DataZasiedlenia='2020-01-01'");
             baza.PolBezW("insert into FAFaktNag(RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, DataWystawienia, TerminZaplaty, PlatnikSySlow, PlatnikSyKth, PlatnikNaSkrKth, WalutaKwota, Oper, DataCzas) values ('CZ', 1, 2024, 3, @0, @0, 'LOK', 'L1', 'Kowalski', 214.76, 'JAN', @0)",
                 DateTime.Today, System.Data.DbType.DateTime, 10);
-            baza.PolBezW("insert into CZDoplaty(SySlowLokatora, SyKthLokatora, KodBudynku, NrDomu, NrLokalu, RokOd, McOd, KwotaMc) values ('K', 'L1', 'B1', '1', '1', 2024, 1, 120)");
+            baza.PolBezW("insert into CZDoplaty(SySlowLokatora, SyKthLokatora, KodBudynku, NrDomu, NrLokalu, RokOd, McOd, RokDo, McDo, KwotaMc) values ('K', 'L1', 'B1', '1', '1', 2024, 1, 2099, 12, 120)");
+            // Zmiana lokatora od początku bieżącego miesiąca: pozycja okna aneksów.
+            baza.PolBezW("insert into CZLokatorzyZmiany(KodBudynku, NrDomu, NrLokalu, LpLokatora, DataObowOd, IloscOsob) values ('B1', '1', '1', 1, @0, 2)",
+                new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), System.Data.DbType.DateTime, 10);
         }
 
-        /// <summary>Funkcja menu, nazwa okna, które otwiera, i najmniejsza liczba wierszy jego siatki dgMain (list Faktura.dll: grid; -1: okno bez niej).</summary>
+        /// <summary>Funkcja menu, nazwa okna, które otwiera, i najmniejsza liczba wierszy jego siatki dgMain (list Faktura.dll: grid; inaczej pierwszej tabeli
+        /// albo listy okna, po "Pokaż"; -1: okno samych pól parametrów).</summary>
         [Theory]
         [InlineData("CntrlCZFormyWlasnosci", "PokazSlownik", "FrmCZFormyWlasnosci", 1)]
         [InlineData("CntrlCZGrupySkladnikow", "PokazSlownik", "FrmCZGrupySkladnikow", 1)]
         [InlineData("CntrlCZLokale", "PokazSlownik", "FrmCZLokale", 1)]
-        [InlineData("CntrlCZLokale", "Wydruk01", "FrmCZLokaleWydruk01Wybor", -1)]
-        [InlineData("CntrlCZLokale", "Wydruk02", "FrmCZLokaleWydruk01Wybor", -1)]
+        [InlineData("CntrlCZLokale", "Wydruk01", "FrmCZLokaleWydruk01Wybor", 2)]
+        [InlineData("CntrlCZLokale", "Wydruk02", "FrmCZLokaleWydruk01Wybor", 2)]
         [InlineData("CntrlCZSkladniki", "PokazSlownik", "FrmCZSkladniki", 1)]
         [InlineData("CntrlCZSkladniki", "ADMKopiujSkladniki", "FrmADMKopiujSkladniki", -1)]
         [InlineData("CntrlCZZarzadcy", "PokazSlownik", "FrmCZZarzadcy", 1)]
         [InlineData("CntrlUstalenieWymiaruCzynszu", "PokazSlownik", "FrmCZWymiarLokatora_Start", 1)]
-        [InlineData("CntrlUstalenieWymiaruCzynszu", "ObliczMcNaleznosc", "FrmObliczMcNaleznosci", -1)]
-        [InlineData("CntrlUstalenieWymiaruCzynszu", "Aneksy", "FrmAneksy", -1)]
+        [InlineData("CntrlUstalenieWymiaruCzynszu", "ObliczMcNaleznosc", "FrmObliczMcNaleznosci", 2)]
+        [InlineData("CntrlUstalenieWymiaruCzynszu", "Aneksy", "FrmAneksy", 1)]
         [InlineData("CntrlUstalenieWymiaruCzynszu", "CzynszeListaFaktur", "FrmListaFaktur", 1)]
         [InlineData("CntrlUstalenieWymiaruCzynszu", "CzynszeListaLokatorów", "FrmListaKontrahentow", 1)]
         [InlineData("CtrlCZDoplaty", "PokazSlownik", "FrmCZDoplaty", 1)]
         [InlineData("CtrlCZDoplaty", "Doplaty_RozliczFK", "FrmDoplaty_RozliczFK", -1)]
-        [InlineData("CtrlCZDoplaty", "WydrukDoplatZaOkres", "FrmWydrukDoplat", -1)]
+        [InlineData("CtrlCZDoplaty", "WydrukDoplatZaOkres", "FrmWydrukDoplat", 1)]
         public void FunkcjaMenu_OtwieraOkno(string klasa, string metoda, string okno, int wiersze)
         {
             string otwarte = null;
@@ -65,8 +69,14 @@ namespace Infra.Tests.Czynsze
                 try
                 {
                     otwarte = f.GetType().Name;
-                    Control siatka = f.Controls.Find("dgMain", true).FirstOrDefault() ?? f.Controls.Find("grid", true).FirstOrDefault();
-                    if (siatka is DataGridView)
+                    foreach (Button b in f.Controls.OfType<Button>().Where(b => b.Text == "Pokaż"))
+                        b.PerformClick();
+                    Control siatka = f.Controls.Find("dgMain", true).FirstOrDefault() ?? f.Controls.Find("grid", true).FirstOrDefault() ?? Lista(f);
+                    if (siatka is ComboBox)
+                        liczba = ((ComboBox)siatka).Items.Count;
+                    else if (siatka is ListBox)
+                        liczba = ((ListBox)siatka).Items.Count;
+                    else if (siatka is DataGridView)
                         liczba = ((DataGridView)siatka).Rows.Count;
                     else if (siatka is InfraFlexGrid)
                         liczba = ((BindingSource)((InfraFlexGrid)siatka).DataSource).Count;
@@ -83,7 +93,18 @@ namespace Infra.Tests.Czynsze
             Assert.Equal(okno, otwarte);
             Assert.True(liczba >= wiersze, "wierszy: " + liczba);
         }
-    
+
+        private static Control Lista(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                Control l = x is ListControl || x is DataGridView ? x : Lista(x);
+                if (l != null)
+                    return l;
+            }
+            return null;
+        }
+
         [Fact]
         public void DefiniujWzorce_BezParametruPolaczeniaZDokumentami_Komunikat()
         {
