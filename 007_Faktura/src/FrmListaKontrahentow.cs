@@ -38,9 +38,6 @@ namespace Faktura
             }
 
             cntrl.GetDataXNagObEwXSlKth(dsxSlKth);
-            // Mono binds a relation over a BindingSource only once the parent has rows: bound again after the load.
-            bdsDane.DataMember = "";
-            bdsDane.DataMember = "XNagObEw_XSlKth";
             // Both styles are copied from the Normal style so only their colours and font differ
             // from it.
             stylZielony = grid.Styles.Add("stylZielony", grid.Styles.Normal);
