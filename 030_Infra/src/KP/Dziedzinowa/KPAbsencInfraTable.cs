@@ -191,7 +191,7 @@ namespace Infra.KP.Dziedzinowa
             // and does not clear it.
             if (kpabsenc_ref.pokrewienstwoCzR != null)
             {
-                row.PokrewienstwoCzR = kpabsenc_ref.pokrewienstwoCzR.Value;
+                row.PokrewienstwoCzR = kpabsenc_ref.pokrewienstwoCzR.Value.ToString();
             }
 
             if (kpabsenc_ref.dataUrodzCzR != null)
