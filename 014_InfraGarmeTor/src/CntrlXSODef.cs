@@ -192,5 +192,48 @@ namespace Infra.GarmeTor
             }
             return null;
         }
+            /// <summary>
+        /// Węzeł modelu nrDef (okres firmy), którego adres (adres poprzednika z własnym segmentem
+        /// i kodem) zawiera wszystkie podane wartości (symbol segmentu + kod); z pasujących ten o
+        /// najkrótszym adresie. Null, gdy żaden nie pasuje.
+        /// </summary>
+        public XSODef DajWezelZawierajacyWartosciWAdresie(int nrDef, string[] wartosci)
+        {
+            DataSet ds = new DataSet();
+            XSODef.DajWszystkoDlaModeluPoNrSegmPopLpPrez(CntrlXOkresy.okresFirmy.okresO, nrDef, ds);
+            XSODef wynik = null;
+            string adresWyniku = null;
+            foreach (DataRow dr in ds.Tables["XSODef"].Rows)
+            {
+                XSODef w = XSODef.DataRow2XSODef(dr);
+                string adres = (w.adresPop ?? "") + ElementAdresu(w.sySlowSegm + w.kodElem);
+                bool pasuje = true;
+                foreach (string wartosc in wartosci)
+                    if (adres.IndexOf(ElementAdresu(wartosc), StringComparison.Ordinal) < 0)
+                    {
+                        pasuje = false;
+                        break;
+                    }
+                if (pasuje && (wynik == null || adres.Length < adresWyniku.Length))
+                {
+                    wynik = w;
+                    adresWyniku = adres;
+                }
+            }
+            return wynik;
+        }
+
+        /// <summary>Symbol segmentu z kodem dopełnionym spacjami do długości kodu, jak w adresach węzłów.</summary>
+        private static string ElementAdresu(string symbolIKod)
+        {
+            return symbolIKod.TrimEnd().PadRight(XSODef.DlugoscSySlow + XSODef.DlugoscKod);
+        }
+
+        /// <summary>Opis węzła: nazwa elementu słownika segmentu (pusty, gdy elementu nie ma).</summary>
+        public string DajOpisWezla(string sySlowSegm, string kodElem)
+        {
+            ElementInfo e = DajElement(sySlowSegm, kodElem);
+            return e != null ? e.Nazwa : "";
+        }
     }
 }

@@ -334,6 +334,22 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
 
         }
 
+        /// <summary>Rachunek osoby o podanym numerze (klucz NrEwid, SySlow, Rachunek) albo null.</summary>
+        public static XKOPBank DajObiekt(int nrEwid, string sySlow, string rachunek)
+        {
+            DataTable dt = baza.PolDajDT_DA("select * from XKOPBank where NrEwid=@0 AND SySlow=@1 AND Rachunek=@2",
+                nrEwid, DbType.Int32, 4, sySlow, DbType.AnsiString, sySlow.Length,
+                rachunek, DbType.AnsiString, rachunek == null ? 1 : rachunek.Length);
+            return dt.Rows.Count > 0 ? DataRow2XKOPBank(dt.Rows[0]) : null;
+        }
+
+        /// <summary>Wszystkie rachunki osoby (wiersze XKOPBank).</summary>
+        public static DataTable DajObiekty(int nrEwid, string sySlow)
+        {
+            return baza.PolDajDT_DA("select * from XKOPBank where NrEwid=@0 AND SySlow=@1",
+                nrEwid, DbType.Int32, 4, sySlow, DbType.AnsiString, sySlow.Length);
+        }
+
         public bool Dopisz()
         {
             DostepBd baza = KlasaDziedzinowa.baza;

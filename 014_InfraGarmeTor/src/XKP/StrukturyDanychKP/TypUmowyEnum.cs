@@ -44,6 +44,12 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Umowa_o_prace = UmowaOPrace,
         Umowa_zlecenie_stud = UmowaZlecenie,
         /// <summary>Umowy u poprzednich pracodawców (KPObcyPrac): sposoby ich rozwiązania są te umów o pracę</summary>
-        Obca = UmowaOPrace
+        Obca = UmowaOPrace,
+        /// <summary>Umowa o pracę: wymiary kalendarzy umów listy płac (CntrlListaPlac)</summary>
+        O_prace = UmowaOPrace,
+        /// <summary>Zakładka wzorców list płac rejestru C (umowy cywilnoprawne)</summary>
+        TypUmowyURW = UmowaCywilnoprawna,
+        /// <summary>Zakładka wzorców list płac rejestru P (umowy o pracę)</summary>
+        TypUmowyUOP = UmowaOPrace
     }
 }

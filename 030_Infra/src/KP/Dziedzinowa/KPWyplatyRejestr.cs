@@ -20,6 +20,15 @@ namespace Infra.KP.Dziedzinowa
 	[InitUpr]
 	public class KPWyplatyRejestr : IKlasaDziedzinowa
 	{
+		/// <summary>
+		/// Etapy listy (Etap: najwyższe PochodzenieEtap jej składników); 40 to wyliczone przelewy,
+		/// czyli lista wypłacona.
+		/// </summary>
+		public enum EtapyRaportow
+		{
+			Wyplacone = 40
+		}
+
 		public int? okresO;
 		public char? rejestrLP;
 		public int? rokObrach;

@@ -55,7 +55,7 @@ namespace Infra.KP.ListaPlac
             if (pKPWS.nrAbsencji != null && par4 == "T")
             {
                 var absCtrlu = new Infra.KP.Kadry.KPEKP.Logika.CntrlAbsencje(upr);
-                Infra.GarmeTor.XKP.StrukturyDanychKP.DniGodzRobocze dgr;
+                Infra.KP.Dziedzinowa.DniGodzRobocze dgr;
                 absCtrlu.KPKalCzasRob(pKPWS.okresAbsOd.Value, pKPWS.okresAbsDo.Value, pKPWS.nrEwid.Value, pKPWS.typUmowy.Value.ToString(), pKPWS.nrUmowy, out dgr);
 
                 if (Math.Abs(pWartPocz) >= 1)
@@ -298,11 +298,11 @@ namespace Infra.KP.ListaPlac
 
         public Infra.KP.Dziedzinowa.KPPodstUrlop KPAlgorytm7_ObliczPodstawe(Infra.KP.Dziedzinowa.KPWyplatySkladniki pKPWS, int pRokPodst, int pMiesPodst, string pKodUrlopu, string pWartPar1, string pWartPar2, string pWartPar3)
         {
-            decimal zmiennaObr = SK_MO(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new Infra.Typy.RokMiesiac(pRokPodst, pMiesPodst), pWartPar1, 'B');
-            decimal zasadObr = SK_MO(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new Infra.Typy.RokMiesiac(pRokPodst, pMiesPodst), pWartPar2, 'B');
+            decimal zmiennaObr = SK_MO(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new Infra.Typy.RokMiesiac(pRokPodst, pMiesPodst), pWartPar1, 'B', 0);
+            decimal zasadObr = SK_MO(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new Infra.Typy.RokMiesiac(pRokPodst, pMiesPodst), pWartPar2, 'B', 0);
             decimal zmiennaWypl = PodstDodat_SK_MK(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new Infra.Typy.RokMiesiac(pRokPodst, pMiesPodst), pWartPar1, 'B', pKPWS.podstDodat.Value);
             decimal zasadWypl = PodstDodat_SK_MK(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new Infra.Typy.RokMiesiac(pRokPodst, pMiesPodst), pWartPar2, 'B', pKPWS.podstDodat.Value);
-            decimal czasPrac = SK_MO(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new Infra.Typy.RokMiesiac(pRokPodst, pMiesPodst), pWartPar3, 'B');
+            decimal czasPrac = SK_MO(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new Infra.Typy.RokMiesiac(pRokPodst, pMiesPodst), pWartPar3, 'B', 0);
 
             DataTable kpUPiCL = Infra.KP.Dziedzinowa.KPKUPiC.DajWazneUmowyPracownikaWOkresie(pKPWS.nrEwid.Value, new DateTime(pRokPodst, pMiesPodst, 1), new DateTime(pRokPodst, pMiesPodst, 1).AddMonths(1).AddDays(-1), pKPWS.podstDodat.Value, pKPWS.typUmowy.Value);
             if (kpUPiCL == null || kpUPiCL.Rows.Count == 0)

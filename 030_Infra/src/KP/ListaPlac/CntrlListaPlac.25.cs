@@ -116,7 +116,7 @@ namespace Infra.KP.ListaPlac
       bool kpPodstDodat = GarmeTor.XKP.Dziedzinowa.KPParGlob.CzyIstnieje('S', "GFOBL", kpa.wart_Par1) &&
         ((typSklPodst != "O1") && (typSklPodst != "O2") && (typSklPodst != "O4"));
 
-      KPKUPiCUZUS kuz = KPKUPiCUZUS.DajObiektNajmłodszyDlaUmoway(pKPWS.typUmowy, pKPWS.nrEwid, pKPWS.nrUmowy);
+      KPKUPiCUZUS kuz = KPKUPiCUZUS.DajObiektNajmłodszyDlaUmoway(pKPWS.typUmowy, pKPWS.nrEwid, pKPWS.nrUmowy, "P");
       if (kpPodstDodat)
       {
         //  wiele umów tego samego pracownika w jednym etacie
@@ -142,7 +142,7 @@ namespace Infra.KP.ListaPlac
             KPKUPiC umowaBiezUmo = KPKUPiC.DajObiekt(biezWyp.typUmowy.Value, pKPWS.nrEwid.Value, biezWyp.nrUmowyWyplaty);
             if (umowaBiezUmo != null && umowaBiezUmo.statusZatrudn == "P")
             {
-              KPKUPiCUZUS uzusBiezUmo = KPKUPiCUZUS.DajObiektNajmłodszyDlaUmoway(umowaBiezUmo.typUmowy, pKPWS.nrEwid.Value, umowaBiezUmo.nrUmowy);
+              KPKUPiCUZUS uzusBiezUmo = KPKUPiCUZUS.DajObiektNajmłodszyDlaUmoway(umowaBiezUmo.typUmowy, pKPWS.nrEwid.Value, umowaBiezUmo.nrUmowy, "P");
               if (uzusBiezUmo != null)
               {
                 // Only contracts with the same insurance code as the current contract share the
@@ -173,7 +173,7 @@ namespace Infra.KP.ListaPlac
               // over. So either every 'P' row is considered or none is.
               if (umowaBiezUmoC != null && umowaBiezUmoC.statusZatrudn == "P")
               {
-                KPKUPiCUZUS uzusP = KPKUPiCUZUS.DajObiektNajmłodszyDlaUmoway(biezWyp.typUmowy.Value, pKPWS.nrEwid.Value, biezWyp.nrUmowyWyplaty);
+                KPKUPiCUZUS uzusP = KPKUPiCUZUS.DajObiektNajmłodszyDlaUmoway(biezWyp.typUmowy.Value, pKPWS.nrEwid.Value, biezWyp.nrUmowyWyplaty, "P");
                 if (uzusP != null)
                 {
                   if (kuz.kodUbZUS == uzusP.kodUbZUS)
@@ -336,7 +336,7 @@ namespace Infra.KP.ListaPlac
       /// - korekta końcówek
       if (kpa.kontrolujWynik.Value && ret != decimal.Zero)
       {
-        KPAlg_KontrolujWynik_T(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new RokMiesiac(pKPWS.rokObrach.Value, pKPWS.mcObrach.Value), pDataWyplaty, kpa.kodSkladn, (SKODbior)kpa.okresKontrolny.Value, pKPWS.nrListy.Value, ref ret);
+        KPAlg_KontrolujWynik_T(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new RokMiesiac(pKPWS.rokObrach.Value, pKPWS.mcObrach.Value), pDataWyplaty, kpa.kodSkladn, kpa.okresKontrolny.Value, pKPWS.nrListy.Value, ref ret);
         KPAlg_KontrolujWynik_S(kpa.sklZakresuWyniku, pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new RokMiesiac(pKPWS.rokObrach.Value, pKPWS.mcObrach.Value), pKPWS.nrListy.Value, ref ret, robSkladniki);
       }
       /// - korekta końcówek
@@ -517,7 +517,7 @@ namespace Infra.KP.ListaPlac
 
       if (kpa.kontrolujWynik.Value && ret != decimal.Zero)
       {
-        KPAlg_KontrolujWynik_T(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new RokMiesiac(pKPWS.rokObrach.Value, pKPWS.mcObrach.Value), pDataWyplaty, kpa.kodSkladn, (SKODbior)kpa.okresKontrolny.Value, pKPWS.nrListy.Value, ref ret);
+        KPAlg_KontrolujWynik_T(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new RokMiesiac(pKPWS.rokObrach.Value, pKPWS.mcObrach.Value), pDataWyplaty, kpa.kodSkladn, kpa.okresKontrolny.Value, pKPWS.nrListy.Value, ref ret);
         KPAlg_KontrolujWynik_S(kpa.sklZakresuWyniku, pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new RokMiesiac(pKPWS.rokObrach.Value, pKPWS.mcObrach.Value), pKPWS.nrListy.Value, ref ret, pRobSkladniki);
       }
 

@@ -259,7 +259,7 @@ namespace Infra.KP.ListaPlac
 					{
 						XFirmaCechy firmaFormularz = XFirmaCechy.DajObiektAktywny(CntrlXOkresy.okresFirmy.okresO, "XFC");
 
-						XFirmaCechyLogo xFirmaCechyLogo = XFirmaCechyLogo.DajObiekt(firmaFormularz.okresO, firmaFormularz.sySlow,
+						XFirmaCechyLogo xFirmaCechyLogo = XFirmaCechyLogo.GetObject(firmaFormularz.okresO, firmaFormularz.sySlow,
 							firmaFormularz.syPodm);
 
 						if (xFirmaCechyLogo != null)

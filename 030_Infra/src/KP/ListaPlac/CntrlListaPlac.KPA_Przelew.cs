@@ -24,6 +24,7 @@ using Infra.Charakterystyki;
 using Infra.Dziedzinowa;
 using Infra.KonfiguratorWydrukow;
 using Infra.KP.ListaPlac;
+using Infra.NFK.Przelewy;
 using Infra.UklMysMan;
 using Infra.Wydruki;
 using Infra.Xml;

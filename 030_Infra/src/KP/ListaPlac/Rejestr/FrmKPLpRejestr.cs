@@ -33,7 +33,7 @@ namespace Infra.KP.ListaPlac.Rejestr
 
         #region Konstruktory
 
-        public FrmKPLpRejestr(Bezpieczenstwo.Uprawnienia upr, CntrlListaPlac cntrl, char rejestr, RokMiesiac rokMiesiac, int okresO)
+        public FrmKPLpRejestr(Infra.Bezpieczenstwo.Uprawnienia upr, CntrlListaPlac cntrl, char rejestr, RokMiesiac rokMiesiac, int okresO)
         {
             InitializeComponent();
             this.upr = upr;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Infra.GarmeTor;
+using Infra.Bezpieczenstwo;
 
 namespace Infra.KP.ListaPlac.Rejestr
 {

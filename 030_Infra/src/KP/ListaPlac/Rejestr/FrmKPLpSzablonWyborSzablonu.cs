@@ -29,7 +29,7 @@ namespace Infra.KP.ListaPlac.Rejestr
     ///<summary>Dane wprowdzone przez użytkownika</summary>
     public KPLpSzablonEdycjaParametry DaneWprowadzone { get; private set; }
 
-    public FrmKPLpSzablonWyborSzablonu(Bezpieczenstwo.Uprawnienia upr, Dziedzinowa.KPWyplatyRejestr listaPlac)
+    public FrmKPLpSzablonWyborSzablonu(Infra.Bezpieczenstwo.Uprawnienia upr, Dziedzinowa.KPWyplatyRejestr listaPlac)
     {
       InitializeComponent();
       this.upr = upr;
