@@ -105,6 +105,8 @@ namespace Infra.GarmeTor
 
         public string CountryCode = "";
         public string NamePl = "";
+        /// <summary>Nazwa polska (kolumna naPL) pod nazwą, której używają moduły.</summary>
+        public string naPL { get { return NamePl; } set { NamePl = value; } }
         public string NameEn = "";
         public string kontynent = "";
         public bool IsEu = false;

@@ -183,5 +183,26 @@ namespace Infra.Tests.KPWymiana
             okno.Dispose();
             Assert.Equal(new[] { "ZY|0001", "umowa U1" }, wiersze);
         }
+
+        /// <summary>
+        /// Zwolnienie bez kodów literowych i numeru lekarza (puste pola pliku zapisane jako NULL) jest na liście
+        /// dysponowania z pustym wskazaniem i samym nazwiskiem lekarza.
+        /// </summary>
+        [Fact]
+        public void Dysponowanie_ZwolnienieBezKodowLiterowychINumeruLekarza()
+        {
+            string linia = Zwolnienie("ZY", "0006", "80010112345", "JAN", "KOWALSKI", "1980-01-01");
+            string[] p = linia.Split(',');
+            p[(int)Kolumny.Kodch1] = p[(int)Kolumny.Kodch2] = p[(int)Kolumny.Kodch3] = p[(int)Kolumny.Kodch4] = "";
+            p[(int)Kolumny.NrLekarza] = "";
+            Plik("zla.csv", Naglowek, string.Join(",", p));
+            Importuj();
+
+            DSImportZus ds = CntrlImportZUS.DajUchwyt(upr).WczytajDaneDoDS(new DSImportZus(), false);
+            DSImportZus.KPImportZLARow rw = ds.KPImportZLA.Single();
+            Assert.True(rw.IsKodch1Null() && rw.IsNrLekarzaNull());
+            Assert.Equal("   ", rw.CustWskazanie);
+            Assert.Equal("Nr : Lekarska Ewa", rw.CustDaneLekarza);
+        }
     }
 }

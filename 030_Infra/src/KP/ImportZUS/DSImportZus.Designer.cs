@@ -1166,11 +1166,11 @@ namespace Infra.KP.ImportZUS {
             
             public string Imie {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.ImieColumn]));
+                    if (this.IsImieNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.ImieColumn]));
                     }
                 }
                 set {
@@ -1180,11 +1180,11 @@ namespace Infra.KP.ImportZUS {
             
             public string Nazwisko {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.NazwiskoColumn]));
+                    if (this.IsNazwiskoNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.NazwiskoColumn]));
                     }
                 }
                 set {
@@ -1404,11 +1404,11 @@ namespace Infra.KP.ImportZUS {
             
             public string Kodch1 {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.Kodch1Column]));
+                    if (this.IsKodch1Null()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.Kodch1Column]));
                     }
                 }
                 set {
@@ -1418,11 +1418,11 @@ namespace Infra.KP.ImportZUS {
             
             public string Kodch2 {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.Kodch2Column]));
+                    if (this.IsKodch2Null()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.Kodch2Column]));
                     }
                 }
                 set {
@@ -1432,11 +1432,11 @@ namespace Infra.KP.ImportZUS {
             
             public string Kodch3 {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.Kodch3Column]));
+                    if (this.IsKodch3Null()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.Kodch3Column]));
                     }
                 }
                 set {
@@ -1446,11 +1446,11 @@ namespace Infra.KP.ImportZUS {
             
             public string Kodch4 {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.Kodch4Column]));
+                    if (this.IsKodch4Null()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.Kodch4Column]));
                     }
                 }
                 set {
@@ -1474,11 +1474,11 @@ namespace Infra.KP.ImportZUS {
             
             public string Pokrew {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.PokrewColumn]));
+                    if (this.IsPokrewNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.PokrewColumn]));
                     }
                 }
                 set {
@@ -1572,11 +1572,11 @@ namespace Infra.KP.ImportZUS {
             
             public string PrzychUlica {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.PrzychUlicaColumn]));
+                    if (this.IsPrzychUlicaNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.PrzychUlicaColumn]));
                     }
                 }
                 set {
@@ -1586,11 +1586,11 @@ namespace Infra.KP.ImportZUS {
             
             public string PrzychNrDomu {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.PrzychNrDomuColumn]));
+                    if (this.IsPrzychNrDomuNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.PrzychNrDomuColumn]));
                     }
                 }
                 set {
@@ -1600,11 +1600,11 @@ namespace Infra.KP.ImportZUS {
             
             public string PrzychNrLokalu {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.PrzychNrLokaluColumn]));
+                    if (this.IsPrzychNrLokaluNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.PrzychNrLokaluColumn]));
                     }
                 }
                 set {
@@ -1614,11 +1614,11 @@ namespace Infra.KP.ImportZUS {
             
             public string NrLekarza {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.NrLekarzaColumn]));
+                    if (this.IsNrLekarzaNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.NrLekarzaColumn]));
                     }
                 }
                 set {
@@ -1628,11 +1628,11 @@ namespace Infra.KP.ImportZUS {
             
             public string ImieLekarza {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.ImieLekarzaColumn]));
+                    if (this.IsImieLekarzaNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.ImieLekarzaColumn]));
                     }
                 }
                 set {
@@ -1642,11 +1642,11 @@ namespace Infra.KP.ImportZUS {
             
             public string NazwiskoLekarza {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPImportZLA.NazwiskoLekarzaColumn]));
+                    if (this.IsNazwiskoLekarzaNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPImportZLA.NazwiskoLekarzaColumn]));
                     }
                 }
                 set {
