@@ -41,9 +41,6 @@ namespace CRM
             ds = cntrl.GetData(ds);
             bds.DataSource = ds;
             this.dgMain.DataSource = bds;
-            // Mono binds a relation over a BindingSource only once the parent has rows: bound again after the load.
-            bdsJezyki.DataMember = "";
-            bdsJezyki.DataMember = "CRMStatusyRealizacji_CRMStatusyRealizacjiJez";
         }
         
         /// <summary>

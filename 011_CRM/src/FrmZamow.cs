@@ -88,9 +88,6 @@ namespace CRM
             }
             cntrl.tylkoOtwarte = cbOtwarte.Checked;
             cntrl.DajDaneDoGrida(dsSprawy);
-            // Mono binds a relation over a BindingSource only once the parent has rows: bound again after the load.
-            bdsSprawyZlecenia.DataMember = "";
-            bdsSprawyZlecenia.DataMember = "CRMZamow_SprawyZlecNag";
         }
 
         #endregion
