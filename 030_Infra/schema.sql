@@ -1023,3 +1023,43 @@ CREATE TABLE XKOPBank (
     CONSTRAINT PK_XKOPBank PRIMARY KEY (SySlow, NrEwid, Rachunek)
 )
 GO
+
+-- Tytuły ubezpieczenia ZUS (CntrlKPSLTytUZUS), dopuszczalne składki tytułu (KPSlSklZUS, status P/O,
+-- obowiązek ubezpieczonego i płatnika) i definicje naliczania składek tytułu (KPSlTytUZUSDef).
+CREATE TABLE KPSlTytUZUS (
+    KodUbZUS varchar(6) NOT NULL,
+    Nazwa varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlTytUZUS PRIMARY KEY (KodUbZUS)
+)
+GO
+
+CREATE TABLE KPSlSklZUS (
+    KodUbZUS varchar(6) NOT NULL,
+    StatusUb char(1) NOT NULL,
+    TypSkladki varchar(10) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    ObowPlatnik char(1) NULL,
+    ObowUbezp char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlSklZUS PRIMARY KEY (KodUbZUS, StatusUb, TypSkladki, DataZmiany)
+)
+GO
+
+CREATE TABLE KPSlTytUZUSDef (
+    KodUbZUS varchar(6) NOT NULL,
+    TypSkladki varchar(10) NOT NULL,
+    OdDnia datetime NOT NULL,
+    KodProcSklPlatnik varchar(10) NULL,
+    KodProcSklUbezp varchar(10) NULL,
+    KluczPodstawy varchar(10) NULL,
+    KodSklPlatnik varchar(10) NULL,
+    KodSklUbezp varchar(10) NULL,
+    KodDniUbezp varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlTytUZUSDef PRIMARY KEY (KodUbZUS, TypSkladki, OdDnia)
+)
+GO

@@ -45,14 +45,14 @@ namespace Infra.KP.Wspolne.Widok
 
     private void button1_Click(object sender, EventArgs e)
     {
-      FrmKaryTest.DajOknoWKontekscie(_KontekstWybranychOsob).OtworzOknoWKontekscie();
+      FrmKaryTest.DajOknoWKontekscie(yo).OtworzOknoWKontekscie();
     }
 
     private void button2_Click(object sender, EventArgs e)
     {
       // DajOknoWKontekscie creates the penalties form when the context holds none, so this can
       // build a form only to dispose it at once.
-      FrmKaryTest.DajOknoWKontekscie(_KontekstWybranychOsob).Dispose();
+      FrmKaryTest.DajOknoWKontekscie(yo).Dispose();
     }
 
     #region Disposed
