@@ -20,6 +20,7 @@ using Infra.KP;
 using Infra.KP.Dziedzinowa;
 using Infra.Bazy;
 using Infra.KP.ListaPlac;
+using Infra.KP.Techniczne;
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.KP.Kadry.KPZATR.Logika;
 using Infra.KP.Wspolne.Model;

@@ -129,7 +129,7 @@ namespace Infra.KP.ListaPlac.Przelewy
                 syPodm = "01";
             }
             
-            CntrlXKontaBankowe cntta = new CntrlXKontaBankowe(CntrlXKontaBankowe.Slownik.XFC, upr, "XFC", syPodm);
+            CntrlXKontaBankowe cntta = new CntrlXKontaBankowe(CntrlXKontaBankowe.Slownik.XFirmaCechy, upr, "XFC", syPodm);
             XKontaBankowe kontoDoDialogu = cntta.Szukaj(true, this);
             if (kontoDoDialogu != null)
             {

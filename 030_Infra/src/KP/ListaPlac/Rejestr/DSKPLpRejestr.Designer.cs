@@ -28,6 +28,8 @@ namespace Infra.KP.ListaPlac.Rejestr {
         
         private KPSlRodzPrzyDataTable tableKPSlRodzPrzy;
         
+        private KPTerminyDataTable tableKPTerminy;
+        
         public DSKPLpRejestr() {
             this.BeginInit();
             this.InitClass();
@@ -58,6 +60,9 @@ namespace Infra.KP.ListaPlac.Rejestr {
                 }
                 if ((ds.Tables["KPSlRodzPrzy"] != null)) {
                     this.Tables.Add(new KPSlRodzPrzyDataTable(ds.Tables["KPSlRodzPrzy"]));
+                }
+                if ((ds.Tables["KPTerminy"] != null)) {
+                    this.Tables.Add(new KPTerminyDataTable(ds.Tables["KPTerminy"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -100,6 +105,14 @@ namespace Infra.KP.ListaPlac.Rejestr {
         public KPSlRodzPrzyDataTable KPSlRodzPrzy {
             get {
                 return this.tableKPSlRodzPrzy;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public KPTerminyDataTable KPTerminy {
+            get {
+                return this.tableKPTerminy;
             }
         }
         
@@ -146,6 +159,9 @@ namespace Infra.KP.ListaPlac.Rejestr {
             if ((ds.Tables["KPSlRodzPrzy"] != null)) {
                 this.Tables.Add(new KPSlRodzPrzyDataTable(ds.Tables["KPSlRodzPrzy"]));
             }
+            if ((ds.Tables["KPTerminy"] != null)) {
+                this.Tables.Add(new KPTerminyDataTable(ds.Tables["KPTerminy"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -182,6 +198,12 @@ namespace Infra.KP.ListaPlac.Rejestr {
                     this.tableKPSlRodzPrzy.InitVars();
                 }
             }
+            this.tableKPTerminy = ((KPTerminyDataTable)(this.Tables["KPTerminy"]));
+            if ((initTable == true)) {
+                if ((this.tableKPTerminy != null)) {
+                    this.tableKPTerminy.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -197,6 +219,8 @@ namespace Infra.KP.ListaPlac.Rejestr {
             this.Tables.Add(this.tableKPWyplatyOsoby);
             this.tableKPSlRodzPrzy = new KPSlRodzPrzyDataTable();
             this.Tables.Add(this.tableKPSlRodzPrzy);
+            this.tableKPTerminy = new KPTerminyDataTable();
+            this.Tables.Add(this.tableKPTerminy);
         }
         
         private bool ShouldSerializeKPWyplatyRejestr() {
@@ -211,6 +235,10 @@ namespace Infra.KP.ListaPlac.Rejestr {
             return false;
         }
         
+        private bool ShouldSerializeKPTerminy() {
+            return false;
+        }
+        
         private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -222,6 +250,8 @@ namespace Infra.KP.ListaPlac.Rejestr {
         public delegate void KPWyplatyOsobyRowChangeEventHandler(object sender, KPWyplatyOsobyRowChangeEvent e);
         
         public delegate void KPSlRodzPrzyRowChangeEventHandler(object sender, KPSlRodzPrzyRowChangeEvent e);
+        
+        public delegate void KPTerminyRowChangeEventHandler(object sender, KPTerminyRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -2512,6 +2542,335 @@ namespace Infra.KP.ListaPlac.Rejestr {
             }
             
             public KPSlRodzPrzyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPTerminyDataTable : System.Data.TypedTableBase<KPTerminyRow> {
+            
+            private System.Data.DataColumn columnAkcjaTermin;
+            
+            private System.Data.DataColumn columnTermin;
+            
+            private System.Data.DataColumn columnKodTerminu;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            internal KPTerminyDataTable() {
+                this.TableName = "KPTerminy";
+                this.InitClass();
+            }
+            
+            protected KPTerminyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal KPTerminyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn AkcjaTerminColumn {
+                get {
+                    return this.columnAkcjaTermin;
+                }
+            }
+            
+            public System.Data.DataColumn TerminColumn {
+                get {
+                    return this.columnTermin;
+                }
+            }
+            
+            public System.Data.DataColumn KodTerminuColumn {
+                get {
+                    return this.columnKodTerminu;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public KPTerminyRow this[int index] {
+                get {
+                    return ((KPTerminyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event KPTerminyRowChangeEventHandler KPTerminyRowChanged;
+            
+            public event KPTerminyRowChangeEventHandler KPTerminyRowChanging;
+            
+            public event KPTerminyRowChangeEventHandler KPTerminyRowDeleted;
+            
+            public event KPTerminyRowChangeEventHandler KPTerminyRowDeleting;
+            
+            public void AddKPTerminyRow(KPTerminyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public KPTerminyRow AddKPTerminyRow(string AkcjaTermin, int Termin, string KodTerminu, string Oper, System.DateTime DataCzas) {
+                KPTerminyRow rowKPTerminyRow = ((KPTerminyRow)(this.NewRow()));
+                rowKPTerminyRow.ItemArray = new object[] {
+                        AkcjaTermin,
+                        Termin,
+                        KodTerminu,
+                        Oper,
+                        DataCzas};
+                this.Rows.Add(rowKPTerminyRow);
+                return rowKPTerminyRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                KPTerminyDataTable cln = ((KPTerminyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new KPTerminyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnAkcjaTermin = this.Columns["AkcjaTermin"];
+                this.columnTermin = this.Columns["Termin"];
+                this.columnKodTerminu = this.Columns["KodTerminu"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+            }
+            
+            private void InitClass() {
+                this.columnAkcjaTermin = new System.Data.DataColumn("AkcjaTermin", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAkcjaTermin);
+                this.columnTermin = new System.Data.DataColumn("Termin", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTermin);
+                this.columnKodTerminu = new System.Data.DataColumn("KodTerminu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodTerminu);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+            }
+            
+            public KPTerminyRow NewKPTerminyRow() {
+                return ((KPTerminyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new KPTerminyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(KPTerminyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.KPTerminyRowChanged != null)) {
+                    this.KPTerminyRowChanged(this, new KPTerminyRowChangeEvent(((KPTerminyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.KPTerminyRowChanging != null)) {
+                    this.KPTerminyRowChanging(this, new KPTerminyRowChangeEvent(((KPTerminyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.KPTerminyRowDeleted != null)) {
+                    this.KPTerminyRowDeleted(this, new KPTerminyRowChangeEvent(((KPTerminyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.KPTerminyRowDeleting != null)) {
+                    this.KPTerminyRowDeleting(this, new KPTerminyRowChangeEvent(((KPTerminyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveKPTerminyRow(KPTerminyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KPTerminyRow : System.Data.DataRow {
+            
+            private KPTerminyDataTable tableKPTerminy;
+            
+            internal KPTerminyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableKPTerminy = ((KPTerminyDataTable)(this.Table));
+            }
+            
+            public string AkcjaTermin {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPTerminy.AkcjaTerminColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPTerminy.AkcjaTerminColumn] = value;
+                }
+            }
+            
+            public int Termin {
+                get {
+                    try {
+                        return ((int)(this[this.tableKPTerminy.TerminColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPTerminy.TerminColumn] = value;
+                }
+            }
+            
+            public string KodTerminu {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPTerminy.KodTerminuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPTerminy.KodTerminuColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPTerminy.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPTerminy.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableKPTerminy.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPTerminy.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsAkcjaTerminNull() {
+                return this.IsNull(this.tableKPTerminy.AkcjaTerminColumn);
+            }
+            
+            public void SetAkcjaTerminNull() {
+                this[this.tableKPTerminy.AkcjaTerminColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTerminNull() {
+                return this.IsNull(this.tableKPTerminy.TerminColumn);
+            }
+            
+            public void SetTerminNull() {
+                this[this.tableKPTerminy.TerminColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodTerminuNull() {
+                return this.IsNull(this.tableKPTerminy.KodTerminuColumn);
+            }
+            
+            public void SetKodTerminuNull() {
+                this[this.tableKPTerminy.KodTerminuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableKPTerminy.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableKPTerminy.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableKPTerminy.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableKPTerminy.DataCzasColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class KPTerminyRowChangeEvent : System.EventArgs {
+            
+            private KPTerminyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public KPTerminyRowChangeEvent(KPTerminyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public KPTerminyRow Row {
                 get {
                     return this.eventRow;
                 }

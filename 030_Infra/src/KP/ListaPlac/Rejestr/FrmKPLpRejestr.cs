@@ -17,6 +17,7 @@ using Infra.KP.OkresyObrachunkowe.Dziedzinowa;
 
 namespace Infra.KP.ListaPlac.Rejestr
 {
+    using Narzedzia = Infra.Formy.Narzedzia;
     public partial class FrmKPLpRejestr : Form 
     {
         #region Pola
@@ -705,8 +706,8 @@ namespace Infra.KP.ListaPlac.Rejestr
 
                     // start procesu
                     //
-                    cntrl.KPLPImportCSVStart(wybraneFolderyCsv, this.rejestr, this.okresO, this.rokMiesiac.Rok, this.rokMiesiac.Miesiac,
-                        wiersz.NrListy, wiersz.Etap, this);
+                    cntrl.KPLPImportCSVStart(wybraneFolderyCsv, this.rejestr, this.okresO, (short)this.rokMiesiac.Rok, (short)this.rokMiesiac.Miesiac,
+                        (short)wiersz.NrListy, wiersz.Etap, this);
                 } // try
                 catch (Exception ex)
                 {
@@ -1195,7 +1196,7 @@ namespace Infra.KP.ListaPlac.Rejestr
         {
             // The first argument is 0; the check covers the form's year and month. An empty result
             // only triggers an informational toast.
-            List<string[]> docelowelisty = this.cntrl.KPLPEtap32_PPK(0, this.rokMiesiac.Rok, this.rokMiesiac.Miesiac);
+            List<KPLPEtap32Result> docelowelisty = this.cntrl.KPLPEtap32_PPK(0, this.rokMiesiac.Rok, this.rokMiesiac.Miesiac);
 
             if (docelowelisty.Count == 0)
                 Infra.Automaty.InfraToastNotifier.Informacja("Kontrola zakończona. Brak danych do prezentacji", "");

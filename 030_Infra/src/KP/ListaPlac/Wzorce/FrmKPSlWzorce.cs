@@ -102,7 +102,7 @@ namespace Infra.KP.ListaPlac.Wzorce
         }
 
         /// <summary>Pokazuje tylko zakładkę AktywnaZakladka (wzorców drugiego rejestru nie można wybrać).</summary>
-        public bool PokazTylkoAktywnaZakladka
+        public bool PokazTylkoAktywnaZakladke
         {
             get { return pokazTylkoAktywnaZakladka; }
             set
