@@ -27,6 +27,8 @@ namespace Infra.GarmeTor
 
 		public string nPowiat = "";
 		public string RegionCode = "";
+		/// <summary>Symbol województwa (kolumna syWoj) pod nazwą, której używają moduły.</summary>
+		public string syWoj { get { return RegionCode; } set { RegionCode = value; } }
 		public string status = "";
 		public string GusCode = "";
 		public string oper = "";
@@ -98,6 +100,11 @@ namespace Infra.GarmeTor
 				x=DataRow2XSlPow(dt.Rows[0]);
 			}
 			return x;
+		}
+		/// <summary>Powiat o podanym numerze (GetByNumber) pod nazwą, której używają moduły.</summary>
+		public static XSlPow DajObiekt(int lpPow)
+		{
+			return GetByNumber(lpPow);
 		}
 		public static bool CzyIstnieje(int lpPow)
 		{

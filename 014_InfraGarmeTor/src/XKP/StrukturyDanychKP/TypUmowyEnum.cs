@@ -44,6 +44,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Umowa_o_prace = UmowaOPrace,
         Umowa_zlecenie_stud = UmowaZlecenie,
         /// <summary>Umowy u poprzednich pracodawców (KPObcyPrac): sposoby ich rozwiązania są te umów o pracę</summary>
-        Obca = UmowaOPrace
+        Obca = UmowaOPrace,
+        /// <summary>Umowa o pracę: rejestr list płac P, zasiłki liczone też dla grupy nowych umów (CntrlKPPla)</summary>
+        Umowa = UmowaOPrace
     }
 }
