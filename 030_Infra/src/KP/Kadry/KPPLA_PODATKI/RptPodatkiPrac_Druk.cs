@@ -7,7 +7,6 @@ using Infra.GarmeTor;
 using Wydruki.Prezentacja;
 using Infra.Formy;
 using System.Linq;
-using Infra.KP.KPPLA_Comp;
 using Infra.KPPLA_Comp;
 using Infra.KP.Kadry.KPPLA;
 
@@ -29,8 +28,8 @@ namespace Infra.KP.Kadry.KPPLA_PODATKI
         decimal s_podatek = 0, s_podatekZan = 0;
         KPPodatkiDS.KPPodatkiDataTable kPPodatki = null;
 
-        Wydruki.Prezentacja.FrmWydruk frmW;
-        public Wydruki.Prezentacja.FrmWydruk FrmWyd
+        global::Wydruki.Prezentacja.FrmWydruk frmW;
+        public global::Wydruki.Prezentacja.FrmWydruk FrmWyd
         {
             get { return frmW; }
             set { frmW = value; }
