@@ -50,6 +50,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Zakładka wzorców list płac rejestru C (umowy cywilnoprawne)</summary>
         TypUmowyURW = UmowaCywilnoprawna,
         /// <summary>Zakładka wzorców list płac rejestru P (umowy o pracę)</summary>
-        TypUmowyUOP = UmowaOPrace
+        TypUmowyUOP = UmowaOPrace,
+        /// <summary>Umowa o pracę: rejestr list płac P, zasiłki liczone też dla grupy nowych umów (CntrlKPPla)</summary>
+        Umowa = UmowaOPrace
     }
 }
