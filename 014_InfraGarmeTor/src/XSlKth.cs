@@ -13,6 +13,11 @@ namespace Infra.GarmeTor
         {
         }
 
+        public XSlKth(string sySlow, string syKth, char typKth, string syKraj, string naSkrKth, string naKth1, string naKth2, string naKth3, string naKth4, string naKth5, string naKth6, string kodPoczt, int idPocztaMiejsc, int idMiejscowosc, string ulica, string nrDomu, string nrLokalu, string syFormyPraw, bool placiVAT, string nIP, string nIPKlucz, string nIPUE, string pesel, string regon, string operOtw, System.DateTime dataOtw, string oper, System.DateTime dataCzas)
+            : base(sySlow, syKth, typKth, syKraj, naSkrKth, naKth1, naKth2, naKth3, naKth4, naKth5, naKth6, kodPoczt, idPocztaMiejsc, idMiejscowosc, ulica, nrDomu, nrLokalu, syFormyPraw, placiVAT, nIP, nIPKlucz, nIPUE, pesel, regon, operOtw, dataOtw, oper, dataCzas)
+        {
+        }
+
         // Pola pod nazwami z tabeli XSlKth, których używają moduły; w Counterparty noszą nowe nazwy.
         public string syKth { get { return Symbol; } set { Symbol = value; } }
         public char typKth { get { return CounterpartyType; } set { CounterpartyType = value; } }

@@ -51,6 +51,9 @@ namespace Infra.GarmeTor
 
 
 
+		/// <summary>Pod nazwą, którą zna moduł Mandaty (transfer danych): to samo co GetAll.</summary>
+		public static DataSet DajWszystko(DataSet ds) { return GetAll(ds); }
+
 		public static DataSet GetAll(DataSet ds)
 		{
 			baza.PolDajDS_DA("select nPowiat, syWoj, lpPow, status, kodGus, oper, dataCzas from XSlPow", "XSlPow", ds);

@@ -65,5 +65,34 @@ namespace Infra.Tests.Mandaty
             Assert.True(((PdfLoadedCheckBoxField)pdf.Form.Fields["A1_1_1"]).Items[0].Checked);
             pdf.Close();
         }
+
+        /// <summary>e-TW1 (parametr 01TytEPOD_): wariant 6 z kodem urzędu skarbowego przekazany do e-Podatnika, numer zapisany jako tytuł.</summary>
+        [Fact]
+        public void ETW1_Wariant6_PrzekazanyDoEPodatnikaZKodemUrzedu()
+        {
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            baza.PolBezW("update MDTParGlob set TekstParam = 'True' where SyParam = '01TytEPOD_'");
+            new MDTDecyzjeWITD(1, null, null, "WITD/6/2024", "6", new DateTime(2024, 1, 2), new DateTime(2024, 1, 2), new DateTime(2024, 1, 3),
+                new DateTime(2024, 1, 10), 500m, null, "12 3456 7890", false, null, null, null, null, null, null, null, false, null, null, null, null, false, false,
+                null, null, null, null, true, 500m, new DateTime(2024, 3, 10), "TW/2/2024", null, false, null, null, "JAN", DateTime.Now).Dopisz();
+            baza.PolBezW("insert into MDTUpomnieniaWITD(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values ('U/2/2024', '2024-02-01', '2024-02-05', '2024-02-12', 'WITD/6/2024', 11.60, 1)");
+            var blad = GdyOkno<Infra.Mandaty.EPodatnik.FrmETW>(okno =>
+            {
+                ((System.Windows.Forms.TextBox)typeof(Infra.Mandaty.EPodatnik.FrmETW).GetField("txtUrzadSkarbowyKod",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno)).Text = "1213";
+                okno.AktNormatywny.Text = "Ustawa o transporcie drogowym";
+                okno.RodzajNaleznosci.Text = "Kara pieniężna";
+                okno.DialogResult = System.Windows.Forms.DialogResult.OK;
+            });
+
+            new TW1FormWITD().FillTW1(MDTDecyzjeWITD.FindByDecisionNumber("WITD/6/2024"), upr, null);
+
+            Assert.Null(blad());
+            string tag = System.Text.Encoding.ASCII.GetString(MDTTytulyWITD.DajObiekt("WITD/6/2024").dokument);
+            Assert.StartsWith("eTW", tag);
+            System.Xml.XmlDocument dok = global::EPodatnik.Rejestr.Dokument(int.Parse(tag.Substring(3)));
+            Assert.Equal("1213", dok.GetElementsByTagName("KodUrzedu")[0].InnerText);
+            Assert.Equal("TW/2/2024", dok.GetElementsByTagName("Sygnatura")[0].InnerText);
+        }
     }
 }

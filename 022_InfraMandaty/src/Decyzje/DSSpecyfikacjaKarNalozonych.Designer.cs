@@ -197,89 +197,23 @@ namespace Infra.Mandaty.Decyzje {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class MDTDecyzjeDataTable : System.Data.TypedTableBase<MDTDecyzjeRow> {
             
+            private System.Data.DataColumn columnLp;
+            
             private System.Data.DataColumn columnDluznik;
             
             private System.Data.DataColumn columnNrDec;
             
-            private System.Data.DataColumn columnNrPorz;
+            private System.Data.DataColumn columnNrDecMDT;
             
             private System.Data.DataColumn columnDataWystawienia;
             
-            private System.Data.DataColumn columnDataWprowadzenia;
-            
-            private System.Data.DataColumn columnDataOtrzymania;
-            
-            private System.Data.DataColumn columnTerminPlatnosci;
-            
-            private System.Data.DataColumn columnKwotaDecyzji;
-            
-            private System.Data.DataColumn columnNrPary;
-            
-            private System.Data.DataColumn columnNrKonta;
-            
-            private System.Data.DataColumn columnWskGITD;
-            
-            private System.Data.DataColumn columnDataWplGITD;
-            
-            private System.Data.DataColumn columnDataRozstGITD;
-            
-            private System.Data.DataColumn columnDataGITD;
-            
-            private System.Data.DataColumn columnDataOtrzGITD;
-            
-            private System.Data.DataColumn columnWynikGITD;
-            
-            private System.Data.DataColumn columnNrDecGITD;
-            
-            private System.Data.DataColumn columnKwotaGITD;
-            
-            private System.Data.DataColumn columnWskSad;
-            
-            private System.Data.DataColumn columnDataRozstSad;
-            
-            private System.Data.DataColumn columnDataSad;
-            
-            private System.Data.DataColumn columnWynikSad;
-            
-            private System.Data.DataColumn columnKwotaSad;
-            
-            private System.Data.DataColumn columnWskWstrzymaj;
-            
-            private System.Data.DataColumn columnWskRaty;
-            
-            private System.Data.DataColumn columnDataWplywuRaty;
-            
-            private System.Data.DataColumn columnDataRozstRaty;
-            
-            private System.Data.DataColumn columnWynikRaty;
-            
-            private System.Data.DataColumn columnKwotaRaty;
-            
-            private System.Data.DataColumn columnWskTytul;
-            
-            private System.Data.DataColumn columnKwotaTytul;
-            
-            private System.Data.DataColumn columnDataTytul;
-            
-            private System.Data.DataColumn columnNrTyt;
-            
-            private System.Data.DataColumn columnUwagi;
-            
-            private System.Data.DataColumn columnWskOdsetki;
-            
-            private System.Data.DataColumn columnDataUmorzenia;
-            
-            private System.Data.DataColumn columnDataSkutCzyn;
-            
-            private System.Data.DataColumn columnOper;
-            
-            private System.Data.DataColumn columnDataCzas;
-            
-            private System.Data.DataColumn columnNrDecMDT;
-            
             private System.Data.DataColumn columnKwota;
             
+            private System.Data.DataColumn columnUpom;
+            
             private System.Data.DataColumn columnOdsetki;
+            
+            private System.Data.DataColumn columnWskOdsetki;
             
             internal MDTDecyzjeDataTable() {
                 this.TableName = "MDTDecyzje";
@@ -314,6 +248,12 @@ namespace Infra.Mandaty.Decyzje {
                 }
             }
             
+            public System.Data.DataColumn LpColumn {
+                get {
+                    return this.columnLp;
+                }
+            }
+            
             public System.Data.DataColumn DluznikColumn {
                 get {
                     return this.columnDluznik;
@@ -326,9 +266,9 @@ namespace Infra.Mandaty.Decyzje {
                 }
             }
             
-            public System.Data.DataColumn NrPorzColumn {
+            public System.Data.DataColumn NrDecMDTColumn {
                 get {
-                    return this.columnNrPorz;
+                    return this.columnNrDecMDT;
                 }
             }
             
@@ -338,231 +278,27 @@ namespace Infra.Mandaty.Decyzje {
                 }
             }
             
-            public System.Data.DataColumn DataWprowadzeniaColumn {
-                get {
-                    return this.columnDataWprowadzenia;
-                }
-            }
-            
-            public System.Data.DataColumn DataOtrzymaniaColumn {
-                get {
-                    return this.columnDataOtrzymania;
-                }
-            }
-            
-            public System.Data.DataColumn TerminPlatnosciColumn {
-                get {
-                    return this.columnTerminPlatnosci;
-                }
-            }
-            
-            public System.Data.DataColumn KwotaDecyzjiColumn {
-                get {
-                    return this.columnKwotaDecyzji;
-                }
-            }
-            
-            public System.Data.DataColumn NrParyColumn {
-                get {
-                    return this.columnNrPary;
-                }
-            }
-            
-            public System.Data.DataColumn NrKontaColumn {
-                get {
-                    return this.columnNrKonta;
-                }
-            }
-            
-            public System.Data.DataColumn WskGITDColumn {
-                get {
-                    return this.columnWskGITD;
-                }
-            }
-            
-            public System.Data.DataColumn DataWplGITDColumn {
-                get {
-                    return this.columnDataWplGITD;
-                }
-            }
-            
-            public System.Data.DataColumn DataRozstGITDColumn {
-                get {
-                    return this.columnDataRozstGITD;
-                }
-            }
-            
-            public System.Data.DataColumn DataGITDColumn {
-                get {
-                    return this.columnDataGITD;
-                }
-            }
-            
-            public System.Data.DataColumn DataOtrzGITDColumn {
-                get {
-                    return this.columnDataOtrzGITD;
-                }
-            }
-            
-            public System.Data.DataColumn WynikGITDColumn {
-                get {
-                    return this.columnWynikGITD;
-                }
-            }
-            
-            public System.Data.DataColumn NrDecGITDColumn {
-                get {
-                    return this.columnNrDecGITD;
-                }
-            }
-            
-            public System.Data.DataColumn KwotaGITDColumn {
-                get {
-                    return this.columnKwotaGITD;
-                }
-            }
-            
-            public System.Data.DataColumn WskSadColumn {
-                get {
-                    return this.columnWskSad;
-                }
-            }
-            
-            public System.Data.DataColumn DataRozstSadColumn {
-                get {
-                    return this.columnDataRozstSad;
-                }
-            }
-            
-            public System.Data.DataColumn DataSadColumn {
-                get {
-                    return this.columnDataSad;
-                }
-            }
-            
-            public System.Data.DataColumn WynikSadColumn {
-                get {
-                    return this.columnWynikSad;
-                }
-            }
-            
-            public System.Data.DataColumn KwotaSadColumn {
-                get {
-                    return this.columnKwotaSad;
-                }
-            }
-            
-            public System.Data.DataColumn WskWstrzymajColumn {
-                get {
-                    return this.columnWskWstrzymaj;
-                }
-            }
-            
-            public System.Data.DataColumn WskRatyColumn {
-                get {
-                    return this.columnWskRaty;
-                }
-            }
-            
-            public System.Data.DataColumn DataWplywuRatyColumn {
-                get {
-                    return this.columnDataWplywuRaty;
-                }
-            }
-            
-            public System.Data.DataColumn DataRozstRatyColumn {
-                get {
-                    return this.columnDataRozstRaty;
-                }
-            }
-            
-            public System.Data.DataColumn WynikRatyColumn {
-                get {
-                    return this.columnWynikRaty;
-                }
-            }
-            
-            public System.Data.DataColumn KwotaRatyColumn {
-                get {
-                    return this.columnKwotaRaty;
-                }
-            }
-            
-            public System.Data.DataColumn WskTytulColumn {
-                get {
-                    return this.columnWskTytul;
-                }
-            }
-            
-            public System.Data.DataColumn KwotaTytulColumn {
-                get {
-                    return this.columnKwotaTytul;
-                }
-            }
-            
-            public System.Data.DataColumn DataTytulColumn {
-                get {
-                    return this.columnDataTytul;
-                }
-            }
-            
-            public System.Data.DataColumn NrTytColumn {
-                get {
-                    return this.columnNrTyt;
-                }
-            }
-            
-            public System.Data.DataColumn UwagiColumn {
-                get {
-                    return this.columnUwagi;
-                }
-            }
-            
-            public System.Data.DataColumn WskOdsetkiColumn {
-                get {
-                    return this.columnWskOdsetki;
-                }
-            }
-            
-            public System.Data.DataColumn DataUmorzeniaColumn {
-                get {
-                    return this.columnDataUmorzenia;
-                }
-            }
-            
-            public System.Data.DataColumn DataSkutCzynColumn {
-                get {
-                    return this.columnDataSkutCzyn;
-                }
-            }
-            
-            public System.Data.DataColumn OperColumn {
-                get {
-                    return this.columnOper;
-                }
-            }
-            
-            public System.Data.DataColumn DataCzasColumn {
-                get {
-                    return this.columnDataCzas;
-                }
-            }
-            
-            public System.Data.DataColumn NrDecMDTColumn {
-                get {
-                    return this.columnNrDecMDT;
-                }
-            }
-            
             public System.Data.DataColumn KwotaColumn {
                 get {
                     return this.columnKwota;
                 }
             }
             
+            public System.Data.DataColumn UpomColumn {
+                get {
+                    return this.columnUpom;
+                }
+            }
+            
             public System.Data.DataColumn OdsetkiColumn {
                 get {
                     return this.columnOdsetki;
+                }
+            }
+            
+            public System.Data.DataColumn WskOdsetkiColumn {
+                get {
+                    return this.columnWskOdsetki;
                 }
             }
             
@@ -584,93 +320,18 @@ namespace Infra.Mandaty.Decyzje {
                 this.Rows.Add(row);
             }
             
-            public MDTDecyzjeRow AddMDTDecyzjeRow(
-                        int Dluznik, 
-                        string NrDec, 
-                        string NrPorz, 
-                        System.DateTime DataWystawienia, 
-                        System.DateTime DataWprowadzenia, 
-                        System.DateTime DataOtrzymania, 
-                        System.DateTime TerminPlatnosci, 
-                        decimal KwotaDecyzji, 
-                        string NrPary, 
-                        string NrKonta, 
-                        bool WskGITD, 
-                        System.DateTime DataWplGITD, 
-                        System.DateTime DataRozstGITD, 
-                        System.DateTime DataGITD, 
-                        System.DateTime DataOtrzGITD, 
-                        string WynikGITD, 
-                        string NrDecGITD, 
-                        decimal KwotaGITD, 
-                        bool WskSad, 
-                        System.DateTime DataRozstSad, 
-                        System.DateTime DataSad, 
-                        string WynikSad, 
-                        decimal KwotaSad, 
-                        bool WskWstrzymaj, 
-                        bool WskRaty, 
-                        System.DateTime DataWplywuRaty, 
-                        System.DateTime DataRozstRaty, 
-                        string WynikRaty, 
-                        decimal KwotaRaty, 
-                        bool WskTytul, 
-                        decimal KwotaTytul, 
-                        System.DateTime DataTytul, 
-                        string NrTyt, 
-                        string Uwagi, 
-                        bool WskOdsetki, 
-                        System.DateTime DataUmorzenia, 
-                        System.DateTime DataSkutCzyn, 
-                        string Oper, 
-                        System.DateTime DataCzas, 
-                        string NrDecMDT, 
-                        decimal Kwota, 
-                        decimal Odsetki) {
+            public MDTDecyzjeRow AddMDTDecyzjeRow(long Lp, string Dluznik, string NrDec, string NrDecMDT, System.DateTime DataWystawienia, decimal Kwota, decimal Upom, decimal Odsetki, bool WskOdsetki) {
                 MDTDecyzjeRow rowMDTDecyzjeRow = ((MDTDecyzjeRow)(this.NewRow()));
                 rowMDTDecyzjeRow.ItemArray = new object[] {
+                        Lp,
                         Dluznik,
                         NrDec,
-                        NrPorz,
-                        DataWystawienia,
-                        DataWprowadzenia,
-                        DataOtrzymania,
-                        TerminPlatnosci,
-                        KwotaDecyzji,
-                        NrPary,
-                        NrKonta,
-                        WskGITD,
-                        DataWplGITD,
-                        DataRozstGITD,
-                        DataGITD,
-                        DataOtrzGITD,
-                        WynikGITD,
-                        NrDecGITD,
-                        KwotaGITD,
-                        WskSad,
-                        DataRozstSad,
-                        DataSad,
-                        WynikSad,
-                        KwotaSad,
-                        WskWstrzymaj,
-                        WskRaty,
-                        DataWplywuRaty,
-                        DataRozstRaty,
-                        WynikRaty,
-                        KwotaRaty,
-                        WskTytul,
-                        KwotaTytul,
-                        DataTytul,
-                        NrTyt,
-                        Uwagi,
-                        WskOdsetki,
-                        DataUmorzenia,
-                        DataSkutCzyn,
-                        Oper,
-                        DataCzas,
                         NrDecMDT,
+                        DataWystawienia,
                         Kwota,
-                        Odsetki};
+                        Upom,
+                        Odsetki,
+                        WskOdsetki};
                 this.Rows.Add(rowMDTDecyzjeRow);
                 return rowMDTDecyzjeRow;
             }
@@ -686,135 +347,36 @@ namespace Infra.Mandaty.Decyzje {
             }
             
             internal void InitVars() {
+                this.columnLp = this.Columns["Lp"];
                 this.columnDluznik = this.Columns["Dluznik"];
                 this.columnNrDec = this.Columns["NrDec"];
-                this.columnNrPorz = this.Columns["NrPorz"];
-                this.columnDataWystawienia = this.Columns["DataWystawienia"];
-                this.columnDataWprowadzenia = this.Columns["DataWprowadzenia"];
-                this.columnDataOtrzymania = this.Columns["DataOtrzymania"];
-                this.columnTerminPlatnosci = this.Columns["TerminPlatnosci"];
-                this.columnKwotaDecyzji = this.Columns["KwotaDecyzji"];
-                this.columnNrPary = this.Columns["NrPary"];
-                this.columnNrKonta = this.Columns["NrKonta"];
-                this.columnWskGITD = this.Columns["WskGITD"];
-                this.columnDataWplGITD = this.Columns["DataWplGITD"];
-                this.columnDataRozstGITD = this.Columns["DataRozstGITD"];
-                this.columnDataGITD = this.Columns["DataGITD"];
-                this.columnDataOtrzGITD = this.Columns["DataOtrzGITD"];
-                this.columnWynikGITD = this.Columns["WynikGITD"];
-                this.columnNrDecGITD = this.Columns["NrDecGITD"];
-                this.columnKwotaGITD = this.Columns["KwotaGITD"];
-                this.columnWskSad = this.Columns["WskSad"];
-                this.columnDataRozstSad = this.Columns["DataRozstSad"];
-                this.columnDataSad = this.Columns["DataSad"];
-                this.columnWynikSad = this.Columns["WynikSad"];
-                this.columnKwotaSad = this.Columns["KwotaSad"];
-                this.columnWskWstrzymaj = this.Columns["WskWstrzymaj"];
-                this.columnWskRaty = this.Columns["WskRaty"];
-                this.columnDataWplywuRaty = this.Columns["DataWplywuRaty"];
-                this.columnDataRozstRaty = this.Columns["DataRozstRaty"];
-                this.columnWynikRaty = this.Columns["WynikRaty"];
-                this.columnKwotaRaty = this.Columns["KwotaRaty"];
-                this.columnWskTytul = this.Columns["WskTytul"];
-                this.columnKwotaTytul = this.Columns["KwotaTytul"];
-                this.columnDataTytul = this.Columns["DataTytul"];
-                this.columnNrTyt = this.Columns["NrTyt"];
-                this.columnUwagi = this.Columns["Uwagi"];
-                this.columnWskOdsetki = this.Columns["WskOdsetki"];
-                this.columnDataUmorzenia = this.Columns["DataUmorzenia"];
-                this.columnDataSkutCzyn = this.Columns["DataSkutCzyn"];
-                this.columnOper = this.Columns["Oper"];
-                this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnNrDecMDT = this.Columns["NrDecMDT"];
+                this.columnDataWystawienia = this.Columns["DataWystawienia"];
                 this.columnKwota = this.Columns["Kwota"];
+                this.columnUpom = this.Columns["Upom"];
                 this.columnOdsetki = this.Columns["Odsetki"];
+                this.columnWskOdsetki = this.Columns["WskOdsetki"];
             }
             
             private void InitClass() {
-                this.columnDluznik = new System.Data.DataColumn("Dluznik", typeof(int), null, System.Data.MappingType.Element);
+                this.columnLp = new System.Data.DataColumn("Lp", typeof(long), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnLp);
+                this.columnDluznik = new System.Data.DataColumn("Dluznik", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDluznik);
                 this.columnNrDec = new System.Data.DataColumn("NrDec", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrDec);
-                this.columnNrPorz = new System.Data.DataColumn("NrPorz", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNrPorz);
-                this.columnDataWystawienia = new System.Data.DataColumn("DataWystawienia", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataWystawienia);
-                this.columnDataWprowadzenia = new System.Data.DataColumn("DataWprowadzenia", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataWprowadzenia);
-                this.columnDataOtrzymania = new System.Data.DataColumn("DataOtrzymania", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataOtrzymania);
-                this.columnTerminPlatnosci = new System.Data.DataColumn("TerminPlatnosci", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnTerminPlatnosci);
-                this.columnKwotaDecyzji = new System.Data.DataColumn("KwotaDecyzji", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKwotaDecyzji);
-                this.columnNrPary = new System.Data.DataColumn("NrPary", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNrPary);
-                this.columnNrKonta = new System.Data.DataColumn("NrKonta", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNrKonta);
-                this.columnWskGITD = new System.Data.DataColumn("WskGITD", typeof(bool), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWskGITD);
-                this.columnDataWplGITD = new System.Data.DataColumn("DataWplGITD", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataWplGITD);
-                this.columnDataRozstGITD = new System.Data.DataColumn("DataRozstGITD", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataRozstGITD);
-                this.columnDataGITD = new System.Data.DataColumn("DataGITD", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataGITD);
-                this.columnDataOtrzGITD = new System.Data.DataColumn("DataOtrzGITD", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataOtrzGITD);
-                this.columnWynikGITD = new System.Data.DataColumn("WynikGITD", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWynikGITD);
-                this.columnNrDecGITD = new System.Data.DataColumn("NrDecGITD", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNrDecGITD);
-                this.columnKwotaGITD = new System.Data.DataColumn("KwotaGITD", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKwotaGITD);
-                this.columnWskSad = new System.Data.DataColumn("WskSad", typeof(bool), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWskSad);
-                this.columnDataRozstSad = new System.Data.DataColumn("DataRozstSad", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataRozstSad);
-                this.columnDataSad = new System.Data.DataColumn("DataSad", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataSad);
-                this.columnWynikSad = new System.Data.DataColumn("WynikSad", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWynikSad);
-                this.columnKwotaSad = new System.Data.DataColumn("KwotaSad", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKwotaSad);
-                this.columnWskWstrzymaj = new System.Data.DataColumn("WskWstrzymaj", typeof(bool), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWskWstrzymaj);
-                this.columnWskRaty = new System.Data.DataColumn("WskRaty", typeof(bool), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWskRaty);
-                this.columnDataWplywuRaty = new System.Data.DataColumn("DataWplywuRaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataWplywuRaty);
-                this.columnDataRozstRaty = new System.Data.DataColumn("DataRozstRaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataRozstRaty);
-                this.columnWynikRaty = new System.Data.DataColumn("WynikRaty", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWynikRaty);
-                this.columnKwotaRaty = new System.Data.DataColumn("KwotaRaty", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKwotaRaty);
-                this.columnWskTytul = new System.Data.DataColumn("WskTytul", typeof(bool), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWskTytul);
-                this.columnKwotaTytul = new System.Data.DataColumn("KwotaTytul", typeof(decimal), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnKwotaTytul);
-                this.columnDataTytul = new System.Data.DataColumn("DataTytul", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataTytul);
-                this.columnNrTyt = new System.Data.DataColumn("NrTyt", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNrTyt);
-                this.columnUwagi = new System.Data.DataColumn("Uwagi", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnUwagi);
-                this.columnWskOdsetki = new System.Data.DataColumn("WskOdsetki", typeof(bool), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnWskOdsetki);
-                this.columnDataUmorzenia = new System.Data.DataColumn("DataUmorzenia", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataUmorzenia);
-                this.columnDataSkutCzyn = new System.Data.DataColumn("DataSkutCzyn", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataSkutCzyn);
-                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnOper);
-                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataCzas);
                 this.columnNrDecMDT = new System.Data.DataColumn("NrDecMDT", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrDecMDT);
+                this.columnDataWystawienia = new System.Data.DataColumn("DataWystawienia", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataWystawienia);
                 this.columnKwota = new System.Data.DataColumn("Kwota", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKwota);
+                this.columnUpom = new System.Data.DataColumn("Upom", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUpom);
                 this.columnOdsetki = new System.Data.DataColumn("Odsetki", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOdsetki);
+                this.columnWskOdsetki = new System.Data.DataColumn("WskOdsetki", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWskOdsetki);
             }
             
             public MDTDecyzjeRow NewMDTDecyzjeRow() {
@@ -872,10 +434,24 @@ namespace Infra.Mandaty.Decyzje {
                 this.tableMDTDecyzje = ((MDTDecyzjeDataTable)(this.Table));
             }
             
-            public int Dluznik {
+            public long Lp {
                 get {
                     try {
-                        return ((int)(this[this.tableMDTDecyzje.DluznikColumn]));
+                        return ((long)(this[this.tableMDTDecyzje.LpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.LpColumn] = value;
+                }
+            }
+            
+            public string Dluznik {
+                get {
+                    try {
+                        return ((string)(this[this.tableMDTDecyzje.DluznikColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -900,17 +476,17 @@ namespace Infra.Mandaty.Decyzje {
                 }
             }
             
-            public string NrPorz {
+            public string NrDecMDT {
                 get {
                     try {
-                        return ((string)(this[this.tableMDTDecyzje.NrPorzColumn]));
+                        return ((string)(this[this.tableMDTDecyzje.NrDecMDTColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableMDTDecyzje.NrPorzColumn] = value;
+                    this[this.tableMDTDecyzje.NrDecMDTColumn] = value;
                 }
             }
             
@@ -928,423 +504,45 @@ namespace Infra.Mandaty.Decyzje {
                 }
             }
             
-            public System.DateTime DataWprowadzenia {
+            public decimal Kwota {
                 get {
                     try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataWprowadzeniaColumn]));
+                        return ((decimal)(this[this.tableMDTDecyzje.KwotaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableMDTDecyzje.DataWprowadzeniaColumn] = value;
+                    this[this.tableMDTDecyzje.KwotaColumn] = value;
                 }
             }
             
-            public System.DateTime DataOtrzymania {
+            public decimal Upom {
                 get {
                     try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataOtrzymaniaColumn]));
+                        return ((decimal)(this[this.tableMDTDecyzje.UpomColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableMDTDecyzje.DataOtrzymaniaColumn] = value;
+                    this[this.tableMDTDecyzje.UpomColumn] = value;
                 }
             }
             
-            public System.DateTime TerminPlatnosci {
+            public decimal Odsetki {
                 get {
                     try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.TerminPlatnosciColumn]));
+                        return ((decimal)(this[this.tableMDTDecyzje.OdsetkiColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableMDTDecyzje.TerminPlatnosciColumn] = value;
-                }
-            }
-            
-            public decimal KwotaDecyzji {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableMDTDecyzje.KwotaDecyzjiColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.KwotaDecyzjiColumn] = value;
-                }
-            }
-            
-            public string NrPary {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.NrParyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.NrParyColumn] = value;
-                }
-            }
-            
-            public string NrKonta {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.NrKontaColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.NrKontaColumn] = value;
-                }
-            }
-            
-            public bool WskGITD {
-                get {
-                    try {
-                        return ((bool)(this[this.tableMDTDecyzje.WskGITDColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.WskGITDColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataWplGITD {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataWplGITDColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataWplGITDColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataRozstGITD {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataRozstGITDColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataRozstGITDColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataGITD {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataGITDColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataGITDColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataOtrzGITD {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataOtrzGITDColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataOtrzGITDColumn] = value;
-                }
-            }
-            
-            public string WynikGITD {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.WynikGITDColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.WynikGITDColumn] = value;
-                }
-            }
-            
-            public string NrDecGITD {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.NrDecGITDColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.NrDecGITDColumn] = value;
-                }
-            }
-            
-            public decimal KwotaGITD {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableMDTDecyzje.KwotaGITDColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.KwotaGITDColumn] = value;
-                }
-            }
-            
-            public bool WskSad {
-                get {
-                    try {
-                        return ((bool)(this[this.tableMDTDecyzje.WskSadColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.WskSadColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataRozstSad {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataRozstSadColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataRozstSadColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataSad {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataSadColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataSadColumn] = value;
-                }
-            }
-            
-            public string WynikSad {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.WynikSadColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.WynikSadColumn] = value;
-                }
-            }
-            
-            public decimal KwotaSad {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableMDTDecyzje.KwotaSadColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.KwotaSadColumn] = value;
-                }
-            }
-            
-            public bool WskWstrzymaj {
-                get {
-                    try {
-                        return ((bool)(this[this.tableMDTDecyzje.WskWstrzymajColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.WskWstrzymajColumn] = value;
-                }
-            }
-            
-            public bool WskRaty {
-                get {
-                    try {
-                        return ((bool)(this[this.tableMDTDecyzje.WskRatyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.WskRatyColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataWplywuRaty {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataWplywuRatyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataWplywuRatyColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataRozstRaty {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataRozstRatyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataRozstRatyColumn] = value;
-                }
-            }
-            
-            public string WynikRaty {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.WynikRatyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.WynikRatyColumn] = value;
-                }
-            }
-            
-            public decimal KwotaRaty {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableMDTDecyzje.KwotaRatyColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.KwotaRatyColumn] = value;
-                }
-            }
-            
-            public bool WskTytul {
-                get {
-                    try {
-                        return ((bool)(this[this.tableMDTDecyzje.WskTytulColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.WskTytulColumn] = value;
-                }
-            }
-            
-            public decimal KwotaTytul {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableMDTDecyzje.KwotaTytulColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.KwotaTytulColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataTytul {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataTytulColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataTytulColumn] = value;
-                }
-            }
-            
-            public string NrTyt {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.NrTytColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.NrTytColumn] = value;
-                }
-            }
-            
-            public string Uwagi {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.UwagiColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.UwagiColumn] = value;
+                    this[this.tableMDTDecyzje.OdsetkiColumn] = value;
                 }
             }
             
@@ -1362,102 +560,12 @@ namespace Infra.Mandaty.Decyzje {
                 }
             }
             
-            public System.DateTime DataUmorzenia {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataUmorzeniaColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataUmorzeniaColumn] = value;
-                }
+            public bool IsLpNull() {
+                return this.IsNull(this.tableMDTDecyzje.LpColumn);
             }
             
-            public System.DateTime DataSkutCzyn {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataSkutCzynColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataSkutCzynColumn] = value;
-                }
-            }
-            
-            public string Oper {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.OperColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.OperColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataCzas {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableMDTDecyzje.DataCzasColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.DataCzasColumn] = value;
-                }
-            }
-            
-            public string NrDecMDT {
-                get {
-                    try {
-                        return ((string)(this[this.tableMDTDecyzje.NrDecMDTColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.NrDecMDTColumn] = value;
-                }
-            }
-            
-            public decimal Kwota {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableMDTDecyzje.KwotaColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.KwotaColumn] = value;
-                }
-            }
-            
-            public decimal Odsetki {
-                get {
-                    try {
-                        return ((decimal)(this[this.tableMDTDecyzje.OdsetkiColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableMDTDecyzje.OdsetkiColumn] = value;
-                }
+            public void SetLpNull() {
+                this[this.tableMDTDecyzje.LpColumn] = System.Convert.DBNull;
             }
             
             public bool IsDluznikNull() {
@@ -1476,12 +584,12 @@ namespace Infra.Mandaty.Decyzje {
                 this[this.tableMDTDecyzje.NrDecColumn] = System.Convert.DBNull;
             }
             
-            public bool IsNrPorzNull() {
-                return this.IsNull(this.tableMDTDecyzje.NrPorzColumn);
+            public bool IsNrDecMDTNull() {
+                return this.IsNull(this.tableMDTDecyzje.NrDecMDTColumn);
             }
             
-            public void SetNrPorzNull() {
-                this[this.tableMDTDecyzje.NrPorzColumn] = System.Convert.DBNull;
+            public void SetNrDecMDTNull() {
+                this[this.tableMDTDecyzje.NrDecMDTColumn] = System.Convert.DBNull;
             }
             
             public bool IsDataWystawieniaNull() {
@@ -1492,294 +600,6 @@ namespace Infra.Mandaty.Decyzje {
                 this[this.tableMDTDecyzje.DataWystawieniaColumn] = System.Convert.DBNull;
             }
             
-            public bool IsDataWprowadzeniaNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataWprowadzeniaColumn);
-            }
-            
-            public void SetDataWprowadzeniaNull() {
-                this[this.tableMDTDecyzje.DataWprowadzeniaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataOtrzymaniaNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataOtrzymaniaColumn);
-            }
-            
-            public void SetDataOtrzymaniaNull() {
-                this[this.tableMDTDecyzje.DataOtrzymaniaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsTerminPlatnosciNull() {
-                return this.IsNull(this.tableMDTDecyzje.TerminPlatnosciColumn);
-            }
-            
-            public void SetTerminPlatnosciNull() {
-                this[this.tableMDTDecyzje.TerminPlatnosciColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsKwotaDecyzjiNull() {
-                return this.IsNull(this.tableMDTDecyzje.KwotaDecyzjiColumn);
-            }
-            
-            public void SetKwotaDecyzjiNull() {
-                this[this.tableMDTDecyzje.KwotaDecyzjiColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNrParyNull() {
-                return this.IsNull(this.tableMDTDecyzje.NrParyColumn);
-            }
-            
-            public void SetNrParyNull() {
-                this[this.tableMDTDecyzje.NrParyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNrKontaNull() {
-                return this.IsNull(this.tableMDTDecyzje.NrKontaColumn);
-            }
-            
-            public void SetNrKontaNull() {
-                this[this.tableMDTDecyzje.NrKontaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWskGITDNull() {
-                return this.IsNull(this.tableMDTDecyzje.WskGITDColumn);
-            }
-            
-            public void SetWskGITDNull() {
-                this[this.tableMDTDecyzje.WskGITDColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataWplGITDNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataWplGITDColumn);
-            }
-            
-            public void SetDataWplGITDNull() {
-                this[this.tableMDTDecyzje.DataWplGITDColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataRozstGITDNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataRozstGITDColumn);
-            }
-            
-            public void SetDataRozstGITDNull() {
-                this[this.tableMDTDecyzje.DataRozstGITDColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataGITDNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataGITDColumn);
-            }
-            
-            public void SetDataGITDNull() {
-                this[this.tableMDTDecyzje.DataGITDColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataOtrzGITDNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataOtrzGITDColumn);
-            }
-            
-            public void SetDataOtrzGITDNull() {
-                this[this.tableMDTDecyzje.DataOtrzGITDColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWynikGITDNull() {
-                return this.IsNull(this.tableMDTDecyzje.WynikGITDColumn);
-            }
-            
-            public void SetWynikGITDNull() {
-                this[this.tableMDTDecyzje.WynikGITDColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNrDecGITDNull() {
-                return this.IsNull(this.tableMDTDecyzje.NrDecGITDColumn);
-            }
-            
-            public void SetNrDecGITDNull() {
-                this[this.tableMDTDecyzje.NrDecGITDColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsKwotaGITDNull() {
-                return this.IsNull(this.tableMDTDecyzje.KwotaGITDColumn);
-            }
-            
-            public void SetKwotaGITDNull() {
-                this[this.tableMDTDecyzje.KwotaGITDColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWskSadNull() {
-                return this.IsNull(this.tableMDTDecyzje.WskSadColumn);
-            }
-            
-            public void SetWskSadNull() {
-                this[this.tableMDTDecyzje.WskSadColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataRozstSadNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataRozstSadColumn);
-            }
-            
-            public void SetDataRozstSadNull() {
-                this[this.tableMDTDecyzje.DataRozstSadColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataSadNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataSadColumn);
-            }
-            
-            public void SetDataSadNull() {
-                this[this.tableMDTDecyzje.DataSadColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWynikSadNull() {
-                return this.IsNull(this.tableMDTDecyzje.WynikSadColumn);
-            }
-            
-            public void SetWynikSadNull() {
-                this[this.tableMDTDecyzje.WynikSadColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsKwotaSadNull() {
-                return this.IsNull(this.tableMDTDecyzje.KwotaSadColumn);
-            }
-            
-            public void SetKwotaSadNull() {
-                this[this.tableMDTDecyzje.KwotaSadColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWskWstrzymajNull() {
-                return this.IsNull(this.tableMDTDecyzje.WskWstrzymajColumn);
-            }
-            
-            public void SetWskWstrzymajNull() {
-                this[this.tableMDTDecyzje.WskWstrzymajColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWskRatyNull() {
-                return this.IsNull(this.tableMDTDecyzje.WskRatyColumn);
-            }
-            
-            public void SetWskRatyNull() {
-                this[this.tableMDTDecyzje.WskRatyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataWplywuRatyNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataWplywuRatyColumn);
-            }
-            
-            public void SetDataWplywuRatyNull() {
-                this[this.tableMDTDecyzje.DataWplywuRatyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataRozstRatyNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataRozstRatyColumn);
-            }
-            
-            public void SetDataRozstRatyNull() {
-                this[this.tableMDTDecyzje.DataRozstRatyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWynikRatyNull() {
-                return this.IsNull(this.tableMDTDecyzje.WynikRatyColumn);
-            }
-            
-            public void SetWynikRatyNull() {
-                this[this.tableMDTDecyzje.WynikRatyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsKwotaRatyNull() {
-                return this.IsNull(this.tableMDTDecyzje.KwotaRatyColumn);
-            }
-            
-            public void SetKwotaRatyNull() {
-                this[this.tableMDTDecyzje.KwotaRatyColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWskTytulNull() {
-                return this.IsNull(this.tableMDTDecyzje.WskTytulColumn);
-            }
-            
-            public void SetWskTytulNull() {
-                this[this.tableMDTDecyzje.WskTytulColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsKwotaTytulNull() {
-                return this.IsNull(this.tableMDTDecyzje.KwotaTytulColumn);
-            }
-            
-            public void SetKwotaTytulNull() {
-                this[this.tableMDTDecyzje.KwotaTytulColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataTytulNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataTytulColumn);
-            }
-            
-            public void SetDataTytulNull() {
-                this[this.tableMDTDecyzje.DataTytulColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNrTytNull() {
-                return this.IsNull(this.tableMDTDecyzje.NrTytColumn);
-            }
-            
-            public void SetNrTytNull() {
-                this[this.tableMDTDecyzje.NrTytColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsUwagiNull() {
-                return this.IsNull(this.tableMDTDecyzje.UwagiColumn);
-            }
-            
-            public void SetUwagiNull() {
-                this[this.tableMDTDecyzje.UwagiColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsWskOdsetkiNull() {
-                return this.IsNull(this.tableMDTDecyzje.WskOdsetkiColumn);
-            }
-            
-            public void SetWskOdsetkiNull() {
-                this[this.tableMDTDecyzje.WskOdsetkiColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataUmorzeniaNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataUmorzeniaColumn);
-            }
-            
-            public void SetDataUmorzeniaNull() {
-                this[this.tableMDTDecyzje.DataUmorzeniaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataSkutCzynNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataSkutCzynColumn);
-            }
-            
-            public void SetDataSkutCzynNull() {
-                this[this.tableMDTDecyzje.DataSkutCzynColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsOperNull() {
-                return this.IsNull(this.tableMDTDecyzje.OperColumn);
-            }
-            
-            public void SetOperNull() {
-                this[this.tableMDTDecyzje.OperColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataCzasNull() {
-                return this.IsNull(this.tableMDTDecyzje.DataCzasColumn);
-            }
-            
-            public void SetDataCzasNull() {
-                this[this.tableMDTDecyzje.DataCzasColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNrDecMDTNull() {
-                return this.IsNull(this.tableMDTDecyzje.NrDecMDTColumn);
-            }
-            
-            public void SetNrDecMDTNull() {
-                this[this.tableMDTDecyzje.NrDecMDTColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsKwotaNull() {
                 return this.IsNull(this.tableMDTDecyzje.KwotaColumn);
             }
@@ -1788,12 +608,28 @@ namespace Infra.Mandaty.Decyzje {
                 this[this.tableMDTDecyzje.KwotaColumn] = System.Convert.DBNull;
             }
             
+            public bool IsUpomNull() {
+                return this.IsNull(this.tableMDTDecyzje.UpomColumn);
+            }
+            
+            public void SetUpomNull() {
+                this[this.tableMDTDecyzje.UpomColumn] = System.Convert.DBNull;
+            }
+            
             public bool IsOdsetkiNull() {
                 return this.IsNull(this.tableMDTDecyzje.OdsetkiColumn);
             }
             
             public void SetOdsetkiNull() {
                 this[this.tableMDTDecyzje.OdsetkiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWskOdsetkiNull() {
+                return this.IsNull(this.tableMDTDecyzje.WskOdsetkiColumn);
+            }
+            
+            public void SetWskOdsetkiNull() {
+                this[this.tableMDTDecyzje.WskOdsetkiColumn] = System.Convert.DBNull;
             }
         }
         

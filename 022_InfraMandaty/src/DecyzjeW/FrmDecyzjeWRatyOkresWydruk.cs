@@ -58,13 +58,12 @@ namespace Infra.Mandaty.DecyzjeW
         #region Przygotowanie do wydruku
 
         /// <summary>
-        /// Uses the appeal report's dataset type and loads it through MDTDecyzje, not through
-        /// DebtDecisionRecord like the other period prints.
+        /// Uses the appeal report's dataset type; the weighing decisions come from DebtDecisionRecord.
         /// </summary>
         public void PokazWydruk(IWin32Window oknoRodzica, DateTime dataOd, DateTime dataDo)
         {
             DSFrmDecyzjeWOdwOkresWydruk ds = new DSFrmDecyzjeWOdwOkresWydruk();
-            MDTDecyzje.DajWszystkoFrmMDTDecyzjeRatyOkresWydruk(ds, dataOd, dataDo);
+            DebtDecisionRecord.DajWszystkoFrmMDTDecyzjeRatyOkresWydruk(ds, dataOd, dataDo);
 
             // sprawdzenie czy istnieja dane do przyygotowania wydruku
             if (ds.MDTDecyzjeW.Rows.Count == 0)

@@ -4,6 +4,7 @@ using Infra.Bezpieczenstwo;
 using Infra.Bazy;
 using Infra.Formy;
 using Infra.GarmeTor;
+using Infra.FrameworkExtensions.StringExtensions;
 
 namespace Infra.Mandaty.TransferDanych
 {

@@ -5,20 +5,23 @@ using Infra.NFK.FormularzePodatkowe.Katalog;
 namespace Infra.NFK.FormularzePodatkowe.EPodatnik
 {
     /// <summary>
-    /// Klient usługi e-Podatnik (wysyłka formularzy, np. tytułów e-TW1, i okno edycji wysłanego dokumentu).
-    /// Usługa jest serwerem zewnętrznym, którego tu nie ma i którego protokołu żaden plik nie opisuje:
-    /// oba wywołania kończą się wyjątkiem, który wywołujący pokazują użytkownikowi.
+    /// Klient programu e-Podatnik (wysyłka formularzy, np. tytułów e-TW1, i okno edycji przekazanego dokumentu).
+    /// e-Podatnik jest programem zewnętrznym; tu zastępuje go stubs/EPodatnik (rejestr dokumentów w katalogu).
     /// </summary>
     public class CntrlEPodatnik
     {
+        /// <summary>Przekazuje zbudowany formularz do e-Podatnika; zwraca numer, pod którym go przyjął.</summary>
         public int? PrzekazFormularzDoEPodatnikaOtworzOknoGlowne(WynikKonstrukcjiFormularza formularz, IWin32Window owner)
         {
-            throw new InvalidOperationException("Brak połączenia z e-Podatnikiem: formularz " + formularz.Nazwa + " nie został przekazany.");
+            if (!formularz.CzyUtworzono || formularz.FormularzXML == null)
+                throw new InvalidOperationException("Formularz " + formularz.Nazwa + " nie został utworzony.");
+            return global::EPodatnik.Rejestr.Przyjmij(formularz.FormularzXML);
         }
 
+        /// <summary>Otwiera w e-Podatniku okno edycji dokumentu danego rodzaju o danym numerze.</summary>
         public void PokazOknoEdycjiDokumentu(string rodzaj, int idDokumentu, IWin32Window owner)
         {
-            throw new InvalidOperationException("Brak połączenia z e-Podatnikiem: nie można otworzyć dokumentu " + rodzaj + " " + idDokumentu + ".");
+            global::EPodatnik.Rejestr.Edytuj(rodzaj, idDokumentu, owner);
         }
     }
 }
