@@ -753,3 +753,53 @@ BEGIN
     RETURN ((select CASE WHEN fkd.WskRaty=1 AND fkd.KwotaRaty IS NOT NULL THEN fkd.KwotaRaty WHEN fkd.WskSad=1 AND fkd.KwotaSad IS NOT NULL THEN fkd.KwotaSad WHEN fkd.WskGITD=1 AND fkd.KwotaGITD IS NOT NULL THEN fkd.KwotaGITD ELSE fkd.KwotaDecyzji END from MDTDecyzjeW fkd where fkd.NrDec=@NrDec))
 END
 GO
+
+-- Na dzień: wpłacono do dnia (wpłaty i prowizje z datą do @NaDzien), jak MDTDecZaplaconoNaDzienWITD, które tworzy
+-- MDTDluznicyWITD; aktualna kwota na dzień: zmiana z odwołania, sądu lub rat liczy się, gdy jej rozstrzygnięcie
+-- (DataRozstGITD, DataRozstSad, DataRozstRaty) jest nie późniejsze niż @NaDzien. Wołają je wykazy i wydruki
+-- niezapłaconych decyzji trzech rodzajów (MDTDecyzje, DebtDecisionRecord, MDTDecyzjeWITD) i sumy wpłat na dzień.
+CREATE FUNCTION dbo.MDTDecZaplaconoNaDzien (@NrDec varchar(128), @NaDzien datetime)
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select COALESCE((select sum(fnws.Naleznosc) from MDTWplatySzczegoly fnws, MDTWplaty fnwp where fnws.NrDec=fnd.NrDec and fnws.RodzWplaty in ('G', 'R', 'U', '1', '3') and fnwp.NrDec=fnws.NrDec and fnwp.NrKol=fnws.NrWplaty and fnwp.Data<=@NaDzien), 0) + COALESCE((select sum(fnw.ProwizjaBankowa) from MDTWplaty fnw where fnw.NrDec=fnd.NrDec and fnw.Data<=@NaDzien), 0) from MDTDecyzje fnd where fnd.NrDec=@NrDec))
+END
+GO
+
+CREATE FUNCTION dbo.MDTDecAktualnaKwotaNaDzien (@NrDec varchar(128), @NaDzien datetime)
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select CASE WHEN fad.WskRaty=1 AND fad.KwotaRaty IS NOT NULL AND fad.DataRozstRaty<=@NaDzien THEN fad.KwotaRaty WHEN fad.WskSad=1 AND fad.KwotaSad IS NOT NULL AND fad.DataRozstSad<=@NaDzien THEN fad.KwotaSad WHEN fad.WskGITD=1 AND fad.KwotaGITD IS NOT NULL AND fad.DataRozstGITD<=@NaDzien THEN fad.KwotaGITD ELSE fad.KwotaDecyzji END from MDTDecyzje fad where fad.NrDec=@NrDec))
+END
+GO
+CREATE FUNCTION dbo.MDTDecZaplaconoNaDzienW (@NrDec varchar(128), @NaDzien datetime)
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select COALESCE((select sum(fnws.Naleznosc) from MDTWplatySzczegolyW fnws, MDTWplatyW fnwp where fnws.NrDec=fnd.NrDec and fnws.RodzWplaty in ('G', 'R', 'U', '1', '3') and fnwp.NrDec=fnws.NrDec and fnwp.NrKol=fnws.NrWplaty and fnwp.Data<=@NaDzien), 0) + COALESCE((select sum(fnw.ProwizjaBankowa) from MDTWplatyW fnw where fnw.NrDec=fnd.NrDec and fnw.Data<=@NaDzien), 0) from MDTDecyzjeW fnd where fnd.NrDec=@NrDec))
+END
+GO
+
+CREATE FUNCTION dbo.MDTDecAktualnaKwotaNaDzienW (@NrDec varchar(128), @NaDzien datetime)
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select CASE WHEN fad.WskRaty=1 AND fad.KwotaRaty IS NOT NULL AND fad.DataRozstRaty<=@NaDzien THEN fad.KwotaRaty WHEN fad.WskSad=1 AND fad.KwotaSad IS NOT NULL AND fad.DataRozstSad<=@NaDzien THEN fad.KwotaSad WHEN fad.WskGITD=1 AND fad.KwotaGITD IS NOT NULL AND fad.DataRozstGITD<=@NaDzien THEN fad.KwotaGITD ELSE fad.KwotaDecyzji END from MDTDecyzjeW fad where fad.NrDec=@NrDec))
+END
+GO
+CREATE FUNCTION dbo.MDTDecZaplaconoNaDzienWITD (@NrDec varchar(128), @NaDzien datetime)
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select COALESCE((select sum(fnws.Naleznosc) from MDTWplatySzczegolyWITD fnws, MDTWplatyWITD fnwp where fnws.NrDec=fnd.NrDec and fnws.RodzWplaty in ('G', 'R', 'U', '1', '3') and fnwp.NrDec=fnws.NrDec and fnwp.NrKol=fnws.NrWplaty and fnwp.Data<=@NaDzien), 0) + COALESCE((select sum(fnw.ProwizjaBankowa) from MDTWplatyWITD fnw where fnw.NrDec=fnd.NrDec and fnw.Data<=@NaDzien), 0) from MDTDecyzjeWITD fnd where fnd.NrDec=@NrDec))
+END
+GO
+
+CREATE FUNCTION dbo.MDTDecAktualnaKwotaNaDzienWITD (@NrDec varchar(128), @NaDzien datetime)
+RETURNS decimal(10,2)
+AS
+BEGIN
+    RETURN ((select CASE WHEN fad.WskRaty=1 AND fad.KwotaRaty IS NOT NULL AND fad.DataRozstRaty<=@NaDzien THEN fad.KwotaRaty WHEN fad.WskSad=1 AND fad.KwotaSad IS NOT NULL AND fad.DataRozstSad<=@NaDzien THEN fad.KwotaSad WHEN fad.WskGITD=1 AND fad.KwotaGITD IS NOT NULL AND fad.DataRozstGITD<=@NaDzien THEN fad.KwotaGITD ELSE fad.KwotaDecyzji END from MDTDecyzjeWITD fad where fad.NrDec=@NrDec))
+END
+GO
