@@ -1,6 +1,6 @@
 using System;
 using Infra.GarmeTor;
-using Infra.KP.Kadry.KPZATR.CtrlKPZATR_LIMITYABS;
+using static Infra.KP.Kadry.KPZATR.CtrlKPZATR_LIMITYABS;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKP;
 using Infra.KP;
@@ -9,6 +9,7 @@ using Infra.Standardy;
 
 namespace Infra.KP.Ogolne
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 	public partial class WARPOCZ_GRUMROKSLSKPL : System.Windows.Forms.Form
 	{
 		/// <summary>

@@ -13,23 +13,18 @@ using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.KP.Kadry.KPEKP.Model;
 using Infra.KP.Kadry.KPEKP_ABSENC.Model;
 using Infra.KP.Kadry.KPZATR;
-using Infra.KP.Pisma;
 using Infra.Obliczenia;
 using Infra.Standardy;
 using Infra.Testy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.GarmeTor.XSpecyfikaFormy;
-using KPEKPOkresowe.Wymiary.KPAbsencjeDNI;
-using KPEKPOkresowe.Wymiary.KPAbsencjeMIE;
-using NFK.Czas;
 using Narzedzia;
-using Narzedzia.OknoEdycyjne;
 using XOkresy;
 
 namespace Infra.KP.Kadry.KPEKP
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     /// <summary>
     /// Form controller for registering one employee's absences; works on the shared KPEKP data set
     /// owned by the CtrlKPEKP passed in.
@@ -590,8 +585,8 @@ namespace Infra.KP.Kadry.KPEKP
 
         #region Obsluga raportów - wydruków
 
-        public KPEKP_Absencje_Druk KP_EKP_Absencje_DrukDajDane(String sySlow, Int32 nrEwid, DateTime pDataOd, DateTime pDataDo
-                                                                    , KPEKP_Absencje_Druk ds)
+        public global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk KP_EKP_Absencje_DrukDajDane(String sySlow, Int32 nrEwid, DateTime pDataOd, DateTime pDataDo
+                                                                    , global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk ds)
         {
             // Fills ds in place with the absences of the period, then adds company data for the
             // active firm period; the same ds object is returned.

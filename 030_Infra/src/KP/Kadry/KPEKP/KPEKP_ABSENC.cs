@@ -22,6 +22,7 @@ using Infra.GarmeTor.XKPSlowniki;
 
 namespace Infra.KP.Kadry.KPEKP
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     /// <summary>
     /// Okno rejestrowania absencji.
     /// </summary>

@@ -21,6 +21,7 @@ using Infra.Obliczenia;
 using Infra.Testy;
 namespace Infra.KP.Kadry.KPEKP
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     public partial class KPEKP_ABSENC_DopiszA : Form
     {
         private string obiektedycji_Nazwa = "ABSENCJA"; //komunikat dla uzytkownika w przypadku niewczytania obiektu edytowanego

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.KP;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.Konfig;
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.KP.Kadry.KPEKP_ABSENC.Model;
 using Infra.Obliczenia;
@@ -164,14 +163,14 @@ namespace Infra.KP.Kadry.KPEKP
                 }
             }
 
-            KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataCywilnoprawneDataTable tCywilnoprawne;
-            tCywilnoprawne = new KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataCywilnoprawneDataTable();
+            global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataCywilnoprawneDataTable tCywilnoprawne;
+            tCywilnoprawne = new global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataCywilnoprawneDataTable();
             // Rows that reach outside the chosen range are clipped to it, both dates and start/end
             // times. Working days and hours are then recomputed for the clipped span only.
             // Example: an absence from 20 Dec to 10 Jan, printed for the range ending 31 Dec, is
             // counted from 20 Dec to 31 Dec. Rows fully inside the range keep the values from the
             // fetch.
-            foreach (KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataCywilnoprawneRow rowCyw in ds.DrukDataCywilnoprawne.Rows)
+            foreach (global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataCywilnoprawneRow rowCyw in ds.DrukDataCywilnoprawne.Rows)
             {
 
                 if (rowCyw.DataOd < parDataOd || rowCyw.DataDo > parDataDo)
@@ -202,10 +201,10 @@ namespace Infra.KP.Kadry.KPEKP
             }
 
             #region Dodatkowe
-            KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataDodatkoweDataTable tDodatkowe;
-            tDodatkowe = new KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataDodatkoweDataTable();
+            global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataDodatkoweDataTable tDodatkowe;
+            tDodatkowe = new global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataDodatkoweDataTable();
             // Same clipping and filtering as for the civil-law rows.
-            foreach (KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataDodatkoweRow rowDoda in ds.DrukDataDodatkowe.Rows)
+            foreach (global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataDodatkoweRow rowDoda in ds.DrukDataDodatkowe.Rows)
             {
 
                 if (rowDoda.DataOd < parDataOd || rowDoda.DataDo > parDataDo)
@@ -236,10 +235,10 @@ namespace Infra.KP.Kadry.KPEKP
             #endregion
 
             #region Podstawowe
-            KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataPodstawoweDataTable tPodstawowe;
-            tPodstawowe = new KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataPodstawoweDataTable();
+            global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataPodstawoweDataTable tPodstawowe;
+            tPodstawowe = new global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataPodstawoweDataTable();
             // Same clipping and filtering as for the civil-law rows.
-            foreach (KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataPodstawoweRow rowPod in ds.DrukDataPodstawowe.Rows)
+            foreach (global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.DrukDataPodstawoweRow rowPod in ds.DrukDataPodstawowe.Rows)
             {
                 if (rowPod.DataOd < parDataOd || rowPod.DataDo > parDataDo)
                 {
@@ -295,12 +294,12 @@ namespace Infra.KP.Kadry.KPEKP
             #region Limity
             // tPN and tDN are never filled. They only give the header subreports a recordset to
             // bind to.
-            KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tPN = new KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
-            KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tPO = new KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
-            KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tPW = new KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
-            KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tDN = new KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
-            KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tDO = new KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
-            KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tDW = new KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
+            global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tPN = new global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
+            global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tPO = new global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
+            global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tPW = new global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
+            global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tDN = new global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
+            global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tDO = new global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
+            global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable tDW = new global::Infra.KP.Kadry.KPEKP_ABSENC.Model.KPEKP_Absencje_Druk.LimityDataTable();
             CntrlAbsencje a = new CntrlAbsencje(upr);
             
             // Each limit lookup is wrapped in try/catch. A code whose limit state cannot be read

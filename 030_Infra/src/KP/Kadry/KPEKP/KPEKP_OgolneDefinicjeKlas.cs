@@ -15,8 +15,6 @@ using Infra.GarmeTor.XKP.Kalendarze;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Wydruki;
 using System.Linq.Expressions;
-using Infra.KP.Dziedzinowa.Absencje;
-using Infra.GarmeTor.XKP.XSlowniki;
 using Infra.Formy;
 
 using System.Data;
@@ -66,7 +64,7 @@ namespace Infra.KP.Kadry.KPEKP
 		public string LimitGodzinMessage	= "";
 		public string LimitDniZadanieMessage = "";
 
-		public Infra.GarmeTor.XKP.StrukturyDanychKP.DniGodzRobocze DniGodzRoboczeOkresu;
+		public Infra.KP.Dziedzinowa.DniGodzRobocze DniGodzRoboczeOkresu;
 	}
 
 	public class CtrlKPEKP :

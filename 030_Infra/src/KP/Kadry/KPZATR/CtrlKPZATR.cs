@@ -11,7 +11,6 @@ using Infra.KP.Dziedzinowa;
 using Infra;
 using Infra.Formy;
 using Infra.Bezpieczenstwo;
-using Infra.KP.Narzedzia;
 using Infra.GarmeTor;
 using Infra.GarmeTor.DaneFirmy;
 using Infra.KP.Kadry.KPZATR;
@@ -19,6 +18,7 @@ using Infra.KP.Kadry.KPEKP;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     public class CtrlKPZATR : CtrlKontekstowaXKOPAbstract<IObslugaWywolaniaInfraMenu>, ICtrlKontekstowaXKOP
     {
         protected IWyborOsobKontekst wyborosobKontekst;

@@ -22,6 +22,7 @@ using Infra.Formy;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     [InitDb]
     public class CtrlKPZATR_LIMITYABS : CtrlOknoWybranaOsobaXKOP
     {

@@ -8,19 +8,17 @@ using Infra.Formy;
 using Infra.KP.Bazowe;
 using Infra.KP.Kadry.KPPLA;
 using Infra.KP.Statystyki.Dziedzinowa;
-using Infra.KP.Statystyki.Okiennicowe;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.Okiennicowe;
 
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.GarmeTor.Exceptions;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     [InitDb]
     public class CtrlKPZATR_UP : CtrlOknoWybranaOsobaXKOP, ICtrlOknoWybranaUmowaXKOP, ICtrlOknoWybranaOsobaXKOP
     {

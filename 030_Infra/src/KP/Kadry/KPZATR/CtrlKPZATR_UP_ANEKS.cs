@@ -14,7 +14,6 @@ using Infra.GarmeTor.Wspolne;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Pomocnicze;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using KomunikatyKP;
 
 namespace Infra.KP.Kadry.KPZATR
 {

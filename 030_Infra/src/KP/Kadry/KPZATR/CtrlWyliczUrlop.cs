@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using Infra.Bezpieczenstwo;
-using Doks.Logika;
 using DokI = Infra.Doks.Interfejsy;
 using DokS = Infra.Doks.Standardy;
 using DokD = Infra.Doks.EksportImport;

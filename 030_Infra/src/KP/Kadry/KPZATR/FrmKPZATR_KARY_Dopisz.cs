@@ -7,10 +7,7 @@ using Infra.Standardy.LogikaFormularza;
 using Infra.Sql;
 using Infra.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.Slowniki.KPSlRozne.Dziedzinowa;
 using Infra.KP.Slowniki.KPSlRozne.Logika;
-using Infra.KP.Ustawienia.KPUstCecheUmow.Dziedzinowa;
-using Infra.KP.Ustawienia.KPUstCecheUmow.Logika;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 

@@ -13,6 +13,7 @@ using Infra.KP.Wspolne.Model;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     /// <summary>
     /// Okno z kursami BHP
     /// </summary>

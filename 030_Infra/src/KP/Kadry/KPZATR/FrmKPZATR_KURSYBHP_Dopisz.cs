@@ -5,6 +5,7 @@ using XKP = Infra.GarmeTor.XKP;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using Bezpieczenstwo = global::Infra.Bezpieczenstwo;
     public partial class FrmKPZATR_KURSYBHP_Dopisz : Form
     {
         public FrmKPZATR_KURSYBHP_Dopisz()

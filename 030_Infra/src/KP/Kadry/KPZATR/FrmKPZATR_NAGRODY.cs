@@ -7,12 +7,12 @@ using Infra.KP.Dziedzinowa;
 using Infra.Standardy;
 using Infra.Testy;
 using Infra.GarmeTor.XKP;
-using Infra.KP.Komponent.Logika;
 using Infra.Formy;
 using Infra.KP.Wspolne.Model;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     public partial class FrmKPZATR_NAGRODY : Infra.GarmeTor.XKP.OknoWybranaOsobaXKOP
     {
         private CtrlKPZATR_NAGRODY cntrlNagrody;

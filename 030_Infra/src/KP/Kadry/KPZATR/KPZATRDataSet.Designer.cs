@@ -427,6 +427,7 @@ namespace Infra.KP.Kadry.KPZATR {
                         this.tableXKOP.NrEwidColumn}, new System.Data.DataColumn[] {
                         this.tableKPKOPKary.NrEwidColumn}, false);
             this.Relations.Add(this.relationXKOP_KPKOPKary);
+            this.InitExpressions();
         }
         
         private bool ShouldSerializeXKOP() {
@@ -473,6 +474,15 @@ namespace Infra.KP.Kadry.KPZATR {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
             }
+        }
+        
+        private void InitExpressions() {
+            this.tableKPKOPBadania.ExprKodBadaniaINazwaColumn.Expression = "IsNull(KodBadania,\'\') + \' \' + IsNull(KPSlRozneNazwaKodBadania,\'\')";
+            this.tableKPKOPBadania.ExprKodNastBadINazwaColumn.Expression = "IsNull(KodNastBad,\'\') + \' \' + IsNull(KPSlRozneNazwaKodNastBad,\'\')";
+            this.tableKPKOPKursBHP.ExprKodINazwaKursuColumn.Expression = "IsNull(KodKursu,\'\') + \' \' + IsNull(KPSlRozneNazwaKodKursu,\'\')";
+            this.tableKPKOPKursBHP.ExprKodINazwaNastKursuColumn.Expression = "IsNull(KodNastKursu,\'\') + \' \' + IsNull(KPSlRozneNazwaKodNastKursu,\'\')";
+            this.tableKPKOPNagrody.ExprKodINazwaNagrodyColumn.Expression = "IsNull(KodNagrody,\'\') + \' \' + IsNull(KPSlRozneNazwaKodNagrody,\'\')";
+            this.tableKPKOPKary.ExprKodINazwaKaryColumn.Expression = "IsNull(KodKary,\'\') + \' \' + IsNull(KPSlRozneNazwaKodKary,\'\')";
         }
         
         public delegate void XKOPRowChangeEventHandler(object sender, XKOPRowChangeEvent e);
@@ -5102,6 +5112,10 @@ namespace Infra.KP.Kadry.KPZATR {
             
             private System.Data.DataColumn columnKPSlRozneOpisKodNastBad;
             
+            private System.Data.DataColumn columnExprKodBadaniaINazwa;
+            
+            private System.Data.DataColumn columnExprKodNastBadINazwa;
+            
             internal KPKOPBadaniaDataTable() {
                 this.TableName = "KPKOPBadania";
                 this.InitClass();
@@ -5219,6 +5233,18 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public System.Data.DataColumn ExprKodBadaniaINazwaColumn {
+                get {
+                    return this.columnExprKodBadaniaINazwa;
+                }
+            }
+            
+            public System.Data.DataColumn ExprKodNastBadINazwaColumn {
+                get {
+                    return this.columnExprKodNastBadINazwa;
+                }
+            }
+            
             public KPKOPBadaniaRow this[int index] {
                 get {
                     return ((KPKOPBadaniaRow)(this.Rows[index]));
@@ -5237,7 +5263,23 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Rows.Add(row);
             }
             
-            public KPKOPBadaniaRow AddKPKOPBadaniaRow(XKOPRow parentXKOPRowByXKOP_KPKOPBadania, string TypUmowy, string NrUmowy, System.DateTime DataBadania, string KodBadania, string WynikBadania, System.DateTime DataNastBad, string KodNastBad, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodBadania, string KPSlRozneOpisKodBadania, string KPSlRozneNazwaKodNastBad, string KPSlRozneOpisKodNastBad) {
+            public KPKOPBadaniaRow AddKPKOPBadaniaRow(
+                        XKOPRow parentXKOPRowByXKOP_KPKOPBadania, 
+                        string TypUmowy, 
+                        string NrUmowy, 
+                        System.DateTime DataBadania, 
+                        string KodBadania, 
+                        string WynikBadania, 
+                        System.DateTime DataNastBad, 
+                        string KodNastBad, 
+                        string Oper, 
+                        System.DateTime DataCzas, 
+                        string KPSlRozneNazwaKodBadania, 
+                        string KPSlRozneOpisKodBadania, 
+                        string KPSlRozneNazwaKodNastBad, 
+                        string KPSlRozneOpisKodNastBad, 
+                        string ExprKodBadaniaINazwa, 
+                        string ExprKodNastBadINazwa) {
                 KPKOPBadaniaRow rowKPKOPBadaniaRow = ((KPKOPBadaniaRow)(this.NewRow()));
                 rowKPKOPBadaniaRow.ItemArray = new object[] {
                         parentXKOPRowByXKOP_KPKOPBadania[1],
@@ -5253,7 +5295,9 @@ namespace Infra.KP.Kadry.KPZATR {
                         KPSlRozneNazwaKodBadania,
                         KPSlRozneOpisKodBadania,
                         KPSlRozneNazwaKodNastBad,
-                        KPSlRozneOpisKodNastBad};
+                        KPSlRozneOpisKodNastBad,
+                        ExprKodBadaniaINazwa,
+                        ExprKodNastBadINazwa};
                 this.Rows.Add(rowKPKOPBadaniaRow);
                 return rowKPKOPBadaniaRow;
             }
@@ -5292,6 +5336,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnKPSlRozneOpisKodBadania = this.Columns["KPSlRozneOpisKodBadania"];
                 this.columnKPSlRozneNazwaKodNastBad = this.Columns["KPSlRozneNazwaKodNastBad"];
                 this.columnKPSlRozneOpisKodNastBad = this.Columns["KPSlRozneOpisKodNastBad"];
+                this.columnExprKodBadaniaINazwa = this.Columns["ExprKodBadaniaINazwa"];
+                this.columnExprKodNastBadINazwa = this.Columns["ExprKodNastBadINazwa"];
             }
             
             private void InitClass() {
@@ -5323,6 +5369,10 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Columns.Add(this.columnKPSlRozneNazwaKodNastBad);
                 this.columnKPSlRozneOpisKodNastBad = new System.Data.DataColumn("KPSlRozneOpisKodNastBad", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKPSlRozneOpisKodNastBad);
+                this.columnExprKodBadaniaINazwa = new System.Data.DataColumn("ExprKodBadaniaINazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodBadaniaINazwa);
+                this.columnExprKodNastBadINazwa = new System.Data.DataColumn("ExprKodNastBadINazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodNastBadINazwa);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKOPBadaniaKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnTypUmowy,
@@ -5334,6 +5384,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnNrUmowy.AllowDBNull = false;
                 this.columnDataBadania.AllowDBNull = false;
                 this.columnKodBadania.AllowDBNull = false;
+                this.columnExprKodBadaniaINazwa.ReadOnly = true;
+                this.columnExprKodNastBadINazwa.ReadOnly = true;
             }
             
             public KPKOPBadaniaRow NewKPKOPBadaniaRow() {
@@ -5562,6 +5614,34 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public string ExprKodBadaniaINazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPBadania.ExprKodBadaniaINazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPBadania.ExprKodBadaniaINazwaColumn] = value;
+                }
+            }
+            
+            public string ExprKodNastBadINazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPBadania.ExprKodNastBadINazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPBadania.ExprKodNastBadINazwaColumn] = value;
+                }
+            }
+            
             public XKOPRow XKOPRow {
                 get {
                     return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKOPBadania"])));
@@ -5642,6 +5722,22 @@ namespace Infra.KP.Kadry.KPZATR {
             public void SetKPSlRozneOpisKodNastBadNull() {
                 this[this.tableKPKOPBadania.KPSlRozneOpisKodNastBadColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsExprKodBadaniaINazwaNull() {
+                return this.IsNull(this.tableKPKOPBadania.ExprKodBadaniaINazwaColumn);
+            }
+            
+            public void SetExprKodBadaniaINazwaNull() {
+                this[this.tableKPKOPBadania.ExprKodBadaniaINazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodNastBadINazwaNull() {
+                return this.IsNull(this.tableKPKOPBadania.ExprKodNastBadINazwaColumn);
+            }
+            
+            public void SetExprKodNastBadINazwaNull() {
+                this[this.tableKPKOPBadania.ExprKodNastBadINazwaColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -5702,6 +5798,10 @@ namespace Infra.KP.Kadry.KPZATR {
             private System.Data.DataColumn columnKPSlRozneNazwaKodNastKursu;
             
             private System.Data.DataColumn columnKPSlRozneOpisKodNastKursu;
+            
+            private System.Data.DataColumn columnExprKodINazwaKursu;
+            
+            private System.Data.DataColumn columnExprKodINazwaNastKursu;
             
             internal KPKOPKursBHPDataTable() {
                 this.TableName = "KPKOPKursBHP";
@@ -5826,6 +5926,18 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public System.Data.DataColumn ExprKodINazwaKursuColumn {
+                get {
+                    return this.columnExprKodINazwaKursu;
+                }
+            }
+            
+            public System.Data.DataColumn ExprKodINazwaNastKursuColumn {
+                get {
+                    return this.columnExprKodINazwaNastKursu;
+                }
+            }
+            
             public KPKOPKursBHPRow this[int index] {
                 get {
                     return ((KPKOPKursBHPRow)(this.Rows[index]));
@@ -5844,7 +5956,24 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Rows.Add(row);
             }
             
-            public KPKOPKursBHPRow AddKPKOPKursBHPRow(XKOPRow parentXKOPRowByXKOP_KPKOPKursBHP, string TypUmowy, string NrUmowy, System.DateTime DataKursu, string KodKursu, System.DateTime DataNastKursu, string KodNastKursu, string NrSwiadectwa, string NazwaPodmiotu, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodKursu, string KPSlRozneOpisKodKursu, string KPSlRozneNazwaKodNastKursu, string KPSlRozneOpisKodNastKursu) {
+            public KPKOPKursBHPRow AddKPKOPKursBHPRow(
+                        XKOPRow parentXKOPRowByXKOP_KPKOPKursBHP, 
+                        string TypUmowy, 
+                        string NrUmowy, 
+                        System.DateTime DataKursu, 
+                        string KodKursu, 
+                        System.DateTime DataNastKursu, 
+                        string KodNastKursu, 
+                        string NrSwiadectwa, 
+                        string NazwaPodmiotu, 
+                        string Oper, 
+                        System.DateTime DataCzas, 
+                        string KPSlRozneNazwaKodKursu, 
+                        string KPSlRozneOpisKodKursu, 
+                        string KPSlRozneNazwaKodNastKursu, 
+                        string KPSlRozneOpisKodNastKursu, 
+                        string ExprKodINazwaKursu, 
+                        string ExprKodINazwaNastKursu) {
                 KPKOPKursBHPRow rowKPKOPKursBHPRow = ((KPKOPKursBHPRow)(this.NewRow()));
                 rowKPKOPKursBHPRow.ItemArray = new object[] {
                         parentXKOPRowByXKOP_KPKOPKursBHP[1],
@@ -5861,7 +5990,9 @@ namespace Infra.KP.Kadry.KPZATR {
                         KPSlRozneNazwaKodKursu,
                         KPSlRozneOpisKodKursu,
                         KPSlRozneNazwaKodNastKursu,
-                        KPSlRozneOpisKodNastKursu};
+                        KPSlRozneOpisKodNastKursu,
+                        ExprKodINazwaKursu,
+                        ExprKodINazwaNastKursu};
                 this.Rows.Add(rowKPKOPKursBHPRow);
                 return rowKPKOPKursBHPRow;
             }
@@ -5901,6 +6032,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnKPSlRozneOpisKodKursu = this.Columns["KPSlRozneOpisKodKursu"];
                 this.columnKPSlRozneNazwaKodNastKursu = this.Columns["KPSlRozneNazwaKodNastKursu"];
                 this.columnKPSlRozneOpisKodNastKursu = this.Columns["KPSlRozneOpisKodNastKursu"];
+                this.columnExprKodINazwaKursu = this.Columns["ExprKodINazwaKursu"];
+                this.columnExprKodINazwaNastKursu = this.Columns["ExprKodINazwaNastKursu"];
             }
             
             private void InitClass() {
@@ -5934,6 +6067,10 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Columns.Add(this.columnKPSlRozneNazwaKodNastKursu);
                 this.columnKPSlRozneOpisKodNastKursu = new System.Data.DataColumn("KPSlRozneOpisKodNastKursu", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKPSlRozneOpisKodNastKursu);
+                this.columnExprKodINazwaKursu = new System.Data.DataColumn("ExprKodINazwaKursu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodINazwaKursu);
+                this.columnExprKodINazwaNastKursu = new System.Data.DataColumn("ExprKodINazwaNastKursu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodINazwaNastKursu);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKOPKursBHPKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnTypUmowy,
@@ -5945,6 +6082,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnNrUmowy.AllowDBNull = false;
                 this.columnDataKursu.AllowDBNull = false;
                 this.columnKodKursu.AllowDBNull = false;
+                this.columnExprKodINazwaKursu.ReadOnly = true;
+                this.columnExprKodINazwaNastKursu.ReadOnly = true;
             }
             
             public KPKOPKursBHPRow NewKPKOPKursBHPRow() {
@@ -6187,6 +6326,34 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public string ExprKodINazwaKursu {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPKursBHP.ExprKodINazwaKursuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPKursBHP.ExprKodINazwaKursuColumn] = value;
+                }
+            }
+            
+            public string ExprKodINazwaNastKursu {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPKursBHP.ExprKodINazwaNastKursuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPKursBHP.ExprKodINazwaNastKursuColumn] = value;
+                }
+            }
+            
             public XKOPRow XKOPRow {
                 get {
                     return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKOPKursBHP"])));
@@ -6275,6 +6442,22 @@ namespace Infra.KP.Kadry.KPZATR {
             public void SetKPSlRozneOpisKodNastKursuNull() {
                 this[this.tableKPKOPKursBHP.KPSlRozneOpisKodNastKursuColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsExprKodINazwaKursuNull() {
+                return this.IsNull(this.tableKPKOPKursBHP.ExprKodINazwaKursuColumn);
+            }
+            
+            public void SetExprKodINazwaKursuNull() {
+                this[this.tableKPKOPKursBHP.ExprKodINazwaKursuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodINazwaNastKursuNull() {
+                return this.IsNull(this.tableKPKOPKursBHP.ExprKodINazwaNastKursuColumn);
+            }
+            
+            public void SetExprKodINazwaNastKursuNull() {
+                this[this.tableKPKOPKursBHP.ExprKodINazwaNastKursuColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -6329,6 +6512,8 @@ namespace Infra.KP.Kadry.KPZATR {
             private System.Data.DataColumn columnKPSlRozneNazwaKodNagrody;
             
             private System.Data.DataColumn columnKPSlRozneOpisKodNagrody;
+            
+            private System.Data.DataColumn columnExprKodINazwaNagrody;
             
             internal KPKOPNagrodyDataTable() {
                 this.TableName = "KPKOPNagrody";
@@ -6435,6 +6620,12 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public System.Data.DataColumn ExprKodINazwaNagrodyColumn {
+                get {
+                    return this.columnExprKodINazwaNagrody;
+                }
+            }
+            
             public KPKOPNagrodyRow this[int index] {
                 get {
                     return ((KPKOPNagrodyRow)(this.Rows[index]));
@@ -6453,7 +6644,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Rows.Add(row);
             }
             
-            public KPKOPNagrodyRow AddKPKOPNagrodyRow(XKOPRow parentXKOPRowByXKOP_KPKOPNagrody, string TypUmowy, string NrUmowy, System.DateTime DataNagrody, string RodzajNagrody, string KodNagrody, decimal Kwota, string Uzasadnienie, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodNagrody, string KPSlRozneOpisKodNagrody) {
+            public KPKOPNagrodyRow AddKPKOPNagrodyRow(XKOPRow parentXKOPRowByXKOP_KPKOPNagrody, string TypUmowy, string NrUmowy, System.DateTime DataNagrody, string RodzajNagrody, string KodNagrody, decimal Kwota, string Uzasadnienie, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodNagrody, string KPSlRozneOpisKodNagrody, string ExprKodINazwaNagrody) {
                 KPKOPNagrodyRow rowKPKOPNagrodyRow = ((KPKOPNagrodyRow)(this.NewRow()));
                 rowKPKOPNagrodyRow.ItemArray = new object[] {
                         parentXKOPRowByXKOP_KPKOPNagrody[1],
@@ -6467,7 +6658,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         Oper,
                         DataCzas,
                         KPSlRozneNazwaKodNagrody,
-                        KPSlRozneOpisKodNagrody};
+                        KPSlRozneOpisKodNagrody,
+                        ExprKodINazwaNagrody};
                 this.Rows.Add(rowKPKOPNagrodyRow);
                 return rowKPKOPNagrodyRow;
             }
@@ -6504,6 +6696,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnKPSlRozneNazwaKodNagrody = this.Columns["KPSlRozneNazwaKodNagrody"];
                 this.columnKPSlRozneOpisKodNagrody = this.Columns["KPSlRozneOpisKodNagrody"];
+                this.columnExprKodINazwaNagrody = this.Columns["ExprKodINazwaNagrody"];
             }
             
             private void InitClass() {
@@ -6531,6 +6724,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Columns.Add(this.columnKPSlRozneNazwaKodNagrody);
                 this.columnKPSlRozneOpisKodNagrody = new System.Data.DataColumn("KPSlRozneOpisKodNagrody", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKPSlRozneOpisKodNagrody);
+                this.columnExprKodINazwaNagrody = new System.Data.DataColumn("ExprKodINazwaNagrody", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodINazwaNagrody);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKOPNagrodyKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnTypUmowy,
@@ -6542,6 +6737,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnNrUmowy.AllowDBNull = false;
                 this.columnDataNagrody.AllowDBNull = false;
                 this.columnKodNagrody.AllowDBNull = false;
+                this.columnExprKodINazwaNagrody.ReadOnly = true;
             }
             
             public KPKOPNagrodyRow NewKPKOPNagrodyRow() {
@@ -6742,6 +6938,20 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public string ExprKodINazwaNagrody {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPNagrody.ExprKodINazwaNagrodyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPNagrody.ExprKodINazwaNagrodyColumn] = value;
+                }
+            }
+            
             public XKOPRow XKOPRow {
                 get {
                     return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKOPNagrody"])));
@@ -6806,6 +7016,14 @@ namespace Infra.KP.Kadry.KPZATR {
             public void SetKPSlRozneOpisKodNagrodyNull() {
                 this[this.tableKPKOPNagrody.KPSlRozneOpisKodNagrodyColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsExprKodINazwaNagrodyNull() {
+                return this.IsNull(this.tableKPKOPNagrody.ExprKodINazwaNagrodyColumn);
+            }
+            
+            public void SetExprKodINazwaNagrodyNull() {
+                this[this.tableKPKOPNagrody.ExprKodINazwaNagrodyColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -6862,6 +7080,8 @@ namespace Infra.KP.Kadry.KPZATR {
             private System.Data.DataColumn columnKPSlRozneNazwaKodKary;
             
             private System.Data.DataColumn columnKPSlRozneOpisKodKary;
+            
+            private System.Data.DataColumn columnExprKodINazwaKary;
             
             internal KPKOPKaryDataTable() {
                 this.TableName = "KPKOPKary";
@@ -6974,6 +7194,12 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public System.Data.DataColumn ExprKodINazwaKaryColumn {
+                get {
+                    return this.columnExprKodINazwaKary;
+                }
+            }
+            
             public KPKOPKaryRow this[int index] {
                 get {
                     return ((KPKOPKaryRow)(this.Rows[index]));
@@ -6992,7 +7218,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Rows.Add(row);
             }
             
-            public KPKOPKaryRow AddKPKOPKaryRow(XKOPRow parentXKOPRowByXKOP_KPKOPKary, string TypUmowy, string NrUmowy, System.DateTime DataKary, string RodzajKary, string KodKary, decimal Kwota, string Uzasadnienie, System.DateTime DataPrzedawnienia, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodKary, string KPSlRozneOpisKodKary) {
+            public KPKOPKaryRow AddKPKOPKaryRow(XKOPRow parentXKOPRowByXKOP_KPKOPKary, string TypUmowy, string NrUmowy, System.DateTime DataKary, string RodzajKary, string KodKary, decimal Kwota, string Uzasadnienie, System.DateTime DataPrzedawnienia, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodKary, string KPSlRozneOpisKodKary, string ExprKodINazwaKary) {
                 KPKOPKaryRow rowKPKOPKaryRow = ((KPKOPKaryRow)(this.NewRow()));
                 rowKPKOPKaryRow.ItemArray = new object[] {
                         parentXKOPRowByXKOP_KPKOPKary[1],
@@ -7007,7 +7233,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         Oper,
                         DataCzas,
                         KPSlRozneNazwaKodKary,
-                        KPSlRozneOpisKodKary};
+                        KPSlRozneOpisKodKary,
+                        ExprKodINazwaKary};
                 this.Rows.Add(rowKPKOPKaryRow);
                 return rowKPKOPKaryRow;
             }
@@ -7044,6 +7271,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnKPSlRozneNazwaKodKary = this.Columns["KPSlRozneNazwaKodKary"];
                 this.columnKPSlRozneOpisKodKary = this.Columns["KPSlRozneOpisKodKary"];
+                this.columnExprKodINazwaKary = this.Columns["ExprKodINazwaKary"];
             }
             
             private void InitClass() {
@@ -7073,6 +7301,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Columns.Add(this.columnKPSlRozneNazwaKodKary);
                 this.columnKPSlRozneOpisKodKary = new System.Data.DataColumn("KPSlRozneOpisKodKary", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKPSlRozneOpisKodKary);
+                this.columnExprKodINazwaKary = new System.Data.DataColumn("ExprKodINazwaKary", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprKodINazwaKary);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKOPKaryKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnTypUmowy,
@@ -7082,6 +7312,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnTypUmowy.AllowDBNull = false;
                 this.columnNrUmowy.AllowDBNull = false;
                 this.columnDataKary.AllowDBNull = false;
+                this.columnExprKodINazwaKary.ReadOnly = true;
             }
             
             public KPKOPKaryRow NewKPKOPKaryRow() {
@@ -7301,6 +7532,20 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public string ExprKodINazwaKary {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPKary.ExprKodINazwaKaryColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPKary.ExprKodINazwaKaryColumn] = value;
+                }
+            }
+            
             public XKOPRow XKOPRow {
                 get {
                     return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKOPKary"])));
@@ -7380,6 +7625,14 @@ namespace Infra.KP.Kadry.KPZATR {
             
             public void SetKPSlRozneOpisKodKaryNull() {
                 this[this.tableKPKOPKary.KPSlRozneOpisKodKaryColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprKodINazwaKaryNull() {
+                return this.IsNull(this.tableKPKOPKary.ExprKodINazwaKaryColumn);
+            }
+            
+            public void SetExprKodINazwaKaryNull() {
+                this[this.tableKPKOPKary.ExprKodINazwaKaryColumn] = System.Convert.DBNull;
             }
         }
         

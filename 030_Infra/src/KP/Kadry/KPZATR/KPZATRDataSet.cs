@@ -49,6 +49,28 @@ namespace Infra.KP.Kadry.KPZATR
 
         public partial class XKOPDataTable
         {
+
+            /// <summary>Wpisuje dane osoby do jej wiersza (SySlow, NrEwid); osoby jeszcze nie ma, to ją dopisuje.</summary>
+            public void AktualizujRekord(Infra.GarmeTor.XKP.XKOP xkop)
+            {
+                XKOPRow row = FindBySySlowNrEwid(xkop.sySlow, xkop.nrEwid);
+                bool nowy = row == null;
+                if (nowy)
+                {
+                    row = NewXKOPRow();
+                    row.SySlow = xkop.sySlow;
+                    row.NrEwid = xkop.nrEwid;
+                }
+                row.Status = xkop.status;
+                row.Nazwisko = xkop.nazwisko;
+                row.Imie1 = xkop.imie1;
+                row.Imie2 = xkop.imie2;
+                row.NazwaSkr = xkop.nazwaSkr;
+                row.PESEL = xkop.pESEL;
+                if (nowy)
+                    Rows.Add(row);
+                row.AcceptChanges();
+            }
             /// <summary>Wiersz osoby; brak go w tabeli, to wczytuje go z XKOP (null, gdy osoby nie ma).</summary>
             public XKOPRow PobierzRekord(string sySlow, int nrEwid)
             {
@@ -141,6 +163,42 @@ namespace Infra.KP.Kadry.KPZATR
         public partial class KPKHPRow : IKPKHPRow
         {
             public DataRow RefDataRow { get { return this; } }
+        }
+
+        /// <summary>Usunięcie z tabeli wczytanych wierszy jednej umowy osoby (przed ich ponownym wczytaniem).</summary>
+        private static void UsunWierszeUmowy(DataTable tabela, int nrewid, char typumowy, string nrumowy)
+        {
+            foreach (DataRow row in tabela.Select("NrEwid=" + nrewid.ToString() + " and TypUmowy='" + typumowy.ToString() + "' and NrUmowy='" + nrumowy + "'"))
+                row.Delete();
+            tabela.AcceptChanges();
+        }
+
+        public partial class KPKOPBadaniaDataTable
+        {
+            public void PobierzRekordy(int nrewid) { Infra.KP.Dziedzinowa.KPKOPBadania.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid); }
+            public void PobierzRekordy(int nrewid, char typumowy, string nrumowy) { Infra.KP.Dziedzinowa.KPKOPBadania.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid, typumowy, nrumowy); }
+            public void WyczyscDaneUmowy(int nrewid, char typumowy, string nrumowy) { UsunWierszeUmowy(this, nrewid, typumowy, nrumowy); }
+        }
+
+        public partial class KPKOPKaryDataTable
+        {
+            public void PobierzRekordy(int nrewid) { Infra.KP.Dziedzinowa.KPKOPKary.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid); }
+            public void PobierzRekordy(int nrewid, char typumowy, string nrumowy) { Infra.KP.Dziedzinowa.KPKOPKary.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid, typumowy, nrumowy); }
+            public void WyczyscDaneUmowy(int nrewid, char typumowy, string nrumowy) { UsunWierszeUmowy(this, nrewid, typumowy, nrumowy); }
+        }
+
+        public partial class KPKOPKursBHPDataTable
+        {
+            public void PobierzRekordy(int nrewid) { Infra.KP.Dziedzinowa.KPKOPKursBHP.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid); }
+            public void PobierzRekordy(int nrewid, char typumowy, string nrumowy) { Infra.KP.Dziedzinowa.KPKOPKursBHP.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid, typumowy, nrumowy); }
+            public void WyczyscDaneUmowy(int nrewid, char typumowy, string nrumowy) { UsunWierszeUmowy(this, nrewid, typumowy, nrumowy); }
+        }
+
+        public partial class KPKOPNagrodyDataTable
+        {
+            public void PobierzRekordy(int nrewid) { Infra.KP.Dziedzinowa.KPKOPNagrody.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid); }
+            public void PobierzRekordy(int nrewid, char typumowy, string nrumowy) { Infra.KP.Dziedzinowa.KPKOPNagrody.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid, typumowy, nrumowy); }
+            public void WyczyscDaneUmowy(int nrewid, char typumowy, string nrumowy) { UsunWierszeUmowy(this, nrewid, typumowy, nrumowy); }
         }
     }
 }

@@ -11,6 +11,28 @@ namespace Infra.KP.Kadry.KPZATR
     /// </summary>
     public partial class KPZATRLIMITYABSDataSet
     {
+        public DataRelation RelationXKOP_KPLimityAbsPrac
+        {
+            get { return Relations["XKOP_KPLimityAbsPrac"]; }
+        }
+
+        public DataRelation RelationKPKUPiC_KPLimityAbsPrac
+        {
+            get { return Relations["KPKUPiC_KPLimityAbsPrac"]; }
+        }
+
+        /// <summary>
+        /// Limity roku, składnika (pusty: każdego) i grupy umów o pracę (podstawowa/dodatkowa).
+        /// </summary>
+        public string GetFilter_Rok_KodSkl_PodstDodat(int rok, string kodskl, Infra.GarmeTor.XKP.StrukturyDanychKP.TypUmowyOPrace typumowyoprace)
+        {
+            string filtr = KPLimityAbsPrac.RokColumn.ColumnName + "=" + rok.ToString()
+                + " and " + KPLimityAbsPrac.PodstDodatColumn.ColumnName + "='" + typumowyoprace.Symbol.ToString() + "'";
+            if (!String.IsNullOrEmpty(kodskl))
+                filtr += " and " + KPLimityAbsPrac.KodSklColumn.ColumnName + "='" + kodskl + "'";
+            return filtr;
+        }
+
         public partial class KPKUPiCDataTable : IKPKUPiCInfraTable
         {
             public void UsunZapisyOsoby(int nrewid)

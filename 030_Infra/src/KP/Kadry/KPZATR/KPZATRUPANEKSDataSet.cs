@@ -52,7 +52,7 @@ namespace Infra.KP.Kadry.KPZATR
         /// </summary>
         public void WczytanieROBKPKUPlaceZasadnicza(int nrewid, string typumowy, string nrumowy, DateTime datazmiany)
         {
-            IKPKHPRow zapis = KPKHP.FindNrEwidTypUmowyNrUmowyTypZmianyMAXDataZmiany(nrewid, typumowy, nrumowy, StrukturyDanychKP.TypZmianyHistoriaPracy.MaskaAPU, datazmiany);
+            KPKHPRow zapis = KPKHP.FindNrEwidTypUmowyNrUmowyTypZmianyMAXDataZmiany(nrewid, typumowy, nrumowy, StrukturyDanychKP.TypZmianyHistoriaPracy.MaskaAPU, datazmiany);
             if (zapis == null || zapis.RefDataRow.IsNull(KPKHP.SysWynagrColumn))
                 return;
             Infra.KP.Slowniki.KPSlSysPl system = Infra.KP.Slowniki.KPSlSysPl.DajObiekt(XKPConst.SymbolSlSysPl, zapis.RefDataRow[KPKHP.SysWynagrColumn].ToString());
@@ -115,7 +115,7 @@ namespace Infra.KP.Kadry.KPZATR
             }
 
             /// <summary>Ostatni zapis umowy o typie zmiany z maski, z dnia zmiany nie późniejszego niż datazmiany (null, gdy brak).</summary>
-            public IKPKHPRow FindNrEwidTypUmowyNrUmowyTypZmianyMAXDataZmiany(int nrewid, string typumowy, string nrumowy, string maskatypzmiany, DateTime datazmiany)
+            public KPKHPRow FindNrEwidTypUmowyNrUmowyTypZmianyMAXDataZmiany(int nrewid, string typumowy, string nrumowy, string maskatypzmiany, DateTime datazmiany)
             {
                 DataRow[] zapisy = Select(NrEwidColumn.ColumnName + "=" + nrewid.ToString("0")
                     + " and " + TypUmowyColumn.ColumnName + "='" + typumowy + "'"
@@ -123,7 +123,7 @@ namespace Infra.KP.Kadry.KPZATR
                     + " and '" + maskatypzmiany + "' like '*'+" + TypZmianyColumn.ColumnName + "+'*'"
                     + " and " + DataZmianyColumn.ColumnName + "<=#" + XKPCustomFormat.ShortDate4Expression(datazmiany) + "#",
                     KPKHPInfraTable.SortDataZmianyDESC);
-                return zapisy.Length == 0 ? null : zapisy[0] as IKPKHPRow;
+                return zapisy.Length == 0 ? null : (KPKHPRow)zapisy[0];
             }
 
             IKPKHPRow IKPKHPInfraTable.FindNrEwidTypUmowyNrUmowyDataZmiany(int nrewid, string typumowy, string nrumowy, DateTime datazmiany)
@@ -206,6 +206,21 @@ namespace Infra.KP.Kadry.KPZATR
             {
                 if (FindByNrEwidTypUmowyNrUmowyDataZmianyKodSkladn(nrewid, typumowy, nrumowy, datazmiany, kodskladnika) == null)
                     KPKUPlaceInfraTable.PobierzRekord(nrewid, typumowy, nrumowy, datazmiany, kodskladnika, this);
+            }
+
+            /// <summary>Przepisanie do tej tabeli wierszy innej tabeli warunków wynagradzania (kolumny wspólne, bez wyliczanych).</summary>
+            public void WczytanieIKPKUPlaceInfraTable(IKPKUPlaceInfraTable zrodlo)
+            {
+                foreach (DataRow wiersz in zrodlo.Select(""))
+                {
+                    ROBKPKUPlaceRow row = NewROBKPKUPlaceRow();
+                    foreach (DataColumn kolumna in Columns)
+                    {
+                        if (kolumna.Expression.Length == 0 && wiersz.Table.Columns.Contains(kolumna.ColumnName))
+                            row[kolumna] = wiersz[kolumna.ColumnName];
+                    }
+                    Rows.Add(row);
+                }
             }
 
             /// <summary>Usunięcie z tabeli roboczej wierszy innych niż te z datą specjalną (XKPConst.DataSpecjalnaKP).</summary>

@@ -17,17 +17,14 @@ using Infra.Narzedzia;
 using Infra.NarzedziaKonfigracji;
 using Infra.KP;
 using Infra.KP.Bazowe;
-using Infra.KP.Rejestry;
 using Infra.KP.Slowniki;
-using Infra.KP.Zatrudnienie;
-using Infra.KP.Kadry.KPKADR;
 using Infra.KP.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Exceptions;
-using Infra.KP.Sprawozdawcze;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
 	/// <summary>
     /// Klasa wyświetlająca (wraz z edycją) warunki wynagrodzenia wybranej umowy na dzień zmiany
 	/// </summary>

@@ -1,13 +1,11 @@
 using C1.Win.C1Input;
 using Infra.Formy;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.KadryiPlace;
 using Infra.KP.Properties;
 using Infra.Standardy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.KomunikatyGARMETOR;
-using Infra.GarmeTor.XKP.MenadzerySlownikow;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKPSlowniki;
 using System;
@@ -16,6 +14,7 @@ using System.Windows.Forms;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     /// <summary>
     /// Okno służące do dopisywania / zmiany składnika wynagrodzenia umowy o pracę
     /// </summary>

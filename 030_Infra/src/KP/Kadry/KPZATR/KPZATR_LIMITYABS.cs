@@ -6,14 +6,12 @@ using Infra.KP.Exceptions;
 using Infra.KP.Kadry.KPEKP;
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.Komunikaty;
-using Infra.KP.Komunikaty;
 using Infra.Obliczenia;
 using Infra.Standardy;
 using Infra.Testy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Exceptions;
-using Infra.GarmeTor.XKP.Komunikaty;
 using Infra.GarmeTor.XKP.Pomocnicze;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.Dziedzinowa;
@@ -21,6 +19,7 @@ using Infra.KP.Komponent.KPZATR;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     public partial class KPZATR_LIMITYABS : Infra.GarmeTor.XKP.OknoWybranaOsobaXKOP
     {
         Uprawnienia uprawnienia;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1List;
-using GeneratedObjects;
 using Infra.Formy;
 using Infra.Wydruki;
 using Infra.GarmeTor.XKP;
@@ -24,6 +23,7 @@ using Infra.Testy;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     /// <summary>
     /// Okno dodawania i edycji wprowadzanych rocznych limitów absencji pracowniczych
     /// </summary>

@@ -13,11 +13,11 @@ using Infra.Formy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.KP.Kadry.KPZATR.KPZATR_Port;
 using Infra.KP.Kadry.KPDOKPRAC;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
   public class KPZATR_UP : OknoWybranaOsobaXKOP
   {
     //

@@ -1,5 +1,6 @@
 namespace Infra.KP.Kadry.KPZATR
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
   using System;
   using System.Data;
   using System.Drawing;
@@ -12,10 +13,9 @@ namespace Infra.KP.Kadry.KPZATR
 
   using Infra.Formy;
   using Infra.GarmeTor.XKP;
-  using Infra.GarmeTor.XKP.KomunikatyGARMETOR.XKP;
+  using static Infra.GarmeTor.XKP.KomunikatyGARMETOR.XKP;
   using Infra.KP.Dziedzinowa;
   using Infra.KP.Slowniki;
-  using Infra.GarmeTor.XKP.KomunikatyKP;
   using Infra.GarmeTor.XKP.StrukturyDanychKP;
   using System.Linq;
 

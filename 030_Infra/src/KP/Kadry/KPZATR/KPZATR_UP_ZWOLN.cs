@@ -15,7 +15,6 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKP.Exceptions;
 using Infra.GarmeTor.XKP.Pomocnicze;
 using Infra.KP.Exceptions;
-using KomunikatyKP;
 
 namespace Infra.KP.Kadry.KPZATR
 {

@@ -11,7 +11,6 @@ using Infra.Narzedzia;
 using Wydruki;
 using C1.C1Preview;
 using System.Data.SqlClient;
-using Infra.KP.Narzedzia;
 using Infra.SqlClient;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using C1.Win.C1Report;

@@ -4,13 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Infra.Formy;
 using Infra.Standardy;
-using Infra.KP.Kadry.KPUC.Widok;
-using Infra.KP.KodySlownikowe;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Komponent.KPZATR;
-using Infra.KP.Kadry.KPKUPIC.Widok;
-using Infra.KP.Kadry.KPUZ.Widok;
-using Infra.KP.Kadry.KPNR.WIDOK;
 using Infra.KP.Wydruki;
 
 namespace Infra.KP.Kadry.KPZATR

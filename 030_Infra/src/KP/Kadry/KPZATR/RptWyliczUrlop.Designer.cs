@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
-using Infra.KP.Narzedzia;
 using Infra.Narzedzia;
 using Infra.SqlClient;
 using Infra.Standardy;
