@@ -47,6 +47,20 @@ namespace Infra.KP.Kadry.KPZATR
             }
         }
 
+        public DataRelation RelationKPSlUmowy_KPKUPiC
+        {
+            get { return Relations["KPSlUmowy_KPKUPiC"]; }
+        }
+
+        public partial class KPSlZUmowyDataTable : IKPSlZUmowyInfraTable
+        {
+        }
+
+        public partial class KPSlZUmowyRow : IKPSlZUmowyRow
+        {
+            public DataRow RefDataRow { get { return this; } }
+        }
+
         public partial class XKOPDataTable
         {
 
@@ -112,7 +126,7 @@ namespace Infra.KP.Kadry.KPZATR
                 KPKUPiCInfraTable.AktualizujPobierzRekord(umowa, this, true);
             }
 
-            IKPKUPiCRow IKPKUPiCInfraTable.FindTypUmowyNrEwidNrUmowy(string typumowy, int nrewid, string nrumowy)
+            public IKPKUPiCRow FindTypUmowyNrEwidNrUmowy(string typumowy, int nrewid, string nrumowy)
             {
                 return FindByTypUmowyNrEwidNrUmowy(typumowy, nrewid, nrumowy);
             }

@@ -11,6 +11,7 @@ using Infra.KP.Dziedzinowa;
 
 namespace Infra.KP.Komponent.KPZATR
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     public partial class WarunkiUmowyPanel : UserControl
     {
         #region    Czesc prywatna  --------------------------------------------
