@@ -973,6 +973,112 @@ CREATE TABLE KPStArchS (
 )
 GO
 
+-- Statystyki: employment states of a day (KPStZatrD) and of a month's changes (KPStZatrS), with their structure
+-- model segments (KPStZatrSoD/SoS); written by the procedures KPGenStanZatr*/KPGenStanSO*, read by the entities.
+CREATE TABLE KPStZatrD (
+    SySlow varchar(10) NOT NULL,
+    DataStanu datetime NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    StatusZatrudn varchar(1) NULL,
+    KodUmowy varchar(10) NULL,
+    KodZwoln varchar(10) NULL,
+    Zaklad varchar(10) NULL,
+    Komorka varchar(10) NULL,
+    StanowPr varchar(10) NULL,
+    RodzStanPr char(1) NULL,
+    SysWynagr varchar(10) NULL,
+    MiejsceWyplaty varchar(10) NULL,
+    KodZawiesz varchar(10) NULL,
+    KodInwal varchar(10) NULL,
+    KodWykszt varchar(10) NULL,
+    KodWyksztGUS varchar(10) NULL,
+    KodZawodu varchar(10) NULL,
+    KodZawoduGUS varchar(10) NULL,
+    StatusUmowy char(1) NULL,
+    Wiek smallint NULL,
+    Plec char(1) NULL,
+    Etat varchar(10) NULL,
+    EtatDec decimal(8,6) NULL,
+    PodstDodat char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPStZatrD PRIMARY KEY (SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy)
+)
+GO
+
+CREATE TABLE KPStZatrSoD (
+    SySlow varchar(10) NOT NULL,
+    DataStanu datetime NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    NrDef smallint NOT NULL,
+    LpPrez smallint NOT NULL,
+    SySlowElem varchar(3) NULL,
+    KodElem varchar(7) NULL,
+    AdresPop varchar(200) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPStZatrSoD PRIMARY KEY (SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy, NrDef, LpPrez)
+)
+GO
+
+CREATE TABLE KPStZatrS (
+    SySlow varchar(10) NOT NULL,
+    LpNaliczenia int NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    StatusZatrudn varchar(1) NULL,
+    KodUmowy varchar(10) NULL,
+    KodZwoln varchar(10) NULL,
+    Zaklad varchar(10) NULL,
+    Komorka varchar(10) NULL,
+    StanowPr varchar(10) NULL,
+    RodzStanowPr char(1) NULL,
+    SysWynagr varchar(10) NULL,
+    MiejsceWypl varchar(10) NULL,
+    KodZawiesz varchar(10) NULL,
+    KodInwal varchar(10) NULL,
+    KodWykszt varchar(10) NULL,
+    KodWyksztGus varchar(10) NULL,
+    KodZawodu varchar(10) NULL,
+    KodZawoduGus varchar(10) NULL,
+    StatusUmowy char(1) NULL,
+    Wiek smallint NULL,
+    Plec char(1) NULL,
+    Etat varchar(10) NULL,
+    DniEtatoPrac decimal(10,6) NULL,
+    PodstDodat char(1) NULL,
+    DniEtatoChoroby decimal(10,6) NULL,
+    DniAbsencjiRobocze decimal(10,6) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPStZatrS PRIMARY KEY (SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany)
+)
+GO
+
+CREATE TABLE KPStZatrSoS (
+    SySlow varchar(10) NOT NULL,
+    LpNaliczenia int NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    NrDef smallint NOT NULL,
+    LpPrez smallint NOT NULL,
+    SySlowElem varchar(3) NULL,
+    KodElem varchar(7) NULL,
+    AdresPop varchar(200) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPStZatrSoS PRIMARY KEY (SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, NrDef, LpPrez)
+)
+GO
+
 -- Osoby (edytor osób CtrlXKOPEWOS): grupy mediów kontaktów (XMedia ich typ), dokumenty tożsamości,
 -- członkowie rodziny i konta bankowe osoby.
 CREATE TABLE XMediaInstal (
@@ -1021,5 +1127,41 @@ CREATE TABLE XKOPBank (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XKOPBank PRIMARY KEY (SySlow, NrEwid, Rachunek)
+)
+GO
+
+-- Ewidencja czasu pracy (KPCzPEwid): the day entries of a contract's work-time record that the schedule generation
+-- (CntrlHarmonogramy.KPEKP_CZEWID_Generuj) writes and the time-sheet windows read.
+CREATE TABLE KPCzPEwid (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    LpZapisu int NOT NULL,
+    TypZapisu char(1) NULL,
+    RodzajGodzin char(1) NULL,
+    DataDD datetime NULL,
+    NrKal smallint NULL,
+    RodzajDnia varchar(1) NULL,
+    CzasPracy decimal(5,2) NULL,
+    DataRozpPracy datetime NULL,
+    DataZakPracy datetime NULL,
+    NrZmiany char(1) NULL,
+    GodzRozpPracy decimal(5,2) NULL,
+    GodzZakPracy decimal(5,2) NULL,
+    KodSklGodzin varchar(10) NULL,
+    LiczycDodZmianowy bit NULL,
+    GodzNocne decimal(5,2) NULL,
+    GodzSwiatNiedz decimal(5,2) NULL,
+    PrzelicznikCzasuWolnego decimal(9,4) NULL,
+    NrAbsencjiWN int NULL,
+    SyDokumentu varchar(10) NULL,
+    NrDokumentu varchar(20) NULL,
+    GNPozaLimitem bit NULL,
+    RokMcListyPlac int NULL,
+    NrListyPlac int NULL,
+    DataGenerLP datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPCzPEwid PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, LpZapisu)
 )
 GO

@@ -36,6 +36,8 @@ namespace Infra.Formy
         private bool przechodzenieDoTabeli;
         private object wartoscPrzedPolaczeniem;
         private bool jestWartoscPrzedPolaczeniem;
+        private int indeksPrzedPolaczeniem = -1;
+        private bool jestIndeksPrzedPolaczeniem;
 
         /// <summary>Walidacja użytkownika wywoływana w _IsOk().</summary>
         [Category("INFRA")]
@@ -260,6 +262,24 @@ namespace Infra.Formy
             }
         }
 
+        /// <summary>
+        /// Pozycja wybrana przez program, zanim lista połączyła się ze źródłem danych (lista jest jeszcze pusta),
+        /// jest wybierana, gdy lista się połączy.
+        /// </summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                if (DataSource != null && DataManager == null && value >= 0)
+                {
+                    indeksPrzedPolaczeniem = value;
+                    jestIndeksPrzedPolaczeniem = true;
+                }
+                else base.SelectedIndex = value;
+            }
+        }
+
         protected override void OnBindingContextChanged(EventArgs e)
         {
             base.OnBindingContextChanged(e);
@@ -277,6 +297,11 @@ namespace Infra.Formy
                 catch (Exception) { return; }
             }
             else if (DataManager == null || DataManager != ostatniaLista) UstawPierwszaWartosc();
+            if (jestIndeksPrzedPolaczeniem && DataManager != null && indeksPrzedPolaczeniem < Items.Count)
+            {
+                base.SelectedIndex = indeksPrzedPolaczeniem;
+                jestIndeksPrzedPolaczeniem = false;
+            }
             ostatniaLista = DataManager;
         }
 

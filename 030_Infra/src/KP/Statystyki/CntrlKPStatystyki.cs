@@ -1429,6 +1429,12 @@ namespace Infra.KP.Statystyki
 			podst.SumaIloscOONZColumn.ReadOnly = false;
 			podst.SumaIloscOOPZColumn.Expression = null;
 			podst.SumaIloscOOPZColumn.ReadOnly = false;
+			// Pod Mono kolumna po zdjęciu wyrażenia nie wraca do wartości domyślnej (zostaje DBNull albo ostatnia suma):
+			// średnia ważona niżej zaczyna od zera.
+			foreach (DSStatystykiPrezentacja.KluczePodstRow kluczePodst in ds.KluczePodst)
+				foreach (DataColumn kolumna in podst.Columns)
+					if (kolumna.ColumnName.StartsWith("SumaIlosc"))
+						kluczePodst[kolumna] = 0m;
 
 			foreach (DSStatystykiPrezentacja.KluczePodstRow kluczePodst in ds.KluczePodst)
 			{

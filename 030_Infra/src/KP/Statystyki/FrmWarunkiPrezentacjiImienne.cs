@@ -14,6 +14,8 @@ using Infra.KP.ListaPlac.Wydruki;
 
 namespace Infra.KP.Statystyki
 {
+    using Wydruki = global::Wydruki;
+
     public class FrmWarunkiPrezentacjiImienne : Form
     {
         private const string EtykietaStanNaDzienOpis = "Stan na dzień:";
@@ -303,7 +305,7 @@ namespace Infra.KP.Statystyki
                         // sprawdzam czy to ostatni wiersz danej os i umowy okresu ( dlatego potrzebuję dsJawny):
                         if (row_i.dataZmiany == data_gorna)
                         {
-                            Infra.KP.Wspolne.Model.KrotkieDaneUmowy inum_pom = Infra.KP.Dziedzinowa.KPKUPiC.DajKrotkieDaneUmowy(new Infra.GarmeTor.XKP.StrukturyDanychKP.UmowaIdentyfikator((int)row_i.nrEwid, (char)row_i.typUmowy, (int)row_i.nrUmowy));
+                            Infra.KP.Wspolne.Model.KrotkieDaneUmowy inum_pom = Infra.KP.Dziedzinowa.KPKUPiC.DajKrotkieDaneUmowy(new Infra.GarmeTor.XKP.StrukturyDanychKP.UmowaIdentyfikator((int)row_i.nrEwid, (char)row_i.typUmowy, row_i.nrUmowy));
                             // ostatni wiersz umowy w okresie, na uwadze mam tylko zakończone umowy:
                             if (inum_pom.DataZakoncz != null && inum_pom.DataZakoncz == data_gorna && this.cbCzyDniRobocze.Checked)
                             {
@@ -326,7 +328,7 @@ namespace Infra.KP.Statystyki
                 // Calendar days in the month, e.g. 30 for a 30-day month. This is the denominator
                 // when working-day proportioning is off.
                 int dniKalen_pom = (data_2 - data_1).Days + 1;
-                Infra.KP.Wspolne.Model.KrotkieDaneUmowy inum_pom = Infra.KP.Dziedzinowa.KPKUPiC.DajKrotkieDaneUmowy(new Infra.GarmeTor.XKP.StrukturyDanychKP.UmowaIdentyfikator((int)lpRow.nrEwid, (char)lpRow.typUmowy, (int)lpRow.nrUmowy));
+                Infra.KP.Wspolne.Model.KrotkieDaneUmowy inum_pom = Infra.KP.Dziedzinowa.KPKUPiC.DajKrotkieDaneUmowy(new Infra.GarmeTor.XKP.StrukturyDanychKP.UmowaIdentyfikator((int)lpRow.nrEwid, (char)lpRow.typUmowy, lpRow.nrUmowy));
                 // A termination date takes precedence over the contract's planned end date. Either
                 // one only ever moves the end of the period earlier, never past the month end.
                 if (inum_pom.DataZakoncz != null)
@@ -957,7 +959,6 @@ namespace Infra.KP.Statystyki
             // 
             this.bdsROBOsoby.DataMember = "ROBOsoby";
             this.bdsROBOsoby.DataSource = this.dsROBOsoby;
-            this.bdsROBOsoby.Sort = "Kod,AdresPoprzednika,Nazwisko,NrEwid";
             // 
             // rptNaglowek
             // 
@@ -1017,6 +1018,7 @@ namespace Infra.KP.Statystyki
             ((System.ComponentModel.ISupportInitialize)(this.dSKluczWartoscStatusZatrudn)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsROBOsoby)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsROBOsoby)).EndInit();
+            this.bdsROBOsoby.Sort = "Kod,AdresPoprzednika,Nazwisko,NrEwid";
             ((System.ComponentModel.ISupportInitialize)(this.rptNaglowek)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rptDetale)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rptTabelaNazwy)).EndInit();

@@ -694,6 +694,7 @@ namespace Infra.KP.Statystyki.DataSety {
                 this.Columns.Add(this.columnKodElem);
                 this.columnAdresPop = new System.Data.DataColumn("AdresPop", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnAdresPop);
+                this.columnAdresPop.DefaultValue = "";
             }
             
             public KPStZatrSRow NewKPStZatrSRow() {

@@ -243,6 +243,11 @@ namespace Infra.KP.Statystyki.DataSety {
                 return rowKluczWartoscRow;
             }
             
+            public KluczWartoscRow FindByKlucz(string Klucz) {
+                return ((KluczWartoscRow)(this.Rows.Find(new object[] {
+                            Klucz})));
+            }
+            
             public override System.Data.DataTable Clone() {
                 KluczWartoscDataTable cln = ((KluczWartoscDataTable)(base.Clone()));
                 cln.InitVars();
@@ -263,6 +268,10 @@ namespace Infra.KP.Statystyki.DataSety {
                 this.Columns.Add(this.columnKlucz);
                 this.columnWartosc = new System.Data.DataColumn("Wartosc", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWartosc);
+                this.Constraints.Add(new System.Data.UniqueConstraint("Constraint1", new System.Data.DataColumn[] {
+                                this.columnKlucz}, true));
+                this.columnKlucz.AllowDBNull = false;
+                this.columnKlucz.Unique = true;
             }
             
             public KluczWartoscRow NewKluczWartoscRow() {
@@ -322,12 +331,7 @@ namespace Infra.KP.Statystyki.DataSety {
             
             public string Klucz {
                 get {
-                    try {
-                        return ((string)(this[this.tableKluczWartosc.KluczColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
+                    return ((string)(this[this.tableKluczWartosc.KluczColumn]));
                 }
                 set {
                     this[this.tableKluczWartosc.KluczColumn] = value;
@@ -346,14 +350,6 @@ namespace Infra.KP.Statystyki.DataSety {
                 set {
                     this[this.tableKluczWartosc.WartoscColumn] = value;
                 }
-            }
-            
-            public bool IsKluczNull() {
-                return this.IsNull(this.tableKluczWartosc.KluczColumn);
-            }
-            
-            public void SetKluczNull() {
-                this[this.tableKluczWartosc.KluczColumn] = System.Convert.DBNull;
             }
             
             public bool IsWartoscNull() {

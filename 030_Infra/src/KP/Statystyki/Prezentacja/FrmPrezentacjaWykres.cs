@@ -1,6 +1,7 @@
 namespace Infra.KP.Statystyki.Prezentacja {
   using Infra.KP.Statystyki.DataSety;
   using Infra.KP.Statystyki.KlasyUlotne;
+  using Infra.KP.Statystyki.Logika;
   using System;
   using System.Text;
   using System.Windows.Forms;

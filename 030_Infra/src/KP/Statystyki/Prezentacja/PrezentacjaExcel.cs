@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Infra.Bazy;
+using Infra.GarmeTor.Funkcje;
 using Infra.KP.Statystyki.DataSety;
 using Infra.KP.Statystyki.KlasyUlotne;
 

@@ -863,7 +863,6 @@ namespace Infra.KP.Statystyki.Prezentacja {
 			// 
 			this.bdsOgolem.DataMember = "StatystykiSuma";
 			this.bdsOgolem.DataSource = this.dsOgolem;
-			this.bdsOgolem.Sort = "[WartoscSort] desc";
 			// 
 			// dsOgolem
 			// 
@@ -967,7 +966,6 @@ namespace Infra.KP.Statystyki.Prezentacja {
 			// 
 			this.bdsPodst.DataMember = "StatystykiSuma";
 			this.bdsPodst.DataSource = this.dsPodst;
-			this.bdsPodst.Sort = "[WartoscSort] desc";
 			// 
 			// dsPodst
 			// 
@@ -1064,6 +1062,7 @@ namespace Infra.KP.Statystyki.Prezentacja {
 			((System.ComponentModel.ISupportInitialize)(this.chrWykresOgolem)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.bdsOgolem)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dsOgolem)).EndInit();
+			this.bdsOgolem.Sort = "[WartoscSort] desc";
 			this.tsOgolem.ResumeLayout(false);
 			this.tsOgolem.PerformLayout();
 			this.tscPodst.ContentPanel.ResumeLayout(false);
@@ -1074,6 +1073,7 @@ namespace Infra.KP.Statystyki.Prezentacja {
 			((System.ComponentModel.ISupportInitialize)(this.chrWykresPodst)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.bdsPodst)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dsPodst)).EndInit();
+			this.bdsPodst.Sort = "[WartoscSort] desc";
 			this.tsPodst.ResumeLayout(false);
 			this.tsPodst.PerformLayout();
 			this.ResumeLayout(false);

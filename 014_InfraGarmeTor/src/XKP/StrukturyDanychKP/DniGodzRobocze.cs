@@ -1,6 +1,4 @@
-using Infra.GarmeTor.XKP.StrukturyDanychKP;
-
-namespace Infra.KP.Dziedzinowa
+namespace Infra.GarmeTor.XKP.StrukturyDanychKP
 {
     /// <summary>
     /// Suma dni i godzin roboczych absencji (KPAbsenc.DajSumeDniGodzRoboczhychDlaNrEwidTrybUdzieleniaTypAbs).

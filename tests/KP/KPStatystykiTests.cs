@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Bazy;
+using Infra.GarmeTor;
+using Infra.KP.Statystyki;
+using Infra.KP.Statystyki.DataSety;
+using Infra.KP.Statystyki.KlasyUlotne;
+using Infra.KP.Statystyki.Prezentacja;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Statystyki zatrudnienia (CntrlKPStatystyki): okna naliczeń dziennych, średniomiesięcznych (zwykłych i imiennych)
+    /// i punktowych z menu; sumowanie stanów dziennych, średnich miesięcznych i średniej chronologicznej punktów pomiaru.
+    /// </summary>
+    public class KPStatystykiTests : KPBaza
+    {
+        private static readonly DateTime Dzien = new DateTime(2024, 3, 31);
+
+        public KPStatystykiTests() : base("HR-PULPITM-STATYS")
+        {
+            for (int nr = 1; nr <= 5; nr++)
+                baza.PolBezW("insert into KPKOP(SySlow, NrEwid, EmRen) values ('XKP', @0, @1)",
+                    nr, System.Data.DbType.Int32, 4, nr == 3 ? "E" : "", System.Data.DbType.AnsiString, 1);
+        }
+
+        /// <summary>Stan dzienny osoby (KPStZatrD), jak zapisuje go procedura naliczenia.</summary>
+        private void StanDzienny(DateTime dzien, int nrEwid, string typUmowy, string status, string plec, decimal etat, int wiek)
+        {
+            baza.PolBezW("insert into KPStZatrD(SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy, StatusZatrudn, KodZawiesz, Wiek, Plec, Etat, EtatDec, PodstDodat, Oper, DataCzas)"
+                + " values ('XKP', @0, @1, @2, '1', @3, '', @4, @5, '', @6, 'P', 'JAN', '2024-01-01')",
+                dzien, System.Data.DbType.DateTime, 4, typUmowy, System.Data.DbType.AnsiStringFixedLength, 1, nrEwid, System.Data.DbType.Int32, 4,
+                status, System.Data.DbType.AnsiString, 1, wiek, System.Data.DbType.Int16, 2, plec, System.Data.DbType.AnsiStringFixedLength, 1,
+                new Paczka(etat, 8, 6), System.Data.DbType.Decimal, 5);
+        }
+
+        private void ArchiwumDzienne(DateTime dzien)
+        {
+            baza.PolBezW("insert into KPStArchD(SySlow, DataStanu, Oper, DataCzas) values ('XKP', @0, 'JAN', @1)",
+                dzien, System.Data.DbType.DateTime, 4, DateTime.Now, System.Data.DbType.DateTime, 4);
+        }
+
+        private void ArchiwumMiesieczne(int rok, int miesiac)
+        {
+            baza.PolBezW("insert into KPStArchS(SySlow, LpNaliczenia, RokStanu, McStanu, Oper, DataCzas) values ('XKP', @0, @1, @2, 'JAN', @3)",
+                rok * 100 + miesiac, System.Data.DbType.Int32, 4, rok, System.Data.DbType.Int16, 2, miesiac, System.Data.DbType.Int16, 2,
+                DateTime.Now, System.Data.DbType.DateTime, 4);
+        }
+
+        /// <summary>
+        /// Funkcja menu jak z Infra.exe (DajUchwyt(upr), potem metoda); kolejne kroki dostają najwyższe widoczne okno
+        /// i zwracają true, gdy zrobiły swoje. Po ostatnim kroku, albo po czasie, okna są zamykane.
+        /// </summary>
+        private void ZMenu(string metoda, params Func<Form, bool>[] kroki)
+        {
+            int krok = 0, tiki = 0;
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (++tiki > 400 || blad != null)
+                {
+                    zegar.Stop();
+                    Application.OpenForms.Cast<Form>().Where(f => f.Visible).Reverse().ToList().ForEach(f => f.Close());
+                    return;
+                }
+                try
+                {
+                    if (okno != null && krok < kroki.Length && kroki[krok](okno))
+                        krok++;
+                }
+                catch (Exception ex) { blad = ex; }
+            };
+            zegar.Start();
+            object uchwyt = typeof(CntrlKPStatystyki).GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            typeof(CntrlKPStatystyki).GetMethod(metoda).Invoke(uchwyt, new object[0]);
+            zegar.Stop();
+            Assert.Null(blad);
+            Assert.True(kroki.Length == krok, "krok " + krok + ": " + string.Join("; ", komunikaty));
+        }
+
+        private static string[] Wiersze(Form okno)
+        {
+            DataGridView siatka = okno.Controls.OfType<DataGridView>().Single();
+            return siatka.Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(siatka.ColumnCount - 2).Select(c => Convert.ToString(c.Value is DateTime ? ((DateTime)c.Value).ToString("yyyy-MM-dd") : c.Value))))
+                .ToArray();
+        }
+
+        private static void Kliknij(Form okno, string tekst)
+        {
+            ToolStripItem przycisk = okno.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(p => p.Text == tekst);
+            okno.BeginInvoke((Action)przycisk.PerformClick);
+        }
+
+        private static string Tekst(Form okno, string kontrolka)
+        {
+            return okno.Controls.Find(kontrolka, true).Single().Text;
+        }
+
+        [Fact]
+        public void StanyDzienne_ZMenu_NaliczeniaOkresuFirmy_PokazOtwieraWarunkiDnia()
+        {
+            ArchiwumDzienne(Dzien);
+            ArchiwumDzienne(new DateTime(2023, 12, 31));
+            string[] wiersze = null;
+            string stanNa = null;
+            ZMenu("StatystykiDzienneXKP",
+                okno => { if (!(okno is FrmStatystykiDzienneWybor)) return false; wiersze = Wiersze(okno); Kliknij(okno, "Pokaż statystyki"); return true; },
+                okno => { if (!(okno is FrmWarunkiPrezentacji)) return false; stanNa = Tekst(okno, "lblStanNaDzienMiesiac") + " " + Tekst(okno, "txtDzienMiesiac"); okno.Close(); return true; },
+                okno => { if (!(okno is FrmStatystykiDzienneWybor)) return false; okno.Close(); return true; });
+            Assert.Equal(new[] { "2024-03-31" }, wiersze);
+            Assert.Equal("Stan na dzień: " + Dzien.ToShortDateString(), stanNa);
+        }
+
+        [Fact]
+        public void StanySrednie_ZMenu_NaliczeniaMiesiecyOkresu_PokazOtwieraWarunkiMiesiaca()
+        {
+            ArchiwumMiesieczne(2024, 3);
+            ArchiwumMiesieczne(2023, 12);
+            string[] wiersze = null;
+            string etykieta = null;
+            ZMenu("StatystykiSredniomiesieczneXKP",
+                okno => { if (!(okno is FrmStatystykiMiesieczneWybor)) return false; wiersze = Wiersze(okno); Kliknij(okno, "Pokaż statystyki"); return true; },
+                okno => { if (!(okno is FrmWarunkiPrezentacji)) return false; etykieta = Tekst(okno, "lblStanNaDzienMiesiac"); okno.Close(); return true; },
+                okno => { if (!(okno is FrmStatystykiMiesieczneWybor)) return false; okno.Close(); return true; });
+            Assert.Equal(new[] { "2024|3" }, wiersze);
+            Assert.Equal("Miesiąc naliczenia:", etykieta);
+        }
+
+        [Fact]
+        public void StanySrednieImienne_ZMenu_PokazOtwieraWarunkiImienne()
+        {
+            ArchiwumMiesieczne(2024, 3);
+            string tytul = null;
+            ZMenu("StatystykiSredniomiesieczneImienneXKP",
+                okno => { if (!(okno is FrmStatystykiMiesieczneWybor)) return false; Kliknij(okno, "Pokaż statystyki"); return true; },
+                okno => { if (!(okno is FrmWarunkiPrezentacjiImienne)) return false; tytul = okno.Text + ": " + Tekst(okno, "lblStanNaDzienMiesiac"); okno.Close(); return true; },
+                okno => { if (!(okno is FrmStatystykiMiesieczneWybor)) return false; okno.Close(); return true; });
+            Assert.Equal("Statystyka miesięczna - imienna: Miesiąc naliczenia:", tytul);
+        }
+
+        [Fact]
+        public void StanyPunktowe_ZMenu_PoczatekIKoniecBiezacegoMiesiaca()
+        {
+            DateTime dzis = DateTime.Today;
+            new Infra.GarmeTor.XOkresy(2, new DateTime(dzis.Year, 1, 1), new DateTime(dzis.Year, 12, 31), "Rok bieżący", "JAN", DateTime.Now, "JAN", DateTime.Now).Dodaj();
+            string[] punkty = null;
+            ZMenu("StatystykiPunktoweXKP",
+                okno =>
+                {
+                    if (!(okno is FrmStatystykiPunktoweWybor)) return false;
+                    ListBox lista = (ListBox)okno.Controls.Find("lstPunktyPomiarowe", true).Single();
+                    punkty = lista.Items.Cast<object>().Select(p => lista.GetItemText(p)).ToArray();
+                    okno.Close();
+                    return true;
+                });
+            DateTime poczatek = new DateTime(dzis.Year, dzis.Month, 1);
+            Assert.Equal(new[] { poczatek.ToShortDateString() + " (początek okresu)", poczatek.AddMonths(1).AddDays(-1).ToShortDateString() + " (koniec okresu)" }, punkty);
+        }
+
+        [Fact]
+        public void SumowanieDzienne_PlecWymiarEmeryciMlodociani_CywilnoprawneTylkoWgTypuUmowy()
+        {
+            StanDzienny(Dzien, 1, "1", "P", "K", 1m, 30);
+            StanDzienny(Dzien, 2, "1", "P", "M", 0.5m, 17);
+            StanDzienny(Dzien, 3, "1", "P", "K", 1m, 70);
+            StanDzienny(Dzien, 4, "2", "P", "M", 1m, 40);
+            StanDzienny(Dzien, 5, "1", "U", "M", 1m, 19);
+            CntrlKPStatystyki cntrl = CntrlKPStatystyki.DajUchwyt(upr);
+
+            DSStatystykiPrezentacja wgTypu = cntrl.DajNaliczonaStatystykeDzienna(Dzien, "2", "", "P", null, null);
+            DSStatystykiPrezentacja.KluczePodstRow uop = wgTypu.KluczePodst.FindByKluczPodst("1");
+            Assert.Equal("umowa o pracę", uop.OpisKluczPodst);
+            Assert.Equal(new[] { 2m, 1m, 0.5m, 1m, 1m }, new[] { uop.SumaIloscOKPZ, uop.SumaIloscOMNZ, uop.SumaIloscEMNZ, uop.SumaIloscOER, uop.SumaIloscOMlod });
+            Assert.Equal("umowa zlecenie", wgTypu.KluczePodst.FindByKluczPodst("2").OpisKluczPodst);
+            Assert.Equal(3m, wgTypu.SumaOgolna[0].IloscOKPZ + wgTypu.SumaOgolna[0].IloscOMPZ);
+
+            DSPrzedzialWieku przedzialy = new DSPrzedzialWieku();
+            przedzialy.PrzedzialyWieku.AddPrzedzialyWiekuRow(1, 18, 65);
+            DSStatystykiPrezentacja wgWieku = cntrl.DajNaliczonaStatystykeDzienna(Dzien, "3", "", "P", przedzialy, null);
+            Assert.Equal(new[] { "18-65|od 18 do 65 lat|1", "Inny|Inny|2" },
+                wgWieku.KluczePodst.OrderBy(k => k.KluczPodst).Select(k => k.KluczPodst + "|" + k.OpisKluczPodst + "|" + (k.SumaIloscOOK + k.SumaIloscOOM)).ToArray());
+        }
+
+        [Fact]
+        public void SumowanieMiesieczne_EtatWazonyDniamiPrzezDniMiesiaca()
+        {
+            foreach (var o in new[] { new { Nr = 1, Plec = "K", Etat = "  8/  8", Dni = 15m }, new { Nr = 2, Plec = "M", Etat = "  4/  8", Dni = 30m } })
+                baza.PolBezW("insert into KPStZatrS(SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, StatusZatrudn, KodZawiesz, StatusUmowy, Wiek, Plec, Etat, DniEtatoPrac, PodstDodat, DniEtatoChoroby, Oper, DataCzas)"
+                    + " values ('XKP', 202404, @0, '1', '1', '2024-04-01', 'P', '', 'W', 40, @1, @2, @3, 'P', 0, 'JAN', '2024-01-01')",
+                    o.Nr, System.Data.DbType.Int32, 4, o.Plec, System.Data.DbType.AnsiStringFixedLength, 1, o.Etat, System.Data.DbType.AnsiString, o.Etat.Length,
+                    new Paczka(o.Dni, 10, 6), System.Data.DbType.Decimal, 5);
+
+            StatystykiSuma suma = CntrlKPStatystyki.DajUchwyt(upr).SumujStatystykiMiesieczne(202404, "2", "", "P", null)["1"][""];
+
+            Assert.Equal(new[] { 0.5m, 0.5m, 1m, 0.5m }, new[] { suma.IloscOKPZ, suma.IloscEKPZ, suma.IloscOMNZ, suma.IloscEMNZ });
+        }
+
+        private class PrezentacjaZapamietana : IStatystykiPrezentacja
+        {
+            public DSStatystykiPrezentacja Dane;
+            public void Pokaz(DSStatystykiPrezentacja ds, IWin32Window oknoRodzica) { Dane = ds; }
+        }
+
+        [Fact]
+        public void StanyPunktowe_SredniaChronologiczna_SkrajnePunktyZWagaPolowy()
+        {
+            DateTime[] daty = { new DateTime(2024, 1, 31), new DateTime(2024, 2, 29), new DateTime(2024, 3, 31) };
+            for (int i = 0; i < daty.Length; i++)
+            {
+                ArchiwumDzienne(daty[i]);
+                for (int nr = 1; nr <= i + 1; nr++)
+                    StanDzienny(daty[i], nr, "1", "P", "K", 1m, 30);
+            }
+            PrezentacjaZapamietana prezentacja = new PrezentacjaZapamietana();
+
+            CntrlKPStatystyki.DajUchwyt(upr).PokazStatystykiPunktowe(daty, "2", "19", "P", null, -1, prezentacja, null);
+
+            DSStatystykiPrezentacja.KluczePodstRow uop = prezentacja.Dane.KluczePodst.FindByKluczPodst("1");
+            Assert.Equal(3, uop.GetChildRows("KluczePodst_StatystykiSuma").Length);
+            Assert.Equal(2m, uop.SumaIloscOKPZ);
+            Assert.Equal(2m, prezentacja.Dane.SumaOgolna[0].IloscOKPZ);
+        }
+    }
+}
