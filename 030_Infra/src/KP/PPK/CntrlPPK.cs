@@ -24,6 +24,7 @@ using System.Linq;
 
 namespace Infra.KP.PPK
 {
+    using Narzedzia = Infra.Bazy.Narzedzia;
     [InfraExecutable("PPK", "PPK")]
     public class CntrlPPK
     {

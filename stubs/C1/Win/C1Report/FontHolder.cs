@@ -19,6 +19,12 @@ namespace C1.Win.C1Report
             set { Font = new Font(Font, value ? Font.Style | FontStyle.Bold : Font.Style & ~FontStyle.Bold); }
         }
 
+        public float Size
+        {
+            get { return Font.Size; }
+            set { Font = new Font(Font.FontFamily, value, Font.Style, Font.Unit); }
+        }
+
         public FontFamily FontFamily => Font.FontFamily;
         public float SizeInPoints => Font.SizeInPoints;
         public FontStyle Style => Font.Style;

@@ -197,6 +197,7 @@ namespace Infra.KP.ListaPlac.Rejestr {
             this.Tables.Add(this.tableSumySkladnikow);
             this.tableSumySkladnikowNaKonta = new SumySkladnikowNaKontaDataTable();
             this.Tables.Add(this.tableSumySkladnikowNaKonta);
+            this.InitExpressions();
         }
         
         private bool ShouldSerializeKPWyplatySkladniki() {
@@ -215,6 +216,12 @@ namespace Infra.KP.ListaPlac.Rejestr {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
             }
+        }
+        
+        private void InitExpressions() {
+            this.tableKPWyplatySkladniki.ExprRokKwMcNalColumn.Expression = "ISNULL(CONVERT(RokNalezny, \'System.String\'), \'\') + \'/\' + ISNULL(CONVERT(KwartalNa" +
+                "lezny, \'System.String\'), \'\') + \'/\' + ISNULL(CONVERT(McNalezny, \'System.String\')," +
+                " \'\')";
         }
         
         public delegate void KPWyplatySkladnikiRowChangeEventHandler(object sender, KPWyplatySkladnikiRowChangeEvent e);
@@ -266,6 +273,8 @@ namespace Infra.KP.ListaPlac.Rejestr {
             private System.Data.DataColumn columnOper;
             
             private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnExprRokKwMcNal;
             
             internal KPWyplatySkladnikiDataTable() {
                 this.TableName = "KPWyplatySkladniki";
@@ -420,6 +429,12 @@ namespace Infra.KP.ListaPlac.Rejestr {
                 }
             }
             
+            public System.Data.DataColumn ExprRokKwMcNalColumn {
+                get {
+                    return this.columnExprRokKwMcNal;
+                }
+            }
+            
             public KPWyplatySkladnikiRow this[int index] {
                 get {
                     return ((KPWyplatySkladnikiRow)(this.Rows[index]));
@@ -458,7 +473,8 @@ namespace Infra.KP.ListaPlac.Rejestr {
                         string XSlSkPlNazwaSkr, 
                         string XKOPNazwiskoImie, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        string ExprRokKwMcNal) {
                 KPWyplatySkladnikiRow rowKPWyplatySkladnikiRow = ((KPWyplatySkladnikiRow)(this.NewRow()));
                 rowKPWyplatySkladnikiRow.ItemArray = new object[] {
                         OkresO,
@@ -480,7 +496,8 @@ namespace Infra.KP.ListaPlac.Rejestr {
                         XSlSkPlNazwaSkr,
                         XKOPNazwiskoImie,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        ExprRokKwMcNal};
                 this.Rows.Add(rowKPWyplatySkladnikiRow);
                 return rowKPWyplatySkladnikiRow;
             }
@@ -516,6 +533,7 @@ namespace Infra.KP.ListaPlac.Rejestr {
                 this.columnXKOPNazwiskoImie = this.Columns["XKOPNazwiskoImie"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnExprRokKwMcNal = this.Columns["ExprRokKwMcNal"];
             }
             
             private void InitClass() {
@@ -559,6 +577,9 @@ namespace Infra.KP.ListaPlac.Rejestr {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnExprRokKwMcNal = new System.Data.DataColumn("ExprRokKwMcNal", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprRokKwMcNal);
+                this.columnExprRokKwMcNal.ReadOnly = true;
             }
             
             public KPWyplatySkladnikiRow NewKPWyplatySkladnikiRow() {
@@ -896,6 +917,20 @@ namespace Infra.KP.ListaPlac.Rejestr {
                 }
             }
             
+            public string ExprRokKwMcNal {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPWyplatySkladniki.ExprRokKwMcNalColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPWyplatySkladniki.ExprRokKwMcNalColumn] = value;
+                }
+            }
+            
             public bool IsOkresONull() {
                 return this.IsNull(this.tableKPWyplatySkladniki.OkresOColumn);
             }
@@ -1054,6 +1089,14 @@ namespace Infra.KP.ListaPlac.Rejestr {
             
             public void SetDataCzasNull() {
                 this[this.tableKPWyplatySkladniki.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprRokKwMcNalNull() {
+                return this.IsNull(this.tableKPWyplatySkladniki.ExprRokKwMcNalColumn);
+            }
+            
+            public void SetExprRokKwMcNalNull() {
+                this[this.tableKPWyplatySkladniki.ExprRokKwMcNalColumn] = System.Convert.DBNull;
             }
         }
         

@@ -14,6 +14,7 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.KP.ListaPlac.Rejestr
 {
+    using Narzedzia = Infra.Bazy.Narzedzia;
     public partial class FrmKPLpWyborOsob : Form
     {
         private Uprawnienia upr;

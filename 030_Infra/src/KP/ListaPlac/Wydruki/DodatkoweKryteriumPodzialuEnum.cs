@@ -6,6 +6,8 @@ namespace Infra.KP.ListaPlac.Wydruki
     public enum DodatkoweKryteriumPodzialuEnum
     {
         Alfabetycznie,
+        // Tylko alfabetycznie: bez dodatkowego kryterium podziału (nazwa, pod którą czytają je wydruki).
+        Brak = Alfabetycznie,
         WgStrukturyOrg,
         WgGrupZatrudnienia,
         WgStanowiskKosztow

@@ -24,7 +24,7 @@ namespace Infra.KP.ListaPlac.Wydruki {
     public C1.Win.C1Report.C1Report DajRaport(WydrukListyPlacWarunki warunki, MenedzerKolumnRaportu menOsoby,
                                                CntrlListaPlac cntrl) {
 
-      RealizacjaListyPlac lista = warunki.ListaPlac;
+      Infra.KP.Dziedzinowa.KPWyplatyRejestr lista = warunki.ListaPlac;
 
       // Tworzenie nagłówka listy płac o postaci
       // Lista płac R/RRRR/MM/NNNN lub
@@ -46,7 +46,7 @@ namespace Infra.KP.ListaPlac.Wydruki {
       } else {
         // Every kind not handled above falls here and needs OkresSumowaniaJako and
         // RokMiesiacObrachWyplaty set.
-        if (warunki.OkresSumowaniaJako.Value == OkresSumowaniaJako.MiesiacObrachunkowy) {
+        if (warunki.OkresSumowaniaJako.Value == OkresSumowaniaJakoEnum.MiesiacObrachunkowy) {
           tekstNaglowekRaportu = string.Format("Zbiorcza lista za m-c obr {0:0000}/{1:00}",
               warunki.RokMiesiacObrachWyplaty.Value.Rok, warunki.RokMiesiacObrachWyplaty.Value.Miesiac);
         } else {
@@ -234,7 +234,7 @@ namespace Infra.KP.ListaPlac.Wydruki {
         if (!string.IsNullOrEmpty(nrKraju)) {
           XPanstwa panstwoX = XPanstwa.DajObiekt(nrKraju);
           if (panstwoX != null) {
-            kraj = panstwoX.naPL;
+            kraj = panstwoX.NamePl;
           }
         }
       }

@@ -277,7 +277,7 @@ namespace Infra.KP.ListaPlac.Wydruki
                     {
                         XPanstwa p = DajPanstwoZCache(adKKraj);
                         if (p != null)
-                            adKKrajSlownie = p.naPL;
+                            adKKrajSlownie = p.NamePl;
                     }                    
                 }
                 else
@@ -297,7 +297,7 @@ namespace Infra.KP.ListaPlac.Wydruki
                     {
                         XPanstwa p = DajPanstwoZCache(adKKraj);
                         if (p != null)
-                            adKKrajSlownie = p.naPL;
+                            adKKrajSlownie = p.NamePl;
                     }   
                 }                
             }

@@ -96,7 +96,7 @@ namespace Infra.KP.ListaPlac.Wydruki
 				rptPaskiDetale.Sections[SectionTypeEnum.GroupFooter1].Visible = false;
 			}
 
-			if (warunki.KryteriumDodatkowe != KryteriumDodatkoweEnum.Brak)
+			if (warunki.KryteriumDodatkowe != DodatkoweKryteriumPodzialuEnum.Brak)
 			{
 				if (warunki.CzyDrukowacSumyKryteriumDodatkowego)
 				{
@@ -224,7 +224,7 @@ namespace Infra.KP.ListaPlac.Wydruki
 			// group.
 			if (warunki.PodzialWgMiejscaWyplaty)
 				sortPola.Add(dsWydruk.OsobyDoPaska.MiejsceWyplColumn.ColumnName + " ASC");
-			if (warunki.KryteriumDodatkowe != KryteriumDodatkoweEnum.Brak)
+			if (warunki.KryteriumDodatkowe != DodatkoweKryteriumPodzialuEnum.Brak)
 				sortPola.Add(dsWydruk.OsobyDoPaska.KryteriumDodatkoweKluczColumn.ColumnName + " ASC");
 			sortPola.Add(dsWydruk.OsobyDoPaska.NazwiskoColumn.ColumnName + " ASC");
 			sortPola.Add(dsWydruk.OsobyDoPaska.Imie1Column.ColumnName + " ASC");
@@ -268,7 +268,7 @@ namespace Infra.KP.ListaPlac.Wydruki
 			if (warunki.WydrukKopertowy)
 				kluczRaportu += "K";
 
-			cntrlWydruk = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "FENLANIX", kluczRaportu, rptTytul, null, null, null, rptPaskiDetale, null, bs);
+			cntrlWydruk = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr, "FENLANIX", kluczRaportu, rptTytul, null, null, null, rptPaskiDetale, null, bs, null);
 			if (!cntrlWydruk.Anuluj)
 			{
 				cntrlWydruk.RaportGlowny.StartReport += new EventHandler(RaportGlowny_StartReport);

@@ -9,7 +9,7 @@ namespace Infra.KP.ListaPlac.Wydruki
     using System.Data;
     using System.Linq;
     using System.Windows.Forms;
-    using Wydruki.Prezentacja;
+    using global::Wydruki.Prezentacja;
 
     /// <summary>
     /// Raport wydruku składników do korekt list płac(wyliczenie)

@@ -210,9 +210,9 @@ namespace Infra.KP.ListaPlac.Wydruki
 			rptDetale.DataSource.Recordset = bs;
 
 			var nazwaPlikuWydruku = "KP-LP-SKL";
-			cntrlWydruk = new FrmWydruk(oknoRodzica, upr, modul: "FENLANIX", nazwaWydruku: nazwaPlikuWydruku,
-				raportWyboru: rptRaportWyboru,
-				raportGlowny: rptNaglowki, raportDrugi: rptNumery, raportTrzeci: rptDetale, szablonSlownika: bs);
+			cntrlWydruk = new FrmWydruk(oknoRodzica, upr, "FENLANIX", nazwaPlikuWydruku,
+				rptRaportWyboru,
+				null, rptNaglowki, rptNumery, rptDetale, null, bs, null);
 
 			
 			// Scaling and showing happen only when the print dialog was not cancelled. The

@@ -55,7 +55,7 @@ namespace Infra.KP.PPK.Wydruki
             if (firma.syKraj != null && !string.Equals(firma.syKraj, "PL", StringComparison.CurrentCultureIgnoreCase))
             {
                 XPanstwa xPanstwa = XPanstwa.DajObiekt(firma.syKraj);
-                if (xPanstwa != null) syPanstwa = xPanstwa.naPL;
+                if (xPanstwa != null) syPanstwa = xPanstwa.NamePl;
             }
 
             string nawMiasta = null;
