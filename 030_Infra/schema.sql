@@ -1023,3 +1023,17 @@ CREATE TABLE XKOPBank (
     CONSTRAINT PK_XKOPBank PRIMARY KEY (SySlow, NrEwid, Rachunek)
 )
 GO
+
+-- ZUS contribution kinds of an insurance title by the insured's status (KPSlSklZUS, CntrlKPSlSklZUS.KPSLSKLZUS_Gen).
+CREATE TABLE KPSlSklZUS (
+    KodUbZUS varchar(6) NOT NULL,
+    StatusUb char(1) NOT NULL,
+    TypSkladki varchar(10) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    ObowPlatnik char(1) NULL,
+    ObowUbezp char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlSklZUS PRIMARY KEY (KodUbZUS, StatusUb, TypSkladki, DataZmiany)
+)
+GO
