@@ -26,6 +26,8 @@ namespace Faktura {
         
         private FAPozCenDataTable tableFAPozCen;
         
+        private System.Data.DataRelation relationFAWykCen_FAPozCen_FK1;
+        
         public DSCenniki() {
             this.BeginInit();
             this.InitClass();
@@ -160,6 +162,7 @@ namespace Faktura {
                     this.tableFAPozCen.InitVars();
                 }
             }
+            this.relationFAWykCen_FAPozCen_FK1 = this.Relations["FAWykCen_FAPozCen_FK1"];
         }
         
         private void InitClass() {
@@ -173,6 +176,10 @@ namespace Faktura {
             this.Tables.Add(this.tableFAWykCen);
             this.tableFAPozCen = new FAPozCenDataTable();
             this.Tables.Add(this.tableFAPozCen);
+            this.relationFAWykCen_FAPozCen_FK1 = new System.Data.DataRelation("FAWykCen_FAPozCen_FK1", new System.Data.DataColumn[] {
+                        this.tableFAWykCen.KodCennikaColumn}, new System.Data.DataColumn[] {
+                        this.tableFAPozCen.KodCennikaColumn}, false);
+            this.Relations.Add(this.relationFAWykCen_FAPozCen_FK1);
         }
         
         private bool ShouldSerializeFAWykCen() {
@@ -495,6 +502,10 @@ namespace Faktura {
             public void SetDataCzasNull() {
                 this[this.tableFAWykCen.DataCzasColumn] = System.Convert.DBNull;
             }
+            
+            public FAPozCenRow[] GetFAPozCenRows() {
+                return ((FAPozCenRow[])(this.GetChildRows(this.Table.ChildRelations["FAWykCen_FAPozCen_FK1"])));
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -730,7 +741,7 @@ namespace Faktura {
             }
             
             public FAPozCenRow AddFAPozCenRow(
-                        string KodCennika, 
+                        FAWykCenRow parentFAWykCenRowByFAWykCen_FAPozCen_FK1, 
                         string KodPozycjiCennikowej, 
                         string NazwaPozycji1, 
                         string NazwaPozycji2, 
@@ -751,7 +762,7 @@ namespace Faktura {
                         string Nazwa) {
                 FAPozCenRow rowFAPozCenRow = ((FAPozCenRow)(this.NewRow()));
                 rowFAPozCenRow.ItemArray = new object[] {
-                        KodCennika,
+                        parentFAWykCenRowByFAWykCen_FAPozCen_FK1[0],
                         KodPozycjiCennikowej,
                         NazwaPozycji1,
                         NazwaPozycji2,
@@ -1165,6 +1176,15 @@ namespace Faktura {
                 }
                 set {
                     this[this.tableFAPozCen.NazwaColumn] = value;
+                }
+            }
+            
+            public FAWykCenRow FAWykCenRow {
+                get {
+                    return ((FAWykCenRow)(this.GetParentRow(this.Table.ParentRelations["FAWykCen_FAPozCen_FK1"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["FAWykCen_FAPozCen_FK1"]);
                 }
             }
             

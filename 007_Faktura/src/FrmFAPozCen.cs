@@ -18,6 +18,8 @@ namespace Faktura {
 
         internal FrmFAPozCen(Uprawnienia pUpr, CntrlFAPozCen pCntrl) {
             InitializeComponent();
+            // Mono's BindingSource drops a relation DataMember set while its parent initializes: set again.
+            bdsPozycje.DataMember = "FAWykCen_FAPozCen_FK1";
             cntrl = pCntrl;
             upr = pUpr;
             infraFormExtender1.ExtendForm();

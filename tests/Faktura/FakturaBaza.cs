@@ -47,8 +47,8 @@ namespace Infra.Tests.Faktura
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, NaSkrKth, NaKth1) values ('K', '100', 'F', 'Hurtownia Nowak', 'Hurtownia Nowak sp. z o.o.')");
             baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin, CzyKarta, Oper) values ('P', 'Przelew', 1, 0, 'JAN')");
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, NaSkrFirmy, Aktywny) values (1, 'XFC', 'F1', 'Firma testowa', 1)");
-            baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz) values (1, '23', 'Stawka 23%', 23, 1)");
-            baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz) values (1, '8', 'Stawka 8%', 8, 1)");
+            baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz, Blokada) values (1, '23', 'Stawka 23%', 23, 1, 0)");
+            baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz, Blokada) values (1, '8', 'Stawka 8%', 8, 1, 0)");
         }
 
         public void Dispose()

@@ -65,5 +65,25 @@ namespace Infra.Tests.Faktura
             Assert.Equal("38|95|7.6;3|3.45|0.28", Wiersze("select Ilosc, NettoWartosc, VatWartosc from FAFaktPoz order by NettoWartosc desc"));
             Assert.Equal(2, baza.PolDajInt("select count(*) from FAGOperac where WystawionaFaktura=1"));
         }
+
+        [Fact]
+        public void NaprawWskaznik_DostawaZPozycjaFakturyOznaczona_PozostaleZgaszone()
+        {
+            // Pozycja faktury za dostawę WZ 1 numeru 1/2024 (SyMat: rok, numer, symbol, nr dokumentu w stałych polach);
+            // dostawa WZ 2 błędnie oznaczona jako zafakturowana.
+            Wystaw(0, 3, ds => { Pozycja(ds, "Gazeta Opolska", 38, 2.50m, 8); ds.FAFaktPoz[0].SyMat = "2024   1WZ        1"; });
+            baza.PolBezW("update FAGOperac set WystawionaFaktura=1 where NrDokum=2");
+            Func<Exception> bladKomunikatu = null;
+            Func<Exception> blad = GdyOkno<global::Faktura.FendaRo.Napraw_wsk_wyst_faktury.Napraw_wsk_wyst_faktury>(n =>
+            {
+                n.EditvRokOd_Rok.Value = 2024;
+                bladKomunikatu = GdyOkno<Form>(m => { });
+                n.ButtonWykonaj.PerformClick();
+            });
+            Uruchom(typeof(CntrlGazety), "NaprawWskaznikWystawieniaFaktury");
+            Assert.Null(blad());
+            Assert.Null(bladKomunikatu());
+            Assert.Equal("1|1;2|0", Wiersze("select NrDokum, WystawionaFaktura from FAGOperac order by NrDokum"));
+        }
     }
 }

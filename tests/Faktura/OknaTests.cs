@@ -14,6 +14,7 @@ namespace Infra.Tests.Faktura
         [InlineData("Faktura.CntrlFAParGlob", "PokazSlownik")]
         [InlineData("Faktura.CntrlFARejFakt", "PokazSlownik")]
         [InlineData("Faktura.CntrlFAOper_Rejestr", "PokazSlownik", "CZYOPERDOREJESTRU")]
+        [InlineData("Faktura.CntrlListaKontrahentow", "PokazSlownik")]
         [InlineData("Faktura.CntrlListaKontrahentow", "PokazSlownikVIP")]
         [InlineData("Faktura.CntrlWystawianieFaktur", "WgWzorca")]
         [InlineData("Faktura.CntrlWystawianieFaktur", "GenerujPrzedzialWgPoprzednich")]
@@ -21,6 +22,7 @@ namespace Infra.Tests.Faktura
         [InlineData("Faktura.FendaRo.CntrlGazety", "PokazRejestrNumerow")]
         [InlineData("Faktura.FendaRo.CntrlGazety", "DystrybucjaGazet")]
         [InlineData("Faktura.FendaRo.CntrlGazety", "UzgodnijStanGazet")]
+        [InlineData("Faktura.FendaRo.CntrlGazety", "StartFGazet")]
         public void FunkcjaMenu_OtwieraOkno(string klasa, string metoda, string parametrT = null)
         {
             if (parametrT != null)
