@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CRM;
 using Infra.GarmeTor;
@@ -78,6 +79,47 @@ namespace Infra.Tests.CRM
             Assert.Contains("KTH - K001", tekst);
             Assert.Contains("Razem wysłano 1 emaili", tekst);
             File.Delete(raport);
+        }
+
+        [Fact]
+        public void PrzypomnienieOZaplacie_WybraneKonta_TylkoKontrahenciKontWyboru()
+        {
+            // Drugi kontrahent z należnością po terminie na koncie 201-K002, poza wyborem kont.
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica, NrDomu, NrLokalu) values ('KTH', 'K002', 'Bimet', 'Bimet S.A.', 'Leśna', '2', '')");
+            baza.PolBezW("insert into XMedia(SySlow, SyKlucz, IdMedia, GrMedia, Zawartosc, SyKth) values ('KTH', 'K002', '1', '40EMAIL', 'biuro@bimet.example.com', 'K002')");
+            baza.PolBezW("insert into XTPKOpis(OkresO, Poziom, SySlow, Konto, NzKonta, NzPelnaKonta, KontoParent, Analityka, StatusDopisaniaInt, Ksiegowalny, TpKonta, RdKonta, StronaSalda, Typsalda, JakieSaldo, Walutowe, KartotekaRozr, Rozrachunkowe, RodzRozrach, Blokada, Komentarz512, OperZaloz, DataCzasZaloz, Oper, DataCzas) " +
+                "values (1, 2, 'KTH', '201-K002', 'Bimet', 'Bimet', '201', 'K002', 0, 1, 'B', 'A', 'WM', 'S', 'S', 0, 'N', 1, 'N', 0, '', 'JAN', '2024-01-01', 'JAN', '2024-01-01')");
+            baza.PolBezW("insert into FKDekrety(OkresO, SyRejestru, DowodNr, Rok, Mies, FKDekretKlucz, KontoWN, KontoMA, NrPozycjiKs, NrDekretu, DekretDokDtWys) values (1, 'FV', 'D3', 2024, 5, 'D3', '201-K002', '700', 1, 1, '2024-05-02')");
+            baza.PolBezW("insert into FKRDekrety(OkresO, Rok, Mies, DowodNr, NrPozycjiKs, NrDekretu, ZStrony, NrPozycjiRozr, SaldoRozlWN, SaldoRozlMA, SyWalRozl, SyRozrachTran, NrPary, DekretTermZapl) values (1, 2024, 5, 'D3', 1, 1, 'WN', 1, 200, 0, 'PLN', 'FV', 'FV/3/2024', @0)",
+                DateTime.Today.AddDays(-10), DbType.DateTime, 8);
+
+            Func<Exception> bladWyboru = null;
+            object cntrl = null;
+            Func<Exception> blad = GdyOkno("FrmPrzypomnienieOZaplacie", f =>
+            {
+                Pole<ComboBox>(f, "cbXNagObEw").SelectedValue = "KTH";
+                Pole<RadioButton>(f, "rbnWysylka").Checked = true;
+                Pole<ComboBox>(f, "cbxTemat").SelectedIndex = 0;
+                // Wybór kont wpisany w oknie: "+ Dołącz" konta wg maski 201-K001*.
+                Pole<CheckBox>(f, "cbxWybraneKonta").Checked = true;
+                bladWyboru = GdyOkno("FrmWybKontDefDM", dm =>
+                {
+                    Pole<ComboBox>(dm, "cmbDzialanie").SelectedIndex = 0;
+                    Pole<ComboBox>(dm, "cmbRodzaj").SelectedIndex = 0;
+                    Pole<TextBox>(dm, "txtMaska").Text = "201-K001*";
+                    Wszystkie(dm).OfType<Button>().First(b => b.Text == "&OK").PerformClick();
+                });
+                Wywolaj(f, "btnWybKontDopisz_Click");
+                GdyOkno("MessageBoxForm", m => m.Close());
+                Wywolaj(f, "btnOk_Click");
+                cntrl = Pole<object>(f, "cntrl");
+            });
+            Uruchom("CntrlPrzypomnienieOZaplacie", "Pokaz");
+
+            Assert.Null(blad());
+            Assert.Null(bladWyboru());
+            Assert.Equal(new[] { "biuro@okmet.example.com" }, serwer.Adresaci.ToArray());
+            File.Delete((string)cntrl.GetType().GetField("raportTxt").GetValue(cntrl));
         }
     }
 }
