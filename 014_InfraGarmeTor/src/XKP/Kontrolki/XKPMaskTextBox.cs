@@ -29,7 +29,7 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 		/// przez kontrolkę. Dostępne typy masek to XKPMaskEnum.None, XKPMaskEnum.TimeHHMM
 		/// i XKPMaskEnum.TimeSpanYMD.</para>
 		/// </summary>
-		public enum XKPMaskEnum {None=0, TimeHHMM=1, TimeSpanYMD=2}
+		public enum XKPMaskEnum {None=0, TimeHHMM=1, TimeSpanYMD=2, GodzinyMinuty=TimeHHMM, LataMiesiace=TimeSpanYMD}
 		/// <summary>Zwraca obrazek z symbolem błędu dla gwiazdki.</summary>
 		public Icon DajIkoneBledu() {
 			return this.ikona;	

@@ -24,6 +24,12 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
         
         private DrukDataPodstawoweDataTable tableDrukDataPodstawowe;
         
+        private DrukDataDodatkoweDataTable tableDrukDataDodatkowe;
+        
+        private DrukDataCywilnoprawneDataTable tableDrukDataCywilnoprawne;
+        
+        private KodyAbsNrEwidDataTable tableKodyAbsNrEwid;
+        
         public KPEKP_Absencje_Druk() {
             this.BeginInit();
             this.InitClass();
@@ -48,6 +54,15 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
                 ds.ReadXmlSchema(new System.Xml.XmlTextReader(new System.IO.StringReader(strSchema)));
                 if ((ds.Tables["DrukDataPodstawowe"] != null)) {
                     this.Tables.Add(new DrukDataPodstawoweDataTable(ds.Tables["DrukDataPodstawowe"]));
+                }
+                if ((ds.Tables["DrukDataDodatkowe"] != null)) {
+                    this.Tables.Add(new DrukDataDodatkoweDataTable(ds.Tables["DrukDataDodatkowe"]));
+                }
+                if ((ds.Tables["DrukDataCywilnoprawne"] != null)) {
+                    this.Tables.Add(new DrukDataCywilnoprawneDataTable(ds.Tables["DrukDataCywilnoprawne"]));
+                }
+                if ((ds.Tables["KodyAbsNrEwid"] != null)) {
+                    this.Tables.Add(new KodyAbsNrEwidDataTable(ds.Tables["KodyAbsNrEwid"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -74,6 +89,30 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
         public DrukDataPodstawoweDataTable DrukDataPodstawowe {
             get {
                 return this.tableDrukDataPodstawowe;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public DrukDataDodatkoweDataTable DrukDataDodatkowe {
+            get {
+                return this.tableDrukDataDodatkowe;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public DrukDataCywilnoprawneDataTable DrukDataCywilnoprawne {
+            get {
+                return this.tableDrukDataCywilnoprawne;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public KodyAbsNrEwidDataTable KodyAbsNrEwid {
+            get {
+                return this.tableKodyAbsNrEwid;
             }
         }
         
@@ -114,6 +153,15 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
             if ((ds.Tables["DrukDataPodstawowe"] != null)) {
                 this.Tables.Add(new DrukDataPodstawoweDataTable(ds.Tables["DrukDataPodstawowe"]));
             }
+            if ((ds.Tables["DrukDataDodatkowe"] != null)) {
+                this.Tables.Add(new DrukDataDodatkoweDataTable(ds.Tables["DrukDataDodatkowe"]));
+            }
+            if ((ds.Tables["DrukDataCywilnoprawne"] != null)) {
+                this.Tables.Add(new DrukDataCywilnoprawneDataTable(ds.Tables["DrukDataCywilnoprawne"]));
+            }
+            if ((ds.Tables["KodyAbsNrEwid"] != null)) {
+                this.Tables.Add(new KodyAbsNrEwidDataTable(ds.Tables["KodyAbsNrEwid"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -138,6 +186,24 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
                     this.tableDrukDataPodstawowe.InitVars();
                 }
             }
+            this.tableDrukDataDodatkowe = ((DrukDataDodatkoweDataTable)(this.Tables["DrukDataDodatkowe"]));
+            if ((initTable == true)) {
+                if ((this.tableDrukDataDodatkowe != null)) {
+                    this.tableDrukDataDodatkowe.InitVars();
+                }
+            }
+            this.tableDrukDataCywilnoprawne = ((DrukDataCywilnoprawneDataTable)(this.Tables["DrukDataCywilnoprawne"]));
+            if ((initTable == true)) {
+                if ((this.tableDrukDataCywilnoprawne != null)) {
+                    this.tableDrukDataCywilnoprawne.InitVars();
+                }
+            }
+            this.tableKodyAbsNrEwid = ((KodyAbsNrEwidDataTable)(this.Tables["KodyAbsNrEwid"]));
+            if ((initTable == true)) {
+                if ((this.tableKodyAbsNrEwid != null)) {
+                    this.tableKodyAbsNrEwid.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -149,9 +215,27 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
             this.EnforceConstraints = true;
             this.tableDrukDataPodstawowe = new DrukDataPodstawoweDataTable();
             this.Tables.Add(this.tableDrukDataPodstawowe);
+            this.tableDrukDataDodatkowe = new DrukDataDodatkoweDataTable();
+            this.Tables.Add(this.tableDrukDataDodatkowe);
+            this.tableDrukDataCywilnoprawne = new DrukDataCywilnoprawneDataTable();
+            this.Tables.Add(this.tableDrukDataCywilnoprawne);
+            this.tableKodyAbsNrEwid = new KodyAbsNrEwidDataTable();
+            this.Tables.Add(this.tableKodyAbsNrEwid);
         }
         
         private bool ShouldSerializeDrukDataPodstawowe() {
+            return false;
+        }
+        
+        private bool ShouldSerializeDrukDataDodatkowe() {
+            return false;
+        }
+        
+        private bool ShouldSerializeDrukDataCywilnoprawne() {
+            return false;
+        }
+        
+        private bool ShouldSerializeKodyAbsNrEwid() {
             return false;
         }
         
@@ -162,6 +246,12 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
         }
         
         public delegate void DrukDataPodstawoweRowChangeEventHandler(object sender, DrukDataPodstawoweRowChangeEvent e);
+        
+        public delegate void DrukDataDodatkoweRowChangeEventHandler(object sender, DrukDataDodatkoweRowChangeEvent e);
+        
+        public delegate void DrukDataCywilnoprawneRowChangeEventHandler(object sender, DrukDataCywilnoprawneRowChangeEvent e);
+        
+        public delegate void KodyAbsNrEwidRowChangeEventHandler(object sender, KodyAbsNrEwidRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -1080,6 +1170,2126 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
             }
             
             public DrukDataPodstawoweRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class DrukDataDodatkoweDataTable : System.Data.TypedTableBase<DrukDataDodatkoweRow> {
+            
+            private System.Data.DataColumn columnTypUmowy;
+            
+            private System.Data.DataColumn columnNrUmowy;
+            
+            private System.Data.DataColumn columnPodstDodat;
+            
+            private System.Data.DataColumn columnDataUmowyOd;
+            
+            private System.Data.DataColumn columnDataOd;
+            
+            private System.Data.DataColumn columnDataDo;
+            
+            private System.Data.DataColumn columnKodUmowy;
+            
+            private System.Data.DataColumn columnKodAbsencji;
+            
+            private System.Data.DataColumn columnNazwaSkr;
+            
+            private System.Data.DataColumn columnTrybUdzielenia;
+            
+            private System.Data.DataColumn columnAnulowanie;
+            
+            private System.Data.DataColumn columnNazwisko;
+            
+            private System.Data.DataColumn columnImie1;
+            
+            private System.Data.DataColumn columnImie2;
+            
+            private System.Data.DataColumn columnsyslow;
+            
+            private System.Data.DataColumn columnnrewid;
+            
+            private System.Data.DataColumn columnRetDniRob;
+            
+            private System.Data.DataColumn columnRetGodzRob;
+            
+            private System.Data.DataColumn columnGodzRozpocz;
+            
+            private System.Data.DataColumn columnGodzZakoncz;
+            
+            private System.Data.DataColumn columnNrAbsAnul;
+            
+            private System.Data.DataColumn columnGodzinowa;
+            
+            internal DrukDataDodatkoweDataTable() {
+                this.TableName = "DrukDataDodatkowe";
+                this.InitClass();
+            }
+            
+            protected DrukDataDodatkoweDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal DrukDataDodatkoweDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn TypUmowyColumn {
+                get {
+                    return this.columnTypUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn NrUmowyColumn {
+                get {
+                    return this.columnNrUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn PodstDodatColumn {
+                get {
+                    return this.columnPodstDodat;
+                }
+            }
+            
+            public System.Data.DataColumn DataUmowyOdColumn {
+                get {
+                    return this.columnDataUmowyOd;
+                }
+            }
+            
+            public System.Data.DataColumn DataOdColumn {
+                get {
+                    return this.columnDataOd;
+                }
+            }
+            
+            public System.Data.DataColumn DataDoColumn {
+                get {
+                    return this.columnDataDo;
+                }
+            }
+            
+            public System.Data.DataColumn KodUmowyColumn {
+                get {
+                    return this.columnKodUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn KodAbsencjiColumn {
+                get {
+                    return this.columnKodAbsencji;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaSkrColumn {
+                get {
+                    return this.columnNazwaSkr;
+                }
+            }
+            
+            public System.Data.DataColumn TrybUdzieleniaColumn {
+                get {
+                    return this.columnTrybUdzielenia;
+                }
+            }
+            
+            public System.Data.DataColumn AnulowanieColumn {
+                get {
+                    return this.columnAnulowanie;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoColumn {
+                get {
+                    return this.columnNazwisko;
+                }
+            }
+            
+            public System.Data.DataColumn Imie1Column {
+                get {
+                    return this.columnImie1;
+                }
+            }
+            
+            public System.Data.DataColumn Imie2Column {
+                get {
+                    return this.columnImie2;
+                }
+            }
+            
+            public System.Data.DataColumn syslowColumn {
+                get {
+                    return this.columnsyslow;
+                }
+            }
+            
+            public System.Data.DataColumn nrewidColumn {
+                get {
+                    return this.columnnrewid;
+                }
+            }
+            
+            public System.Data.DataColumn RetDniRobColumn {
+                get {
+                    return this.columnRetDniRob;
+                }
+            }
+            
+            public System.Data.DataColumn RetGodzRobColumn {
+                get {
+                    return this.columnRetGodzRob;
+                }
+            }
+            
+            public System.Data.DataColumn GodzRozpoczColumn {
+                get {
+                    return this.columnGodzRozpocz;
+                }
+            }
+            
+            public System.Data.DataColumn GodzZakonczColumn {
+                get {
+                    return this.columnGodzZakoncz;
+                }
+            }
+            
+            public System.Data.DataColumn NrAbsAnulColumn {
+                get {
+                    return this.columnNrAbsAnul;
+                }
+            }
+            
+            public System.Data.DataColumn GodzinowaColumn {
+                get {
+                    return this.columnGodzinowa;
+                }
+            }
+            
+            public DrukDataDodatkoweRow this[int index] {
+                get {
+                    return ((DrukDataDodatkoweRow)(this.Rows[index]));
+                }
+            }
+            
+            public event DrukDataDodatkoweRowChangeEventHandler DrukDataDodatkoweRowChanged;
+            
+            public event DrukDataDodatkoweRowChangeEventHandler DrukDataDodatkoweRowChanging;
+            
+            public event DrukDataDodatkoweRowChangeEventHandler DrukDataDodatkoweRowDeleted;
+            
+            public event DrukDataDodatkoweRowChangeEventHandler DrukDataDodatkoweRowDeleting;
+            
+            public void AddDrukDataDodatkoweRow(DrukDataDodatkoweRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public DrukDataDodatkoweRow AddDrukDataDodatkoweRow(
+                        string TypUmowy, 
+                        string NrUmowy, 
+                        string PodstDodat, 
+                        System.DateTime DataUmowyOd, 
+                        System.DateTime DataOd, 
+                        System.DateTime DataDo, 
+                        string KodUmowy, 
+                        string KodAbsencji, 
+                        string NazwaSkr, 
+                        string TrybUdzielenia, 
+                        bool Anulowanie, 
+                        string Nazwisko, 
+                        string Imie1, 
+                        string Imie2, 
+                        string syslow, 
+                        int nrewid, 
+                        int RetDniRob, 
+                        decimal RetGodzRob, 
+                        System.DateTime GodzRozpocz, 
+                        System.DateTime GodzZakoncz, 
+                        int NrAbsAnul, 
+                        bool Godzinowa) {
+                DrukDataDodatkoweRow rowDrukDataDodatkoweRow = ((DrukDataDodatkoweRow)(this.NewRow()));
+                rowDrukDataDodatkoweRow.ItemArray = new object[] {
+                        TypUmowy,
+                        NrUmowy,
+                        PodstDodat,
+                        DataUmowyOd,
+                        DataOd,
+                        DataDo,
+                        KodUmowy,
+                        KodAbsencji,
+                        NazwaSkr,
+                        TrybUdzielenia,
+                        Anulowanie,
+                        Nazwisko,
+                        Imie1,
+                        Imie2,
+                        syslow,
+                        nrewid,
+                        RetDniRob,
+                        RetGodzRob,
+                        GodzRozpocz,
+                        GodzZakoncz,
+                        NrAbsAnul,
+                        Godzinowa};
+                this.Rows.Add(rowDrukDataDodatkoweRow);
+                return rowDrukDataDodatkoweRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                DrukDataDodatkoweDataTable cln = ((DrukDataDodatkoweDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new DrukDataDodatkoweDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnTypUmowy = this.Columns["TypUmowy"];
+                this.columnNrUmowy = this.Columns["NrUmowy"];
+                this.columnPodstDodat = this.Columns["PodstDodat"];
+                this.columnDataUmowyOd = this.Columns["DataUmowyOd"];
+                this.columnDataOd = this.Columns["DataOd"];
+                this.columnDataDo = this.Columns["DataDo"];
+                this.columnKodUmowy = this.Columns["KodUmowy"];
+                this.columnKodAbsencji = this.Columns["KodAbsencji"];
+                this.columnNazwaSkr = this.Columns["NazwaSkr"];
+                this.columnTrybUdzielenia = this.Columns["TrybUdzielenia"];
+                this.columnAnulowanie = this.Columns["Anulowanie"];
+                this.columnNazwisko = this.Columns["Nazwisko"];
+                this.columnImie1 = this.Columns["Imie1"];
+                this.columnImie2 = this.Columns["Imie2"];
+                this.columnsyslow = this.Columns["syslow"];
+                this.columnnrewid = this.Columns["nrewid"];
+                this.columnRetDniRob = this.Columns["RetDniRob"];
+                this.columnRetGodzRob = this.Columns["RetGodzRob"];
+                this.columnGodzRozpocz = this.Columns["GodzRozpocz"];
+                this.columnGodzZakoncz = this.Columns["GodzZakoncz"];
+                this.columnNrAbsAnul = this.Columns["NrAbsAnul"];
+                this.columnGodzinowa = this.Columns["Godzinowa"];
+            }
+            
+            private void InitClass() {
+                this.columnTypUmowy = new System.Data.DataColumn("TypUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypUmowy);
+                this.columnNrUmowy = new System.Data.DataColumn("NrUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUmowy);
+                this.columnPodstDodat = new System.Data.DataColumn("PodstDodat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPodstDodat);
+                this.columnDataUmowyOd = new System.Data.DataColumn("DataUmowyOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataUmowyOd);
+                this.columnDataOd = new System.Data.DataColumn("DataOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataOd);
+                this.columnDataDo = new System.Data.DataColumn("DataDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDo);
+                this.columnKodUmowy = new System.Data.DataColumn("KodUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodUmowy);
+                this.columnKodAbsencji = new System.Data.DataColumn("KodAbsencji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodAbsencji);
+                this.columnNazwaSkr = new System.Data.DataColumn("NazwaSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaSkr);
+                this.columnTrybUdzielenia = new System.Data.DataColumn("TrybUdzielenia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTrybUdzielenia);
+                this.columnAnulowanie = new System.Data.DataColumn("Anulowanie", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAnulowanie);
+                this.columnNazwisko = new System.Data.DataColumn("Nazwisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwisko);
+                this.columnImie1 = new System.Data.DataColumn("Imie1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie1);
+                this.columnImie2 = new System.Data.DataColumn("Imie2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie2);
+                this.columnsyslow = new System.Data.DataColumn("syslow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsyslow);
+                this.columnnrewid = new System.Data.DataColumn("nrewid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnrewid);
+                this.columnRetDniRob = new System.Data.DataColumn("RetDniRob", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRetDniRob);
+                this.columnRetGodzRob = new System.Data.DataColumn("RetGodzRob", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRetGodzRob);
+                this.columnGodzRozpocz = new System.Data.DataColumn("GodzRozpocz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGodzRozpocz);
+                this.columnGodzZakoncz = new System.Data.DataColumn("GodzZakoncz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGodzZakoncz);
+                this.columnNrAbsAnul = new System.Data.DataColumn("NrAbsAnul", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrAbsAnul);
+                this.columnGodzinowa = new System.Data.DataColumn("Godzinowa", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGodzinowa);
+            }
+            
+            public DrukDataDodatkoweRow NewDrukDataDodatkoweRow() {
+                return ((DrukDataDodatkoweRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new DrukDataDodatkoweRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(DrukDataDodatkoweRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.DrukDataDodatkoweRowChanged != null)) {
+                    this.DrukDataDodatkoweRowChanged(this, new DrukDataDodatkoweRowChangeEvent(((DrukDataDodatkoweRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.DrukDataDodatkoweRowChanging != null)) {
+                    this.DrukDataDodatkoweRowChanging(this, new DrukDataDodatkoweRowChangeEvent(((DrukDataDodatkoweRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.DrukDataDodatkoweRowDeleted != null)) {
+                    this.DrukDataDodatkoweRowDeleted(this, new DrukDataDodatkoweRowChangeEvent(((DrukDataDodatkoweRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.DrukDataDodatkoweRowDeleting != null)) {
+                    this.DrukDataDodatkoweRowDeleting(this, new DrukDataDodatkoweRowChangeEvent(((DrukDataDodatkoweRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveDrukDataDodatkoweRow(DrukDataDodatkoweRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class DrukDataDodatkoweRow : System.Data.DataRow {
+            
+            private DrukDataDodatkoweDataTable tableDrukDataDodatkowe;
+            
+            internal DrukDataDodatkoweRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableDrukDataDodatkowe = ((DrukDataDodatkoweDataTable)(this.Table));
+            }
+            
+            public string TypUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.TypUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.TypUmowyColumn] = value;
+                }
+            }
+            
+            public string NrUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.NrUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.NrUmowyColumn] = value;
+                }
+            }
+            
+            public string PodstDodat {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.PodstDodatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.PodstDodatColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataUmowyOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataDodatkowe.DataUmowyOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.DataUmowyOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataDodatkowe.DataOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.DataOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDo {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataDodatkowe.DataDoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.DataDoColumn] = value;
+                }
+            }
+            
+            public string KodUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.KodUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.KodUmowyColumn] = value;
+                }
+            }
+            
+            public string KodAbsencji {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.KodAbsencjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.KodAbsencjiColumn] = value;
+                }
+            }
+            
+            public string NazwaSkr {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.NazwaSkrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.NazwaSkrColumn] = value;
+                }
+            }
+            
+            public string TrybUdzielenia {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.TrybUdzieleniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.TrybUdzieleniaColumn] = value;
+                }
+            }
+            
+            public bool Anulowanie {
+                get {
+                    try {
+                        return ((bool)(this[this.tableDrukDataDodatkowe.AnulowanieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.AnulowanieColumn] = value;
+                }
+            }
+            
+            public string Nazwisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.NazwiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.NazwiskoColumn] = value;
+                }
+            }
+            
+            public string Imie1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.Imie1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.Imie1Column] = value;
+                }
+            }
+            
+            public string Imie2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.Imie2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.Imie2Column] = value;
+                }
+            }
+            
+            public string syslow {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataDodatkowe.syslowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.syslowColumn] = value;
+                }
+            }
+            
+            public int nrewid {
+                get {
+                    try {
+                        return ((int)(this[this.tableDrukDataDodatkowe.nrewidColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.nrewidColumn] = value;
+                }
+            }
+            
+            public int RetDniRob {
+                get {
+                    try {
+                        return ((int)(this[this.tableDrukDataDodatkowe.RetDniRobColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.RetDniRobColumn] = value;
+                }
+            }
+            
+            public decimal RetGodzRob {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableDrukDataDodatkowe.RetGodzRobColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.RetGodzRobColumn] = value;
+                }
+            }
+            
+            public System.DateTime GodzRozpocz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataDodatkowe.GodzRozpoczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.GodzRozpoczColumn] = value;
+                }
+            }
+            
+            public System.DateTime GodzZakoncz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataDodatkowe.GodzZakonczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.GodzZakonczColumn] = value;
+                }
+            }
+            
+            public int NrAbsAnul {
+                get {
+                    try {
+                        return ((int)(this[this.tableDrukDataDodatkowe.NrAbsAnulColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.NrAbsAnulColumn] = value;
+                }
+            }
+            
+            public bool Godzinowa {
+                get {
+                    try {
+                        return ((bool)(this[this.tableDrukDataDodatkowe.GodzinowaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataDodatkowe.GodzinowaColumn] = value;
+                }
+            }
+            
+            public bool IsTypUmowyNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.TypUmowyColumn);
+            }
+            
+            public void SetTypUmowyNull() {
+                this[this.tableDrukDataDodatkowe.TypUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUmowyNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.NrUmowyColumn);
+            }
+            
+            public void SetNrUmowyNull() {
+                this[this.tableDrukDataDodatkowe.NrUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPodstDodatNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.PodstDodatColumn);
+            }
+            
+            public void SetPodstDodatNull() {
+                this[this.tableDrukDataDodatkowe.PodstDodatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataUmowyOdNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.DataUmowyOdColumn);
+            }
+            
+            public void SetDataUmowyOdNull() {
+                this[this.tableDrukDataDodatkowe.DataUmowyOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataOdNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.DataOdColumn);
+            }
+            
+            public void SetDataOdNull() {
+                this[this.tableDrukDataDodatkowe.DataOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDoNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.DataDoColumn);
+            }
+            
+            public void SetDataDoNull() {
+                this[this.tableDrukDataDodatkowe.DataDoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodUmowyNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.KodUmowyColumn);
+            }
+            
+            public void SetKodUmowyNull() {
+                this[this.tableDrukDataDodatkowe.KodUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodAbsencjiNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.KodAbsencjiColumn);
+            }
+            
+            public void SetKodAbsencjiNull() {
+                this[this.tableDrukDataDodatkowe.KodAbsencjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaSkrNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.NazwaSkrColumn);
+            }
+            
+            public void SetNazwaSkrNull() {
+                this[this.tableDrukDataDodatkowe.NazwaSkrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTrybUdzieleniaNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.TrybUdzieleniaColumn);
+            }
+            
+            public void SetTrybUdzieleniaNull() {
+                this[this.tableDrukDataDodatkowe.TrybUdzieleniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAnulowanieNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.AnulowanieColumn);
+            }
+            
+            public void SetAnulowanieNull() {
+                this[this.tableDrukDataDodatkowe.AnulowanieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwiskoNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.NazwiskoColumn);
+            }
+            
+            public void SetNazwiskoNull() {
+                this[this.tableDrukDataDodatkowe.NazwiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie1Null() {
+                return this.IsNull(this.tableDrukDataDodatkowe.Imie1Column);
+            }
+            
+            public void SetImie1Null() {
+                this[this.tableDrukDataDodatkowe.Imie1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie2Null() {
+                return this.IsNull(this.tableDrukDataDodatkowe.Imie2Column);
+            }
+            
+            public void SetImie2Null() {
+                this[this.tableDrukDataDodatkowe.Imie2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IssyslowNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.syslowColumn);
+            }
+            
+            public void SetsyslowNull() {
+                this[this.tableDrukDataDodatkowe.syslowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnrewidNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.nrewidColumn);
+            }
+            
+            public void SetnrewidNull() {
+                this[this.tableDrukDataDodatkowe.nrewidColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRetDniRobNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.RetDniRobColumn);
+            }
+            
+            public void SetRetDniRobNull() {
+                this[this.tableDrukDataDodatkowe.RetDniRobColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRetGodzRobNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.RetGodzRobColumn);
+            }
+            
+            public void SetRetGodzRobNull() {
+                this[this.tableDrukDataDodatkowe.RetGodzRobColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGodzRozpoczNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.GodzRozpoczColumn);
+            }
+            
+            public void SetGodzRozpoczNull() {
+                this[this.tableDrukDataDodatkowe.GodzRozpoczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGodzZakonczNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.GodzZakonczColumn);
+            }
+            
+            public void SetGodzZakonczNull() {
+                this[this.tableDrukDataDodatkowe.GodzZakonczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrAbsAnulNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.NrAbsAnulColumn);
+            }
+            
+            public void SetNrAbsAnulNull() {
+                this[this.tableDrukDataDodatkowe.NrAbsAnulColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGodzinowaNull() {
+                return this.IsNull(this.tableDrukDataDodatkowe.GodzinowaColumn);
+            }
+            
+            public void SetGodzinowaNull() {
+                this[this.tableDrukDataDodatkowe.GodzinowaColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class DrukDataDodatkoweRowChangeEvent : System.EventArgs {
+            
+            private DrukDataDodatkoweRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public DrukDataDodatkoweRowChangeEvent(DrukDataDodatkoweRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public DrukDataDodatkoweRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class DrukDataCywilnoprawneDataTable : System.Data.TypedTableBase<DrukDataCywilnoprawneRow> {
+            
+            private System.Data.DataColumn columnTypUmowy;
+            
+            private System.Data.DataColumn columnNrUmowy;
+            
+            private System.Data.DataColumn columnPodstDodat;
+            
+            private System.Data.DataColumn columnDataUmowyOd;
+            
+            private System.Data.DataColumn columnDataOd;
+            
+            private System.Data.DataColumn columnDataDo;
+            
+            private System.Data.DataColumn columnKodUmowy;
+            
+            private System.Data.DataColumn columnKodAbsencji;
+            
+            private System.Data.DataColumn columnNazwaSkr;
+            
+            private System.Data.DataColumn columnTrybUdzielenia;
+            
+            private System.Data.DataColumn columnAnulowanie;
+            
+            private System.Data.DataColumn columnNazwisko;
+            
+            private System.Data.DataColumn columnImie1;
+            
+            private System.Data.DataColumn columnImie2;
+            
+            private System.Data.DataColumn columnsyslow;
+            
+            private System.Data.DataColumn columnnrewid;
+            
+            private System.Data.DataColumn columnRetDniRob;
+            
+            private System.Data.DataColumn columnRetGodzRob;
+            
+            private System.Data.DataColumn columnGodzRozpocz;
+            
+            private System.Data.DataColumn columnGodzZakoncz;
+            
+            private System.Data.DataColumn columnNrAbsAnul;
+            
+            private System.Data.DataColumn columnGodzinowa;
+            
+            internal DrukDataCywilnoprawneDataTable() {
+                this.TableName = "DrukDataCywilnoprawne";
+                this.InitClass();
+            }
+            
+            protected DrukDataCywilnoprawneDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal DrukDataCywilnoprawneDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn TypUmowyColumn {
+                get {
+                    return this.columnTypUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn NrUmowyColumn {
+                get {
+                    return this.columnNrUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn PodstDodatColumn {
+                get {
+                    return this.columnPodstDodat;
+                }
+            }
+            
+            public System.Data.DataColumn DataUmowyOdColumn {
+                get {
+                    return this.columnDataUmowyOd;
+                }
+            }
+            
+            public System.Data.DataColumn DataOdColumn {
+                get {
+                    return this.columnDataOd;
+                }
+            }
+            
+            public System.Data.DataColumn DataDoColumn {
+                get {
+                    return this.columnDataDo;
+                }
+            }
+            
+            public System.Data.DataColumn KodUmowyColumn {
+                get {
+                    return this.columnKodUmowy;
+                }
+            }
+            
+            public System.Data.DataColumn KodAbsencjiColumn {
+                get {
+                    return this.columnKodAbsencji;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaSkrColumn {
+                get {
+                    return this.columnNazwaSkr;
+                }
+            }
+            
+            public System.Data.DataColumn TrybUdzieleniaColumn {
+                get {
+                    return this.columnTrybUdzielenia;
+                }
+            }
+            
+            public System.Data.DataColumn AnulowanieColumn {
+                get {
+                    return this.columnAnulowanie;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoColumn {
+                get {
+                    return this.columnNazwisko;
+                }
+            }
+            
+            public System.Data.DataColumn Imie1Column {
+                get {
+                    return this.columnImie1;
+                }
+            }
+            
+            public System.Data.DataColumn Imie2Column {
+                get {
+                    return this.columnImie2;
+                }
+            }
+            
+            public System.Data.DataColumn syslowColumn {
+                get {
+                    return this.columnsyslow;
+                }
+            }
+            
+            public System.Data.DataColumn nrewidColumn {
+                get {
+                    return this.columnnrewid;
+                }
+            }
+            
+            public System.Data.DataColumn RetDniRobColumn {
+                get {
+                    return this.columnRetDniRob;
+                }
+            }
+            
+            public System.Data.DataColumn RetGodzRobColumn {
+                get {
+                    return this.columnRetGodzRob;
+                }
+            }
+            
+            public System.Data.DataColumn GodzRozpoczColumn {
+                get {
+                    return this.columnGodzRozpocz;
+                }
+            }
+            
+            public System.Data.DataColumn GodzZakonczColumn {
+                get {
+                    return this.columnGodzZakoncz;
+                }
+            }
+            
+            public System.Data.DataColumn NrAbsAnulColumn {
+                get {
+                    return this.columnNrAbsAnul;
+                }
+            }
+            
+            public System.Data.DataColumn GodzinowaColumn {
+                get {
+                    return this.columnGodzinowa;
+                }
+            }
+            
+            public DrukDataCywilnoprawneRow this[int index] {
+                get {
+                    return ((DrukDataCywilnoprawneRow)(this.Rows[index]));
+                }
+            }
+            
+            public event DrukDataCywilnoprawneRowChangeEventHandler DrukDataCywilnoprawneRowChanged;
+            
+            public event DrukDataCywilnoprawneRowChangeEventHandler DrukDataCywilnoprawneRowChanging;
+            
+            public event DrukDataCywilnoprawneRowChangeEventHandler DrukDataCywilnoprawneRowDeleted;
+            
+            public event DrukDataCywilnoprawneRowChangeEventHandler DrukDataCywilnoprawneRowDeleting;
+            
+            public void AddDrukDataCywilnoprawneRow(DrukDataCywilnoprawneRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public DrukDataCywilnoprawneRow AddDrukDataCywilnoprawneRow(
+                        string TypUmowy, 
+                        string NrUmowy, 
+                        string PodstDodat, 
+                        System.DateTime DataUmowyOd, 
+                        System.DateTime DataOd, 
+                        System.DateTime DataDo, 
+                        string KodUmowy, 
+                        string KodAbsencji, 
+                        string NazwaSkr, 
+                        string TrybUdzielenia, 
+                        bool Anulowanie, 
+                        string Nazwisko, 
+                        string Imie1, 
+                        string Imie2, 
+                        string syslow, 
+                        int nrewid, 
+                        int RetDniRob, 
+                        decimal RetGodzRob, 
+                        System.DateTime GodzRozpocz, 
+                        System.DateTime GodzZakoncz, 
+                        int NrAbsAnul, 
+                        bool Godzinowa) {
+                DrukDataCywilnoprawneRow rowDrukDataCywilnoprawneRow = ((DrukDataCywilnoprawneRow)(this.NewRow()));
+                rowDrukDataCywilnoprawneRow.ItemArray = new object[] {
+                        TypUmowy,
+                        NrUmowy,
+                        PodstDodat,
+                        DataUmowyOd,
+                        DataOd,
+                        DataDo,
+                        KodUmowy,
+                        KodAbsencji,
+                        NazwaSkr,
+                        TrybUdzielenia,
+                        Anulowanie,
+                        Nazwisko,
+                        Imie1,
+                        Imie2,
+                        syslow,
+                        nrewid,
+                        RetDniRob,
+                        RetGodzRob,
+                        GodzRozpocz,
+                        GodzZakoncz,
+                        NrAbsAnul,
+                        Godzinowa};
+                this.Rows.Add(rowDrukDataCywilnoprawneRow);
+                return rowDrukDataCywilnoprawneRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                DrukDataCywilnoprawneDataTable cln = ((DrukDataCywilnoprawneDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new DrukDataCywilnoprawneDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnTypUmowy = this.Columns["TypUmowy"];
+                this.columnNrUmowy = this.Columns["NrUmowy"];
+                this.columnPodstDodat = this.Columns["PodstDodat"];
+                this.columnDataUmowyOd = this.Columns["DataUmowyOd"];
+                this.columnDataOd = this.Columns["DataOd"];
+                this.columnDataDo = this.Columns["DataDo"];
+                this.columnKodUmowy = this.Columns["KodUmowy"];
+                this.columnKodAbsencji = this.Columns["KodAbsencji"];
+                this.columnNazwaSkr = this.Columns["NazwaSkr"];
+                this.columnTrybUdzielenia = this.Columns["TrybUdzielenia"];
+                this.columnAnulowanie = this.Columns["Anulowanie"];
+                this.columnNazwisko = this.Columns["Nazwisko"];
+                this.columnImie1 = this.Columns["Imie1"];
+                this.columnImie2 = this.Columns["Imie2"];
+                this.columnsyslow = this.Columns["syslow"];
+                this.columnnrewid = this.Columns["nrewid"];
+                this.columnRetDniRob = this.Columns["RetDniRob"];
+                this.columnRetGodzRob = this.Columns["RetGodzRob"];
+                this.columnGodzRozpocz = this.Columns["GodzRozpocz"];
+                this.columnGodzZakoncz = this.Columns["GodzZakoncz"];
+                this.columnNrAbsAnul = this.Columns["NrAbsAnul"];
+                this.columnGodzinowa = this.Columns["Godzinowa"];
+            }
+            
+            private void InitClass() {
+                this.columnTypUmowy = new System.Data.DataColumn("TypUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTypUmowy);
+                this.columnNrUmowy = new System.Data.DataColumn("NrUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrUmowy);
+                this.columnPodstDodat = new System.Data.DataColumn("PodstDodat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPodstDodat);
+                this.columnDataUmowyOd = new System.Data.DataColumn("DataUmowyOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataUmowyOd);
+                this.columnDataOd = new System.Data.DataColumn("DataOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataOd);
+                this.columnDataDo = new System.Data.DataColumn("DataDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDo);
+                this.columnKodUmowy = new System.Data.DataColumn("KodUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodUmowy);
+                this.columnKodAbsencji = new System.Data.DataColumn("KodAbsencji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodAbsencji);
+                this.columnNazwaSkr = new System.Data.DataColumn("NazwaSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaSkr);
+                this.columnTrybUdzielenia = new System.Data.DataColumn("TrybUdzielenia", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTrybUdzielenia);
+                this.columnAnulowanie = new System.Data.DataColumn("Anulowanie", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAnulowanie);
+                this.columnNazwisko = new System.Data.DataColumn("Nazwisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwisko);
+                this.columnImie1 = new System.Data.DataColumn("Imie1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie1);
+                this.columnImie2 = new System.Data.DataColumn("Imie2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie2);
+                this.columnsyslow = new System.Data.DataColumn("syslow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsyslow);
+                this.columnnrewid = new System.Data.DataColumn("nrewid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnrewid);
+                this.columnRetDniRob = new System.Data.DataColumn("RetDniRob", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRetDniRob);
+                this.columnRetGodzRob = new System.Data.DataColumn("RetGodzRob", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRetGodzRob);
+                this.columnGodzRozpocz = new System.Data.DataColumn("GodzRozpocz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGodzRozpocz);
+                this.columnGodzZakoncz = new System.Data.DataColumn("GodzZakoncz", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGodzZakoncz);
+                this.columnNrAbsAnul = new System.Data.DataColumn("NrAbsAnul", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrAbsAnul);
+                this.columnGodzinowa = new System.Data.DataColumn("Godzinowa", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnGodzinowa);
+            }
+            
+            public DrukDataCywilnoprawneRow NewDrukDataCywilnoprawneRow() {
+                return ((DrukDataCywilnoprawneRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new DrukDataCywilnoprawneRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(DrukDataCywilnoprawneRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.DrukDataCywilnoprawneRowChanged != null)) {
+                    this.DrukDataCywilnoprawneRowChanged(this, new DrukDataCywilnoprawneRowChangeEvent(((DrukDataCywilnoprawneRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.DrukDataCywilnoprawneRowChanging != null)) {
+                    this.DrukDataCywilnoprawneRowChanging(this, new DrukDataCywilnoprawneRowChangeEvent(((DrukDataCywilnoprawneRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.DrukDataCywilnoprawneRowDeleted != null)) {
+                    this.DrukDataCywilnoprawneRowDeleted(this, new DrukDataCywilnoprawneRowChangeEvent(((DrukDataCywilnoprawneRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.DrukDataCywilnoprawneRowDeleting != null)) {
+                    this.DrukDataCywilnoprawneRowDeleting(this, new DrukDataCywilnoprawneRowChangeEvent(((DrukDataCywilnoprawneRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveDrukDataCywilnoprawneRow(DrukDataCywilnoprawneRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class DrukDataCywilnoprawneRow : System.Data.DataRow {
+            
+            private DrukDataCywilnoprawneDataTable tableDrukDataCywilnoprawne;
+            
+            internal DrukDataCywilnoprawneRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableDrukDataCywilnoprawne = ((DrukDataCywilnoprawneDataTable)(this.Table));
+            }
+            
+            public string TypUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.TypUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.TypUmowyColumn] = value;
+                }
+            }
+            
+            public string NrUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.NrUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.NrUmowyColumn] = value;
+                }
+            }
+            
+            public string PodstDodat {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.PodstDodatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.PodstDodatColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataUmowyOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataCywilnoprawne.DataUmowyOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.DataUmowyOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataCywilnoprawne.DataOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.DataOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDo {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataCywilnoprawne.DataDoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.DataDoColumn] = value;
+                }
+            }
+            
+            public string KodUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.KodUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.KodUmowyColumn] = value;
+                }
+            }
+            
+            public string KodAbsencji {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.KodAbsencjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.KodAbsencjiColumn] = value;
+                }
+            }
+            
+            public string NazwaSkr {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.NazwaSkrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.NazwaSkrColumn] = value;
+                }
+            }
+            
+            public string TrybUdzielenia {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.TrybUdzieleniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.TrybUdzieleniaColumn] = value;
+                }
+            }
+            
+            public bool Anulowanie {
+                get {
+                    try {
+                        return ((bool)(this[this.tableDrukDataCywilnoprawne.AnulowanieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.AnulowanieColumn] = value;
+                }
+            }
+            
+            public string Nazwisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.NazwiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.NazwiskoColumn] = value;
+                }
+            }
+            
+            public string Imie1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.Imie1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.Imie1Column] = value;
+                }
+            }
+            
+            public string Imie2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.Imie2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.Imie2Column] = value;
+                }
+            }
+            
+            public string syslow {
+                get {
+                    try {
+                        return ((string)(this[this.tableDrukDataCywilnoprawne.syslowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.syslowColumn] = value;
+                }
+            }
+            
+            public int nrewid {
+                get {
+                    try {
+                        return ((int)(this[this.tableDrukDataCywilnoprawne.nrewidColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.nrewidColumn] = value;
+                }
+            }
+            
+            public int RetDniRob {
+                get {
+                    try {
+                        return ((int)(this[this.tableDrukDataCywilnoprawne.RetDniRobColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.RetDniRobColumn] = value;
+                }
+            }
+            
+            public decimal RetGodzRob {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableDrukDataCywilnoprawne.RetGodzRobColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.RetGodzRobColumn] = value;
+                }
+            }
+            
+            public System.DateTime GodzRozpocz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataCywilnoprawne.GodzRozpoczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.GodzRozpoczColumn] = value;
+                }
+            }
+            
+            public System.DateTime GodzZakoncz {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableDrukDataCywilnoprawne.GodzZakonczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.GodzZakonczColumn] = value;
+                }
+            }
+            
+            public int NrAbsAnul {
+                get {
+                    try {
+                        return ((int)(this[this.tableDrukDataCywilnoprawne.NrAbsAnulColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.NrAbsAnulColumn] = value;
+                }
+            }
+            
+            public bool Godzinowa {
+                get {
+                    try {
+                        return ((bool)(this[this.tableDrukDataCywilnoprawne.GodzinowaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDrukDataCywilnoprawne.GodzinowaColumn] = value;
+                }
+            }
+            
+            public bool IsTypUmowyNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.TypUmowyColumn);
+            }
+            
+            public void SetTypUmowyNull() {
+                this[this.tableDrukDataCywilnoprawne.TypUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrUmowyNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.NrUmowyColumn);
+            }
+            
+            public void SetNrUmowyNull() {
+                this[this.tableDrukDataCywilnoprawne.NrUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPodstDodatNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.PodstDodatColumn);
+            }
+            
+            public void SetPodstDodatNull() {
+                this[this.tableDrukDataCywilnoprawne.PodstDodatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataUmowyOdNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.DataUmowyOdColumn);
+            }
+            
+            public void SetDataUmowyOdNull() {
+                this[this.tableDrukDataCywilnoprawne.DataUmowyOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataOdNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.DataOdColumn);
+            }
+            
+            public void SetDataOdNull() {
+                this[this.tableDrukDataCywilnoprawne.DataOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDoNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.DataDoColumn);
+            }
+            
+            public void SetDataDoNull() {
+                this[this.tableDrukDataCywilnoprawne.DataDoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodUmowyNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.KodUmowyColumn);
+            }
+            
+            public void SetKodUmowyNull() {
+                this[this.tableDrukDataCywilnoprawne.KodUmowyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodAbsencjiNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.KodAbsencjiColumn);
+            }
+            
+            public void SetKodAbsencjiNull() {
+                this[this.tableDrukDataCywilnoprawne.KodAbsencjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaSkrNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.NazwaSkrColumn);
+            }
+            
+            public void SetNazwaSkrNull() {
+                this[this.tableDrukDataCywilnoprawne.NazwaSkrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsTrybUdzieleniaNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.TrybUdzieleniaColumn);
+            }
+            
+            public void SetTrybUdzieleniaNull() {
+                this[this.tableDrukDataCywilnoprawne.TrybUdzieleniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAnulowanieNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.AnulowanieColumn);
+            }
+            
+            public void SetAnulowanieNull() {
+                this[this.tableDrukDataCywilnoprawne.AnulowanieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwiskoNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.NazwiskoColumn);
+            }
+            
+            public void SetNazwiskoNull() {
+                this[this.tableDrukDataCywilnoprawne.NazwiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie1Null() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.Imie1Column);
+            }
+            
+            public void SetImie1Null() {
+                this[this.tableDrukDataCywilnoprawne.Imie1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie2Null() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.Imie2Column);
+            }
+            
+            public void SetImie2Null() {
+                this[this.tableDrukDataCywilnoprawne.Imie2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IssyslowNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.syslowColumn);
+            }
+            
+            public void SetsyslowNull() {
+                this[this.tableDrukDataCywilnoprawne.syslowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnrewidNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.nrewidColumn);
+            }
+            
+            public void SetnrewidNull() {
+                this[this.tableDrukDataCywilnoprawne.nrewidColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRetDniRobNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.RetDniRobColumn);
+            }
+            
+            public void SetRetDniRobNull() {
+                this[this.tableDrukDataCywilnoprawne.RetDniRobColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRetGodzRobNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.RetGodzRobColumn);
+            }
+            
+            public void SetRetGodzRobNull() {
+                this[this.tableDrukDataCywilnoprawne.RetGodzRobColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGodzRozpoczNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.GodzRozpoczColumn);
+            }
+            
+            public void SetGodzRozpoczNull() {
+                this[this.tableDrukDataCywilnoprawne.GodzRozpoczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGodzZakonczNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.GodzZakonczColumn);
+            }
+            
+            public void SetGodzZakonczNull() {
+                this[this.tableDrukDataCywilnoprawne.GodzZakonczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrAbsAnulNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.NrAbsAnulColumn);
+            }
+            
+            public void SetNrAbsAnulNull() {
+                this[this.tableDrukDataCywilnoprawne.NrAbsAnulColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsGodzinowaNull() {
+                return this.IsNull(this.tableDrukDataCywilnoprawne.GodzinowaColumn);
+            }
+            
+            public void SetGodzinowaNull() {
+                this[this.tableDrukDataCywilnoprawne.GodzinowaColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class DrukDataCywilnoprawneRowChangeEvent : System.EventArgs {
+            
+            private DrukDataCywilnoprawneRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public DrukDataCywilnoprawneRowChangeEvent(DrukDataCywilnoprawneRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public DrukDataCywilnoprawneRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KodyAbsNrEwidDataTable : System.Data.TypedTableBase<KodyAbsNrEwidRow> {
+            
+            private System.Data.DataColumn columnKodAbsencji;
+            
+            private System.Data.DataColumn columnNazwaSkr;
+            
+            private System.Data.DataColumn columnZaznacz;
+            
+            internal KodyAbsNrEwidDataTable() {
+                this.TableName = "KodyAbsNrEwid";
+                this.InitClass();
+            }
+            
+            protected KodyAbsNrEwidDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal KodyAbsNrEwidDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn KodAbsencjiColumn {
+                get {
+                    return this.columnKodAbsencji;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaSkrColumn {
+                get {
+                    return this.columnNazwaSkr;
+                }
+            }
+            
+            public System.Data.DataColumn ZaznaczColumn {
+                get {
+                    return this.columnZaznacz;
+                }
+            }
+            
+            public KodyAbsNrEwidRow this[int index] {
+                get {
+                    return ((KodyAbsNrEwidRow)(this.Rows[index]));
+                }
+            }
+            
+            public event KodyAbsNrEwidRowChangeEventHandler KodyAbsNrEwidRowChanged;
+            
+            public event KodyAbsNrEwidRowChangeEventHandler KodyAbsNrEwidRowChanging;
+            
+            public event KodyAbsNrEwidRowChangeEventHandler KodyAbsNrEwidRowDeleted;
+            
+            public event KodyAbsNrEwidRowChangeEventHandler KodyAbsNrEwidRowDeleting;
+            
+            public void AddKodyAbsNrEwidRow(KodyAbsNrEwidRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public KodyAbsNrEwidRow AddKodyAbsNrEwidRow(string KodAbsencji, string NazwaSkr, bool Zaznacz) {
+                KodyAbsNrEwidRow rowKodyAbsNrEwidRow = ((KodyAbsNrEwidRow)(this.NewRow()));
+                rowKodyAbsNrEwidRow.ItemArray = new object[] {
+                        KodAbsencji,
+                        NazwaSkr,
+                        Zaznacz};
+                this.Rows.Add(rowKodyAbsNrEwidRow);
+                return rowKodyAbsNrEwidRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                KodyAbsNrEwidDataTable cln = ((KodyAbsNrEwidDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new KodyAbsNrEwidDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnKodAbsencji = this.Columns["KodAbsencji"];
+                this.columnNazwaSkr = this.Columns["NazwaSkr"];
+                this.columnZaznacz = this.Columns["Zaznacz"];
+            }
+            
+            private void InitClass() {
+                this.columnKodAbsencji = new System.Data.DataColumn("KodAbsencji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodAbsencji);
+                this.columnNazwaSkr = new System.Data.DataColumn("NazwaSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaSkr);
+                this.columnZaznacz = new System.Data.DataColumn("Zaznacz", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaznacz);
+                this.columnZaznacz.DefaultValue = false;
+            }
+            
+            public KodyAbsNrEwidRow NewKodyAbsNrEwidRow() {
+                return ((KodyAbsNrEwidRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new KodyAbsNrEwidRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(KodyAbsNrEwidRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.KodyAbsNrEwidRowChanged != null)) {
+                    this.KodyAbsNrEwidRowChanged(this, new KodyAbsNrEwidRowChangeEvent(((KodyAbsNrEwidRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.KodyAbsNrEwidRowChanging != null)) {
+                    this.KodyAbsNrEwidRowChanging(this, new KodyAbsNrEwidRowChangeEvent(((KodyAbsNrEwidRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.KodyAbsNrEwidRowDeleted != null)) {
+                    this.KodyAbsNrEwidRowDeleted(this, new KodyAbsNrEwidRowChangeEvent(((KodyAbsNrEwidRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.KodyAbsNrEwidRowDeleting != null)) {
+                    this.KodyAbsNrEwidRowDeleting(this, new KodyAbsNrEwidRowChangeEvent(((KodyAbsNrEwidRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveKodyAbsNrEwidRow(KodyAbsNrEwidRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class KodyAbsNrEwidRow : System.Data.DataRow {
+            
+            private KodyAbsNrEwidDataTable tableKodyAbsNrEwid;
+            
+            internal KodyAbsNrEwidRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableKodyAbsNrEwid = ((KodyAbsNrEwidDataTable)(this.Table));
+            }
+            
+            public string KodAbsencji {
+                get {
+                    try {
+                        return ((string)(this[this.tableKodyAbsNrEwid.KodAbsencjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKodyAbsNrEwid.KodAbsencjiColumn] = value;
+                }
+            }
+            
+            public string NazwaSkr {
+                get {
+                    try {
+                        return ((string)(this[this.tableKodyAbsNrEwid.NazwaSkrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKodyAbsNrEwid.NazwaSkrColumn] = value;
+                }
+            }
+            
+            public bool Zaznacz {
+                get {
+                    try {
+                        return ((bool)(this[this.tableKodyAbsNrEwid.ZaznaczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKodyAbsNrEwid.ZaznaczColumn] = value;
+                }
+            }
+            
+            public bool IsKodAbsencjiNull() {
+                return this.IsNull(this.tableKodyAbsNrEwid.KodAbsencjiColumn);
+            }
+            
+            public void SetKodAbsencjiNull() {
+                this[this.tableKodyAbsNrEwid.KodAbsencjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwaSkrNull() {
+                return this.IsNull(this.tableKodyAbsNrEwid.NazwaSkrColumn);
+            }
+            
+            public void SetNazwaSkrNull() {
+                this[this.tableKodyAbsNrEwid.NazwaSkrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaznaczNull() {
+                return this.IsNull(this.tableKodyAbsNrEwid.ZaznaczColumn);
+            }
+            
+            public void SetZaznaczNull() {
+                this[this.tableKodyAbsNrEwid.ZaznaczColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class KodyAbsNrEwidRowChangeEvent : System.EventArgs {
+            
+            private KodyAbsNrEwidRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public KodyAbsNrEwidRowChangeEvent(KodyAbsNrEwidRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public KodyAbsNrEwidRow Row {
                 get {
                     return this.eventRow;
                 }
