@@ -84,8 +84,8 @@ namespace Infra.Tests.CRM
             List<string> wiersze = new List<string>();
             Func<Exception> blad = GdyOkno(okno, f =>
             {
-                // Wiersze, które siatka okna pokazuje: lista jej źródła danych.
-                Control siatka = Wszystkie(f).First(c => c is DataGridView || c is Infra.Formy.InfraFlexGrid);
+                // Wiersze, które siatka okna pokazuje (główna dgMain, jeśli okno ma też siatkę podrzędną): lista jej źródła danych.
+                Control siatka = Wszystkie(f).Where(c => c is DataGridView || c is Infra.Formy.InfraFlexGrid).OrderBy(c => c.Name != "dgMain").First();
                 object zrodlo = siatka.GetType().GetProperty("DataSource").GetValue(siatka);
                 string czlonek = (string)siatka.GetType().GetProperty("DataMember").GetValue(siatka);
                 foreach (System.ComponentModel.ICustomTypeDescriptor w in ListBindingHelper.GetList(zrodlo, czlonek) as System.Collections.IList)
