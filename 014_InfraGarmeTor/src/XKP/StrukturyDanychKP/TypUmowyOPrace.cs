@@ -61,6 +61,14 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP {
         }//TypUmowyOPrace_
 
         /// <summary>
+        /// Umowa podstawowa: tak nową umowę o pracę i zaznaczenie grupy umów w oknie umowy bierze okno nowej umowy
+        /// (KPZATR_UP_NOWA).
+        /// </summary>
+        public TypUmowyOPrace() : this(TypUmowyOPraceEnum.Podstawowa)
+        {
+        }
+
+        /// <summary>
         /// Podstawiamy symbol i otrzymujemy opis
         /// </summary>
         /// <param name="symbol">Symbol typu umowy</param>
