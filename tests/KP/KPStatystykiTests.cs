@@ -226,5 +226,34 @@ namespace Infra.Tests.KP
             Assert.Equal(2m, uop.SumaIloscOKPZ);
             Assert.Equal(2m, prezentacja.Dane.SumaOgolna[0].IloscOKPZ);
         }
+
+        [Fact]
+        public void Excel_StanyDzienne_WierszKluczaWOsobachWArkuszuSum()
+        {
+            StanDzienny(Dzien, 1, "1", "P", "K", 1m, 30);
+            StanDzienny(Dzien, 2, "1", "P", "M", 0.5m, 17);
+            ArchiwumDzienne(Dzien);
+            string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "KPStatystyki" + Guid.NewGuid().ToString("N") + ".xls");
+            DanePrezentacji dane = new DanePrezentacji
+            {
+                Naglowek = "Stan zatrudnienia pracowników w osobach", StanNaOpis = "Stan na dzień:", StanNaWartosc = Dzien.ToShortDateString(),
+                KryteriumPodstawoweNazwa = "Typ umowy o zatrudnienie", JednostkaSumowania = "O", StatusZatrudnionych = "Pracownik",
+                MetodaSumowania = "", OkresSumowania = OkresSumowaniaEnum.Dzienne, DzienNaliczenia = Dzien
+            };
+            try
+            {
+                // Ścieżka przycisku "Excel" okna warunków: statystyka dnia (aktualna, bez przeliczania) do arkusza.
+                CntrlKPStatystyki.DajUchwyt(upr).PokazStatystykiDzienne(Dzien, "2", "", "P", null, -1, new PrezentacjaExcel(dane, plik), null);
+                using (System.IO.FileStream fs = System.IO.File.OpenRead(plik))
+                {
+                    NPOI.SS.UserModel.ISheet sumy = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheet("Sumy");
+                    Assert.Equal("umowa o pracę|1|1|0|1|0|1|1|0", string.Join("|", sumy.GetRow(1).Cells.Select(c => c.ToString())));
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(plik);
+            }
+        }
     }
 }
