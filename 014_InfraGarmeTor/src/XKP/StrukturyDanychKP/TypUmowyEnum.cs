@@ -22,6 +22,12 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         RodzajeUmowCywilnoprawnych = UmowaZlecenie,
         /// <summary>Umowa zlecenie</summary>
         Zlecenie = UmowaZlecenie,
+        /// <summary>Składniki stałe, zasiłki (CntrlKPPla): umowa o pracę (UoP, Typ1) i umowy cywilnoprawne (UmowaCW, UZ, Typ3: typy inne niż '1')</summary>
+        UoP = UmowaOPrace,
+        UZ = UmowaZlecenie,
+        UmowaCW = UmowaZlecenie,
+        Typ1 = UmowaOPrace,
+        Typ3 = UmowaODzielo,
         /// <summary>Umowa o pracę (etat): absencje z wniosków urlopowych e-usługi (Import.EInfra.CntrlEInfra)</summary>
         KodEtatu = UmowaOPrace,
         /// <summary>Filtr umów: umowy o pracę (typ '1')</summary>

@@ -2198,7 +2198,7 @@ namespace Infra.KP.Kadry.KPPLA
 
         #region KP-PLACE/PODATKI
 
-        public Wydruki.Prezentacja.FrmWydruk KPPLA_Podatki_Z_Druk(string pSySlow, Int32 pNrEwid, Int32 pRok, string pRejestrLP, string pTypPodatku, KPPodatkiDS.KPPodatkiDataTable kPPodatki, String nipP, Wydruki.Prezentacja.FrmWydruk wydruk, IWin32Window oknoRodzica,bool wgPrzychodow=false)
+        public global::Wydruki.Prezentacja.FrmWydruk KPPLA_Podatki_Z_Druk(string pSySlow, Int32 pNrEwid, Int32 pRok, string pRejestrLP, string pTypPodatku, KPPodatkiDS.KPPodatkiDataTable kPPodatki, String nipP, global::Wydruki.Prezentacja.FrmWydruk wydruk, IWin32Window oknoRodzica,bool wgPrzychodow=false)
         {
             if (kPPodatki.Rows.Count == 0)
             {

@@ -6,6 +6,7 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Slowniki;
 using Infra.Formy;
+using Infra.Typy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.KP.Kadry.KPPLA_STALE;

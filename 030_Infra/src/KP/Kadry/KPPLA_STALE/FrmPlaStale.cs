@@ -451,7 +451,7 @@ namespace Infra.KP.Kadry.KPPLA_STALE {
             }
         }
 
-        private void dgSkladniki_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e) {
+        private void dgSkladniki_OwnerDrawCell(object sender, C1.Win.C1FlexGrid.OwnerDrawCellEventArgs e) {
             // Skips the fixed header rows and columns; only data cells in the cost-account column
             // are restyled.
             if ((e.Row >= dgSkladniki.Rows.Fixed) && (e.Col >= dgSkladniki.Cols.Fixed) && (dgSkladniki.Cols[e.Col].Name == ds.KPStaleSkladniki.KontoKosztowColumn.ColumnName)) {

@@ -330,7 +330,7 @@ namespace Infra.KP.Kadry.KPPLA_STALE
         {
             CntrlXZaklady ctrlZak = new CntrlXZaklady(cntrl.Upr);
             // The search uses the period of the current unit, so okresO must hold a value.
-            XOkresy xOkres = XOkresy.DajXOkres(zaklad.okresO.Value);
+            GarmeTor.XOkresy xOkres = GarmeTor.XOkresy.DajXOkres(zaklad.okresO.Value);
             XZaklady wybrano = ctrlZak.Szukaj(xOkres, this);
             if (wybrano != null)
             {

@@ -2,7 +2,6 @@ using C1.Win.C1FlexGrid;
 using Infra.Formy;
 using Infra.KP.ExportPIT;
 using Infra.KP.Properties;
-using Infra.KP.Srodowisko;
 using System;
 using System.Linq;
 using System.Data;

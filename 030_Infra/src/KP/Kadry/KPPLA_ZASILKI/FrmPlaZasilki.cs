@@ -17,6 +17,7 @@ using Infra.Standardy;
 using Infra.Typy.Daty;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
+using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.KP.Kadry.KPPLA_ZASILKI
 {

@@ -85,7 +85,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
                     RokMiesiac wybranyRokMc = new RokMiesiac(dataWybrana);
                     // An accounting period is looked up by the last day of the chosen month.
                     // Without one, no payroll list can be picked for that month.
-                    XOkresy okres = XOkresy.DajOkresDlaDaty(wybranyRokMc.KoniecMiesiaca, false);
+                    GarmeTor.XOkresy okres = GarmeTor.XOkresy.DajOkresDlaDaty(wybranyRokMc.KoniecMiesiaca, false);
                     if (okres == null)
                     {
                         pskListaPlacAbs.Enabled = false;
@@ -113,7 +113,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
                     null, System.Globalization.DateTimeStyles.None, out DateTime dataWybrana))
             {
                 RokMiesiac wybranyRokMc = new RokMiesiac(dataWybrana);
-                XOkresy okres = XOkresy.DajOkresDlaDaty(wybranyRokMc.KoniecMiesiaca, false);
+                GarmeTor.XOkresy okres = GarmeTor.XOkresy.DajOkresDlaDaty(wybranyRokMc.KoniecMiesiaca, false);
                 if (okres == null)
                 {
                     pskListaPlacDlaZasilku.Enabled = false;
@@ -200,7 +200,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             if (!ideRokMiesiacListyAbsencji.ValueIsDbNull)
             {
                 RokMiesiac wpisanyRokMc = new RokMiesiac(ideRokMiesiacListyAbsencji.Value);
-                XOkresy okres = XOkresy.DajOkresDlaDaty(wpisanyRokMc.KoniecMiesiaca, false);
+                GarmeTor.XOkresy okres = GarmeTor.XOkresy.DajOkresDlaDaty(wpisanyRokMc.KoniecMiesiaca, false);
                 if (okres == null)
                 {
                     e.CriticalError = true;
@@ -214,7 +214,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             if (!ideRokMiesiacListyZasilku.ValueIsDbNull)
             {
                 RokMiesiac rokMiesiac = new RokMiesiac(ideRokMiesiacListyZasilku.Value);
-                XOkresy okres = XOkresy.DajOkresDlaDaty(rokMiesiac.KoniecMiesiaca, false);
+                GarmeTor.XOkresy okres = GarmeTor.XOkresy.DajOkresDlaDaty(rokMiesiac.KoniecMiesiaca, false);
                 if (okres == null)
                 {
                     e.CriticalError = true;
@@ -249,7 +249,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             if (!zasChor.czyKorekta.Value && !ideRokMiesiacListyAbsencji.ValueIsDbNull && !string.IsNullOrWhiteSpace(pskListaPlacAbs.Text))
             {
                 RokMiesiac wybranyRokMc = new RokMiesiac(ideRokMiesiacListyAbsencji.Value);
-                XOkresy okres = XOkresy.DajOkresDlaDaty(wybranyRokMc.KoniecMiesiaca, false);
+                GarmeTor.XOkresy okres = GarmeTor.XOkresy.DajOkresDlaDaty(wybranyRokMc.KoniecMiesiaca, false);
                 // A missing period or non-numeric text is not reported here; the month validator
                 // reports a missing period.
                 if (okres != null && int.TryParse(pskListaPlacAbs.Text, out int numerLp))
@@ -270,7 +270,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             if (!ideRokMiesiacListyZasilku.ValueIsDbNull && !string.IsNullOrWhiteSpace(pskListaPlacDlaZasilku.Text))
             {
                 RokMiesiac wybranyRokMc = new RokMiesiac(ideRokMiesiacListyZasilku.Value);
-                XOkresy okres = XOkresy.DajOkresDlaDaty(wybranyRokMc.KoniecMiesiaca, false);
+                GarmeTor.XOkresy okres = GarmeTor.XOkresy.DajOkresDlaDaty(wybranyRokMc.KoniecMiesiaca, false);
                 if (okres != null && int.TryParse(pskListaPlacDlaZasilku.Text, out int numerLp))
                 {
                     char typUmowy = zasChor.typUmowy.Value == '1' ? 'P' : 'C';
