@@ -179,6 +179,8 @@ namespace Infra.KP.PPK {
             
             private System.Data.DataColumn columnImie2;
             
+            private System.Data.DataColumn columnPESEL;
+            
             private System.Data.DataColumn columnDataUrodz;
             
             internal XKOPDataTable() {
@@ -250,6 +252,12 @@ namespace Infra.KP.PPK {
                 }
             }
             
+            public System.Data.DataColumn PESELColumn {
+                get {
+                    return this.columnPESEL;
+                }
+            }
+            
             public System.Data.DataColumn DataUrodzColumn {
                 get {
                     return this.columnDataUrodz;
@@ -274,7 +282,7 @@ namespace Infra.KP.PPK {
                 this.Rows.Add(row);
             }
             
-            public XKOPRow AddXKOPRow(string SySlow, int NrEwid, string Status, string Nazwisko, string Imie1, string Imie2, System.DateTime DataUrodz) {
+            public XKOPRow AddXKOPRow(string SySlow, int NrEwid, string Status, string Nazwisko, string Imie1, string Imie2, string PESEL, System.DateTime DataUrodz) {
                 XKOPRow rowXKOPRow = ((XKOPRow)(this.NewRow()));
                 rowXKOPRow.ItemArray = new object[] {
                         SySlow,
@@ -283,6 +291,7 @@ namespace Infra.KP.PPK {
                         Nazwisko,
                         Imie1,
                         Imie2,
+                        PESEL,
                         DataUrodz};
                 this.Rows.Add(rowXKOPRow);
                 return rowXKOPRow;
@@ -311,6 +320,7 @@ namespace Infra.KP.PPK {
                 this.columnNazwisko = this.Columns["Nazwisko"];
                 this.columnImie1 = this.Columns["Imie1"];
                 this.columnImie2 = this.Columns["Imie2"];
+                this.columnPESEL = this.Columns["PESEL"];
                 this.columnDataUrodz = this.Columns["DataUrodz"];
             }
             
@@ -327,6 +337,8 @@ namespace Infra.KP.PPK {
                 this.Columns.Add(this.columnImie1);
                 this.columnImie2 = new System.Data.DataColumn("Imie2", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnImie2);
+                this.columnPESEL = new System.Data.DataColumn("PESEL", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPESEL);
                 this.columnDataUrodz = new System.Data.DataColumn("DataUrodz", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataUrodz);
                 this.Constraints.Add(new System.Data.UniqueConstraint("DSXKOPKey1", new System.Data.DataColumn[] {
@@ -465,6 +477,20 @@ namespace Infra.KP.PPK {
                 }
             }
             
+            public string PESEL {
+                get {
+                    try {
+                        return ((string)(this[this.tableXKOP.PESELColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXKOP.PESELColumn] = value;
+                }
+            }
+            
             public System.DateTime DataUrodz {
                 get {
                     try {
@@ -509,6 +535,14 @@ namespace Infra.KP.PPK {
             
             public void SetImie2Null() {
                 this[this.tableXKOP.Imie2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsPESELNull() {
+                return this.IsNull(this.tableXKOP.PESELColumn);
+            }
+            
+            public void SetPESELNull() {
+                this[this.tableXKOP.PESELColumn] = System.Convert.DBNull;
             }
             
             public bool IsDataUrodzNull() {
