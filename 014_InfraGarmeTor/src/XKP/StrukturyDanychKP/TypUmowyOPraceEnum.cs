@@ -10,14 +10,6 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Podstawowa = 'P',
         /// <summary>Umowa dodatkowa</summary>
         Dodatkowa = 'D',
-        /// <summary>Grupa umów okien składników stałych i zasiłków (CntrlKPPla): podstawowe (Zwykla, EtatForm, Zlecenie, podstawowa) i dodatkowe (UmowaForm, Pelnomocnictwo, dodatkowa)</summary>
-        Zwykla = Podstawowa,
-        EtatForm = Podstawowa,
-        UmowaForm = Dodatkowa,
-        Zlecenie = Podstawowa,
-        Pelnomocnictwo = Dodatkowa,
-        podstawowa = Podstawowa,
-        dodatkowa = Dodatkowa,
         /// <summary>Umowy podstawowe (grupa umów raportu wewnętrznego ruchu zatrudnienia)</summary>
         Podstawowe = Podstawowa,
         /// <summary>Umowy dodatkowe</summary>
