@@ -396,3 +396,44 @@ CREATE TABLE FAGOperac (
 )
 GO
 
+-- Starsze tabele gazet, które kopiuje Start fakturowania gazet (FrmGazetyStart): kontrahent jako rodzaj (RdAnal) i numer analityki (SlAnal).
+CREATE TABLE FAGCenyM (
+    RdAnal varchar(2) NOT NULL,
+    SlAnal int NOT NULL,
+    RokWydaniaNumeru int NOT NULL,
+    Numer int NOT NULL,
+    Cena decimal(14,5) NOT NULL,
+    CONSTRAINT PK_FAGCenyM PRIMARY KEY (RdAnal, SlAnal, RokWydaniaNumeru, Numer)
+)
+GO
+
+CREATE TABLE FAGNumerM (
+    Rok int NOT NULL,
+    NrNumeru int NOT NULL,
+    DataNumeru datetime NOT NULL,
+    Naklad int NOT NULL,
+    AktualnyStan int NOT NULL,
+    CONSTRAINT PK_FAGNumerM PRIMARY KEY (Rok, NrNumeru)
+)
+GO
+
+CREATE TABLE FAGOperacM (
+    Rok int NOT NULL,
+    Numer int NOT NULL,
+    SymbDok varchar(5) NOT NULL,
+    NrDokum int NOT NULL,
+    Ilosc int NOT NULL,
+    Cena decimal(14,5) NOT NULL,
+    RdAnal varchar(2) NOT NULL,
+    SlAnal int NOT NULL,
+    WystawilSymbol varchar(10) NOT NULL,
+    WystawilNazwa varchar(45) NOT NULL,
+    DataWystaw datetime NOT NULL,
+    DataZwrotu datetime NULL,
+    WystawionaFaktura bit NOT NULL,
+    IloscZwrot int NOT NULL,
+    OdbieraWZ varchar(45) NOT NULL,
+    CONSTRAINT PK_FAGOperacM PRIMARY KEY (Rok, Numer, SymbDok, NrDokum)
+)
+GO
+

@@ -7,6 +7,8 @@
 //   ISNULL( -> ifnull(;  LEFT( / RIGHT( -> sqlserver_left( / sqlserver_right(
 //   DATEPART/DATEADD/DATEDIFF(part, ..) -> part as text (DATEPART of a weekday or week also gets DATEFIRST)
 //   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
+//   sysobjects -> subquery over sqlite_master (id = name, as OBJECT_ID gives it); OBJECTPROPERTY(id, 'IsUserTable'|'IsView') -> 1/0 from sqlite_master
+//   ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY|UNIQUE (..) -> CREATE UNIQUE INDEX n ON t (..)
 //   SET DATEFIRST n / SET NOCOUNT ... at a statement's start -> dropped (DATEFIRST kept for DATEPART)
 //   EXEC('sql') / EXECUTE('sql') with a constant text -> ; sql
 //   INSERT t -> INSERT INTO t;  INSERT t (..) (SELECT ..) -> INSERT INTO t (..) SELECT ..;  DELETE t -> DELETE FROM t
@@ -82,6 +84,10 @@ namespace Infra.Bazy
                 + "select 'PK_' || m.name, m.name, p.name, p.pk from sqlite_master m join pragma_table_info(m.name) p where m.type = 'table' and p.pk > 0" },
         };
 
+        /// <summary>sysobjects SQL Servera z katalogu SQLite: tabele (xtype 'U') i widoki ('V'); id to nazwa, jak ją daje OBJECT_ID.</summary>
+        private const string sysobjects = "select m.name collate nocase as id, m.name collate Polish_CI_AS as name, case m.type when 'view' then 'V' else 'U' end as xtype, "
+            + "case m.type when 'view' then 'V' else 'U' end as type from sqlite_master m where m.type in ('table', 'view') and m.name not like 'sqlite%'";
+
         private static HashSet<string> Zbior(string s) { return new HashSet<string>(s.Split(' '), StringComparer.OrdinalIgnoreCase); }
 
         /// <summary>Polecenie SQL Servera w postaci dla SQLite (wynik zapamiętany dla kolejnych wywołań).</summary>
@@ -127,6 +133,48 @@ namespace Infra.Bazy
             foreach (string wsad in Regex.Split(skrypt, @"^\s*GO\s*;?\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
                 if (wsad.Trim().Length > 0)
                     yield return wsad;
+        }
+
+        private static readonly HashSet<string> koniecWarunku = Zbior("begin select insert update delete create drop alter declare exec execute set if print return");
+
+        /// <summary>
+        /// Wsad zaczęty od IF, jak go wykonuje SQL Server: warunek, polecenia gdy prawdziwy i po ELSE (BEGIN..END albo
+        /// jedno polecenie do ';'/ELSE) i reszta wsadu po nich (null, gdy brak); false, gdy wsad nie zaczyna się od IF.
+        /// </summary>
+        public static bool Jesli(string sql, out string warunek, out string gdyTak, out string gdyNie, out string reszta)
+        {
+            warunek = gdyTak = gdyNie = reszta = null;
+            List<Tok> t = Tokeny(sql);
+            int i = Nast(t, -1);
+            if (!Slowo(t, i, "if"))
+                return false;
+            int w = Nast(t, i);
+            while (w < t.Count && !(t[w].R == R.Nazwa && t[w].T[0] != '[' && koniecWarunku.Contains(t[w].T)))
+                w = Znak(t, w, "(") ? Nast(t, Zamkniecie(t, w)) : Nast(t, w);
+            warunek = Tekst(t, i + 1, w);
+            int koniec = Blok(t, w, out gdyTak);
+            int e = Nast(t, koniec);
+            if (Slowo(t, e, "else"))
+                koniec = Blok(t, Nast(t, e), out gdyNie);
+            if (Nast(t, koniec) < t.Count)
+                reszta = Tekst(t, koniec + 1, t.Count);
+            return true;
+        }
+
+        /// <summary>BEGIN..END (wnętrze) albo jedno polecenie od indeksu od; zwraca indeks ostatniego tokenu bloku.</summary>
+        private static int Blok(List<Tok> t, int od, out string tekst)
+        {
+            int j = od, g = 0;
+            bool begin = Slowo(t, od, "begin") && !Slowo(t, Nast(t, od), "tran") && !Slowo(t, Nast(t, od), "transaction");
+            for (; j < t.Count; j++)
+            {
+                if (Znak(t, j, "(")) j = Zamkniecie(t, j);
+                else if (begin && (Slowo(t, j, "begin") || Slowo(t, j, "case"))) g++;
+                else if (begin && Slowo(t, j, "end") && --g == 0) break;
+                else if (!begin && (Znak(t, j, ";") || Slowo(t, j, "else"))) break;
+            }
+            tekst = begin ? Tekst(t, od + 1, j) : Tekst(t, od, j);
+            return begin || Znak(t, j, ";") ? Math.Min(j, t.Count - 1) : j - 1;
         }
 
         #region tokeny
@@ -293,6 +341,38 @@ namespace Infra.Bazy
                         wew.Insert(0, new Tok(R.Znak, ";"));
                     t.InsertRange(i, wew);
                     i--;
+                }
+                else if (Slowo(t, i, "sysobjects"))
+                    t[i] = new Tok(R.Nazwa, "(" + sysobjects + ")");
+                else if (Slowo(t, i, "objectproperty") && Znak(t, n, "("))
+                {
+                    // OBJECTPROPERTY(id, 'IsUserTable' | 'IsView') -> 1/0 z katalogu SQLite
+                    int zam = Zamkniecie(t, n), przecinek = n;
+                    for (int j = n + 1; j < zam; j++)
+                        if (Znak(t, j, "(")) j = Zamkniecie(t, j);
+                        else if (Znak(t, j, ",")) { przecinek = j; break; }
+                    if (przecinek > n)
+                    {
+                        t[zam] = new Tok(R.Znak, " when 'IsUserTable' then 'table' when 'IsView' then 'view' end)");
+                        t[przecinek] = new Tok(R.Znak, ") collate nocase and o.type = case ");
+                        t[i] = new Tok(R.Nazwa, "(select count(*) from sqlite_master o where o.name = ");
+                        t[n] = new Tok(R.Znak, "(");
+                    }
+                }
+                else if (Slowo(t, i, "alter") && Slowo(t, n, "table") && Slowo(t, Nast(t, Nast(t, n)), "add") && Slowo(t, Nast(t, Nast(t, Nast(t, n))), "constraint"))
+                {
+                    // ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY | UNIQUE (kolumny) -> CREATE UNIQUE INDEX n ON t (kolumny):
+                    // SQLite nie dodaje ograniczeń do istniejącej tabeli; indeks unikalny pilnuje klucza tak samo
+                    int tabela = Nast(t, n), nazwa = Nast(t, Nast(t, Nast(t, tabela))), rodzaj = Nast(t, nazwa);
+                    int otw = rodzaj;
+                    while (otw < t.Count && !Znak(t, otw, "(")) otw++;
+                    if ((Slowo(t, rodzaj, "primary") || Slowo(t, rodzaj, "unique")) && otw < t.Count)
+                    {
+                        Tok tab = t[tabela], nzw = t[nazwa];
+                        t.RemoveRange(i, otw - i);
+                        t.InsertRange(i, new[] { new Tok(R.Nazwa, "CREATE"), new Tok(R.Bialy, " "), new Tok(R.Nazwa, "UNIQUE"), new Tok(R.Bialy, " "), new Tok(R.Nazwa, "INDEX"),
+                            new Tok(R.Bialy, " "), nzw, new Tok(R.Bialy, " "), new Tok(R.Nazwa, "ON"), new Tok(R.Bialy, " "), tab, new Tok(R.Bialy, " ") });
+                    }
                 }
                 else if (Slowo(t, i, "scope_identity") && Znak(t, n, "("))
                     k.T = "last_insert_rowid";

@@ -187,6 +187,19 @@ namespace Infra.Bazy
         /// CONVERT(typ, wartość[, styl]); DialektSqlServera podaje typ jako tekst, np. 'varchar(10)',
         /// i w tę postać zamienia też CAST(wartość AS typ).
         /// </summary>
+        /// <summary>OBJECT_ID('[dbo].nazwa'): tu identyfikatorem obiektu jest jego nazwa (kolumna id sysobjects w DialektSqlServera).</summary>
+        [SqliteFunction(Name = "object_id", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class ObjectId : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                if (Null(a[0]))
+                    return DBNull.Value;
+                string n = Convert.ToString(a[0], inv);
+                return n.Substring(n.LastIndexOf('.') + 1).Trim('[', ']');
+            }
+        }
+
         [SqliteFunction(Name = "convert", Arguments = -1, FuncType = FunctionType.Scalar)]
         private class ConvertFn : SqliteFunction
         {

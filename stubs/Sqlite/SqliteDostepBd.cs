@@ -5,7 +5,8 @@
 // Single as Paczka), readers that close the connection they opened, and the first column of the first row
 // for PolDajInt/PolDajStr/PolDajDateTime. The overloads that SqlServSQL fills with an adapter of its own
 // (PolDajDS_DA(sql), PolDajDT_DA(sql), ProcDajDS(name)...) read here, too, on a connection of their own,
-// outside the transaction. The SQL goes through DialektSqlServera; the SQL Server functions it calls are
+// outside the transaction. A batch starting with IF runs as on SQL Server: the condition is evaluated, then the
+// branch it picks (BEGIN..END or one statement, ELSE), then the rest. The SQL goes through DialektSqlServera; the SQL Server functions it calls are
 // those of FunkcjeSqlServera. A connection string names the file ("Data Source=plik.db" or just a path);
 // "Data Source=:memory:" gets a temporary file, removed by Dispose or at the end of the process.
 using System;
@@ -162,6 +163,17 @@ namespace Infra.Bazy
         {
             if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL))
                 return;
+            // IF warunek BEGIN..END [ELSE ..] wsadu T-SQL: warunek liczony tu, wykonana jedna z gałęzi, potem reszta wsadu
+            string warunek, gdyTak, gdyNie, reszta;
+            if (DialektSqlServera.Jesli(szPolecenieSQL, out warunek, out gdyTak, out gdyNie, out reszta))
+            {
+                string galaz = Convert.ToInt32(Skalar("select case when " + warunek + " then 1 else 0 end", parametry)) == 1 ? gdyTak : gdyNie;
+                if (galaz != null && galaz.Trim().Length > 0)
+                    PolBezW(galaz, parametry);
+                if (reszta != null && reszta.Trim().Trim(';').Length > 0)
+                    PolBezW(reszta, parametry);
+                return;
+            }
             Wykonaj(szPolecenieSQL, false, parametry, k => k.ExecuteNonQuery());
         }
 

@@ -67,6 +67,24 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void StartFakturowaniaGazet_TworzyBrakujacaTabeleIKopiujeStareTabele()
+        {
+            // FAGCeny brak (Start ją zakłada), FAGNumer i FAGOperac są; numer 1/2024 już jest, więc nie jest kopiowany.
+            baza.PolBezW("drop table FAGCeny");
+            baza.PolBezW("insert into FAGCenyM(RdAnal, SlAnal, RokWydaniaNumeru, Numer, Cena) values ('', 42, 2024, 3, 2.75)");
+            baza.PolBezW("insert into FAGNumerM(Rok, NrNumeru, DataNumeru, Naklad, AktualnyStan) values (2024, 1, '2024-03-01', 999, 999)");
+            baza.PolBezW("insert into FAGNumerM(Rok, NrNumeru, DataNumeru, Naklad, AktualnyStan) values (2024, 3, '2024-03-15', 120, 120)");
+            baza.PolBezW("insert into FAGOperacM(Rok, Numer, SymbDok, NrDokum, Ilosc, Cena, RdAnal, SlAnal, WystawilSymbol, WystawilNazwa, DataWystaw, DataZwrotu, WystawionaFaktura, IloscZwrot, OdbieraWZ)"
+                + " values (2024, 3, 'WZ', 7, 20, 2.75, '', 42, 'JAN', 'Jan', '2024-03-15', '2024-03-22', 0, 4, 'Kowalski')");
+            Func<Exception> blad = GdyOkno<FrmGazetyStart>(f => Kliknij(f, "btnStart"));
+            Uruchom(typeof(CntrlGazety), "StartFGazet");
+            Assert.Null(blad());
+            Assert.Equal("K", baza.PolDajStr("select SySlow from FAGCeny where SyKth='0000042' and RokWydaniaNumeru=2024 and Numer=3 and Cena=2.75"));
+            Assert.Equal("1|100;2|100;3|120", Wiersze("select Numer, Naklad from FAGNumer order by Numer"));
+            Assert.Equal("7|20|4", Wiersze("select NrDokum, Ilosc, IloscZwrot from FAGOperac where SySlow='K' and SyKth='0000042' and WystawionaFaktura=0"));
+        }
+
+        [Fact]
         public void NaprawWskaznik_DostawaZPozycjaFakturyOznaczona_PozostaleZgaszone()
         {
             // Pozycja faktury za dostawę WZ 1 numeru 1/2024 (SyMat: rok, numer, symbol, nr dokumentu w stałych polach);
