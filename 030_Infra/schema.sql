@@ -1205,3 +1205,52 @@ CREATE TABLE KPCzPEwid (
     CONSTRAINT PK_KPCzPEwid PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, LpZapisu)
 )
 GO
+
+-- PFRON (SODiR exporters InfDP_8/InfDP_9): disability certificates, the persons of a payroll list and its transfers
+-- (KPKOPInwal.DajWszystkoWazneWOkresie, KPWyplatyOsoby.DajWszystkoDlaRejestru, KPWyplatyRejestr.DajWszystkoOkresRejestrRokMcMod).
+CREATE TABLE KPKOPInwal (
+    NrEwid int NOT NULL,
+    DataPrzyznania datetime NOT NULL,
+    StopNiepelnospr varchar(10) NULL,
+    NrOrzeczenia varchar(30) NULL,
+    KodSchorzenia varchar(10) NULL,
+    DataWaznosci datetime NULL,
+    CzyPsychiczne bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPInwal PRIMARY KEY (NrEwid, DataPrzyznania)
+)
+GO
+
+CREATE TABLE KPWyplatyOsoby (
+    OkresO int NOT NULL,
+    RejestrLP char(1) NOT NULL,
+    RokObrach int NOT NULL,
+    McObrach int NOT NULL,
+    NrListy int NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowyWyplaty varchar(20) NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    PodsDodat char(1) NULL,
+    MiejsceWypl varchar(20) NULL,
+    Zaklad varchar(20) NULL,
+    Komorka varchar(20) NULL,
+    NrDefSO int NULL,
+    LpPozSO int NULL,
+    Etap varchar(2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPWyplatyOsoby PRIMARY KEY (OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy)
+)
+GO
+
+CREATE TABLE KPWyplatyPrzelewy (
+    OkresO int NOT NULL,
+    RejestrLP char(1) NOT NULL,
+    RokObrach int NOT NULL,
+    McObrach int NOT NULL,
+    NrListy int NOT NULL,
+    NrEwid int NOT NULL,
+    DostepnyDlaHB bit NULL
+)
+GO
