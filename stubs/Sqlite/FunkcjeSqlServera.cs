@@ -183,10 +183,6 @@ namespace Infra.Bazy
 
         #region CONVERT i CAST
 
-        /// <summary>
-        /// CONVERT(typ, wartość[, styl]); DialektSqlServera podaje typ jako tekst, np. 'varchar(10)',
-        /// i w tę postać zamienia też CAST(wartość AS typ).
-        /// </summary>
         /// <summary>OBJECT_ID('[dbo].nazwa'): tu identyfikatorem obiektu jest jego nazwa (kolumna id sysobjects w DialektSqlServera).</summary>
         [SqliteFunction(Name = "object_id", Arguments = 1, FuncType = FunctionType.Scalar)]
         private class ObjectId : SqliteFunction
@@ -200,6 +196,10 @@ namespace Infra.Bazy
             }
         }
 
+        /// <summary>
+        /// CONVERT(typ, wartość[, styl]); DialektSqlServera podaje typ jako tekst, np. 'varchar(10)',
+        /// i w tę postać zamienia też CAST(wartość AS typ).
+        /// </summary>
         [SqliteFunction(Name = "convert", Arguments = -1, FuncType = FunctionType.Scalar)]
         private class ConvertFn : SqliteFunction
         {
