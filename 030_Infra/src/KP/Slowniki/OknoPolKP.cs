@@ -11,7 +11,7 @@ namespace Infra.KP.Slowniki
     public class OknoPolKP : Form
     {
         private int wiersz;
-        internal readonly Button btnOK = new Button();
+        internal readonly Button btnOK = new Button { Name = "btnOK" };
         private readonly Button btnAnuluj = new Button();
 
         public OknoPolKP()

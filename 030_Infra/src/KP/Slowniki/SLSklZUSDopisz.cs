@@ -11,7 +11,7 @@ namespace Infra.KP.Slowniki
     /// zmiany, typ składki (przy dopisaniu z typów, których tytuł jeszcze nie ma) i obowiązek ubezpieczonego
     /// i płatnika (O obowiązkowe, D dobrowolne, N nie podlega). Przy zmianie klucz (status, typ, data) jest stały.
     /// </summary>
-    public class SLSklZUSDopisz : Form
+    public class SLSklZUSDopisz : OknoPolKP
     {
         private readonly CntrlKPSlSklZUS cntrl;
         private readonly KPSlSklZUS kpslsklzus;
@@ -21,7 +21,6 @@ namespace Infra.KP.Slowniki
         private readonly ComboBox cmbTyp = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly ComboBox cmbObowUbezp = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly ComboBox cmbObowPlatnik = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-        private int y = 12;
 
         public SLSklZUSDopisz(CntrlKPSlSklZUS cntrl, TrybPracyDopiszModyfikujEnum tryb, KPSlSklZUS kpslsklzus)
         {
@@ -30,10 +29,6 @@ namespace Infra.KP.Slowniki
             this.tryb = tryb;
             bool dopisanie = tryb == TrybPracyDopiszModyfikujEnum.Dopisz;
             Text = "Składka tytułu ubezpieczenia " + kpslsklzus.kodUbZUS + (dopisanie ? " - dopisanie" : " - zmiana");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = false;
-            ClientSize = new System.Drawing.Size(400, 200);
             cmbStatus.Items.AddRange(new object[] { 'P', 'O' });
             foreach (ComboBox cmb in new[] { cmbObowUbezp, cmbObowPlatnik })
                 cmb.Items.AddRange(new object[] { 'O', 'D', 'N' });
@@ -42,13 +37,6 @@ namespace Infra.KP.Slowniki
             Pole("Typ składki", cmbTyp);
             Pole("Obowiązek ubezpieczonego", cmbObowUbezp);
             Pole("Obowiązek płatnika", cmbObowPlatnik);
-            Button btnOK = new Button { Text = "OK", Left = 220, Top = 164, Width = 80 };
-            Button btnAnuluj = new Button { Text = "Anuluj", Left = 308, Top = 164, Width = 80, DialogResult = DialogResult.Cancel };
-            btnOK.Click += btnOK_Click;
-            Controls.Add(btnOK);
-            Controls.Add(btnAnuluj);
-            AcceptButton = btnOK;
-            CancelButton = btnAnuluj;
 
             cmbStatus.SelectedItem = kpslsklzus.statusUb ?? 'P';
             cmbObowUbezp.SelectedItem = kpslsklzus.obowUbezp ?? 'O';
@@ -78,14 +66,6 @@ namespace Infra.KP.Slowniki
             get { return kpslsklzus; }
         }
 
-        private void Pole(string etykieta, Control pole)
-        {
-            Controls.Add(new Label { Text = etykieta, Left = 12, Top = y + 3, Width = 160 });
-            pole.SetBounds(180, y, 208, 21);
-            Controls.Add(pole);
-            y += 30;
-        }
-
         /// <summary>Typy składek, których tytuł przy tym statusie i dacie jeszcze nie ma.</summary>
         private void WczytajTypy()
         {
@@ -95,20 +75,19 @@ namespace Infra.KP.Slowniki
                 cmbTyp.Items.Add(r["TypSkPl"].ToString());
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override bool Zatwierdz()
         {
             if (cmbTyp.SelectedItem == null)
             {
                 OknaDialogowe.WarningSzablon("Typ składki jest wymagany.");
-                return;
+                return false;
             }
             kpslsklzus.statusUb = (char)cmbStatus.SelectedItem;
             kpslsklzus.dataZmiany = dtpDataZmiany.Value.Date;
             kpslsklzus.typSkladki = cmbTyp.SelectedItem.ToString();
             kpslsklzus.obowUbezp = (char)cmbObowUbezp.SelectedItem;
             kpslsklzus.obowPlatnik = (char)cmbObowPlatnik.SelectedItem;
-            DialogResult = DialogResult.OK;
-            Close();
+            return true;
         }
     }
 }
