@@ -55,7 +55,7 @@ namespace Infra.KP.ListaPlac
             if (pKPWS.nrAbsencji != null && par4 == "T")
             {
                 var absCtrlu = new Infra.KP.Kadry.KPEKP.Logika.CntrlAbsencje(upr);
-                Infra.KP.Dziedzinowa.DniGodzRobocze dgr;
+                Infra.GarmeTor.XKP.StrukturyDanychKP.DniGodzRobocze dgr;
                 absCtrlu.KPKalCzasRob(pKPWS.okresAbsOd.Value, pKPWS.okresAbsDo.Value, pKPWS.nrEwid.Value, pKPWS.typUmowy.Value.ToString(), pKPWS.nrUmowy, out dgr);
 
                 if (Math.Abs(pWartPocz) >= 1)

@@ -64,7 +64,7 @@ namespace Infra.KP.Kadry.KPEKP
 		public string LimitGodzinMessage	= "";
 		public string LimitDniZadanieMessage = "";
 
-		public Infra.KP.Dziedzinowa.DniGodzRobocze DniGodzRoboczeOkresu;
+		public Infra.GarmeTor.XKP.StrukturyDanychKP.DniGodzRobocze DniGodzRoboczeOkresu;
 	}
 
 	public class CtrlKPEKP :
