@@ -36,6 +36,16 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowy nowe</summary>
         Nowe,
         /// <summary>Umowy wyłączone z listy rejestrów</summary>
-        WylaczoneZListyRejestrow
+        WylaczoneZListyRejestrow,
+        /// <summary>Osoba bez umowy o pracę (CtrlKPZATR_UP po usunięciu ostatniej umowy): status 'O', jak nowa osoba w KPEWOS_N</summary>
+        NieZatrudniony = OsobyObce,
+        /// <summary>Statusy zatrudnionych okna wyliczenia urlopów (OknoDanychWyliczUrlop): kodem jest pierwsza litera nazwy</summary>
+        UmowaoPracę,
+        /// <summary>Umowa zlecenie</summary>
+        UmowaZlecenie,
+        /// <summary>Umowa o dzieło</summary>
+        UmowaoDzieło,
+        /// <summary>Pracownicy tymczasowi</summary>
+        Pracownicytymczasowi
     }
 }

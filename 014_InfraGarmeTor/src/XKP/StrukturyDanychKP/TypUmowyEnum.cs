@@ -22,6 +22,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         RodzajeUmowCywilnoprawnych = UmowaZlecenie,
         /// <summary>Umowa zlecenie</summary>
         Zlecenie = UmowaZlecenie,
+        /// <summary>Umowa o pracę (limity absencji, KPZATR_LIMITYABS)</summary>
+        OPrace = UmowaOPrace,
         /// <summary>Składniki stałe, zasiłki (CntrlKPPla): umowa o pracę (UoP, Typ1) i umowy cywilnoprawne (UmowaCW, UZ, Typ3: typy inne niż '1')</summary>
         UoP = UmowaOPrace,
         UZ = UmowaZlecenie,

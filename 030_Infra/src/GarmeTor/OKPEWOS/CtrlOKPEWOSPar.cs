@@ -17,6 +17,7 @@ using Infra.KP.Kontekst;
 
 namespace Infra.GarmeTor.OKPEWOS
 {
+    using KomunikatyGARMETOR = Infra.GarmeTor.XKP.KomunikatyGARMETOR;
     /// <summary>
     /// Klasa główna modułu obsługującego okno wyboru osoby ze słownika OKPEWOS
     /// </summary>

@@ -11,5 +11,6 @@ namespace Infra.GarmeTor.XKP
         WybranaOsobaXKOP WybranaOsoba { get; }
         Infra.GarmeTor.XFirmaCechy XKPFirmaCechy { get; }
         void WczytanieDanychWYBOROSOBDataSet();
+        void WczytanieNrEwidWYBOROSOBDataSet(int nrewid);
     }
 }

@@ -13,5 +13,6 @@ namespace Infra.GarmeTor.XKP
         string SymbolXNagObEw { get; }
         string Sort { get; }
         WybranaOsobaAbstractXKOP WyborOsobyIndeks(int indeks, bool x);
+        event System.EventHandler ZmianaOsoby;
     }
 }

@@ -304,7 +304,7 @@ namespace Infra.KP.Kadry.KPZATR
                 || kplimityabsprac.akcja3 == TypZmianyLimityAbsencji.Inne.Symbol) {
                 ICntrlHarmonogramy icntrlharminogramy = IoC.DajObiekt<ICntrlHarmonogramy>();
                 ICntrlAbsencje icntrlabsencje = IoC.DajObiekt<ICntrlAbsencje>();
-                KPSKLPLDataSet.XSlSkPlRow dane_skladnika = icntrlharminogramy.DajSkladnikPlac(kplimityabsprac.kodSkl);
+                XSlSkPl dane_skladnika = icntrlharminogramy.DajSkladnikPlac(kplimityabsprac.kodSkl);
                 KPZATR_LIMITYABS_Dopisz_Kor okno = new KPZATR_LIMITYABS_Dopisz_Kor(
                     this.CtrlKontekstowa.UprawnieniaOperatora,
                     kplimityabsprac.nrEwid, kplimityabsprac.kodSkl, kplimityabsprac.rok,

@@ -8,7 +8,6 @@ using Infra.KP.Dziedzinowa;
 using Infra.KP.Kadry.KPEKP.Logika;
 using Infra.KP.Kadry.KPEKP.Model;
 using Infra.KP.Kadry.KPEKP_ABSENC;
-using Infra.KP.Kadry.KPZATR.StrukturyDanychKP.ZATR;
 using Infra.KP.Kadry.KPZATR_UC_UMOWA;
 using Infra.KP.Slowniki;
 using Infra.Typy;
@@ -21,6 +20,7 @@ using System.Collections.Generic;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     /// <summary>
     /// Kontroler okna wyányw. zał. z KPZATR
     /// </summary>

@@ -7,14 +7,14 @@ using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using Infra.KP.Test;
 using Infra.Testy;
 using Infra.KP.Dziedzinowa;
 using Infra.Standardy;
-using Infra.KP.Drukowane;
 using Infra.Bezpieczenstwo;
 
 namespace Infra.KP.Kadry.KPZATR {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
+    using Bezpieczenstwo = global::Infra.Bezpieczenstwo;
     public class FrmKPZUS_OKUB : GarmeTor.XKP.OknoWybranaOsobaXKOP {
         private CtrlKPZUS_OKUB cntrlOkub;
 

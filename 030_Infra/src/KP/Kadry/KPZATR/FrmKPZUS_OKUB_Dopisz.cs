@@ -17,6 +17,7 @@ using System.Windows.Forms;
 
 namespace Infra.KP.Kadry.KPZATR
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     /// <summary>
     /// This dialog adds, edits or shows one ZUS insurance period of a contract; the result is read
     /// through KPKUPiCUZUS after it returns OK.

@@ -58,6 +58,16 @@ namespace Infra.KP.Kadry.KPZATR {
         
         private System.Data.DataRelation relationXKOP_KPKOPKary;
         
+        private System.Data.DataRelation relationKPKUPiC_KPKUPiCUZUS;
+        
+        private System.Data.DataRelation relationKPKUPiC_KPKOPBadania;
+        
+        private System.Data.DataRelation relationKPKUPiC_KPKOPKursBHP;
+        
+        private System.Data.DataRelation relationKPKUPiC_KPKOPNagrody;
+        
+        private System.Data.DataRelation relationKPKUPiC_KPKOPKary;
+        
         public KPZATRDataSet() {
             this.BeginInit();
             this.InitClass();
@@ -360,6 +370,11 @@ namespace Infra.KP.Kadry.KPZATR {
             this.relationXKOP_KPKOPKursBHP = this.Relations["XKOP_KPKOPKursBHP"];
             this.relationXKOP_KPKOPNagrody = this.Relations["XKOP_KPKOPNagrody"];
             this.relationXKOP_KPKOPKary = this.Relations["XKOP_KPKOPKary"];
+            this.relationKPKUPiC_KPKUPiCUZUS = this.Relations["KPKUPiC_KPKUPiCUZUS"];
+            this.relationKPKUPiC_KPKOPBadania = this.Relations["KPKUPiC_KPKOPBadania"];
+            this.relationKPKUPiC_KPKOPKursBHP = this.Relations["KPKUPiC_KPKOPKursBHP"];
+            this.relationKPKUPiC_KPKOPNagrody = this.Relations["KPKUPiC_KPKOPNagrody"];
+            this.relationKPKUPiC_KPKOPKary = this.Relations["KPKUPiC_KPKOPKary"];
         }
         
         private void InitClass() {
@@ -427,6 +442,46 @@ namespace Infra.KP.Kadry.KPZATR {
                         this.tableXKOP.NrEwidColumn}, new System.Data.DataColumn[] {
                         this.tableKPKOPKary.NrEwidColumn}, false);
             this.Relations.Add(this.relationXKOP_KPKOPKary);
+            this.relationKPKUPiC_KPKUPiCUZUS = new System.Data.DataRelation("KPKUPiC_KPKUPiCUZUS", new System.Data.DataColumn[] {
+                        this.tableKPKUPiC.TypUmowyColumn,
+                        this.tableKPKUPiC.NrEwidColumn,
+                        this.tableKPKUPiC.NrUmowyColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKUPiCUZUS.TypUmowyColumn,
+                        this.tableKPKUPiCUZUS.NrEwidColumn,
+                        this.tableKPKUPiCUZUS.NrUmowyColumn}, false);
+            this.Relations.Add(this.relationKPKUPiC_KPKUPiCUZUS);
+            this.relationKPKUPiC_KPKOPBadania = new System.Data.DataRelation("KPKUPiC_KPKOPBadania", new System.Data.DataColumn[] {
+                        this.tableKPKUPiC.TypUmowyColumn,
+                        this.tableKPKUPiC.NrEwidColumn,
+                        this.tableKPKUPiC.NrUmowyColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKOPBadania.TypUmowyColumn,
+                        this.tableKPKOPBadania.NrEwidColumn,
+                        this.tableKPKOPBadania.NrUmowyColumn}, false);
+            this.Relations.Add(this.relationKPKUPiC_KPKOPBadania);
+            this.relationKPKUPiC_KPKOPKursBHP = new System.Data.DataRelation("KPKUPiC_KPKOPKursBHP", new System.Data.DataColumn[] {
+                        this.tableKPKUPiC.TypUmowyColumn,
+                        this.tableKPKUPiC.NrEwidColumn,
+                        this.tableKPKUPiC.NrUmowyColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKOPKursBHP.TypUmowyColumn,
+                        this.tableKPKOPKursBHP.NrEwidColumn,
+                        this.tableKPKOPKursBHP.NrUmowyColumn}, false);
+            this.Relations.Add(this.relationKPKUPiC_KPKOPKursBHP);
+            this.relationKPKUPiC_KPKOPNagrody = new System.Data.DataRelation("KPKUPiC_KPKOPNagrody", new System.Data.DataColumn[] {
+                        this.tableKPKUPiC.TypUmowyColumn,
+                        this.tableKPKUPiC.NrEwidColumn,
+                        this.tableKPKUPiC.NrUmowyColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKOPNagrody.TypUmowyColumn,
+                        this.tableKPKOPNagrody.NrEwidColumn,
+                        this.tableKPKOPNagrody.NrUmowyColumn}, false);
+            this.Relations.Add(this.relationKPKUPiC_KPKOPNagrody);
+            this.relationKPKUPiC_KPKOPKary = new System.Data.DataRelation("KPKUPiC_KPKOPKary", new System.Data.DataColumn[] {
+                        this.tableKPKUPiC.TypUmowyColumn,
+                        this.tableKPKUPiC.NrEwidColumn,
+                        this.tableKPKUPiC.NrUmowyColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKOPKary.TypUmowyColumn,
+                        this.tableKPKOPKary.NrEwidColumn,
+                        this.tableKPKOPKary.NrUmowyColumn}, false);
+            this.Relations.Add(this.relationKPKUPiC_KPKOPKary);
             this.InitExpressions();
         }
         
@@ -477,12 +532,17 @@ namespace Infra.KP.Kadry.KPZATR {
         }
         
         private void InitExpressions() {
+            this.tableKPKUPiCUZUS.CustomDaneUmowyColumn.Expression = "IsNull(Parent(KPKUPiC_KPKUPiCUZUS)._OpisKodUmowy,\'\')";
             this.tableKPKOPBadania.ExprKodBadaniaINazwaColumn.Expression = "IsNull(KodBadania,\'\') + \' \' + IsNull(KPSlRozneNazwaKodBadania,\'\')";
             this.tableKPKOPBadania.ExprKodNastBadINazwaColumn.Expression = "IsNull(KodNastBad,\'\') + \' \' + IsNull(KPSlRozneNazwaKodNastBad,\'\')";
+            this.tableKPKOPBadania.CustomDaneUmowyColumn.Expression = "IsNull(Parent(KPKUPiC_KPKOPBadania)._OpisKodUmowy,\'\')";
             this.tableKPKOPKursBHP.ExprKodINazwaKursuColumn.Expression = "IsNull(KodKursu,\'\') + \' \' + IsNull(KPSlRozneNazwaKodKursu,\'\')";
             this.tableKPKOPKursBHP.ExprKodINazwaNastKursuColumn.Expression = "IsNull(KodNastKursu,\'\') + \' \' + IsNull(KPSlRozneNazwaKodNastKursu,\'\')";
+            this.tableKPKOPKursBHP.CustomDaneUmowyColumn.Expression = "IsNull(Parent(KPKUPiC_KPKOPKursBHP)._OpisKodUmowy,\'\')";
             this.tableKPKOPNagrody.ExprKodINazwaNagrodyColumn.Expression = "IsNull(KodNagrody,\'\') + \' \' + IsNull(KPSlRozneNazwaKodNagrody,\'\')";
+            this.tableKPKOPNagrody.CustomDaneUmowyColumn.Expression = "IsNull(Parent(KPKUPiC_KPKOPNagrody)._OpisKodUmowy,\'\')";
             this.tableKPKOPKary.ExprKodINazwaKaryColumn.Expression = "IsNull(KodKary,\'\') + \' \' + IsNull(KPSlRozneNazwaKodKary,\'\')";
+            this.tableKPKOPKary.CustomDaneUmowyColumn.Expression = "IsNull(Parent(KPKUPiC_KPKOPKary)._OpisKodUmowy,\'\')";
         }
         
         public delegate void XKOPRowChangeEventHandler(object sender, XKOPRowChangeEvent e);
@@ -2222,6 +2282,26 @@ namespace Infra.KP.Kadry.KPZATR {
             
             public KPKHPRow[] GetKPKHPRows() {
                 return ((KPKHPRow[])(this.GetChildRows(this.Table.ChildRelations["KPKUPiC_KPKHP"])));
+            }
+            
+            public KPKUPiCUZUSRow[] GetKPKUPiCUZUSRows() {
+                return ((KPKUPiCUZUSRow[])(this.GetChildRows(this.Table.ChildRelations["KPKUPiC_KPKUPiCUZUS"])));
+            }
+            
+            public KPKOPBadaniaRow[] GetKPKOPBadaniaRows() {
+                return ((KPKOPBadaniaRow[])(this.GetChildRows(this.Table.ChildRelations["KPKUPiC_KPKOPBadania"])));
+            }
+            
+            public KPKOPKursBHPRow[] GetKPKOPKursBHPRows() {
+                return ((KPKOPKursBHPRow[])(this.GetChildRows(this.Table.ChildRelations["KPKUPiC_KPKOPKursBHP"])));
+            }
+            
+            public KPKOPNagrodyRow[] GetKPKOPNagrodyRows() {
+                return ((KPKOPNagrodyRow[])(this.GetChildRows(this.Table.ChildRelations["KPKUPiC_KPKOPNagrody"])));
+            }
+            
+            public KPKOPKaryRow[] GetKPKOPKaryRows() {
+                return ((KPKOPKaryRow[])(this.GetChildRows(this.Table.ChildRelations["KPKUPiC_KPKOPKary"])));
             }
         }
         
@@ -4367,6 +4447,8 @@ namespace Infra.KP.Kadry.KPZATR {
             
             private System.Data.DataColumn columnTytul_ubezp;
             
+            private System.Data.DataColumn columnCustomDaneUmowy;
+            
             internal KPKUPiCUZUSDataTable() {
                 this.TableName = "KPKUPiCUZUS";
                 this.InitClass();
@@ -4508,6 +4590,12 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public System.Data.DataColumn CustomDaneUmowyColumn {
+                get {
+                    return this.columnCustomDaneUmowy;
+                }
+            }
+            
             public KPKUPiCUZUSRow this[int index] {
                 get {
                     return ((KPKUPiCUZUSRow)(this.Rows[index]));
@@ -4544,7 +4632,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         string OpisPrzyczynyUbDod, 
                         string Oper, 
                         System.DateTime DataCzas, 
-                        string Tytul_ubezp) {
+                        string Tytul_ubezp, 
+                        string CustomDaneUmowy) {
                 KPKUPiCUZUSRow rowKPKUPiCUZUSRow = ((KPKUPiCUZUSRow)(this.NewRow()));
                 rowKPKUPiCUZUSRow.ItemArray = new object[] {
                         parentXKOPRowByXKOP_KPKUPiCUZUS[1],
@@ -4564,7 +4653,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         OpisPrzyczynyUbDod,
                         Oper,
                         DataCzas,
-                        Tytul_ubezp};
+                        Tytul_ubezp,
+                        CustomDaneUmowy};
                 this.Rows.Add(rowKPKUPiCUZUSRow);
                 return rowKPKUPiCUZUSRow;
             }
@@ -4607,6 +4697,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnTytul_ubezp = this.Columns["Tytul_ubezp"];
+                this.columnCustomDaneUmowy = this.Columns["CustomDaneUmowy"];
             }
             
             private void InitClass() {
@@ -4646,6 +4737,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Columns.Add(this.columnDataCzas);
                 this.columnTytul_ubezp = new System.Data.DataColumn("Tytul_ubezp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTytul_ubezp);
+                this.columnCustomDaneUmowy = new System.Data.DataColumn("CustomDaneUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCustomDaneUmowy);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKUPiCUZUSKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnTypUmowy,
@@ -4657,6 +4750,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnNrUmowy.AllowDBNull = false;
                 this.columnKodUbZUS.AllowDBNull = false;
                 this.columnOkresOd.AllowDBNull = false;
+                this.columnCustomDaneUmowy.ReadOnly = true;
             }
             
             public KPKUPiCUZUSRow NewKPKUPiCUZUSRow() {
@@ -4941,12 +5035,35 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public string CustomDaneUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKUPiCUZUS.CustomDaneUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKUPiCUZUS.CustomDaneUmowyColumn] = value;
+                }
+            }
+            
             public XKOPRow XKOPRow {
                 get {
                     return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKUPiCUZUS"])));
                 }
                 set {
                     this.SetParentRow(value, this.Table.ParentRelations["XKOP_KPKUPiCUZUS"]);
+                }
+            }
+            
+            public KPKUPiCRow KPKUPiCRowParent {
+                get {
+                    return ((KPKUPiCRow)(this.GetParentRow(this.Table.ParentRelations["KPKUPiC_KPKUPiCUZUS"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKUPiC_KPKUPiCUZUS"]);
                 }
             }
             
@@ -5053,6 +5170,14 @@ namespace Infra.KP.Kadry.KPZATR {
             public void SetTytul_ubezpNull() {
                 this[this.tableKPKUPiCUZUS.Tytul_ubezpColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsCustomDaneUmowyNull() {
+                return this.IsNull(this.tableKPKUPiCUZUS.CustomDaneUmowyColumn);
+            }
+            
+            public void SetCustomDaneUmowyNull() {
+                this[this.tableKPKUPiCUZUS.CustomDaneUmowyColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -5115,6 +5240,8 @@ namespace Infra.KP.Kadry.KPZATR {
             private System.Data.DataColumn columnExprKodBadaniaINazwa;
             
             private System.Data.DataColumn columnExprKodNastBadINazwa;
+            
+            private System.Data.DataColumn columnCustomDaneUmowy;
             
             internal KPKOPBadaniaDataTable() {
                 this.TableName = "KPKOPBadania";
@@ -5245,6 +5372,12 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public System.Data.DataColumn CustomDaneUmowyColumn {
+                get {
+                    return this.columnCustomDaneUmowy;
+                }
+            }
+            
             public KPKOPBadaniaRow this[int index] {
                 get {
                     return ((KPKOPBadaniaRow)(this.Rows[index]));
@@ -5279,7 +5412,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         string KPSlRozneNazwaKodNastBad, 
                         string KPSlRozneOpisKodNastBad, 
                         string ExprKodBadaniaINazwa, 
-                        string ExprKodNastBadINazwa) {
+                        string ExprKodNastBadINazwa, 
+                        string CustomDaneUmowy) {
                 KPKOPBadaniaRow rowKPKOPBadaniaRow = ((KPKOPBadaniaRow)(this.NewRow()));
                 rowKPKOPBadaniaRow.ItemArray = new object[] {
                         parentXKOPRowByXKOP_KPKOPBadania[1],
@@ -5297,7 +5431,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         KPSlRozneNazwaKodNastBad,
                         KPSlRozneOpisKodNastBad,
                         ExprKodBadaniaINazwa,
-                        ExprKodNastBadINazwa};
+                        ExprKodNastBadINazwa,
+                        CustomDaneUmowy};
                 this.Rows.Add(rowKPKOPBadaniaRow);
                 return rowKPKOPBadaniaRow;
             }
@@ -5338,6 +5473,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnKPSlRozneOpisKodNastBad = this.Columns["KPSlRozneOpisKodNastBad"];
                 this.columnExprKodBadaniaINazwa = this.Columns["ExprKodBadaniaINazwa"];
                 this.columnExprKodNastBadINazwa = this.Columns["ExprKodNastBadINazwa"];
+                this.columnCustomDaneUmowy = this.Columns["CustomDaneUmowy"];
             }
             
             private void InitClass() {
@@ -5373,6 +5509,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Columns.Add(this.columnExprKodBadaniaINazwa);
                 this.columnExprKodNastBadINazwa = new System.Data.DataColumn("ExprKodNastBadINazwa", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnExprKodNastBadINazwa);
+                this.columnCustomDaneUmowy = new System.Data.DataColumn("CustomDaneUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCustomDaneUmowy);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKOPBadaniaKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnTypUmowy,
@@ -5386,6 +5524,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnKodBadania.AllowDBNull = false;
                 this.columnExprKodBadaniaINazwa.ReadOnly = true;
                 this.columnExprKodNastBadINazwa.ReadOnly = true;
+                this.columnCustomDaneUmowy.ReadOnly = true;
             }
             
             public KPKOPBadaniaRow NewKPKOPBadaniaRow() {
@@ -5642,12 +5781,35 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public string CustomDaneUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPBadania.CustomDaneUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPBadania.CustomDaneUmowyColumn] = value;
+                }
+            }
+            
             public XKOPRow XKOPRow {
                 get {
                     return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKOPBadania"])));
                 }
                 set {
                     this.SetParentRow(value, this.Table.ParentRelations["XKOP_KPKOPBadania"]);
+                }
+            }
+            
+            public KPKUPiCRow KPKUPiCRowParent {
+                get {
+                    return ((KPKUPiCRow)(this.GetParentRow(this.Table.ParentRelations["KPKUPiC_KPKOPBadania"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKUPiC_KPKOPBadania"]);
                 }
             }
             
@@ -5738,6 +5900,14 @@ namespace Infra.KP.Kadry.KPZATR {
             public void SetExprKodNastBadINazwaNull() {
                 this[this.tableKPKOPBadania.ExprKodNastBadINazwaColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsCustomDaneUmowyNull() {
+                return this.IsNull(this.tableKPKOPBadania.CustomDaneUmowyColumn);
+            }
+            
+            public void SetCustomDaneUmowyNull() {
+                this[this.tableKPKOPBadania.CustomDaneUmowyColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -5802,6 +5972,8 @@ namespace Infra.KP.Kadry.KPZATR {
             private System.Data.DataColumn columnExprKodINazwaKursu;
             
             private System.Data.DataColumn columnExprKodINazwaNastKursu;
+            
+            private System.Data.DataColumn columnCustomDaneUmowy;
             
             internal KPKOPKursBHPDataTable() {
                 this.TableName = "KPKOPKursBHP";
@@ -5938,6 +6110,12 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public System.Data.DataColumn CustomDaneUmowyColumn {
+                get {
+                    return this.columnCustomDaneUmowy;
+                }
+            }
+            
             public KPKOPKursBHPRow this[int index] {
                 get {
                     return ((KPKOPKursBHPRow)(this.Rows[index]));
@@ -5973,7 +6151,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         string KPSlRozneNazwaKodNastKursu, 
                         string KPSlRozneOpisKodNastKursu, 
                         string ExprKodINazwaKursu, 
-                        string ExprKodINazwaNastKursu) {
+                        string ExprKodINazwaNastKursu, 
+                        string CustomDaneUmowy) {
                 KPKOPKursBHPRow rowKPKOPKursBHPRow = ((KPKOPKursBHPRow)(this.NewRow()));
                 rowKPKOPKursBHPRow.ItemArray = new object[] {
                         parentXKOPRowByXKOP_KPKOPKursBHP[1],
@@ -5992,7 +6171,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         KPSlRozneNazwaKodNastKursu,
                         KPSlRozneOpisKodNastKursu,
                         ExprKodINazwaKursu,
-                        ExprKodINazwaNastKursu};
+                        ExprKodINazwaNastKursu,
+                        CustomDaneUmowy};
                 this.Rows.Add(rowKPKOPKursBHPRow);
                 return rowKPKOPKursBHPRow;
             }
@@ -6034,6 +6214,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnKPSlRozneOpisKodNastKursu = this.Columns["KPSlRozneOpisKodNastKursu"];
                 this.columnExprKodINazwaKursu = this.Columns["ExprKodINazwaKursu"];
                 this.columnExprKodINazwaNastKursu = this.Columns["ExprKodINazwaNastKursu"];
+                this.columnCustomDaneUmowy = this.Columns["CustomDaneUmowy"];
             }
             
             private void InitClass() {
@@ -6071,6 +6252,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Columns.Add(this.columnExprKodINazwaKursu);
                 this.columnExprKodINazwaNastKursu = new System.Data.DataColumn("ExprKodINazwaNastKursu", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnExprKodINazwaNastKursu);
+                this.columnCustomDaneUmowy = new System.Data.DataColumn("CustomDaneUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCustomDaneUmowy);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKOPKursBHPKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnTypUmowy,
@@ -6084,6 +6267,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnKodKursu.AllowDBNull = false;
                 this.columnExprKodINazwaKursu.ReadOnly = true;
                 this.columnExprKodINazwaNastKursu.ReadOnly = true;
+                this.columnCustomDaneUmowy.ReadOnly = true;
             }
             
             public KPKOPKursBHPRow NewKPKOPKursBHPRow() {
@@ -6354,12 +6538,35 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public string CustomDaneUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPKursBHP.CustomDaneUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPKursBHP.CustomDaneUmowyColumn] = value;
+                }
+            }
+            
             public XKOPRow XKOPRow {
                 get {
                     return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKOPKursBHP"])));
                 }
                 set {
                     this.SetParentRow(value, this.Table.ParentRelations["XKOP_KPKOPKursBHP"]);
+                }
+            }
+            
+            public KPKUPiCRow KPKUPiCRowParent {
+                get {
+                    return ((KPKUPiCRow)(this.GetParentRow(this.Table.ParentRelations["KPKUPiC_KPKOPKursBHP"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKUPiC_KPKOPKursBHP"]);
                 }
             }
             
@@ -6458,6 +6665,14 @@ namespace Infra.KP.Kadry.KPZATR {
             public void SetExprKodINazwaNastKursuNull() {
                 this[this.tableKPKOPKursBHP.ExprKodINazwaNastKursuColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsCustomDaneUmowyNull() {
+                return this.IsNull(this.tableKPKOPKursBHP.CustomDaneUmowyColumn);
+            }
+            
+            public void SetCustomDaneUmowyNull() {
+                this[this.tableKPKOPKursBHP.CustomDaneUmowyColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -6514,6 +6729,8 @@ namespace Infra.KP.Kadry.KPZATR {
             private System.Data.DataColumn columnKPSlRozneOpisKodNagrody;
             
             private System.Data.DataColumn columnExprKodINazwaNagrody;
+            
+            private System.Data.DataColumn columnCustomDaneUmowy;
             
             internal KPKOPNagrodyDataTable() {
                 this.TableName = "KPKOPNagrody";
@@ -6626,6 +6843,12 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public System.Data.DataColumn CustomDaneUmowyColumn {
+                get {
+                    return this.columnCustomDaneUmowy;
+                }
+            }
+            
             public KPKOPNagrodyRow this[int index] {
                 get {
                     return ((KPKOPNagrodyRow)(this.Rows[index]));
@@ -6644,7 +6867,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Rows.Add(row);
             }
             
-            public KPKOPNagrodyRow AddKPKOPNagrodyRow(XKOPRow parentXKOPRowByXKOP_KPKOPNagrody, string TypUmowy, string NrUmowy, System.DateTime DataNagrody, string RodzajNagrody, string KodNagrody, decimal Kwota, string Uzasadnienie, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodNagrody, string KPSlRozneOpisKodNagrody, string ExprKodINazwaNagrody) {
+            public KPKOPNagrodyRow AddKPKOPNagrodyRow(XKOPRow parentXKOPRowByXKOP_KPKOPNagrody, string TypUmowy, string NrUmowy, System.DateTime DataNagrody, string RodzajNagrody, string KodNagrody, decimal Kwota, string Uzasadnienie, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodNagrody, string KPSlRozneOpisKodNagrody, string ExprKodINazwaNagrody, string CustomDaneUmowy) {
                 KPKOPNagrodyRow rowKPKOPNagrodyRow = ((KPKOPNagrodyRow)(this.NewRow()));
                 rowKPKOPNagrodyRow.ItemArray = new object[] {
                         parentXKOPRowByXKOP_KPKOPNagrody[1],
@@ -6659,7 +6882,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         DataCzas,
                         KPSlRozneNazwaKodNagrody,
                         KPSlRozneOpisKodNagrody,
-                        ExprKodINazwaNagrody};
+                        ExprKodINazwaNagrody,
+                        CustomDaneUmowy};
                 this.Rows.Add(rowKPKOPNagrodyRow);
                 return rowKPKOPNagrodyRow;
             }
@@ -6697,6 +6921,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnKPSlRozneNazwaKodNagrody = this.Columns["KPSlRozneNazwaKodNagrody"];
                 this.columnKPSlRozneOpisKodNagrody = this.Columns["KPSlRozneOpisKodNagrody"];
                 this.columnExprKodINazwaNagrody = this.Columns["ExprKodINazwaNagrody"];
+                this.columnCustomDaneUmowy = this.Columns["CustomDaneUmowy"];
             }
             
             private void InitClass() {
@@ -6726,6 +6951,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Columns.Add(this.columnKPSlRozneOpisKodNagrody);
                 this.columnExprKodINazwaNagrody = new System.Data.DataColumn("ExprKodINazwaNagrody", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnExprKodINazwaNagrody);
+                this.columnCustomDaneUmowy = new System.Data.DataColumn("CustomDaneUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCustomDaneUmowy);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKOPNagrodyKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnTypUmowy,
@@ -6738,6 +6965,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnDataNagrody.AllowDBNull = false;
                 this.columnKodNagrody.AllowDBNull = false;
                 this.columnExprKodINazwaNagrody.ReadOnly = true;
+                this.columnCustomDaneUmowy.ReadOnly = true;
             }
             
             public KPKOPNagrodyRow NewKPKOPNagrodyRow() {
@@ -6952,12 +7180,35 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public string CustomDaneUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPNagrody.CustomDaneUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPNagrody.CustomDaneUmowyColumn] = value;
+                }
+            }
+            
             public XKOPRow XKOPRow {
                 get {
                     return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKOPNagrody"])));
                 }
                 set {
                     this.SetParentRow(value, this.Table.ParentRelations["XKOP_KPKOPNagrody"]);
+                }
+            }
+            
+            public KPKUPiCRow KPKUPiCRowParent {
+                get {
+                    return ((KPKUPiCRow)(this.GetParentRow(this.Table.ParentRelations["KPKUPiC_KPKOPNagrody"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKUPiC_KPKOPNagrody"]);
                 }
             }
             
@@ -7024,6 +7275,14 @@ namespace Infra.KP.Kadry.KPZATR {
             public void SetExprKodINazwaNagrodyNull() {
                 this[this.tableKPKOPNagrody.ExprKodINazwaNagrodyColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsCustomDaneUmowyNull() {
+                return this.IsNull(this.tableKPKOPNagrody.CustomDaneUmowyColumn);
+            }
+            
+            public void SetCustomDaneUmowyNull() {
+                this[this.tableKPKOPNagrody.CustomDaneUmowyColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -7082,6 +7341,8 @@ namespace Infra.KP.Kadry.KPZATR {
             private System.Data.DataColumn columnKPSlRozneOpisKodKary;
             
             private System.Data.DataColumn columnExprKodINazwaKary;
+            
+            private System.Data.DataColumn columnCustomDaneUmowy;
             
             internal KPKOPKaryDataTable() {
                 this.TableName = "KPKOPKary";
@@ -7200,6 +7461,12 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public System.Data.DataColumn CustomDaneUmowyColumn {
+                get {
+                    return this.columnCustomDaneUmowy;
+                }
+            }
+            
             public KPKOPKaryRow this[int index] {
                 get {
                     return ((KPKOPKaryRow)(this.Rows[index]));
@@ -7218,7 +7485,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Rows.Add(row);
             }
             
-            public KPKOPKaryRow AddKPKOPKaryRow(XKOPRow parentXKOPRowByXKOP_KPKOPKary, string TypUmowy, string NrUmowy, System.DateTime DataKary, string RodzajKary, string KodKary, decimal Kwota, string Uzasadnienie, System.DateTime DataPrzedawnienia, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodKary, string KPSlRozneOpisKodKary, string ExprKodINazwaKary) {
+            public KPKOPKaryRow AddKPKOPKaryRow(XKOPRow parentXKOPRowByXKOP_KPKOPKary, string TypUmowy, string NrUmowy, System.DateTime DataKary, string RodzajKary, string KodKary, decimal Kwota, string Uzasadnienie, System.DateTime DataPrzedawnienia, string Oper, System.DateTime DataCzas, string KPSlRozneNazwaKodKary, string KPSlRozneOpisKodKary, string ExprKodINazwaKary, string CustomDaneUmowy) {
                 KPKOPKaryRow rowKPKOPKaryRow = ((KPKOPKaryRow)(this.NewRow()));
                 rowKPKOPKaryRow.ItemArray = new object[] {
                         parentXKOPRowByXKOP_KPKOPKary[1],
@@ -7234,7 +7501,8 @@ namespace Infra.KP.Kadry.KPZATR {
                         DataCzas,
                         KPSlRozneNazwaKodKary,
                         KPSlRozneOpisKodKary,
-                        ExprKodINazwaKary};
+                        ExprKodINazwaKary,
+                        CustomDaneUmowy};
                 this.Rows.Add(rowKPKOPKaryRow);
                 return rowKPKOPKaryRow;
             }
@@ -7272,6 +7540,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnKPSlRozneNazwaKodKary = this.Columns["KPSlRozneNazwaKodKary"];
                 this.columnKPSlRozneOpisKodKary = this.Columns["KPSlRozneOpisKodKary"];
                 this.columnExprKodINazwaKary = this.Columns["ExprKodINazwaKary"];
+                this.columnCustomDaneUmowy = this.Columns["CustomDaneUmowy"];
             }
             
             private void InitClass() {
@@ -7303,6 +7572,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.Columns.Add(this.columnKPSlRozneOpisKodKary);
                 this.columnExprKodINazwaKary = new System.Data.DataColumn("ExprKodINazwaKary", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnExprKodINazwaKary);
+                this.columnCustomDaneUmowy = new System.Data.DataColumn("CustomDaneUmowy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCustomDaneUmowy);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKOPKaryKey1", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnTypUmowy,
@@ -7313,6 +7584,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 this.columnNrUmowy.AllowDBNull = false;
                 this.columnDataKary.AllowDBNull = false;
                 this.columnExprKodINazwaKary.ReadOnly = true;
+                this.columnCustomDaneUmowy.ReadOnly = true;
             }
             
             public KPKOPKaryRow NewKPKOPKaryRow() {
@@ -7546,12 +7818,35 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public string CustomDaneUmowy {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPKOPKary.CustomDaneUmowyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOPKary.CustomDaneUmowyColumn] = value;
+                }
+            }
+            
             public XKOPRow XKOPRow {
                 get {
                     return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKOPKary"])));
                 }
                 set {
                     this.SetParentRow(value, this.Table.ParentRelations["XKOP_KPKOPKary"]);
+                }
+            }
+            
+            public KPKUPiCRow KPKUPiCRowParent {
+                get {
+                    return ((KPKUPiCRow)(this.GetParentRow(this.Table.ParentRelations["KPKUPiC_KPKOPKary"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKUPiC_KPKOPKary"]);
                 }
             }
             
@@ -7633,6 +7928,14 @@ namespace Infra.KP.Kadry.KPZATR {
             
             public void SetExprKodINazwaKaryNull() {
                 this[this.tableKPKOPKary.ExprKodINazwaKaryColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCustomDaneUmowyNull() {
+                return this.IsNull(this.tableKPKOPKary.CustomDaneUmowyColumn);
+            }
+            
+            public void SetCustomDaneUmowyNull() {
+                this[this.tableKPKOPKary.CustomDaneUmowyColumn] = System.Convert.DBNull;
             }
         }
         

@@ -85,6 +85,13 @@ namespace Infra.KP.Kadry.KPZATR
                     Rows.Add(row);
                 row.AcceptChanges();
             }
+            /// <summary>Wczytany wiersz osoby o numerze ewidencyjnym (dowolnego słownika osób); null, gdy go nie ma.</summary>
+            public XKOPRow FindByNrEwid(int nrEwid)
+            {
+                foreach (XKOPRow row in Select("NrEwid=" + nrEwid.ToString()))
+                    return row;
+                return null;
+            }
             /// <summary>Wiersz osoby; brak go w tabeli, to wczytuje go z XKOP (null, gdy osoby nie ma).</summary>
             public XKOPRow PobierzRekord(string sySlow, int nrEwid)
             {
@@ -185,6 +192,13 @@ namespace Infra.KP.Kadry.KPZATR
             foreach (DataRow row in tabela.Select("NrEwid=" + nrewid.ToString() + " and TypUmowy='" + typumowy.ToString() + "' and NrUmowy='" + nrumowy + "'"))
                 row.Delete();
             tabela.AcceptChanges();
+        }
+
+        public partial class KPKUPiCUZUSDataTable
+        {
+            public void PobierzRekordy(int nrewid) { Infra.KP.Dziedzinowa.KPKUPiCUZUS.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid); }
+            public void PobierzRekordy(int nrewid, char typumowy, string nrumowy) { Infra.KP.Dziedzinowa.KPKUPiCUZUS.DajWszystkoKPZATRDataSet((KPZATRDataSet)DataSet, nrewid, typumowy, nrumowy); }
+            public void WyczyscDaneUmowy(int nrewid, char typumowy, string nrumowy) { UsunWierszeUmowy(this, nrewid, typumowy, nrumowy); }
         }
 
         public partial class KPKOPBadaniaDataTable

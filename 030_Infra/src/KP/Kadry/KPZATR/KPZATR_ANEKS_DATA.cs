@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Infra.FrameworkExtensions.StringExtensions;
 namespace Infra.KP.Kadry.KPZATR
 {
     using Infra.Formy;

@@ -163,7 +163,7 @@ namespace Infra.KP.Kadry.KPZATR
       // Find works on the DefaultView sort key (NrEwid) and returns -1 when the person is not
       // found.
       bindingsourceXKOP.Position = dataset.XKOP.DefaultView.Find(referencjaCtrl.WybranaOsoba.NrEwid);
-      XKOPRow xkop = referencjaCtrl.XKop;
+      XKOP xkop = referencjaCtrl.XKop;
     }
 
     private bool PrzeksztalcenieDoObiektuDziedzinowej()
@@ -366,7 +366,7 @@ namespace Infra.KP.Kadry.KPZATR
         return;
 
       // Czy na pewno chce sie ten rekord skasowac?
-      if (OknaDialogowe.QuestionSzablon("Czy decydujesz się na anulowanie umowy " + (referencjaCtrl.KpKUPiC.podstDodat == new TypUmowyOPrace(TypUmowyOPraceEnum.UmowaPodstawowa).Symbol ? "podstawowej" : "dodatkowej") + " z dnia " + referencjaCtrl.KpKUPiC.dataUmowyOd.ToShortDateString() + " ? "
+      if (OknaDialogowe.QuestionSzablon("Czy decydujesz się na anulowanie umowy " + (referencjaCtrl.KpKUPiC.podstDodat == new TypUmowyOPrace(TypUmowyOPraceEnum.Podstawowa).Symbol ? "podstawowej" : "dodatkowej") + " z dnia " + referencjaCtrl.KpKUPiC.dataUmowyOd.ToShortDateString() + " ? "
         + "Usunięcie umowy spowoduje usunięcie wszystkich danych związanych z tą umową: kary, nagrody, badania lekarskie, kursy BHP, limity absencji itp.")
         != DialogResult.Yes)
         return;

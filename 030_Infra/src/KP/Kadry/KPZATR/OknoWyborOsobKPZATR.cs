@@ -7,6 +7,7 @@ using Infra.Standardy;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Komponent.KPZATR;
 using Infra.KP.Wydruki;
+using Infra.KP.Kadry.KPUC.Widok;
 
 namespace Infra.KP.Kadry.KPZATR
 {
@@ -78,7 +79,7 @@ namespace Infra.KP.Kadry.KPZATR
          // The base toolbar setup runs after these buttons are added, and the preferred width of
          // 72 is applied afterwards, so it reaches every item including the base ones.
          base.InitToolStrip();
-         Narzedzia.UstawPreferowanaSzerokoscToolStripItems(this.toolOknoWyboruKP.Items, 72);
+         Infra.Formy.Narzedzia.UstawPreferowanaSzerokoscToolStripItems(this.toolOknoWyboruKP.Items, 72);
          ToolStripMenuItem mnuAkceZbiorowe = new ToolStripMenuItem("Aktualizacje kartotek");
          ToolStripMenuItem mnuWyliczUrlopZalegly = new ToolStripMenuItem("Wyliczenie urlopu zaległego");
          mnuWyliczUrlopZalegly.Click += mnuKPZATRUrlopAkceZbioroweWylicz_Click;

@@ -16,6 +16,7 @@ using Infra.KP.Kadry.KPPLA;
 
 namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     public class CntrlKPZATR_UC_UMOWA
     {
         private Uprawnienia upr;

@@ -22,6 +22,9 @@ using Infra.Bazy;
 
 namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
+    using XKP = Infra.GarmeTor.XKP;
+    using XOkresy = Infra.GarmeTor.XOkresy;
     public partial class FrmKPZATR_UC_UMOWA : Form
     {
         private CntrlKPZATR_UC_UMOWA cntrl;

@@ -9,14 +9,12 @@ using Infra.Standardy;
 using System.Linq;
 using Infra.Formy;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.GarmeTor.XKP.WyliczalnikiSkladnikow;
-using Infra.GarmeTor.XKPSkladniki;
 using Infra.GarmeTor.XKPSlowniki;
 using System.Data.SqlClient;
-using Infra.GarmeTor.XKP.WyliczalnikiSkladnikow.XKPParametryKontekstoweWyliczeniaSkladnika;
 
 namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     /// <summary>
     /// Okno dodawania i modyfikacji składników umowy oraz składników rachunku
     /// </summary>
