@@ -10,24 +10,18 @@ using System.Windows.Forms;
 using System.Linq;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.GarmeTor.XKP.KP_XKadry;
 using Infra.KP.Dziedzinowa;
 
 using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1FlexGrid;
 
 using Infra.Standardy;
-using Infra.KP.ListaPlac.Wydruki.Podpisane;
 using Infra.KP.ListaPlac.Wydruki;
 using Infra.KP.ListaPlac.Raport;
-using Infra.KP.Dziedzinowa.KPEListaPlac;
 using Infra.Bezpieczenstwo;
 using Infra.KP.Wspolne.Model;
 using Infra.KP.Wspolne.Widok;
-using Infra.KP.DanePodlegajaceBlokowaniu;
-using Infra.KP.Kadry.KP_Wykonawstwo;
 using Infra.Standardy.Sugestie;
-using Infra.KP.Dziedzinowa.KPDruki2;
 using Infra.Typy;
 
 #endregion
@@ -931,7 +925,7 @@ namespace Infra.KP.ListaPlac.Rejestr
 
             cntrl.KPLPEtap10Petla(wpisOsoby, dataod, datado, wybranyWzorzec.ToString(), listaPlac.rejestrLP.Value,
             listaPlac.rokObrach.Value, listaPlac.mcObrach.Value,
-            listaPlac.nrListy.Value, listaPlac.okresO.Value, listaPlac.rokObrach.Value, listaPlac.mcObrach.Value, ucWarunkiUmowyPanel1.WybranaUmowa.PodstDodat);
+            listaPlac.nrListy.Value, listaPlac.okresO.Value, listaPlac.rokObrach.Value, listaPlac.mcObrach.Value, ucWarunkiUmowyPanel1.WybranaUmowa.PodstDodat, null);
 
             int dx = KPWyplatyRaport.DajLiczbeZapisowOBledachListyIOperatora(listaPlac.rejestrLP.Value,
             listaPlac.rokObrach.Value, listaPlac.mcObrach.Value,

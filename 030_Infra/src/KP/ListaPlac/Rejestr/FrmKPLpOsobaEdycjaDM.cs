@@ -3,7 +3,7 @@ using Infra.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Kadry.KPPLA_STALE;
 using Infra.GarmeTor;
-using Infra.GarmeTor.KomunikatAplkacji;
+using XKPSlowniki = Infra.GarmeTor.XKPSlowniki;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Typy;
 using System;
