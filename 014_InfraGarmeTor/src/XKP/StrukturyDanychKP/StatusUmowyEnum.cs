@@ -36,6 +36,25 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowy nowe</summary>
         Nowe,
         /// <summary>Umowy wyłączone z listy rejestrów</summary>
-        WylaczoneZListyRejestrow
+        WylaczoneZListyRejestrow,
+        /// <summary>Grupy osób pod nazwami raportu miesięcznego zatrudnienia (RaportMiesiecznyWarunki.DajOpisSlowny)</summary>
+        SAreg = Pracownicy,
+        Tymcz = Tymczasowi,
+        Staz = Stazysci,
+        Obcy = OsobyObce,
+        /// <summary>Stany umów o pracę raportu miesięcznego zatrudnienia (CntrlRaportyZatrudnienia): aktywne (wszystkie stany), obowiązujące, zawieszone, w stanie spoczynku, na delegacji</summary>
+        Aktywny,
+        Obowiazuje,
+        Zawieszona,
+        StanSpoczynku,
+        NaDelegacji,
+        /// <summary>Umowy cywilnoprawne (raport miesięczny zatrudnienia)</summary>
+        Cywilnoprawna,
+        /// <summary>Stany umów raportu przyjęć i zwolnień (CntrlRaportyZatrudnieniaPrzyjZwol): rozwiązane, w trakcie rozwiązania, wakat, zawieszone, cywilnoprawne</summary>
+        Rozwiazane,
+        Rozwiazanie,
+        Wakat,
+        Zawieszone,
+        UmowaCywilnoprawna
     }
 }

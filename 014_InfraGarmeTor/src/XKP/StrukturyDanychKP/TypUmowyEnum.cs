@@ -6,6 +6,9 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
     /// </summary>
     public enum TypUmowyEnum
     {
+        /// <summary>Typ jeszcze nie wybrany (poprzednie warunki okien raportów zatrudnienia)</summary>
+        Nieokreslony = 0,
+        Null = Nieokreslony,
         /// <summary>Umowa o pracę</summary>
         UmowaOPrace = 1,
         /// <summary>Umowa zlecenie</summary>
@@ -58,6 +61,10 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Zakładka wzorców list płac rejestru P (umowy o pracę)</summary>
         TypUmowyUOP = UmowaOPrace,
         /// <summary>Umowa o pracę: rejestr list płac P, zasiłki liczone też dla grupy nowych umów (CntrlKPPla)</summary>
-        Umowa = UmowaOPrace
+        Umowa = UmowaOPrace,
+        /// <summary>Raporty zatrudnienia: umowy o pracę (etat) i cywilnoprawne</summary>
+        Etat = UmowaOPrace,
+        Cywilne = UmowaCywilnoprawna,
+        UmowaCywilnoPrawna = UmowaCywilnoprawna
     }
 }

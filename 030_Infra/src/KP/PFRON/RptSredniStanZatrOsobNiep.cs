@@ -15,7 +15,7 @@ using Infra.KP.Statystyki.DataSety;
 using Infra.KP.Statystyki.Dziedzinowa;
 using Infra.KP.Statystyki.KlasyUlotne;
 using Infra.Typy;
-using Infra.Wydruki.Prezentacja;
+using global::Wydruki.Prezentacja;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
@@ -29,7 +29,7 @@ namespace Infra.KP.PFRON
   public class RptSredniStanZatrOsobNiep : System.Windows.Forms.Form
   {
     private Infra.Bezpieczenstwo.Uprawnienia upr;
-    private Infra.Wydruki.Prezentacja.FrmWydruk cWydruk = null; 
+    private global::Wydruki.Prezentacja.FrmWydruk cWydruk = null; 
 
     private System.ComponentModel.IContainer components;
     private C1.Win.C1Report.C1Report rptRaportWyboru;
@@ -136,7 +136,7 @@ namespace Infra.KP.PFRON
 
         // wyliczam etaty: etat * liczba dni kalendarzowych nieobecności w każdym przedziale stanu zatrudnienia
         KPStZatrS[] przedzialSumujacyRoboczyCzas = cStatystyki.DajWszystkoStanySrednieOsobaTypUmow(
-          (int)absencja.nrEwid, (int)absencja.typUmowy, (int)absencja.podstDodat, rokMiesiac);
+          (int)absencja.nrEwid, (char)absencja.typUmowy, (char)absencja.podstDodat, rokMiesiac);
 
         // Each record starts a span of constant etat that runs until the day before the next
         // record's dataZmiany. The last span runs to the end of the month. This assumes the

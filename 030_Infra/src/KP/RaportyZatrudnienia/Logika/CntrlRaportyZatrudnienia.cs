@@ -14,6 +14,7 @@ using Infra.GarmeTor.XKP;
 
 namespace Infra.KP.RaportyZatrudnienia.Logika
 {
+	using XOkresy = Infra.GarmeTor.XOkresy;
 	[InfraExecutable("Infra", "Raporoty zatrudnienia FENLANIX")]
 	[DbVersion(1, 55)]
 	public class CntrlRaportyZatrudnienia

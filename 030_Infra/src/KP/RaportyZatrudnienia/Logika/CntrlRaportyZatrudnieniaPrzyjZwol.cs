@@ -15,6 +15,8 @@ using Infra.GarmeTor.XKP;
 
 namespace Infra.KP.RaportyZatrudnienia.Logika
 {
+    using XKP = Infra.GarmeTor.XKP;
+    using XOkresy = Infra.GarmeTor.XOkresy;
 	[InfraExecutable("Infra", "Raporoty zatrudnienia o przyjęciach i zwolnieniach FENLANIX")]
     [DbVersion(1, 55)]
 	public class CntrlRaportyZatrudnieniaPrzyjZwol

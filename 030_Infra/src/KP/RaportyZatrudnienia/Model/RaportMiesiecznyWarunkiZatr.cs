@@ -13,6 +13,7 @@ using Kp = Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.KP.RaportyZatrudnienia.Model
 {
+    using Struktury = Infra.GarmeTor.XKP.StrukturyDanychKP;
     #region public class RaportMiesiecznyWarunki : INotifyPropertyChanged
 
     /// <summary>

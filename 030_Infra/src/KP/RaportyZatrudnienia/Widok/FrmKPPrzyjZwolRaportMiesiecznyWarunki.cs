@@ -13,6 +13,7 @@ using Infra.GarmeTor;
 
 namespace Infra.KP.RaportyZatrudnienia.Widok
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     public class FrmKPPrzyjZwolRaportMiesiecznyWarunki : Form
     {
         private enum TrybPracyEnum

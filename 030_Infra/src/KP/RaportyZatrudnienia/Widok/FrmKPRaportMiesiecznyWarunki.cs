@@ -13,6 +13,7 @@ using Infra.Formy;
 
 namespace Infra.KP.RaportyZatrudnienia.Widok
     {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     public partial class FrmKPRaportMiesiecznyWarunki : Form
         {
         private Uprawnienia upr;

@@ -1,0 +1,113 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.GarmeTor.XKP;
+using Infra.GarmeTor.XKP.StrukturyDanychKP;
+using Infra.KP.RaportyZatrudnienia.Logika;
+using Infra.KP.RaportyZatrudnienia.Model;
+using Infra.KP.RaportyZatrudnienia.Widok;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Raporty miesięczne zatrudnienia (ruch w miesiącu, przyjęcia i zwolnienia): Jan Kowalski (7) zawarł umowę o pracę
+    /// UP 5 marca 2024 w K01, Anna Nowak (8) pracuje od 2020 r., zawieszona od 10 do 20 marca 2024 (kod ZAW).
+    /// </summary>
+    public class KPRaportyZatrudnieniaMiesieczneTests : KPBaza
+    {
+        public KPRaportyZatrudnieniaMiesieczneTests() : base("HR-PULPITM-STATYS")
+        {
+            baza.PolBezW("insert into KPSlUmowy(TypUmowy, Kod, Nazwa, StatusZatrud) values ('1', 'UP', 'Umowa o pracę', 'P')");
+            Osoba(7, "Kowalski", "Jan", "M", "2024-03-05");
+            Osoba(8, "Nowak", "Anna", "K", "2020-01-01");
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Etat, KodZawiesz, DZawieszOd, DZawieszDo) values (8, '1', 'U1', @0, 'C', 'K01', '001/001', 'ZAW', @0, @1)",
+                new DateTime(2024, 3, 10), System.Data.DbType.DateTime, 4, new DateTime(2024, 3, 20), System.Data.DbType.DateTime, 4);
+        }
+
+        private void Osoba(int nrEwid, string nazwisko, string imie, string plec, string dataOd)
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Plec) values (@0, @1, @2, @3, '', @4)",
+                XKPConst.SymbolXNagObEw, System.Data.DbType.AnsiString, 3, nrEwid, System.Data.DbType.Int32, 4,
+                nazwisko, System.Data.DbType.AnsiString, nazwisko.Length, imie, System.Data.DbType.AnsiString, imie.Length, plec, System.Data.DbType.AnsiString, 1);
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', @0, 'U1', 'P', 'UP', @1, 'W')",
+                nrEwid, System.Data.DbType.Int32, 4, DateTime.Parse(dataOd), System.Data.DbType.DateTime, 4);
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Etat) values (@0, '1', 'U1', @1, 'U', 'K01', '001/001')",
+                nrEwid, System.Data.DbType.Int32, 4, DateTime.Parse(dataOd), System.Data.DbType.DateTime, 4);
+        }
+
+        /// <summary>Funkcja menu jak w Infra.exe; okno warunków T daje tytuł i wartości kontrolek, potem jest zamykane.</summary>
+        private string OknoZMenu<T>(Type klasa, string metoda, params string[] kontrolki) where T : Form
+        {
+            string wynik = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                wynik = okno.Text + "|" + string.Join("|", kontrolki.Select(k =>
+                {
+                    Control c = okno.Controls.Find(k, true).Single();
+                    if (c is Infra.Formy.InfraDateEdit d)
+                        return d.Value.ToString("MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    return c is ComboBox cb ? cb.Items.Count + ":" + cb.Text : c.Text;
+                }));
+                okno.Close();
+            };
+            zegar.Start();
+            object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            klasa.GetMethod(metoda).Invoke(uchwyt, new object[0]);
+            zegar.Dispose();
+            return wynik;
+        }
+
+        [Fact]
+        public void RaportMiesieczny_OknoZMenu_WarunkiPoczatkowe()
+        {
+            string okno = OknoZMenu<FrmKPRaportMiesiecznyWarunki>(typeof(CntrlRaportyZatrudnienia), "PokazRuchZatrudnieniaWMiesiacu",
+                "ideMiesiacRok", "cmbRodzajZatrudnienia", "cmbStatusOsob");
+            // Poza okresem firmy (2024) raport proponuje jego pierwszy miesiąc; umowy o pracę z pięcioma stanami.
+            Assert.Matches(@"\|01/2024\|2:Umowy o pracę\|5:", okno);
+        }
+
+        [Fact]
+        public void RaportPrzyjecIZwolnien_OknaZMenu()
+        {
+            Assert.Contains("przyjęcia", OknoZMenu<FrmKPPrzyjZwolRaportMiesiecznyWarunki>(typeof(CntrlRaportyZatrudnieniaPrzyjZwol), "PokazRuchZatrudnieniaPrzyjecia"));
+            Assert.Contains("zwolnienia", OknoZMenu<FrmKPPrzyjZwolRaportMiesiecznyWarunki>(typeof(CntrlRaportyZatrudnieniaPrzyjZwol), "PokazRuchZatrudnieniaZwolnienia"));
+        }
+
+        [Fact]
+        public void RaportMiesieczny_ZawarcieUmowyIZawieszenieWMiesiacu()
+        {
+            CntrlRaportyZatrudnienia cntrl = CntrlRaportyZatrudnienia.DajUchwyt(upr);
+            RaportMiesiecznyWarunki warunki = new RaportMiesiecznyWarunki { Rok = 2024, Miesiac = 3, RodzajZatrudnienia = TypUmowyEnum.UmowaOPrace,
+                ZakresZamian = ZakresZmianEnum.TylkoZmianyOsobWEwidencjiZatrudnionych };
+            string[] ruch = cntrl.GenerujDaneWydruku(warunki).Select(r => string.Join("|", r.KodZmiany, r.NrEwid, r.Licznik,
+                r.DataZmiany.ToString("yyyy-MM-dd"), r.OpisZmianyImienny)).OrderBy(s => s).ToArray();
+            // Zawarcie (A + kod umowy), zawieszenie (C) i powrót dzień po końcu zawieszenia (B); umowa z 2020 r. sama nie daje ruchu.
+            Assert.Equal(new[] { "AUP|7|1|2024-03-05|UP Umowa o pracę", "BZAW|8|1|2024-03-21|", "CZAW|8|-1|2024-03-10|" }, ruch);
+            // W kwietniu nic się nie zmieniło; stan zatrudnienia liczy się na koniec poprzedniego miesiąca.
+            Assert.Empty(cntrl.GenerujDaneWydruku(new RaportMiesiecznyWarunki { Rok = 2024, Miesiac = 4, RodzajZatrudnienia = TypUmowyEnum.UmowaOPrace }));
+            Assert.Equal(new DateTime(2024, 2, 29), cntrl.DajDateNaliczeniaStanuZatrudnienia(warunki));
+            Assert.Throws<ArgumentException>(() => cntrl.DajDopuszczalneStatusy(TypUmowyEnum.UmowaODzielo));
+        }
+
+        [Fact]
+        public void RaportPrzyjecIZwolnien_StatystykaWgPlciIWymiaru()
+        {
+            CntrlRaportyZatrudnieniaPrzyjZwol cntrl = CntrlRaportyZatrudnieniaPrzyjZwol.DajUchwyt(upr);
+            RuchZatrudnienia[] ruch =
+            {
+                new RuchZatrudnienia { KodZmiany = "AUP", Komorka = "K01", Plec = PlecEnum.Mezczyzna, Etat = 1m, OpisZmianyZbiorczy = "UP Umowa o pracę" },
+                new RuchZatrudnienia { KodZmiany = "AUP", Komorka = "K01", Plec = PlecEnum.Kobieta, Etat = 0.5m, OpisZmianyZbiorczy = "UP Umowa o pracę" },
+                new RuchZatrudnienia { KodZmiany = "AUP", Komorka = "K01", Plec = PlecEnum.Kobieta, Etat = 1m, OpisZmianyZbiorczy = "UP Umowa o pracę" },
+            };
+            StatRuchZatrudnienia[] stat = cntrl.GenerujDaneWydrukStatystyka(KryteriaStatystyczneEnum.Brak, ruch);
+            // Bez kryterium jeden wiersz ogólny zmiany: pełnozatrudnieni mężczyzna i kobieta, niepełnozatrudniona kobieta.
+            Assert.Equal("1|1|0|1", string.Join("|", stat.Single().PZM, stat.Single().PZK, stat.Single().NPZM, stat.Single().NPZK));
+        }
+    }
+}
