@@ -37,8 +37,25 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Nowe,
         /// <summary>Umowy wyłączone z listy rejestrów</summary>
         WylaczoneZListyRejestrow,
-        /// <summary>Osoba bez umowy o pracę (CtrlKPZATR_UP po usunięciu ostatniej umowy): status 'O', jak nowa osoba w KPEWOS_N</summary>
-        NieZatrudniony = OsobyObce,
+        /// <summary>Grupy osób pod nazwami raportu miesięcznego zatrudnienia (RaportMiesiecznyWarunki.DajOpisSlowny)</summary>
+        SAreg = Pracownicy,
+        Tymcz = Tymczasowi,
+        Staz = Stazysci,
+        Obcy = OsobyObce,
+        /// <summary>Stany umów o pracę raportu miesięcznego zatrudnienia (CntrlRaportyZatrudnienia): aktywne (wszystkie stany), obowiązujące, zawieszone, w stanie spoczynku, na delegacji</summary>
+        Aktywny,
+        Obowiazuje,
+        Zawieszona,
+        StanSpoczynku,
+        NaDelegacji,
+        /// <summary>Umowy cywilnoprawne (raport miesięczny zatrudnienia)</summary>
+        Cywilnoprawna,
+        /// <summary>Stany umów raportu przyjęć i zwolnień (CntrlRaportyZatrudnieniaPrzyjZwol): rozwiązane, w trakcie rozwiązania, wakat, zawieszone, cywilnoprawne</summary>
+        Rozwiazane,
+        Rozwiazanie,
+        Wakat,
+        Zawieszone,
+        UmowaCywilnoprawna,
         /// <summary>Statusy zatrudnionych okna wyliczenia urlopów (OknoDanychWyliczUrlop): kodem jest pierwsza litera nazwy</summary>
         UmowaoPracę,
         /// <summary>Umowa zlecenie</summary>
@@ -46,6 +63,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowa o dzieło</summary>
         UmowaoDzieło,
         /// <summary>Pracownicy tymczasowi</summary>
-        Pracownicytymczasowi
+        Pracownicytymczasowi,
+        /// <summary>Osoba bez umowy o pracę (CtrlKPZATR_UP po usunięciu ostatniej umowy): status 'O', jak nowa osoba w KPEWOS_N</summary>
+        NieZatrudniony = OsobyObce
     }
 }
