@@ -1462,3 +1462,17 @@ CREATE TABLE XKOP (
     CONSTRAINT PK_XKOP PRIMARY KEY (SySlow, NrEwid)
 )
 GO
+
+-- Wersje formularzy podatkowych (PIT-11, PIT-40, PIT-4R, PIT-8AR) na rok (XSlFormularzePodatkowe; eksport PIT).
+CREATE TABLE XSlFormularzePodatkowe (
+    SymbDeklaracji varchar(20) NOT NULL,
+    Rok smallint NOT NULL,
+    NumerWzoru smallint NOT NULL,
+    McOd smallint NULL,
+    Opis varchar(100) NULL,
+    ProgramObslugi varchar(100) NULL,
+    Oper varchar(16) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlFormularzePodatkowe PRIMARY KEY (SymbDeklaracji, Rok, NumerWzoru)
+)
+GO

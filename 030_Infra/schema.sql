@@ -1254,3 +1254,155 @@ CREATE TABLE KPWyplatyPrzelewy (
     DostepnyDlaHB bit NULL
 )
 GO
+
+-- Składniki stałe płac umów (KPPLA_STALE, CntrlKPPla; Dziedzinowa KPStaleSkladniki, numer nadaje baza: @@IDENTITY).
+CREATE TABLE KPStaleSkladniki (
+    Identyfikator int IDENTITY(1,1) NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    KodSkladnika varchar(6) NOT NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    Wartosc decimal(12,2) NULL,
+    SyWaluty varchar(3) NULL,
+    IndeksK int NULL,
+    Kategor varchar(10) NULL,
+    CzyWartoscWgTabeli bit NULL,
+    Oper varchar(16) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+-- Zasiłki chorobowe (KPPLA_ZASILKI; Dziedzinowa KPZasChor) i ich podstawy miesięczne, kwartalne i roczne.
+CREATE TABLE KPZasChor (
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrZasilku int NOT NULL,
+    NrAbsencji int NULL,
+    NrUmowy varchar(20) NULL,
+    PodstDodat char(1) NULL,
+    OkrZasOd datetime NULL,
+    OkrZasDo datetime NULL,
+    DniKalend smallint NULL,
+    CzyKorekta bit NULL,
+    DniKorekty smallint NULL,
+    KodZasilku varchar(6) NOT NULL,
+    PodstawaNetto decimal(10,2) NULL,
+    LMcyZaliczonych smallint NULL,
+    ProcZasilku smallint NULL,
+    WyrownanieDoMin decimal(10,2) NULL,
+    StawkaDz decimal(6,2) NULL,
+    StawkaDzZwalor decimal(6,2) NULL,
+    KwotaZasilku decimal(10,2) NULL,
+    WskWaloryzacji decimal(10,4) NULL,
+    InneWyplatyNetto decimal(10,2) NULL,
+    RokMcLPAbs varchar(6) NULL,
+    RokMcLPZas varchar(6) NULL,
+    NrListyAbs smallint NULL,
+    NrListyZas smallint NULL,
+    LMcyDoPodstawy smallint NULL,
+    RokMc1Podstawy varchar(6) NULL,
+    NrZasilkuMagic int NULL,
+    Oper varchar(16) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPZasChor PRIMARY KEY (TypUmowy, NrEwid, NrZasilku)
+)
+GO
+
+CREATE TABLE KPPodstChorMc (
+    NrEwid int NOT NULL,
+    KodZasilku varchar(6) NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    RokNal smallint NOT NULL,
+    McNal smallint NOT NULL,
+    DataCiaglosciUmowy datetime NULL,
+    DniNomin smallint NULL,
+    DniAbsenc smallint NULL,
+    Zalicz char(1) NULL,
+    SrProcZUS decimal(9,3) NULL,
+    PodstawaBrutto decimal(10,2) NULL,
+    PodstawaDoUzup decimal(10,2) NULL,
+    PodstawaUzupBrutto decimal(10,2) NULL,
+    PodstawaNetto decimal(10,2) NULL,
+    PodstawaKwartMcNetto decimal(10,2) NULL,
+    PodstawaRoczMcNetto decimal(10,2) NULL,
+    SkladkiZUSMcOgolem decimal(10,2) NULL,
+    PodstawaZUSMcOgolem decimal(10,2) NULL,
+    InneWyplatyMcBrutto decimal(10,2) NULL,
+    ObliczenieUzytkownika bit NULL,
+    Oper varchar(16) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPPodstChorMc PRIMARY KEY (NrEwid, KodZasilku, TypUmowy, PodstDodat, RokNal, McNal)
+)
+GO
+
+CREATE TABLE KPPodstChorKwart (
+    NrEwid int NOT NULL,
+    KodZasilku varchar(6) NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    RokNal smallint NOT NULL,
+    KwartNal smallint NOT NULL,
+    RokOLP smallint NULL,
+    McOLP smallint NULL,
+    PodstawaBrutto decimal(10,2) NULL,
+    SkladkiZUS decimal(10,2) NULL,
+    Oper varchar(16) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE KPPodstChorRok (
+    NrEwid int NOT NULL,
+    KodZasilku varchar(6) NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    RokNal smallint NOT NULL,
+    RokOLP smallint NULL,
+    McOLP smallint NULL,
+    PodstawaBrutto decimal(10,2) NULL,
+    SkladkiZUS decimal(10,2) NULL,
+    Oper varchar(16) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+-- Roczne oświadczenia podatkowe osób (KPPodatkiOswiadczRok): rozliczenie przez zakład, adres do PIT, zwolnienie PIT-0.
+CREATE TABLE KPPodatkiOswiadczRok (
+    NrEwid int NOT NULL,
+    Rok smallint NOT NULL,
+    AdresDoPit char(1) NULL,
+    CzyRozliczaZaklad bit NULL,
+    CzyOpozniacProgi bit NULL,
+    DataOdZaniechaniaPodatku datetime NULL,
+    KwotaZaniechaniaPodatku decimal(10,2) NULL,
+    SkladkiZUS decimal(10,2) NULL,
+    RodzajOdliczOdPrzych char(1) NULL,
+    KwotaOdliczOdPrzych decimal(10,2) NULL,
+    RodzajOdliczOdPodatk char(1) NULL,
+    KwotaOdliczOdPodat decimal(10,2) NULL,
+    AdKraj varchar(3) NULL,
+    AdNrMiasta int NULL,
+    AdMiasto varchar(40) NULL,
+    AdPoczta varchar(40) NULL,
+    AdKod varchar(10) NULL,
+    AdUlica varchar(40) NULL,
+    AdNrDomu varchar(10) NULL,
+    AdNrLokalu varchar(10) NULL,
+    AdNrGminy int NULL,
+    AdGmina varchar(40) NULL,
+    AdPowiat varchar(40) NULL,
+    AdWojew varchar(40) NULL,
+    DataGenerowPit datetime NULL,
+    RodzGenerowPit char(1) NULL,
+    CzyPodnosicStopePodatkuUC bit NULL,
+    CzyZwolnieniePIT0 bit NULL,
+    ZwolnieniePIT0DoDnia datetime NULL,
+    ZwolnieniePIT0OdDnia datetime NULL,
+    Oper varchar(16) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPPodatkiOswiadczRok PRIMARY KEY (NrEwid, Rok)
+)
+GO

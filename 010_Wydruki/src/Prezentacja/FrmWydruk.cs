@@ -40,6 +40,21 @@ namespace Wydruki.Prezentacja
           : this(oknoRodzica, upr, symbolModulu, symbolWydruku, repRaportWyborow, repLegenda, repTabOpisKolumn, repTabNumeryKolumn, repDetale, repFiltr, null, false, null, dataSource, tablicaTranslacji, kolumnyFiltra)
         { }
 
+        /// <summary>
+        /// As above, without a translation table (RptPlaZasilkiPodstawy).
+        /// </summary>
+        public FrmWydruk(IWin32Window oknoRodzica, Uprawnienia upr,
+           string symbolModulu, string symbolWydruku,
+           C1Report repRaportWyborow,
+           C1Report repLegenda,
+           C1Report repTabOpisKolumn,
+           C1Report repTabNumeryKolumn,
+           C1Report repDetale,
+           C1Report repFiltr,
+           BindingSource dataSource)
+          : this(oknoRodzica, upr, symbolModulu, symbolWydruku, repRaportWyborow, repLegenda, repTabOpisKolumn, repTabNumeryKolumn, repDetale, repFiltr, dataSource, null)
+        { }
+
         public FrmWydruk(IWin32Window oknoRodzica, Uprawnienia upr,
             string symbolModulu, string symbolWydruku,
             C1Report repRaportWyborow,

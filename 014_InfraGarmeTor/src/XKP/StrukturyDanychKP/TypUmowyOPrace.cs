@@ -21,15 +21,14 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP {
         public static readonly TypUmowyOPrace Dodatkowa = new TypUmowyOPrace(TypUmowyOPraceEnum.Dodatkowa);
 
         /// <summary>
-        /// Symbol typu umowy o pracę - pierwsza litera nazwy prywatnego pola typu enum
+        /// Symbol typu umowy o pracę - znak wartości prywatnego pola typu enum
         /// </summary>
         public char Symbol
         {
             get
             {
-                // Symbol is the first letter of the enum member's name, so Podstawowa gives P and
-                // Dodatkowa gives D. Renaming an enum member changes the stored symbol.
-                return typumowy.ToString()[0];
+                // Podstawowa gives P and Dodatkowa gives D, under any of the enum's names for them.
+                return (char)typumowy;
             }
         }// Symbol_
 

@@ -2,7 +2,7 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
 {
     /// <summary>
     /// Umowa o pracę podstawowa lub dodatkowa. Wartość to znak zapisywany w kolumnach PodstDodat
-    /// ('P' / 'D'), równy pierwszej literze nazwy (TypUmowyOPrace.Symbol).
+    /// ('P' / 'D'), TypUmowyOPrace.Symbol.
     /// </summary>
     public enum TypUmowyOPraceEnum
     {
@@ -10,6 +10,18 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Podstawowa = 'P',
         /// <summary>Umowa dodatkowa</summary>
         Dodatkowa = 'D',
+        /// <summary>Grupa umów okien składników stałych i zasiłków (CntrlKPPla): podstawowe (Zwykla, EtatForm, Zlecenie, podstawowa) i dodatkowe (UmowaForm, Pelnomocnictwo, dodatkowa)</summary>
+        Zwykla = Podstawowa,
+        EtatForm = Podstawowa,
+        UmowaForm = Dodatkowa,
+        Zlecenie = Podstawowa,
+        Pelnomocnictwo = Dodatkowa,
+        podstawowa = Podstawowa,
+        dodatkowa = Dodatkowa,
+        /// <summary>Grupy obliczenia zasiłków (CntrlKPPla.PokazZbioroweObliczanieKPPlaZasilki): umowy o pracę liczone w obu,
+        /// pozostałe umowy w grupie Umowa, jak okno zasiłków czyta je pod "dodatkowa"</summary>
+        Nowe = Podstawowa,
+        Umowa = Dodatkowa,
         /// <summary>Umowy podstawowe (grupa umów raportu wewnętrznego ruchu zatrudnienia)</summary>
         Podstawowe = Podstawowa,
         /// <summary>Umowy dodatkowe</summary>

@@ -35,6 +35,7 @@ using Infra.KP.RaportyPlacowe;
 
 using Wydruki.Prezentacja;
 using Infra.Testy;
+using RaportPostepuBGW = Infra.Formy.RaportPostepuBGW;
 
 
 namespace Infra.KP.Kadry.KPPLA

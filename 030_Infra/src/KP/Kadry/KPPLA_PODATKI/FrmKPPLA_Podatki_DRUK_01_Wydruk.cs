@@ -5,7 +5,6 @@ using C1.Win.C1Report;
 using Infra.Bezpieczenstwo;
 using Infra.GarmeTor;
 using Infra.Formy;
-using Infra.KP.KPPLA_Comp;
 using Infra.KP.Slowniki;
 using C1.Win.C1FlexGrid;
 using Wydruki.Prezentacja;
@@ -13,7 +12,6 @@ using Infra.KP.Dziedzinowa;
 using Infra.Biblioteki;
 using Narzedzia;
 using Infra.GarmeTor.XKP;
-using Okresy;
 
 namespace Infra.KP.Kadry.KPPLA_PODATKI
 {

@@ -221,6 +221,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
             this.Tables.Add(this.tableKPPodstChorKwart);
             this.tableKPPodstChorRok = new KPPodstChorRokDataTable();
             this.Tables.Add(this.tableKPPodstChorRok);
+            this.InitExpressions();
         }
         
         private bool ShouldSerializeKPZasChor() {
@@ -243,6 +244,12 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
             }
+        }
+        
+        private void InitExpressions() {
+            this.tableKPPodstChorMc.ExprRokMcColumn.Expression = "Convert(RokNal, \'System.String\') + \'/\' + IIF(McNal < 10, \'0\', \'\') + Convert(McNal" +
+                ", \'System.String\')";
+            this.tableKPPodstChorMc.ExprZaliczColumn.Expression = "ISNULL(Zalicz, \'\') = \'T\'";
         }
         
         public delegate void KPZasChorRowChangeEventHandler(object sender, KPZasChorRowChangeEvent e);
@@ -1767,6 +1774,10 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
             
             private System.Data.DataColumn columnDataCzas;
             
+            private System.Data.DataColumn columnExprRokMc;
+            
+            private System.Data.DataColumn columnExprZalicz;
+            
             internal KPPodstChorMcDataTable() {
                 this.TableName = "KPPodstChorMc";
                 this.InitClass();
@@ -1938,6 +1949,18 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
                 }
             }
             
+            public System.Data.DataColumn ExprRokMcColumn {
+                get {
+                    return this.columnExprRokMc;
+                }
+            }
+            
+            public System.Data.DataColumn ExprZaliczColumn {
+                get {
+                    return this.columnExprZalicz;
+                }
+            }
+            
             public KPPodstChorMcRow this[int index] {
                 get {
                     return ((KPPodstChorMcRow)(this.Rows[index]));
@@ -1979,7 +2002,9 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
                         decimal InneWyplatyMcBrutto, 
                         bool ObliczenieUzytkownika, 
                         string Oper, 
-                        System.DateTime DataCzas) {
+                        System.DateTime DataCzas, 
+                        string ExprRokMc, 
+                        bool ExprZalicz) {
                 KPPodstChorMcRow rowKPPodstChorMcRow = ((KPPodstChorMcRow)(this.NewRow()));
                 rowKPPodstChorMcRow.ItemArray = new object[] {
                         NrEwid,
@@ -2004,7 +2029,9 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
                         InneWyplatyMcBrutto,
                         ObliczenieUzytkownika,
                         Oper,
-                        DataCzas};
+                        DataCzas,
+                        ExprRokMc,
+                        ExprZalicz};
                 this.Rows.Add(rowKPPodstChorMcRow);
                 return rowKPPodstChorMcRow;
             }
@@ -2053,6 +2080,8 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
                 this.columnObliczenieUzytkownika = this.Columns["ObliczenieUzytkownika"];
                 this.columnOper = this.Columns["Oper"];
                 this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnExprRokMc = this.Columns["ExprRokMc"];
+                this.columnExprZalicz = this.Columns["ExprZalicz"];
             }
             
             private void InitClass() {
@@ -2102,6 +2131,10 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
                 this.Columns.Add(this.columnOper);
                 this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataCzas);
+                this.columnExprRokMc = new System.Data.DataColumn("ExprRokMc", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprRokMc);
+                this.columnExprZalicz = new System.Data.DataColumn("ExprZalicz", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprZalicz);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPPodstChorMcKey", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnKodZasilku,
@@ -2115,6 +2148,8 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
                 this.columnPodstDodat.AllowDBNull = false;
                 this.columnRokNal.AllowDBNull = false;
                 this.columnMcNal.AllowDBNull = false;
+                this.columnExprRokMc.ReadOnly = true;
+                this.columnExprZalicz.ReadOnly = true;
             }
             
             public KPPodstChorMcRow NewKPPodstChorMcRow() {
@@ -2464,6 +2499,34 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
                 }
             }
             
+            public string ExprRokMc {
+                get {
+                    try {
+                        return ((string)(this[this.tableKPPodstChorMc.ExprRokMcColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPPodstChorMc.ExprRokMcColumn] = value;
+                }
+            }
+            
+            public bool ExprZalicz {
+                get {
+                    try {
+                        return ((bool)(this[this.tableKPPodstChorMc.ExprZaliczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPPodstChorMc.ExprZaliczColumn] = value;
+                }
+            }
+            
             public bool IsDataCiaglosciUmowyNull() {
                 return this.IsNull(this.tableKPPodstChorMc.DataCiaglosciUmowyColumn);
             }
@@ -2598,6 +2661,22 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI {
             
             public void SetDataCzasNull() {
                 this[this.tableKPPodstChorMc.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprRokMcNull() {
+                return this.IsNull(this.tableKPPodstChorMc.ExprRokMcColumn);
+            }
+            
+            public void SetExprRokMcNull() {
+                this[this.tableKPPodstChorMc.ExprRokMcColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprZaliczNull() {
+                return this.IsNull(this.tableKPPodstChorMc.ExprZaliczColumn);
+            }
+            
+            public void SetExprZaliczNull() {
+                this[this.tableKPPodstChorMc.ExprZaliczColumn] = System.Convert.DBNull;
             }
         }
         

@@ -8,10 +8,7 @@ using Wydruki;
 using Infra.XDostep;
 using Infra.GarmeTor.XKP;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.Kadry.KPPLA_ZASILKI_CHORO_WYPADEK.Dane;
 using Infra.KP.Kadry.KPPLA;
-using Infra.KP.Kadry.KPSL;
-using Infra.KP.Kadry.KPOP.Dane;
 
 namespace Infra.KP.Kadry.KPPLA_ZASILKI
 {
