@@ -35,6 +35,21 @@ namespace Infra.GarmeTor
         }
 
         /// <summary>
+        /// Wybór elementu z drzewa definicji modelu pozycji wykazu struktur (komórka umowy w aneksie i w umowie
+        /// cywilnoprawnej). Zwraca węzeł definicji (XSODef) wybranego elementu; null, gdy okno anulowano albo
+        /// wybrano firmę zamiast elementu.
+        /// </summary>
+        public XSODef SzukajElementuWDefinicji(XSOWykaz wykaz, IWin32Window oknoRodzica)
+        {
+            using (FrmXSODefWybor frm = new FrmXSODefWybor(wykaz, this))
+            {
+                if (frm.ShowDialog(oknoRodzica) != DialogResult.OK || !frm.WybraneLpPoz.HasValue)
+                    return null;
+                return XSODef.DajObiekt(wykaz.okresO, wykaz.nrDef, frm.WybraneLpPoz.Value);
+            }
+        }
+
+        /// <summary>
         /// Otwiera okno definicji modelu (segmenty i drzewo) dla pozycji wykazu struktur.
         /// </summary>
         internal void ModyfikujDefinicje(XSOWykaz wykaz, bool showInTaskbar, IWin32Window oknoRodzica)
