@@ -1254,3 +1254,125 @@ CREATE TABLE KPWyplatyPrzelewy (
     DostepnyDlaHB bit NULL
 )
 GO
+
+-- The payroll's algorithms (CntrlKPAlgorytmy, CntrlListaPlac.KPAlgorytm*_Oblicz) and their dictionary, from
+-- KPAlgorytmy's and KPSlAlgorytm's insert lists.
+CREATE TABLE KPSlAlgorytm (
+    NrAlgorytmu smallint NOT NULL,
+    NazwaAlgorytmu varchar(200) NULL,
+    Par1_typ char(1) NULL, Par1_Format varchar(50) NULL, Par1_Opis varchar(200) NULL,
+    Par2_Typ char(1) NULL, Par2_Format varchar(50) NULL, Par2_Opis varchar(200) NULL,
+    Par3_Typ char(1) NULL, Par3_Format varchar(50) NULL, Par3_Opis varchar(200) NULL,
+    Par4_Typ char(1) NULL, Par4_Format varchar(50) NULL, Par4_Opis varchar(200) NULL,
+    Par5_Typ char(1) NULL, Par5_Format varchar(50) NULL, Par5_Opis varchar(200) NULL,
+    Par6_Typ char(1) NULL, Par6_Format varchar(50) NULL, Par6_Opis varchar(200) NULL,
+    Par7_Typ char(1) NULL, Par7_Format varchar(50) NULL, Par7_Opis varchar(200) NULL,
+    Par8_Typ char(1) NULL, Par8_Format varchar(50) NULL, Par8_Opis varchar(200) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlAlgorytm PRIMARY KEY (NrAlgorytmu)
+)
+GO
+
+CREATE TABLE KPAlgorytmy (
+    IdAlgorytmu smallint NOT NULL,
+    KodSkladn varchar(7) NULL,
+    SysWynagr varchar(10) NULL,
+    KodSklPodstawy varchar(7) NULL,
+    NrAlgorytmu smallint NULL,
+    KodSklIlosc varchar(7) NULL,
+    Wart_Par1 varchar(100) NULL,
+    Wart_Par2 varchar(100) NULL,
+    Wart_Par3 varchar(100) NULL,
+    Wart_Par4 varchar(100) NULL,
+    Wart_Par5 varchar(100) NULL,
+    Wart_Par6 varchar(100) NULL,
+    Wart_Par7 varchar(100) NULL,
+    Wart_Par8 varchar(100) NULL,
+    WagaOpis varchar(200) NULL,
+    WagaWyrazenie varchar(500) NULL,
+    IloscMcyWstecz smallint NULL,
+    McStartowyPrzesun smallint NULL,
+    KontrolujWynik bit NULL,
+    OkresKontrolny char(1) NULL,
+    SklZakresuWyniku varchar(7) NULL,
+    SposobSumowania char(1) NULL,
+    SklPodstawyJestMnoznikiem bit NULL,
+    Aktywny bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPAlgorytmy PRIMARY KEY (IdAlgorytmu)
+)
+GO
+
+-- A payroll list's calculation report (KPWyplatyRaport), exchange rates (KPWyplatyKursyWalut) and document list
+-- (KPWyplatyWykazDokumentow), from their classes' insert lists.
+CREATE TABLE KPWyplatyRaport (
+    RejestrLP char(1) NOT NULL,
+    RokObrach smallint NOT NULL,
+    McObrach smallint NOT NULL,
+    NrListy smallint NOT NULL,
+    DataZapisu datetime NOT NULL,
+    NrBledu int NULL,
+    Komentarz varchar(500) NULL,
+    NrEwid int NULL,
+    Wartosc money NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL
+)
+GO
+
+CREATE TABLE KPWyplatyKursyWalut (
+    OkresO smallint NOT NULL,
+    RejestrLP char(1) NOT NULL,
+    RokObrach smallint NOT NULL,
+    McObrach smallint NOT NULL,
+    NrListy smallint NOT NULL,
+    SyWaluty varchar(3) NOT NULL,
+    KursDoWalutyBilansowej decimal(18,6) NULL,
+    DataKursu datetime NULL,
+    TKursowBank varchar(20) NULL,
+    RodzTabeli char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPWyplatyKursyWalut PRIMARY KEY (OkresO, RejestrLP, RokObrach, McObrach, NrListy, SyWaluty)
+)
+GO
+
+CREATE TABLE KPWyplatyWykazDokumentow (
+    OkresO smallint NOT NULL,
+    RejestrLP char(1) NOT NULL,
+    RokObrach smallint NOT NULL,
+    McObrach smallint NOT NULL,
+    NrListy smallint NOT NULL,
+    Komorka varchar(20) NOT NULL,
+    SymbDokPlac varchar(20) NOT NULL,
+    NrDokumentu varchar(30) NOT NULL,
+    KodSkladnika varchar(7) NOT NULL,
+    RokNal smallint NULL,
+    McNal smallint NULL,
+    KwartalNal smallint NULL,
+    Blokada bit NULL,
+    OperBlokuje varchar(20) NULL,
+    DataBlokuje datetime NULL,
+    Akceptacja bit NULL,
+    OperAkceptuje varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPWyplatyWykazDokumentow PRIMARY KEY (OkresO, RejestrLP, RokObrach, McObrach, NrListy, Komorka, SymbDokPlac, NrDokumentu, KodSkladnika)
+)
+GO
+
+-- GarmeTor's cost indexes (XIndeksKosztow: plant, cost post, account, order), which the payroll components point at.
+CREATE TABLE XIndeksKosztow (
+    OkresO smallint NULL,
+    IndeksK int NOT NULL,
+    SyZak varchar(20) NULL,
+    SyStan varchar(20) NULL,
+    KontoKosztow varchar(30) NULL,
+    SyZlec varchar(30) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XIndeksKosztow PRIMARY KEY (IndeksK)
+)
+GO
