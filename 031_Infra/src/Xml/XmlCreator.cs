@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 namespace Infra.Xml
 {
     /// <summary>
-    /// Zamienia obiekt klas schematu (xsd) na dokument XML przez XmlSerializer (formularze e-deklaracji, e-TW1, PPK).
+    /// Zamienia obiekt klas schematu (xsd) na dokument XML i z powrotem przez XmlSerializer (formularze e-deklaracji, e-TW1, PPK).
     /// </summary>
     public class XmlCreator<T>
     {
@@ -28,6 +28,16 @@ namespace Infra.Xml
                 dokument.LoadXml(sw.ToString());
             }
             return dokument;
+        }
+
+        /// <summary>
+        /// Odwrotnie: czyta obiekt klas schematu z dokumentu XML (np. plik zwrotny PPK).
+        /// </summary>
+        public T Create(XmlDocument dokument)
+        {
+            XmlSerializer serializer = new XmlSerializer(typeof(T));
+            using (XmlNodeReader r = new XmlNodeReader(dokument))
+                return (T)serializer.Deserialize(r);
         }
     }
 }

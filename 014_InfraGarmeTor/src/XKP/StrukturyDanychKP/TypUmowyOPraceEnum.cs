@@ -17,6 +17,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Wszystkie umowy o pracę: podstawowe i dodatkowe</summary>
         Wszystkie = 'W',
         /// <summary>Umowy o pracę</summary>
-        UmowyOPrace = 'U'
+        UmowyOPrace = 'U',
+        /// <summary>Umowa o pracę zgłaszana do PPK (data zatrudnienia w rejestracji uczestnika): umowa podstawowa</summary>
+        AnyDimona = Podstawowa
     }
 }

@@ -368,6 +368,7 @@ namespace Infra.KP.PPK {
         }
         
         private void InitExpressions() {
+            this.tableKPKOP_PPK.ExprNotZgloszonoColumn.Expression = "ISNULL(Zgloszono, false) = false";
             this.tablePPKWplaty.ExprSumaSkladekColumn.Expression = "ISNULL(SkladkaPodZak,0)+ISNULL(SkladkaPodUcz,0)+ISNULL(SkladkaDodZak,0)+ISNULL(Sk" +
                 "ladkaDodUcz,0)";
         }
@@ -1159,6 +1160,8 @@ namespace Infra.KP.PPK {
             
             private System.Data.DataColumn columnWiek;
             
+            private System.Data.DataColumn columnExprNotZgloszono;
+            
             internal KPKOP_PPKDataTable() {
                 this.TableName = "KPKOP_PPK";
                 this.InitClass();
@@ -1348,6 +1351,12 @@ namespace Infra.KP.PPK {
                 }
             }
             
+            public System.Data.DataColumn ExprNotZgloszonoColumn {
+                get {
+                    return this.columnExprNotZgloszono;
+                }
+            }
+            
             public KPKOP_PPKRow this[int index] {
                 get {
                     return ((KPKOP_PPKRow)(this.Rows[index]));
@@ -1392,7 +1401,8 @@ namespace Infra.KP.PPK {
                         string Oper, 
                         System.DateTime DataCzas, 
                         string NazwiskoImie, 
-                        int Wiek) {
+                        int Wiek, 
+                        bool ExprNotZgloszono) {
                 KPKOP_PPKRow rowKPKOP_PPKRow = ((KPKOP_PPKRow)(this.NewRow()));
                 rowKPKOP_PPKRow.ItemArray = new object[] {
                         NrEwid,
@@ -1420,7 +1430,8 @@ namespace Infra.KP.PPK {
                         Oper,
                         DataCzas,
                         NazwiskoImie,
-                        Wiek};
+                        Wiek,
+                        ExprNotZgloszono};
                 this.Rows.Add(rowKPKOP_PPKRow);
                 return rowKPKOP_PPKRow;
             }
@@ -1470,6 +1481,7 @@ namespace Infra.KP.PPK {
                 this.columnDataCzas = this.Columns["DataCzas"];
                 this.columnNazwiskoImie = this.Columns["NazwiskoImie"];
                 this.columnWiek = this.Columns["Wiek"];
+                this.columnExprNotZgloszono = this.Columns["ExprNotZgloszono"];
             }
             
             private void InitClass() {
@@ -1525,6 +1537,8 @@ namespace Infra.KP.PPK {
                 this.Columns.Add(this.columnNazwiskoImie);
                 this.columnWiek = new System.Data.DataColumn("Wiek", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnWiek);
+                this.columnExprNotZgloszono = new System.Data.DataColumn("ExprNotZgloszono", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnExprNotZgloszono);
                 this.Constraints.Add(new System.Data.UniqueConstraint("KPKOP_PPK_PK", new System.Data.DataColumn[] {
                                 this.columnNrEwid,
                                 this.columnIdPPK,
@@ -1534,6 +1548,7 @@ namespace Infra.KP.PPK {
                 this.columnIdPPK.AllowDBNull = false;
                 this.columnDataPrzystapieniaZmiany.AllowDBNull = false;
                 this.columnZdarzenie.AllowDBNull = false;
+                this.columnExprNotZgloszono.ReadOnly = true;
             }
             
             public KPKOP_PPKRow NewKPKOP_PPKRow() {
@@ -1935,6 +1950,20 @@ namespace Infra.KP.PPK {
                 }
             }
             
+            public bool ExprNotZgloszono {
+                get {
+                    try {
+                        return ((bool)(this[this.tableKPKOP_PPK.ExprNotZgloszonoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKPKOP_PPK.ExprNotZgloszonoColumn] = value;
+                }
+            }
+            
             public KPKOP_PPK_OSOBYRow KPKOP_PPK_OSOBYRowParent {
                 get {
                     return ((KPKOP_PPK_OSOBYRow)(this.GetParentRow(this.Table.ParentRelations["KPKOP_PPK_OSOBY_KPKOP_PPK"])));
@@ -2118,6 +2147,14 @@ namespace Infra.KP.PPK {
             
             public void SetWiekNull() {
                 this[this.tableKPKOP_PPK.WiekColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsExprNotZgloszonoNull() {
+                return this.IsNull(this.tableKPKOP_PPK.ExprNotZgloszonoColumn);
+            }
+            
+            public void SetExprNotZgloszonoNull() {
+                this[this.tableKPKOP_PPK.ExprNotZgloszonoColumn] = System.Convert.DBNull;
             }
         }
         

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKPSlowniki;
-using Infra.GarmeTor.XOkresy;
 using Infra.Standardy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;

@@ -117,7 +117,7 @@ namespace Infra.KP.PPK.ExportImport
                 {
                     // Only registration files offer the confirmation buttons. Other kinds hide the
                     // buttons and show an import prompt instead.
-                    if (DaneWprowadzone.RodzajPlikow == TypPlikuWymiany.Rejestracja)
+                    if (DaneWprowadzone.RodzajPlikow == RodzajPlikuEnum.Zdarzenia)
                     {
                         btnPoprawnieWczytane.Enabled = DaneWprowadzone.CzyUtworzono;
                         btnNiepoprawnieWczytane.Enabled = DaneWprowadzone.CzyUtworzono;

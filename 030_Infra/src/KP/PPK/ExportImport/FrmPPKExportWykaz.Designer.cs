@@ -33,7 +33,7 @@ namespace Infra.KP.PPK.ExportImport
       this.panel1 = new System.Windows.Forms.Panel();
       this.dg = new Infra.Formy.InfraFlexGrid();
       this.bds = new System.Windows.Forms.BindingSource(this.components);
-      this.ds = new Infra.KP.PPK.ExportImport.DSPPK();
+      this.ds = new Infra.KP.PPK.DSPPK();
       this.panel2 = new System.Windows.Forms.Panel();
       this.infraFormExtender1 = new Infra.Formy.InfraFormExtender(this.components);
       this.btnPrzywrocZdarzenie = new System.Windows.Forms.Button();

@@ -13,6 +13,7 @@ using Infra.KP.Wspolne;
 
 namespace Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML
 {
+  using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
   /// <summary>
   /// Listing danych jeszcze nie zgłoszonych do systemu zarządzania PPK, dane deklaracji do PPK
   /// </summary>
@@ -319,7 +320,7 @@ namespace Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML
       DateTime? dataZatrudnienia = null;
       // Looks for the default employment contract in the range from the joining date to now. With
       // none found, DATA_ZATRUDNIENIA is sent as not specified.
-      Wspolne.Model.KrotkieDaneUmowy aktualnaUmowa = Dziedzinowa.KPKUPiC.DajDomyslnaUmowe(zdarzenie.nrEwid.Value, StrukturyDanychKP.TypUmowyEnum.Pracownicza, StrukturyDanychKP.TypUmowyOPraceEnum.AnyDimona, new Typy.PrzedzialCzasu(zdarzenie.dataPrzystapieniaZmiany.Value, DateTime.Now));
+      KP.Wspolne.Model.KrotkieDaneUmowy aktualnaUmowa = Dziedzinowa.KPKUPiC.DajDomyslnaUmowe(zdarzenie.nrEwid.Value, StrukturyDanychKP.TypUmowyEnum.Pracownicza, StrukturyDanychKP.TypUmowyOPraceEnum.AnyDimona, new Typy.PrzedzialCzasu(zdarzenie.dataPrzystapieniaZmiany.Value, DateTime.Now));
 
 
       if (aktualnaUmowa != null)
@@ -446,10 +447,10 @@ namespace Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML
   /// </summary>
   public class PlikWymiany
   {
-    private readonly Bezpieczenstwo.Uprawnienia upr;
+    private readonly Infra.Bezpieczenstwo.Uprawnienia upr;
     public readonly CntrlPPK cntrl;
 
-    public PlikWymiany(Bezpieczenstwo.Uprawnienia upr, CntrlPPK cntrl)
+    public PlikWymiany(Infra.Bezpieczenstwo.Uprawnienia upr, CntrlPPK cntrl)
     {
       this.upr = upr;
       this.cntrl = cntrl;

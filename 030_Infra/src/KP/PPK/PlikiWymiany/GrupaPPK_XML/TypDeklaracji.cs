@@ -10,6 +10,7 @@ namespace Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML
     {
         UCZ_REZYGNACJA,
         UCZ_WZNOWIENIE,
-        UCZ_ZMIANA_SK
+        UCZ_ZMIANA_SKŁADKI_POD,
+        UCZ_ZMIANA_SKŁADKI_DOD
     }
 }

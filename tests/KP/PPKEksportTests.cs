@@ -1,0 +1,133 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Infra.KP.PPK;
+using Infra.KP.PPK.PlikiWymiany;
+using Infra.Tests.Bazy;
+using Infra.Typy;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// PPK przez CntrlPPK na bazie zastępczej: funkcje menu (słownik instytucji, uczestnicy), przekazanie zdarzeń
+    /// dwóch osób do pliku GRUPA_PPK, składki PPK z list płac (TworzSkladki) i ich plik.
+    /// </summary>
+    public class PPKEksportTests : KPBaza
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "ppk-" + Guid.NewGuid().ToString("N"));
+
+        public PPKEksportTests()
+        {
+            Directory.CreateDirectory(folder);
+            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, NIP, Regon, Aktywny) values (1, 'XFC', 'F1', '525-000-00-00', '010000000', 1)");
+            new XFirmaCechyPPK { idPPK = "PKO", nazwaPPK = "Fundusz PKO", nrUmowyPPK = "U/1", firmaKontakt = "Jan Kadrowy", aktywny = true, dataUruchomienia = new DateTime(2024, 1, 1) }.Dopisz();
+            Osoba(7, "Kowalski", "Jan", "80010112345", "M");
+            Osoba(8, "Nowak", "Anna", "85020254321", "K");
+        }
+
+        private void Osoba(int nrEwid, string nazwisko, string imie, string pesel, string plec)
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2, PESEL, Plec, DataUrodz, AdStKraj, AdStNrMiasta, AdStNrPoczta, AdKNrMiasta, AdNrKPoczta, AdStUlica, AdStNrDomu)"
+                + " values ('XKP', @0, 'P', @1, @2, '', @3, @4, '1980-01-01', 'PL', 0, 0, 0, 0, 'Polna', '1')",
+                nrEwid, System.Data.DbType.Int32, 4, nazwisko, System.Data.DbType.AnsiString, nazwisko.Length, imie, System.Data.DbType.AnsiString, imie.Length,
+                pesel, System.Data.DbType.AnsiString, 11, plec, System.Data.DbType.AnsiString, 1);
+        }
+
+        private static void Rejestracja(int nrEwid, bool zgloszono)
+        {
+            new CntrlPPK(null).StworzKPKOP_PPKRejestracja(nrEwid, "PKO", new DateTime(2024, 2, 1)).Dopisz();
+            if (zgloszono)
+                Zglos(nrEwid);
+        }
+
+        private static void Zglos(int nrEwid)
+        {
+            KPKOP_PPK w = KPKOP_PPK.DajOstatniaZmiane(nrEwid, "PKO");
+            KPKOP_PPK n = (KPKOP_PPK)w.Clone();
+            n.zgloszono = true;
+            new CntrlPPK(null).ModyfikujWpisPPK(w, n);
+        }
+
+        private void Skladnik(int id, int nrEwid, string kod, decimal kwota)
+        {
+            baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, KodSkPl, WartoscLP, WartoscBilansowa)"
+                + " values (1, 'P', 2024, 3, 1, @0, @1, @2, @3, @3)",
+                id, System.Data.DbType.Int32, 4, nrEwid, System.Data.DbType.Int32, 4, kod, System.Data.DbType.AnsiString, kod.Length, kwota, System.Data.DbType.Currency, 8);
+        }
+
+        [Fact]
+        public void FunkcjeMenuPPK_SlownikInstytucjiPokazujeInstytucje()
+        {
+            XDocument menu = XDocument.Load(Path.Combine(BazaTestowa.Repo, "030_Infra/kpnet.xml"));
+            string[] funkcje = menu.Descendants("Node").Where(n => (string)n.Attribute("ClassName") == typeof(CntrlPPK).FullName)
+                .Select(n => (string)n.Attribute("Method")).ToArray();
+            Assert.Equal(new[] { "PokazSlownik", "PokazUczestnicyPPK" }, funkcje);
+            Assert.Equal(new[] { "PKO|Fundusz PKO" }, WierszeOkna<FrmPPK>(typeof(CntrlPPK), "PokazSlownik", "grid", "IdPPK", "NazwaPPK"));
+        }
+
+        [Fact]
+        public void PrzekazanieZdarzen_DwieOsoby_PlikRejestracjiZgodnyZeSchematem()
+        {
+            Rejestracja(7, false);
+            Rejestracja(8, false);
+
+            var plik = new Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML.PlikWymiany(upr, new CntrlPPK(upr));
+            WynikiKonstrukcjiPlikow wynik = plik.UtworzPlikiZdarzenia(folder, "PKO", new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), new[] { "REJESTRACJA" });
+
+            Assert.True(wynik.CzyUtworzono, string.Join("\n", wynik.BledyIUwagiKonstrukcji));
+            Assert.DoesNotContain(wynik.BledyIUwagiKonstrukcji, b => b.Contains("błąd XML"));
+            string nazwa = Assert.Single(wynik.NazwaPlikow, n => Path.GetFileName(n).StartsWith("01-Rejestracja-"));
+            XDocument xml = XDocument.Load(nazwa);
+            Assert.Equal(new[] { "80010112345", "85020254321" }, xml.Descendants("NR_PESEL").Select(e => e.Value).OrderBy(p => p).ToArray());
+            Assert.Equal("5250000000", xml.Descendants("PRACODAWCA").Elements("NIP").Single().Value);
+            // Zdarzenia są oznaczone jako przekazane (eksport nr 1), dane osób zapisane do KPKOP_PPKInfo z kartoteki.
+            Assert.True(KPKOP_PPK.DajOstatniaZmiane(7, "PKO").zgloszono.Value);
+            Assert.Equal(1, KPKOP_PPK.DajOstatniaZmiane(8, "PKO").nrEksportu);
+            Assert.Equal("Nowak", KPKOP_PPKInfo.DajObiekt(8).nazwisko);
+        }
+
+        [Fact]
+        public void SkladkiPPK_ZListPlac_DodatnieDoSkladekUjemneDoKorektNiezgloszonyBlokuje()
+        {
+            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFKZUSCW', 'ZUSCW')");
+            baza.PolBezW("insert into KPSlKlZal(KodKlucza, NazwaSkr, Prywatny, NrTablicyKP) values ('ZUSCW', 'Podstawa ZUS', 0, 2)");
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, DataWyplaty) values (1, 'P', 2024, 3, 1, '2024-03-28')");
+            Rejestracja(7, true);
+            Rejestracja(8, false);
+            Skladnik(1, 7, "S3PPK1", 60.00m);
+            Skladnik(2, 7, "S3PPK2", 80.00m);
+            Skladnik(3, 7, "S3PPK3", -20.00m);
+            Skladnik(4, 8, "S3PPK1", 45.00m);
+            Skladnik(5, 8, "S3PPK2", 60.00m);
+            CntrlPPK cntrl = CntrlPPK.DajUchwyt(upr);
+            RokMiesiac marzec = new RokMiesiac(2024, 3);
+
+            // Osoba z nieprzekazaną rejestracją wstrzymuje składki całego miesiąca.
+            InvalidOperationException blad = Assert.Throws<InvalidOperationException>(() => cntrl.TworzSkladki("PKO", 'P', marzec, new DateTime(2024, 4, 10), "2"));
+            Assert.Contains("nieprzekazane zdarzenie", blad.Message);
+            DSPPK ds = new DSPPK();
+            cntrl.DajSkladkiIKorektyDoEksportuDoPlikuScaloneDlaW("PKO", marzec, 'P', ds);
+            Assert.Empty(ds.PPKSkladki);
+
+            Zglos(8);
+            cntrl.TworzSkladki("PKO", 'P', marzec, new DateTime(2024, 4, 10), "2");
+            ds = new DSPPK();
+            cntrl.DajSkladkiIKorektyDoEksportuDoPlikuScaloneDlaW("PKO", marzec, 'P', ds);
+            Assert.Equal(new[] { "7|60|80|0|0", "8|45|60|0|0" }, ds.PPKSkladki.OrderBy(r => r.NrEwid)
+                .Select(r => $"{r.NrEwid}|{r.SkladkaPodZak:0.##}|{r.SkladkaPodUcz:0.##}|{r.SkladkaDodZak:0.##}|{r.SkladkaDodUcz:0.##}").ToArray());
+            DSPPK.PPKKorektyRow korekta = Assert.Single(ds.PPKKorekty);
+            Assert.Equal(7, korekta.NrEwid);
+            Assert.Equal(-20.00m, korekta.SkladkaDodZak);
+
+            // Plik składek GRUPA_PPK za marzec: obie osoby ze swoimi składkami.
+            WynikiKonstrukcjiPlikow wynik = new Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML.PlikWymiany(upr, cntrl).UtworzPlikiSkladek(folder, "PKO", 'P', marzec);
+            Assert.True(wynik.CzyUtworzono, string.Join("\n", wynik.BledyIUwagiKonstrukcji));
+            Assert.DoesNotContain(wynik.BledyIUwagiKonstrukcji, b => b.Contains("błąd XML"));
+            XDocument xml = XDocument.Load(wynik.NazwaPlikow.Single(n => Path.GetFileName(n).StartsWith("10-Skladki-P-")));
+            Assert.Equal(new[] { "60|80|2024-03", "45|60|2024-03" }, xml.Descendants("UCZESTNIK")
+                .Select(u => string.Join("|", new[] { "FIR_WAR_POD", "UCZ_WAR_POD", "SKL_ZA_OKRES" }.Select(e => u.Descendants(e).Single().Value.Replace(".00", "")))).ToArray());
+        }
+    }
+}
