@@ -1254,3 +1254,19 @@ CREATE TABLE KPWyplatyPrzelewy (
     DostepnyDlaHB bit NULL
 )
 GO
+
+-- Plany urlopów (KPEKP_RENREDOR: UCPlanUrlopu, FrmPlanUrlopowDopisz; Dziedzinowa KPPlanUrlopu, DaneHarmonogramy).
+CREATE TABLE KPPlanUrlopu (
+    NrEwid int NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    OkresOd datetime NOT NULL,
+    OkresDo datetime NULL,
+    KodAbsencji varchar(10) NULL,
+    TypUmowy char(1) NULL,
+    NrUmowy varchar(20) NULL,
+    NrAbsencji int NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPPlanUrlopu PRIMARY KEY (NrEwid, PodstDodat, OkresOd)
+)
+GO

@@ -17,6 +17,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Wszystkie umowy o pracę: podstawowe i dodatkowe</summary>
         Wszystkie = 'W',
         /// <summary>Umowy o pracę</summary>
-        UmowyOPrace = 'U'
+        UmowyOPrace = 'U',
+        /// <summary>Tylko umowa o pracę, gdy osoba nie ma umów do wyboru (plan urlopów, FrmPlanUrlopow: bez edycji)</summary>
+        TylkoUmowaOPrace = 'T'
     }
 }

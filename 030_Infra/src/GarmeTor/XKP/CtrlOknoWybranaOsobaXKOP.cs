@@ -49,9 +49,10 @@ namespace Infra.GarmeTor.XKP
 		/// </summary>
 		public abstract void OtwarcieOknaDoEdycji(Form oknowywolania);
 		/// <summary>
-		/// Wczytanie danych do widoku. W formie abstract.
+		/// Wczytanie danych do widoku; okna, które nie czytają danych osoby przez kontroler (plan urlopów, umowy
+		/// cywilnoprawne), zostawiają tę wersję.
 		/// </summary>
-		public abstract bool WczytanieDanychWybranejOsobyDataSet();
+		public virtual bool WczytanieDanychWybranejOsobyDataSet() { return true; }
 		/// <summary>
 		/// Konstruktor. Jako parametr wejsciowy - ew. wczytany kontekst (dane + kolekcja okien).
 		/// </summary>

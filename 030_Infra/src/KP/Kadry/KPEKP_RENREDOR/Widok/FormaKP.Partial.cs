@@ -151,7 +151,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
 
 			// The preview window receives the four reports, the detail data source, an empty
 			// parameter dictionary and an empty string array.
-			Wydruki.Prezentacja.FrmWydruk frm = new Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr,
+			global::Wydruki.Prezentacja.FrmWydruk frm = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, upr,
 				Infra.GarmeTor.XKP.XKPConst.SymbolModulu, "KP-DOK-EKP", null, null,
 				rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, rptTabelaFiltra,
 				dm, new Dictionary<string, string>(), new string[0]);

@@ -14,6 +14,7 @@ using Infra.KP.Kadry.KPEKP.Logika;
 
 namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     /// <summary>
     /// Dialog for adding or editing one worked-time entry. The caller sets RokMiesiac, UmowaId and,
     /// for editing, Wartosc before showing it. After OK, Wartosc holds a newly built entry object.

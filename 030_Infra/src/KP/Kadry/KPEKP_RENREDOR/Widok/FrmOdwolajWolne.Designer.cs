@@ -154,7 +154,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok {
         private System.Windows.Forms.Button btnZamknij;
         private System.Windows.Forms.Button btnUsun;
         private System.Windows.Forms.BindingSource bds;
-        private Model.DSHarmonogramy ds;
+        private KPEKP.Model.DSHarmonogramy ds;
         private Infra.Formy.InfraFlexGrid dgWolne;
         private Infra.Formy.InfraFormExtender infraFormExtender1;
     }

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Wydruki.Prezentacja;
-using Wydruki.UI;
 using Infra.Bezpieczenstwo;
 using Infra.Narzedzia;
 using Infra.KP.Kadry.KPEKP.Logika;

@@ -277,7 +277,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             pole = PoleWarunkiKalendarz;
             pole.Text = string.Format(pole.Text, parametry.Kalendarz.Opis);
 
-            var rptGlowny = new Wydruki.Prezentacja.FrmWydruk(oknoRodzica,
+            var rptGlowny = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica,
                                 upr, XKPConst.SymbolModulu, "KP-RK-CZB",
                                 rptWarunkiRaportu,
                                 null,

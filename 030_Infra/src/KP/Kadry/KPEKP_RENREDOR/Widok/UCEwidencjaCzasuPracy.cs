@@ -465,7 +465,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
         /// Custom drawing applies only to data cells: rows below the filter row and columns after
         /// the fixed ones.
         /// </summary>
-        private void dgKartaCzasuPracy_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)
+        private void dgKartaCzasuPracy_OwnerDrawCell(object sender, C1.Win.C1FlexGrid.OwnerDrawCellEventArgs e)
         {
             const string rodzajGodz1 = "1";
             const string rodzajGodz2 = "2";

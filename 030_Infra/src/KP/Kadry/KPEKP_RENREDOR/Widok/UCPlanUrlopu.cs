@@ -71,7 +71,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             }
         }
         [Category("Infra")]
-        [DefaultValue(TypUmowyOPraceEnum.UmowaPodstawowa)]
+        [DefaultValue(TypUmowyOPraceEnum.Podstawowa)]
         [Description("Typ omowy o prace dla ktorej pokazac plan urlopu")]
         public TypUmowyOPraceEnum TypUmowyOPrace
         {
@@ -343,7 +343,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                     sbTytul.Append(" na rok: ").Append(Rok.Value);
                 StringBuilder sbOpis = new StringBuilder();
                 sbOpis.Append("Pracownik: ").Append(rowWybrany.NazwiskoIImiona).AppendLine()
-                      .Append("do umowy: ").Append(TypUmowyOPrace == TypUmowyOPraceEnum.UmowaPodstawowa ? "podstawowej" : "dodatkowej");
+                      .Append("do umowy: ").Append(TypUmowyOPrace == TypUmowyOPraceEnum.Podstawowa ? "podstawowej" : "dodatkowej");
                 // Prints the grid as it is currently bound through bds, so its sort order and
                 // filter carry over to the printout.
                 DrukowanieGrida drk = new DrukowanieGrida(dgPlanUrlopu, bds);
