@@ -31,6 +31,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowy o pracę</summary>
         UmowyOPrace = 'U',
         /// <summary>Umowa o pracę zgłaszana do PPK (data zatrudnienia w rejestracji uczestnika): umowa podstawowa</summary>
-        AnyDimona = Podstawowa
+        AnyDimona = Podstawowa,
+        /// <summary>Tylko umowa o pracę, gdy osoba nie ma umów do wyboru (plan urlopów, FrmPlanUrlopow: bez edycji)</summary>
+        TylkoUmowaOPrace = 'T'
     }
 }
