@@ -58,6 +58,20 @@ namespace Infra.Tests.Faktura
             baza.Dispose();
         }
 
+        /// <summary>Cennik gazet C1 (pozycja GAZ 8%), numery 1 i 2 z 2024 i dostawy WZ kontrahenta K/100: 50 egz. (12 zwrotów) po 2.50 i 3 egz. po 1.15.</summary>
+        protected void DaneGazet()
+        {
+            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik gazet', 0, 'JAN')");
+            baza.PolBezW("insert into FAPozCen(KodCennika, KodPozycjiCennikowej, NazwaPozycji1, NazwaPozycji2, NazwaPozycji3, NazwaPozycji4, NazwaPozycji5, JednostkaMiary, VATProcent, SWW, MaxUpust, Cena1, Cena2, Cena3, Cena4, Cena5, Oper)"
+                + " values ('C1', 'GAZ', 'Gazeta Opolska', '', '', '', '', 'egz', 8, '', 0, 2.50, 0, 0, 0, 0, 'JAN')");
+            baza.PolBezW("insert into FAGNumer(Rok, Numer, DataNumeru, Naklad, AktualnyStan, Oper) values (2024, 1, '2024-03-01', 100, 50, 'JAN')");
+            baza.PolBezW("insert into FAGNumer(Rok, Numer, DataNumeru, Naklad, AktualnyStan, Oper) values (2024, 2, '2024-03-08', 100, 97, 'JAN')");
+            baza.PolBezW("insert into FAGOperac(Rok, Numer, SymbDok, NrDokum, Ilosc, Cena, SySlow, SyKth, WystawilSymbol, WystawilNazwa, DataWystaw, WystawionaFaktura, IloscZwrot, OdbieraWZ, Oper)"
+                + " values (2024, 1, 'WZ', 1, 50, 2.50, 'K', '100', 'JAN', 'Jan', '2024-03-01', 0, 12, '', 'JAN')");
+            baza.PolBezW("insert into FAGOperac(Rok, Numer, SymbDok, NrDokum, Ilosc, Cena, SySlow, SyKth, WystawilSymbol, WystawilNazwa, DataWystaw, WystawionaFaktura, IloscZwrot, OdbieraWZ, Oper)"
+                + " values (2024, 2, 'WZ', 2, 3, 1.15, 'K', '100', 'JAN', 'Jan', '2024-03-08', 0, 0, '', 'JAN')");
+        }
+
         /// <summary>Nagłówek nowej faktury rejestru FV za marzec 2024 dla płatnika K/100 (numer 0 = następny z numeracji).</summary>
         protected static FAFaktNag Naglowek(int nr = 0, int mies = 3)
         {

@@ -182,6 +182,39 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void ImportZMagicaZCzyszczeniem_PoPotwierdzeniuCzysciFakturyIKorekty()
+        {
+            Koryguj(CntrlWystawianieKorekt.DajUchwyt(upr), Wystaw(), 2m);
+            List<string> pytania = new List<string>();
+            string okno = null;
+            DialogResult odpowiedz = DialogResult.No;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible);
+                if (f == null)
+                    return;
+                if (f.GetType().Name == "MessageBoxForm") { pytania.Add(f.Text); f.DialogResult = odpowiedz; return; }
+                okno = f.GetType().Name;
+                f.Close();
+            };
+            zegar.Start();
+            string stan = null;
+            try
+            {
+                Uruchom(typeof(CntrlImportZMagica), "ImportujZMagicaCzyscKaktKor");
+                stan = baza.PolDajInt("select count(*) from FAFaktNag") + "|" + baza.PolDajInt("select count(*) from FAKorNag") + "|" + okno;
+                odpowiedz = DialogResult.Yes;
+                Uruchom(typeof(CntrlImportZMagica), "ImportujZMagicaCzyscKaktKor");
+            }
+            finally { zegar.Dispose(); }
+            // "Nie": nic nie usunięte, okna importu brak; "Tak": nagłówki faktur i korekt usunięte, potem okno importu.
+            Assert.Equal("1|1|", stan);
+            Assert.Equal(new[] { "Zdecyduj", "Zdecyduj" }, pytania);
+            Assert.Equal("0|0|FrmImportZMagicaSlad", baza.PolDajInt("select count(*) from FAFaktNag") + "|" + baza.PolDajInt("select count(*) from FAKorNag") + "|" + okno);
+        }
+
+        [Fact]
         public void WystawianieFaktur_DwiePozycjeZOknaPozycji_FakturaNaLiscieFaktur()
         {
             baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'FK', 'JAN')");

@@ -15,15 +15,7 @@ namespace Infra.Tests.Faktura
     {
         public GazetyTests()
         {
-            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik gazet', 0, 'JAN')");
-            baza.PolBezW("insert into FAPozCen(KodCennika, KodPozycjiCennikowej, NazwaPozycji1, JednostkaMiary, VATProcent, Oper) values ('C1', 'GAZ', 'Gazeta Opolska', 'egz', 8, 'JAN')");
-            baza.PolBezW("insert into FAGNumer(Rok, Numer, DataNumeru, Naklad, AktualnyStan, Oper) values (2024, 1, '2024-03-01', 100, 50, 'JAN')");
-            baza.PolBezW("insert into FAGNumer(Rok, Numer, DataNumeru, Naklad, AktualnyStan, Oper) values (2024, 2, '2024-03-08', 100, 97, 'JAN')");
-            // Dostawy: 50 egz. (12 zwrotów) po 2.50 i 3 egz. po 1.15.
-            baza.PolBezW("insert into FAGOperac(Rok, Numer, SymbDok, NrDokum, Ilosc, Cena, SySlow, SyKth, WystawilSymbol, WystawilNazwa, DataWystaw, WystawionaFaktura, IloscZwrot, OdbieraWZ, Oper)"
-                + " values (2024, 1, 'WZ', 1, 50, 2.50, 'K', '100', 'JAN', 'Jan', '2024-03-01', 0, 12, '', 'JAN')");
-            baza.PolBezW("insert into FAGOperac(Rok, Numer, SymbDok, NrDokum, Ilosc, Cena, SySlow, SyKth, WystawilSymbol, WystawilNazwa, DataWystaw, WystawionaFaktura, IloscZwrot, OdbieraWZ, Oper)"
-                + " values (2024, 2, 'WZ', 2, 3, 1.15, 'K', '100', 'JAN', 'Jan', '2024-03-08', 0, 0, '', 'JAN')");
+            DaneGazet();
         }
 
         private static T Pole<T>(Form f, string nazwa) => (T)f.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);

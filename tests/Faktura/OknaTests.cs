@@ -10,29 +10,58 @@ namespace Infra.Tests.Faktura
     /// <summary>Funkcje menu Faktura.xml otwierające okna (słowniki, listy, gazety, import), wołane jak w Infra.exe za logowaniem.</summary>
     public class OknaTests : FakturaBaza
     {
-        [Theory]
-        [InlineData("Faktura.CntrlFAParGlob", "PokazSlownik")]
-        [InlineData("Faktura.CntrlFARejFakt", "PokazSlownik")]
-        [InlineData("Faktura.CntrlFAOper_Rejestr", "PokazSlownik", "CZYOPERDOREJESTRU")]
-        [InlineData("Faktura.CntrlListaKontrahentow", "PokazSlownik")]
-        [InlineData("Faktura.CntrlListaKontrahentow", "PokazSlownikVIP")]
-        [InlineData("Faktura.CntrlWystawianieFaktur", "WgWzorca")]
-        [InlineData("Faktura.CntrlWystawianieFaktur", "GenerujPrzedzialWgPoprzednich")]
-        [InlineData("Faktura.CntrlImportZMagica", "ImportujZMagica")]
-        [InlineData("Faktura.FendaRo.CntrlGazety", "PokazRejestrNumerow")]
-        [InlineData("Faktura.FendaRo.CntrlGazety", "DystrybucjaGazet")]
-        [InlineData("Faktura.FendaRo.CntrlGazety", "UzgodnijStanGazet")]
-        [InlineData("Faktura.FendaRo.CntrlGazety", "StartFGazet")]
-        public void FunkcjaMenu_OtwieraOkno(string klasa, string metoda, string parametrT = null)
+        /// <summary>
+        /// Funkcje Faktura.xml poza tym testem: cztery, których okno nie otwiera się na bazie zastępczej, i dlaczego
+        /// (README, część 007), oraz dwie z osobnym testem (pytanie przed oknem, komunikat po oknie).
+        /// </summary>
+        private static readonly Dictionary<string, string> nieOtwierane = new Dictionary<string, string>
         {
-            if (parametrT != null)
-                baza.PolBezW("update FAParGlob set WartoscParam='T' where SyParam=@0", parametrT, System.Data.DbType.AnsiString, parametrT.Length);
-            string okno = null;
-            Func<Exception> blad = GdyOkno<Form>(f => okno = f.GetType().Name);
+            { "NaprawWskaznikWystawieniaFaktury", "okno roku, potem MessageBox (GazetyTests)" },
+            { "PrzegladanieStanowMagazynowych", "new CntrlTT: FabrykaDostepu.DajDostepBd(EMATSQL), SQL Server" },
+            { "PrzegladanieStanowMagazynowychBezUprawnien", "new CntrlTT: FabrykaDostepu.DajDostepBd(EMATSQL), SQL Server" },
+            { "RaportSprzedazy", "DataEngine.AddCustomProvider(INFRA): SqlClient" },
+            { "WydrukKartotekiKontrahenta", "DataEngine.AddCustomProvider(INFRA): SqlClient" },
+            { "ImportujZMagicaCzyscKaktKor", "MessageBox przed oknem (FakturaTests)" },
+        };
+
+        /// <summary>Okna bez wierszy z bazy: ślad importu (wiersze dopiero po "Importuj"), start i uzgodnienie gazet (przycisk, rok).</summary>
+        private static readonly string[] oknaBezWierszy = { "FrmImportZMagicaSlad", "FrmGazetyStart", "FrmUzgodnijStanGazet" };
+
+        public static IEnumerable<object[]> FunkcjeMenu()
+        {
+            return System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "007_Faktura/Faktura.xml"))
+                .Descendants("Node").Where(n => (string)n.Attribute("Method") != "" && !nieOtwierane.ContainsKey((string)n.Attribute("Method")))
+                .Select(n => new object[] { (string)n.Attribute("ClassName"), (string)n.Attribute("Method") });
+        }
+
+        [Theory]
+        [MemberData(nameof(FunkcjeMenu))]
+        public void FunkcjaMenu_OtwieraOknoZWierszamiZBazy(string klasa, string metoda)
+        {
+            baza.PolBezW("update FAParGlob set WartoscParam='T' where SyParam='CZYOPERDOREJESTRU'");
+            baza.PolBezW("insert into FAOper_Rejestr(OperLogin, RejestrFaktur, Oper) values ('JAN', 'FV', 'JAN')");
+            baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'FK', 'JAN')");
+            DaneGazet();
+            Wystaw();
+            // Lista faktur pokazuje dwa ostatnie miesiące.
+            baza.PolBezW("update FAFaktNag set DataWystawienia=@0", DateTime.Today, System.Data.DbType.DateTime, 8);
+            string okno = null, wiersze = null;
+            Func<Exception> blad = GdyOkno<Form>(f =>
+            {
+                okno = f.GetType().Name;
+                // Wiersze zbiorów danych okna (pola DataSet okna i jego klas bazowych).
+                for (Type t = f.GetType(); t != typeof(Form); t = t.BaseType)
+                    foreach (System.Reflection.FieldInfo p in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                        if (typeof(System.Data.DataSet).IsAssignableFrom(p.FieldType) && p.GetValue(f) != null)
+                            foreach (System.Data.DataTable dt in ((System.Data.DataSet)p.GetValue(f)).Tables)
+                                if (dt.Rows.Count > 0)
+                                    wiersze += dt.TableName + "=" + dt.Rows.Count + " ";
+            });
             Uruchom(typeof(global::Faktura.CntrlWystawianieFaktur).Assembly.GetType(klasa, true), metoda);
             Assert.Null(blad());
             Assert.NotNull(okno);
             Assert.Empty(komunikaty);
+            Assert.True(wiersze != null || oknaBezWierszy.Contains(okno), okno + " bez wierszy");
         }
 
         [Fact]

@@ -52,10 +52,10 @@ namespace Infra.Tests.Kasa
         {
             Raport(1, 1000);
             string tytul = null;
-            Func<Exception> blad = GdyOkno<Form>(okno => tytul = okno.GetType().Name);
+            Func<Exception> blad = GdyOkno<Form>(okno => tytul = okno.GetType().Name + "|" + (Kontrolka<InfraFlexGrid>(okno, "dgMain").Rows.Count - Kontrolka<InfraFlexGrid>(okno, "dgMain").Rows.Fixed));
             Uruchom(typeof(CntrlObslugaKasDlaFK), "PokazRaporty");
             Assert.Null(blad());
-            Assert.Equal("FrmObslugaKas", tytul);
+            Assert.Equal("FrmObslugaKas|1", tytul);
         }
 
         [Fact]
