@@ -38,6 +38,7 @@ namespace Infra.KP.PPK.ExportImport
             Pole("Rodzaje zdarzeń:", lstZdarzenia);
             Pole("", new Label());
             Pole("", new Label());
+            lstZdarzenia.BringToFront();
             Button btnFolder = new Button { Text = "...", Width = 30, Location = new Point(txtFolder.Right + 4, txtFolder.Top - 1) };
             btnFolder.Click += (s, e) =>
             {
