@@ -309,7 +309,6 @@ namespace Infra.KP.Wspolne.Widok
             this.bdsOsoby.DataMember = "XKOP";
             this.bdsOsoby.DataSource = this.dsListaOsob;
             this.bdsOsoby.Filter = "";
-            this.bdsOsoby.Sort = "Nazwisko, Imie1, Imie2";
             // 
             // dsListaOsob
             // 
@@ -532,6 +531,7 @@ namespace Infra.KP.Wspolne.Widok
             this.mnuMenu.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bdsOsoby)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsListaOsob)).EndInit();
+            this.bdsOsoby.Sort = "Nazwisko, Imie1, Imie2";
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
