@@ -4,7 +4,7 @@ namespace Infra.Typy
 {
     /// <summary>Para: kod (symbol zapisywany w bazie) i jego opis do pokazania użytkownikowi.</summary>
     [Serializable]
-    public class KodOpis
+    public class KodOpis : IComparable
     {
         private string kod = "";
         private string opis = "";
@@ -51,6 +51,13 @@ namespace Infra.Typy
         {
             var inny = obj as KodOpis;
             return inny != null && string.Equals(kod, inny.kod);
+        }
+
+        /// <summary>Porządek wg kodu, jak sortują je wołający przed Array.BinarySearch (CntrlListaPlac.SP_OB).</summary>
+        public int CompareTo(object obj)
+        {
+            var inny = obj as KodOpis;
+            return inny == null ? 1 : String.Compare(kod, inny.kod);
         }
 
         public override int GetHashCode()
