@@ -35,6 +35,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Typ3 = UmowaODzielo,
         /// <summary>Umowa o pracę (etat): absencje z wniosków urlopowych e-usługi (Import.EInfra.CntrlEInfra)</summary>
         KodEtatu = UmowaOPrace,
+        /// <summary>Umowa o pracę (zatrudnienie): umowa z uprawnieniami zawodowymi (alert CntrlKPKUPICKontrola)</summary>
+        Zatrudnienie = UmowaOPrace,
         /// <summary>Filtr umów: umowy o pracę (typ '1')</summary>
         cpl = UmowaOPrace,
         /// <summary>Zestawy dokumentów do umów cywilnoprawnych (FrmKPZDokU): umowa o dzieło</summary>

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1FlexGrid
 {
-    public class Column
+    public class Column : RowCol
     {
         private string name = "";
         private string caption;
@@ -74,7 +74,6 @@ namespace C1.Win.C1FlexGrid
             set { visible = value; Grid?.ColumnLayoutChanged(); }
         }
 
-        public bool AllowEditing { get; set; } = true;
         public bool AllowMerging { get; set; }
         public bool AllowSorting { get; set; } = true;
         public bool AllowResizing { get; set; } = true;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace C1.Win.C1FlexGrid
 {
-    public class Row
+    public class Row : RowCol
     {
         private int height = -1;
         private bool visible = true;
@@ -52,7 +52,6 @@ namespace C1.Win.C1FlexGrid
             set { visible = value; Grid?.RowLayoutChanged(this); }
         }
 
-        public bool AllowEditing { get; set; } = true;
         public bool AllowMerging { get; set; }
         public bool AllowDragging { get; set; } = true;
         public bool AllowResizing { get; set; } = true;

@@ -241,8 +241,8 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
         internal bool KPUCGenerujSkladkiZUSTyp(int nrEwid, char typUmowy, string nrUmowy, DateTime dataZmiany,
             string typSklZus, string kodUbZus, char statusUb, DSKPZATR_UC_UMOWA ds, DateTime dataUmowy)
         {
-            Infra.KP.Dziedzinowa.KPKUPiCSklZUS ubezpDataOb = KPKUPiCSklZUS.DajObiekt(nrEwid, typUmowy, nrUmowy, dataZmiany, typSklZUS: typSklZus);
-            KPSlSklZUS ubezpZUS = KPSlSklZUS.DajObiektDataZmianyMax(kodUb: kodUbZus, statusUb: statusUb, typSklZus: typSklZus, dataZmiany: dataZmiany);
+            Infra.KP.Dziedzinowa.KPKUPiCSklZUS ubezpDataOb = KPKUPiCSklZUS.DajObiekt(nrEwid, typUmowy, nrUmowy, dataZmiany, typSkladki: typSklZus);
+            KPSlSklZUS ubezpZUS = KPSlSklZUS.DajObiektDataZmianyMax(kodUbZUS: kodUbZus, statusUb: statusUb, typSkladki: typSklZus, dataZmiany: dataZmiany);
             // The method needs either the contract's own contribution record or the dictionary
             // entry; with neither it throws.
             if (ubezpDataOb == null && ubezpZUS == null) { 
@@ -253,7 +253,7 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
             if (((ubezpDataOb != null && (ubezpDataOb.obowUbezp.Value != Char.Parse("N") || ubezpDataOb.obowPlatnik.Value != Char.Parse("N")))
                 || ubezpZUS != null && (ubezpZUS.obowUbezp.Value != Char.Parse("N") || ubezpZUS.obowPlatnik.Value != Char.Parse("N"))))
             {
-                KPSlTytUZUSDef kpslTytUZUS = KPSlTytUZUSDef.DajObiektDoDaty(kodUB: kodUbZus, typSklZUS: typSklZus, dataZmiany: dataZmiany);
+                KPSlTytUZUSDef kpslTytUZUS = KPSlTytUZUSDef.DajObiektDoDaty(kodUbZUS: kodUbZus, typSkladki: typSklZus, odDnia: dataZmiany);
                 // A missing title definition is reported to the user and stops this type with
                 // false.
                 if (kpslTytUZUS == null)
@@ -310,7 +310,7 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
                         if (dataZmiany != dataUmowy)
                         {
                             //data obcięcia jeśli składnik nie obowiązuje
-                            KPKUPiCSklZUS DataObiektUc = KPKUPiCSklZUS.DajObiektDataZmianyWiekszaOd(nrEwid, typUmowy, nrUmowy, dataZmiany, typSklZUS: typSklZus);
+                            KPKUPiCSklZUS DataObiektUc = KPKUPiCSklZUS.DajObiektDataZmianyWiekszaOd(nrEwid, typUmowy, nrUmowy, dataZmiany, typSkladki: typSklZus);
                             if (DataObiektUc != null && (DataObiektUc.obowPlatnik != null && DataObiektUc.obowPlatnik == Char.Parse("N"))
                                 && (DataObiektUc.obowUbezp != null && DataObiektUc.obowUbezp == Char.Parse("N")))
                                 ubezpDataSklad.dataWazn = ((DateTime)DataObiektUc.okresOd).AddDays(-1);
@@ -335,7 +335,7 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
                         if (dataZmiany != dataUmowy)
                         {
                             //data obcięcia jeśli składnik nie obowiązuje
-                            KPKUPiCSklZUS DataObiektUc = KPKUPiCSklZUS.DajObiektDataZmianyWiekszaOd(nrEwid, typUmowy, nrUmowy, dataZmiany, typSklZUS: typSklZus);
+                            KPKUPiCSklZUS DataObiektUc = KPKUPiCSklZUS.DajObiektDataZmianyWiekszaOd(nrEwid, typUmowy, nrUmowy, dataZmiany, typSkladki: typSklZus);
                             if (DataObiektUc != null && (DataObiektUc.obowPlatnik != null && DataObiektUc.obowPlatnik == Char.Parse("N"))
                                 && (DataObiektUc.obowUbezp != null && DataObiektUc.obowUbezp == Char.Parse("N")))
                                 ubezpDataSklad.dataWazn = ((DateTime)DataObiektUc.okresOd).AddDays(-1);
@@ -388,7 +388,7 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
                         if (dataZmiany != dataUmowy)
                         {
                             //data obcięcia jeśli składnik nie obowiązuje
-                            KPKUPiCSklZUS DataObiektUc = KPKUPiCSklZUS.DajObiektDataZmianyWiekszaOd(nrEwid, typUmowy, nrUmowy, dataZmiany, typSklZUS: typSklZus);
+                            KPKUPiCSklZUS DataObiektUc = KPKUPiCSklZUS.DajObiektDataZmianyWiekszaOd(nrEwid, typUmowy, nrUmowy, dataZmiany, typSkladki: typSklZus);
                             if (DataObiektUc != null && (DataObiektUc.obowPlatnik != null && DataObiektUc.obowPlatnik == Char.Parse("N"))
                                 && (DataObiektUc.obowUbezp != null && DataObiektUc.obowUbezp == Char.Parse("N")))
                                 ubezpDataSklad.dataWazn = ((DateTime)DataObiektUc.okresOd).AddDays(-1);
@@ -411,7 +411,7 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
                         if (dataZmiany != dataUmowy)
                         {
                             //data obcięcia jeśli składnik nie obowiązuje
-                            KPKUPiCSklZUS kpkupicsklzus = KPKUPiCSklZUS.DajObiektDataZmianyWiekszaOd(nrEwid, typUmowy, nrUmowy, dataZmiany, typSklZUS: typSklZus);
+                            KPKUPiCSklZUS kpkupicsklzus = KPKUPiCSklZUS.DajObiektDataZmianyWiekszaOd(nrEwid, typUmowy, nrUmowy, dataZmiany, typSkladki: typSklZus);
                             if (kpkupicsklzus != null && (kpkupicsklzus.obowPlatnik != null && kpkupicsklzus.obowPlatnik == Char.Parse("N"))
                                 && (kpkupicsklzus.obowUbezp != null && kpkupicsklzus.obowUbezp == Char.Parse("N")))
                                 ubezpDataSklad.dataWazn = ((DateTime)kpkupicsklzus.okresOd).AddDays(-1);
