@@ -15,11 +15,13 @@ namespace Infra.Tests.BriveTra
     /// </summary>
     internal sealed class SurowySerwerSmtp : IDisposable
     {
-        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly TcpListener listener;
         private readonly Task<string> odebrana;
 
-        public SurowySerwerSmtp()
+        /// <summary>Listens on the given port (0: any free port).</summary>
+        public SurowySerwerSmtp(int port = 0)
         {
+            listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             odebrana = Task.Run(() => Sesja());
         }

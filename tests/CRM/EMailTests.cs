@@ -15,7 +15,7 @@ namespace Infra.Tests.CRM
     /// </summary>
     public class EMailTests : CRMBaza, IDisposable
     {
-        private readonly SurowySerwerSmtp serwer = new SurowySerwerSmtp();
+        private readonly SurowySerwerSmtp serwer = new SurowySerwerSmtp(18151);
 
         public EMailTests()
         {

@@ -16,7 +16,7 @@ namespace Infra.Tests.CRM
     /// </summary>
     public class PrzypomnieniaTests : CRMBaza, IDisposable
     {
-        private readonly SurowySerwerSmtp serwer = new SurowySerwerSmtp();
+        private readonly SurowySerwerSmtp serwer = new SurowySerwerSmtp(18152);
 
         public PrzypomnieniaTests()
         {
