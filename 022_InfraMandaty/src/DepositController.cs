@@ -19,7 +19,7 @@ namespace Infra.Mandaty
             this.upr = upr;
         }
 
-        public static DepositController GetHandle(Uprawnienia upr)
+        public static DepositController DajUchwyt(Uprawnienia upr)
         {
             return new DepositController(upr);
         }

@@ -237,7 +237,6 @@ namespace Infra.Mandaty
             // 
             this.bindingSource1.DataMember = "MDTParGlob";
             this.bindingSource1.DataSource = this.dsParametry;
-            this.bindingSource1.Sort = "sygrupy, syparam";
             // 
             // FrmMDTParGlob
             // 
@@ -264,6 +263,9 @@ namespace Infra.Mandaty
             this.toolStripContainer1.ResumeLayout(false);
             this.toolStripContainer1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
+            // Mono: set after EndInit (its BindingSource has the DataMember's list only then) and with the columns' own
+            // case (it finds sort columns case-sensitively).
+            this.bindingSource1.Sort = "SyGrupy, SyParam";
             this.ResumeLayout(false);
 
         }

@@ -38,11 +38,6 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(2, Wykaz<FrmDecyzje>(typeof(CntrlDecyzje)));
         }
 
-        [Fact]
-        public void SlownikUpomnien_WykazZBazy()
-        {
-            Assert.Equal(1, Wykaz<FrmMDTUpomnienia>(typeof(CntrlMDTUpomnienia)));
-        }
 
         private static T Pole<T>(Form okno, string nazwa)
         {

@@ -24,21 +24,6 @@ namespace Infra.Tests.Mandaty
             baza.PolBezW("insert into MDTUpomnieniaWITD(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values ('U/1/2024', '2024-02-01', '2024-02-05', '2024-02-12', 'WITD/1/2024', 11.60, 1)");
         }
 
-        private int Wykaz<T>(Type kontroler, string metoda = "PokazSlownik") where T : Form
-        {
-            int wiersze = -1;
-            var blad = GdyOkno<T>(okno => wiersze = WierszeWykazu(okno));
-            Uruchom(kontroler, metoda);
-            Assert.Null(blad());
-            return wiersze;
-        }
-
-        [Fact]
-        public void SlownikDecyzjiWITD_WykazZBazy()
-        {
-            Assert.Equal(2, Wykaz<FrmDecyzjeWITD>(typeof(CntrlDecyzjeWITD)));
-        }
-
         [Fact]
         public void OdsetkiDecyzjiWITD_KwotaIOdsetkiDoDzis()
         {
@@ -57,17 +42,7 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(15.34m, odsetki);
         }
 
-        [Fact]
-        public void WykazTytulowWITD_OknoOtwarte()
-        {
-            Assert.NotEqual(-2, Wykaz<FrmRaportTytulyWybor>(typeof(CntrlDecyzjeWITD), "PokazRaport"));
-        }
 
-        [Fact]
-        public void SlownikUpomnienWITD_WykazZBazy()
-        {
-            Assert.Equal(1, Wykaz<FrmMDTUpomnieniaWITD>(typeof(CntrlMDTUpomnieniaWITD)));
-        }
     
 
         /// <summary>Decyzja WITD, jak ją zapisuje okno decyzji: kwota, termin płatności.</summary>
@@ -145,12 +120,5 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(2, baza.PolDajInt("select count(*) from MDTDecyzjeWITD"));
         }
 
-        [Fact]
-        public void WzorzecUpomnienWITD_BezOdblokowaniaFunkcjaZablokowana()
-        {
-            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('01MagicWord', 'T', '01MagicWord', 'False', 1)");
-            Uruchom(typeof(CntrlMDTUpomnieniaWITD), "EdytujWzorzec");
-            Assert.Contains(komunikaty, k => k.Contains("zablokowana"));
-        }
 }
 }

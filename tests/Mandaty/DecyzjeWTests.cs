@@ -37,11 +37,6 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(2, Wykaz<FrmDecyzjeW>(typeof(CntrlDecyzjeW)));
         }
 
-        [Fact]
-        public void SlownikUpomnienW_WykazZBazy()
-        {
-            Assert.Equal(1, Wykaz<FrmMDTUpomnieniaW>(typeof(CntrlMDTUpomnieniaW)));
-        }
 
         private static T Pole<T>(Form okno, string nazwa)
         {

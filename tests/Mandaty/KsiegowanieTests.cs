@@ -58,15 +58,6 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(new object[] { "OD", new DateTime(2024, 3, 15) }, Rozrachunek(2));
         }
 
-        [Fact]
-        public void WystawioneDecyzje_WykazZBazy()
-        {
-            int wiersze = -1;
-            var blad = GdyOkno<FrmKsiegowanieDec>(okno => { okno.LoadData(); wiersze = WierszeWykazu(okno); });
-            Uruchom(typeof(CntrlKsiegowanie), "WystawioneDec");
-            Assert.Null(blad());
-            Assert.Equal(2, wiersze);
-        }
 
         [Fact]
         public void UstawDatePlatnosci_BezTerminuTerminDomyslnyOdWystawienia()

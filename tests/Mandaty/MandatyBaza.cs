@@ -26,7 +26,8 @@ namespace Infra.Tests.Mandaty
         {
             upr = BazaTestowa.Zaloguj(baza, "JAN", "MDT-SLOW-ODSETKI", "MDT-SLOW-UPOMNIENIA", "MDT-SLOW-IMPORT", "MDT-SLOW-DECYZJE", "MDT-SLOW-PARGLOB",
                 "MDT-SLOW-ZARZDROG", "MDT-SLOW-DLUZNICY", "MDT-SLOW-DLUZNICYWITD", "MDT-SLOW-DLUZNICYW", "MDT-SLOW-FORMULARZE", "MDT-SLOW-KAUCJEW", "MDT-SLOW-ODSETKIW",
-                "MDT-FK-KSIEGOWANIE", "MDT-SLOW-DECYZJEWITD", "MDT-SLOW-UPOMNIENIAWITD", "MDT-SLOW-DECYZJEW", "MDT-SLOW-UPOMNIENIAW");
+                "MDT-FK-KSIEGOWANIE", "MDT-SLOW-DECYZJEWITD", "MDT-SLOW-UPOMNIENIAWITD", "MDT-SLOW-DECYZJEW", "MDT-SLOW-UPOMNIENIAW",
+                "MDT-SLOW-KAUCJE", "MDT-SLOW-KAUCJEWITD", "MDT-PAR-WYKAZ", "MDT-SLOW-ODSETKIWITD");
             BazaTestowa.Przygotuj(typeof(Infra.Mandaty.MDTParGlob).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);

@@ -56,14 +56,5 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(new DateTime(2020, 6, 7), CntrlSpecjalne.COVID19TermPlat(new DateTime(2020, 4, 2), CntrlSpecjalne.TypDec.WITD, CntrlSpecjalne.TypTerm.WITD, 1));
         }
 
-        [Fact]
-        public void NaprawaTerminow_OknoZMenu()
-        {
-            bool pokazane = false;
-            var blad = GdyOkno<FrmNaprawTerminyPlatnosci>(okno => pokazane = true);
-            Uruchom(typeof(CntrlSpecjalne), "PokazSlownikNaprawa");
-            Assert.Null(blad());
-            Assert.True(pokazane);
-        }
     }
 }

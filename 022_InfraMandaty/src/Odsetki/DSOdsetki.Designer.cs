@@ -802,6 +802,32 @@ namespace Infra.Mandaty.Odsetki {
             
             private System.Data.DataColumn columnZaplaconoOplKomDec;
             
+            private System.Data.DataColumn columnWybrana;
+            
+            private System.Data.DataColumn columnDluznikNazwa;
+            
+            private System.Data.DataColumn columnUpomnienie;
+            
+            private System.Data.DataColumn columnZaplacono;
+            
+            private System.Data.DataColumn columnZaplaconoOplKom;
+            
+            private System.Data.DataColumn columnZaplaconoPrBank;
+            
+            private System.Data.DataColumn columnZaplaconoUpomnienia;
+            
+            private System.Data.DataColumn columnZaplaconoOdsetki;
+            
+            private System.Data.DataColumn columnZaplaconoBezRat;
+            
+            private System.Data.DataColumn columnZaplaconoWRatach;
+            
+            private System.Data.DataColumn columnZaplaconoNadplaty;
+            
+            private System.Data.DataColumn columnSumaRat;
+            
+            private System.Data.DataColumn columnDoZaplaty;
+            
             internal MDTDecyzjeDataTable() {
                 this.TableName = "MDTDecyzje";
                 this.InitClass();
@@ -1099,6 +1125,84 @@ namespace Infra.Mandaty.Odsetki {
                 }
             }
             
+            public System.Data.DataColumn WybranaColumn {
+                get {
+                    return this.columnWybrana;
+                }
+            }
+            
+            public System.Data.DataColumn DluznikNazwaColumn {
+                get {
+                    return this.columnDluznikNazwa;
+                }
+            }
+            
+            public System.Data.DataColumn UpomnienieColumn {
+                get {
+                    return this.columnUpomnienie;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoColumn {
+                get {
+                    return this.columnZaplacono;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOplKomColumn {
+                get {
+                    return this.columnZaplaconoOplKom;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoPrBankColumn {
+                get {
+                    return this.columnZaplaconoPrBank;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoUpomnieniaColumn {
+                get {
+                    return this.columnZaplaconoUpomnienia;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOdsetkiColumn {
+                get {
+                    return this.columnZaplaconoOdsetki;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoBezRatColumn {
+                get {
+                    return this.columnZaplaconoBezRat;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoWRatachColumn {
+                get {
+                    return this.columnZaplaconoWRatach;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoNadplatyColumn {
+                get {
+                    return this.columnZaplaconoNadplaty;
+                }
+            }
+            
+            public System.Data.DataColumn SumaRatColumn {
+                get {
+                    return this.columnSumaRat;
+                }
+            }
+            
+            public System.Data.DataColumn DoZaplatyColumn {
+                get {
+                    return this.columnDoZaplaty;
+                }
+            }
+            
             public MDTDecyzjeRow this[int index] {
                 get {
                     return ((MDTDecyzjeRow)(this.Rows[index]));
@@ -1161,7 +1265,20 @@ namespace Infra.Mandaty.Odsetki {
                         decimal Odsetki, 
                         decimal KwotaDecyzjiAkt, 
                         decimal ZaplaconoDecyzji, 
-                        decimal ZaplaconoOplKomDec) {
+                        decimal ZaplaconoOplKomDec, 
+                        bool Wybrana, 
+                        string DluznikNazwa, 
+                        bool Upomnienie, 
+                        decimal Zaplacono, 
+                        decimal ZaplaconoOplKom, 
+                        decimal ZaplaconoPrBank, 
+                        decimal ZaplaconoUpomnienia, 
+                        decimal ZaplaconoOdsetki, 
+                        decimal ZaplaconoBezRat, 
+                        decimal ZaplaconoWRatach, 
+                        decimal ZaplaconoNadplaty, 
+                        decimal SumaRat, 
+                        decimal DoZaplaty) {
                 MDTDecyzjeRow rowMDTDecyzjeRow = ((MDTDecyzjeRow)(this.NewRow()));
                 rowMDTDecyzjeRow.ItemArray = new object[] {
                         Dluznik,
@@ -1207,7 +1324,20 @@ namespace Infra.Mandaty.Odsetki {
                         Odsetki,
                         KwotaDecyzjiAkt,
                         ZaplaconoDecyzji,
-                        ZaplaconoOplKomDec};
+                        ZaplaconoOplKomDec,
+                        Wybrana,
+                        DluznikNazwa,
+                        Upomnienie,
+                        Zaplacono,
+                        ZaplaconoOplKom,
+                        ZaplaconoPrBank,
+                        ZaplaconoUpomnienia,
+                        ZaplaconoOdsetki,
+                        ZaplaconoBezRat,
+                        ZaplaconoWRatach,
+                        ZaplaconoNadplaty,
+                        SumaRat,
+                        DoZaplaty};
                 this.Rows.Add(rowMDTDecyzjeRow);
                 return rowMDTDecyzjeRow;
             }
@@ -1272,6 +1402,19 @@ namespace Infra.Mandaty.Odsetki {
                 this.columnKwotaDecyzjiAkt = this.Columns["KwotaDecyzjiAkt"];
                 this.columnZaplaconoDecyzji = this.Columns["ZaplaconoDecyzji"];
                 this.columnZaplaconoOplKomDec = this.Columns["ZaplaconoOplKomDec"];
+                this.columnWybrana = this.Columns["Wybrana"];
+                this.columnDluznikNazwa = this.Columns["DluznikNazwa"];
+                this.columnUpomnienie = this.Columns["Upomnienie"];
+                this.columnZaplacono = this.Columns["Zaplacono"];
+                this.columnZaplaconoOplKom = this.Columns["ZaplaconoOplKom"];
+                this.columnZaplaconoPrBank = this.Columns["ZaplaconoPrBank"];
+                this.columnZaplaconoUpomnienia = this.Columns["ZaplaconoUpomnienia"];
+                this.columnZaplaconoOdsetki = this.Columns["ZaplaconoOdsetki"];
+                this.columnZaplaconoBezRat = this.Columns["ZaplaconoBezRat"];
+                this.columnZaplaconoWRatach = this.Columns["ZaplaconoWRatach"];
+                this.columnZaplaconoNadplaty = this.Columns["ZaplaconoNadplaty"];
+                this.columnSumaRat = this.Columns["SumaRat"];
+                this.columnDoZaplaty = this.Columns["DoZaplaty"];
             }
             
             private void InitClass() {
@@ -1363,6 +1506,32 @@ namespace Infra.Mandaty.Odsetki {
                 this.Columns.Add(this.columnZaplaconoDecyzji);
                 this.columnZaplaconoOplKomDec = new System.Data.DataColumn("ZaplaconoOplKomDec", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZaplaconoOplKomDec);
+                this.columnWybrana = new System.Data.DataColumn("Wybrana", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWybrana);
+                this.columnDluznikNazwa = new System.Data.DataColumn("DluznikNazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDluznikNazwa);
+                this.columnUpomnienie = new System.Data.DataColumn("Upomnienie", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUpomnienie);
+                this.columnZaplacono = new System.Data.DataColumn("Zaplacono", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplacono);
+                this.columnZaplaconoOplKom = new System.Data.DataColumn("ZaplaconoOplKom", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOplKom);
+                this.columnZaplaconoPrBank = new System.Data.DataColumn("ZaplaconoPrBank", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoPrBank);
+                this.columnZaplaconoUpomnienia = new System.Data.DataColumn("ZaplaconoUpomnienia", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoUpomnienia);
+                this.columnZaplaconoOdsetki = new System.Data.DataColumn("ZaplaconoOdsetki", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOdsetki);
+                this.columnZaplaconoBezRat = new System.Data.DataColumn("ZaplaconoBezRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoBezRat);
+                this.columnZaplaconoWRatach = new System.Data.DataColumn("ZaplaconoWRatach", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoWRatach);
+                this.columnZaplaconoNadplaty = new System.Data.DataColumn("ZaplaconoNadplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoNadplaty);
+                this.columnSumaRat = new System.Data.DataColumn("SumaRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSumaRat);
+                this.columnDoZaplaty = new System.Data.DataColumn("DoZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoZaplaty);
                 this.Constraints.Add(new System.Data.UniqueConstraint("MDTDecyzjeKey1", new System.Data.DataColumn[] {
                                 this.columnNrDec}, true));
                 this.columnNrDec.AllowDBNull = false;
@@ -2035,6 +2204,188 @@ namespace Infra.Mandaty.Odsetki {
                 }
             }
             
+            public bool Wybrana {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMDTDecyzje.WybranaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.WybranaColumn] = value;
+                }
+            }
+            
+            public string DluznikNazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableMDTDecyzje.DluznikNazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.DluznikNazwaColumn] = value;
+                }
+            }
+            
+            public bool Upomnienie {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMDTDecyzje.UpomnienieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.UpomnienieColumn] = value;
+                }
+            }
+            
+            public decimal Zaplacono {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.ZaplaconoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.ZaplaconoColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOplKom {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.ZaplaconoOplKomColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.ZaplaconoOplKomColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoPrBank {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.ZaplaconoPrBankColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.ZaplaconoPrBankColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoUpomnienia {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.ZaplaconoUpomnieniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.ZaplaconoUpomnieniaColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOdsetki {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.ZaplaconoOdsetkiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.ZaplaconoOdsetkiColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoBezRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.ZaplaconoBezRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.ZaplaconoBezRatColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoWRatach {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.ZaplaconoWRatachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.ZaplaconoWRatachColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoNadplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.ZaplaconoNadplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.ZaplaconoNadplatyColumn] = value;
+                }
+            }
+            
+            public decimal SumaRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.SumaRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.SumaRatColumn] = value;
+                }
+            }
+            
+            public decimal DoZaplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzje.DoZaplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzje.DoZaplatyColumn] = value;
+                }
+            }
+            
             public bool IsDluznikNull() {
                 return this.IsNull(this.tableMDTDecyzje.DluznikColumn);
             }
@@ -2377,6 +2728,110 @@ namespace Infra.Mandaty.Odsetki {
             
             public void SetZaplaconoOplKomDecNull() {
                 this[this.tableMDTDecyzje.ZaplaconoOplKomDecColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWybranaNull() {
+                return this.IsNull(this.tableMDTDecyzje.WybranaColumn);
+            }
+            
+            public void SetWybranaNull() {
+                this[this.tableMDTDecyzje.WybranaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDluznikNazwaNull() {
+                return this.IsNull(this.tableMDTDecyzje.DluznikNazwaColumn);
+            }
+            
+            public void SetDluznikNazwaNull() {
+                this[this.tableMDTDecyzje.DluznikNazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUpomnienieNull() {
+                return this.IsNull(this.tableMDTDecyzje.UpomnienieColumn);
+            }
+            
+            public void SetUpomnienieNull() {
+                this[this.tableMDTDecyzje.UpomnienieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNull() {
+                return this.IsNull(this.tableMDTDecyzje.ZaplaconoColumn);
+            }
+            
+            public void SetZaplaconoNull() {
+                this[this.tableMDTDecyzje.ZaplaconoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOplKomNull() {
+                return this.IsNull(this.tableMDTDecyzje.ZaplaconoOplKomColumn);
+            }
+            
+            public void SetZaplaconoOplKomNull() {
+                this[this.tableMDTDecyzje.ZaplaconoOplKomColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoPrBankNull() {
+                return this.IsNull(this.tableMDTDecyzje.ZaplaconoPrBankColumn);
+            }
+            
+            public void SetZaplaconoPrBankNull() {
+                this[this.tableMDTDecyzje.ZaplaconoPrBankColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoUpomnieniaNull() {
+                return this.IsNull(this.tableMDTDecyzje.ZaplaconoUpomnieniaColumn);
+            }
+            
+            public void SetZaplaconoUpomnieniaNull() {
+                this[this.tableMDTDecyzje.ZaplaconoUpomnieniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOdsetkiNull() {
+                return this.IsNull(this.tableMDTDecyzje.ZaplaconoOdsetkiColumn);
+            }
+            
+            public void SetZaplaconoOdsetkiNull() {
+                this[this.tableMDTDecyzje.ZaplaconoOdsetkiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoBezRatNull() {
+                return this.IsNull(this.tableMDTDecyzje.ZaplaconoBezRatColumn);
+            }
+            
+            public void SetZaplaconoBezRatNull() {
+                this[this.tableMDTDecyzje.ZaplaconoBezRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoWRatachNull() {
+                return this.IsNull(this.tableMDTDecyzje.ZaplaconoWRatachColumn);
+            }
+            
+            public void SetZaplaconoWRatachNull() {
+                this[this.tableMDTDecyzje.ZaplaconoWRatachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNadplatyNull() {
+                return this.IsNull(this.tableMDTDecyzje.ZaplaconoNadplatyColumn);
+            }
+            
+            public void SetZaplaconoNadplatyNull() {
+                this[this.tableMDTDecyzje.ZaplaconoNadplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSumaRatNull() {
+                return this.IsNull(this.tableMDTDecyzje.SumaRatColumn);
+            }
+            
+            public void SetSumaRatNull() {
+                this[this.tableMDTDecyzje.SumaRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoZaplatyNull() {
+                return this.IsNull(this.tableMDTDecyzje.DoZaplatyColumn);
+            }
+            
+            public void SetDoZaplatyNull() {
+                this[this.tableMDTDecyzje.DoZaplatyColumn] = System.Convert.DBNull;
             }
         }
         

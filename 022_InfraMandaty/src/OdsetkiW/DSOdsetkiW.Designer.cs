@@ -806,6 +806,32 @@ namespace Infra.Mandaty.OdsetkiW {
             
             private System.Data.DataColumn columnZaplaconoDecyzji;
             
+            private System.Data.DataColumn columnWybrana;
+            
+            private System.Data.DataColumn columnDluznikNazwa;
+            
+            private System.Data.DataColumn columnUpomnienie;
+            
+            private System.Data.DataColumn columnZaplacono;
+            
+            private System.Data.DataColumn columnZaplaconoOplKom;
+            
+            private System.Data.DataColumn columnZaplaconoPrBank;
+            
+            private System.Data.DataColumn columnZaplaconoUpomnienia;
+            
+            private System.Data.DataColumn columnZaplaconoOdsetki;
+            
+            private System.Data.DataColumn columnZaplaconoBezRat;
+            
+            private System.Data.DataColumn columnZaplaconoWRatach;
+            
+            private System.Data.DataColumn columnZaplaconoNadplaty;
+            
+            private System.Data.DataColumn columnSumaRat;
+            
+            private System.Data.DataColumn columnDoZaplaty;
+            
             internal MDTDecyzjeWDataTable() {
                 this.TableName = "MDTDecyzjeW";
                 this.InitClass();
@@ -1115,6 +1141,84 @@ namespace Infra.Mandaty.OdsetkiW {
                 }
             }
             
+            public System.Data.DataColumn WybranaColumn {
+                get {
+                    return this.columnWybrana;
+                }
+            }
+            
+            public System.Data.DataColumn DluznikNazwaColumn {
+                get {
+                    return this.columnDluznikNazwa;
+                }
+            }
+            
+            public System.Data.DataColumn UpomnienieColumn {
+                get {
+                    return this.columnUpomnienie;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoColumn {
+                get {
+                    return this.columnZaplacono;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOplKomColumn {
+                get {
+                    return this.columnZaplaconoOplKom;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoPrBankColumn {
+                get {
+                    return this.columnZaplaconoPrBank;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoUpomnieniaColumn {
+                get {
+                    return this.columnZaplaconoUpomnienia;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOdsetkiColumn {
+                get {
+                    return this.columnZaplaconoOdsetki;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoBezRatColumn {
+                get {
+                    return this.columnZaplaconoBezRat;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoWRatachColumn {
+                get {
+                    return this.columnZaplaconoWRatach;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoNadplatyColumn {
+                get {
+                    return this.columnZaplaconoNadplaty;
+                }
+            }
+            
+            public System.Data.DataColumn SumaRatColumn {
+                get {
+                    return this.columnSumaRat;
+                }
+            }
+            
+            public System.Data.DataColumn DoZaplatyColumn {
+                get {
+                    return this.columnDoZaplaty;
+                }
+            }
+            
             public MDTDecyzjeWRow this[int index] {
                 get {
                     return ((MDTDecyzjeWRow)(this.Rows[index]));
@@ -1179,7 +1283,20 @@ namespace Infra.Mandaty.OdsetkiW {
                         decimal KwotaDecyzjiAkt, 
                         decimal KosztUpomnien, 
                         decimal ZaplaconoOplKomDec, 
-                        decimal ZaplaconoDecyzji) {
+                        decimal ZaplaconoDecyzji, 
+                        bool Wybrana, 
+                        string DluznikNazwa, 
+                        bool Upomnienie, 
+                        decimal Zaplacono, 
+                        decimal ZaplaconoOplKom, 
+                        decimal ZaplaconoPrBank, 
+                        decimal ZaplaconoUpomnienia, 
+                        decimal ZaplaconoOdsetki, 
+                        decimal ZaplaconoBezRat, 
+                        decimal ZaplaconoWRatach, 
+                        decimal ZaplaconoNadplaty, 
+                        decimal SumaRat, 
+                        decimal DoZaplaty) {
                 MDTDecyzjeWRow rowMDTDecyzjeWRow = ((MDTDecyzjeWRow)(this.NewRow()));
                 rowMDTDecyzjeWRow.ItemArray = new object[] {
                         Dluznik,
@@ -1227,7 +1344,20 @@ namespace Infra.Mandaty.OdsetkiW {
                         KwotaDecyzjiAkt,
                         KosztUpomnien,
                         ZaplaconoOplKomDec,
-                        ZaplaconoDecyzji};
+                        ZaplaconoDecyzji,
+                        Wybrana,
+                        DluznikNazwa,
+                        Upomnienie,
+                        Zaplacono,
+                        ZaplaconoOplKom,
+                        ZaplaconoPrBank,
+                        ZaplaconoUpomnienia,
+                        ZaplaconoOdsetki,
+                        ZaplaconoBezRat,
+                        ZaplaconoWRatach,
+                        ZaplaconoNadplaty,
+                        SumaRat,
+                        DoZaplaty};
                 this.Rows.Add(rowMDTDecyzjeWRow);
                 return rowMDTDecyzjeWRow;
             }
@@ -1294,6 +1424,19 @@ namespace Infra.Mandaty.OdsetkiW {
                 this.columnKosztUpomnien = this.Columns["KosztUpomnien"];
                 this.columnZaplaconoOplKomDec = this.Columns["ZaplaconoOplKomDec"];
                 this.columnZaplaconoDecyzji = this.Columns["ZaplaconoDecyzji"];
+                this.columnWybrana = this.Columns["Wybrana"];
+                this.columnDluznikNazwa = this.Columns["DluznikNazwa"];
+                this.columnUpomnienie = this.Columns["Upomnienie"];
+                this.columnZaplacono = this.Columns["Zaplacono"];
+                this.columnZaplaconoOplKom = this.Columns["ZaplaconoOplKom"];
+                this.columnZaplaconoPrBank = this.Columns["ZaplaconoPrBank"];
+                this.columnZaplaconoUpomnienia = this.Columns["ZaplaconoUpomnienia"];
+                this.columnZaplaconoOdsetki = this.Columns["ZaplaconoOdsetki"];
+                this.columnZaplaconoBezRat = this.Columns["ZaplaconoBezRat"];
+                this.columnZaplaconoWRatach = this.Columns["ZaplaconoWRatach"];
+                this.columnZaplaconoNadplaty = this.Columns["ZaplaconoNadplaty"];
+                this.columnSumaRat = this.Columns["SumaRat"];
+                this.columnDoZaplaty = this.Columns["DoZaplaty"];
             }
             
             private void InitClass() {
@@ -1389,6 +1532,32 @@ namespace Infra.Mandaty.OdsetkiW {
                 this.Columns.Add(this.columnZaplaconoOplKomDec);
                 this.columnZaplaconoDecyzji = new System.Data.DataColumn("ZaplaconoDecyzji", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZaplaconoDecyzji);
+                this.columnWybrana = new System.Data.DataColumn("Wybrana", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWybrana);
+                this.columnDluznikNazwa = new System.Data.DataColumn("DluznikNazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDluznikNazwa);
+                this.columnUpomnienie = new System.Data.DataColumn("Upomnienie", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUpomnienie);
+                this.columnZaplacono = new System.Data.DataColumn("Zaplacono", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplacono);
+                this.columnZaplaconoOplKom = new System.Data.DataColumn("ZaplaconoOplKom", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOplKom);
+                this.columnZaplaconoPrBank = new System.Data.DataColumn("ZaplaconoPrBank", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoPrBank);
+                this.columnZaplaconoUpomnienia = new System.Data.DataColumn("ZaplaconoUpomnienia", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoUpomnienia);
+                this.columnZaplaconoOdsetki = new System.Data.DataColumn("ZaplaconoOdsetki", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOdsetki);
+                this.columnZaplaconoBezRat = new System.Data.DataColumn("ZaplaconoBezRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoBezRat);
+                this.columnZaplaconoWRatach = new System.Data.DataColumn("ZaplaconoWRatach", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoWRatach);
+                this.columnZaplaconoNadplaty = new System.Data.DataColumn("ZaplaconoNadplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoNadplaty);
+                this.columnSumaRat = new System.Data.DataColumn("SumaRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSumaRat);
+                this.columnDoZaplaty = new System.Data.DataColumn("DoZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoZaplaty);
                 this.Constraints.Add(new System.Data.UniqueConstraint("MDTDecyzjeWKey1", new System.Data.DataColumn[] {
                                 this.columnNrDec}, true));
                 this.columnNrDec.AllowDBNull = false;
@@ -2089,6 +2258,188 @@ namespace Infra.Mandaty.OdsetkiW {
                 }
             }
             
+            public bool Wybrana {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMDTDecyzjeW.WybranaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.WybranaColumn] = value;
+                }
+            }
+            
+            public string DluznikNazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableMDTDecyzjeW.DluznikNazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.DluznikNazwaColumn] = value;
+                }
+            }
+            
+            public bool Upomnienie {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMDTDecyzjeW.UpomnienieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.UpomnienieColumn] = value;
+                }
+            }
+            
+            public decimal Zaplacono {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOplKom {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoOplKomColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoOplKomColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoPrBank {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoPrBankColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoPrBankColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoUpomnienia {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoUpomnieniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoUpomnieniaColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOdsetki {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoOdsetkiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoOdsetkiColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoBezRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoBezRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoBezRatColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoWRatach {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoWRatachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoWRatachColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoNadplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.ZaplaconoNadplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.ZaplaconoNadplatyColumn] = value;
+                }
+            }
+            
+            public decimal SumaRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.SumaRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.SumaRatColumn] = value;
+                }
+            }
+            
+            public decimal DoZaplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeW.DoZaplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeW.DoZaplatyColumn] = value;
+                }
+            }
+            
             public bool IsDluznikNull() {
                 return this.IsNull(this.tableMDTDecyzjeW.DluznikColumn);
             }
@@ -2447,6 +2798,110 @@ namespace Infra.Mandaty.OdsetkiW {
             
             public void SetZaplaconoDecyzjiNull() {
                 this[this.tableMDTDecyzjeW.ZaplaconoDecyzjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWybranaNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.WybranaColumn);
+            }
+            
+            public void SetWybranaNull() {
+                this[this.tableMDTDecyzjeW.WybranaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDluznikNazwaNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.DluznikNazwaColumn);
+            }
+            
+            public void SetDluznikNazwaNull() {
+                this[this.tableMDTDecyzjeW.DluznikNazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUpomnienieNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.UpomnienieColumn);
+            }
+            
+            public void SetUpomnienieNull() {
+                this[this.tableMDTDecyzjeW.UpomnienieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoColumn);
+            }
+            
+            public void SetZaplaconoNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOplKomNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoOplKomColumn);
+            }
+            
+            public void SetZaplaconoOplKomNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoOplKomColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoPrBankNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoPrBankColumn);
+            }
+            
+            public void SetZaplaconoPrBankNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoPrBankColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoUpomnieniaNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoUpomnieniaColumn);
+            }
+            
+            public void SetZaplaconoUpomnieniaNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoUpomnieniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOdsetkiNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoOdsetkiColumn);
+            }
+            
+            public void SetZaplaconoOdsetkiNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoOdsetkiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoBezRatNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoBezRatColumn);
+            }
+            
+            public void SetZaplaconoBezRatNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoBezRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoWRatachNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoWRatachColumn);
+            }
+            
+            public void SetZaplaconoWRatachNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoWRatachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNadplatyNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.ZaplaconoNadplatyColumn);
+            }
+            
+            public void SetZaplaconoNadplatyNull() {
+                this[this.tableMDTDecyzjeW.ZaplaconoNadplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSumaRatNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.SumaRatColumn);
+            }
+            
+            public void SetSumaRatNull() {
+                this[this.tableMDTDecyzjeW.SumaRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoZaplatyNull() {
+                return this.IsNull(this.tableMDTDecyzjeW.DoZaplatyColumn);
+            }
+            
+            public void SetDoZaplatyNull() {
+                this[this.tableMDTDecyzjeW.DoZaplatyColumn] = System.Convert.DBNull;
             }
         }
         

@@ -874,6 +874,34 @@ namespace Infra.Mandaty.OdsetkiWITD {
             
             private System.Data.DataColumn columnZaplaconoDecyzji;
             
+            private System.Data.DataColumn columnWybrana;
+            
+            private System.Data.DataColumn columnDluznikNazwa;
+            
+            private System.Data.DataColumn columnUpomnienie;
+            
+            private System.Data.DataColumn columnZaplacono;
+            
+            private System.Data.DataColumn columnZaplaconoOplKom;
+            
+            private System.Data.DataColumn columnZaplaconoPrBank;
+            
+            private System.Data.DataColumn columnZaplaconoUpomnienia;
+            
+            private System.Data.DataColumn columnZaplaconoOdsetki;
+            
+            private System.Data.DataColumn columnZaplaconoBezRat;
+            
+            private System.Data.DataColumn columnZaplaconoWRatach;
+            
+            private System.Data.DataColumn columnZaplaconoNadplaty;
+            
+            private System.Data.DataColumn columnSumaRat;
+            
+            private System.Data.DataColumn columnDoZaplaty;
+            
+            private System.Data.DataColumn columnSyAnal;
+            
             internal MDTDecyzjeWITDDataTable() {
                 this.TableName = "MDTDecyzjeWITD";
                 this.InitClass();
@@ -1183,6 +1211,90 @@ namespace Infra.Mandaty.OdsetkiWITD {
                 }
             }
             
+            public System.Data.DataColumn WybranaColumn {
+                get {
+                    return this.columnWybrana;
+                }
+            }
+            
+            public System.Data.DataColumn DluznikNazwaColumn {
+                get {
+                    return this.columnDluznikNazwa;
+                }
+            }
+            
+            public System.Data.DataColumn UpomnienieColumn {
+                get {
+                    return this.columnUpomnienie;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoColumn {
+                get {
+                    return this.columnZaplacono;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOplKomColumn {
+                get {
+                    return this.columnZaplaconoOplKom;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoPrBankColumn {
+                get {
+                    return this.columnZaplaconoPrBank;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoUpomnieniaColumn {
+                get {
+                    return this.columnZaplaconoUpomnienia;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoOdsetkiColumn {
+                get {
+                    return this.columnZaplaconoOdsetki;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoBezRatColumn {
+                get {
+                    return this.columnZaplaconoBezRat;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoWRatachColumn {
+                get {
+                    return this.columnZaplaconoWRatach;
+                }
+            }
+            
+            public System.Data.DataColumn ZaplaconoNadplatyColumn {
+                get {
+                    return this.columnZaplaconoNadplaty;
+                }
+            }
+            
+            public System.Data.DataColumn SumaRatColumn {
+                get {
+                    return this.columnSumaRat;
+                }
+            }
+            
+            public System.Data.DataColumn DoZaplatyColumn {
+                get {
+                    return this.columnDoZaplaty;
+                }
+            }
+            
+            public System.Data.DataColumn SyAnalColumn {
+                get {
+                    return this.columnSyAnal;
+                }
+            }
+            
             public MDTDecyzjeWITDRow this[int index] {
                 get {
                     return ((MDTDecyzjeWITDRow)(this.Rows[index]));
@@ -1247,7 +1359,21 @@ namespace Infra.Mandaty.OdsetkiWITD {
                         decimal KwotaDecyzjiAkt, 
                         decimal KosztUpomnien, 
                         decimal ZaplaconoOplKomDec, 
-                        decimal ZaplaconoDecyzji) {
+                        decimal ZaplaconoDecyzji, 
+                        bool Wybrana, 
+                        string DluznikNazwa, 
+                        bool Upomnienie, 
+                        decimal Zaplacono, 
+                        decimal ZaplaconoOplKom, 
+                        decimal ZaplaconoPrBank, 
+                        decimal ZaplaconoUpomnienia, 
+                        decimal ZaplaconoOdsetki, 
+                        decimal ZaplaconoBezRat, 
+                        decimal ZaplaconoWRatach, 
+                        decimal ZaplaconoNadplaty, 
+                        decimal SumaRat, 
+                        decimal DoZaplaty, 
+                        string SyAnal) {
                 MDTDecyzjeWITDRow rowMDTDecyzjeWITDRow = ((MDTDecyzjeWITDRow)(this.NewRow()));
                 rowMDTDecyzjeWITDRow.ItemArray = new object[] {
                         Dluznik,
@@ -1295,7 +1421,21 @@ namespace Infra.Mandaty.OdsetkiWITD {
                         KwotaDecyzjiAkt,
                         KosztUpomnien,
                         ZaplaconoOplKomDec,
-                        ZaplaconoDecyzji};
+                        ZaplaconoDecyzji,
+                        Wybrana,
+                        DluznikNazwa,
+                        Upomnienie,
+                        Zaplacono,
+                        ZaplaconoOplKom,
+                        ZaplaconoPrBank,
+                        ZaplaconoUpomnienia,
+                        ZaplaconoOdsetki,
+                        ZaplaconoBezRat,
+                        ZaplaconoWRatach,
+                        ZaplaconoNadplaty,
+                        SumaRat,
+                        DoZaplaty,
+                        SyAnal};
                 this.Rows.Add(rowMDTDecyzjeWITDRow);
                 return rowMDTDecyzjeWITDRow;
             }
@@ -1362,6 +1502,20 @@ namespace Infra.Mandaty.OdsetkiWITD {
                 this.columnKosztUpomnien = this.Columns["KosztUpomnien"];
                 this.columnZaplaconoOplKomDec = this.Columns["ZaplaconoOplKomDec"];
                 this.columnZaplaconoDecyzji = this.Columns["ZaplaconoDecyzji"];
+                this.columnWybrana = this.Columns["Wybrana"];
+                this.columnDluznikNazwa = this.Columns["DluznikNazwa"];
+                this.columnUpomnienie = this.Columns["Upomnienie"];
+                this.columnZaplacono = this.Columns["Zaplacono"];
+                this.columnZaplaconoOplKom = this.Columns["ZaplaconoOplKom"];
+                this.columnZaplaconoPrBank = this.Columns["ZaplaconoPrBank"];
+                this.columnZaplaconoUpomnienia = this.Columns["ZaplaconoUpomnienia"];
+                this.columnZaplaconoOdsetki = this.Columns["ZaplaconoOdsetki"];
+                this.columnZaplaconoBezRat = this.Columns["ZaplaconoBezRat"];
+                this.columnZaplaconoWRatach = this.Columns["ZaplaconoWRatach"];
+                this.columnZaplaconoNadplaty = this.Columns["ZaplaconoNadplaty"];
+                this.columnSumaRat = this.Columns["SumaRat"];
+                this.columnDoZaplaty = this.Columns["DoZaplaty"];
+                this.columnSyAnal = this.Columns["SyAnal"];
             }
             
             private void InitClass() {
@@ -1457,6 +1611,34 @@ namespace Infra.Mandaty.OdsetkiWITD {
                 this.Columns.Add(this.columnZaplaconoOplKomDec);
                 this.columnZaplaconoDecyzji = new System.Data.DataColumn("ZaplaconoDecyzji", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnZaplaconoDecyzji);
+                this.columnWybrana = new System.Data.DataColumn("Wybrana", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWybrana);
+                this.columnDluznikNazwa = new System.Data.DataColumn("DluznikNazwa", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDluznikNazwa);
+                this.columnUpomnienie = new System.Data.DataColumn("Upomnienie", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUpomnienie);
+                this.columnZaplacono = new System.Data.DataColumn("Zaplacono", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplacono);
+                this.columnZaplaconoOplKom = new System.Data.DataColumn("ZaplaconoOplKom", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOplKom);
+                this.columnZaplaconoPrBank = new System.Data.DataColumn("ZaplaconoPrBank", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoPrBank);
+                this.columnZaplaconoUpomnienia = new System.Data.DataColumn("ZaplaconoUpomnienia", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoUpomnienia);
+                this.columnZaplaconoOdsetki = new System.Data.DataColumn("ZaplaconoOdsetki", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoOdsetki);
+                this.columnZaplaconoBezRat = new System.Data.DataColumn("ZaplaconoBezRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoBezRat);
+                this.columnZaplaconoWRatach = new System.Data.DataColumn("ZaplaconoWRatach", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoWRatach);
+                this.columnZaplaconoNadplaty = new System.Data.DataColumn("ZaplaconoNadplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaplaconoNadplaty);
+                this.columnSumaRat = new System.Data.DataColumn("SumaRat", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSumaRat);
+                this.columnDoZaplaty = new System.Data.DataColumn("DoZaplaty", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoZaplaty);
+                this.columnSyAnal = new System.Data.DataColumn("SyAnal", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyAnal);
                 this.Constraints.Add(new System.Data.UniqueConstraint("MDTDecyzjeWITDKey1", new System.Data.DataColumn[] {
                                 this.columnNrDec}, true));
                 this.columnNrDec.AllowDBNull = false;
@@ -2157,6 +2339,202 @@ namespace Infra.Mandaty.OdsetkiWITD {
                 }
             }
             
+            public bool Wybrana {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMDTDecyzjeWITD.WybranaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.WybranaColumn] = value;
+                }
+            }
+            
+            public string DluznikNazwa {
+                get {
+                    try {
+                        return ((string)(this[this.tableMDTDecyzjeWITD.DluznikNazwaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.DluznikNazwaColumn] = value;
+                }
+            }
+            
+            public bool Upomnienie {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMDTDecyzjeWITD.UpomnienieColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.UpomnienieColumn] = value;
+                }
+            }
+            
+            public decimal Zaplacono {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.ZaplaconoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.ZaplaconoColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOplKom {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.ZaplaconoOplKomColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.ZaplaconoOplKomColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoPrBank {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.ZaplaconoPrBankColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.ZaplaconoPrBankColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoUpomnienia {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.ZaplaconoUpomnieniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.ZaplaconoUpomnieniaColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoOdsetki {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.ZaplaconoOdsetkiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.ZaplaconoOdsetkiColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoBezRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.ZaplaconoBezRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.ZaplaconoBezRatColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoWRatach {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.ZaplaconoWRatachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.ZaplaconoWRatachColumn] = value;
+                }
+            }
+            
+            public decimal ZaplaconoNadplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.ZaplaconoNadplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.ZaplaconoNadplatyColumn] = value;
+                }
+            }
+            
+            public decimal SumaRat {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.SumaRatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.SumaRatColumn] = value;
+                }
+            }
+            
+            public decimal DoZaplaty {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableMDTDecyzjeWITD.DoZaplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.DoZaplatyColumn] = value;
+                }
+            }
+            
+            public string SyAnal {
+                get {
+                    try {
+                        return ((string)(this[this.tableMDTDecyzjeWITD.SyAnalColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableMDTDecyzjeWITD.SyAnalColumn] = value;
+                }
+            }
+            
             public bool IsDluznikNull() {
                 return this.IsNull(this.tableMDTDecyzjeWITD.DluznikColumn);
             }
@@ -2515,6 +2893,118 @@ namespace Infra.Mandaty.OdsetkiWITD {
             
             public void SetZaplaconoDecyzjiNull() {
                 this[this.tableMDTDecyzjeWITD.ZaplaconoDecyzjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWybranaNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.WybranaColumn);
+            }
+            
+            public void SetWybranaNull() {
+                this[this.tableMDTDecyzjeWITD.WybranaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDluznikNazwaNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.DluznikNazwaColumn);
+            }
+            
+            public void SetDluznikNazwaNull() {
+                this[this.tableMDTDecyzjeWITD.DluznikNazwaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUpomnienieNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.UpomnienieColumn);
+            }
+            
+            public void SetUpomnienieNull() {
+                this[this.tableMDTDecyzjeWITD.UpomnienieColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.ZaplaconoColumn);
+            }
+            
+            public void SetZaplaconoNull() {
+                this[this.tableMDTDecyzjeWITD.ZaplaconoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOplKomNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.ZaplaconoOplKomColumn);
+            }
+            
+            public void SetZaplaconoOplKomNull() {
+                this[this.tableMDTDecyzjeWITD.ZaplaconoOplKomColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoPrBankNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.ZaplaconoPrBankColumn);
+            }
+            
+            public void SetZaplaconoPrBankNull() {
+                this[this.tableMDTDecyzjeWITD.ZaplaconoPrBankColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoUpomnieniaNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.ZaplaconoUpomnieniaColumn);
+            }
+            
+            public void SetZaplaconoUpomnieniaNull() {
+                this[this.tableMDTDecyzjeWITD.ZaplaconoUpomnieniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoOdsetkiNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.ZaplaconoOdsetkiColumn);
+            }
+            
+            public void SetZaplaconoOdsetkiNull() {
+                this[this.tableMDTDecyzjeWITD.ZaplaconoOdsetkiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoBezRatNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.ZaplaconoBezRatColumn);
+            }
+            
+            public void SetZaplaconoBezRatNull() {
+                this[this.tableMDTDecyzjeWITD.ZaplaconoBezRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoWRatachNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.ZaplaconoWRatachColumn);
+            }
+            
+            public void SetZaplaconoWRatachNull() {
+                this[this.tableMDTDecyzjeWITD.ZaplaconoWRatachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsZaplaconoNadplatyNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.ZaplaconoNadplatyColumn);
+            }
+            
+            public void SetZaplaconoNadplatyNull() {
+                this[this.tableMDTDecyzjeWITD.ZaplaconoNadplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSumaRatNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.SumaRatColumn);
+            }
+            
+            public void SetSumaRatNull() {
+                this[this.tableMDTDecyzjeWITD.SumaRatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoZaplatyNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.DoZaplatyColumn);
+            }
+            
+            public void SetDoZaplatyNull() {
+                this[this.tableMDTDecyzjeWITD.DoZaplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyAnalNull() {
+                return this.IsNull(this.tableMDTDecyzjeWITD.SyAnalColumn);
+            }
+            
+            public void SetSyAnalNull() {
+                this[this.tableMDTDecyzjeWITD.SyAnalColumn] = System.Convert.DBNull;
             }
         }
         
