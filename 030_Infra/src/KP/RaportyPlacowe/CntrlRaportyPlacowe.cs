@@ -18,6 +18,7 @@ using Infra.Typy;
 using Infra.Obliczenia;
 using Infra.KP.Statystyki;
 using Infra.GarmeTor.XKPSlowniki;
+using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
 
 namespace Infra.KP.RaportyPlacowe
 {

@@ -10,7 +10,7 @@ using System.Linq;
 namespace Infra.KP.RaportyPlacowe {
 	public partial class RptRaportyPlacoweWydruk : Form {
 		private Uprawnienia upr;
-		private Wydruki.Prezentacja.FrmWydruk cntrlWydruk;
+		private global::Wydruki.Prezentacja.FrmWydruk cntrlWydruk;
 		private bool kazdaOsobaNowyWydruk;
 
 		public RptRaportyPlacoweWydruk(Uprawnienia upr) {
@@ -226,7 +226,7 @@ namespace Infra.KP.RaportyPlacowe {
 				}
 			}
 
-			cntrlWydruk = new Wydruki.Prezentacja.FrmWydruk(oknoRodzica, this.upr, "FENLANIX", "KP-RP-R4",
+			cntrlWydruk = new global::Wydruki.Prezentacja.FrmWydruk(oknoRodzica, this.upr, "FENLANIX", "KP-RP-R4",
 				rptRaportWyboru,
 				null
 				, rptNaglowki ,
