@@ -221,7 +221,7 @@ namespace Infra.KP.RaportyPlacowe
             RaportPostepuDialog dlg = new RaportPostepuDialog();
             dlg.Text = "Pobieranie danych - " + raport.TytulRaportu;
             dlg.MoznaAnulowac = true;
-            dlg.Logika = new RaportPostepuBGW.PracaZRaportem(delegate(IRaportPostepu reporter)
+            dlg.Logika = new Infra.Formy.RaportPostepuBGW.PracaZRaportem(delegate(IRaportPostepu reporter)
             {
                 cntrl.DajDaneDoWydruku(warunki, dsWydruk, reporter, true);
                 if (reporter.CzyAnulowano())
@@ -239,7 +239,7 @@ namespace Infra.KP.RaportyPlacowe
             }
             BindingSource bdsWydruk = new BindingSource();
             bdsWydruk.DataSource = dlg.Wynik;
-            new RptRaportyPlacoweWydruk(upr).PokazWydruk(warunki, bdsWydruk, this);
+            new RptRaportyPlacoweWydruk(upr).PokazWydruk(warunki, bdsWydruk, this, null, false);
         }
 
         private void btnPobierz_Click(object sender, EventArgs e)
