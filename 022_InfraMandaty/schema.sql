@@ -391,7 +391,7 @@ GO
 
 CREATE TABLE MDTTytuly (
     NrDec varchar(100) NULL,
-    Dokument varchar(max) NULL,
+    Dokument varbinary(max) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL
 )
