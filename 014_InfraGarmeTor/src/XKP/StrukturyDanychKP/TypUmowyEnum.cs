@@ -37,6 +37,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         KodEtatu = UmowaOPrace,
         /// <summary>Umowa o pracę (zatrudnienie): umowa z uprawnieniami zawodowymi (alert CntrlKPKUPICKontrola)</summary>
         Zatrudnienie = UmowaOPrace,
+        /// <summary>Umowa o pracę (karta czasu pracy, CntrlFrmRenreDor)</summary>
+        PrawaPracyOPrace = UmowaOPrace,
         /// <summary>Filtr umów: umowy o pracę (typ '1')</summary>
         cpl = UmowaOPrace,
         /// <summary>Zestawy dokumentów do umów cywilnoprawnych (FrmKPZDokU): umowa o dzieło</summary>

@@ -8,6 +8,7 @@ using Infra.GarmeTor;
 
 namespace Infra.KP.Kadry
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
 	public partial class FrmKPKOP_OSW_View : Form
 	{
 		public OswiadczeniaDataSet DataSetOsw

@@ -63,7 +63,20 @@ namespace C1.Win.C1FlexGrid
         public ImageAlignEnum ImageAlign { get { return Get("ImageAlign", ImageAlignEnum.LeftCenter); } set { Set("ImageAlign", value); } }
         public string Format { get { return Get("Format", ""); } set { Set("Format", value ?? ""); } }
         public bool WordWrap { get { return Get("WordWrap", false); } set { Set("WordWrap", value); } }
-        public Padding Margins { get { return Get("Margins", new Padding(1)); } set { Set("Margins", value); } }
+        /// <summary>The cell's inner margins; as in C1 an object of the style's own, so that `Margins.Left = n` changes it.</summary>
+        public System.Drawing.Printing.Margins Margins
+        {
+            get
+            {
+                object own;
+                if (values.TryGetValue("Margins", out own)) return (System.Drawing.Printing.Margins)own;
+                var inherited = Get<System.Drawing.Printing.Margins>("Margins", null);
+                var m = inherited == null ? new System.Drawing.Printing.Margins(1, 1, 1, 1) : (System.Drawing.Printing.Margins)inherited.Clone();
+                values["Margins"] = m;
+                return m;
+            }
+            set { Set("Margins", value); }
+        }
         public string ComboList { get { return Get("ComboList", ""); } set { Set("ComboList", value ?? ""); } }
         public string EditMask { get { return Get("EditMask", ""); } set { Set("EditMask", value ?? ""); } }
         public Type DataType { get { return Get<Type>("DataType", null); } set { Set("DataType", value); } }

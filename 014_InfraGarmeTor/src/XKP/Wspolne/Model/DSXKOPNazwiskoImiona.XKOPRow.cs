@@ -17,6 +17,19 @@ namespace Infra.GarmeTor.XKP.Wspolne.Model
                     return wynik.Trim();
                 }
             }
+
+            /// <summary>
+            /// Nazwisko i pierwsze imię osoby ("Kowalski Jan"), jak je podpisuje plan urlopów wielu osób.
+            /// </summary>
+            public string NazwiskoIImie1
+            {
+                get
+                {
+                    string wynik = IsNazwiskoNull() ? "" : Nazwisko;
+                    if (!IsImie1Null() && Imie1 != "") wynik += " " + Imie1;
+                    return wynik.Trim();
+                }
+            }
         }
     }
 }

@@ -30,6 +30,10 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
         
         private KodyAbsNrEwidDataTable tableKodyAbsNrEwid;
         
+        private XFirmaCechyDataTable tableXFirmaCechy;
+        
+        private LimityDataTable tableLimity;
+        
         public KPEKP_Absencje_Druk() {
             this.BeginInit();
             this.InitClass();
@@ -63,6 +67,12 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
                 }
                 if ((ds.Tables["KodyAbsNrEwid"] != null)) {
                     this.Tables.Add(new KodyAbsNrEwidDataTable(ds.Tables["KodyAbsNrEwid"]));
+                }
+                if ((ds.Tables["XFirmaCechy"] != null)) {
+                    this.Tables.Add(new XFirmaCechyDataTable(ds.Tables["XFirmaCechy"]));
+                }
+                if ((ds.Tables["Limity"] != null)) {
+                    this.Tables.Add(new LimityDataTable(ds.Tables["Limity"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -116,6 +126,22 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
             }
         }
         
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public XFirmaCechyDataTable XFirmaCechy {
+            get {
+                return this.tableXFirmaCechy;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public LimityDataTable Limity {
+            get {
+                return this.tableLimity;
+            }
+        }
+        
         public override System.Data.DataSet Clone() {
             KPEKP_Absencje_Druk cln = ((KPEKP_Absencje_Druk)(base.Clone()));
             cln.InitVars();
@@ -162,6 +188,12 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
             if ((ds.Tables["KodyAbsNrEwid"] != null)) {
                 this.Tables.Add(new KodyAbsNrEwidDataTable(ds.Tables["KodyAbsNrEwid"]));
             }
+            if ((ds.Tables["XFirmaCechy"] != null)) {
+                this.Tables.Add(new XFirmaCechyDataTable(ds.Tables["XFirmaCechy"]));
+            }
+            if ((ds.Tables["Limity"] != null)) {
+                this.Tables.Add(new LimityDataTable(ds.Tables["Limity"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -204,6 +236,18 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
                     this.tableKodyAbsNrEwid.InitVars();
                 }
             }
+            this.tableXFirmaCechy = ((XFirmaCechyDataTable)(this.Tables["XFirmaCechy"]));
+            if ((initTable == true)) {
+                if ((this.tableXFirmaCechy != null)) {
+                    this.tableXFirmaCechy.InitVars();
+                }
+            }
+            this.tableLimity = ((LimityDataTable)(this.Tables["Limity"]));
+            if ((initTable == true)) {
+                if ((this.tableLimity != null)) {
+                    this.tableLimity.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -221,6 +265,10 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
             this.Tables.Add(this.tableDrukDataCywilnoprawne);
             this.tableKodyAbsNrEwid = new KodyAbsNrEwidDataTable();
             this.Tables.Add(this.tableKodyAbsNrEwid);
+            this.tableXFirmaCechy = new XFirmaCechyDataTable();
+            this.Tables.Add(this.tableXFirmaCechy);
+            this.tableLimity = new LimityDataTable();
+            this.Tables.Add(this.tableLimity);
         }
         
         private bool ShouldSerializeDrukDataPodstawowe() {
@@ -239,6 +287,14 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
             return false;
         }
         
+        private bool ShouldSerializeXFirmaCechy() {
+            return false;
+        }
+        
+        private bool ShouldSerializeLimity() {
+            return false;
+        }
+        
         private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -252,6 +308,10 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
         public delegate void DrukDataCywilnoprawneRowChangeEventHandler(object sender, DrukDataCywilnoprawneRowChangeEvent e);
         
         public delegate void KodyAbsNrEwidRowChangeEventHandler(object sender, KodyAbsNrEwidRowChangeEvent e);
+        
+        public delegate void XFirmaCechyRowChangeEventHandler(object sender, XFirmaCechyRowChangeEvent e);
+        
+        public delegate void LimityRowChangeEventHandler(object sender, LimityRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -3290,6 +3350,2237 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC.Model {
             }
             
             public KodyAbsNrEwidRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XFirmaCechyDataTable : System.Data.TypedTableBase<XFirmaCechyRow> {
+            
+            private System.Data.DataColumn columnOkresO;
+            
+            private System.Data.DataColumn columnSySlow;
+            
+            private System.Data.DataColumn columnSyPodm;
+            
+            private System.Data.DataColumn columnDataObowOd;
+            
+            private System.Data.DataColumn columnSyKraj;
+            
+            private System.Data.DataColumn columnNaSkrFirmy;
+            
+            private System.Data.DataColumn columnNaFirmy1;
+            
+            private System.Data.DataColumn columnNaFirmy2;
+            
+            private System.Data.DataColumn columnNaFirmy3;
+            
+            private System.Data.DataColumn columnNaFirmy4;
+            
+            private System.Data.DataColumn columnIdPocztaMiejsc;
+            
+            private System.Data.DataColumn columnKodPoczt;
+            
+            private System.Data.DataColumn columnIdMiejscowosc;
+            
+            private System.Data.DataColumn columnUlica;
+            
+            private System.Data.DataColumn columnNrDomu;
+            
+            private System.Data.DataColumn columnNrLokalu;
+            
+            private System.Data.DataColumn columnSyFormyPraw;
+            
+            private System.Data.DataColumn columnPlaciVAT;
+            
+            private System.Data.DataColumn columnNIP;
+            
+            private System.Data.DataColumn columnNIPKlucz;
+            
+            private System.Data.DataColumn columnNIPUE;
+            
+            private System.Data.DataColumn columnPESEL;
+            
+            private System.Data.DataColumn columnRegon;
+            
+            private System.Data.DataColumn columnRegon2;
+            
+            private System.Data.DataColumn columnRegon3;
+            
+            private System.Data.DataColumn columnSyWaluty;
+            
+            private System.Data.DataColumn columnDataRozpDzial;
+            
+            private System.Data.DataColumn columnOrganRejestr;
+            
+            private System.Data.DataColumn columnDokRejestr;
+            
+            private System.Data.DataColumn columnDataRejestr;
+            
+            private System.Data.DataColumn columnOpisFirmy1;
+            
+            private System.Data.DataColumn columnOpisFirmy2;
+            
+            private System.Data.DataColumn columnOperOtw;
+            
+            private System.Data.DataColumn columnDataOtw;
+            
+            private System.Data.DataColumn columnAktywny;
+            
+            private System.Data.DataColumn columnStatus;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
+            
+            private System.Data.DataColumn columnParOperator;
+            
+            private System.Data.DataColumn columnParRok;
+            
+            private System.Data.DataColumn columnDataOd;
+            
+            private System.Data.DataColumn columnDataDo;
+            
+            private System.Data.DataColumn columnMiasto;
+            
+            internal XFirmaCechyDataTable() {
+                this.TableName = "XFirmaCechy";
+                this.InitClass();
+            }
+            
+            protected XFirmaCechyDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal XFirmaCechyDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn OkresOColumn {
+                get {
+                    return this.columnOkresO;
+                }
+            }
+            
+            public System.Data.DataColumn SySlowColumn {
+                get {
+                    return this.columnSySlow;
+                }
+            }
+            
+            public System.Data.DataColumn SyPodmColumn {
+                get {
+                    return this.columnSyPodm;
+                }
+            }
+            
+            public System.Data.DataColumn DataObowOdColumn {
+                get {
+                    return this.columnDataObowOd;
+                }
+            }
+            
+            public System.Data.DataColumn SyKrajColumn {
+                get {
+                    return this.columnSyKraj;
+                }
+            }
+            
+            public System.Data.DataColumn NaSkrFirmyColumn {
+                get {
+                    return this.columnNaSkrFirmy;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy1Column {
+                get {
+                    return this.columnNaFirmy1;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy2Column {
+                get {
+                    return this.columnNaFirmy2;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy3Column {
+                get {
+                    return this.columnNaFirmy3;
+                }
+            }
+            
+            public System.Data.DataColumn NaFirmy4Column {
+                get {
+                    return this.columnNaFirmy4;
+                }
+            }
+            
+            public System.Data.DataColumn IdPocztaMiejscColumn {
+                get {
+                    return this.columnIdPocztaMiejsc;
+                }
+            }
+            
+            public System.Data.DataColumn KodPocztColumn {
+                get {
+                    return this.columnKodPoczt;
+                }
+            }
+            
+            public System.Data.DataColumn IdMiejscowoscColumn {
+                get {
+                    return this.columnIdMiejscowosc;
+                }
+            }
+            
+            public System.Data.DataColumn UlicaColumn {
+                get {
+                    return this.columnUlica;
+                }
+            }
+            
+            public System.Data.DataColumn NrDomuColumn {
+                get {
+                    return this.columnNrDomu;
+                }
+            }
+            
+            public System.Data.DataColumn NrLokaluColumn {
+                get {
+                    return this.columnNrLokalu;
+                }
+            }
+            
+            public System.Data.DataColumn SyFormyPrawColumn {
+                get {
+                    return this.columnSyFormyPraw;
+                }
+            }
+            
+            public System.Data.DataColumn PlaciVATColumn {
+                get {
+                    return this.columnPlaciVAT;
+                }
+            }
+            
+            public System.Data.DataColumn NIPColumn {
+                get {
+                    return this.columnNIP;
+                }
+            }
+            
+            public System.Data.DataColumn NIPKluczColumn {
+                get {
+                    return this.columnNIPKlucz;
+                }
+            }
+            
+            public System.Data.DataColumn NIPUEColumn {
+                get {
+                    return this.columnNIPUE;
+                }
+            }
+            
+            public System.Data.DataColumn PESELColumn {
+                get {
+                    return this.columnPESEL;
+                }
+            }
+            
+            public System.Data.DataColumn RegonColumn {
+                get {
+                    return this.columnRegon;
+                }
+            }
+            
+            public System.Data.DataColumn Regon2Column {
+                get {
+                    return this.columnRegon2;
+                }
+            }
+            
+            public System.Data.DataColumn Regon3Column {
+                get {
+                    return this.columnRegon3;
+                }
+            }
+            
+            public System.Data.DataColumn SyWalutyColumn {
+                get {
+                    return this.columnSyWaluty;
+                }
+            }
+            
+            public System.Data.DataColumn DataRozpDzialColumn {
+                get {
+                    return this.columnDataRozpDzial;
+                }
+            }
+            
+            public System.Data.DataColumn OrganRejestrColumn {
+                get {
+                    return this.columnOrganRejestr;
+                }
+            }
+            
+            public System.Data.DataColumn DokRejestrColumn {
+                get {
+                    return this.columnDokRejestr;
+                }
+            }
+            
+            public System.Data.DataColumn DataRejestrColumn {
+                get {
+                    return this.columnDataRejestr;
+                }
+            }
+            
+            public System.Data.DataColumn OpisFirmy1Column {
+                get {
+                    return this.columnOpisFirmy1;
+                }
+            }
+            
+            public System.Data.DataColumn OpisFirmy2Column {
+                get {
+                    return this.columnOpisFirmy2;
+                }
+            }
+            
+            public System.Data.DataColumn OperOtwColumn {
+                get {
+                    return this.columnOperOtw;
+                }
+            }
+            
+            public System.Data.DataColumn DataOtwColumn {
+                get {
+                    return this.columnDataOtw;
+                }
+            }
+            
+            public System.Data.DataColumn AktywnyColumn {
+                get {
+                    return this.columnAktywny;
+                }
+            }
+            
+            public System.Data.DataColumn StatusColumn {
+                get {
+                    return this.columnStatus;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
+                }
+            }
+            
+            public System.Data.DataColumn ParOperatorColumn {
+                get {
+                    return this.columnParOperator;
+                }
+            }
+            
+            public System.Data.DataColumn ParRokColumn {
+                get {
+                    return this.columnParRok;
+                }
+            }
+            
+            public System.Data.DataColumn DataOdColumn {
+                get {
+                    return this.columnDataOd;
+                }
+            }
+            
+            public System.Data.DataColumn DataDoColumn {
+                get {
+                    return this.columnDataDo;
+                }
+            }
+            
+            public System.Data.DataColumn MiastoColumn {
+                get {
+                    return this.columnMiasto;
+                }
+            }
+            
+            public XFirmaCechyRow this[int index] {
+                get {
+                    return ((XFirmaCechyRow)(this.Rows[index]));
+                }
+            }
+            
+            public event XFirmaCechyRowChangeEventHandler XFirmaCechyRowChanged;
+            
+            public event XFirmaCechyRowChangeEventHandler XFirmaCechyRowChanging;
+            
+            public event XFirmaCechyRowChangeEventHandler XFirmaCechyRowDeleted;
+            
+            public event XFirmaCechyRowChangeEventHandler XFirmaCechyRowDeleting;
+            
+            public void AddXFirmaCechyRow(XFirmaCechyRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public XFirmaCechyRow AddXFirmaCechyRow(
+                        short OkresO, 
+                        string SySlow, 
+                        string SyPodm, 
+                        System.DateTime DataObowOd, 
+                        string SyKraj, 
+                        string NaSkrFirmy, 
+                        string NaFirmy1, 
+                        string NaFirmy2, 
+                        string NaFirmy3, 
+                        string NaFirmy4, 
+                        short IdPocztaMiejsc, 
+                        string KodPoczt, 
+                        short IdMiejscowosc, 
+                        string Ulica, 
+                        string NrDomu, 
+                        string NrLokalu, 
+                        string SyFormyPraw, 
+                        bool PlaciVAT, 
+                        string NIP, 
+                        string NIPKlucz, 
+                        string NIPUE, 
+                        string PESEL, 
+                        string Regon, 
+                        string Regon2, 
+                        string Regon3, 
+                        string SyWaluty, 
+                        System.DateTime DataRozpDzial, 
+                        string OrganRejestr, 
+                        string DokRejestr, 
+                        System.DateTime DataRejestr, 
+                        string OpisFirmy1, 
+                        string OpisFirmy2, 
+                        string OperOtw, 
+                        System.DateTime DataOtw, 
+                        bool Aktywny, 
+                        string Status, 
+                        string Oper, 
+                        System.DateTime DataCzas, 
+                        string ParOperator, 
+                        int ParRok, 
+                        System.DateTime DataOd, 
+                        System.DateTime DataDo, 
+                        string Miasto) {
+                XFirmaCechyRow rowXFirmaCechyRow = ((XFirmaCechyRow)(this.NewRow()));
+                rowXFirmaCechyRow.ItemArray = new object[] {
+                        OkresO,
+                        SySlow,
+                        SyPodm,
+                        DataObowOd,
+                        SyKraj,
+                        NaSkrFirmy,
+                        NaFirmy1,
+                        NaFirmy2,
+                        NaFirmy3,
+                        NaFirmy4,
+                        IdPocztaMiejsc,
+                        KodPoczt,
+                        IdMiejscowosc,
+                        Ulica,
+                        NrDomu,
+                        NrLokalu,
+                        SyFormyPraw,
+                        PlaciVAT,
+                        NIP,
+                        NIPKlucz,
+                        NIPUE,
+                        PESEL,
+                        Regon,
+                        Regon2,
+                        Regon3,
+                        SyWaluty,
+                        DataRozpDzial,
+                        OrganRejestr,
+                        DokRejestr,
+                        DataRejestr,
+                        OpisFirmy1,
+                        OpisFirmy2,
+                        OperOtw,
+                        DataOtw,
+                        Aktywny,
+                        Status,
+                        Oper,
+                        DataCzas,
+                        ParOperator,
+                        ParRok,
+                        DataOd,
+                        DataDo,
+                        Miasto};
+                this.Rows.Add(rowXFirmaCechyRow);
+                return rowXFirmaCechyRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                XFirmaCechyDataTable cln = ((XFirmaCechyDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new XFirmaCechyDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnOkresO = this.Columns["OkresO"];
+                this.columnSySlow = this.Columns["SySlow"];
+                this.columnSyPodm = this.Columns["SyPodm"];
+                this.columnDataObowOd = this.Columns["DataObowOd"];
+                this.columnSyKraj = this.Columns["SyKraj"];
+                this.columnNaSkrFirmy = this.Columns["NaSkrFirmy"];
+                this.columnNaFirmy1 = this.Columns["NaFirmy1"];
+                this.columnNaFirmy2 = this.Columns["NaFirmy2"];
+                this.columnNaFirmy3 = this.Columns["NaFirmy3"];
+                this.columnNaFirmy4 = this.Columns["NaFirmy4"];
+                this.columnIdPocztaMiejsc = this.Columns["IdPocztaMiejsc"];
+                this.columnKodPoczt = this.Columns["KodPoczt"];
+                this.columnIdMiejscowosc = this.Columns["IdMiejscowosc"];
+                this.columnUlica = this.Columns["Ulica"];
+                this.columnNrDomu = this.Columns["NrDomu"];
+                this.columnNrLokalu = this.Columns["NrLokalu"];
+                this.columnSyFormyPraw = this.Columns["SyFormyPraw"];
+                this.columnPlaciVAT = this.Columns["PlaciVAT"];
+                this.columnNIP = this.Columns["NIP"];
+                this.columnNIPKlucz = this.Columns["NIPKlucz"];
+                this.columnNIPUE = this.Columns["NIPUE"];
+                this.columnPESEL = this.Columns["PESEL"];
+                this.columnRegon = this.Columns["Regon"];
+                this.columnRegon2 = this.Columns["Regon2"];
+                this.columnRegon3 = this.Columns["Regon3"];
+                this.columnSyWaluty = this.Columns["SyWaluty"];
+                this.columnDataRozpDzial = this.Columns["DataRozpDzial"];
+                this.columnOrganRejestr = this.Columns["OrganRejestr"];
+                this.columnDokRejestr = this.Columns["DokRejestr"];
+                this.columnDataRejestr = this.Columns["DataRejestr"];
+                this.columnOpisFirmy1 = this.Columns["OpisFirmy1"];
+                this.columnOpisFirmy2 = this.Columns["OpisFirmy2"];
+                this.columnOperOtw = this.Columns["OperOtw"];
+                this.columnDataOtw = this.Columns["DataOtw"];
+                this.columnAktywny = this.Columns["Aktywny"];
+                this.columnStatus = this.Columns["Status"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnParOperator = this.Columns["ParOperator"];
+                this.columnParRok = this.Columns["ParRok"];
+                this.columnDataOd = this.Columns["DataOd"];
+                this.columnDataDo = this.Columns["DataDo"];
+                this.columnMiasto = this.Columns["Miasto"];
+            }
+            
+            private void InitClass() {
+                this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOkresO);
+                this.columnSySlow = new System.Data.DataColumn("SySlow", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSySlow);
+                this.columnSyPodm = new System.Data.DataColumn("SyPodm", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyPodm);
+                this.columnDataObowOd = new System.Data.DataColumn("DataObowOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataObowOd);
+                this.columnSyKraj = new System.Data.DataColumn("SyKraj", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyKraj);
+                this.columnNaSkrFirmy = new System.Data.DataColumn("NaSkrFirmy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaSkrFirmy);
+                this.columnNaFirmy1 = new System.Data.DataColumn("NaFirmy1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy1);
+                this.columnNaFirmy2 = new System.Data.DataColumn("NaFirmy2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy2);
+                this.columnNaFirmy3 = new System.Data.DataColumn("NaFirmy3", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy3);
+                this.columnNaFirmy4 = new System.Data.DataColumn("NaFirmy4", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaFirmy4);
+                this.columnIdPocztaMiejsc = new System.Data.DataColumn("IdPocztaMiejsc", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIdPocztaMiejsc);
+                this.columnKodPoczt = new System.Data.DataColumn("KodPoczt", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodPoczt);
+                this.columnIdMiejscowosc = new System.Data.DataColumn("IdMiejscowosc", typeof(short), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIdMiejscowosc);
+                this.columnUlica = new System.Data.DataColumn("Ulica", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnUlica);
+                this.columnNrDomu = new System.Data.DataColumn("NrDomu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrDomu);
+                this.columnNrLokalu = new System.Data.DataColumn("NrLokalu", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrLokalu);
+                this.columnSyFormyPraw = new System.Data.DataColumn("SyFormyPraw", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyFormyPraw);
+                this.columnPlaciVAT = new System.Data.DataColumn("PlaciVAT", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPlaciVAT);
+                this.columnNIP = new System.Data.DataColumn("NIP", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNIP);
+                this.columnNIPKlucz = new System.Data.DataColumn("NIPKlucz", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNIPKlucz);
+                this.columnNIPUE = new System.Data.DataColumn("NIPUE", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNIPUE);
+                this.columnPESEL = new System.Data.DataColumn("PESEL", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPESEL);
+                this.columnRegon = new System.Data.DataColumn("Regon", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRegon);
+                this.columnRegon2 = new System.Data.DataColumn("Regon2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRegon2);
+                this.columnRegon3 = new System.Data.DataColumn("Regon3", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRegon3);
+                this.columnSyWaluty = new System.Data.DataColumn("SyWaluty", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyWaluty);
+                this.columnDataRozpDzial = new System.Data.DataColumn("DataRozpDzial", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataRozpDzial);
+                this.columnOrganRejestr = new System.Data.DataColumn("OrganRejestr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOrganRejestr);
+                this.columnDokRejestr = new System.Data.DataColumn("DokRejestr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDokRejestr);
+                this.columnDataRejestr = new System.Data.DataColumn("DataRejestr", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataRejestr);
+                this.columnOpisFirmy1 = new System.Data.DataColumn("OpisFirmy1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpisFirmy1);
+                this.columnOpisFirmy2 = new System.Data.DataColumn("OpisFirmy2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOpisFirmy2);
+                this.columnOperOtw = new System.Data.DataColumn("OperOtw", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOperOtw);
+                this.columnDataOtw = new System.Data.DataColumn("DataOtw", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataOtw);
+                this.columnAktywny = new System.Data.DataColumn("Aktywny", typeof(bool), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAktywny);
+                this.columnStatus = new System.Data.DataColumn("Status", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStatus);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
+                this.columnParOperator = new System.Data.DataColumn("ParOperator", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnParOperator);
+                this.columnParRok = new System.Data.DataColumn("ParRok", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnParRok);
+                this.columnDataOd = new System.Data.DataColumn("DataOd", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataOd);
+                this.columnDataDo = new System.Data.DataColumn("DataDo", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataDo);
+                this.columnMiasto = new System.Data.DataColumn("Miasto", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMiasto);
+            }
+            
+            public XFirmaCechyRow NewXFirmaCechyRow() {
+                return ((XFirmaCechyRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new XFirmaCechyRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(XFirmaCechyRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.XFirmaCechyRowChanged != null)) {
+                    this.XFirmaCechyRowChanged(this, new XFirmaCechyRowChangeEvent(((XFirmaCechyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.XFirmaCechyRowChanging != null)) {
+                    this.XFirmaCechyRowChanging(this, new XFirmaCechyRowChangeEvent(((XFirmaCechyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.XFirmaCechyRowDeleted != null)) {
+                    this.XFirmaCechyRowDeleted(this, new XFirmaCechyRowChangeEvent(((XFirmaCechyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.XFirmaCechyRowDeleting != null)) {
+                    this.XFirmaCechyRowDeleting(this, new XFirmaCechyRowChangeEvent(((XFirmaCechyRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveXFirmaCechyRow(XFirmaCechyRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class XFirmaCechyRow : System.Data.DataRow {
+            
+            private XFirmaCechyDataTable tableXFirmaCechy;
+            
+            internal XFirmaCechyRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableXFirmaCechy = ((XFirmaCechyDataTable)(this.Table));
+            }
+            
+            public short OkresO {
+                get {
+                    try {
+                        return ((short)(this[this.tableXFirmaCechy.OkresOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OkresOColumn] = value;
+                }
+            }
+            
+            public string SySlow {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.SySlowColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.SySlowColumn] = value;
+                }
+            }
+            
+            public string SyPodm {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.SyPodmColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.SyPodmColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataObowOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataObowOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataObowOdColumn] = value;
+                }
+            }
+            
+            public string SyKraj {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.SyKrajColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.SyKrajColumn] = value;
+                }
+            }
+            
+            public string NaSkrFirmy {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaSkrFirmyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaSkrFirmyColumn] = value;
+                }
+            }
+            
+            public string NaFirmy1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaFirmy1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaFirmy1Column] = value;
+                }
+            }
+            
+            public string NaFirmy2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaFirmy2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaFirmy2Column] = value;
+                }
+            }
+            
+            public string NaFirmy3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaFirmy3Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaFirmy3Column] = value;
+                }
+            }
+            
+            public string NaFirmy4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NaFirmy4Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NaFirmy4Column] = value;
+                }
+            }
+            
+            public short IdPocztaMiejsc {
+                get {
+                    try {
+                        return ((short)(this[this.tableXFirmaCechy.IdPocztaMiejscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.IdPocztaMiejscColumn] = value;
+                }
+            }
+            
+            public string KodPoczt {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.KodPocztColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.KodPocztColumn] = value;
+                }
+            }
+            
+            public short IdMiejscowosc {
+                get {
+                    try {
+                        return ((short)(this[this.tableXFirmaCechy.IdMiejscowoscColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.IdMiejscowoscColumn] = value;
+                }
+            }
+            
+            public string Ulica {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.UlicaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.UlicaColumn] = value;
+                }
+            }
+            
+            public string NrDomu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NrDomuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NrDomuColumn] = value;
+                }
+            }
+            
+            public string NrLokalu {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NrLokaluColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NrLokaluColumn] = value;
+                }
+            }
+            
+            public string SyFormyPraw {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.SyFormyPrawColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.SyFormyPrawColumn] = value;
+                }
+            }
+            
+            public bool PlaciVAT {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXFirmaCechy.PlaciVATColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.PlaciVATColumn] = value;
+                }
+            }
+            
+            public string NIP {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NIPColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NIPColumn] = value;
+                }
+            }
+            
+            public string NIPKlucz {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NIPKluczColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NIPKluczColumn] = value;
+                }
+            }
+            
+            public string NIPUE {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.NIPUEColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.NIPUEColumn] = value;
+                }
+            }
+            
+            public string PESEL {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.PESELColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.PESELColumn] = value;
+                }
+            }
+            
+            public string Regon {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.RegonColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.RegonColumn] = value;
+                }
+            }
+            
+            public string Regon2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.Regon2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.Regon2Column] = value;
+                }
+            }
+            
+            public string Regon3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.Regon3Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.Regon3Column] = value;
+                }
+            }
+            
+            public string SyWaluty {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.SyWalutyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.SyWalutyColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataRozpDzial {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataRozpDzialColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataRozpDzialColumn] = value;
+                }
+            }
+            
+            public string OrganRejestr {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OrganRejestrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OrganRejestrColumn] = value;
+                }
+            }
+            
+            public string DokRejestr {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.DokRejestrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DokRejestrColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataRejestr {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataRejestrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataRejestrColumn] = value;
+                }
+            }
+            
+            public string OpisFirmy1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OpisFirmy1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OpisFirmy1Column] = value;
+                }
+            }
+            
+            public string OpisFirmy2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OpisFirmy2Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OpisFirmy2Column] = value;
+                }
+            }
+            
+            public string OperOtw {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OperOtwColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OperOtwColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataOtw {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataOtwColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataOtwColumn] = value;
+                }
+            }
+            
+            public bool Aktywny {
+                get {
+                    try {
+                        return ((bool)(this[this.tableXFirmaCechy.AktywnyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.AktywnyColumn] = value;
+                }
+            }
+            
+            public string Status {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.StatusColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.StatusColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataCzasColumn] = value;
+                }
+            }
+            
+            public string ParOperator {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.ParOperatorColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.ParOperatorColumn] = value;
+                }
+            }
+            
+            public int ParRok {
+                get {
+                    try {
+                        return ((int)(this[this.tableXFirmaCechy.ParRokColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.ParRokColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataOd {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataOdColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataOdColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataDo {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableXFirmaCechy.DataDoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.DataDoColumn] = value;
+                }
+            }
+            
+            public string Miasto {
+                get {
+                    try {
+                        return ((string)(this[this.tableXFirmaCechy.MiastoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableXFirmaCechy.MiastoColumn] = value;
+                }
+            }
+            
+            public bool IsOkresONull() {
+                return this.IsNull(this.tableXFirmaCechy.OkresOColumn);
+            }
+            
+            public void SetOkresONull() {
+                this[this.tableXFirmaCechy.OkresOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSySlowNull() {
+                return this.IsNull(this.tableXFirmaCechy.SySlowColumn);
+            }
+            
+            public void SetSySlowNull() {
+                this[this.tableXFirmaCechy.SySlowColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyPodmNull() {
+                return this.IsNull(this.tableXFirmaCechy.SyPodmColumn);
+            }
+            
+            public void SetSyPodmNull() {
+                this[this.tableXFirmaCechy.SyPodmColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataObowOdNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataObowOdColumn);
+            }
+            
+            public void SetDataObowOdNull() {
+                this[this.tableXFirmaCechy.DataObowOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyKrajNull() {
+                return this.IsNull(this.tableXFirmaCechy.SyKrajColumn);
+            }
+            
+            public void SetSyKrajNull() {
+                this[this.tableXFirmaCechy.SyKrajColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaSkrFirmyNull() {
+                return this.IsNull(this.tableXFirmaCechy.NaSkrFirmyColumn);
+            }
+            
+            public void SetNaSkrFirmyNull() {
+                this[this.tableXFirmaCechy.NaSkrFirmyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy1Null() {
+                return this.IsNull(this.tableXFirmaCechy.NaFirmy1Column);
+            }
+            
+            public void SetNaFirmy1Null() {
+                this[this.tableXFirmaCechy.NaFirmy1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy2Null() {
+                return this.IsNull(this.tableXFirmaCechy.NaFirmy2Column);
+            }
+            
+            public void SetNaFirmy2Null() {
+                this[this.tableXFirmaCechy.NaFirmy2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy3Null() {
+                return this.IsNull(this.tableXFirmaCechy.NaFirmy3Column);
+            }
+            
+            public void SetNaFirmy3Null() {
+                this[this.tableXFirmaCechy.NaFirmy3Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaFirmy4Null() {
+                return this.IsNull(this.tableXFirmaCechy.NaFirmy4Column);
+            }
+            
+            public void SetNaFirmy4Null() {
+                this[this.tableXFirmaCechy.NaFirmy4Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsIdPocztaMiejscNull() {
+                return this.IsNull(this.tableXFirmaCechy.IdPocztaMiejscColumn);
+            }
+            
+            public void SetIdPocztaMiejscNull() {
+                this[this.tableXFirmaCechy.IdPocztaMiejscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodPocztNull() {
+                return this.IsNull(this.tableXFirmaCechy.KodPocztColumn);
+            }
+            
+            public void SetKodPocztNull() {
+                this[this.tableXFirmaCechy.KodPocztColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIdMiejscowoscNull() {
+                return this.IsNull(this.tableXFirmaCechy.IdMiejscowoscColumn);
+            }
+            
+            public void SetIdMiejscowoscNull() {
+                this[this.tableXFirmaCechy.IdMiejscowoscColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsUlicaNull() {
+                return this.IsNull(this.tableXFirmaCechy.UlicaColumn);
+            }
+            
+            public void SetUlicaNull() {
+                this[this.tableXFirmaCechy.UlicaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrDomuNull() {
+                return this.IsNull(this.tableXFirmaCechy.NrDomuColumn);
+            }
+            
+            public void SetNrDomuNull() {
+                this[this.tableXFirmaCechy.NrDomuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrLokaluNull() {
+                return this.IsNull(this.tableXFirmaCechy.NrLokaluColumn);
+            }
+            
+            public void SetNrLokaluNull() {
+                this[this.tableXFirmaCechy.NrLokaluColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyFormyPrawNull() {
+                return this.IsNull(this.tableXFirmaCechy.SyFormyPrawColumn);
+            }
+            
+            public void SetSyFormyPrawNull() {
+                this[this.tableXFirmaCechy.SyFormyPrawColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPlaciVATNull() {
+                return this.IsNull(this.tableXFirmaCechy.PlaciVATColumn);
+            }
+            
+            public void SetPlaciVATNull() {
+                this[this.tableXFirmaCechy.PlaciVATColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNIPNull() {
+                return this.IsNull(this.tableXFirmaCechy.NIPColumn);
+            }
+            
+            public void SetNIPNull() {
+                this[this.tableXFirmaCechy.NIPColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNIPKluczNull() {
+                return this.IsNull(this.tableXFirmaCechy.NIPKluczColumn);
+            }
+            
+            public void SetNIPKluczNull() {
+                this[this.tableXFirmaCechy.NIPKluczColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNIPUENull() {
+                return this.IsNull(this.tableXFirmaCechy.NIPUEColumn);
+            }
+            
+            public void SetNIPUENull() {
+                this[this.tableXFirmaCechy.NIPUEColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPESELNull() {
+                return this.IsNull(this.tableXFirmaCechy.PESELColumn);
+            }
+            
+            public void SetPESELNull() {
+                this[this.tableXFirmaCechy.PESELColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRegonNull() {
+                return this.IsNull(this.tableXFirmaCechy.RegonColumn);
+            }
+            
+            public void SetRegonNull() {
+                this[this.tableXFirmaCechy.RegonColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRegon2Null() {
+                return this.IsNull(this.tableXFirmaCechy.Regon2Column);
+            }
+            
+            public void SetRegon2Null() {
+                this[this.tableXFirmaCechy.Regon2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsRegon3Null() {
+                return this.IsNull(this.tableXFirmaCechy.Regon3Column);
+            }
+            
+            public void SetRegon3Null() {
+                this[this.tableXFirmaCechy.Regon3Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyWalutyNull() {
+                return this.IsNull(this.tableXFirmaCechy.SyWalutyColumn);
+            }
+            
+            public void SetSyWalutyNull() {
+                this[this.tableXFirmaCechy.SyWalutyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataRozpDzialNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataRozpDzialColumn);
+            }
+            
+            public void SetDataRozpDzialNull() {
+                this[this.tableXFirmaCechy.DataRozpDzialColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOrganRejestrNull() {
+                return this.IsNull(this.tableXFirmaCechy.OrganRejestrColumn);
+            }
+            
+            public void SetOrganRejestrNull() {
+                this[this.tableXFirmaCechy.OrganRejestrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDokRejestrNull() {
+                return this.IsNull(this.tableXFirmaCechy.DokRejestrColumn);
+            }
+            
+            public void SetDokRejestrNull() {
+                this[this.tableXFirmaCechy.DokRejestrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataRejestrNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataRejestrColumn);
+            }
+            
+            public void SetDataRejestrNull() {
+                this[this.tableXFirmaCechy.DataRejestrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisFirmy1Null() {
+                return this.IsNull(this.tableXFirmaCechy.OpisFirmy1Column);
+            }
+            
+            public void SetOpisFirmy1Null() {
+                this[this.tableXFirmaCechy.OpisFirmy1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsOpisFirmy2Null() {
+                return this.IsNull(this.tableXFirmaCechy.OpisFirmy2Column);
+            }
+            
+            public void SetOpisFirmy2Null() {
+                this[this.tableXFirmaCechy.OpisFirmy2Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperOtwNull() {
+                return this.IsNull(this.tableXFirmaCechy.OperOtwColumn);
+            }
+            
+            public void SetOperOtwNull() {
+                this[this.tableXFirmaCechy.OperOtwColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataOtwNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataOtwColumn);
+            }
+            
+            public void SetDataOtwNull() {
+                this[this.tableXFirmaCechy.DataOtwColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAktywnyNull() {
+                return this.IsNull(this.tableXFirmaCechy.AktywnyColumn);
+            }
+            
+            public void SetAktywnyNull() {
+                this[this.tableXFirmaCechy.AktywnyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStatusNull() {
+                return this.IsNull(this.tableXFirmaCechy.StatusColumn);
+            }
+            
+            public void SetStatusNull() {
+                this[this.tableXFirmaCechy.StatusColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableXFirmaCechy.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableXFirmaCechy.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableXFirmaCechy.DataCzasColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsParOperatorNull() {
+                return this.IsNull(this.tableXFirmaCechy.ParOperatorColumn);
+            }
+            
+            public void SetParOperatorNull() {
+                this[this.tableXFirmaCechy.ParOperatorColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsParRokNull() {
+                return this.IsNull(this.tableXFirmaCechy.ParRokColumn);
+            }
+            
+            public void SetParRokNull() {
+                this[this.tableXFirmaCechy.ParRokColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataOdNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataOdColumn);
+            }
+            
+            public void SetDataOdNull() {
+                this[this.tableXFirmaCechy.DataOdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataDoNull() {
+                return this.IsNull(this.tableXFirmaCechy.DataDoColumn);
+            }
+            
+            public void SetDataDoNull() {
+                this[this.tableXFirmaCechy.DataDoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMiastoNull() {
+                return this.IsNull(this.tableXFirmaCechy.MiastoColumn);
+            }
+            
+            public void SetMiastoNull() {
+                this[this.tableXFirmaCechy.MiastoColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class XFirmaCechyRowChangeEvent : System.EventArgs {
+            
+            private XFirmaCechyRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public XFirmaCechyRowChangeEvent(XFirmaCechyRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public XFirmaCechyRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class LimityDataTable : System.Data.TypedTableBase<LimityRow> {
+            
+            private System.Data.DataColumn columnKodAbsencji;
+            
+            private System.Data.DataColumn columnPrzysDni;
+            
+            private System.Data.DataColumn columnPrzysGodz;
+            
+            private System.Data.DataColumn columnPrzysTel;
+            
+            private System.Data.DataColumn columnBODni;
+            
+            private System.Data.DataColumn columnBOGodz;
+            
+            private System.Data.DataColumn columnWykDni;
+            
+            private System.Data.DataColumn columnWykGodz;
+            
+            private System.Data.DataColumn columnWykDniNZ;
+            
+            private System.Data.DataColumn columnPozDni;
+            
+            private System.Data.DataColumn columnPozGodz;
+            
+            private System.Data.DataColumn columnPozDniNZ;
+            
+            internal LimityDataTable() {
+                this.TableName = "Limity";
+                this.InitClass();
+            }
+            
+            protected LimityDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal LimityDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn KodAbsencjiColumn {
+                get {
+                    return this.columnKodAbsencji;
+                }
+            }
+            
+            public System.Data.DataColumn PrzysDniColumn {
+                get {
+                    return this.columnPrzysDni;
+                }
+            }
+            
+            public System.Data.DataColumn PrzysGodzColumn {
+                get {
+                    return this.columnPrzysGodz;
+                }
+            }
+            
+            public System.Data.DataColumn PrzysTelColumn {
+                get {
+                    return this.columnPrzysTel;
+                }
+            }
+            
+            public System.Data.DataColumn BODniColumn {
+                get {
+                    return this.columnBODni;
+                }
+            }
+            
+            public System.Data.DataColumn BOGodzColumn {
+                get {
+                    return this.columnBOGodz;
+                }
+            }
+            
+            public System.Data.DataColumn WykDniColumn {
+                get {
+                    return this.columnWykDni;
+                }
+            }
+            
+            public System.Data.DataColumn WykGodzColumn {
+                get {
+                    return this.columnWykGodz;
+                }
+            }
+            
+            public System.Data.DataColumn WykDniNZColumn {
+                get {
+                    return this.columnWykDniNZ;
+                }
+            }
+            
+            public System.Data.DataColumn PozDniColumn {
+                get {
+                    return this.columnPozDni;
+                }
+            }
+            
+            public System.Data.DataColumn PozGodzColumn {
+                get {
+                    return this.columnPozGodz;
+                }
+            }
+            
+            public System.Data.DataColumn PozDniNZColumn {
+                get {
+                    return this.columnPozDniNZ;
+                }
+            }
+            
+            public LimityRow this[int index] {
+                get {
+                    return ((LimityRow)(this.Rows[index]));
+                }
+            }
+            
+            public event LimityRowChangeEventHandler LimityRowChanged;
+            
+            public event LimityRowChangeEventHandler LimityRowChanging;
+            
+            public event LimityRowChangeEventHandler LimityRowDeleted;
+            
+            public event LimityRowChangeEventHandler LimityRowDeleting;
+            
+            public void AddLimityRow(LimityRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public LimityRow AddLimityRow(string KodAbsencji, decimal PrzysDni, decimal PrzysGodz, decimal PrzysTel, decimal BODni, decimal BOGodz, decimal WykDni, decimal WykGodz, decimal WykDniNZ, decimal PozDni, decimal PozGodz, decimal PozDniNZ) {
+                LimityRow rowLimityRow = ((LimityRow)(this.NewRow()));
+                rowLimityRow.ItemArray = new object[] {
+                        KodAbsencji,
+                        PrzysDni,
+                        PrzysGodz,
+                        PrzysTel,
+                        BODni,
+                        BOGodz,
+                        WykDni,
+                        WykGodz,
+                        WykDniNZ,
+                        PozDni,
+                        PozGodz,
+                        PozDniNZ};
+                this.Rows.Add(rowLimityRow);
+                return rowLimityRow;
+            }
+            
+            public override System.Data.DataTable Clone() {
+                LimityDataTable cln = ((LimityDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new LimityDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnKodAbsencji = this.Columns["KodAbsencji"];
+                this.columnPrzysDni = this.Columns["PrzysDni"];
+                this.columnPrzysGodz = this.Columns["PrzysGodz"];
+                this.columnPrzysTel = this.Columns["PrzysTel"];
+                this.columnBODni = this.Columns["BODni"];
+                this.columnBOGodz = this.Columns["BOGodz"];
+                this.columnWykDni = this.Columns["WykDni"];
+                this.columnWykGodz = this.Columns["WykGodz"];
+                this.columnWykDniNZ = this.Columns["WykDniNZ"];
+                this.columnPozDni = this.Columns["PozDni"];
+                this.columnPozGodz = this.Columns["PozGodz"];
+                this.columnPozDniNZ = this.Columns["PozDniNZ"];
+            }
+            
+            private void InitClass() {
+                this.columnKodAbsencji = new System.Data.DataColumn("KodAbsencji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodAbsencji);
+                this.columnPrzysDni = new System.Data.DataColumn("PrzysDni", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPrzysDni);
+                this.columnPrzysGodz = new System.Data.DataColumn("PrzysGodz", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPrzysGodz);
+                this.columnPrzysTel = new System.Data.DataColumn("PrzysTel", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPrzysTel);
+                this.columnBODni = new System.Data.DataColumn("BODni", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnBODni);
+                this.columnBOGodz = new System.Data.DataColumn("BOGodz", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnBOGodz);
+                this.columnWykDni = new System.Data.DataColumn("WykDni", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWykDni);
+                this.columnWykGodz = new System.Data.DataColumn("WykGodz", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWykGodz);
+                this.columnWykDniNZ = new System.Data.DataColumn("WykDniNZ", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWykDniNZ);
+                this.columnPozDni = new System.Data.DataColumn("PozDni", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozDni);
+                this.columnPozGodz = new System.Data.DataColumn("PozGodz", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozGodz);
+                this.columnPozDniNZ = new System.Data.DataColumn("PozDniNZ", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPozDniNZ);
+            }
+            
+            public LimityRow NewLimityRow() {
+                return ((LimityRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new LimityRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(LimityRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.LimityRowChanged != null)) {
+                    this.LimityRowChanged(this, new LimityRowChangeEvent(((LimityRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.LimityRowChanging != null)) {
+                    this.LimityRowChanging(this, new LimityRowChangeEvent(((LimityRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.LimityRowDeleted != null)) {
+                    this.LimityRowDeleted(this, new LimityRowChangeEvent(((LimityRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.LimityRowDeleting != null)) {
+                    this.LimityRowDeleting(this, new LimityRowChangeEvent(((LimityRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveLimityRow(LimityRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class LimityRow : System.Data.DataRow {
+            
+            private LimityDataTable tableLimity;
+            
+            internal LimityRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableLimity = ((LimityDataTable)(this.Table));
+            }
+            
+            public string KodAbsencji {
+                get {
+                    try {
+                        return ((string)(this[this.tableLimity.KodAbsencjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.KodAbsencjiColumn] = value;
+                }
+            }
+            
+            public decimal PrzysDni {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.PrzysDniColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.PrzysDniColumn] = value;
+                }
+            }
+            
+            public decimal PrzysGodz {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.PrzysGodzColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.PrzysGodzColumn] = value;
+                }
+            }
+            
+            public decimal PrzysTel {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.PrzysTelColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.PrzysTelColumn] = value;
+                }
+            }
+            
+            public decimal BODni {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.BODniColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.BODniColumn] = value;
+                }
+            }
+            
+            public decimal BOGodz {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.BOGodzColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.BOGodzColumn] = value;
+                }
+            }
+            
+            public decimal WykDni {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.WykDniColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.WykDniColumn] = value;
+                }
+            }
+            
+            public decimal WykGodz {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.WykGodzColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.WykGodzColumn] = value;
+                }
+            }
+            
+            public decimal WykDniNZ {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.WykDniNZColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.WykDniNZColumn] = value;
+                }
+            }
+            
+            public decimal PozDni {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.PozDniColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.PozDniColumn] = value;
+                }
+            }
+            
+            public decimal PozGodz {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.PozGodzColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.PozGodzColumn] = value;
+                }
+            }
+            
+            public decimal PozDniNZ {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableLimity.PozDniNZColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableLimity.PozDniNZColumn] = value;
+                }
+            }
+            
+            public bool IsKodAbsencjiNull() {
+                return this.IsNull(this.tableLimity.KodAbsencjiColumn);
+            }
+            
+            public void SetKodAbsencjiNull() {
+                this[this.tableLimity.KodAbsencjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPrzysDniNull() {
+                return this.IsNull(this.tableLimity.PrzysDniColumn);
+            }
+            
+            public void SetPrzysDniNull() {
+                this[this.tableLimity.PrzysDniColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPrzysGodzNull() {
+                return this.IsNull(this.tableLimity.PrzysGodzColumn);
+            }
+            
+            public void SetPrzysGodzNull() {
+                this[this.tableLimity.PrzysGodzColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPrzysTelNull() {
+                return this.IsNull(this.tableLimity.PrzysTelColumn);
+            }
+            
+            public void SetPrzysTelNull() {
+                this[this.tableLimity.PrzysTelColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsBODniNull() {
+                return this.IsNull(this.tableLimity.BODniColumn);
+            }
+            
+            public void SetBODniNull() {
+                this[this.tableLimity.BODniColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsBOGodzNull() {
+                return this.IsNull(this.tableLimity.BOGodzColumn);
+            }
+            
+            public void SetBOGodzNull() {
+                this[this.tableLimity.BOGodzColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWykDniNull() {
+                return this.IsNull(this.tableLimity.WykDniColumn);
+            }
+            
+            public void SetWykDniNull() {
+                this[this.tableLimity.WykDniColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWykGodzNull() {
+                return this.IsNull(this.tableLimity.WykGodzColumn);
+            }
+            
+            public void SetWykGodzNull() {
+                this[this.tableLimity.WykGodzColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWykDniNZNull() {
+                return this.IsNull(this.tableLimity.WykDniNZColumn);
+            }
+            
+            public void SetWykDniNZNull() {
+                this[this.tableLimity.WykDniNZColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPozDniNull() {
+                return this.IsNull(this.tableLimity.PozDniColumn);
+            }
+            
+            public void SetPozDniNull() {
+                this[this.tableLimity.PozDniColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPozGodzNull() {
+                return this.IsNull(this.tableLimity.PozGodzColumn);
+            }
+            
+            public void SetPozGodzNull() {
+                this[this.tableLimity.PozGodzColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsPozDniNZNull() {
+                return this.IsNull(this.tableLimity.PozDniNZColumn);
+            }
+            
+            public void SetPozDniNZNull() {
+                this[this.tableLimity.PozDniNZColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class LimityRowChangeEvent : System.EventArgs {
+            
+            private LimityRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public LimityRowChangeEvent(LimityRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public LimityRow Row {
                 get {
                     return this.eventRow;
                 }

@@ -20,6 +20,8 @@ using Infra.KP.Slowniki;
 
 namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     public class CntrlFrmRenreDor : CtrlOknoWybranaOsobaXKOP
     {
         public const string idElementKolekcji = "KPEKP_RENREDOR";

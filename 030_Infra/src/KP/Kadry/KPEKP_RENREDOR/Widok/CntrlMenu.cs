@@ -14,6 +14,7 @@ using Infra.Typy;
 
 namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
 {
+    using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
     /// <summary>
     /// Klasa reprezentująca wszystkie elementy widoku znajdujące się w menu.
     /// </summary>

@@ -1,6 +1,5 @@
 using Infra.Bezpieczenstwo;
 using Infra.KP.Komponent;
-using Infra.KP.Kadry.KPEKP_RENREDOR.Dziedzinowa.Prezenter;
 using Infra.KP.Kadry.KPEKP.Model;
 using Infra.KP.Wspolne.Model;
 using Infra.Typy;

@@ -15,7 +15,6 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.Komunikaty;
 using Infra.Parametry;
 using Infra.GarmeTor.DaneFirmy;
-using Infra.GarmeTor.XKP.Daty;
 using Infra.KP.Komponent;
 using Infra.KP.Kadry.KPEKP.Model;
 using Infra.Typy;

@@ -3,20 +3,16 @@ using System.Linq;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.Kadry.Autoryzacja;
 using Infra.KP.Kadry.KPUC.Ddd;
 using Infra.KP.Kadry.KPUC.Logika;
 using Infra.KP.Kadry.KPUC.Model;
-using Infra.KP.Kadry.KPZATR.Model;
 using Infra.KP.Slowniki;
-using Infra.KP.Standardy;
 using Infra.Standardy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
-using Infra.GarmeTor.XKP.XKPRozliczenia;
-using Infra.GarmeTor.XKP.XKPRozliczenia.StrukturyDanychKPRozl;
 using Infra.Formy;
+using Infra.FrameworkExtensions.StringExtensions;
 
 namespace Infra.KP.Kadry.KPUC.Logika
 {

@@ -18,6 +18,7 @@ using System.Globalization;
 
 namespace Infra.KP.Kadry.KPUC.Widok
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     public partial class FrmUC : OknoWybranaOsobaXKOP
     {
         Infra.Bezpieczenstwo.Uprawnienia upr;

@@ -15,6 +15,7 @@ using Infra.GarmeTor;
 
 namespace Infra.KP.Kadry.KPUC.Widok
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
     public partial class FrmUCDM : Form
     {
         private GarmeTor.XKP.XKOP osoba;
@@ -206,26 +207,26 @@ namespace Infra.KP.Kadry.KPUC.Widok
                     typUmowy: typ_umowy[0],
                     nrEwid: osoba.nrEwid,
                     nrUmowy: kntl.Daj_Kol_NrUm(syslow, data_od.Value, osoba.nrEwid, KPEnumRozszerzenia.DajKodLiterowy(KPEnumParser.DajTypUmowy(((KPSlUmowy)rodz_um.Wartosc).typUmowy.ToString()))),
-                    stanPrzych: 'D',
+                    'D',
                     kodUmowy: rodz_um.Text,
                     dataUmowyOd: data_od.Value.Date,
                     dataUmowyDo: data_do.Text == "" ? XKPConst.DataMinimalna : data_do.Value.Date,
-                    okresDo: data_do.Text == "" ? XKPConst.DataMinimalna : data_do.Value.Date,
-                    przedmUC: "",
-                    stazPrac: data_do.Text != "" ? new WymiarCzasuLMD(data_od.Value, data_do.Value).ToString() : "",
-                    jestEtat: false,
-                    kodPrzych: "",
-                    statZatrud: status,
-                    przedmUCFull: txt_przedmUC.Text,
-                    grupyZaszeregowaniaUC: "0",
-                    premWyplacUC: false,
-                    oldkppw: "",
+                    data_do.Text == "" ? XKPConst.DataMinimalna : data_do.Value.Date,
+                    "",
+                    data_do.Text != "" ? new WymiarCzasuLMD(data_od.Value, data_do.Value).ToString() : "",
+                    false,
+                    "",
+                    status,
+                    txt_przedmUC.Text,
+                    "0",
+                    false,
+                    "",
                     dzienWypl: (int)nudWyplata.Value,
                     iloscRatUC: (int)nudIloscRat.Value,
                     ilMcyPowt: (int)nudCoIleWyplata.Value,
-                    adnotacja: "",
-                    @operator: upr.Login,
-                    dataOper: DateTime.Now
+                    "",
+                    upr.Login,
+                    DateTime.Now
                 );
 
             // When editing, the number and income code are kept only if the start date stays on
@@ -253,12 +254,12 @@ namespace Infra.KP.Kadry.KPUC.Widok
                          nrUmowy: entKpkUmowa.nrUmowy,
                          nrWlasnyUmowy: txtNrUmowyWlasny.Text,
                          dataZawarcia: dataUmowy,
-                         zawUmPar: false,
-                         frmNrUmowy: "",
-                         frmDataBezp: null,
-                         frmDataUrlBezp: null,
-                         frmNrBezpDecyzji: "",
-                         @operator: upr.Login,
+                         false,
+                         "",
+                         null,
+                         null,
+                         "",
+                         upr.Login,
                          dataOper: DateTime.Now
                     );
                     kntl.Zapisz(entKpkUmowa, modyfikowanyDane);
@@ -283,12 +284,12 @@ namespace Infra.KP.Kadry.KPUC.Widok
                              nrUmowy: entKpkUmowa.nrUmowy,
                              nrWlasnyUmowy: txtNrUmowyWlasny.Text,
                              dataZawarcia: dataUmowy,
-                             zawUmPar: false,
-                             frmNrUmowy: "",
-                             frmDataBezp: null,
-                             frmDataUrlBezp: null,
-                             frmNrBezpDecyzji: "",
-                             @operator: upr.Login,
+                             false,
+                             "",
+                             null,
+                             null,
+                             "",
+                             upr.Login,
                              dataOper: DateTime.Now
                         );
                     }
