@@ -260,7 +260,7 @@ namespace Infra.KP.Kadry.KPUC.Widok
                          null,
                          "",
                          upr.Login,
-                         dataOper: DateTime.Now
+                         DateTime.Now
                     );
                     kntl.Zapisz(entKpkUmowa, modyfikowanyDane);
                     this.Close();
@@ -290,7 +290,7 @@ namespace Infra.KP.Kadry.KPUC.Widok
                              null,
                              "",
                              upr.Login,
-                             dataOper: DateTime.Now
+                             DateTime.Now
                         );
                     }
                     else
