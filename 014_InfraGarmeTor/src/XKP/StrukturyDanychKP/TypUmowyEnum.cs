@@ -69,6 +69,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Raporty zatrudnienia: umowy o pracę (etat) i cywilnoprawne</summary>
         Etat = UmowaOPrace,
         Cywilne = UmowaCywilnoprawna,
-        UmowaCywilnoPrawna = UmowaCywilnoprawna
+        UmowaCywilnoPrawna = UmowaCywilnoprawna,
+        /// <summary>Umowy cywilnoprawne rejestru list płac C (kartoteka zarobkowa, FrmPlaZarobki)</summary>
+        Cywiln = UmowaCywilnoprawna
     }
 }

@@ -731,7 +731,7 @@ namespace Infra.KP.RaportyPlacowe
                         }
 
                         string poziomPracSkladnika = "IA";//obl od razu je¿eli trzeba
-                        AktualizujLubDopiszWierszSumyWartosc(ds, kryterium.Kod, skladnikRow.NrEwid, rokMiesiac.Rok, rokMiesiac.Miesiac, (short)lpKolumny, skladnikRow.KodSkPl, poziomPracSkladnika, wartosc, "M", zlozoneNazwisko, kryterium.Opis);
+                        AktualizujLubDopiszWierszSumyWartosc(ds, kryterium.Kod, skladnikRow.NrEwid, (short)rokMiesiac.Rok, (short)rokMiesiac.Miesiac, (short)lpKolumny, skladnikRow.KodSkPl, poziomPracSkladnika, wartosc, "M", zlozoneNazwisko, kryterium.Opis);
                         decimal kumulacjaDlaKolumny;
                         kumulacjaDlaKolumny = 0;
                         kumulacje.TryGetValue(lpKolumny, out kumulacjaDlaKolumny); //nie ma go - nieistotne
@@ -758,8 +758,8 @@ namespace Infra.KP.RaportyPlacowe
                         }
                         foreach (var kolEtat in kolEtaty)
                         {
-                            AktualizujLubDopiszWierszSumyEtat(ds, kryterium.Kod, skladnikRow.NrEwid, rokMiesiac.Rok, rokMiesiac.Miesiac, kolEtat.LpKolumny, "ZZZZZZZ", "IZ", etat.DecimalEtat, "M", zlozoneNazwisko, kryterium.Opis);
-                            AktualizujLubDopiszWierszSumyEtat(ds, kryterium.Kod, 999999999, rokMiesiac.Rok, rokMiesiac.Miesiac, kolEtat.LpKolumny, "ZZZZZZZ", "ZZ", etat.DecimalEtat, "M", "ŻŻŻŻŻŻŻŻŻŻ", kryterium.Opis);
+                            AktualizujLubDopiszWierszSumyEtat(ds, kryterium.Kod, skladnikRow.NrEwid, (short)rokMiesiac.Rok, (short)rokMiesiac.Miesiac, kolEtat.LpKolumny, "ZZZZZZZ", "IZ", etat.DecimalEtat, "M", zlozoneNazwisko, kryterium.Opis);
+                            AktualizujLubDopiszWierszSumyEtat(ds, kryterium.Kod, 999999999, (short)rokMiesiac.Rok, (short)rokMiesiac.Miesiac, kolEtat.LpKolumny, "ZZZZZZZ", "ZZ", etat.DecimalEtat, "M", "ŻŻŻŻŻŻŻŻŻŻ", kryterium.Opis);
                             decimal kumulacjaDlaKolumny;
                             kumulacjaDlaKolumny = 0;
                             kumulacje.TryGetValue(kolEtat.LpKolumny, out kumulacjaDlaKolumny); //nie ma go - nieistotne
@@ -769,7 +769,7 @@ namespace Infra.KP.RaportyPlacowe
 
                         foreach (var kolTekst1 in kolTekst)
                         {
-                            ds.Dane.AddDaneRow(kryterium.Kod, skladnikRow.NrEwid, rokMiesiac.Rok, rokMiesiac.Miesiac, kolTekst1.LpKolumny, "ZZZZZZZ", "IZ", "M", zlozoneNazwisko, 0, kolTekst1.OpisKolumny, "", 0, 1, kryterium.Opis);
+                            ds.Dane.AddDaneRow(kryterium.Kod, skladnikRow.NrEwid, (short)rokMiesiac.Rok, (short)rokMiesiac.Miesiac, kolTekst1.LpKolumny, "ZZZZZZZ", "IZ", "M", zlozoneNazwisko, 0, kolTekst1.OpisKolumny, "", 0, 1, kryterium.Opis);
                         }
                         foreach (var kolOblicz1 in kolOblicz)
                         {
@@ -800,8 +800,8 @@ namespace Infra.KP.RaportyPlacowe
                                     wartosc = 0;
                                 }
                             }
-                            AktualizujLubDopiszWierszSumyWartosc(ds, kryterium.Kod, skladnikRow.NrEwid, rokMiesiac.Rok, rokMiesiac.Miesiac, kolOblicz1.LpKolumny, "ZZZZZZZ", "IZ", wartosc, "M", zlozoneNazwisko, kryterium.Opis);
-                            AktualizujLubDopiszWierszSumyWartosc(ds, kryterium.Kod, 999999999, rokMiesiac.Rok, rokMiesiac.Miesiac, kolOblicz1.LpKolumny, "ZZZZZZZ", "ZZ", wartosc, "M", "ŻŻŻŻŻŻŻŻŻŻ", kryterium.Opis);
+                            AktualizujLubDopiszWierszSumyWartosc(ds, kryterium.Kod, skladnikRow.NrEwid, (short)rokMiesiac.Rok, (short)rokMiesiac.Miesiac, kolOblicz1.LpKolumny, "ZZZZZZZ", "IZ", wartosc, "M", zlozoneNazwisko, kryterium.Opis);
+                            AktualizujLubDopiszWierszSumyWartosc(ds, kryterium.Kod, 999999999, (short)rokMiesiac.Rok, (short)rokMiesiac.Miesiac, kolOblicz1.LpKolumny, "ZZZZZZZ", "ZZ", wartosc, "M", "ŻŻŻŻŻŻŻŻŻŻ", kryterium.Opis);
                             // Formula columns get their period totals here, directly, because the
                             // totals pass covers only "IA" rows.
                             AktualizujLubDopiszWierszSumyWartosc(ds, kryterium.Kod, skladnikRow.NrEwid, (short)warunki.OkresZestawieniaDo.Year, 99, kolOblicz1.LpKolumny, "ZZZZZZZ", "IZ", wartosc, "N", zlozoneNazwisko, kryterium.Opis);

@@ -689,7 +689,7 @@ namespace Infra.KP.RaportyPlacowe
                 warunki.MiejsceWyplaty = pskMiejsceWyplaty.Wartosc == null ? null : pskMiejsceWyplaty.Text;
                 if (WybranyModelSO != null)
                 {
-                    warunki.NrDefModeluSO = WybranyModelSO.NrDef;
+                    warunki.NrDefModeluSO = (short)WybranyModelSO.NrDef;
                 }
                 else
                 {

@@ -10,6 +10,7 @@ using Infra.KP.Kadry.KPZATR.Logika;
 using Infra.KP.Properties;
 using Infra.KP.RaportyOZatrudnionych;
 using Infra.KP.RaportyPlacowe;
+using WarunkiWydruku = Infra.KP.RaportyPlacowe.WarunkiWydruku;
 using Infra.KP.Wspolne.Model;
 using Infra.Standardy;
 using Infra.Testy;
@@ -253,7 +254,7 @@ namespace Infra.KP.Kadry.KPPLA_ZAROBKI
             blokadaZmianyRaportu = true;
 
             // Read before Clear, because clearing the data set loses the current row.
-            short? poprzedniRaport = WybranyRaport?.NrRaportu;
+            short? poprzedniRaport = (short?)WybranyRaport?.NrRaportu;
 
             dsRaportyWykaz.Clear();
             cntrlRaporty.DajDaneWykaz(dsRaportyWykaz);

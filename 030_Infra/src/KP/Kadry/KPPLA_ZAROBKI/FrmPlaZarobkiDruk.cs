@@ -5,6 +5,7 @@ using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.KP;
 using Infra.KP.RaportyPlacowe;
+using WarunkiWydruku = Infra.KP.RaportyPlacowe.WarunkiWydruku;
 using Infra.Typy;
 using Infra.GarmeTor;
 using Infra.KP.RaportyOZatrudnionych;
@@ -122,7 +123,7 @@ namespace Infra.KP.Kadry.KPPLA_ZAROBKI
             short? nrRaportu = null;
             if (rap != null)
             {
-                nrRaportu = rap.NrRaportu;
+                nrRaportu = (short)rap.NrRaportu;
             }
 
             dsRaportyWykaz.Clear();
