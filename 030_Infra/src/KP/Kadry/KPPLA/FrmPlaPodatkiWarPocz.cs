@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using Infra.KP.Slowniki;
 using System.Windows.Forms;
 
 namespace Infra.KP.Kadry.KPPLA
@@ -8,7 +8,7 @@ namespace Infra.KP.Kadry.KPPLA
     /// Warunki kartoteki podatkowej (FrmWyborOsobKPPLA): rok podatkowy i źródło przychodów, jak je czyta
     /// KPPodatki.DajWszystko: "W" wszystkie, "P" umowy o pracę (rejestr list płac P), "C" umowy cywilnoprawne.
     /// </summary>
-    public class FrmPlaPodatkiWarPocz : Form
+    public class FrmPlaPodatkiWarPocz : OknoPolKP
     {
         private static readonly string[] Zrodla = { "W", "P", "C" };
         private readonly NumericUpDown nudRok = new NumericUpDown { Minimum = 1990, Maximum = 2999, Width = 70, Value = DateTime.Today.Year };
@@ -17,31 +17,11 @@ namespace Infra.KP.Kadry.KPPLA
         public FrmPlaPodatkiWarPocz()
         {
             Text = "Kartoteka podatkowa - warunki";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(340, 120);
 
             cmbZrodlo.Items.AddRange(new object[] { "Wszystkie", "Umowy o pracę", "Umowy cywilnoprawne" });
             cmbZrodlo.SelectedIndex = 0;
-            Dodaj(new Label { Text = "Rok podatkowy:", AutoSize = true }, 12, 15);
-            Dodaj(nudRok, 125, 12);
-            Dodaj(new Label { Text = "Źródło przychodów:", AutoSize = true }, 12, 45);
-            Dodaj(cmbZrodlo, 125, 42);
-
-            var btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            var btnAnuluj = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel };
-            Dodaj(btnOK, 170, 85);
-            Dodaj(btnAnuluj, 255, 85);
-            AcceptButton = btnOK;
-            CancelButton = btnAnuluj;
-        }
-
-        private void Dodaj(Control kontrolka, int x, int y)
-        {
-            kontrolka.Location = new Point(x, y);
-            Controls.Add(kontrolka);
+            Pole("Rok podatkowy:", nudRok);
+            Pole("Źródło przychodów:", cmbZrodlo);
         }
 
         public int RokPodatkowy

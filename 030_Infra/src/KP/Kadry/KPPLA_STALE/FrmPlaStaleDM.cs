@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using Infra.KP.Slowniki;
 using System.Globalization;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
@@ -15,7 +15,7 @@ namespace Infra.KP.Kadry.KPPLA_STALE
     /// (bez daty końca bezterminowo), wartość, waluta, kategoria i wartość wg tabeli. DaneWprowadzone
     /// ustawione przed ShowDialog to zapis zmieniany; bez niego dopisywany jest nowy dla umowy okna.
     /// </summary>
-    public class FrmPlaStaleDM : Form
+    public class FrmPlaStaleDM : OknoPolKP
     {
         private readonly Uprawnienia upr;
         private readonly CntrlKPPla cntrl;
@@ -37,37 +37,12 @@ namespace Infra.KP.Kadry.KPPLA_STALE
             this.umowaId = umowaId;
 
             Text = "Składnik stały płacy";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(330, 250);
-
-            int y = 12;
             foreach (var para in new Tuple<string, Control>[] {
                 Tuple.Create("Składnik:", (Control)txtSkladnik), Tuple.Create("Od dnia:", (Control)dtpOdDnia),
                 Tuple.Create("Do dnia:", (Control)dtpDoDnia), Tuple.Create("Wartość:", (Control)txtWartosc),
                 Tuple.Create("Waluta:", (Control)txtWaluta), Tuple.Create("Kategoria:", (Control)txtKategoria) })
-            {
-                Dodaj(new Label { Text = para.Item1, AutoSize = true }, 12, y + 3);
-                Dodaj(para.Item2, 110, y);
-                y += 28;
-            }
-            Dodaj(chkWgTabeli, 110, y);
-
-            var btnOK = new Button { Text = "OK" };
-            var btnAnuluj = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel };
-            btnOK.Click += btnOK_Click;
-            Dodaj(btnOK, 160, 215);
-            Dodaj(btnAnuluj, 245, 215);
-            AcceptButton = btnOK;
-            CancelButton = btnAnuluj;
-        }
-
-        private void Dodaj(Control kontrolka, int x, int y)
-        {
-            kontrolka.Location = new Point(x, y);
-            Controls.Add(kontrolka);
+                Pole(para.Item1, para.Item2);
+            Pole("", chkWgTabeli);
         }
 
         /// <summary>Składnik podpowiadany przy dopisywaniu (filtr okna składników stałych).</summary>
@@ -96,13 +71,13 @@ namespace Infra.KP.Kadry.KPPLA_STALE
             }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override bool Zatwierdz()
         {
             string blad = SprawdzDane();
             if (blad != null)
             {
                 MessageBox.Show(this, blad, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
             decimal wartosc;
             decimal.TryParse(txtWartosc.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out wartosc);
@@ -117,7 +92,7 @@ namespace Infra.KP.Kadry.KPPLA_STALE
             dane.czyWartoscWgTabeli = chkWgTabeli.Checked;
             dane.oper = upr.Login;
             dane.dataCzas = DateTime.Now;
-            DialogResult = DialogResult.OK;
+            return true;
         }
 
         /// <summary>Opis pierwszego błędu danych okna albo null, gdy można je zapisać.</summary>

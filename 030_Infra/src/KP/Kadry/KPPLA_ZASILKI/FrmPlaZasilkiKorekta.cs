@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using Infra.KP.Slowniki;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
@@ -14,7 +14,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
     /// zwaloryzowana × dni korekty, jak CntrlKPPla.ZmienOkresKPPlaZasilki liczy kwotę okresu; nierozliczony
     /// jeszcze na liście płac.
     /// </summary>
-    public class FrmPlaZasilkiKorekta : Form
+    public class FrmPlaZasilkiKorekta : OknoPolKP
     {
         private readonly Uprawnienia upr;
         private readonly CntrlKPPla cntrl;
@@ -29,30 +29,9 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             this.korygowany = korygowany;
 
             Text = "Korekta zasiłku";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(340, 140);
-
-            Dodaj(new Label { Text = "Zasiłek " + korygowany.kodZasilku + ": " + korygowany.okrZasOd.Value.ToShortDateString() + " - " + korygowany.okrZasDo.Value.ToShortDateString(), AutoSize = true }, 12, 12);
-            Dodaj(new Label { Text = "Stawka dzienna: " + (korygowany.stawkaDzZwalor ?? 0m).ToString("N2"), AutoSize = true }, 12, 38);
-            Dodaj(new Label { Text = "Dni korekty:", AutoSize = true }, 12, 68);
-            Dodaj(nudDni, 130, 65);
-
-            var btnOK = new Button { Text = "OK" };
-            btnOK.Click += btnOK_Click;
-            var btnAnuluj = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel };
-            Dodaj(btnOK, 170, 105);
-            Dodaj(btnAnuluj, 255, 105);
-            AcceptButton = btnOK;
-            CancelButton = btnAnuluj;
-        }
-
-        private void Dodaj(Control kontrolka, int x, int y)
-        {
-            kontrolka.Location = new Point(x, y);
-            Controls.Add(kontrolka);
+            Pole("Zasiłek " + korygowany.kodZasilku + ":", new Label { Text = korygowany.okrZasOd.Value.ToShortDateString() + " - " + korygowany.okrZasDo.Value.ToShortDateString() });
+            Pole("Stawka dzienna:", new Label { Text = (korygowany.stawkaDzZwalor ?? 0m).ToString("N2") });
+            Pole("Dni korekty:", nudDni);
         }
 
         /// <summary>Dni korekty wpisane w oknie.</summary>
@@ -68,16 +47,13 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             get { return dane; }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override bool Zatwierdz()
         {
             if (DniKorekty == 0)
-            {
-                MessageBox.Show(this, "Nie podano dni korekty", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+                return Brak("Dni korekty");
             dane = UtworzKorekte(korygowany, DniKorekty,
                 cntrl.DajNastepnyNrZasilkuKPPlaZasilki(KPEnumParser.DajTypUmowy(korygowany.typUmowy.ToString()), korygowany.nrEwid.Value), upr.Login);
-            DialogResult = DialogResult.OK;
+            return true;
         }
 
         /// <summary>Korekta zasiłku: kopia korygowanego pod nowym numerem, z dniami i kwotą korekty.</summary>

@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using Infra.KP.Slowniki;
 using System.Windows.Forms;
 
 namespace Infra.KP.Kadry.KPPLA_ZASILKI
@@ -9,7 +9,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
     /// (CntrlKPPla.KPPLA_ZASILKI_AkcjeZbiorowe_MinimalnyZASILEKMc): miesiąc rozliczenia zasiłków, składnik wyrównania
     /// (z powiązanych typu 02, ds.XSlSkPlPowiazaniaWykazPowiazanych), kwota miesięcznego minimum i czy wyrównanie jest bez podatku.
     /// </summary>
-    public class FrmPlaZasilkiMinimalnyParam : Form
+    public class FrmPlaZasilkiMinimalnyParam : OknoPolKP
     {
         private readonly DSZasilekMinimalny ds;
         private readonly Infra.Formy.MiesiacRok mcRok;
@@ -23,60 +23,28 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             this.ds = ds;
             this.mcRok = mcRok;
             Text = "Wyrównanie miesięcznego zasiłku do minimalnego";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(420, 170);
-
-            Dodaj(new Label { Text = "Miesiąc rozliczenia:", AutoSize = true }, 12, 15);
-            mcRok.Location = new Point(170, 12);
-            Controls.Add(mcRok);
-
-            Dodaj(new Label { Text = "Składnik wyrównania:", AutoSize = true }, 12, 45);
+            Pole("Miesiąc rozliczenia:", mcRok);
             cmbWyrownanie.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbWyrownanie.Location = new Point(170, 42);
-            cmbWyrownanie.Width = 235;
             cmbWyrownanie.DataSource = ds.XSlSkPlPowiazaniaWykazPowiazanych;
             cmbWyrownanie.ValueMember = ds.XSlSkPlPowiazaniaWykazPowiazanych.KodSkladnikaPowiazanegoColumn.ColumnName;
             cmbWyrownanie.DisplayMember = ds.XSlSkPlPowiazaniaWykazPowiazanych.NazwaSklPowColumn.ColumnName;
-            Controls.Add(cmbWyrownanie);
-
-            Dodaj(new Label { Text = "Kwota minimalna (miesięcznie):", AutoSize = true }, 12, 75);
+            Pole("Składnik wyrównania:", cmbWyrownanie);
             numKwotaLimitu.DecimalPlaces = 2;
             numKwotaLimitu.Maximum = 999999999m;
             numKwotaLimitu.ThousandsSeparator = true;
-            numKwotaLimitu.Location = new Point(170, 72);
-            numKwotaLimitu.Width = 120;
-            Controls.Add(numKwotaLimitu);
+            Pole("Kwota minimalna (miesięcznie):", numKwotaLimitu);
 
             chkBezPodatku.Text = "Wyrównanie bez podatku";
             chkBezPodatku.AutoSize = true;
-            Dodaj(chkBezPodatku, 170, 100);
-
-            var btnOK = new Button { Text = "OK" };
-            var btnAnuluj = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel };
-            Dodaj(btnOK, 245, 135);
-            Dodaj(btnAnuluj, 330, 135);
-            btnOK.Click += btnOK_Click;
-            AcceptButton = btnOK;
-            CancelButton = btnAnuluj;
+            Pole("", chkBezPodatku);
         }
 
-        private void Dodaj(Control kontrolka, int x, int y)
-        {
-            kontrolka.Location = new Point(x, y);
-            Controls.Add(kontrolka);
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override bool Zatwierdz()
         {
             // Bez składnika wyrównania i bez kwoty minimum nie ma czego liczyć.
             erp.SetError(cmbWyrownanie, cmbWyrownanie.SelectedValue == null ? "Wybierz składnik wyrównania." : "");
             erp.SetError(numKwotaLimitu, numKwotaLimitu.Value <= 0 ? "Podaj kwotę minimalną." : "");
-            if (cmbWyrownanie.SelectedValue == null || numKwotaLimitu.Value <= 0)
-                return;
-            DialogResult = DialogResult.OK;
+            return cmbWyrownanie.SelectedValue != null && numKwotaLimitu.Value > 0;
         }
 
         /// <summary>Miesiąc i rok rozliczenia zasiłków.</summary>

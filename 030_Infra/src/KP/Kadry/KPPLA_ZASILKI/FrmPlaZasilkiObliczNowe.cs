@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using Infra.KP.Slowniki;
 using System.Windows.Forms;
 using Infra.Typy;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
@@ -11,7 +11,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
     /// zbiorowo): miesiąc absencji, z którego liczone są zasiłki, oraz miesiące list płac, na których rozliczone
     /// zostaną absencja i zasiłek (KPZasilki_Oblicz). Typ umowy ustawia wywołujący.
     /// </summary>
-    public class FrmPlaZasilkiObliczNowe : Form
+    public class FrmPlaZasilkiObliczNowe : OknoPolKP
     {
         private readonly NumericUpDown[] pola = new NumericUpDown[6];
         private TypUmowyEnum typUmowy;
@@ -20,36 +20,19 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
         public FrmPlaZasilkiObliczNowe()
         {
             Text = "Obliczanie nowych zasiłków";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(360, 170);
-
-            Dodaj(lblTypUmowy, 12, 12);
+            Pole("", lblTypUmowy);
             string[] opisy = { "Miesiąc absencji:", "Lista płac absencji:", "Lista płac zasiłku:" };
             for (int i = 0; i < 3; i++)
             {
-                Dodaj(new Label { Text = opisy[i], AutoSize = true }, 12, 42 + i * 28);
                 pola[2 * i] = new NumericUpDown { Minimum = 1900, Maximum = 2999, Width = 60, Value = DateTime.Today.Year };
                 pola[2 * i + 1] = new NumericUpDown { Minimum = 1, Maximum = 12, Width = 45, Value = DateTime.Today.Month };
-                Dodaj(pola[2 * i], 160, 40 + i * 28);
-                Dodaj(pola[2 * i + 1], 225, 40 + i * 28);
+                var rokMc = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty };
+                rokMc.Controls.Add(pola[2 * i]);
+                rokMc.Controls.Add(pola[2 * i + 1]);
+                Pole(opisy[i], rokMc);
             }
-
-            var btnOK = new Button { Text = "Oblicz", DialogResult = DialogResult.OK };
-            var btnAnuluj = new Button { Text = "Zamknij", DialogResult = DialogResult.Cancel };
-            Dodaj(btnOK, 190, 135);
-            Dodaj(btnAnuluj, 275, 135);
-            AcceptButton = btnOK;
-            CancelButton = btnAnuluj;
+            btnOK.Text = "Oblicz";
             TypUmowy = TypUmowyEnum.UmowaOPrace;
-        }
-
-        private void Dodaj(Control kontrolka, int x, int y)
-        {
-            kontrolka.Location = new Point(x, y);
-            Controls.Add(kontrolka);
         }
 
         private RokMiesiac Daj(int i)

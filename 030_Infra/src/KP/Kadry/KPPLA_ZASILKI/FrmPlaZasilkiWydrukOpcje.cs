@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using Infra.KP.Slowniki;
 using System.Windows.Forms;
 
 namespace Infra.KP.Kadry.KPPLA_ZASILKI
@@ -8,7 +8,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
     /// Opcje wydruku okresów zasiłkowych (CntrlKPPla.WydrukZbiorowyKPPlaZasilki, FrmPlaZasilki): rok i wariant,
     /// jak go czyta KPZasChor.DajWszystkoWydruk: 'A' - zasiłki, których okres zaczyna się w roku, 'W' - zasiłki wypłacone w roku.
     /// </summary>
-    public class FrmPlaZasilkiWydrukOpcje : Form
+    public class FrmPlaZasilkiWydrukOpcje : OknoPolKP
     {
         private readonly NumericUpDown numRok = new NumericUpDown();
         private readonly RadioButton rbOkres = new RadioButton();
@@ -17,39 +17,19 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
         public FrmPlaZasilkiWydrukOpcje()
         {
             Text = "Wydruk okresów zasiłkowych";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(330, 140);
-
-            Dodaj(new Label { Text = "Rok:", AutoSize = true }, 12, 15);
             numRok.Minimum = 1900;
             numRok.Maximum = 2999;
             numRok.Value = DateTime.Today.Year;
-            numRok.Width = 70;
-            Dodaj(numRok, 120, 12);
+            Pole("Rok:", numRok);
 
             rbOkres.Text = "wg roku okresu zasiłku";
             rbOkres.AutoSize = true;
             rbOkres.Checked = true;
-            Dodaj(rbOkres, 120, 45);
+            Pole("Wariant:", rbOkres);
             rbWyplata.Text = "wg roku wypłaty";
             rbWyplata.AutoSize = true;
-            Dodaj(rbWyplata, 120, 70);
-
-            var btnOK = new Button { Text = "Drukuj", DialogResult = DialogResult.OK };
-            var btnAnuluj = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel };
-            Dodaj(btnOK, 160, 105);
-            Dodaj(btnAnuluj, 245, 105);
-            AcceptButton = btnOK;
-            CancelButton = btnAnuluj;
-        }
-
-        private void Dodaj(Control kontrolka, int x, int y)
-        {
-            kontrolka.Location = new Point(x, y);
-            Controls.Add(kontrolka);
+            Pole("", rbWyplata);
+            btnOK.Text = "Drukuj";
         }
 
         /// <summary>Rok wydruku.</summary>

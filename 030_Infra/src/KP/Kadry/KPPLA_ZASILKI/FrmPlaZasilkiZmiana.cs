@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using Infra.KP.Slowniki;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
@@ -12,7 +12,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
     /// podstawy w absencji zasiłku (KPAbsenc.DCiagPodstawy). Zmiana tej daty wymaga przeliczenia podstawy,
     /// o czym okno wywołujące mówi, gdy CzyZmienionoDateCiaglosciPodstawy.
     /// </summary>
-    public class FrmPlaZasilkiZmiana : Form
+    public class FrmPlaZasilkiZmiana : OknoPolKP
     {
         private readonly Uprawnienia upr;
         private readonly KPZasChor zasilek;
@@ -28,34 +28,12 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             absencja = KPAbsenc.DajObiekt(zasilek.typUmowy, zasilek.nrEwid, zasilek.nrAbsencji);
 
             Text = "Zmiana zasiłku";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(340, 140);
-
-            Dodaj(new Label { Text = "Okres zasiłku: " + zasilek.okrZasOd.Value.ToShortDateString() + " - " + zasilek.okrZasDo.Value.ToShortDateString(), AutoSize = true }, 12, 12);
-            Dodaj(new Label { Text = "Kod zasiłku:", AutoSize = true }, 12, 42);
+            Pole("Okres zasiłku:", new Label { Text = zasilek.okrZasOd.Value.ToShortDateString() + " - " + zasilek.okrZasDo.Value.ToShortDateString() });
             txtKodZasilku.Text = zasilek.kodZasilku;
-            Dodaj(txtKodZasilku, 170, 39);
-            Dodaj(new Label { Text = "Data ciągłości podstawy:", AutoSize = true }, 12, 72);
+            Pole("Kod zasiłku:", txtKodZasilku);
             dtpCiagPodstawy.Value = (absencja != null && absencja.dCiagPodstawy.HasValue ? absencja.dCiagPodstawy.Value : zasilek.okrZasOd.Value).Date;
             dtpCiagPodstawy.Enabled = absencja != null;
-            Dodaj(dtpCiagPodstawy, 170, 69);
-
-            var btnOK = new Button { Text = "OK" };
-            btnOK.Click += btnOK_Click;
-            var btnAnuluj = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel };
-            Dodaj(btnOK, 170, 105);
-            Dodaj(btnAnuluj, 255, 105);
-            AcceptButton = btnOK;
-            CancelButton = btnAnuluj;
-        }
-
-        private void Dodaj(Control kontrolka, int x, int y)
-        {
-            kontrolka.Location = new Point(x, y);
-            Controls.Add(kontrolka);
+            Pole("Data ciągłości podstawy:", dtpCiagPodstawy);
         }
 
         public KPZasChor DaneWprowadzone
@@ -74,13 +52,10 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             get { return czyZmienionoDate; }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override bool Zatwierdz()
         {
             if (txtKodZasilku.Text.Trim().Length == 0)
-            {
-                MessageBox.Show(this, "Nie podano kodu zasiłku", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+                return Brak("Kod zasiłku");
             zasilek.kodZasilku = txtKodZasilku.Text.Trim();
             zasilek.oper = upr.Login;
             zasilek.dataCzas = DateTime.Now;
@@ -89,7 +64,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
                 czyZmienionoDate = absencja.dCiagPodstawy != dtpCiagPodstawy.Value.Date;
                 absencja.dCiagPodstawy = dtpCiagPodstawy.Value.Date;
             }
-            DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }
