@@ -1544,3 +1544,45 @@ CREATE TABLE KPPlanUrlopu (
     CONSTRAINT PK_KPPlanUrlopu PRIMARY KEY (NrEwid, PodstDodat, OkresOd)
 )
 GO
+
+-- Deklaracje ZUS (ExportZUS, CntrlExpZus): dokumenty zgłoszeniowe wysłane do ZUS (KPZUSDokZglosz, KPZUSDOK_Zglosz
+-- zapisuje jeden na formularz, datę i osobę) i obowiązki składek umów (KPKUPiCSklZUS.DajObiekt_EksportZus), z list
+-- kolumn ich klas.
+CREATE TABLE KPZUSDokZglosz (
+    SyForm varchar(10) NOT NULL,
+    DataDokZglosz datetime NOT NULL,
+    NrEwid int NOT NULL,
+    LpCzR smallint NOT NULL,
+    Pesel varchar(11) NULL,
+    NIPZUS varchar(10) NULL,
+    InnyDokTozsam varchar(20) NULL,
+    NazwiskoZUS varchar(50) NULL,
+    Imie1ZUS varchar(30) NULL,
+    DataUrodz datetime NULL,
+    KodPokrewZUS varchar(2) NULL,
+    CzyUtrzymOsUbezp char(1) NULL,
+    CzyWspolneGospDom char(1) NULL,
+    KodStNiepelnospr char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPZUSDokZglosz PRIMARY KEY (SyForm, DataDokZglosz, NrEwid, LpCzR)
+)
+GO
+
+CREATE TABLE KPKUPiCSklZUS (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    KodUbZUS varchar(6) NOT NULL,
+    OkresOd datetime NOT NULL,
+    TypSkladki varchar(10) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    ObowUbezp char(1) NULL,
+    ObowPlatnik char(1) NULL,
+    TypZapisu char(1) NULL,
+    DataWaznosci datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKUPiCSklZUS PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, KodUbZUS, OkresOd, TypSkladki, DataZmiany)
+)
+GO

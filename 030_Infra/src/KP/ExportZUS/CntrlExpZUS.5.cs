@@ -4,15 +4,12 @@ using System.Data;
 using System.Linq;
 using Infra.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.ImportRCAzLP;
-using Infra.KP.ImportTblRCA;
 using Infra.KP.ListaPlac;
 using Infra.KP.Slowniki;
 using Infra.Typy;
 using Infra.Utils;
 using Infra.Windows;
 using Infra.GarmeTor;
-using OrdzInf;
 
 
 namespace Infra.KP.ExportZUS

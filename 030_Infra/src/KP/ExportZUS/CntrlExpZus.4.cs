@@ -9,16 +9,9 @@ using Infra.GarmeTor.XKP;
 using Infra.Formy;
 using Infra.Hermes;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.Dziedzinowa.Dane;
 using Infra.KP.Slowniki;
 using Infra.Narzedzia;
 using Infra.Typy;
-using Infra.GarmeTor.XHS;
-using Infra.GarmeTor.Zbiory;
-using Infra.GarmeTor.XOk;
-using Infra.GarmeTor.XOk.Dziedzinowa;
-using Infra.GarmeTor.XOk.Zbiory;
-using Infra.KP.Rozliczanie;
 using System.Linq;
 namespace Infra.KP.ExportZUS
 {

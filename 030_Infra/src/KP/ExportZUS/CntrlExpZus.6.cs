@@ -8,6 +8,8 @@ using Infra.GarmeTor.XKP.Dziedzinowa;
 
 namespace Infra.KP.ExportZUS
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     internal partial class CntrlExpZus
     {
 

@@ -11,10 +11,8 @@ using Infra.Kola.Narzedzia;
 using Infra.Typy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
-using Infra.GarmeTor.XOkr;
 using Infra.Kola;
 using Infra.Drukarka;
-using Infra.KP.TyKP;
 using Wydruki;
 
 namespace Infra.KP.ExportZUS

@@ -1,6 +1,5 @@
 using Infra;
 using Infra.Standardy;
-using Infra.GarmeTor.Enums;
 using Infra.GarmeTor.XKP.Dziedzinowa;
 using System;
 using System.Collections.Generic;
@@ -16,6 +15,8 @@ using Infra.Standardy.TreeView;
 
 namespace Infra.KP.ExportZUS
 {
+    using XOkresy = Infra.GarmeTor.XOkresy;
+
     partial class CntrlExpZus
     {
         /// <summary>

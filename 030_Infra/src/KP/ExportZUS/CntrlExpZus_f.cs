@@ -78,7 +78,7 @@ namespace Infra.KP.ExportZUS
 
             // Each pass of this loop is one export run: the selection dialog reopens after every
             // run and the method returns only when it is closed with anything other than OK.
-            while (frm.OtworzKPEXPZUS_Zgloszenia_Wybor() == DialogResult.OK)
+            while (frm.OtworzKPEXPZUS_Zgloszenia_Wybor(null) == DialogResult.OK)
             {
 
 

@@ -32,6 +32,14 @@ namespace Infra.KP.ExportZUS {
         
         private RetListaOsobDataTable tableRetListaOsob;
         
+        private RobRCZADataTable tableRobRCZA;
+        
+        private RetAbsencjeDataTable tableRetAbsencje;
+        
+        private RobRPADataTable tableRobRPA;
+        
+        private RobSumySklDataTable tableRobSumySkl;
+        
         public DSExportZus() {
             this.BeginInit();
             this.InitClass();
@@ -68,6 +76,18 @@ namespace Infra.KP.ExportZUS {
                 }
                 if ((ds.Tables["RetListaOsob"] != null)) {
                     this.Tables.Add(new RetListaOsobDataTable(ds.Tables["RetListaOsob"]));
+                }
+                if ((ds.Tables["RobRCZA"] != null)) {
+                    this.Tables.Add(new RobRCZADataTable(ds.Tables["RobRCZA"]));
+                }
+                if ((ds.Tables["RetAbsencje"] != null)) {
+                    this.Tables.Add(new RetAbsencjeDataTable(ds.Tables["RetAbsencje"]));
+                }
+                if ((ds.Tables["RobRPA"] != null)) {
+                    this.Tables.Add(new RobRPADataTable(ds.Tables["RobRPA"]));
+                }
+                if ((ds.Tables["RobSumySkl"] != null)) {
+                    this.Tables.Add(new RobSumySklDataTable(ds.Tables["RobSumySkl"]));
                 }
                 this.DataSetName = ds.DataSetName;
                 this.Prefix = ds.Prefix;
@@ -129,6 +149,38 @@ namespace Infra.KP.ExportZUS {
             }
         }
         
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public RobRCZADataTable RobRCZA {
+            get {
+                return this.tableRobRCZA;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public RetAbsencjeDataTable RetAbsencje {
+            get {
+                return this.tableRetAbsencje;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public RobRPADataTable RobRPA {
+            get {
+                return this.tableRobRPA;
+            }
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public RobSumySklDataTable RobSumySkl {
+            get {
+                return this.tableRobSumySkl;
+            }
+        }
+        
         public override System.Data.DataSet Clone() {
             DSExportZus cln = ((DSExportZus)(base.Clone()));
             cln.InitVars();
@@ -178,6 +230,18 @@ namespace Infra.KP.ExportZUS {
             if ((ds.Tables["RetListaOsob"] != null)) {
                 this.Tables.Add(new RetListaOsobDataTable(ds.Tables["RetListaOsob"]));
             }
+            if ((ds.Tables["RobRCZA"] != null)) {
+                this.Tables.Add(new RobRCZADataTable(ds.Tables["RobRCZA"]));
+            }
+            if ((ds.Tables["RetAbsencje"] != null)) {
+                this.Tables.Add(new RetAbsencjeDataTable(ds.Tables["RetAbsencje"]));
+            }
+            if ((ds.Tables["RobRPA"] != null)) {
+                this.Tables.Add(new RobRPADataTable(ds.Tables["RobRPA"]));
+            }
+            if ((ds.Tables["RobSumySkl"] != null)) {
+                this.Tables.Add(new RobSumySklDataTable(ds.Tables["RobSumySkl"]));
+            }
             this.DataSetName = ds.DataSetName;
             this.Prefix = ds.Prefix;
             this.Namespace = ds.Namespace;
@@ -226,6 +290,30 @@ namespace Infra.KP.ExportZUS {
                     this.tableRetListaOsob.InitVars();
                 }
             }
+            this.tableRobRCZA = ((RobRCZADataTable)(this.Tables["RobRCZA"]));
+            if ((initTable == true)) {
+                if ((this.tableRobRCZA != null)) {
+                    this.tableRobRCZA.InitVars();
+                }
+            }
+            this.tableRetAbsencje = ((RetAbsencjeDataTable)(this.Tables["RetAbsencje"]));
+            if ((initTable == true)) {
+                if ((this.tableRetAbsencje != null)) {
+                    this.tableRetAbsencje.InitVars();
+                }
+            }
+            this.tableRobRPA = ((RobRPADataTable)(this.Tables["RobRPA"]));
+            if ((initTable == true)) {
+                if ((this.tableRobRPA != null)) {
+                    this.tableRobRPA.InitVars();
+                }
+            }
+            this.tableRobSumySkl = ((RobSumySklDataTable)(this.Tables["RobSumySkl"]));
+            if ((initTable == true)) {
+                if ((this.tableRobSumySkl != null)) {
+                    this.tableRobSumySkl.InitVars();
+                }
+            }
         }
         
         private void InitClass() {
@@ -245,6 +333,14 @@ namespace Infra.KP.ExportZUS {
             this.Tables.Add(this.tableKPKUPiCUZUS);
             this.tableRetListaOsob = new RetListaOsobDataTable();
             this.Tables.Add(this.tableRetListaOsob);
+            this.tableRobRCZA = new RobRCZADataTable();
+            this.Tables.Add(this.tableRobRCZA);
+            this.tableRetAbsencje = new RetAbsencjeDataTable();
+            this.Tables.Add(this.tableRetAbsencje);
+            this.tableRobRPA = new RobRPADataTable();
+            this.Tables.Add(this.tableRobRPA);
+            this.tableRobSumySkl = new RobSumySklDataTable();
+            this.Tables.Add(this.tableRobSumySkl);
         }
         
         private bool ShouldSerializeKPAbsenc() {
@@ -267,6 +363,22 @@ namespace Infra.KP.ExportZUS {
             return false;
         }
         
+        private bool ShouldSerializeRobRCZA() {
+            return false;
+        }
+        
+        private bool ShouldSerializeRetAbsencje() {
+            return false;
+        }
+        
+        private bool ShouldSerializeRobRPA() {
+            return false;
+        }
+        
+        private bool ShouldSerializeRobSumySkl() {
+            return false;
+        }
+        
         private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -282,6 +394,14 @@ namespace Infra.KP.ExportZUS {
         public delegate void KPKUPiCUZUSRowChangeEventHandler(object sender, KPKUPiCUZUSRowChangeEvent e);
         
         public delegate void RetListaOsobRowChangeEventHandler(object sender, RetListaOsobRowChangeEvent e);
+        
+        public delegate void RobRCZARowChangeEventHandler(object sender, RobRCZARowChangeEvent e);
+        
+        public delegate void RetAbsencjeRowChangeEventHandler(object sender, RetAbsencjeRowChangeEvent e);
+        
+        public delegate void RobRPARowChangeEventHandler(object sender, RobRPARowChangeEvent e);
+        
+        public delegate void RobSumySklRowChangeEventHandler(object sender, RobSumySklRowChangeEvent e);
         
         [System.Serializable()]
         [System.Diagnostics.DebuggerStepThrough()]
@@ -3517,6 +3637,15 @@ namespace Infra.KP.ExportZUS {
                 return rowKPKUPiCUZUSRow;
             }
             
+            public KPKUPiCUZUSRow FindByTypUmowyNrEwidNrUmowyKodUbZUSOkresOd(string TypUmowy, int NrEwid, string NrUmowy, string KodUbZUS, System.DateTime OkresOd) {
+                return ((KPKUPiCUZUSRow)(this.Rows.Find(new object[] {
+                            TypUmowy,
+                            NrEwid,
+                            NrUmowy,
+                            KodUbZUS,
+                            OkresOd})));
+            }
+            
             public override System.Data.DataTable Clone() {
                 KPKUPiCUZUSDataTable cln = ((KPKUPiCUZUSDataTable)(base.Clone()));
                 cln.InitVars();
@@ -3585,6 +3714,12 @@ namespace Infra.KP.ExportZUS {
                 this.Columns.Add(this.columnDataCzas);
                 this.columnTytul_ubezp = new System.Data.DataColumn("Tytul_ubezp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTytul_ubezp);
+                this.Constraints.Add(new System.Data.UniqueConstraint("KPKUPiCUZUSKey1", new System.Data.DataColumn[] {
+                                this.columnTypUmowy,
+                                this.columnNrEwid,
+                                this.columnNrUmowy,
+                                this.columnKodUbZUS,
+                                this.columnOkresOd}, true));
                 this.columnNrEwid.AllowDBNull = false;
                 this.columnTypUmowy.AllowDBNull = false;
                 this.columnNrUmowy.AllowDBNull = false;
@@ -4102,6 +4237,16 @@ namespace Infra.KP.ExportZUS {
             
             private System.Data.DataColumn columnCzyUtrzymOsUbezp;
             
+            private System.Data.DataColumn columnObowOE;
+            
+            private System.Data.DataColumn columnObowOR;
+            
+            private System.Data.DataColumn columnObowOC;
+            
+            private System.Data.DataColumn columnObowOW;
+            
+            private System.Data.DataColumn columnObowOZ;
+            
             internal RetListaOsobDataTable() {
                 this.TableName = "RetListaOsob";
                 this.InitClass();
@@ -4417,6 +4562,36 @@ namespace Infra.KP.ExportZUS {
                 }
             }
             
+            public System.Data.DataColumn ObowOEColumn {
+                get {
+                    return this.columnObowOE;
+                }
+            }
+            
+            public System.Data.DataColumn ObowORColumn {
+                get {
+                    return this.columnObowOR;
+                }
+            }
+            
+            public System.Data.DataColumn ObowOCColumn {
+                get {
+                    return this.columnObowOC;
+                }
+            }
+            
+            public System.Data.DataColumn ObowOWColumn {
+                get {
+                    return this.columnObowOW;
+                }
+            }
+            
+            public System.Data.DataColumn ObowOZColumn {
+                get {
+                    return this.columnObowOZ;
+                }
+            }
+            
             public RetListaOsobRow this[int index] {
                 get {
                     return ((RetListaOsobRow)(this.Rows[index]));
@@ -4482,7 +4657,12 @@ namespace Infra.KP.ExportZUS {
                         bool CzyUbezpZUS, 
                         System.DateTime DataOdZUS, 
                         System.DateTime DataDoZUS, 
-                        string CzyUtrzymOsUbezp) {
+                        string CzyUtrzymOsUbezp, 
+                        string ObowOE, 
+                        string ObowOR, 
+                        string ObowOC, 
+                        string ObowOW, 
+                        string ObowOZ) {
                 RetListaOsobRow rowRetListaOsobRow = ((RetListaOsobRow)(this.NewRow()));
                 rowRetListaOsobRow.ItemArray = new object[] {
                         TypUmowy,
@@ -4531,7 +4711,12 @@ namespace Infra.KP.ExportZUS {
                         CzyUbezpZUS,
                         DataOdZUS,
                         DataDoZUS,
-                        CzyUtrzymOsUbezp};
+                        CzyUtrzymOsUbezp,
+                        ObowOE,
+                        ObowOR,
+                        ObowOC,
+                        ObowOW,
+                        ObowOZ};
                 this.Rows.Add(rowRetListaOsobRow);
                 return rowRetListaOsobRow;
             }
@@ -4594,6 +4779,11 @@ namespace Infra.KP.ExportZUS {
                 this.columnDataOdZUS = this.Columns["DataOdZUS"];
                 this.columnDataDoZUS = this.Columns["DataDoZUS"];
                 this.columnCzyUtrzymOsUbezp = this.Columns["CzyUtrzymOsUbezp"];
+                this.columnObowOE = this.Columns["ObowOE"];
+                this.columnObowOR = this.Columns["ObowOR"];
+                this.columnObowOC = this.Columns["ObowOC"];
+                this.columnObowOW = this.Columns["ObowOW"];
+                this.columnObowOZ = this.Columns["ObowOZ"];
             }
             
             private void InitClass() {
@@ -4691,6 +4881,16 @@ namespace Infra.KP.ExportZUS {
                 this.Columns.Add(this.columnDataDoZUS);
                 this.columnCzyUtrzymOsUbezp = new System.Data.DataColumn("CzyUtrzymOsUbezp", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCzyUtrzymOsUbezp);
+                this.columnObowOE = new System.Data.DataColumn("ObowOE", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnObowOE);
+                this.columnObowOR = new System.Data.DataColumn("ObowOR", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnObowOR);
+                this.columnObowOC = new System.Data.DataColumn("ObowOC", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnObowOC);
+                this.columnObowOW = new System.Data.DataColumn("ObowOW", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnObowOW);
+                this.columnObowOZ = new System.Data.DataColumn("ObowOZ", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnObowOZ);
             }
             
             public RetListaOsobRow NewRetListaOsobRow() {
@@ -5406,6 +5606,76 @@ namespace Infra.KP.ExportZUS {
                 }
             }
             
+            public string ObowOE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.ObowOEColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.ObowOEColumn] = value;
+                }
+            }
+            
+            public string ObowOR {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.ObowORColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.ObowORColumn] = value;
+                }
+            }
+            
+            public string ObowOC {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.ObowOCColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.ObowOCColumn] = value;
+                }
+            }
+            
+            public string ObowOW {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.ObowOWColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.ObowOWColumn] = value;
+                }
+            }
+            
+            public string ObowOZ {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetListaOsob.ObowOZColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetListaOsob.ObowOZColumn] = value;
+                }
+            }
+            
             public bool IsTypUmowyNull() {
                 return this.IsNull(this.tableRetListaOsob.TypUmowyColumn);
             }
@@ -5781,6 +6051,46 @@ namespace Infra.KP.ExportZUS {
             public void SetCzyUtrzymOsUbezpNull() {
                 this[this.tableRetListaOsob.CzyUtrzymOsUbezpColumn] = System.Convert.DBNull;
             }
+            
+            public bool IsObowOENull() {
+                return this.IsNull(this.tableRetListaOsob.ObowOEColumn);
+            }
+            
+            public void SetObowOENull() {
+                this[this.tableRetListaOsob.ObowOEColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsObowORNull() {
+                return this.IsNull(this.tableRetListaOsob.ObowORColumn);
+            }
+            
+            public void SetObowORNull() {
+                this[this.tableRetListaOsob.ObowORColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsObowOCNull() {
+                return this.IsNull(this.tableRetListaOsob.ObowOCColumn);
+            }
+            
+            public void SetObowOCNull() {
+                this[this.tableRetListaOsob.ObowOCColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsObowOWNull() {
+                return this.IsNull(this.tableRetListaOsob.ObowOWColumn);
+            }
+            
+            public void SetObowOWNull() {
+                this[this.tableRetListaOsob.ObowOWColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsObowOZNull() {
+                return this.IsNull(this.tableRetListaOsob.ObowOZColumn);
+            }
+            
+            public void SetObowOZNull() {
+                this[this.tableRetListaOsob.ObowOZColumn] = System.Convert.DBNull;
+            }
         }
         
         [System.Diagnostics.DebuggerStepThrough()]
@@ -5796,6 +6106,3290 @@ namespace Infra.KP.ExportZUS {
             }
             
             public RetListaOsobRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RobRCZADataTable : System.Data.TypedTableBase<RobRCZARow> {
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnKodUbZUS;
+            
+            private System.Data.DataColumn columnRejestrLP;
+            
+            private System.Data.DataColumn columnRokObrach;
+            
+            private System.Data.DataColumn columnMcObrach;
+            
+            private System.Data.DataColumn columnNrListy;
+            
+            private System.Data.DataColumn columnZaklad;
+            
+            private System.Data.DataColumn columnNazwisko;
+            
+            private System.Data.DataColumn columnImie1;
+            
+            private System.Data.DataColumn columnTytulListy;
+            
+            private System.Data.DataColumn columnDataWyplaty;
+            
+            private System.Data.DataColumn columnNrListy_RRML;
+            
+            private System.Data.DataColumn columnOE_Podst;
+            
+            private System.Data.DataColumn columnOE_Ub;
+            
+            private System.Data.DataColumn columnOE_Pl;
+            
+            private System.Data.DataColumn columnOE_Budzet;
+            
+            private System.Data.DataColumn columnOE_Pfron;
+            
+            private System.Data.DataColumn columnOR_Podst;
+            
+            private System.Data.DataColumn columnOR_Ub;
+            
+            private System.Data.DataColumn columnOR_Pl;
+            
+            private System.Data.DataColumn columnOR_Budzet;
+            
+            private System.Data.DataColumn columnOR_Pfron;
+            
+            private System.Data.DataColumn columnOC_Podst;
+            
+            private System.Data.DataColumn columnOC_Ub;
+            
+            private System.Data.DataColumn columnOC_Pl;
+            
+            private System.Data.DataColumn columnOC_Budzet;
+            
+            private System.Data.DataColumn columnOC_Pfron;
+            
+            private System.Data.DataColumn columnOW_Podst;
+            
+            private System.Data.DataColumn columnOW_Ub;
+            
+            private System.Data.DataColumn columnOW_Pl;
+            
+            private System.Data.DataColumn columnOW_Budzet;
+            
+            private System.Data.DataColumn columnOW_Pfron;
+            
+            private System.Data.DataColumn columnOZ_Podst;
+            
+            private System.Data.DataColumn columnOZ_Ub;
+            
+            private System.Data.DataColumn columnOZ_Pl;
+            
+            private System.Data.DataColumn columnOZ_Budzet;
+            
+            private System.Data.DataColumn columnOZ_Pfron;
+            
+            private System.Data.DataColumn columnO1_Podst;
+            
+            private System.Data.DataColumn columnO1_Ub;
+            
+            private System.Data.DataColumn columnO1_Pl;
+            
+            private System.Data.DataColumn columnO1_Budzet;
+            
+            private System.Data.DataColumn columnO1_Pfron;
+            
+            private System.Data.DataColumn columnO2_Podst;
+            
+            private System.Data.DataColumn columnO2_Ub;
+            
+            private System.Data.DataColumn columnO2_Pl;
+            
+            private System.Data.DataColumn columnO2_Budzet;
+            
+            private System.Data.DataColumn columnO2_Pfron;
+            
+            private System.Data.DataColumn columnWyplatyZUS;
+            
+            private System.Data.DataColumn columnWyplatyWypadkowe;
+            
+            private System.Data.DataColumn columnFEP;
+            
+            internal RobRCZADataTable() {
+                this.TableName = "RobRCZA";
+                this.InitClass();
+            }
+            
+            protected RobRCZADataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal RobRCZADataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn KodUbZUSColumn {
+                get {
+                    return this.columnKodUbZUS;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrLPColumn {
+                get {
+                    return this.columnRejestrLP;
+                }
+            }
+            
+            public System.Data.DataColumn RokObrachColumn {
+                get {
+                    return this.columnRokObrach;
+                }
+            }
+            
+            public System.Data.DataColumn McObrachColumn {
+                get {
+                    return this.columnMcObrach;
+                }
+            }
+            
+            public System.Data.DataColumn NrListyColumn {
+                get {
+                    return this.columnNrListy;
+                }
+            }
+            
+            public System.Data.DataColumn ZakladColumn {
+                get {
+                    return this.columnZaklad;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoColumn {
+                get {
+                    return this.columnNazwisko;
+                }
+            }
+            
+            public System.Data.DataColumn Imie1Column {
+                get {
+                    return this.columnImie1;
+                }
+            }
+            
+            public System.Data.DataColumn TytulListyColumn {
+                get {
+                    return this.columnTytulListy;
+                }
+            }
+            
+            public System.Data.DataColumn DataWyplatyColumn {
+                get {
+                    return this.columnDataWyplaty;
+                }
+            }
+            
+            public System.Data.DataColumn NrListy_RRMLColumn {
+                get {
+                    return this.columnNrListy_RRML;
+                }
+            }
+            
+            public System.Data.DataColumn OE_PodstColumn {
+                get {
+                    return this.columnOE_Podst;
+                }
+            }
+            
+            public System.Data.DataColumn OE_UbColumn {
+                get {
+                    return this.columnOE_Ub;
+                }
+            }
+            
+            public System.Data.DataColumn OE_PlColumn {
+                get {
+                    return this.columnOE_Pl;
+                }
+            }
+            
+            public System.Data.DataColumn OE_BudzetColumn {
+                get {
+                    return this.columnOE_Budzet;
+                }
+            }
+            
+            public System.Data.DataColumn OE_PfronColumn {
+                get {
+                    return this.columnOE_Pfron;
+                }
+            }
+            
+            public System.Data.DataColumn OR_PodstColumn {
+                get {
+                    return this.columnOR_Podst;
+                }
+            }
+            
+            public System.Data.DataColumn OR_UbColumn {
+                get {
+                    return this.columnOR_Ub;
+                }
+            }
+            
+            public System.Data.DataColumn OR_PlColumn {
+                get {
+                    return this.columnOR_Pl;
+                }
+            }
+            
+            public System.Data.DataColumn OR_BudzetColumn {
+                get {
+                    return this.columnOR_Budzet;
+                }
+            }
+            
+            public System.Data.DataColumn OR_PfronColumn {
+                get {
+                    return this.columnOR_Pfron;
+                }
+            }
+            
+            public System.Data.DataColumn OC_PodstColumn {
+                get {
+                    return this.columnOC_Podst;
+                }
+            }
+            
+            public System.Data.DataColumn OC_UbColumn {
+                get {
+                    return this.columnOC_Ub;
+                }
+            }
+            
+            public System.Data.DataColumn OC_PlColumn {
+                get {
+                    return this.columnOC_Pl;
+                }
+            }
+            
+            public System.Data.DataColumn OC_BudzetColumn {
+                get {
+                    return this.columnOC_Budzet;
+                }
+            }
+            
+            public System.Data.DataColumn OC_PfronColumn {
+                get {
+                    return this.columnOC_Pfron;
+                }
+            }
+            
+            public System.Data.DataColumn OW_PodstColumn {
+                get {
+                    return this.columnOW_Podst;
+                }
+            }
+            
+            public System.Data.DataColumn OW_UbColumn {
+                get {
+                    return this.columnOW_Ub;
+                }
+            }
+            
+            public System.Data.DataColumn OW_PlColumn {
+                get {
+                    return this.columnOW_Pl;
+                }
+            }
+            
+            public System.Data.DataColumn OW_BudzetColumn {
+                get {
+                    return this.columnOW_Budzet;
+                }
+            }
+            
+            public System.Data.DataColumn OW_PfronColumn {
+                get {
+                    return this.columnOW_Pfron;
+                }
+            }
+            
+            public System.Data.DataColumn OZ_PodstColumn {
+                get {
+                    return this.columnOZ_Podst;
+                }
+            }
+            
+            public System.Data.DataColumn OZ_UbColumn {
+                get {
+                    return this.columnOZ_Ub;
+                }
+            }
+            
+            public System.Data.DataColumn OZ_PlColumn {
+                get {
+                    return this.columnOZ_Pl;
+                }
+            }
+            
+            public System.Data.DataColumn OZ_BudzetColumn {
+                get {
+                    return this.columnOZ_Budzet;
+                }
+            }
+            
+            public System.Data.DataColumn OZ_PfronColumn {
+                get {
+                    return this.columnOZ_Pfron;
+                }
+            }
+            
+            public System.Data.DataColumn O1_PodstColumn {
+                get {
+                    return this.columnO1_Podst;
+                }
+            }
+            
+            public System.Data.DataColumn O1_UbColumn {
+                get {
+                    return this.columnO1_Ub;
+                }
+            }
+            
+            public System.Data.DataColumn O1_PlColumn {
+                get {
+                    return this.columnO1_Pl;
+                }
+            }
+            
+            public System.Data.DataColumn O1_BudzetColumn {
+                get {
+                    return this.columnO1_Budzet;
+                }
+            }
+            
+            public System.Data.DataColumn O1_PfronColumn {
+                get {
+                    return this.columnO1_Pfron;
+                }
+            }
+            
+            public System.Data.DataColumn O2_PodstColumn {
+                get {
+                    return this.columnO2_Podst;
+                }
+            }
+            
+            public System.Data.DataColumn O2_UbColumn {
+                get {
+                    return this.columnO2_Ub;
+                }
+            }
+            
+            public System.Data.DataColumn O2_PlColumn {
+                get {
+                    return this.columnO2_Pl;
+                }
+            }
+            
+            public System.Data.DataColumn O2_BudzetColumn {
+                get {
+                    return this.columnO2_Budzet;
+                }
+            }
+            
+            public System.Data.DataColumn O2_PfronColumn {
+                get {
+                    return this.columnO2_Pfron;
+                }
+            }
+            
+            public System.Data.DataColumn WyplatyZUSColumn {
+                get {
+                    return this.columnWyplatyZUS;
+                }
+            }
+            
+            public System.Data.DataColumn WyplatyWypadkoweColumn {
+                get {
+                    return this.columnWyplatyWypadkowe;
+                }
+            }
+            
+            public System.Data.DataColumn FEPColumn {
+                get {
+                    return this.columnFEP;
+                }
+            }
+            
+            public RobRCZARow this[int index] {
+                get {
+                    return ((RobRCZARow)(this.Rows[index]));
+                }
+            }
+            
+            public event RobRCZARowChangeEventHandler RobRCZARowChanged;
+            
+            public event RobRCZARowChangeEventHandler RobRCZARowChanging;
+            
+            public event RobRCZARowChangeEventHandler RobRCZARowDeleted;
+            
+            public event RobRCZARowChangeEventHandler RobRCZARowDeleting;
+            
+            public void AddRobRCZARow(RobRCZARow row) {
+                this.Rows.Add(row);
+            }
+            
+            public RobRCZARow AddRobRCZARow(
+                        int NrEwid, 
+                        string KodUbZUS, 
+                        string RejestrLP, 
+                        int RokObrach, 
+                        int McObrach, 
+                        int NrListy, 
+                        string Zaklad, 
+                        string Nazwisko, 
+                        string Imie1, 
+                        string TytulListy, 
+                        System.DateTime DataWyplaty, 
+                        string NrListy_RRML, 
+                        decimal OE_Podst, 
+                        decimal OE_Ub, 
+                        decimal OE_Pl, 
+                        decimal OE_Budzet, 
+                        decimal OE_Pfron, 
+                        decimal OR_Podst, 
+                        decimal OR_Ub, 
+                        decimal OR_Pl, 
+                        decimal OR_Budzet, 
+                        decimal OR_Pfron, 
+                        decimal OC_Podst, 
+                        decimal OC_Ub, 
+                        decimal OC_Pl, 
+                        decimal OC_Budzet, 
+                        decimal OC_Pfron, 
+                        decimal OW_Podst, 
+                        decimal OW_Ub, 
+                        decimal OW_Pl, 
+                        decimal OW_Budzet, 
+                        decimal OW_Pfron, 
+                        decimal OZ_Podst, 
+                        decimal OZ_Ub, 
+                        decimal OZ_Pl, 
+                        decimal OZ_Budzet, 
+                        decimal OZ_Pfron, 
+                        decimal O1_Podst, 
+                        decimal O1_Ub, 
+                        decimal O1_Pl, 
+                        decimal O1_Budzet, 
+                        decimal O1_Pfron, 
+                        decimal O2_Podst, 
+                        decimal O2_Ub, 
+                        decimal O2_Pl, 
+                        decimal O2_Budzet, 
+                        decimal O2_Pfron, 
+                        decimal WyplatyZUS, 
+                        decimal WyplatyWypadkowe, 
+                        decimal FEP) {
+                RobRCZARow rowRobRCZARow = ((RobRCZARow)(this.NewRow()));
+                rowRobRCZARow.ItemArray = new object[] {
+                        NrEwid,
+                        KodUbZUS,
+                        RejestrLP,
+                        RokObrach,
+                        McObrach,
+                        NrListy,
+                        Zaklad,
+                        Nazwisko,
+                        Imie1,
+                        TytulListy,
+                        DataWyplaty,
+                        NrListy_RRML,
+                        OE_Podst,
+                        OE_Ub,
+                        OE_Pl,
+                        OE_Budzet,
+                        OE_Pfron,
+                        OR_Podst,
+                        OR_Ub,
+                        OR_Pl,
+                        OR_Budzet,
+                        OR_Pfron,
+                        OC_Podst,
+                        OC_Ub,
+                        OC_Pl,
+                        OC_Budzet,
+                        OC_Pfron,
+                        OW_Podst,
+                        OW_Ub,
+                        OW_Pl,
+                        OW_Budzet,
+                        OW_Pfron,
+                        OZ_Podst,
+                        OZ_Ub,
+                        OZ_Pl,
+                        OZ_Budzet,
+                        OZ_Pfron,
+                        O1_Podst,
+                        O1_Ub,
+                        O1_Pl,
+                        O1_Budzet,
+                        O1_Pfron,
+                        O2_Podst,
+                        O2_Ub,
+                        O2_Pl,
+                        O2_Budzet,
+                        O2_Pfron,
+                        WyplatyZUS,
+                        WyplatyWypadkowe,
+                        FEP};
+                this.Rows.Add(rowRobRCZARow);
+                return rowRobRCZARow;
+            }
+            
+            public RobRCZARow FindByNrEwidKodUbZUSRejestrLPRokObrachMcObrachNrListy(int NrEwid, string KodUbZUS, string RejestrLP, int RokObrach, int McObrach, int NrListy) {
+                return ((RobRCZARow)(this.Rows.Find(new object[] {
+                            NrEwid,
+                            KodUbZUS,
+                            RejestrLP,
+                            RokObrach,
+                            McObrach,
+                            NrListy})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                RobRCZADataTable cln = ((RobRCZADataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new RobRCZADataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnKodUbZUS = this.Columns["KodUbZUS"];
+                this.columnRejestrLP = this.Columns["RejestrLP"];
+                this.columnRokObrach = this.Columns["RokObrach"];
+                this.columnMcObrach = this.Columns["McObrach"];
+                this.columnNrListy = this.Columns["NrListy"];
+                this.columnZaklad = this.Columns["Zaklad"];
+                this.columnNazwisko = this.Columns["Nazwisko"];
+                this.columnImie1 = this.Columns["Imie1"];
+                this.columnTytulListy = this.Columns["TytulListy"];
+                this.columnDataWyplaty = this.Columns["DataWyplaty"];
+                this.columnNrListy_RRML = this.Columns["NrListy_RRML"];
+                this.columnOE_Podst = this.Columns["OE_Podst"];
+                this.columnOE_Ub = this.Columns["OE_Ub"];
+                this.columnOE_Pl = this.Columns["OE_Pl"];
+                this.columnOE_Budzet = this.Columns["OE_Budzet"];
+                this.columnOE_Pfron = this.Columns["OE_Pfron"];
+                this.columnOR_Podst = this.Columns["OR_Podst"];
+                this.columnOR_Ub = this.Columns["OR_Ub"];
+                this.columnOR_Pl = this.Columns["OR_Pl"];
+                this.columnOR_Budzet = this.Columns["OR_Budzet"];
+                this.columnOR_Pfron = this.Columns["OR_Pfron"];
+                this.columnOC_Podst = this.Columns["OC_Podst"];
+                this.columnOC_Ub = this.Columns["OC_Ub"];
+                this.columnOC_Pl = this.Columns["OC_Pl"];
+                this.columnOC_Budzet = this.Columns["OC_Budzet"];
+                this.columnOC_Pfron = this.Columns["OC_Pfron"];
+                this.columnOW_Podst = this.Columns["OW_Podst"];
+                this.columnOW_Ub = this.Columns["OW_Ub"];
+                this.columnOW_Pl = this.Columns["OW_Pl"];
+                this.columnOW_Budzet = this.Columns["OW_Budzet"];
+                this.columnOW_Pfron = this.Columns["OW_Pfron"];
+                this.columnOZ_Podst = this.Columns["OZ_Podst"];
+                this.columnOZ_Ub = this.Columns["OZ_Ub"];
+                this.columnOZ_Pl = this.Columns["OZ_Pl"];
+                this.columnOZ_Budzet = this.Columns["OZ_Budzet"];
+                this.columnOZ_Pfron = this.Columns["OZ_Pfron"];
+                this.columnO1_Podst = this.Columns["O1_Podst"];
+                this.columnO1_Ub = this.Columns["O1_Ub"];
+                this.columnO1_Pl = this.Columns["O1_Pl"];
+                this.columnO1_Budzet = this.Columns["O1_Budzet"];
+                this.columnO1_Pfron = this.Columns["O1_Pfron"];
+                this.columnO2_Podst = this.Columns["O2_Podst"];
+                this.columnO2_Ub = this.Columns["O2_Ub"];
+                this.columnO2_Pl = this.Columns["O2_Pl"];
+                this.columnO2_Budzet = this.Columns["O2_Budzet"];
+                this.columnO2_Pfron = this.Columns["O2_Pfron"];
+                this.columnWyplatyZUS = this.Columns["WyplatyZUS"];
+                this.columnWyplatyWypadkowe = this.Columns["WyplatyWypadkowe"];
+                this.columnFEP = this.Columns["FEP"];
+            }
+            
+            private void InitClass() {
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnKodUbZUS = new System.Data.DataColumn("KodUbZUS", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodUbZUS);
+                this.columnRejestrLP = new System.Data.DataColumn("RejestrLP", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrLP);
+                this.columnRokObrach = new System.Data.DataColumn("RokObrach", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokObrach);
+                this.columnMcObrach = new System.Data.DataColumn("McObrach", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMcObrach);
+                this.columnNrListy = new System.Data.DataColumn("NrListy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrListy);
+                this.columnZaklad = new System.Data.DataColumn("Zaklad", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnZaklad);
+                this.columnNazwisko = new System.Data.DataColumn("Nazwisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwisko);
+                this.columnImie1 = new System.Data.DataColumn("Imie1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie1);
+                this.columnTytulListy = new System.Data.DataColumn("TytulListy", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnTytulListy);
+                this.columnDataWyplaty = new System.Data.DataColumn("DataWyplaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataWyplaty);
+                this.columnNrListy_RRML = new System.Data.DataColumn("NrListy_RRML", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrListy_RRML);
+                this.columnOE_Podst = new System.Data.DataColumn("OE_Podst", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOE_Podst);
+                this.columnOE_Ub = new System.Data.DataColumn("OE_Ub", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOE_Ub);
+                this.columnOE_Pl = new System.Data.DataColumn("OE_Pl", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOE_Pl);
+                this.columnOE_Budzet = new System.Data.DataColumn("OE_Budzet", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOE_Budzet);
+                this.columnOE_Pfron = new System.Data.DataColumn("OE_Pfron", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOE_Pfron);
+                this.columnOR_Podst = new System.Data.DataColumn("OR_Podst", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOR_Podst);
+                this.columnOR_Ub = new System.Data.DataColumn("OR_Ub", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOR_Ub);
+                this.columnOR_Pl = new System.Data.DataColumn("OR_Pl", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOR_Pl);
+                this.columnOR_Budzet = new System.Data.DataColumn("OR_Budzet", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOR_Budzet);
+                this.columnOR_Pfron = new System.Data.DataColumn("OR_Pfron", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOR_Pfron);
+                this.columnOC_Podst = new System.Data.DataColumn("OC_Podst", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOC_Podst);
+                this.columnOC_Ub = new System.Data.DataColumn("OC_Ub", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOC_Ub);
+                this.columnOC_Pl = new System.Data.DataColumn("OC_Pl", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOC_Pl);
+                this.columnOC_Budzet = new System.Data.DataColumn("OC_Budzet", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOC_Budzet);
+                this.columnOC_Pfron = new System.Data.DataColumn("OC_Pfron", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOC_Pfron);
+                this.columnOW_Podst = new System.Data.DataColumn("OW_Podst", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOW_Podst);
+                this.columnOW_Ub = new System.Data.DataColumn("OW_Ub", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOW_Ub);
+                this.columnOW_Pl = new System.Data.DataColumn("OW_Pl", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOW_Pl);
+                this.columnOW_Budzet = new System.Data.DataColumn("OW_Budzet", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOW_Budzet);
+                this.columnOW_Pfron = new System.Data.DataColumn("OW_Pfron", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOW_Pfron);
+                this.columnOZ_Podst = new System.Data.DataColumn("OZ_Podst", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOZ_Podst);
+                this.columnOZ_Ub = new System.Data.DataColumn("OZ_Ub", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOZ_Ub);
+                this.columnOZ_Pl = new System.Data.DataColumn("OZ_Pl", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOZ_Pl);
+                this.columnOZ_Budzet = new System.Data.DataColumn("OZ_Budzet", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOZ_Budzet);
+                this.columnOZ_Pfron = new System.Data.DataColumn("OZ_Pfron", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOZ_Pfron);
+                this.columnO1_Podst = new System.Data.DataColumn("O1_Podst", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO1_Podst);
+                this.columnO1_Ub = new System.Data.DataColumn("O1_Ub", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO1_Ub);
+                this.columnO1_Pl = new System.Data.DataColumn("O1_Pl", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO1_Pl);
+                this.columnO1_Budzet = new System.Data.DataColumn("O1_Budzet", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO1_Budzet);
+                this.columnO1_Pfron = new System.Data.DataColumn("O1_Pfron", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO1_Pfron);
+                this.columnO2_Podst = new System.Data.DataColumn("O2_Podst", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO2_Podst);
+                this.columnO2_Ub = new System.Data.DataColumn("O2_Ub", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO2_Ub);
+                this.columnO2_Pl = new System.Data.DataColumn("O2_Pl", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO2_Pl);
+                this.columnO2_Budzet = new System.Data.DataColumn("O2_Budzet", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO2_Budzet);
+                this.columnO2_Pfron = new System.Data.DataColumn("O2_Pfron", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnO2_Pfron);
+                this.columnWyplatyZUS = new System.Data.DataColumn("WyplatyZUS", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWyplatyZUS);
+                this.columnWyplatyWypadkowe = new System.Data.DataColumn("WyplatyWypadkowe", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWyplatyWypadkowe);
+                this.columnFEP = new System.Data.DataColumn("FEP", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnFEP);
+                this.Constraints.Add(new System.Data.UniqueConstraint("RobRCZAKey1", new System.Data.DataColumn[] {
+                                this.columnNrEwid,
+                                this.columnKodUbZUS,
+                                this.columnRejestrLP,
+                                this.columnRokObrach,
+                                this.columnMcObrach,
+                                this.columnNrListy}, true));
+                this.columnNrEwid.AllowDBNull = false;
+                this.columnKodUbZUS.AllowDBNull = false;
+                this.columnRejestrLP.AllowDBNull = false;
+                this.columnRejestrLP.DefaultValue = "";
+                this.columnRokObrach.AllowDBNull = false;
+                this.columnRokObrach.DefaultValue = 0;
+                this.columnMcObrach.AllowDBNull = false;
+                this.columnMcObrach.DefaultValue = 0;
+                this.columnNrListy.AllowDBNull = false;
+                this.columnNrListy.DefaultValue = 0;
+                this.columnOE_Podst.DefaultValue = 0m;
+                this.columnOE_Ub.DefaultValue = 0m;
+                this.columnOE_Pl.DefaultValue = 0m;
+                this.columnOE_Budzet.DefaultValue = 0m;
+                this.columnOE_Pfron.DefaultValue = 0m;
+                this.columnOR_Podst.DefaultValue = 0m;
+                this.columnOR_Ub.DefaultValue = 0m;
+                this.columnOR_Pl.DefaultValue = 0m;
+                this.columnOR_Budzet.DefaultValue = 0m;
+                this.columnOR_Pfron.DefaultValue = 0m;
+                this.columnOC_Podst.DefaultValue = 0m;
+                this.columnOC_Ub.DefaultValue = 0m;
+                this.columnOC_Pl.DefaultValue = 0m;
+                this.columnOC_Budzet.DefaultValue = 0m;
+                this.columnOC_Pfron.DefaultValue = 0m;
+                this.columnOW_Podst.DefaultValue = 0m;
+                this.columnOW_Ub.DefaultValue = 0m;
+                this.columnOW_Pl.DefaultValue = 0m;
+                this.columnOW_Budzet.DefaultValue = 0m;
+                this.columnOW_Pfron.DefaultValue = 0m;
+                this.columnOZ_Podst.DefaultValue = 0m;
+                this.columnOZ_Ub.DefaultValue = 0m;
+                this.columnOZ_Pl.DefaultValue = 0m;
+                this.columnOZ_Budzet.DefaultValue = 0m;
+                this.columnOZ_Pfron.DefaultValue = 0m;
+                this.columnO1_Podst.DefaultValue = 0m;
+                this.columnO1_Ub.DefaultValue = 0m;
+                this.columnO1_Pl.DefaultValue = 0m;
+                this.columnO1_Budzet.DefaultValue = 0m;
+                this.columnO1_Pfron.DefaultValue = 0m;
+                this.columnO2_Podst.DefaultValue = 0m;
+                this.columnO2_Ub.DefaultValue = 0m;
+                this.columnO2_Pl.DefaultValue = 0m;
+                this.columnO2_Budzet.DefaultValue = 0m;
+                this.columnO2_Pfron.DefaultValue = 0m;
+                this.columnWyplatyZUS.DefaultValue = 0m;
+                this.columnWyplatyWypadkowe.DefaultValue = 0m;
+                this.columnFEP.DefaultValue = 0m;
+            }
+            
+            public RobRCZARow NewRobRCZARow() {
+                return ((RobRCZARow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new RobRCZARow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(RobRCZARow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.RobRCZARowChanged != null)) {
+                    this.RobRCZARowChanged(this, new RobRCZARowChangeEvent(((RobRCZARow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.RobRCZARowChanging != null)) {
+                    this.RobRCZARowChanging(this, new RobRCZARowChangeEvent(((RobRCZARow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.RobRCZARowDeleted != null)) {
+                    this.RobRCZARowDeleted(this, new RobRCZARowChangeEvent(((RobRCZARow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.RobRCZARowDeleting != null)) {
+                    this.RobRCZARowDeleting(this, new RobRCZARowChangeEvent(((RobRCZARow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveRobRCZARow(RobRCZARow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RobRCZARow : System.Data.DataRow {
+            
+            private RobRCZADataTable tableRobRCZA;
+            
+            internal RobRCZARow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableRobRCZA = ((RobRCZADataTable)(this.Table));
+            }
+            
+            public int NrEwid {
+                get {
+                    return ((int)(this[this.tableRobRCZA.NrEwidColumn]));
+                }
+                set {
+                    this[this.tableRobRCZA.NrEwidColumn] = value;
+                }
+            }
+            
+            public string KodUbZUS {
+                get {
+                    return ((string)(this[this.tableRobRCZA.KodUbZUSColumn]));
+                }
+                set {
+                    this[this.tableRobRCZA.KodUbZUSColumn] = value;
+                }
+            }
+            
+            public string RejestrLP {
+                get {
+                    return ((string)(this[this.tableRobRCZA.RejestrLPColumn]));
+                }
+                set {
+                    this[this.tableRobRCZA.RejestrLPColumn] = value;
+                }
+            }
+            
+            public int RokObrach {
+                get {
+                    return ((int)(this[this.tableRobRCZA.RokObrachColumn]));
+                }
+                set {
+                    this[this.tableRobRCZA.RokObrachColumn] = value;
+                }
+            }
+            
+            public int McObrach {
+                get {
+                    return ((int)(this[this.tableRobRCZA.McObrachColumn]));
+                }
+                set {
+                    this[this.tableRobRCZA.McObrachColumn] = value;
+                }
+            }
+            
+            public int NrListy {
+                get {
+                    return ((int)(this[this.tableRobRCZA.NrListyColumn]));
+                }
+                set {
+                    this[this.tableRobRCZA.NrListyColumn] = value;
+                }
+            }
+            
+            public string Zaklad {
+                get {
+                    try {
+                        return ((string)(this[this.tableRobRCZA.ZakladColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.ZakladColumn] = value;
+                }
+            }
+            
+            public string Nazwisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableRobRCZA.NazwiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.NazwiskoColumn] = value;
+                }
+            }
+            
+            public string Imie1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableRobRCZA.Imie1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.Imie1Column] = value;
+                }
+            }
+            
+            public string TytulListy {
+                get {
+                    try {
+                        return ((string)(this[this.tableRobRCZA.TytulListyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.TytulListyColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataWyplaty {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRobRCZA.DataWyplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.DataWyplatyColumn] = value;
+                }
+            }
+            
+            public string NrListy_RRML {
+                get {
+                    try {
+                        return ((string)(this[this.tableRobRCZA.NrListy_RRMLColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.NrListy_RRMLColumn] = value;
+                }
+            }
+            
+            public decimal OE_Podst {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OE_PodstColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OE_PodstColumn] = value;
+                }
+            }
+            
+            public decimal OE_Ub {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OE_UbColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OE_UbColumn] = value;
+                }
+            }
+            
+            public decimal OE_Pl {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OE_PlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OE_PlColumn] = value;
+                }
+            }
+            
+            public decimal OE_Budzet {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OE_BudzetColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OE_BudzetColumn] = value;
+                }
+            }
+            
+            public decimal OE_Pfron {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OE_PfronColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OE_PfronColumn] = value;
+                }
+            }
+            
+            public decimal OR_Podst {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OR_PodstColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OR_PodstColumn] = value;
+                }
+            }
+            
+            public decimal OR_Ub {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OR_UbColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OR_UbColumn] = value;
+                }
+            }
+            
+            public decimal OR_Pl {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OR_PlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OR_PlColumn] = value;
+                }
+            }
+            
+            public decimal OR_Budzet {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OR_BudzetColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OR_BudzetColumn] = value;
+                }
+            }
+            
+            public decimal OR_Pfron {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OR_PfronColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OR_PfronColumn] = value;
+                }
+            }
+            
+            public decimal OC_Podst {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OC_PodstColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OC_PodstColumn] = value;
+                }
+            }
+            
+            public decimal OC_Ub {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OC_UbColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OC_UbColumn] = value;
+                }
+            }
+            
+            public decimal OC_Pl {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OC_PlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OC_PlColumn] = value;
+                }
+            }
+            
+            public decimal OC_Budzet {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OC_BudzetColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OC_BudzetColumn] = value;
+                }
+            }
+            
+            public decimal OC_Pfron {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OC_PfronColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OC_PfronColumn] = value;
+                }
+            }
+            
+            public decimal OW_Podst {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OW_PodstColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OW_PodstColumn] = value;
+                }
+            }
+            
+            public decimal OW_Ub {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OW_UbColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OW_UbColumn] = value;
+                }
+            }
+            
+            public decimal OW_Pl {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OW_PlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OW_PlColumn] = value;
+                }
+            }
+            
+            public decimal OW_Budzet {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OW_BudzetColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OW_BudzetColumn] = value;
+                }
+            }
+            
+            public decimal OW_Pfron {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OW_PfronColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OW_PfronColumn] = value;
+                }
+            }
+            
+            public decimal OZ_Podst {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OZ_PodstColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OZ_PodstColumn] = value;
+                }
+            }
+            
+            public decimal OZ_Ub {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OZ_UbColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OZ_UbColumn] = value;
+                }
+            }
+            
+            public decimal OZ_Pl {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OZ_PlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OZ_PlColumn] = value;
+                }
+            }
+            
+            public decimal OZ_Budzet {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OZ_BudzetColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OZ_BudzetColumn] = value;
+                }
+            }
+            
+            public decimal OZ_Pfron {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.OZ_PfronColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.OZ_PfronColumn] = value;
+                }
+            }
+            
+            public decimal O1_Podst {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O1_PodstColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O1_PodstColumn] = value;
+                }
+            }
+            
+            public decimal O1_Ub {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O1_UbColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O1_UbColumn] = value;
+                }
+            }
+            
+            public decimal O1_Pl {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O1_PlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O1_PlColumn] = value;
+                }
+            }
+            
+            public decimal O1_Budzet {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O1_BudzetColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O1_BudzetColumn] = value;
+                }
+            }
+            
+            public decimal O1_Pfron {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O1_PfronColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O1_PfronColumn] = value;
+                }
+            }
+            
+            public decimal O2_Podst {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O2_PodstColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O2_PodstColumn] = value;
+                }
+            }
+            
+            public decimal O2_Ub {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O2_UbColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O2_UbColumn] = value;
+                }
+            }
+            
+            public decimal O2_Pl {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O2_PlColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O2_PlColumn] = value;
+                }
+            }
+            
+            public decimal O2_Budzet {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O2_BudzetColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O2_BudzetColumn] = value;
+                }
+            }
+            
+            public decimal O2_Pfron {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.O2_PfronColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.O2_PfronColumn] = value;
+                }
+            }
+            
+            public decimal WyplatyZUS {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.WyplatyZUSColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.WyplatyZUSColumn] = value;
+                }
+            }
+            
+            public decimal WyplatyWypadkowe {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.WyplatyWypadkoweColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.WyplatyWypadkoweColumn] = value;
+                }
+            }
+            
+            public decimal FEP {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRCZA.FEPColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRCZA.FEPColumn] = value;
+                }
+            }
+            
+            public bool IsZakladNull() {
+                return this.IsNull(this.tableRobRCZA.ZakladColumn);
+            }
+            
+            public void SetZakladNull() {
+                this[this.tableRobRCZA.ZakladColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNazwiskoNull() {
+                return this.IsNull(this.tableRobRCZA.NazwiskoColumn);
+            }
+            
+            public void SetNazwiskoNull() {
+                this[this.tableRobRCZA.NazwiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie1Null() {
+                return this.IsNull(this.tableRobRCZA.Imie1Column);
+            }
+            
+            public void SetImie1Null() {
+                this[this.tableRobRCZA.Imie1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsTytulListyNull() {
+                return this.IsNull(this.tableRobRCZA.TytulListyColumn);
+            }
+            
+            public void SetTytulListyNull() {
+                this[this.tableRobRCZA.TytulListyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataWyplatyNull() {
+                return this.IsNull(this.tableRobRCZA.DataWyplatyColumn);
+            }
+            
+            public void SetDataWyplatyNull() {
+                this[this.tableRobRCZA.DataWyplatyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrListy_RRMLNull() {
+                return this.IsNull(this.tableRobRCZA.NrListy_RRMLColumn);
+            }
+            
+            public void SetNrListy_RRMLNull() {
+                this[this.tableRobRCZA.NrListy_RRMLColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOE_PodstNull() {
+                return this.IsNull(this.tableRobRCZA.OE_PodstColumn);
+            }
+            
+            public void SetOE_PodstNull() {
+                this[this.tableRobRCZA.OE_PodstColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOE_UbNull() {
+                return this.IsNull(this.tableRobRCZA.OE_UbColumn);
+            }
+            
+            public void SetOE_UbNull() {
+                this[this.tableRobRCZA.OE_UbColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOE_PlNull() {
+                return this.IsNull(this.tableRobRCZA.OE_PlColumn);
+            }
+            
+            public void SetOE_PlNull() {
+                this[this.tableRobRCZA.OE_PlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOE_BudzetNull() {
+                return this.IsNull(this.tableRobRCZA.OE_BudzetColumn);
+            }
+            
+            public void SetOE_BudzetNull() {
+                this[this.tableRobRCZA.OE_BudzetColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOE_PfronNull() {
+                return this.IsNull(this.tableRobRCZA.OE_PfronColumn);
+            }
+            
+            public void SetOE_PfronNull() {
+                this[this.tableRobRCZA.OE_PfronColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOR_PodstNull() {
+                return this.IsNull(this.tableRobRCZA.OR_PodstColumn);
+            }
+            
+            public void SetOR_PodstNull() {
+                this[this.tableRobRCZA.OR_PodstColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOR_UbNull() {
+                return this.IsNull(this.tableRobRCZA.OR_UbColumn);
+            }
+            
+            public void SetOR_UbNull() {
+                this[this.tableRobRCZA.OR_UbColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOR_PlNull() {
+                return this.IsNull(this.tableRobRCZA.OR_PlColumn);
+            }
+            
+            public void SetOR_PlNull() {
+                this[this.tableRobRCZA.OR_PlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOR_BudzetNull() {
+                return this.IsNull(this.tableRobRCZA.OR_BudzetColumn);
+            }
+            
+            public void SetOR_BudzetNull() {
+                this[this.tableRobRCZA.OR_BudzetColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOR_PfronNull() {
+                return this.IsNull(this.tableRobRCZA.OR_PfronColumn);
+            }
+            
+            public void SetOR_PfronNull() {
+                this[this.tableRobRCZA.OR_PfronColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOC_PodstNull() {
+                return this.IsNull(this.tableRobRCZA.OC_PodstColumn);
+            }
+            
+            public void SetOC_PodstNull() {
+                this[this.tableRobRCZA.OC_PodstColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOC_UbNull() {
+                return this.IsNull(this.tableRobRCZA.OC_UbColumn);
+            }
+            
+            public void SetOC_UbNull() {
+                this[this.tableRobRCZA.OC_UbColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOC_PlNull() {
+                return this.IsNull(this.tableRobRCZA.OC_PlColumn);
+            }
+            
+            public void SetOC_PlNull() {
+                this[this.tableRobRCZA.OC_PlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOC_BudzetNull() {
+                return this.IsNull(this.tableRobRCZA.OC_BudzetColumn);
+            }
+            
+            public void SetOC_BudzetNull() {
+                this[this.tableRobRCZA.OC_BudzetColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOC_PfronNull() {
+                return this.IsNull(this.tableRobRCZA.OC_PfronColumn);
+            }
+            
+            public void SetOC_PfronNull() {
+                this[this.tableRobRCZA.OC_PfronColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOW_PodstNull() {
+                return this.IsNull(this.tableRobRCZA.OW_PodstColumn);
+            }
+            
+            public void SetOW_PodstNull() {
+                this[this.tableRobRCZA.OW_PodstColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOW_UbNull() {
+                return this.IsNull(this.tableRobRCZA.OW_UbColumn);
+            }
+            
+            public void SetOW_UbNull() {
+                this[this.tableRobRCZA.OW_UbColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOW_PlNull() {
+                return this.IsNull(this.tableRobRCZA.OW_PlColumn);
+            }
+            
+            public void SetOW_PlNull() {
+                this[this.tableRobRCZA.OW_PlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOW_BudzetNull() {
+                return this.IsNull(this.tableRobRCZA.OW_BudzetColumn);
+            }
+            
+            public void SetOW_BudzetNull() {
+                this[this.tableRobRCZA.OW_BudzetColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOW_PfronNull() {
+                return this.IsNull(this.tableRobRCZA.OW_PfronColumn);
+            }
+            
+            public void SetOW_PfronNull() {
+                this[this.tableRobRCZA.OW_PfronColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOZ_PodstNull() {
+                return this.IsNull(this.tableRobRCZA.OZ_PodstColumn);
+            }
+            
+            public void SetOZ_PodstNull() {
+                this[this.tableRobRCZA.OZ_PodstColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOZ_UbNull() {
+                return this.IsNull(this.tableRobRCZA.OZ_UbColumn);
+            }
+            
+            public void SetOZ_UbNull() {
+                this[this.tableRobRCZA.OZ_UbColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOZ_PlNull() {
+                return this.IsNull(this.tableRobRCZA.OZ_PlColumn);
+            }
+            
+            public void SetOZ_PlNull() {
+                this[this.tableRobRCZA.OZ_PlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOZ_BudzetNull() {
+                return this.IsNull(this.tableRobRCZA.OZ_BudzetColumn);
+            }
+            
+            public void SetOZ_BudzetNull() {
+                this[this.tableRobRCZA.OZ_BudzetColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOZ_PfronNull() {
+                return this.IsNull(this.tableRobRCZA.OZ_PfronColumn);
+            }
+            
+            public void SetOZ_PfronNull() {
+                this[this.tableRobRCZA.OZ_PfronColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO1_PodstNull() {
+                return this.IsNull(this.tableRobRCZA.O1_PodstColumn);
+            }
+            
+            public void SetO1_PodstNull() {
+                this[this.tableRobRCZA.O1_PodstColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO1_UbNull() {
+                return this.IsNull(this.tableRobRCZA.O1_UbColumn);
+            }
+            
+            public void SetO1_UbNull() {
+                this[this.tableRobRCZA.O1_UbColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO1_PlNull() {
+                return this.IsNull(this.tableRobRCZA.O1_PlColumn);
+            }
+            
+            public void SetO1_PlNull() {
+                this[this.tableRobRCZA.O1_PlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO1_BudzetNull() {
+                return this.IsNull(this.tableRobRCZA.O1_BudzetColumn);
+            }
+            
+            public void SetO1_BudzetNull() {
+                this[this.tableRobRCZA.O1_BudzetColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO1_PfronNull() {
+                return this.IsNull(this.tableRobRCZA.O1_PfronColumn);
+            }
+            
+            public void SetO1_PfronNull() {
+                this[this.tableRobRCZA.O1_PfronColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO2_PodstNull() {
+                return this.IsNull(this.tableRobRCZA.O2_PodstColumn);
+            }
+            
+            public void SetO2_PodstNull() {
+                this[this.tableRobRCZA.O2_PodstColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO2_UbNull() {
+                return this.IsNull(this.tableRobRCZA.O2_UbColumn);
+            }
+            
+            public void SetO2_UbNull() {
+                this[this.tableRobRCZA.O2_UbColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO2_PlNull() {
+                return this.IsNull(this.tableRobRCZA.O2_PlColumn);
+            }
+            
+            public void SetO2_PlNull() {
+                this[this.tableRobRCZA.O2_PlColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO2_BudzetNull() {
+                return this.IsNull(this.tableRobRCZA.O2_BudzetColumn);
+            }
+            
+            public void SetO2_BudzetNull() {
+                this[this.tableRobRCZA.O2_BudzetColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsO2_PfronNull() {
+                return this.IsNull(this.tableRobRCZA.O2_PfronColumn);
+            }
+            
+            public void SetO2_PfronNull() {
+                this[this.tableRobRCZA.O2_PfronColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWyplatyZUSNull() {
+                return this.IsNull(this.tableRobRCZA.WyplatyZUSColumn);
+            }
+            
+            public void SetWyplatyZUSNull() {
+                this[this.tableRobRCZA.WyplatyZUSColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWyplatyWypadkoweNull() {
+                return this.IsNull(this.tableRobRCZA.WyplatyWypadkoweColumn);
+            }
+            
+            public void SetWyplatyWypadkoweNull() {
+                this[this.tableRobRCZA.WyplatyWypadkoweColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsFEPNull() {
+                return this.IsNull(this.tableRobRCZA.FEPColumn);
+            }
+            
+            public void SetFEPNull() {
+                this[this.tableRobRCZA.FEPColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class RobRCZARowChangeEvent : System.EventArgs {
+            
+            private RobRCZARow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public RobRCZARowChangeEvent(RobRCZARow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public RobRCZARow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RetAbsencjeDataTable : System.Data.TypedTableBase<RetAbsencjeRow> {
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnKodUbZUS;
+            
+            private System.Data.DataColumn columnKodZusP;
+            
+            private System.Data.DataColumn columnDCiag;
+            
+            private System.Data.DataColumn columnNazwisko;
+            
+            private System.Data.DataColumn columnOdDnia;
+            
+            private System.Data.DataColumn columnDoDnia;
+            
+            private System.Data.DataColumn columnIleDni;
+            
+            private System.Data.DataColumn columnKodAbsencji;
+            
+            private System.Data.DataColumn columnKodZasilku;
+            
+            private System.Data.DataColumn columnKwota;
+            
+            private System.Data.DataColumn columnRejestrLP;
+            
+            private System.Data.DataColumn columnRokObrach;
+            
+            private System.Data.DataColumn columnMcObrach;
+            
+            private System.Data.DataColumn columnNrListy;
+            
+            private System.Data.DataColumn columnDataWyplaty;
+            
+            internal RetAbsencjeDataTable() {
+                this.TableName = "RetAbsencje";
+                this.InitClass();
+            }
+            
+            protected RetAbsencjeDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal RetAbsencjeDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn KodUbZUSColumn {
+                get {
+                    return this.columnKodUbZUS;
+                }
+            }
+            
+            public System.Data.DataColumn KodZusPColumn {
+                get {
+                    return this.columnKodZusP;
+                }
+            }
+            
+            public System.Data.DataColumn DCiagColumn {
+                get {
+                    return this.columnDCiag;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoColumn {
+                get {
+                    return this.columnNazwisko;
+                }
+            }
+            
+            public System.Data.DataColumn OdDniaColumn {
+                get {
+                    return this.columnOdDnia;
+                }
+            }
+            
+            public System.Data.DataColumn DoDniaColumn {
+                get {
+                    return this.columnDoDnia;
+                }
+            }
+            
+            public System.Data.DataColumn IleDniColumn {
+                get {
+                    return this.columnIleDni;
+                }
+            }
+            
+            public System.Data.DataColumn KodAbsencjiColumn {
+                get {
+                    return this.columnKodAbsencji;
+                }
+            }
+            
+            public System.Data.DataColumn KodZasilkuColumn {
+                get {
+                    return this.columnKodZasilku;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaColumn {
+                get {
+                    return this.columnKwota;
+                }
+            }
+            
+            public System.Data.DataColumn RejestrLPColumn {
+                get {
+                    return this.columnRejestrLP;
+                }
+            }
+            
+            public System.Data.DataColumn RokObrachColumn {
+                get {
+                    return this.columnRokObrach;
+                }
+            }
+            
+            public System.Data.DataColumn McObrachColumn {
+                get {
+                    return this.columnMcObrach;
+                }
+            }
+            
+            public System.Data.DataColumn NrListyColumn {
+                get {
+                    return this.columnNrListy;
+                }
+            }
+            
+            public System.Data.DataColumn DataWyplatyColumn {
+                get {
+                    return this.columnDataWyplaty;
+                }
+            }
+            
+            public RetAbsencjeRow this[int index] {
+                get {
+                    return ((RetAbsencjeRow)(this.Rows[index]));
+                }
+            }
+            
+            public event RetAbsencjeRowChangeEventHandler RetAbsencjeRowChanged;
+            
+            public event RetAbsencjeRowChangeEventHandler RetAbsencjeRowChanging;
+            
+            public event RetAbsencjeRowChangeEventHandler RetAbsencjeRowDeleted;
+            
+            public event RetAbsencjeRowChangeEventHandler RetAbsencjeRowDeleting;
+            
+            public void AddRetAbsencjeRow(RetAbsencjeRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public RetAbsencjeRow AddRetAbsencjeRow(
+                        int NrEwid, 
+                        string KodUbZUS, 
+                        string KodZusP, 
+                        System.DateTime DCiag, 
+                        string Nazwisko, 
+                        System.DateTime OdDnia, 
+                        System.DateTime DoDnia, 
+                        int IleDni, 
+                        string KodAbsencji, 
+                        string KodZasilku, 
+                        decimal Kwota, 
+                        string RejestrLP, 
+                        int RokObrach, 
+                        int McObrach, 
+                        int NrListy, 
+                        System.DateTime DataWyplaty) {
+                RetAbsencjeRow rowRetAbsencjeRow = ((RetAbsencjeRow)(this.NewRow()));
+                rowRetAbsencjeRow.ItemArray = new object[] {
+                        NrEwid,
+                        KodUbZUS,
+                        KodZusP,
+                        DCiag,
+                        Nazwisko,
+                        OdDnia,
+                        DoDnia,
+                        IleDni,
+                        KodAbsencji,
+                        KodZasilku,
+                        Kwota,
+                        RejestrLP,
+                        RokObrach,
+                        McObrach,
+                        NrListy,
+                        DataWyplaty};
+                this.Rows.Add(rowRetAbsencjeRow);
+                return rowRetAbsencjeRow;
+            }
+            
+            public RetAbsencjeRow FindByNrEwidKodUbZUSKodZusPDCiag(int NrEwid, string KodUbZUS, string KodZusP, System.DateTime DCiag) {
+                return ((RetAbsencjeRow)(this.Rows.Find(new object[] {
+                            NrEwid,
+                            KodUbZUS,
+                            KodZusP,
+                            DCiag})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                RetAbsencjeDataTable cln = ((RetAbsencjeDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new RetAbsencjeDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnKodUbZUS = this.Columns["KodUbZUS"];
+                this.columnKodZusP = this.Columns["KodZusP"];
+                this.columnDCiag = this.Columns["DCiag"];
+                this.columnNazwisko = this.Columns["Nazwisko"];
+                this.columnOdDnia = this.Columns["OdDnia"];
+                this.columnDoDnia = this.Columns["DoDnia"];
+                this.columnIleDni = this.Columns["IleDni"];
+                this.columnKodAbsencji = this.Columns["KodAbsencji"];
+                this.columnKodZasilku = this.Columns["KodZasilku"];
+                this.columnKwota = this.Columns["Kwota"];
+                this.columnRejestrLP = this.Columns["RejestrLP"];
+                this.columnRokObrach = this.Columns["RokObrach"];
+                this.columnMcObrach = this.Columns["McObrach"];
+                this.columnNrListy = this.Columns["NrListy"];
+                this.columnDataWyplaty = this.Columns["DataWyplaty"];
+            }
+            
+            private void InitClass() {
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnKodUbZUS = new System.Data.DataColumn("KodUbZUS", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodUbZUS);
+                this.columnKodZusP = new System.Data.DataColumn("KodZusP", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZusP);
+                this.columnDCiag = new System.Data.DataColumn("DCiag", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDCiag);
+                this.columnNazwisko = new System.Data.DataColumn("Nazwisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwisko);
+                this.columnOdDnia = new System.Data.DataColumn("OdDnia", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOdDnia);
+                this.columnDoDnia = new System.Data.DataColumn("DoDnia", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDoDnia);
+                this.columnIleDni = new System.Data.DataColumn("IleDni", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIleDni);
+                this.columnKodAbsencji = new System.Data.DataColumn("KodAbsencji", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodAbsencji);
+                this.columnKodZasilku = new System.Data.DataColumn("KodZasilku", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZasilku);
+                this.columnKwota = new System.Data.DataColumn("Kwota", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwota);
+                this.columnRejestrLP = new System.Data.DataColumn("RejestrLP", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRejestrLP);
+                this.columnRokObrach = new System.Data.DataColumn("RokObrach", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokObrach);
+                this.columnMcObrach = new System.Data.DataColumn("McObrach", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMcObrach);
+                this.columnNrListy = new System.Data.DataColumn("NrListy", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrListy);
+                this.columnDataWyplaty = new System.Data.DataColumn("DataWyplaty", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataWyplaty);
+                this.Constraints.Add(new System.Data.UniqueConstraint("RetAbsencjeKey1", new System.Data.DataColumn[] {
+                                this.columnNrEwid,
+                                this.columnKodUbZUS,
+                                this.columnKodZusP,
+                                this.columnDCiag}, true));
+                this.columnNrEwid.AllowDBNull = false;
+                this.columnKodUbZUS.AllowDBNull = false;
+                this.columnKodZusP.AllowDBNull = false;
+                this.columnDCiag.AllowDBNull = false;
+                this.columnKodZasilku.DefaultValue = "";
+                this.columnKwota.DefaultValue = 0m;
+            }
+            
+            public RetAbsencjeRow NewRetAbsencjeRow() {
+                return ((RetAbsencjeRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new RetAbsencjeRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(RetAbsencjeRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.RetAbsencjeRowChanged != null)) {
+                    this.RetAbsencjeRowChanged(this, new RetAbsencjeRowChangeEvent(((RetAbsencjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.RetAbsencjeRowChanging != null)) {
+                    this.RetAbsencjeRowChanging(this, new RetAbsencjeRowChangeEvent(((RetAbsencjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.RetAbsencjeRowDeleted != null)) {
+                    this.RetAbsencjeRowDeleted(this, new RetAbsencjeRowChangeEvent(((RetAbsencjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.RetAbsencjeRowDeleting != null)) {
+                    this.RetAbsencjeRowDeleting(this, new RetAbsencjeRowChangeEvent(((RetAbsencjeRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveRetAbsencjeRow(RetAbsencjeRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RetAbsencjeRow : System.Data.DataRow {
+            
+            private RetAbsencjeDataTable tableRetAbsencje;
+            
+            internal RetAbsencjeRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableRetAbsencje = ((RetAbsencjeDataTable)(this.Table));
+            }
+            
+            public int NrEwid {
+                get {
+                    return ((int)(this[this.tableRetAbsencje.NrEwidColumn]));
+                }
+                set {
+                    this[this.tableRetAbsencje.NrEwidColumn] = value;
+                }
+            }
+            
+            public string KodUbZUS {
+                get {
+                    return ((string)(this[this.tableRetAbsencje.KodUbZUSColumn]));
+                }
+                set {
+                    this[this.tableRetAbsencje.KodUbZUSColumn] = value;
+                }
+            }
+            
+            public string KodZusP {
+                get {
+                    return ((string)(this[this.tableRetAbsencje.KodZusPColumn]));
+                }
+                set {
+                    this[this.tableRetAbsencje.KodZusPColumn] = value;
+                }
+            }
+            
+            public System.DateTime DCiag {
+                get {
+                    return ((System.DateTime)(this[this.tableRetAbsencje.DCiagColumn]));
+                }
+                set {
+                    this[this.tableRetAbsencje.DCiagColumn] = value;
+                }
+            }
+            
+            public string Nazwisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetAbsencje.NazwiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.NazwiskoColumn] = value;
+                }
+            }
+            
+            public System.DateTime OdDnia {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetAbsencje.OdDniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.OdDniaColumn] = value;
+                }
+            }
+            
+            public System.DateTime DoDnia {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetAbsencje.DoDniaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.DoDniaColumn] = value;
+                }
+            }
+            
+            public int IleDni {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetAbsencje.IleDniColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.IleDniColumn] = value;
+                }
+            }
+            
+            public string KodAbsencji {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetAbsencje.KodAbsencjiColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.KodAbsencjiColumn] = value;
+                }
+            }
+            
+            public string KodZasilku {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetAbsencje.KodZasilkuColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.KodZasilkuColumn] = value;
+                }
+            }
+            
+            public decimal Kwota {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRetAbsencje.KwotaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.KwotaColumn] = value;
+                }
+            }
+            
+            public string RejestrLP {
+                get {
+                    try {
+                        return ((string)(this[this.tableRetAbsencje.RejestrLPColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.RejestrLPColumn] = value;
+                }
+            }
+            
+            public int RokObrach {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetAbsencje.RokObrachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.RokObrachColumn] = value;
+                }
+            }
+            
+            public int McObrach {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetAbsencje.McObrachColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.McObrachColumn] = value;
+                }
+            }
+            
+            public int NrListy {
+                get {
+                    try {
+                        return ((int)(this[this.tableRetAbsencje.NrListyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.NrListyColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataWyplaty {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableRetAbsencje.DataWyplatyColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRetAbsencje.DataWyplatyColumn] = value;
+                }
+            }
+            
+            public bool IsNazwiskoNull() {
+                return this.IsNull(this.tableRetAbsencje.NazwiskoColumn);
+            }
+            
+            public void SetNazwiskoNull() {
+                this[this.tableRetAbsencje.NazwiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOdDniaNull() {
+                return this.IsNull(this.tableRetAbsencje.OdDniaColumn);
+            }
+            
+            public void SetOdDniaNull() {
+                this[this.tableRetAbsencje.OdDniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDoDniaNull() {
+                return this.IsNull(this.tableRetAbsencje.DoDniaColumn);
+            }
+            
+            public void SetDoDniaNull() {
+                this[this.tableRetAbsencje.DoDniaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIleDniNull() {
+                return this.IsNull(this.tableRetAbsencje.IleDniColumn);
+            }
+            
+            public void SetIleDniNull() {
+                this[this.tableRetAbsencje.IleDniColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodAbsencjiNull() {
+                return this.IsNull(this.tableRetAbsencje.KodAbsencjiColumn);
+            }
+            
+            public void SetKodAbsencjiNull() {
+                this[this.tableRetAbsencje.KodAbsencjiColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKodZasilkuNull() {
+                return this.IsNull(this.tableRetAbsencje.KodZasilkuColumn);
+            }
+            
+            public void SetKodZasilkuNull() {
+                this[this.tableRetAbsencje.KodZasilkuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaNull() {
+                return this.IsNull(this.tableRetAbsencje.KwotaColumn);
+            }
+            
+            public void SetKwotaNull() {
+                this[this.tableRetAbsencje.KwotaColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRejestrLPNull() {
+                return this.IsNull(this.tableRetAbsencje.RejestrLPColumn);
+            }
+            
+            public void SetRejestrLPNull() {
+                this[this.tableRetAbsencje.RejestrLPColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsRokObrachNull() {
+                return this.IsNull(this.tableRetAbsencje.RokObrachColumn);
+            }
+            
+            public void SetRokObrachNull() {
+                this[this.tableRetAbsencje.RokObrachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsMcObrachNull() {
+                return this.IsNull(this.tableRetAbsencje.McObrachColumn);
+            }
+            
+            public void SetMcObrachNull() {
+                this[this.tableRetAbsencje.McObrachColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNrListyNull() {
+                return this.IsNull(this.tableRetAbsencje.NrListyColumn);
+            }
+            
+            public void SetNrListyNull() {
+                this[this.tableRetAbsencje.NrListyColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataWyplatyNull() {
+                return this.IsNull(this.tableRetAbsencje.DataWyplatyColumn);
+            }
+            
+            public void SetDataWyplatyNull() {
+                this[this.tableRetAbsencje.DataWyplatyColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class RetAbsencjeRowChangeEvent : System.EventArgs {
+            
+            private RetAbsencjeRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public RetAbsencjeRowChangeEvent(RetAbsencjeRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public RetAbsencjeRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RobRPADataTable : System.Data.TypedTableBase<RobRPARow> {
+            
+            private System.Data.DataColumn columnNrEwid;
+            
+            private System.Data.DataColumn columnNazwisko;
+            
+            private System.Data.DataColumn columnImie1;
+            
+            private System.Data.DataColumn columnKodUbZUS;
+            
+            private System.Data.DataColumn columnRokNalezny;
+            
+            private System.Data.DataColumn columnKwotaB;
+            
+            private System.Data.DataColumn columnKwotaC;
+            
+            private System.Data.DataColumn columnKwotaD;
+            
+            private System.Data.DataColumn columnKwotaE;
+            
+            internal RobRPADataTable() {
+                this.TableName = "RobRPA";
+                this.InitClass();
+            }
+            
+            protected RobRPADataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal RobRPADataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn NrEwidColumn {
+                get {
+                    return this.columnNrEwid;
+                }
+            }
+            
+            public System.Data.DataColumn NazwiskoColumn {
+                get {
+                    return this.columnNazwisko;
+                }
+            }
+            
+            public System.Data.DataColumn Imie1Column {
+                get {
+                    return this.columnImie1;
+                }
+            }
+            
+            public System.Data.DataColumn KodUbZUSColumn {
+                get {
+                    return this.columnKodUbZUS;
+                }
+            }
+            
+            public System.Data.DataColumn RokNaleznyColumn {
+                get {
+                    return this.columnRokNalezny;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaBColumn {
+                get {
+                    return this.columnKwotaB;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaCColumn {
+                get {
+                    return this.columnKwotaC;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaDColumn {
+                get {
+                    return this.columnKwotaD;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaEColumn {
+                get {
+                    return this.columnKwotaE;
+                }
+            }
+            
+            public RobRPARow this[int index] {
+                get {
+                    return ((RobRPARow)(this.Rows[index]));
+                }
+            }
+            
+            public event RobRPARowChangeEventHandler RobRPARowChanged;
+            
+            public event RobRPARowChangeEventHandler RobRPARowChanging;
+            
+            public event RobRPARowChangeEventHandler RobRPARowDeleted;
+            
+            public event RobRPARowChangeEventHandler RobRPARowDeleting;
+            
+            public void AddRobRPARow(RobRPARow row) {
+                this.Rows.Add(row);
+            }
+            
+            public RobRPARow AddRobRPARow(int NrEwid, string Nazwisko, string Imie1, string KodUbZUS, int RokNalezny, decimal KwotaB, decimal KwotaC, decimal KwotaD, decimal KwotaE) {
+                RobRPARow rowRobRPARow = ((RobRPARow)(this.NewRow()));
+                rowRobRPARow.ItemArray = new object[] {
+                        NrEwid,
+                        Nazwisko,
+                        Imie1,
+                        KodUbZUS,
+                        RokNalezny,
+                        KwotaB,
+                        KwotaC,
+                        KwotaD,
+                        KwotaE};
+                this.Rows.Add(rowRobRPARow);
+                return rowRobRPARow;
+            }
+            
+            public RobRPARow FindByRokNaleznyKodUbZUSNrEwid(int RokNalezny, string KodUbZUS, int NrEwid) {
+                return ((RobRPARow)(this.Rows.Find(new object[] {
+                            RokNalezny,
+                            KodUbZUS,
+                            NrEwid})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                RobRPADataTable cln = ((RobRPADataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new RobRPADataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnNrEwid = this.Columns["NrEwid"];
+                this.columnNazwisko = this.Columns["Nazwisko"];
+                this.columnImie1 = this.Columns["Imie1"];
+                this.columnKodUbZUS = this.Columns["KodUbZUS"];
+                this.columnRokNalezny = this.Columns["RokNalezny"];
+                this.columnKwotaB = this.Columns["KwotaB"];
+                this.columnKwotaC = this.Columns["KwotaC"];
+                this.columnKwotaD = this.Columns["KwotaD"];
+                this.columnKwotaE = this.Columns["KwotaE"];
+            }
+            
+            private void InitClass() {
+                this.columnNrEwid = new System.Data.DataColumn("NrEwid", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNrEwid);
+                this.columnNazwisko = new System.Data.DataColumn("Nazwisko", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwisko);
+                this.columnImie1 = new System.Data.DataColumn("Imie1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnImie1);
+                this.columnKodUbZUS = new System.Data.DataColumn("KodUbZUS", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodUbZUS);
+                this.columnRokNalezny = new System.Data.DataColumn("RokNalezny", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRokNalezny);
+                this.columnKwotaB = new System.Data.DataColumn("KwotaB", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaB);
+                this.columnKwotaC = new System.Data.DataColumn("KwotaC", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaC);
+                this.columnKwotaD = new System.Data.DataColumn("KwotaD", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaD);
+                this.columnKwotaE = new System.Data.DataColumn("KwotaE", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwotaE);
+                this.Constraints.Add(new System.Data.UniqueConstraint("RobRPAKey1", new System.Data.DataColumn[] {
+                                this.columnRokNalezny,
+                                this.columnKodUbZUS,
+                                this.columnNrEwid}, true));
+                this.columnNrEwid.AllowDBNull = false;
+                this.columnKodUbZUS.AllowDBNull = false;
+                this.columnRokNalezny.AllowDBNull = false;
+                this.columnKwotaB.DefaultValue = 0m;
+                this.columnKwotaC.DefaultValue = 0m;
+                this.columnKwotaD.DefaultValue = 0m;
+                this.columnKwotaE.DefaultValue = 0m;
+            }
+            
+            public RobRPARow NewRobRPARow() {
+                return ((RobRPARow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new RobRPARow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(RobRPARow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.RobRPARowChanged != null)) {
+                    this.RobRPARowChanged(this, new RobRPARowChangeEvent(((RobRPARow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.RobRPARowChanging != null)) {
+                    this.RobRPARowChanging(this, new RobRPARowChangeEvent(((RobRPARow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.RobRPARowDeleted != null)) {
+                    this.RobRPARowDeleted(this, new RobRPARowChangeEvent(((RobRPARow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.RobRPARowDeleting != null)) {
+                    this.RobRPARowDeleting(this, new RobRPARowChangeEvent(((RobRPARow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveRobRPARow(RobRPARow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RobRPARow : System.Data.DataRow {
+            
+            private RobRPADataTable tableRobRPA;
+            
+            internal RobRPARow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableRobRPA = ((RobRPADataTable)(this.Table));
+            }
+            
+            public int NrEwid {
+                get {
+                    return ((int)(this[this.tableRobRPA.NrEwidColumn]));
+                }
+                set {
+                    this[this.tableRobRPA.NrEwidColumn] = value;
+                }
+            }
+            
+            public string Nazwisko {
+                get {
+                    try {
+                        return ((string)(this[this.tableRobRPA.NazwiskoColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRPA.NazwiskoColumn] = value;
+                }
+            }
+            
+            public string Imie1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableRobRPA.Imie1Column]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRPA.Imie1Column] = value;
+                }
+            }
+            
+            public string KodUbZUS {
+                get {
+                    return ((string)(this[this.tableRobRPA.KodUbZUSColumn]));
+                }
+                set {
+                    this[this.tableRobRPA.KodUbZUSColumn] = value;
+                }
+            }
+            
+            public int RokNalezny {
+                get {
+                    return ((int)(this[this.tableRobRPA.RokNaleznyColumn]));
+                }
+                set {
+                    this[this.tableRobRPA.RokNaleznyColumn] = value;
+                }
+            }
+            
+            public decimal KwotaB {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRPA.KwotaBColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRPA.KwotaBColumn] = value;
+                }
+            }
+            
+            public decimal KwotaC {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRPA.KwotaCColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRPA.KwotaCColumn] = value;
+                }
+            }
+            
+            public decimal KwotaD {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRPA.KwotaDColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRPA.KwotaDColumn] = value;
+                }
+            }
+            
+            public decimal KwotaE {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobRPA.KwotaEColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobRPA.KwotaEColumn] = value;
+                }
+            }
+            
+            public bool IsNazwiskoNull() {
+                return this.IsNull(this.tableRobRPA.NazwiskoColumn);
+            }
+            
+            public void SetNazwiskoNull() {
+                this[this.tableRobRPA.NazwiskoColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsImie1Null() {
+                return this.IsNull(this.tableRobRPA.Imie1Column);
+            }
+            
+            public void SetImie1Null() {
+                this[this.tableRobRPA.Imie1Column] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaBNull() {
+                return this.IsNull(this.tableRobRPA.KwotaBColumn);
+            }
+            
+            public void SetKwotaBNull() {
+                this[this.tableRobRPA.KwotaBColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaCNull() {
+                return this.IsNull(this.tableRobRPA.KwotaCColumn);
+            }
+            
+            public void SetKwotaCNull() {
+                this[this.tableRobRPA.KwotaCColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaDNull() {
+                return this.IsNull(this.tableRobRPA.KwotaDColumn);
+            }
+            
+            public void SetKwotaDNull() {
+                this[this.tableRobRPA.KwotaDColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaENull() {
+                return this.IsNull(this.tableRobRPA.KwotaEColumn);
+            }
+            
+            public void SetKwotaENull() {
+                this[this.tableRobRPA.KwotaEColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class RobRPARowChangeEvent : System.EventArgs {
+            
+            private RobRPARow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public RobRPARowChangeEvent(RobRPARow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public RobRPARow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [System.Serializable()]
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RobSumySklDataTable : System.Data.TypedTableBase<RobSumySklRow> {
+            
+            private System.Data.DataColumn columnKodZasilku;
+            
+            private System.Data.DataColumn columnNazwaSkl;
+            
+            private System.Data.DataColumn columnKwota;
+            
+            internal RobSumySklDataTable() {
+                this.TableName = "RobSumySkl";
+                this.InitClass();
+            }
+            
+            protected RobSumySklDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                    base(info, context) {
+                this.InitVars();
+            }
+            
+            internal RobSumySklDataTable(System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+                this.DisplayExpression = table.DisplayExpression;
+            }
+            
+            [System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn KodZasilkuColumn {
+                get {
+                    return this.columnKodZasilku;
+                }
+            }
+            
+            public System.Data.DataColumn NazwaSklColumn {
+                get {
+                    return this.columnNazwaSkl;
+                }
+            }
+            
+            public System.Data.DataColumn KwotaColumn {
+                get {
+                    return this.columnKwota;
+                }
+            }
+            
+            public RobSumySklRow this[int index] {
+                get {
+                    return ((RobSumySklRow)(this.Rows[index]));
+                }
+            }
+            
+            public event RobSumySklRowChangeEventHandler RobSumySklRowChanged;
+            
+            public event RobSumySklRowChangeEventHandler RobSumySklRowChanging;
+            
+            public event RobSumySklRowChangeEventHandler RobSumySklRowDeleted;
+            
+            public event RobSumySklRowChangeEventHandler RobSumySklRowDeleting;
+            
+            public void AddRobSumySklRow(RobSumySklRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public RobSumySklRow AddRobSumySklRow(string KodZasilku, string NazwaSkl, decimal Kwota) {
+                RobSumySklRow rowRobSumySklRow = ((RobSumySklRow)(this.NewRow()));
+                rowRobSumySklRow.ItemArray = new object[] {
+                        KodZasilku,
+                        NazwaSkl,
+                        Kwota};
+                this.Rows.Add(rowRobSumySklRow);
+                return rowRobSumySklRow;
+            }
+            
+            public RobSumySklRow FindByKodZasilku(string KodZasilku) {
+                return ((RobSumySklRow)(this.Rows.Find(new object[] {
+                            KodZasilku})));
+            }
+            
+            public override System.Data.DataTable Clone() {
+                RobSumySklDataTable cln = ((RobSumySklDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override System.Data.DataTable CreateInstance() {
+                return new RobSumySklDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnKodZasilku = this.Columns["KodZasilku"];
+                this.columnNazwaSkl = this.Columns["NazwaSkl"];
+                this.columnKwota = this.Columns["Kwota"];
+            }
+            
+            private void InitClass() {
+                this.columnKodZasilku = new System.Data.DataColumn("KodZasilku", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKodZasilku);
+                this.columnNazwaSkl = new System.Data.DataColumn("NazwaSkl", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNazwaSkl);
+                this.columnKwota = new System.Data.DataColumn("Kwota", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnKwota);
+                this.Constraints.Add(new System.Data.UniqueConstraint("RobSumySklKey1", new System.Data.DataColumn[] {
+                                this.columnKodZasilku}, true));
+                this.columnKodZasilku.AllowDBNull = false;
+                this.columnKodZasilku.Unique = true;
+                this.columnKwota.DefaultValue = 0m;
+            }
+            
+            public RobSumySklRow NewRobSumySklRow() {
+                return ((RobSumySklRow)(this.NewRow()));
+            }
+            
+            protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
+                return new RobSumySklRow(builder);
+            }
+            
+            protected override System.Type GetRowType() {
+                return typeof(RobSumySklRow);
+            }
+            
+            protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.RobSumySklRowChanged != null)) {
+                    this.RobSumySklRowChanged(this, new RobSumySklRowChangeEvent(((RobSumySklRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.RobSumySklRowChanging != null)) {
+                    this.RobSumySklRowChanging(this, new RobSumySklRowChangeEvent(((RobSumySklRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.RobSumySklRowDeleted != null)) {
+                    this.RobSumySklRowDeleted(this, new RobSumySklRowChangeEvent(((RobSumySklRow)(e.Row)), e.Action));
+                }
+            }
+            
+            protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.RobSumySklRowDeleting != null)) {
+                    this.RobSumySklRowDeleting(this, new RobSumySklRowChangeEvent(((RobSumySklRow)(e.Row)), e.Action));
+                }
+            }
+            
+            public void RemoveRobSumySklRow(RobSumySklRow row) {
+                this.Rows.Remove(row);
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public partial class RobSumySklRow : System.Data.DataRow {
+            
+            private RobSumySklDataTable tableRobSumySkl;
+            
+            internal RobSumySklRow(System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableRobSumySkl = ((RobSumySklDataTable)(this.Table));
+            }
+            
+            public string KodZasilku {
+                get {
+                    return ((string)(this[this.tableRobSumySkl.KodZasilkuColumn]));
+                }
+                set {
+                    this[this.tableRobSumySkl.KodZasilkuColumn] = value;
+                }
+            }
+            
+            public string NazwaSkl {
+                get {
+                    try {
+                        return ((string)(this[this.tableRobSumySkl.NazwaSklColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobSumySkl.NazwaSklColumn] = value;
+                }
+            }
+            
+            public decimal Kwota {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRobSumySkl.KwotaColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableRobSumySkl.KwotaColumn] = value;
+                }
+            }
+            
+            public bool IsNazwaSklNull() {
+                return this.IsNull(this.tableRobSumySkl.NazwaSklColumn);
+            }
+            
+            public void SetNazwaSklNull() {
+                this[this.tableRobSumySkl.NazwaSklColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsKwotaNull() {
+                return this.IsNull(this.tableRobSumySkl.KwotaColumn);
+            }
+            
+            public void SetKwotaNull() {
+                this[this.tableRobSumySkl.KwotaColumn] = System.Convert.DBNull;
+            }
+        }
+        
+        [System.Diagnostics.DebuggerStepThrough()]
+        public class RobSumySklRowChangeEvent : System.EventArgs {
+            
+            private RobSumySklRow eventRow;
+            
+            private System.Data.DataRowAction eventAction;
+            
+            public RobSumySklRowChangeEvent(RobSumySklRow row, System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public RobSumySklRow Row {
                 get {
                     return this.eventRow;
                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
-using Infra.GarmeTor.XKP.Rejestr;
 using Infra.Formy;
 using Infra.GarmeTor.XKP.Dziedzinowa;
 using Infra.KP.Properties;

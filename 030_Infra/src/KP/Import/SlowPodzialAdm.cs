@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Infra.Formy;
 using Infra.KP.Import;
 using Infra.KP.Properties;
-using Infra.KP.Kadry.KPEWSP.Logika;
-using Infra.KP.Kadry.KPEWSP.Model;
 
 namespace Infra.KP.Import
 {
