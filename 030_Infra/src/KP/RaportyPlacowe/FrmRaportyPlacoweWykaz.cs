@@ -85,6 +85,19 @@ namespace Infra.KP.RaportyPlacowe
 
         public WarunkiWydruku WybraneWarunki { get; private set; }
 
+        //zaświadczenie (CntrlKPPLAWYPLATYDOK): raport pobierany z warunkami wydruku, jak PobierzTezWarunki
+        public bool Zaswiadczenie
+        {
+            get { return PobierzTezWarunki; }
+            set { PobierzTezWarunki = value; }
+        }
+
+        //warunki wczytane przy pobraniu raportu (WybraneWarunki)
+        public WarunkiWydruku WczytaneWarunki
+        {
+            get { return WybraneWarunki; }
+        }
+
         //raport wskazany przy otwarciu / pobrany przyciskiem Pobierz
         public KPRaportyTytuly WybranyObiekt { get; set; }
 

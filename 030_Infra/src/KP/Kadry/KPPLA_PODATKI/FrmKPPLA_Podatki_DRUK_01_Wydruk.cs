@@ -12,6 +12,7 @@ using Infra.KP.Dziedzinowa;
 using Infra.Biblioteki;
 using Narzedzia;
 using Infra.GarmeTor.XKP;
+using XKP = Infra.GarmeTor.XKP;
 
 namespace Infra.KP.Kadry.KPPLA_PODATKI
 {

@@ -14,6 +14,9 @@ using Infra.Narzedzia;
 
 namespace Infra.KP.Kadry.KPPLA_WYPLATY_DOK
 {
+    // Infra.Dokumenty and Infra.XOkresy (namespaces) hide SyvaTia's Dokumenty/Wzorce and GarmeTor's XOkresy.
+    using Dokumenty = SyvaTia.Dokumenty;
+    using XOkresy = Infra.GarmeTor.XOkresy;
     [InfraExecutable("Infra", "Wzorce dokumentów")]
 	public class CntrlKPPLAWYPLATYDOK
 	{

@@ -14,6 +14,9 @@ using SyvaTia;
 
 namespace Infra.KP.Kadry.KPPLA_WYPLATY_DOK
 {
+    // Infra.Dokumenty and Infra.XOkresy (namespaces) hide SyvaTia's Dokumenty/Wzorce and GarmeTor's XOkresy.
+    using Dokumenty = SyvaTia.Dokumenty;
+    using Wzorce = SyvaTia.Wzorce;
     public partial class FrmKPPlaWyplatyDokD : Form
     {
         Uprawnienia upr;
