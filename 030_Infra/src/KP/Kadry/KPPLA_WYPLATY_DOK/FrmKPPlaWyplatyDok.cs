@@ -11,7 +11,6 @@ using Infra.Text;
 using Infra.KP;
 using C1.Win.C1FlexGrid;
 using System.Data.SqlClient;
-using GarmeTor.KBD;
 
 
 namespace Infra.KP.Kadry.KPPLA_WYPLATY_DOK
