@@ -306,7 +306,7 @@ namespace Infra.GarmeTor {
                 this.Rows.Add(row);
             }
             
-            public XSOUserRow AddXSOUserRow(int OkresO, int NrDef, string TypModulUser, string SymbolModulu, string Oper, System.DateTime DataCzas, string SymbolModZal, string NzDefSO, string Status, string TypSlownie, string StatusSlownie) {
+            public XSOUserRow AddXSOUserRow(int OkresO, short NrDef, string TypModulUser, string SymbolModulu, string Oper, System.DateTime DataCzas, string SymbolModZal, string NzDefSO, string Status, string TypSlownie, string StatusSlownie) {
                 XSOUserRow rowXSOUserRow = ((XSOUserRow)(this.NewRow()));
                 rowXSOUserRow.ItemArray = new object[] {
                         OkresO,
@@ -324,7 +324,7 @@ namespace Infra.GarmeTor {
                 return rowXSOUserRow;
             }
             
-            public XSOUserRow FindByOkresONrDefSymbolModulu(int OkresO, int NrDef, string SymbolModulu) {
+            public XSOUserRow FindByOkresONrDefSymbolModulu(int OkresO, short NrDef, string SymbolModulu) {
                 return ((XSOUserRow)(this.Rows.Find(new object[] {
                             OkresO,
                             NrDef,
@@ -358,7 +358,7 @@ namespace Infra.GarmeTor {
             private void InitClass() {
                 this.columnOkresO = new System.Data.DataColumn("OkresO", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOkresO);
-                this.columnNrDef = new System.Data.DataColumn("NrDef", typeof(int), null, System.Data.MappingType.Element);
+                this.columnNrDef = new System.Data.DataColumn("NrDef", typeof(short), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrDef);
                 this.columnTypModulUser = new System.Data.DataColumn("TypModulUser", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTypModulUser);
@@ -451,9 +451,9 @@ namespace Infra.GarmeTor {
                 }
             }
             
-            public int NrDef {
+            public short NrDef {
                 get {
-                    return ((int)(this[this.tableXSOUser.NrDefColumn]));
+                    return ((short)(this[this.tableXSOUser.NrDefColumn]));
                 }
                 set {
                     this[this.tableXSOUser.NrDefColumn] = value;

@@ -68,15 +68,15 @@ namespace Infra.Tests.KP
         {
             string okno = OknoZMenu<FrmKPRaportMiesiecznyWarunki>(typeof(CntrlRaportyZatrudnienia), "PokazRuchZatrudnieniaWMiesiacu",
                 "ideMiesiacRok", "cmbRodzajZatrudnienia", "cmbStatusOsob");
-            // Poza okresem firmy (2024) raport proponuje jego pierwszy miesiąc; umowy o pracę z pięcioma stanami.
-            Assert.Matches(@"\|01/2024\|2:Umowy o pracę\|5:", okno);
+            // Poza okresem firmy (2024) raport proponuje jego pierwszy miesiąc; umowy o pracę z pięcioma grupami osób.
+            Assert.Matches(@"\|01/2024\|2:Umowy o pracę\|5:Wszyscy zatrudnieni$", okno);
         }
 
         [Fact]
         public void RaportPrzyjecIZwolnien_OknaZMenu()
         {
             Assert.Contains("przyjęcia", OknoZMenu<FrmKPPrzyjZwolRaportMiesiecznyWarunki>(typeof(CntrlRaportyZatrudnieniaPrzyjZwol), "PokazRuchZatrudnieniaPrzyjecia"));
-            Assert.Contains("zwolnienia", OknoZMenu<FrmKPPrzyjZwolRaportMiesiecznyWarunki>(typeof(CntrlRaportyZatrudnieniaPrzyjZwol), "PokazRuchZatrudnieniaZwolnienia"));
+            Assert.Matches("zwolnienia.*\\|5:Pracownicy$", OknoZMenu<FrmKPPrzyjZwolRaportMiesiecznyWarunki>(typeof(CntrlRaportyZatrudnieniaPrzyjZwol), "PokazRuchZatrudnieniaZwolnienia", "cmbStatusOsob"));
         }
 
         [Fact]

@@ -23,6 +23,12 @@ namespace Infra.Formy
         {
         }
 
+        /// <summary>Lista podanych elementów (np. stałe pozycje KodOpis listy wyboru).</summary>
+        public ObjectBindingList(params T[] elementy)
+            : this((IEnumerable<T>)elementy)
+        {
+        }
+
         protected override bool SupportsSortingCore
         {
             get { return true; }

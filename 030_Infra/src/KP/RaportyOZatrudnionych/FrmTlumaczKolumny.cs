@@ -20,9 +20,9 @@ namespace Infra.KP.RaportyOZatrudnionych
 	/// </summary>
 	public class FrmTlumaczKolumny : Form, IFormaTlumaczenia
 	{
-		private Bezpieczenstwo.Uprawnienia upr;
+		private Infra.Bezpieczenstwo.Uprawnienia upr;
 		private CntrlRaportyOZatrudnionych cntrl;
-		public FrmTlumaczKolumny(CntrlRaportyOZatrudnionych cntrl, Bezpieczenstwo.Uprawnienia upr)
+		public FrmTlumaczKolumny(CntrlRaportyOZatrudnionych cntrl, Infra.Bezpieczenstwo.Uprawnienia upr)
 		{
 			InitializeComponent();
 

@@ -20,10 +20,10 @@ namespace Infra.KP.RaportyOZatrudnionych
 		private string jezykPoczatkowy = string.Empty;
 		public event EventHandler ZmianaListyJezykow;
 		public event EventHandler ZmianaJezyka;
-		Bezpieczenstwo.Uprawnienia upr;
+		Infra.Bezpieczenstwo.Uprawnienia upr;
 		CntrlRaportyOZatrudnionych cntrl;
 
-		public FrmTlumaczTytuly(CntrlRaportyOZatrudnionych cntrl, Bezpieczenstwo.Uprawnienia upr)
+		public FrmTlumaczTytuly(CntrlRaportyOZatrudnionych cntrl, Infra.Bezpieczenstwo.Uprawnienia upr)
 		{
 			InitializeComponent();
 			Formy.Narzedzia.PoprawUlozenieToolStrip(toolStripContainer1.TopToolStripPanel);

@@ -14,6 +14,7 @@ using Infra.GarmeTor.XKPSlowniki;
 
 namespace Infra.KP.RaportyOZatrudnionych
 {
+	using Narzedzia = Infra.Formy.Narzedzia;
 	public class UCWarunkiGrupyR3 : UserControl
 	{
 		public UCWarunkiGrupyR3()

@@ -17,6 +17,8 @@ using C1.Win.C1Input;
 
 
 namespace Infra.KP.RaportyOZatrudnionych {
+	using Narzedzia = Infra.Formy.Narzedzia;
+	using XKP = Infra.GarmeTor.XKP;
 	public partial class UCWarunkiSelekcji : UserControl {
 		/// <summary>
 		/// Czy kontrolki z warunkami wydruku zostały załadowane.

@@ -20,6 +20,7 @@ using Model = Infra.KP.Wspolne.Model;
 
 namespace Infra.KP.RaportyOZatrudnionych
 {
+    using Model = Infra.KP.Wspolne.Model;
     class GrupaDanych
     {
         public int NrEwid { get; set; }

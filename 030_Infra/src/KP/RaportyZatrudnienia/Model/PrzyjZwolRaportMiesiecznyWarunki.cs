@@ -170,16 +170,21 @@ namespace Infra.KP.RaportyZatrudnienia.Model
             switch (statusUmowy)
             {
                 case StatusUmowyEnum.wszyscy:
+                case StatusUmowyEnum.Rozwiazane:
                     return "Wszyscy zatrudnieni";
                 case StatusUmowyEnum.pracownicy:
                     return "Pracownicy";
                 case StatusUmowyEnum.uczniowie:
+                case StatusUmowyEnum.Rozwiazanie:
                     return "Uczniowie";
                 case StatusUmowyEnum.tymczasowi:
+                case StatusUmowyEnum.Wakat:
                     return "Tymczasowi";
                 case StatusUmowyEnum.stazysci:
+                case StatusUmowyEnum.Zawieszone:
                     return "Stażyści";
                 case StatusUmowyEnum.obcy:
+                case StatusUmowyEnum.UmowaCywilnoprawna:
                     return "Obcy";
             }
 

@@ -137,21 +137,27 @@ namespace Infra.KP.RaportyZatrudnienia.Model
             {
 
                 case Struktury.StatusUmowyEnum.Wszyscy:
+                case Struktury.StatusUmowyEnum.Aktywny:
                     nazwa = "Wszyscy zatrudnieni";
                     break;
                 case Struktury.StatusUmowyEnum.SAreg:
+                case Struktury.StatusUmowyEnum.Obowiazuje:
                     nazwa = "Pracownicy";
                     break;
                 case Struktury.StatusUmowyEnum.Uczniowie:
+                case Struktury.StatusUmowyEnum.Zawieszona:
                     nazwa = "Uczniowie";
                     break;
                 case Struktury.StatusUmowyEnum.Tymcz:
+                case Struktury.StatusUmowyEnum.StanSpoczynku:
                     nazwa = "Tymczasowi";
                     break;
                 case Struktury.StatusUmowyEnum.Staz:
+                case Struktury.StatusUmowyEnum.NaDelegacji:
                     nazwa = "Stażyści";
                     break;
                 case Struktury.StatusUmowyEnum.Obcy:
+                case Struktury.StatusUmowyEnum.Cywilnoprawna:
                     nazwa = "Obcy";
                     break;
             }
