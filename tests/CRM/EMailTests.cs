@@ -81,23 +81,30 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
-        public void WysylkaEMail_ZMenu_KontrahentWybranyWOknieDocieraDoSerwera()
+        public void WysylkaEMail_ZMenu_KontrahentIWzorzecWybraneWOknieDocieraDoSerwera()
         {
+            string tresc = null;
+            Func<Exception> bladWzorca = null;
             Func<Exception> blad = GdyOkno("FrmEMail", f =>
             {
                 Pole<ComboBox>(f, "cbXNagObEw").SelectedValue = "KTH";
                 Pole<Infra.Formy.InfraC1Combo>(f, "cmbSyKth").SelectedIndex = 0;
                 Pole<Infra.Formy.InfraC1Combo>(f, "cmbKthMail").SelectedIndex = 0;
-                Pole<Control>(f, "txtTemat").Text = "Oferta";
+                // Temat i treść ze wzorca wybranego w oknie wzorców.
+                bladWzorca = GdyOkno("FrmCRMWzoryMaile", w => Wywolaj(w, "infraForm4Buttons_OkClick"));
+                Wywolaj(f, "btnWzorzec_Click");
+                tresc = Pole<Control>(f, "txtKomentarz").Text;
                 Wywolaj(f, "btnOk_Click");
                 if (f.Visible) f.Close();
             });
             Uruchom("CntrlEMail", "Pokaz");
 
             Assert.Null(blad());
+            Assert.Null(bladWzorca());
             Assert.Empty(komunikaty);
+            Assert.Equal("Zlecenie czeka na odbiór.", tresc);
             Assert.Equal(new[] { "biuro@okmet.example.com" }, serwer.Adresaci.ToArray());
-            Assert.Contains("Subject: Oferta", serwer.Dane);
+            Assert.Contains("Subject: Zlecenie gotowe", serwer.Dane);
         }
     }
 }

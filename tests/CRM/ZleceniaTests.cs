@@ -90,15 +90,24 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
-        public void ParametryProduktow_CenaWyliczana_ParametryCenyIWaluty()
+        public void ParametryProduktow_PokazSlownik_ParametryProduktuICenaWyliczana()
         {
             new CRMProdukty { kodGrupy = "OKNA", kodProduktu = "O-200", nazwa = "Okno stałe", jednMiary = "szt", okresOVat = 1, pozVat = "23", wyliczCene = true }.Dopisz();
             new CRMProduktyPar { kodGrupy = "OKNA", kodProduktu = "O-100", kod = "SZER", lpPrezentacji = 1, nazwa = "Szerokość", typ = 'W', typWartosci = 'N', precyzja = 0 }.Dopisz();
+            new CRMProduktyParJez { kodGrupy = "OKNA", kodProduktu = "O-100", kod = "SZER", jezyk = "EN", nazwa = "Width" }.Dopisz();
 
-            // Dane okna parametrów (jego kontroler): produkt z ceną wyliczaną dostaje parametry ceny i waluty.
-            DSCRMProduktyPar ds = new CntrlCRMProduktyPar(upr).GetData(new DSCRMProduktyPar());
-            Assert.Equal(new[] { "O-100|SZER|Wprowadzana|Numeryczna", "O-200|ZZZ_CENA|Obliczana|Numeryczna", "O-200|ZZZ_WALUTA|Wprowadzana|Alfabetyczna" },
-                ds.CRMProduktyPar.Select(p => p.KodProduktu + "|" + p.Kod + "|" + p.TypStr + "|" + p.TypWartosciStr).OrderBy(x => x).ToArray());
+            // Okno z menu: parametry pierwszego produktu grupy z ich nazwami w językach; produkt z ceną wyliczaną
+            // (wybrany w oknie) dostaje parametry ceny i waluty.
+            string[] jezyki = null, drugiProdukt = null;
+            takzeWOknie = f =>
+            {
+                jezyki = Pole<BindingSource>(f, "bdsJezyki").Cast<DataRowView>().Select(r => r["Jezyk"] + "|" + r["Nazwa"]).ToArray();
+                Pole<ComboBox>(f, "cbProdukty").SelectedValue = "O-200";
+                drugiProdukt = Pole<BindingSource>(f, "bds").Cast<DataRowView>().Select(r => r["Kod"] + "|" + r["TypStr"] + "|" + r["TypWartosciStr"]).ToArray();
+            };
+            Assert.Equal(new[] { "O-100|SZER|Wprowadzana|Numeryczna" }, WierszeOkna("CntrlCRMProduktyPar", "FrmCRMProduktyPar", "KodProduktu", "Kod", "TypStr", "TypWartosciStr"));
+            Assert.Equal(new[] { "EN|Width" }, jezyki);
+            Assert.Equal(new[] { "ZZZ_CENA|Obliczana|Numeryczna", "ZZZ_WALUTA|Wprowadzana|Alfabetyczna" }, drugiProdukt.OrderBy(x => x).ToArray());
         }
 
         [Fact]
