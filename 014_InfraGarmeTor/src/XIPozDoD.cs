@@ -462,8 +462,8 @@ namespace Infra.GarmeTor
         #region Usuwanie
 
             /// <summary>
-            /// Static overload, unlike the instance Usun. It works on table XIDokDoD, not XIPozDoD,
-            /// and removes every row with this document kind, system number and document number.
+            /// Static overload, unlike the instance Usun. It removes every line with this document
+            /// kind, system number and document number.
             /// Transaction ownership follows the same czyTran rule as the instance Usun.
             /// </summary>
             public static Boolean Usun(Char rodzajDokumentow, Int32 nrSystemu, string nrDokumentu)
@@ -475,7 +475,7 @@ namespace Infra.GarmeTor
                 {
                     // Stamps Oper and DataCzas on the matching rows before deleting them, inside
                     // the same transaction.
-                    baza.PolBezW("update XIDokDoD set Oper=@0, DataCzas=GetDate() where RodzajDokumentow=@1 and NrSystemu=@2 and NrDokumentu=@3",
+                    baza.PolBezW("update XIPozDoD set Oper=@0, DataCzas=GetDate() where RodzajDokumentow=@1 and NrSystemu=@2 and NrDokumentu=@3",
                         new object[] 
                         { 
                             upr.Login, System.Data.DbType.AnsiStringFixedLength, upr.Login.Length, 
@@ -488,7 +488,7 @@ namespace Infra.GarmeTor
 
                     // The parameter triples here are renumbered from @0, since Oper is not part of
                     // this statement.
-                    baza.PolBezW("delete from XIDokDoD where RodzajDokumentow=@0 and NrSystemu=@1 and NrDokumentu=@2 ", 
+                    baza.PolBezW("delete from XIPozDoD where RodzajDokumentow=@0 and NrSystemu=@1 and NrDokumentu=@2 ", 
                         new object[] 
                         { 
                             rodzajDokumentow.ToString() , System.Data.DbType.StringFixedLength, 1,

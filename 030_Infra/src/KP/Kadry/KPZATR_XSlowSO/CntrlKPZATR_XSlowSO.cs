@@ -6,7 +6,6 @@ using Infra.Bezpieczenstwo;
 using Infra.KP.Kadry.KPZATR_XSlowSO;
 using Infra.KP.Slowniki;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.Dziedzinowa.StrukturyBazDanych;
 using Infra.GarmeTor;
 using Infra.Formy;
 namespace Infra.KP.Kadry.KPZATR_XSlowSO

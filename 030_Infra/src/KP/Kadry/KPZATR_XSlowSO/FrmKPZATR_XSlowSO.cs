@@ -5,16 +5,13 @@ using Infra.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.OkresyObrachunkowe;
 using Infra.KP.OkresyObrachunkowe.Dziedzinowa;
-using Infra.KP.Prezentacja;
 using Infra.GarmeTor;
 using Infra.Formy;
 using Infra.Formy.SortZlozonyCtrl;
 using Asf = Infra.Standardy.AnalizaStatusuFormularza;
 using Str = Infra.Standardy.Wyliczenia;
 using Infra.Standardy;
-using Infra.KP.Kadry.KPZATR.XSlowSO;
 using Infra.Translator;
-using Infra.KP.Gotowe;
 using Infra.GarmeTor.XKP;
 
 namespace Infra.KP.Kadry.KPZATR_XSlowSO

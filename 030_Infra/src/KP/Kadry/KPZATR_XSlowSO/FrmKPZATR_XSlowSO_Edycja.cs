@@ -4,7 +4,6 @@ using Infra.Standardy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.Bezpieczenstwo;
-using Infra.Funkcje;
 using Infra.KP.Dziedzinowa;
 using Infra.Formy;
 
@@ -159,7 +158,7 @@ namespace Infra.KP.Kadry.KPZATR_XSlowSO
             {
                 upr.DajDostepBd().ZamknijTransakcje(false);
                 upr.DajDostepBd().ZamknijPolaczenie();
-                this.ModyfikacjaNiePowiodlaSie(ex);
+                OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
             }
         }
         private void btnAnuluj_Click(object sender, EventArgs e)

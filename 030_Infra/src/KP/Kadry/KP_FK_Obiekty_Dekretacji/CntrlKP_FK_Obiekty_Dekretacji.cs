@@ -6,8 +6,6 @@ using Infra.GarmeTor;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Dziedzinowa;
 using Infra.GarmeTor.XKPSlowniki;
-using Infra.GarmeTor.XKPSlowniki.Dziedzinowa;
-using Infra.GarmeTor.XSlowniki;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -28,7 +26,6 @@ using Infra.NFK;
 
 using System.Linq;
 
-using Infra.GarmeTor.Slowniki.Dziedzinowa;
 using Infra.NFK.SchematyDekretacji;
 using Infra.KP.Eksport.SAP.Logika;
 using Infra.KP.Eksport.Navision.Logika;

@@ -530,7 +530,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             }
         }
         //------------------------------------
-        private void dgGrupy_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)
+        private void dgGrupy_OwnerDrawCell(object sender, C1.Win.C1FlexGrid.OwnerDrawCellEventArgs e)
         {
             // Fixed header rows (two in this grid) are drawn unchanged.
             if (e.Row < dgGrupy.Rows.Fixed)

@@ -10,7 +10,6 @@ using Infra.GarmeTor.XKPSlowniki;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.GarmeTor.XKP.Dziedzinowa;
 using Infra.NFK;
-using Infra.NFK.Rejestry.slowniki;
 using Infra.GarmeTor.XKPSlowniki;
 using Infra.NFK.Rejestry;
 using Infra.GarmeTor.XKP.Dziedzinowa;
@@ -18,12 +17,8 @@ using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.Dziedzinowa;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.Dziedzinowa;
-using Infra.GarmeTor.KPSlowniki;
 using Infra.GarmeTor.XKP.Dziedzinowa;
-using Infra.GarmeTor.BinidingSchematUkladu;
-using Infra.GarmeTor.XTPK;
 using Infra.KP.Properties;
-using Infra.GarmeTor.XKPPlacowkaParametr;
 
 namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 {

@@ -8,35 +8,20 @@ using Infra.Bezpieczenstwo;
 using Infra.Baza;
 using Infra.Baza.Logika;
 using Infra.Data;
-using Infra.Formularz;
-using Infra.Formularz.Logika;
 using Infra.Standardy;
 using Infra.Utils;
 
 using Infra.Bezpieczenstwo.Logika;
 using Infra.KP.Eksport.Navision.Model;
-using Infra.KP.Eksport.Navision.Formy;
-using Infra.KP.Aplikacja.Logika;
-using Infra.KP.Cntrl.Raport;
 using Infra.KP.Dziedzinowa;
-using Infra.KP.Dziedzinowa.Formy;
-using Infra.KP.Logika;
-using Infra.KP.Parametry.Dialogi;
 using Infra.KP.Utils;
 using Infra.Slowniki.Dialogi;
 using Infra.Slowniki.Logika;
 using Infra.Utils.Jezyki;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.Dziedzinowa;
-using Infra.KP.Eksport.Zus.Logika;
-using Infra.Wydruki.Parametry;
-using Infra.KP.Wydruki.Parametry;
-using Infra.KP.Wydruki.Logika.Excel.XKP.Dziedzinowa;
 using Infra.Zest.Logika;
-using NFK.PRAC.EoZUS.DefsV1.DefinicjeV1;
 using System.Globalization;
-using Infra.KP.Eksport.ZpWUS.Logika;
-using Infra.NFK.PRAC.EoWUS.DefsV3.DefinicjeV3;
 
 namespace Infra.KP.Eksport.Navision.Logika
 {

@@ -16,13 +16,13 @@ using Infra.Narzedzia.Logika;
 using Infra.Narzedzia;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKP.Dziedzinowa;
+using Infra.FrameworkExtensions.StringExtensions;
 
 namespace Infra.KP.Eksport.SAP.Logika
 {
     using Infra.KP.Dziedzinowa;
     using Infra.KP.Eksport.SAP.Model;
     using Infra.GarmeTor.XKP;
-    using Infra.KP.Dziedzinowa.Raporty.WydrukkaLP;
 
     /// <summary>
     /// Exports one payroll list's cost distribution for the external accounting system: version 0

@@ -14,13 +14,13 @@ namespace Infra.GarmeTor
     /// set once through SetBaza and SetUprawnienia.
     /// </summary>
     [InitDb, InitUpr]
-    public class CostAllocation : IKlasaDziedzinowa 
+    public class XKPRozdKo : IKlasaDziedzinowa 
     {
         public Int32? okresO;
         public char? rejestrLP;
         public string nrDokumentu;
-        public string CostType;
-        public Int32? Year;
+        public string rodzajKosztow;
+        public Int32? rok;
         public Int32? miesiac;
         public Int32? listaPlac;
         public Int32? nrEwid;
@@ -61,7 +61,7 @@ namespace Infra.GarmeTor
         //Uprawnienia
         private static Uprawnienia upr;
         /// <summary>
-        /// Must be set before Dopisz, Update, Usun or UsunDlaListy, which all write upr.Login into
+        /// Must be set before Dopisz, Modyfikuj, Usun or UsunDlaListy, which all write upr.Login into
         /// Oper.
         /// </summary>
         public static void SetUprawnienia(Uprawnienia upr1)
@@ -70,13 +70,13 @@ namespace Infra.GarmeTor
         }
         
         //Konstruktor
-        public CostAllocation(Int32? okresO, char? rejestrLP, string nrDokumentu, string rodzajKosztow, Int32? rok, Int32? miesiac, Int32? listaPlac, Int32? nrEwid, string nrUmowy, string kontoKosztow, string grupaZdarz, string symbolZdarz, char? rodzajDokumentow, char? nrSystemu, decimal? wartoscLPPodst, decimal? wartoscLPWylac, decimal? wartoscDoPodzialu, decimal? wspolczPodzialu, decimal? procentOdpisu, decimal? wartoscKosztu, string kluczInfo, string info2, string info3, string info4, string info5, string oper, DateTime? dataCzas)
+        public XKPRozdKo(Int32? okresO, char? rejestrLP, string nrDokumentu, string rodzajKosztow, Int32? rok, Int32? miesiac, Int32? listaPlac, Int32? nrEwid, string nrUmowy, string kontoKosztow, string grupaZdarz, string symbolZdarz, char? rodzajDokumentow, char? nrSystemu, decimal? wartoscLPPodst, decimal? wartoscLPWylac, decimal? wartoscDoPodzialu, decimal? wspolczPodzialu, decimal? procentOdpisu, decimal? wartoscKosztu, string kluczInfo, string info2, string info3, string info4, string info5, string oper, DateTime? dataCzas)
         {   
             this.okresO = okresO;
             this.rejestrLP = rejestrLP;
             this.nrDokumentu = nrDokumentu;
-            this.CostType = rodzajKosztow;
-            this.Year = rok;
+            this.rodzajKosztow = rodzajKosztow;
+            this.rok = rok;
             this.miesiac = miesiac;
             this.listaPlac = listaPlac;
             this.nrEwid = nrEwid;
@@ -101,18 +101,18 @@ namespace Infra.GarmeTor
             this.dataCzas = dataCzas;
         }  
       
-        public CostAllocation() 
+        public XKPRozdKo() 
         {   
         
         }  
         
         
         //Pobiera całą tabele do DataSetu
-        public static DataSet GetAll(DataSet ds)
+        public static DataSet DajWszystko(DataSet ds)
         {
             baza.PolDajDS_DA("select okresO, rejestrLP, nrDokumentu, rodzajKosztow, rok, miesiac, listaPlac, nrEwid, nrUmowy, kontoKosztow, grupaZdarz, symbolZdarz, rodzajDokumentow, nrSystemu, wartoscLPPodst, wartoscLPWylac, wartoscDoPodzialu, wspolczPodzialu, procentOdpisu, wartoscKosztu, kluczInfo, info2, info3, info4, info5, oper, dataCzas from XKPRozdKo", "XKPRozdKo", ds);
 
-            // The twelve key columns match the where clause of GetObject. Setting the key fails if
+            // The twelve key columns match the where clause of DajObiekt. Setting the key fails if
             // the loaded rows hold duplicate key values, or null in any key column.
             ds.Tables["XKPRozdKo"].PrimaryKey = new DataColumn[] { ds.Tables["XKPRozdKo"].Columns["OkresO"], ds.Tables["XKPRozdKo"].Columns["RejestrLP"], ds.Tables["XKPRozdKo"].Columns["NrDokumentu"], ds.Tables["XKPRozdKo"].Columns["RodzajKosztow"], ds.Tables["XKPRozdKo"].Columns["Rok"], ds.Tables["XKPRozdKo"].Columns["Miesiac"], ds.Tables["XKPRozdKo"].Columns["ListaPlac"], ds.Tables["XKPRozdKo"].Columns["NrEwid"], ds.Tables["XKPRozdKo"].Columns["NrUmowy"], ds.Tables["XKPRozdKo"].Columns["KontoKosztow"], ds.Tables["XKPRozdKo"].Columns["GrupaZdarz"], ds.Tables["XKPRozdKo"].Columns["SymbolZdarz"] };
 
@@ -120,13 +120,13 @@ namespace Infra.GarmeTor
         }
         
         //Pobiera  obiekt z bazy
-        public static CostAllocation GetObject(Int32? okresO, char? rejestrLP, string nrDokumentu, string rodzajKosztow, Int32? rok, Int32? miesiac, Int32? listaPlac, Int32? nrEwid, string nrUmowy, string kontoKosztow, string grupaZdarz, string symbolZdarz)
+        public static XKPRozdKo DajObiekt(Int32? okresO, char? rejestrLP, string nrDokumentu, string rodzajKosztow, Int32? rok, Int32? miesiac, Int32? listaPlac, Int32? nrEwid, string nrUmowy, string kontoKosztow, string grupaZdarz, string symbolZdarz)
         {
             // Every key column is compared with "=", so a null key part is sent as DBNull and
             // never matches, and the method then returns null. The same holds for CzyIstnieje,
-            // Update and the delete in Usun.
+            // Modyfikuj and the delete in Usun.
             DataTable dT = baza.PolDajDT_DA("select okresO, rejestrLP, nrDokumentu, rodzajKosztow, rok, miesiac, listaPlac, nrEwid, nrUmowy, kontoKosztow, grupaZdarz, symbolZdarz, rodzajDokumentow, nrSystemu, wartoscLPPodst, wartoscLPWylac, wartoscDoPodzialu, wspolczPodzialu, procentOdpisu, wartoscKosztu, kluczInfo, info2, info3, info4, info5, oper, dataCzas from XKPRozdKo where OkresO=@0 AND RejestrLP=@1 AND NrDokumentu=@2 AND RodzajKosztow=@3 AND Rok=@4 AND Miesiac=@5 AND ListaPlac=@6 AND NrEwid=@7 AND NrUmowy=@8 AND KontoKosztow=@9 AND GrupaZdarz=@10 AND SymbolZdarz=@11", okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, (object)nrDokumentu ?? DBNull.Value, DbType.AnsiString, nrDokumentu == null ? 1 : nrDokumentu.Length, (object)rodzajKosztow ?? DBNull.Value, DbType.AnsiString, rodzajKosztow == null ? 1 : rodzajKosztow.Length, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, nrEwid.HasValue ? (object)nrEwid : DBNull.Value, DbType.Int32, nrEwid.HasValue ? 4 : 1, (object)nrUmowy ?? DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, (object)kontoKosztow ?? DBNull.Value, DbType.AnsiString, kontoKosztow == null ? 1 : kontoKosztow.Length, (object)grupaZdarz ?? DBNull.Value, DbType.AnsiString, grupaZdarz == null ? 1 : grupaZdarz.Length, (object)symbolZdarz ?? DBNull.Value, DbType.AnsiString, symbolZdarz == null ? 1 : symbolZdarz.Length);
-            CostAllocation obiekt = null;
+            XKPRozdKo obiekt = null;
             if (dT.Rows.Count > 0)
                 obiekt = DataRow2XKPRozdKo(dT.Rows[0]);            
             return obiekt;
@@ -145,18 +145,18 @@ namespace Infra.GarmeTor
             // login, whatever the object holds. Decimal values are sent with fixed precision and
             // scale, for example (16, 2) for amounts and (15, 10) for the split factor. A value
             // with more decimal places than that scale may be rounded or rejected by the database.
-            baza.PolBezW("insert into XKPRozdKo(OkresO, RejestrLP, NrDokumentu, RodzajKosztow, Rok, Miesiac, ListaPlac, NrEwid, NrUmowy, KontoKosztow, GrupaZdarz, SymbolZdarz, RodzajDokumentow, NrSystemu, WartoscLPPodst, WartoscLPWylac, WartoscDoPodzialu, WspolczPodzialu, ProcentOdpisu, WartoscKosztu, KluczInfo, Info2, Info3, Info4, Info5, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, @16, @17, @18, @19, @20, @21, @22, @23, @24, @25, GetDate())", okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, (object)nrDokumentu ?? DBNull.Value, DbType.AnsiString, nrDokumentu == null ? 1 : nrDokumentu.Length, (object)CostType ?? DBNull.Value, DbType.AnsiString, CostType == null ? 1 : CostType.Length, Year.HasValue ? (object)Year : DBNull.Value, DbType.Int16, Year.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, nrEwid.HasValue ? (object)nrEwid : DBNull.Value, DbType.Int32, nrEwid.HasValue ? 4 : 1, (object)nrUmowy ?? DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, (object)kontoKosztow ?? DBNull.Value, DbType.AnsiString, kontoKosztow == null ? 1 : kontoKosztow.Length, (object)grupaZdarz ?? DBNull.Value, DbType.AnsiString, grupaZdarz == null ? 1 : grupaZdarz.Length, (object)symbolZdarz ?? DBNull.Value, DbType.AnsiString, symbolZdarz == null ? 1 : symbolZdarz.Length, rodzajDokumentow.HasValue ? (object)rodzajDokumentow : DBNull.Value, DbType.StringFixedLength, rodzajDokumentow.HasValue ? 1 : 1, nrSystemu.HasValue ? (object)nrSystemu : DBNull.Value, DbType.StringFixedLength, nrSystemu.HasValue ? 1 : 1, new DbParameterPacket(wartoscLPPodst.HasValue ? (object)wartoscLPPodst : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wartoscLPWylac.HasValue ? (object)wartoscLPWylac : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wartoscDoPodzialu.HasValue ? (object)wartoscDoPodzialu : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wspolczPodzialu.HasValue ? (object)wspolczPodzialu : DBNull.Value, 15, 10), DbType.Decimal, 5, new DbParameterPacket(procentOdpisu.HasValue ? (object)procentOdpisu : DBNull.Value, 13, 3), DbType.Decimal, 5, new DbParameterPacket(wartoscKosztu.HasValue ? (object)wartoscKosztu : DBNull.Value, 16, 2), DbType.Decimal, 5, (object)kluczInfo ?? DBNull.Value, DbType.AnsiString, kluczInfo == null ? 1 : kluczInfo.Length, (object)info2 ?? DBNull.Value, DbType.AnsiString, info2 == null ? 1 : info2.Length, (object)info3 ?? DBNull.Value, DbType.AnsiString, info3 == null ? 1 : info3.Length, (object)info4 ?? DBNull.Value, DbType.AnsiString, info4 == null ? 1 : info4.Length, (object)info5 ?? DBNull.Value, DbType.AnsiString, info5 == null ? 1 : info5.Length, upr.Login, DbType.AnsiString, upr.Login.Length); 
+            baza.PolBezW("insert into XKPRozdKo(OkresO, RejestrLP, NrDokumentu, RodzajKosztow, Rok, Miesiac, ListaPlac, NrEwid, NrUmowy, KontoKosztow, GrupaZdarz, SymbolZdarz, RodzajDokumentow, NrSystemu, WartoscLPPodst, WartoscLPWylac, WartoscDoPodzialu, WspolczPodzialu, ProcentOdpisu, WartoscKosztu, KluczInfo, Info2, Info3, Info4, Info5, Oper, DataCzas) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, @16, @17, @18, @19, @20, @21, @22, @23, @24, @25, GetDate())", okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, (object)nrDokumentu ?? DBNull.Value, DbType.AnsiString, nrDokumentu == null ? 1 : nrDokumentu.Length, (object)rodzajKosztow ?? DBNull.Value, DbType.AnsiString, rodzajKosztow == null ? 1 : rodzajKosztow.Length, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, nrEwid.HasValue ? (object)nrEwid : DBNull.Value, DbType.Int32, nrEwid.HasValue ? 4 : 1, (object)nrUmowy ?? DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, (object)kontoKosztow ?? DBNull.Value, DbType.AnsiString, kontoKosztow == null ? 1 : kontoKosztow.Length, (object)grupaZdarz ?? DBNull.Value, DbType.AnsiString, grupaZdarz == null ? 1 : grupaZdarz.Length, (object)symbolZdarz ?? DBNull.Value, DbType.AnsiString, symbolZdarz == null ? 1 : symbolZdarz.Length, rodzajDokumentow.HasValue ? (object)rodzajDokumentow : DBNull.Value, DbType.StringFixedLength, rodzajDokumentow.HasValue ? 1 : 1, nrSystemu.HasValue ? (object)nrSystemu : DBNull.Value, DbType.StringFixedLength, nrSystemu.HasValue ? 1 : 1, new DbParameterPacket(wartoscLPPodst.HasValue ? (object)wartoscLPPodst : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wartoscLPWylac.HasValue ? (object)wartoscLPWylac : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wartoscDoPodzialu.HasValue ? (object)wartoscDoPodzialu : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wspolczPodzialu.HasValue ? (object)wspolczPodzialu : DBNull.Value, 15, 10), DbType.Decimal, 5, new DbParameterPacket(procentOdpisu.HasValue ? (object)procentOdpisu : DBNull.Value, 13, 3), DbType.Decimal, 5, new DbParameterPacket(wartoscKosztu.HasValue ? (object)wartoscKosztu : DBNull.Value, 16, 2), DbType.Decimal, 5, (object)kluczInfo ?? DBNull.Value, DbType.AnsiString, kluczInfo == null ? 1 : kluczInfo.Length, (object)info2 ?? DBNull.Value, DbType.AnsiString, info2 == null ? 1 : info2.Length, (object)info3 ?? DBNull.Value, DbType.AnsiString, info3 == null ? 1 : info3.Length, (object)info4 ?? DBNull.Value, DbType.AnsiString, info4 == null ? 1 : info4.Length, (object)info5 ?? DBNull.Value, DbType.AnsiString, info5 == null ? 1 : info5.Length, upr.Login, DbType.AnsiString, upr.Login.Length); 
             return true;
 
         }
         
         //Modyfikuje dany obiekt w bazie
-        public bool Update()
+        public bool Modyfikuj()
         {
             // Parameters @0 to @25 carry the new values and @26 to @37 the key. Both are taken
-            // from the same fields, so changing a key field and calling Update looks for the row
+            // from the same fields, so changing a key field and calling Modyfikuj looks for the row
             // under the new key, not the old one. DataCzas always comes from the database clock.
-            baza.PolBezW("update XKPRozdKo set OkresO=@0, RejestrLP=@1, NrDokumentu=@2, RodzajKosztow=@3, Rok=@4, Miesiac=@5, ListaPlac=@6, NrEwid=@7, NrUmowy=@8, KontoKosztow=@9, GrupaZdarz=@10, SymbolZdarz=@11, RodzajDokumentow=@12, NrSystemu=@13, WartoscLPPodst=@14, WartoscLPWylac=@15, WartoscDoPodzialu=@16, WspolczPodzialu=@17, ProcentOdpisu=@18, WartoscKosztu=@19, KluczInfo=@20, Info2=@21, Info3=@22, Info4=@23, Info5=@24, Oper=@25, DataCzas=GetDate() where OkresO=@26 and RejestrLP=@27 and NrDokumentu=@28 and RodzajKosztow=@29 and Rok=@30 and Miesiac=@31 and ListaPlac=@32 and NrEwid=@33 and NrUmowy=@34 and KontoKosztow=@35 and GrupaZdarz=@36 and SymbolZdarz=@37", okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, (object)nrDokumentu ?? DBNull.Value, DbType.AnsiString, nrDokumentu == null ? 1 : nrDokumentu.Length, (object)CostType ?? DBNull.Value, DbType.AnsiString, CostType == null ? 1 : CostType.Length, Year.HasValue ? (object)Year : DBNull.Value, DbType.Int16, Year.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, nrEwid.HasValue ? (object)nrEwid : DBNull.Value, DbType.Int32, nrEwid.HasValue ? 4 : 1, (object)nrUmowy ?? DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, (object)kontoKosztow ?? DBNull.Value, DbType.AnsiString, kontoKosztow == null ? 1 : kontoKosztow.Length, (object)grupaZdarz ?? DBNull.Value, DbType.AnsiString, grupaZdarz == null ? 1 : grupaZdarz.Length, (object)symbolZdarz ?? DBNull.Value, DbType.AnsiString, symbolZdarz == null ? 1 : symbolZdarz.Length, rodzajDokumentow.HasValue ? (object)rodzajDokumentow : DBNull.Value, DbType.StringFixedLength, rodzajDokumentow.HasValue ? 1 : 1, nrSystemu.HasValue ? (object)nrSystemu : DBNull.Value, DbType.StringFixedLength, nrSystemu.HasValue ? 1 : 1, new DbParameterPacket(wartoscLPPodst.HasValue ? (object)wartoscLPPodst : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wartoscLPWylac.HasValue ? (object)wartoscLPWylac : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wartoscDoPodzialu.HasValue ? (object)wartoscDoPodzialu : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wspolczPodzialu.HasValue ? (object)wspolczPodzialu : DBNull.Value, 15, 10), DbType.Decimal, 5, new DbParameterPacket(procentOdpisu.HasValue ? (object)procentOdpisu : DBNull.Value, 13, 3), DbType.Decimal, 5, new DbParameterPacket(wartoscKosztu.HasValue ? (object)wartoscKosztu : DBNull.Value, 16, 2), DbType.Decimal, 5, (object)kluczInfo ?? DBNull.Value, DbType.AnsiString, kluczInfo == null ? 1 : kluczInfo.Length, (object)info2 ?? DBNull.Value, DbType.AnsiString, info2 == null ? 1 : info2.Length, (object)info3 ?? DBNull.Value, DbType.AnsiString, info3 == null ? 1 : info3.Length, (object)info4 ?? DBNull.Value, DbType.AnsiString, info4 == null ? 1 : info4.Length, (object)info5 ?? DBNull.Value, DbType.AnsiString, info5 == null ? 1 : info5.Length, upr.Login, DbType.AnsiString, upr.Login.Length, okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, (object)nrDokumentu ?? DBNull.Value, DbType.AnsiString, nrDokumentu == null ? 1 : nrDokumentu.Length, (object)CostType ?? DBNull.Value, DbType.AnsiString, CostType == null ? 1 : CostType.Length, Year.HasValue ? (object)Year : DBNull.Value, DbType.Int16, Year.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, nrEwid.HasValue ? (object)nrEwid : DBNull.Value, DbType.Int32, nrEwid.HasValue ? 4 : 1, (object)nrUmowy ?? DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, (object)kontoKosztow ?? DBNull.Value, DbType.AnsiString, kontoKosztow == null ? 1 : kontoKosztow.Length, (object)grupaZdarz ?? DBNull.Value, DbType.AnsiString, grupaZdarz == null ? 1 : grupaZdarz.Length, (object)symbolZdarz ?? DBNull.Value, DbType.AnsiString, symbolZdarz == null ? 1 : symbolZdarz.Length);
+            baza.PolBezW("update XKPRozdKo set OkresO=@0, RejestrLP=@1, NrDokumentu=@2, RodzajKosztow=@3, Rok=@4, Miesiac=@5, ListaPlac=@6, NrEwid=@7, NrUmowy=@8, KontoKosztow=@9, GrupaZdarz=@10, SymbolZdarz=@11, RodzajDokumentow=@12, NrSystemu=@13, WartoscLPPodst=@14, WartoscLPWylac=@15, WartoscDoPodzialu=@16, WspolczPodzialu=@17, ProcentOdpisu=@18, WartoscKosztu=@19, KluczInfo=@20, Info2=@21, Info3=@22, Info4=@23, Info5=@24, Oper=@25, DataCzas=GetDate() where OkresO=@26 and RejestrLP=@27 and NrDokumentu=@28 and RodzajKosztow=@29 and Rok=@30 and Miesiac=@31 and ListaPlac=@32 and NrEwid=@33 and NrUmowy=@34 and KontoKosztow=@35 and GrupaZdarz=@36 and SymbolZdarz=@37", okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, (object)nrDokumentu ?? DBNull.Value, DbType.AnsiString, nrDokumentu == null ? 1 : nrDokumentu.Length, (object)rodzajKosztow ?? DBNull.Value, DbType.AnsiString, rodzajKosztow == null ? 1 : rodzajKosztow.Length, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, nrEwid.HasValue ? (object)nrEwid : DBNull.Value, DbType.Int32, nrEwid.HasValue ? 4 : 1, (object)nrUmowy ?? DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, (object)kontoKosztow ?? DBNull.Value, DbType.AnsiString, kontoKosztow == null ? 1 : kontoKosztow.Length, (object)grupaZdarz ?? DBNull.Value, DbType.AnsiString, grupaZdarz == null ? 1 : grupaZdarz.Length, (object)symbolZdarz ?? DBNull.Value, DbType.AnsiString, symbolZdarz == null ? 1 : symbolZdarz.Length, rodzajDokumentow.HasValue ? (object)rodzajDokumentow : DBNull.Value, DbType.StringFixedLength, rodzajDokumentow.HasValue ? 1 : 1, nrSystemu.HasValue ? (object)nrSystemu : DBNull.Value, DbType.StringFixedLength, nrSystemu.HasValue ? 1 : 1, new DbParameterPacket(wartoscLPPodst.HasValue ? (object)wartoscLPPodst : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wartoscLPWylac.HasValue ? (object)wartoscLPWylac : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wartoscDoPodzialu.HasValue ? (object)wartoscDoPodzialu : DBNull.Value, 16, 2), DbType.Decimal, 5, new DbParameterPacket(wspolczPodzialu.HasValue ? (object)wspolczPodzialu : DBNull.Value, 15, 10), DbType.Decimal, 5, new DbParameterPacket(procentOdpisu.HasValue ? (object)procentOdpisu : DBNull.Value, 13, 3), DbType.Decimal, 5, new DbParameterPacket(wartoscKosztu.HasValue ? (object)wartoscKosztu : DBNull.Value, 16, 2), DbType.Decimal, 5, (object)kluczInfo ?? DBNull.Value, DbType.AnsiString, kluczInfo == null ? 1 : kluczInfo.Length, (object)info2 ?? DBNull.Value, DbType.AnsiString, info2 == null ? 1 : info2.Length, (object)info3 ?? DBNull.Value, DbType.AnsiString, info3 == null ? 1 : info3.Length, (object)info4 ?? DBNull.Value, DbType.AnsiString, info4 == null ? 1 : info4.Length, (object)info5 ?? DBNull.Value, DbType.AnsiString, info5 == null ? 1 : info5.Length, upr.Login, DbType.AnsiString, upr.Login.Length, okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, (object)nrDokumentu ?? DBNull.Value, DbType.AnsiString, nrDokumentu == null ? 1 : nrDokumentu.Length, (object)rodzajKosztow ?? DBNull.Value, DbType.AnsiString, rodzajKosztow == null ? 1 : rodzajKosztow.Length, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, nrEwid.HasValue ? (object)nrEwid : DBNull.Value, DbType.Int32, nrEwid.HasValue ? 4 : 1, (object)nrUmowy ?? DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, (object)kontoKosztow ?? DBNull.Value, DbType.AnsiString, kontoKosztow == null ? 1 : kontoKosztow.Length, (object)grupaZdarz ?? DBNull.Value, DbType.AnsiString, grupaZdarz == null ? 1 : grupaZdarz.Length, (object)symbolZdarz ?? DBNull.Value, DbType.AnsiString, symbolZdarz == null ? 1 : symbolZdarz.Length);
 
             return true;
         }
@@ -176,8 +176,8 @@ namespace Infra.GarmeTor
                 // The row is first rewritten with the current login in Oper, so that whatever
                 // reacts to the update can see who deleted it before the delete runs. The same key
                 // values go into the update and the delete, so both hit the same row.
-                Update(); // -- zapisanie kto usunął
-                baza.PolBezW("delete from XKPRozdKo where OkresO=@0 and RejestrLP=@1 and NrDokumentu=@2 and RodzajKosztow=@3 and Rok=@4 and Miesiac=@5 and ListaPlac=@6 and NrEwid=@7 and NrUmowy=@8 and KontoKosztow=@9 and GrupaZdarz=@10 and SymbolZdarz=@11 ", okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, (object)nrDokumentu ?? DBNull.Value, DbType.AnsiString, nrDokumentu == null ? 1 : nrDokumentu.Length, (object)CostType ?? DBNull.Value, DbType.AnsiString, CostType == null ? 1 : CostType.Length, Year.HasValue ? (object)Year : DBNull.Value, DbType.Int16, Year.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, nrEwid.HasValue ? (object)nrEwid : DBNull.Value, DbType.Int32, nrEwid.HasValue ? 4 : 1, (object)nrUmowy ?? DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, (object)kontoKosztow ?? DBNull.Value, DbType.AnsiString, kontoKosztow == null ? 1 : kontoKosztow.Length, (object)grupaZdarz ?? DBNull.Value, DbType.AnsiString, grupaZdarz == null ? 1 : grupaZdarz.Length, (object)symbolZdarz ?? DBNull.Value, DbType.AnsiString, symbolZdarz == null ? 1 : symbolZdarz.Length);
+                Modyfikuj(); // -- zapisanie kto usunął
+                baza.PolBezW("delete from XKPRozdKo where OkresO=@0 and RejestrLP=@1 and NrDokumentu=@2 and RodzajKosztow=@3 and Rok=@4 and Miesiac=@5 and ListaPlac=@6 and NrEwid=@7 and NrUmowy=@8 and KontoKosztow=@9 and GrupaZdarz=@10 and SymbolZdarz=@11 ", okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, (object)nrDokumentu ?? DBNull.Value, DbType.AnsiString, nrDokumentu == null ? 1 : nrDokumentu.Length, (object)rodzajKosztow ?? DBNull.Value, DbType.AnsiString, rodzajKosztow == null ? 1 : rodzajKosztow.Length, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, nrEwid.HasValue ? (object)nrEwid : DBNull.Value, DbType.Int32, nrEwid.HasValue ? 4 : 1, (object)nrUmowy ?? DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, (object)kontoKosztow ?? DBNull.Value, DbType.AnsiString, kontoKosztow == null ? 1 : kontoKosztow.Length, (object)grupaZdarz ?? DBNull.Value, DbType.AnsiString, grupaZdarz == null ? 1 : grupaZdarz.Length, (object)symbolZdarz ?? DBNull.Value, DbType.AnsiString, symbolZdarz == null ? 1 : symbolZdarz.Length);
                 if (jestTrans)
                 {
                    baza.ZamknijTransakcje(true);
@@ -200,7 +200,7 @@ namespace Infra.GarmeTor
         }
         
         //Zamienia rekord na obiekt
-        public static CostAllocation DataRow2XKPRozdKo(DataRow dr)
+        public static XKPRozdKo DataRow2XKPRozdKo(DataRow dr)
         {
             // Each field is read in its own try block, so a column missing from the row, or a
             // value that cannot be parsed, leaves that field null and the rest are still filled
@@ -208,7 +208,7 @@ namespace Infra.GarmeTor
             // culture's formats.
             try
             {
-                CostAllocation obiekt = new CostAllocation();
+                XKPRozdKo obiekt = new XKPRozdKo();
                 try { obiekt.okresO = dr.IsNull("OkresO") ? (Int32?)null : Int32.Parse(dr["OkresO"].ToString()); }
                 catch { }
                 // Only the first character of the column text is kept; an empty string throws, and
@@ -217,9 +217,9 @@ namespace Infra.GarmeTor
                 catch { }
                 try { obiekt.nrDokumentu = dr.IsNull("NrDokumentu") ? null : dr["NrDokumentu"].ToString(); }
                 catch { }
-                try { obiekt.CostType = dr.IsNull("RodzajKosztow") ? null : dr["RodzajKosztow"].ToString(); }
+                try { obiekt.rodzajKosztow = dr.IsNull("RodzajKosztow") ? null : dr["RodzajKosztow"].ToString(); }
                 catch { }
-                try { obiekt.Year = dr.IsNull("Rok") ? (Int32?)null : Int32.Parse(dr["Rok"].ToString()); }
+                try { obiekt.rok = dr.IsNull("Rok") ? (Int32?)null : Int32.Parse(dr["Rok"].ToString()); }
                 catch { }
                 try { obiekt.miesiac = dr.IsNull("Miesiac") ? (Int32?)null : Int32.Parse(dr["Miesiac"].ToString()); }
                 catch { }
@@ -271,7 +271,7 @@ namespace Infra.GarmeTor
         }
         
         //Szuka pozycji w DataTable
-        public static int FindRowIndex(CostAllocation x, DataTable dt)
+        public static int SzukajPozWDT(XKPRozdKo x, DataTable dt)
         {
 
             // Values are compared by their ToString() text. A null nullable field gives "" and a
@@ -285,8 +285,8 @@ namespace Infra.GarmeTor
 					((dt.Rows[poz]["OkresO"].ToString() != x.okresO.ToString()) ||
 					 (dt.Rows[poz]["RejestrLP"].ToString() != x.rejestrLP.ToString()) ||
 					 (dt.Rows[poz]["NrDokumentu"].ToString() != x.nrDokumentu.ToString()) ||
-					 (dt.Rows[poz]["RodzajKosztow"].ToString() != x.CostType.ToString()) ||
-					 (dt.Rows[poz]["Rok"].ToString() != x.Year.ToString()) ||
+					 (dt.Rows[poz]["RodzajKosztow"].ToString() != x.rodzajKosztow.ToString()) ||
+					 (dt.Rows[poz]["Rok"].ToString() != x.rok.ToString()) ||
 					 (dt.Rows[poz]["Miesiac"].ToString() != x.miesiac.ToString()) ||
 					 (dt.Rows[poz]["ListaPlac"].ToString() != x.listaPlac.ToString()) ||
 					 (dt.Rows[poz]["NrEwid"].ToString() != x.nrEwid.ToString()) ||
@@ -305,7 +305,7 @@ namespace Infra.GarmeTor
         /// Returns the first row whose column text equals wartKolumny exactly, or null. An unknown
         /// column name, or a row that cannot be converted, also gives null.
         /// </summary>
-        public static CostAllocation FindByColumn(string nazwaKolumny, string wartKolumny, DataTable dt)
+        public static XKPRozdKo SzukajPozWDTPoKolumnie(string nazwaKolumny, string wartKolumny, DataTable dt)
         {
             try
             {
@@ -376,7 +376,7 @@ namespace Infra.GarmeTor
 
         }
 
-        public static DataSet GetForDistributor(DataSet ds, Int32? okresO, char? rejestrLP, Int32? rok, Int32? miesiac, Int32? listaPlac, string rodzajKosztow)
+        public static DataSet DajRozdKoDlaRozdzielnika(DataSet ds, Int32? okresO, char? rejestrLP, Int32? rok, Int32? miesiac, Int32? listaPlac, string rodzajKosztow)
         {
             baza.PolDajDS_DA("select okresO, rejestrLP, nrDokumentu, rodzajKosztow, rok, miesiac, listaPlac, nrEwid, nrUmowy, kontoKosztow, grupaZdarz, symbolZdarz, rodzajDokumentow, nrSystemu, wartoscLPPodst, wartoscLPWylac, wartoscDoPodzialu, wspolczPodzialu, procentOdpisu, wartoscKosztu, kluczInfo, info2, info3, info4, info5, oper, dataCzas from XKPRozdKo where OkresO=@0 AND RejestrLP=@1 AND Rok=@2 AND Miesiac=@3 AND listaPlac=@4 and rodzajKosztow=@5", "XKPRozdKo", ds, okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, 1, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, (object)rodzajKosztow ?? DBNull.Value, DbType.AnsiString, rodzajKosztow == null ? 1 : rodzajKosztow.Length);            
             return ds;
@@ -450,7 +450,7 @@ namespace Infra.GarmeTor
         {
             // Every string argument has its Length read, so passing null for any of them throws
             // before the query runs. The rows loaded here get the same twelve-column key as in
-            // GetAll.
+            // DajWszystko.
             baza.PolDajDS_DA("select okresO, rejestrLP, nrDokumentu, rodzajKosztow, rok, miesiac, listaPlac, nrEwid, nrUmowy, kontoKosztow, grupaZdarz, symbolZdarz, rodzajDokumentow, nrSystemu, wartoscLPPodst, wartoscLPWylac, wartoscDoPodzialu, wspolczPodzialu, procentOdpisu, wartoscKosztu, kluczInfo, info2, info3, info4, info5, oper, dataCzas from XKPRozdKo where rok=@0 AND rodzajDokumentow=@1 AND nrSystemu=@2 AND nrDokumentu=@3 AND rodzajKosztow=@4 AND info2=@5 AND info3=@6", "XKPRozdKo", ds, rok, DbType.Int32, 4, rodzajDokumentow, DbType.String, 1, nrSystemu, DbType.String, nrSystemu.Length, nrDokumentu, DbType.String, nrDokumentu.Length, rodzajKosztow, DbType.String, rodzajKosztow.Length, info2, DbType.String, info2.Length, info3, DbType.String, info3.Length);
             ds.Tables["XKPRozdKo"].PrimaryKey = new DataColumn[] { ds.Tables["XKPRozdKo"].Columns["OkresO"], ds.Tables["XKPRozdKo"].Columns["RejestrLP"], ds.Tables["XKPRozdKo"].Columns["NrDokumentu"], ds.Tables["XKPRozdKo"].Columns["RodzajKosztow"], ds.Tables["XKPRozdKo"].Columns["Rok"], ds.Tables["XKPRozdKo"].Columns["Miesiac"], ds.Tables["XKPRozdKo"].Columns["ListaPlac"], ds.Tables["XKPRozdKo"].Columns["NrEwid"], ds.Tables["XKPRozdKo"].Columns["NrUmowy"], ds.Tables["XKPRozdKo"].Columns["KontoKosztow"], ds.Tables["XKPRozdKo"].Columns["GrupaZdarz"], ds.Tables["XKPRozdKo"].Columns["SymbolZdarz"] };
             return ds;
