@@ -123,11 +123,13 @@ namespace Infra.KP.ExportZUS
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(884, 37);
+            this.btnZaznacz.Name = "btnZaznacz";
             this.btnZaznacz.Location = new System.Drawing.Point(8, 6);
             this.btnZaznacz.Size = new System.Drawing.Size(120, 23);
             this.btnZaznacz.TabIndex = 1;
             this.btnZaznacz.Text = "Zaznacz wszystkie";
             this.btnZaznacz.Click += new System.EventHandler(this.btnZaznacz_Click);
+            this.btnOdznacz.Name = "btnOdznacz";
             this.btnOdznacz.Location = new System.Drawing.Point(134, 6);
             this.btnOdznacz.Size = new System.Drawing.Size(120, 23);
             this.btnOdznacz.TabIndex = 2;
@@ -136,6 +138,7 @@ namespace Infra.KP.ExportZUS
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOK.Image = global::Infra.KP.Properties.Resources.button_OK;
             this.btnOK.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnOK.Name = "btnOK";
             this.btnOK.Location = new System.Drawing.Point(716, 6);
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 3;
@@ -145,6 +148,7 @@ namespace Infra.KP.ExportZUS
             this.btnAnuluj.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnAnuluj.Image = global::Infra.KP.Properties.Resources.button_Anuluj;
             this.btnAnuluj.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnAnuluj.Name = "btnAnuluj";
             this.btnAnuluj.Location = new System.Drawing.Point(797, 6);
             this.btnAnuluj.Size = new System.Drawing.Size(79, 23);
             this.btnAnuluj.TabIndex = 4;

@@ -19,7 +19,7 @@ namespace Infra.KP.ExportZUS
                 // Returns the trimmed text before the first "-". For example, "ZUA       -
                 // Zgłoszenie..." gives "ZUA". Each item must contain a "-" and an item must be
                 // selected.
-                string wybrany = cmbFormularz.SelectedItem.ToString();
+                string wybrany = Convert.ToString(cmbFormularz.SelectedItem);
 
                 if (wybrany == "")
                     return wybrany;
@@ -32,7 +32,7 @@ namespace Infra.KP.ExportZUS
             {
                 // Same parsing as KodFormularza: "0 - zgłoszenie" gives "0". The switch and
                 // UstawKontrolki compare against these codes.
-                string wybrany = cmbCelZlozenia.SelectedItem.ToString();
+                string wybrany = Convert.ToString(cmbCelZlozenia.SelectedItem);
 
                 if (wybrany == "")
                     return wybrany;
