@@ -26,7 +26,8 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
             {
                 pola[2 * i] = new NumericUpDown { Minimum = 1900, Maximum = 2999, Width = 60, Value = DateTime.Today.Year };
                 pola[2 * i + 1] = new NumericUpDown { Minimum = 1, Maximum = 12, Width = 45, Value = DateTime.Today.Month };
-                var rokMc = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty };
+                var rokMc = new Panel { Height = pola[2 * i].Height };
+                pola[2 * i + 1].Left = pola[2 * i].Width + 5;
                 rokMc.Controls.Add(pola[2 * i]);
                 rokMc.Controls.Add(pola[2 * i + 1]);
                 Pole(opisy[i], rokMc);
