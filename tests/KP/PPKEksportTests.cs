@@ -68,6 +68,16 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void UczestnicyPPK_OknoZFunkcjiMenuPokazujeUczestnikowIchZdarzenia()
+        {
+            Rejestracja(7, true);
+            Rejestracja(8, false);
+            Assert.Equal(new[] { "7|Kowalski Jan |True", "8|Nowak Anna |False" },
+                WierszeOkna<FrmUczestnicyPPK>(typeof(CntrlPPK), "PokazUczestnicyPPK", "dgTree", "NrEwid", "NazwiskoImie", "Zgloszono").OrderBy(w => w).ToArray());
+            Assert.Empty(komunikaty);
+        }
+
+        [Fact]
         public void PrzekazanieZdarzen_DwieOsoby_PlikRejestracjiZgodnyZeSchematem()
         {
             Rejestracja(7, false);

@@ -3602,11 +3602,11 @@ namespace Infra.KP.ExportPIT {
             
             public string PoziomSumowania {
                 get {
-                    try {
-                        return ((string)(this[this.tableRobPIT02.PoziomSumowaniaColumn]));
+                    if (this.IsPoziomSumowaniaNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableRobPIT02.PoziomSumowaniaColumn]));
                     }
                 }
                 set {

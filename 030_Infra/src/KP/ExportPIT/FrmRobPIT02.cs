@@ -30,6 +30,8 @@ namespace Infra.KP.ExportPIT
             cntrl = cnt;
             dsExportPit = cntrl.DsExportPIT;
             bs.DataSource = dsExportPit;
+            // Mono's BindingSource drops the designer's DataMember when the DataSource changes.
+            bs.DataMember = dsExportPit.RobPIT02.TableName;
             xslformpod = xslformpodat;
         }
 

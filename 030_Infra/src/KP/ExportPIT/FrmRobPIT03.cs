@@ -29,6 +29,8 @@ namespace Infra.KP.ExportPIT
             // controller's data set, the same one printing and file generation read.
             this.dsExportPit = cntrl.DsExportPIT;
             bs.DataSource = dsExportPit;
+            // Mono's BindingSource drops the designer's DataMember when the DataSource changes.
+            bs.DataMember = dsExportPit.RobPIT03.TableName;
             this.xslformpod = xslformpodat;
             btnOsoby.Visible = xslformpod.symbDeklaracji.Contains("8AR");
         }

@@ -18,6 +18,8 @@ namespace Infra.KP.ExportPIT
             // the grid shows its rows.
             this.dsExportPit = cntrl.DsExportPIT;
             bs.DataSource = dsExportPit;
+            // Mono's BindingSource drops the designer's DataMember when the DataSource changes.
+            bs.DataMember = dsExportPit.RobPIT03Osoby.TableName;
         }
 
         public DialogResult PokazOkno(IWin32Window oknoRodzica)

@@ -22,6 +22,8 @@ namespace Infra.KP.ExportPIT
       cntrl = cnt;
       dsExportPit1 = cntrl.DsExportPIT;
       bs.DataSource = dsExportPit1;
+      // Mono's BindingSource drops the designer's DataMember when the DataSource changes.
+      bs.DataMember = dsExportPit1.RobRodzPrzych.TableName;
     }
     public DialogResult PokazDefinicje(IWin32Window oknoRodzica)
     {

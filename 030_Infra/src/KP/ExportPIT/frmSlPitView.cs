@@ -53,6 +53,8 @@ namespace Infra.KP.ExportPIT
             cntrl = cnt;
             dsExportPit = cntrl.DsExportPIT;
             bs1.DataSource = dsExportPit;
+            // Mono's BindingSource drops the designer's DataMember when the DataSource changes.
+            bs1.DataMember = dsExportPit.XSlFormularzePodatkowe.TableName;
             txtRok.numRok.ValueChanged += new EventHandler(numRok_ValueChanged);
         }
 

@@ -1147,6 +1147,8 @@ namespace Infra.KP.PPK
                 else
                 {
                     tableName = itl.GetListName(null);
+                    // Mono's BindingSource names its list by the item type (DataRowView), not by the table.
+                    if (itl == bdsKOPPPK) tableName = bdsKOPPPK.DataMember;
                 }
 
                 if (tableName == dsPPK.KPKOP_PPK_OSOBY.TableName)
