@@ -26,9 +26,22 @@ namespace Infra.Tests.KP
             + " and not exists (select 1 from XKOP n where n.SySlow = @0 and n.NrEwid = k.NrEwid + 1)) end, 0)"
             + " from XNagObEw h where h.SySlow = @0";
 
-        public KPEWOSTests() : base("KP-EWOSOB-OKNO", "KP-EWOSOB-NOWY", "KP-EWOSOB-PERSONAL", "KP-EWOSOB-ARCHIWUM")
+        /// <summary>
+        /// Procedura XKOPBankPriorytetNumer (nie ma jej w żadnym pliku): numeruje rachunki osoby od 0 tak, że
+        /// podany rachunek ma podany priorytet, a pozostałe idą po nim w dotychczasowej kolejności (po usunięciu
+        /// rachunku pozostałe po kolei); zwraca rachunki osoby z ich priorytetami (XKOPBank.AktualizujPriorytetNumer).
+        /// </summary>
+        private const string XKOPBankPriorytetNumer =
+            "update XKOPBank set Priorytet = n.p from (select Rachunek, case when Rachunek = @2 then @3 else r + case when r >= @3"
+            + " and exists (select 1 from XKOPBank where SySlow = @0 and NrEwid = @1 and Rachunek = @2) then 1 else 0 end end as p"
+            + " from (select Rachunek, row_number() over (partition by Rachunek = @2 order by Priorytet, Rachunek) - 1 as r"
+            + " from XKOPBank where SySlow = @0 and NrEwid = @1)) n where XKOPBank.SySlow = @0 and XKOPBank.NrEwid = @1 and XKOPBank.Rachunek = n.Rachunek;"
+            + " select SySlow, NrEwid, Rachunek, Priorytet from XKOPBank where SySlow = @0 and NrEwid = @1 order by Priorytet";
+
+        public KPEWOSTests() : base("KP-EWOSOB-OKNO", "KP-EWOSOB-NOWY", "KP-EWOSOB-PERSONAL", "KP-EWOSOB-ARCHIWUM", "KP-EWOSOB-KONTAB")
         {
             SqliteDostepBd.ZdefiniujProcedure("XKOPDajWolnyNrEwid", XKOPDajWolnyNrEwid);
+            SqliteDostepBd.ZdefiniujProcedure("XKOPBankPriorytetNumer", XKOPBankPriorytetNumer);
             baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
                 + " values ('XKP', 'X', 'S', 1, 'Ewidencja osób', '', '', 'N', 7, 7, 0, 'T', '', '1', '9999', 0, 0, '', 'KP', 1, 0, 'JAN', '2024-01-01', '9999999', 'JAN', '2024-01-01')");
             baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('XKP', 1, 'P', 'Nowak', 'Anna', '')");
@@ -110,6 +123,75 @@ namespace Infra.Tests.KP
             Assert.Equal("Kowalski-Nowak|Jan|02070803628|Polna|O|JAN", osoba.nazwisko + "|" + osoba.imie1 + "|" + osoba.pESEL + "|" + osoba.adStUlica + "|" + osoba.status + "|" + osoba.oper);
             Assert.Equal(new DateTime(1902, 7, 8), osoba.dataUrodz);
             Assert.Equal("Adam", KPKOP.DajObiekt("XKP", 2).imieOjca);
+        }
+
+        [Fact]
+        public void KontaBankowe_ZOknaWyboru_KontoDopisane()
+        {
+            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty) values ('PLN', 'złoty')");
+            baza.PolBezW("insert into XPanstwa(SyKraj, NaPL, SyWaluty) values ('PL', 'Polska', 'PLN')");
+            baza.PolBezW("insert into XSlBank(NrBanku, SyKraj, NzBank1, NazwaSkr) values ('10201026', 'PL', 'Bank Polski', 'PKO')");
+            int krok = 0, tiki = 0;
+            Exception blad = null;
+            List<string> wiersze = new List<string>();
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                if (++tiki > 600)
+                    Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                try
+                {
+                    if (krok == 0 && okno is OknoWyborOsobXKOPEWOS)
+                    {
+                        krok = 1;
+                        C1.Win.C1FlexGrid.C1FlexGrid siatka = okno.Controls.Find("gridOknoWyboruKP", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
+                        siatka.Rows[siatka.Rows.Fixed].Selected = true;
+                        okno.BeginInvoke((Action)Przycisk<KontaBToolStripButton>(okno).PerformClick);
+                    }
+                    else if (krok == 1 && okno is XKOPEWOS_KONTAB)
+                    {
+                        krok = 2;
+                        Infra.Formy.InfraForm4Buttons przyciski = Wszystkie(okno).OfType<Infra.Formy.InfraForm4Buttons>().Single();
+                        okno.BeginInvoke((Action)przyciski.BtnDopisz.PerformClick);
+                    }
+                    else if (krok == 2 && okno is XKOPEWOS_KONTAB_Dopisz)
+                    {
+                        krok = 3;
+                        Wpisz(okno, "nrrachTextBox", "12102010260000000000000001");
+                        okno.Controls.Find("bankProstySlownik", true).OfType<Infra.Formy.ProstySlownikKontrolka>().Single().Wartosc = Infra.GarmeTor.XSlBank.DajObiekt("10201026");
+                        okno.BeginInvoke((Action)((Button)okno.Controls.Find("buttonOK", true).Single()).PerformClick);
+                    }
+                    else if (krok == 3 && okno is XKOPEWOS_KONTAB)
+                    {
+                        krok = 4;
+                        C1.Win.C1FlexGrid.C1FlexGrid siatka = okno.Controls.Find("gridRachunki", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
+                        for (int r = siatka.Rows.Fixed; r < siatka.Rows.Count; r++)
+                            wiersze.Add(siatka[r, "Rachunek"] + "|" + siatka[r, "Priorytet"]);
+                        okno.Close();
+                    }
+                    else if (krok == 4 && okno is OknoWyborOsobXKOPEWOS)
+                    {
+                        zegar.Stop();
+                        okno.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    blad = blad ?? ex;
+                    okno.Close();
+                }
+            };
+            zegar.Start();
+            CtrlKPEWOS.DajUchwyt(upr).OknoWyboruOsobKPEWOS();
+            zegar.Dispose();
+
+            Assert.Null(blad);
+            Assert.Equal(new[] { "12102010260000000000000001|0" }, wiersze);
+            Assert.Equal(4, krok);
+            Assert.Empty(komunikaty);
+            Assert.Equal("10201026|PL|PLN|Nowak Anna |JAN", baza.PolDajStr(
+                "select NrBanku || '|' || SyKraj || '|' || SyWaluty || '|' || NazwaRach || '|' || Oper from XKOPBank where SySlow = 'XKP' and NrEwid = 1 and Rachunek = '12102010260000000000000001'"));
         }
 
         private static IEnumerable<Control> Wszystkie(Control c)

@@ -225,6 +225,9 @@ namespace Infra.GarmeTor.XKP {
         protected virtual void WybraneOsoby_CurrentChanged(object sender, EventArgs e) {
             // Position is -1 when the list is empty, and there is no person to load then.
             if (bindingsourceWybraneOsoby.Position < 0) return;
+            // Mono's BindingSource.EndInit resets its list even when nothing changed, so the derived
+            // window's InitializeComponent raises this before the window is set up (.NET does not).
+            if (!Created) return;
             if (WybranaOsoba == null) return;
             // The binding position is passed on as the index of the selected person, so the order
             // of rows in the bound table must match the order used by WybranaOsoba.

@@ -61,6 +61,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
         /// </summary>
         private void InitDataBindings()
         {
+            // The person's row is read first: Mono's BindingSource gives a relation of an empty parent table
+            // a list without the child's columns, on which the accounts' Sort below throws (.NET gives an empty view).
+            referencjaCtrl.WczytanieDanychWybranejOsobyDataSet();
             bindingsourceXKOP.DataSource = xkopewosDataSet;
             bindingsourceXKOP.DataMember = "XKOP";
 
@@ -87,7 +90,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             imie1TextBox.DataBindings.Add("Text", bindingsourceWybraneOsoby, wyborosobDataSet.XKOPWybraneOsobyforWYBOROSOB.Imie1Column.ColumnName);
             imie2TextBox.DataBindings.Add("Text", bindingsourceWybraneOsoby, wyborosobDataSet.XKOPWybraneOsobyforWYBOROSOB.Imie2Column.ColumnName);
             gridRachunki.SetDataBinding(bindingsourceXKOPBank, "");
-            nazwabankuText.DataBindings.Add("Text", bindingsourceXSlBank, "NazwaSkr");
+            // Read-only, so never written back: Mono binds a relation of a person without accounts to the row itself, whose write-back fails and stops the window closing.
+            nazwabankuText.DataBindings.Add("Text", bindingsourceXSlBank, "NazwaSkr", false, DataSourceUpdateMode.Never);
             nazwarachText.DataBindings.Add("Text", bindingsourceXKOPBank, "NazwaRach");
         }
 
