@@ -89,13 +89,6 @@ namespace CRM
                 kodProdukt = null;
 
             ds = cntrl.GetData(ds);
-            // Mono drops in InitializeComponent the relations of the BindingSources over a BindingSource not yet initialized
-            // (bds keeps its name, listing bdsProdukty itself): the chain is bound again from the groups down.
-            bdsJezyki.DataMember = "";
-            bds.DataMember = "";
-            bdsProdukty.DataMember = "CRMGrupyProduktow_CRMProdukty";
-            bds.DataMember = "CRMGrupyProdukty_CRMProduktyPar";
-            bdsJezyki.DataMember = "CRMProduktyPar_CRMProduktyParJez";
 
             //Ukryj przyciski jeżeli brak produktów lub grup produktów
             if (ds.CRMGrupyProduktow.Rows.Count <= 0 || ds.CRMProdukty.Rows.Count <= 0)
@@ -104,6 +97,13 @@ namespace CRM
                 return;
             }
 
+            // Mono drops in InitializeComponent the relations of the BindingSources over a BindingSource not yet initialized
+            // (bds keeps its name, listing bdsProdukty itself): the chain is bound again from the groups down.
+            bdsJezyki.DataMember = "";
+            bds.DataMember = "";
+            bdsProdukty.DataMember = "CRMGrupyProduktow_CRMProdukty";
+            bds.DataMember = "CRMGrupyProdukty_CRMProduktyPar";
+            bdsJezyki.DataMember = "CRMProduktyPar_CRMProduktyParJez";
             // Mono leaves the combos, bound before their rows came, with no item chosen: they show the current group and product.
             cbGrupaProduktow.SelectedIndex = bdsGrupy.Position;
             cbProdukty.SelectedIndex = bdsProdukty.Position;
