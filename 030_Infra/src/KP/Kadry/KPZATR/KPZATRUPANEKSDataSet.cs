@@ -168,6 +168,18 @@ namespace Infra.KP.Kadry.KPZATR
                 return wiersze.Length == 0 ? null : (KPKUPlaceRow)wiersze[0];
             }
 
+            /// <summary>
+            /// Wiersze warunków dopisane lub zmienione w tej edycji, których DataCzas to data bieżąca (pusty składnik bazowy
+            /// dostaje DateTime.Now), dostają w DataCzas datę specjalną, jak składniki wpisane oknem KPZATR_ANGAZ_SKLADNIK.
+            /// </summary>
+            public void DataBiezaca2DataSpecjalnaKP()
+            {
+                foreach (KPKUPlaceRow row in Rows)
+                    if ((row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified)
+                        && !row.IsNull(DataCzasColumn) && row.DataCzas != XKPConst.DataSpecjalnaKP)
+                        row.DataCzas = XKPConst.DataSpecjalnaKP;
+            }
+
             IKPKUPlaceRow IKPKUPlaceInfraTable.FindNrEwidTypUmowyNrUmowyDataZmianyKodSkladn(int nrewid, string typumowy, string nrumowy, DateTime datazmiany, string kodskladnika)
             {
                 return FindByNrEwidTypUmowyNrUmowyDataZmianyKodSkladn(nrewid, typumowy, nrumowy, datazmiany, kodskladnika);
