@@ -1,32 +1,33 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 using C1.Win.C1Input;
 using Infra.Bezpieczenstwo;
-using Infra.Formy;
 
 namespace Infra.GarmeTor
 {
     /// <summary>
-    /// Pole wyboru gałęzi modelu struktury organizacyjnej: rozwija FrmDropDownXSOTree (drzewo modelu NrDef okresu
-    /// OkresO), a po zamknięciu pokazuje opis wybranego węzła; WybraneLpPoz to jego pozycja (null - cała firma).
-    /// Walidacja INFRA: _Wymagane (gałąź musi być wybrana), _NazwaPola.
+    /// Pole wyboru gałęzi modelu struktury organizacyjnej: rozwija drzewo modelu (FrmDropDownXSOTree) dla
+    /// uprawnień, okresu i definicji modelu; WybraneLpPoz to pozycja wybranego węzła (null, gdy wybrano firmę),
+    /// w polu jego opis.
     /// </summary>
-    public class UcXSOTreeComboBox : C1DropDownControl, IKontrolkaDoWalidacji
+    public class UcXSOTreeComboBox : C1DropDownControl
     {
-        private readonly ErrorProvider blad = new ErrorProvider();
-        private bool wymagane = true;
-        private string nazwaPola = "";
-
-        [Category("INFRA")]
-        public event ValidateControl _CustomValidation;
+        private short? wybraneLpPoz;
 
         public UcXSOTreeComboBox()
         {
             TextDetached = true;
-            blad.BlinkStyle = ErrorBlinkStyle.NeverBlink;
+            DropDownOpened += UcXSOTreeComboBox_DropDownOpened;
+            DropDownClosed += UcXSOTreeComboBox_DropDownClosed;
         }
+
+        /// <summary>Nazwa pola w komunikatach walidacji.</summary>
+        [Category("INFRA")]
+        public string _NazwaPola { get; set; }
+
+        /// <summary>Czy pole jest wymagane.</summary>
+        [Category("INFRA")]
+        public bool _Wymagane { get; set; }
 
         /// <summary>Uprawnienia użytkownika.</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -43,103 +44,39 @@ namespace Infra.GarmeTor
             get { return nrDef; }
             set
             {
-                if (nrDef != value) { WybraneLpPoz = null; Text = ""; }
+                if (nrDef == value) return;
                 nrDef = value;
+                wybraneLpPoz = null;
+                Value = DBNull.Value;
+                Text = "";
             }
         }
         private int nrDef;
 
-        /// <summary>Pozycja wybranego węzła, null gdy wybrano firmę (lub nic).</summary>
+        /// <summary>Pozycja wybranego węzła; null - firma (cały model).</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public short? WybraneLpPoz { get; set; }
-
-        [Category("INFRA"), DefaultValue(true)]
-        public bool _Wymagane { get { return wymagane; } set { wymagane = value; } }
-
-        [Category("INFRA"), DefaultValue("")]
-        public string _NazwaPola { get { return nazwaPola; } set { nazwaPola = value ?? ""; } }
-
-        public override void OpenDropDown()
+        public short? WybraneLpPoz
         {
-            // Drzewo wczytuje forma, gdy staje się widoczna: model i wybór muszą być podane przed rozwinięciem.
-            FrmDropDownXSOTree frm = DropDownForm as FrmDropDownXSOTree;
-            if (frm != null)
-            {
-                frm.Uprawnienia = Uprawnienia;
-                frm.OkresO = OkresO;
-                frm.NrDef = NrDef;
-                frm.WybraneLpPoz = WybraneLpPoz;
-            }
-            base.OpenDropDown();
+            get { return wybraneLpPoz; }
         }
 
-        protected override void OnDropDownClosed(DropDownClosedEventArgs e)
+        private void UcXSOTreeComboBox_DropDownOpened(object sender, EventArgs e)
         {
-            FrmDropDownXSOTree frm = DropDownForm as FrmDropDownXSOTree;
-            if (frm != null)
-            {
-                WybraneLpPoz = frm.WybraneLpPoz;
-                Text = frm.WybranyWezelOpis ?? "";
-            }
-            base.OnDropDownClosed(e);
+            var forma = DropDownForm as FrmDropDownXSOTree;
+            if (forma == null) return;
+            forma.Uprawnienia = Uprawnienia;
+            forma.OkresO = OkresO;
+            forma.NrDef = NrDef;
+            forma.WybraneLpPoz = wybraneLpPoz;
         }
 
-        public bool _IsOk()
+        private void UcXSOTreeComboBox_DropDownClosed(object sender, DropDownClosedEventArgs e)
         {
-            _ClearErrors();
-            if (wymagane && Enabled && Text.Trim().Length == 0)
-            {
-                blad.SetError(this, "Pole " + nazwaPola + " jest wymagane!");
-                return false;
-            }
-            if (_CustomValidation == null) return true;
-            CustomValidationEventArgs e = new CustomValidationEventArgs();
-            e.Wartosc = WybraneLpPoz;
-            _CustomValidation(this, e);
-            if (string.IsNullOrEmpty(e.ErrorMessage)) return true;
-            blad.SetError(this, e.ErrorMessage);
-            return !e.CriticalError;
-        }
-
-        public void _ClearErrors()
-        {
-            blad.SetError(this, "");
-        }
-
-        public string _GetDialogBoxErrorMessage()
-        {
-            return nazwaPola + " : " + blad.GetError(this);
-        }
-
-        public Icon DajIkoneBledu()
-        {
-            return blad.Icon;
-        }
-
-        public void RejestrujKontrolke()
-        {
-            if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
-            try { InfraFormExtender.DodajDoListy(this, FindForm()); }
-            catch { }
-        }
-
-        public void WyrejestrujKontrolke()
-        {
-            if (LicenseManager.UsageMode == LicenseUsageMode.Designtime || DesignMode) return;
-            try { InfraFormExtender.UsunZListy(this, FindForm()); }
-            catch { }
-        }
-
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            RejestrujKontrolke();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) { WyrejestrujKontrolke(); blad.Dispose(); }
-            base.Dispose(disposing);
+            var forma = DropDownForm as FrmDropDownXSOTree;
+            if (forma == null || !e.SelectedValue) return;
+            wybraneLpPoz = forma.WybraneLpPoz;
+            Value = wybraneLpPoz.HasValue ? (object)wybraneLpPoz.Value : DBNull.Value;
+            Text = forma.WybranyWezelOpis ?? "";
         }
     }
 }
