@@ -1606,6 +1606,7 @@ CREATE TABLE XIDokDoD (
     KontoMA varchar(50) NULL,
     KluczGlowny varchar(30) NOT NULL,
     Analityka varchar(30) NOT NULL,
+    NrDowodu varchar(30) NOT NULL DEFAULT '',
     Netto1 decimal(16,2) NOT NULL DEFAULT 0,
     ProcVAT1 decimal(5,2) NOT NULL DEFAULT 0,
     Kwota1 decimal(16,2) NOT NULL DEFAULT 0,

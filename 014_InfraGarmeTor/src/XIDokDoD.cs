@@ -40,6 +40,8 @@ namespace Infra.GarmeTor
 		public String kontoMA = "";
 		public String kluczGlowny = "";
 		public String analityka = "";
+		/// <summary>Numer dowodu FK, do którego zadekretowano nagłówek (pusty do dekretacji).</summary>
+		public String nrDowodu = "";
 		public String oper = "";
 		public DateTime? dataCzas = DateTime.MinValue;
 
@@ -56,7 +58,7 @@ namespace Infra.GarmeTor
 			upr = upr1;
 		}
 
-		const string kolumny = "rok, rodzajDokumentow, nrSystemu, czyZaksFK, info1, info2, info3, nrDokumentu, info4, info5, info6, dataWystawienia, dataSprzedazyWplywu, terminZaplaty, kwotaBrutto, nrPary, tresc, trescDod, syRejestru, kontoWN, kontoMA, kluczGlowny, analityka, oper, dataCzas";
+		const string kolumny = "rok, rodzajDokumentow, nrSystemu, czyZaksFK, info1, info2, info3, nrDokumentu, info4, info5, info6, dataWystawienia, dataSprzedazyWplywu, terminZaplaty, kwotaBrutto, nrPary, tresc, trescDod, syRejestru, kontoWN, kontoMA, kluczGlowny, analityka, nrDowodu, oper, dataCzas";
 
 		static object[] Par(params object[] wartosci)
 		{
@@ -79,7 +81,7 @@ namespace Infra.GarmeTor
 		{
 			return new object[] { rok, rodzajDokumentow, nrSystemu, czyZaksFK, info1, info2, info3, nrDokumentu, info4, info5, info6,
 				dataWystawienia, dataSprzedazyWplywu, terminZaplaty, kwotaBrutto, nrPary, tresc, trescDod, syRejestru, kontoWN, kontoMA,
-				kluczGlowny, analityka, upr.Login };
+				kluczGlowny, analityka, nrDowodu ?? "", upr.Login };
 		}
 
 		/// <summary>Nagłówek o numerze dokumentu (pierwszy, gdy numer stoi w kilku systemach), albo null.</summary>
@@ -136,7 +138,7 @@ namespace Infra.GarmeTor
 
 		public Boolean Dopisz()
 		{
-			baza.PolBezW("insert into XIDokDoD(" + kolumny + ") values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, @16, @17, @18, @19, @20, @21, @22, @23, GetDate())", Par(Wartosci()));
+			baza.PolBezW("insert into XIDokDoD(" + kolumny + ") values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, @13, @14, @15, @16, @17, @18, @19, @20, @21, @22, @23, @24, GetDate())", Par(Wartosci()));
 			return true;
 		}
 
@@ -151,8 +153,8 @@ namespace Infra.GarmeTor
 		{
 			List<object> w = new List<object>(Wartosci());
 			w.AddRange(new object[] { rok, rodzajDokumentow, nrSystemu, info1Poprz, info2, info3, nrDokumentuPoprz, analitykaPoprz });
-			baza.PolBezW("update XIDokDoD set Rok=@0, RodzajDokumentow=@1, NrSystemu=@2, CzyZaksFK=@3, Info1=@4, Info2=@5, Info3=@6, NrDokumentu=@7, Info4=@8, Info5=@9, Info6=@10, DataWystawienia=@11, DataSprzedazyWplywu=@12, TerminZaplaty=@13, KwotaBrutto=@14, NrPary=@15, Tresc=@16, TrescDod=@17, SyRejestru=@18, KontoWN=@19, KontoMA=@20, KluczGlowny=@21, Analityka=@22, Oper=@23, DataCzas=GetDate()"
-				+ " where Rok=@24 and RodzajDokumentow=@25 and NrSystemu=@26 and Info1=@27 and Info2=@28 and Info3=@29 and NrDokumentu=@30 and Analityka=@31", Par(w.ToArray()));
+			baza.PolBezW("update XIDokDoD set Rok=@0, RodzajDokumentow=@1, NrSystemu=@2, CzyZaksFK=@3, Info1=@4, Info2=@5, Info3=@6, NrDokumentu=@7, Info4=@8, Info5=@9, Info6=@10, DataWystawienia=@11, DataSprzedazyWplywu=@12, TerminZaplaty=@13, KwotaBrutto=@14, NrPary=@15, Tresc=@16, TrescDod=@17, SyRejestru=@18, KontoWN=@19, KontoMA=@20, KluczGlowny=@21, Analityka=@22, NrDowodu=@23, Oper=@24, DataCzas=GetDate()"
+				+ " where Rok=@25 and RodzajDokumentow=@26 and NrSystemu=@27 and Info1=@28 and Info2=@29 and Info3=@30 and NrDokumentu=@31 and Analityka=@32", Par(w.ToArray()));
 			return true;
 		}
 
@@ -176,6 +178,7 @@ namespace Infra.GarmeTor
 			dod.nrPary = dod.tresc = dod.trescDod = "";
 			dod.syRejestru = dod.kontoWN = dod.kontoMA = "";
 			dod.kluczGlowny = dod.analityka = "";
+			dod.nrDowodu = "";
 			dod.oper = "";
 			dod.dataCzas = DateTime.Now;
 			return dod;
@@ -200,6 +203,7 @@ namespace Infra.GarmeTor
 			w.nrPary = s("NrPary"); w.tresc = s("Tresc"); w.trescDod = s("TrescDod");
 			w.syRejestru = s("SyRejestru"); w.kontoWN = s("KontoWN"); w.kontoMA = s("KontoMA");
 			w.kluczGlowny = s("KluczGlowny"); w.analityka = s("Analityka");
+			try { w.nrDowodu = s("NrDowodu"); } catch { }
 			w.oper = s("Oper");
 			w.dataCzas = d("DataCzas");
 			return w;

@@ -136,10 +136,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 					in ds.XSlObiektyDekretacjiKP.Rows)
 				{
 					XSlObiektyDekretacjiKP o = new XSlObiektyDekretacjiKP(
-						okres: OkresO,
-						lp: RejestrLP,
+						okresO: OkresO,
+						rejestrLP: RejestrLP,
 						nrKolejny: (int)row.NrKolejny,
-						kluczKosztow: row.KodKlucza,
+						kodKlucza: row.KodKlucza,
 						sumujSkladniki: row.SumujSkladniki,
 						sumujOsoby: row.SumujOsoby,
 						syZak: row.SyZak,
@@ -165,8 +165,8 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 					in ds.XSlObiektyDekretacjiKP2.Rows)
 				{
 					XSlObiektyDekretacjiKP2 o = new XSlObiektyDekretacjiKP2(
-						okres: OkresO,
-						lp: RejestrLP,
+						okresO: OkresO,
+						rejestrLP: RejestrLP,
 						rodzajWykazu: row.RodzajWykazu [0],
 						nrKolejny: (int)row.NrKolejny,
 						kodSkPl: row.KodSkPl,
@@ -645,10 +645,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 									info2,
 									info3,
 									nrDokumentu,
-									info4: rowo.NrEwid.ToString(),
-									info5: 0,
-									podsDodat: "",
-									podsDodat2: "");
+									indeks: rowo.NrEwid.ToString(),
+									lpPozDok: 0,
+									kluczGlowny: "",
+									analityka: "");
 								if (pdd == null)
 								{
 									pdd = new XIPozDoD();
@@ -799,10 +799,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 											info2,
 											info3,
 											nrDokumentu,
-											info4: rowo.NrEwid.ToString(),
-											info5: 0,
-											podsDodat: "",
-											podsDodat2: "");
+											indeks: rowo.NrEwid.ToString(),
+											lpPozDok: 0,
+											kluczGlowny: "",
+											analityka: "");
 										if (pdd == null)
 										{
 											pdd = new XIPozDoD();
@@ -975,10 +975,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 								info2,
 								info3,
 								nrDokumentu,
-								info4: rowo.NrEwid.ToString(),
-								info5: 0,
-								podsDodat: "",
-								podsDodat2: "");
+								indeks: rowo.NrEwid.ToString(),
+								lpPozDok: 0,
+								kluczGlowny: "",
+								analityka: "");
 							if (pdd == null)
 							{
 								pdd = new XIPozDoD();
@@ -1118,10 +1118,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 									info2,
 									info3,
 									nrSystemuSK,
-									info4: rowk.NrEwid.ToString(),
-									info5: 0,
-									podsDodat: "",
-									podsDodat2: "");
+									indeks: rowk.NrEwid.ToString(),
+									lpPozDok: 0,
+									kluczGlowny: "",
+									analityka: "");
 								if (pdd == null)
 								{
 									pdd = new XIPozDoD();
@@ -1818,7 +1818,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 							dt += Konwersje.Mazowia.WinToMaz(row.kontoKosztow.Replace(c10ZnakR.ToString(), ""), !znakiWg852).PadRight(14, ' ');
 							dt += "|";
 
-							XTabKonwXNagObEw sTabKonwXNagObEw = XTabKonwXNagObEw.DajObiekt(row.grupaZdarz);
+							XTabKonwXNagObEw sTabKonwXNagObEw = XTabKonwXNagObEw.DajObiekt_SySlowWe(row.grupaZdarz);
 
 							if (sTabKonwXNagObEw != null && sTabKonwXNagObEw.sySlowWy != "")
 							{
@@ -2509,7 +2509,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 		internal void DajOkresy(DSKP_FK_Obiekty_Dekretacji ds)
 		{
 			ds.XOkresy.Clear();
-			XOkresy.DajWszystko(ds);
+			GarmeTor.XOkresy.DajWszystko(ds);
 		}
 
 		/// <summary>

@@ -2844,7 +2844,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji {
                         decimal IloscDniPracy, 
                         decimal DniRobAbsencji, 
                         decimal GodzRobAbsencji, 
-                        string IndeksK, 
+                        int IndeksK, 
                         string Oper, 
                         System.DateTime DataCzas) {
                 KpWyplatySkladnikiRow rowKpWyplatySkladnikiRow = ((KpWyplatySkladnikiRow)(this.NewRow()));
@@ -3009,7 +3009,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji {
                 this.Columns.Add(this.columnDniRobAbsencji);
                 this.columnGodzRobAbsencji = new System.Data.DataColumn("GodzRobAbsencji", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnGodzRobAbsencji);
-                this.columnIndeksK = new System.Data.DataColumn("IndeksK", typeof(string), null, System.Data.MappingType.Element);
+                this.columnIndeksK = new System.Data.DataColumn("IndeksK", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnIndeksK);
                 this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOper);
@@ -3524,10 +3524,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji {
                 }
             }
             
-            public string IndeksK {
+            public int IndeksK {
                 get {
                     try {
-                        return ((string)(this[this.tableKpWyplatySkladniki.IndeksKColumn]));
+                        return ((int)(this[this.tableKpWyplatySkladniki.IndeksKColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
@@ -5132,7 +5132,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji {
                         int IdPozycjiLP, 
                         string KodSkPl, 
                         string NazwaSkr, 
-                        string IndeksK, 
+                        int IndeksK, 
                         string KontoKosztow, 
                         string SyZak, 
                         string SyStan, 
@@ -5204,7 +5204,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji {
                 this.Columns.Add(this.columnKodSkPl);
                 this.columnNazwaSkr = new System.Data.DataColumn("NazwaSkr", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNazwaSkr);
-                this.columnIndeksK = new System.Data.DataColumn("IndeksK", typeof(string), null, System.Data.MappingType.Element);
+                this.columnIndeksK = new System.Data.DataColumn("IndeksK", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnIndeksK);
                 this.columnKontoKosztow = new System.Data.DataColumn("KontoKosztow", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKontoKosztow);
@@ -5341,10 +5341,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji {
                 }
             }
             
-            public string IndeksK {
+            public int IndeksK {
                 get {
                     try {
-                        return ((string)(this[this.tableRobSkladniki.IndeksKColumn]));
+                        return ((int)(this[this.tableRobSkladniki.IndeksKColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
