@@ -16,6 +16,7 @@ namespace Infra.GarmeTor
         {
             if (adres == null || adres.Length % DlugoscPoziomu != 0)
                 throw new ArgumentException("Niepoprawny adres węzła modelu: " + adres, "adres");
+            Adres = adres;
             List<string> sySlow = new List<string>();
             KodyAdresu = new Dictionary<string, string>();
             for (int i = 0; i < adres.Length; i += DlugoscPoziomu)
@@ -25,6 +26,18 @@ namespace Infra.GarmeTor
                 KodyAdresu[sy] = adres.Substring(i + DlugoscSySlowa, DlugoscPoziomu - DlugoscSySlowa).Trim();
             }
             SySlowAdresu = sySlow.ToArray();
+        }
+
+        /// <summary>Pełny adres węzła, jak w XSODef.</summary>
+        public string Adres { get; private set; }
+
+        /// <summary>
+        /// Indeks w SySlowAdresu ostatniego segmentu, którego symbol słownika jest jednym z podanych;
+        /// -1, gdy żaden nie jest.
+        /// </summary>
+        public int DajOstatniSegmentOKodzie(string[] kody)
+        {
+            return Array.FindLastIndex(SySlowAdresu, sy => Array.IndexOf(kody, sy) >= 0);
         }
 
         /// <summary>Symbole słowników segmentów, od korzenia do węzła.</summary>

@@ -238,6 +238,14 @@ namespace Infra.GarmeTor
             return wynik;
         }
 
+        /// <summary>
+        /// Pełne adresy liści modelu nrDef (okres firmy); z lpPozGalezi tylko liście tej gałęzi.
+        /// </summary>
+        public string[] DajAdresyLisciGaleziModelu(int nrDef, int? lpPozGalezi)
+        {
+            return XSODef.DajAdresyLisciGaleziModelu(CntrlXOkresy.okresFirmy.okresO, nrDef, lpPozGalezi);
+        }
+
         /// <summary>Symbol segmentu z kodem dopełnionym spacjami do długości kodu, jak w adresach węzłów.</summary>
         private static string ElementAdresu(string symbolIKod)
         {

@@ -973,7 +973,7 @@ namespace Infra.KP.RaportyOZatrudnionych {
 						// At least one row of this person or contract must already exist in
 						// dsDane, since the new row copies its base data.
 						DSRaportyWydruk.DaneRow pierwszyWiersz = wierszeDoPowiekszenia[0];
-						Narzedzia.KopiujWiersz(pierwszyWiersz, nowyWiersz);
+						Bazy.Narzedzia.KopiujWiersz(pierwszyWiersz, nowyWiersz);
 						nowyWiersz.RobNrEwid = osobaIDane.NrEwid;
 						if (scalDoUmow) {
 							// When merging per contract, the contract columns of the first row are

@@ -11,39 +11,19 @@ namespace Infra.KP.RaportyPlacowe
 {
     //---------------------------------------------------------------
     //FrmRaportyPlacoweWykaz - wykaz raportów płacowych (R4) operatora:
-    //dopisanie, zmiana i usunięcie definicji, wydruk wg warunków, pobranie raportu.
+    //dopisanie, zmiana i usunięcie definicji, wydruk wg warunków, pobranie raportu
+    //(siatka i usunięcie wspólne z wykazem R1-R3 w FrmRaportyWykazBaza).
     //---------------------------------------------------------------
-    public class FrmRaportyPlacoweWykaz : Form
+    public class FrmRaportyPlacoweWykaz : FrmRaportyWykazBaza
     {
-        private Uprawnienia upr;
         private CntrlRaportyPlacowe cntrl;
-        private DSRaportyWykaz ds = new DSRaportyWykaz();
-        private BindingSource bds = new BindingSource();
-        private DataGridView dgRaporty = new DataGridView();
-        private FlowLayoutPanel pnlPrzyciski = new FlowLayoutPanel();
         private Button btnDopisz = new Button(), btnZmien = new Button(), btnUsun = new Button();
         private Button btnDrukuj = new Button(), btnPobierz = new Button(), btnZamknij = new Button();
 
         public FrmRaportyPlacoweWykaz(Uprawnienia upr, CntrlRaportyPlacowe cntrl)
+            : base(upr, "Raporty płacowe")
         {
-            this.upr = upr;
             this.cntrl = cntrl;
-            Text = "Raporty płacowe";
-            Size = new System.Drawing.Size(640, 420);
-            StartPosition = FormStartPosition.CenterParent;
-            bds.DataSource = ds;
-            bds.DataMember = ds.KPRaportyTytuly.TableName;
-            dgRaporty.Dock = DockStyle.Fill;
-            dgRaporty.ReadOnly = true;
-            dgRaporty.AllowUserToAddRows = false;
-            dgRaporty.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dgRaporty.AutoGenerateColumns = false;
-            dgRaporty.Columns.Add(Kolumna(ds.KPRaportyTytuly.NrRaportuColumn.ColumnName, "Nr", 50));
-            dgRaporty.Columns.Add(Kolumna(ds.KPRaportyTytuly.TytulRaportuColumn.ColumnName, "Tytuł raportu", 380));
-            dgRaporty.Columns.Add(Kolumna(ds.KPRaportyTytuly.OperColumn.ColumnName, "Operator", 120));
-            dgRaporty.DataSource = bds;
-            pnlPrzyciski.Dock = DockStyle.Bottom;
-            pnlPrzyciski.Height = 36;
             Przycisk(btnDopisz, "Dopisz", btnDopisz_Click);
             Przycisk(btnZmien, "Zmień", btnZmien_Click);
             Przycisk(btnUsun, "Usuń", btnUsun_Click);
@@ -51,12 +31,9 @@ namespace Infra.KP.RaportyPlacowe
             Przycisk(btnPobierz, "Pobierz", btnPobierz_Click);
             Przycisk(btnZamknij, "Zamknij", delegate { Close(); });
             CancelButton = btnZamknij;
-            Controls.Add(dgRaporty);
-            Controls.Add(pnlPrzyciski);
             PrzyciskDrukujWidoczny = true;
             PrzyciskPobierzWidoczny = false;
             PrzyciskiPozostaleWidoczne = true;
-            Load += delegate { OdswiezWykaz(); };
         }
 
         #region Wlasciwosci publiczne
@@ -103,24 +80,7 @@ namespace Infra.KP.RaportyPlacowe
 
         #endregion
 
-        private DSRaportyWykaz.KPRaportyTytulyRow WybranyRaport
-        {
-            get { return bds.Current == null ? null : (DSRaportyWykaz.KPRaportyTytulyRow)((DataRowView)bds.Current).Row; }
-        }
-
-        private static DataGridViewTextBoxColumn Kolumna(string pole, string naglowek, int szerokosc)
-        {
-            return new DataGridViewTextBoxColumn { DataPropertyName = pole, HeaderText = naglowek, Width = szerokosc };
-        }
-
-        private void Przycisk(Button btn, string tekst, EventHandler klik)
-        {
-            btn.Text = tekst;
-            btn.Click += klik;
-            pnlPrzyciski.Controls.Add(btn);
-        }
-
-        private void OdswiezWykaz()
+        protected override void OdswiezWykaz()
         {
             cntrl.DajDaneWykaz(ds);
             if (WybranyObiekt != null)
@@ -151,10 +111,9 @@ namespace Infra.KP.RaportyPlacowe
 
         private void btnZmien_Click(object sender, EventArgs e)
         {
-            DSRaportyWykaz.KPRaportyTytulyRow raport = WybranyRaport;
+            DSRaportyWykaz.KPRaportyTytulyRow raport = WybranyRaportZKomunikatem();
             if (raport == null)
             {
-                OknaDialogowe.AsteriskSzablon("Nie wybrano pozycji");
                 return;
             }
             try
@@ -185,28 +144,10 @@ namespace Infra.KP.RaportyPlacowe
             }
         }
 
-        private void btnUsun_Click(object sender, EventArgs e)
+        protected override void UsunDefinicje(DSRaportyWykaz.KPRaportyTytulyRow raport)
         {
-            DSRaportyWykaz.KPRaportyTytulyRow raport = WybranyRaport;
-            if (raport == null)
-            {
-                OknaDialogowe.AsteriskSzablon("Nie wybrano pozycji");
-                return;
-            }
-            if (MessageBox.Show(this, "Usunąć raport \"" + raport.TytulRaportu + "\"?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-            {
-                return;
-            }
-            try
-            {
-                cntrl.UsunDefinicjeRaportu(raport.NrRaportu);
-                WybranyObiekt = null;
-                OdswiezWykaz();
-            }
-            catch (Exception ex)
-            {
-                OknaDialogowe.ErrorSzablon("Wystąpił błąd przy usuwaniu raportu", "Błąd", ex);
-            }
+            cntrl.UsunDefinicjeRaportu(raport.NrRaportu);
+            WybranyObiekt = null;
         }
 
         private WarunkiWydruku PodajWarunki(DSRaportyWykaz.KPRaportyTytulyRow raport)
@@ -219,10 +160,9 @@ namespace Infra.KP.RaportyPlacowe
 
         private void btnDrukuj_Click(object sender, EventArgs e)
         {
-            DSRaportyWykaz.KPRaportyTytulyRow raport = WybranyRaport;
+            DSRaportyWykaz.KPRaportyTytulyRow raport = WybranyRaportZKomunikatem();
             if (raport == null)
             {
-                OknaDialogowe.AsteriskSzablon("Nie wybrano pozycji");
                 return;
             }
             WarunkiWydruku warunki = PodajWarunki(raport);
@@ -257,10 +197,9 @@ namespace Infra.KP.RaportyPlacowe
 
         private void btnPobierz_Click(object sender, EventArgs e)
         {
-            DSRaportyWykaz.KPRaportyTytulyRow raport = WybranyRaport;
+            DSRaportyWykaz.KPRaportyTytulyRow raport = WybranyRaportZKomunikatem();
             if (raport == null)
             {
-                OknaDialogowe.AsteriskSzablon("Nie wybrano pozycji");
                 return;
             }
             if (PobierzTezWarunki)

@@ -70,7 +70,7 @@ namespace C1.Win.C1Report
         public DataSource DataSource { get; private set; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public Layout Layout { get; private set; }
-        public Font Font { get; set; }
+        public FontHolder Font { get; set; }
         public string ReportName { get; set; } = "";
         public object Tag { get; set; }
         /// <summary>Number of pages rendered at most (0: no limit).</summary>

@@ -1,5 +1,5 @@
-// Stand-in for the ComponentOne C1Report: the font of a report field, which the code changes in place
-// (Fields["X"].Font.Bold = false); it holds a System.Drawing.Font and converts to and from one.
+// Stand-in for the ComponentOne C1Report: the font of a report and of its fields, which the code changes in place
+// (Fields["X"].Font.Bold = false, rpt.Font.Size = ...); it holds a System.Drawing.Font and converts to and from one.
 using System.Drawing;
 
 namespace C1.Win.C1Report
