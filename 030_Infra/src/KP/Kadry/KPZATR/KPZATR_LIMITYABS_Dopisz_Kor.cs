@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.KP.Dziedzinowa;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
+using Infra.KP.Slowniki;
 
 namespace Infra.KP.Kadry.KPZATR
 {
@@ -11,7 +12,7 @@ namespace Infra.KP.Kadry.KPZATR
     /// "BO roku", "ekwiwalent" i "inne" przy zmianie): rodzaj zapisu, data, dni, godziny i opis. Po OK zapis jest w
     /// DaneWprowadzone (zapis operatora); zapisuje go wywołujący.
     /// </summary>
-    public class KPZATR_LIMITYABS_Dopisz_Kor : Form
+    public class KPZATR_LIMITYABS_Dopisz_Kor : OknoPolKP
     {
         private readonly Uprawnienia upr;
         private readonly int nrEwid;
@@ -25,8 +26,6 @@ namespace Infra.KP.Kadry.KPZATR
         private readonly NumericUpDown nudDni = new NumericUpDown();
         private readonly NumericUpDown nudGodz = new NumericUpDown();
         private readonly TextBox txtOpis = new TextBox();
-        private readonly Button btnOk = new Button();
-        private readonly Button btnAnuluj = new Button();
 
         private static readonly TypZmianyLimityAbsencji[] rodzaje =
             { TypZmianyLimityAbsencji.BOroku, TypZmianyLimityAbsencji.Ekwiwalent, TypZmianyLimityAbsencji.Inne };
@@ -40,12 +39,7 @@ namespace Infra.KP.Kadry.KPZATR
             this.grupa = grupa;
 
             Text = "Korekta limitu absencji " + kodSkl + " na rok " + rok;
-            StartPosition = FormStartPosition.CenterParent;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
             ShowInTaskbar = false;
-            ClientSize = new System.Drawing.Size(400, 210);
 
             cbxRodzaj.DropDownStyle = ComboBoxStyle.DropDownList;
             foreach (TypZmianyLimityAbsencji r in rodzaje)
@@ -61,27 +55,11 @@ namespace Infra.KP.Kadry.KPZATR
             nudGodz.Maximum = 99999;
             txtOpis.MaxLength = 60;
 
-            int y = 12;
-            foreach (var para in new Tuple<string, Control>[] {
-                Tuple.Create("Rodzaj zapisu", (Control)cbxRodzaj), Tuple.Create("Data", (Control)dtpData),
-                Tuple.Create("Dni", (Control)nudDni), Tuple.Create("Godziny", (Control)nudGodz), Tuple.Create("Opis", (Control)txtOpis) })
-            {
-                Controls.Add(new Label { Text = para.Item1, Left = 12, Top = y + 3, Width = 110 });
-                para.Item2.SetBounds(130, y, 255, 21);
-                Controls.Add(para.Item2);
-                y += 28;
-            }
-
-            btnOk.Text = "&Ok";
-            btnOk.SetBounds(229, 175, 75, 23);
-            btnOk.Click += (s, e) => Zatwierdz();
-            btnAnuluj.Text = "&Anuluj";
-            btnAnuluj.SetBounds(310, 175, 75, 23);
-            btnAnuluj.DialogResult = DialogResult.Cancel;
-            Controls.Add(btnOk);
-            Controls.Add(btnAnuluj);
-            AcceptButton = btnOk;
-            CancelButton = btnAnuluj;
+            Pole("Rodzaj zapisu", cbxRodzaj);
+            Pole("Data", dtpData);
+            Pole("Dni", nudDni);
+            Pole("Godziny", nudGodz);
+            Pole("Opis", txtOpis);
         }
 
         /// <summary>Zapis limitu: podany przed otwarciem okna jest poprawiany, bez niego po OK powstaje nowy.</summary>
@@ -103,12 +81,12 @@ namespace Infra.KP.Kadry.KPZATR
             }
         }
 
-        private void Zatwierdz()
+        protected override bool Zatwierdz()
         {
             if (dtpData.Value.Year != rok)
             {
                 MessageBox.Show(this, "Data zapisu musi należeć do roku " + rok + ".", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
             if (dane == null)
                 dane = new KPLimityAbsPrac(nrEwid, rok, TypUmowy.UmowaOPrace.Symbol, (char)grupa, kodSkl, dtpData.Value.Date, 0);
@@ -119,8 +97,7 @@ namespace Infra.KP.Kadry.KPZATR
             dane.opis = txtOpis.Text;
             dane.zapisOperatora = true;
             dane.oper = upr.Login;
-            DialogResult = DialogResult.OK;
-            Close();
+            return true;
         }
     }
 }
