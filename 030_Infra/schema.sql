@@ -1681,3 +1681,91 @@ CREATE TABLE XIDokDoD (
     CONSTRAINT PK_XIDokDoD PRIMARY KEY (Rok, RodzajDokumentow, NrSystemu, CzyZaksFK, Info1, Info2, Info3, NrDokumentu, KluczGlowny, Analityka)
 )
 GO
+
+-- Definicje raportów o zatrudnionych (R1-R3) i płacowych (R4): tytuły, kolumny i pytania raportu (KPRaportyTytuly, KPRaportyKolumny, KPRaportyPytania)
+CREATE TABLE KPRaportyTytuly (
+    SyRaportu varchar(8) NOT NULL,
+    NrRaportu smallint NOT NULL,
+    TytulRaportu varchar(100) NULL,
+    Blokada bit NULL,
+    Prywatny bit NULL,
+    Oper varchar(32) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPRaportyTytuly PRIMARY KEY (SyRaportu, NrRaportu)
+)
+GO
+CREATE TABLE KPRaportyKolumny (
+    SyRaportu varchar(8) NOT NULL,
+    NrRaportu smallint NOT NULL,
+    LpKolumny smallint NOT NULL,
+    SyKolumny varchar(10) NULL,
+    OpisKolumny varchar(20) NULL,
+    OpisNaglowek varchar(20) NULL,
+    Widoczna bit NULL,
+    Sumowac bit NULL,
+    Oper varchar(32) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPRaportyKolumny PRIMARY KEY (SyRaportu, NrRaportu, LpKolumny)
+)
+GO
+CREATE TABLE KPRaportyPytania (
+    SyRaportu varchar(8) NOT NULL,
+    NrRaportu smallint NOT NULL,
+    SyGrupyRap varchar(8) NOT NULL,
+    LpPytania int NOT NULL,
+    Oper varchar(32) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPRaportyPytania PRIMARY KEY (SyRaportu, NrRaportu, SyGrupyRap, LpPytania)
+)
+GO
+-- Kolumny i pytania do wyboru w definicji raportu (KPRaportyDefKolumny, KPRaportyDefPytania)
+CREATE TABLE KPRaportyDefKolumny (
+    SyKolumny varchar(10) NOT NULL,
+    SyGrupyRap varchar(8) NULL,
+    OpisKolumny varchar(20) NULL,
+    OpisNaglowek varchar(20) NULL,
+    Sumowac bit NULL,
+    Oper varchar(32) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPRaportyDefKolumny PRIMARY KEY (SyKolumny)
+)
+GO
+CREATE TABLE KPRaportyDefPytania (
+    LpPytania int NOT NULL,
+    SyGrupyRap varchar(8) NULL,
+    TrescPytania varchar(100) NULL,
+    Oper varchar(32) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPRaportyDefPytania PRIMARY KEY (LpPytania)
+)
+GO
+-- Tłumaczenia tytułów, kolumn i pytań (HR_WYDRUKI_TLUMACZ)
+CREATE TABLE KPRaportyTytulyJez (
+    SyJezyka varchar(8) NOT NULL,
+    SyRaportu varchar(8) NOT NULL,
+    NrRaportu smallint NOT NULL,
+    TytulRaportu varchar(100) NULL,
+    Oper varchar(32) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPRaportyTytulyJez PRIMARY KEY (SyJezyka, SyRaportu, NrRaportu)
+)
+GO
+CREATE TABLE KPRaportyDefKolumnyJez (
+    SyJezyka varchar(8) NOT NULL,
+    SyKolumny varchar(10) NOT NULL,
+    OpisKolumny varchar(20) NULL,
+    OpisNaglowek varchar(20) NULL,
+    Oper varchar(32) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPRaportyDefKolumnyJez PRIMARY KEY (SyJezyka, SyKolumny)
+)
+GO
+CREATE TABLE KPRaportyDefPytaniaJez (
+    SyJezyka varchar(8) NOT NULL,
+    LpPytania int NOT NULL,
+    TrescPytania varchar(100) NULL,
+    Oper varchar(32) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPRaportyDefPytaniaJez PRIMARY KEY (SyJezyka, LpPytania)
+)
+GO
