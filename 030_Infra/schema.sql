@@ -1587,6 +1587,67 @@ CREATE TABLE KPKUPiCSklZUS (
 )
 GO
 
+-- Posting rules of the accounting transfer (GarmeTor's XSlObiektyDekretacjiKP: per cost key of a register;
+-- XSlObiektyDekretacjiKP2: per component, lists 1 and 2) and the allocation's calculation groups.
+CREATE TABLE XSlObiektyDekretacjiKP (
+    OkresO smallint NOT NULL,
+    RejestrLP char(1) NOT NULL,
+    NrKolejny int NOT NULL,
+    KodKlucza varchar(7) NULL,
+    SumujSkladniki bit NULL,
+    SumujOsoby bit NULL,
+    SyZak varchar(10) NULL,
+    KontoFKWn varchar(60) NULL,
+    KontoFKMa varchar(60) NULL,
+    RozdzielnikKosztow bit NULL,
+    KontoKosztowWNWzor varchar(60) NULL,
+    SyRejestru varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlObiektyDekretacjiKP PRIMARY KEY (OkresO, RejestrLP, NrKolejny)
+)
+GO
+
+CREATE TABLE XSlObiektyDekretacjiKP2 (
+    OkresO smallint NOT NULL,
+    RejestrLP char(1) NOT NULL,
+    RodzajWykazu char(1) NOT NULL,
+    NrKolejny int NOT NULL,
+    KodSkPl varchar(7) NULL,
+    SumujOsoby bit NULL,
+    SyZak varchar(10) NULL,
+    KontoFKWn varchar(60) NULL,
+    KontoFKMa varchar(60) NULL,
+    RozdzielnikKosztow bit NULL,
+    KontoKosztowWnWzor varchar(60) NULL,
+    SyRejestru varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XSlObiektyDekretacjiKP2 PRIMARY KEY (OkresO, RejestrLP, RodzajWykazu, NrKolejny)
+)
+GO
+
+CREATE TABLE XKPRozdKoGrupyObliczNazwy (
+    RejestrLp char(1) NOT NULL,
+    LpGrupy smallint NOT NULL,
+    NazwaGrupyOblicz varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKPRozdKoGrupyObliczNazwy PRIMARY KEY (RejestrLp, LpGrupy)
+)
+GO
+
+CREATE TABLE XKPRozdKoGrupyOblicz (
+    RejestrLp char(1) NOT NULL,
+    LpGrupy smallint NOT NULL,
+    KluczKosztow varchar(7) NOT NULL,
+    KolejnoscObliczania smallint NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XKPRozdKoGrupyOblicz PRIMARY KEY (RejestrLp, LpGrupy, KluczKosztow)
+)
+GO
+
 -- Accounting transfer (KP_FK_Obiekty_Dekretacji, Eksport Navision/SAP): the cost allocation of a payroll list
 -- (XKPRozdKo, GarmeTor), keyed by its twelve columns as XKPRozdKo.DajObiekt reads them.
 CREATE TABLE XKPRozdKo (

@@ -155,10 +155,16 @@ GO
 -- Schematy dekretacji i ich pozycje (konta Wn/Ma, [SYSLOW] = analityka słownika).
 CREATE TABLE FKSchematyWykaz (
     OkresO smallint NOT NULL,
-    SySchematu varchar(10) NOT NULL,
-    NzSchematu varchar(60) NULL,
+    SySchematu varchar(30) NOT NULL,
+    NzSchematu varchar(80) NULL,
     RdRejestru varchar(3) NULL,
     SyRozrachTran varchar(3) NULL,
+    CzyAktywny bit NULL,
+    SyTresci varchar(10) NULL,
+    NzSkrSchematu varchar(40) NULL,
+    OpisSchematu varchar(255) NULL,
+    OperZaloz varchar(20) NULL,
+    DataCzasZaloz datetime NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_FKSchematyWykaz PRIMARY KEY (OkresO, SySchematu)
@@ -167,7 +173,7 @@ GO
 
 CREATE TABLE FKSchematyPozycje (
     OkresO smallint NOT NULL,
-    SySchematu varchar(10) NOT NULL,
+    SySchematu varchar(30) NOT NULL,
     LpPozycji int NOT NULL,
     KontoWN varchar(40) NULL,
     KontoMA varchar(40) NULL,
@@ -179,7 +185,7 @@ GO
 -- Definicje dekretów pozycji schematu: obrazy kont (CtrlCZDoplaty.KsiegujDotacje).
 CREATE TABLE FKSchematyDef (
     OkresO smallint NOT NULL,
-    SySchematu varchar(10) NOT NULL,
+    SySchematu varchar(30) NOT NULL,
     LpPozycji int NOT NULL,
     LpDekretu int NOT NULL,
     KontoObrazWN varchar(60) NULL,

@@ -43,5 +43,24 @@ namespace Infra.NFK.Rejestry
 				}
 			}
 		}
+	
+		/// <summary>Okno wyboru rejestru rodzaju rdRejestru z bieżącego okresu; wybrany rejestr albo null.</summary>
+		public FKRejestry SzukajRdRejestru(string rdRejestru, IWin32Window oknoRodzica)
+		{
+			int okresO = Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO;
+			DataSet ds = new DataSet();
+			FKRejestry.DajWszystko(okresO, ds);
+			DataTable dt = ds.Tables["FKRejestry"];
+			for (int i = dt.Rows.Count - 1; i >= 0; i--)
+				if (dt.Rows[i]["RdRejestru"].ToString() != rdRejestru)
+					dt.Rows.RemoveAt(i);
+			dt.AcceptChanges();
+			using (FrmWyborZTabeli frm = new FrmWyborZTabeli("Rejestry", dt))
+			{
+				if (frm.ShowDialog(oknoRodzica) != DialogResult.OK || frm.Biezacy == null)
+					return null;
+				return FKRejestry.DajObiekt(okresO, frm.Biezacy["SyRejestru"].ToString());
+			}
+		}
 	}
 }

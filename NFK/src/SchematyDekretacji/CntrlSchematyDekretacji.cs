@@ -38,5 +38,20 @@ namespace Infra.NFK.SchematyDekretacji
 				return FKSchematyWykaz.DajObiekt(System.Convert.ToInt32(w["OkresO"]), w["SySchematu"].ToString());
 			}
 		}
+	
+		/// <summary>
+		/// Słownik schematów bieżącego okresu dla rejestrów rodzaju rdRejestru (null: wszystkie): symbol, nazwa,
+		/// nazwa skrócona i opis. Pozycji schematów to okno nie poprawia.
+		/// </summary>
+		public void PokazSlownik(bool czyEdycja, bool tylkoAktywne, string rdRejestru, IWin32Window oknoRodzica = null)
+		{
+			DataSet ds = new DataSet();
+			if (rdRejestru == null)
+				FKSchematyWykaz.DajWszystkoOkresO(ds);
+			else
+				FKSchematyWykaz.DajWszystkoOkresORdRejestru(ds, rdRejestru);
+			using (FrmWyborZTabeli frm = new FrmWyborZTabeli("Schematy dekretacji", ds.Tables["FKSchematyWykaz"] ?? new DataTable("FKSchematyWykaz")))
+				frm.ShowDialog(oknoRodzica);
+		}
 	}
 }

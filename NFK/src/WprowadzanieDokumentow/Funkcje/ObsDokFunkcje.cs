@@ -53,6 +53,12 @@ namespace Infra.NFK.WprowadzanieDokumentow.Funkcje
 				.Replace("{REJ}", syRejestru).Replace("{NR}", stos.numer.ToString("000"));
 		}
 
+		/// <summary>Data i czas serwera bazy danych.</summary>
+		public static DateTime FUNDataSystemowa()
+		{
+			return baza.PolDajDateTime("select GetDate()");
+		}
+
 		/// <summary>Dodaje kwotę do obrotów bieżących konta po stronie "WN" albo "MA" w miesiącu okresu.</summary>
 		public static void FUNAktualizacjaTPKObrotyBiezace(FKOkresySprawozdawcze okres, XTPKOpis konto, decimal kwota, string strona)
 		{

@@ -1679,6 +1679,8 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
             
             private System.Data.DataColumn columnDekretySySchematu;
             
+            private System.Data.DataColumn columnDokLp;
+            
             private System.Data.DataColumn columnDataZobPodWN;
             
             private System.Data.DataColumn columnDataZobPodMA;
@@ -1914,6 +1916,12 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 }
             }
             
+            public System.Data.DataColumn DokLpColumn {
+                get {
+                    return this.columnDokLp;
+                }
+            }
+            
             public System.Data.DataColumn DataZobPodWNColumn {
                 get {
                     return this.columnDataZobPodWN;
@@ -2046,6 +2054,7 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                         System.DateTime DekretDokDtWys, 
                         string DekretOpis, 
                         string DekretySySchematu, 
+                        int DokLp, 
                         System.DateTime DataZobPodWN, 
                         System.DateTime DataZobPodMA, 
                         bool DoUzupDUMA, 
@@ -2091,6 +2100,7 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                         DekretDokDtWys,
                         DekretOpis,
                         DekretySySchematu,
+                        DokLp,
                         DataZobPodWN,
                         DataZobPodMA,
                         DoUzupDUMA,
@@ -2149,6 +2159,7 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 this.columnDekretDokDtWys = this.Columns["DekretDokDtWys"];
                 this.columnDekretOpis = this.Columns["DekretOpis"];
                 this.columnDekretySySchematu = this.Columns["DekretySySchematu"];
+                this.columnDokLp = this.Columns["DokLp"];
                 this.columnDataZobPodWN = this.Columns["DataZobPodWN"];
                 this.columnDataZobPodMA = this.Columns["DataZobPodMA"];
                 this.columnDoUzupDUMA = this.Columns["DoUzupDUMA"];
@@ -2224,6 +2235,8 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 this.Columns.Add(this.columnDekretOpis);
                 this.columnDekretySySchematu = new System.Data.DataColumn("DekretySySchematu", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDekretySySchematu);
+                this.columnDokLp = new System.Data.DataColumn("DokLp", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDokLp);
                 this.columnDataZobPodWN = new System.Data.DataColumn("DataZobPodWN", typeof(System.DateTime), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDataZobPodWN);
                 this.columnDataZobPodMA = new System.Data.DataColumn("DataZobPodMA", typeof(System.DateTime), null, System.Data.MappingType.Element);
@@ -2715,6 +2728,20 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
                 }
             }
             
+            public int DokLp {
+                get {
+                    try {
+                        return ((int)(this[this.tableFKDekrety.DokLpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFKDekrety.DokLpColumn] = value;
+                }
+            }
+            
             public System.DateTime DataZobPodWN {
                 get {
                     try {
@@ -3141,6 +3168,14 @@ namespace Infra.NFK.WprowadzanieDokumentow.ObslugaDowodow {
             
             public void SetDekretySySchematuNull() {
                 this[this.tableFKDekrety.DekretySySchematuColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDokLpNull() {
+                return this.IsNull(this.tableFKDekrety.DokLpColumn);
+            }
+            
+            public void SetDokLpNull() {
+                this[this.tableFKDekrety.DokLpColumn] = System.Convert.DBNull;
             }
             
             public bool IsDataZobPodWNNull() {

@@ -510,8 +510,8 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 								new RokMiesiac(rok, mies),
 								nrListy,
 								row.KodKlucza,
-								rodzajLp: 'B',
-								nrUmowyWyplaty: rowo.NrUmowyWyplaty
+								walutaSumowania: 'B',
+								pnrumowyWyplaty: rowo.NrUmowyWyplaty
 							);
 
 							// A key whose components all belong to key "0000003" has its summed
@@ -535,8 +535,8 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 										new RokMiesiac(rok, mies),
 										nrListy,
 										kodSK,
-										rodzajLp: 'B',
-										nrUmowyWyplaty: rowo.PodsDodat[0]
+										walutaSumowania: 'B',
+										podstDodat: rowo.PodsDodat[0]
 									);
 								}
 							}
@@ -718,8 +718,8 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 										new RokMiesiac(rok, mies),
 										nrListy,
 										rowskl.KodSkl,
-										rodzajLp: 'B',
-										nrUmowyWyplaty: rowo.PodsDodat[0]
+										walutaSumowania: 'B',
+										podstDodat: rowo.PodsDodat[0]
 									);
 
 									info1 = "S:" + rowskl.KodSkl;
@@ -896,8 +896,8 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 							new RokMiesiac(rok, mies),
 							nrListy,
 							row.KodSkPl,
-							rodzajLp: 'B',
-							nrUmowyWyplaty: rowo.PodsDodat[0]
+							walutaSumowania: 'B',
+							podstDodat: rowo.PodsDodat[0]
 						);
 
 						info1 = "S:" + row.KodSkPl;

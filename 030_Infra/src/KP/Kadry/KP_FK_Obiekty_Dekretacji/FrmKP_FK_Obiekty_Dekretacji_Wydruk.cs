@@ -5,6 +5,7 @@ using Infra.Bezpieczenstwo;
 
 namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 {
+  using Wydruki = global::Wydruki;
   public class FrmKP_FK_Obiekty_Dekretacji_Wydruk : Form
   {
     private CntrlKP_FK_Obiekty_Dekretacji cntrl;
