@@ -1238,6 +1238,8 @@ CREATE TABLE KPWyplatyOsoby (
     NrDefSO int NULL,
     LpPozSO int NULL,
     Etap varchar(2) NULL,
+    NzMiejsceWypl varchar(100) NULL,
+    NazwiskoImie varchar(100) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_KPWyplatyOsoby PRIMARY KEY (OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy)
@@ -1679,5 +1681,22 @@ CREATE TABLE XIDokDoD (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_XIDokDoD PRIMARY KEY (Rok, RodzajDokumentow, NrSystemu, CzyZaksFK, Info1, Info2, Info3, NrDokumentu, KluczGlowny, Analityka)
+)
+GO
+
+-- Oświadczenia roczne osoby (KPKOPOswiadczRok; Dotyczy '2' czyta algorytm 14 listy płac: limit roczny podstawy składek).
+CREATE TABLE KPKOPOswiadczRok (
+    NrEwid int NOT NULL,
+    Dotyczy char(1) NOT NULL,
+    RokPodatkowy int NOT NULL,
+    NrOswiadczenia int NOT NULL,
+    DataOswiadczenia datetime NULL,
+    FormatInf char(1) NULL,
+    Tekst varchar(255) NULL,
+    WartLiczba decimal(16,2) NULL,
+    WartBit bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPOswiadczRok PRIMARY KEY (NrEwid, Dotyczy, RokPodatkowy, NrOswiadczenia)
 )
 GO

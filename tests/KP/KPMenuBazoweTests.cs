@@ -22,10 +22,11 @@ namespace Infra.Tests.KP
         private static readonly Dictionary<string, string> oknaBezWierszy = new Dictionary<string, string>
         {
             { "FrmKPTPowEKPLp", "pola składników (C1Combo) nie pokazują tu zapisanego KodGodz0; zapis i odczyt: KPTPowEKPLpTests" },
+            { "FrmKPAlgorytmyDM", "okno dopisywania algorytmu (CntrlKPAlgorytmy.TestOknaDM) otwiera się puste" },
         };
 
         public KPMenuBazoweTests() : base("KP-SLKADRY-ORGANIZ", "KP-SLOWNIKI-SLUMOWY", "KP-SLOW-SLPRZYCH", "KP-SLOWNIKI-ROZNE-WYBOR", "KP-SLOWNIKI-SLTYTUZUS",
-            "KP-SZABLONYPLAC-DEF", "KP-NAPRAWCZE-ABSENCJE", "KP-EKP-PLACE", "KP-SLOWNIKI-ROZNE-KREATOR")
+            "KP-SZABLONYPLAC-DEF", "KP-NAPRAWCZE-ABSENCJE", "KP-EKP-PLACE", "KP-SLOWNIKI-ROZNE-KREATOR", "KP-ADMIN-OKRESO")
         {
             BazaTestowa.FolderProgramuJakInfraExe();
             Naglowek("XSK", "Komórki organizacyjne", 10);
@@ -41,6 +42,10 @@ namespace Infra.Tests.KP
                 "insert into KPSlMWyp(NrMWyp, NazwaSkr) values ('01', 'Kasa')",
                 "insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, TypSkPl) values ('GN', 'E', 'Godziny normowane', 'E0')",
                 "insert into KPTPowEKPLp(RodzajGodzin, KodGodz0) values ('0', 'GN')",
+                "insert into KPSlTypSkPl(SySlowSkPl, TypSkPl, NazwaSkr) values ('E', 'E0', 'Ewidencja czasu')",
+                "insert into KPSlAlgorytm(NrAlgorytmu, NazwaAlgorytmu) values (1, 'Stawka razy ilość')",
+                "insert into KPAlgorytmy(IdAlgorytmu, KodSkladn, KodSklPodstawy, NrAlgorytmu, Aktywny) values (1, 'GN', 'GN', 1, 1)",
+                "insert into KPOkresySprawozdawcze(OkresO, Rok, Mies, SymbolModulu, Status) values (1, 2024, 1, 'FENLANIX', 'O')",
                 "insert into KPSzablonyDokPlac(SymbolSzablonu, NazwaSzablonu, CzyDokument) values ('S1', 'Lista miesięczna', 1)",
                 "insert into KPSlRodzPrzy(KodPrzych, Nazwa) values ('P01', 'Stosunek pracy')",
                 "insert into KPSlTytUZUS(KodUbZUS, Nazwa, Oper, DataCzas) values ('011000', 'Pracownik', 'JAN', '2024-01-01')",

@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.KP.Dziedzinowa;
+using Infra.KP.ListaPlac;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Obliczanie listy płac tak, jak robi to przycisk "Obliczanie" rejestru (CntrlListaPlac.KPLPEtap21, dla każdej
+    /// osoby KPLPOblicz_NrEwid): składki ZUS pracownika z tytułu ubezpieczenia (stopy z tablic limitów, algorytm 2),
+    /// zaliczka podatku (stopa z progów rocznych, algorytm 10) i netto X1N z kluczy 0000002/0000003; do tego reguły
+    /// limitu rocznego podstawy (algorytm 14) i zaokrągleń.
+    /// </summary>
+    public class KPListaPlacObliczanieTests : KPBaza
+    {
+        private readonly CntrlListaPlac cntrl;
+
+        public KPListaPlacObliczanieTests() : base()
+        {
+            cntrl = CntrlListaPlac.DajUchwyt(upr);
+            // Składniki: brutto B01, koszty K01 (odliczenie, ze znakiem minus jak składki z klucza potrąceń 0000003 w sumie
+            // klucza ODL), kwota zmniejszająca M01, stopy ZUS pracownika UE/UR/UC (tablice 11-13),
+            // stopa podatku PS (tablica progów 1), składki ZE/ZR/ZC, zaliczka P01.
+            Skladnik("B01", "O", 1, 0, null, 0.01m, 0, "A");
+            Skladnik("K01", "O", 1, 0, null, 0.01m, 0, null);
+            Skladnik("M01", "O", 1, 0, null, 0.01m, 0, null);
+            Skladnik("UE", "OE", 1, 0, null, 0.01m, 11, null);
+            Skladnik("UR", "OR", 1, 0, null, 0.01m, 12, null);
+            Skladnik("UC", "OC", 1, 0, null, 0.01m, 13, null);
+            Skladnik("PS", "S", 1, 0, null, 0.01m, 1, null);
+            Skladnik("ZE", "Z", 2, 1, null, 0.01m, 0, null);
+            Skladnik("ZR", "Z", 2, 1, null, 0.01m, 0, null);
+            Skladnik("ZC", "Z", 2, 1, null, 0.01m, 0, null);
+            Skladnik("P01", "P", 3, 1, "M", 1m, 0, null);
+            foreach (var k in new[] { "0000002 B01", "0000003 ZE", "0000003 ZR", "0000003 ZC", "0000003 P01", "ODL ZE", "ODL ZR", "ODL ZC", "ODL K01", "ZMN M01", "PZS B01" })
+                baza.PolBezW("insert into KPOpisKlZal(KodKlucza, KodSkl) values (@0, @1)", k.Split(' ')[0], DbType.AnsiString, 7, k.Split(' ')[1], DbType.AnsiString, 3);
+            foreach (var k in new[] { "0000002", "0000003", "ODL", "ZMN", "PZS" })
+                baza.PolBezW("insert into KPSlKlZal(KodKlucza, NazwaSkr, NrTablicyKP) values (@0, @0, 0)", k, DbType.AnsiString, 7);
+            foreach (string sql in new[] {
+                "insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyWaluty, Aktywny) values (1, 'XFC', 'F1', 'PLN', 1)",
+                "insert into KPSlRodzPrzy(KodPrzych, Nazwa, RejestrLP, TypKUP, TypPodatku, KodSklKUP, KodSklPodatku) values ('A', 'Umowa o pracę', 'P', 'S', 'Z', 'K01', 'P01')",
+                // Stopy składek pracownika: emerytalna 9,76%, rentowa 1,5%, chorobowa 2,45%.
+                "insert into KPLimityNaglowki(NrTablicyKP, NazwaSkr, Kalendarzowo, RazyEtat, CzyKategorie, CzyProgresja) select n, 'Stopa', 0, 0, 0, 0 from (select 11 n union select 12 union select 13) x",
+                "insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinMc, MaxMc) values (11, '2020-01-01', 1, 0, 0, 9.76, 0)",
+                "insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinMc, MaxMc) values (12, '2020-01-01', 1, 0, 0, 1.50, 0)",
+                "insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinMc, MaxMc) values (13, '2020-01-01', 1, 0, 0, 2.45, 0)",
+                // Progi podatku: 12% od 0, 32% od 120000; limit roczny podstawy emerytalno-rentowej (tablica 14) 234720.
+                "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (1, '2022-01-01', 1, 1, 12, 0, 120000)",
+                "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (1, '2022-01-01', 2, 1, 32, 120000, 0)",
+                "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (14, '2024-01-01', 1, 1, 0, 0, 234720)",
+                // Tytuł ubezpieczenia 011000: składki E, R, C obowiązkowe dla ubezpieczonego, ich stopy w UE/UR/UC.
+                "insert into KPSlTypSkPl(SySlowSkPl, TypSkPl, NazwaSkr) select 'U', t, n from (select 'OE' t, 'emerytalna' n union select 'OR', 'rentowa' union select 'OC', 'chorobowa') x",
+                "insert into KPSlSklZUS(KodUbZUS, StatusUb, TypSkladki, DataZmiany, ObowPlatnik, ObowUbezp) select '011000', '1', t, '2020-01-01', 'N', 'T' from (select 'OE' t union select 'OR' union select 'OC') x",
+                "insert into KPSlTytUZUSDef(KodUbZUS, TypSkladki, OdDnia, KodProcSklUbezp, KluczPodstawy) values ('011000', 'OE', '2020-01-01', 'UE', 'PZS')",
+                "insert into KPSlTytUZUSDef(KodUbZUS, TypSkladki, OdDnia, KodProcSklUbezp, KluczPodstawy) values ('011000', 'OR', '2020-01-01', 'UR', 'PZS')",
+                "insert into KPSlTytUZUSDef(KodUbZUS, TypSkladki, OdDnia, KodProcSklUbezp, KluczPodstawy) values ('011000', 'OC', '2020-01-01', 'UC', 'PZS')",
+                // Algorytmy: składka = stopa * suma B01 na liście / 100; zaliczka = 12% dochodu (przychód A minus ODL,
+                // do pełnych złotych) minus ZMN.
+                "insert into KPSlAlgorytm(NrAlgorytmu, NazwaAlgorytmu) select n, 'Algorytm ' || n from (select 2 n union select 10 union select 14) x",
+                "insert into KPAlgorytmy(IdAlgorytmu, KodSkladn, SysWynagr, KodSklPodstawy, NrAlgorytmu, Wart_Par1, Wart_Par2, WagaWyrazenie, SposobSumowania, KontrolujWynik, SklPodstawyJestMnoznikiem, Aktywny) select i, k, '', p, 2, 'B01', '', '', 'B', 0, 1, 1 from (select 1 i, 'ZE' k, 'UE' p union select 2, 'ZR', 'UR' union select 3, 'ZC', 'UC') x",
+                "insert into KPAlgorytmy(IdAlgorytmu, KodSkladn, SysWynagr, KodSklPodstawy, NrAlgorytmu, Wart_Par1, Wart_Par2, Wart_Par3, Wart_Par4, Wart_Par5, Wart_Par6, Wart_Par7, Wart_Par8, WagaWyrazenie, KontrolujWynik, SklPodstawyJestMnoznikiem, Aktywny) "
+                    + "values (4, 'P01', '', 'PS', 10, 'A', '', '', 'ODL', 'ZMN', '', '', '0', '', 0, 0, 1)",
+                "insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, Wzorzec, TytulListy, TerminWyp, DataWyplaty, Etap, SyWaluty) values (1, 'P', 2024, 1, 1, '', 'Płace styczeń', 10, '2024-01-31', '10', 'PLN')" })
+                baza.PolBezW(sql);
+        }
+
+        private void Skladnik(string kod, string typ, int kolejnosc, int kolejnoscPotrac, string metodaZaokr, decimal dokladnosc, int nrTablicy, string kodPrzych)
+        {
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, RodzajMiaryEw, TypSkPl, SyWaluty, KolejnoscOblicz, KolejnoscPotrac, MetodaZaokr, Dokladnosc, NrTablicyKP, KodPrzych) "
+                + "values (@0, 'SKP', @0, 'W', @1, 'PLN', @2, @3, @4, @5, @6, @7)",
+                kod, DbType.AnsiString, kod.Length, typ, DbType.AnsiString, typ.Length, kolejnosc, DbType.Int16, 2, kolejnoscPotrac, DbType.Int16, 2,
+                (object)metodaZaokr ?? DBNull.Value, DbType.AnsiString, 1, dokladnosc, DbType.Currency, 8, nrTablicy, DbType.Int16, 2,
+                (object)kodPrzych ?? DBNull.Value, DbType.AnsiString, 10);
+        }
+
+        /// <summary>Pracownik z umową o pracę U1 (pełny etat), ubezpieczeniem 011000 i osobą na liście 2024/01 nr 1.</summary>
+        private void Pracownik(int nrEwid, string nazwisko, decimal brutto, decimal koszty, decimal kwotaZmn)
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Plec, DataUrodz) values ('XKP', @0, @1, 'Jan', 'M', '1980-05-01')",
+                nrEwid, DbType.Int32, 4, nazwisko, DbType.AnsiString, nazwisko.Length);
+            foreach (string sql in new[] {
+                "insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', @0, 'U1', 'P', 'UP', '2020-01-01', 'P')",
+                "insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, SysWynagr, MiejsceWypl, Kalendarz, Etat) values (@0, '1', 'U1', '2020-01-01', 'U', 'K01', 'W01', '01', 1, '001/001')",
+                "insert into KPKUPiCUZUS(TypUmowy, NrEwid, NrUmowy, KodUbZUS, OkresOd, StatusUb, UbPodstDodat, UbezpieczPrzerwa) values ('1', @0, 'U1', '011000', '2020-01-01', '1', 'P', '0')",
+                "insert into KPWyplatyOsoby(OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy, PodsDodat, Etap) values (1, 'P', 2024, 1, 1, @0, 'U1', '1', 'P', '10')" })
+                baza.PolBezW(sql, nrEwid, DbType.Int32, 4);
+            Wprowadz(nrEwid, "B01", brutto);
+            Wprowadz(nrEwid, "K01", koszty);
+            Wprowadz(nrEwid, "M01", kwotaZmn);
+        }
+
+        private int id;
+
+        private void Wprowadz(int nrEwid, string kod, decimal wartosc)
+        {
+            baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, OpisPzycji, "
+                + "WartoscLP, RokNalezny, McNalezny, KwartalNalezny, SyWaluty, KursDoWalutyBilansowej, WartoscBilansowa, KursDoWalutyLP, WartoscWalutyLP, SymbDokPlac, NrDokumZrodlo, PochodzenieEtap, "
+                + "KolejnoscObliczania, KolejnoscPotracania, IloscDniPracy, DniRobAbsencji, GodzRobAbsencji, IndeksK) "
+                + "values (1, 'P', 2024, 1, 1, @0, @1, 'U1', '1', 'U1', 'P', @2, '', @3, 2024, 1, 0, 'PLN', 1, @3, 1, @3, '', '', '10', 1, 0, 0, 0, 0, 0)",
+                ++id, DbType.Int32, 4, nrEwid, DbType.Int32, 4, kod, DbType.AnsiString, kod.Length, wartosc, DbType.Currency, 8);
+        }
+
+        private decimal Wartosc(int nrEwid, string kod)
+        {
+            DataTable t = baza.PolDajDT_DA("select WartoscLP from KPWyplatySkladniki where NrEwid=@0 and KodSkPl=@1", nrEwid, DbType.Int32, 4, kod, DbType.AnsiString, kod.Length);
+            Assert.True(t.Rows.Count == 1, kod + " osoby " + nrEwid + ": " + t.Rows.Count + " pozycji; raport: " + Raport());
+            return Convert.ToDecimal(t.Rows[0][0]);
+        }
+
+        private string Raport()
+        {
+            return string.Join(" | ", baza.PolDajDT_DA("select Komentarz from KPWyplatyRaport").Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])))
+                + " | " + string.Join(" | ", komunikaty);
+        }
+
+        /// <summary>Zamyka okna komunikatów (MessageBox) pokazane w czasie obliczeń i zbiera ich treść.</summary>
+        private Timer ZamykajOkna(List<string> teksty)
+        {
+            Timer zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o.Visible).ToArray())
+                {
+                    teksty.Add(f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    f.Close();
+                }
+            };
+            zegar.Start();
+            return zegar;
+        }
+
+        [Fact]
+        public void Obliczanie_DwochPracownikow_SkladkiZaliczkaINetto()
+        {
+            Pracownik(1, "Kowalski", 6000m, -250m, 300m);
+            Pracownik(2, "Nowak", 4000m, -250m, 300m);
+            List<string> okna = new List<string>();
+            Timer zegar = ZamykajOkna(okna);
+            cntrl.KPLPEtap21('P', 1, 2024, 1, 1, null, null);
+            zegar.Dispose();
+            Assert.True(okna.Count == 0, string.Join(" | ", okna) + " | " + Raport());
+
+            // Kowalski: składki 9,76% + 1,5% + 2,45% od 6000 = 585,60 + 90,00 + 147,00 = 822,60;
+            // zaliczka 12% z round(6000 - 822,60 - 250) = 12% z 4927 = 591,24 - 300 = 291,24 -> 291; netto 6000 - 822,60 - 291.
+            Assert.Equal(new[] { 9.76m, 1.50m, 2.45m, 12m }, new[] { "UE", "UR", "UC", "PS" }.Select(k => Wartosc(1, k)).ToArray());
+            Assert.Equal(new[] { 585.60m, 90.00m, 147.00m, 291m, 4886.40m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(1, k)).ToArray());
+            // Nowak: 390,40 + 60,00 + 98,00 = 548,40; 12% z round(4000 - 548,40 - 250) = 12% z 3202 = 384,24 - 300 = 84,24 -> 84;
+            // netto 4000 - 548,40 - 84 = 3367,60.
+            Assert.Equal(new[] { 390.40m, 60.00m, 98.00m, 84m, 3367.60m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(2, k)).ToArray());
+            Assert.Contains("Obliczenia zakończone.", komunikaty);
+        }
+
+        private KPWyplatySkladniki Pozycja(string kod, decimal wartosc, int mc)
+        {
+            return new KPWyplatySkladniki { okresO = 1, rejestrLP = 'P', rokObrach = 2024, mcObrach = mc, nrListy = 1, nrEwid = 1, nrUmowy = "U1", nrUmowyWyplaty = "U1", typUmowy = '1',
+                podstDodat = 'P', kodSkPl = kod, wartoscLP = wartosc, wartoscBilansowa = wartosc, wartoscWalutyLP = wartosc, rokNalezny = 2024, mcNalezny = mc, kwartalNalezny = 0,
+                indeksK = 0, pochodzenieEtap = "19", opisPzycji = "" };
+        }
+
+        [Fact]
+        public void Skladka_PodstawaPonadRocznyLimit_LiczonaTylkoDoLimitu()
+        {
+            // Algorytm 14 dla składki emerytalnej (podstawa z klucza PZS, limit roczny z tablicy 14), gdy klucz PZS jest
+            // w parametrach GFOBL: w grudniu podstawa 10000, wcześniej w roku 230000 -> ponad 234720 wychodzi 5280.
+            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, Typ, SyGrupy, TekstParam, Aktywna) values (0, 'GFOBL1', 'S', 'GFOBL', 'PZS', 1)");
+            baza.PolBezW("insert into KPAlgorytmy(IdAlgorytmu, KodSkladn, SysWynagr, KodSklPodstawy, NrAlgorytmu, Wart_Par1, Wart_Par2, WagaWyrazenie, KontrolujWynik, SklPodstawyJestMnoznikiem, Aktywny) values (9, 'ZE', '', 'UE', 14, 'PZS', '', '', 0, 1, 1)");
+            Pracownik(1, "Kowalski", 0m, 0m, 0m);
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, TytulListy, DataWyplaty, Etap, SyWaluty) values (1, 'P', 2024, 11, 1, 'Listopad', '2024-11-30', '40', 'PLN')");
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, TytulListy, DataWyplaty, Etap, SyWaluty) values (1, 'P', 2024, 12, 1, 'Grudzień', '2024-12-31', '10', 'PLN')");
+            baza.PolBezW("update KPWyplatySkladniki set McObrach = 11, WartoscLP = 230000, WartoscBilansowa = 230000, WartoscWalutyLP = 230000 where KodSkPl = 'B01'");
+            var ws = Pozycja("ZE", 9.76m, 12);
+            DataTable rob = Robocze("B01", 10000m);
+            // 9,76% z (10000 - 5280) = 460,67.
+            Assert.Equal(460.67m, cntrl.KPAlgorytm14_Oblicz(9, 9.76m, ws, new DateTime(2024, 12, 31), 1m, rob));
+            // Z podstawą w roku 200000 limitu nie przekroczono: 9,76% z 10000.
+            baza.PolBezW("update KPWyplatySkladniki set WartoscLP = 200000, WartoscBilansowa = 200000, WartoscWalutyLP = 200000 where KodSkPl = 'B01'");
+            Assert.Equal(976.00m, cntrl.KPAlgorytm14_Oblicz(9, 9.76m, ws, new DateTime(2024, 12, 31), 1m, rob));
+        }
+
+        private static DataTable Robocze(params object[] kodWartosc)
+        {
+            var t = new DataTable();
+            t.Columns.Add("KodSkPl", typeof(string));
+            t.Columns.Add("RejestrLP", typeof(string));
+            t.Columns.Add("OpisPzycji", typeof(string));
+            foreach (var k in new[] { "WartoscLP", "WartoscBilansowa", "WartoscWalutyLP" })
+                t.Columns.Add(k, typeof(decimal));
+            for (int i = 0; i < kodWartosc.Length; i += 2)
+                t.Rows.Add(kodWartosc[i], "P", "", kodWartosc[i + 1], kodWartosc[i + 1], kodWartosc[i + 1]);
+            return t;
+        }
+
+        [Fact]
+        public void ZaliczkaPodatku_DochodIZaliczkaZaokraglaneDoPelnychZlotych()
+        {
+            var ws = Pozycja("P01", 12m, 1);
+            // Dochód 6000 - 822,60 - 247,40 = 4930: 12% = 591,60 - 300 = 291,60 -> 292 (do pełnych złotych matematycznie).
+            Assert.Equal(292m, cntrl.KPAlgorytm10_Oblicz(4, 12m, ws, new DateTime(2024, 1, 31), 1m, Robocze("B01", 6000m, "ZE", 822.60m, "K01", -247.40m, "M01", 300m)));
+            // Dochód 4927,50 zaokrąglony do 4928: 12% = 591,36 - 300 = 291,36 -> 291.
+            Assert.Equal(291m, cntrl.KPAlgorytm10_Oblicz(4, 12m, ws, new DateTime(2024, 1, 31), 1m, Robocze("B01", 6000m, "ZE", 822.50m, "K01", -250m, "M01", 300m)));
+        }
+
+        [Fact]
+        public void Skladki_ZaokraglaneDoGroszaWgMetodySkladnika()
+        {
+            // Składka chorobowa 2,45% z 3333,33 = 81,666...: matematycznie 81,67, w dół 81,66, w górę 81,67.
+            var ws = Pozycja("ZC", 2.45m, 1);
+            DataTable rob = Robocze("B01", 3333.33m);
+            Assert.Equal(81.67m, cntrl.KPAlgorytm2_Oblicz(3, 2.45m, ws, new DateTime(2024, 1, 31), 1m, rob));
+            baza.PolBezW("update XSlSkPl set MetodaZaokr = '-' where KodSkl = 'ZC'");
+            Assert.Equal(81.66m, cntrl.KPAlgorytm2_Oblicz(3, 2.45m, ws, new DateTime(2024, 1, 31), 1m, rob));
+            // Składka emerytalna 9,76% z 3333,33 = 325,333... w górę do grosza: 325,34.
+            baza.PolBezW("update XSlSkPl set MetodaZaokr = '+' where KodSkl = 'ZE'");
+            Assert.Equal(325.34m, cntrl.KPAlgorytm2_Oblicz(1, 9.76m, Pozycja("ZE", 9.76m, 1), new DateTime(2024, 1, 31), 1m, rob));
+        }
+    }
+}
