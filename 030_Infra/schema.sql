@@ -1240,6 +1240,8 @@ CREATE TABLE KPWyplatyOsoby (
     Etap varchar(2) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
+    NzMiejsceWypl varchar(100) NULL,
+    NazwiskoImie varchar(100) NULL,
     CONSTRAINT PK_KPWyplatyOsoby PRIMARY KEY (OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy)
 )
 GO
@@ -1755,6 +1757,7 @@ CREATE TABLE KPRaportyTytuly (
     CONSTRAINT PK_KPRaportyTytuly PRIMARY KEY (SyRaportu, NrRaportu)
 )
 GO
+
 CREATE TABLE KPRaportyKolumny (
     SyRaportu varchar(8) NOT NULL,
     NrRaportu smallint NOT NULL,
@@ -1769,6 +1772,7 @@ CREATE TABLE KPRaportyKolumny (
     CONSTRAINT PK_KPRaportyKolumny PRIMARY KEY (SyRaportu, NrRaportu, LpKolumny)
 )
 GO
+
 CREATE TABLE KPRaportyPytania (
     SyRaportu varchar(8) NOT NULL,
     NrRaportu smallint NOT NULL,
@@ -1779,6 +1783,7 @@ CREATE TABLE KPRaportyPytania (
     CONSTRAINT PK_KPRaportyPytania PRIMARY KEY (SyRaportu, NrRaportu, SyGrupyRap, LpPytania)
 )
 GO
+
 -- Kolumny i pytania do wyboru w definicji raportu (KPRaportyDefKolumny, KPRaportyDefPytania)
 CREATE TABLE KPRaportyDefKolumny (
     SyKolumny varchar(10) NOT NULL,
@@ -1791,6 +1796,7 @@ CREATE TABLE KPRaportyDefKolumny (
     CONSTRAINT PK_KPRaportyDefKolumny PRIMARY KEY (SyKolumny)
 )
 GO
+
 CREATE TABLE KPRaportyDefPytania (
     LpPytania int NOT NULL,
     SyGrupyRap varchar(8) NULL,
@@ -1800,6 +1806,7 @@ CREATE TABLE KPRaportyDefPytania (
     CONSTRAINT PK_KPRaportyDefPytania PRIMARY KEY (LpPytania)
 )
 GO
+
 -- Tłumaczenia tytułów, kolumn i pytań (HR_WYDRUKI_TLUMACZ)
 CREATE TABLE KPRaportyTytulyJez (
     SyJezyka varchar(8) NOT NULL,
@@ -1811,6 +1818,7 @@ CREATE TABLE KPRaportyTytulyJez (
     CONSTRAINT PK_KPRaportyTytulyJez PRIMARY KEY (SyJezyka, SyRaportu, NrRaportu)
 )
 GO
+
 CREATE TABLE KPRaportyDefKolumnyJez (
     SyJezyka varchar(8) NOT NULL,
     SyKolumny varchar(10) NOT NULL,
@@ -1821,6 +1829,7 @@ CREATE TABLE KPRaportyDefKolumnyJez (
     CONSTRAINT PK_KPRaportyDefKolumnyJez PRIMARY KEY (SyJezyka, SyKolumny)
 )
 GO
+
 CREATE TABLE KPRaportyDefPytaniaJez (
     SyJezyka varchar(8) NOT NULL,
     LpPytania int NOT NULL,
@@ -1828,5 +1837,22 @@ CREATE TABLE KPRaportyDefPytaniaJez (
     Oper varchar(32) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_KPRaportyDefPytaniaJez PRIMARY KEY (SyJezyka, LpPytania)
+)
+GO
+
+-- Oświadczenia roczne osoby (KPKOPOswiadczRok; Dotyczy '2' czyta algorytm 14 listy płac: limit roczny podstawy składek).
+CREATE TABLE KPKOPOswiadczRok (
+    NrEwid int NOT NULL,
+    Dotyczy char(1) NOT NULL,
+    RokPodatkowy int NOT NULL,
+    NrOswiadczenia int NOT NULL,
+    DataOswiadczenia datetime NULL,
+    FormatInf char(1) NULL,
+    Tekst varchar(255) NULL,
+    WartLiczba decimal(16,2) NULL,
+    WartBit bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPOswiadczRok PRIMARY KEY (NrEwid, Dotyczy, RokPodatkowy, NrOswiadczenia)
 )
 GO
