@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.KP.Dziedzinowa;
+using Infra.KP.RaportyOZatrudnionych;
+using Infra.KP.RaportyPlacowe;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Generator raportów o zatrudnionych (CntrlRaportyOZatrudnionych: R1 dane osobowe, R2 zatrudnienie, R3 staż, tłumaczenia)
+    /// i raporty płacowe (CntrlRaportyPlacowe, R4): wykazy zdefiniowanych raportów operatora, definicje raportów.
+    /// </summary>
+    public class KPRaportyOZatrudnionychTests : KPBaza
+    {
+        public KPRaportyOZatrudnionychTests() : base("HR-RAPORTY-TYTULY", "HR-RAPORTYPLAC-TYTULY")
+        {
+            Raport("R1", 1, "Adresy pracowników", 0, "JAN");
+            Raport("R1", 2, "Prywatny raport Adama", 1, "ADAM");
+            Raport("R2", 1, "Umowy na czas określony", 0, "ADAM");
+            Raport("R3", 1, "Staż pracy", 1, "JAN");
+            Raport("R4", 1, "Wynagrodzenia zasadnicze", 0, "JAN");
+            foreach (string sql in new[] {
+                "insert into KPRaportyDefKolumny(SyKolumny, SyGrupyRap, OpisKolumny, OpisNaglowek, Sumowac) values ('R1Nazwisko', 'R1', 'Nazwisko', 'Nazwisko', 0)",
+                "insert into KPRaportyDefKolumny(SyKolumny, SyGrupyRap, OpisKolumny, OpisNaglowek, Sumowac) values ('R2Etat', 'R2', 'Wymiar etatu', 'Etat', 1)",
+                "insert into KPRaportyDefPytania(LpPytania, SyGrupyRap, TrescPytania) values (10, 'R1', 'Płeć')" })
+                baza.PolBezW(sql);
+        }
+
+        private void Raport(string sy, int nr, string tytul, int prywatny, string oper)
+        {
+            baza.PolBezW("insert into KPRaportyTytuly(SyRaportu, NrRaportu, TytulRaportu, Blokada, Prywatny, Oper) values (@0, @1, @2, 0, @3, @4)",
+                sy, System.Data.DbType.AnsiString, 2, nr, System.Data.DbType.Int16, 2, tytul, System.Data.DbType.AnsiString, tytul.Length,
+                prywatny, System.Data.DbType.Boolean, 1, oper, System.Data.DbType.AnsiString, oper.Length);
+        }
+
+        /// <summary>Funkcja menu jak w Infra.exe; okno typu T daje wiersze swojej siatki (komórki przez '|') i jest zamykane.</summary>
+        private string[] Wykaz<T>(Type klasa, string metoda) where T : Form
+        {
+            List<string> wiersze = null;
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (okno == null || Application.OpenForms.OfType<Infra.Formy.SplashDialog>().Any())
+                    return;
+                zegar.Stop();
+                try { wiersze = Wszystkie(okno).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))))).ToList(); }
+                catch (Exception ex) { blad = ex; }
+                okno.Close();
+            };
+            zegar.Start();
+            object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]);
+            zegar.Dispose();
+            Assert.Null(blad);
+            Assert.Empty(komunikaty);
+            Assert.NotNull(wiersze);
+            return wiersze.ToArray();
+        }
+
+        private static IEnumerable<Control> Wszystkie(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
+        }
+
+        [Theory]
+        [InlineData("HR_WYDRUKI_R1", "1|Adresy pracowników|JAN")]
+        [InlineData("HR_WYDRUKI_R2", "1|Umowy na czas określony|ADAM")]
+        [InlineData("HR_WYDRUKI_R3", "1|Staż pracy|JAN")]
+        public void RaportyOZatrudnionych_ZMenu_WykazRaportowOperatora(string metoda, string wiersz)
+        {
+            // Prywatny raport innego operatora (R1 nr 2 Adama) nie jest widoczny.
+            Assert.Equal(new[] { wiersz }, Wykaz<FrmRaportyWykaz>(typeof(CntrlRaportyOZatrudnionych), metoda));
+        }
+
+        [Fact]
+        public void DefinicjaRaportu_KolejnyNumer_KolumnyWKolejnosci_ZablokowanegoNieUsuwa()
+        {
+            CntrlRaportyOZatrudnionych cntrl = CntrlRaportyOZatrudnionych.DajUchwyt(upr);
+            KPRaportyTytuly rap = cntrl.DopiszDefinicjeRaportu("R2", "Etaty", false, new[] { "R2Etat", "R1Nazwisko" }, new[] { 10 });
+            Assert.Equal(2, rap.nrRaportu);
+            DSRaportyWykaz ds = new DSRaportyWykaz();
+            cntrl.DajDaneWykaz(ds, "R2");
+            // Kolumny numerowane od 1 w kolejności wyboru, z opisem i sumowaniem z definicji kolumny.
+            Assert.Equal(new[] { "1|R2Etat|Etat|True", "2|R1Nazwisko|Nazwisko|False" }, ds.KPRaportyKolumny.Where(k => k.NrRaportu == 2)
+                .OrderBy(k => k.LpKolumny).Select(k => string.Join("|", k.LpKolumny, k.SyKolumny, k.OpisNaglowek, k.Sumowac)).ToArray());
+            Assert.Equal("R1", ds.KPRaportyPytania.Single(p => p.NrRaportu == 2).SyGrupyRap);
+            // Definicje kolumn R2 obejmują kolumny R1.
+            DSRaportyDefinicja def = new DSRaportyDefinicja();
+            cntrl.DajDefinicjeKolumny(def, "R2");
+            Assert.Equal(2, def.KPRaportyDefKolumny.Count);
+
+            baza.PolBezW("update KPRaportyTytuly set Blokada = 1 where SyRaportu = 'R2' and NrRaportu = 2");
+            Assert.Equal("Nie można usunąć zablokowanego raportu", Assert.Throws<InvalidOperationException>(() => cntrl.UsunDefinicjeRaportu("R2", 2)).Message);
+            baza.PolBezW("update KPRaportyTytuly set Blokada = 0 where SyRaportu = 'R2' and NrRaportu = 2");
+            cntrl.UsunDefinicjeRaportu("R2", 2);
+            Assert.Null(KPRaportyTytuly.DajObiekt("R2", 2));
+            Assert.Equal(0, baza.PolDajInt("select count(*) from KPRaportyKolumny where NrRaportu = 2"));
+        }
+    }
+}
