@@ -10,7 +10,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
     /// <summary>
     /// Warunki akcji grupowej na harmonogramach (CntrlMenu: otwarcie / zamknięcie harmonogramów za miesiąc; okno
     /// wyboru osób KPEKP: harmonogramy i ewidencja czasu pracy): grupa umów (podstawowe / dodatkowe), rok i miesiąc
-    /// oraz, gdy wymagany, numer kalendarza. Po OK warunki są w WybraneWarunki.
+    /// oraz, gdy wymagany, numer kalendarza; komórki: te, do których operator ma uprawnienia. Po OK warunki są w WybraneWarunki.
     /// </summary>
     public class FrmWarunkiAkcjiGrupowej : Form
     {
@@ -84,10 +84,20 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             {
                 GrupaUmow = (TypUmowyOPraceEnum)cbxGrupa.Text[0],
                 RokMiesiac = new RokMiesiac(dtpMiesiac.Value.Year, dtpMiesiac.Value.Month),
-                NrKalendarza = WymaganyKalendarz ? (int?)nudKalendarz.Value : null
+                NrKalendarza = WymaganyKalendarz ? (int?)nudKalendarz.Value : null,
+                WybraneKomorki = KomorkiZUprawnieniami()
             };
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        /// <summary>Komórki organizacyjne, do których operator ma uprawnienia (jak przy otwarciu harmonogramu jednej osoby).</summary>
+        private System.Collections.Generic.List<Infra.KP.Slowniki.KPSlKOrg> KomorkiZUprawnieniami()
+        {
+            var logikaWspolne = new Infra.KP.Wspolne.Logika.CntrlKPWspolne(upr);
+            var komorki = new System.Collections.Generic.List<Infra.KP.Slowniki.KPSlKOrg>(logikaWspolne.DajKomorkiOrganizacyjne(Infra.GarmeTor.XKP.XKPConst.SymbolSlKOrg));
+            logikaWspolne.UsunKomorkiBezUprawnien(Infra.GarmeTor.XKP.XKPConst.SymbolSlKOrg, DateTime.Now, komorki);
+            return komorki;
         }
     }
 
