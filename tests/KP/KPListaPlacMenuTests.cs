@@ -135,5 +135,98 @@ namespace Infra.Tests.KP
             Assert.StartsWith("FrmKPLpRejestr:", okna[1]);
             Assert.Contains("Umowy zlecenia styczeń", okna[1]);
         }
+
+        /// <summary>Przycisk kontrolki o nazwie w oknie (pola prywatne okna).</summary>
+        private static T Kontrolka<T>(Form f, string nazwa) where T : Control
+        {
+            return (T)f.Controls.Find(nazwa, true).Single();
+        }
+
+        [Fact]
+        public void Rejestr_DopiszDwieListy_ListaBezTytuluOdrzucona()
+        {
+            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty, Aktywny) values ('PLN', 'Złoty polski', 1)");
+            string[] tytuly = { "Premie styczeń", "Nagrody styczeń", "" };
+            int krok = 0, takt = 0, wszystkieTakty = 0;
+            List<string> widziane = new List<string>();
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                // Okno na wierzchu: dialog dopisywania, inne okno (komunikat), rejestr, warunki.
+                Form[] otwarte = Application.OpenForms.Cast<Form>().Where(o => o.Visible).ToArray();
+                Form f = otwarte.OrderBy(o => o is FrmKPLpRejestrDM ? 0 : o is FrmKPLpRejestr ? 2 : o is FrmWarunkiKPLpRejestr ? 3 : 1).FirstOrDefault();
+                if (++wszystkieTakty > 600)
+                {
+                    blad = new TimeoutException(string.Join(", ", otwarte.Select(o => o.GetType().Name + " " + o.Text)) + " | " + string.Join(" | ", komunikaty));
+                    zegar.Stop();
+                    foreach (Form o in otwarte) o.Close();
+                    return;
+                }
+                if (f == null || ++takt < 5)
+                    return;
+                takt = 0;
+                string zrzut = Environment.GetEnvironmentVariable("KP_ZRZUT");
+                try
+                {
+                    if (f is FrmWarunkiKPLpRejestr w)
+                    {
+                        w.DaneWprowadzoneRokMiesiac = new Infra.Typy.RokMiesiac(2024, 1);
+                        ((Button)w.AcceptButton).PerformClick();
+                    }
+                    else if (f is FrmKPLpRejestr)
+                    {
+                        if (zrzut != null)
+                            System.Diagnostics.Process.Start("import", "-window root " + zrzut + "/rejestr" + krok + ".png").WaitForExit();
+                        if (krok < tytuly.Length)
+                        {
+                            // Kliknięcie po zakończeniu taktu zegara: dialog modalny otwiera się w pętli komunikatów okna.
+                            Button dopisz = Kontrolka<Button>(f, "btnDopisz");
+                            f.BeginInvoke((Action)(() => dopisz.PerformClick()));
+                        }
+                        else
+                            f.Close();
+                    }
+                    else if (f is FrmKPLpRejestrDM)
+                    {
+                        widziane.Add(f.Text + " nr " + Kontrolka<Control>(f, "txtNrListy").Text);
+                        if (komunikaty.Count > 0)
+                        {
+                            // Druga próba zapisu tej samej listy: odrzucona, okno zostaje otwarte - rezygnacja.
+                            if (zrzut != null)
+                                System.Diagnostics.Process.Start("import", "-window root " + zrzut + "/dopisz_odrzucone.png").WaitForExit();
+                            Kontrolka<Button>(f, "btnAnuluj").PerformClick();
+                            krok++;
+                            return;
+                        }
+                        Kontrolka<Control>(f, "txtTytulListyPlac").Text = tytuly[krok];
+                        Control data = Kontrolka<Control>(f, "ideDataWyplaty");
+                        data.GetType().GetProperty("Value", typeof(DateTime)).SetValue(data, new DateTime(2024, 1, 31));
+                        if (zrzut != null)
+                            System.Diagnostics.Process.Start("import", "-window root " + zrzut + "/dopisz" + krok + ".png").WaitForExit();
+                        Kontrolka<Button>(f, "btnOK").PerformClick();
+                        if (tytuly[krok] != "")
+                            krok++;
+                    }
+                    else
+                    {
+                        widziane.Add(f.GetType().Name + ": " + f.Text);
+                        f.Close();
+                    }
+                }
+                catch (Exception ex) { blad = ex; zegar.Stop(); f.Close(); }
+            };
+            zegar.Start();
+            CntrlListaPlac.DajUchwyt(upr).PokazRejestrLPUmowyOPrace();
+            zegar.Dispose();
+            Assert.Null(blad);
+            // Listy 2 i 3 zapisane z tytułami; trzecia próba bez tytułu (pole wymagane) odrzucona komunikatem walidacji.
+            Assert.Equal(new[] { "1|Płace styczeń", "2|Premie styczeń", "3|Nagrody styczeń" },
+                baza.PolDajDT_DA("select NrListy, TytulListy from KPWyplatyRejestr where RejestrLP = 'P' and RokObrach = 2024 order by NrListy").Rows.Cast<System.Data.DataRow>()
+                .Select(r => r[0] + "|" + r[1]).ToArray());
+            Assert.Equal(new[] { "Otwarcie nowej listy płac. Rejestr: umowy o pracę nr 2", "Otwarcie nowej listy płac. Rejestr: umowy o pracę nr 3",
+                "Otwarcie nowej listy płac. Rejestr: umowy o pracę nr 4", "Otwarcie nowej listy płac. Rejestr: umowy o pracę nr 4" }, widziane);
+            Assert.Single(komunikaty);
+        }
     }
 }
