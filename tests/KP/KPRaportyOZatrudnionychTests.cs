@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.RaportyOZatrudnionych;
 using Infra.KP.RaportyPlacowe;
@@ -17,6 +19,11 @@ namespace Infra.Tests.KP
     {
         public KPRaportyOZatrudnionychTests() : base("HR-RAPORTY-TYTULY", "HR-RAPORTYPLAC-TYTULY")
         {
+            // Języki tłumaczeń (XJezyki) należą do schematu wydruków.
+            baza.WykonajSkrypt(System.IO.Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "010_Wydruki/schema.sql"));
+            Infra.Tests.Bazy.BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
+            baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('PL', 'polski')");
+            baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('EN', 'angielski')");
             Raport("R1", 1, "Adresy pracowników", 0, "JAN");
             Raport("R1", 2, "Prywatny raport Adama", 1, "ADAM");
             Raport("R2", 1, "Umowy na czas określony", 0, "ADAM");
@@ -37,18 +44,22 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>Funkcja menu jak w Infra.exe; okno typu T daje wiersze swojej siatki (komórki przez '|') i jest zamykane.</summary>
-        private string[] Wykaz<T>(Type klasa, string metoda) where T : Form
+        private string[] Wykaz<T>(Type klasa, string metoda, Func<T, IEnumerable<string>> odczyt = null) where T : Form
         {
             List<string> wiersze = null;
             Exception blad = null;
+            int widoczne = 0;
+            ThreadExceptionEventHandler wyjatek = (s, e) => komunikaty.Add(e.Exception.ToString());
+            Application.ThreadException += wyjatek;
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
             {
                 T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (okno == null || Application.OpenForms.OfType<Infra.Formy.SplashDialog>().Any())
+                // Okno zamykane dopiero, gdy już jakiś czas jest pokazane (ShowDialog w pętli okna).
+                if (okno == null || ++widoczne < 4)
                     return;
                 zegar.Stop();
-                try { wiersze = Wszystkie(okno).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                try { wiersze = odczyt != null ? odczyt(okno).ToList() : Wszystkie(okno).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))))).ToList(); }
                 catch (Exception ex) { blad = ex; }
                 okno.Close();
@@ -57,8 +68,9 @@ namespace Infra.Tests.KP
             object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
             klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]);
             zegar.Dispose();
+            Application.ThreadException -= wyjatek;
             Assert.Null(blad);
-            Assert.Empty(komunikaty);
+            Assert.True(komunikaty.Count == 0, string.Join(" / ", komunikaty));
             Assert.NotNull(wiersze);
             return wiersze.ToArray();
         }
@@ -76,6 +88,21 @@ namespace Infra.Tests.KP
         {
             // Prywatny raport innego operatora (R1 nr 2 Adama) nie jest widoczny.
             Assert.Equal(new[] { wiersz }, Wykaz<FrmRaportyWykaz>(typeof(CntrlRaportyOZatrudnionych), metoda));
+        }
+
+        [Fact]
+        public void RaportyPlacowe_ZMenu_WykazRaportowR4()
+        {
+            Assert.Equal(new[] { "1|Wynagrodzenia zasadnicze|JAN" }, Wykaz<FrmRaportyPlacoweWykaz>(typeof(CntrlRaportyPlacowe), "KPPLA_RAPORTY_R4"));
+        }
+
+        [Fact]
+        public void Tlumaczenie_ZMenu_OtwieraZakladkiTekstow()
+        {
+            // Pierwsza zakładka (teksty wydruków) z językami tłumaczeń z XJezyki: polski jest językiem źródłowym.
+            string[] jezyki = Wykaz<FrmTlumaczRaportyOZatrudnionych>(typeof(CntrlRaportyOZatrudnionych), "HR_WYDRUKI_TLUMACZ", okno => Wszystkie(okno).OfType<ToolStrip>()
+                .SelectMany(p => p.Items.OfType<ToolStripComboBox>()).Where(c => c.Name == "cmbJezyki").SelectMany(c => c.Items.Cast<object>().Select(i => c.ComboBox.GetItemText(i))));
+            Assert.Equal(new[] { "EN" }, jezyki);
         }
 
         [Fact]
