@@ -1681,3 +1681,138 @@ CREATE TABLE XIDokDoD (
     CONSTRAINT PK_XIDokDoD PRIMARY KEY (Rok, RodzajDokumentow, NrSystemu, CzyZaksFK, Info1, Info2, Info3, NrDokumentu, KluczGlowny, Analityka)
 )
 GO
+
+-- Dokumenty do umów (KPDokPrac: CntrlKPDOKPRAC, przetwarzanie seryjne i jego akceptacja); klucz TypDok, SymbolDok, NazwaDok.
+CREATE TABLE KPDokPrac (
+    TypDok varchar(2) NOT NULL,
+    SymbolDok varchar(50) NOT NULL,
+    NazwaDok varchar(50) NOT NULL,
+    TypUmowy char(1) NULL,
+    NrEwid int NULL,
+    NrUmowy varchar(20) NULL,
+    Rok smallint NULL,
+    SymbolDziennika varchar(20) NULL,
+    LpDok int NULL,
+    DataDokumentu datetime NULL,
+    DataUtworzenia datetime NULL,
+    Data1Druk datetime NULL,
+    DataDruk datetime NULL,
+    DataAkcept datetime NULL,
+    DataBlokowania datetime NULL,
+    DataPrzekazania datetime NULL,
+    BlokadaEdycji bit NULL,
+    OperAkcept varchar(20) NULL,
+    Komentarz varchar(255) NULL,
+    OpisDok varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPDokPrac PRIMARY KEY (TypDok, SymbolDok, NazwaDok)
+)
+GO
+
+-- Staże pracy umów (KPUPStaz: rodzaj stażu, okresy zaliczone, data ciągłości, tablica wymiarów).
+CREATE TABLE KPUPStaz (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    RodzStazu int NOT NULL,
+    Zalicz char(1) NULL,
+    ZalOkrOd datetime NULL,
+    ZalOkrDo datetime NULL,
+    LLMMDD varchar(6) NULL,
+    DataCiagl datetime NULL,
+    OkresyZaliczDni int NULL,
+    OkresyOdliczDni int NULL,
+    KorektaDni int NULL,
+    NrTablicySt int NULL,
+    DataUprWyplaty datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPUPStaz PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, RodzStazu)
+)
+GO
+
+-- Wyniki weryfikacji danych kadrowych (raport błędów CntrlKPKUPICKontrola: KPKUPiCKontrola.Dopisz/DajWszystko).
+CREATE TABLE KPKUPiCKontrola (
+    DataZapisu datetime NOT NULL,
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    NrProcedury smallint NOT NULL,
+    PodstDodat char(1) NULL,
+    Komentarz256 varchar(256) NULL,
+    IleDniPoTerminie int NULL,
+    OperKadr varchar(20) NULL,
+    OperPlac varchar(20) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKUPiCKontrola PRIMARY KEY (DataZapisu, NrEwid, TypUmowy, NrUmowy, NrProcedury)
+)
+GO
+
+-- Składniki płacowe umów (KPKUPlace: zmiana płac bez wpisu w historii umowy, raport błędów).
+CREATE TABLE KPKUPlace (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    KodSkladn varchar(10) NOT NULL,
+    KodSklPodstawy varchar(10) NULL,
+    KwotaBazowa decimal(15,2) NULL,
+    ProcPodstawy decimal(9,4) NULL,
+    DataWazn datetime NULL,
+    Kateg varchar(10) NULL,
+    Waluta varchar(3) NULL,
+    Wartosc decimal(15,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKUPlace PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataZmiany, KodSkladn)
+)
+GO
+
+-- Badania lekarskie, szkolenia BHP i uprawnienia zawodowe osób (KPKOPBadania, KPKOPKursBHP, KPKOPUprZawod).
+CREATE TABLE KPKOPBadania (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataBadania datetime NOT NULL,
+    KodBadania varchar(10) NOT NULL,
+    WynikBadania varchar(100) NULL,
+    DataNastBad datetime NULL,
+    KodNastBad varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPBadania PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataBadania, KodBadania)
+)
+GO
+
+CREATE TABLE KPKOPKursBHP (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataKursu datetime NOT NULL,
+    KodKursu varchar(10) NOT NULL,
+    DataNastKursu datetime NULL,
+    KodNastKursu varchar(10) NULL,
+    NrSwiadectwa varchar(50) NULL,
+    NazwaPodmiotu varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPKursBHP PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataKursu, KodKursu)
+)
+GO
+
+CREATE TABLE KPKOPUprZawod (
+    NrEwid int NOT NULL,
+    KodUprZawod varchar(10) NOT NULL,
+    DataNabycia datetime NOT NULL,
+    NrDokumentu varchar(50) NULL,
+    DataDokum datetime NULL,
+    DataWaznosci datetime NULL,
+    NazwaPodmiotu varchar(100) NULL,
+    Komentarz varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPUprZawod PRIMARY KEY (NrEwid, KodUprZawod, DataNabycia)
+)
+GO

@@ -73,6 +73,22 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Cywilne = UmowaCywilnoprawna,
         UmowaCywilnoPrawna = UmowaCywilnoprawna,
         /// <summary>Umowy cywilnoprawne rejestru list płac C (kartoteka zarobkowa, FrmPlaZarobki)</summary>
-        Cywiln = UmowaCywilnoprawna
+        Cywiln = UmowaCywilnoprawna,
+        /// <summary>Przetwarzanie seryjne dokumentów do umów: umowa o pracę, trzy rodzaje cywilnoprawne i wartość
+        /// "wszystkie cywilnoprawne" (TYMCZASOWA = Cywilnoprawne = PracaCywilnoPrawna), którą CntrlPrzetwarzanieSeryjne
+        /// rozwija w zlecenie, dzieło i inną; Aneks, UPZ, UPO: dokumenty akceptacji do umowy o pracę</summary>
+        PRACA = UmowaOPrace,
+        PracaPodstawowa = UmowaOPrace,
+        ZLECENIE = UmowaZlecenie,
+        O_DZIELO = UmowaODzielo,
+        Dzielo = UmowaODzielo,
+        INNA = Inne,
+        InnaCivil = Inne,
+        TYMCZASOWA = UmowaCywilnoprawna,
+        Cywilnoprawne = UmowaCywilnoprawna,
+        PracaCywilnoPrawna = UmowaCywilnoprawna,
+        Aneks = UmowaOPrace,
+        UPZ = UmowaOPrace,
+        UPO = UmowaOPrace
     }
 }

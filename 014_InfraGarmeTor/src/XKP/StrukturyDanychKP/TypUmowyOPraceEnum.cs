@@ -33,6 +33,12 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <summary>Umowa o pracę zgłaszana do PPK (data zatrudnienia w rejestracji uczestnika): umowa podstawowa</summary>
         AnyDimona = Podstawowa,
         /// <summary>Tylko umowa o pracę, gdy osoba nie ma umów do wyboru (plan urlopów, FrmPlanUrlopow: bez edycji)</summary>
-        TylkoUmowaOPrace = 'T'
+        TylkoUmowaOPrace = 'T',
+        /// <summary>Podstawa dodatku stażowego wydruku seryjnego (pierwsza proponowana) i grupy umów rocznej karty pracy
+        /// ('P' umowa podstawowa, 'D' dodatkowa: KPKUPiC.PodstDodat)</summary>
+        Wybor = Podstawowa,
+        StazWakacyjny = Dodatkowa,
+        UmowaUPrace = Podstawowa,
+        UmowaUZlecenie = Dodatkowa
     }
 }

@@ -14,13 +14,15 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Rachunek,
         Staz,
         Przemieszczenie,
-        StazPracy,
-        UmowaOPrace,
-        Zmiana,
-        Rozwiazanie,
-        Zaswiadczenie,
-        TytulyCivil,
-        UmowaStaz,
+        // Typy dokumentów wydruku seryjnego (CntrlPrzetwarzanieSeryjneUmowy/-Staz) pod kodami historii pracy:
+        // umowa U, zmiana P, rozwiązanie Z, zaświadczenie I, tytuły (rachunki) umów cywilnoprawnych R, staż S.
+        StazPracy = Staz,
+        UmowaOPrace = Umowa,
+        Zmiana = ZmianaWynagrodzenia,
+        Rozwiazanie = ZakonczenieUmowy,
+        Zaswiadczenie = Informacja,
+        TytulyCivil = Rachunek,
+        UmowaStaz = Staz,
         // Nazwy, którymi historię pracy zawiesza i rozpoznaje logika zatrudnienia (CntrlZatrudnienie): zawieszenie umowy
         // (kod C) i wpis zatrudnienia, czyli umowy (kod U).
         Zawieszenie = ZawieszenieUmowy,

@@ -34,6 +34,26 @@ namespace Infra.GarmeTor.XKP
             // Also a new object on every read, not a kept selection.
             get { return new WybranaOsobaXKOP(); }
         }
+
+        // Ten kontekst nie trzyma operatora, cech firmy ani danych wyboru (każdy odczyt WyborOsobKontekst daje nowy,
+        // pusty zbiór): okna wyboru przyjmują brak operatora i cech firmy (null), a odświeżenie nie ma czego wczytać.
+        public Uprawnienia UprawnieniaOperatora
+        {
+            get { return null; }
+        }
+
+        public XFirmaCechy XKPFirmaCechy
+        {
+            get { return null; }
+        }
+
+        public void WczytanieDanychWYBOROSOBDataSet()
+        {
+        }
+
+        public void WczytanieNrEwidWYBOROSOBDataSet(int nrewid)
+        {
+        }
         #endregion
     }
 

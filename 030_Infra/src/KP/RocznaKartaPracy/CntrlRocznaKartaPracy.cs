@@ -17,6 +17,7 @@ using Infra.GarmeTor.XKP.StrukturyDanychKP;
 namespace Infra.KP.RocznaKartaPracy
 {
     using StrukturyDanychKP = Infra.GarmeTor.XKP.StrukturyDanychKP;
+    using Wydruki = global::Wydruki;
 
     [InfraExecutable("Infra", "Wydruk rocznej karty pracy")]
     [DbVersion(2, 47)]
@@ -245,7 +246,7 @@ namespace Infra.KP.RocznaKartaPracy
                         if (ew == null || ew.Rows.Count == 0)
                         {
                             CntrlHarmonogramy wk = new CntrlHarmonogramy(upr);
-                            wk.KPEKP_CZEWID_Generuj(new StrukturyDanychKP.UmowaIdentyfikator(robKOPRow.NrEwid, robKOPRow.TypUmowy[0], robKOPRow.NrUmowy), dataOdG, dataDoG);
+                            wk.KPEKP_CZEWID_Generuj(new StrukturyDanychKP.UmowaIdentyfikator(robKOPRow.NrEwid, robKOPRow.TypUmowy[0], robKOPRow.NrUmowy), dataOdG, dataDoG, null, null);
                         }
                     }
                 }
@@ -453,7 +454,7 @@ namespace Infra.KP.RocznaKartaPracy
                     // One CzAbsRok row per employee, PodstDodat and absence code for the whole
                     // run. Later months and later contracts of the same employee add to the row
                     // the first occurrence created.
-                    w15 = robKOP.CzAbsRok.FindByNrEwidPodstDodatKodAbsencji(w.NrEwid, w.PodstDodat, (short)jakieAbs[aaa].kodAbsencji);
+                    w15 = robKOP.CzAbsRok.FindByNrEwidPodstDodatKodAbsencji(w.NrEwid, w.PodstDodat, jakieAbs[aaa].kodAbsencji);
                     nowy = w15 == null;
 
                     if (nowy)
@@ -464,7 +465,7 @@ namespace Infra.KP.RocznaKartaPracy
                         w15 = robKOP.CzAbsRok.NewCzAbsRokRow();
                         w15.NrEwid = w.NrEwid;
                         w15.PodstDodat = w.PodstDodat;
-                        w15.KodAbsencji = (short)jakieAbs[aaa].kodAbsencji;
+                        w15.KodAbsencji = jakieAbs[aaa].kodAbsencji;
                         w15.LimitRoczny = 0;
                         w15.NrUmowy = w.NrUmowy;
                         w15.TypAbsencji = pajaa.typSkPl;
@@ -552,7 +553,7 @@ namespace Infra.KP.RocznaKartaPracy
             }
 
             Infra.KP.Kadry.KPZATR.Logika.ICntrlZatrudnienie cntrlZatr = new Infra.KP.Kadry.KPZATR.Logika.CntrlZatrudnienie(upr);
-            KrotkieDaneUmowy[] umowy = cntrlZatr.DajWykazUmowKrotkieDane(nrEwid, new RokMiesiac(rok, mies).JakoPrzedzialCzasu(), podstDodat);
+            KrotkieDaneUmowy[] umowy = cntrlZatr.DajWykazUmowKrotkieDane(nrEwid, new RokMiesiac(rok, mies).JakoPrzedzialCzasu(), podstDodat, null);
             for (int i = dt.Rows.Count - 1; i >= 0; i--)
             {
                 KPCzPEwid czEwid = KPCzPEwid.DataRow2KPCzPEwid(dt.Rows[i]);

@@ -6396,7 +6396,7 @@ namespace Infra.KP.RocznaKartaPracy {
             public CzAbsRokRow AddCzAbsRokRow(
                         int NrEwid, 
                         string PodstDodat, 
-                        short KodAbsencji, 
+                        string KodAbsencji, 
                         string NrUmowy, 
                         string TypAbsencji, 
                         string TytulAbsencji, 
@@ -6460,7 +6460,7 @@ namespace Infra.KP.RocznaKartaPracy {
                 return rowCzAbsRokRow;
             }
             
-            public CzAbsRokRow FindByNrEwidPodstDodatKodAbsencji(int NrEwid, string PodstDodat, short KodAbsencji) {
+            public CzAbsRokRow FindByNrEwidPodstDodatKodAbsencji(int NrEwid, string PodstDodat, string KodAbsencji) {
                 return ((CzAbsRokRow)(this.Rows.Find(new object[] {
                             NrEwid,
                             PodstDodat,
@@ -6515,7 +6515,7 @@ namespace Infra.KP.RocznaKartaPracy {
                 this.Columns.Add(this.columnNrEwid);
                 this.columnPodstDodat = new System.Data.DataColumn("PodstDodat", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnPodstDodat);
-                this.columnKodAbsencji = new System.Data.DataColumn("KodAbsencji", typeof(short), null, System.Data.MappingType.Element);
+                this.columnKodAbsencji = new System.Data.DataColumn("KodAbsencji", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodAbsencji);
                 this.columnNrUmowy = new System.Data.DataColumn("NrUmowy", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrUmowy);
@@ -6653,9 +6653,9 @@ namespace Infra.KP.RocznaKartaPracy {
                 }
             }
             
-            public short KodAbsencji {
+            public string KodAbsencji {
                 get {
-                    return ((short)(this[this.tableCzAbsRok.KodAbsencjiColumn]));
+                    return ((string)(this[this.tableCzAbsRok.KodAbsencjiColumn]));
                 }
                 set {
                     this[this.tableCzAbsRok.KodAbsencjiColumn] = value;

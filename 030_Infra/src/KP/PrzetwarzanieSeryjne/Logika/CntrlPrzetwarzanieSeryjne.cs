@@ -387,7 +387,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Logika
             DateTime? dataOd = parametry.DataOd;
             DateTime? dataDo = parametry.DataDo;
 
-            return bazaDanych.DajDSAkceptacjaDokumentow(typUmowy, komorka, dataOd, dataDo);
+            return bazaDanych.DajDSAkceptacjaDokumentow(typUmowy, komorka, dataOd.Value, dataDo.Value);
         }
 
         /// <summary>

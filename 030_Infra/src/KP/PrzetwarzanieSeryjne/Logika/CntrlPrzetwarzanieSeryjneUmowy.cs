@@ -239,8 +239,8 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Logika
 
             FrmWyborDokumentowDrukUmowy frm = new FrmWyborDokumentowDrukUmowy(lst.ToArray(), result);
             DialogResult dg = frm.ShowDialog(oknoRodzica);
-            // Only Cancel discards the selection. Any other result returns the DataSet, including
-            // rows the user unticked in the form.
+            // Only Cancel discards the selection. Any other result returns the DataSet, from which
+            // the form has removed the rows the user unticked.
             if (dg == DialogResult.Cancel)
             {
                 result = null;

@@ -246,8 +246,8 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Logika
             // documents.
             FrmWyborDokumentowDrukStaz frm = new FrmWyborDokumentowDrukStaz(lst.ToArray(), result) { PokazJakoIstniejaceDokumenty = parametry.OpcjaDruku != OpcjaDrukuUmowyEnum.TylkoNowe };
             DialogResult dg = frm.ShowDialog(oknoRodzica);
-            // Only Cancel returns null. Any other result returns the full set, unticked rows
-            // included.
+            // Only Cancel returns null. Any other result returns the set without the rows the
+            // user unticked.
             if (dg == DialogResult.Cancel)
             {
                 result = null;
