@@ -52,10 +52,14 @@ CREATE TABLE XOkresyModuly (
 )
 GO
 
--- Wersja struktury bazy (AnalizaBazySql.DajWersjeDb bierze najwyższą numer1.numer2).
+-- Wersja struktury bazy (AnalizaBazySql.DajWersjeDb bierze najwyższą numer1.numer2); GarmeTor's XWersjaDb zapisuje
+-- w niej też wpisy modułów (ModulDll, np. KPALERT: dzień ostatniej weryfikacji danych kadrowych) z operatorem i datą.
 CREATE TABLE XWersjaDb (
     numer1 int NOT NULL,
     numer2 int NOT NULL,
+    ModulDll varchar(50) NULL,
+    Oper varchar(20) NULL,
+    DataAktual datetime NULL,
     CONSTRAINT PK_XWersjaDb PRIMARY KEY (numer1, numer2)
 )
 GO

@@ -1,0 +1,160 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Formy;
+using Infra.GarmeTor.XKP;
+using Infra.GarmeTor.XKP.StrukturyDanychKP;
+using Infra.KP.PrzetwarzanieSeryjne.Logika;
+using Infra.KP.PrzetwarzanieSeryjne.Model;
+using Infra.KP.PrzetwarzanieSeryjne.Widok;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Przetwarzanie seryjne dokumentów do umów: Jan Kowalski (7) i Anna Nowak (8) mają umowy o pracę U1 (UP, system S1)
+    /// zawarte w styczniu 2024 w komórce K01; Piotr Zieliński (9) umowę zlecenie Z1. Zestaw dokumentów do umowy UP/S1
+    /// podaje wzór UMOWA1 dla typu U.
+    /// </summary>
+    public class KPPrzetwarzanieSeryjneTests : KPBaza
+    {
+        public KPPrzetwarzanieSeryjneTests() : base("KP-DOK-WYD")
+        {
+            Umowa(7, "Kowalski", "Jan", '1', "U1", "UP", new DateTime(2024, 1, 2));
+            Umowa(8, "Nowak", "Anna", '1', "U1", "UP", new DateTime(2024, 1, 15));
+            Umowa(9, "Zieliński", "Piotr", '2', "Z1", "UZ", new DateTime(2024, 1, 10));
+            baza.PolBezW("insert into KPZDokU(TypUmowy, KodUmowy, SysWynagr, SymbolDok, TypDok) values ('1', 'UP', 'S1', 'UMOWA1', 'U')");
+        }
+
+        private void Umowa(int nrEwid, string nazwisko, string imie, char typ, string nrUmowy, string kod, DateTime data)
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Plec) values (@0, @1, @2, @3, '', 'M')",
+                XKPConst.SymbolXNagObEw, DbType.AnsiString, 3, nrEwid, DbType.Int32, 4,
+                nazwisko, DbType.AnsiString, nazwisko.Length, imie, DbType.AnsiString, imie.Length);
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, KodUmowy, SysWynagr, Komorka, Etat) values (@0, @1, @2, @3, 'U', @4, 'S1', 'K01', '001/001')",
+                nrEwid, DbType.Int32, 4, typ.ToString(), DbType.AnsiString, 1, nrUmowy, DbType.AnsiString, nrUmowy.Length,
+                data, DbType.DateTime, 4, kod, DbType.AnsiString, kod.Length);
+        }
+
+        private void Dokument(string nazwa, int nrEwid, DateTime data, bool zaakceptowany)
+        {
+            baza.PolBezW("insert into KPDokPrac(TypDok, SymbolDok, NazwaDok, TypUmowy, NrEwid, NrUmowy, Rok, DataDokumentu, BlokadaEdycji) values ('U', 'UMOWA1', @0, '1', @1, 'U1', 2024, @2, @3)",
+                nazwa, DbType.AnsiString, nazwa.Length, nrEwid, DbType.Int32, 4, data, DbType.DateTime, 4, zaakceptowany, DbType.Boolean, 1);
+        }
+
+        /// <summary>Okna pokazywane po kolei przez funkcję menu: każde widoczne okno dostaje swoją obsługę.</summary>
+        private void ObslugaOkien(Type klasa, string metoda, params Func<Form, bool>[] obsluga)
+        {
+            int krok = 0;
+            Exception blad = null;
+            Form ostatnie = null;
+            Timer zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form okno in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != ostatnie).ToList())
+                {
+                    if (krok >= obsluga.Length)
+                        return;
+                    try
+                    {
+                        if (obsluga[krok](okno))
+                        {
+                            ostatnie = okno;
+                            krok++;
+                        }
+                    }
+                    catch (Exception ex) { blad = ex; krok = obsluga.Length; okno.Close(); }
+                }
+            };
+            zegar.Start();
+            object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]);
+            zegar.Dispose();
+            Assert.Null(blad);
+            Assert.Equal(obsluga.Length, krok);
+        }
+
+        private static string[] Wiersze(Form okno, string siatka, params string[] kolumny)
+        {
+            InfraFlexGrid grid = (InfraFlexGrid)okno.Controls.Find(siatka, true).Single();
+            return Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed)
+                .Select(r => string.Join("|", kolumny.Select(k => Convert.ToString(grid[r, k])))).ToArray();
+        }
+
+        [Fact]
+        public void AkceptacjaSeryjna_ZMenu_AkceptujeZaznaczoneDokumentyKomorkiIOkresu()
+        {
+            Dokument("UM_2024_0000000001", 7, new DateTime(2024, 1, 2), false);
+            Dokument("UM_2024_0000000002", 8, new DateTime(2024, 1, 15), false);
+            Dokument("UM_2024_0000000003", 8, new DateTime(2024, 3, 1), false);
+            string[] przed = null, po = null;
+            ObslugaOkien(typeof(CntrlAkceptacjaDokumentow), "PokazAkceptacjeSeryjna",
+                okno =>
+                {
+                    // Parametry: okres firmy 2024 proponuje styczeń; komórka K01.
+                    if (!(okno is FrmAkceptacjaParametry)) return false;
+                    okno.Controls.Find("cmbKomorka", true).Single().Text = "K01";
+                    ((Button)okno.Controls.Find("btnOK", true).Single()).PerformClick();
+                    return true;
+                },
+                okno =>
+                {
+                    if (!(okno is FrmAkceptacjaDokumentow)) return false;
+                    przed = Wiersze(okno, "gridDokumenty", "NazwaDok", "XKOPNazwisko");
+                    InfraFlexGrid grid = (InfraFlexGrid)okno.Controls.Find("gridDokumenty", true).Single();
+                    DataRowView pierwszy = (DataRowView)((BindingSource)grid.DataSource)[0];
+                    pierwszy["BlokadaEdycji"] = true;
+                    ((Button)okno.Controls.Find("btnZaakceptuj", true).Single()).PerformClick();
+                    po = Wiersze(okno, "gridDokumenty", "NazwaDok");
+                    okno.Close();
+                    return true;
+                });
+            Assert.Equal(new[] { "UM_2024_0000000001|Kowalski", "UM_2024_0000000002|Nowak" }, przed);
+            Assert.Equal(new[] { "UM_2024_0000000002" }, po);
+            DataTable dt = baza.PolDajDT_DA("select NazwaDok, BlokadaEdycji, OperAkcept from KPDokPrac order by NazwaDok");
+            Assert.Equal("True|JAN", dt.Rows[0]["BlokadaEdycji"] + "|" + dt.Rows[0]["OperAkcept"]);
+            Assert.Equal(false, Convert.ToBoolean(dt.Rows[1]["BlokadaEdycji"]));
+        }
+
+        [Theory]
+        [InlineData(typeof(CntrlPrzetwarzanieSeryjneUmowy), "PokazWydrukSeryjnyUmowyOPrace")]
+        [InlineData(typeof(CntrlPrzetwarzanieSeryjneUmowy), "PokazWydrukSeryjnyCywilnoprawne")]
+        [InlineData(typeof(CntrlPrzetwarzanieSeryjneUmowyStaz), "PokazWydrukSeryjnyStaz")]
+        public void WydrukSeryjny_ZMenu_BezBazyDokumentowOdmawia(Type klasa, string metoda)
+        {
+            // Wzory dokumentów są w bazie dokumentów (parametr globalny); bez niego okno wydruku nie wczytuje się.
+            Exception blad = null;
+            // Mono podaje wyjątek z Load przez Application.ThreadException i zostawia okno otwarte: zamyka je obsługa.
+            System.Threading.ThreadExceptionEventHandler obsluga = (s, e) =>
+            {
+                blad = blad ?? e.Exception;
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Namespace == typeof(FrmWyborDokumentowDrukStaz).Namespace).ToList())
+                    f.BeginInvoke(new Action(f.Close));
+            };
+            Application.ThreadException += obsluga;
+            try
+            {
+                object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+                try { klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]); }
+                catch (System.Reflection.TargetInvocationException ex) { blad = blad ?? ex.InnerException; }
+            }
+            finally { Application.ThreadException -= obsluga; }
+            Assert.IsType<Infra.Typy.Wyjatki.BrakParametruException>(blad);
+            Assert.Contains("definiującego połączenie z bazą dokumentów", blad.Message);
+        }
+
+        [Fact]
+        public void NoweDokumenty_ZmianyUmowBezDokumentu_ZeWzoremZZestawu()
+        {
+            Dokument("UM_2024_0000000001", 7, new DateTime(2024, 1, 2), false);
+            CntrlPrzetwarzanieSeryjne cntrl = new CntrlPrzetwarzanieSeryjne(upr);
+            var parametry = new ParametryWydrukuUmowy { TypUmowy = TypUmowyEnum.OPrace, TypDokumentu = TypZmianyHistoriaPracyEnum.UmowaOPrace, OkresOd = new DateTime(2024, 1, 1), OkresDo = new DateTime(2024, 1, 31) };
+            // Umowa Kowalskiego ma już dokument, zostaje umowa Nowak z wzorem z zestawu dokumentów.
+            Assert.Equal(new[] { "8|U1|UMOWA1" }, cntrl.DajNoweDokumentyUmowyDoDruku(parametry).KPKHP.Select(r => r.NrEwid + "|" + r.NrUmowy + "|" + r.KPZDokUSymbolDok));
+            // "Wszystkie cywilnoprawne" zbiera zlecenia, umowy o dzieło i inne.
+            parametry.TypUmowy = TypUmowyEnum.Cywilnoprawne;
+            Assert.Equal(new[] { "9|Z1|" }, cntrl.DajNoweDokumentyUmowyDoDruku(parametry).KPKHP.Select(r => r.NrEwid + "|" + r.NrUmowy + "|" + r.KPZDokUSymbolDok));
+        }
+    }
+}
