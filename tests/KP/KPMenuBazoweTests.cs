@@ -9,14 +9,15 @@ namespace Infra.Tests.KP
 {
     /// <summary>
     /// Funkcje kpnet.xml, których klasa leży w folderach bazowych kpnet.dll (GarmeTor i bazowe foldery src/KP),
-    /// wołane jak w Infra.exe za logowaniem: każda otwiera okno z wierszami z bazy zastępczej.
+    /// wołane jak w Infra.exe za logowaniem: każda otwiera okno z wierszami z bazy zastępczej
+    /// (funkcje Alerty i Techniczne, z własnymi uprawnieniami i bez okna, sprawdza KPTechniczneTests).
     /// </summary>
     public class KPMenuBazoweTests : KPBaza
     {
         private static readonly string[] folderyBazowe = { "Infra.GarmeTor.", "Infra.KP.Dziedzinowa.", "Infra.KP.DziedzinowePS.", "Infra.KP.Slowniki.",
-            "Infra.KP.Komponent.", "Infra.KP.Wspolne.", "Infra.KP.Alerty.", "Infra.KP.Bazowe.", "Infra.KP.Bezpieczenstwo.", "Infra.KP.Diagnostyczne.",
+            "Infra.KP.Komponent.", "Infra.KP.Wspolne.", "Infra.KP.Bazowe.", "Infra.KP.Bezpieczenstwo.", "Infra.KP.Diagnostyczne.",
             "Infra.KP.Exceptions.", "Infra.KP.Konfiguracja.", "Infra.KP.Kontekst.", "Infra.KP.Ogolne.", "Infra.KP.OkresyObrachunkowe.",
-            "Infra.KP.Properties.", "Infra.KP.StrukturyOrganizacyjne.", "Infra.KP.Techniczne." };
+            "Infra.KP.Properties.", "Infra.KP.StrukturyOrganizacyjne." };
 
         /// <summary>Okna bez wierszy w tym teście, i dlaczego.</summary>
         private static readonly Dictionary<string, string> oknaBezWierszy = new Dictionary<string, string>
