@@ -1170,6 +1170,37 @@ CREATE TABLE KPStZatrSoS (
 )
 GO
 
+-- Bilans czasu pracy umowy za miesiąc (KPCzPBilans; DaneHarmonogramy.DajDaneBilansuCzasuPracyZOkresu, wydruki
+-- bilansu CntrlMenu.HR_WYDRUKI_CZB/CZBGN): kolumny z poleceń klasy dziedzinowej KPCzPBilans, klucz z jej update.
+CREATE TABLE KPCzPBilans (
+    NrEwid int NOT NULL,
+    Rok smallint NOT NULL,
+    Miesiac smallint NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    OkresR smallint NOT NULL,
+    NrKal smallint NOT NULL,
+    OkresPracyOd datetime NULL,
+    OkresPracyDo datetime NULL,
+    GodzBOOR decimal(6,2) NULL,
+    GodzBZORNT decimal(6,2) NULL,
+    GodzBZOR decimal(6,2) NULL,
+    Zamkniety bit NULL,
+    GodzNomMC decimal(6,2) NULL,
+    GodzPracyH decimal(6,2) NULL,
+    GodzAbsencji decimal(6,2) NULL,
+    GodzNadlZaWolneWnPrac decimal(6,2) NULL,
+    GodzNadlZaWolneWnZak decimal(6,2) NULL,
+    GodzNadlZaWolnePrzel decimal(6,2) NULL,
+    GodzNadlPlatne decimal(6,2) NULL,
+    GodzWolneZaNadl decimal(6,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPCzPBilans PRIMARY KEY (NrEwid, Rok, Miesiac, PodstDodat, TypUmowy, NrUmowy, NrKal, OkresR)
+)
+GO
+
 -- Ewidencja czasu pracy (KPCzPEwid): the day entries of a contract's work-time record that the schedule generation
 -- (CntrlHarmonogramy.KPEKP_CZEWID_Generuj) writes and the time-sheet windows read.
 CREATE TABLE KPCzPEwid (
