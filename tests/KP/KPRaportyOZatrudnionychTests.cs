@@ -129,5 +129,28 @@ namespace Infra.Tests.KP
             Assert.Null(KPRaportyTytuly.DajObiekt("R2", 2));
             Assert.Equal(0, baza.PolDajInt("select count(*) from KPRaportyKolumny where NrRaportu = 2"));
         }
+
+        [Fact]
+        public void SumaRaportu_OsobaRazZEtatemKazdejUmowyRaz_BezWierszySum()
+        {
+            DSRaportyWydruk ds = new DSRaportyWydruk();
+            // Osoba 1: dwa wiersze tej samej umowy (1/2 etatu) i druga umowa (1/4); osoba 2: pełny etat; wiersz sumy.
+            foreach (object[] w in new[] { new object[] { 1, "U1", "001/002", false }, new object[] { 1, "U1", "001/002", false },
+                new object[] { 1, "U2", "001/004", false }, new object[] { 2, "U1", "001/001", false }, new object[] { 3, "U9", "005/001", true } })
+            {
+                DSRaportyWydruk.DaneRow r = ds.Dane.NewDaneRow();
+                r.RobNrEwid = (int)w[0];
+                r.RobNrUmowy = (string)w[1];
+                r.RobTypUmowy = "1";
+                r.R2Etat = (string)w[2];
+                r.CustWierszSumy = (bool)w[3];
+                ds.Dane.AddDaneRow(r);
+            }
+            int osoby;
+            Infra.GarmeTor.XKP.StrukturyDanychKP.WymiarEtatu etaty;
+            CntrlRaportyOZatrudnionych.DajUchwyt(upr).DajSumeIloscOsobIloscEtatow(new BindingSource(ds, ds.Dane.TableName), out osoby, out etaty);
+            Assert.Equal(2, osoby);
+            Assert.Equal(1.75m, etaty.DecimalEtat);
+        }
     }
 }
