@@ -35,6 +35,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
             bdsDokumenty.DataSource = ds;
             bdsDokumenty.DataMember = ds.KPDokPrac.TableName;
             grid.Rows.Fixed = 1;
+            grid.AutoGenerateColumns = false;
             grid.DataSource = bdsDokumenty;
             string[] kolumny = { "BlokadaEdycji", "Akceptuj", "NrEwid", "Nr ewid.", "XKOPNazwisko", "Nazwisko", "XKOPImie1", "Imię",
                                  "NrUmowy", "Nr umowy", "TypDok", "Typ", "NazwaDok", "Dokument", "OpisDok", "Opis", "DataDokumentu", "Data dokumentu" };

@@ -19,7 +19,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
     {
         private readonly CntrlAkceptacjaDokumentow cntrl;
         private readonly XOkresy okres;
-        private readonly ComboBox cmbTypUmowy = new ComboBox { Name = "cmbTypUmowy", DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox cmbTypUmowy = new ComboBox { Name = "cmbTypUmowy", DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
         private readonly ComboBox cmbKomorka = new ComboBox { Name = "cmbKomorka" };
         private readonly DateTimePicker dtpDataOd = new DateTimePicker { Name = "dtpDataOd", Format = DateTimePickerFormat.Short };
         private readonly DateTimePicker dtpDataDo = new DateTimePicker { Name = "dtpDataDo", Format = DateTimePickerFormat.Short };
@@ -46,6 +46,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
 
             Pole("Typ umowy", cmbTypUmowy);
             Pole("Komórka organizacyjna", cmbKomorka);
+            cmbKomorka.Width = 170;
             Button btnKomorka = new Button { Text = "...", Width = 24, Location = new System.Drawing.Point(cmbKomorka.Right + 4, cmbKomorka.Top) };
             btnKomorka.Click += (s, e) =>
             {

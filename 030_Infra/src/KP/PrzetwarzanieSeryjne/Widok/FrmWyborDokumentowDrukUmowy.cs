@@ -28,6 +28,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
             Size = new Size(640, 420);
             StartPosition = FormStartPosition.CenterParent;
             grid.Rows.Fixed = 1;
+            grid.AutoGenerateColumns = false;
             grid.DataSource = new BindingSource { DataSource = lista.ToList() };
             grid.Cols.Count = kolumny.Length / 2 + 1;
             for (int i = 0; i < kolumny.Length / 2; i++)
