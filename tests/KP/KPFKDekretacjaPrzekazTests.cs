@@ -1,0 +1,89 @@
+using System.Data;
+using System.Linq;
+using Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji;
+using Infra.Tests.Bazy;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Przekazanie zamkniętej listy płac do FK (CntrlKP_FK_Obiekty_Dekretacji.KPFK_ListaPlac_Przekaz, co robi okno
+    /// funkcji PrzekazStatusZ dla każdej wybranej listy): nagłówki interfejsu XIDokDoD według sposobów dekretacji
+    /// kluczy, potem dowód FK (FKDowNag, FKDekrety) LP/mm/nnnn z kontami Wn/Ma sposobu.
+    /// </summary>
+    public class KPFKDekretacjaPrzekazTests : KPBaza
+    {
+        public KPFKDekretacjaPrzekazTests() : base("KP-PRZEKAZ-FKZ")
+        {
+            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'ProgFK', '0')");
+            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFCzyFKSQL', 'T')");
+            BazaTestowa.FolderProgramuJakInfraExe();
+            baza.PolBezW("insert into FKParGlob(OkresO, SyParam, TekstParam) values (1, '20KiedyZatw', 'Z')");
+            // Budowa kont planu: część syntetyczna 3 znaki, człony po '-', symbole słowników w [ ].
+            baza.PolBezW("insert into FKParGlob(OkresO, SyParam, TekstParam) values (1, '02DlSynt', '3')");
+            baza.PolBezW("insert into FKParGlob(OkresO, SyParam, TekstParam) values (1, '10ZnakR', '-')");
+            baza.PolBezW("insert into FKParGlob(OkresO, SyParam, TekstParam) values (1, '20ZnakSOtw', '[')");
+            baza.PolBezW("insert into FKParGlob(OkresO, SyParam, TekstParam) values (1, '30ZnakSZam', ']')");
+            foreach (string konto in new[] { "404", "405", "231", "234" })
+                baza.PolBezW("insert into XTPKOpis(OkresO, Poziom, SySlow, Konto, NzKonta, NzPelnaKonta, KontoParent, Analityka, StatusDopisaniaInt, Ksiegowalny, TpKonta, RdKonta, StronaSalda, Typsalda, JakieSaldo, Walutowe, KartotekaRozr, Rozrachunkowe, RodzRozrach, Blokada, Komentarz512, OperZaloz, DataCzasZaloz, Oper, DataCzas) values (1, 1, '', '"
+                    + konto + "', 'k', 'k', '', '', 0, 1, 'B', 'A', 'WM', 'S', 'S', 0, 'N', 0, 'N', 0, '', 'JAN', '2024-01-01', 'JAN', '2024-01-01')");
+            baza.PolBezW("insert into FKRejestry(OkresO, SyRejestru, NzRejestru, RdRejestru) values (1, 'PL', 'Listy płac', 'PP')");
+            baza.PolBezW("insert into KPSlKlZal(KodKlucza, NazwaSkr) values ('0000002', 'Brutto')");
+            baza.PolBezW("insert into KPSlKlZal(KodKlucza, NazwaSkr) values ('0000004', 'Do wypłaty')");
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, RodzajMiaryEw, TypSkPl) values ('ZAS', 'XSP', 'Zasadnicze', 'K', 'DOD')");
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, RodzajMiaryEw, TypSkPl) values ('PREM', 'XSP', 'Premia', 'K', 'DOD')");
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, RodzajMiaryEw, TypSkPl) values ('WYP', 'XSP', 'Do wypłaty', 'K', 'DOD')");
+            baza.PolBezW("insert into KPOpisKlZal(KodKlucza, KodSkl) values ('0000002', 'ZAS')");
+            baza.PolBezW("insert into KPOpisKlZal(KodKlucza, KodSkl) values ('0000002', 'PREM')");
+            baza.PolBezW("insert into KPOpisKlZal(KodKlucza, KodSkl) values ('0000004', 'WYP')");
+            // Sposób dekretacji: brutto Wn 404 / Ma 231, do wypłaty Wn 231 / Ma 234.
+            baza.PolBezW("insert into XSlObiektyDekretacjiKP(OkresO, RejestrLP, NrKolejny, KodKlucza, SumujSkladniki, SumujOsoby, SyZak, KontoFKWn, KontoFKMa, RozdzielnikKosztow, KontoKosztowWNWzor, SyRejestru) values (1, 'P', 1, '0000002', 1, 1, '', '404', '231', 0, '', 'PL')");
+            baza.PolBezW("insert into XSlObiektyDekretacjiKP(OkresO, RejestrLP, NrKolejny, KodKlucza, SumujSkladniki, SumujOsoby, SyZak, KontoFKWn, KontoFKMa, RozdzielnikKosztow, KontoKosztowWNWzor, SyRejestru) values (1, 'P', 2, '0000004', 1, 1, '', '231', '234', 0, '', 'PL')");
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('XKP', 1, 'P', 'Nowak', 'Anna', '')");
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('XKP', 2, 'P', 'Lis', 'Jan', '')");
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, DataZamkniecia, DataWyplaty) values (1, 'P', 2024, 3, 7, '2024-03-27', '2024-03-28')");
+            Osoba(1, ("ZAS", 5000m), ("PREM", 1000m), ("WYP", 4300m));
+            Osoba(2, ("ZAS", 4000m), ("WYP", 2900m));
+        }
+
+        void Osoba(int nrEwid, params (string kod, decimal kwota)[] skladniki)
+        {
+            baza.PolBezW("insert into KPWyplatyOsoby(OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy, PodsDodat, MiejsceWypl, Zaklad) values (1, 'P', 2024, 3, 7, @0, '1', '1', 'P', 'MW1', 'Z1')",
+                nrEwid, DbType.Int32, 4);
+            foreach (var s in skladniki)
+                baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, PodstDodat, KodSkPl, WartoscLP) values (1, 'P', 2024, 3, 7, (select coalesce(max(IdPozycjiLP), 0) + 1 from KPWyplatySkladniki), @0, '1', '1', 'P', @1, " + s.kwota.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")",
+                    nrEwid, DbType.Int32, 4, s.kod, DbType.AnsiString, s.kod.Length);
+        }
+
+        [Fact]
+        public void PrzekazanieListy_DowodFKZKwotamiKluczyNaKontachSposobu()
+        {
+            CntrlKP_FK_Obiekty_Dekretacji cntrl = CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr);
+
+            Assert.True(cntrl.KPFK_ListaPlac_Przekaz(1, 'P', 2024, 3, 7, null), string.Join(" / ", komunikaty));
+
+            DataTable nag = baza.PolDajDT_DA("select SyRejestru, DowodNr, DowodStatus, DowodObWN, DowodObMA from FKDowNag");
+            Assert.Equal(1, nag.Rows.Count);
+            Assert.Equal("PL|LP/03/0007|Z", nag.Rows[0]["SyRejestru"] + "|" + nag.Rows[0]["DowodNr"] + "|" + nag.Rows[0]["DowodStatus"]);
+            Assert.Equal(17200m, System.Convert.ToDecimal(nag.Rows[0]["DowodObWN"]));
+            Assert.Equal(new[] { "231|234|7200.00", "404|231|10000.00" }, Dekrety());
+        }
+
+        [Fact]
+        public void SkladnikZWlasnymSposobem_OdjetyOdKluczaIDekretowanyNaSwoichKontach()
+        {
+            // Premia ma własny sposób (wykaz 1): Wn 405 / Ma 231; w kluczu brutto już jej nie ma.
+            baza.PolBezW("insert into XSlObiektyDekretacjiKP2(OkresO, RejestrLP, RodzajWykazu, NrKolejny, KodSkPl, SumujOsoby, SyZak, KontoFKWn, KontoFKMa, RozdzielnikKosztow, KontoKosztowWnWzor, SyRejestru) values (1, 'P', '1', 1, 'PREM', 1, '', '405', '231', 0, '', 'PL')");
+
+            Assert.True(CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).KPFK_ListaPlac_Przekaz(1, 'P', 2024, 3, 7, null), string.Join(" / ", komunikaty));
+
+            Assert.Equal(new[] { "231|234|7200.00", "404|231|9000.00", "405|231|1000.00" }, Dekrety());
+        }
+
+        string[] Dekrety()
+        {
+            return baza.PolDajDT_DA("select KontoWN, KontoMA, DekretKwotaWN, DekretKwotaMA from FKDekrety order by KontoWN, KontoMA").Rows.Cast<DataRow>()
+                .Select(r => r["KontoWN"] + "|" + r["KontoMA"] + "|" + System.Convert.ToDecimal(r["DekretKwotaWN"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+        }
+    }
+}
