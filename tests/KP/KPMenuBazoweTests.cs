@@ -59,8 +59,6 @@ namespace Infra.Tests.KP
         {
             return System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(BazaTestowa.Repo, "030_Infra/kpnet.xml"))
                 .Descendants("Node").Where(n => folderyBazowe.Any(f => ((string)n.Attribute("ClassName")).StartsWith(f)))
-                // Funkcje techniczne i raport błędów (bez okna z wierszami) mają swoje testy w KPTechniczneTests.
-                .Where(n => (string)n.Parent.Attribute("Text") != "KADRY I PŁACE - przetwarzanie seryjne i techniczne")
                 .Select(n => new object[] { (string)n.Attribute("ClassName"), (string)n.Attribute("Method") });
         }
 
