@@ -1238,6 +1238,8 @@ CREATE TABLE KPWyplatyOsoby (
     NrDefSO int NULL,
     LpPozSO int NULL,
     Etap varchar(2) NULL,
+    NzMiejsceWypl varchar(50) NULL,
+    NazwiskoImie varchar(100) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_KPWyplatyOsoby PRIMARY KEY (OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy)
@@ -1584,6 +1586,28 @@ CREATE TABLE KPKUPiCSklZUS (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_KPKUPiCSklZUS PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, KodUbZUS, OkresOd, TypSkladki, DataZmiany)
+)
+GO
+
+-- Okresy pracy w szczególnych warunkach osoby w roku (Dziedzinowa KPKOPWarunkiSzczegolne; raport ZSWA,
+-- CntrlExpZus.KPEkspZUS_Form_ZSWA); kolumny z jej poleceń select/insert, klucz z jej DajObiekt.
+CREATE TABLE KPKOPWarunkiSzczegolne (
+    NrEwid int NOT NULL,
+    Rok smallint NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    OdDnia datetime NOT NULL,
+    NrUmowy varchar(20) NULL,
+    TypUmowy char(1) NULL,
+    DoDnia datetime NULL,
+    KodStPr varchar(10) NULL,
+    KodWarSzczeg varchar(10) NULL,
+    KodZUS varchar(10) NULL,
+    DniPracy smallint NULL,
+    Opis varchar(255) NULL,
+    ZrodloDanych char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPWarunkiSzczegolne PRIMARY KEY (NrEwid, Rok, PodstDodat, OdDnia)
 )
 GO
 

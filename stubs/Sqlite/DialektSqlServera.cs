@@ -14,7 +14,7 @@
 //   INSERT t -> INSERT INTO t;  INSERT t (..) (SELECT ..) -> INSERT INTO t (..) SELECT ..;  DELETE t -> DELETE FROM t
 //   INFORMATION_SCHEMA.TABLES/COLUMNS/TABLE_CONSTRAINTS/KEY_COLUMN_USAGE/REFERENTIAL_CONSTRAINTS -> subqueries over
 //   sqlite_master and the table_info/foreign_key_list pragmas (constraint names made up as PK_table, FK_table_n)
-//   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT
+//   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT; an arm of a UNION/EXCEPT/INTERSECT with TOP -> SELECT * FROM (arm LIMIT n)
 //   OUTER APPLY (subquery) alias -> dropped from FROM, each alias.column -> (select alias.column from (subquery) alias);
 //   right for subqueries of at most one row (aggregates, TOP 1, select without FROM), which is how the code uses it
 //   UPDATE alias SET alias.column = .. FROM table alias WHERE .. (FROM holding only the target, once OUTER APPLY is
@@ -640,8 +640,19 @@ namespace Infra.Bazy
                     if (Znak(t, k, "(")) g++;
                     else if (Znak(t, k, ")") && g-- == 0) break;
                     else if (Znak(t, k, ";") && g == 0) break;
+                    else if (g == 0 && (Slowo(t, k, "union") || Slowo(t, k, "except") || Slowo(t, k, "intersect"))) break;
                 }
-                t.Insert(k, new Tok(R.Bialy, " LIMIT " + ile.Trim() + " "));
+                int p = Poprz(t, i);
+                if (k < t.Count && t[k].R == R.Nazwa || Slowo(t, p, "union") || Slowo(t, p, "all") || Slowo(t, p, "except") || Slowo(t, p, "intersect"))
+                {
+                    // Arm of a UNION (SQL Server allows TOP with ORDER BY there inside a derived table): SQLite takes
+                    // ORDER BY/LIMIT on an arm only as a subquery of its own.
+                    t.Insert(k, new Tok(R.Bialy, " LIMIT " + ile.Trim() + ") "));
+                    t.Insert(i, new Tok(R.Bialy, "SELECT * FROM ("));
+                    i++;
+                }
+                else
+                    t.Insert(k, new Tok(R.Bialy, " LIMIT " + ile.Trim() + " "));
             }
         }
 

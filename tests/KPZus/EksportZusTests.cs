@@ -18,13 +18,15 @@ namespace Infra.Tests.KPZus
     /// zbierane i zamykane. Pliki KEDU trafiają do folderu z parametru DIR_PP. Kowalski (7) i Nowak (8) mają od
     /// 1 marca 2024 tytuł 011000 (wszystkie składki obowiązkowe), Wiśniewski (9) tytuł 041100 (tylko zdrowotna).
     /// </summary>
-    public class EksportZusTests : KPBaza, IDisposable
+    public partial class EksportZusTests : KPBaza, IDisposable
     {
         private readonly string katalog = Path.Combine(Path.GetTempPath(), "kedu-exp-" + Guid.NewGuid().ToString("N"));
         private readonly List<string> okna = new List<string>();
         private readonly Timer zegar = new Timer { Interval = 50 };
         private readonly Queue<Func<Form, bool>> kroki = new Queue<Func<Form, bool>>();
         private readonly List<string> bledy = new List<string>();
+        private DateTime ostatniKrok = DateTime.Now;
+        private bool klikniecie;
 
         public EksportZusTests()
         {
@@ -43,15 +45,32 @@ namespace Infra.Tests.KPZus
             Okres(9, "U3", "041100", "2024-03-01", null);
             zegar.Tick += (s, e) =>
             {
-                foreach (Form okno in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                List<Form> widoczne = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                // Okno kroku, które nie nadchodzi (funkcja poszła inną drogą), kończy test błędem zamiast czekać bez końca.
+                if (kroki.Count == 0 || widoczne.Count == 0)
+                    ostatniKrok = DateTime.Now;
+                else if (DateTime.Now - ostatniKrok > TimeSpan.FromSeconds(30))
+                {
+                    bledy.Add("Brak okna kroku; okna: " + string.Join(", ", widoczne.Select(f => f.GetType().Name)) + "; komunikaty: " + string.Join(" | ", okna.Concat(komunikaty)));
+                    kroki.Clear();
+                    widoczne.ForEach(f => f.Close());
+                    return;
+                }
+                // Komunikat pokazany w czasie kroku (okno pod nim czeka) zamyka się, zanim ruszy następny krok.
+                if (widoczne.Any(f => f.GetType().Name == "MessageBoxForm"))
+                    widoczne = widoczne.Where(f => f.GetType().Name == "MessageBoxForm").ToList();
+                foreach (Form okno in widoczne)
                 {
                     if (okno.GetType().Name == "MessageBoxForm")
                     {
                         okna.Add((string)okno.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno));
                         okno.Close();
                     }
-                    else if (kroki.Count > 0 && kroki.Peek()(okno))
+                    else if (!klikniecie && kroki.Count > 0 && kroki.Peek()(okno))
+                    {
                         kroki.Dequeue();
+                        ostatniKrok = DateTime.Now;
+                    }
                 }
             };
             zegar.Start();
@@ -95,7 +114,10 @@ namespace Infra.Tests.KPZus
                 try
                 {
                     wypelnij((T)f);
-                    Kontrolka<Button>(f, przycisk).PerformClick();
+                    // Klik po powrocie z zegara: komunikat, który pokaże, zamyka następne tyknięcie.
+                    Button b = Kontrolka<Button>(f, przycisk);
+                    klikniecie = true;
+                    f.BeginInvoke((Action)(() => { klikniecie = false; b.PerformClick(); }));
                 }
                 catch (Exception ex)
                 {
@@ -112,8 +134,8 @@ namespace Infra.Tests.KPZus
             Type klasa = typeof(DSExportZus).Assembly.GetType("Infra.KP.ExportZUS.CntrlExpZus", true);
             object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
             klasa.GetMethod(metoda, Type.EmptyTypes).Invoke(uchwyt, new object[0]);
-            Assert.Empty(bledy);
-            Assert.Empty(kroki);
+            Assert.True(bledy.Count == 0, string.Join("\n", bledy));
+            Assert.True(kroki.Count == 0, "Kroki bez okna; komunikaty: " + string.Join(" | ", okna.Concat(komunikaty)));
         }
 
         /// <summary>Zgłoszenia ZUA/ZZA za marzec 2024, umowy o pracę: warunki, lista osób zatwierdzona bez zmian, koniec.</summary>

@@ -158,19 +158,8 @@ namespace Infra.KP.ExportZUS
 				// starts.
 				foreach (var r in p)
 				{
-					if (nrewid != r.nrEwid)
-					{
-						if (nrewid > 0)
-							etap = 5;
-						nrewid = r.nrEwid;
-						xkop = XKOP.DajObiekt("XKP", nrewid.Value);
-						dok = DajDokument(nrewid.Value, "XKP");
-						// The ZUS insurance code is taken once per employee from the first
-						// contract row. All items for that employee reuse it.
-						var kupiec = KPKUPiCUZUS.DajObiektNajmłodszyDlaUmoway(r.typUmowy.Value, nrewid.Value, r.nrUmowy, r.podstDodat.Value.ToString(), r.doDnia.HasValue ? r.odDnia : (DateTime?)null, "");
-						etatkhp = KPKHP.DajObiektOstatniPrzedDataTylkoUA(nrewid.Value, r.typUmowy.Value, r.nrUmowy, r.odDnia.Value);
-						kodUbZUS = kupiec.kodUbZUS;
-					}
+					if (nrewid != r.nrEwid && nrewid > 0)
+						etap = 5;
 					// A fifth row for the same employee also lands here, so it is emitted as a
 					// separate item and collection starts again at the work slot. Every slot must
 					// be reset, or values from the previous item would carry over.
@@ -202,6 +191,17 @@ namespace Infra.KP.ExportZUS
 						dataDoEmerytura = default(DateTime);
 						dataDoRenta = default(DateTime);
 						dataDoZwolnienia = default(DateTime);
+					}
+					if (nrewid != r.nrEwid)
+					{
+						nrewid = r.nrEwid;
+						xkop = XKOP.DajObiekt("XKP", nrewid.Value);
+						dok = DajDokument(nrewid.Value, "XKP");
+						// The ZUS insurance code is taken once per employee from the first
+						// contract row. All items for that employee reuse it.
+						var kupiec = KPKUPiCUZUS.DajObiektNajmłodszyDlaUmoway(r.typUmowy.Value, nrewid.Value, r.nrUmowy, r.podstDodat.Value.ToString(), r.doDnia.HasValue ? r.odDnia : (DateTime?)null, "");
+						etatkhp = KPKHP.DajObiektOstatniPrzedDataTylkoUA(nrewid.Value, r.typUmowy.Value, r.nrUmowy, r.odDnia.Value);
+						kodUbZUS = kupiec.kodUbZUS;
 					}
 					switch (etap)
 					{
