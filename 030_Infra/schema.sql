@@ -2022,3 +2022,25 @@ CREATE TABLE KPKOPUprZawod (
     CONSTRAINT PK_KPKOPUprZawod PRIMARY KEY (NrEwid, KodUprZawod, DataNabycia)
 )
 GO
+
+-- Okresy pracy w szczególnych warunkach osoby w roku (Dziedzinowa KPKOPWarunkiSzczegolne; raport ZSWA,
+-- CntrlExpZus.KPEkspZUS_Form_ZSWA); kolumny z jej poleceń select/insert, klucz z jej DajObiekt.
+CREATE TABLE KPKOPWarunkiSzczegolne (
+    NrEwid int NOT NULL,
+    Rok smallint NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    OdDnia datetime NOT NULL,
+    NrUmowy varchar(20) NULL,
+    TypUmowy char(1) NULL,
+    DoDnia datetime NULL,
+    KodStPr varchar(10) NULL,
+    KodWarSzczeg varchar(10) NULL,
+    KodZUS varchar(10) NULL,
+    DniPracy smallint NULL,
+    Opis varchar(255) NULL,
+    ZrodloDanych char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPWarunkiSzczegolne PRIMARY KEY (NrEwid, Rok, PodstDodat, OdDnia)
+)
+GO
