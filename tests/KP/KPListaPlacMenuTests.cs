@@ -67,7 +67,7 @@ namespace Infra.Tests.KP
                     {
                         if (c is Infra.Formy.InfraFlexGrid x)
                             for (int r = x.Rows.Fixed; r < x.Rows.Count; r++)
-                                wiersze += string.Join("|", Enumerable.Range(0, x.Cols.Count).Select(k => Convert.ToString(x[r, k]))) + ";";
+                                wiersze += "siatka=" + string.Join("|", Enumerable.Range(0, x.Cols.Count).Select(k => Convert.ToString(x[r, k]))) + ";";
                         else if (c is DataGridView g)
                             wiersze += string.Join(";", g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(k => Convert.ToString(k.Value)))));
                         else if (c is TextBox && c.Text != "")
@@ -123,7 +123,7 @@ namespace Infra.Tests.KP
             List<string> okna = Uruchom("PokazRejestrLPUmowyOPrace");
             Assert.Equal("FrmWarunkiKPLpRejestr:", okna[0]);
             Assert.StartsWith("FrmKPLpRejestr:", okna[1]);
-            Assert.Contains("Płace styczeń", okna[1]);
+            Assert.Matches("siatka=[^;]*Płace styczeń", okna[1]);
             Assert.DoesNotContain("Umowy zlecenia", okna[1]);
         }
 
