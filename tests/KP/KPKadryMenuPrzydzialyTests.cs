@@ -66,12 +66,14 @@ namespace Infra.Tests.KP
                 Przydzialy("PokazSlownikWszystkiwWydruk"));
         }
 
-        /// <summary>Okno przydziału do segmentu SO1 (sterownik z symbolem segmentu, jak go ustawia okno "komu brak").</summary>
+        /// <summary>Okno przydziału z menu: najpierw wybór segmentu struktury (SO1, kategoria 'S'), potem lista umów.</summary>
         private string[] Segmenty(Action<CntrlKPZATR_XSlowSO> funkcja)
         {
+            baza.PolBezW("update XNagObEw set Kategoria = 'S' where SySlow = 'SO1'");
             string[] wiersze = null;
+            KPKadryMenuOkna.Obsluz<Infra.GarmeTor.FrmXNagObEwWyborSySlow>(okno => ((Button)okno.AcceptButton).PerformClick(), null, false);
             KPKadryMenuOkna.Obsluz<FrmKPZATR_XSlowSO>(okno => wiersze = KPKadryMenuOkna.Wiersze(okno, "dg", "NrEwid", "ImieNazwisko", "KodSO", "NazwaSkrSO", "Komorka"),
-                () => funkcja(new CntrlKPZATR_XSlowSO(upr, "SO1")));
+                () => funkcja(CntrlKPZATR_XSlowSO.DajUchwyt(upr)));
             return wiersze;
         }
 

@@ -112,6 +112,14 @@ namespace Infra.KP.Kadry.KPZATR_XSlowSO
                 Standardy.OknaDialogowe.BrakUprawnieniaDoFunkcji();
                 return;
             }
+            if (sySlow == "")
+            {
+                // Z menu segment wybiera się jak w CntrlXSlowSO.PokazSlownik: słownik kategorii 'S'; bez wyboru okno się nie otwiera.
+                string[] wybrane = CntrlXNagObEw.DajUchwyt(upr).WybierzSySlow(false, CntrlXNagObEw.KategoriaSegmentowStruktury, oknoRodzica);
+                if (wybrane.Length == 0)
+                    return;
+                sySlow = wybrane[0];
+            }
             Form frm = new FrmKPZATR_XSlowSO(upr, this, tryb);
             if (modal)
                 frm.ShowDialog(oknoRodzica);
