@@ -20,7 +20,7 @@ namespace Infra.Tests.KP
         /// Procedura XKOPDajWolnyNrEwid (nie ma jej w żadnym pliku, SQLite procedur nie ma): pierwszy wolny numer
         /// ewidencji od początku zakresu nagłówka XNagObEw, 0 gdy zakres jest pełny.
         /// </summary>
-        private const string XKOPDajWolnyNrEwid =
+        internal const string XKOPDajWolnyNrEwid =
             "select coalesce(case when not exists (select 1 from XKOP where SySlow = @0 and NrEwid = cast(h.ZakresOd as int)) then cast(h.ZakresOd as int)"
             + " else (select min(k.NrEwid) + 1 from XKOP k where k.SySlow = @0 and k.NrEwid >= cast(h.ZakresOd as int) and k.NrEwid < cast(h.ZakresDo as int)"
             + " and not exists (select 1 from XKOP n where n.SySlow = @0 and n.NrEwid = k.NrEwid + 1)) end, 0)"

@@ -44,7 +44,7 @@ namespace Infra.KP.Kadry.KPZATR {
         
         private System.Data.DataRelation relationKPSlUmowy_KPKUPiC;
         
-        private System.Data.DataRelation relationXKOP_KPKUPiC;
+        private System.Data.DataRelation relationXKOP_KPKUPiC_FK;
         
         private System.Data.DataRelation relationKPKUPiC_KPKHP;
         
@@ -363,7 +363,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             this.relationKPSlUmowy_KPKUPiC = this.Relations["KPSlUmowy_KPKUPiC"];
-            this.relationXKOP_KPKUPiC = this.Relations["XKOP_KPKUPiC"];
+            this.relationXKOP_KPKUPiC_FK = this.Relations["XKOP_KPKUPiC_FK"];
             this.relationKPKUPiC_KPKHP = this.Relations["KPKUPiC_KPKHP"];
             this.relationXKOP_KPKUPiCUZUS = this.Relations["XKOP_KPKUPiCUZUS"];
             this.relationXKOP_KPKOPBadania = this.Relations["XKOP_KPKOPBadania"];
@@ -410,10 +410,10 @@ namespace Infra.KP.Kadry.KPZATR {
                         this.tableKPKUPiC.TypUmowyColumn,
                         this.tableKPKUPiC.KodUmowyColumn}, false);
             this.Relations.Add(this.relationKPSlUmowy_KPKUPiC);
-            this.relationXKOP_KPKUPiC = new System.Data.DataRelation("XKOP_KPKUPiC", new System.Data.DataColumn[] {
+            this.relationXKOP_KPKUPiC_FK = new System.Data.DataRelation("XKOP_KPKUPiC_FK", new System.Data.DataColumn[] {
                         this.tableXKOP.NrEwidColumn}, new System.Data.DataColumn[] {
                         this.tableKPKUPiC.NrEwidColumn}, false);
-            this.Relations.Add(this.relationXKOP_KPKUPiC);
+            this.Relations.Add(this.relationXKOP_KPKUPiC_FK);
             this.relationKPKUPiC_KPKHP = new System.Data.DataRelation("KPKUPiC_KPKHP", new System.Data.DataColumn[] {
                         this.tableKPKUPiC.TypUmowyColumn,
                         this.tableKPKUPiC.NrEwidColumn,
@@ -1160,7 +1160,7 @@ namespace Infra.KP.Kadry.KPZATR {
             }
             
             public KPKUPiCRow[] GetKPKUPiCRows() {
-                return ((KPKUPiCRow[])(this.GetChildRows(this.Table.ChildRelations["XKOP_KPKUPiC"])));
+                return ((KPKUPiCRow[])(this.GetChildRows(this.Table.ChildRelations["XKOP_KPKUPiC_FK"])));
             }
             
             public KPKUPiCUZUSRow[] GetKPKUPiCUZUSRows() {
@@ -1482,7 +1482,7 @@ namespace Infra.KP.Kadry.KPZATR {
             
             public KPKUPiCRow AddKPKUPiCRow(
                         string TypUmowy, 
-                        XKOPRow parentXKOPRowByXKOP_KPKUPiC, 
+                        XKOPRow parentXKOPRowByXKOP_KPKUPiC_FK, 
                         string NrUmowy, 
                         string PodstDodat, 
                         string KodUmowy, 
@@ -1511,7 +1511,7 @@ namespace Infra.KP.Kadry.KPZATR {
                 KPKUPiCRow rowKPKUPiCRow = ((KPKUPiCRow)(this.NewRow()));
                 rowKPKUPiCRow.ItemArray = new object[] {
                         TypUmowy,
-                        parentXKOPRowByXKOP_KPKUPiC[1],
+                        parentXKOPRowByXKOP_KPKUPiC_FK[1],
                         NrUmowy,
                         PodstDodat,
                         KodUmowy,
@@ -2081,10 +2081,10 @@ namespace Infra.KP.Kadry.KPZATR {
             
             public XKOPRow XKOPRow {
                 get {
-                    return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKUPiC"])));
+                    return ((XKOPRow)(this.GetParentRow(this.Table.ParentRelations["XKOP_KPKUPiC_FK"])));
                 }
                 set {
-                    this.SetParentRow(value, this.Table.ParentRelations["XKOP_KPKUPiC"]);
+                    this.SetParentRow(value, this.Table.ParentRelations["XKOP_KPKUPiC_FK"]);
                 }
             }
             

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Bazy;
+using Infra.GarmeTor.XKP;
+using Infra.GarmeTor.XKP.XKOPEWOS;
+using Infra.KP.Kadry.KPEKP;
+using Infra.KP.Kadry.KPEWOS;
+using Infra.KP.Kadry.KPZATR;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Nowy pracownik tak, jak dopisuje go użytkownik: osoba w ewidencji (KPEWOS), umowa o pracę w oknie
+    /// zatrudnienia (KPZATR_UP, KPZATR_UP_NOWA), absencja w elektronicznej karcie pracy (KPEKP_ABSENC);
+    /// po ponownym otwarciu okien umowa i absencja są na miejscu.
+    /// </summary>
+    public class KPZatrudnienieTests : KPBaza
+    {
+        public KPZatrudnienieTests() : base("KP-EWOSOB-OKNO", "KP-EWOSOB-NOWY", "KP-EWOSOB-PERSONAL", "KP-ZATR-UP", "KP-EKP-UPABS-EDYCJA", "KP-EKP-UPABS-NOWY")
+        {
+            SqliteDostepBd.ZdefiniujProcedure("XKOPDajWolnyNrEwid", KPEWOSTests.XKOPDajWolnyNrEwid);
+            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
+                + " values ('XKP', 'X', 'S', 1, 'Ewidencja osób', '', '', 'N', 7, 7, 0, 'T', '', '1', '9999', 0, 0, '', 'KP', 1, 0, 'JAN', '2024-01-01', '9999999', 'JAN', '2024-01-01')");
+            baza.PolBezW("insert into KPSlUmowy(TypUmowy, Kod, Nazwa, StatusZatrud) values ('1', 'UP', 'Na czas nieokreślony', 'P')");
+        }
+
+        /// <summary>Okna po kolei: krok dostaje okno na wierzchu i mówi, czy je obsłużył (wtedy następny krok).</summary>
+        private void Prowadz(Action funkcja, params Func<Form, bool>[] kroki)
+        {
+            int krok = 0, tiki = 0;
+            Exception blad = null;
+            string stan = "";
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (++tiki > 600)
+                {
+                    stan = string.Join("; ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + string.Join(",", Wszystkie(f).OfType<Label>().Select(l => l.Text))));
+                    Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                }
+                if (okno == null || krok >= kroki.Length)
+                    return;
+                try
+                {
+                    if (kroki[krok](okno))
+                        krok++;
+                }
+                catch (Exception ex)
+                {
+                    blad = blad ?? ex;
+                    okno.Close();
+                }
+            };
+            zegar.Start();
+            funkcja();
+            zegar.Dispose();
+            Assert.Null(blad);
+            Assert.Equal(kroki.Length + " ", krok + " " + stan + string.Join("/", komunikaty));
+        }
+
+        private static IEnumerable<Control> Wszystkie(Control c)
+        {
+            yield return c;
+            foreach (Control d in c.Controls)
+                foreach (Control e in Wszystkie(d))
+                    yield return e;
+        }
+
+        private static T Kontrolka<T>(Form okno, string nazwa) where T : Control
+        {
+            return Wszystkie(okno).OfType<T>().Single(c => c.Name == nazwa);
+        }
+
+        private static void Kliknij(Form okno, string przycisk)
+        {
+            Button b = Kontrolka<Button>(okno, przycisk);
+            okno.BeginInvoke((Action)b.PerformClick);
+        }
+
+        private static void KliknijNaPasku<T>(Form okno) where T : ToolStripItem
+        {
+            T p = Wszystkie(okno).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<T>()).First();
+            okno.BeginInvoke((Action)p.PerformClick);
+        }
+
+        private static void ZaznaczPierwszy(Form okno)
+        {
+            C1.Win.C1FlexGrid.C1FlexGrid siatka = Kontrolka<C1.Win.C1FlexGrid.C1FlexGrid>(okno, "gridOknoWyboruKP");
+            siatka.Rows[siatka.Rows.Fixed].Selected = true;
+        }
+
+        /// <summary>W drzewie statusów zaznaczona też "Osoba obca" (status nowej osoby przed umową).</summary>
+        private static void OsobyObce(Form okno)
+        {
+            Kontrolka<TreeView>(okno, "treeStatus").Nodes[0].Nodes["ObcyNode"].Checked = true;
+        }
+
+        private static string[] Wiersze(Form okno, string siatka, params string[] kolumny)
+        {
+            C1.Win.C1FlexGrid.C1FlexGrid grid = Kontrolka<C1.Win.C1FlexGrid.C1FlexGrid>(okno, siatka);
+            List<string> w = new List<string>();
+            for (int r = grid.Rows.Fixed; r < grid.Rows.Count; r++)
+                w.Add(string.Join("|", kolumny.Select(k => grid[r, k] is DateTime ? ((DateTime)grid[r, k]).ToString("yyyy-MM-dd") : Convert.ToString(grid[r, k]))));
+            return w.ToArray();
+        }
+
+        [Fact(Skip = "Na Mono okno KPZATR_UP nie powstaje: InitDataBindings ustawia Sort relacji XKOP_KPKUPiC_FK pustej tabeli XKOP (BindingSource.Sort: ArgumentException); dalej umowa w KPZATR_UP_NOWA i absencja w KPEKP_ABSENC")]
+        public void NowyPracownik_UmowaIAbsencja_ZapisaneIWidocznePoPonownymOtwarciu()
+        {
+            // Osoba w ewidencji: "Nowa osoba", nazwisko, imię i PESEL.
+            Prowadz(() => CtrlKPEWOS.DajUchwyt(upr).OknoWyboruOsobKPEWOS(),
+                o => { if (!(o is OknoWyborOsobXKOPEWOS)) return false; KliknijNaPasku<NowaOsobaToolStripButton>(o); return true; },
+                o =>
+                {
+                    if (!(o is KPEWOS_N)) return false;
+                    Kontrolka<Control>(o, "nazwiskoTextBox").Text = "Kowalski";
+                    Kontrolka<Control>(o, "imie1TextBox").Text = "Jan";
+                    Kontrolka<Control>(o, "peselNumbers").Text = "02070803628";
+                    Kliknij(o, "buttonOK");
+                    return true;
+                },
+                o => { if (!(o is XKOPEWOS_PERSONAL)) return false; o.Close(); return true; },
+                o => { if (!(o is OknoWyborOsobXKOPEWOS)) return false; o.Close(); return true; });
+
+            // Umowa o pracę: w oknie zatrudnienia "Umowy o pracę", "Dopisz"; najpierw bez rodzaju umowy (odmowa).
+            string[] umowy = null;
+            Prowadz(() => CtrlKPZATR.DajUchwyt(upr).OknoWyboruOsobKPZATR(),
+                o => { if (!(o is OknoWyborOsobKPZATR)) return false; OsobyObce(o); return true; },
+                o => { ZaznaczPierwszy(o); KliknijNaPasku<Infra.KP.Komponent.KPZATR.UmowyOPraceToolStripButton>(o); return true; },
+                o => { if (!(o is KPZATR_UP)) return false; Kliknij(o, "buttonDopisz"); return true; },
+                o =>
+                {
+                    if (!(o is KPZATR_UP_NOWA)) return false;
+                    Kontrolka<Infra.Formy.InfraDateEdit>(o, "dataodDateEdit").Value = new DateTime(2024, 3, 1);
+                    Kontrolka<Button>(o, "buttonOK").PerformClick();
+                    Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Wartosc = Infra.KP.Slowniki.KPSlUmowy.DajObiekt('1', "UP");
+                    Kliknij(o, "buttonOK");
+                    return true;
+                },
+                o => { if (!(o is KPZATR_UP)) return false; umowy = Wiersze(o, "gridRachunki", "NrUmowy", "KodUmowy", "DataUmowyOd", "PodstDodat"); o.Close(); return true; },
+                o => { if (!(o is OknoWyborOsobKPZATR)) return false; o.Close(); return true; });
+            Assert.Equal(new[] { "1|UP|2024-03-01|P" }, umowy);
+            Assert.Equal(new[] { "?" }, komunikaty);
+        }
+    }
+}
