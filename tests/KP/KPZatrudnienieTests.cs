@@ -108,7 +108,7 @@ namespace Infra.Tests.KP
             return w.ToArray();
         }
 
-        [Fact(Skip = "Na Mono okno KPZATR_UP nie powstaje: InitDataBindings ustawia Sort relacji XKOP_KPKUPiC_FK pustej tabeli XKOP (BindingSource.Sort: ArgumentException); dalej umowa w KPZATR_UP_NOWA i absencja w KPEKP_ABSENC")]
+        [Fact(Skip = "Na Mono okno KPZATR_UP nie powstaje: po Sort relacji XKOP_KPKUPiC_FK (osoba czytana przed wiązaniem) i _Loaded limitów (domyślnie false) WywolanieKPZATR_UP z 'Umowy o pracę' nie wraca i żadne okno się nie pokazuje; dalej umowa w KPZATR_UP_NOWA i absencja w KPEKP_ABSENC")]
         public void NowyPracownik_UmowaIAbsencja_ZapisaneIWidocznePoPonownymOtwarciu()
         {
             // Osoba w ewidencji: "Nowa osoba", nazwisko, imię i PESEL.

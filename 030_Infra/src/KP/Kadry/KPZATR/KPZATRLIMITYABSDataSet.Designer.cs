@@ -508,6 +508,7 @@ namespace Infra.KP.Kadry.KPZATR {
                                 this.columnSySlow}, true));
                 this.columnSySlow.AllowDBNull = false;
                 this.columnNrEwid.AllowDBNull = false;
+                this.column_Loaded.DefaultValue = false;
             }
             
             public XKOPRow NewXKOPRow() {

@@ -62,6 +62,9 @@ namespace Infra.KP.Kadry.KPZATR
       uprawnienia = referencjaCtrl.CtrlKontekstowa.UprawnieniaOperatora;
 
       InitControls();
+      // The person's row is read first: Mono's BindingSource gives a relation of an empty parent table
+      // a list without the child's columns, on which the contracts' Sort below throws (.NET gives an empty view).
+      referencjaCtrl.WczytanieDanychWybranejOsobyDataSet();
       InitDataBindings();
 
       buttonOK.Enabled = false;
