@@ -23,6 +23,7 @@
 //   (x: the whole chain of * / % before the '/'):
 //   SQLite keeps a whole decimal value as an integer and would divide it as integers, SQL Server divides decimals
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
+//   UPDATE .. DELETE .. (a batch of DML statements with no ';' between them) -> UPDATE ..; DELETE ..
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
 //   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
 using System;
@@ -113,6 +114,7 @@ namespace Infra.Bazy
             return przepisane.GetOrAdd(FunkcjeUzytkownika.Rozwin(sql), s =>
             {
                 List<Tok> t = Tokeny(s);
+                Rozdziel(t);
                 Lokalne(t);
                 Apply(t);
                 UpdateFrom(t);
@@ -125,6 +127,28 @@ namespace Infra.Bazy
                     sb.Append(k.T);
                 return sb.ToString();
             });
+        }
+
+        private static readonly HashSet<string> polecenieDml = Zbior("select insert update delete");
+        private static readonly HashSet<string> nastepneDml = Zbior("insert update delete");
+
+        /// <summary>
+        /// Wsad kilku poleceń bez ';' między nimi (SQL Server je przyjmuje, SQLite nie): ';' przed INSERT/UPDATE/DELETE
+        /// poza nawiasami w poleceniu zaczętym od SELECT/INSERT/UPDATE/DELETE, gdzie to słowo może tylko zacząć nowe polecenie.
+        /// </summary>
+        private static void Rozdziel(List<Tok> t)
+        {
+            bool dml = false;
+            for (int i = Nast(t, -1); i < t.Count; i = Nast(t, i))
+            {
+                if (Znak(t, i, "(")) { i = Zamkniecie(t, i); continue; }
+                if (Znak(t, i, ";")) { dml = false; continue; }
+                bool slowo = t[i].R == R.Nazwa && t[i].T[0] != '[' && t[i].T[0] != '"';
+                if (slowo && dml && nastepneDml.Contains(t[i].T))
+                    t.Insert(i++, new Tok(R.Znak, ";"));
+                else if (!dml && Poprz(t, i) < 0 || Znak(t, Poprz(t, i), ";"))
+                    dml = slowo && polecenieDml.Contains(t[i].T);
+            }
         }
 
         /// <summary>Skrypt podzielony na wsady wierszami GO, jak w narzędziach SQL Servera.</summary>

@@ -76,9 +76,9 @@ namespace Infra.Tests.KP
             baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', 7, 'U1', 'P', 'UP', '2023-01-01', 'P')");
             baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, KodUmowy, Komorka, Zaklad, StanowPr, SysWynagr, MiejscePracy, Kalendarz, Etat) values (7, '1', 'U1', '2023-01-01', 'U', 'UP', 'K01', '', '', '', '', 0, '')");
             CntrlKPKUPICKontrola kontrola = CntrlKPKUPICKontrola.DajUchwyt(upr);
-            kontrola.OdswiezDS();
 
-            kontrola.KPKUPIC_Kontrola_NrEwid("JAN", 7, 'P', 8);
+            // Przebieg funkcji menu "Raport błędów" poniżej okna: wyczyszczenie zapisów (update i delete w jednym wsadzie), kontrola wszystkich osób.
+            Assert.True(kontrola.KPKUPIC_Kontrola(true));
 
             // Umowa bez zakładu, stanowiska, systemu płacy, kalendarza i etatu: dwa błędy umowy o pracę.
             string[] bledy = baza.PolDajDT_DA("select NrProcedury, Komentarz256 from KPKUPiCKontrola where NrEwid = 7 order by NrProcedury")
