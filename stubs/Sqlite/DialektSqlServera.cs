@@ -8,7 +8,9 @@
 //   DATEPART/DATEADD/DATEDIFF(part, ..) -> part as text (DATEPART of a weekday or week also gets DATEFIRST)
 //   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
 //   sysobjects -> subquery over sqlite_master (id = name, as OBJECT_ID gives it); OBJECTPROPERTY(id, 'IsUserTable'|'IsView') -> 1/0 from sqlite_master
-//   ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY|UNIQUE (..) -> CREATE UNIQUE INDEX n ON t (..)
+//   ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY|UNIQUE (..) -> CREATE UNIQUE INDEX n ON t (..); ADD PRIMARY KEY (..) -> .. INDEX PK_t ..
+//   #t (a session temp table) -> [#t], created as a TEMP table;  COLLATE DATABASE_DEFAULT -> COLLATE Polish_CI_AS
+//   DELETE a FROM t [AS] a [JOIN ..] [WHERE ..] -> DELETE FROM t WHERE rowid IN (SELECT a.rowid FROM t AS a ..)
 //   SET DATEFIRST n / SET NOCOUNT ... at a statement's start -> dropped (DATEFIRST kept for DATEPART)
 //   EXEC('sql') / EXECUTE('sql') with a constant text -> ; sql
 //   INSERT t -> INSERT INTO t;  INSERT t (..) (SELECT ..) -> INSERT INTO t (..) SELECT ..;  DELETE t -> DELETE FROM t
@@ -374,6 +376,16 @@ namespace Infra.Bazy
                             new Tok(R.Bialy, " "), nzw, new Tok(R.Bialy, " "), new Tok(R.Nazwa, "ON"), new Tok(R.Bialy, " "), tab, new Tok(R.Bialy, " ") });
                     }
                 }
+                else if (Slowo(t, i, "alter") && Slowo(t, n, "table") && Slowo(t, Nast(t, Nast(t, n)), "add") && Slowo(t, Nast(t, Nast(t, Nast(t, n))), "primary"))
+                {
+                    // ALTER TABLE t ADD PRIMARY KEY (kolumny) -> CREATE UNIQUE INDEX PK_t ON t (kolumny)
+                    int tabela = Nast(t, n), otw = tabela;
+                    while (otw < t.Count && !Znak(t, otw, "(")) otw++;
+                    Tok tab = t[tabela];
+                    t.RemoveRange(i, otw - i);
+                    t.InsertRange(i, new[] { new Tok(R.Nazwa, "CREATE UNIQUE INDEX"), new Tok(R.Bialy, " "), new Tok(R.Nazwa, "[PK_" + Bez(tab.T).TrimStart('#') + "]"),
+                        new Tok(R.Bialy, " "), new Tok(R.Nazwa, "ON"), new Tok(R.Bialy, " "), tab, new Tok(R.Bialy, " ") });
+                }
                 else if (Slowo(t, i, "scope_identity") && Znak(t, n, "("))
                     k.T = "last_insert_rowid";
                 else if (Slowo(t, i, "isnull") && Znak(t, n, "("))
@@ -444,6 +456,27 @@ namespace Infra.Bazy
                         t.RemoveAt(z);
                         t.RemoveAt(s);
                     }
+                }
+                else if (k.R == R.Nazwa && k.T[0] == '#')
+                {
+                    // #tabela: tabela tymczasowa sesji SQL Servera -> tabela TEMP SQLite (znika, jak tam, z połączeniem)
+                    if (Slowo(t, Poprz(t, i), "table") && Slowo(t, Poprz(t, Poprz(t, i)), "create"))
+                        t.InsertRange(Poprz(t, i), new[] { new Tok(R.Nazwa, "TEMP"), new Tok(R.Bialy, " ") });
+                    k.T = "[" + k.T + "]";
+                }
+                else if (Slowo(t, i, "database_default") && Slowo(t, Poprz(t, i), "collate"))
+                    k.T = "Polish_CI_AS";
+                else if (Slowo(t, i, "delete") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "from") && !Slowo(t, n, "top") && Slowo(t, Nast(t, n), "from"))
+                {
+                    // DELETE alias FROM tabela [AS] alias [JOIN ..] [WHERE ..] -> DELETE FROM tabela WHERE rowid IN (SELECT alias.rowid FROM ..)
+                    int from = Nast(t, n), koniec = from;
+                    while (koniec < t.Count && !Znak(t, koniec, ";"))
+                        koniec = Znak(t, koniec, "(") ? Zamkniecie(t, koniec) + 1 : koniec + 1;
+                    t.Insert(Math.Min(koniec, t.Count), new Tok(R.Znak, ")"));
+                    Tok tabela = new Tok(R.Nazwa, t[Nast(t, from)].T);
+                    string alias = t[n].T;
+                    t.RemoveRange(i, from - i);
+                    t.InsertRange(i, new[] { new Tok(R.Nazwa, "DELETE FROM "), tabela, new Tok(R.Bialy, " WHERE rowid IN (SELECT " + alias + ".rowid ") });
                 }
                 else if (Slowo(t, i, "delete") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "from") && !Slowo(t, n, "top"))
                     k.T += " from";
@@ -784,7 +817,7 @@ namespace Infra.Bazy
                     if (Slowo(t, j, "clustered") || Slowo(t, j, "nonclustered"))
                         t[j] = new Tok(R.Bialy, "");
                 int co = Nast(t, i);
-                while (Slowo(t, co, "unique"))
+                while (Slowo(t, co, "unique") || Slowo(t, co, "temp"))
                     co = Nast(t, co);
                 if (!Slowo(t, co, "table") && !Slowo(t, co, "index"))
                     continue;
