@@ -385,30 +385,23 @@ namespace Infra.Bazy
                         t[n] = new Tok(R.Znak, "(");
                     }
                 }
-                else if (Slowo(t, i, "alter") && Slowo(t, n, "table") && Slowo(t, Nast(t, Nast(t, n)), "add") && Slowo(t, Nast(t, Nast(t, Nast(t, n))), "constraint"))
+                else if (Slowo(t, i, "alter") && Slowo(t, n, "table") && Slowo(t, Nast(t, Nast(t, n)), "add"))
                 {
-                    // ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY | UNIQUE (kolumny) -> CREATE UNIQUE INDEX n ON t (kolumny):
+                    // ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY | UNIQUE (kolumny) -> CREATE UNIQUE INDEX n ON t (kolumny),
+                    // ALTER TABLE t ADD PRIMARY KEY (kolumny) -> CREATE UNIQUE INDEX PK_t ON t (kolumny):
                     // SQLite nie dodaje ograniczeń do istniejącej tabeli; indeks unikalny pilnuje klucza tak samo
-                    int tabela = Nast(t, n), nazwa = Nast(t, Nast(t, Nast(t, tabela))), rodzaj = Nast(t, nazwa);
+                    int tabela = Nast(t, n), po = Nast(t, Nast(t, tabela));
+                    bool nazwane = Slowo(t, po, "constraint");
+                    int rodzaj = nazwane ? Nast(t, Nast(t, po)) : po;
                     int otw = rodzaj;
                     while (otw < t.Count && !Znak(t, otw, "(")) otw++;
-                    if ((Slowo(t, rodzaj, "primary") || Slowo(t, rodzaj, "unique")) && otw < t.Count)
+                    if ((Slowo(t, rodzaj, "primary") || nazwane && Slowo(t, rodzaj, "unique")) && otw < t.Count)
                     {
-                        Tok tab = t[tabela], nzw = t[nazwa];
+                        Tok tab = t[tabela], nzw = nazwane ? t[Nast(t, po)] : new Tok(R.Nazwa, "[PK_" + Bez(tab.T).TrimStart('#') + "]");
                         t.RemoveRange(i, otw - i);
                         t.InsertRange(i, new[] { new Tok(R.Nazwa, "CREATE"), new Tok(R.Bialy, " "), new Tok(R.Nazwa, "UNIQUE"), new Tok(R.Bialy, " "), new Tok(R.Nazwa, "INDEX"),
                             new Tok(R.Bialy, " "), nzw, new Tok(R.Bialy, " "), new Tok(R.Nazwa, "ON"), new Tok(R.Bialy, " "), tab, new Tok(R.Bialy, " ") });
                     }
-                }
-                else if (Slowo(t, i, "alter") && Slowo(t, n, "table") && Slowo(t, Nast(t, Nast(t, n)), "add") && Slowo(t, Nast(t, Nast(t, Nast(t, n))), "primary"))
-                {
-                    // ALTER TABLE t ADD PRIMARY KEY (kolumny) -> CREATE UNIQUE INDEX PK_t ON t (kolumny)
-                    int tabela = Nast(t, n), otw = tabela;
-                    while (otw < t.Count && !Znak(t, otw, "(")) otw++;
-                    Tok tab = t[tabela];
-                    t.RemoveRange(i, otw - i);
-                    t.InsertRange(i, new[] { new Tok(R.Nazwa, "CREATE UNIQUE INDEX"), new Tok(R.Bialy, " "), new Tok(R.Nazwa, "[PK_" + Bez(tab.T).TrimStart('#') + "]"),
-                        new Tok(R.Bialy, " "), new Tok(R.Nazwa, "ON"), new Tok(R.Bialy, " "), tab, new Tok(R.Bialy, " ") });
                 }
                 else if (Slowo(t, i, "scope_identity") && Znak(t, n, "("))
                     k.T = "last_insert_rowid";
