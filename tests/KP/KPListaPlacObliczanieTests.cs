@@ -19,7 +19,7 @@ namespace Infra.Tests.KP
     {
         private readonly CntrlListaPlac cntrl;
 
-        public KPListaPlacObliczanieTests() : base()
+        public KPListaPlacObliczanieTests() : base("KP-LP-WZORCE")
         {
             cntrl = CntrlListaPlac.DajUchwyt(upr);
             // Składniki: brutto B01, koszty K01 (odliczenie, ze znakiem minus jak składki z klucza potrąceń 0000003 w sumie
@@ -80,17 +80,23 @@ namespace Infra.Tests.KP
         /// <summary>Pracownik z umową o pracę U1 (pełny etat), ubezpieczeniem 011000 i osobą na liście 2024/01 nr 1.</summary>
         private void Pracownik(int nrEwid, string nazwisko, decimal brutto, decimal koszty, decimal kwotaZmn)
         {
-            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Plec, DataUrodz) values ('XKP', @0, @1, 'Jan', 'M', '1980-05-01')",
+            Umowa(nrEwid, nazwisko);
+            baza.PolBezW("insert into KPWyplatyOsoby(OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy, PodsDodat, Etap) values (1, 'P', 2024, 1, 1, @0, 'U1', '1', 'P', '10')",
+                nrEwid, DbType.Int32, 4);
+            Wprowadz(nrEwid, "B01", brutto);
+            Wprowadz(nrEwid, "K01", koszty);
+            Wprowadz(nrEwid, "M01", kwotaZmn);
+        }
+
+        private void Umowa(int nrEwid, string nazwisko)
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Plec, DataUrodz) values ('XKP', @0, @1, 'Jan', '', 'M', '1980-05-01')",
                 nrEwid, DbType.Int32, 4, nazwisko, DbType.AnsiString, nazwisko.Length);
             foreach (string sql in new[] {
                 "insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', @0, 'U1', 'P', 'UP', '2020-01-01', 'P')",
                 "insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, SysWynagr, MiejsceWypl, Kalendarz, Etat) values (@0, '1', 'U1', '2020-01-01', 'U', 'K01', 'W01', '01', 1, '001/001')",
-                "insert into KPKUPiCUZUS(TypUmowy, NrEwid, NrUmowy, KodUbZUS, OkresOd, StatusUb, UbPodstDodat, UbezpieczPrzerwa) values ('1', @0, 'U1', '011000', '2020-01-01', '1', 'P', '0')",
-                "insert into KPWyplatyOsoby(OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy, PodsDodat, Etap) values (1, 'P', 2024, 1, 1, @0, 'U1', '1', 'P', '10')" })
+                "insert into KPKUPiCUZUS(TypUmowy, NrEwid, NrUmowy, KodUbZUS, OkresOd, StatusUb, UbPodstDodat, UbezpieczPrzerwa) values ('1', @0, 'U1', '011000', '2020-01-01', '1', 'P', '0')" })
                 baza.PolBezW(sql, nrEwid, DbType.Int32, 4);
-            Wprowadz(nrEwid, "B01", brutto);
-            Wprowadz(nrEwid, "K01", koszty);
-            Wprowadz(nrEwid, "M01", kwotaZmn);
         }
 
         private int id;
@@ -152,6 +158,61 @@ namespace Infra.Tests.KP
             // netto 4000 - 548,40 - 84 = 3367,60.
             Assert.Equal(new[] { 390.40m, 60.00m, 98.00m, 84m, 3367.60m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(2, k)).ToArray());
             Assert.Contains("Obliczenia zakończone.", komunikaty);
+        }
+
+        /// <summary>
+        /// Lista generowana z menu rejestru ("Generowanie listy wg wzorca": KPLPRejestr_Etap10_Generowanie, okno
+        /// FrmGenerowanieLP, OK dla umów podstawowych -> KPLPEtap10_Ster) ze składników stałych umów (wzorzec z
+        /// jakZSS_typS = '1'), potem obliczana jak wyżej: te same składki, zaliczki i netto.
+        /// </summary>
+        [Fact]
+        public void Generowanie_SkladnikiStaleUmow_ObliczaneJakWprowadzone()
+        {
+            foreach (string sql in new[] {
+                "insert into KPWyplatyWzorce(WzorzecLP, RejestrLP, TytulLP, JakZSS_typU, JakZSS_typS, JakZSA, JakZSE, JakZSP, JakZSR, JakZSZ, JakZSU) values ('W1', 'P', 'Płace', '0', '1', '0', '0', '0', '0', '0', '0')",
+                "update KPWyplatyRejestr set Wzorzec = 'W1', Etap = ''",
+                "insert into KPSlKOrg(SySlow, Kod, Nazwa) values ('XSK', 'K01', 'Komórka')",
+                "insert into KPSlSysPl(SySlow, Kod, NazwaSkr, TerminWyp) values ('XSW', 'W01', 'Miesięczny', 10)",
+                // Parametry: bez pożyczek (ProgPS), ekwiwalentu urlopowego (GFSDNI_EKU) i limitu ulgi (GFSULGA).
+                "insert into KPParGlob(OkresO, SyParam, Typ, SyGrupy, TekstParam, Aktywna) select 0, p, 'S', 'GF', w, 1 from (select 'ProgPS' p, 'N' w union select 'GFSDNI_EKU', '' union select 'GFSULGA', '') x" })
+                baza.PolBezW(sql);
+            Naglowek("XSK", "Komórki", 6);
+            Naglowek("XSW", "Systemy wynagradzania", 6);
+            foreach (var o in new[] { Tuple.Create(1, "Kowalski", 6000m), Tuple.Create(2, "Nowak", 4000m) })
+            {
+                Umowa(o.Item1, o.Item2);
+                foreach (var k in new[] { Tuple.Create("B01", o.Item3), Tuple.Create("K01", -250m), Tuple.Create("M01", 300m) })
+                    baza.PolBezW("insert into KPStaleSkladniki(TypUmowy, NrEwid, NrUmowy, KodSkladnika, OdDnia, Wartosc, SyWaluty, IndeksK, CzyWartoscWgTabeli) values ('1', @0, 'U1', @1, @2, @3, 'PLN', 0, 0)",
+                        o.Item1, DbType.Int32, 4, k.Item1, DbType.AnsiString, 3, new DateTime(2020, 1, 1), DbType.DateTime, 8, k.Item2, DbType.Currency, 8);
+            }
+            List<string> okna = new List<string>();
+            int takty = 0;
+            Timer zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible);
+                if (f is Infra.KP.ListaPlac.Generowanie.FrmGenerowanieLP && ++takty == 5)
+                {
+                    ((ComboBox)f.Controls.Find("podstawowaDodatkowaComboBox", true).Single()).SelectedIndex = 0;
+                    Button ok = (Button)f.Controls.Find("okButton", true).Single();
+                    f.BeginInvoke((Action)(() => ok.PerformClick()));
+                }
+                else if (f != null && !(f is Infra.KP.ListaPlac.Generowanie.FrmGenerowanieLP) && !(f is Infra.Formy.RaportPostepuDialog))
+                {
+                    okna.Add(f.Text);
+                    f.Close();
+                }
+            };
+            zegar.Start();
+            cntrl.KPLPRejestr_Etap10_Generowanie('P', 2024, 1, 1, null);
+            zegar.Dispose();
+            Assert.True(okna.Count == 0 && komunikaty.Count == 0, string.Join(" | ", okna) + " | " + Raport());
+            Assert.Equal(new[] { 6000m, 4000m }, new[] { 1, 2 }.Select(n => Wartosc(n, "B01")).ToArray());
+            Assert.Equal(2, baza.PolDajDT_DA("select * from KPWyplatyOsoby").Rows.Count);
+
+            cntrl.KPLPEtap21('P', 1, 2024, 1, 1, null, null);
+            Assert.Equal(new[] { 585.60m, 90.00m, 147.00m, 291m, 4886.40m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(1, k)).ToArray());
+            Assert.Equal(new[] { 390.40m, 60.00m, 98.00m, 84m, 3367.60m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(2, k)).ToArray());
         }
 
         private KPWyplatySkladniki Pozycja(string kod, decimal wartosc, int mc)
