@@ -122,6 +122,15 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void Wyrownanie_Ponowne_ZastepujeNieprzekazaneNaListe()
+        {
+            foreach (decimal kwota in new[] { 1000m, 2000m })
+                Wyrownaj(() => CntrlKPPla.DajUchwyt(upr).KPPLA_ZASILKI_AkcjeZbiorowe_MinimalnyZASILEKMc(null, 2024, 3, null), kwota, false);
+            // Wyrównanie z pierwszego uruchomienia (lista 0) usunięte i policzone od nowa: 2000 * 15/31 = 967,74 - 300,00.
+            Assert.Equal(new[] { "1|2|01|15|15|667.74|202403", "2|2|01|31|31|800.00|202403" }, Wyrownania());
+        }
+
+        [Fact]
         public void DefinicjaPowiazania_ZMenu_PokazujePowiazanieZasilkuZWyrownaniem()
         {
             string[] wiersze = WierszeOkna<FrmPlaZasilkiMinimalnyDefinicja>(typeof(CntrlKPPla), "KPPLA_ZASILKI_DefinicjaPowiazania", "flexG",
