@@ -2044,3 +2044,19 @@ CREATE TABLE KPKOPWarunkiSzczegolne (
     CONSTRAINT PK_KPKOPWarunkiSzczegolne PRIMARY KEY (NrEwid, Rok, PodstDodat, OdDnia)
 )
 GO
+
+-- Warunki szczególne pracy stanowisk służbowych (Slowniki/KPSlWarSzczeg_StanowSl): pozycja słownika różnego
+-- warunków szczególnych przypisana stanowisku (słownik XSS) od - do dnia, z metodą obliczania dni.
+CREATE TABLE KPSlWarSzczeg_StanowSl (
+    SymbSlow varchar(10) NOT NULL,
+    Kod varchar(20) NOT NULL,
+    SySlow varchar(10) NOT NULL,
+    KodStPr varchar(20) NOT NULL,
+    OdDnia datetime NULL,
+    DoDnia datetime NULL,
+    MetodaObliczDni char(1) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPSlWarSzczeg_StanowSl PRIMARY KEY (SymbSlow, Kod, SySlow, KodStPr)
+)
+GO

@@ -1,0 +1,128 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infra.KP.Kadry.KPEKP_RENREDOR.Widok;
+using Infra.KP.Konfiguracja;
+using Infra.Testy;
+using Xunit;
+
+namespace Infra.Tests.KP
+{
+    /// <summary>
+    /// Wydruki i okna harmonogramów z menu (CntrlMenu KPEKP_RENREDOR): bilans czasu pracy i godzin nadliczbowych za wolne,
+    /// plan urlopów wielu osób, warunki szczególne zbiorowo i test lekkiego kontekstu. Jan Kowalski (7) w komórce K01
+    /// i Anna Nowak (8) w K02, umowy o pracę podstawowe U7 i U8 od 2024 r. na kalendarzu 1.
+    /// </summary>
+    public class KPKadryMenuWydrukiTests : KPBaza
+    {
+        public KPKadryMenuWydrukiTests() : base("HR-PULPITM-WYDRUKI-POKAZ", "HR-EKP-PLAN-DRUK", "KP-ZUS-OKSZCZ-EDYCJA")
+        {
+            Naglowek("XSK", "Komórki organizacyjne", 10);
+            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPDajHMCzasZDatyCzas);
+            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPPrzesunDateCzasOHMCzas);
+            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, NaSkrFirmy, Aktywny) values (1, 'XFC', 'F1', 'Firma', 1)");
+            baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')");
+            baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K02', 'Kadry', 'Kadry')");
+            Osoba(7, "Kowalski", "Jan", "K01");
+            Osoba(8, "Nowak", "Anna", "K02");
+            RejestracjaInstancjiIoC.SetUprawnienia(upr);
+        }
+
+        private void Osoba(int nrEwid, string nazwisko, string imie, string komorka)
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('XKP', @0, 'P', @1, @2, '')",
+                nrEwid, System.Data.DbType.Int32, 4, nazwisko, System.Data.DbType.String, nazwisko.Length, imie, System.Data.DbType.String, imie.Length);
+            baza.PolBezW("insert into KPKOP(SySlow, NrEwid) values ('XKP', @0)", nrEwid, System.Data.DbType.Int32, 4);
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd, StatusZatrudn) values ('1', @0, 'U' || @0, 'P', '2024-01-01', 'P')",
+                nrEwid, System.Data.DbType.Int32, 4);
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, NzKomorka, StanowPr, Kalendarz, Etat) values (@0, '1', 'U' || @0, '2024-01-01', 'U', @1, @1, 'S01', 1, '001/001')",
+                nrEwid, System.Data.DbType.Int32, 4, komorka, System.Data.DbType.AnsiString, komorka.Length);
+        }
+
+        /// <summary>Zamknięty bilans marca 2024 umowy osoby (godziny jako H.MM).</summary>
+        private void Bilans(int nrEwid, string nominal, string przepracowane, string nadlZaWolne, string wolneZaNadl)
+        {
+            baza.PolBezW("insert into KPCzPBilans(NrEwid, Rok, Miesiac, PodstDodat, TypUmowy, NrUmowy, OkresR, NrKal, OkresPracyOd, OkresPracyDo, GodzBOOR, GodzBZORNT, GodzBZOR, Zamkniety,"
+                + " GodzNomMC, GodzPracyH, GodzAbsencji, GodzNadlZaWolneWnPrac, GodzNadlZaWolneWnZak, GodzNadlZaWolnePrzel, GodzNadlPlatne, GodzWolneZaNadl)"
+                + " values (@0, 2024, 3, 'P', '1', 'U' || @0, 1, 1, @1, @2, 0, 0, 0, 1, " + string.Join(", ", nominal, przepracowane, "0", nadlZaWolne, "0, 0, 0", wolneZaNadl) + ")",
+                nrEwid, System.Data.DbType.Int32, 4, new DateTime(2024, 3, 1), System.Data.DbType.DateTime, 8, new DateTime(2024, 3, 31), System.Data.DbType.DateTime, 8);
+        }
+
+        private static T Pole<T>(object obiekt, string nazwa)
+        {
+            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obiekt);
+        }
+
+        /// <summary>Warunki wydruku bilansu: marzec 2024, kalendarz 1, wariant podany; zatwierdzenie.</summary>
+        private void WarunkiBilansu(FrmWydrukBilansu okno, string wariant)
+        {
+            Pole<DateTimePicker>(okno, "dtpOd").Value = new DateTime(2024, 3, 1);
+            Pole<DateTimePicker>(okno, "dtpDo").Value = new DateTime(2024, 3, 1);
+            Pole<NumericUpDown>(okno, "nudKalendarz").Value = 1;
+            Pole<ComboBox>(okno, "cbxWariant").SelectedItem = wariant;
+            ((Button)okno.AcceptButton).PerformClick();
+        }
+
+        [Fact]
+        public void BilansCzasuPracy_ZMenu_SumujeGodzinyDwochOsobMarca()
+        {
+            Bilans(7, "168", "170", "2", "0");
+            Bilans(8, "168", "160.30", "0", "4");
+            string[] wiersze = null;
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmWydrukBilansu>(okno =>
+                {
+                    KPKadryMenuOkna.Obsluz<Form>(podglad => wiersze = podglad.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                        .Select(r => string.Join("|", r.Cells["RokMiesiacStr"].Value, r.Cells["GodzNomPrac"].Value, r.Cells["GodzPrzepracOgolem"].Value)).ToArray(),
+                        null, true, f => f.Controls.OfType<DataGridView>().Any());
+                    WarunkiBilansu(okno, "Statystyczny");
+                }, () => CntrlMenu.DajUchwyt(upr).HR_WYDRUKI_CZB());
+            }
+            finally { IoC.UsunZrodloObiektow("FENLANIX"); }
+            Assert.Empty(komunikaty);
+            // 168 + 168 godzin nominalnych; przepracowane 170 + 2 nadliczbowe za wolne i 160:30.
+            Assert.Equal(new[] { "2024-03|336.0.0|332.30.0" }, wiersze);
+        }
+
+        [Fact]
+        public void WarunkiSzczegolneZbiorowe_ZMenu_ZapisujeOkresyStanowiska()
+        {
+            // Stanowisko S01 (obu osób) w warunkach szczególnych W1 (słownik 211) od 2024 r., metoda 'S'.
+            baza.PolBezW("insert into KPSlRozne(SymbSlow, Kod, Nazwa, Opis, KodZus) values ('211', 'W1', 'Praca w hucie', 'Praca w hucie', '01')");
+            baza.PolBezW("insert into KPSlWarSzczeg_StanowSl(SymbSlow, Kod, SySlow, KodStPr, OdDnia, MetodaObliczDni) values ('211', 'W1', 'XSS', 'S01', '2024-01-01', 'S')");
+            baza.PolBezW("insert into KPSlKlZal(KodKlucza, NazwaSkr) values ('ABS', 'Absencje odliczane')");
+            // Aktualne naliczenie miesięczne statystyki zatrudnienia za marzec 2024 (202403): obie osoby cały miesiąc na S01.
+            baza.PolBezW("insert into KPStArchS(SySlow, LpNaliczenia, RokStanu, McStanu, Oper, DataCzas) values ('XKP', 202403, 2024, 3, 'JAN', @0)", DateTime.Now, System.Data.DbType.DateTime, 8);
+            foreach (int nrEwid in new[] { 7, 8 })
+                baza.PolBezW("insert into KPStZatrS(SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, StatusZatrudn, StanowPr, PodstDodat, DniEtatoPrac) values ('XKP', 202403, @0, 'U' || @0, '1', '2024-03-01', 'P', 'S01', 'P', 31)",
+                    nrEwid, System.Data.DbType.Int32, 4);
+            string komunikat = null;
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmKPKOPWarunkiSzczegolneZbiorowe>(okno =>
+                {
+                    Pole<DateTimePicker>(okno, "dtpMiesiac").Value = new DateTime(2024, 3, 1);
+                    Pole<ComboBox>(okno, "cbxKlucz").SelectedIndex = 0;
+                    KPKadryMenuOkna.Obsluz<Form>(m => komunikat = Pole<string>(m, "msgbox_text"), null, true, f => f.GetType().Name == "MessageBoxForm");
+                    okno.Controls.OfType<Button>().Single(b => b.Text == "&Wylicz").PerformClick();
+                }, () => CntrlMenu.DajUchwyt(upr).KPKOP_WarunkiSzczegolne_Zbiorowe_Start());
+            }
+            finally { IoC.UsunZrodloObiektow("FENLANIX"); }
+            Assert.Empty(komunikaty);
+            Assert.Equal("Zapisano okresów pracy w warunkach szczególnych: 2.", komunikat);
+            Assert.Equal(new[] { "7|2024-03-01|2024-03-31|S01|W1|01", "8|2024-03-01|2024-03-31|S01|W1|01" },
+                baza.PolDajDT_DA("select NrEwid, OdDnia, DoDnia, KodStPr, KodWarSzczeg, KodZUS from KPKOPWarunkiSzczegolne order by NrEwid").Rows.Cast<System.Data.DataRow>()
+                    .Select(r => string.Join("|", r[0], ((DateTime)r[1]).ToString("yyyy-MM-dd"), ((DateTime)r[2]).ToString("yyyy-MM-dd"), r[3], r[4], r[5])).ToArray());
+        }
+
+        [Fact]
+        public void TestKontekst_ZMenu_OknoWyboruOsob()
+        {
+            string[] wiersze = WierszeOkna<Infra.KP.Wspolne.Widok.FrmWyborOsobTest>(typeof(CntrlMenu), "TestKontekst", "gridOknoWyboruKP", "NrEwid", "Nazwisko");
+            Assert.Equal(new[] { "7|Kowalski", "8|Nowak" }, wiersze.OrderBy(w => w).ToArray());
+        }
+    }
+}
