@@ -20,9 +20,15 @@ namespace Infra.Tests.KP
         public KPKadryMenuWydrukiTests() : base("HR-PULPITM-WYDRUKI-POKAZ", "HR-EKP-PLAN-DRUK", "KP-ZUS-OKSZCZ-EDYCJA")
         {
             Naglowek("XSK", "Komórki organizacyjne", 10);
+            baza.WykonajSkrypt(Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "010_Wydruki/schema.sql"));
+            Infra.Tests.Bazy.BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
+            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
+            foreach (string symbol in new[] { "KP-RK-PUR", "KP-RK-CZBGN" })
+                new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", symbol, "1.0", symbol, "", "", "", symbol, false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
             baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPDajHMCzasZDatyCzas);
             baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPPrzesunDateCzasOHMCzas);
-            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, NaSkrFirmy, Aktywny) values (1, 'XFC', 'F1', 'Firma', 1)");
+            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
+                + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
             baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')");
             baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K02', 'Kadry', 'Kadry')");
             Osoba(7, "Kowalski", "Jan", "K01");
@@ -65,6 +71,19 @@ namespace Infra.Tests.KP
             ((Button)okno.AcceptButton).PerformClick();
         }
 
+        /// <summary>Tekst podglądu FrmWydruk (stand-in C1: strony raportu jako tekst).</summary>
+        private static Timer TekstPodgladu(Action<string> tekst)
+        {
+            KPKadryMenuOkna.Obsluz<Form>(okno => Pole<Button>(okno, "btnOK").PerformClick(), null, false, f => f.GetType().Name == "FrmWyborUstawien");
+            return KPKadryMenuOkna.Obsluz<Form>(okno =>
+            {
+                string plik = Path.GetTempFileName();
+                ((C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document).ExportText(plik);
+                tekst(File.ReadAllText(plik));
+                File.Delete(plik);
+            }, null, true, f => f.GetType().Name == "FrmWydruk" && Pole<C1.Win.C1Preview.C1PrintPreviewControl>(f, "pprPreview").Document != null);
+        }
+
         [Fact]
         public void BilansCzasuPracy_ZMenu_SumujeGodzinyDwochOsobMarca()
         {
@@ -85,6 +104,61 @@ namespace Infra.Tests.KP
             Assert.Empty(komunikaty);
             // 168 + 168 godzin nominalnych; przepracowane 170 + 2 nadliczbowe za wolne i 160:30.
             Assert.Equal(new[] { "2024-03|336.0.0|332.30.0" }, wiersze);
+        }
+
+        [Fact]
+        public void BilansGodzNadlZaWolne_ZMenu_DrukujeOsobyIBilans()
+        {
+            Bilans(7, "168", "170", "2", "0");
+            Bilans(8, "168", "160.30", "0", "4");
+            // Norma tygodniowa wg 40 godzin (parametr kadrowy GFMetodaNT); okres rozliczeniowy 1 kalendarza 1 to marzec 2024.
+            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFMetodaNT', '1')");
+            foreach (int dzien in new[] { 1, 31 })
+                baza.PolBezW("insert into KPKalenDaty(NrKal, DataDD, RodzajDnia, GodzNom, OkresR) values (1, @0, 'R', 8, 1)", new DateTime(2024, 3, dzien), System.Data.DbType.DateTime, 8);
+            Infra.GarmeTor.XKP.Wspolne.Model.ParametryKP.OdswiezParametry();
+            string tekst = null;
+            Timer podglad = null;
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmWydrukBilansu>(okno =>
+                {
+                    podglad = TekstPodgladu(t => tekst = t);
+                    WarunkiBilansu(okno, "Imienny");
+                }, () => CntrlMenu.DajUchwyt(upr).HR_WYDRUKI_CZBGN());
+            }
+            finally
+            {
+                podglad?.Dispose();
+                IoC.UsunZrodloObiektow("FENLANIX");
+                Infra.GarmeTor.XKP.Wspolne.Model.ParametryKP.OdswiezParametry();
+            }
+            Assert.Empty(komunikaty);
+            // Osoby z godzinami nadliczbowymi za wolne; bilans to godziny przełożone minus wolne za nadliczbowe.
+            Assert.Contains("7  Kowalski Jan  2024-03  1 - Zamkn.  2  0  0  0\n8  Nowak Anna  2024-03  1 - Zamkn.  0  0  4  -4\nOgółem:  2  0  4  -4\n", tekst);
+        }
+
+        [Fact]
+        public void PlanUrlopowWszystkich_ZMenu_DrukujeUrlopyDwochOsob()
+        {
+            new Infra.KP.Dziedzinowa.KPPlanUrlopu(7, 'P', new DateTime(2024, 7, 1), new DateTime(2024, 7, 14), "UW", '1', "U7", null, "JAN", null).Dopisz();
+            new Infra.KP.Dziedzinowa.KPPlanUrlopu(8, 'P', new DateTime(2024, 8, 5), new DateTime(2024, 8, 9), "UW", '1', "U8", null, "JAN", null).Dopisz();
+            string tekst = null;
+            Timer podglad = null;
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmPlanUrlopuWieluParametry>(okno =>
+                {
+                    Pole<DateTimePicker>(okno, "dtpOd").Value = new DateTime(2024, 1, 1);
+                    Pole<DateTimePicker>(okno, "dtpDo").Value = new DateTime(2024, 12, 1);
+                    podglad = TekstPodgladu(t => tekst = t);
+                    ((Button)okno.AcceptButton).PerformClick();
+                }, () => CntrlMenu.DajUchwyt(upr).KPEKP_PlanUrlopu_ALL_Druk(), false);
+            }
+            finally { podglad?.Dispose(); }
+            Assert.Empty(komunikaty);
+            Func<int, int, int, string> wiersz = (mies, od, @do) => new DateTime(2024, mies, od).ToString("MM/yyyy") + "  " + (mies == 7 ? "Księgowość" : "Kadry") + "  UW  "
+                + new DateTime(2024, mies, od).ToShortDateString() + " - " + new DateTime(2024, mies, @do).ToShortDateString() + "  NIE\n";
+            Assert.Contains(wiersz(7, 1, 14) + wiersz(8, 5, 9), tekst);
         }
 
         [Fact]
