@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Infra.GarmeTor.XKP;
+using Infra.Formy;
 using Infra.KP.Alerty;
+using Infra.KP.Alerty.Widok;
+using Infra.Standardy;
 using Infra.KP.Techniczne;
 using Xunit;
 
@@ -19,8 +23,8 @@ namespace Infra.Tests.KP
         {
         }
 
-        /// <summary>Funkcja menu; okno T, które pokazuje, daje swój tytuł i jest zamykane.</summary>
-        private string TytulOkna<T>(Type klasa, string metoda) where T : Form
+        /// <summary>Funkcja menu; okno T, które pokazuje, daje swój tytuł (albo odczyt: wiersze) i jest zamykane.</summary>
+        private string TytulOkna<T>(Type klasa, string metoda, Func<T, IEnumerable<string>> odczyt = null) where T : Form
         {
             string tytul = null;
             Timer zegar = new Timer { Interval = 50 };
@@ -30,7 +34,7 @@ namespace Infra.Tests.KP
                 if (okno == null)
                     return;
                 zegar.Stop();
-                tytul = okno.Text;
+                tytul = odczyt == null ? okno.Text : string.Join("\n", odczyt(okno));
                 okno.Close();
             };
             zegar.Start();
@@ -70,19 +74,20 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
-        public void WeryfikacjaDanychKadrowych_UmowaBezKalendarzaIEtatu()
+        public void RaportBledow_ZMenu_OknoPokazujeBledyUmowyBezKalendarzaIEtatu()
         {
             baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2) values ('XKP', 7, 'Kowalski', 'Jan', '')");
             baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', 7, 'U1', 'P', 'UP', '2023-01-01', 'P')");
             baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, KodUmowy, Komorka, Zaklad, StanowPr, SysWynagr, MiejscePracy, Kalendarz, Etat) values (7, '1', 'U1', '2023-01-01', 'U', 'UP', 'K01', '', '', '', '', 0, '')");
-            CntrlKPKUPICKontrola kontrola = CntrlKPKUPICKontrola.DajUchwyt(upr);
+            // Na pytanie "Chcesz przeglądać teraz?" odpowiedź Tak.
+            OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return p == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };
 
-            // Przebieg funkcji menu "Raport błędów" poniżej okna: wyczyszczenie zapisów (update i delete w jednym wsadzie), kontrola wszystkich osób.
-            Assert.True(kontrola.KPKUPIC_Kontrola(true));
-
-            // Umowa bez zakładu, stanowiska, systemu płacy, kalendarza i etatu: dwa błędy umowy o pracę.
-            string[] bledy = baza.PolDajDT_DA("select NrProcedury, Komentarz256 from KPKUPiCKontrola where NrEwid = 7 order by NrProcedury")
-                .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray();
+            // Umowa bez zakładu, stanowiska, systemu płacy, kalendarza i etatu: dwa błędy umowy o pracę w oknie raportu.
+            string[] bledy = TytulOkna<FrmKPKUPiCKontrola>(typeof(CntrlKPKUPICKontrola), "KPKUPIC_Kontrola_View", okno =>
+            {
+                InfraFlexGrid grid = (InfraFlexGrid)okno.Controls.Find("infraFlexGrid1", true).Single();
+                return Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).Select(r => grid[r, "NrProcedury"] + ":" + grid[r, "Komentarz256"]).OrderBy(w => w);
+            }).Split('\n');
             Assert.Equal(new[] { "1:Niekompletne dane w umowie", "2:Brak wskazania kalendarza lub etatu w umowie o pracę" }, bledy.Take(2));
         }
     }
