@@ -35,6 +35,8 @@ namespace C1.Win.C1Report
         private double y, top, bottom;
         private int pageNo;
         private Dictionary<string, string> lastTexts;
+        // A subreport's link: its records whose LinkTarget gives the parent record's LinkValue.
+        private Tuple<string, string> link;
 
         public C1Report()
         {
@@ -208,6 +210,8 @@ namespace C1.Win.C1Report
                         ForcePageBreak = (ForcePageBreakEnum)(int)Num(x, "ForcePageBreak", 0),
                         BorderColor = Col(x, "BorderColor", Color.Black),
                         HideDuplicates = Bool(x, "HideDuplicates", false),
+                        LinkTarget = Text(x, "LinkTarget", ""),
+                        LinkValue = Text(x, "LinkValue", ""),
                         MarginLeft = Num(x, "MarginLeft", 0),
                         MarginRight = Num(x, "MarginRight", 0)
                     };
@@ -341,6 +345,7 @@ namespace C1.Win.C1Report
             records = DataSource.GetList();
             props = DataSource.GetProperties(records);
             order = SortedOrder();
+            if (link != null) order = order.Where(i => { currentItem = records[i]; return C1.C1Report.ReportExpression.ToText(Eval(link.Item1)) == link.Item2; }).ToList();
             lastTexts = new Dictionary<string, string>();
             double yy = 0;
             scope = Tuple.Create(0, order.Count - 1);
@@ -348,6 +353,8 @@ namespace C1.Win.C1Report
             currentIndex = order.Count > 0 ? 0 : -1;
             if (order.Count == 0) NoData?.Invoke(this, EventArgs.Empty);
             Emit(SectionTypeEnum.Header, collect, left, width, paged, ref yy);
+            // A report without records source (unbound) shows its detail once.
+            if (DataSource.Recordset == null && DataSource.DataObject == null) Emit(SectionTypeEnum.Detail, collect, left, width, paged, ref yy);
             int levels = Math.Min(Groups.Count, 4);
             var keys = new object[levels];
             var starts = new int[levels];
@@ -521,6 +528,7 @@ namespace C1.Win.C1Report
             if (f.Subreport != null)
             {
                 var sub = new List<PageItem>();
+                f.Subreport.link = string.IsNullOrEmpty(f.LinkTarget) ? null : Tuple.Create(f.LinkTarget, C1.C1Report.ReportExpression.ToText(Eval(f.LinkValue)));
                 double h = f.Subreport.RenderAsSubreport(sub, f.Left, f.Width);
                 foreach (PageItem it in sub) it.Bounds = new RectangleF(it.Bounds.X, (float)(it.Bounds.Y + f.Top), it.Bounds.Width, it.Bounds.Height);
                 items.AddRange(sub);

@@ -55,6 +55,9 @@ namespace C1.Win.C1Report
         public bool HideDuplicates { get; set; }
         /// <summary>A report rendered inside the field's box.</summary>
         public C1Report Subreport { get; set; }
+        /// <summary>Expression over the subreport's records; only those equal to LinkValue (over this report's record) show.</summary>
+        public string LinkTarget { get; set; } = "";
+        public string LinkValue { get; set; } = "";
         public object Tag { get; set; }
 
         public override string ToString() => Name;
