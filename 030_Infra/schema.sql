@@ -1871,6 +1871,20 @@ CREATE TABLE KPRaportyDefPytaniaJez (
 )
 GO
 
+-- Limity stanu zatrudnienia i wskaźnika zatrudnienia niepełnosprawnych w miesiącu (KPLimityZUSNiepelnosp; RokMiesiac = 100 * rok + miesiąc, czyta RCA).
+CREATE TABLE KPLimityZUSNiepelnosp (
+    RokMiesiac int NOT NULL,
+    StanZatrAllEtatyMcLimit decimal(10,3) NULL,
+    StanZatrAllEtatyMcReal decimal(10,3) NULL,
+    StanZatrInwalEtatyMcReal decimal(10,3) NULL,
+    WskZatrInwalMcLimit decimal(5,2) NULL,
+    WskZatrInwalMcReal decimal(5,2) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPLimityZUSNiepelnosp PRIMARY KEY (RokMiesiac)
+)
+GO
+
 -- Oświadczenia roczne osoby (KPKOPOswiadczRok; Dotyczy '2' czyta algorytm 14 listy płac: limit roczny podstawy składek).
 CREATE TABLE KPKOPOswiadczRok (
     NrEwid int NOT NULL,

@@ -33,8 +33,8 @@ namespace Infra.Tests.KPZus
             baza.PolBezW("insert into KPWyplatyOsoby(OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy, PodsDodat) values (1, 'P', 2024, 3, 1, @0, @1, '1', 'P')",
                 nrEwid, DbType.Int32, 4, nrUmowy, DbType.AnsiString, nrUmowy.Length);
             for (int i = 0; i < kodyIKwoty.Length; i += 2)
-                baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, WartoscLP, WartoscBilansowa)"
-                    + " values (1, 'P', 2024, 3, 1, @0, @1, @2, '1', @2, 'P', @3, @4, @4)",
+                baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, WartoscLP, WartoscBilansowa, RokNalezny, McNalezny)"
+                    + " values (1, 'P', 2024, 3, 1, @0, @1, @2, '1', @2, 'P', @3, @4, @4, 2024, 3)",
                     id + i, DbType.Int32, 4, nrEwid, DbType.Int32, 4, nrUmowy, DbType.AnsiString, nrUmowy.Length,
                     (string)kodyIKwoty[i], DbType.AnsiString, ((string)kodyIKwoty[i]).Length, (decimal)kodyIKwoty[i + 1], DbType.Currency, 8);
         }
@@ -121,6 +121,34 @@ namespace Infra.Tests.KPZus
             Assert.Contains("Nowak Anna", tekst);
             Assert.Contains(9000m.ToString("#,##0.00"), tekst);
             Assert.Contains(878.40m.ToString("#,##0.00"), tekst);
+        }
+
+        /// <summary>
+        /// Z menu "Eksport raportów ZUS", RCA za marzec 2024 z listy płac P/2024/03/1: jeden plik KEDU z raportem każdej
+        /// z dwóch osób (PESEL, tytuł 011000) i jej podstawą i składkami emerytalnymi oraz zdrowotną wg definicji tytułu.
+        /// </summary>
+        [Fact]
+        public void RCA_ZMenu_PlikZeSkladkamiDwochOsob()
+        {
+            Lista();
+            Wyplata(7, "U1", 1, "WYN", 5000m, "EU", 488m, "EP", 488m, "ZU", 388.26m);
+            Wyplata(8, "U2", 10, "WYN", 4000m, "EU", 390.40m, "EP", 390.40m, "ZU", 310.61m);
+
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f =>
+            {
+                Kontrolka<ComboBox>(f, "cmbFormularz").SelectedIndex = 0;
+                Kontrolka<NumericUpDown>(f, "numRok").Value = 2024;
+                Kontrolka<NumericUpDown>(f, "numMiesiac").Value = 3;
+            }, "btnOK");
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f => { }, "btnAnuluj");
+            Funkcja("KPEXPZUS_Raporty_Wybor");
+
+            Assert.Equal(new[] { "Wygenerowano formularze RCA" }, okna.ToArray());
+            Assert.Equal(new[] { "ZUS_RCA_3_2024.XML" }, Pliki());
+            var rca = (ZUSKedu_2_10.t_RCA)Czytaj<ZUSKedu_2_10.t_KEDU>(Path.Combine(katalog, "ZUS_RCA_3_2024.XML")).Items.Single();
+            Assert.Equal(new[] { "KOWALSKI 80010112345 0110 5000.00 488.00 488.00 5000.00 388.26", "NOWAK 85050554321 0110 4000.00 390.40 390.40 4000.00 310.61" },
+                rca.III.Select(b => string.Join(" ", b.A.p1, b.A.p4, b.B.p1.p1, b.B.p4.ToString("0.00", CultureInfo.InvariantCulture), b.B.p7.ToString("0.00", CultureInfo.InvariantCulture),
+                    b.B.p11.ToString("0.00", CultureInfo.InvariantCulture), b.C.p1.ToString("0.00", CultureInfo.InvariantCulture), b.C.p4.ToString("0.00", CultureInfo.InvariantCulture))).ToArray());
         }
 
         /// <summary>Wydruki (Wydruki.dll) na tej bazie: język PL i pozycje wykazu wydruków DRA, zakład okresu.</summary>
