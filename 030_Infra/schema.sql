@@ -2044,3 +2044,12 @@ CREATE TABLE KPKOPWarunkiSzczegolne (
     CONSTRAINT PK_KPKOPWarunkiSzczegolne PRIMARY KEY (NrEwid, Rok, PodstDodat, OdDnia)
 )
 GO
+
+-- Wcześniejsza z dwóch dat; pusta (NULL) nie ogranicza (koniec umowy: data zakończenia lub data "do").
+CREATE FUNCTION dbo.KPMinDate (@Data1 datetime, @Data2 datetime)
+RETURNS datetime
+AS
+BEGIN
+    RETURN (CASE WHEN @Data1 IS NULL OR @Data2 < @Data1 THEN @Data2 ELSE @Data1 END)
+END
+GO

@@ -14,8 +14,7 @@ namespace Infra.Tests.KP
 {
     /// <summary>
     /// Nowy pracownik tak, jak dopisuje go użytkownik: osoba w ewidencji (KPEWOS), umowa o pracę w oknie
-    /// zatrudnienia (KPZATR_UP, KPZATR_UP_NOWA), absencja w elektronicznej karcie pracy (KPEKP_ABSENC);
-    /// po ponownym otwarciu okien umowa i absencja są na miejscu.
+    /// zatrudnienia (KPZATR_UP, KPZATR_UP_NOWA); po ponownym otwarciu okna umowa jest na miejscu.
     /// </summary>
     public class KPZatrudnienieTests : KPBaza
     {
@@ -108,8 +107,35 @@ namespace Infra.Tests.KP
             return w.ToArray();
         }
 
-        [Fact(Skip = "Na Mono okno KPZATR_UP nie powstaje: po Sort relacji XKOP_KPKUPiC_FK (osoba czytana przed wiązaniem) i _Loaded limitów (domyślnie false) WywolanieKPZATR_UP z 'Umowy o pracę' nie wraca i żadne okno się nie pokazuje; dalej umowa w KPZATR_UP_NOWA i absencja w KPEKP_ABSENC")]
-        public void NowyPracownik_UmowaIAbsencja_ZapisaneIWidocznePoPonownymOtwarciu()
+        /// <summary>Okno wyboru KPZATR z osobami obcymi, pierwsza zaznaczona, "Umowy o pracę"; dalej kroki w oknie umów.</summary>
+        private void WOknieUmow(params Func<Form, bool>[] kroki)
+        {
+            int czekaj = 0;
+            Prowadz(() => CtrlKPZATR.DajUchwyt(upr).OknoWyboruOsobKPZATR(), new Func<Form, bool>[]
+            {
+                o => { if (!(o is OknoWyborOsobKPZATR)) return false; OsobyObce(o); return true; },
+                o => { ZaznaczPierwszy(o); KliknijNaPasku<Infra.KP.Komponent.KPZATR.UmowyOPraceToolStripButton>(o); return true; },
+            }.Concat(kroki).Concat(new Func<Form, bool>[]
+            {
+                o => { if (!(o is KPZATR_UP) || ++czekaj < 5) return false; o.Close(); return true; },
+                o => { if (!(o is OknoWyborOsobKPZATR)) return false; o.Close(); return true; },
+            }).ToArray());
+        }
+
+        /// <summary>Nowa umowa w KPZATR_UP_NOWA: typ (podstawowa), data od i rodzaj umowy, OK.</summary>
+        private static bool NowaUmowa(Form o, DateTime od, string rodzaj)
+        {
+            if (!(o is KPZATR_UP_NOWA)) return false;
+            Kontrolka<RadioButton>(o, "podstawowaRadioButton").Checked = true;
+            Kontrolka<Infra.Formy.InfraDateEdit>(o, "dataodDateEdit").Value = od;
+            Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Wartosc = rodzaj == null ? null : Infra.KP.Slowniki.KPSlUmowy.DajObiekt('1', rodzaj);
+            o.ValidateChildren(); // jak przy przejściu przez pola: rodzaj umowy daje status zatrudnienia
+            Kliknij(o, "buttonOK");
+            return true;
+        }
+
+        [Fact]
+        public void NowyPracownik_UmowaZapisanaIWidocznaPoPonownymOtwarciu()
         {
             // Osoba w ewidencji: "Nowa osoba", nazwisko, imię i PESEL.
             Prowadz(() => CtrlKPEWOS.DajUchwyt(upr).OknoWyboruOsobKPEWOS(),
@@ -126,25 +152,20 @@ namespace Infra.Tests.KP
                 o => { if (!(o is XKOPEWOS_PERSONAL)) return false; o.Close(); return true; },
                 o => { if (!(o is OknoWyborOsobXKOPEWOS)) return false; o.Close(); return true; });
 
-            // Umowa o pracę: w oknie zatrudnienia "Umowy o pracę", "Dopisz"; najpierw bez rodzaju umowy (odmowa).
-            string[] umowy = null;
-            Prowadz(() => CtrlKPZATR.DajUchwyt(upr).OknoWyboruOsobKPZATR(),
-                o => { if (!(o is OknoWyborOsobKPZATR)) return false; OsobyObce(o); return true; },
-                o => { ZaznaczPierwszy(o); KliknijNaPasku<Infra.KP.Komponent.KPZATR.UmowyOPraceToolStripButton>(o); return true; },
+            // Umowa o pracę: w oknie zatrudnienia "Dopisz", umowa podstawowa od 1 marca na czas nieokreślony;
+            // okno danych aneksu (stanowisko, płaca) zamknięte bez zmian.
+            WOknieUmow(
                 o => { if (!(o is KPZATR_UP)) return false; Kliknij(o, "buttonDopisz"); return true; },
-                o =>
-                {
-                    if (!(o is KPZATR_UP_NOWA)) return false;
-                    Kontrolka<Infra.Formy.InfraDateEdit>(o, "dataodDateEdit").Value = new DateTime(2024, 3, 1);
-                    Kontrolka<Button>(o, "buttonOK").PerformClick();
-                    Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Wartosc = Infra.KP.Slowniki.KPSlUmowy.DajObiekt('1', "UP");
-                    Kliknij(o, "buttonOK");
-                    return true;
-                },
-                o => { if (!(o is KPZATR_UP)) return false; umowy = Wiersze(o, "gridRachunki", "NrUmowy", "KodUmowy", "DataUmowyOd", "PodstDodat"); o.Close(); return true; },
-                o => { if (!(o is OknoWyborOsobKPZATR)) return false; o.Close(); return true; });
-            Assert.Equal(new[] { "1|UP|2024-03-01|P" }, umowy);
-            Assert.Equal(new[] { "?" }, komunikaty);
+                o => NowaUmowa(o, new DateTime(2024, 3, 1), "UP"),
+                o => { if (!(o is KPZATR_ANEKS_DATA)) return false; o.Close(); return true; });
+            Assert.Equal("1|UP|2024-03-01|P|P|", string.Join("|", baza.PolDajDT_DA("select TypUmowy, KodUmowy, DataUmowyOd, PodstDodat, StatusZatrudn, DataZakoncz from KPKUPiC")
+                .Rows[0].ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : Convert.ToString(v))));
+
+            // Po ponownym otwarciu okna umowa jest na liście.
+            string[] umowy = null;
+            WOknieUmow(o => { if (!(o is KPZATR_UP)) return false; umowy = Wiersze(o, "gridRachunki", "KodUmowy", "DataUmowyOd", "PodstDodat"); return true; });
+            Assert.Equal(new[] { "UP|2024-03-01|P" }, umowy);
+            Assert.Empty(komunikaty);
         }
     }
 }

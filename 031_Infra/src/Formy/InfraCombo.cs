@@ -313,8 +313,8 @@ namespace Infra.Formy
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            // W trybie tylko do odczytu wybór użytkownika jest cofany.
-            if (readOnly && (Focused || DroppedDown) && SelectedIndex != indeksPrzedZmiana)
+            // W trybie tylko do odczytu wybór użytkownika jest cofany (lista stylu Simple jest na Mono zawsze "rozwinięta").
+            if (readOnly && (Focused || (DropDownStyle != ComboBoxStyle.Simple && DroppedDown)) && SelectedIndex != indeksPrzedZmiana)
             {
                 int poprzedni = indeksPrzedZmiana;
                 BeginInvoke((MethodInvoker)delegate { SelectedIndex = poprzedni; });

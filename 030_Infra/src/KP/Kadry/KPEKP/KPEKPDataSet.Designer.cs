@@ -497,6 +497,7 @@ namespace Infra.KP.Kadry.KPEKP {
                                 this.columnSySlow}, true));
                 this.columnSySlow.AllowDBNull = false;
                 this.columnNrEwid.AllowDBNull = false;
+                this.column_Loaded.DefaultValue = false;
             }
             
             public XKOPRow NewXKOPRow() {

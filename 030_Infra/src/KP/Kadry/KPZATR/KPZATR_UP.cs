@@ -132,12 +132,16 @@ namespace Infra.KP.Kadry.KPZATR
       Binding bDataZakoncz = new Binding("Enabled", bindingsourceXKOP_Table1, "DataZakoncz");
       bDataZakoncz.Format += new ConvertEventHandler(DataZakonczEnableDisable);
       bDataZakoncz.Parse += new ConvertEventHandler(DataZakonczEnableDisable);
+      // Only shows DataZakoncz: Mono writes a binding back on every Validating (.NET only after the control changed
+      // the property), and Enabled parses to no date, which cancels the validation and so the window's closing.
+      bDataZakoncz.DataSourceUpdateMode = DataSourceUpdateMode.Never;
       buttonZakoncz.DataBindings.Clear();
       buttonZakoncz.DataBindings.Add(bDataZakoncz);
              
       Binding bDataZakonczZmien = new Binding("Enabled", bindingsourceXKOP_Table1, "DataZakoncz");
       bDataZakonczZmien.Format += new ConvertEventHandler(DataZakonczEnableDisable);
       bDataZakonczZmien.Parse += new ConvertEventHandler(DataZakonczEnableDisable);
+      bDataZakonczZmien.DataSourceUpdateMode = DataSourceUpdateMode.Never;
       buttonZmien.DataBindings.Clear();
       buttonZmien.DataBindings.Add(bDataZakonczZmien);
     }
