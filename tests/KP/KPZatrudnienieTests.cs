@@ -167,5 +167,55 @@ namespace Infra.Tests.KP
             Assert.Equal(new[] { "UP|2024-03-01|P" }, umowy);
             Assert.Empty(komunikaty);
         }
+
+        /// <summary>
+        /// Zasady okna nowej umowy (KPZATR_UP_NOWA), każda odmową zapisu z komunikatem: bez typu umowy (pole wymagane), bez
+        /// rodzaju umowy, koniec przed początkiem, wcześniejsza umowa niezakończona, okres pokrywający się z inną umową.
+        /// Osoba 7: umowa U1 od 1 stycznia zakończona 31 marca, U2 od 1 czerwca niezakończona.
+        /// </summary>
+        [Fact]
+        public void NowaUmowa_OdmowaZapisuZKomunikatem()
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Status) values ('XKP', 7, 'Nowak', 'Anna', '', 'P')");
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, DataZakoncz, StatusZatrudn) values ('1', 7, 'U1', 'P', 'UP', @0, @1, 'P')",
+                new DateTime(2024, 1, 1), System.Data.DbType.DateTime, 8, new DateTime(2024, 3, 31), System.Data.DbType.DateTime, 8);
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', 7, 'U2', 'P', 'UP', @0, 'P')",
+                new DateTime(2024, 6, 1), System.Data.DbType.DateTime, 8);
+            List<string> odmowy = new List<string>();
+            Action<Form, bool, string, DateTime, DateTime?> zapisz = (o, podstawowa, rodzaj, od, @do) =>
+            {
+                komunikaty.Clear();
+                Kontrolka<RadioButton>(o, "podstawowaRadioButton").Checked = podstawowa;
+                Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Wartosc = rodzaj == null ? null : Infra.KP.Slowniki.KPSlUmowy.DajObiekt('1', rodzaj);
+                Kontrolka<Infra.Formy.InfraDateEdit>(o, "dataodDateEdit").Value = od;
+                if (@do.HasValue) Kontrolka<Infra.Formy.InfraDateEdit>(o, "datadoDateEdit").Value = @do.Value;
+                else Kontrolka<Infra.Formy.InfraDateEdit>(o, "datadoDateEdit").ValueIsDbNull = true;
+                Kontrolka<Button>(o, "buttonOK").PerformClick();
+                odmowy.Add(string.Join("/", komunikaty));
+            };
+            WOknieUmow(
+                o => { if (!(o is KPZATR_UP)) return false; Kliknij(o, "buttonDopisz"); return true; },
+                o =>
+                {
+                    if (!(o is KPZATR_UP_NOWA)) return false;
+                    zapisz(o, false, "UP", new DateTime(2024, 4, 1), new DateTime(2024, 4, 30));
+                    zapisz(o, true, null, new DateTime(2024, 4, 1), new DateTime(2024, 4, 30));
+                    zapisz(o, true, "UP", new DateTime(2024, 4, 30), new DateTime(2024, 4, 1));
+                    zapisz(o, true, "UP", new DateTime(2024, 7, 1), null);
+                    zapisz(o, true, "UP", new DateTime(2024, 2, 1), new DateTime(2024, 2, 29));
+                    komunikaty.Clear();
+                    Kliknij(o, "buttonAnuluj");
+                    return true;
+                });
+            Assert.Equal(new[]
+            {
+                "Typ umowy : Proszę wybrać typ umowy",
+                "Rodzaj umowy : Nie ma pozycji o kodzie _______ w słowniku.",
+                "Data końcowa w okresie ważności umowy : Nieprawidłowy okres umowy.",
+                Infra.KP.KomunikatyKP.KPZATR.KP024,
+                Infra.KP.KomunikatyKP.KPZATR.KP002,
+            }, odmowy.Select(t => t.Trim()));
+            Assert.Equal(2, baza.PolDajInt("select count(*) from KPKUPiC"));
+        }
     }
 }
