@@ -2044,3 +2044,99 @@ CREATE TABLE KPKOPWarunkiSzczegolne (
     CONSTRAINT PK_KPKOPWarunkiSzczegolne PRIMARY KEY (NrEwid, Rok, PodstDodat, OdDnia)
 )
 GO
+
+-- Wykształcenie, kursy, nagrody i kary osoby (KPKOPWykszt, KPKOPKursy, KPKOPNagrody, KPKOPKary; raporty o zatrudnionych).
+CREATE TABLE KPKOPWykszt (
+    NrEwid int NOT NULL,
+    GlowneRownol char(1) NOT NULL,
+    DataUkonczenia datetime NOT NULL,
+    DataRozpoczecia datetime NULL,
+    NazwaSzkoly varchar(100) NULL,
+    TytulNaukowy varchar(50) NULL,
+    NtSwiadectwa varchar(50) NULL,
+    DataDokum datetime NULL,
+    KodWykszt varchar(10) NULL,
+    UkonczoneWTerminie bit NULL,
+    TrybNauki char(1) NULL,
+    TypSzkoly varchar(10) NULL,
+    LataStazUrlop smallint NULL,
+    KodZawoduWyucz varchar(10) NULL,
+    KodSpecjalizacji varchar(10) NULL,
+    CzyZawodWykonywany bit NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPWykszt PRIMARY KEY (NrEwid, GlowneRownol, DataUkonczenia)
+)
+GO
+
+CREATE TABLE KPKOPKursy (
+    NrEwid int NOT NULL,
+    DataRozpoczecia datetime NOT NULL,
+    KodKursu varchar(10) NOT NULL,
+    DataUkonczenia datetime NULL,
+    NrDokumentu varchar(50) NULL,
+    KodSpecjalizacji varchar(10) NULL,
+    DataWaznosci datetime NULL,
+    KodNastKursu varchar(10) NULL,
+    NazwaPodmiotu varchar(100) NULL,
+    Komentarz varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPKursy PRIMARY KEY (NrEwid, DataRozpoczecia, KodKursu)
+)
+GO
+
+CREATE TABLE KPKOPNagrody (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataNagrody datetime NOT NULL,
+    RodzajNagrody char(1) NULL,
+    KodNagrody varchar(10) NULL,
+    Kwota decimal(18, 2) NULL,
+    Uzasadnienie varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPNagrody PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataNagrody)
+)
+GO
+
+CREATE TABLE KPKOPKary (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataKary datetime NOT NULL,
+    RodzajKary char(1) NULL,
+    KodKary varchar(10) NULL,
+    Kwota decimal(18, 2) NULL,
+    Uzasadnienie varchar(255) NULL,
+    DataPrzedawnienia datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPKary PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataKary)
+)
+GO
+
+-- Funkcje bazy wołane przez raporty o zatrudnionych (BazaRaportyOZatrudnionych): wcześniejsza z dwóch dat
+-- i staż od dnia do dnia włącznie jako 'LL:MM:DD' (jak WymiarCzasuLMD(dataOd, dataDo).ToString(): dni pożyczane
+-- z miesiąca daty początkowej, miesiące z roku).
+CREATE FUNCTION dbo.KPMinDate (@data1 datetime, @data2 datetime)
+RETURNS datetime
+AS
+BEGIN
+    RETURN (CASE WHEN @data1 <= @data2 THEN @data1 ELSE @data2 END)
+END
+GO
+
+CREATE FUNCTION dbo.KPSTAZ_LMD (@dataOd datetime, @dataDo datetime)
+RETURNS varchar(8)
+AS
+BEGIN
+    RETURN (RIGHT('0' + CONVERT(varchar(4), YEAR(DATEADD(DAY, 1, @dataDo)) - YEAR(@dataOd)
+                - CASE WHEN MONTH(DATEADD(DAY, 1, @dataDo)) - MONTH(@dataOd) - CASE WHEN DAY(DATEADD(DAY, 1, @dataDo)) < DAY(@dataOd) THEN 1 ELSE 0 END < 0 THEN 1 ELSE 0 END), 2)
+        + ':' + RIGHT('0' + CONVERT(varchar(2), (MONTH(DATEADD(DAY, 1, @dataDo)) - MONTH(@dataOd)
+                - CASE WHEN DAY(DATEADD(DAY, 1, @dataDo)) < DAY(@dataOd) THEN 1 ELSE 0 END - (-12)) % 12), 2)
+        + ':' + RIGHT('0' + CONVERT(varchar(2), DAY(DATEADD(DAY, 1, @dataDo)) - DAY(@dataOd)
+                - CASE WHEN DAY(DATEADD(DAY, 1, @dataDo)) < DAY(@dataOd) THEN -DAY(EOMONTH(@dataOd)) ELSE 0 END), 2))
+END
+GO

@@ -105,6 +105,97 @@ namespace Infra.Tests.KP
             Assert.Equal(new[] { "EN" }, jezyki);
         }
 
+        private static T Pole<T>(object obiekt, string nazwa)
+        {
+            return (T)obiekt.GetType().GetField(nazwa, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(obiekt);
+        }
+
+        [Fact]
+        public void RaportR1_ZMenu_DrukujeDwochPracownikowISumeOsob()
+        {
+            foreach (string osoba in new[] { "1 Kowalski", "2 Nowak" })
+            {
+                int nr = int.Parse(osoba.Split(' ')[0]);
+                baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Plec) values ('XKP', @0, @1, 'Jan', '', 'M')", nr, System.Data.DbType.Int32, 4, osoba.Split(' ')[1], System.Data.DbType.AnsiString, 20);
+                baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', @0, 'U1', 'P', 'UP', '2020-01-01', 'P')", nr, System.Data.DbType.Int32, 4);
+                baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Zaklad, StanowPr, SysWynagr, Kalendarz, Etat) values (@0, '1', 'U1', '2020-01-01', 'U', 'K01', '', '', 'W01', 1, '001/001')", nr, System.Data.DbType.Int32, 4);
+            }
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R1', 1, 1, 'R1Nazwisko', 'Nazwisko', 'Nazwisko', 1, 0)");
+            // Podstawowy model struktury organizacyjnej kadr z liściem komórki K01 (model jest polem wymaganym warunków).
+            baza.PolBezW("insert into XSOWykaz(NrDef, OkresO, SymbolModZal, NzDefSO, Status) values (1, 1, 'FENLANIX', 'Struktura', 'S')");
+            baza.PolBezW("insert into XSOUser(OkresO, NrDef, TypModulUser, SymbolModulu) values (1, 1, '0', 'FENLANIX')");
+            baza.PolBezW("insert into XSODef(OkresO, NrDef, LpPoz, NrSegmPop, SySlowPop, KodPop, SySlowSegm, KodElem, AdresPop, LpPrez) values (1, 1, 1, 0, '', '', 'XSK', 'K01', '', 1)");
+            // Wydruk R1 zainstalowany w rejestrze wydruków, firma do nagłówka (jak w bazie użytkownika).
+            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, IdPocztaMiejsc, KodPoczt, IdMiejscowosc, Ulica, NrDomu, NrLokalu, NIP, Aktywny) values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', 0, '00-950', 0, 'Polna', '7', '', '5250000000', 1)");
+            baza.PolBezW("insert into XWydrukiWykJez(SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) "
+                + "values ('PL', 'FENLANIX', 'KP-RK-R1', '', '-', '', '', '', 'Raport R1', 1, 0, '', '', '', '', '', 'JAN', @0, 'JAN', @0)", DateTime.Today, System.Data.DbType.DateTime, 4);
+            string podsumowanie = null, wydruk = null;
+            Exception blad = null;
+            Dictionary<Form, int> widoczne = new Dictionary<Form, int>();
+            // Przyciski otwierające okna klikane przez BeginInvoke (wyjątek z takiego kliknięcia Mono by przemilczał).
+            Action<Form, Action> klik = (okno, akcja) => okno.BeginInvoke(new Action(() => { try { akcja(); } catch (Exception ex) { blad = ex; } }));
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                // Okno na wierzchu obsługiwane raz, gdy już jakiś czas jest pokazane; po wydruku (lub błędzie) zamykane.
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                int tyki;
+                widoczne.TryGetValue(okno, out tyki);
+                widoczne[okno] = ++tyki;
+                if (wydruk == null && blad == null && tyki != 4 && !(tyki > 4 && okno.GetType().Name == "FrmWydruk") && tyki < 400)
+                    return;
+                try
+                {
+                    if (wydruk != null || blad != null)
+                        okno.Close();
+                    else if (tyki >= 400)
+                        throw new TimeoutException(okno.Text + ": " + string.Join(" / ", komunikaty));
+                    else if (okno is FrmRaportyWykaz)
+                        klik(okno, Pole<Button>(okno, "btnDrukuj").PerformClick);
+                    else if (okno is FrmRaportyWydrukWarunki)
+                    {
+                        // Pola wymagane bez wartości domyślnej: status osób, rodzaj zatrudnienia, grupa i termin umów, etat, stanowisko, model struktury.
+                        Pole<ComboBox>(okno, "cmbStatusOsoby").SelectedValue = "W";
+                        UCWarunkiSelekcji sel = Pole<UCWarunkiSelekcji>(okno, "ucWarunkiSelekcji1");
+                        foreach (string pole in new[] { "cmbRodzajZatrudnienia=1", "cmbGrupaUmow=W", "cmbTerminUmowy=W", "cmbRodzajEtatu=W", "cmbRodzajStanowiska=W" })
+                            Pole<ComboBox>(sel, pole.Split('=')[0]).SelectedValue = pole.Split('=')[1];
+                        Pole<ComboBox>(sel, "cmbModelSO").SelectedIndex = 0;
+                        klik(okno, Pole<Button>(okno, "btnOK").PerformClick);
+                    }
+                    else if (okno is FrmRaportWydrukSiatka)
+                    {
+                        podsumowanie = Pole<Label>(okno, "lblPodsumowanie").Text;
+                        klik(okno, Pole<ToolStripButton>(okno, "btnDrukuj").PerformClick);
+                    }
+                    else if (okno.GetType().Name == "FrmWyborUstawien")
+                        Pole<Button>(okno, "btnOK").PerformClick();
+                    else if (okno.GetType().Name == "FrmWydruk" && Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document != null)
+                    {
+                        string plik = System.IO.Path.GetTempFileName();
+                        ((C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document).ExportText(plik);
+                        wydruk = System.IO.File.ReadAllText(plik);
+                        System.IO.File.Delete(plik);
+                        okno.Close();
+                    }
+                }
+                catch (Exception ex) { blad = ex; okno.Close(); }
+            };
+            ThreadExceptionEventHandler wyjatek = (s, e) => komunikaty.Add(e.Exception.ToString());
+            Application.ThreadException += wyjatek;
+            zegar.Start();
+            CntrlRaportyOZatrudnionych.DajUchwyt(upr).HR_WYDRUKI_R1();
+            zegar.Dispose();
+            Application.ThreadException -= wyjatek;
+            Assert.Null(blad);
+            Assert.True(komunikaty.Count == 0, string.Join(" / ", komunikaty));
+            Assert.Equal("Ilość osób: 2, ilość etatów: 0.0000", podsumowanie);
+            Assert.Contains("Kowalski", wydruk);
+            Assert.Contains("Nowak", wydruk);
+            Assert.Contains("Osób: 2, Etatów: 0.0000", wydruk);
+        }
+
         [Fact]
         public void DefinicjaRaportu_KolejnyNumer_KolumnyWKolejnosci_ZablokowanegoNieUsuwa()
         {

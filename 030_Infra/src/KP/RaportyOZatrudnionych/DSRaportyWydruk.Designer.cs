@@ -167,6 +167,8 @@ namespace Infra.KP.RaportyOZatrudnionych {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class DaneDataTable : System.Data.TypedTableBase<DaneRow> {
             
+            private System.Data.DataColumn columnCustLp;
+            
             private System.Data.DataColumn columnRobNrEwid;
             
             private System.Data.DataColumn columnR1NrEwid;
@@ -537,8 +539,6 @@ namespace Infra.KP.RaportyOZatrudnionych {
             
             private System.Data.DataColumn columnCustSumaCalkowita;
             
-            private System.Data.DataColumn columnCustLp;
-            
             internal DaneDataTable() {
                 this.TableName = "Dane";
                 this.InitClass();
@@ -569,6 +569,12 @@ namespace Infra.KP.RaportyOZatrudnionych {
             public int Count {
                 get {
                     return this.Rows.Count;
+                }
+            }
+            
+            public System.Data.DataColumn CustLpColumn {
+                get {
+                    return this.columnCustLp;
                 }
             }
             
@@ -1682,12 +1688,6 @@ namespace Infra.KP.RaportyOZatrudnionych {
                 }
             }
             
-            public System.Data.DataColumn CustLpColumn {
-                get {
-                    return this.columnCustLp;
-                }
-            }
-            
             public DaneRow this[int index] {
                 get {
                     return ((DaneRow)(this.Rows[index]));
@@ -1707,6 +1707,7 @@ namespace Infra.KP.RaportyOZatrudnionych {
             }
             
             public DaneRow AddDaneRow(
+                        int CustLp, 
                         int RobNrEwid, 
                         int R1NrEwid, 
                         string R1Nazwisko, 
@@ -1891,10 +1892,10 @@ namespace Infra.KP.RaportyOZatrudnionych {
                         decimal R3KwotaStaz, 
                         int CustSort, 
                         bool CustWierszSumy, 
-                        bool CustSumaCalkowita, 
-                        int CustLp) {
+                        bool CustSumaCalkowita) {
                 DaneRow rowDaneRow = ((DaneRow)(this.NewRow()));
                 rowDaneRow.ItemArray = new object[] {
+                        CustLp,
                         RobNrEwid,
                         R1NrEwid,
                         R1Nazwisko,
@@ -2079,8 +2080,7 @@ namespace Infra.KP.RaportyOZatrudnionych {
                         R3KwotaStaz,
                         CustSort,
                         CustWierszSumy,
-                        CustSumaCalkowita,
-                        CustLp};
+                        CustSumaCalkowita};
                 this.Rows.Add(rowDaneRow);
                 return rowDaneRow;
             }
@@ -2096,6 +2096,7 @@ namespace Infra.KP.RaportyOZatrudnionych {
             }
             
             internal void InitVars() {
+                this.columnCustLp = this.Columns["CustLp"];
                 this.columnRobNrEwid = this.Columns["RobNrEwid"];
                 this.columnR1NrEwid = this.Columns["R1NrEwid"];
                 this.columnR1Nazwisko = this.Columns["R1Nazwisko"];
@@ -2281,10 +2282,11 @@ namespace Infra.KP.RaportyOZatrudnionych {
                 this.columnCustSort = this.Columns["CustSort"];
                 this.columnCustWierszSumy = this.Columns["CustWierszSumy"];
                 this.columnCustSumaCalkowita = this.Columns["CustSumaCalkowita"];
-                this.columnCustLp = this.Columns["CustLp"];
             }
             
             private void InitClass() {
+                this.columnCustLp = new System.Data.DataColumn("CustLp", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCustLp);
                 this.columnRobNrEwid = new System.Data.DataColumn("RobNrEwid", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnRobNrEwid);
                 this.columnR1NrEwid = new System.Data.DataColumn("R1NrEwid", typeof(int), null, System.Data.MappingType.Element);
@@ -2655,8 +2657,6 @@ namespace Infra.KP.RaportyOZatrudnionych {
                 this.Columns.Add(this.columnCustWierszSumy);
                 this.columnCustSumaCalkowita = new System.Data.DataColumn("CustSumaCalkowita", typeof(bool), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnCustSumaCalkowita);
-                this.columnCustLp = new System.Data.DataColumn("CustLp", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnCustLp);
             }
             
             public DaneRow NewDaneRow() {
@@ -2712,6 +2712,20 @@ namespace Infra.KP.RaportyOZatrudnionych {
             internal DaneRow(System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tableDane = ((DaneDataTable)(this.Table));
+            }
+            
+            public int CustLp {
+                get {
+                    try {
+                        return ((int)(this[this.tableDane.CustLpColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableDane.CustLpColumn] = value;
+                }
             }
             
             public int RobNrEwid {
@@ -5304,18 +5318,12 @@ namespace Infra.KP.RaportyOZatrudnionych {
                 }
             }
             
-            public int CustLp {
-                get {
-                    try {
-                        return ((int)(this[this.tableDane.CustLpColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableDane.CustLpColumn] = value;
-                }
+            public bool IsCustLpNull() {
+                return this.IsNull(this.tableDane.CustLpColumn);
+            }
+            
+            public void SetCustLpNull() {
+                this[this.tableDane.CustLpColumn] = System.Convert.DBNull;
             }
             
             public bool IsRobNrEwidNull() {
@@ -6796,14 +6804,6 @@ namespace Infra.KP.RaportyOZatrudnionych {
             
             public void SetCustSumaCalkowitaNull() {
                 this[this.tableDane.CustSumaCalkowitaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsCustLpNull() {
-                return this.IsNull(this.tableDane.CustLpColumn);
-            }
-            
-            public void SetCustLpNull() {
-                this[this.tableDane.CustLpColumn] = System.Convert.DBNull;
             }
         }
         
