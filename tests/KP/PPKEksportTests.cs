@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using Infra.KP.PPK;
+using Infra.KP.PPK.ExportImport;
 using Infra.KP.PPK.PlikiWymiany;
 using Infra.Tests.Bazy;
 using Infra.Typy;
@@ -77,15 +80,58 @@ namespace Infra.Tests.KP
             Assert.Empty(komunikaty);
         }
 
+        private static T Pole<T>(object obiekt, string nazwa)
+        {
+            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obiekt);
+        }
+
         [Fact]
-        public void PrzekazanieZdarzen_DwieOsoby_PlikRejestracjiZgodnyZeSchematem()
+        public void PrzekazanieZdarzen_ZMenuUczestnikow_DwieOsoby_PlikRejestracjiZgodnyZeSchematem()
         {
             Rejestracja(7, false);
             Rejestracja(8, false);
 
-            var plik = new Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML.PlikWymiany(upr, new CntrlPPK(upr));
-            WynikiKonstrukcjiPlikow wynik = plik.UtworzPlikiZdarzenia(folder, "PKO", new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), new[] { "REJESTRACJA" });
+            // Uczestnicy PPK z menu, "Eksport zdarzeń do pliku", folder i daty zmiany od 2024, OK; w raporcie eksportu
+            // "Poprawnie wczytane", plików nie usuwamy.
+            WynikiKonstrukcjiPlikow wynik = null;
+            Exception blad = null;
+            var obsluzone = new System.Collections.Generic.HashSet<Form>();
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (okno == null || !obsluzone.Add(okno) && !(okno is FrmUczestnicyPPK && wynik != null))
+                    return;
+                try
+                {
+                    if (okno is FrmUczestnicyPPK && wynik == null)
+                        okno.BeginInvoke((Action)(() => Pole<ToolStripMenuItem>(okno, "eksportZdarzeńDoPlikuToolStripMenuItem").PerformClick()));
+                    else if (okno is FrmUczestnicyPPK)
+                    {
+                        zegar.Stop();
+                        okno.Close();
+                    }
+                    else if (okno is FrmPPKExportZdarzen)
+                    {
+                        Pole<TextBox>(okno, "txtFolder").Text = folder;
+                        Pole<DateTimePicker>(okno, "dtpOd").Value = new DateTime(2024, 1, 1);
+                        okno.BeginInvoke((Action)(() => okno.AcceptButton.PerformClick()));
+                    }
+                    else if (okno is FrmPPKExportRaport raport)
+                    {
+                        wynik = raport.DaneWprowadzone;
+                        raport.BeginInvoke((Action)(() => Pole<Button>(raport, "btnPoprawnieWczytane").PerformClick()));
+                    }
+                    else if (okno.GetType().Name == "MessageBoxForm") // "Czy usunąć utworzone pliki?": Nie
+                        okno.BeginInvoke((Action)(() => okno.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "No").PerformClick()));
+                }
+                catch (Exception ex) { blad = ex; zegar.Stop(); okno.Close(); }
+            };
+            zegar.Start();
+            CntrlPPK.DajUchwyt(upr).PokazUczestnicyPPK();
 
+            Assert.Null(blad);
+            Assert.NotNull(wynik);
             Assert.True(wynik.CzyUtworzono, string.Join("\n", wynik.BledyIUwagiKonstrukcji));
             Assert.DoesNotContain(wynik.BledyIUwagiKonstrukcji, b => b.Contains("błąd XML"));
             string nazwa = Assert.Single(wynik.NazwaPlikow, n => Path.GetFileName(n).StartsWith("01-Rejestracja-"));
