@@ -2008,6 +2008,72 @@ CREATE TABLE KPKOPKursBHP (
 )
 GO
 
+-- Nagrody i kary osób (Dziedzinowa/KPKOPNagrody, KPKOPKary; CtrlKPZATR_NAGRODY, CtrlKPZATR_KARY).
+CREATE TABLE KPKOPNagrody (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataNagrody datetime NOT NULL,
+    RodzajNagrody char(1) NULL,
+    KodNagrody varchar(10) NULL,
+    Kwota decimal(10,2) NULL,
+    Uzasadnienie varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPNagrody PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataNagrody)
+)
+GO
+
+CREATE TABLE KPKOPKary (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataKary datetime NOT NULL,
+    RodzajKary char(1) NULL,
+    KodKary varchar(10) NULL,
+    Kwota decimal(10,2) NULL,
+    Uzasadnienie varchar(255) NULL,
+    DataPrzedawnienia datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKOPKary PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataKary)
+)
+GO
+
+-- Zatrudnienie u poprzednich pracodawców i jego staże (Dziedzinowa/KPObcyPrac, KPObcyPracStaz; FrmKPZATR_STAZ).
+CREATE TABLE KPObcyPrac (
+    NrEwid int NOT NULL,
+    LpZapisu int NOT NULL,
+    DzZatrOd datetime NULL,
+    DzZatrDo datetime NULL,
+    NZaklad varchar(100) NULL,
+    KodZwoln varchar(10) NULL,
+    LLMMDD varchar(6) NULL,
+    StPracy varchar(100) NULL,
+    Etat varchar(10) NULL,
+    KodZawodu varchar(10) NULL,
+    SyKraj varchar(3) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPObcyPrac PRIMARY KEY (NrEwid, LpZapisu)
+)
+GO
+
+CREATE TABLE KPObcyPracStaz (
+    NrEwid int NOT NULL,
+    LpZapisu int NOT NULL,
+    RodzStazu int NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    ZaOkrOd datetime NOT NULL,
+    ZaOkrDo datetime NULL,
+    Zalicz char(1) NULL,
+    LLMMDD varchar(6) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPObcyPracStaz PRIMARY KEY (NrEwid, LpZapisu, RodzStazu, PodstDodat, ZaOkrOd)
+)
+GO
+
 CREATE TABLE KPKOPUprZawod (
     NrEwid int NOT NULL,
     KodUprZawod varchar(10) NOT NULL,

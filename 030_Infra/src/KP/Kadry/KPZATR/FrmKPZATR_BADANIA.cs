@@ -55,6 +55,9 @@ namespace Infra.KP.Kadry.KPZATR
 
             this.cntrlBadania = cntrlBadania;
             this.bdsXKOP.DataSource = cntrlBadania.CntrlKPZATR.ZATRDataSet;
+            // Mono's BindingSource drops a relation DataMember set before its DataSource (the designer's order): set again, grid bound anew.
+            bdsBadania.DataMember = "XKOP_KPKOPBadania";
+            infraFlexGrid1.SetDataBinding(bdsBadania, "");
             // The form follows contract changes in the shared KPZATR controller.
             cntrlBadania.CntrlKPZATR.ZmianaUmowy += new EventHandler(CntrlKPZATR_ZmianaUmowy);
         }

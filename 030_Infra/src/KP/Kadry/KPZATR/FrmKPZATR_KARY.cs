@@ -48,6 +48,9 @@ namespace Infra.KP.Kadry.KPZATR
 
             // Ustawienia źródeł danych.
             bdsXKOP.DataSource = cntrlKary.CntrlKPZATR.ZATRDataSet;
+            // Mono's BindingSource drops a relation DataMember set before its DataSource (the designer's order): set again, grid bound anew.
+            bdsKary.DataMember = "XKOP_KPKOPKary";
+            infraFlexGrid1.SetDataBinding(bdsKary, "");
 
             // Obsługa zdarzeń.
             cntrlKary.CntrlKPZATR.ZmianaUmowy += CntrlKPZATR_ZmianaUmowy;

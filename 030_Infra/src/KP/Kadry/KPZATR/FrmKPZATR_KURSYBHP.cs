@@ -50,6 +50,9 @@ namespace Infra.KP.Kadry.KPZATR
             this.cntrlKursBHP = cntrlKursBHP;
 
             bdsXKOP.DataSource = cntrlKursBHP.CntrlKPZATR.ZATRDataSet;
+            // Mono's BindingSource drops a relation DataMember set before its DataSource (the designer's order): set again, grid bound anew.
+            bdsKursBHP.DataMember = "XKOP_KPKOPKursBHP";
+            infraFlexGrid1.SetDataBinding(bdsKursBHP, "");
 
             cntrlKursBHP.CntrlKPZATR.ZmianaUmowy
                 += CntrlKPZATR_ZmianaUmowy;

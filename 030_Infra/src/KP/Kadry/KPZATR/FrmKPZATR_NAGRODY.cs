@@ -31,6 +31,9 @@ namespace Infra.KP.Kadry.KPZATR
             this.cntrlNagrody = cntrlNagrody;
 
             bdsXKOP.DataSource = cntrlNagrody.CntrlKPZATR.ZATRDataSet;
+            // Mono's BindingSource drops a relation DataMember set before its DataSource (the designer's order): set again, grid bound anew.
+            bdsNagrody.DataMember = "XKOP_KPKOPNagrody";
+            infraFlexGrid1.SetDataBinding(bdsNagrody, "");
 
             cntrlNagrody.CntrlKPZATR.ZmianaUmowy += new EventHandler(CntrlKPZATR_ZmianaUmowy);
 

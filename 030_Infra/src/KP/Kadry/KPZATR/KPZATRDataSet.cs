@@ -98,6 +98,9 @@ namespace Infra.KP.Kadry.KPZATR
                 XKOPRow row = FindBySySlowNrEwid(sySlow, nrEwid);
                 if (row == null)
                 {
+                    // A table of no data set (FrmKPZUS_OKUB reads through a new one) is read in one of its own.
+                    if (DataSet == null)
+                        new DataSet().Tables.Add(this);
                     Infra.GarmeTor.XKP.XKOP.DajWszystko(DataSet, nrEwid, sySlow);
                     row = FindBySySlowNrEwid(sySlow, nrEwid);
                 }
