@@ -1,9 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infra.Formy;
 using Infra.GarmeTor.XKP;
-using Infra.KP.Kadry.KPEKP;
 using Infra.KP.Kadry.KPZATR;
 using Xunit;
 
@@ -15,7 +15,7 @@ namespace Infra.Tests.KP
     /// </summary>
     public class KPZatrudnienieOknaTests : KPBaza
     {
-        public KPZatrudnienieOknaTests() : base("KP-ZATR-UP", "KP-ZATR-NAGRODY", "KP-ZATR-KARY", "KP-ZATR-STAZ", "KP-EKP-UPABS-EDYCJA", "KP-EKP-KPRACY")
+        public KPZatrudnienieOknaTests() : base("KP-ZATR-NAGRODY", "KP-ZATR-KARY", "KP-ZATR-BADANIA-NOWY", "KP-ZATR-NAGRODY-NOWY")
         {
             foreach (string sql in new[] {
                 "insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
@@ -32,64 +32,119 @@ namespace Infra.Tests.KP
         }
 
         [Theory]
-        [InlineData("BadaniaToolStripButton", "FrmKPZATR_BADANIA", "infraFlexGrid1", "BW")]
-        [InlineData("KursyBHPToolStripButton", "FrmKPZATR_KURSYBHP", "infraFlexGrid1", "KW")]
-        [InlineData("NagrodyToolStripButton", "FrmKPZATR_NAGRODY", "infraFlexGrid1", "NR")]
-        [InlineData("KaryToolStripButton", "FrmKPZATR_KARY", "infraFlexGrid1", "KU")]
-        public void PrzyciskOknaWyboru_OtwieraOknoZZapisemOsoby(string przycisk, string okno, string siatka, string wartosc)
+        [InlineData("BadaniaToolStripButton", "FrmKPZATR_BADANIA", "KodBadania", "BW")]
+        [InlineData("KursyBHPToolStripButton", "FrmKPZATR_KURSYBHP", "KodKursu", "KW")]
+        [InlineData("NagrodyToolStripButton", "FrmKPZATR_NAGRODY", "KodNagrody", "NR")]
+        [InlineData("KaryToolStripButton", "FrmKPZATR_KARY", "KodKary", "KU")]
+        public void PrzyciskOknaWyboru_OtwieraOknoZZapisemOsoby(string przycisk, string okno, string kolumna, string kod)
         {
-            string[] komorki = KomorkiOkna(() => CtrlKPZATR.DajUchwyt(upr).OknoWyboruOsobKPZATR(), przycisk, okno, siatka);
-            Assert.True(komorki.Contains(wartosc), string.Join("|", komorki));
+            Assert.Equal(new[] { kod }, KodyPoDopisaniu(przycisk, okno, kolumna, null, 0));
+            Assert.Empty(komunikaty);
         }
 
         /// <summary>
-        /// Funkcja menu otwiera okno wyboru; zaznaczona pierwsza osoba, kliknięty przycisk paska; komórki siatek
-        /// otwartego okna (po kilku tikach, InfraFormExtender) i zamknięcie obu okien.
+        /// "Dopisz" okna osoby dwa razy zapisuje w bazie zapis umowy z okna dopisywania (data i kod, rodzaj pierwszy z listy);
+        /// trzeci bez kodu nie przechodzi walidacji z komunikatem pola wymaganego, okno zostaje zamknięte.
         /// </summary>
-        private string[] KomorkiOkna(Action funkcja, string przycisk, string okno, string siatka)
+        [Theory]
+        [InlineData("BadaniaToolStripButton", "FrmKPZATR_BADANIA", "KodBadania", "BW", "Kod badania : Pole Kod badania jest wymagane!")]
+        [InlineData("NagrodyToolStripButton", "FrmKPZATR_NAGRODY", "KodNagrody", "NR", "Kod nagrody : Pole Kod nagrody jest wymagane!")]
+        public void Dopisz_DwaZapisaneTrzeciBezKoduOdrzucony(string przycisk, string okno, string kolumna, string kod, string komunikat)
         {
-            string[] komorki = null;
-            string stan = "";
-            int krok = 0, tiki = 0;
+            KodyPoDopisaniu(przycisk, okno, kolumna, kod, 3);
+            Assert.Equal(new[] { komunikat }, komunikaty.Select(k => k.Trim()));
+            Assert.Equal(new[] { "2024-01-01", "2024-03-01", "2024-03-02" }, baza.PolDajDT_DA("select Data" + kolumna.Substring(3) + " d from KPKOP" + kolumna.Substring(3)
+                + " where NrEwid = 1 and TypUmowy = '1' and NrUmowy = 'U1' and " + kolumna + " = '" + kod + "' order by 1").Rows.Cast<System.Data.DataRow>().Select(r => ((DateTime)r[0]).ToString("yyyy-MM-dd")));
+        }
+
+        /// <summary>
+        /// Funkcja menu otwiera okno wyboru; pierwsza osoba zaznaczona, przycisk paska kliknięty; w oknie osoby
+        /// razy razy "Dopisz" (ostatni raz z pustym kodem, potem okno anulowane); kolumna siatki okna osoby.
+        /// </summary>
+        private string[] KodyPoDopisaniu(string przycisk, string okno, string kolumna, string kod, int razy)
+        {
+            int dopisane = 0;
+            string[] kody = null;
+            List<Func<Form, bool>> kroki = new List<Func<Form, bool>>();
+            kroki.Add(f =>
+            {
+                InfraFlexGrid osoby = (InfraFlexGrid)f.Controls.Find("gridOknoWyboruKP", true).Single();
+                osoby.Rows[osoby.Rows.Fixed].Selected = true;
+                ToolStripItem p = Wszystkie(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.GetType().Name == przycisk);
+                f.BeginInvoke((Action)p.PerformClick);
+                return true;
+            });
+            for (int i = 0; i < razy; i++)
+            {
+                kroki.Add(f => Kliknij(f, okno, "btnDopisz"));
+                kroki.Add(f =>
+                {
+                    if (!f.GetType().Name.EndsWith("_Dopisz")) return false;
+                    ((InfraDateEdit)f.Controls.Find("ideData" + kolumna.Substring(3), true).Single()).Value = new DateTime(2024, 3, 1 + dopisane);
+                    f.Controls.Find("psk" + kolumna, true).Single().Text = ++dopisane < razy ? kod : "";
+                    Wszystkie(f).OfType<ComboBox>().ToList().ForEach(c => c.SelectedIndex = 0);
+                    ((Button)f.Controls.Find("btnOk", true).Single()).PerformClick();
+                    if (dopisane == razy)
+                        f.Close();
+                    return true;
+                });
+            }
+            kroki.Add(f =>
+            {
+                if (f.GetType().Name != okno) return false;
+                InfraFlexGrid g = (InfraFlexGrid)f.Controls.Find("infraFlexGrid1", true).Single();
+                kody = Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed).Select(r => Convert.ToString(g[r, kolumna])).ToArray();
+                f.Close();
+                return true;
+            });
+            kroki.Add(f => { f.Close(); return true; });
+            Prowadz(() => CtrlKPZATR.DajUchwyt(upr).OknoWyboruOsobKPZATR(), kroki);
+            return kody;
+        }
+
+        private static bool Kliknij(Form f, string okno, string przycisk)
+        {
+            if (f.GetType().Name != okno) return false;
+            f.BeginInvoke((Action)((Button)f.Controls.Find(przycisk, true).Single()).PerformClick);
+            return true;
+        }
+
+        /// <summary>
+        /// Okna po kolei: krok dostaje okno na wierzchu, gdy stoi tam kilka tików (InfraFormExtender), i mówi, czy je
+        /// obsłużył. MessageBox.Show (MessageBoxForm Mono) z obsługi błędów okna wyboru trafia do komunikatów.
+        /// </summary>
+        private void Prowadz(Action funkcja, List<Func<Form, bool>> kroki)
+        {
+            int krok = 0, tiki = 0, stoi = 0;
+            Form poprzednie = null;
             Exception blad = null;
+            string stan = "";
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
             {
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible);
-                if (++tiki > 300)
+                if (++tiki > 600)
                 {
-                    stan = string.Join("; ", Application.OpenForms.Cast<Form>().Select(o => o.GetType().Name + ":" + o.Text));
+                    stan = string.Join("; ", Application.OpenForms.Cast<Form>().Select(o => o.GetType().Name));
                     Application.OpenForms.Cast<Form>().ToList().ForEach(o => o.Close());
                 }
-                if (f == null)
+                stoi = f == poprzednie ? stoi + 1 : 0;
+                poprzednie = f;
+                if (f == null || stoi < 4 || krok >= kroki.Count)
                     return;
                 System.Reflection.FieldInfo tekst = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                if (tekst != null)
-                {
-                    // MessageBox.Show (Mono's MessageBoxForm) z obsługi błędu okna wyboru.
-                    komunikaty.Add((string)tekst.GetValue(f));
-                    f.Close();
-                    return;
-                }
                 try
                 {
-                    if (krok == 0 && f is OknoWyborOsobXKOP)
+                    if (tekst != null)
                     {
-                        InfraFlexGrid osoby = (InfraFlexGrid)f.Controls.Find("gridOknoWyboruKP", true).Single();
-                        osoby.Rows[osoby.Rows.Fixed].Selected = true;
-                        ToolStripItem p = Wszystkie(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.GetType().Name == przycisk);
-                        f.BeginInvoke((Action)p.PerformClick);
-                        krok = 1;
+                        komunikaty.Add((string)tekst.GetValue(f));
+                        f.Close();
                     }
-                    else if (krok >= 1 && f.GetType().Name == okno && ++krok > 5)
+                    else if (kroki[krok](f))
                     {
-                        komorki = Wszystkie(f).OfType<InfraFlexGrid>().Where(g => g.Name == siatka).SelectMany(g => Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed)
-                            .SelectMany(r => Enumerable.Range(0, g.Cols.Count).Select(c => Convert.ToString(g[r, c], System.Globalization.CultureInfo.InvariantCulture)))).ToArray();
-                        f.Close();
-                        krok = -1;
+                        krok++;
+                        stoi = 0;
                     }
-                    else if (krok == -1 && f is OknoWyborOsobXKOP)
-                        f.Close();
                 }
                 catch (Exception ex)
                 {
@@ -101,11 +156,10 @@ namespace Infra.Tests.KP
             funkcja();
             zegar.Dispose();
             Assert.Null(blad);
-            Assert.True(komorki != null, "brak okna " + okno + ": " + stan + " " + string.Join(" | ", komunikaty));
-            return komorki;
+            Assert.True(krok == kroki.Count, "krok " + krok + ": " + stan + " " + string.Join(" | ", komunikaty));
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Wszystkie(Control c)
+        private static IEnumerable<Control> Wszystkie(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
         }
