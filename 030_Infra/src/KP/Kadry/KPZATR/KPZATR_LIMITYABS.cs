@@ -74,6 +74,9 @@ namespace Infra.KP.Kadry.KPZATR
             uprawnienia = referencjaCtrl.CtrlKontekstowa.UprawnieniaOperatora;
 
             InitControls();
+            // The person's row is read first (as KPZATR_UP does): Mono's BindingSource gives a relation of an empty
+            // parent table a list without the child's columns, on which the limits' Sort throws.
+            referencjaCtrl.WczytanieDanychWybranejOsobyDataSet();
             InitDataBindings();
 
             filterCheckBox.Grid = grid;
