@@ -2150,7 +2150,7 @@ BEGIN
 END
 GO
 
--- Wykształcenie, kursy, nagrody i kary osoby (KPKOPWykszt, KPKOPKursy, KPKOPNagrody, KPKOPKary; raporty o zatrudnionych).
+-- Wykształcenie i kursy osoby (KPKOPWykszt, KPKOPKursy; raporty o zatrudnionych).
 CREATE TABLE KPKOPWykszt (
     NrEwid int NOT NULL,
     GlowneRownol char(1) NOT NULL,
@@ -2188,37 +2188,6 @@ CREATE TABLE KPKOPKursy (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_KPKOPKursy PRIMARY KEY (NrEwid, DataRozpoczecia, KodKursu)
-)
-GO
-
-CREATE TABLE KPKOPNagrody (
-    NrEwid int NOT NULL,
-    TypUmowy char(1) NOT NULL,
-    NrUmowy varchar(20) NOT NULL,
-    DataNagrody datetime NOT NULL,
-    RodzajNagrody char(1) NULL,
-    KodNagrody varchar(10) NULL,
-    Kwota decimal(18, 2) NULL,
-    Uzasadnienie varchar(255) NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_KPKOPNagrody PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataNagrody)
-)
-GO
-
-CREATE TABLE KPKOPKary (
-    NrEwid int NOT NULL,
-    TypUmowy char(1) NOT NULL,
-    NrUmowy varchar(20) NOT NULL,
-    DataKary datetime NOT NULL,
-    RodzajKary char(1) NULL,
-    KodKary varchar(10) NULL,
-    Kwota decimal(18, 2) NULL,
-    Uzasadnienie varchar(255) NULL,
-    DataPrzedawnienia datetime NULL,
-    Oper varchar(20) NULL,
-    DataCzas datetime NULL,
-    CONSTRAINT PK_KPKOPKary PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataKary)
 )
 GO
 
