@@ -14,7 +14,8 @@ namespace Infra.Tests.KP
 {
     /// <summary>
     /// Nowy pracownik tak, jak dopisuje go użytkownik: osoba w ewidencji (KPEWOS), umowa o pracę w oknie
-    /// zatrudnienia (KPZATR_UP, KPZATR_UP_NOWA); po ponownym otwarciu okna umowa jest na miejscu.
+    /// zatrudnienia (KPZATR_UP, KPZATR_UP_NOWA), absencja w elektronicznej karcie pracy (KPEKP_ABSENC);
+    /// po ponownym otwarciu okien umowa i absencja są na miejscu.
     /// </summary>
     public class KPZatrudnienieTests : KPBaza
     {
@@ -24,6 +25,9 @@ namespace Infra.Tests.KP
             baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
                 + " values ('XKP', 'X', 'S', 1, 'Ewidencja osób', '', '', 'N', 7, 7, 0, 'T', '', '1', '9999', 0, 0, '', 'KP', 1, 0, 'JAN', '2024-01-01', '9999999', 'JAN', '2024-01-01')");
             baza.PolBezW("insert into KPSlUmowy(TypUmowy, Kod, Nazwa, StatusZatrud) values ('1', 'UP', 'Na czas nieokreślony', 'P')");
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, TypSkPl) values ('UW', 'XSP', 'Urlop wypoczynkowy', 'URL')");
+            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPDajHMCzasZDatyCzas);
+            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPPrzesunDateCzasOHMCzas);
         }
 
         /// <summary>Okna po kolei: krok dostaje okno na wierzchu i mówi, czy je obsłużył (wtedy następny krok).</summary>
@@ -122,6 +126,30 @@ namespace Infra.Tests.KP
             }).ToArray());
         }
 
+        /// <summary>
+        /// Okno wyboru KPEKP, pierwsza osoba zaznaczona, "Absencje"; w oknie absencji rok 2024 i urlop wypoczynkowy (UW),
+        /// dalej kroki w oknie absencji, które na koniec jest zamykane.
+        /// </summary>
+        private void WOknieAbsencji(params Func<Form, bool>[] kroki)
+        {
+            Prowadz(() => CtrlKPEKP.DajUchwyt(upr).OknoWyboruOsobKPEKP(), new Func<Form, bool>[]
+            {
+                o => { if (!(o is OknoWyborOsobKPEKP)) return false; ZaznaczPierwszy(o); KliknijNaPasku<Infra.KP.Komponent.KPEKP.AbsencjeToolStripButton>(o); return true; },
+                o =>
+                {
+                    if (!(o is KPEKP_ABSENC)) return false;
+                    Kontrolka<NumericUpDown>(o, "rokNumeric").Value = 2024;
+                    Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "absencjaProstySlownik").Text = "UW";
+                    o.ValidateChildren(); // jak przy wyjściu z pola symbolu absencji
+                    return true;
+                },
+            }.Concat(kroki).Concat(new Func<Form, bool>[]
+            {
+                o => { if (!(o is KPEKP_ABSENC) || Application.OpenForms.OfType<KPEKP_ABSENC_DopiszA>().Any(f => f.Visible)) return false; o.Close(); return true; },
+                o => { if (!(o is OknoWyborOsobKPEKP)) return false; o.Close(); return true; },
+            }).ToArray());
+        }
+
         /// <summary>Nowa umowa w KPZATR_UP_NOWA: typ (podstawowa), data od i rodzaj umowy, OK.</summary>
         private static bool NowaUmowa(Form o, DateTime od, string rodzaj)
         {
@@ -135,7 +163,7 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
-        public void NowyPracownik_UmowaZapisanaIWidocznaPoPonownymOtwarciu()
+        public void NowyPracownik_UmowaIAbsencja_ZapisaneIWidocznePoPonownymOtwarciu()
         {
             // Osoba w ewidencji: "Nowa osoba", nazwisko, imię i PESEL.
             Prowadz(() => CtrlKPEWOS.DajUchwyt(upr).OknoWyboruOsobKPEWOS(),
@@ -165,6 +193,25 @@ namespace Infra.Tests.KP
             string[] umowy = null;
             WOknieUmow(o => { if (!(o is KPZATR_UP)) return false; umowy = Wiersze(o, "gridRachunki", "KodUmowy", "DataUmowyOd", "PodstDodat"); return true; });
             Assert.Equal(new[] { "UP|2024-03-01|P" }, umowy);
+
+            // Absencja w elektronicznej karcie pracy: urlop wypoczynkowy 4-5 marca, "Dopisz", okres, OK.
+            WOknieAbsencji(
+                o => { if (!(o is KPEKP_ABSENC)) return false; Kliknij(o, "buttonDopisz"); return true; },
+                o =>
+                {
+                    if (!(o is KPEKP_ABSENC_DopiszA)) return false;
+                    Kontrolka<Infra.Formy.InfraDateEdit>(o, "datapoczInfraDate").Value = new DateTime(2024, 3, 4);
+                    Kontrolka<Infra.Formy.InfraDateEdit>(o, "datakoncInfraDate").Value = new DateTime(2024, 3, 5);
+                    Kliknij(o, "buttonOK");
+                    return true;
+                });
+            Assert.Equal("UW|1|2024-03-04|2024-03-05", string.Join("|", baza.PolDajDT_DA("select KodAbsencji, NrUmowy, DataOd, DataDo from KPAbsenc")
+                .Rows[0].ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : Convert.ToString(v))));
+
+            // Po ponownym otwarciu okna absencja jest na liście.
+            string[] absencje = null;
+            WOknieAbsencji(o => { if (!(o is KPEKP_ABSENC)) return false; absencje = Wiersze(o, "gridAbsencje", "KodAbsencji", "DataOd", "DataDo"); return true; });
+            Assert.Equal(new[] { "UW|2024-03-04|2024-03-05" }, absencje);
             Assert.Empty(komunikaty);
         }
 

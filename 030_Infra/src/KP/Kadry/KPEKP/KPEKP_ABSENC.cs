@@ -112,6 +112,9 @@ namespace Infra.KP.Kadry.KPEKP
             uprawnienia = referencjaCtrl.RefCtrlKontekstowa.UprawnieniaOperatora;
 
             InitControls();
+            // The person's row is read first, as in KPZATR_UP: on Mono the absences' relation list of an empty XKOP
+            // has no columns for the Sort in InitDataBindings.
+            referencjaCtrl.WczytanieDanychWybranejOsobyDataSet();
             InitDataBindings();
 
             filterCheckBox.Grid = gridAbsencje;
