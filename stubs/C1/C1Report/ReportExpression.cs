@@ -241,6 +241,7 @@ namespace C1.C1Report
                 case "str":
                 case "cstr": return ToText(args[0]);
                 case "val": return ToDouble(args[0]);
+                case "round": return Math.Round(ToDouble(args[0]), args.Count > 1 ? (int)ToDouble(args[1]) : 0);
                 case "isnull": return args[0] == null || args[0] is DBNull;
                 default: throw new FormatException("Unknown function " + name + ".");
             }
