@@ -9,9 +9,10 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         OtwartyPonownie,
         Zamkniety,
         Wszystkie,
-        Zamkniete,
-        Otwarte,
-        OtwarteWcp,
-        Zamknięte
+        // Te same statusy pod nazwami, którymi wołają je okna wyboru miesiąca (UCRokMiesiacKal, FrmParametryPrzekaz).
+        Otwarte = Otwarty,
+        OtwarteWcp = OtwartyPonownie,
+        Zamkniete = Zamkniety,
+        Zamknięte = Zamkniety
     }
 }
