@@ -1952,6 +1952,24 @@ CREATE TABLE KPUPStaz (
 )
 GO
 
+-- Okresy nieskładkowe odliczane od stażu (FrmKPZATR_STAZ: KPAbsencStaz.DajWszystkoDlaKPStaze, Dopisz/Modyfikuj).
+CREATE TABLE KPAbsencStaz (
+    RodzStazu smallint NOT NULL,
+    NrEwid int NOT NULL,
+    PodstDodat char(1) NOT NULL,
+    KodAbsencji varchar(10) NOT NULL,
+    OdlOkrOd datetime NOT NULL,
+    OdlOkrDo datetime NULL,
+    Odlicz char(1) NULL,
+    TypUmowy char(1) NULL,
+    NrUmowy varchar(20) NULL,
+    LLMMDD varchar(6) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPAbsencStaz PRIMARY KEY (RodzStazu, NrEwid, PodstDodat, KodAbsencji, OdlOkrOd)
+)
+GO
+
 -- Wyniki weryfikacji danych kadrowych (raport błędów CntrlKPKUPICKontrola: KPKUPiCKontrola.Dopisz/DajWszystko).
 CREATE TABLE KPKUPiCKontrola (
     DataZapisu datetime NOT NULL,

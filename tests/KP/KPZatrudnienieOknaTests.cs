@@ -15,7 +15,7 @@ namespace Infra.Tests.KP
     /// </summary>
     public class KPZatrudnienieOknaTests : KPBaza
     {
-        public KPZatrudnienieOknaTests() : base("KP-ZATR-NAGRODY", "KP-ZATR-KARY", "KP-ZATR-BADANIA-NOWY", "KP-ZATR-NAGRODY-NOWY")
+        public KPZatrudnienieOknaTests() : base("KP-ZATR-NAGRODY", "KP-ZATR-KARY", "KP-ZATR-STAZ", "KP-ZATR-BADANIA-NOWY", "KP-ZATR-NAGRODY-NOWY")
         {
             foreach (string sql in new[] {
                 "insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
@@ -27,18 +27,23 @@ namespace Infra.Tests.KP
                 "insert into KPKOPBadania(NrEwid, TypUmowy, NrUmowy, DataBadania, KodBadania, WynikBadania) values (1, '1', 'U1', @0, 'BW', 'zdolny')",
                 "insert into KPKOPKursBHP(NrEwid, TypUmowy, NrUmowy, DataKursu, KodKursu, NrSwiadectwa) values (1, '1', 'U1', @0, 'KW', 'S/1')",
                 "insert into KPKOPNagrody(NrEwid, TypUmowy, NrUmowy, DataNagrody, RodzajNagrody, KodNagrody, Kwota, Uzasadnienie) values (1, '1', 'U1', @0, 'P', 'NR', 500, 'za wyniki')",
-                "insert into KPKOPKary(NrEwid, TypUmowy, NrUmowy, DataKary, RodzajKary, KodKary, Kwota, Uzasadnienie) values (1, '1', 'U1', @0, 'U', 'KU', 0, 'spóźnienia')" })
+                "insert into KPKOPKary(NrEwid, TypUmowy, NrUmowy, DataKary, RodzajKary, KodKary, Kwota, Uzasadnienie) values (1, '1', 'U1', @0, 'U', 'KU', 0, 'spóźnienia')",
+                "insert into KPStazNaglowki(RodzStazu, NazwaSkr) values (1, 'Staż pracy')",
+                "insert into KPUPStaz(NrEwid, TypUmowy, NrUmowy, RodzStazu, Zalicz, ZalOkrOd) values (1, '1', 'U1', 1, 'T', @0)",
+                "insert into KPKUPiCUZUS(TypUmowy, NrEwid, NrUmowy, KodUbZUS, OkresOd, UbPodstDodat) values ('1', 1, 'U1', '011000', @0, 'P')" })
                 baza.PolBezW(sql, new DateTime(2024, 1, 1), System.Data.DbType.DateTime, 8);
         }
 
         [Theory]
-        [InlineData("BadaniaToolStripButton", "FrmKPZATR_BADANIA", "KodBadania", "BW")]
-        [InlineData("KursyBHPToolStripButton", "FrmKPZATR_KURSYBHP", "KodKursu", "KW")]
-        [InlineData("NagrodyToolStripButton", "FrmKPZATR_NAGRODY", "KodNagrody", "NR")]
-        [InlineData("KaryToolStripButton", "FrmKPZATR_KARY", "KodKary", "KU")]
-        public void PrzyciskOknaWyboru_OtwieraOknoZZapisemOsoby(string przycisk, string okno, string kolumna, string kod)
+        [InlineData("BadaniaToolStripButton", "FrmKPZATR_BADANIA", "KodBadania", "BW", "infraFlexGrid1")]
+        [InlineData("KursyBHPToolStripButton", "FrmKPZATR_KURSYBHP", "KodKursu", "KW", "infraFlexGrid1")]
+        [InlineData("NagrodyToolStripButton", "FrmKPZATR_NAGRODY", "KodNagrody", "NR", "infraFlexGrid1")]
+        [InlineData("KaryToolStripButton", "FrmKPZATR_KARY", "KodKary", "KU", "infraFlexGrid1")]
+        [InlineData("StazToolStripButton", "FrmKPZATR_STAZ", "RodzStazu", "1", "dgStazeAkt")]
+        [InlineData("OkresyUbToolStripButton", "FrmKPZUS_OKUB", "KodUbZUS", "011000", "fxGridUbezpUmowa")]
+        public void PrzyciskOknaWyboru_OtwieraOknoZZapisemOsoby(string przycisk, string okno, string kolumna, string kod, string siatka)
         {
-            Assert.Equal(new[] { kod }, KodyPoDopisaniu(przycisk, okno, kolumna, null, 0));
+            Assert.Equal(new[] { kod }, KodyPoDopisaniu(przycisk, okno, kolumna, null, 0, siatka));
             Assert.Empty(komunikaty);
         }
 
@@ -61,7 +66,7 @@ namespace Infra.Tests.KP
         /// Funkcja menu otwiera okno wyboru; pierwsza osoba zaznaczona, przycisk paska kliknięty; w oknie osoby
         /// razy razy "Dopisz" (ostatni raz z pustym kodem, potem okno anulowane); kolumna siatki okna osoby.
         /// </summary>
-        private string[] KodyPoDopisaniu(string przycisk, string okno, string kolumna, string kod, int razy)
+        private string[] KodyPoDopisaniu(string przycisk, string okno, string kolumna, string kod, int razy, string siatka = "infraFlexGrid1")
         {
             int dopisane = 0;
             string[] kody = null;
@@ -92,7 +97,7 @@ namespace Infra.Tests.KP
             kroki.Add(f =>
             {
                 if (f.GetType().Name != okno) return false;
-                InfraFlexGrid g = (InfraFlexGrid)f.Controls.Find("infraFlexGrid1", true).Single();
+                InfraFlexGrid g = (InfraFlexGrid)f.Controls.Find(siatka, true).Single();
                 kody = Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed).Select(r => Convert.ToString(g[r, kolumna])).ToArray();
                 f.Close();
                 return true;

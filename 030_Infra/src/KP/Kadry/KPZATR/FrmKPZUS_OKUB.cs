@@ -24,6 +24,10 @@ namespace Infra.KP.Kadry.KPZATR {
 
             this.cntrlOkub = cntrlOkub;
             this.bdsXKOP.DataSource = cntrlOkub.CntrlKPZATR.ZATRDataSet;
+            // Mono's BindingSource drops a relation DataMember set before its DataSource (the designer's order): set again, grids bound anew.
+            bdsOkUbPodstawowe.DataMember = bdsOkUbDodatkowe.DataMember = "XKOP_KPKUPiCUZUS";
+            fxGridUbezpUmowa.SetDataBinding(bdsOkUbPodstawowe, "");
+            fxGridUbezpDodatkowe.SetDataBinding(bdsOkUbDodatkowe, "");
             cntrlOkub.CntrlKPZATR.ZmianaUmowy += new EventHandler(CntrlKPZATR_ZmianaUmowy);
         }
 
@@ -169,6 +173,8 @@ namespace Infra.KP.Kadry.KPZATR {
                 KPZATRDataSet.XKOPDataTable tmptbl = new KPZATRDataSet.XKOPDataTable();
                 ((KPZATRDataSet)bdsXKOP.DataSource).XKOP.ImportRow((DataRow)tmptbl.PobierzRekord("XKP", WybranaOsoba.NrEwid));
                 xkops = ((KPZATRDataSet)bdsXKOP.DataSource).XKOP;
+                // Mono's BindingSource drops the relation DataMember when the person's row is imported into its parent table: set again.
+                bdsOkUbPodstawowe.DataMember = bdsOkUbDodatkowe.DataMember = "XKOP_KPKUPiCUZUS";
             }
             // Moving bdsXKOP to this person's row is what makes both child binding sources show
             // only this person's periods, since both are bound through the XKOP_KPKUPiCUZUS
