@@ -51,7 +51,7 @@ namespace Infra.Tests.KP
         [InlineData("NagrodyToolStripButton", "FrmKPZATR_NAGRODY", "KodNagrody", "NR", "Kod nagrody : Pole Kod nagrody jest wymagane!")]
         public void Dopisz_DwaZapisaneTrzeciBezKoduOdrzucony(string przycisk, string okno, string kolumna, string kod, string komunikat)
         {
-            KodyPoDopisaniu(przycisk, okno, kolumna, kod, 3);
+            Assert.Equal(new[] { kod, kod, kod }, KodyPoDopisaniu(przycisk, okno, kolumna, kod, 3));
             Assert.Equal(new[] { komunikat }, komunikaty.Select(k => k.Trim()));
             Assert.Equal(new[] { "2024-01-01", "2024-03-01", "2024-03-02" }, baza.PolDajDT_DA("select Data" + kolumna.Substring(3) + " d from KPKOP" + kolumna.Substring(3)
                 + " where NrEwid = 1 and TypUmowy = '1' and NrUmowy = 'U1' and " + kolumna + " = '" + kod + "' order by 1").Rows.Cast<System.Data.DataRow>().Select(r => ((DateTime)r[0]).ToString("yyyy-MM-dd")));
