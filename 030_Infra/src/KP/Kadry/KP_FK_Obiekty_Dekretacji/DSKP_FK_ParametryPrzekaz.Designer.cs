@@ -832,11 +832,11 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji {
             
             public string OperPrzekazFK {
                 get {
-                    try {
-                        return ((string)(this[this.tableKPWyplatyRejestr.OperPrzekazFKColumn]));
+                    if (this.IsOperPrzekazFKNull()) {
+                        return string.Empty;
                     }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    else {
+                        return ((string)(this[this.tableKPWyplatyRejestr.OperPrzekazFKColumn]));
                     }
                 }
                 set {
