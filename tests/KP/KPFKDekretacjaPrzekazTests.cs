@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji;
 using Infra.Tests.Bazy;
 using Xunit;
@@ -78,6 +79,45 @@ namespace Infra.Tests.KP
             Assert.True(CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).KPFK_ListaPlac_Przekaz(1, 'P', 2024, 3, 7, null), string.Join(" / ", komunikaty));
 
             Assert.Equal(new[] { "231|234|7200.00", "404|231|9000.00", "405|231|1000.00" }, Dekrety());
+        }
+
+        [Fact]
+        public void FunkcjaMenu_OknoPrzekazu_ZaznaczonaListaPrzekazanaDoFK()
+        {
+            // Moduły KP i NFK oraz miesiąc 2024/3 otwarte (okno sprawdza je przed przekazaniem).
+            foreach (string modul in new[] { Infra.GarmeTor.XKP.XKPConst.SymbolModulu, "NFK" })
+                baza.PolBezW("insert into XOkresyModuly(SymbolModulu, OkresO, Rok, Mies, Status, DataOtw, DataCzas) values (@0, 1, 2024, 3, 'O', '2024-01-01', '2024-01-01')", modul, DbType.AnsiString, modul.Length);
+            baza.PolBezW("insert into KPOkresySprawozdawcze(OkresO, Rok, Mies, Status) values (1, 2024, 3, 'O')");
+            baza.PolBezW("insert into FKOkresySprawozdawcze(OkresO, Rok, Mies, Status) values (1, 2024, 3, 'O')");
+            int takty = 0;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                FrmParametryPrzekaz okno = Application.OpenForms.OfType<FrmParametryPrzekaz>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                if (++takty == 4)
+                {
+                    ((Infra.KP.Kadry.KPEKP_RENREDOR.Widok.UCRokMiesiacKal)okno.Controls.Find("cmbOkres", true).Single()).WybierzMiesiac(new Infra.Typy.RokMiesiac(2024, 3));
+                    ((Button)okno.Controls.Find("btnSelectAll", true).Single()).PerformClick();
+                    ((Button)okno.Controls.Find("btnPrzekaz", true).Single()).PerformClick();
+                }
+                else if (takty == 8)
+                {
+                    zegar.Stop();
+                    okno.Close();
+                }
+            };
+            zegar.Start();
+            CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).PrzekazStatusZ();
+            zegar.Dispose();
+
+            Assert.Empty(komunikaty);
+            Assert.Equal("LP/03/0007", baza.PolDajDT_DA("select DowodNr from FKDowNag").Rows.Cast<DataRow>().Single()["DowodNr"]);
+            Assert.Equal(new[] { "231|234|7200.00", "404|231|10000.00" }, Dekrety());
+            // Obroty kont w otwartym miesiącu FK (XTPKObroty) i znacznik przekazania listy.
+            Assert.Equal(10000m, System.Convert.ToDecimal(baza.PolDajDT_DA("select ObrotyWN from XTPKObroty where Konto = '404'").Rows[0][0]));
+            Assert.Equal("JAN", baza.PolDajDT_DA("select OperPrzekazFK from KPWyplatyRejestr").Rows[0]["OperPrzekazFK"]);
         }
 
         string[] Dekrety()

@@ -70,7 +70,7 @@ namespace Infra.NFK.WprowadzanieDokumentow.Funkcje
 				baza.PolBezW("insert into XTPKObroty(OkresO, Rok, Mies, Konto, ObrotyWN, ObrotyMA) values (@0, @1, @2, @3, 0, 0)", klucz);
 			object[] p = new object[klucz.Length + 3];
 			klucz.CopyTo(p, 0);
-			p[klucz.Length] = kwota; p[klucz.Length + 1] = DbType.Decimal; p[klucz.Length + 2] = 16;
+			p[klucz.Length] = new Paczka(kwota, 15, 2); p[klucz.Length + 1] = DbType.Decimal; p[klucz.Length + 2] = 16;
 			baza.PolBezW("update XTPKObroty set " + kolumna + "=" + kolumna + "+@4 where OkresO=@0 AND Rok=@1 AND Mies=@2 AND Konto=@3", p);
 		}
 	}
