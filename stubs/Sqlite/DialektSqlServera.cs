@@ -1,7 +1,7 @@
 // Stand-in for SQL Server (part of SqliteDostepBd): a light rewrite of the SQL Server dialect of the
 // project's SQL into SQLite's, done on tokens so that text inside string literals is never touched.
 // What it rewrites, and nothing more:
-//   N'..' -> '..';  a date literal 'MM-dd-yyyy' -> 'yyyy-MM-dd 00:00:00.000' (the stored form);  'yyyy-MM-dd' after a
+//   N'..' -> '..';  'True'/'False' compared with or set to a bit column (as CREATE TABLE declared it) -> 1/0;  a date literal 'MM-dd-yyyy' -> 'yyyy-MM-dd 00:00:00.000' (the stored form);  'yyyy-MM-dd' after a
 //   comparison (=, <, <=, >, >=, <>) -> 'yyyy-MM-dd 00:00:00.000' (SQL Server reads it as that day's midnight; a datetime
 //   is held here as text with its time);  dbo. / [dbo]. dropped;  @@IDENTITY, SCOPE_IDENTITY() -> last_insert_rowid();  @@ROWCOUNT -> changes()
 //   ISNULL( -> ifnull(;  LEFT( / RIGHT( -> sqlserver_left( / sqlserver_right(
@@ -61,6 +61,8 @@ namespace Infra.Bazy
         /// <summary>Kolumny zadeklarowane (CREATE TABLE) jako decimal, numeric, money lub smallmoney, po nazwie.</summary>
         private static readonly ConcurrentDictionary<string, bool> kolumnyDziesietne = new ConcurrentDictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
         private static readonly HashSet<string> typyDziesietne = Zbior("decimal numeric money smallmoney");
+        /// <summary>Kolumny zadeklarowane (CREATE TABLE) jako bit, po nazwie.</summary>
+        private static readonly ConcurrentDictionary<string, bool> kolumnyBitowe = new ConcurrentDictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
         private static readonly HashSet<string> poczatkiPolecen = Zbior("select insert update delete with create drop alter begin if declare exec execute set");
 
         /// <summary>Widoki INFORMATION_SCHEMA SQL Servera odtworzone z katalogu SQLite.</summary>
@@ -339,6 +341,11 @@ namespace Infra.Bazy
                     && porownania.Contains(t[Poprz(t, i)].T))
                 {
                     t[i] = new Tok(R.Napis, k.T.Insert(11, " 00:00:00.000"));
+                }
+                else if (k.R == R.Napis && Regex.IsMatch(k.T, "^'(true|false)'$", RegexOptions.IgnoreCase) && Poprz(t, i) >= 0 && t[Poprz(t, i)].R == R.Znak
+                    && porownania.Contains(t[Poprz(t, i)].T) && Poprz(t, Poprz(t, i)) >= 0 && kolumnyBitowe.ContainsKey(Bez(t[Poprz(t, Poprz(t, i))].T)))
+                {
+                    t[i] = new Tok(R.Liczba, k.T.Length == 6 ? "1" : "0");
                 }
                 else if (Slowo(t, i, "information_schema") && Znak(t, n, ".") && Nast(t, n) < t.Count && informationSchema.ContainsKey(Bez(t[Nast(t, n)].T)))
                 {
@@ -943,6 +950,8 @@ namespace Infra.Bazy
                     t[koniecTypu].T += " COLLATE Polish_CI_AS";
                 if (typyDziesietne.Contains(Bez(t[typ].T)))
                     kolumnyDziesietne[Bez(t[nazwa].T)] = true;
+                if (Bez(t[typ].T).Equals("bit", StringComparison.OrdinalIgnoreCase))
+                    kolumnyBitowe[Bez(t[nazwa].T)] = true;
             }
         }
 

@@ -13,7 +13,7 @@ namespace Infra.Tests.KP
     /// </summary>
     public class KPFKDekretacjaPrzekazTests : KPBaza
     {
-        public KPFKDekretacjaPrzekazTests() : base("KP-PRZEKAZ-FKZ")
+        public KPFKDekretacjaPrzekazTests() : base("KP-PRZEKAZ-FKZ", "KP-FK-PRZEKAZUP", "KP-FK-PRZEKAZUP-DRUK")
         {
             baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'ProgFK', '0')");
             baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFCzyFKSQL', 'T')");
@@ -78,6 +78,77 @@ namespace Infra.Tests.KP
             Assert.True(CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).KPFK_ListaPlac_Przekaz(1, 'P', 2024, 3, 7, null), string.Join(" / ", komunikaty));
 
             Assert.Equal(new[] { "231|234|7200.00", "404|231|9000.00", "405|231|1000.00" }, Dekrety());
+        }
+
+        /// <summary>
+        /// Rozdzielnik kosztów z funkcji menu: wybór miesięcy (otwarte), okno list marca 2024, pozycja akcja przycisku
+        /// "Drukuj", ustawienia wydruku i tekst podglądu. Lista 7 przekazana do FK; rozdział kosztów brutto (klucz 0000002,
+        /// sposób z rozdzielnikiem: Ma 231) na konta kosztów osób: Nowak 501-01, Lis 501-02.
+        /// </summary>
+        string Rozdzielnik(System.Action<CntrlKP_FK_Obiekty_Dekretacji> funkcja, int akcja)
+        {
+            baza.PolBezW("insert into XOkresyModuly(SymbolModulu, OkresO, Rok, Mies, Status, OperOtw, DataOtw, Oper, DataCzas) values ('FENLANIX', 1, 2024, 3, 'O', 'JAN', '2024-01-01', 'JAN', '2024-01-01')");
+            baza.PolBezW("insert into KPOkresySprawozdawcze(OkresO, Rok, Mies, SymbolModulu, Status) values (1, 2024, 3, 'FENLANIX', 'O')");
+            baza.PolBezW("update KPWyplatyRejestr set DataPrzekazFK = '2024-03-29', OperPrzekazFK = 'JAN'");
+            baza.PolBezW("update XSlObiektyDekretacjiKP set RozdzielnikKosztow = 1 where KodKlucza = '0000002'");
+            Koszt(7, 1, "501-01", 6000m);
+            Koszt(7, 2, "501-02", 4000m);
+            baza.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
+            BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
+            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
+            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
+                + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
+            foreach (string symbol in new[] { "KP-FK-003", "KP-FK-005" })
+                new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", symbol, "1.0", symbol, "", "", "", symbol, false, true, "", "", "kpnet.dll", "", "", "JAN", System.DateTime.Now, "JAN", System.DateTime.Now).Dopisz();
+            string tekst = null;
+            System.Windows.Forms.Timer podglad = null;
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmParametryPrzekaz>(okno =>
+                {
+                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                    Infra.Formy.DropDownButton drukuj = KPKadryMenuWydrukiTests.Pole<Infra.Formy.DropDownButton>(okno, "dbtnDrukuj");
+                    drukuj.PokazMenu();
+                    System.Windows.Forms.ContextMenuStrip menu = KPKadryMenuWydrukiTests.Pole<System.Windows.Forms.ContextMenuStrip>(drukuj, "menuPolecen");
+                    menu.Close();
+                    menu.Items[akcja].PerformClick();
+                }, null);
+                KPKadryMenuOkna.Obsluz<Infra.Formy.FrmRadioButtonChooseForm>(wybor => ((System.Windows.Forms.Button)wybor.AcceptButton).PerformClick(),
+                    () => funkcja(CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr)), false);
+            }
+            finally { podglad?.Dispose(); }
+            Assert.Empty(komunikaty);
+            return tekst;
+        }
+
+        void Koszt(int lista, int nrEwid, string konto, decimal kwota)
+        {
+            baza.PolBezW("insert into XKPRozdKo(OkresO, RejestrLP, NrDokumentu, RodzajKosztow, Rok, Miesiac, ListaPlac, NrEwid, NrUmowy, KontoKosztow, GrupaZdarz, SymbolZdarz, WartoscLPPodst, WartoscKosztu, Info2, Info3) values (1, 'P', '', '0000002', 2024, 3, " + lista + ", " + nrEwid + ", '1', @0, '', '', "
+                + kwota.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 0, 'MW1', 'Z1')", konto, DbType.AnsiString, konto.Length);
+        }
+
+        static string Wiersz(string konto, decimal kwota)
+        {
+            return "MW1  Z1  0000002  Brutto  " + konto + "  " + kwota.ToString("0.00") + "  231\n";
+        }
+
+        [Fact]
+        public void RozdzielnikListy_ZMenu_KwotyOsobNaKontachKosztow()
+        {
+            string tekst = Rozdzielnik(c => c.KPFK_Rozdko_DRUKUJ_PK(), 0);
+            Assert.Contains("Numer dokumentu: P/2024/03/0007  Data wystawienia: " + new System.DateTime(2024, 3, 29).ToShortDateString(), tekst);
+            Assert.Contains(Wiersz("501-01", 6000m) + Wiersz("501-02", 4000m) + "Razem:  " + 10000m.ToString("0.00"), tekst);
+        }
+
+        [Fact]
+        public void RozdzielnikMiesiaca_ZMenu_SumujeListyMiesiaca()
+        {
+            // Druga lista marca (8): premia Nowak 500 na tym samym koncie; rozdzielnik miesiąca sumuje obie listy.
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, DataZamkniecia, DataWyplaty) values (1, 'P', 2024, 3, 8, '2024-03-27', '2024-03-28')");
+            Koszt(8, 1, "501-01", 500m);
+            string tekst = Rozdzielnik(c => c.KPFK_RozdkoMC_DRUKUJ_PK(), 1);
+            Assert.Contains("Numer dokumentu: P/2024/03  Data wystawienia: " + new System.DateTime(2024, 3, 31).ToShortDateString(), tekst);
+            Assert.Contains(Wiersz("501-01", 6500m) + Wiersz("501-02", 4000m) + "Razem:  " + 10500m.ToString("0.00"), tekst);
         }
 
         string[] Dekrety()
