@@ -144,12 +144,80 @@ namespace Infra.Tests.KP
             Assert.Equal("Nowak", KPKOP_PPKInfo.DajObiekt(8).nazwisko);
         }
 
-        [Fact]
-        public void SkladkiPPK_ZListPlac_DodatnieDoSkladekUjemneDoKorektNiezgloszonyBlokuje()
+        /// <summary>Lista płac P 2024/03 nr 1 wypłacona w marcu; klucz podstawy składek ZUSCW.</summary>
+        private void ListaMarzec()
         {
             baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFKZUSCW', 'ZUSCW')");
             baza.PolBezW("insert into KPSlKlZal(KodKlucza, NazwaSkr, Prywatny, NrTablicyKP) values ('ZUSCW', 'Podstawa ZUS', 0, 2)");
             baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, DataWyplaty) values (1, 'P', 2024, 3, 1, '2024-03-28')");
+        }
+
+        [Fact]
+        public void PrzekazanieSkladek_ZMenuUczestnikow_PlikZeSkladkamiObuOsob()
+        {
+            ListaMarzec();
+            Rejestracja(7, true);
+            Rejestracja(8, true);
+            // Składki PPK podstawowe pracodawcy (S3PPK1) i pracownika (S3PPK2) z listy płac za marzec.
+            Skladnik(1, 7, "S3PPK1", 60.00m);
+            Skladnik(2, 7, "S3PPK2", 80.00m);
+            Skladnik(3, 8, "S3PPK1", 45.00m);
+            Skladnik(4, 8, "S3PPK2", 60.00m);
+
+            // Uczestnicy PPK z menu, "Eksport składek do pliku", rejestr P, miesiąc 03/2024, przekazanie 2024-04-10, OK;
+            // folderu nie zapisujemy w parametrach, raport zamykamy, plików nie usuwamy.
+            WynikiKonstrukcjiPlikow wynik = null;
+            Exception blad = null;
+            var obsluzone = new System.Collections.Generic.HashSet<Form>();
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (okno == null || !obsluzone.Add(okno) && !(okno is FrmUczestnicyPPK && wynik != null))
+                    return;
+                try
+                {
+                    if (okno is FrmUczestnicyPPK && wynik == null)
+                        okno.BeginInvoke((Action)(() => Pole<ToolStripMenuItem>(okno, "eksportSkładekDoPlikuToolStripMenuItem").PerformClick()));
+                    else if (okno is FrmUczestnicyPPK)
+                    {
+                        zegar.Stop();
+                        okno.Close();
+                    }
+                    else if (okno is FrmPPKExportSkladek)
+                    {
+                        Pole<TextBox>(okno, "txtFolder").Text = folder;
+                        Pole<ComboBox>(okno, "cmbRejestr").SelectedIndex = 0;
+                        Pole<Infra.Formy.InfraDateEdit>(okno, "ideRokMiesiac").Value = new DateTime(2024, 3, 1);
+                        Pole<Infra.Formy.InfraDateEdit>(okno, "ideDataPrzekazania").Value = new DateTime(2024, 4, 10);
+                        okno.BeginInvoke((Action)(() => okno.AcceptButton.PerformClick()));
+                    }
+                    else if (okno is FrmPPKExportRaport raport)
+                    {
+                        wynik = raport.DaneWprowadzone; // plik składek: bez przycisków potwierdzenia, okno się zamyka
+                        raport.BeginInvoke((Action)raport.Close);
+                    }
+                    else if (okno.GetType().Name == "MessageBoxForm")
+                        okno.BeginInvoke((Action)(() => okno.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "No").PerformClick()));
+                }
+                catch (Exception ex) { blad = ex; zegar.Stop(); okno.Close(); }
+            };
+            zegar.Start();
+            CntrlPPK.DajUchwyt(upr).PokazUczestnicyPPK();
+
+            Assert.Null(blad);
+            Assert.Empty(komunikaty);
+            Assert.NotNull(wynik);
+            Assert.True(wynik.CzyUtworzono, string.Join("\n", wynik.BledyIUwagiKonstrukcji));
+            XDocument xml = XDocument.Load(wynik.NazwaPlikow.Single(n => Path.GetFileName(n).StartsWith("10-Skladki-P-")));
+            Assert.Equal(new[] { "80010112345|60|80", "85020254321|45|60" }, xml.Descendants("UCZESTNIK")
+                .Select(u => string.Join("|", new[] { "NR_PESEL", "FIR_WAR_POD", "UCZ_WAR_POD" }.Select(e => u.Descendants(e).Single().Value.Replace(".00", "")))).OrderBy(w => w).ToArray());
+        }
+
+        [Fact]
+        public void SkladkiPPK_ZListPlac_DodatnieDoSkladekUjemneDoKorektNiezgloszonyBlokuje()
+        {
+            ListaMarzec();
             Rejestracja(7, true);
             Rejestracja(8, false);
             Skladnik(1, 7, "S3PPK1", 60.00m);
