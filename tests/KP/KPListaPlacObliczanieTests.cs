@@ -162,7 +162,8 @@ namespace Infra.Tests.KP
 
         /// <summary>
         /// Lista generowana z menu rejestru ("Generowanie listy wg wzorca": KPLPRejestr_Etap10_Generowanie, okno
-        /// FrmGenerowanieLP, OK dla umów podstawowych -> KPLPEtap10_Ster) ze składników stałych umów (wzorzec z
+        /// FrmGenerowanieLP, OK z domyślnym "Wszystkie" -> KPLPEtap10_Ster dla umów podstawowych, potem dodatkowych, których
+        /// nie ma: etap kończy się własną informacją programu "Lista płac") ze składników stałych umów (wzorzec z
         /// jakZSS_typS = '1'), potem obliczana jak wyżej: te same składki, zaliczki i netto.
         /// </summary>
         [Fact]
@@ -193,7 +194,6 @@ namespace Infra.Tests.KP
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible);
                 if (f is Infra.KP.ListaPlac.Generowanie.FrmGenerowanieLP && ++takty == 5)
                 {
-                    ((ComboBox)f.Controls.Find("podstawowaDodatkowaComboBox", true).Single()).SelectedIndex = 0;
                     Button ok = (Button)f.Controls.Find("okButton", true).Single();
                     f.BeginInvoke((Action)(() => ok.PerformClick()));
                 }
@@ -206,7 +206,7 @@ namespace Infra.Tests.KP
             zegar.Start();
             cntrl.KPLPRejestr_Etap10_Generowanie('P', 2024, 1, 1, null);
             zegar.Dispose();
-            Assert.True(okna.Count == 0 && komunikaty.Count == 0, string.Join(" | ", okna) + " | " + Raport());
+            Assert.True(okna.SequenceEqual(new[] { "Lista płac" }) && komunikaty.Count == 0, string.Join(" | ", okna) + " | " + Raport());
             Assert.Equal(new[] { 6000m, 4000m }, new[] { 1, 2 }.Select(n => Wartosc(n, "B01")).ToArray());
             Assert.Equal(2, baza.PolDajDT_DA("select * from KPWyplatyOsoby").Rows.Count);
 
