@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
+using Infra.Formy;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.RaportyOZatrudnionych;
 using Infra.KP.RaportyPlacowe;
@@ -110,26 +111,33 @@ namespace Infra.Tests.KP
             return (T)obiekt.GetType().GetField(nazwa, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(obiekt);
         }
 
-        [Fact]
-        public void RaportR1_ZMenu_DrukujeDwochPracownikowISumeOsob()
+        /// <summary>Dwóch pracowników (status P; osoby obce R3 pomija) z umową o pracę od 2020-01-01 w komórce K01 (etat Nowaka podany), model struktury, firma i wydruk KP-RK-{sy} w rejestrze.</summary>
+        private void DwochPracownikow(string sy, string etatNowaka)
         {
-            foreach (string osoba in new[] { "1 Kowalski", "2 Nowak" })
+            foreach (string osoba in new[] { "1 Kowalski 001/001", "2 Nowak " + etatNowaka })
             {
                 int nr = int.Parse(osoba.Split(' ')[0]);
-                baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Plec) values ('XKP', @0, @1, 'Jan', '', 'M')", nr, System.Data.DbType.Int32, 4, osoba.Split(' ')[1], System.Data.DbType.AnsiString, 20);
+                baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Plec, Status) values ('XKP', @0, @1, 'Jan', '', 'M', 'P')", nr, System.Data.DbType.Int32, 4, osoba.Split(' ')[1], System.Data.DbType.AnsiString, 20);
                 baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', @0, 'U1', 'P', 'UP', '2020-01-01', 'P')", nr, System.Data.DbType.Int32, 4);
-                baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Zaklad, StanowPr, SysWynagr, Kalendarz, Etat) values (@0, '1', 'U1', '2020-01-01', 'U', 'K01', '', '', 'W01', 1, '001/001')", nr, System.Data.DbType.Int32, 4);
+                baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Zaklad, StanowPr, SysWynagr, Kalendarz, Etat) values (@0, '1', 'U1', '2020-01-01', 'U', 'K01', '', '', 'W01', 1, @1)", nr, System.Data.DbType.Int32, 4, osoba.Split(' ')[2], System.Data.DbType.AnsiString, 7);
             }
-            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R1', 1, 1, 'R1Nazwisko', 'Nazwisko', 'Nazwisko', 1, 0)");
             // Podstawowy model struktury organizacyjnej kadr z liściem komórki K01 (model jest polem wymaganym warunków).
             baza.PolBezW("insert into XSOWykaz(NrDef, OkresO, SymbolModZal, NzDefSO, Status) values (1, 1, 'FENLANIX', 'Struktura', 'S')");
             baza.PolBezW("insert into XSOUser(OkresO, NrDef, TypModulUser, SymbolModulu) values (1, 1, '0', 'FENLANIX')");
             baza.PolBezW("insert into XSODef(OkresO, NrDef, LpPoz, NrSegmPop, SySlowPop, KodPop, SySlowSegm, KodElem, AdresPop, LpPrez) values (1, 1, 1, 0, '', '', 'XSK', 'K01', '', 1)");
-            // Wydruk R1 zainstalowany w rejestrze wydruków, firma do nagłówka (jak w bazie użytkownika).
+            // Wydruk zainstalowany w rejestrze wydruków, firma do nagłówka (jak w bazie użytkownika).
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, IdPocztaMiejsc, KodPoczt, IdMiejscowosc, Ulica, NrDomu, NrLokalu, NIP, Aktywny) values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', 0, '00-950', 0, 'Polna', '7', '', '5250000000', 1)");
             baza.PolBezW("insert into XWydrukiWykJez(SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) "
-                + "values ('PL', 'FENLANIX', 'KP-RK-R1', '', '-', '', '', '', 'Raport R1', 1, 0, '', '', '', '', '', 'JAN', @0, 'JAN', @0)", DateTime.Today, System.Data.DbType.DateTime, 4);
-            string podsumowanie = null, wydruk = null;
+                + "values ('PL', 'FENLANIX', @1, '', '-', '', '', '', 'Raport', 1, 0, '', '', '', '', '', 'JAN', @0, 'JAN', @0)", DateTime.Today, System.Data.DbType.DateTime, 4, "KP-RK-" + sy, System.Data.DbType.AnsiString, 8);
+        }
+
+        /// <summary>
+        /// Funkcja menu raportu: wykaz -> Drukuj -> warunki (pola wymagane i pytania raportu wypełnia pytania) -> siatka (podsumowanie) -> ustawienia -> podgląd (tekst).
+        /// Z listą tlumaczenie w ustawieniach najpierw "Tłumacz": do listy trafia typ okna, które się otworzy (jest zamykane).
+        /// </summary>
+        private string Drukuj(Action menu, Action<Form> pytania, out string podsumowanie, List<string> tlumaczenie = null)
+        {
+            string wydruk = null, podsum = null;
             Exception blad = null;
             Dictionary<Form, int> widoczne = new Dictionary<Form, int>();
             // Przyciski otwierające okna klikane przez BeginInvoke (wyjątek z takiego kliknięcia Mono by przemilczał).
@@ -138,7 +146,7 @@ namespace Infra.Tests.KP
             zegar.Tick += (s, e) =>
             {
                 // Okno na wierzchu obsługiwane raz, gdy już jakiś czas jest pokazane; po wydruku (lub błędzie) zamykane.
-                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.TopLevel);
                 if (okno == null)
                     return;
                 int tyki;
@@ -161,16 +169,31 @@ namespace Infra.Tests.KP
                         UCWarunkiSelekcji sel = Pole<UCWarunkiSelekcji>(okno, "ucWarunkiSelekcji1");
                         foreach (string pole in new[] { "cmbRodzajZatrudnienia=1", "cmbGrupaUmow=W", "cmbTerminUmowy=W", "cmbRodzajEtatu=W", "cmbRodzajStanowiska=W" })
                             Pole<ComboBox>(sel, pole.Split('=')[0]).SelectedValue = pole.Split('=')[1];
-                        Pole<ComboBox>(sel, "cmbModelSO").SelectedIndex = 0;
+                        // Model struktury (R1, R2; R3 go nie pokazuje i nie ma listy).
+                        if (Pole<ComboBox>(sel, "cmbModelSO").Items.Count > 0)
+                            Pole<ComboBox>(sel, "cmbModelSO").SelectedIndex = 0;
+                        pytania?.Invoke(okno);
                         klik(okno, Pole<Button>(okno, "btnOK").PerformClick);
                     }
                     else if (okno is FrmRaportWydrukSiatka)
                     {
-                        podsumowanie = Pole<Label>(okno, "lblPodsumowanie").Text;
+                        podsum = Pole<Label>(okno, "lblPodsumowanie").Text;
                         klik(okno, Pole<ToolStripButton>(okno, "btnDrukuj").PerformClick);
+                    }
+                    else if (okno.GetType().Name == "FrmWyborUstawien" && tlumaczenie != null && tlumaczenie.Count == 0)
+                    {
+                        tlumaczenie.Add(null);
+                        klik(okno, Pole<Button>(okno, "btnTlumacz").PerformClick);
                     }
                     else if (okno.GetType().Name == "FrmWyborUstawien")
                         Pole<Button>(okno, "btnOK").PerformClick();
+                    else if (tlumaczenie != null && tlumaczenie.Count == 1 && tlumaczenie[0] == null)
+                    {
+                        tlumaczenie[0] = okno.GetType().Name;
+                        okno.Close();
+                        // Ustawienia znów na wierzchu: obsługiwane od nowa (OK).
+                        widoczne.Clear();
+                    }
                     else if (okno.GetType().Name == "FrmWydruk" && Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document != null)
                     {
                         string plik = System.IO.Path.GetTempFileName();
@@ -185,15 +208,77 @@ namespace Infra.Tests.KP
             ThreadExceptionEventHandler wyjatek = (s, e) => komunikaty.Add(e.Exception.ToString());
             Application.ThreadException += wyjatek;
             zegar.Start();
-            CntrlRaportyOZatrudnionych.DajUchwyt(upr).HR_WYDRUKI_R1();
+            menu();
             zegar.Dispose();
             Application.ThreadException -= wyjatek;
             Assert.Null(blad);
             Assert.True(komunikaty.Count == 0, string.Join(" / ", komunikaty));
+            podsumowanie = podsum;
+            return wydruk;
+        }
+
+        [Fact]
+        public void RaportR1_ZMenu_DrukujeDwochPracownikowISumeOsob()
+        {
+            DwochPracownikow("R1", "001/001");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R1', 1, 1, 'R1Nazwisko', 'Nazwisko', 'Nazwisko', 1, 0)");
+            string podsumowanie;
+            string wydruk = Drukuj(CntrlRaportyOZatrudnionych.DajUchwyt(upr).HR_WYDRUKI_R1, null, out podsumowanie);
             Assert.Equal("Ilość osób: 2, ilość etatów: 0.0000", podsumowanie);
             Assert.Contains("Kowalski", wydruk);
             Assert.Contains("Nowak", wydruk);
             Assert.Contains("Osób: 2, Etatów: 0.0000", wydruk);
+        }
+
+        [Fact]
+        public void RaportR2_ZMenu_DrukujeUmowyDwochPracownikowISumeEtatow()
+        {
+            DwochPracownikow("R2", "001/002");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R2', 1, 1, 'R1Nazwisko', 'Nazwisko', 'Nazwisko', 1, 0)");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R2', 1, 2, 'R2Etat', 'Wymiar etatu', 'Etat', 1, 1)");
+            string podsumowanie;
+            // "Tłumacz" w ustawieniach wydruku KP-RK-R2 otwiera okno tłumaczeń raportów o zatrudnionych.
+            Infra.Tests.Bazy.BazaTestowa.FolderProgramuJakInfraExe();
+            List<string> tlumaczenie = new List<string>();
+            string wydruk = Drukuj(CntrlRaportyOZatrudnionych.DajUchwyt(upr).HR_WYDRUKI_R2, null, out podsumowanie, tlumaczenie);
+            Assert.Equal(new[] { "FrmTlumaczRaportyOZatrudnionych" }, tlumaczenie);
+            // Etat z umowy każdej osoby: pełny i pół.
+            Assert.Equal("Ilość osób: 2, ilość etatów: 1.5000", podsumowanie);
+            Assert.Contains("Kowalski", wydruk);
+            Assert.Contains("Nowak", wydruk);
+            Assert.Contains("001/002", wydruk);
+            Assert.Contains("Osób: 2, Etatów: 1.5000", wydruk);
+        }
+
+        [Fact]
+        public void RaportR3_ZMenu_StazDwochPracownikowZWarunkuLatPracy()
+        {
+            DwochPracownikow("R3", "001/001");
+            baza.PolBezW("insert into KPStazNaglowki(RodzStazu, NazwaSkr) values (2, 'Staż w zakładzie')");
+            baza.PolBezW("insert into KPUPStaz(NrEwid, TypUmowy, NrUmowy, RodzStazu, DataCiagl) values (1, '1', 'U1', 2, '2015-03-01')");
+            baza.PolBezW("insert into KPUPStaz(NrEwid, TypUmowy, NrUmowy, RodzStazu, DataCiagl) values (2, '1', 'U1', 2, '2020-01-10')");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R3', 1, 1, 'R1Nazwisko', 'Nazwisko', 'Nazwisko', 1, 0)");
+            baza.PolBezW("insert into KPRaportyDefKolumny(SyKolumny, SyGrupyRap, OpisKolumny, OpisNaglowek, Sumowac) values ('R3StazLMD', 'R3', 'Staż', 'Staż', 0)");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R3', 1, 2, 'R3StazLMD', 'Staż', 'Staż', 1, 0)");
+            // Pytania raportu: rodzaj stażu i przedział lat pracy (liczony funkcją bazy KPSTAZ_LMD).
+            foreach (int lp in new[] { 201, 202 })
+                baza.PolBezW("insert into KPRaportyPytania(SyRaportu, NrRaportu, SyGrupyRap, LpPytania) values ('R3', 1, 'R3', @0)", lp, System.Data.DbType.Int32, 4);
+            string podsumowanie;
+            string wydruk = Drukuj(CntrlRaportyOZatrudnionych.DajUchwyt(upr).HR_WYDRUKI_R3, okno =>
+            {
+                Pole<InfraDateEdit>(Pole<UCWarunkiSelekcji>(okno, "ucWarunkiSelekcji1"), "ideZatrudnienieNaDzien").Value = new DateTime(2024, 6, 30);
+                UCWarunkiGrupyR3 r3 = Pole<UCWarunkiGrupyR3>(okno, "ucWarunkiGrupyR31");
+                Pole<ProstySlownikKontrolka>(r3, "pskRodzajStazu").Text = "2";
+                Pole<InfraNumericEdit>(r3, "numLatOd").Value = 4m;
+                Pole<InfraNumericEdit>(r3, "numLatDo").Value = 10m;
+            }, out podsumowanie);
+            // Staż należy do umowy: wczytane umowy dają etaty obu osób.
+            Assert.Equal("Ilość osób: 2, ilość etatów: 2.0000", podsumowanie);
+            // Staż na dzień warunków (2024-06-30 włącznie) jako LL:MM:DD; dni pożyczane z miesiąca daty ciągłości (styczeń: 31).
+            Assert.Contains("Kowalski", wydruk);
+            Assert.Contains("09:04:00", wydruk);
+            Assert.Contains("Nowak", wydruk);
+            Assert.Contains("04:05:22", wydruk);
         }
 
         [Fact]

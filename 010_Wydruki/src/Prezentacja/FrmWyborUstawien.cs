@@ -87,7 +87,7 @@ namespace Wydruki.Prezentacja
             // These three report symbols use the HR translation window, loaded by reflection from
             // kpnet.dll in the application folder. A missing file, type or method ends in the
             // single error message below.
-            if (symbolWydruku == "RK-KP-R1" || symbolWydruku == "RK-KP-R2" || symbolWydruku == "RK-KP-R3")
+            if (symbolWydruku == "KP-RK-R1" || symbolWydruku == "KP-RK-R2" || symbolWydruku == "KP-RK-R3")
             {
                 try
                 {

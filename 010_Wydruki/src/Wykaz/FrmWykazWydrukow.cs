@@ -424,7 +424,7 @@ namespace Wydruki.Wykaz
                 // These three symbols are translated through kpnet.dll, loaded from the
                 // application folder. The static DajUchwyt takes upr and returns the instance on
                 // which the parameterless HR_WYDRUKI_TLUMACZ is called.
-                if (s == "RK-KP-R1" || s == "RK-KP-R2" || s == "RK-KP-R3")
+                if (s == "KP-RK-R1" || s == "KP-RK-R2" || s == "KP-RK-R3")
                 {
                     try
                     {
