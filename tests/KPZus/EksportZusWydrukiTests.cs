@@ -124,6 +124,35 @@ namespace Infra.Tests.KPZus
         }
 
         /// <summary>
+        /// Z menu "ZUS - Zestawienie składek do DRA", wariant 2 (wg list płac) za marzec 2024: podstawy i składki obu
+        /// osób zsumowane w wierszu listy płac P/2024/03/1 na wydruku (bez parametru GFKZUSFEP, czyli bez FEP).
+        /// </summary>
+        [Fact]
+        public void DRA_Wariant2_ZMenu_SkladkiWgListPlac()
+        {
+            Wydruki();
+            Lista();
+            Wyplata(7, "U1", 1, "WYN", 5000m, "EU", 488m, "EP", 488m, "ZU", 388.26m);
+            Wyplata(8, "U2", 10, "WYN", 4000m, "EU", 390.40m, "EP", 390.40m, "ZU", 310.61m);
+
+            string tekst = null;
+            Krok<FrmKPEXPZUS_DRUK_Warunki>(f =>
+            {
+                Kontrolka<Infra.Formy.MiesiacRok>(f, "mcRokOd").Miesiac = 3;
+                Kontrolka<Infra.Formy.MiesiacRok>(f, "mcRokDo").Miesiac = 3;
+                Kontrolka<ComboBox>(f, "cmbWariant").SelectedIndex = 1;
+            }, "btnOK");
+            Wydruk(null, t => tekst = t);
+            Krok<FrmKPEXPZUS_DRUK_Warunki>(f => { }, "btnAnuluj");
+            Funkcja("KPEXPZUS_DRUK_DRA_Warunki");
+
+            // Wiersz listy: podstawa emerytalna 9000, składki emerytalne 878,40 ubezpieczonych i płatnika, zdrowotna 698,87.
+            string lista = tekst.Split('\n').Single(l => l.StartsWith("Lista P/2024/3/1 Marzec"));
+            Assert.Equal(new[] { 9000m, 878.40m, 878.40m, 9000m, 698.87m }.Select(k => k.ToString("#,##0.00")).ToArray(),
+                lista.Split(new[] { "  " }, StringSplitOptions.RemoveEmptyEntries).Where((t, i) => new[] { 1, 2, 3, 10, 11 }.Contains(i)).ToArray());
+        }
+
+        /// <summary>
         /// Z menu "Eksport raportów ZUS", RCA za marzec 2024 z listy płac P/2024/03/1: jeden plik KEDU z raportem każdej
         /// z dwóch osób (PESEL, tytuł 011000) i jej podstawą i składkami emerytalnymi oraz zdrowotną wg definicji tytułu.
         /// </summary>
@@ -149,6 +178,36 @@ namespace Infra.Tests.KPZus
             Assert.Equal(new[] { "KOWALSKI 80010112345 0110 5000.00 488.00 488.00 5000.00 388.26", "NOWAK 85050554321 0110 4000.00 390.40 390.40 4000.00 310.61" },
                 rca.III.Select(b => string.Join(" ", b.A.p1, b.A.p4, b.B.p1.p1, b.B.p4.ToString("0.00", CultureInfo.InvariantCulture), b.B.p7.ToString("0.00", CultureInfo.InvariantCulture),
                     b.B.p11.ToString("0.00", CultureInfo.InvariantCulture), b.C.p1.ToString("0.00", CultureInfo.InvariantCulture), b.C.p4.ToString("0.00", CultureInfo.InvariantCulture))).ToArray());
+        }
+
+        /// <summary>
+        /// Z menu "Eksport raportów ZUS", RZA za marzec 2024: osoby z tytułem 041100 (tylko zdrowotna), Nowak i Wiśniewski,
+        /// każda z PESEL-em, podstawą i składką zdrowotną z listy płac; Kowalski (011000, wszystkie składki) nie.
+        /// </summary>
+        [Fact]
+        public void RZA_ZMenu_PlikZeSkladkaZdrowotnaDwochOsob()
+        {
+            Lista();
+            baza.PolBezW("insert into KPSlTytUZUSDef(KodUbZUS, TypSkladki, OdDnia, KluczPodstawy, KodSklUbezp, KodSklPlatnik) values ('041100', 'OZ', '2000-01-01', 'ZDR', 'ZU', 'ZP')");
+            baza.PolBezW("update KPKUPiCUZUS set KodUbZUS = '041100' where NrEwid = 8");
+            Wyplata(7, "U1", 1, "WYN", 5000m, "ZU", 388.26m);
+            Wyplata(8, "U2", 10, "WYN", 4000m, "ZU", 310.61m);
+            Wyplata(9, "U3", 20, "WYN", 3000m, "ZU", 232.96m);
+
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f =>
+            {
+                Kontrolka<ComboBox>(f, "cmbFormularz").SelectedIndex = 2;
+                Kontrolka<NumericUpDown>(f, "numRok").Value = 2024;
+                Kontrolka<NumericUpDown>(f, "numMiesiac").Value = 3;
+            }, "btnOK");
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f => { }, "btnAnuluj");
+            Funkcja("KPEXPZUS_Raporty_Wybor");
+
+            Assert.Equal(new[] { "Wygenerowano formularze RZA" }, okna.ToArray());
+            Assert.Equal(new[] { "ZUS_RZA_3_2024.XML" }, Pliki());
+            var rza = (ZUSKedu_2_1.t_RZA)Czytaj<ZUSKedu_2_1.t_KEDU>(Path.Combine(katalog, "ZUS_RZA_3_2024.XML")).Items.Single();
+            Assert.Equal(new[] { "NOWAK 85050554321 0411 4000.00 310.61", "WIŚNIEWSKI 99020211111 0411 3000.00 232.96" },
+                rza.III.Select(b => string.Join(" ", b.A.p1, b.A.p4, b.B.p1.p1, b.B.p2.ToString("0.00", CultureInfo.InvariantCulture), b.B.p3.ToString("0.00", CultureInfo.InvariantCulture))).ToArray());
         }
 
         /// <summary>Wydruki (Wydruki.dll) na tej bazie: język PL i pozycje wykazu wydruków DRA, zakład okresu.</summary>
