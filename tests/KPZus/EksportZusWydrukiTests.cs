@@ -125,7 +125,7 @@ namespace Infra.Tests.KPZus
 
         /// <summary>
         /// Z menu "ZUS - Zestawienie składek do DRA", wariant 2 (wg list płac) za marzec 2024: podstawy i składki obu
-        /// osób zsumowane w wierszu listy płac P/2024/03/1 na wydruku (bez parametru GFKZUSFEP, czyli bez FEP).
+        /// osób zsumowane w wierszu listy płac P/2024/03/1 na wydruku (parametr GFKZUSFEP pusty, czyli bez FEP).
         /// </summary>
         [Fact]
         public void DRA_Wariant2_ZMenu_SkladkiWgListPlac()
@@ -134,6 +134,7 @@ namespace Infra.Tests.KPZus
             Lista();
             Wyplata(7, "U1", 1, "WYN", 5000m, "EU", 488m, "EP", 488m, "ZU", 388.26m);
             Wyplata(8, "U2", 10, "WYN", 4000m, "EU", 390.40m, "EP", 390.40m, "ZU", 310.61m);
+            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFKZUSFEP', '')");
 
             string tekst = null;
             Krok<FrmKPEXPZUS_DRUK_Warunki>(f =>

@@ -551,7 +551,7 @@ Warianty: 1 - rca pracodawcy (RCA-1)
                             // amounts, and the value itself is passed on as the component-code
                             // filter.
                             string eee = Infra.GarmeTor.XKP.Dziedzinowa.KPParGlob.DajWartosc(0, "GFKZUSFEP");
-                            if ((eee ?? "").Trim() != "")
+                            if (eee.Trim() != "")
                             {
                                 czyFEP = true;
                                 // Removes the components loaded for variant 3 before loading
