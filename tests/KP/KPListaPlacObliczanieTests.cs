@@ -161,6 +161,43 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
+        /// PPK w obliczaniu (KPLPEtap10_PPK): uczestnik aktywny (rejestracja zgłoszona) dostaje stopy S0PPK1/S0PPK2 z tablic
+        /// 24/25, z których algorytmy 2 bazy liczą wpłaty S3PPK1/S3PPK2 od B01; wpłata pracodawcy jest przychodem A (podatek),
+        /// wpłata pracownika potrąceniem (klucz 0000003). Nowak nie jest uczestnikiem: bez pozycji PPK, kwoty jak wyżej.
+        /// </summary>
+        [Fact]
+        public void Obliczanie_UczestnikPPK_WplatyPodstawoweIPrzychodZWplatyPracodawcy()
+        {
+            Skladnik("S0PPK1", "S", 1, 0, null, 0.01m, 0, null);
+            Skladnik("S0PPK2", "S", 1, 0, null, 0.01m, 0, null);
+            Skladnik("S3PPK1", "Z", 2, 0, null, 0.01m, 0, "A");
+            Skladnik("S3PPK2", "Z", 2, 1, null, 0.01m, 0, null);
+            foreach (string sql in new[] {
+                "insert into KPOpisKlZal(KodKlucza, KodSkl) values ('0000003', 'S3PPK2')",
+                // Stopy: pracodawcy 1,5% (24), pracownika 2% (25); tablica 26 (próg obniżonej wpłaty) tylko sprawdzana.
+                "insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinMc, MaxMc) select n, '2020-01-01', 1, 0, 0, 0, m from (select 24 n, 1.5 m union select 25, 2.0 union select 26, 5090.40) x",
+                "insert into KPAlgorytmy(IdAlgorytmu, KodSkladn, SysWynagr, KodSklPodstawy, NrAlgorytmu, Wart_Par1, Wart_Par2, WagaWyrazenie, SposobSumowania, KontrolujWynik, SklPodstawyJestMnoznikiem, Aktywny) select i, k, '', p, 2, 'B01', '', '', 'B', 0, 1, 1 from (select 5 i, 'S3PPK1' k, 'S0PPK1' p union select 6, 'S3PPK2', 'S0PPK2') x" })
+                baza.PolBezW(sql);
+            new Infra.KP.PPK.XFirmaCechyPPK { idPPK = "PKO", nazwaPPK = "Fundusz PKO", nrUmowyPPK = "U/1", aktywny = true, dataUruchomienia = new DateTime(2023, 1, 1) }.Dopisz();
+            Pracownik(1, "Kowalski", 6000m, -250m, 300m);
+            Pracownik(2, "Nowak", 4000m, -250m, 300m);
+            Infra.KP.PPK.KPKOP_PPK wpis = new Infra.KP.PPK.CntrlPPK(upr).StworzKPKOP_PPKRejestracja(1, "PKO", new DateTime(2023, 12, 1));
+            wpis.zgloszono = true;
+            wpis.Dopisz();
+            List<string> okna = new List<string>();
+            Timer zegar = ZamykajOkna(okna);
+            cntrl.KPLPEtap21('P', 1, 2024, 1, 1, null, null);
+            zegar.Dispose();
+            Assert.True(okna.Count == 0, string.Join(" | ", okna) + " | " + Raport());
+
+            // Kowalski: 1,5% i 2% od 6000 = 90,00 i 120,00; zaliczka 12% z round(6000 + 90 - 822,60 - 250) = 12% z 5017
+            // = 602,04 - 300 -> 302; netto 6000 - 822,60 - 302 - 120 = 4755,40.
+            Assert.Equal(new[] { 1.50m, 2.00m, 90.00m, 120.00m, 585.60m, 302m, 4755.40m }, new[] { "S0PPK1", "S0PPK2", "S3PPK1", "S3PPK2", "ZE", "P01", "X1N" }.Select(k => Wartosc(1, k)).ToArray());
+            Assert.Equal(0, baza.PolDajDT_DA("select * from KPWyplatySkladniki where NrEwid = 2 and KodSkPl like 'S%PPK%'").Rows.Count);
+            Assert.Equal(new[] { 390.40m, 84m, 3367.60m }, new[] { "ZE", "P01", "X1N" }.Select(k => Wartosc(2, k)).ToArray());
+        }
+
+        /// <summary>
         /// Lista generowana z menu rejestru ("Generowanie listy wg wzorca": KPLPRejestr_Etap10_Generowanie, okno
         /// FrmGenerowanieLP, OK z domyślnym "Wszystkie" -> KPLPEtap10_Ster dla umów podstawowych, potem dodatkowych, których
         /// nie ma: etap kończy się własną informacją programu "Lista płac") ze składników stałych umów (wzorzec z
