@@ -56,7 +56,7 @@ namespace Infra.Tests.KP
                 nrEwid, System.Data.DbType.Int32, 4, new DateTime(2024, 3, 1), System.Data.DbType.DateTime, 8, new DateTime(2024, 3, 31), System.Data.DbType.DateTime, 8);
         }
 
-        private static T Pole<T>(object obiekt, string nazwa)
+        internal static T Pole<T>(object obiekt, string nazwa)
         {
             return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obiekt);
         }
@@ -72,7 +72,7 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>Tekst podglądu FrmWydruk (stand-in C1: strony raportu jako tekst).</summary>
-        private static Timer TekstPodgladu(Action<string> tekst)
+        internal static Timer TekstPodgladu(Action<string> tekst)
         {
             KPKadryMenuOkna.Obsluz<Form>(okno => Pole<Button>(okno, "btnOK").PerformClick(), null, false, f => f.GetType().Name == "FrmWyborUstawien");
             return KPKadryMenuOkna.Obsluz<Form>(okno =>

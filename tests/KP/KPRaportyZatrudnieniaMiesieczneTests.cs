@@ -80,6 +80,43 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void RaportMiesieczny_ZMenu_DrukujeRuchyMarcaIStanKoncaLutego()
+        {
+            // Wydruk zainstalowany w rejestrze wydruków, firma do nagłówka.
+            baza.WykonajSkrypt(System.IO.Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "010_Wydruki/schema.sql"));
+            Infra.Tests.Bazy.BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
+            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
+            new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", "KP-ST-ZATRM", "1.0", "KP-ST-ZATRM", "", "", "", "KP-ST-ZATRM", false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
+                + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
+            // Stan z końca lutego, jak zapisuje go naliczenie dzienne statystyk (procedura KPGenStanZatrData): Anna Nowak.
+            DateTime luty = new DateTime(2024, 2, 29);
+            baza.PolBezW("insert into KPStZatrD(SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy, StatusZatrudn, KodZawiesz, Wiek, Plec, Etat, EtatDec, PodstDodat, Oper, DataCzas)"
+                + " values ('XKP', @0, '1', 8, 'U1', 'P', '', 40, 'K', '001/001', 1, 'P', 'JAN', '2024-01-01')", luty, System.Data.DbType.DateTime, 4);
+            baza.PolBezW("insert into KPStArchD(SySlow, DataStanu, Oper, DataCzas) values ('XKP', @0, 'JAN', @1)", luty, System.Data.DbType.DateTime, 4, DateTime.Now, System.Data.DbType.DateTime, 4);
+            string tekst = null;
+            Timer podglad = null;
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmKPRaportMiesiecznyWarunki>(okno =>
+                {
+                    ((Infra.Formy.InfraDateEdit)okno.Controls.Find("ideMiesiacRok", true).Single()).Value = new DateTime(2024, 3, 1);
+                    ((RadioButton)okno.Controls.Find("rbWartiantIndywidualny", true).Single()).Checked = true;
+                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                    ((Button)okno.Controls.Find("btnDrukuj", true).Single()).PerformClick();
+                }, () => CntrlRaportyZatrudnienia.DajUchwyt(upr).PokazRuchZatrudnieniaWMiesiacu());
+            }
+            finally { podglad?.Dispose(); }
+            Assert.True(komunikaty.Count == 0, string.Join(" / ", komunikaty));
+            Assert.Contains("Raport zatrudnienia za miesiąc 03/2024", tekst);
+            Assert.Contains("Stan na " + luty.ToShortDateString() + " Wszyscy zatrudnieni: 1\n", tekst);
+            Assert.Contains("Stan na " + luty.ToShortDateString() + " Pracownicy: 1\n", tekst);
+            // Ruchy marca wg daty (wariant imienny): zawarcie umowy Kowalskiego, zawieszenie i powrót Nowak.
+            Func<int, string, string> ruch = (dzien, opis) => new DateTime(2024, 3, dzien).ToShortDateString() + "  " + opis + "  K01  Pełny\n";
+            Assert.Contains(ruch(5, "7  Kowalski Jan  AUP  UP Umowa o pracę") + ruch(10, "8  Nowak Anna  CZAW") + ruch(21, "8  Nowak Anna  BZAW"), tekst);
+        }
+
+        [Fact]
         public void RaportMiesieczny_ZawarcieUmowyIZawieszenieWMiesiacu()
         {
             CntrlRaportyZatrudnienia cntrl = CntrlRaportyZatrudnienia.DajUchwyt(upr);

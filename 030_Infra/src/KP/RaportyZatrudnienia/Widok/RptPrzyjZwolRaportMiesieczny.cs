@@ -93,6 +93,7 @@ namespace Infra.KP.RaportyZatrudnienia.Widok
 			naglowek.Add("txtKomorka", string.IsNullOrEmpty(warunki.KomorkaOrganizacyjna) ? "Wszystkie komórki" : warunki.KomorkaOrganizacyjna, 0, 900, 9000, 300);
 			naglowek.Add("txtKryterium", PrzyjZwolRaportMiesiecznyWarunki.DajOpisSlowny(warunki.KryteriumStatystyczne), 0, 1200, 9000, 300);
 			rptNaglowek.Sections[SectionTypeEnum.Header].Height = 1500;
+			rptNaglowek.Sections[SectionTypeEnum.Header].Visible = true;
 
 			Section detale = rptDane.Sections[SectionTypeEnum.Detail];
 			detale.Height = 300;

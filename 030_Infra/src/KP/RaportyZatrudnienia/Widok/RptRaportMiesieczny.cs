@@ -70,6 +70,7 @@ namespace Infra.KP.RaportyZatrudnienia.Widok
 				top += 300;
 			}
 			rptNaglowek.Sections[SectionTypeEnum.Header].Height = top;
+			rptNaglowek.Sections[SectionTypeEnum.Header].Visible = true;
 		}
 
 		private void UkladRuchu(string poleOpisu)
