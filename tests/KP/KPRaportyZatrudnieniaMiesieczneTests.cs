@@ -79,41 +79,66 @@ namespace Infra.Tests.KP
             Assert.Matches("zwolnienia.*\\|5:Pracownicy$", OknoZMenu<FrmKPPrzyjZwolRaportMiesiecznyWarunki>(typeof(CntrlRaportyZatrudnieniaPrzyjZwol), "PokazRuchZatrudnieniaZwolnienia", "cmbStatusOsob"));
         }
 
-        [Fact]
-        public void RaportMiesieczny_ZMenu_DrukujeRuchyMarcaIStanKoncaLutego()
+        /// <summary>
+        /// Wydruk z funkcji menu: wydruk zainstalowany w rejestrze wydruków (firma do nagłówka), w oknie warunków T marzec 2024
+        /// i wariant imienny, "Drukuj"; zwraca tekst podglądu.
+        /// </summary>
+        private string Wydruk<T>(string symbol, Action funkcja) where T : Form
         {
-            // Wydruk zainstalowany w rejestrze wydruków, firma do nagłówka.
             baza.WykonajSkrypt(System.IO.Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "010_Wydruki/schema.sql"));
             Infra.Tests.Bazy.BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
             baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
-            new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", "KP-ST-ZATRM", "1.0", "KP-ST-ZATRM", "", "", "", "KP-ST-ZATRM", false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+            new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", symbol, "1.0", symbol, "", "", "", symbol, false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
                 + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
-            // Stan z końca lutego, jak zapisuje go naliczenie dzienne statystyk (procedura KPGenStanZatrData): Anna Nowak.
-            DateTime luty = new DateTime(2024, 2, 29);
-            baza.PolBezW("insert into KPStZatrD(SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy, StatusZatrudn, KodZawiesz, Wiek, Plec, Etat, EtatDec, PodstDodat, Oper, DataCzas)"
-                + " values ('XKP', @0, '1', 8, 'U1', 'P', '', 40, 'K', '001/001', 1, 'P', 'JAN', '2024-01-01')", luty, System.Data.DbType.DateTime, 4);
-            baza.PolBezW("insert into KPStArchD(SySlow, DataStanu, Oper, DataCzas) values ('XKP', @0, 'JAN', @1)", luty, System.Data.DbType.DateTime, 4, DateTime.Now, System.Data.DbType.DateTime, 4);
             string tekst = null;
             Timer podglad = null;
             try
             {
-                KPKadryMenuOkna.Obsluz<FrmKPRaportMiesiecznyWarunki>(okno =>
+                KPKadryMenuOkna.Obsluz<T>(okno =>
                 {
                     ((Infra.Formy.InfraDateEdit)okno.Controls.Find("ideMiesiacRok", true).Single()).Value = new DateTime(2024, 3, 1);
                     ((RadioButton)okno.Controls.Find("rbWartiantIndywidualny", true).Single()).Checked = true;
                     podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
                     ((Button)okno.Controls.Find("btnDrukuj", true).Single()).PerformClick();
-                }, () => CntrlRaportyZatrudnienia.DajUchwyt(upr).PokazRuchZatrudnieniaWMiesiacu());
+                }, funkcja);
             }
             finally { podglad?.Dispose(); }
             Assert.True(komunikaty.Count == 0, string.Join(" / ", komunikaty));
+            return tekst;
+        }
+
+        private static string Ruch(int dzien, string opis)
+        {
+            return new DateTime(2024, 3, dzien).ToShortDateString() + "  " + opis;
+        }
+
+        [Fact]
+        public void RaportMiesieczny_ZMenu_DrukujeRuchyMarcaIStanKoncaLutego()
+        {
+            // Stan z końca lutego, jak zapisuje go naliczenie dzienne statystyk (procedura KPGenStanZatrData): Anna Nowak.
+            DateTime luty = new DateTime(2024, 2, 29);
+            baza.PolBezW("insert into KPStZatrD(SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy, StatusZatrudn, KodZawiesz, Wiek, Plec, Etat, EtatDec, PodstDodat, Oper, DataCzas)"
+                + " values ('XKP', @0, '1', 8, 'U1', 'P', '', 40, 'K', '001/001', 1, 'P', 'JAN', '2024-01-01')", luty, System.Data.DbType.DateTime, 4);
+            baza.PolBezW("insert into KPStArchD(SySlow, DataStanu, Oper, DataCzas) values ('XKP', @0, 'JAN', @1)", luty, System.Data.DbType.DateTime, 4, DateTime.Now, System.Data.DbType.DateTime, 4);
+            string tekst = Wydruk<FrmKPRaportMiesiecznyWarunki>("KP-ST-ZATRM", () => CntrlRaportyZatrudnienia.DajUchwyt(upr).PokazRuchZatrudnieniaWMiesiacu());
             Assert.Contains("Raport zatrudnienia za miesiąc 03/2024", tekst);
             Assert.Contains("Stan na " + luty.ToShortDateString() + " Wszyscy zatrudnieni: 1\n", tekst);
             Assert.Contains("Stan na " + luty.ToShortDateString() + " Pracownicy: 1\n", tekst);
-            // Ruchy marca wg daty (wariant imienny): zawarcie umowy Kowalskiego, zawieszenie i powrót Nowak.
-            Func<int, string, string> ruch = (dzien, opis) => new DateTime(2024, 3, dzien).ToShortDateString() + "  " + opis + "  K01  Pełny\n";
-            Assert.Contains(ruch(5, "7  Kowalski Jan  AUP  UP Umowa o pracę") + ruch(10, "8  Nowak Anna  CZAW") + ruch(21, "8  Nowak Anna  BZAW"), tekst);
+            // Ruchy marca wg daty: zawarcie umowy Kowalskiego, zawieszenie i powrót Nowak.
+            Assert.Contains(Ruch(5, "7  Kowalski Jan  AUP  UP Umowa o pracę  K01  Pełny\n") + Ruch(10, "8  Nowak Anna  CZAW  K01  Pełny\n")
+                + Ruch(21, "8  Nowak Anna  BZAW  K01  Pełny\n"), tekst);
+        }
+
+        [Fact]
+        public void RaportPrzyjec_ZMenu_DrukujePrzyjetegoWMarcu()
+        {
+            string tekst = Wydruk<FrmKPPrzyjZwolRaportMiesiecznyWarunki>("KP-ST-ZATRPZ", () => CntrlRaportyZatrudnieniaPrzyjZwol.DajUchwyt(upr).PokazRuchZatrudnieniaPrzyjecia());
+            Assert.Contains("Przyjęcia w miesiącu 03/2024\n", tekst);
+            // Przyjęcia marca: zawarcie umowy Kowalskiego i powrót Nowak z zawieszenia; samo zawieszenie (C) nim nie jest.
+            Assert.Contains(Ruch(5, "7  Kowalski Jan  AUP  UP Umowa o pracę  K01  Mężczyzna  Pełny\n"), tekst);
+            Assert.Contains(Ruch(21, "8  Nowak Anna  BZAW  K01  Kobieta  Pełny\n"), tekst);
+            Assert.DoesNotContain("CZAW", tekst);
         }
 
         [Fact]
