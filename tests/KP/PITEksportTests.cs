@@ -52,8 +52,8 @@ namespace Infra.Tests.KP
                 przychod, DbType.Currency, 8, zus, DbType.Currency, 8, koszty, DbType.Currency, 8, podatek, DbType.Currency, 8);
         }
 
-        [Fact]
-        public void WydrukFormularzyPIT11_DwochPracownikow_PlikZObiemaOsobami()
+        /// <summary>Z menu: formularz PIT-11 wybrany, "Generuj formularze" w zestawieniu osób; bloki osób z pliku.</summary>
+        private string[] Generuj()
         {
             Exception blad = null;
             Timer zegar = new Timer { Interval = 50 };
@@ -89,8 +89,13 @@ namespace Infra.Tests.KP
             zegar.Start();
             CntrlExpPit.DajUchwyt(upr).KPPLA_Podatki_Druk_Start();
             Assert.Null(blad);
+            return File.ReadAllText(Path.Combine(folder, "PIT-11_26.txt")).Split(new[] { "///" }, StringSplitOptions.None);
+        }
 
-            string[] bloki = File.ReadAllText(Path.Combine(folder, "PIT-11_26.txt")).Split(new[] { "///" }, StringSplitOptions.None);
+        [Fact]
+        public void WydrukFormularzyPIT11_DwochPracownikow_PlikZObiemaOsobami()
+        {
+            string[] bloki = Generuj();
             Assert.Equal(2, bloki.Length);
             string kowalski = bloki.Single(b => b.Contains("Nazwa = Kowalski Jan"));
             string nowak = bloki.Single(b => b.Contains("Nazwa = Nowak Anna"));
@@ -104,6 +109,28 @@ namespace Infra.Tests.KP
             Assert.Contains("P029=4000.00", nowak.Replace(',', '.'));
             Assert.Contains("P001=5250000000", nowak);
             Assert.Contains("P026=Warszawa", nowak);
+        }
+
+        /// <summary>
+        /// Które osoby i przychody PIT-11 bierze: przychód kodu bez pola na formularzu i przychód z innego roku nie
+        /// wchodzą do sum (Kowalski dalej 10000); osoba rozliczana przez zakład (oświadczenie roku) nie ma PIT-11,
+        /// a osoba z PIT-em już wygenerowanym nie jest zaznaczona do generowania: w pliku jest tylko Kowalski.
+        /// </summary>
+        [Fact]
+        public void PIT11_BezPrzychodowSpozaFormularzaIOsobRozliczonych()
+        {
+            Osoba(9, "Wiśniewski", "Piotr", "99020211111");
+            Zapis(9, 1, "2024-01-31", 3000m, 250m, 411.30m, 150m);
+            baza.PolBezW("insert into KPPodatkiOswiadczRok(NrEwid, Rok, CzyRozliczaZaklad, DataGenerowPit) values (9, 2024, 0, '2025-01-20')");
+            baza.PolBezW("insert into KPPodatkiOswiadczRok(NrEwid, Rok, CzyRozliczaZaklad) values (8, 2024, 1)");
+            Zapis(7, 3, "2023-12-29", 2000m, 250m, 274.20m, 100m);
+            Zapis(7, 4, "2024-03-29", 3000m, 250m, 411.30m, 150m);
+            baza.PolBezW("update KPPodatki set KodPrzych = 'B' where NrEwid = 7 and LpZapisu = 4");
+
+            string kowalski = Generuj().Single();
+            Assert.Contains("Nazwa = Kowalski Jan", kowalski);
+            Assert.Contains("P029=10000.00", kowalski.Replace(',', '.'));
+            Assert.Contains("P033=544", kowalski);
         }
     }
 }

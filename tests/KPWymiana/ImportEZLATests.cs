@@ -153,6 +153,28 @@ namespace Infra.Tests.KPWymiana
             Assert.Equal(new[] { "Pomyślnie dopisanych pozycji: 0" }, okna);
         }
 
+        /// <summary>
+        /// Czego import odmawia: folder bez plików CSV (komunikat, nic nie czyta); plik z wierszem, którego liczba dni
+        /// nie jest liczbą: komunikat błędu i "Nie udało się pobrać danych", żadne zwolnienie z pliku (także poprawne)
+        /// nie trafia do bazy, a plik zostaje pod swoją nazwą do ponownego importu.
+        /// </summary>
+        [Fact]
+        public void Import_Odmowy_BrakPlikowIBlednyWiersz()
+        {
+            Importuj();
+            string[] p = Zwolnienie("ZY", "0008", "85050554321", "ANNA", "NOWAK", "1985-05-05").Split(',');
+            p[(int)Kolumny.IleDni] = "siedem";
+            Plik("zla.csv", Naglowek, Zwolnienie("ZY", "0007", "80010112345", "JAN", "KOWALSKI", "1980-01-01"), string.Join(",", p));
+            Importuj();
+
+            Assert.Empty(Zwolnienia());
+            Assert.True(File.Exists(Path.Combine(folder, "zla.csv")));
+            Assert.False(File.Exists(Path.Combine(folder, "zla.csv_OK")));
+            Assert.Equal(3, okna.Count);
+            Assert.Equal("Brak plików spełniających warunki w folderze " + folder, okna[0]);
+            Assert.Equal("Nie udało się pobrać danych", okna[2]);
+        }
+
         /// <summary>Dysponowanie z menu: okno pokazuje niezarejestrowane zwolnienia z bazy i umowę bieżącego.</summary>
         [Fact]
         public void Dysponowanie_OknoZMenu_NiezarejestrowaneZwolnienia()

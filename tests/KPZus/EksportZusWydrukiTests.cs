@@ -151,6 +151,37 @@ namespace Infra.Tests.KPZus
                     b.B.p11.ToString("0.00", CultureInfo.InvariantCulture), b.C.p1.ToString("0.00", CultureInfo.InvariantCulture), b.C.p4.ToString("0.00", CultureInfo.InvariantCulture))).ToArray());
         }
 
+        /// <summary>
+        /// RCA za marzec 2024, które osoby i okresy bierze: osoba z otwartym okresem bez wypłaty w miesiącu (Nowak) jest
+        /// w raporcie z zerami; okres zakończony w miesiącu bez wypłaty (Lis) odpada; okres zakończony przed miesiącem
+        /// z wypłatą na marcowej liście (Zieliński) idzie pod kodem wypłat po ustaniu zatrudnienia 3000 ze składkami z listy.
+        /// </summary>
+        [Fact]
+        public void RCA_OsobyIOkresyMiesiaca()
+        {
+            Lista();
+            Osoba(10, "Zieliński", "Adam", "75030312345");
+            Osoba(11, "Lis", "Ewa", "90040467890");
+            Okres(10, "U4", "011000", "2023-01-01", "2024-02-29");
+            Okres(11, "U5", "011000", "2024-01-01", "2024-03-15");
+            Wyplata(7, "U1", 1, "WYN", 5000m, "EU", 488m, "EP", 488m, "ZU", 388.26m);
+            Wyplata(10, "U4", 20, "WYN", 1000m, "EU", 97.60m, "EP", 97.60m, "ZU", 77.65m);
+
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f =>
+            {
+                Kontrolka<ComboBox>(f, "cmbFormularz").SelectedIndex = 0;
+                Kontrolka<NumericUpDown>(f, "numRok").Value = 2024;
+                Kontrolka<NumericUpDown>(f, "numMiesiac").Value = 3;
+            }, "btnOK");
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f => { }, "btnAnuluj");
+            Funkcja("KPEXPZUS_Raporty_Wybor");
+
+            var rca = (ZUSKedu_2_10.t_RCA)Czytaj<ZUSKedu_2_10.t_KEDU>(Path.Combine(katalog, "ZUS_RCA_3_2024.XML")).Items.Single();
+            Assert.Equal(new[] { "KOWALSKI 0110 5000.00 488.00 5000.00 388.26", "NOWAK 0110 0.00 0.00 0.00 0.00", "ZIELIŃSKI 3000 1000.00 97.60 1000.00 77.65" },
+                rca.III.Select(b => string.Join(" ", b.A.p1, b.B.p1.p1, b.B.p4.ToString("0.00", CultureInfo.InvariantCulture), b.B.p7.ToString("0.00", CultureInfo.InvariantCulture),
+                    b.C.p1.ToString("0.00", CultureInfo.InvariantCulture), b.C.p4.ToString("0.00", CultureInfo.InvariantCulture))).OrderBy(t => t).ToArray());
+        }
+
         /// <summary>Wydruki (Wydruki.dll) na tej bazie: język PL i pozycje wykazu wydruków DRA, zakład okresu.</summary>
         private void Wydruki()
         {
