@@ -219,6 +219,43 @@ namespace Infra.Tests.KPZus
         }
 
         /// <summary>
+        /// ZWUA za umowy rozwiązane w marcu 2024: Kowalski (okres do 15.03) wyrejestrowany od dnia po końcu okresu;
+        /// Nowak, którego ubezpieczenie ciągnie od 16.03 nowa umowa, nie jest wyrejestrowywany; Wiśniewski z samą
+        /// składką zdrowotną (bez ZUA) jest wyrejestrowany, bo przy wyrejestrowaniu liczy się i ona.
+        /// </summary>
+        [Fact]
+        public void ZWUA_WyrejestrowaniBezCiaglosci()
+        {
+            foreach (var u in new[] { new { NrEwid = 7, NrUmowy = "U1", Koniec = "2024-03-15" }, new { NrEwid = 8, NrUmowy = "U2", Koniec = "2024-03-15" }, new { NrEwid = 9, NrUmowy = "U3", Koniec = "2024-03-20" } })
+            {
+                baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, DataZakoncz, StatusZatrudn) values ('1', @0, @1, 'P', 'UP', '2024-03-01', @2, 'P')",
+                    u.NrEwid, DbType.Int32, 4, u.NrUmowy, DbType.AnsiString, u.NrUmowy.Length, DateTime.Parse(u.Koniec), DbType.DateTime, 4);
+                baza.PolBezW("update KPKUPiCUZUS set OkresDo = @0 where NrEwid = @1", DateTime.Parse(u.Koniec), DbType.DateTime, 4, u.NrEwid, DbType.Int32, 4);
+            }
+            Okres(8, "U6", "011000", "2024-03-16", null);
+
+            Krok<FrmKPEXPZUS_Zgloszenia_Wybor>(f =>
+            {
+                Kontrolka<ComboBox>(f, "cmbFormularz").SelectedIndex = 4;
+                Kontrolka<ComboBox>(f, "cmbCelZlozenia").SelectedIndex = 0;
+                Kontrolka<RadioButton>(f, "rbTypUmowyOPrace").Checked = true;
+                Kontrolka<Infra.Formy.InfraDateEdit>(f, "dtUstanieUbOd").Value = new DateTime(2024, 3, 1);
+                Kontrolka<Infra.Formy.InfraDateEdit>(f, "dtUstanieUbDo").Value = new DateTime(2024, 3, 31);
+                Kontrolka<Infra.Formy.InfraDateEdit>(f, "dtWypelnienia").Value = new DateTime(2024, 4, 2);
+            }, "btnOK");
+            Krok<FrmKPEXPZUS_Zgloszenia_Osoby>(f => { }, "btnOK");
+            Krok<FrmKPEXPZUS_Zgloszenia_Wybor>(f => { }, "btnAnuluj");
+            Funkcja("KPEXPZUS_Zgloszenia_Wybor");
+
+            Assert.Equal(new[] { "ZUS_ZWUA_KOWALSKI_JAN.XML", "ZUS_ZWUA_WIŚNIEWSKI_PIOTR.XML" }, Pliki());
+            var zwua = (ZUSKedu_2_10.t_ZWUA)Czytaj<ZUSKedu_2_10.t_KEDU>(Path.Combine(katalog, "ZUS_ZWUA_KOWALSKI_JAN.XML")).Items.Single();
+            Assert.Equal("0110", zwua.IV.p1.p1);
+            Assert.Equal(new DateTime(2024, 3, 16), zwua.IV.p2);
+            Assert.Equal(new[] { "ZWUA 7", "ZWUA 9" }, baza.PolDajDT_DA("select SyForm, NrEwid from KPZUSDokZglosz order by NrEwid").Rows.Cast<DataRow>()
+                .Select(r => r["SyForm"] + " " + r["NrEwid"]).ToArray());
+        }
+
+        /// <summary>
         /// Z menu "Eksport raportów ZUS", RSA za marzec 2024: jeden plik KEDU z absencjami obu osób (kod świadczenia
         /// z kodu ZUS absencji), okresy przycięte do miesiąca raportu i liczba dni z przyciętego okresu.
         /// </summary>
