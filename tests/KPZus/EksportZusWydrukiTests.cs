@@ -182,6 +182,35 @@ namespace Infra.Tests.KPZus
                     b.C.p1.ToString("0.00", CultureInfo.InvariantCulture), b.C.p4.ToString("0.00", CultureInfo.InvariantCulture))).OrderBy(t => t).ToArray());
         }
 
+        /// <summary>
+        /// Sumy RCA wg umowy i listy: składka emerytalna, którą umowa Nowak ma jako nieopłacaną (ubezpieczony i płatnik
+        /// 'N' w KPKUPiCSklZUS), nie trafia do raportu mimo kwot na liście; u Kowalskiego bez składek emerytalnych na
+        /// liście (samo wynagrodzenie) podstawa emerytalna jest zerowana. Zdrowotna obojga zostaje z listy.
+        /// </summary>
+        [Fact]
+        public void RCA_SkladkaNieoplacanaWgUmowyIPodstawaBezSkladek()
+        {
+            Lista();
+            Wyplata(7, "U1", 1, "WYN", 5000m, "ZU", 388.26m);
+            Wyplata(8, "U2", 10, "WYN", 4000m, "EU", 390.40m, "EP", 390.40m, "ZU", 310.61m);
+            baza.PolBezW("insert into KPKUPiCSklZUS(NrEwid, TypUmowy, NrUmowy, KodUbZUS, OkresOd, TypSkladki, DataZmiany, ObowUbezp, ObowPlatnik) values (8, '1', 'U2', '011000', @0, 'OE', @0, 'N', 'N')",
+                new DateTime(2024, 3, 4), DbType.DateTime, 4);
+
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f =>
+            {
+                Kontrolka<ComboBox>(f, "cmbFormularz").SelectedIndex = 0;
+                Kontrolka<NumericUpDown>(f, "numRok").Value = 2024;
+                Kontrolka<NumericUpDown>(f, "numMiesiac").Value = 3;
+            }, "btnOK");
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f => { }, "btnAnuluj");
+            Funkcja("KPEXPZUS_Raporty_Wybor");
+
+            var rca = (ZUSKedu_2_10.t_RCA)Czytaj<ZUSKedu_2_10.t_KEDU>(Path.Combine(katalog, "ZUS_RCA_3_2024.XML")).Items.Single();
+            Assert.Equal(new[] { "KOWALSKI 0.00 0.00 0.00 5000.00 388.26", "NOWAK 0.00 0.00 0.00 4000.00 310.61" },
+                rca.III.Select(b => string.Join(" ", b.A.p1, b.B.p4.ToString("0.00", CultureInfo.InvariantCulture), b.B.p7.ToString("0.00", CultureInfo.InvariantCulture),
+                    b.B.p11.ToString("0.00", CultureInfo.InvariantCulture), b.C.p1.ToString("0.00", CultureInfo.InvariantCulture), b.C.p4.ToString("0.00", CultureInfo.InvariantCulture))).OrderBy(t => t).ToArray());
+        }
+
         /// <summary>Wydruki (Wydruki.dll) na tej bazie: język PL i pozycje wykazu wydruków DRA, zakład okresu.</summary>
         private void Wydruki()
         {
