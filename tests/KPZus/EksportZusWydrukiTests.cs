@@ -211,6 +211,66 @@ namespace Infra.Tests.KPZus
                 rza.III.Select(b => string.Join(" ", b.A.p1, b.A.p4, b.B.p1.p1, b.B.p2.ToString("0.00", CultureInfo.InvariantCulture), b.B.p3.ToString("0.00", CultureInfo.InvariantCulture))).ToArray());
         }
 
+        /// <summary>
+        /// RCA za marzec 2024, które osoby i okresy bierze: osoba z otwartym okresem bez wypłaty w miesiącu (Nowak) jest
+        /// w raporcie z zerami; okres zakończony w miesiącu bez wypłaty (Lis) odpada; okres zakończony przed miesiącem
+        /// z wypłatą na marcowej liście (Zieliński) idzie pod kodem wypłat po ustaniu zatrudnienia 3000 ze składkami z listy.
+        /// </summary>
+        [Fact]
+        public void RCA_OsobyIOkresyMiesiaca()
+        {
+            Lista();
+            Osoba(10, "Zieliński", "Adam", "75030312345");
+            Osoba(11, "Lis", "Ewa", "90040467890");
+            Okres(10, "U4", "011000", "2023-01-01", "2024-02-29");
+            Okres(11, "U5", "011000", "2024-01-01", "2024-03-15");
+            Wyplata(7, "U1", 1, "WYN", 5000m, "EU", 488m, "EP", 488m, "ZU", 388.26m);
+            Wyplata(10, "U4", 20, "WYN", 1000m, "EU", 97.60m, "EP", 97.60m, "ZU", 77.65m);
+
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f =>
+            {
+                Kontrolka<ComboBox>(f, "cmbFormularz").SelectedIndex = 0;
+                Kontrolka<NumericUpDown>(f, "numRok").Value = 2024;
+                Kontrolka<NumericUpDown>(f, "numMiesiac").Value = 3;
+            }, "btnOK");
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f => { }, "btnAnuluj");
+            Funkcja("KPEXPZUS_Raporty_Wybor");
+
+            var rca = (ZUSKedu_2_10.t_RCA)Czytaj<ZUSKedu_2_10.t_KEDU>(Path.Combine(katalog, "ZUS_RCA_3_2024.XML")).Items.Single();
+            Assert.Equal(new[] { "KOWALSKI 0110 5000.00 488.00 5000.00 388.26", "NOWAK 0110 0.00 0.00 0.00 0.00", "ZIELIŃSKI 3000 1000.00 97.60 1000.00 77.65" },
+                rca.III.Select(b => string.Join(" ", b.A.p1, b.B.p1.p1, b.B.p4.ToString("0.00", CultureInfo.InvariantCulture), b.B.p7.ToString("0.00", CultureInfo.InvariantCulture),
+                    b.C.p1.ToString("0.00", CultureInfo.InvariantCulture), b.C.p4.ToString("0.00", CultureInfo.InvariantCulture))).OrderBy(t => t).ToArray());
+        }
+
+        /// <summary>
+        /// Sumy RCA wg umowy i listy: składka emerytalna, którą umowa Nowak ma jako nieopłacaną (ubezpieczony i płatnik
+        /// 'N' w KPKUPiCSklZUS), nie trafia do raportu mimo kwot na liście; u Kowalskiego bez składek emerytalnych na
+        /// liście (samo wynagrodzenie) podstawa emerytalna jest zerowana. Zdrowotna obojga zostaje z listy.
+        /// </summary>
+        [Fact]
+        public void RCA_SkladkaNieoplacanaWgUmowyIPodstawaBezSkladek()
+        {
+            Lista();
+            Wyplata(7, "U1", 1, "WYN", 5000m, "ZU", 388.26m);
+            Wyplata(8, "U2", 10, "WYN", 4000m, "EU", 390.40m, "EP", 390.40m, "ZU", 310.61m);
+            baza.PolBezW("insert into KPKUPiCSklZUS(NrEwid, TypUmowy, NrUmowy, KodUbZUS, OkresOd, TypSkladki, DataZmiany, ObowUbezp, ObowPlatnik) values (8, '1', 'U2', '011000', @0, 'OE', @0, 'N', 'N')",
+                new DateTime(2024, 3, 4), DbType.DateTime, 4);
+
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f =>
+            {
+                Kontrolka<ComboBox>(f, "cmbFormularz").SelectedIndex = 0;
+                Kontrolka<NumericUpDown>(f, "numRok").Value = 2024;
+                Kontrolka<NumericUpDown>(f, "numMiesiac").Value = 3;
+            }, "btnOK");
+            Krok<FrmKPEXPZUS_Raporty_Wybor>(f => { }, "btnAnuluj");
+            Funkcja("KPEXPZUS_Raporty_Wybor");
+
+            var rca = (ZUSKedu_2_10.t_RCA)Czytaj<ZUSKedu_2_10.t_KEDU>(Path.Combine(katalog, "ZUS_RCA_3_2024.XML")).Items.Single();
+            Assert.Equal(new[] { "KOWALSKI 0.00 0.00 0.00 5000.00 388.26", "NOWAK 0.00 0.00 0.00 4000.00 310.61" },
+                rca.III.Select(b => string.Join(" ", b.A.p1, b.B.p4.ToString("0.00", CultureInfo.InvariantCulture), b.B.p7.ToString("0.00", CultureInfo.InvariantCulture),
+                    b.B.p11.ToString("0.00", CultureInfo.InvariantCulture), b.C.p1.ToString("0.00", CultureInfo.InvariantCulture), b.C.p4.ToString("0.00", CultureInfo.InvariantCulture))).OrderBy(t => t).ToArray());
+        }
+
         /// <summary>Wydruki (Wydruki.dll) na tej bazie: język PL i pozycje wykazu wydruków DRA, zakład okresu.</summary>
         private void Wydruki()
         {
