@@ -63,6 +63,55 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
+        /// "Limity absencji" paska okna wyboru: warunki początkowe (rok firmy, urlop wypoczynkowy) zatwierdzone, okno
+        /// pokazuje limit osoby z bazy; "Dopisz" zapisuje w bazie wpis z okna dopisywania, siatka pokazuje oba.
+        /// </summary>
+        [Fact]
+        public void LimityAbsencji_PokazujeLimitOsobyIZapisujeDopisany()
+        {
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, TypSkPl) values ('UW', 'A', 'Urlop wypoczynkowy', 'W')");
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Kalendarz, Etat) values (1, '1', 'U1', '2024-01-01', 'U', 'K01', 1, '001/001')");
+            baza.PolBezW("insert into KPLimityAbsPrac(NrEwid, Rok, PodstDodat, KodSkl, DataUprawn, LpZapisu, TypUmowy, NrUmowy, Akcja3, LimitDni, LimitGodz) values (1, 2024, 'P', 'UW', @0, 1, '1', 'U1', 'WE', 20, 160)",
+                new DateTime(2024, 1, 1), System.Data.DbType.DateTime, 8);
+            List<string[]> limity = new List<string[]>();
+            Func<Form, bool> czytaj = f =>
+            {
+                if (f.GetType().Name != "KPZATR_LIMITYABS") return false;
+                InfraFlexGrid g = (InfraFlexGrid)f.Controls.Find("grid", true).Single();
+                limity.Add(Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed).Select(r => Convert.ToString(g[r, "LimitDni"])).ToArray());
+                return true;
+            };
+            Prowadz(() => CtrlKPZATR.DajUchwyt(upr).OknoWyboruOsobKPZATR(), new List<Func<Form, bool>>
+            {
+                PrzyciskPaska("LimityAbsencjiToolStripButton"),
+                f => Kliknij(f, "WARPOCZ_GRUMROKSLSKPL", "buttonOK"),
+                f => czytaj(f) && Kliknij(f, "KPZATR_LIMITYABS", "buttonDopisz"),
+                f =>
+                {
+                    if (f.GetType().Name != "KPZATR_LIMITYABS_Dopisz") return false;
+                    ((InfraDateEdit)f.Controls.Find("datazmianylimituDateEdit", true).Single()).Value = new DateTime(2024, 6, 1);
+                    // Leaving the date reads the employment conditions on that day; OK is enabled then.
+                    f.Controls.Find("dniupdownNumeric", true).Single().Focus();
+                    return true;
+                },
+                f =>
+                {
+                    if (f.GetType().Name != "KPZATR_LIMITYABS_Dopisz") return false;
+                    ((InfraNumericEdit)f.Controls.Find("dniupdownNumeric", true).Single()).Value = 2m;
+                    ((Button)f.Controls.Find("buttonOK", true).Single()).PerformClick();
+                    return true;
+                },
+                f => { if (!czytaj(f)) return false; f.Close(); return true; },
+                f => { f.Close(); return true; }
+            });
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { "20" }, limity[0]);
+            Assert.Equal(2, limity[1].Length);
+            Assert.Equal(new[] { "2024-01-01", "2024-06-01" }, baza.PolDajDT_DA("select DataUprawn d from KPLimityAbsPrac where NrEwid = 1 and Rok = 2024 and KodSkl = 'UW' order by 1")
+                .Rows.Cast<System.Data.DataRow>().Select(r => ((DateTime)r[0]).ToString("yyyy-MM-dd")));
+        }
+
+        /// <summary>
         /// Funkcja menu otwiera okno wyboru; pierwsza osoba zaznaczona, przycisk paska kliknięty; w oknie osoby
         /// razy razy "Dopisz" (ostatni raz z pustym kodem, potem okno anulowane); kolumna siatki okna osoby.
         /// </summary>
@@ -71,14 +120,7 @@ namespace Infra.Tests.KP
             int dopisane = 0;
             string[] kody = null;
             List<Func<Form, bool>> kroki = new List<Func<Form, bool>>();
-            kroki.Add(f =>
-            {
-                InfraFlexGrid osoby = (InfraFlexGrid)f.Controls.Find("gridOknoWyboruKP", true).Single();
-                osoby.Rows[osoby.Rows.Fixed].Selected = true;
-                ToolStripItem p = Wszystkie(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.GetType().Name == przycisk);
-                f.BeginInvoke((Action)p.PerformClick);
-                return true;
-            });
+            kroki.Add(PrzyciskPaska(przycisk));
             for (int i = 0; i < razy; i++)
             {
                 kroki.Add(f => Kliknij(f, okno, "btnDopisz"));
@@ -105,6 +147,19 @@ namespace Infra.Tests.KP
             kroki.Add(f => { f.Close(); return true; });
             Prowadz(() => CtrlKPZATR.DajUchwyt(upr).OknoWyboruOsobKPZATR(), kroki);
             return kody;
+        }
+
+        /// <summary>Okno wyboru: pierwsza osoba zaznaczona, przycisk paska kliknięty.</summary>
+        private static Func<Form, bool> PrzyciskPaska(string przycisk)
+        {
+            return f =>
+            {
+                InfraFlexGrid osoby = (InfraFlexGrid)f.Controls.Find("gridOknoWyboruKP", true).Single();
+                osoby.Rows[osoby.Rows.Fixed].Selected = true;
+                ToolStripItem p = Wszystkie(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.GetType().Name == przycisk);
+                f.BeginInvoke((Action)p.PerformClick);
+                return true;
+            };
         }
 
         private static bool Kliknij(Form f, string okno, string przycisk)

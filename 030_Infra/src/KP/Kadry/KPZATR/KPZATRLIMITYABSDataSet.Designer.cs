@@ -208,12 +208,12 @@ namespace Infra.KP.Kadry.KPZATR {
                         this.tableKPLimityAbsPrac.NrEwidColumn}, false);
             this.Relations.Add(this.relationXKOP_KPLimityAbsPrac);
             this.relationKPKUPiC_KPLimityAbsPrac = new System.Data.DataRelation("KPKUPiC_KPLimityAbsPrac", new System.Data.DataColumn[] {
-                        this.tableKPKUPiC.TypUmowyColumn,
-                        this.tableKPKUPiC.NrEwidColumn,
-                        this.tableKPKUPiC.NrUmowyColumn}, new System.Data.DataColumn[] {
                         this.tableKPLimityAbsPrac.TypUmowyColumn,
                         this.tableKPLimityAbsPrac.NrEwidColumn,
-                        this.tableKPLimityAbsPrac.NrUmowyColumn}, false);
+                        this.tableKPLimityAbsPrac.NrUmowyColumn}, new System.Data.DataColumn[] {
+                        this.tableKPKUPiC.TypUmowyColumn,
+                        this.tableKPKUPiC.NrEwidColumn,
+                        this.tableKPKUPiC.NrUmowyColumn}, false);
             this.Relations.Add(this.relationKPKUPiC_KPLimityAbsPrac);
         }
         
@@ -1761,6 +1761,15 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
+            public KPLimityAbsPracRow KPLimityAbsPracRowParent {
+                get {
+                    return ((KPLimityAbsPracRow)(this.GetParentRow(this.Table.ParentRelations["KPKUPiC_KPLimityAbsPrac"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["KPKUPiC_KPLimityAbsPrac"]);
+                }
+            }
+            
             public bool IsPodstDodatNull() {
                 return this.IsNull(this.tableKPKUPiC.PodstDodatColumn);
             }
@@ -1951,10 +1960,6 @@ namespace Infra.KP.Kadry.KPZATR {
             
             public void Set_OpisPodstDodatNull() {
                 this[this.tableKPKUPiC._OpisPodstDodatColumn] = System.Convert.DBNull;
-            }
-            
-            public KPLimityAbsPracRow[] GetKPLimityAbsPracRows() {
-                return ((KPLimityAbsPracRow[])(this.GetChildRows(this.Table.ChildRelations["KPKUPiC_KPLimityAbsPrac"])));
             }
         }
         
@@ -2845,15 +2850,6 @@ namespace Infra.KP.Kadry.KPZATR {
                 }
             }
             
-            public KPKUPiCRow KPKUPiCRowParent {
-                get {
-                    return ((KPKUPiCRow)(this.GetParentRow(this.Table.ParentRelations["KPKUPiC_KPLimityAbsPrac"])));
-                }
-                set {
-                    this.SetParentRow(value, this.Table.ParentRelations["KPKUPiC_KPLimityAbsPrac"]);
-                }
-            }
-            
             public bool IsNrUmowyNull() {
                 return this.IsNull(this.tableKPLimityAbsPrac.NrUmowyColumn);
             }
@@ -3012,6 +3008,10 @@ namespace Infra.KP.Kadry.KPZATR {
             
             public void Set_GodzWykNarastNull() {
                 this[this.tableKPLimityAbsPrac._GodzWykNarastColumn] = System.Convert.DBNull;
+            }
+            
+            public KPKUPiCRow[] GetKPKUPiCRows() {
+                return ((KPKUPiCRow[])(this.GetChildRows(this.Table.ChildRelations["KPKUPiC_KPLimityAbsPrac"])));
             }
         }
         
