@@ -191,6 +191,38 @@ namespace Infra.Tests.KP
             Assert.Contains(Wiersz("501-01", 6500m) + Wiersz("501-02", 4000m) + "Razem:  " + 10500m.ToString("0.00"), tekst);
         }
 
+        [Fact]
+        public void GenerowanieSchematow_ZMenu_SymboleSposobowDopisaneDoFK()
+        {
+            CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).KPFK_Schematy_Dopisz();
+
+            Assert.Equal(new[] { "P0K:0000002|Brutto-Um.opracę|PP", "P0K:0000004|Do wypłaty-Um.opracę|PP" },
+                baza.PolDajDT_DA("select SySchematu, NzSchematu, RdRejestru from FKSchematyWykaz order by SySchematu").Rows.Cast<DataRow>()
+                    .Select(r => r["SySchematu"] + "|" + r["NzSchematu"] + "|" + r["RdRejestru"]).ToArray());
+            Assert.Equal(new[] { "Dopisano nowe symbole schematów do FK, które wymagają zdefiniowania. Czy chcesz uzupełnić je teraz?" }, komunikaty);
+        }
+
+        [Fact]
+        public void DekretacjaTestowa_ZMenu_DowodFKZNaglowkowPrzekazanejListy()
+        {
+            // Nagłówki interfejsu listy 7 zostają po przekazaniu; jej dowód FK usunięto.
+            Assert.True(CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).KPFK_ListaPlac_Przekaz(1, 'P', 2024, 3, 7, null), string.Join(" / ", komunikaty));
+            baza.PolBezW("delete from FKDekrety");
+            baza.PolBezW("delete from FKDowNag");
+
+            KPKadryMenuOkna.Obsluz<FrmTestDekretacji>(okno =>
+            {
+                ((NumericUpDown)okno.Controls.Find("numRok", true).Single()).Value = 2024;
+                ((NumericUpDown)okno.Controls.Find("numMies", true).Single()).Value = 3;
+                okno.Controls.Find("txtNrListy", true).Single().Text = "7";
+                ((Button)okno.AcceptButton).PerformClick();
+            }, () => CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).KPFK_Schematy_Dekretuj());
+
+            Assert.Equal("LP/03/0007", baza.PolDajDT_DA("select DowodNr from FKDowNag").Rows.Cast<DataRow>().Single()["DowodNr"]);
+            Assert.Equal(new[] { "231|234|7200.00", "404|231|10000.00" }, Dekrety());
+            Assert.Equal("Dekretacja listy 7 zakończona", komunikaty.Last());
+        }
+
         string[] Dekrety()
         {
             return baza.PolDajDT_DA("select KontoWN, KontoMA, DekretKwotaWN, DekretKwotaMA from FKDekrety order by KontoWN, KontoMA").Rows.Cast<DataRow>()
