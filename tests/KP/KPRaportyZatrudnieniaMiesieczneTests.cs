@@ -83,7 +83,7 @@ namespace Infra.Tests.KP
         /// Wydruk z funkcji menu: wydruk zainstalowany w rejestrze wydruków (firma do nagłówka), w oknie warunków T marzec 2024
         /// i wariant imienny, "Drukuj"; zwraca tekst podglądu.
         /// </summary>
-        private string Wydruk<T>(string symbol, Action funkcja) where T : Form
+        private string Wydruk<T>(string symbol, Action funkcja, string wariant = "rbWartiantIndywidualny") where T : Form
         {
             baza.WykonajSkrypt(System.IO.Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "010_Wydruki/schema.sql"));
             Infra.Tests.Bazy.BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
@@ -98,7 +98,7 @@ namespace Infra.Tests.KP
                 KPKadryMenuOkna.Obsluz<T>(okno =>
                 {
                     ((Infra.Formy.InfraDateEdit)okno.Controls.Find("ideMiesiacRok", true).Single()).Value = new DateTime(2024, 3, 1);
-                    ((RadioButton)okno.Controls.Find("rbWartiantIndywidualny", true).Single()).Checked = true;
+                    ((RadioButton)okno.Controls.Find(wariant, true).Single()).Checked = true;
                     podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
                     ((Button)okno.Controls.Find("btnDrukuj", true).Single()).PerformClick();
                 }, funkcja);
@@ -139,6 +139,23 @@ namespace Infra.Tests.KP
             Assert.Contains(Ruch(5, "7  Kowalski Jan  AUP  UP Umowa o pracę  K01  Mężczyzna  Pełny\n"), tekst);
             Assert.Contains(Ruch(21, "8  Nowak Anna  BZAW  K01  Kobieta  Pełny\n"), tekst);
             Assert.DoesNotContain("CZAW", tekst);
+        }
+
+        [Fact]
+        public void RaportWewnetrzny_ZMenu_DrukujePrzeniesieniaMarcaDwochOsob()
+        {
+            foreach (var (nrEwid, dzien) in new[] { (7, 15), (8, 25) })
+            {
+                baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa) values (@0, @1, @2)", XKPConst.SymbolSlKOrg, System.Data.DbType.AnsiString, 3,
+                    "K0" + (nrEwid - 6), System.Data.DbType.AnsiString, 3, "Komórka " + (nrEwid - 6), System.Data.DbType.AnsiString, 9);
+                baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Etat) values (@0, '1', 'U1', @1, 'A', 'K02', '001/001')",
+                    nrEwid, System.Data.DbType.Int32, 4, new DateTime(2024, 3, dzien), System.Data.DbType.DateTime, 4);
+            }
+            string tekst = Wydruk<FrmKPWewRaportMiesiecznyWarunki>("KP-ST-ZATRRW", () => CntrlRaportyZatrudnieniaWewnetrzne.DajUchwyt(upr).PokazRuchZatrudnieniaWewnetrzny(), "rbWariantImienny");
+            Assert.Contains("Raport wewnętrznego ruchu zatrudnienia za miesiąc 03/2024\nWszyscy zatrudnieni\nPodstawowe\nWariant imienny, sumy ogółem\n", tekst);
+            // Kowalski 15 marca i Nowak 25 marca przeszli z K01 do K02: wyjście z dawnej i przyjście do nowej komórki.
+            Assert.Contains(Ruch(15, "7  Kowalski Jan  Wyjście z komórki  K01  K01 Komórka 1  1.00  K02\n") + Ruch(15, "7  Kowalski Jan  Przyjście do komórki  K02  K02 Komórka 2  1.00  K01\n")
+                + Ruch(25, "8  Nowak Anna  Wyjście z komórki  K01  K01 Komórka 1  1.00  K02\n") + Ruch(25, "8  Nowak Anna  Przyjście do komórki  K02  K02 Komórka 2  1.00  K01\n"), tekst);
         }
 
         [Fact]

@@ -58,7 +58,7 @@ namespace Infra.Tests.KP
             typeof(CntrlRaportyZatrudnieniaWewnetrzne).GetMethod("PokazRuchZatrudnieniaWewnetrzny").Invoke(uchwyt, new object[0]);
             zegar.Dispose();
             // Dzisiejszy miesiąc leży poza okresem firmy (2024), więc raport proponuje jego pierwszy miesiąc.
-            Assert.Equal("01/2024|Wszystkie|2|5", warunki);
+            Assert.Equal("01/2024|Podstawowe|2|5", warunki);
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         WgKomorek,
         Komorka,
         Symbol,
-        ogolem,
-        wgKomorek
+        ogolem = Ogolem,
+        wgKomorek = WgKomorek
     }
 }

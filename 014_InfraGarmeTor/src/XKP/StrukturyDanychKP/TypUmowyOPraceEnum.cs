@@ -26,10 +26,10 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Podstawowe = Podstawowa,
         /// <summary>Umowy dodatkowe</summary>
         Dodatkowe = Dodatkowa,
-        /// <summary>Wszystkie umowy o pracę: podstawowe i dodatkowe</summary>
-        Wszystkie = 'W',
-        /// <summary>Umowy o pracę</summary>
-        UmowyOPrace = 'U',
+        /// <summary>Grupy umów okna raportu wewnętrznego ruchu zatrudnienia (CntrlRaportyZatrudnieniaWewnetrzne): zapytanie
+        /// i nagłówek raportu znają tylko umowy podstawowe i dodatkowe</summary>
+        Wszystkie = Podstawowa,
+        UmowyOPrace = Dodatkowa,
         /// <summary>Umowa o pracę zgłaszana do PPK (data zatrudnienia w rejestracji uczestnika): umowa podstawowa</summary>
         AnyDimona = Podstawowa,
         /// <summary>Tylko umowa o pracę, gdy osoba nie ma umów do wyboru (plan urlopów, FrmPlanUrlopow: bez edycji)</summary>

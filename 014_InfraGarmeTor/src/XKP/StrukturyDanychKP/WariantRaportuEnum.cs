@@ -10,10 +10,10 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         Statystyka,
         Statystyczny,
         Immienny,
-        ZbiorczyNajwazniejsze,
-        ImienniNajwazniejsze,
         Indywidualny,
         BilansOsob,
-        Pelny
+        Pelny,
+        ZbiorczyNajwazniejsze = Zbiorczy,
+        ImienniNajwazniejsze = Imienny
     }
 }

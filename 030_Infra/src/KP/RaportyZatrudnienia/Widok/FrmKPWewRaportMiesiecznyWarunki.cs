@@ -68,7 +68,7 @@ namespace Infra.KP.RaportyZatrudnienia.Widok
 
             GroupBox grbWariant = new GroupBox { Text = "Wariant", Location = new Point(12, 105), Size = new Size(180, 70) };
             rbWariantZbiorczy = new RadioButton { Text = "Zbiorczy", Location = new Point(10, 18), AutoSize = true, Checked = true };
-            rbWariantImienny = new RadioButton { Text = "Imienny", Location = new Point(10, 42), AutoSize = true };
+            rbWariantImienny = new RadioButton { Name = "rbWariantImienny", Text = "Imienny", Location = new Point(10, 42), AutoSize = true };
             grbWariant.Controls.AddRange(new Control[] { rbWariantZbiorczy, rbWariantImienny });
             GroupBox grbSumy = new GroupBox { Text = "Poziom sum", Location = new Point(205, 105), Size = new Size(212, 70) };
             rbSumyOgolem = new RadioButton { Text = "Ogółem", Location = new Point(10, 18), AutoSize = true, Checked = true };
