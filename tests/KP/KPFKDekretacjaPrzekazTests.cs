@@ -82,6 +82,37 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void RozdzielnikKosztow_PrzekazanieListy_KwotyOsobNaIchKontachKosztow()
+        {
+            // Brutto z rozdzielnikiem (Ma 231, bez Wn, wzór konta pusty): konto kosztów osoby z indeksu kosztów jej
+            // składników (jak go nadaje obliczenie listy ze stanowiska kosztów): Nowak 501, Lis 550.
+            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFSlowRK', 'RK')");
+            baza.PolBezW("update XSlObiektyDekretacjiKP set RozdzielnikKosztow = 1, KontoFKWn = '' where KodKlucza = '0000002'");
+            foreach (var (nrEwid, konto) in new[] { (1, "501"), (2, "550") })
+            {
+                baza.PolBezW("insert into XTPKOpis(OkresO, Poziom, SySlow, Konto, NzKonta, NzPelnaKonta, KontoParent, Analityka, StatusDopisaniaInt, Ksiegowalny, TpKonta, RdKonta, StronaSalda, Typsalda, JakieSaldo, Walutowe, KartotekaRozr, Rozrachunkowe, RodzRozrach, Blokada, Komentarz512, OperZaloz, DataCzasZaloz, Oper, DataCzas) values (1, 1, '', @0, 'k', 'k', '', '', 0, 1, 'W', 'A', 'WM', 'S', 'S', 0, 'N', 0, 'N', 0, '', 'JAN', '2024-01-01', 'JAN', '2024-01-01')",
+                    konto, DbType.AnsiString, 3);
+                baza.PolBezW("insert into XIndeksKosztow(OkresO, IndeksK, SyZak, SyStan, KontoKosztow, SyZlec) values (1, @0, 'Z1', '', @1, '')", nrEwid, DbType.Int32, 4, konto, DbType.AnsiString, 3);
+                baza.PolBezW("update KPWyplatySkladniki set IndeksK = @0, NrUmowy = '1', WartoscBilansowa = WartoscLP where NrEwid = @0", nrEwid, DbType.Int32, 4);
+            }
+
+            Assert.True(CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).KPFK_ListaPlac_Przekaz(1, 'P', 2024, 3, 7, null), string.Join(" / ", komunikaty));
+
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { "1|501|6000.00", "2|550|4000.00" }, baza.PolDajDT_DA("select NrEwid, KontoKosztow, WartoscLPPodst from XKPRozdKo order by NrEwid").Rows.Cast<DataRow>()
+                .Select(r => r[0] + "|" + r[1] + "|" + Kwota(r[2])));
+            // Dowód rozdzielnika RP/03/0007: Ma 231 brutto, Wn konta kosztów osób; do wypłaty na dowodzie listy LP/03/0007.
+            Assert.Equal(new[] { "LP/03/0007|231|234|7200.00|7200.00", "RP/03/0007||231|0.00|10000.00", "RP/03/0007|501||6000.00|0.00", "RP/03/0007|550||4000.00|0.00" },
+                baza.PolDajDT_DA("select DowodNr, KontoWN, KontoMA, DekretKwotaWN, DekretKwotaMA from FKDekrety order by DowodNr, KontoWN").Rows.Cast<DataRow>()
+                .Select(r => r[0] + "|" + r[1] + "|" + r[2] + "|" + Kwota(r[3]) + "|" + Kwota(r[4])));
+        }
+
+        static string Kwota(object wartosc)
+        {
+            return System.Convert.ToDecimal(wartosc).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
         public void FunkcjaMenu_OknoPrzekazu_ZaznaczonaListaPrzekazanaDoFK()
         {
             // Moduły KP i NFK oraz miesiąc 2024/3 otwarte (okno sprawdza je przed przekazaniem).
