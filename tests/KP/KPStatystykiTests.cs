@@ -118,6 +118,48 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void StanyDzienne_ZMenu_WydrukPokazujeOsobyDnia()
+        {
+            StanDzienny(Dzien, 1, "1", "P", "K", 1m, 30);
+            StanDzienny(Dzien, 2, "1", "P", "M", 0.5m, 17);
+            ArchiwumDzienne(Dzien);
+            baza.WykonajSkrypt(System.IO.Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "010_Wydruki/schema.sql"));
+            Infra.Tests.Bazy.BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
+            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
+            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
+                + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
+            new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", "KP-ST-ZATRD", "1.0", "KP-ST-ZATRD", "", "", "", "KP-ST-ZATRD", false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+            Infra.KP.Konfiguracja.RejestracjaInstancjiIoC.SetUprawnienia(upr);
+            string tekst = null;
+            Timer podglad = null;
+            try
+            {
+                ZMenu("StatystykiDzienneXKP",
+                    okno => { if (!(okno is FrmStatystykiDzienneWybor)) return false; Kliknij(okno, "Pokaż statystyki"); return true; },
+                    okno =>
+                    {
+                        if (!(okno is FrmWarunkiPrezentacji)) return false;
+                        ((ComboBox)okno.Controls.Find("cmdStatusZatrudnionych", true).Single()).SelectedIndex = 0;
+                        ((ComboBox)okno.Controls.Find("cmbJednostkaSumowania", true).Single()).SelectedIndex = 0;
+                        ((ComboBox)okno.Controls.Find("cmbKryteriaPodstawowe", true).Single()).SelectedValue = "2";
+                        podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                        okno.BeginInvoke((Action)((Button)okno.Controls.Find("btnWydruk", true).Single()).PerformClick);
+                        return true;
+                    },
+                    okno => { if (!(okno is FrmWarunkiPrezentacji) || tekst == null) return false; okno.Close(); return true; },
+                    okno => { if (!(okno is FrmStatystykiDzienneWybor)) return false; okno.Close(); return true; });
+            }
+            finally
+            {
+                podglad?.Dispose();
+                Infra.Testy.IoC.UsunZrodloObiektow("FENLANIX");
+            }
+            // Osoba 1: kobieta na pełnym etacie; osoba 2: mężczyzna na pół etatu, młodociany (17 lat).
+            Assert.Contains("Jednostka sumowania:  Osoby\n", tekst);
+            Assert.Contains("umowa o pracę  1  1  0  1  0  1  1  0\nOgółem  1  1  0  1  0  1  1  0\n", tekst);
+        }
+
+        [Fact]
         public void StanySrednie_ZMenu_NaliczeniaMiesiecyOkresu_PokazOtwieraWarunkiMiesiaca()
         {
             ArchiwumMiesieczne(2024, 3);
