@@ -50,6 +50,18 @@ namespace Infra.Tests.KP
                 dl, System.Data.DbType.Int16, 2, new string('A', dl), System.Data.DbType.AnsiString, dl);
         }
 
+        /// <summary>Wydruki (Wydruki.dll) na tej bazie: schemat wydruków, język PL, firma ALFA i pozycje wykazu wydruków o symbolach.</summary>
+        protected void Wydruki(params string[] symbole)
+        {
+            baza.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
+            BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
+            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
+            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
+                + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
+            foreach (string symbol in symbole)
+                new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", symbol, "1.0", symbol, "", "", "", symbol, false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+        }
+
         /// <summary>
         /// Funkcja menu tak, jak uruchamia ją Infra.exe (MethodInvoker): DajUchwyt(upr), potem metoda; okno typu T
         /// pokazane przez funkcję daje wiersze siatki o nazwie siatka (wartości kolumn przez '|') i jest zamykane.

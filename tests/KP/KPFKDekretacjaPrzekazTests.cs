@@ -164,13 +164,7 @@ namespace Infra.Tests.KP
             baza.PolBezW("update XSlObiektyDekretacjiKP set RozdzielnikKosztow = 1 where KodKlucza = '0000002'");
             Koszt(7, 1, "501-01", 6000m);
             Koszt(7, 2, "501-02", 4000m);
-            baza.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
-            BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
-            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
-            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
-                + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
-            foreach (string symbol in new[] { "KP-FK-003", "KP-FK-005" })
-                new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", symbol, "1.0", symbol, "", "", "", symbol, false, true, "", "", "kpnet.dll", "", "", "JAN", System.DateTime.Now, "JAN", System.DateTime.Now).Dopisz();
+            Wydruki("KP-FK-003", "KP-FK-005");
             string tekst = null;
             System.Windows.Forms.Timer podglad = null;
             try

@@ -20,15 +20,9 @@ namespace Infra.Tests.KP
         public KPKadryMenuWydrukiTests() : base("HR-PULPITM-WYDRUKI-POKAZ", "HR-EKP-PLAN-DRUK", "KP-ZUS-OKSZCZ-EDYCJA")
         {
             Naglowek("XSK", "Komórki organizacyjne", 10);
-            baza.WykonajSkrypt(Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "010_Wydruki/schema.sql"));
-            Infra.Tests.Bazy.BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
-            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
-            foreach (string symbol in new[] { "KP-RK-PUR", "KP-RK-CZBGN" })
-                new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", symbol, "1.0", symbol, "", "", "", symbol, false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+            Wydruki("KP-RK-PUR", "KP-RK-CZBGN");
             baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPDajHMCzasZDatyCzas);
             baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPPrzesunDateCzasOHMCzas);
-            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
-                + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
             baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')");
             baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K02', 'Kadry', 'Kadry')");
             Osoba(7, "Kowalski", "Jan", "K01");

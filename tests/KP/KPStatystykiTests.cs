@@ -123,12 +123,7 @@ namespace Infra.Tests.KP
             StanDzienny(Dzien, 1, "1", "P", "K", 1m, 30);
             StanDzienny(Dzien, 2, "1", "P", "M", 0.5m, 17);
             ArchiwumDzienne(Dzien);
-            baza.WykonajSkrypt(System.IO.Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "010_Wydruki/schema.sql"));
-            Infra.Tests.Bazy.BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
-            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
-            baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
-                + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
-            new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", "KP-ST-ZATRD", "1.0", "KP-ST-ZATRD", "", "", "", "KP-ST-ZATRD", false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+            Wydruki("KP-ST-ZATRD");
             Infra.KP.Konfiguracja.RejestracjaInstancjiIoC.SetUprawnienia(upr);
             string tekst = null;
             Timer podglad = null;
