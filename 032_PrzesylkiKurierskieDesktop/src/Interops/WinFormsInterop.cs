@@ -22,6 +22,8 @@ namespace PrzesylkiKurierskie.Desktop.Interops
 			// Before the window: its view model reads the permissions when the XAML creates it.
 			if (Infra.KlasyBazowe.Aplikacja.App.Upr == null)
 				Infra.KlasyBazowe.Aplikacja.SetUprawnienia(new Infra.Bezpieczenstwo.Uprawnienia(uprawnienia, connectionString, login, opis, users));
+			// 034's document views, which the shipments window opens, take their resources from the domain's Application.
+			GarmeTor.Desktop.Interops.AplikacjaWPFApps.Utworz();
 			Window okno;
 			switch (funkcja)
 			{

@@ -14,6 +14,8 @@ namespace GarmeTor.Desktop.Interops
 		/// </summary>
 		public WinFormsInterop(string funkcja, DataTable uprawnienia, string connectionString, string login, string opis, DataTable users)
 		{
+			// Before the window: its XAML takes its resources (Zasoby.xaml) from the domain's Application.
+			AplikacjaWPFApps.Utworz();
 			switch (funkcja)
 			{
 				case "DokKategorie":
