@@ -7,8 +7,10 @@
 // (PolDajDS_DA(sql), PolDajDT_DA(sql), ProcDajDS(name)...) read here, too, on a connection of their own,
 // outside the transaction. A batch starting with IF runs as on SQL Server: the condition is evaluated, then the
 // branch it picks (BEGIN..END or one statement, ELSE), then the rest. The SQL goes through DialektSqlServera; the SQL Server functions it calls are
-// those of FunkcjeSqlServera. A connection string names the file ("Data Source=plik.db" or just a path);
-// "Data Source=:memory:" gets a temporary file, removed by Dispose or at the end of the process.
+// those of FunkcjeSqlServera. A connection string names the file ("Data Source=plik.db" or just a path) or, in
+// SQL Server's form, the database by its name (BazySerwera.cs);
+// "Data Source=:memory:" gets a temporary file, removed by Dispose or at the end of the process; an empty one fails
+// when a call opens the connection, as SqlClient's does.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -21,7 +23,7 @@ using Mono.Data.Sqlite;
 
 namespace Infra.Bazy
 {
-    public sealed class SqliteDostepBd : DostepBd
+    public sealed partial class SqliteDostepBd : DostepBd
     {
         internal SqliteCommand cmd;
         internal SqliteConnection cnn;
@@ -58,8 +60,9 @@ namespace Infra.Bazy
         [MethodImpl(MethodImplOptions.Synchronized)]
         public SqliteDostepBd(string szConnectionString)
         {
+            szConnectionString = PolaczenieSqlite(szConnectionString);
             SqliteConnectionStringBuilder sb = new SqliteConnectionStringBuilder(szConnectionString.Contains("=") ? szConnectionString : "Data Source=" + szConnectionString);
-            if (sb.DataSource == ":memory:" || string.IsNullOrEmpty(sb.DataSource))
+            if (sb.DataSource == ":memory:")
             {
                 sb.DataSource = Path.Combine(Path.GetTempPath(), "SqliteDostepBd-" + Guid.NewGuid().ToString("N") + ".db");
                 plikTymczasowy = true;
@@ -69,6 +72,7 @@ namespace Infra.Bazy
             this.szConnectionString = sb.ConnectionString;
 
             // Dziennik WAL: czytanie na osobnym połączeniu nie czeka na transakcję połączenia głównego.
+            if (plikBazy != "")
             using (SqliteConnection c = NowePolaczenie())
             using (SqliteCommand k = c.CreateCommand())
             {
@@ -759,6 +763,7 @@ namespace Infra.Bazy
             using (SqliteConnection c = NowePolaczenie())
             using (SqliteCommand k = c.CreateCommand())
             {
+                DolaczWymienione(c, szPolecenieSQL);
                 k.CommandText = DialektSqlServera.Przepisz(szPolecenieSQL);
                 k.CommandTimeout = 30;
                 Wypelnij(k, ds, tabela);
@@ -786,6 +791,7 @@ namespace Infra.Bazy
                         bOpen = false;
                     else
                         OpenConnection(cnn);
+                    DolaczWymienione(cnn, szPolecenieSQL);
                     return dzialanie(cmd);
                 }
                 finally
@@ -822,6 +828,7 @@ namespace Infra.Bazy
                         bOpen = false;
                     else
                         OpenConnection(cnn);
+                    DolaczWymienione(cnn, szPolecenieSQL);
                     return new DostepBDDataReader(new WynikSqlite(cmd.ExecuteReader()), this, bOpen);
                 }
                 catch
@@ -849,6 +856,8 @@ namespace Infra.Bazy
         /// <summary>Otwiera połączenie, jeśli jest zamknięte; SQL Server pilnuje kluczy obcych, więc tu też są włączone.</summary>
         private void OpenConnection(SqliteConnection connection)
         {
+            if (plikBazy == "")
+                throw new InvalidOperationException("The ConnectionString property has not been initialized.");
             if (connection.State == ConnectionState.Broken)
                 connection.Close();
 

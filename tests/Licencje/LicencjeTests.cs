@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,25 +15,22 @@ namespace Infra.Tests.AdministracjaLicencji
 {
     /// <summary>
     /// Administracja licencji (InfraLicencje.dll) za logowaniem, na bazie zastępczej. Klasy modułu biorą
-    /// bazę licencji z connection.udl (SetBaza pomija podaną bazę), więc po SetBaza, jak woła go
-    /// SystemPrepare, test podstawia bazę zastępczą w ich polu baza.
+    /// bazę licencji z connection.udl obok programu (SetBaza pomija podaną bazę): test zakłada tam świeżą bazę
+    /// INFRA, na którą plik wskazuje, i przygotowuje moduł jak SystemPrepare.
     /// </summary>
     public class LicencjeTests : IDisposable
     {
-        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("009_InfraLicencje/schema.sql");
+        private readonly SqliteDostepBd baza;
         private readonly Infra.Bezpieczenstwo.Uprawnienia upr;
 
         public LicencjeTests()
         {
+            foreach (string plik in new[] { "", "-wal", "-shm" })
+                File.Delete(SqliteDostepBd.PlikBazy("INFRA") + plik);
+            baza = (SqliteDostepBd)FabrykaDostepu.DajDostepBd(File.ReadLines("connection.udl").ElementAt(2));
+            baza.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "009_InfraLicencje/schema.sql"));
             upr = BazaTestowa.Zaloguj(baza, "JAN", "*-*-*");
-            foreach (Type t in typeof(CntrlUprawnienia).Assembly.GetTypes().Where(t => t.GetCustomAttributes(typeof(InitDb), true).Length > 0))
-            {
-                try { t.GetMethod("SetBaza").Invoke(null, new object[] { baza }); }
-                catch (TargetInvocationException) { }
-                FieldInfo pole = t.GetField("baza", BindingFlags.Static | BindingFlags.NonPublic);
-                if (pole != null)
-                    pole.SetValue(null, baza);
-            }
+            BazaTestowa.Przygotuj(typeof(CntrlUprawnienia).Assembly, upr);
         }
 
         public void Dispose() { baza.Dispose(); }

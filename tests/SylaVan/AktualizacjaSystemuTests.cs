@@ -8,21 +8,35 @@ using Xunit;
 namespace Infra.Tests.SylaVan
 {
     /// <summary>
-    /// Aktualizacja systemu, jak ją wywołuje LoginManager: AktualizujBaze łączy się z SQL Serverem (FabrykaDostepu), którego
-    /// tu nie ma, więc zmianę struktur i dane instalacyjne sprawdza się na bazie zastępczej, na której tę zmianę wykonuje.
+    /// Aktualizacja systemu, jak ją wywołuje LoginManager: AktualizujBaze łączy się przez FabrykaDostepu z bazą, którą
+    /// ciąg połączenia SQL Servera nazywa (tu baza zastępcza o tej nazwie); zmianę struktur i dane instalacyjne
+    /// sprawdza się na bazie zastępczej, na której tę zmianę wykonuje.
     /// </summary>
     public class AktualizacjaSystemuTests
     {
         [Fact]
-        public void AktualizujBaze_BezSerwera_BladZmianyStrukturIWersjaProgramu()
+        public void AktualizujBaze_BazaNowszaNizProgram_BladZmianyStrukturIWersjaProgramu()
         {
             AktualizacjaSystemu aktualizacja = new AktualizacjaSystemu();
+            string nazwa = "Infra" + Guid.NewGuid().ToString("N");
+            using (DostepBd baza = FabrykaDostepu.DajDostepBd("Data Source=localhost;Initial Catalog=" + nazwa))
+            {
+                baza.PolBezW("create table XWersjaDb (numer1 int NOT NULL, numer2 int NOT NULL)");
+                baza.PolBezW("insert into XWersjaDb (numer1, numer2) values (@0, @1)", AnalizaBazySql.WERSJAL1, System.Data.DbType.Int32, 4, AnalizaBazySql.WERSJAL2 + 1, System.Data.DbType.Int32, 4);
+            }
+            try
+            {
+                ApplicationException ex = Assert.Throws<ApplicationException>(() => aktualizacja.AktualizujBaze("Data Source=localhost,1;Initial Catalog=" + nazwa + ";Connect Timeout=1"));
 
-            ApplicationException ex = Assert.Throws<ApplicationException>(() => aktualizacja.AktualizujBaze("Data Source=localhost,1;Initial Catalog=Infra;Connect Timeout=1"));
-
-            Assert.StartsWith("Wystąpił błąd przy zmianie struktur bazy danych:", ex.Message);
-            Assert.NotEqual("", ZmianaStruktur.ostatniKomunikat);
-            Assert.Equal(new Version(AnalizaBazySql.WERSJAL1, AnalizaBazySql.WERSJAL2), aktualizacja.DajWersjeBazy());
+                Assert.StartsWith("Wystąpił błąd przy zmianie struktur bazy danych:", ex.Message);
+                Assert.Contains("nowszej niż wersja programu", ZmianaStruktur.ostatniKomunikat);
+                Assert.Equal(new Version(AnalizaBazySql.WERSJAL1, AnalizaBazySql.WERSJAL2), aktualizacja.DajWersjeBazy());
+            }
+            finally
+            {
+                foreach (string plik in new[] { "", "-wal", "-shm" })
+                    System.IO.File.Delete(SqliteDostepBd.PlikBazy(nazwa) + plik);
+            }
         }
 
         [Fact]

@@ -1,3 +1,6 @@
+using System;
+using System.Configuration;
+
 namespace Infra.Bazy
 {
     /// <summary>
@@ -14,8 +17,12 @@ namespace Infra.Bazy
         public static DostepBd DajDostepBd(string szConnectionString)
         {
             
-                // Always builds the SQL Server implementation; the string is first converted by
-                // ConnectionStringHelper before reaching it.
+                // Builds the DostepBd type that the application setting "DostepBd" names (e.g.
+                // "Infra.Bazy.SqliteDostepBd, SqliteDostepBd"), else the SQL Server implementation; the
+                // string is first converted by ConnectionStringHelper before reaching it.
+                string typ = ConfigurationManager.AppSettings["DostepBd"];
+                if (!string.IsNullOrEmpty(typ))
+                    return (DostepBd)Activator.CreateInstance(Type.GetType(typ, true), ConnectionStringHelper.ConvertToSQLConnectionString(szConnectionString));
                 return new SqlServSQL(ConnectionStringHelper.ConvertToSQLConnectionString(szConnectionString));
           
         }
