@@ -31,6 +31,8 @@ namespace Faktura {
 
         private void FrmFAPozCen_Load(object sender, EventArgs e) {
             SetData(false);
+            // Mono's ComboBox drops its choice when a second price list comes; it shows the list's current one, as on .NET.
+            cbxWykCen.SelectedIndex = bdsCenniki.Position;
             // Runs after SetData so the combo is already bound; with no price lists SelectedValue
             // is null and this line throws.
             cntrl.kodCennika = cbxWykCen.SelectedValue.ToString();

@@ -70,6 +70,8 @@ namespace Infra.Czynsze
             // Its blank code is what the save handler treats as "all types".
             this.dsczTypyLokali.CZTypyLokali.AddCZTypyLokaliRow("", "Wszystkie typy", new Decimal(), new Decimal(), "", DateTime.Now);
             CZTypyLokali.DajWszystko(this.dsczTypyLokali);
+            // Mono's ComboBox drops its choice when rows come after the first; it shows the list's current row, as on .NET.
+            this.cbxTypyLokali.SelectedIndex = this.bdsTypyLokali.Position;
             this.dsczGrupySkladnikow.Clear();
             // One "all groups" row per group type ('Z' and 'F'), so each filter set in
             // rbnFizyczne_CheckedChanged still shows one.
@@ -100,6 +102,7 @@ namespace Infra.Czynsze
                 this.bdsGrupySkladnikow.Filter = "TypGrupy='Z'";
             else
                 this.bdsGrupySkladnikow.Filter = "TypGrupy='F'";
+            this.cbxGrupySkladnikow.SelectedIndex = this.bdsGrupySkladnikow.Position;
         }
 
         private void btnAnuluj_Click(object sender, EventArgs e)

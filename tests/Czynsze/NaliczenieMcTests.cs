@@ -27,6 +27,9 @@ namespace Infra.Tests.Czynsze
             Lokal("2", 61.25m, 1.20m);
             baza.PolBezW("update CZLokale set Kondygnacja=1, IloscIzb=2, IloscPomDodat=0, PowOgolem=PowUzyt, PowMieszkalna=PowUzyt, PowGarazy=0, PowGrzewcza=PowUzyt, PowKomorek=0, PowPiwnic=0, PowDodatkowa=0, PowReklamy=0");
             baza.PolBezW("update CZLokatorzy set NajemcaSySlow='LOK', NajemcaSyKth=case NrLokalu when '1' then 'K1' else 'K2' end");
+            // Typy lokali i grupy składników w bazie: listy okna otwierają się na "Wszystkie typy" / "Wszystkie grupy".
+            baza.PolBezW("insert into CZTypyLokali(TypLokalu, NazwaTypu) values ('M', 'Mieszkalny'), ('U', 'Użytkowy')");
+            baza.PolBezW("insert into CZGrupySkladnikow(TypGrupy, GrupaSkladnikow, NzGrupy) values ('Z', 'EKS', 'Eksploatacja'), ('Z', 'MED', 'Media')");
             Skladnik("BAZA", "B", 16, 4.10m);
             Skladnik("CZYN", "G", 2, null);
 
@@ -48,6 +51,7 @@ namespace Infra.Tests.Czynsze
             // komunikatu, stąd klik poza obsługą zegara); komunikaty zapisane i zamknięte.
             List<string> okna = new List<string>();
             bool zapisane = false;
+            string listy = null;
             Timer zegar = new Timer { Interval = 100 };
             zegar.Tick += (s, e) =>
             {
@@ -55,6 +59,7 @@ namespace Infra.Tests.Czynsze
                 if (f is FrmObliczMcNaleznosci && !zapisane)
                 {
                     zapisane = true;
+                    listy = f.Controls.Find("cbxTypyLokali", true).Single().Text + "|" + f.Controls.Find("cbxGrupySkladnikow", true).Single().Text;
                     ((Infra.Formy.NumBox)f.Controls.Find("nbxRok", true).Single()).Wartosc = 2024;
                     ((Infra.Formy.NumBox)f.Controls.Find("nbxMiesiac", true).Single()).Wartosc = 3;
                     Button zapisz = (Button)f.Controls.Find("btnZapisz", true).Single();
@@ -69,6 +74,7 @@ namespace Infra.Tests.Czynsze
             zegar.Start();
             CntrlUstalenieWymiaruCzynszu.DajUchwyt(upr).ObliczMcNaleznosc();
             zegar.Dispose();
+            Assert.Equal("Wszystkie typy|Wszystkie grupy", listy);
             Assert.Contains("Funkcja została wykonana", Assert.Single(okna));
 
             DataTable nal = baza.PolDajDT_DA("select NrLokalu, WartoscNetto, WartoscBrutto from CZNaliczeniaMc where Rok=2024 and Mc=3 and KodSkladnika='CZYN' order by NrLokalu");

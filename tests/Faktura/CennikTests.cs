@@ -43,7 +43,7 @@ namespace Infra.Tests.Faktura
         public void PozycjeCennikowe_DwiePozycjeDopisaneZOkna_PKWiUWymaganePonizej22Procent()
         {
             upr.UprawnieniaUzytkownika.Rows.Add("FAKT-SLOWNIKI-WIDOK-NOWY", DateTime.Today.AddDays(2), "True", "False", "");
-            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik hurtowy', 0, 'JAN')");
+            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik hurtowy', 0, 'JAN'), ('C2', 'Cennik detaliczny', 0, 'JAN')");
             baza.PolBezW("insert into FAPozCen(KodCennika, KodPozycjiCennikowej, NazwaPozycji1, NazwaPozycji2, NazwaPozycji3, NazwaPozycji4, NazwaPozycji5, JednostkaMiary, VATProcent, SWW, MaxUpust, Cena1, Cena2, Cena3, Cena4, Cena5, Oper)"
                 + " values ('C1', 'PAP', 'Papier A4', '', '', '', '', 'ryza', 23, '', 0, 10.15, 0, 0, 0, 0, 'JAN')");
             var bledy = new List<Func<Exception>>();
@@ -65,8 +65,11 @@ namespace Infra.Tests.Faktura
                 }
             }));
             List<string> przed = null, po = null;
+            string cennik = null;
             bledy.Add(GdyOkno<FrmFAPozCen>(f =>
             {
+                // Okno otwiera się na pierwszym cenniku (z dwóch) i podaje jego pozycje.
+                cennik = Pole<ComboBox>(f, "cbxWykCen").Text + "|" + Pole<ComboBox>(f, "cbxWykCen").SelectedValue;
                 Infra.Formy.InfraFlexGrid grid = Pole<Infra.Formy.InfraFlexGrid>(f, "dgMain");
                 Func<List<string>> wiersze = () => Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).Select(i => grid[i, "KodPozycjiCennikowej"] + " " + grid[i, "NazwaPozycji1"]).ToList();
                 przed = wiersze();
@@ -79,6 +82,7 @@ namespace Infra.Tests.Faktura
             }));
             Uruchom(typeof(CntrlFAPozCen), "PokazSlownik");
             Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Equal("Cennik hurtowy|C1", cennik);
             Assert.Equal(new[] { "PAP Papier A4" }, przed);
             Assert.Equal(new[] { "KOP Koperta C5", "OLO Ołówek", "PAP Papier A4" }, po.OrderBy(w => w));
             // Przy stawce 8% (poniżej 22%) PKWiU jest wymagane: pierwsze OK odmówione komunikatem.
