@@ -28,10 +28,13 @@ namespace Infra.Tests.Faktura
         [Fact]
         public void DystrybucjaGazet_FakturaZaDostawyZKartoteki()
         {
-            string faktura = null;
+            string faktura = null, kontrahent = null;
             Func<Exception> bladFaktury = null, bladParametrow = null, bladKartoteki = null;
             Func<Exception> blad = GdyOkno<FrmDystrybucjaGazet>(d =>
             {
+                // Kontrahenci słownika gazet z nazwami (kolumny zapytania NzSkr, Nz1).
+                Infra.Formy.InfraFlexGrid grid = Pole<Infra.Formy.InfraFlexGrid>(d, "dgMain");
+                kontrahent = grid[grid.Rows.Fixed, "SyKth"] + " " + grid[grid.Rows.Fixed, "NzSkr"] + " " + grid[grid.Rows.Fixed, "Nz1"];
                 bladKartoteki = GdyOkno<FrmKartotekaGazet>(k =>
                 {
                     // Zaznaczone obie dostawy, jak w kolumnie wskaźnika kartoteki.
@@ -52,10 +55,38 @@ namespace Infra.Tests.Faktura
             Assert.Null(bladParametrow());
             Assert.Null(bladFaktury());
             Assert.NotNull(faktura);
+            Assert.Equal("100 Hurtownia Nowak Hurtownia Nowak sp. z o.o.", kontrahent);
             // Netto 38 x 2.50 = 95.00 (VAT 7.60) i 3 x 1.15 = 3.45 (VAT 0.276 -> 0.28).
             Assert.Equal("106.33", Wiersze("select WalutaKwota from FAFaktNag where RejestrFaktur='FV' and NrFaktury=1 and PlatnikSyKth='100'"));
             Assert.Equal("38|95|7.6;3|3.45|0.28", Wiersze("select Ilosc, NettoWartosc, VatWartosc from FAFaktPoz order by NettoWartosc desc"));
             Assert.Equal(2, baza.PolDajInt("select count(*) from FAGOperac where WystawionaFaktura=1"));
+        }
+
+        [Fact]
+        public void RejestrNumerow_NumeryZBazy_ZmianaNakladuPierwszego()
+        {
+            string[] wiersze = null;
+            Func<Exception> bladZmiany = null;
+            Func<Exception> blad = GdyOkno<FrmRejestrNumerow>(f =>
+            {
+                Infra.Formy.InfraFlexGrid grid = Pole<Infra.Formy.InfraFlexGrid>(f, "dgMain");
+                // Zmiana numeru z pierwszego wiersza (najnowszego): nakład 120.
+                grid.Row = grid.Rows.Fixed;
+                bladZmiany = GdyOkno<FrmRejestrNumerowDM>(dm =>
+                {
+                    Pole<NumericUpDown>(dm, "nudNaklad").Value = 120;
+                    dm.Controls.OfType<Button>().Single(b => b.Text == "Zapisz").PerformClick();
+                });
+                Kliknij(f, "btnZmien");
+                wiersze = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed)
+                    .Select(i => grid[i, "Rok"] + "/" + grid[i, "Numer"] + " " + grid[i, "Naklad"] + " " + grid[i, "AktualnyStan"]).ToArray();
+            });
+            Uruchom(typeof(CntrlGazety), "PokazRejestrNumerow");
+            Assert.Null(blad());
+            Assert.Null(bladZmiany());
+            // Od najnowszego numeru: rok/numer, nakład, aktualny stan.
+            Assert.Equal(new[] { "2024/2 120 97", "2024/1 100 50" }, wiersze);
+            Assert.Equal("2|120;1|100", Wiersze("select Numer, Naklad from FAGNumer order by Numer desc"));
         }
 
         [Fact]

@@ -980,67 +980,29 @@ namespace Faktura.FendaRo {
             
             private System.Data.DataColumn columnSyKth;
             
-            private System.Data.DataColumn columnTypKth;
+            private System.Data.DataColumn columnNzSkr;
             
-            private System.Data.DataColumn columnSyKraj;
+            private System.Data.DataColumn columnNz1;
             
-            private System.Data.DataColumn columnNaSkrKth;
+            private System.Data.DataColumn columnNz2;
             
-            private System.Data.DataColumn columnNaKth1;
-            
-            private System.Data.DataColumn columnNaKth2;
-            
-            private System.Data.DataColumn columnNaKth3;
-            
-            private System.Data.DataColumn columnNaKth4;
-            
-            private System.Data.DataColumn columnNaKth5;
-            
-            private System.Data.DataColumn columnNaKth6;
-            
-            private System.Data.DataColumn columnNaKthPelna;
+            private System.Data.DataColumn columnNz3;
             
             private System.Data.DataColumn columnKodPoczt;
             
-            private System.Data.DataColumn columnIdPocztaMiejsc;
+            private System.Data.DataColumn columnPoczta;
             
-            private System.Data.DataColumn columnPocztaMiejsc;
-            
-            private System.Data.DataColumn columnIdMiejscowosc;
-            
-            private System.Data.DataColumn columnMiejscowosc;
+            private System.Data.DataColumn columnMiasto;
             
             private System.Data.DataColumn columnUlica;
             
-            private System.Data.DataColumn columnNrDomu;
-            
-            private System.Data.DataColumn columnNrLokalu;
-            
-            private System.Data.DataColumn columnUlicaNrDomu;
-            
-            private System.Data.DataColumn columnSyFormyPraw;
-            
-            private System.Data.DataColumn columnOsobaPrawna;
-            
-            private System.Data.DataColumn columnPlaciVAT;
-            
             private System.Data.DataColumn columnNIP;
             
-            private System.Data.DataColumn columnNIPKlucz;
+            private System.Data.DataColumn columnPanstwo;
             
             private System.Data.DataColumn columnNIPUE;
             
-            private System.Data.DataColumn columnPesel;
-            
-            private System.Data.DataColumn columnRegon;
-            
-            private System.Data.DataColumn columnOperOtw;
-            
-            private System.Data.DataColumn columnDataOtw;
-            
-            private System.Data.DataColumn columnOper;
-            
-            private System.Data.DataColumn columnDataCzas;
+            private System.Data.DataColumn columnCena;
             
             internal XSlKthDataTable() {
                 this.TableName = "XSlKth";
@@ -1087,63 +1049,27 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public System.Data.DataColumn TypKthColumn {
+            public System.Data.DataColumn NzSkrColumn {
                 get {
-                    return this.columnTypKth;
+                    return this.columnNzSkr;
                 }
             }
             
-            public System.Data.DataColumn SyKrajColumn {
+            public System.Data.DataColumn Nz1Column {
                 get {
-                    return this.columnSyKraj;
+                    return this.columnNz1;
                 }
             }
             
-            public System.Data.DataColumn NaSkrKthColumn {
+            public System.Data.DataColumn Nz2Column {
                 get {
-                    return this.columnNaSkrKth;
+                    return this.columnNz2;
                 }
             }
             
-            public System.Data.DataColumn NaKth1Column {
+            public System.Data.DataColumn Nz3Column {
                 get {
-                    return this.columnNaKth1;
-                }
-            }
-            
-            public System.Data.DataColumn NaKth2Column {
-                get {
-                    return this.columnNaKth2;
-                }
-            }
-            
-            public System.Data.DataColumn NaKth3Column {
-                get {
-                    return this.columnNaKth3;
-                }
-            }
-            
-            public System.Data.DataColumn NaKth4Column {
-                get {
-                    return this.columnNaKth4;
-                }
-            }
-            
-            public System.Data.DataColumn NaKth5Column {
-                get {
-                    return this.columnNaKth5;
-                }
-            }
-            
-            public System.Data.DataColumn NaKth6Column {
-                get {
-                    return this.columnNaKth6;
-                }
-            }
-            
-            public System.Data.DataColumn NaKthPelnaColumn {
-                get {
-                    return this.columnNaKthPelna;
+                    return this.columnNz3;
                 }
             }
             
@@ -1153,27 +1079,15 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public System.Data.DataColumn IdPocztaMiejscColumn {
+            public System.Data.DataColumn PocztaColumn {
                 get {
-                    return this.columnIdPocztaMiejsc;
+                    return this.columnPoczta;
                 }
             }
             
-            public System.Data.DataColumn PocztaMiejscColumn {
+            public System.Data.DataColumn MiastoColumn {
                 get {
-                    return this.columnPocztaMiejsc;
-                }
-            }
-            
-            public System.Data.DataColumn IdMiejscowoscColumn {
-                get {
-                    return this.columnIdMiejscowosc;
-                }
-            }
-            
-            public System.Data.DataColumn MiejscowoscColumn {
-                get {
-                    return this.columnMiejscowosc;
+                    return this.columnMiasto;
                 }
             }
             
@@ -1183,51 +1097,15 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public System.Data.DataColumn NrDomuColumn {
-                get {
-                    return this.columnNrDomu;
-                }
-            }
-            
-            public System.Data.DataColumn NrLokaluColumn {
-                get {
-                    return this.columnNrLokalu;
-                }
-            }
-            
-            public System.Data.DataColumn UlicaNrDomuColumn {
-                get {
-                    return this.columnUlicaNrDomu;
-                }
-            }
-            
-            public System.Data.DataColumn SyFormyPrawColumn {
-                get {
-                    return this.columnSyFormyPraw;
-                }
-            }
-            
-            public System.Data.DataColumn OsobaPrawnaColumn {
-                get {
-                    return this.columnOsobaPrawna;
-                }
-            }
-            
-            public System.Data.DataColumn PlaciVATColumn {
-                get {
-                    return this.columnPlaciVAT;
-                }
-            }
-            
             public System.Data.DataColumn NIPColumn {
                 get {
                     return this.columnNIP;
                 }
             }
             
-            public System.Data.DataColumn NIPKluczColumn {
+            public System.Data.DataColumn PanstwoColumn {
                 get {
-                    return this.columnNIPKlucz;
+                    return this.columnPanstwo;
                 }
             }
             
@@ -1237,39 +1115,9 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public System.Data.DataColumn PeselColumn {
+            public System.Data.DataColumn CenaColumn {
                 get {
-                    return this.columnPesel;
-                }
-            }
-            
-            public System.Data.DataColumn RegonColumn {
-                get {
-                    return this.columnRegon;
-                }
-            }
-            
-            public System.Data.DataColumn OperOtwColumn {
-                get {
-                    return this.columnOperOtw;
-                }
-            }
-            
-            public System.Data.DataColumn DataOtwColumn {
-                get {
-                    return this.columnDataOtw;
-                }
-            }
-            
-            public System.Data.DataColumn OperColumn {
-                get {
-                    return this.columnOper;
-                }
-            }
-            
-            public System.Data.DataColumn DataCzasColumn {
-                get {
-                    return this.columnDataCzas;
+                    return this.columnCena;
                 }
             }
             
@@ -1291,75 +1139,23 @@ namespace Faktura.FendaRo {
                 this.Rows.Add(row);
             }
             
-            public XSlKthRow AddXSlKthRow(
-                        string SySlow, 
-                        string SyKth, 
-                        string TypKth, 
-                        string SyKraj, 
-                        string NaSkrKth, 
-                        string NaKth1, 
-                        string NaKth2, 
-                        string NaKth3, 
-                        string NaKth4, 
-                        string NaKth5, 
-                        string NaKth6, 
-                        string NaKthPelna, 
-                        string KodPoczt, 
-                        short IdPocztaMiejsc, 
-                        string PocztaMiejsc, 
-                        short IdMiejscowosc, 
-                        string Miejscowosc, 
-                        string Ulica, 
-                        string NrDomu, 
-                        string NrLokalu, 
-                        string UlicaNrDomu, 
-                        string SyFormyPraw, 
-                        bool OsobaPrawna, 
-                        bool PlaciVAT, 
-                        string NIP, 
-                        string NIPKlucz, 
-                        string NIPUE, 
-                        string Pesel, 
-                        string Regon, 
-                        string OperOtw, 
-                        System.DateTime DataOtw, 
-                        string Oper, 
-                        System.DateTime DataCzas) {
+            public XSlKthRow AddXSlKthRow(string SySlow, string SyKth, string NzSkr, string Nz1, string Nz2, string Nz3, string KodPoczt, string Poczta, string Miasto, string Ulica, string NIP, string Panstwo, string NIPUE, decimal Cena) {
                 XSlKthRow rowXSlKthRow = ((XSlKthRow)(this.NewRow()));
                 rowXSlKthRow.ItemArray = new object[] {
                         SySlow,
                         SyKth,
-                        TypKth,
-                        SyKraj,
-                        NaSkrKth,
-                        NaKth1,
-                        NaKth2,
-                        NaKth3,
-                        NaKth4,
-                        NaKth5,
-                        NaKth6,
-                        NaKthPelna,
+                        NzSkr,
+                        Nz1,
+                        Nz2,
+                        Nz3,
                         KodPoczt,
-                        IdPocztaMiejsc,
-                        PocztaMiejsc,
-                        IdMiejscowosc,
-                        Miejscowosc,
+                        Poczta,
+                        Miasto,
                         Ulica,
-                        NrDomu,
-                        NrLokalu,
-                        UlicaNrDomu,
-                        SyFormyPraw,
-                        OsobaPrawna,
-                        PlaciVAT,
                         NIP,
-                        NIPKlucz,
+                        Panstwo,
                         NIPUE,
-                        Pesel,
-                        Regon,
-                        OperOtw,
-                        DataOtw,
-                        Oper,
-                        DataCzas};
+                        Cena};
                 this.Rows.Add(rowXSlKthRow);
                 return rowXSlKthRow;
             }
@@ -1377,37 +1173,18 @@ namespace Faktura.FendaRo {
             internal void InitVars() {
                 this.columnSySlow = this.Columns["SySlow"];
                 this.columnSyKth = this.Columns["SyKth"];
-                this.columnTypKth = this.Columns["TypKth"];
-                this.columnSyKraj = this.Columns["SyKraj"];
-                this.columnNaSkrKth = this.Columns["NaSkrKth"];
-                this.columnNaKth1 = this.Columns["NaKth1"];
-                this.columnNaKth2 = this.Columns["NaKth2"];
-                this.columnNaKth3 = this.Columns["NaKth3"];
-                this.columnNaKth4 = this.Columns["NaKth4"];
-                this.columnNaKth5 = this.Columns["NaKth5"];
-                this.columnNaKth6 = this.Columns["NaKth6"];
-                this.columnNaKthPelna = this.Columns["NaKthPelna"];
+                this.columnNzSkr = this.Columns["NzSkr"];
+                this.columnNz1 = this.Columns["Nz1"];
+                this.columnNz2 = this.Columns["Nz2"];
+                this.columnNz3 = this.Columns["Nz3"];
                 this.columnKodPoczt = this.Columns["KodPoczt"];
-                this.columnIdPocztaMiejsc = this.Columns["IdPocztaMiejsc"];
-                this.columnPocztaMiejsc = this.Columns["PocztaMiejsc"];
-                this.columnIdMiejscowosc = this.Columns["IdMiejscowosc"];
-                this.columnMiejscowosc = this.Columns["Miejscowosc"];
+                this.columnPoczta = this.Columns["Poczta"];
+                this.columnMiasto = this.Columns["Miasto"];
                 this.columnUlica = this.Columns["Ulica"];
-                this.columnNrDomu = this.Columns["NrDomu"];
-                this.columnNrLokalu = this.Columns["NrLokalu"];
-                this.columnUlicaNrDomu = this.Columns["UlicaNrDomu"];
-                this.columnSyFormyPraw = this.Columns["SyFormyPraw"];
-                this.columnOsobaPrawna = this.Columns["OsobaPrawna"];
-                this.columnPlaciVAT = this.Columns["PlaciVAT"];
                 this.columnNIP = this.Columns["NIP"];
-                this.columnNIPKlucz = this.Columns["NIPKlucz"];
+                this.columnPanstwo = this.Columns["Panstwo"];
                 this.columnNIPUE = this.Columns["NIPUE"];
-                this.columnPesel = this.Columns["Pesel"];
-                this.columnRegon = this.Columns["Regon"];
-                this.columnOperOtw = this.Columns["OperOtw"];
-                this.columnDataOtw = this.Columns["DataOtw"];
-                this.columnOper = this.Columns["Oper"];
-                this.columnDataCzas = this.Columns["DataCzas"];
+                this.columnCena = this.Columns["Cena"];
             }
             
             private void InitClass() {
@@ -1415,68 +1192,30 @@ namespace Faktura.FendaRo {
                 this.Columns.Add(this.columnSySlow);
                 this.columnSyKth = new System.Data.DataColumn("SyKth", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnSyKth);
-                this.columnTypKth = new System.Data.DataColumn("TypKth", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnTypKth);
-                this.columnSyKraj = new System.Data.DataColumn("SyKraj", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnSyKraj);
-                this.columnNaSkrKth = new System.Data.DataColumn("NaSkrKth", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaSkrKth);
-                this.columnNaKth1 = new System.Data.DataColumn("NaKth1", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaKth1);
-                this.columnNaKth2 = new System.Data.DataColumn("NaKth2", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaKth2);
-                this.columnNaKth3 = new System.Data.DataColumn("NaKth3", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaKth3);
-                this.columnNaKth4 = new System.Data.DataColumn("NaKth4", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaKth4);
-                this.columnNaKth5 = new System.Data.DataColumn("NaKth5", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaKth5);
-                this.columnNaKth6 = new System.Data.DataColumn("NaKth6", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaKth6);
-                this.columnNaKthPelna = new System.Data.DataColumn("NaKthPelna", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNaKthPelna);
+                this.columnNzSkr = new System.Data.DataColumn("NzSkr", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNzSkr);
+                this.columnNz1 = new System.Data.DataColumn("Nz1", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNz1);
+                this.columnNz2 = new System.Data.DataColumn("Nz2", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNz2);
+                this.columnNz3 = new System.Data.DataColumn("Nz3", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNz3);
                 this.columnKodPoczt = new System.Data.DataColumn("KodPoczt", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodPoczt);
-                this.columnIdPocztaMiejsc = new System.Data.DataColumn("IdPocztaMiejsc", typeof(short), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnIdPocztaMiejsc);
-                this.columnPocztaMiejsc = new System.Data.DataColumn("PocztaMiejsc", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnPocztaMiejsc);
-                this.columnIdMiejscowosc = new System.Data.DataColumn("IdMiejscowosc", typeof(short), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnIdMiejscowosc);
-                this.columnMiejscowosc = new System.Data.DataColumn("Miejscowosc", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnMiejscowosc);
+                this.columnPoczta = new System.Data.DataColumn("Poczta", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPoczta);
+                this.columnMiasto = new System.Data.DataColumn("Miasto", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnMiasto);
                 this.columnUlica = new System.Data.DataColumn("Ulica", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnUlica);
-                this.columnNrDomu = new System.Data.DataColumn("NrDomu", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNrDomu);
-                this.columnNrLokalu = new System.Data.DataColumn("NrLokalu", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNrLokalu);
-                this.columnUlicaNrDomu = new System.Data.DataColumn("UlicaNrDomu", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnUlicaNrDomu);
-                this.columnSyFormyPraw = new System.Data.DataColumn("SyFormyPraw", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnSyFormyPraw);
-                this.columnOsobaPrawna = new System.Data.DataColumn("OsobaPrawna", typeof(bool), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnOsobaPrawna);
-                this.columnPlaciVAT = new System.Data.DataColumn("PlaciVAT", typeof(bool), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnPlaciVAT);
                 this.columnNIP = new System.Data.DataColumn("NIP", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNIP);
-                this.columnNIPKlucz = new System.Data.DataColumn("NIPKlucz", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnNIPKlucz);
+                this.columnPanstwo = new System.Data.DataColumn("Panstwo", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnPanstwo);
                 this.columnNIPUE = new System.Data.DataColumn("NIPUE", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNIPUE);
-                this.columnPesel = new System.Data.DataColumn("Pesel", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnPesel);
-                this.columnRegon = new System.Data.DataColumn("Regon", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnRegon);
-                this.columnOperOtw = new System.Data.DataColumn("OperOtw", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnOperOtw);
-                this.columnDataOtw = new System.Data.DataColumn("DataOtw", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataOtw);
-                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnOper);
-                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnDataCzas);
+                this.columnCena = new System.Data.DataColumn("Cena", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCena);
             }
             
             public XSlKthRow NewXSlKthRow() {
@@ -1562,143 +1301,59 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public string TypKth {
+            public string NzSkr {
                 get {
                     try {
-                        return ((string)(this[this.tableXSlKth.TypKthColumn]));
+                        return ((string)(this[this.tableXSlKth.NzSkrColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableXSlKth.TypKthColumn] = value;
+                    this[this.tableXSlKth.NzSkrColumn] = value;
                 }
             }
             
-            public string SyKraj {
+            public string Nz1 {
                 get {
                     try {
-                        return ((string)(this[this.tableXSlKth.SyKrajColumn]));
+                        return ((string)(this[this.tableXSlKth.Nz1Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableXSlKth.SyKrajColumn] = value;
+                    this[this.tableXSlKth.Nz1Column] = value;
                 }
             }
             
-            public string NaSkrKth {
+            public string Nz2 {
                 get {
                     try {
-                        return ((string)(this[this.tableXSlKth.NaSkrKthColumn]));
+                        return ((string)(this[this.tableXSlKth.Nz2Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableXSlKth.NaSkrKthColumn] = value;
+                    this[this.tableXSlKth.Nz2Column] = value;
                 }
             }
             
-            public string NaKth1 {
+            public string Nz3 {
                 get {
                     try {
-                        return ((string)(this[this.tableXSlKth.NaKth1Column]));
+                        return ((string)(this[this.tableXSlKth.Nz3Column]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableXSlKth.NaKth1Column] = value;
-                }
-            }
-            
-            public string NaKth2 {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.NaKth2Column]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.NaKth2Column] = value;
-                }
-            }
-            
-            public string NaKth3 {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.NaKth3Column]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.NaKth3Column] = value;
-                }
-            }
-            
-            public string NaKth4 {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.NaKth4Column]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.NaKth4Column] = value;
-                }
-            }
-            
-            public string NaKth5 {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.NaKth5Column]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.NaKth5Column] = value;
-                }
-            }
-            
-            public string NaKth6 {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.NaKth6Column]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.NaKth6Column] = value;
-                }
-            }
-            
-            public string NaKthPelna {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.NaKthPelnaColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.NaKthPelnaColumn] = value;
+                    this[this.tableXSlKth.Nz3Column] = value;
                 }
             }
             
@@ -1716,59 +1371,31 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public short IdPocztaMiejsc {
+            public string Poczta {
                 get {
                     try {
-                        return ((short)(this[this.tableXSlKth.IdPocztaMiejscColumn]));
+                        return ((string)(this[this.tableXSlKth.PocztaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableXSlKth.IdPocztaMiejscColumn] = value;
+                    this[this.tableXSlKth.PocztaColumn] = value;
                 }
             }
             
-            public string PocztaMiejsc {
+            public string Miasto {
                 get {
                     try {
-                        return ((string)(this[this.tableXSlKth.PocztaMiejscColumn]));
+                        return ((string)(this[this.tableXSlKth.MiastoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableXSlKth.PocztaMiejscColumn] = value;
-                }
-            }
-            
-            public short IdMiejscowosc {
-                get {
-                    try {
-                        return ((short)(this[this.tableXSlKth.IdMiejscowoscColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.IdMiejscowoscColumn] = value;
-                }
-            }
-            
-            public string Miejscowosc {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.MiejscowoscColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.MiejscowoscColumn] = value;
+                    this[this.tableXSlKth.MiastoColumn] = value;
                 }
             }
             
@@ -1786,90 +1413,6 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public string NrDomu {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.NrDomuColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.NrDomuColumn] = value;
-                }
-            }
-            
-            public string NrLokalu {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.NrLokaluColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.NrLokaluColumn] = value;
-                }
-            }
-            
-            public string UlicaNrDomu {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.UlicaNrDomuColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.UlicaNrDomuColumn] = value;
-                }
-            }
-            
-            public string SyFormyPraw {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.SyFormyPrawColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.SyFormyPrawColumn] = value;
-                }
-            }
-            
-            public bool OsobaPrawna {
-                get {
-                    try {
-                        return ((bool)(this[this.tableXSlKth.OsobaPrawnaColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.OsobaPrawnaColumn] = value;
-                }
-            }
-            
-            public bool PlaciVAT {
-                get {
-                    try {
-                        return ((bool)(this[this.tableXSlKth.PlaciVATColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.PlaciVATColumn] = value;
-                }
-            }
-            
             public string NIP {
                 get {
                     try {
@@ -1884,17 +1427,17 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public string NIPKlucz {
+            public string Panstwo {
                 get {
                     try {
-                        return ((string)(this[this.tableXSlKth.NIPKluczColumn]));
+                        return ((string)(this[this.tableXSlKth.PanstwoColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableXSlKth.NIPKluczColumn] = value;
+                    this[this.tableXSlKth.PanstwoColumn] = value;
                 }
             }
             
@@ -1912,87 +1455,17 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public string Pesel {
+            public decimal Cena {
                 get {
                     try {
-                        return ((string)(this[this.tableXSlKth.PeselColumn]));
+                        return ((decimal)(this[this.tableXSlKth.CenaColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableXSlKth.PeselColumn] = value;
-                }
-            }
-            
-            public string Regon {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.RegonColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.RegonColumn] = value;
-                }
-            }
-            
-            public string OperOtw {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.OperOtwColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.OperOtwColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataOtw {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableXSlKth.DataOtwColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.DataOtwColumn] = value;
-                }
-            }
-            
-            public string Oper {
-                get {
-                    try {
-                        return ((string)(this[this.tableXSlKth.OperColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.OperColumn] = value;
-                }
-            }
-            
-            public System.DateTime DataCzas {
-                get {
-                    try {
-                        return ((System.DateTime)(this[this.tableXSlKth.DataCzasColumn]));
-                    }
-                    catch (System.InvalidCastException e) {
-                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
-                    }
-                }
-                set {
-                    this[this.tableXSlKth.DataCzasColumn] = value;
+                    this[this.tableXSlKth.CenaColumn] = value;
                 }
             }
             
@@ -2012,84 +1485,36 @@ namespace Faktura.FendaRo {
                 this[this.tableXSlKth.SyKthColumn] = System.Convert.DBNull;
             }
             
-            public bool IsTypKthNull() {
-                return this.IsNull(this.tableXSlKth.TypKthColumn);
+            public bool IsNzSkrNull() {
+                return this.IsNull(this.tableXSlKth.NzSkrColumn);
             }
             
-            public void SetTypKthNull() {
-                this[this.tableXSlKth.TypKthColumn] = System.Convert.DBNull;
+            public void SetNzSkrNull() {
+                this[this.tableXSlKth.NzSkrColumn] = System.Convert.DBNull;
             }
             
-            public bool IsSyKrajNull() {
-                return this.IsNull(this.tableXSlKth.SyKrajColumn);
+            public bool IsNz1Null() {
+                return this.IsNull(this.tableXSlKth.Nz1Column);
             }
             
-            public void SetSyKrajNull() {
-                this[this.tableXSlKth.SyKrajColumn] = System.Convert.DBNull;
+            public void SetNz1Null() {
+                this[this.tableXSlKth.Nz1Column] = System.Convert.DBNull;
             }
             
-            public bool IsNaSkrKthNull() {
-                return this.IsNull(this.tableXSlKth.NaSkrKthColumn);
+            public bool IsNz2Null() {
+                return this.IsNull(this.tableXSlKth.Nz2Column);
             }
             
-            public void SetNaSkrKthNull() {
-                this[this.tableXSlKth.NaSkrKthColumn] = System.Convert.DBNull;
+            public void SetNz2Null() {
+                this[this.tableXSlKth.Nz2Column] = System.Convert.DBNull;
             }
             
-            public bool IsNaKth1Null() {
-                return this.IsNull(this.tableXSlKth.NaKth1Column);
+            public bool IsNz3Null() {
+                return this.IsNull(this.tableXSlKth.Nz3Column);
             }
             
-            public void SetNaKth1Null() {
-                this[this.tableXSlKth.NaKth1Column] = System.Convert.DBNull;
-            }
-            
-            public bool IsNaKth2Null() {
-                return this.IsNull(this.tableXSlKth.NaKth2Column);
-            }
-            
-            public void SetNaKth2Null() {
-                this[this.tableXSlKth.NaKth2Column] = System.Convert.DBNull;
-            }
-            
-            public bool IsNaKth3Null() {
-                return this.IsNull(this.tableXSlKth.NaKth3Column);
-            }
-            
-            public void SetNaKth3Null() {
-                this[this.tableXSlKth.NaKth3Column] = System.Convert.DBNull;
-            }
-            
-            public bool IsNaKth4Null() {
-                return this.IsNull(this.tableXSlKth.NaKth4Column);
-            }
-            
-            public void SetNaKth4Null() {
-                this[this.tableXSlKth.NaKth4Column] = System.Convert.DBNull;
-            }
-            
-            public bool IsNaKth5Null() {
-                return this.IsNull(this.tableXSlKth.NaKth5Column);
-            }
-            
-            public void SetNaKth5Null() {
-                this[this.tableXSlKth.NaKth5Column] = System.Convert.DBNull;
-            }
-            
-            public bool IsNaKth6Null() {
-                return this.IsNull(this.tableXSlKth.NaKth6Column);
-            }
-            
-            public void SetNaKth6Null() {
-                this[this.tableXSlKth.NaKth6Column] = System.Convert.DBNull;
-            }
-            
-            public bool IsNaKthPelnaNull() {
-                return this.IsNull(this.tableXSlKth.NaKthPelnaColumn);
-            }
-            
-            public void SetNaKthPelnaNull() {
-                this[this.tableXSlKth.NaKthPelnaColumn] = System.Convert.DBNull;
+            public void SetNz3Null() {
+                this[this.tableXSlKth.Nz3Column] = System.Convert.DBNull;
             }
             
             public bool IsKodPocztNull() {
@@ -2100,36 +1525,20 @@ namespace Faktura.FendaRo {
                 this[this.tableXSlKth.KodPocztColumn] = System.Convert.DBNull;
             }
             
-            public bool IsIdPocztaMiejscNull() {
-                return this.IsNull(this.tableXSlKth.IdPocztaMiejscColumn);
+            public bool IsPocztaNull() {
+                return this.IsNull(this.tableXSlKth.PocztaColumn);
             }
             
-            public void SetIdPocztaMiejscNull() {
-                this[this.tableXSlKth.IdPocztaMiejscColumn] = System.Convert.DBNull;
+            public void SetPocztaNull() {
+                this[this.tableXSlKth.PocztaColumn] = System.Convert.DBNull;
             }
             
-            public bool IsPocztaMiejscNull() {
-                return this.IsNull(this.tableXSlKth.PocztaMiejscColumn);
+            public bool IsMiastoNull() {
+                return this.IsNull(this.tableXSlKth.MiastoColumn);
             }
             
-            public void SetPocztaMiejscNull() {
-                this[this.tableXSlKth.PocztaMiejscColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsIdMiejscowoscNull() {
-                return this.IsNull(this.tableXSlKth.IdMiejscowoscColumn);
-            }
-            
-            public void SetIdMiejscowoscNull() {
-                this[this.tableXSlKth.IdMiejscowoscColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsMiejscowoscNull() {
-                return this.IsNull(this.tableXSlKth.MiejscowoscColumn);
-            }
-            
-            public void SetMiejscowoscNull() {
-                this[this.tableXSlKth.MiejscowoscColumn] = System.Convert.DBNull;
+            public void SetMiastoNull() {
+                this[this.tableXSlKth.MiastoColumn] = System.Convert.DBNull;
             }
             
             public bool IsUlicaNull() {
@@ -2140,54 +1549,6 @@ namespace Faktura.FendaRo {
                 this[this.tableXSlKth.UlicaColumn] = System.Convert.DBNull;
             }
             
-            public bool IsNrDomuNull() {
-                return this.IsNull(this.tableXSlKth.NrDomuColumn);
-            }
-            
-            public void SetNrDomuNull() {
-                this[this.tableXSlKth.NrDomuColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsNrLokaluNull() {
-                return this.IsNull(this.tableXSlKth.NrLokaluColumn);
-            }
-            
-            public void SetNrLokaluNull() {
-                this[this.tableXSlKth.NrLokaluColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsUlicaNrDomuNull() {
-                return this.IsNull(this.tableXSlKth.UlicaNrDomuColumn);
-            }
-            
-            public void SetUlicaNrDomuNull() {
-                this[this.tableXSlKth.UlicaNrDomuColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsSyFormyPrawNull() {
-                return this.IsNull(this.tableXSlKth.SyFormyPrawColumn);
-            }
-            
-            public void SetSyFormyPrawNull() {
-                this[this.tableXSlKth.SyFormyPrawColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsOsobaPrawnaNull() {
-                return this.IsNull(this.tableXSlKth.OsobaPrawnaColumn);
-            }
-            
-            public void SetOsobaPrawnaNull() {
-                this[this.tableXSlKth.OsobaPrawnaColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsPlaciVATNull() {
-                return this.IsNull(this.tableXSlKth.PlaciVATColumn);
-            }
-            
-            public void SetPlaciVATNull() {
-                this[this.tableXSlKth.PlaciVATColumn] = System.Convert.DBNull;
-            }
-            
             public bool IsNIPNull() {
                 return this.IsNull(this.tableXSlKth.NIPColumn);
             }
@@ -2196,12 +1557,12 @@ namespace Faktura.FendaRo {
                 this[this.tableXSlKth.NIPColumn] = System.Convert.DBNull;
             }
             
-            public bool IsNIPKluczNull() {
-                return this.IsNull(this.tableXSlKth.NIPKluczColumn);
+            public bool IsPanstwoNull() {
+                return this.IsNull(this.tableXSlKth.PanstwoColumn);
             }
             
-            public void SetNIPKluczNull() {
-                this[this.tableXSlKth.NIPKluczColumn] = System.Convert.DBNull;
+            public void SetPanstwoNull() {
+                this[this.tableXSlKth.PanstwoColumn] = System.Convert.DBNull;
             }
             
             public bool IsNIPUENull() {
@@ -2212,52 +1573,12 @@ namespace Faktura.FendaRo {
                 this[this.tableXSlKth.NIPUEColumn] = System.Convert.DBNull;
             }
             
-            public bool IsPeselNull() {
-                return this.IsNull(this.tableXSlKth.PeselColumn);
+            public bool IsCenaNull() {
+                return this.IsNull(this.tableXSlKth.CenaColumn);
             }
             
-            public void SetPeselNull() {
-                this[this.tableXSlKth.PeselColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsRegonNull() {
-                return this.IsNull(this.tableXSlKth.RegonColumn);
-            }
-            
-            public void SetRegonNull() {
-                this[this.tableXSlKth.RegonColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsOperOtwNull() {
-                return this.IsNull(this.tableXSlKth.OperOtwColumn);
-            }
-            
-            public void SetOperOtwNull() {
-                this[this.tableXSlKth.OperOtwColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataOtwNull() {
-                return this.IsNull(this.tableXSlKth.DataOtwColumn);
-            }
-            
-            public void SetDataOtwNull() {
-                this[this.tableXSlKth.DataOtwColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsOperNull() {
-                return this.IsNull(this.tableXSlKth.OperColumn);
-            }
-            
-            public void SetOperNull() {
-                this[this.tableXSlKth.OperColumn] = System.Convert.DBNull;
-            }
-            
-            public bool IsDataCzasNull() {
-                return this.IsNull(this.tableXSlKth.DataCzasColumn);
-            }
-            
-            public void SetDataCzasNull() {
-                this[this.tableXSlKth.DataCzasColumn] = System.Convert.DBNull;
+            public void SetCenaNull() {
+                this[this.tableXSlKth.CenaColumn] = System.Convert.DBNull;
             }
         }
         
@@ -2687,7 +2008,19 @@ namespace Faktura.FendaRo {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class FAGNumerDataTable : System.Data.TypedTableBase<FAGNumerRow> {
             
-            private System.Data.DataColumn columnId;
+            private System.Data.DataColumn columnRok;
+            
+            private System.Data.DataColumn columnNumer;
+            
+            private System.Data.DataColumn columnDataNumeru;
+            
+            private System.Data.DataColumn columnNaklad;
+            
+            private System.Data.DataColumn columnAktualnyStan;
+            
+            private System.Data.DataColumn columnOper;
+            
+            private System.Data.DataColumn columnDataCzas;
             
             internal FAGNumerDataTable() {
                 this.TableName = "FAGNumer";
@@ -2722,9 +2055,45 @@ namespace Faktura.FendaRo {
                 }
             }
             
-            public System.Data.DataColumn IdColumn {
+            public System.Data.DataColumn RokColumn {
                 get {
-                    return this.columnId;
+                    return this.columnRok;
+                }
+            }
+            
+            public System.Data.DataColumn NumerColumn {
+                get {
+                    return this.columnNumer;
+                }
+            }
+            
+            public System.Data.DataColumn DataNumeruColumn {
+                get {
+                    return this.columnDataNumeru;
+                }
+            }
+            
+            public System.Data.DataColumn NakladColumn {
+                get {
+                    return this.columnNaklad;
+                }
+            }
+            
+            public System.Data.DataColumn AktualnyStanColumn {
+                get {
+                    return this.columnAktualnyStan;
+                }
+            }
+            
+            public System.Data.DataColumn OperColumn {
+                get {
+                    return this.columnOper;
+                }
+            }
+            
+            public System.Data.DataColumn DataCzasColumn {
+                get {
+                    return this.columnDataCzas;
                 }
             }
             
@@ -2746,10 +2115,16 @@ namespace Faktura.FendaRo {
                 this.Rows.Add(row);
             }
             
-            public FAGNumerRow AddFAGNumerRow(int Id) {
+            public FAGNumerRow AddFAGNumerRow(int Rok, int Numer, System.DateTime DataNumeru, int Naklad, int AktualnyStan, string Oper, System.DateTime DataCzas) {
                 FAGNumerRow rowFAGNumerRow = ((FAGNumerRow)(this.NewRow()));
                 rowFAGNumerRow.ItemArray = new object[] {
-                        Id};
+                        Rok,
+                        Numer,
+                        DataNumeru,
+                        Naklad,
+                        AktualnyStan,
+                        Oper,
+                        DataCzas};
                 this.Rows.Add(rowFAGNumerRow);
                 return rowFAGNumerRow;
             }
@@ -2765,12 +2140,30 @@ namespace Faktura.FendaRo {
             }
             
             internal void InitVars() {
-                this.columnId = this.Columns["Id"];
+                this.columnRok = this.Columns["Rok"];
+                this.columnNumer = this.Columns["Numer"];
+                this.columnDataNumeru = this.Columns["DataNumeru"];
+                this.columnNaklad = this.Columns["Naklad"];
+                this.columnAktualnyStan = this.Columns["AktualnyStan"];
+                this.columnOper = this.Columns["Oper"];
+                this.columnDataCzas = this.Columns["DataCzas"];
             }
             
             private void InitClass() {
-                this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
-                this.Columns.Add(this.columnId);
+                this.columnRok = new System.Data.DataColumn("Rok", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnRok);
+                this.columnNumer = new System.Data.DataColumn("Numer", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNumer);
+                this.columnDataNumeru = new System.Data.DataColumn("DataNumeru", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataNumeru);
+                this.columnNaklad = new System.Data.DataColumn("Naklad", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaklad);
+                this.columnAktualnyStan = new System.Data.DataColumn("AktualnyStan", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnAktualnyStan);
+                this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnOper);
+                this.columnDataCzas = new System.Data.DataColumn("DataCzas", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnDataCzas);
             }
             
             public FAGNumerRow NewFAGNumerRow() {
@@ -2828,26 +2221,158 @@ namespace Faktura.FendaRo {
                 this.tableFAGNumer = ((FAGNumerDataTable)(this.Table));
             }
             
-            public int Id {
+            public int Rok {
                 get {
                     try {
-                        return ((int)(this[this.tableFAGNumer.IdColumn]));
+                        return ((int)(this[this.tableFAGNumer.RokColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
                     }
                 }
                 set {
-                    this[this.tableFAGNumer.IdColumn] = value;
+                    this[this.tableFAGNumer.RokColumn] = value;
                 }
             }
             
-            public bool IsIdNull() {
-                return this.IsNull(this.tableFAGNumer.IdColumn);
+            public int Numer {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAGNumer.NumerColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGNumer.NumerColumn] = value;
+                }
             }
             
-            public void SetIdNull() {
-                this[this.tableFAGNumer.IdColumn] = System.Convert.DBNull;
+            public System.DateTime DataNumeru {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFAGNumer.DataNumeruColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGNumer.DataNumeruColumn] = value;
+                }
+            }
+            
+            public int Naklad {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAGNumer.NakladColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGNumer.NakladColumn] = value;
+                }
+            }
+            
+            public int AktualnyStan {
+                get {
+                    try {
+                        return ((int)(this[this.tableFAGNumer.AktualnyStanColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGNumer.AktualnyStanColumn] = value;
+                }
+            }
+            
+            public string Oper {
+                get {
+                    try {
+                        return ((string)(this[this.tableFAGNumer.OperColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGNumer.OperColumn] = value;
+                }
+            }
+            
+            public System.DateTime DataCzas {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFAGNumer.DataCzasColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableFAGNumer.DataCzasColumn] = value;
+                }
+            }
+            
+            public bool IsRokNull() {
+                return this.IsNull(this.tableFAGNumer.RokColumn);
+            }
+            
+            public void SetRokNull() {
+                this[this.tableFAGNumer.RokColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNumerNull() {
+                return this.IsNull(this.tableFAGNumer.NumerColumn);
+            }
+            
+            public void SetNumerNull() {
+                this[this.tableFAGNumer.NumerColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataNumeruNull() {
+                return this.IsNull(this.tableFAGNumer.DataNumeruColumn);
+            }
+            
+            public void SetDataNumeruNull() {
+                this[this.tableFAGNumer.DataNumeruColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNakladNull() {
+                return this.IsNull(this.tableFAGNumer.NakladColumn);
+            }
+            
+            public void SetNakladNull() {
+                this[this.tableFAGNumer.NakladColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsAktualnyStanNull() {
+                return this.IsNull(this.tableFAGNumer.AktualnyStanColumn);
+            }
+            
+            public void SetAktualnyStanNull() {
+                this[this.tableFAGNumer.AktualnyStanColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsOperNull() {
+                return this.IsNull(this.tableFAGNumer.OperColumn);
+            }
+            
+            public void SetOperNull() {
+                this[this.tableFAGNumer.OperColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsDataCzasNull() {
+                return this.IsNull(this.tableFAGNumer.DataCzasColumn);
+            }
+            
+            public void SetDataCzasNull() {
+                this[this.tableFAGNumer.DataCzasColumn] = System.Convert.DBNull;
             }
         }
         
