@@ -1405,6 +1405,20 @@ BEGIN
 END
 GO
 
+-- Adres jednym napisem w katalogach kontrahentów i osób (Counterparty.DajWszystkoJakoKontrahent, Person.DajWszystkoJakoKontrahet),
+-- jak Counterparty.DajAdres: "kod poczta<separator>[miejscowość, gdy inna niż poczta] ulica nr domu[/nr lokalu]", kraj inny niż PL
+-- dopisany nazwą państwa.
+CREATE FUNCTION dbo.AdresJakoTekst (@Ulica varchar(60), @Miejscowosc varchar(60), @Poczta varchar(60), @KodPoczt varchar(10), @NrDomu varchar(10), @NrLokalu varchar(10), @SyKraj varchar(3), @NaPanstwa varchar(60), @Separator varchar(10))
+RETURNS varchar(400)
+AS
+BEGIN
+    RETURN (LTRIM(RTRIM(ISNULL(@KodPoczt, '') + ' ' + ISNULL(@Poczta, ''))) + @Separator
+        + LTRIM(RTRIM(CASE WHEN ISNULL(@Miejscowosc, '') NOT IN ('', ISNULL(@Poczta, '')) THEN @Miejscowosc + ' ' ELSE '' END
+        + ISNULL(@Ulica, '') + ' ' + ISNULL(@NrDomu, '') + CASE WHEN ISNULL(@NrLokalu, '') <> '' THEN '/' + @NrLokalu ELSE '' END))
+        + CASE WHEN ISNULL(@SyKraj, '') NOT IN ('', 'PL') THEN @Separator + ISNULL(@NaPanstwa, @SyKraj) ELSE '' END)
+END
+GO
+
 -- Sposoby zapłaty (XSposobyZaplaty): symbol, nazwa, czy z terminem, czy kartą.
 CREATE TABLE XSposobyZaplaty (
     SymbolZaplaty varchar(10) NOT NULL,

@@ -17,6 +17,8 @@
 //   INFORMATION_SCHEMA.TABLES/COLUMNS/TABLE_CONSTRAINTS/KEY_COLUMN_USAGE/REFERENTIAL_CONSTRAINTS -> subqueries over
 //   sqlite_master and the table_info/foreign_key_list pragmas (constraint names made up as PK_table, FK_table_n)
 //   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT; an arm of a UNION/EXCEPT/INTERSECT with TOP -> SELECT * FROM (arm LIMIT n)
+//   (subquery) alias PIVOT (AGG(value) FOR column IN ([v1], ..)) -> (SELECT the subquery's other columns, AGG(CASE WHEN
+//   column = v1 THEN value END) AS [v1], .. FROM (subquery) alias GROUP BY the other columns), as SQL Server groups it
 //   OUTER APPLY (subquery) alias -> dropped from FROM, each alias.column -> (select alias.column from (subquery) alias);
 //   right for subqueries of at most one row (aggregates, TOP 1, select without FROM), which is how the code uses it
 //   UPDATE alias SET alias.column = .. FROM table alias WHERE .. (FROM holding only the target, once OUTER APPLY is
@@ -119,6 +121,7 @@ namespace Infra.Bazy
             {
                 List<Tok> t = Tokeny(s);
                 Rozdziel(t);
+                Pivot(t);
                 Lokalne(t);
                 Apply(t);
                 UpdateFrom(t);
@@ -513,6 +516,67 @@ namespace Infra.Bazy
         /// (select alias.kolumna from (podzapytanie) alias), skorelowanym jak w SQL Serverze. Wiersz bez
         /// wyniku podzapytania daje NULL, jak OUTER APPLY; podzapytanie ma dawać najwyżej jeden wiersz.
         /// </summary>
+        /// <summary>
+        /// (podzapytanie) alias PIVOT (AGR(wartosc) FOR kolumna IN ([w1], ..)): SQLite nie zna PIVOT, więc staje się
+        /// (SELECT pozostałe kolumny podzapytania, AGR(CASE WHEN kolumna = w1 THEN wartosc END) AS [w1], .. FROM (podzapytanie)
+        /// alias GROUP BY pozostałe kolumny), jak grupuje SQL Server. Kolumny podzapytania to nazwy (ostatnie słowa) pozycji jego
+        /// listy SELECT; PIVOT na tabeli albo na podzapytaniu z * zostaje, jak był.
+        /// </summary>
+        private static void Pivot(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int otw = Nast(t, i);
+                if (!Slowo(t, i, "pivot") || !Znak(t, otw, "("))
+                    continue;
+                int zam = Zamkniecie(t, otw), p = Poprz(t, Poprz(t, i));
+                if (Slowo(t, p, "as"))
+                    p = Poprz(t, p);
+                int podOtw = p;
+                for (int g = 0; podOtw >= 0; podOtw--)
+                    if (Znak(t, podOtw, ")")) g++;
+                    else if (Znak(t, podOtw, "(") && --g == 0) break;
+                // AGR ( wartosc ) FOR kolumna IN ( w1 , .. )
+                int agr = Nast(t, otw), agrOtw = Nast(t, agr), agrZam = Zamkniecie(t, agrOtw), dla = Nast(t, agrZam), kol = Nast(t, dla), w = Nast(t, kol), wOtw = Nast(t, w);
+                if (!Znak(t, p, ")") || podOtw < 0 || !Znak(t, agrOtw, "(") || !Slowo(t, dla, "for") || !Slowo(t, w, "in") || !Znak(t, wOtw, "("))
+                    continue;
+                List<string> wartosci = new List<string>();
+                for (int k = Nast(t, wOtw); k < Zamkniecie(t, wOtw); k = Nast(t, k))
+                    if (!Znak(t, k, ","))
+                        wartosci.Add(Bez(t[k].T));
+                // Nazwy kolumn listy SELECT podzapytania (poza nawiasami, do FROM).
+                List<string> kolumny = new List<string>();
+                int s = Nast(t, podOtw);
+                if (!Slowo(t, s, "select"))
+                    continue;
+                string nazwa = null;
+                for (int k = Nast(t, s); k < p; k = Nast(t, k))
+                {
+                    if (Znak(t, k, "(")) { k = Zamkniecie(t, k); continue; }
+                    if (Znak(t, k, ",") || Slowo(t, k, "from")) { kolumny.Add(nazwa); nazwa = null; if (Slowo(t, k, "from")) break; continue; }
+                    nazwa = t[k].R == R.Nazwa && !Slowo(t, k, "distinct") ? Bez(t[k].T) : Znak(t, k, "*") ? null : nazwa;
+                }
+                string wartosc = Tekst(t, agrOtw + 1, agrZam), kolumna = Bez(t[kol].T);
+                kolumny.RemoveAll(n => n != null && (n.Equals(kolumna, StringComparison.OrdinalIgnoreCase) || n.Equals(Bez(wartosc.Trim()), StringComparison.OrdinalIgnoreCase)));
+                if (kolumny.Count == 0 || kolumny.Contains(null))
+                    continue;
+                StringBuilder sb = new StringBuilder("(SELECT ");
+                foreach (string n in kolumny)
+                    sb.Append("[").Append(n).Append("], ");
+                foreach (string v in wartosci)
+                {
+                    double liczba;
+                    string stala = double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out liczba) ? v : "'" + v.Replace("'", "''") + "'";
+                    sb.Append(t[agr].T).Append("(CASE WHEN [").Append(kolumna).Append("] = ").Append(stala).Append(" THEN ").Append(wartosc).Append(" END) AS [").Append(v).Append("], ");
+                }
+                sb.Length -= 2;
+                sb.Append(" FROM ").Append(Tekst(t, podOtw, i)).Append(" GROUP BY [").Append(string.Join("], [", kolumny)).Append("])");
+                t.RemoveRange(podOtw, zam - podOtw + 1);
+                t.InsertRange(podOtw, Tokeny(sb.ToString()));
+                i = podOtw;
+            }
+        }
+
         private static void Apply(List<Tok> t)
         {
             for (int i = 0; i < t.Count; i++)

@@ -44,7 +44,9 @@ namespace Infra.Tests.Faktura
                 baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values (@0, 1, @0, @1, 'JAN')", p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
             baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
                 + " values ('K', 'K', 'S', 1, 'Kontrahenci', '', '', 'A', 10, 10, 0, 'T', '', '', '', 0, 0, '', 'FAKT', 0, 0, 'JAN', '2024-01-01', 'AAAAAAAAAA', 'JAN', '2024-01-01')");
-            baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, NaSkrKth, NaKth1) values ('K', '100', 'F', 'Hurtownia Nowak', 'Hurtownia Nowak sp. z o.o.')");
+            // Kontrahent z polami nazwy, NIP i adresu, jak zapisuje go okno kontrahentów (katalog pola kontrahenta czyta je wszystkie).
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, SyKraj, NaSkrKth, NaKth1, NaKth2, NaKth3, NaKth4, NaKth5, NaKth6, KodPoczt, Ulica, NrDomu, NrLokalu, NIP)"
+                + " values ('K', '100', 'F', 'PL', 'Hurtownia Nowak', 'Hurtownia Nowak sp. z o.o.', '', '', '', '', '', '45-001', 'Długa', '5', '', '754-000-11-22')");
             baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin, CzyKarta, Oper) values ('P', 'Przelew', 1, 0, 'JAN')");
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, NaSkrFirmy, Aktywny) values (1, 'XFC', 'F1', 'Firma testowa', 1)");
             baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz, Blokada) values (1, '23', 'Stawka 23%', 23, 1, 0)");

@@ -218,38 +218,21 @@ namespace Infra.Tests.Faktura
         public void WystawianieFaktur_DwiePozycjeZOknaPozycji_FakturaNaLiscieFaktur()
         {
             baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'FK', 'JAN')");
-            // Katalog kontrahentów okna (zapytanie z PIVOT, którego SQLite nie czyta): płatnik K/100 z bazy.
-            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = InfraKthCombo.DostawcaKatalogu;
-            InfraKthCombo.DostawcaKatalogu = s => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "K", SyKth = "100", NazwaSkr = baza.PolDajStr("select NaSkrKth from XSlKth where SyKth='100'") } };
             var bledy = new List<Func<Exception>>();
-            // Pozycja poza cennikiem (jedyny "cennik" pustej bazy) tak, jak wpisuje ją użytkownik: nazwa, stawka VAT, cena i ilość (wyjście z pola liczy kwoty), OK.
-            Action<string, float, decimal, decimal> pozycja = (nazwa, vat, cena, ilosc) => bledy.Add(GdyOkno<FrmWystawianieFakturDM>(dm =>
-            {
-                Pole<TextBox>(dm, "tbxNazwa1").Text = nazwa;
-                Pole<ComboBox>(dm, "cbProcVAT").SelectedValue = vat;
-                foreach (var p in new[] { Tuple.Create("tbnCena", cena), Tuple.Create("tbnIlosc", ilosc) })
-                {
-                    InfraNumericEdit pole = Pole<InfraNumericEdit>(dm, p.Item1);
-                    pole.Value = p.Item2;
-                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pole, new object[] { EventArgs.Empty });
-                }
-                Pole<Button>(dm, "btnOk").PerformClick();
-            }));
             bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
             {
                 Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
                 Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
                 Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
-                pozycja("Papier A4", 23f, 10.15m, 3);
+                bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
                 dopisz.PerformClick();
-                pozycja("Książka", 8f, 19.99m, 2);
+                bledy.Add(PozycjaZOkna("Książka", 8f, 19.99m, 2));
                 dopisz.PerformClick();
                 if (Pole<DSFaktNagPoz>(f, "ds").FAFaktPoz.Count != 2)
                     throw new InvalidOperationException("Pozycji: " + Pole<DSFaktNagPoz>(f, "ds").FAFaktPoz.Count + " " + string.Join(" | ", komunikaty));
                 Pole<Button>(f, "btnOk").PerformClick();
             }));
-            try { Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz"); }
-            finally { InfraKthCombo.DostawcaKatalogu = katalog; }
+            Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
 
             DataTable lista = null;
             bledy.Add(GdyOkno<FrmListaFaktur>(f => lista = Pole<DSFaktNagPoz>(f, "ds").FAFaktNag.Copy()));
@@ -262,6 +245,34 @@ namespace Infra.Tests.Faktura
             Assert.Equal("100", r["PlatnikSyKth"]);
             // 3 x 10,15 = 30,45 + VAT 23% 7,00; 2 x 19,99 = 39,98 + VAT 8% 3,20
             Assert.Equal(80.63m, r["WalutaKwota"]);
+        }
+
+        [Fact]
+        public void WystawianieFaktur_TerminZaplatyZDniKontrahentaPoWyborzeSposobu()
+        {
+            baza.PolBezW("insert into XSlKthInfo(SySlow, SyKth, SyInfo, Info1War) values ('K', '100', '100TerminZaplat', '21')");
+            baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin, CzyKarta, Oper) values ('G', 'Gotówka', 0, 0, 'JAN')");
+            string terminy = "";
+            var bledy = new List<Func<Exception>>();
+            bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
+            {
+                // Płatnik (jego nazwa z katalogu pola), potem sposób zapłaty: gotówka - termin dziś, przelew - data wystawienia + dni kontrahenta.
+                Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
+                terminy = Pole<TextBox>(f, "tbxNaKth").Text;
+                foreach (string sposob in new[] { "G", "P" })
+                {
+                    Pole<InfraC1Combo>(f, "cbSposobZaplaty").SelectedValue = sposob;
+                    terminy += "|" + sposob + " " + Pole<NumBox>(f, "nubTerminDni").Wartosc + " " + (Pole<InfraDateEdit>(f, "datTerminzaplaty").Value - DateTime.Today).Days;
+                }
+                bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
+                Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz.PerformClick();
+                Pole<Button>(f, "btnOk").PerformClick();
+            }));
+            Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Equal("Hurtownia Nowak|G 0 0|P 21 21", terminy);
+            Assert.Equal(DateTime.Today.AddDays(21), Convert.ToDateTime(baza.PolDajDT_DA("select TerminZaplaty from FAFaktNag").Rows[0][0]));
         }
 
         [Fact]
@@ -314,11 +325,7 @@ namespace Infra.Tests.Faktura
                 });
                 Pole<Button>(f, "btnZaplaty").PerformClick();
             });
-            // Katalog kontrahentów (zapytanie z PIVOT, którego SQLite nie czyta): kontrahent K/100 z bazy.
-            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = InfraKthCombo.DostawcaKatalogu;
-            InfraKthCombo.DostawcaKatalogu = x => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "K", SyKth = "100", NazwaSkr = "Hurtownia Nowak" } };
-            try { Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien"); }
-            finally { InfraKthCombo.DostawcaKatalogu = katalog; }
+            Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien");
             Assert.Null(blad());
             Assert.Null(bladZaplat());
             Assert.Equal(new[] { "1|80.63|5", "2|0.00|0" }, lista.OrderBy(x => x).ToArray());
@@ -338,6 +345,23 @@ namespace Infra.Tests.Faktura
         private static void Zdarzenie(Form f, string metoda)
         {
             f.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Pozycja poza cennikiem (jedyny "cennik" pustej bazy) w oknie pozycji, gdy się pokaże, tak, jak wpisuje ją użytkownik: nazwa, stawka VAT, cena i ilość (wyjście z pola liczy kwoty), OK.</summary>
+        private static Func<Exception> PozycjaZOkna(string nazwa, float vat, decimal cena, decimal ilosc)
+        {
+            return GdyOkno<FrmWystawianieFakturDM>(dm =>
+            {
+                Pole<TextBox>(dm, "tbxNazwa1").Text = nazwa;
+                Pole<ComboBox>(dm, "cbProcVAT").SelectedValue = vat;
+                foreach (var p in new[] { Tuple.Create("tbnCena", cena), Tuple.Create("tbnIlosc", ilosc) })
+                {
+                    InfraNumericEdit pole = Pole<InfraNumericEdit>(dm, p.Item1);
+                    pole.Value = p.Item2;
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pole, new object[] { EventArgs.Empty });
+                }
+                Pole<Button>(dm, "btnOk").PerformClick();
+            });
         }
 
         private static T Pole<T>(object o, string nazwa)
