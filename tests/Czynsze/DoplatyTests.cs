@@ -16,7 +16,9 @@ namespace Infra.Tests.Czynsze
         public DoplatyTests()
         {
             baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, NzSlow) values ('LOK', 'K', 'Lokatorzy')");
-            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, PlaciVAT, IdMiejscowosc, IdPocztaMiejsc) values ('LOK', 'K1', 'Kowalski', 'Jan Kowalski', 0, 0, 0), ('LOK', 'K2', 'Nowak', 'Anna Nowak', 0, 0, 0)");
+            // Lokatorzy z polami nazwy i NIP, jak zapisuje ich okno kontrahentów (katalog pola najemcy czyta je wszystkie).
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, NaKth2, NaKth3, NaKth4, NaKth5, NaKth6, NIP, PlaciVAT, IdMiejscowosc, IdPocztaMiejsc)"
+                + " values ('LOK', 'K1', 'Kowalski', 'Jan Kowalski', '', '', '', '', '', '', 0, 0, 0), ('LOK', 'K2', 'Nowak', 'Anna Nowak', '', '', '', '', '', '', 0, 0, 0)");
             Lokal("1", 48.50m, 1m);
             Lokal("2", 61.25m, 1m);
             baza.PolBezW("update CZLokatorzy set DataZasiedlenia='2020-01-01', NajemcaSySlow='LOK', NajemcaSyKth=case NrLokalu when '1' then 'K1' else 'K2' end");
@@ -93,13 +95,8 @@ namespace Infra.Tests.Czynsze
                 }
                 catch (Exception ex) { wyjatek = ex; zegar.Stop(); foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); }
             };
-            // Katalog kontrahentów (zapytanie z PIVOT, którego SQLite nie czyta): lokatorzy z XSlKth.
-            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = Infra.Formy.InfraKthCombo.DostawcaKatalogu;
-            Infra.Formy.InfraKthCombo.DostawcaKatalogu = f => baza.PolDajDT_DA("select SySlow, SyKth, NaSkrKth from XSlKth").Rows.Cast<System.Data.DataRow>()
-                .Select(r => new Infra.Standardy.KatalogKth.Kontrahent { SySlow = (string)r[0], SyKth = (string)r[1], NazwaSkr = (string)r[2] }).ToArray();
             zegar.Start();
-            try { CtrlCZDoplaty.DajUchwyt(upr).PokazSlownik(); }
-            finally { Infra.Formy.InfraKthCombo.DostawcaKatalogu = katalog; }
+            CtrlCZDoplaty.DajUchwyt(upr).PokazSlownik();
             zegar.Dispose();
 
             Assert.Null(wyjatek);
