@@ -511,12 +511,6 @@ namespace Infra.Bazy
         }
 
         /// <summary>
-        /// OUTER APPLY (podzapytanie) alias: SQLite nie ma złączeń bocznych, więc klauzula znika z FROM,
-        /// a każde alias.kolumna w poleceniu (także w dalszych APPLY) staje się podzapytaniem skalarnym
-        /// (select alias.kolumna from (podzapytanie) alias), skorelowanym jak w SQL Serverze. Wiersz bez
-        /// wyniku podzapytania daje NULL, jak OUTER APPLY; podzapytanie ma dawać najwyżej jeden wiersz.
-        /// </summary>
-        /// <summary>
         /// (podzapytanie) alias PIVOT (AGR(wartosc) FOR kolumna IN ([w1], ..)): SQLite nie zna PIVOT, więc staje się
         /// (SELECT pozostałe kolumny podzapytania, AGR(CASE WHEN kolumna = w1 THEN wartosc END) AS [w1], .. FROM (podzapytanie)
         /// alias GROUP BY pozostałe kolumny), jak grupuje SQL Server. Kolumny podzapytania to nazwy (ostatnie słowa) pozycji jego
@@ -541,7 +535,7 @@ namespace Infra.Bazy
                 if (!Znak(t, p, ")") || podOtw < 0 || !Znak(t, agrOtw, "(") || !Slowo(t, dla, "for") || !Slowo(t, w, "in") || !Znak(t, wOtw, "("))
                     continue;
                 List<string> wartosci = new List<string>();
-                for (int k = Nast(t, wOtw); k < Zamkniecie(t, wOtw); k = Nast(t, k))
+                for (int k = Nast(t, wOtw), wZam = Zamkniecie(t, wOtw); k < wZam; k = Nast(t, k))
                     if (!Znak(t, k, ","))
                         wartosci.Add(Bez(t[k].T));
                 // Nazwy kolumn listy SELECT podzapytania (poza nawiasami, do FROM).
@@ -577,6 +571,12 @@ namespace Infra.Bazy
             }
         }
 
+        /// <summary>
+        /// OUTER APPLY (podzapytanie) alias: SQLite nie ma złączeń bocznych, więc klauzula znika z FROM,
+        /// a każde alias.kolumna w poleceniu (także w dalszych APPLY) staje się podzapytaniem skalarnym
+        /// (select alias.kolumna from (podzapytanie) alias), skorelowanym jak w SQL Serverze. Wiersz bez
+        /// wyniku podzapytania daje NULL, jak OUTER APPLY; podzapytanie ma dawać najwyżej jeden wiersz.
+        /// </summary>
         private static void Apply(List<Tok> t)
         {
             for (int i = 0; i < t.Count; i++)
