@@ -81,23 +81,6 @@ CREATE TABLE AMCzSkl (
 )
 GO
 
--- AMDefKont (AMDefKont.cs)
-CREATE TABLE AMDefKont (
-    Rok int NOT NULL,
-    Mies int NOT NULL,
-    KRST int NOT NULL,
-    NrInw varchar(255) NOT NULL,
-    NrKol int NOT NULL,
-    MPKSKUP varchar(255) NULL,
-    MPKNSKUP varchar(255) NULL,
-    UdzialProcent decimal(18,4) NULL,
-    RokS int NULL,
-    GrNum varchar(255) NULL,
-    NrDok int NULL,
-    CONSTRAINT PK_AMDefKont PRIMARY KEY (Rok, Mies, KRST, NrInw, NrKol)
-)
-GO
-
 -- AMDefKontPodzial (AMDefKontPodzial.cs)
 CREATE TABLE AMDefKontPodzial (
     Rok int NOT NULL,
