@@ -1,8 +1,10 @@
 // Stand-in for SQL Server (part of SqliteDostepBd): the databases of this machine's one server, by name. A connection
 // string in SQL Server's form ("Data Source=serwer;Initial Catalog=BAZA;User ID=..;Password=..", or Database=BAZA)
 // names the file BAZA.db in the stand-in's data folder (appSettings "KatalogBazSqlite"; the program's folder when
-// unset); the server, user and password are not used. A second database of the same server named in a command
-// (T-SQL "BAZA.dbo.Tabela") is found the same way and attached to the connection under its name.
+// unset); the server, user and password are not used. As on SQL Server, a database the server does not have (no file)
+// fails to open; CREATE DATABASE BAZA makes its file (the file names after ON / LOG ON are not used: every database of
+// the stand-in lies in its data folder). A second database of the same server named in a command (T-SQL
+// "BAZA.dbo.Tabela") is found the same way and attached to the connection under its name.
 using System;
 using System.Configuration;
 using System.Data.Common;
@@ -46,7 +48,23 @@ namespace Infra.Bazy
                 return polaczenie;
             SqliteConnectionStringBuilder sqlite = new SqliteConnectionStringBuilder();
             sqlite.DataSource = PlikBazy(baza.ToString());
+            sqlite.FailIfMissing = true;
             return sqlite.ConnectionString;
+        }
+
+        private static readonly Regex zalozenieBazy = new Regex(@"^\s*CREATE\s+DATABASE\s+(?:\[(?<n>[^\]]+)\]|(?<n>[A-Za-z_][\w$#@]*))", RegexOptions.IgnoreCase);
+
+        /// <summary>CREATE DATABASE BAZA: plik nowej bazy w katalogu baz (błąd, gdy serwer już ją ma); false, gdy to inne polecenie.</summary>
+        internal static bool ZalozBaze(string szPolecenieSQL)
+        {
+            Match m = zalozenieBazy.Match(szPolecenieSQL);
+            if (!m.Success)
+                return false;
+            string nazwa = m.Groups["n"].Value;
+            if (File.Exists(PlikBazy(nazwa)))
+                throw new InvalidOperationException("Database '" + nazwa + "' already exists. Choose a different database name.");
+            new SqliteDostepBd("Data Source=" + PlikBazy(nazwa)).Dispose();
+            return true;
         }
 
         /// <summary>Dołącza do połączenia (pod ich nazwami) istniejące bazy serwera, które polecenie wymienia, a których jeszcze nie ma.</summary>

@@ -8,6 +8,8 @@
 //   DATEPART/DATEADD/DATEDIFF(part, ..) -> part as text (DATEPART of a weekday or week also gets DATEFIRST)
 //   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
 //   sysobjects -> subquery over sqlite_master (id = name, as OBJECT_ID gives it); OBJECTPROPERTY(id, 'IsUserTable'|'IsView') -> 1/0 from sqlite_master
+//   sys.databases, sys.sysaltfiles -> subqueries over pragma_database_list: the connection's databases (its own and those
+//   attached), each with its file (fileid 1) and its log, the WAL file (fileid 2);  DB_NAME() -> the connection's own database's name
 //   ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY|UNIQUE (..) -> CREATE UNIQUE INDEX n ON t (..); ADD PRIMARY KEY (..) -> .. INDEX PK_t ..
 //   #t (a session temp table) -> [#t], created as a TEMP table;  COLLATE DATABASE_DEFAULT -> COLLATE Polish_CI_AS
 //   DELETE a FROM t [AS] a [JOIN ..] [WHERE ..] -> DELETE FROM t WHERE rowid IN (SELECT a.rowid FROM t AS a ..)
@@ -29,7 +31,8 @@
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   UPDATE .. DELETE .. (a batch of DML statements with no ';' between them) -> UPDATE ..; DELETE ..
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
-//   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
+//   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped (after the
+//   column list and after a PRIMARY KEY's or UNIQUE's columns).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -94,6 +97,14 @@ namespace Infra.Bazy
         /// <summary>sysobjects SQL Servera z katalogu SQLite: tabele (xtype 'U') i widoki ('V'); id to nazwa, jak ją daje OBJECT_ID.</summary>
         private const string sysobjects = "select m.name collate nocase as id, m.name collate Polish_CI_AS as name, case m.type when 'view' then 'V' else 'U' end as xtype, "
             + "case m.type when 'view' then 'V' else 'U' end as type from sqlite_master m where m.type in ('table', 'view') and m.name not like 'sqlite%'";
+
+        /// <summary>Widoki sys. SQL Servera o bazach: bazy połączenia (nazwa bazy to nazwa jej pliku, dołączonej jej nazwa), plik danych i dziennik.</summary>
+        private static readonly Dictionary<string, string> katalogSys = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "databases", "select d.seq + 1 as database_id, sqlserver_nazwa_bazy(d.name, d.file) as name from pragma_database_list d where d.name <> 'temp'" },
+            { "sysaltfiles", "select d.seq + 1 as dbid, f.fileid, sqlserver_nazwa_bazy(d.name, d.file) || f.sufiks as name, d.file || f.plik as filename "
+                + "from pragma_database_list d join (select 1 as fileid, '' as sufiks, '' as plik union all select 2, '_log', '-wal') f where d.name <> 'temp'" },
+        };
 
         private static HashSet<string> Zbior(string s) { return new HashSet<string>(s.Split(' '), StringComparer.OrdinalIgnoreCase); }
 
@@ -380,6 +391,17 @@ namespace Infra.Bazy
                 }
                 else if (Slowo(t, i, "sysobjects"))
                     t[i] = new Tok(R.Nazwa, "(" + sysobjects + ")");
+                else if (Slowo(t, i, "sys") && Znak(t, n, ".") && Nast(t, n) < t.Count && katalogSys.ContainsKey(Bez(t[Nast(t, n)].T)))
+                {
+                    string widok = katalogSys[Bez(t[Nast(t, n)].T)];
+                    t.RemoveRange(i, Nast(t, n) - i + 1);
+                    t.Insert(i, new Tok(R.Nazwa, "(" + widok + ")"));
+                }
+                else if (Slowo(t, i, "db_name") && Znak(t, n, "(") && Znak(t, Nast(t, n), ")"))
+                {
+                    t.RemoveRange(i, Nast(t, n) - i + 1);
+                    t.Insert(i, new Tok(R.Nazwa, "(select sqlserver_nazwa_bazy(d.name, d.file) from pragma_database_list d where d.name = 'main')"));
+                }
                 else if (Slowo(t, i, "objectproperty") && Znak(t, n, "("))
                 {
                     // OBJECTPROPERTY(id, 'IsUserTable' | 'IsView') -> 1/0 z katalogu SQLite
@@ -949,6 +971,14 @@ namespace Infra.Bazy
             {
                 int a = Nast(t, d[0] - 1);
                 if (Slowo(t, a, "constraint")) a = Nast(t, Nast(t, a));
+                if (Slowo(t, a, "primary") || Slowo(t, a, "unique"))
+                {
+                    // WITH (...) i ON [grupa plików] po kolumnach klucza
+                    int k = a;
+                    while (k < d[1] && !Znak(t, k, "(")) k = Nast(t, k);
+                    for (int j = Zamkniecie(t, k) + 1; j < d[1]; j++)
+                        t[j] = new Tok(R.Bialy, " ");
+                }
                 if (Slowo(t, a, "primary"))
                 {
                     int o = Nast(t, Nast(t, a));

@@ -31,6 +31,13 @@ namespace Infra.Bazy
         private static bool Null(object v) { return v == null || v is DBNull; }
         private static int Calk(object v) { return Convert.ToInt32(v is string ? decimal.Parse((string)v, inv) : Convert.ToDecimal(v, inv)); }
 
+        /// <summary>Nazwa bazy z pragma_database_list: główna nazywa się jak jej plik (BAZA.db), dołączona ma swoją nazwę.</summary>
+        [SqliteFunction(Name = "sqlserver_nazwa_bazy", Arguments = 2, FuncType = FunctionType.Scalar)]
+        private class NazwaBazy : SqliteFunction
+        {
+            public override object Invoke(object[] a) { return Convert.ToString(a[0]) == "main" ? System.IO.Path.GetFileNameWithoutExtension(Convert.ToString(a[1])) : a[0]; }
+        }
+
         #region daty
 
         [SqliteFunction(Name = "getdate", Arguments = 0, FuncType = FunctionType.Scalar)]

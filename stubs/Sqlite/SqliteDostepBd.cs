@@ -8,7 +8,8 @@
 // outside the transaction. A batch starting with IF runs as on SQL Server: the condition is evaluated, then the
 // branch it picks (BEGIN..END or one statement, ELSE), then the rest. The SQL goes through DialektSqlServera; the SQL Server functions it calls are
 // those of FunkcjeSqlServera. A connection string names the file ("Data Source=plik.db" or just a path) or, in
-// SQL Server's form, the database by its name (BazySerwera.cs);
+// SQL Server's form, the database by its name (BazySerwera.cs, with CREATE DATABASE); the DEFAULT and FOREIGN KEY
+// constraints that ALTER TABLE adds are written into the table's definition (ZmianyTabel.cs);
 // "Data Source=:memory:" gets a temporary file, removed by Dispose or at the end of the process; an empty one fails
 // when a call opens the connection, as SqlClient's does.
 using System;
@@ -72,7 +73,7 @@ namespace Infra.Bazy
             this.szConnectionString = sb.ConnectionString;
 
             // Dziennik WAL: czytanie na osobnym połączeniu nie czeka na transakcję połączenia głównego.
-            if (plikBazy != "")
+            if (plikBazy != "" && (!sb.FailIfMissing || File.Exists(plikBazy)))
             using (SqliteConnection c = NowePolaczenie())
             using (SqliteCommand k = c.CreateCommand())
             {
@@ -165,7 +166,7 @@ namespace Infra.Bazy
         [MethodImpl(MethodImplOptions.Synchronized)]
         public override void PolBezW(string szPolecenieSQL, params object[] parametry)
         {
-            if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL))
+            if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL) || ZalozBaze(szPolecenieSQL) || ZmienTabele(szPolecenieSQL))
                 return;
             // IF warunek BEGIN..END [ELSE ..] wsadu T-SQL: warunek liczony tu, wykonana jedna z gałęzi, potem reszta wsadu
             string warunek, gdyTak, gdyNie, reszta;

@@ -27,6 +27,7 @@ namespace Infra.Tests.AdministracjaLicencji
         {
             foreach (string plik in new[] { "", "-wal", "-shm" })
                 File.Delete(SqliteDostepBd.PlikBazy("INFRA") + plik);
+            new SqliteDostepBd("Data Source=" + SqliteDostepBd.PlikBazy("INFRA")).Dispose();
             baza = (SqliteDostepBd)FabrykaDostepu.DajDostepBd(File.ReadLines("connection.udl").ElementAt(2));
             baza.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "009_InfraLicencje/schema.sql"));
             upr = BazaTestowa.Zaloguj(baza, "JAN", "*-*-*");

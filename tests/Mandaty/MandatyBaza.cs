@@ -22,12 +22,17 @@ namespace Infra.Tests.Mandaty
         protected readonly List<string> komunikaty = new List<string>();
         private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> oryginal = OknaDialogowe.PokazOkno;
 
-        protected MandatyBaza()
+        protected MandatyBaza() : this("JAN")
         {
-            upr = BazaTestowa.Zaloguj(baza, "JAN", "MDT-SLOW-ODSETKI", "MDT-SLOW-UPOMNIENIA", "MDT-SLOW-IMPORT", "MDT-SLOW-DECYZJE", "MDT-SLOW-PARGLOB",
+        }
+
+        /// <summary>Logowanie użytkownika o tym loginie z prawami do funkcji modułu i prawami podanymi.</summary>
+        protected MandatyBaza(string login, params string[] prawa)
+        {
+            upr = BazaTestowa.Zaloguj(baza, login, prawa.Concat(new[] { "MDT-SLOW-ODSETKI", "MDT-SLOW-UPOMNIENIA", "MDT-SLOW-IMPORT", "MDT-SLOW-DECYZJE", "MDT-SLOW-PARGLOB",
                 "MDT-SLOW-ZARZDROG", "MDT-SLOW-DLUZNICY", "MDT-SLOW-DLUZNICYWITD", "MDT-SLOW-DLUZNICYW", "MDT-SLOW-FORMULARZE", "MDT-SLOW-KAUCJEW", "MDT-SLOW-ODSETKIW",
                 "MDT-FK-KSIEGOWANIE", "MDT-SLOW-DECYZJEWITD", "MDT-SLOW-UPOMNIENIAWITD", "MDT-SLOW-DECYZJEW", "MDT-SLOW-UPOMNIENIAW",
-                "MDT-SLOW-KAUCJE", "MDT-SLOW-KAUCJEWITD", "MDT-PAR-WYKAZ", "MDT-SLOW-ODSETKIWITD");
+                "MDT-SLOW-KAUCJE", "MDT-SLOW-KAUCJEWITD", "MDT-PAR-WYKAZ", "MDT-SLOW-ODSETKIWITD" }).ToArray());
             BazaTestowa.Przygotuj(typeof(Infra.Mandaty.MDTParGlob).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);

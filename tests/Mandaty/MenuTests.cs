@@ -52,7 +52,7 @@ namespace Infra.Tests.Mandaty
         /// Okno każdej funkcji i co pokazuje: "wiersze" (wykaz z wierszami z bazy), "pusty" (wykaz, który wypełnia
         /// dopiero wczytany arkusz: ImportTests) albo "bez wykazu" (okno pól: odsetki jednej decyzji, wybór okresu
         /// wykazu tytułów, potwierdzenie naprawy terminów). Wzorce upomnień (dokumenty modułu DOK) bez odblokowania
-        /// 01MagicWord są zablokowane; odblokowane otwiera je CntrlMandaty.InstallDok przez FabrykaDostepu (SQL Server).
+        /// 01MagicWord są zablokowane (odblokowane: WzorceUpomnienTests).
         /// </summary>
         [Fact]
         public void Menu_KazdaFunkcjaOtwieraOknoZWierszamiZBazy()

@@ -19,6 +19,7 @@ namespace Infra.Tests.SylaVan
         {
             AktualizacjaSystemu aktualizacja = new AktualizacjaSystemu();
             string nazwa = "Infra" + Guid.NewGuid().ToString("N");
+            new SqliteDostepBd("Data Source=" + SqliteDostepBd.PlikBazy(nazwa)).Dispose();
             using (DostepBd baza = FabrykaDostepu.DajDostepBd("Data Source=localhost;Initial Catalog=" + nazwa))
             {
                 baza.PolBezW("create table XWersjaDb (numer1 int NOT NULL, numer2 int NOT NULL)");
