@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Infra.Bazy;
 using Infra.Mandaty.TransferDanych;
+using Infra.Tests.Bazy;
 using Xunit;
 
 namespace Infra.Tests.Mandaty
@@ -11,7 +13,9 @@ namespace Infra.Tests.Mandaty
     /// <summary>
     /// Jednorazowy import dłużników WITD do słownika kontrahentów (CntrlTransferDanych.TransferDluznikow): nazwy dłuższe
     /// niż 35 znaków poprawia użytkownik w FrmPoprawDluznika, miejscowość poczty o kilku miastach tej nazwy wybiera w
-    /// FrmMiejscowoscPoczta; dłużnik, którego poprawkę anulowano, nie trafia do słownika.
+    /// FrmMiejscowoscPoczta; dłużnik, którego poprawkę anulowano, nie trafia do słownika. Import z bazy starej
+    /// (CntrlTransferDanych.Transfer): baza mandatów wskazana w oknie, na serwerze druga baza z tabelami, które czytają te
+    /// same klasy co z bazy modułu (schematy 014 i 022; tu baza zastępcza o tej nazwie).
     /// </summary>
     public class TransferDanychTests : MandatyBaza
     {
@@ -91,6 +95,46 @@ namespace Infra.Tests.Mandaty
             Assert.Equal("Transport Ciężarowy Spółka Akcyjna", kth.Rows[1]["NaKth2"]);
             Assert.Equal("DEDE123", kth.Rows[1]["NIPUE"]);
             Assert.Equal("P", kth.Rows[1]["SyFormyPraw"]);
+        }
+
+        [Fact]
+        public void Transfer_DwieDecyzjeZWplatamiZBazyWskazanejWOknie()
+        {
+            string nazwa = "MANDATY" + Guid.NewGuid().ToString("N");
+            try
+            {
+                using (SqliteDostepBd stara = new SqliteDostepBd("Data Source=" + SqliteDostepBd.PlikBazy(nazwa)))
+                {
+                    stara.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "014_InfraGarmeTor/schema.sql"));
+                    stara.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "022_InfraMandaty/schema.sql"));
+                    stara.PolBezW("insert into MDTDluznicy(Symbol, NzSkr, RodzPlat, Nz1, Nz2, Poczta, Oper) values (7, 'NOWAK ADAM', '0', 'Adam', 'Nowak', 'KRAKÓW', 'JAN')");
+                    foreach (string nr in new[] { "GITD/1/2019", "GITD/2/2019" })
+                        stara.PolBezW("insert into MDTDecyzje(Dluznik, NrDec, DataWystawienia, TerminPlatnosci, KwotaDecyzji, WskOdsetki, Oper) values (7, @0, '2019-03-01', '2019-03-15', 1000, 1, 'JAN')",
+                            nr, DbType.AnsiString, nr.Length);
+                    stara.PolBezW("insert into MDTWplaty(NrDec, NrKol, Kwota, Data, RodzWplaty, Oper) values ('GITD/1/2019', 1, 400, '2019-03-10', 'G', 'JAN')");
+                    stara.PolBezW("insert into MDTWplaty(NrDec, NrKol, Kwota, Data, RodzWplaty, Oper) values ('GITD/1/2019', 2, 600, '2019-04-10', 'G', 'JAN')");
+                    stara.PolBezW("insert into MDTWplaty(NrDec, NrKol, Kwota, Data, RodzWplaty, Oper) values ('GITD/2/2019', 1, 250, '2019-03-20', 'G', 'JAN')");
+                }
+                var blad = GdyOkno<Infra.Formy.FrmTextInputForm>(okno =>
+                {
+                    okno.Controls.OfType<TextBox>().Single().Text = "Data Source=serwer;Initial Catalog=" + nazwa;
+                    ((Button)okno.AcceptButton).PerformClick();
+                });
+
+                new CntrlTransferDanych().Transfer(upr);
+
+                Assert.Null(blad());
+                Assert.Equal(new[] { "GITD/1/2019|7|1000", "GITD/2/2019|7|1000" }, baza.PolDajDT_DA("select NrDec, Dluznik, KwotaDecyzji from MDTDecyzje order by NrDec")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1] + "|" + Convert.ToDecimal(r[2]).ToString("0")));
+                Assert.Equal(new[] { "GITD/1/2019|1|400", "GITD/1/2019|2|600", "GITD/2/2019|1|250" }, baza.PolDajDT_DA("select NrDec, NrKol, Kwota from MDTWplaty order by NrDec, NrKol")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1] + "|" + Convert.ToDecimal(r[2]).ToString("0")));
+                Assert.Equal("Adam Nowak", baza.PolDajStr("select Nz1 + ' ' + Nz2 from MDTDluznicy where Symbol = 7"));
+            }
+            finally
+            {
+                foreach (string plik in new[] { "", "-wal", "-shm" })
+                    System.IO.File.Delete(SqliteDostepBd.PlikBazy(nazwa) + plik);
+            }
         }
     }
 }

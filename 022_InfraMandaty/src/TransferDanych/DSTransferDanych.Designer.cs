@@ -14016,7 +14016,7 @@ namespace Infra.Mandaty.TransferDanych {
                 this.Rows.Add(row);
             }
             
-            public MDTTytulyRow AddMDTTytulyRow(string NrDec, string Dokument, string Oper, System.DateTime DataCzas) {
+            public MDTTytulyRow AddMDTTytulyRow(string NrDec, byte[] Dokument, string Oper, System.DateTime DataCzas) {
                 MDTTytulyRow rowMDTTytulyRow = ((MDTTytulyRow)(this.NewRow()));
                 rowMDTTytulyRow.ItemArray = new object[] {
                         NrDec,
@@ -14052,7 +14052,7 @@ namespace Infra.Mandaty.TransferDanych {
             private void InitClass() {
                 this.columnNrDec = new System.Data.DataColumn("NrDec", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnNrDec);
-                this.columnDokument = new System.Data.DataColumn("Dokument", typeof(string), null, System.Data.MappingType.Element);
+                this.columnDokument = new System.Data.DataColumn("Dokument", typeof(byte[]), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDokument);
                 this.columnOper = new System.Data.DataColumn("Oper", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnOper);
@@ -14128,10 +14128,10 @@ namespace Infra.Mandaty.TransferDanych {
                 }
             }
             
-            public string Dokument {
+            public byte[] Dokument {
                 get {
                     try {
-                        return ((string)(this[this.tableMDTTytuly.DokumentColumn]));
+                        return ((byte[])(this[this.tableMDTTytuly.DokumentColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
