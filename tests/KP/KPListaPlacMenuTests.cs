@@ -143,10 +143,14 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
-        public void Rejestr_DopiszDwieListy_ListaBezTytuluOdrzucona()
+        public void Rejestr_DopiszDwieListyZTerminem_ListaBezTytuluOdrzucona()
         {
             baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty, Aktywny) values ('PLN', 'Złoty polski', 1)");
+            // Terminy wypłat (słownik KPTerminy, akcja "wyplata"): dzień i miesiąc - bieżący (BM) albo następny (NM).
+            baza.PolBezW("insert into KPTerminy(AkcjaTermin, Termin, KodTerminu) values ('wyplata', 1, '10 BM')");
+            baza.PolBezW("insert into KPTerminy(AkcjaTermin, Termin, KodTerminu) values ('wyplata', 2, '5 NM')");
             string[] tytuly = { "Premie styczeń", "Nagrody styczeń", "" };
+            string[] terminy = { "10 BM", "5 NM", null };
             int krok = 0, takt = 0, wszystkieTakty = 0;
             List<string> widziane = new List<string>();
             Exception blad = null;
@@ -200,8 +204,15 @@ namespace Infra.Tests.KP
                             return;
                         }
                         Kontrolka<Control>(f, "txtTytulListyPlac").Text = tytuly[krok];
-                        Control data = Kontrolka<Control>(f, "ideDataWyplaty");
-                        data.GetType().GetProperty("Value", typeof(DateTime)).SetValue(data, new DateTime(2024, 1, 31));
+                        // Termin wybrany z listy podpowiada datę wypłaty; bez terminu data wpisana.
+                        ComboBox termin = Kontrolka<ComboBox>(f, "cmbTerminWyplaty");
+                        if (terminy[krok] != null)
+                            termin.SelectedIndex = termin.FindStringExact(terminy[krok]);
+                        else
+                        {
+                            Control data = Kontrolka<Control>(f, "ideDataWyplaty");
+                            data.GetType().GetProperty("Value", typeof(DateTime)).SetValue(data, new DateTime(2024, 1, 31));
+                        }
                         if (zrzut != null)
                             System.Diagnostics.Process.Start("import", "-window root " + zrzut + "/dopisz" + krok + ".png").WaitForExit();
                         Kontrolka<Button>(f, "btnOK").PerformClick();
@@ -214,16 +225,18 @@ namespace Infra.Tests.KP
                         f.Close();
                     }
                 }
-                catch (Exception ex) { blad = ex; zegar.Stop(); f.Close(); }
+                // Błąd: okno zamknięte, kolejne takty zamykają rejestr bez dalszych list.
+                catch (Exception ex) { blad = ex; krok = tytuly.Length; f.Close(); }
             };
             zegar.Start();
             CntrlListaPlac.DajUchwyt(upr).PokazRejestrLPUmowyOPrace();
             zegar.Dispose();
             Assert.Null(blad);
-            // Listy 2 i 3 zapisane z tytułami; trzecia próba bez tytułu (pole wymagane) odrzucona komunikatem walidacji.
-            Assert.Equal(new[] { "1|Płace styczeń", "2|Premie styczeń", "3|Nagrody styczeń" },
-                baza.PolDajDT_DA("select NrListy, TytulListy from KPWyplatyRejestr where RejestrLP = 'P' and RokObrach = 2024 order by NrListy").Rows.Cast<System.Data.DataRow>()
-                .Select(r => r[0] + "|" + r[1]).ToArray());
+            // Listy 2 i 3 zapisane z tytułami, terminami i datami wypłaty z terminów (10 stycznia, 5 lutego); trzecia próba
+            // bez tytułu (pole wymagane) odrzucona komunikatem walidacji.
+            Assert.Equal(new[] { "1|Płace styczeń|10|2024-01-31", "2|Premie styczeń|1|2024-01-10", "3|Nagrody styczeń|2|2024-02-05" },
+                baza.PolDajDT_DA("select NrListy, TytulListy, TerminWyp, DataWyplaty from KPWyplatyRejestr where RejestrLP = 'P' and RokObrach = 2024 order by NrListy").Rows.Cast<System.Data.DataRow>()
+                .Select(r => r[0] + "|" + r[1] + "|" + r[2] + "|" + Convert.ToDateTime(r[3]).ToString("yyyy-MM-dd")).ToArray());
             Assert.Equal(new[] { "Otwarcie nowej listy płac. Rejestr: umowy o pracę nr 2", "Otwarcie nowej listy płac. Rejestr: umowy o pracę nr 3",
                 "Otwarcie nowej listy płac. Rejestr: umowy o pracę nr 4", "Otwarcie nowej listy płac. Rejestr: umowy o pracę nr 4" }, widziane);
             Assert.Single(komunikaty);

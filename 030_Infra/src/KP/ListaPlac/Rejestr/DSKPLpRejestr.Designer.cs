@@ -2649,7 +2649,7 @@ namespace Infra.KP.ListaPlac.Rejestr {
                 this.Rows.Add(row);
             }
             
-            public KPTerminyRow AddKPTerminyRow(string AkcjaTermin, int Termin, string KodTerminu, string Oper, System.DateTime DataCzas) {
+            public KPTerminyRow AddKPTerminyRow(string AkcjaTermin, short Termin, string KodTerminu, string Oper, System.DateTime DataCzas) {
                 KPTerminyRow rowKPTerminyRow = ((KPTerminyRow)(this.NewRow()));
                 rowKPTerminyRow.ItemArray = new object[] {
                         AkcjaTermin,
@@ -2682,7 +2682,7 @@ namespace Infra.KP.ListaPlac.Rejestr {
             private void InitClass() {
                 this.columnAkcjaTermin = new System.Data.DataColumn("AkcjaTermin", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnAkcjaTermin);
-                this.columnTermin = new System.Data.DataColumn("Termin", typeof(int), null, System.Data.MappingType.Element);
+                this.columnTermin = new System.Data.DataColumn("Termin", typeof(short), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnTermin);
                 this.columnKodTerminu = new System.Data.DataColumn("KodTerminu", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnKodTerminu);
@@ -2761,10 +2761,10 @@ namespace Infra.KP.ListaPlac.Rejestr {
                 }
             }
             
-            public int Termin {
+            public short Termin {
                 get {
                     try {
-                        return ((int)(this[this.tableKPTerminy.TerminColumn]));
+                        return ((short)(this[this.tableKPTerminy.TerminColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
