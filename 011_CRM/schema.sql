@@ -430,3 +430,13 @@ CREATE TABLE CRMTabelaCen (
     CONSTRAINT PK_CRMTabelaCen PRIMARY KEY (Kod, DataOd, Waluta, L1, L2, T)
 )
 GO
+
+-- Parametry modułu CRM, które program czyta bez sprawdzenia, czy są w bazie (CRMParGlob.DajObiekt(...).wartoscParam),
+-- a których żadna jego funkcja nie dopisuje (okno "CRM: Parametry" zmienia tylko wartości): dane instalacji.
+-- FORMATZLECENIA (FrmZleceniaDM, CRMZlecNag.DajNrZlecNumer): 0 = numer zlecenia nadawany RRMM, grupa produktów, kolejny w miesiącu.
+-- STATUSSPRTERMWYS (CntrlZlecenia.SprTermRealizacji): statusy rozdzielone '|', po których zmianie sprawdzany jest termin
+-- wysyłki innych zleceń tego samego zamówienia; pusty = żaden.
+INSERT INTO CRMParGlob (SyParam, LpPrezentacji, NaParam, WartoscParam, Oper, DataCzas) VALUES ('FORMATZLECENIA', 1, 'Format numeru zlecenia', '0', 'INFRA', '2024-01-01')
+GO
+INSERT INTO CRMParGlob (SyParam, LpPrezentacji, NaParam, WartoscParam, Oper, DataCzas) VALUES ('STATUSSPRTERMWYS', 2, 'Statusy spr. terminu wysyłki', '', 'INFRA', '2024-01-01')
+GO

@@ -32,11 +32,10 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
-        public void Parametry_PokazSlownik_ZapisWartosci()
+        public void Parametry_PokazSlownik_ParametryZInstalacji()
         {
-            new CRMParGlob { syParam = "FORMATZLECENIA", lpPrezentacji = 1, naParam = "Format numeru zlecenia", wartoscParam = "0" }.Dopisz();
-
-            Assert.Equal(new[] { "FORMATZLECENIA|0" }, WierszeOkna("CntrlCRMParGlob", "FrmCRMParGlob", "SyParam", "WartoscParam"));
+            // Parametry czytane przez zlecenia, których żadna funkcja nie dopisuje: dane instalacji (011_CRM/schema.sql).
+            Assert.Equal(new[] { "FORMATZLECENIA|0", "STATUSSPRTERMWYS|" }, WierszeOkna("CntrlCRMParGlob", "FrmCRMParGlob", "SyParam", "WartoscParam"));
             Assert.Equal("0", CRMParGlob.DajWartoscString("FORMATZLECENIA"));
         }
 

@@ -37,6 +37,8 @@ namespace Infra.Tests.CRM
         [Fact]
         public void NoweZlecenie_BezNumeru_Odmowa()
         {
+            // Numer zlecenia wpisywany przez użytkownika: format numeru inny niż 0 (nadawany), jak w oknie "CRM: Parametry".
+            baza.PolBezW("update CRMParGlob set WartoscParam = '1' where SyParam = 'FORMATZLECENIA'");
             string jezyk = null, waluta = null;
             bool otwarte = false;
             Func<Exception> blad = GdyOkno("FrmZleceniaDM", f =>
@@ -70,7 +72,6 @@ namespace Infra.Tests.CRM
             Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = Infra.Formy.InfraKthCombo.DostawcaKatalogu;
             Infra.Formy.InfraKthCombo.DostawcaKatalogu = s => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "KTH", SyKth = "K001", NazwaSkr = "Okmet" } };
             new CRMParGlob { syParam = "CENAZEROPOZZLEC", lpPrezentacji = 2, naParam = "Cena zero", wartoscParam = "0" }.Dopisz();
-            new CRMParGlob { syParam = "FORMATZLECENIA", lpPrezentacji = 3, naParam = "Format numeru", wartoscParam = "0" }.Dopisz();
             Func<Exception> bladPoz = null;
             Action<Form, decimal, decimal> pozycja = (dm, ilosc, cena) =>
             {

@@ -49,7 +49,6 @@ namespace Infra.Tests.CRM
         [Fact]
         public void NumerZlecenia_Format0_RokMiesiacGrupaKolejny()
         {
-            new CRMParGlob { syParam = "FORMATZLECENIA", lpPrezentacji = 3, naParam = "Format numeru", wartoscParam = "0" }.Dopisz();
             Assert.True(new CRMZlecNag { nrZlec = "2612010004", nrZlecNumer = 2612010004, kodGrupyProduktow = "OKNA", dataZlec = new DateTime(2026, 12, 3), statusRealizacji = "NOW", okresO = 1 }.Dopisz());
 
             // RRMM, grupa produktów (KodNum) na dwóch cyfrach, kolejny numer w miesiącu na czterech.
@@ -59,18 +58,25 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
-        public void ZmianaStatusu_WOknieStatusu_ZapisIHistoria()
+        public void ZmianaStatusu_ZMenu_WOknieStatusu_ZapisIHistoria()
         {
-            CRMZlecNag zlec = ZlecenieZDwiemaPozycjami();
-            Func<Exception> blad = GdyOkno("FrmZleceniaStatus", f =>
+            ZlecenieZDwiemaPozycjami();
+            Func<Exception> blad = null;
+            // Okno zleceń z menu, przycisk statusu dla bieżącego zlecenia, nowy status w oknie statusu.
+            takzeWOknie = (f =>
             {
-                Pole<ComboBox>(f, "cbStatusy").SelectedValue = "PRD";
-                Wywolaj(f, "btnOk_Click");
+                blad = GdyOkno("FrmZleceniaStatus", s =>
+                {
+                    Pole<ComboBox>(s, "cbStatusy").SelectedValue = "PRD";
+                    Wywolaj(s, "btnOk_Click");
+                });
+                Wywolaj(f, "btnStatus_Click");
             });
-
-            CRMZlecNag wynik = new CntrlZlecenia(upr).Status(zlec, null);
+            Assert.Equal(new[] { "Z/7/2024|Nowe" }, WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec", "StatusNazwa"));
 
             Assert.Null(blad());
+            // Po zapisie sprawdzenie terminu wysyłki (parametr STATUSSPRTERMWYS) bez komunikatu błędu.
+            Assert.Empty(komunikaty);
             Assert.Equal("PRD", CRMZlecNag.DajObiekt("Z/7/2024").statusRealizacji);
             DSZleceniaHistoria hist = new DSZleceniaHistoria();
             new CntrlZlecenia(upr).DajHistorie("Z/7/2024", hist);
