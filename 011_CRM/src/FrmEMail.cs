@@ -157,9 +157,12 @@ namespace CRM {
             this.ds.XSlKth.Clear();
             Infra.GarmeTor.XSlKth.DajWszystko(ds);
             Infra.GarmeTor.XMedia.DajEmaile(ds);
-            // Mono binds a relation over a BindingSource only once the parent has rows: bound again after the load.
-            this.bdsKth.DataMember = ""; this.bdsKth.DataMember = "XNagObEw_XSlKth";
-            this.bdsXMedia.DataMember = ""; this.bdsXMedia.DataMember = "XSlKth_XMedia";
+            // Mono binds a relation over a BindingSource only once the parent has rows: bound again after the load
+            // (with no parent row Mono finds no relation to bind and throws).
+            if (this.ds.XNagObEw.Count > 0) {
+                this.bdsKth.DataMember = ""; this.bdsKth.DataMember = "XNagObEw_XSlKth";
+                this.bdsXMedia.DataMember = ""; this.bdsXMedia.DataMember = "XSlKth_XMedia";
+            }
         }
         
         /// <summary>
