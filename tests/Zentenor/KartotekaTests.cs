@@ -32,16 +32,20 @@ namespace Infra.Tests.Zentenor
         {
             baza.PolBezW("insert into AMSKRST(Rok, KRST, Nazwa1) values (2024, 1, 'Budynki')");
             baza.PolBezW("insert into AMSKRST(Rok, KRST, Nazwa1) values (2024, 4, 'Maszyny')");
+            string[] wOknie = null;
             Func<Exception> blad = GdyOkno<FrmKartotekaSrTr>(okno =>
             {
                 Dopisz(okno, "txtKRST", "1", "txtDSP", "A", "txtNrInw", "B/1", "txtNazwa", "Hala", "txtSyZak", "1", "txtWPBrutto", "100000", "txtPuste111", "150000");
                 Dopisz(okno, "txtKRST", "4", "txtNrInw", "M/1", "txtNazwa", "Tokarka", "txtSyZak", "2", "txtWPBrutto", "20000");
                 // Bez nazwy: komunikat, nic nie zapisane.
                 Dopisz(okno, "txtKRST", "4", "txtNrInw", "M/2");
+                wOknie = Wiersze(okno, "NrInw", "Nazwa");
             });
             Uruchom(typeof(CntrlKartotekaSrTr), "PokazSlownik");
             Assert.Null(blad());
             Assert.Equal(new[] { "Podaj nazwę środka trwałego" }, komunikaty);
+            // Dopisane środki widać w oknie od razu po dopisaniu.
+            Assert.Equal(new[] { "B/1|Hala", "M/1|Tokarka" }, wOknie);
 
             string[] wiersze = null;
             blad = GdyOkno<FrmKartotekaSrTr>(okno => wiersze = Wiersze(okno, "KRST", "NrInw", "Nazwa", "SyZak", "WPBrutto", "Puste111", "ZENTENOR"));

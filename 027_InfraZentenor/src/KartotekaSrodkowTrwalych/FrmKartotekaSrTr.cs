@@ -214,6 +214,8 @@ namespace Infra.Zentenor.KartotekaSrodkowTrwalych
                     {
                         frm.ShowDialog(this);
                     }
+                    // The list is read again, so the asset just added shows in it.
+                    GetData();
                 }
             }
             return;
