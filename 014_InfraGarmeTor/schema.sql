@@ -617,19 +617,20 @@ CREATE TABLE XNagObEw (
 )
 GO
 
--- Kontrahenci; NIPKlucz to NIP bez kresek (szukanie po NIP).
+-- Kontrahenci; NIPKlucz to NIP bez kresek (szukanie po NIP). Nazwy i NIP puste, nie NULL, gdy nie podane: katalog
+-- kontrahentów (Counterparty.DajWszystkoJakoKontrahent) czyta je jako tekst i skleja NaKth1..6.
 CREATE TABLE XSlKth (
     SySlow varchar(3) NOT NULL,
     SyKth varchar(20) NOT NULL,
     TypKth char(1) NULL,
     SyKraj varchar(3) NULL,
-    NaSkrKth varchar(40) NULL,
-    NaKth1 varchar(60) NULL,
-    NaKth2 varchar(60) NULL,
-    NaKth3 varchar(60) NULL,
-    NaKth4 varchar(60) NULL,
-    NaKth5 varchar(60) NULL,
-    NaKth6 varchar(60) NULL,
+    NaSkrKth varchar(40) NULL DEFAULT '',
+    NaKth1 varchar(60) NULL DEFAULT '',
+    NaKth2 varchar(60) NULL DEFAULT '',
+    NaKth3 varchar(60) NULL DEFAULT '',
+    NaKth4 varchar(60) NULL DEFAULT '',
+    NaKth5 varchar(60) NULL DEFAULT '',
+    NaKth6 varchar(60) NULL DEFAULT '',
     KodPoczt varchar(10) NULL,
     IdPocztaMiejsc smallint NULL,
     IdMiejscowosc smallint NULL,
@@ -638,7 +639,7 @@ CREATE TABLE XSlKth (
     NrLokalu varchar(10) NULL,
     SyFormyPraw varchar(5) NULL,
     PlaciVAT bit NULL,
-    NIP varchar(20) NULL,
+    NIP varchar(20) NULL DEFAULT '',
     NIPKlucz varchar(20) NULL,
     NIPUE varchar(20) NULL,
     Pesel varchar(11) NULL,
@@ -1402,6 +1403,30 @@ RETURNS decimal(10, 2)
 AS
 BEGIN
     RETURN (CAST(@dec AS int) + ROUND((@dec - CAST(@dec AS int)) * 60, 0) / 100)
+END
+GO
+
+-- Adres jednym tekstem (katalog kontrahentów: Counterparty.DajWszystkoJakoKontrahent, Person.DajWszystkoJakoKontrahet):
+-- człony jak w Strings.DajAdres - [miejscowość, ]ulica nr/lokal; kod poczta; kraj (tylko zagraniczny) - rozdzielone
+-- @Separator, puste pominięte; bez ulicy pierwszy człon to miejscowość z numerem, bez poczty - miejscowość.
+CREATE FUNCTION dbo.AdresJakoTekst (@Ulica varchar(60), @Miejscowosc varchar(60), @MiejscowoscPoczty varchar(60), @KodPocztowy varchar(10),
+    @NrDomu varchar(10), @NrLokalu varchar(10), @SyKraju varchar(3), @NazwaKraju varchar(60), @Separator varchar(10))
+RETURNS varchar(400)
+AS
+BEGIN
+    RETURN (COALESCE(STUFF(
+          COALESCE(@Separator + NULLIF(LTRIM(RTRIM(
+              COALESCE(CASE WHEN NULLIF(LTRIM(RTRIM(@Ulica)), '') IS NULL THEN LTRIM(RTRIM(@Miejscowosc))
+                            WHEN LTRIM(RTRIM(@Miejscowosc)) <> COALESCE(NULLIF(LTRIM(RTRIM(@MiejscowoscPoczty)), ''), LTRIM(RTRIM(@Miejscowosc)))
+                            THEN LTRIM(RTRIM(@Miejscowosc)) + ', ' + LTRIM(RTRIM(@Ulica))
+                            ELSE LTRIM(RTRIM(@Ulica)) END, '')
+              + ' ' + COALESCE(LTRIM(RTRIM(@NrDomu)), '')
+              + CASE WHEN NULLIF(LTRIM(RTRIM(@NrLokalu)), '') IS NULL THEN '' ELSE '/' + LTRIM(RTRIM(@NrLokalu)) END)), ''), '')
+        + COALESCE(@Separator + NULLIF(LTRIM(RTRIM(COALESCE(@KodPocztowy, '') + ' '
+              + COALESCE(NULLIF(LTRIM(RTRIM(@MiejscowoscPoczty)), ''), LTRIM(RTRIM(@Miejscowosc)), ''))), ''), '')
+        + COALESCE(@Separator + CASE WHEN UPPER(LTRIM(RTRIM(@SyKraju))) <> 'PL'
+              THEN COALESCE(NULLIF(LTRIM(RTRIM(@NazwaKraju)), ''), NULLIF(LTRIM(RTRIM(@SyKraju)), '')) END, ''),
+        1, LEN(@Separator + '|') - 1, ''), ''))
 END
 GO
 

@@ -26,6 +26,10 @@
 //   SQLite keeps a whole decimal value as an integer and would divide it as integers, SQL Server divides decimals
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   UPDATE .. DELETE .. (a batch of DML statements with no ';' between them) -> UPDATE ..; DELETE ..
+//   (source) a PIVOT (AGG(v) FOR k IN ([x], ..)) p -> (SELECT rest, AGG(CASE WHEN k = x THEN v END) AS [x], .. FROM (source) a
+//   GROUP BY rest) p;  (source) a UNPIVOT (v FOR k IN (c1, ..)) p -> (SELECT rest, 'c1' AS k, c1 AS v FROM (source) a
+//   WHERE c1 IS NOT NULL UNION ALL ..) p;  rest: the source's columns but k and v (PIVOT) or c1.. (UNPIVOT), as SQL
+//   Server groups them; the source is a subquery whose select list names its columns, as the code writes it
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
 //   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
 using System;
@@ -119,6 +123,7 @@ namespace Infra.Bazy
             {
                 List<Tok> t = Tokeny(s);
                 Rozdziel(t);
+                Pivot(t);
                 Lokalne(t);
                 Apply(t);
                 UpdateFrom(t);
@@ -505,6 +510,91 @@ namespace Infra.Bazy
                 else if (Slowo(t, i, "delete") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "from") && !Slowo(t, n, "top"))
                     k.T += " from";
             }
+        }
+
+        /// <summary>
+        /// PIVOT i UNPIVOT (SQLite ich nie zna) po podzapytaniu (źródło) z aliasem, jak je wykonuje SQL Server:
+        /// PIVOT (AGG(w) FOR k IN ([x], ..)) -> (SELECT reszta, AGG(CASE WHEN k = x THEN w END) AS [x], .. FROM źródło GROUP BY reszta),
+        /// UNPIVOT (w FOR k IN (c1, ..)) -> (SELECT reszta, 'c1' AS k, c1 AS w FROM źródło WHERE c1 IS NOT NULL UNION ALL ..);
+        /// reszta to kolumny listy SELECT źródła poza k i w (PIVOT) albo c1.. (UNPIVOT). Alias wyniku zostaje za nawiasem.
+        /// </summary>
+        private static void Pivot(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                bool pivot = Slowo(t, i, "pivot");
+                int otw = Nast(t, i), a = Poprz(t, i), zamZr = Slowo(t, Poprz(t, a), "as") ? Poprz(t, Poprz(t, a)) : Poprz(t, a);
+                if (!pivot && !Slowo(t, i, "unpivot") || !Znak(t, otw, "(") || a < 0 || t[a].R != R.Nazwa || !Znak(t, zamZr, ")"))
+                    continue;
+                int otwZr = zamZr, g = 0;
+                for (; otwZr >= 0; otwZr--)
+                    if (Znak(t, otwZr, ")")) g++;
+                    else if (Znak(t, otwZr, "(") && --g == 0) break;
+                int zam = Zamkniecie(t, otw), za = otw + 1;
+                while (za < zam && !Slowo(t, za, "for"))
+                    za = Znak(t, za, "(") ? Zamkniecie(t, za) + 1 : za + 1;
+                int k = Nast(t, za), lista = Nast(t, Nast(t, k));
+                List<string> kolumny = KolumnySelecta(t, otwZr + 1, zamZr);
+                if (kolumny == null || zam >= t.Count || !Slowo(t, Nast(t, k), "in") || !Znak(t, lista, "("))
+                    continue;
+                List<string> wartosci = new List<string>();
+                for (int j = Nast(t, lista); j < Zamkniecie(t, lista); j = Nast(t, j))
+                    if (!Znak(t, j, ",")) wartosci.Add(t[j].T);
+                string zrodlo = Tekst(t, otwZr, a + 1), kol = t[k].T;
+                // PIVOT: AGG(w) przed FOR; UNPIVOT: w przed FOR
+                int agg = Nast(t, otw);
+                string w = pivot ? Tekst(t, Nast(t, agg) + 1, Zamkniecie(t, Nast(t, agg))).Trim() : Tekst(t, agg, za).Trim();
+                List<string> reszta = kolumny.FindAll(c => !string.Equals(Bez(c), Bez(kol), StringComparison.OrdinalIgnoreCase)
+                    && (pivot ? !string.Equals(Bez(c), Bez(w), StringComparison.OrdinalIgnoreCase) : !wartosci.Exists(x => string.Equals(Bez(x), Bez(c), StringComparison.OrdinalIgnoreCase))));
+                string poczatek = reszta.Count > 0 ? string.Join(", ", reszta) + ", " : "";
+                StringBuilder sb = new StringBuilder("(");
+                if (pivot)
+                {
+                    sb.Append("SELECT ").Append(poczatek);
+                    for (int j = 0; j < wartosci.Count; j++)
+                    {
+                        decimal liczba;
+                        string x = Bez(wartosci[j]);
+                        string stala = decimal.TryParse(x, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out liczba) ? x : "'" + x.Replace("'", "''") + "'";
+                        sb.Append(j > 0 ? ", " : "").Append(t[agg].T).Append("(CASE WHEN ").Append(kol).Append(" = ").Append(stala)
+                            .Append(" THEN ").Append(w).Append(" END) AS ").Append(wartosci[j]);
+                    }
+                    sb.Append(" FROM ").Append(zrodlo);
+                    if (reszta.Count > 0)
+                        sb.Append(" GROUP BY ").Append(string.Join(", ", reszta));
+                }
+                else
+                    for (int j = 0; j < wartosci.Count; j++)
+                        sb.Append(j > 0 ? " UNION ALL " : "").Append("SELECT ").Append(poczatek).Append("'").Append(Bez(wartosci[j])).Append("' AS ").Append(kol)
+                            .Append(", ").Append(wartosci[j]).Append(" AS ").Append(w).Append(" FROM ").Append(zrodlo).Append(" WHERE ").Append(wartosci[j]).Append(" IS NOT NULL");
+                sb.Append(")");
+                t.RemoveRange(otwZr, zam - otwZr + 1);
+                t.InsertRange(otwZr, Tokeny(sb.ToString()));
+                i = otwZr;
+            }
+        }
+
+        /// <summary>Nazwy kolumn listy SELECT podzapytania (tokeny od..doo): alias albo kolumna; null, gdy jest w niej *.</summary>
+        private static List<string> KolumnySelecta(List<Tok> t, int od, int doo)
+        {
+            int s = Nast(t, od - 1);
+            if (!Slowo(t, s, "select"))
+                return null;
+            List<string> kolumny = new List<string>();
+            for (int j = Nast(t, s); j <= doo; j++)
+            {
+                if (Znak(t, j, "(")) { j = Zamkniecie(t, j); continue; }
+                if (j < doo && !Znak(t, j, ",") && !Slowo(t, j, "from"))
+                    continue;
+                int ost = Poprz(t, j);
+                if (Znak(t, ost, "*"))
+                    return null;
+                if (t[ost].R == R.Nazwa)
+                    kolumny.Add(t[ost].T);
+                if (!Znak(t, j, ","))
+                    break;
+            }
+            return kolumny;
         }
 
         /// <summary>

@@ -66,9 +66,6 @@ namespace Infra.Tests.CRM
         public void NoweZlecenie_ZMenu_KontrahentIDwiePozycje()
         {
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('KTH', 'K001', 'Okmet', 'Okmet Sp. z o.o.', 'Polna 1')");
-            // Katalog kontrahentów: zapytanie T-SQL z PIVOT nie działa na bazie zastępczej (jak w FakturaTests).
-            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = Infra.Formy.InfraKthCombo.DostawcaKatalogu;
-            Infra.Formy.InfraKthCombo.DostawcaKatalogu = s => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "KTH", SyKth = "K001", NazwaSkr = "Okmet" } };
             new CRMParGlob { syParam = "CENAZEROPOZZLEC", lpPrezentacji = 2, naParam = "Cena zero", wartoscParam = "0" }.Dopisz();
             new CRMParGlob { syParam = "FORMATZLECENIA", lpPrezentacji = 3, naParam = "Format numeru", wartoscParam = "0" }.Dopisz();
             Func<Exception> bladPoz = null;
@@ -91,7 +88,8 @@ namespace Infra.Tests.CRM
             {
                 bladDm = GdyOkno("FrmZleceniaDM", dm =>
                 {
-                    Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth").WybierzKth("KTH", "K001");
+                    // Płatnik z listy kontrahentów pola (katalog kontrahentów GarmeTor).
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
                     pozycja(dm, 2m, 450m);
                     pozycja(dm, 1m, 899.99m);
                     Wywolaj(dm, "btnOk_Click");
@@ -103,7 +101,6 @@ namespace Infra.Tests.CRM
                 zlecenieWOknie = w["PlatnikSyKth"] + "|" + Pole<BindingSource>(f, "bdsZamowienia").Count;
             });
             Assert.Empty(WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec"));
-            Infra.Formy.InfraKthCombo.DostawcaKatalogu = katalog;
 
             Assert.Null(bladDm());
             Assert.Empty(komunikaty);

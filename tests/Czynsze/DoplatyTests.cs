@@ -68,7 +68,7 @@ namespace Infra.Tests.Czynsze
                     {
                         string[] w = wpisy.Dequeue();
                         Pole<ComboBox>(dm, "cbxSySlowNajemca").SelectedValue = "LOK";
-                        Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyNaj").WybierzKth("LOK", w[0]);
+                        Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyNaj"), w[0]);
                         Pole<Control>(dm, "tbxOdRoku").Text = w[1];
                         Pole<Control>(dm, "tbxOdMc").Text = w[2];
                         Pole<Control>(dm, "tbxIleRat").Text = w[3];
@@ -93,13 +93,8 @@ namespace Infra.Tests.Czynsze
                 }
                 catch (Exception ex) { wyjatek = ex; zegar.Stop(); foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); }
             };
-            // Katalog kontrahentów (zapytanie z PIVOT, którego SQLite nie czyta): lokatorzy z XSlKth.
-            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = Infra.Formy.InfraKthCombo.DostawcaKatalogu;
-            Infra.Formy.InfraKthCombo.DostawcaKatalogu = f => baza.PolDajDT_DA("select SySlow, SyKth, NaSkrKth from XSlKth").Rows.Cast<System.Data.DataRow>()
-                .Select(r => new Infra.Standardy.KatalogKth.Kontrahent { SySlow = (string)r[0], SyKth = (string)r[1], NazwaSkr = (string)r[2] }).ToArray();
             zegar.Start();
-            try { CtrlCZDoplaty.DajUchwyt(upr).PokazSlownik(); }
-            finally { Infra.Formy.InfraKthCombo.DostawcaKatalogu = katalog; }
+            CtrlCZDoplaty.DajUchwyt(upr).PokazSlownik();
             zegar.Dispose();
 
             Assert.Null(wyjatek);

@@ -218,9 +218,6 @@ namespace Infra.Tests.Faktura
         public void WystawianieFaktur_DwiePozycjeZOknaPozycji_FakturaNaLiscieFaktur()
         {
             baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'FK', 'JAN')");
-            // Katalog kontrahentów okna (zapytanie z PIVOT, którego SQLite nie czyta): płatnik K/100 z bazy.
-            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = InfraKthCombo.DostawcaKatalogu;
-            InfraKthCombo.DostawcaKatalogu = s => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "K", SyKth = "100", NazwaSkr = baza.PolDajStr("select NaSkrKth from XSlKth where SyKth='100'") } };
             var bledy = new List<Func<Exception>>();
             // Pozycja poza cennikiem (jedyny "cennik" pustej bazy) tak, jak wpisuje ją użytkownik: nazwa, stawka VAT, cena i ilość (wyjście z pola liczy kwoty), OK.
             Action<string, float, decimal, decimal> pozycja = (nazwa, vat, cena, ilosc) => bledy.Add(GdyOkno<FrmWystawianieFakturDM>(dm =>
@@ -238,7 +235,8 @@ namespace Infra.Tests.Faktura
             bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
             {
                 Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
-                Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
+                // Płatnik z listy kontrahentów pola (katalog kontrahentów GarmeTor).
+                Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(f, "cbxSyKth"), "100");
                 Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
                 pozycja("Papier A4", 23f, 10.15m, 3);
                 dopisz.PerformClick();
@@ -248,8 +246,7 @@ namespace Infra.Tests.Faktura
                     throw new InvalidOperationException("Pozycji: " + Pole<DSFaktNagPoz>(f, "ds").FAFaktPoz.Count + " " + string.Join(" | ", komunikaty));
                 Pole<Button>(f, "btnOk").PerformClick();
             }));
-            try { Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz"); }
-            finally { InfraKthCombo.DostawcaKatalogu = katalog; }
+            Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
 
             DataTable lista = null;
             bledy.Add(GdyOkno<FrmListaFaktur>(f => lista = Pole<DSFaktNagPoz>(f, "ds").FAFaktNag.Copy()));
@@ -308,17 +305,13 @@ namespace Infra.Tests.Faktura
                 {
                     // Jeden kontrahent (K/100), za ostatni miesiąc, Odśwież.
                     Pole<CheckBox>(z, "cbxJedenKontrahent").Checked = true;
-                    Pole<InfraKthCombo>(z, "cbxSyKth").WybierzKth("K", "100");
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(z, "cbxSyKth"), "100");
                     Pole<Button>(z, "btnOdswiez").PerformClick();
                     zaplaty = Pole<DSZaplaty>(z, "ds").FAZaplaty.Select(r => r["PlatnikSyKth"] + "|" + Convert.ToDecimal(r["KwotaWplaty"]).ToString("0.##")).ToArray();
                 });
                 Pole<Button>(f, "btnZaplaty").PerformClick();
             });
-            // Katalog kontrahentów (zapytanie z PIVOT, którego SQLite nie czyta): kontrahent K/100 z bazy.
-            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = InfraKthCombo.DostawcaKatalogu;
-            InfraKthCombo.DostawcaKatalogu = x => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "K", SyKth = "100", NazwaSkr = "Hurtownia Nowak" } };
-            try { Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien"); }
-            finally { InfraKthCombo.DostawcaKatalogu = katalog; }
+            Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien");
             Assert.Null(blad());
             Assert.Null(bladZaplat());
             Assert.Equal(new[] { "1|80.63|5", "2|0.00|0" }, lista.OrderBy(x => x).ToArray());

@@ -1,30 +1,27 @@
 using System;
+using System.Linq;
+using Infra.Bazy;
 using Infra.Formy;
 using Infra.Standardy.KatalogKth;
+using Infra.Tests.Bazy;
 using Xunit;
 
 namespace Infra.Tests.Formy
 {
-    /// <summary>InfraKthCombo: symbol wskazuje kontrahenta z katalogu, wyszukiwanie na liście.</summary>
+    /// <summary>InfraKthCombo: symbol wskazuje kontrahenta z katalogu kontrahentów GarmeTor, wyszukiwanie na liście.</summary>
     public class InfraKthComboTests : IDisposable
     {
-        private readonly Func<string, Kontrahent[]> oryginal = InfraKthCombo.DostawcaKatalogu;
-        private string filtr;
+        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql");
 
         public InfraKthComboTests()
         {
-            InfraKthCombo.DostawcaKatalogu = f =>
-            {
-                filtr = f;
-                return new[]
-                {
-                    new Kontrahent { SySlow = "K", SyKth = "ABC", NazwaSkr = "Abc sp. z o.o.", NIP = "5250001122", Adres = "Warszawa" },
-                    new Kontrahent { SySlow = "K", SyKth = "XYZ", NazwaSkr = "Xyz SA", NIP = "6760002233", Adres = "Kraków" }
-                };
-            };
+            BazaTestowa.Przygotuj(typeof(Infra.GarmeTor.Counterparty).Assembly, BazaTestowa.Zaloguj(baza, "JAN"));
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NIP, Ulica, NrDomu, KodPoczt) values ('K', 'ABC', 'Abc sp. z o.o.', '525-000-11-22', 'Warszawska', '1', '00-001')");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NIP, Ulica, NrDomu, KodPoczt) values ('K', 'XYZ', 'Xyz SA', '6760002233', 'Krakowska', '2', '30-001')");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth) values ('D', 'QQQ', 'Dostawca')");
         }
 
-        public void Dispose() { InfraKthCombo.DostawcaKatalogu = oryginal; }
+        public void Dispose() { baza.Dispose(); }
 
         [Fact]
         public void Symbol_WskazujeKontrahenta_NieznanyZostajeTekstem()
@@ -34,12 +31,12 @@ namespace Infra.Tests.Formy
                 cmb.Text = "abc";
                 cmb.UpdateValueWithCurrentText();
                 Assert.Equal("ABC", ((Kontrahent)cmb.Value).SyKth);
-                Assert.Equal("K", filtr);
 
                 cmb.WybierzKth("K", "XYZ");
                 Assert.Equal("XYZ", cmb.Text);
                 Assert.Equal("Xyz SA", ((Kontrahent)cmb.Value).NazwaSkr);
 
+                // Kontrahent innego słownika niż _FiltrSySlow nie jest w katalogu pola.
                 cmb.WybierzKth("K", "QQQ");
                 Assert.Equal("QQQ", cmb.Text);
                 Assert.True(cmb.ValueIsDbNull);
@@ -50,9 +47,10 @@ namespace Infra.Tests.Formy
         [Fact]
         public void Lista_ZawezaSiePoNazwieNipIAdresie()
         {
-            var katalog = InfraKthCombo.DostawcaKatalogu("K");
-            Assert.Single(InfraKthComboForm.Pasujacy(katalog, "kraków"));
-            Assert.Single(InfraKthComboForm.Pasujacy(katalog, "5250"));
+            Kontrahent[] katalog = new InfraKthCombo { _FiltrSySlow = "K" }.Katalog;
+            // Adres z ulicy, numeru i kodu; NIP bez kresek.
+            Assert.Equal("Krakowska 2, 30-001", InfraKthComboForm.Pasujacy(katalog, "krakowska 2").Single().Adres);
+            Assert.Equal("ABC", InfraKthComboForm.Pasujacy(katalog, "5250").Single().SyKth);
             Assert.Equal(2, InfraKthComboForm.Pasujacy(katalog, "").Count);
         }
     }

@@ -20,9 +20,6 @@ namespace Infra.Formy
     /// </summary>
     public class InfraKthCombo : C1DropDownControl, IKontrolkaDoWalidacji
     {
-        /// <summary>Dostawca katalogu kontrahentów (filtr słownika -> pozycje); testy podmieniają.</summary>
-        internal static Func<string, Kontrahent[]> DostawcaKatalogu = KatalogZModulu;
-
         private readonly WskaznikBledow bledy;
         private readonly Label znakWodny;
         private Kontrahent[] katalog;
@@ -85,7 +82,7 @@ namespace Infra.Formy
         /// <summary>Wczytuje katalog kontrahentów (dla _FiltrSySlow).</summary>
         public void PobierzDane()
         {
-            katalog = DostawcaKatalogu(filtrSySlow) ?? new Kontrahent[0];
+            katalog = KatalogZModulu(filtrSySlow);
         }
 
         /// <summary>Ustawia katalog podany przez formę (np. kontrahentów innego słownika).</summary>
