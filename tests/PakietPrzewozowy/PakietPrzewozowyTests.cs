@@ -335,6 +335,22 @@ namespace Infra.Tests.PakietPrzewozowy
         }
 
         /// <summary>
+        /// Dane transportu w zbiorze (CntrlTransporty.DajDaneTransportu z DSTransporty): podmioty i adresy transportu z jego
+        /// kolumn (UNPIVOT), bez pustych ról (przewoźnik, adres dostawy) i bez danych innego transportu.
+        /// </summary>
+        [Fact]
+        public void DaneTransportuWZbiorze_PodmiotyIAdresyZRolTransportu()
+        {
+            CntrlTransporty cntrl = CntrlTransporty.DajUchwyt(upr);
+            int id = Transport(cntrl, "Hurtownia", "Gdańsk", "WP", null).idTransportu.Value;
+            Transport(cntrl, "Sklep", "Opole", "WP", null);
+            DSTransporty ds = new DSTransporty();
+            cntrl.DajDaneTransportu(id, ds);
+            Assert.Equal(new[] { "Firma", "Hurtownia" }, ds.PPPodmioty.Select(p => p.NazwaPodmiotu).OrderBy(n => n).ToArray());
+            Assert.Equal(new[] { "Gdańsk Długa", "Łódź Magazynowa", "Łódź Polna" }, ds.PPAdresy.Select(a => a.Miejscowosc + " " + a.Ulica).OrderBy(n => n).ToArray());
+        }
+
+        /// <summary>
         /// Adresy transportu: zapis z nowym adresem odbiorcy usuwa stary, bez adresu dostawy usuwa go z transportu;
         /// usunięcie transportu usuwa nadawcę, odbiorcę i ich adresy z adresem załadunku oraz dokumenty, przewoźnika zostawia.
         /// </summary>
