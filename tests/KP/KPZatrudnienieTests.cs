@@ -150,13 +150,13 @@ namespace Infra.Tests.KP
             }).ToArray());
         }
 
-        /// <summary>Nowa umowa w KPZATR_UP_NOWA: typ (podstawowa), data od i rodzaj umowy, OK.</summary>
+        /// <summary>Nowa umowa w KPZATR_UP_NOWA: typ (podstawowa), data od i wpisany kod rodzaju umowy, OK.</summary>
         private static bool NowaUmowa(Form o, DateTime od, string rodzaj)
         {
             if (!(o is KPZATR_UP_NOWA)) return false;
             Kontrolka<RadioButton>(o, "podstawowaRadioButton").Checked = true;
             Kontrolka<Infra.Formy.InfraDateEdit>(o, "dataodDateEdit").Value = od;
-            Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Wartosc = rodzaj == null ? null : Infra.KP.Slowniki.KPSlUmowy.DajObiekt('1', rodzaj);
+            Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Text = rodzaj;
             o.ValidateChildren(); // jak przy przejściu przez pola: rodzaj umowy daje status zatrudnienia
             Kliknij(o, "buttonOK");
             return true;
@@ -233,7 +233,7 @@ namespace Infra.Tests.KP
             {
                 komunikaty.Clear();
                 Kontrolka<RadioButton>(o, "podstawowaRadioButton").Checked = podstawowa;
-                Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Wartosc = rodzaj == null ? null : Infra.KP.Slowniki.KPSlUmowy.DajObiekt('1', rodzaj);
+                Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Text = rodzaj ?? "";
                 Kontrolka<Infra.Formy.InfraDateEdit>(o, "dataodDateEdit").Value = od;
                 if (@do.HasValue) Kontrolka<Infra.Formy.InfraDateEdit>(o, "datadoDateEdit").Value = @do.Value;
                 else Kontrolka<Infra.Formy.InfraDateEdit>(o, "datadoDateEdit").ValueIsDbNull = true;
@@ -257,7 +257,7 @@ namespace Infra.Tests.KP
             Assert.Equal(new[]
             {
                 "Typ umowy : Proszę wybrać typ umowy",
-                "Rodzaj umowy : Nie ma pozycji o kodzie _______ w słowniku.",
+                "Rodzaj umowy : Pole Rodzaj umowy jest wymagane!",
                 "Data końcowa w okresie ważności umowy : Nieprawidłowy okres umowy.",
                 Infra.KP.KomunikatyKP.KPZATR.KP024,
                 Infra.KP.KomunikatyKP.KPZATR.KP002,

@@ -317,10 +317,11 @@ namespace C1.Win.C1Input
         #endregion
 
         #region text
-        /// <summary>The text; setting it parses it into Value unless TextDetached.</summary>
+        /// <summary>The text (with an edit mask: what was typed, with the literals and without the prompts, as
+        /// MaskInfo.EffectiveText); setting it parses it into Value unless TextDetached.</summary>
         public override string Text
         {
-            get { return base.Text; }
+            get { return MaskInfo != null && MaskInfo.Active ? MaskInfo.EffectiveText : base.Text; }
             set
             {
                 if (settingText > 0 || MaskInfo == null)
@@ -344,6 +345,9 @@ namespace C1.Win.C1Input
                 }
             }
         }
+
+        /// <summary>The length of the text shown (with an edit mask: the mask's, prompts included).</summary>
+        public override int TextLength => MaskInfo != null && MaskInfo.Active ? base.Text.Length : base.TextLength;
 
         private void SetTextSilently(string t)
         {
