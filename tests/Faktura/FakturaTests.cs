@@ -70,11 +70,22 @@ namespace Infra.Tests.Faktura
             c.faFaktNag = Naglowek();
             c.DopiszNaglowekFaktury();
             bool otwarte = false;
-            Func<Exception> blad = GdyOkno<FrmWystawianieFakturDM>(f => otwarte = true);
+            int koniecCeny = -1, przyciski = -1;
+            Func<Exception> blad = GdyOkno<FrmWystawianieFakturDM>(f =>
+            {
+                otwarte = true;
+                // Cena 12,50 w polu liczby: ostatnia cyfra kończy się przed przyciskami przewijania, nie pod nimi.
+                InfraNumericEdit cena = Pole<InfraNumericEdit>(f, "tbnCena");
+                cena.Value = 12.50m;
+                int ostatnia = cena.GetPositionFromCharIndex(cena.TextLength - 1).X;
+                koniecCeny = 2 * ostatnia - cena.GetPositionFromCharIndex(cena.TextLength - 2).X;
+                przyciski = cena.Controls.OfType<Button>().Where(b => b.Visible).Min(b => b.Left);
+            });
             // Jak przycisk dodania pozycji w oknie faktury; okno zamknięte bez zapisu nie daje pozycji.
             Assert.Null(c.DodajPozycje(null));
             Assert.Null(blad());
             Assert.True(otwarte);
+            Assert.InRange(koniecCeny, 0, przyciski);
         }
 
         [Fact]

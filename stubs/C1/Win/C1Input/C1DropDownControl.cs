@@ -90,6 +90,30 @@ namespace C1.Win.C1Input
                 Place(btnDown, true, ButtonImages.DownImage, ref x, w, h / 2, h - h / 2);
             }
             else { btnUp.Visible = false; btnDown.Visible = false; }
+            TextBeforeButtons(ClientSize.Width - x);
+        }
+
+        private static readonly FieldInfo textDocument = typeof(TextBoxBase).GetField("document", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>
+        /// The text ends where the buttons begin, as in C1's editors: Mono's text box draws its text up to its own right
+        /// edge (a right-aligned number under the spin buttons), so the right margin of its text (which Mono sets anew
+        /// from the border style) grows by the buttons' width.
+        /// </summary>
+        private void TextBeforeButtons(int width)
+        {
+            object document = textDocument?.GetValue(this);
+            FieldInfo margin = document?.GetType().GetField("right_margin", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (margin == null) return;
+            document.GetType().GetMethod("UpdateMargins", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(document, null);
+            margin.SetValue(document, (int)margin.GetValue(document) + width);
+            if (IsHandleCreated) typeof(TextBoxBase).GetMethod("CalculateDocument", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(this, null);
+        }
+
+        protected override void OnBorderStyleChanged(EventArgs e)
+        {
+            base.OnBorderStyleChanged(e);
+            LayoutButtons();
         }
 
         private static void Place(Button b, bool show, Image image, ref int x, int w, int y, int h)
