@@ -20,6 +20,27 @@ namespace Infra.Tests.QuabeVo
                     File.Delete(p);
         }
 
+        /// <summary>
+        /// Wywołanie programu, którego nie ma: wynik 0 i komunikat z zasobów QuabeVo (QuabeVo.Lang.UserMessages) na pasku
+        /// stanu okna głównego aplikacji.
+        /// </summary>
+        [Fact]
+        public void WywolanieNieistniejacegoProgramu_KomunikatNaPaskuStanu()
+        {
+            string polecenie = Path.Combine(plik, "brak-programu") + " /a";
+            using (System.Windows.Forms.Form glowne = new System.Windows.Forms.Form())
+            {
+                System.Windows.Forms.ToolStripStatusLabel pasek = new System.Windows.Forms.ToolStripStatusLabel();
+                FormStack.Stack.MainHandlers = new MainFormHandlers(glowne) { MessageDisplayControl = pasek };
+                try
+                {
+                    Assert.Equal(0, External.ExternalProgramCall(polecenie, true));
+                    Assert.Equal("Nie udało się uruchomić programu: " + polecenie, pasek.Text);
+                }
+                finally { FormStack.Stack.MainHandlers = null; }
+            }
+        }
+
         [Theory]
         [InlineData("DD/MM/YYYY", "05/03/2021")]
         [InlineData("##/##/####", "05/03/2021")]
