@@ -317,11 +317,11 @@ namespace C1.Win.C1Input
         #endregion
 
         #region text
-        /// <summary>The text (with an edit mask: what was typed, with the literals and without the prompts, as
-        /// MaskInfo.EffectiveText); setting it parses it into Value unless TextDetached.</summary>
+        /// <summary>The text (with an edit mask: what was typed with the literals, without placeholder prompts: MaskInfo.TypedText);
+        /// setting it parses it into Value unless TextDetached.</summary>
         public override string Text
         {
-            get { return MaskInfo != null && MaskInfo.Active ? MaskInfo.EffectiveText : base.Text; }
+            get { return MaskInfo != null && MaskInfo.Active ? MaskInfo.TypedText : base.Text; }
             set
             {
                 if (settingText > 0 || MaskInfo == null)

@@ -80,6 +80,27 @@ namespace C1.Win.C1Input
             }
         }
 
+        /// <summary>The control's text: the literals and what was typed, an empty position read as the prompt character where
+        /// that is a letter or digit that may stand there (a '0' prompt reads as 0), else as a blank (a '_' placeholder);
+        /// empty when no position holds a character.</summary>
+        internal string TypedText
+        {
+            get
+            {
+                var sb = new StringBuilder();
+                bool typed = false;
+                MaskedTextResultHint hint;
+                for (int i = 0; i < provider.Length; i++)
+                {
+                    char c = !provider.IsAvailablePosition(i) ? provider[i]
+                        : char.IsLetterOrDigit(promptChar) && provider.VerifyChar(promptChar, i, out hint) ? promptChar : ' ';
+                    typed |= provider.IsEditPosition(i) && c != ' ';
+                    sb.Append(c);
+                }
+                return typed ? sb.ToString().TrimEnd() : "";
+            }
+        }
+
         /// <summary>The text the mask shows for the given content (edit characters without literals).</summary>
         public string GetDisplayText(string content, bool withPrompts)
         {
@@ -132,6 +153,8 @@ namespace C1.Win.C1Input
         {
             var p = new MaskedTextProvider(Design.MaskConverter.ToNetMask(editMask), CultureInfo.CurrentCulture, true, promptChar, '\0', false);
             p.SkipLiterals = true;
+            // A typed prompt character (a zero where the prompt is 0) is a character, not an emptied position.
+            p.ResetOnPrompt = false;
             p.IncludeLiterals = true;
             return p;
         }
