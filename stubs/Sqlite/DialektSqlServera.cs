@@ -19,8 +19,6 @@
 //   INFORMATION_SCHEMA.TABLES/COLUMNS/TABLE_CONSTRAINTS/KEY_COLUMN_USAGE/REFERENTIAL_CONSTRAINTS -> subqueries over
 //   sqlite_master and the table_info/foreign_key_list pragmas (constraint names made up as PK_table, FK_table_n)
 //   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT; an arm of a UNION/EXCEPT/INTERSECT with TOP -> SELECT * FROM (arm LIMIT n)
-//   (subquery) alias PIVOT (AGG(value) FOR column IN ([v1], ..)) -> (SELECT the subquery's other columns, AGG(CASE WHEN
-//   column = v1 THEN value END) AS [v1], .. FROM (subquery) alias GROUP BY the other columns), as SQL Server groups it
 //   OUTER APPLY (subquery) alias -> dropped from FROM, each alias.column -> (select alias.column from (subquery) alias);
 //   right for subqueries of at most one row (aggregates, TOP 1, select without FROM), which is how the code uses it
 //   UPDATE alias SET alias.column = .. FROM table alias WHERE .. (FROM holding only the target, once OUTER APPLY is
@@ -30,6 +28,10 @@
 //   SQLite keeps a whole decimal value as an integer and would divide it as integers, SQL Server divides decimals
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   UPDATE .. DELETE .. (a batch of DML statements with no ';' between them) -> UPDATE ..; DELETE ..
+//   (source) a PIVOT (AGG(v) FOR k IN ([x], ..)) p -> (SELECT rest, AGG(CASE WHEN k = x THEN v END) AS [x], .. FROM (source) a
+//   GROUP BY rest) p;  (source) a UNPIVOT (v FOR k IN (c1, ..)) p -> (SELECT rest, 'c1' AS k, c1 AS v FROM (source) a
+//   WHERE c1 IS NOT NULL UNION ALL ..) p;  rest: the source's columns but k and v (PIVOT) or c1.. (UNPIVOT), as SQL
+//   Server groups them; the source is a subquery whose select list names its columns, as the code writes it
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
 //   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped (after the
 //   column list and after a PRIMARY KEY's or UNIQUE's columns).
@@ -533,64 +535,88 @@ namespace Infra.Bazy
         }
 
         /// <summary>
-        /// (podzapytanie) alias PIVOT (AGR(wartosc) FOR kolumna IN ([w1], ..)): SQLite nie zna PIVOT, więc staje się
-        /// (SELECT pozostałe kolumny podzapytania, AGR(CASE WHEN kolumna = w1 THEN wartosc END) AS [w1], .. FROM (podzapytanie)
-        /// alias GROUP BY pozostałe kolumny), jak grupuje SQL Server. Kolumny podzapytania to nazwy (ostatnie słowa) pozycji jego
-        /// listy SELECT; PIVOT na tabeli albo na podzapytaniu z * zostaje, jak był.
+        /// PIVOT i UNPIVOT (SQLite ich nie zna) po podzapytaniu (źródło) z aliasem, jak je wykonuje SQL Server:
+        /// PIVOT (AGG(w) FOR k IN ([x], ..)) -> (SELECT reszta, AGG(CASE WHEN k = x THEN w END) AS [x], .. FROM źródło GROUP BY reszta),
+        /// UNPIVOT (w FOR k IN (c1, ..)) -> (SELECT reszta, 'c1' AS k, c1 AS w FROM źródło WHERE c1 IS NOT NULL UNION ALL ..);
+        /// reszta to kolumny listy SELECT źródła poza k i w (PIVOT) albo c1.. (UNPIVOT). Alias wyniku zostaje za nawiasem.
         /// </summary>
         private static void Pivot(List<Tok> t)
         {
             for (int i = 0; i < t.Count; i++)
             {
-                int otw = Nast(t, i);
-                if (!Slowo(t, i, "pivot") || !Znak(t, otw, "("))
+                bool pivot = Slowo(t, i, "pivot");
+                int otw = Nast(t, i), a = Poprz(t, i), zamZr = Slowo(t, Poprz(t, a), "as") ? Poprz(t, Poprz(t, a)) : Poprz(t, a);
+                if (!pivot && !Slowo(t, i, "unpivot") || !Znak(t, otw, "(") || a < 0 || t[a].R != R.Nazwa || !Znak(t, zamZr, ")"))
                     continue;
-                int zam = Zamkniecie(t, otw), p = Poprz(t, Poprz(t, i));
-                if (Slowo(t, p, "as"))
-                    p = Poprz(t, p);
-                int podOtw = p;
-                for (int g = 0; podOtw >= 0; podOtw--)
-                    if (Znak(t, podOtw, ")")) g++;
-                    else if (Znak(t, podOtw, "(") && --g == 0) break;
-                // AGR ( wartosc ) FOR kolumna IN ( w1 , .. )
-                int agr = Nast(t, otw), agrOtw = Nast(t, agr), agrZam = Zamkniecie(t, agrOtw), dla = Nast(t, agrZam), kol = Nast(t, dla), w = Nast(t, kol), wOtw = Nast(t, w);
-                if (!Znak(t, p, ")") || podOtw < 0 || !Znak(t, agrOtw, "(") || !Slowo(t, dla, "for") || !Slowo(t, w, "in") || !Znak(t, wOtw, "("))
+                int otwZr = zamZr, g = 0;
+                for (; otwZr >= 0; otwZr--)
+                    if (Znak(t, otwZr, ")")) g++;
+                    else if (Znak(t, otwZr, "(") && --g == 0) break;
+                int zam = Zamkniecie(t, otw), za = otw + 1;
+                while (za < zam && !Slowo(t, za, "for"))
+                    za = Znak(t, za, "(") ? Zamkniecie(t, za) + 1 : za + 1;
+                int k = Nast(t, za), lista = Nast(t, Nast(t, k));
+                List<string> kolumny = KolumnySelecta(t, otwZr + 1, zamZr);
+                if (kolumny == null || zam >= t.Count || !Slowo(t, Nast(t, k), "in") || !Znak(t, lista, "("))
                     continue;
                 List<string> wartosci = new List<string>();
-                for (int k = Nast(t, wOtw), wZam = Zamkniecie(t, wOtw); k < wZam; k = Nast(t, k))
-                    if (!Znak(t, k, ","))
-                        wartosci.Add(Bez(t[k].T));
-                // Nazwy kolumn listy SELECT podzapytania (poza nawiasami, do FROM).
-                List<string> kolumny = new List<string>();
-                int s = Nast(t, podOtw);
-                if (!Slowo(t, s, "select"))
-                    continue;
-                string nazwa = null;
-                for (int k = Nast(t, s); k < p; k = Nast(t, k))
+                for (int j = Nast(t, lista); j < Zamkniecie(t, lista); j = Nast(t, j))
+                    if (!Znak(t, j, ",")) wartosci.Add(t[j].T);
+                string zrodlo = Tekst(t, otwZr, a + 1), kol = t[k].T;
+                // PIVOT: AGG(w) przed FOR; UNPIVOT: w przed FOR
+                int agg = Nast(t, otw);
+                string w = pivot ? Tekst(t, Nast(t, agg) + 1, Zamkniecie(t, Nast(t, agg))).Trim() : Tekst(t, agg, za).Trim();
+                List<string> reszta = kolumny.FindAll(c => !string.Equals(Bez(c), Bez(kol), StringComparison.OrdinalIgnoreCase)
+                    && (pivot ? !string.Equals(Bez(c), Bez(w), StringComparison.OrdinalIgnoreCase) : !wartosci.Exists(x => string.Equals(Bez(x), Bez(c), StringComparison.OrdinalIgnoreCase))));
+                string poczatek = reszta.Count > 0 ? string.Join(", ", reszta) + ", " : "";
+                StringBuilder sb = new StringBuilder("(");
+                if (pivot)
                 {
-                    if (Znak(t, k, "(")) { k = Zamkniecie(t, k); continue; }
-                    if (Znak(t, k, ",") || Slowo(t, k, "from")) { kolumny.Add(nazwa); nazwa = null; if (Slowo(t, k, "from")) break; continue; }
-                    nazwa = t[k].R == R.Nazwa && !Slowo(t, k, "distinct") ? Bez(t[k].T) : Znak(t, k, "*") ? null : nazwa;
+                    sb.Append("SELECT ").Append(poczatek);
+                    for (int j = 0; j < wartosci.Count; j++)
+                    {
+                        decimal liczba;
+                        string x = Bez(wartosci[j]);
+                        string stala = decimal.TryParse(x, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out liczba) ? x : "'" + x.Replace("'", "''") + "'";
+                        sb.Append(j > 0 ? ", " : "").Append(t[agg].T).Append("(CASE WHEN ").Append(kol).Append(" = ").Append(stala)
+                            .Append(" THEN ").Append(w).Append(" END) AS ").Append(wartosci[j]);
+                    }
+                    sb.Append(" FROM ").Append(zrodlo);
+                    if (reszta.Count > 0)
+                        sb.Append(" GROUP BY ").Append(string.Join(", ", reszta));
                 }
-                string wartosc = Tekst(t, agrOtw + 1, agrZam), kolumna = Bez(t[kol].T);
-                kolumny.RemoveAll(n => n != null && (n.Equals(kolumna, StringComparison.OrdinalIgnoreCase) || n.Equals(Bez(wartosc.Trim()), StringComparison.OrdinalIgnoreCase)));
-                if (kolumny.Count == 0 || kolumny.Contains(null))
-                    continue;
-                StringBuilder sb = new StringBuilder("(SELECT ");
-                foreach (string n in kolumny)
-                    sb.Append("[").Append(n).Append("], ");
-                foreach (string v in wartosci)
-                {
-                    double liczba;
-                    string stala = double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out liczba) ? v : "'" + v.Replace("'", "''") + "'";
-                    sb.Append(t[agr].T).Append("(CASE WHEN [").Append(kolumna).Append("] = ").Append(stala).Append(" THEN ").Append(wartosc).Append(" END) AS [").Append(v).Append("], ");
-                }
-                sb.Length -= 2;
-                sb.Append(" FROM ").Append(Tekst(t, podOtw, i)).Append(" GROUP BY [").Append(string.Join("], [", kolumny)).Append("])");
-                t.RemoveRange(podOtw, zam - podOtw + 1);
-                t.InsertRange(podOtw, Tokeny(sb.ToString()));
-                i = podOtw;
+                else
+                    for (int j = 0; j < wartosci.Count; j++)
+                        sb.Append(j > 0 ? " UNION ALL " : "").Append("SELECT ").Append(poczatek).Append("'").Append(Bez(wartosci[j])).Append("' AS ").Append(kol)
+                            .Append(", ").Append(wartosci[j]).Append(" AS ").Append(w).Append(" FROM ").Append(zrodlo).Append(" WHERE ").Append(wartosci[j]).Append(" IS NOT NULL");
+                sb.Append(")");
+                t.RemoveRange(otwZr, zam - otwZr + 1);
+                t.InsertRange(otwZr, Tokeny(sb.ToString()));
+                i = otwZr;
             }
+        }
+
+        /// <summary>Nazwy kolumn listy SELECT podzapytania (tokeny od..doo): alias albo kolumna; null, gdy jest w niej *.</summary>
+        private static List<string> KolumnySelecta(List<Tok> t, int od, int doo)
+        {
+            int s = Nast(t, od - 1);
+            if (!Slowo(t, s, "select"))
+                return null;
+            List<string> kolumny = new List<string>();
+            for (int j = Nast(t, s); j <= doo; j++)
+            {
+                if (Znak(t, j, "(")) { j = Zamkniecie(t, j); continue; }
+                if (j < doo && !Znak(t, j, ",") && !Slowo(t, j, "from"))
+                    continue;
+                int ost = Poprz(t, j);
+                if (Znak(t, ost, "*"))
+                    return null;
+                if (t[ost].R == R.Nazwa)
+                    kolumny.Add(t[ost].T);
+                if (!Znak(t, j, ","))
+                    break;
+            }
+            return kolumny;
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace Infra.Tests.Czynsze
                     {
                         string[] w = wpisy.Dequeue();
                         Pole<ComboBox>(dm, "cbxSySlowNajemca").SelectedValue = "LOK";
-                        Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyNaj").WybierzKth("LOK", w[0]);
+                        Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyNaj"), w[0]);
                         Pole<Control>(dm, "tbxOdRoku").Text = w[1];
                         Pole<Control>(dm, "tbxOdMc").Text = w[2];
                         Pole<Control>(dm, "tbxIleRat").Text = w[3];
