@@ -1476,3 +1476,72 @@ CREATE TABLE XSlFormularzePodatkowe (
     CONSTRAINT PK_XSlFormularzePodatkowe PRIMARY KEY (SymbDeklaracji, Rok, NumerWzoru)
 )
 GO
+
+-- ===== Funkcje i procedury składowane bazy wołane przez kod GarmeTor (dbo.X(...), Proc...): napisane z tego, co
+-- wywołujący podają i czytają. Procedury mają parametry @0..@n: pod tymi nazwami wiąże je SqlServSQL.
+
+-- Adres jednym wierszem (Counterparty.DajWszystkoJakoKontrahent, Person.DajWszystkoJakoKontrahet; jak adres
+-- kontrahenta i osoby w XTPKOpis.DajAnalitykiUzgadnianieRozrachJakoKontrahent): kod i poczta (miejscowość, gdy
+-- poczty brak), miejscowość, gdy ulica jest w innej miejscowości niż poczta, ulica (albo sama miejscowość) z numerem
+-- domu i lokalu, państwo inne niż Polska; części rozdzielone separatorem.
+CREATE FUNCTION dbo.AdresJakoTekst (@ulica varchar(100), @miasto varchar(100), @poczta varchar(100), @kod varchar(10), @nrDomu varchar(20),
+    @nrLokalu varchar(20), @syKraj varchar(3), @nazwaKraju varchar(100), @separator varchar(10))
+RETURNS varchar(400)
+AS
+BEGIN
+    RETURN (LTRIM(RTRIM(COALESCE(@kod, '') + ' ' + COALESCE(NULLIF(@poczta, ''), @miasto, ''))) + @separator
+        + CASE WHEN COALESCE(@ulica, '') <> '' AND COALESCE(@miasto, '') <> '' AND COALESCE(@poczta, '') <> '' AND @miasto <> @poczta
+            THEN @miasto + @separator ELSE '' END
+        + RTRIM(COALESCE(NULLIF(@ulica, ''), @miasto, '') + ' ' + COALESCE(@nrDomu, '')
+            + CASE WHEN COALESCE(@nrLokalu, '') <> '' THEN '/' + @nrLokalu ELSE '' END)
+        + CASE WHEN COALESCE(@syKraj, '') NOT IN ('', 'PL') THEN @separator + COALESCE(NULLIF(@nazwaKraju, ''), @syKraj) ELSE '' END)
+END
+GO
+
+-- Pierwszy wolny numer ewidencyjny osoby w zakresie słownika (Person.DajWolnyNrEwid): początek zakresu XNagObEw.ZakresOd,
+-- gdy wolny, inaczej najmniejszy numer po zajętym, którego nikt nie ma, przed końcem zakresu ZakresDo; 0, gdy zakres pełny.
+CREATE PROCEDURE dbo.XKOPDajWolnyNrEwid @0 varchar(3)
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT COALESCE(CASE WHEN NOT EXISTS (SELECT 1 FROM XKOP WHERE SySlow = @0 AND NrEwid = CAST(h.ZakresOd AS int)) THEN CAST(h.ZakresOd AS int)
+            ELSE (SELECT MIN(k.NrEwid) + 1 FROM XKOP k
+                  WHERE k.SySlow = @0 AND k.NrEwid >= CAST(h.ZakresOd AS int) AND k.NrEwid < CAST(h.ZakresDo AS int)
+                    AND NOT EXISTS (SELECT 1 FROM XKOP n WHERE n.SySlow = @0 AND n.NrEwid = k.NrEwid + 1)) END, 0)
+    FROM XNagObEw h
+    WHERE h.SySlow = @0
+END
+GO
+
+-- Opis klucza zaliczenia (SlLimityDopisz.AktualizacjaKPOpisKlZal_Skladniki): składniki klucza @0 zastąpione składnikami
+-- listy @1 (<root><KPOpisKlZal><KodSkl>kod</KodSkl></KPOpisKlZal>...</root>, kody ze znakami XML jako encjami);
+-- zwraca składniki klucza.
+CREATE PROCEDURE dbo.KPOpisKlZal_PelnyOpisKlucza @0 varchar(10), @1 varchar(max), @2 varchar(20), @3 datetime
+AS
+BEGIN
+    SET NOCOUNT ON;
+    DELETE FROM KPOpisKlZal WHERE KodKlucza = @0;
+    INSERT INTO KPOpisKlZal (KodKlucza, KodSkl, Oper, DataCzas)
+    SELECT DISTINCT @0, s.KodSkl, @2, @3
+    FROM XSlSkPl s
+    WHERE CHARINDEX('<KodSkl>' + REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(s.KodSkl, '&', '&amp;'), '<', '&lt;'), '>', '&gt;'), '"', '&quot;'), '''', '&apos;')
+        + '</KodSkl>', @1) > 0;
+    SELECT KodKlucza, KodSkl, Oper, DataCzas FROM KPOpisKlZal WHERE KodKlucza = @0
+END
+GO
+
+-- Klucze zaliczenia opisywane składnikiem (SlLimityDopisz.AktualizacjaKPOpisKlZal_Klucze): klucze składnika @0 zastąpione
+-- kluczami listy @1 (<root><KPOpisKlZal><KodKlucza>kod</KodKlucza></KPOpisKlZal>...</root>); zwraca klucze składnika.
+CREATE PROCEDURE dbo.KPOpisKlZal_SkladnikOpisujacyKlucze @0 varchar(10), @1 varchar(max), @2 varchar(20), @3 datetime
+AS
+BEGIN
+    SET NOCOUNT ON;
+    DELETE FROM KPOpisKlZal WHERE KodSkl = @0;
+    INSERT INTO KPOpisKlZal (KodKlucza, KodSkl, Oper, DataCzas)
+    SELECT k.KodKlucza, @0, @2, @3
+    FROM KPSlKlZal k
+    WHERE CHARINDEX('<KodKlucza>' + REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(k.KodKlucza, '&', '&amp;'), '<', '&lt;'), '>', '&gt;'), '"', '&quot;'), '''', '&apos;')
+        + '</KodKlucza>', @1) > 0;
+    SELECT KodKlucza, KodSkl, Oper, DataCzas FROM KPOpisKlZal WHERE KodSkl = @0
+END
+GO

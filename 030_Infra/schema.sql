@@ -2223,3 +2223,221 @@ BEGIN
                 - CASE WHEN DAY(DATEADD(DAY, 1, @dataDo)) < DAY(@dataOd) THEN -DAY(EOMONTH(@dataOd)) ELSE 0 END), 2))
 END
 GO
+
+-- ===== Funkcje i procedury składowane bazy wołane przez kod kadr i płac (dbo.X(...), Proc...): napisane z tego, co
+-- wywołujący podają i czytają. Procedury mają parametry @0..@n: pod tymi nazwami wiąże je SqlServSQL.
+
+-- Data z roku, miesiąca i dnia (rejestr wypłat, wypłaty osób: miesiąc obrachunkowy RokObrach/McObrach).
+CREATE FUNCTION dbo.DataZRokMcDz (@rok int, @mc int, @dz int)
+RETURNS datetime
+AS
+BEGIN
+    RETURN (DATEADD(DAY, @dz - 1, DATEADD(MONTH, @mc - 1, DATEADD(YEAR, @rok - 1900, 0))))
+END
+GO
+
+-- Pierwszy dzień miesiąca daty (północ).
+CREATE FUNCTION dbo.PoczatekMc (@data datetime)
+RETURNS datetime
+AS
+BEGIN
+    RETURN (DATEADD(MONTH, DATEDIFF(MONTH, 0, @data), 0))
+END
+GO
+
+-- Ostatni dzień miesiąca daty (północ).
+CREATE FUNCTION dbo.KoniecMc (@data datetime)
+RETURNS datetime
+AS
+BEGIN
+    RETURN (DATEADD(DAY, -1, DATEADD(MONTH, DATEDIFF(MONTH, 0, @data) + 1, 0)))
+END
+GO
+
+-- Godzina i minuty daty jako H.MM (7:45 to 7.45; KPAbsenc, DaneHarmonogramy: godziny ewidencji czasu pracy).
+CREATE FUNCTION dbo.KPDajHMCzasZDatyCzas (@DataCzas datetime)
+RETURNS decimal(5, 2)
+AS
+BEGIN
+    RETURN (DATEPART(hour, @DataCzas) + DATEPART(minute, @DataCzas) / 100.0)
+END
+GO
+
+-- Data przesunięta o godziny i minuty podane jako H.MM.
+CREATE FUNCTION dbo.KPPrzesunDateCzasOHMCzas (@Data datetime, @HMCzas decimal(5, 2))
+RETURNS datetime
+AS
+BEGIN
+    RETURN (DATEADD(minute, CAST(@HMCzas AS int) * 60 + ROUND((@HMCzas - CAST(@HMCzas AS int)) * 100, 0), @Data))
+END
+GO
+
+-- Rachunki osoby po zmianie priorytetu rachunku (XKOPBank.XKOPBankPriorytetNumer, zakładka kont bankowych): podany
+-- rachunek @2 dostaje priorytet @3, pozostałe idą po nim w dotychczasowej kolejności, numerowane od 0 (po usunięciu
+-- rachunku pozostałe po kolei); zwraca rachunki osoby z priorytetami.
+CREATE PROCEDURE dbo.XKOPBankPriorytetNumer @0 varchar(3), @1 int, @2 varchar(40), @3 int
+AS
+BEGIN
+    SET NOCOUNT ON;
+    UPDATE XKOPBank SET Priorytet = n.p
+    FROM (SELECT o.Rachunek, CASE WHEN o.Rachunek = @2 THEN @3
+                ELSE o.r + CASE WHEN o.r >= @3 AND EXISTS (SELECT 1 FROM XKOPBank WHERE SySlow = @0 AND NrEwid = @1 AND Rachunek = @2) THEN 1 ELSE 0 END END AS p
+          FROM (SELECT Rachunek, ROW_NUMBER() OVER (PARTITION BY CASE WHEN Rachunek = @2 THEN 1 ELSE 0 END ORDER BY Priorytet, Rachunek) - 1 AS r
+                FROM XKOPBank WHERE SySlow = @0 AND NrEwid = @1) o) n
+    WHERE XKOPBank.SySlow = @0 AND XKOPBank.NrEwid = @1 AND XKOPBank.Rachunek = n.Rachunek;
+    SELECT SySlow, NrEwid, Rachunek, Priorytet FROM XKOPBank WHERE SySlow = @0 AND NrEwid = @1 ORDER BY Priorytet
+END
+GO
+
+-- Statystyki zatrudnienia, etap 1 naliczenia dziennego (CntrlKPStatystyki.NoweNaliczenieDzienne): stan na dzień @0 każdej
+-- umowy trwającej tego dnia (od DataUmowyOd do zakończenia lub końca umowy) w KPStZatrD i naliczenie w archiwum KPStArchD.
+-- Dane umowy z ostatniej zmiany U/A historii KPKHP do tego dnia (system wynagradzania także ze zmian P); umowa
+-- zawieszona (zmiana C obejmująca dzień) ma status C i kod zawieszenia, inna status W i kod pusty.
+CREATE PROCEDURE dbo.KPGenStanZatrData @0 datetime, @1 varchar(20)
+AS
+BEGIN
+    SET NOCOUNT ON;
+    INSERT INTO KPStZatrD (SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy, StatusZatrudn, KodUmowy, KodZwoln, Zaklad, Komorka, StanowPr, RodzStanPr,
+        SysWynagr, MiejsceWyplaty, KodZawiesz, KodInwal, KodWykszt, KodWyksztGUS, KodZawodu, KodZawoduGUS, StatusUmowy, Wiek, Plec, Etat, EtatDec,
+        PodstDodat, Oper, DataCzas)
+    SELECT 'XKP', @0, u.TypUmowy, u.NrEwid, u.NrUmowy, u.StatusZatrudn, u.KodUmowy, u.KodZakoncz, h.Zaklad, h.Komorka, h.StanowPr, st.RodzajStPr,
+        (SELECT TOP 1 p.SysWynagr FROM KPKHP p WHERE p.NrEwid = u.NrEwid AND p.TypUmowy = u.TypUmowy AND p.NrUmowy = u.NrUmowy
+            AND p.TypZmiany IN ('U', 'A', 'P') AND p.DataZmiany <= @0 ORDER BY p.DataZmiany DESC),
+        h.MiejsceWypl,
+        COALESCE((SELECT TOP 1 c.KodZawiesz FROM KPKHP c WHERE c.NrEwid = u.NrEwid AND c.TypUmowy = u.TypUmowy AND c.NrUmowy = u.NrUmowy
+            AND c.TypZmiany = 'C' AND c.DZawieszOd <= @0 AND COALESCE(c.DZawieszDo, @0) >= @0 ORDER BY c.DZawieszOd DESC), ''),
+        (SELECT TOP 1 i.StopNiepelnospr FROM KPKOPInwal i WHERE i.NrEwid = u.NrEwid AND i.DataPrzyznania <= @0
+            AND COALESCE(i.DataWaznosci, @0) >= @0 ORDER BY i.DataPrzyznania DESC),
+        k.KodWykszt, wy.KodGUS, k.KodZawoduWykon, za.KodGUS,
+        CASE WHEN EXISTS (SELECT 1 FROM KPKHP c WHERE c.NrEwid = u.NrEwid AND c.TypUmowy = u.TypUmowy AND c.NrUmowy = u.NrUmowy
+            AND c.TypZmiany = 'C' AND c.DZawieszOd <= @0 AND COALESCE(c.DZawieszDo, @0) >= @0) THEN 'C' ELSE 'W' END,
+        DATEDIFF(YEAR, x.DataUrodz, @0) - CASE WHEN DATEADD(YEAR, DATEDIFF(YEAR, x.DataUrodz, @0), x.DataUrodz) > @0 THEN 1 ELSE 0 END,
+        x.Plec, h.Etat,
+        CASE WHEN CHARINDEX('/', h.Etat) > 1 THEN CAST(LEFT(h.Etat, CHARINDEX('/', h.Etat) - 1) AS decimal(9, 4))
+            / NULLIF(CAST(SUBSTRING(h.Etat, CHARINDEX('/', h.Etat) + 1, 10) AS decimal(9, 4)), 0) END,
+        u.PodstDodat, @1, GETDATE()
+    FROM KPKUPiC u
+    INNER JOIN XKOP x ON x.SySlow = 'XKP' AND x.NrEwid = u.NrEwid
+    LEFT OUTER JOIN KPKOP k ON k.SySlow = 'XKP' AND k.NrEwid = u.NrEwid
+    LEFT OUTER JOIN KPKHP h ON h.NrEwid = u.NrEwid AND h.TypUmowy = u.TypUmowy AND h.NrUmowy = u.NrUmowy AND h.TypZmiany IN ('U', 'A')
+        AND h.DataZmiany = (SELECT MAX(w.DataZmiany) FROM KPKHP w WHERE w.NrEwid = u.NrEwid AND w.TypUmowy = u.TypUmowy AND w.NrUmowy = u.NrUmowy
+            AND w.TypZmiany IN ('U', 'A') AND w.DataZmiany <= @0)
+    LEFT OUTER JOIN KPSlStPr st ON st.SySlow = 'XSS' AND st.Kod = h.StanowPr
+    LEFT OUTER JOIN KPSlRozne wy ON wy.SymbSlow = '104' AND wy.Kod = k.KodWykszt
+    LEFT OUTER JOIN KPSlRozne za ON za.SymbSlow = '103' AND za.Kod = k.KodZawoduWykon
+    WHERE u.DataUmowyOd <= @0 AND COALESCE(u.DataZakoncz, u.DataUmowyDo, @0) >= @0;
+    INSERT INTO KPStArchD (SySlow, DataStanu, Oper, DataCzas) VALUES ('XKP', @0, @1, GETDATE())
+END
+GO
+
+-- Statystyki zatrudnienia, etap 1 naliczenia miesięcznego @0 (rok*100+miesiąc; CntrlKPStatystyki.NoweNaliczenieMiesieczne)
+-- za miesiąc @2 roku @1: wiersz KPStZatrS umowy trwającej w miesiącu od jej pierwszego dnia w miesiącu i od każdej
+-- zmiany w nim (zmiana U/A/P historii KPKHP, początek zawieszenia C i dzień po jego końcu), z danymi na ten dzień jak
+-- w naliczeniu dziennym i liczbą dni do następnej zmiany (DniEtatoPrac; ostatni wiersz do końca umowy lub miesiąca
+-- włącznie), i naliczenie w archiwum KPStArchS.
+CREATE PROCEDURE dbo.KPGenStanZatrMc @0 int, @1 int, @2 int, @3 varchar(20)
+AS
+BEGIN
+    SET NOCOUNT ON;
+    WITH Miesiac (Poczatek, Koniec) AS (
+        SELECT dbo.DataZRokMcDz(@1, @2, 1), dbo.KoniecMc(dbo.DataZRokMcDz(@1, @2, 1))),
+    Umowy (TypUmowy, NrEwid, NrUmowy, Poczatek, Koniec) AS (
+        SELECT u.TypUmowy, u.NrEwid, u.NrUmowy, CASE WHEN u.DataUmowyOd > m.Poczatek THEN u.DataUmowyOd ELSE m.Poczatek END,
+            CASE WHEN COALESCE(u.DataZakoncz, u.DataUmowyDo, m.Koniec) < m.Koniec THEN COALESCE(u.DataZakoncz, u.DataUmowyDo) ELSE m.Koniec END
+        FROM KPKUPiC u
+        CROSS JOIN Miesiac m
+        WHERE u.DataUmowyOd <= m.Koniec AND COALESCE(u.DataZakoncz, u.DataUmowyDo, m.Poczatek) >= m.Poczatek),
+    Zmiany (TypUmowy, NrEwid, NrUmowy, DataZmiany) AS (
+        SELECT TypUmowy, NrEwid, NrUmowy, Poczatek FROM Umowy
+        UNION
+        SELECT z.TypUmowy, z.NrEwid, z.NrUmowy, z.Data
+        FROM (SELECT u.TypUmowy, u.NrEwid, u.NrUmowy, u.Poczatek, u.Koniec, h.DataZmiany AS Data
+              FROM Umowy u INNER JOIN KPKHP h ON h.NrEwid = u.NrEwid AND h.TypUmowy = u.TypUmowy AND h.NrUmowy = u.NrUmowy
+              WHERE h.TypZmiany IN ('U', 'A', 'P')
+              UNION ALL
+              SELECT u.TypUmowy, u.NrEwid, u.NrUmowy, u.Poczatek, u.Koniec, h.DZawieszOd
+              FROM Umowy u INNER JOIN KPKHP h ON h.NrEwid = u.NrEwid AND h.TypUmowy = u.TypUmowy AND h.NrUmowy = u.NrUmowy
+              WHERE h.TypZmiany = 'C'
+              UNION ALL
+              SELECT u.TypUmowy, u.NrEwid, u.NrUmowy, u.Poczatek, u.Koniec, DATEADD(DAY, 1, h.DZawieszDo)
+              FROM Umowy u INNER JOIN KPKHP h ON h.NrEwid = u.NrEwid AND h.TypUmowy = u.TypUmowy AND h.NrUmowy = u.NrUmowy
+              WHERE h.TypZmiany = 'C') z
+        WHERE z.Data > z.Poczatek AND z.Data <= z.Koniec)
+    INSERT INTO KPStZatrS (SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, StatusZatrudn, KodUmowy, KodZwoln, Zaklad, Komorka, StanowPr,
+        RodzStanowPr, SysWynagr, MiejsceWypl, KodZawiesz, KodInwal, KodWykszt, KodWyksztGus, KodZawodu, KodZawoduGus, StatusUmowy, Wiek, Plec, Etat,
+        DniEtatoPrac, PodstDodat, Oper, DataCzas)
+    SELECT 'XKP', @0, u.NrEwid, u.NrUmowy, u.TypUmowy, z.DataZmiany, u.StatusZatrudn, u.KodUmowy, u.KodZakoncz, h.Zaklad, h.Komorka, h.StanowPr,
+        st.RodzajStPr,
+        (SELECT TOP 1 p.SysWynagr FROM KPKHP p WHERE p.NrEwid = u.NrEwid AND p.TypUmowy = u.TypUmowy AND p.NrUmowy = u.NrUmowy
+            AND p.TypZmiany IN ('U', 'A', 'P') AND p.DataZmiany <= z.DataZmiany ORDER BY p.DataZmiany DESC),
+        h.MiejsceWypl,
+        COALESCE((SELECT TOP 1 c.KodZawiesz FROM KPKHP c WHERE c.NrEwid = u.NrEwid AND c.TypUmowy = u.TypUmowy AND c.NrUmowy = u.NrUmowy
+            AND c.TypZmiany = 'C' AND c.DZawieszOd <= z.DataZmiany AND COALESCE(c.DZawieszDo, z.DataZmiany) >= z.DataZmiany ORDER BY c.DZawieszOd DESC), ''),
+        (SELECT TOP 1 i.StopNiepelnospr FROM KPKOPInwal i WHERE i.NrEwid = u.NrEwid AND i.DataPrzyznania <= z.DataZmiany
+            AND COALESCE(i.DataWaznosci, z.DataZmiany) >= z.DataZmiany ORDER BY i.DataPrzyznania DESC),
+        k.KodWykszt, wy.KodGUS, k.KodZawoduWykon, za.KodGUS,
+        CASE WHEN EXISTS (SELECT 1 FROM KPKHP c WHERE c.NrEwid = u.NrEwid AND c.TypUmowy = u.TypUmowy AND c.NrUmowy = u.NrUmowy
+            AND c.TypZmiany = 'C' AND c.DZawieszOd <= z.DataZmiany AND COALESCE(c.DZawieszDo, z.DataZmiany) >= z.DataZmiany) THEN 'C' ELSE 'W' END,
+        DATEDIFF(YEAR, x.DataUrodz, z.DataZmiany) - CASE WHEN DATEADD(YEAR, DATEDIFF(YEAR, x.DataUrodz, z.DataZmiany), x.DataUrodz) > z.DataZmiany THEN 1 ELSE 0 END,
+        x.Plec, h.Etat,
+        DATEDIFF(DAY, z.DataZmiany, COALESCE((SELECT MIN(n.DataZmiany) FROM Zmiany n WHERE n.TypUmowy = z.TypUmowy AND n.NrEwid = z.NrEwid
+            AND n.NrUmowy = z.NrUmowy AND n.DataZmiany > z.DataZmiany), DATEADD(DAY, 1, o.Koniec))),
+        u.PodstDodat, @3, GETDATE()
+    FROM Zmiany z
+    INNER JOIN Umowy o ON o.TypUmowy = z.TypUmowy AND o.NrEwid = z.NrEwid AND o.NrUmowy = z.NrUmowy
+    INNER JOIN KPKUPiC u ON u.TypUmowy = z.TypUmowy AND u.NrEwid = z.NrEwid AND u.NrUmowy = z.NrUmowy
+    INNER JOIN XKOP x ON x.SySlow = 'XKP' AND x.NrEwid = u.NrEwid
+    LEFT OUTER JOIN KPKOP k ON k.SySlow = 'XKP' AND k.NrEwid = u.NrEwid
+    LEFT OUTER JOIN KPKHP h ON h.NrEwid = u.NrEwid AND h.TypUmowy = u.TypUmowy AND h.NrUmowy = u.NrUmowy AND h.TypZmiany IN ('U', 'A')
+        AND h.DataZmiany = (SELECT MAX(w.DataZmiany) FROM KPKHP w WHERE w.NrEwid = u.NrEwid AND w.TypUmowy = u.TypUmowy AND w.NrUmowy = u.NrUmowy
+            AND w.TypZmiany IN ('U', 'A') AND w.DataZmiany <= z.DataZmiany)
+    LEFT OUTER JOIN KPSlStPr st ON st.SySlow = 'XSS' AND st.Kod = h.StanowPr
+    LEFT OUTER JOIN KPSlRozne wy ON wy.SymbSlow = '104' AND wy.Kod = k.KodWykszt
+    LEFT OUTER JOIN KPSlRozne za ON za.SymbSlow = '103' AND za.Kod = k.KodZawoduWykon;
+    INSERT INTO KPStArchS (SySlow, LpNaliczenia, RokStanu, McStanu, Oper, DataCzas) VALUES ('XKP', @0, @1, @2, @3, GETDATE())
+END
+GO
+
+-- Statystyki zatrudnienia, etap 2 naliczenia dziennego (CntrlKPStatystyki.WykonajNaliczenieSODzienne): umowy stanu dnia
+-- @0 w liściach modelu struktury @2 okresu @3 (KPStZatrSoD), do których należą: element liścia i każdego węzła na jego
+-- drodze (AdresPop: po 10 znaków na poziom, symbol słownika segmentu i kod) jest elementem umowy w słowniku segmentu -
+-- zakład, komórka, stanowisko, system wynagradzania stanu dnia albo kod umowy w słowniku dowolnym (KPKUPiCSlowSO).
+CREATE PROCEDURE dbo.KPGenStanSOData @0 datetime, @1 varchar(20), @2 smallint, @3 smallint
+AS
+BEGIN
+    SET NOCOUNT ON;
+    INSERT INTO KPStZatrSoD (SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy, NrDef, LpPrez, SySlowElem, KodElem, AdresPop, Oper, DataCzas)
+    SELECT s.SySlow, s.DataStanu, s.TypUmowy, s.NrEwid, s.NrUmowy, d.NrDef, d.LpPrez, d.SySlowSegm, d.KodElem, d.AdresPop, @1, GETDATE()
+    FROM KPStZatrD s
+    INNER JOIN XSODef d ON d.OkresO = @3 AND d.NrDef = @2 AND COALESCE(d.OdDnia, @0) <= @0 AND COALESCE(d.DoDnia, @0) >= @0
+    WHERE s.SySlow = 'XKP' AND s.DataStanu = @0
+        AND NOT EXISTS (SELECT 1 FROM XSODef n WHERE n.OkresO = d.OkresO AND n.NrDef = d.NrDef
+            AND n.AdresPop = d.AdresPop + d.SySlowSegm + LEFT(d.KodElem + '       ', 7))
+        AND NOT EXISTS (SELECT 1 FROM XSODef a WHERE a.OkresO = d.OkresO AND a.NrDef = d.NrDef
+            AND d.AdresPop + d.SySlowSegm + LEFT(d.KodElem + '       ', 7) LIKE a.AdresPop + a.SySlowSegm + LEFT(a.KodElem + '       ', 7) + '%'
+            AND a.KodElem <> COALESCE(CASE a.SySlowSegm WHEN 'XSZ' THEN s.Zaklad WHEN 'XSK' THEN s.Komorka WHEN 'XSS' THEN s.StanowPr WHEN 'XSW' THEN s.SysWynagr
+                ELSE (SELECT TOP 1 so.Kod FROM KPKUPiCSlowSO so WHERE so.OkresO = @3 AND so.NrEwid = s.NrEwid AND so.TypUmowy = s.TypUmowy
+                    AND so.NrUmowy = s.NrUmowy AND so.SySlow = a.SySlowSegm AND so.DataZmiany <= @0 ORDER BY so.DataZmiany DESC) END, ''))
+END
+GO
+
+-- Statystyki zatrudnienia, etap 2 naliczenia miesięcznego @0 (CntrlKPStatystyki.WykonajNaliczenieSOMiesieczne): wiersze
+-- naliczenia w liściach modelu struktury @4 okresu @5 (KPStZatrSoS), jak w naliczeniu dziennym na dzień zmiany wiersza.
+CREATE PROCEDURE dbo.KPGenStanSOMc @0 int, @1 int, @2 int, @3 varchar(20), @4 smallint, @5 smallint
+AS
+BEGIN
+    SET NOCOUNT ON;
+    INSERT INTO KPStZatrSoS (SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, NrDef, LpPrez, SySlowElem, KodElem, AdresPop, Oper, DataCzas)
+    SELECT s.SySlow, s.LpNaliczenia, s.NrEwid, s.NrUmowy, s.TypUmowy, s.DataZmiany, d.NrDef, d.LpPrez, d.SySlowSegm, d.KodElem, d.AdresPop, @3, GETDATE()
+    FROM KPStZatrS s
+    INNER JOIN XSODef d ON d.OkresO = @5 AND d.NrDef = @4 AND COALESCE(d.OdDnia, s.DataZmiany) <= s.DataZmiany AND COALESCE(d.DoDnia, s.DataZmiany) >= s.DataZmiany
+    WHERE s.SySlow = 'XKP' AND s.LpNaliczenia = @0
+        AND NOT EXISTS (SELECT 1 FROM XSODef n WHERE n.OkresO = d.OkresO AND n.NrDef = d.NrDef
+            AND n.AdresPop = d.AdresPop + d.SySlowSegm + LEFT(d.KodElem + '       ', 7))
+        AND NOT EXISTS (SELECT 1 FROM XSODef a WHERE a.OkresO = d.OkresO AND a.NrDef = d.NrDef
+            AND d.AdresPop + d.SySlowSegm + LEFT(d.KodElem + '       ', 7) LIKE a.AdresPop + a.SySlowSegm + LEFT(a.KodElem + '       ', 7) + '%'
+            AND a.KodElem <> COALESCE(CASE a.SySlowSegm WHEN 'XSZ' THEN s.Zaklad WHEN 'XSK' THEN s.Komorka WHEN 'XSS' THEN s.StanowPr WHEN 'XSW' THEN s.SysWynagr
+                ELSE (SELECT TOP 1 so.Kod FROM KPKUPiCSlowSO so WHERE so.OkresO = @5 AND so.NrEwid = s.NrEwid AND so.TypUmowy = s.TypUmowy
+                    AND so.NrUmowy = s.NrUmowy AND so.SySlow = a.SySlowSegm AND so.DataZmiany <= s.DataZmiany ORDER BY so.DataZmiany DESC) END, ''))
+END
+GO

@@ -26,6 +26,8 @@
 //   SQLite keeps a whole decimal value as an integer and would divide it as integers, SQL Server divides decimals
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   UPDATE .. DELETE .. (a batch of DML statements with no ';' between them) -> UPDATE ..; DELETE ..
+//   SELECT [DISTINCT] expression FROM .. FOR XML PATH('') (string aggregation; also as a subquery) ->
+//   SELECT group_concat(w, '') FROM (SELECT [DISTINCT] expression AS w FROM ..), with &, <, > as XML entities
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
 //   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
 using System;
@@ -122,6 +124,7 @@ namespace Infra.Bazy
                 Lokalne(t);
                 Apply(t);
                 UpdateFrom(t);
+                ForXmlPath(t);
                 Dzielenie(t);
                 Top(t);
                 Konkatenacje(t, 0, t.Count);
@@ -595,6 +598,56 @@ namespace Infra.Bazy
                     }
                 }
                 t[a] = new Tok(R.Nazwa, tabela + " AS " + t[a].T);
+            }
+        }
+
+        /// <summary>
+        /// SELECT [DISTINCT] wyrażenie FROM .. [ORDER BY ..] FOR XML PATH(''), także jako podzapytanie: wartości wierszy
+        /// sklejone w jeden napis, jak robi to SQL Server (NULL pominięte, znaki &amp; &lt; &gt; jako encje XML, kolumna
+        /// nazwana aliasem lub kolumną tabeli w znacznikach swojej nazwy) -> SELECT group_concat(w, '') FROM
+        /// (SELECT [DISTINCT] wyrażenie AS w FROM .. [ORDER BY ..]); brak wierszy daje NULL.
+        /// </summary>
+        private static void ForXmlPath(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int xml = Nast(t, i), path = Nast(t, xml), otw = Nast(t, path), zam = Zamkniecie(t, otw);
+                if (!Slowo(t, i, "for") || !Slowo(t, xml, "xml") || !Slowo(t, path, "path") || !Znak(t, otw, "(") || zam >= t.Count
+                    || Tekst(t, otw + 1, zam).Trim() != "''")
+                    continue;
+                // SELECT tego FOR: wstecz na tym samym poziomie nawiasów do '(' lub ';' albo początku
+                int p = Poprz(t, i);
+                for (int g = 0; p >= 0; p = Poprz(t, p))
+                    if (Znak(t, p, ")")) g++;
+                    else if (Znak(t, p, "(") && g-- == 0) break;
+                    else if (Znak(t, p, ";") && g == 0) break;
+                int select = Nast(t, p), lista = Nast(t, select);
+                if (!Slowo(t, select, "select"))
+                    continue;
+                string distinct = "";
+                if (Slowo(t, lista, "distinct"))
+                {
+                    distinct = "DISTINCT ";
+                    lista = Nast(t, lista);
+                }
+                int from = lista;
+                while (from < i && !Slowo(t, from, "from"))
+                    from = Znak(t, from, "(") ? Nast(t, Zamkniecie(t, from)) : Nast(t, from);
+                int ostatni = Poprz(t, from), przed = Poprz(t, ostatni);
+                string nazwa = null, wyrazenie = Tekst(t, lista, ostatni + 1);
+                if (Slowo(t, przed, "as") || przed >= lista && t[ostatni].R == R.Nazwa && !Slowo(t, ostatni, "end") && (t[przed].R != R.Znak || Znak(t, przed, ")")))
+                {
+                    nazwa = Bez(t[ostatni].T);
+                    wyrazenie = Tekst(t, lista, Slowo(t, przed, "as") ? przed : ostatni);
+                }
+                else if (Regex.IsMatch(wyrazenie.Trim(), @"^[\w\[\]]+(\.[\w\[\]]+)*$"))
+                    nazwa = Bez(t[ostatni].T);
+                string w = "replace(replace(replace(" + wyrazenie + ", '&', '&amp;'), '<', '&lt;'), '>', '&gt;')";
+                if (nazwa != null && nazwa != "text()")
+                    w = "'<" + nazwa + ">' + " + w + " + '</" + nazwa + ">'";
+                string reszta = Tekst(t, from, i);
+                t.RemoveRange(select, zam - select + 1);
+                t.InsertRange(select, Tokeny("SELECT group_concat(xml_path_wartosc, '') FROM (SELECT " + distinct + w + " AS xml_path_wartosc " + reszta + ")"));
             }
         }
 

@@ -33,9 +33,6 @@ namespace Infra.Bazy
         /// <summary>Bazy dołączone (ATTACH) do każdego połączenia pod nazwą bazy: SQL Servera "Baza.dbo.Tabela" czyta się tu jako "Baza.Tabela".</summary>
         private readonly List<SqliteDostepBd> dolaczone = new List<SqliteDostepBd>();
 
-        /// <summary>Teksty SQL zastępujące procedury składowane (SQLite ich nie ma), po nazwie procedury.</summary>
-        private static readonly ConcurrentDictionary<string, string> procedury = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-
         /// <summary>Pliki tymczasowe baz jeszcze nie zamkniętych przez Dispose; znikają przy końcu procesu.</summary>
         private static readonly ConcurrentDictionary<string, bool> plikiTymczasowe = new ConcurrentDictionary<string, bool>();
 
@@ -93,21 +90,13 @@ namespace Infra.Bazy
 
         /// <summary>
         /// Wykonuje skrypt SQL Servera z pliku (CREATE TABLE, INSERT...), wsad po wsadzie (wiersze GO),
-        /// jak PolBezW; CREATE FUNCTION zapamiętuje funkcję do rozwijania w poleceniach (FunkcjeUzytkownika).
+        /// jak PolBezW; CREATE FUNCTION zapamiętuje funkcję do rozwijania w poleceniach (FunkcjeUzytkownika),
+        /// CREATE PROCEDURE procedurę dla wywołań Proc... (ProceduryUzytkownika).
         /// </summary>
         public void WykonajSkrypt(string plik)
         {
             foreach (string wsad in DialektSqlServera.Wsady(File.ReadAllText(plik)))
                 PolBezW(wsad);
-        }
-
-        /// <summary>
-        /// Podaje tekst SQL (z parametrami @0..@n), który wykonają wywołania Proc... procedury o tej nazwie.
-        /// Bez tego procedurę zastępuje tylko widok bazy o tej nazwie (i tylko bez parametrów).
-        /// </summary>
-        public static void ZdefiniujProcedure(string nazwa, string szPolecenieSQL)
-        {
-            procedury[nazwa] = szPolecenieSQL;
         }
 
         public override string DajConnectionString()
@@ -162,6 +151,8 @@ namespace Infra.Bazy
         public override void PolBezW(string szPolecenieSQL, params object[] parametry)
         {
             if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL))
+                return;
+            if (ProceduryUzytkownika.Zdefiniuj(szPolecenieSQL))
                 return;
             // IF warunek BEGIN..END [ELSE ..] wsadu T-SQL: warunek liczony tu, wykonana jedna z gałęzi, potem reszta wsadu
             string warunek, gdyTak, gdyNie, reszta;
@@ -421,13 +412,13 @@ namespace Infra.Bazy
         #region procedury składowane
 
         /// <summary>
-        /// SQLite nie ma procedur składowanych: wywołanie wykonuje tekst podany przez ZdefiniujProcedure,
-        /// a bez niego, gdy nie ma parametrów, czyta widok o nazwie procedury.
+        /// SQLite nie ma procedur składowanych: wywołanie wykonuje ciało procedury ze skryptu schematu
+        /// (CREATE PROCEDURE), a bez niego, gdy nie ma parametrów, czyta widok o nazwie procedury.
         /// </summary>
         private string Procedura(string szProceduraSkladowana, object[] parametry)
         {
-            string sql;
-            if (procedury.TryGetValue(szProceduraSkladowana, out sql))
+            string sql = ProceduryUzytkownika.Cialo(szProceduraSkladowana);
+            if (sql != null)
                 return sql;
             string nazwa = szProceduraSkladowana.Replace("[", "").Replace("]", "");
             if (nazwa.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase))
@@ -442,7 +433,7 @@ namespace Infra.Bazy
                         return "select * from [" + nazwa + "]";
                 }
             throw new NotSupportedException("Procedura składowana " + szProceduraSkladowana + ": SQLite nie ma procedur składowanych, "
-                + "a baza nie ma jej odpowiednika (widoku o tej nazwie dla wywołania bez parametrów albo tekstu z SqliteDostepBd.ZdefiniujProcedure)");
+                + "a baza nie ma jej odpowiednika (CREATE PROCEDURE w skrypcie schematu albo widoku o tej nazwie dla wywołania bez parametrów)");
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

@@ -16,32 +16,8 @@ namespace Infra.Tests.KP
     /// </summary>
     public class KPEWOSTests : KPBaza
     {
-        /// <summary>
-        /// Procedura XKOPDajWolnyNrEwid (nie ma jej w żadnym pliku, SQLite procedur nie ma): pierwszy wolny numer
-        /// ewidencji od początku zakresu nagłówka XNagObEw, 0 gdy zakres jest pełny.
-        /// </summary>
-        internal const string XKOPDajWolnyNrEwid =
-            "select coalesce(case when not exists (select 1 from XKOP where SySlow = @0 and NrEwid = cast(h.ZakresOd as int)) then cast(h.ZakresOd as int)"
-            + " else (select min(k.NrEwid) + 1 from XKOP k where k.SySlow = @0 and k.NrEwid >= cast(h.ZakresOd as int) and k.NrEwid < cast(h.ZakresDo as int)"
-            + " and not exists (select 1 from XKOP n where n.SySlow = @0 and n.NrEwid = k.NrEwid + 1)) end, 0)"
-            + " from XNagObEw h where h.SySlow = @0";
-
-        /// <summary>
-        /// Procedura XKOPBankPriorytetNumer (nie ma jej w żadnym pliku): numeruje rachunki osoby od 0 tak, że
-        /// podany rachunek ma podany priorytet, a pozostałe idą po nim w dotychczasowej kolejności (po usunięciu
-        /// rachunku pozostałe po kolei); zwraca rachunki osoby z ich priorytetami (XKOPBank.AktualizujPriorytetNumer).
-        /// </summary>
-        private const string XKOPBankPriorytetNumer =
-            "update XKOPBank set Priorytet = n.p from (select Rachunek, case when Rachunek = @2 then @3 else r + case when r >= @3"
-            + " and exists (select 1 from XKOPBank where SySlow = @0 and NrEwid = @1 and Rachunek = @2) then 1 else 0 end end as p"
-            + " from (select Rachunek, row_number() over (partition by Rachunek = @2 order by Priorytet, Rachunek) - 1 as r"
-            + " from XKOPBank where SySlow = @0 and NrEwid = @1)) n where XKOPBank.SySlow = @0 and XKOPBank.NrEwid = @1 and XKOPBank.Rachunek = n.Rachunek;"
-            + " select SySlow, NrEwid, Rachunek, Priorytet from XKOPBank where SySlow = @0 and NrEwid = @1 order by Priorytet";
-
         public KPEWOSTests() : base("KP-EWOSOB-OKNO", "KP-EWOSOB-NOWY", "KP-EWOSOB-PERSONAL", "KP-EWOSOB-ARCHIWUM", "KP-EWOSOB-KONTAB")
         {
-            SqliteDostepBd.ZdefiniujProcedure("XKOPDajWolnyNrEwid", XKOPDajWolnyNrEwid);
-            SqliteDostepBd.ZdefiniujProcedure("XKOPBankPriorytetNumer", XKOPBankPriorytetNumer);
             baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
                 + " values ('XKP', 'X', 'S', 1, 'Ewidencja osób', '', '', 'N', 7, 7, 0, 'T', '', '1', '9999', 0, 0, '', 'KP', 1, 0, 'JAN', '2024-01-01', '9999999', 'JAN', '2024-01-01')");
             baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('XKP', 1, 'P', 'Nowak', 'Anna', '')");

@@ -13,17 +13,8 @@ namespace Infra.Tests.KP
     /// </summary>
     public class KPEwidencjaCzasuNakladanieTests : KPBaza
     {
-        /// <summary>Godzina i minuty daty jako H.MM (7:45 to 7.45).</summary>
-        internal const string KPDajHMCzasZDatyCzas = "CREATE FUNCTION dbo.KPDajHMCzasZDatyCzas(@DataCzas datetime) RETURNS decimal(5,2) AS BEGIN RETURN "
-            + "(DATEPART(hour, @DataCzas) + DATEPART(minute, @DataCzas) / 100.0) END";
-        /// <summary>Data przesunięta o godziny i minuty podane jako H.MM.</summary>
-        internal const string KPPrzesunDateCzasOHMCzas = "CREATE FUNCTION dbo.KPPrzesunDateCzasOHMCzas(@Data datetime, @HMCzas decimal(5,2)) RETURNS datetime AS BEGIN RETURN "
-            + "(DATEADD(minute, CAST(@HMCzas AS int) * 60 + ROUND((@HMCzas - CAST(@HMCzas AS int)) * 100, 0), @Data)) END";
-
         public KPEwidencjaCzasuNakladanieTests() : base()
         {
-            baza.PolBezW(KPDajHMCzasZDatyCzas);
-            baza.PolBezW(KPPrzesunDateCzasOHMCzas);
             baza.PolBezW("insert into KPCzPEwid(NrEwid, TypUmowy, NrUmowy, LpZapisu, DataRozpPracy, GodzRozpPracy, DataZakPracy, GodzZakPracy) "
                 + "values (7, '1', 'U7', 1, '2024-03-04', 22.00, '2024-03-05', 6.30)");
         }

@@ -21,8 +21,6 @@ namespace Infra.Tests.KP
         {
             Naglowek("XSK", "Komórki organizacyjne", 10);
             Wydruki("KP-RK-PUR", "KP-RK-CZBGN");
-            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPDajHMCzasZDatyCzas);
-            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPPrzesunDateCzasOHMCzas);
             baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')");
             baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K02', 'Kadry', 'Kadry')");
             Osoba(7, "Kowalski", "Jan", "K01");

@@ -21,13 +21,10 @@ namespace Infra.Tests.KP
     {
         public KPZatrudnienieTests() : base("KP-EWOSOB-OKNO", "KP-EWOSOB-NOWY", "KP-EWOSOB-PERSONAL", "KP-ZATR-UP", "KP-EKP-UPABS-EDYCJA", "KP-EKP-UPABS-NOWY")
         {
-            SqliteDostepBd.ZdefiniujProcedure("XKOPDajWolnyNrEwid", KPEWOSTests.XKOPDajWolnyNrEwid);
             baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
                 + " values ('XKP', 'X', 'S', 1, 'Ewidencja osób', '', '', 'N', 7, 7, 0, 'T', '', '1', '9999', 0, 0, '', 'KP', 1, 0, 'JAN', '2024-01-01', '9999999', 'JAN', '2024-01-01')");
             baza.PolBezW("insert into KPSlUmowy(TypUmowy, Kod, Nazwa, StatusZatrud) values ('1', 'UP', 'Na czas nieokreślony', 'P')");
             baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, TypSkPl) values ('UW', 'XSP', 'Urlop wypoczynkowy', 'URL')");
-            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPDajHMCzasZDatyCzas);
-            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPPrzesunDateCzasOHMCzas);
         }
 
         /// <summary>Okna po kolei: krok dostaje okno na wierzchu i mówi, czy je obsłużył (wtedy następny krok).</summary>

@@ -51,18 +51,32 @@ namespace Infra.KP.PPK
         #region Menu PPK
 
         /// <summary>
-        /// Both menu entries have empty bodies, so choosing them does nothing.
+        /// Okna eksportu, które otwiera okno uczestników PPK: zdarzeń domyślnej instytucji PPK i składek.
         /// </summary>
         [InfraExecutable("FENLANIX", "Eksport dokumentów zgłoszeniowych PPK")]
         [InfraPerm("ZUS", "EKSPORT", "ZGLOSZENIA")]
         public void PPK_Zgloszenie()
         {
-
+            CntrlPPK cntrl = CntrlPPK.DajUchwyt(upr);
+            string idPPK = cntrl.DajDomyslneIdPPK();
+            if (idPPK == null)
+            {
+                MessageBox.Show("Proszę dopisać instytucję PPK", "PPK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            using (Infra.KP.PPK.ExportImport.FrmPPKExportZdarzen frm = new Infra.KP.PPK.ExportImport.FrmPPKExportZdarzen(upr, cntrl, idPPK))
+            {
+                frm.ShowDialog();
+            }
         }
 
         [InfraExecutable("FENLANIX", "Eksport składek do PPK")]
         public void PPK_Skladki()
         {
+            using (Infra.KP.PPK.ExportImport.FrmPPKExportSkladek frm = new Infra.KP.PPK.ExportImport.FrmPPKExportSkladek(upr, CntrlPPK.DajUchwyt(upr)))
+            {
+                frm.ShowDialog();
+            }
         }
         #endregion
     }
