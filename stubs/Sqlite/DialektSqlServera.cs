@@ -27,7 +27,8 @@
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   UPDATE .. DELETE .. (a batch of DML statements with no ';' between them) -> UPDATE ..; DELETE ..
 //   SELECT [DISTINCT] expression FROM .. FOR XML PATH('') (string aggregation; also as a subquery) ->
-//   SELECT group_concat(w, '') FROM (SELECT [DISTINCT] expression AS w FROM ..), with &, <, > as XML entities
+//   SELECT group_concat(w, '') FROM (SELECT [DISTINCT] expression AS w FROM ..) HAVING COUNT(*) > 0 (no rows: no row, as
+//   SQL Server gives), with &, <, > as XML entities
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
 //   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
 using System;
@@ -605,7 +606,8 @@ namespace Infra.Bazy
         /// SELECT [DISTINCT] wyrażenie FROM .. [ORDER BY ..] FOR XML PATH(''), także jako podzapytanie: wartości wierszy
         /// sklejone w jeden napis, jak robi to SQL Server (NULL pominięte, znaki &amp; &lt; &gt; jako encje XML, kolumna
         /// nazwana aliasem lub kolumną tabeli w znacznikach swojej nazwy) -> SELECT group_concat(w, '') FROM
-        /// (SELECT [DISTINCT] wyrażenie AS w FROM .. [ORDER BY ..]); brak wierszy daje NULL.
+        /// (SELECT [DISTINCT] wyrażenie AS w FROM .. [ORDER BY ..]) HAVING COUNT(*) &gt; 0: bez wierszy wynik nie ma wiersza
+        /// (jak FOR XML w SQL Serverze; podzapytanie daje wtedy NULL).
         /// </summary>
         private static void ForXmlPath(List<Tok> t)
         {
@@ -647,7 +649,7 @@ namespace Infra.Bazy
                     w = "'<" + nazwa + ">' + " + w + " + '</" + nazwa + ">'";
                 string reszta = Tekst(t, from, i);
                 t.RemoveRange(select, zam - select + 1);
-                t.InsertRange(select, Tokeny("SELECT group_concat(xml_path_wartosc, '') FROM (SELECT " + distinct + w + " AS xml_path_wartosc " + reszta + ")"));
+                t.InsertRange(select, Tokeny("SELECT group_concat(xml_path_wartosc, '') FROM (SELECT " + distinct + w + " AS xml_path_wartosc " + reszta + ") HAVING COUNT(*) > 0"));
             }
         }
 

@@ -160,8 +160,13 @@ namespace Infra.Tests.KP
                         okno.Close();
                     else if (tyki >= 400)
                         throw new TimeoutException(okno.Text + ": " + string.Join(" / ", komunikaty));
-                    else if (okno is FrmRaportyWykaz)
+                    else if (okno is FrmRaportyWykaz || okno is FrmRaportyPlacoweWykaz)
                         klik(okno, Pole<Button>(okno, "btnDrukuj").PerformClick);
+                    else if (okno is FrmRaportyPlacoweWarunki)
+                    {
+                        pytania?.Invoke(okno);
+                        klik(okno, Pole<Button>(okno, "btnOK").PerformClick);
+                    }
                     else if (okno is FrmRaportyWydrukWarunki)
                     {
                         // Pola wymagane bez wartości domyślnej: status osób, rodzaj zatrudnienia, grupa i termin umów, etat, stanowisko, model struktury.
@@ -279,6 +284,46 @@ namespace Infra.Tests.KP
             Assert.Contains("09:04:00", wydruk);
             Assert.Contains("Nowak", wydruk);
             Assert.Contains("04:05:22", wydruk);
+        }
+
+        /// <summary>
+        /// Raport płacowy R4 za marzec 2024, dla którego nie ma jeszcze statystyki miesięcznej: wydruk nalicza ją
+        /// (procedury bazy KPGenStanZatrMc i KPGenStanSOMc) i z niej bierze umowę i gałąź modelu struktury każdej wypłaty.
+        /// </summary>
+        [Fact]
+        public void RaportR4_ZMenu_MiesiacBezStatystykiNaliczaJaIDrukujeWyplaty()
+        {
+            DwochPracownikow("R4", "001/002");
+            baza.PolBezW("insert into XWydrukiWykJez(SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) "
+                + "values ('PL', 'FENLANIX', 'KP-RP-R4', '', '-', '', '', '', 'Raport', 1, 0, '', '', '', '', '', 'JAN', @0, 'JAN', @0)", DateTime.Today, System.Data.DbType.DateTime, 4);
+            // Model struktury z segmentem komórek (naliczenie statystyki liczy modele z segmentami kadr).
+            baza.PolBezW("insert into XSOModel(NrDef, OkresO, NrSegm, SySlowSegm) values (1, 1, 1, 'XSK')");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R4', 1, 1, 'S', 'WYN', 'Wynagrodzenie', 1, 1)");
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, TytulListy, DataWyplaty, SyWaluty) values (1, 'P', 2024, 3, 1, 'Marzec', '2024-03-28', 'PLN')");
+            foreach (int nr in new[] { 1, 2 })
+                baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, WartoscLP, WartoscBilansowa, RokNalezny, McNalezny)"
+                    + " values (1, 'P', 2024, 3, 1, @0, @0, 'U1', '1', 'U1', 'P', 'WYN', @1, @1, 2024, 3)", nr, System.Data.DbType.Int32, 4, nr * 1000m + 3000m, System.Data.DbType.Currency, 8);
+            string podsumowanie;
+            // Listy wyboru warunków bez wybranej pozycji (Mono nie wybiera pierwszej pozycji listy podanej po związaniu):
+            // użytkownik wybiera pierwszą (umowy o pracę, obrachunkowo, wszystkie...), potem miesiąc, a po wczytaniu list płac walutę.
+            Action<Form> pierwsze = okno => Wszystkie(okno).OfType<ComboBox>().Where(c => c.SelectedIndex < 0 && c.Items.Count > 0).ToList().ForEach(c => c.SelectedIndex = 0);
+            string wydruk = Drukuj(CntrlRaportyPlacowe.DajUchwyt(upr).KPPLA_RAPORTY_R4, okno =>
+            {
+                pierwsze(okno);
+                Pole<InfraDateEdit>(okno, "ideOkresOd").Value = new DateTime(2024, 3, 1);
+                Pole<InfraDateEdit>(okno, "ideOkresDo").Value = new DateTime(2024, 3, 31);
+                pierwsze(okno);
+            }, out podsumowanie);
+            // Naliczenie za 202403: każda umowa od 1 marca przez 31 dni, z etatem z historii, w liściu K01 modelu 1.
+            Assert.Equal(new[] { "1|2024-03-01|31|001/001|W|K01", "2|2024-03-01|31|001/002|W|K01" }, baza.PolDajDT_DA("select s.NrEwid, s.DataZmiany, s.DniEtatoPrac, s.Etat, s.StatusUmowy, so.KodElem"
+                + " from KPStZatrS s join KPStZatrSoS so on so.LpNaliczenia = s.LpNaliczenia and so.NrEwid = s.NrEwid and so.DataZmiany = s.DataZmiany and so.NrDef = 1"
+                + " where s.LpNaliczenia = 202403 order by s.NrEwid").Rows.Cast<System.Data.DataRow>()
+                .Select(r => string.Join("|", r[0], ((DateTime)r[1]).ToString("yyyy-MM-dd"), Convert.ToInt32(r[2]), r[3], r[4], r[5])).ToArray());
+            Assert.Equal(1, baza.PolDajInt("select count(*) from KPStArchS where SySlow = 'XKP' and LpNaliczenia = 202403"));
+            // Wypłaty osób w kolumnie miesiąca i okresu, suma składnika.
+            Assert.Contains("1  Kowalski Jan  WYN  4000.00  4000.00", wydruk);
+            Assert.Contains("2  Nowak Jan  WYN  5000.00  5000.00", wydruk);
+            Assert.Contains("Razem    WYN  9000.00  9000.00", wydruk);
         }
 
         [Fact]

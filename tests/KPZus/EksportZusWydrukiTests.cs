@@ -154,6 +154,42 @@ namespace Infra.Tests.KPZus
         }
 
         /// <summary>
+        /// Z menu "ZUS - Zestawienie składek do DRA", wariant 3 (zestawienie zbiorcze) za marzec 2024: wiersz osoby na liście
+        /// P/2024/03/1 z jej wypłatami składników słownika Z o kodach ZUS od 200 do 330 (kody składników baza skleja
+        /// FOR XML PATH); składnik spoza tych kodów się nie liczy.
+        /// </summary>
+        [Fact]
+        public void DRA_Wariant3_ZMenu_WyplatySkladnikowZUSWgListPlac()
+        {
+            Wydruki();
+            Lista();
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, KodZusP) select k, 'Z', z from (select 'DOD' k, '250' z union select 'MUN', '210' union select 'INN', '400')");
+            Wyplata(7, "U1", 1, "WYN", 5000m, "DOD", 700m, "MUN", 50m, "INN", 90m);
+            Wyplata(8, "U2", 10, "WYN", 4000m, "DOD", 300m);
+            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFKZUSFEP', '')");
+
+            string[] wiersze = null;
+            Krok<FrmKPEXPZUS_DRUK_Warunki>(f =>
+            {
+                Kontrolka<Infra.Formy.MiesiacRok>(f, "mcRokOd").Miesiac = 3;
+                Kontrolka<Infra.Formy.MiesiacRok>(f, "mcRokDo").Miesiac = 3;
+                Kontrolka<ComboBox>(f, "cmbWariant").SelectedIndex = 2;
+            }, "btnOK");
+            string tekst = null;
+            Wydruk(f =>
+            {
+                BindingSource dane = (BindingSource)typeof(global::Wydruki.Prezentacja.FrmWydruk).GetField("dataSource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                wiersze = dane.Cast<DataRowView>().Select(r => string.Join(" ", new[] { "Nazwisko", "NrListy", "WyplatyZUS" }
+                    .Select(k => Convert.ToString(r[k], CultureInfo.InvariantCulture)))).ToArray();
+            }, t => tekst = t);
+            Krok<FrmKPEXPZUS_DRUK_Warunki>(f => { }, "btnAnuluj");
+            Funkcja("KPEXPZUS_DRUK_DRA_Warunki");
+
+            Assert.Equal(new[] { "Kowalski 1 750", "Nowak 1 300" }, wiersze.Where(w => !w.StartsWith("Wiśniewski")).ToArray());
+            Assert.Contains("Zestawienie zbiorcze", tekst);
+        }
+
+        /// <summary>
         /// Z menu "Eksport raportów ZUS", RCA za marzec 2024 z listy płac P/2024/03/1: jeden plik KEDU z raportem każdej
         /// z dwóch osób (PESEL, tytuł 011000) i jej podstawą i składkami emerytalnymi oraz zdrowotną wg definicji tytułu.
         /// </summary>
