@@ -214,6 +214,79 @@ namespace Infra.Tests.KP
                 .Select(u => string.Join("|", new[] { "NR_PESEL", "FIR_WAR_POD", "UCZ_WAR_POD" }.Select(e => u.Descendants(e).Single().Value.Replace(".00", "")))).OrderBy(w => w).ToArray());
         }
 
+        /// <summary>
+        /// Funkcja menu "Eksport składek do PPK": okno eksportu składek, rejestr P, miesiąc 03/2024, przekazanie 29 marca.
+        /// Lista płac za luty wypłacona w marcu (wzorzec wypłaty podstawowej) daje ostrzeżenie o przesuniętym terminie
+        /// wypłaty (miesiąc wypłaty zaraz po miesiącu obrachunkowym: funkcje bazy PoczatekMc, KoniecMc, DataZRokMcDz);
+        /// po "OK" plik składek obu osób z list wypłaconych w marcu.
+        /// </summary>
+        [Fact]
+        public void EksportSkladek_ZFunkcjiMenu_OstrzezenieOPrzesunietejWyplacie_PlikSkladek()
+        {
+            ListaMarzec();
+            baza.PolBezW("insert into KPWyplatyWzorce(WzorzecLP, RejestrLP, TytulLP, JakZSS_typU, JakZSA) values ('PODST', 'P', 'Wypłata', '1', '1')");
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, TytulListy, Wzorzec, DataWyplaty) values (1, 'P', 2024, 2, 1, 'Luty', 'PODST', '2024-03-05')");
+            Rejestracja(7, true);
+            Rejestracja(8, true);
+            Skladnik(1, 7, "S3PPK1", 60.00m);
+            Skladnik(2, 7, "S3PPK2", 80.00m);
+            Skladnik(3, 8, "S3PPK1", 45.00m);
+            Skladnik(4, 8, "S3PPK2", 60.00m);
+
+            WynikiKonstrukcjiPlikow wynik = null;
+            Exception blad = null;
+            var pytania = new System.Collections.Generic.List<string>();
+            var obsluzone = new System.Collections.Generic.HashSet<Form>();
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (okno == null || !obsluzone.Add(okno))
+                    return;
+                try
+                {
+                    if (okno is FrmPPKExportSkladek && wynik == null)
+                    {
+                        Pole<TextBox>(okno, "txtFolder").Text = folder;
+                        Pole<ComboBox>(okno, "cmbRejestr").SelectedIndex = 0;
+                        Pole<Infra.Formy.InfraDateEdit>(okno, "ideRokMiesiac").Value = new DateTime(2024, 3, 1);
+                        Pole<Infra.Formy.InfraDateEdit>(okno, "ideDataPrzekazania").Value = new DateTime(2024, 3, 29);
+                        okno.BeginInvoke((Action)(() => okno.AcceptButton.PerformClick()));
+                    }
+                    else if (okno is FrmPPKExportSkladek)
+                    {
+                        zegar.Stop();
+                        okno.Close();
+                    }
+                    else if (okno is FrmPPKExportRaport raport)
+                    {
+                        wynik = raport.DaneWprowadzone;
+                        raport.BeginInvoke((Action)raport.Close);
+                    }
+                    else if (okno.GetType().Name == "MessageBoxForm")
+                    {
+                        // Ostrzeżenie o przesuniętej wypłacie: OK (dalej); zapis folderu w parametrach, usunięcie plików: Nie.
+                        string tekst = (string)okno.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+                        pytania.Add(tekst.Split('\n')[0].Trim());
+                        string przycisk = tekst.Contains("przesunięty") ? "OK" : "No";
+                        okno.BeginInvoke((Action)(() => okno.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == przycisk).PerformClick()));
+                    }
+                }
+                catch (Exception ex) { blad = ex; zegar.Stop(); okno.Close(); }
+            };
+            zegar.Start();
+            CntrlExportImport.DajUchwyt(upr).PPK_Skladki();
+
+            Assert.Null(blad);
+            Assert.Empty(komunikaty);
+            Assert.Contains("Wykryto przesunięty termin wypłaty na kolejny miesiąc.", pytania);
+            Assert.NotNull(wynik);
+            Assert.True(wynik.CzyUtworzono, string.Join("\n", wynik.BledyIUwagiKonstrukcji));
+            XDocument xml = XDocument.Load(wynik.NazwaPlikow.Single(n => Path.GetFileName(n).StartsWith("10-Skladki-P-")));
+            Assert.Equal(new[] { "80010112345|60|80", "85020254321|45|60" }, xml.Descendants("UCZESTNIK")
+                .Select(u => string.Join("|", new[] { "NR_PESEL", "FIR_WAR_POD", "UCZ_WAR_POD" }.Select(e => u.Descendants(e).Single().Value.Replace(".00", "")))).OrderBy(w => w).ToArray());
+        }
+
         [Fact]
         public void SkladkiPPK_ZListPlac_DodatnieDoSkladekUjemneDoKorektNiezgloszonyBlokuje()
         {
