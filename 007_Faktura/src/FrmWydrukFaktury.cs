@@ -101,7 +101,9 @@ namespace Faktura
                     w["Nazwa"] = w["RejestrFaktur"].ToString() + " " + w["Nazwa"].ToString();
                 }
                 ds.FAFaktNagHelp.Clear();
-                FAFaktNag.DajFAFaktNagHelp(cbbRejestr.SelectedValue.ToString(), int.Parse(nbxRok.Wartosc.ToString()), int.Parse(nbxMiesiac.Wartosc.ToString()), ds);
+                // Before the list is bound the combo lists the DataSet itself: .NET gives that item (no register
+                // of its name), Mono null; either way no help rows are read here.
+                FAFaktNag.DajFAFaktNagHelp(Convert.ToString(cbbRejestr.SelectedValue), int.Parse(nbxRok.Wartosc.ToString()), int.Parse(nbxMiesiac.Wartosc.ToString()), ds);
                 this.bdsRejFakt.DataMember = "FARejFakt";
                 // Selecting index 0 raises cbbRejestr_SelectedValueChanged, which reloads the help
                 // rows and the register's template. Anything that must see a selected register
