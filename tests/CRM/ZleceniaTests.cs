@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CRM;
+using Infra.Tests.SyvaTia;
 using Xunit;
 
 namespace Infra.Tests.CRM
@@ -108,6 +109,49 @@ namespace Infra.Tests.CRM
             Assert.Equal(new[] { "O-100|SZER|Wprowadzana|Numeryczna" }, WierszeOkna("CntrlCRMProduktyPar", "FrmCRMProduktyPar", "KodProduktu", "Kod", "TypStr", "TypWartosciStr"));
             Assert.Equal(new[] { "EN|Width" }, jezyki);
             Assert.Equal(new[] { "ZZZ_CENA|Obliczana|Numeryczna", "ZZZ_WALUTA|Wprowadzana|Alfabetyczna" }, drugiProdukt.OrderBy(x => x).ToArray());
+        }
+
+        /// <summary>"Pismak: Definicje wzorców dokumentów": wzorce pism z bazy dokumentów (10ConStr), dopisanie i zmiana opisu w oknie.</summary>
+        [Fact]
+        public void Pismak_WzorcePism_ListaDopisanieIZmiana()
+        {
+            using (BazaDokumentow dokumenty = new BazaDokumentow(baza, 1))
+            {
+                dokumenty.Baza.PolBezW("insert into Wzorce(kategoria, typ, symbol, opis, blokadaEdycji, lp) values ('INFRA', 'PISMAK', 'PON', 'Ponaglenie', 0, 1)");
+                dokumenty.Baza.PolBezW("insert into Wzorce(kategoria, typ, symbol, opis, blokadaEdycji, lp) values ('FAKTURA', 'FAKTURA', 'FV1', 'Faktura VAT', 0, 1)");
+                Func<Form, string[]> wiersze = f => f.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["symbol"].Value + "|" + r.Cells["opis"].Value).ToArray();
+                string[] przed = null, po = null;
+                Func<Exception> bladDodania = null, bladZmiany = null;
+                Func<Exception> blad = GdyOkno("WzorceFrm", f =>
+                {
+                    przed = wiersze(f);
+                    bladDodania = GdyOkno("WzorceFrmDM", dm =>
+                    {
+                        BazaDokumentow.Pola(dm)[0].Text = "ZAW";
+                        BazaDokumentow.Pola(dm)[1].Text = "Zawiadomienie";
+                        BazaDokumentow.Kliknij(dm, "OK");
+                    });
+                    BazaDokumentow.Kliknij(f, "Dodaj");
+                    // Dopisany wzorzec jest bieżący: "Modyfikuj" zmienia jego opis.
+                    bladZmiany = GdyOkno("WzorceFrmDM", dm =>
+                    {
+                        BazaDokumentow.Pola(dm)[1].Text = "Zawiadomienie o odbiorze";
+                        BazaDokumentow.Kliknij(dm, "OK");
+                    });
+                    BazaDokumentow.Kliknij(f, "Modyfikuj");
+                    po = wiersze(f);
+                    f.Close();
+                });
+
+                Uruchom("CntrlPismakDok", "DefiniujWzorce");
+
+                Assert.Null(blad());
+                Assert.Null(bladDodania());
+                Assert.Null(bladZmiany());
+                Assert.Equal(new[] { "PON|Ponaglenie" }, przed);
+                Assert.Equal(new[] { "PON|Ponaglenie", "ZAW|Zawiadomienie o odbiorze" }, po.OrderBy(w => w).ToArray());
+                Assert.Empty(komunikaty);
+            }
         }
 
         [Fact]
