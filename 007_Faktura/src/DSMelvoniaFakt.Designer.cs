@@ -5521,6 +5521,28 @@ namespace Faktura {
             
             private System.Data.DataColumn columnId;
             
+            private System.Data.DataColumn columnSyZak;
+            
+            private System.Data.DataColumn columnSyMag;
+            
+            private System.Data.DataColumn columnSyMat;
+            
+            private System.Data.DataColumn columnWyrCen;
+            
+            private System.Data.DataColumn columnNaMat;
+            
+            private System.Data.DataColumn columnCenaEw;
+            
+            private System.Data.DataColumn columnCenaUm_Fabr;
+            
+            private System.Data.DataColumn columnIBZOO;
+            
+            private System.Data.DataColumn columnIloDysP;
+            
+            private System.Data.DataColumn columnIloDysR;
+            
+            private System.Data.DataColumn columnStan;
+            
             internal KaMaDataTable() {
                 this.TableName = "KaMa";
                 this.InitClass();
@@ -5560,6 +5582,72 @@ namespace Faktura {
                 }
             }
             
+            public System.Data.DataColumn SyZakColumn {
+                get {
+                    return this.columnSyZak;
+                }
+            }
+            
+            public System.Data.DataColumn SyMagColumn {
+                get {
+                    return this.columnSyMag;
+                }
+            }
+            
+            public System.Data.DataColumn SyMatColumn {
+                get {
+                    return this.columnSyMat;
+                }
+            }
+            
+            public System.Data.DataColumn WyrCenColumn {
+                get {
+                    return this.columnWyrCen;
+                }
+            }
+            
+            public System.Data.DataColumn NaMatColumn {
+                get {
+                    return this.columnNaMat;
+                }
+            }
+            
+            public System.Data.DataColumn CenaEwColumn {
+                get {
+                    return this.columnCenaEw;
+                }
+            }
+            
+            public System.Data.DataColumn CenaUm_FabrColumn {
+                get {
+                    return this.columnCenaUm_Fabr;
+                }
+            }
+            
+            public System.Data.DataColumn IBZOOColumn {
+                get {
+                    return this.columnIBZOO;
+                }
+            }
+            
+            public System.Data.DataColumn IloDysPColumn {
+                get {
+                    return this.columnIloDysP;
+                }
+            }
+            
+            public System.Data.DataColumn IloDysRColumn {
+                get {
+                    return this.columnIloDysR;
+                }
+            }
+            
+            public System.Data.DataColumn StanColumn {
+                get {
+                    return this.columnStan;
+                }
+            }
+            
             public KaMaRow this[int index] {
                 get {
                     return ((KaMaRow)(this.Rows[index]));
@@ -5578,10 +5666,21 @@ namespace Faktura {
                 this.Rows.Add(row);
             }
             
-            public KaMaRow AddKaMaRow(int Id) {
+            public KaMaRow AddKaMaRow(int Id, int SyZak, int SyMag, string SyMat, int WyrCen, string NaMat, decimal CenaEw, decimal CenaUm_Fabr, decimal IBZOO, decimal IloDysP, decimal IloDysR, decimal Stan) {
                 KaMaRow rowKaMaRow = ((KaMaRow)(this.NewRow()));
                 rowKaMaRow.ItemArray = new object[] {
-                        Id};
+                        Id,
+                        SyZak,
+                        SyMag,
+                        SyMat,
+                        WyrCen,
+                        NaMat,
+                        CenaEw,
+                        CenaUm_Fabr,
+                        IBZOO,
+                        IloDysP,
+                        IloDysR,
+                        Stan};
                 this.Rows.Add(rowKaMaRow);
                 return rowKaMaRow;
             }
@@ -5598,11 +5697,44 @@ namespace Faktura {
             
             internal void InitVars() {
                 this.columnId = this.Columns["Id"];
+                this.columnSyZak = this.Columns["SyZak"];
+                this.columnSyMag = this.Columns["SyMag"];
+                this.columnSyMat = this.Columns["SyMat"];
+                this.columnWyrCen = this.Columns["WyrCen"];
+                this.columnNaMat = this.Columns["NaMat"];
+                this.columnCenaEw = this.Columns["CenaEw"];
+                this.columnCenaUm_Fabr = this.Columns["CenaUm_Fabr"];
+                this.columnIBZOO = this.Columns["IBZOO"];
+                this.columnIloDysP = this.Columns["IloDysP"];
+                this.columnIloDysR = this.Columns["IloDysR"];
+                this.columnStan = this.Columns["Stan"];
             }
             
             private void InitClass() {
                 this.columnId = new System.Data.DataColumn("Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnId);
+                this.columnSyZak = new System.Data.DataColumn("SyZak", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyZak);
+                this.columnSyMag = new System.Data.DataColumn("SyMag", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyMag);
+                this.columnSyMat = new System.Data.DataColumn("SyMat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnSyMat);
+                this.columnWyrCen = new System.Data.DataColumn("WyrCen", typeof(int), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnWyrCen);
+                this.columnNaMat = new System.Data.DataColumn("NaMat", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnNaMat);
+                this.columnCenaEw = new System.Data.DataColumn("CenaEw", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCenaEw);
+                this.columnCenaUm_Fabr = new System.Data.DataColumn("CenaUm_Fabr", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCenaUm_Fabr);
+                this.columnIBZOO = new System.Data.DataColumn("IBZOO", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIBZOO);
+                this.columnIloDysP = new System.Data.DataColumn("IloDysP", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIloDysP);
+                this.columnIloDysR = new System.Data.DataColumn("IloDysR", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnIloDysR);
+                this.columnStan = new System.Data.DataColumn("Stan", typeof(decimal), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnStan);
             }
             
             public KaMaRow NewKaMaRow() {
@@ -5674,12 +5806,254 @@ namespace Faktura {
                 }
             }
             
+            public int SyZak {
+                get {
+                    try {
+                        return ((int)(this[this.tableKaMa.SyZakColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.SyZakColumn] = value;
+                }
+            }
+            
+            public int SyMag {
+                get {
+                    try {
+                        return ((int)(this[this.tableKaMa.SyMagColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.SyMagColumn] = value;
+                }
+            }
+            
+            public string SyMat {
+                get {
+                    try {
+                        return ((string)(this[this.tableKaMa.SyMatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.SyMatColumn] = value;
+                }
+            }
+            
+            public int WyrCen {
+                get {
+                    try {
+                        return ((int)(this[this.tableKaMa.WyrCenColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.WyrCenColumn] = value;
+                }
+            }
+            
+            public string NaMat {
+                get {
+                    try {
+                        return ((string)(this[this.tableKaMa.NaMatColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.NaMatColumn] = value;
+                }
+            }
+            
+            public decimal CenaEw {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableKaMa.CenaEwColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.CenaEwColumn] = value;
+                }
+            }
+            
+            public decimal CenaUm_Fabr {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableKaMa.CenaUm_FabrColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.CenaUm_FabrColumn] = value;
+                }
+            }
+            
+            public decimal IBZOO {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableKaMa.IBZOOColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.IBZOOColumn] = value;
+                }
+            }
+            
+            public decimal IloDysP {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableKaMa.IloDysPColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.IloDysPColumn] = value;
+                }
+            }
+            
+            public decimal IloDysR {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableKaMa.IloDysRColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.IloDysRColumn] = value;
+                }
+            }
+            
+            public decimal Stan {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableKaMa.StanColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableKaMa.StanColumn] = value;
+                }
+            }
+            
             public bool IsIdNull() {
                 return this.IsNull(this.tableKaMa.IdColumn);
             }
             
             public void SetIdNull() {
                 this[this.tableKaMa.IdColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyZakNull() {
+                return this.IsNull(this.tableKaMa.SyZakColumn);
+            }
+            
+            public void SetSyZakNull() {
+                this[this.tableKaMa.SyZakColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyMagNull() {
+                return this.IsNull(this.tableKaMa.SyMagColumn);
+            }
+            
+            public void SetSyMagNull() {
+                this[this.tableKaMa.SyMagColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsSyMatNull() {
+                return this.IsNull(this.tableKaMa.SyMatColumn);
+            }
+            
+            public void SetSyMatNull() {
+                this[this.tableKaMa.SyMatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsWyrCenNull() {
+                return this.IsNull(this.tableKaMa.WyrCenColumn);
+            }
+            
+            public void SetWyrCenNull() {
+                this[this.tableKaMa.WyrCenColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsNaMatNull() {
+                return this.IsNull(this.tableKaMa.NaMatColumn);
+            }
+            
+            public void SetNaMatNull() {
+                this[this.tableKaMa.NaMatColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaEwNull() {
+                return this.IsNull(this.tableKaMa.CenaEwColumn);
+            }
+            
+            public void SetCenaEwNull() {
+                this[this.tableKaMa.CenaEwColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsCenaUm_FabrNull() {
+                return this.IsNull(this.tableKaMa.CenaUm_FabrColumn);
+            }
+            
+            public void SetCenaUm_FabrNull() {
+                this[this.tableKaMa.CenaUm_FabrColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIBZOONull() {
+                return this.IsNull(this.tableKaMa.IBZOOColumn);
+            }
+            
+            public void SetIBZOONull() {
+                this[this.tableKaMa.IBZOOColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIloDysPNull() {
+                return this.IsNull(this.tableKaMa.IloDysPColumn);
+            }
+            
+            public void SetIloDysPNull() {
+                this[this.tableKaMa.IloDysPColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsIloDysRNull() {
+                return this.IsNull(this.tableKaMa.IloDysRColumn);
+            }
+            
+            public void SetIloDysRNull() {
+                this[this.tableKaMa.IloDysRColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsStanNull() {
+                return this.IsNull(this.tableKaMa.StanColumn);
+            }
+            
+            public void SetStanNull() {
+                this[this.tableKaMa.StanColumn] = System.Convert.DBNull;
             }
         }
         

@@ -20,6 +20,8 @@ namespace Faktura
         {
             this.cntrlTT = pCntrlTT;
             InitializeComponent();
+            // Mono's BindingSource drops a relation DataMember set while its parent initializes: set again.
+            bdsMagazyny.DataMember = "szakl_smag";
             ifeExtender.ExtendForm();
             // Period year and month are copied from ParMELVONIA before the stock view reads them.
             cntrlTT.DajParametry();

@@ -17,8 +17,8 @@ namespace Infra.Tests.Faktura
         private static readonly Dictionary<string, string> nieOtwierane = new Dictionary<string, string>
         {
             { "NaprawWskaznikWystawieniaFaktury", "okno roku, potem MessageBox (GazetyTests)" },
-            { "PrzegladanieStanowMagazynowych", "new CntrlTT: FabrykaDostepu.DajDostepBd(EMATSQL), SQL Server" },
-            { "PrzegladanieStanowMagazynowychBezUprawnien", "new CntrlTT: FabrykaDostepu.DajDostepBd(EMATSQL), SQL Server" },
+            { "PrzegladanieStanowMagazynowych", "baza magazynu z parametru EMATSQL (StanyMagazynoweTests)" },
+            { "PrzegladanieStanowMagazynowychBezUprawnien", "baza magazynu z parametru EMATSQL (StanyMagazynoweTests)" },
             { "RaportSprzedazy", "DataEngine.AddCustomProvider(INFRA): SqlClient" },
             { "WydrukKartotekiKontrahenta", "DataEngine.AddCustomProvider(INFRA): SqlClient" },
             { "ImportujZMagicaCzyscKaktKor", "MessageBox przed oknem (FakturaTests)" },

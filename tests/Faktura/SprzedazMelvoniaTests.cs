@@ -11,20 +11,20 @@ namespace Infra.Tests.Faktura
 {
     /// <summary>
     /// Sprzedaż towarów magazynu MELVONIA (CntrlWydrukiMELVONIA): pozycje faktur z cennika MELVONIA z grupą karty
-    /// magazynowej i ceną ewidencyjną wydania z drugiej bazy (magazynu), dołączonej do bazy faktur pod swoją nazwą.
+    /// magazynowej i ceną ewidencyjną wydania z drugiej bazy serwera (magazynu), którą zapytania faktur nazywają
+    /// ("Baza.dbo.Tabela"), jak ją znajduje baza zastępcza: po nazwie.
     /// </summary>
     public class SprzedazMelvoniaTests : FakturaBaza, IDisposable
     {
-        private readonly SqliteDostepBd magazyn = new SqliteDostepBd(Path.Combine(Path.GetTempPath(), "EMSQL" + Guid.NewGuid().ToString("N") + ".db"));
+        private readonly SqliteDostepBd magazyn = (SqliteDostepBd)FabrykaDostepu.DajDostepBd("Data Source=db.example;Initial Catalog=EMSQL" + Guid.NewGuid().ToString("N"));
         private readonly DostepBd poprzednia = CntrlTT.baza;
 
         public SprzedazMelvoniaTests()
         {
             magazyn.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "007_Faktura/schema-melvonia.sql"));
-            baza.DolaczBaze(magazyn);
             CntrlTT.baza = magazyn;
-            magazyn.PolBezW("insert into SZakl values (1, 'Zakład główny')");
-            magazyn.PolBezW("insert into SMag values (1, 1, 'Magazyn wyrobów')");
+            magazyn.PolBezW("insert into SZakl(SyZak, NaZak) values (1, 'Zakład główny')");
+            magazyn.PolBezW("insert into SMag(SyZak, SyMag, NaMag) values (1, 1, 'Magazyn wyrobów')");
             magazyn.PolBezW("insert into SGrup values ('G1', 'Papiernicze'), ('G2', 'Książki')");
             magazyn.PolBezW("insert into KaMa(SyZak, SyMag, SyMat, WyrCen, SyGrup) values (1, 1, 'PAP', 0, 'G1'), (1, 1, 'KSI', 0, 'G2')");
             // Wydanie WZ 7 papieru po cenie ewidencyjnej 6,00.
@@ -34,10 +34,11 @@ namespace Infra.Tests.Faktura
         public new void Dispose()
         {
             CntrlTT.baza = poprzednia;
-            string plik = Path.Combine(Path.GetTempPath(), magazyn.DajNazweBazy() + ".db");
+            string plik = SqliteDostepBd.PlikBazy(magazyn.DajNazweBazy());
             magazyn.Dispose();
             base.Dispose();
-            File.Delete(plik);
+            foreach (string p in new[] { "", "-wal", "-shm" })
+                File.Delete(plik + p);
         }
 
         [Fact]

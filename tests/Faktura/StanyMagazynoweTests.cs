@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Faktura;
+using Infra.Bazy;
+using Infra.Tests.Bazy;
+using Xunit;
+
+namespace Infra.Tests.Faktura
+{
+    /// <summary>
+    /// Przeglądanie stanów magazynowych (dwie funkcje menu): baza magazynu MELVONIA, którą parametr EMATSQL nazywa
+    /// (druga baza serwera, Initial Catalog), z tabelami z 007_Faktura/schema-melvonia.sql.
+    /// </summary>
+    public class StanyMagazynoweTests : FakturaBaza, IDisposable
+    {
+        private readonly string nazwa = "EMSQL" + Guid.NewGuid().ToString("N");
+        private readonly DostepBd magazyn;
+        private readonly DostepBd poprzednia = CntrlTT.baza;
+
+        public StanyMagazynoweTests()
+        {
+            magazyn = FabrykaDostepu.DajDostepBd("Data Source=db.example\\sqlexpress;Initial Catalog=" + nazwa);
+            ((SqliteDostepBd)magazyn).WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "007_Faktura/schema-melvonia.sql"));
+            magazyn.PolBezW("insert into paremat([System/wersja], Rok, Miesiac) values ('5.1', 2024, 3)");
+            magazyn.PolBezW("insert into SZakl(SyZak, NaZak) values (1, 'Zakład główny')");
+            magazyn.PolBezW("insert into SMag(SyZak, SyMag, NaMag) values (1, 1, 'Magazyn wyrobów'), (1, 2, 'Magazyn opakowań')");
+            magazyn.PolBezW("insert into KaIM(SyMat, WyrCen, NaMat) values ('PAP', 0, 'Papier A4'), ('KSI', 0, 'Książka')");
+            // Stan = bilans otwarcia + przychód - rozchód.
+            magazyn.PolBezW("insert into KaMa(SyZak, SyMag, SyMat, WyrCen, CenaEw, IBZOO, IloDysP, IloDysR) values (1, 1, 'PAP', 0, 6, 100, 20, 30), (1, 1, 'KSI', 0, 12.5, 10, 0, 10), (1, 2, 'PAP', 0, 6, 5, 0, 0)");
+            string polaczenie = "Data Source=db.example\\sqlexpress;Password=x;Persist Security Info=True;User ID=sa;Initial Catalog=" + nazwa;
+            baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('EMATSQL', 500, 'Ścieżka dostępu do bazy MELVONIA Magic', @0, 'JAN')",
+                polaczenie, System.Data.DbType.AnsiString, polaczenie.Length);
+        }
+
+        public new void Dispose()
+        {
+            CntrlTT.baza = poprzednia;
+            magazyn.Dispose();
+            foreach (string plik in new[] { "", "-wal", "-shm" })
+                File.Delete(SqliteDostepBd.PlikBazy(nazwa) + plik);
+            base.Dispose();
+        }
+
+        [Theory]
+        [InlineData("CntrlWystawianieFaktur", "PrzegladanieStanowMagazynowych")]
+        [InlineData("CntrlFakturaPrzegladarki", "PrzegladanieStanowMagazynowychBezUprawnien")]
+        public void StanyMagazynowe_ZMenu_KartotekiWybranegoMagazynu(string klasa, string metoda)
+        {
+            string zakladIMagazyn = null;
+            List<string> kartoteki = new List<string>();
+            Func<Exception> bladKartotek = null;
+            Func<Exception> blad = GdyOkno<FrmWyborZakMag>(f =>
+            {
+                zakladIMagazyn = f.Controls["tbxNazwaZakladu"].Text + "/" + f.Controls["tbxNazwaMagazynu"].Text;
+                bladKartotek = GdyOkno<FrmKaMaHelp>(k =>
+                {
+                    Infra.Formy.InfraFlexGrid dg = k.Controls.Find("dg", true).OfType<Infra.Formy.InfraFlexGrid>().Single();
+                    for (int i = dg.Rows.Fixed; i < dg.Rows.Count; i++)
+                        kartoteki.Add(dg[i, "SyMat"] + "|" + dg[i, "NaMat"] + "|" + Convert.ToDecimal(dg[i, "Stan"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
+                });
+                ((Button)f.Controls.Find("btnOk", true).Single()).PerformClick();
+            });
+
+            Uruchom(typeof(CntrlWystawianieFaktur).Assembly.GetType("Faktura." + klasa, true), metoda);
+
+            Assert.Null(blad());
+            Assert.Null(bladKartotek());
+            Assert.Equal("Zakład główny/Magazyn wyrobów", zakladIMagazyn);
+            Assert.Equal(new[] { "KSI|Książka|0", "PAP|Papier A4|90" }, kartoteki);
+            Assert.Empty(komunikaty);
+        }
+    }
+}
