@@ -1,5 +1,7 @@
 // Stand-in for Microsoft.Reporting.WinForms.LocalReport (ReportViewer): reads the RDLC file and renders it
-// as plain text (static texts, then the field expressions of the body once for each data row).
+// as plain text (static texts, then the field expressions of the body once for each data row). A List with an
+// Equal filter (QuabeVo's report fragments: =Fields!Form.Value equal to the fragment's name) is rendered as one line
+// for each data row it lets through, in the rows' order; in the page header and footer for the first such row only.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -49,7 +51,8 @@ namespace Microsoft.Reporting.WinForms
         private void RenderSection(XElement section, StringBuilder sb)
         {
             List<string> rowExpressions = new List<string>();
-            foreach (XElement box in section.Descendants().Where(e => e.Name.LocalName == "Textbox"))
+            List<XElement> lists = section.Descendants().Where(e => e.Name.LocalName == "List" && Filter(e) != null).ToList();
+            foreach (XElement box in section.Descendants().Where(e => e.Name.LocalName == "Textbox" && !e.Ancestors().Any(lists.Contains)))
             {
                 XElement value = box.Descendants().FirstOrDefault(e => e.Name.LocalName == "Value");
                 if (value == null)
@@ -60,6 +63,7 @@ namespace Microsoft.Reporting.WinForms
                 else if (FieldExpression.IsMatch(text))
                     rowExpressions.Add(text);
             }
+            RenderLists(section, lists, sb);
             if (rowExpressions.Count == 0)
                 return;
             foreach (object row in Rows(section.Document))
@@ -69,6 +73,37 @@ namespace Microsoft.Reporting.WinForms
                     cells.Add(Evaluate(expression, row));
                 sb.AppendLine(string.Join("\t", cells).TrimEnd());
             }
+        }
+
+        /// <summary>The list's Equal filter (expression, value), or null.</summary>
+        private static Tuple<string, string> Filter(XElement list)
+        {
+            XElement filter = list.Elements().Where(e => e.Name.LocalName == "Filters").Elements().FirstOrDefault(e => e.Name.LocalName == "Filter");
+            if (filter == null || (string)filter.Elements().FirstOrDefault(e => e.Name.LocalName == "Operator") != "Equal")
+                return null;
+            XElement value = filter.Descendants().FirstOrDefault(e => e.Name.LocalName == "FilterValue");
+            return Tuple.Create((string)filter.Elements().First(e => e.Name.LocalName == "FilterExpression"), value != null ? value.Value : "");
+        }
+
+        private void RenderLists(XElement section, List<XElement> lists, StringBuilder sb)
+        {
+            bool once = section.Name.LocalName != "Body";
+            HashSet<XElement> rendered = new HashSet<XElement>();
+            foreach (object row in lists.Count > 0 ? Rows(section.Document) : new object[0])
+                foreach (XElement list in lists)
+                {
+                    Tuple<string, string> filter = Filter(list);
+                    if (Evaluate(filter.Item1, row) != filter.Item2 || (once && !rendered.Add(list)))
+                        continue;
+                    List<string> cells = new List<string>();
+                    foreach (XElement box in list.Descendants().Where(e => e.Name.LocalName == "Textbox"))
+                    {
+                        XElement value = box.Descendants().FirstOrDefault(e => e.Name.LocalName == "Value");
+                        if (value != null)
+                            cells.Add(value.Value.StartsWith("=") ? Evaluate(value.Value, row) : value.Value);
+                    }
+                    sb.AppendLine(string.Join("\t", cells).TrimEnd());
+                }
         }
 
         private IEnumerable Rows(XDocument doc)

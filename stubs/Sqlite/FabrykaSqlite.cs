@@ -11,6 +11,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.IO;
 using System.Reflection;
 using Mono.Data.Sqlite;
 
@@ -70,16 +71,32 @@ namespace Infra.Bazy
         {
             internal readonly SqliteConnection wewn = new SqliteConnection();
             private string polaczenie = "";
+            private string plik = "";
 
             public override string ConnectionString
             {
                 get { return polaczenie; }
-                set { polaczenie = value ?? ""; wewn.ConnectionString = SqliteDostepBd.PolaczenieSqlite(polaczenie); }
+                set
+                {
+                    polaczenie = value ?? "";
+                    wewn.ConnectionString = SqliteDostepBd.PolaczenieSqlite(polaczenie);
+                    plik = new SqliteConnectionStringBuilder(wewn.ConnectionString).DataSource;
+                }
             }
             public override string Database { get { return wewn.Database; } }
             public override string DataSource { get { return wewn.DataSource; } }
             public override string ServerVersion { get { return wewn.ServerVersion; } }
-            public override ConnectionState State { get { return wewn.State; } }
+
+            /// <summary>Usunięty plik bazy (baza tymczasowa po Dispose) kończy jej połączenia, jak usunięcie bazy na SQL Serverze.</summary>
+            public override ConnectionState State
+            {
+                get
+                {
+                    if (wewn.State == ConnectionState.Open && !File.Exists(plik))
+                        wewn.Close();
+                    return wewn.State;
+                }
+            }
             public override void ChangeDatabase(string databaseName) { wewn.ChangeDatabase(databaseName); }
             public override void Close() { wewn.Close(); }
 
@@ -144,18 +161,39 @@ namespace Infra.Bazy
             public override void Prepare() { }
             protected override DbParameter CreateDbParameter() { return new SqliteParameter(); }
 
-            private SqliteCommand Przygotuj()
+            private SqliteCommand Przygotuj(string tekst)
             {
-                SqliteDostepBd.DolaczWymienione(polaczenie.wewn, CommandText);
-                wewn.CommandText = DialektSqlServera.Przepisz(CommandText);
+                SqliteDostepBd.DolaczWymienione(polaczenie.wewn, tekst);
+                wewn.CommandText = DialektSqlServera.Przepisz(tekst);
                 foreach (SqliteParameter p in wewn.Parameters)
                     p.Value = WartosciSqlite.DoBazy(p.Value);
                 return wewn;
             }
 
+            private SqliteCommand Przygotuj()
+            {
+                return Przygotuj(CommandText);
+            }
+
             public override int ExecuteNonQuery()
             {
-                return Przygotuj().ExecuteNonQuery();
+                return Wykonaj(CommandText);
+            }
+
+            /// <summary>Wsad zaczęty od IF jak w SqliteDostepBd.PolBezW: warunek liczony tu, wykonana jedna z gałęzi, potem reszta.</summary>
+            private int Wykonaj(string tekst)
+            {
+                string warunek, gdyTak, gdyNie, reszta;
+                if (!DialektSqlServera.Jesli(tekst, out warunek, out gdyTak, out gdyNie, out reszta))
+                    return Przygotuj(tekst).ExecuteNonQuery();
+                int wynik = 0;
+                using (WynikSqlite w = new WynikSqlite(Przygotuj("select case when " + warunek + " then 1 else 0 end").ExecuteReader()))
+                    if (Convert.ToInt32(w.Skalar()) != 1)
+                        gdyTak = gdyNie;
+                foreach (string czesc in new[] { gdyTak, reszta })
+                    if (czesc != null && czesc.Trim().Trim(';').Length > 0)
+                        wynik = Wykonaj(czesc);
+                return wynik;
             }
 
             public override object ExecuteScalar()

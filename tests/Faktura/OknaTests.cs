@@ -11,16 +11,16 @@ namespace Infra.Tests.Faktura
     public class OknaTests : FakturaBaza
     {
         /// <summary>
-        /// Funkcje Faktura.xml poza tym testem: cztery, których okno nie otwiera się na bazie zastępczej, i dlaczego
-        /// (README, część 007), oraz dwie z osobnym testem (pytanie przed oknem, komunikat po oknie).
+        /// Funkcje Faktura.xml poza tym testem, każda z osobnym testem: stany magazynowe (baza magazynu), raporty gazet
+        /// (podgląd QuabeVo bez zbiorów danych), pytanie przed oknem, komunikat po oknie.
         /// </summary>
         private static readonly Dictionary<string, string> nieOtwierane = new Dictionary<string, string>
         {
             { "NaprawWskaznikWystawieniaFaktury", "okno roku, potem MessageBox (GazetyTests)" },
             { "PrzegladanieStanowMagazynowych", "baza magazynu z parametru EMATSQL (StanyMagazynoweTests)" },
             { "PrzegladanieStanowMagazynowychBezUprawnien", "baza magazynu z parametru EMATSQL (StanyMagazynoweTests)" },
-            { "RaportSprzedazy", "DataEngine.AddCustomProvider(INFRA): SqlClient" },
-            { "WydrukKartotekiKontrahenta", "DataEngine.AddCustomProvider(INFRA): SqlClient" },
+            { "RaportSprzedazy", "podgląd raportu QuabeVo (GazetyRaportyTests)" },
+            { "WydrukKartotekiKontrahenta", "podgląd raportu QuabeVo (GazetyRaportyTests)" },
             { "ImportujZMagicaCzyscKaktKor", "MessageBox przed oknem (FakturaTests)" },
         };
 

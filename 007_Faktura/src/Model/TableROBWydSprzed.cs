@@ -754,6 +754,11 @@ namespace Faktura.Model {
 		/// InvalidOperationException before any SQL is built. The delete matches on all four key
 		/// parts.
 		/// </summary>
+		/// <summary>Deletes every record: the work file starts empty on each run of the task that builds it.</summary>
+		public virtual void DeleteAll ( ) {
+			new DataEngine(TableROBWydSprzed.databaseName, "DELETE FROM " + this.SQLSafeSourceName).Execute();
+		}
+
 		public virtual void Delete ( ) {
 			DataEngine dataEngine = new DataEngine(TableROBWydSprzed.databaseName);
 			dataEngine.AddKnown("KeyNumer", identityNumer.Value);

@@ -239,6 +239,8 @@ namespace Faktura.FendaRo.CSKartotekaKontrahenta
             }
             tableROBWydSprzedLink12.SetFields("Numer,TypRozchodu,SySlow,SyKth,SymbDok,NrDokum,Ilosc,Cena,IloscZwrot,Datadokum");
             tableROBWydSprzedLink12.CreateTable();
+            // The work file is built anew on each run; left over from the last run its records would be updated and added to.
+            tableROBWydSprzedLink12.DeleteAll();
             // Matches on four key fields, so at most the first row returned is used for each
             // operation.
             tableROBWydSprzedLink12.SetWhereFilter("(Numer = @NumerMin) AND (TypRozchodu = @TypRozchoduMin) AND (SySlow = @SySlowMin) AND (SyKth = @SyKthMin)");

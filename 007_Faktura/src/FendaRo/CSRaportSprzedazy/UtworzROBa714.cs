@@ -231,6 +231,8 @@ namespace Faktura.FendaRo.CSRaportSprzedazy
       }
       tableROBWydSprzedLink13.SetFields("Numer,SySlow,SyKth,TypRozchodu,SymbDok,NrDokum,Ilosc,Cena,IloscZwrot,PoleN");
       tableROBWydSprzedLink13.CreateTable();
+      // The work file is built anew on each run; left over from the last run its records would be updated and added to.
+      tableROBWydSprzedLink13.DeleteAll();
       // Only the Min parameters appear in the filter. The Max values added alongside them are not
       // used in this query.
       tableROBWydSprzedLink13.SetWhereFilter("(Numer = @NumerMin) AND (SySlow = @SySlowMin) AND (SyKth = @SyKthMin)");
