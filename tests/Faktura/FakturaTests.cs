@@ -260,6 +260,54 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void WystawianieFaktur_DrugaWMiesiacu_NumerZListyPolaNieToNowaZKolejnymNumerem()
+        {
+            string numery = "";
+            var bledy = new List<Func<Exception>>();
+            var pytania = new List<string>();
+            // Pytanie "Faktura o podanym numerze już istnieje, modyfikujesz?" - odpowiedź Nie.
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm");
+                if (m != null) { pytania.Add(m.Text); m.DialogResult = DialogResult.No; }
+            };
+            zegar.Start();
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
+                    {
+                        Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                        Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(f, "cbxSyKth"), "100");
+                        // Wejście w pole numeru czyta faktury rejestru z miesiąca (lista pola); wyjście przyjmuje numer z pola.
+                        InfraC1Combo nr = Pole<InfraC1Combo>(f, "cbxNrFaktury");
+                        nr.Focus();
+                        numery += nr.Text + ":" + nr.ListCount + "|";
+                        Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
+                        dopisz.Focus();
+                        numery += nr.Text + "|";
+                        bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
+                        dopisz.PerformClick();
+                        Pole<Button>(f, "btnOk").PerformClick();
+                    }));
+                    Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+                }
+            }
+            finally { zegar.Dispose(); }
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Empty(komunikaty);
+            // Druga faktura: pole pokazuje numer faktury miesiąca z listy pola; "Nie" na pytanie o jej modyfikację
+            // daje 0 (nowa faktura), a zapis nadaje kolejny numer rejestru.
+            Assert.Equal("0:0|0|1:1|0|", numery);
+            Assert.Equal(new[] { "Zdecyduj" }, pytania);
+            var zapisane = baza.PolDajDT_DA("select NrFaktury, RokSprzedazy, MiesiacSprzedazy from FAFaktNag order by NrFaktury").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "1", "2" }, zapisane.Select(r => r["NrFaktury"].ToString()));
+            Assert.Single(zapisane.Select(r => r["RokSprzedazy"] + "-" + r["MiesiacSprzedazy"]).Distinct());
+        }
+
+        [Fact]
         public void WystawianieFaktur_TerminZaplatyZDniKontrahentaPoWyborzeSposobu()
         {
             baza.PolBezW("insert into XSlKthInfo(SySlow, SyKth, SyInfo, Info1War) values ('K', '100', '100TerminZaplat', '21')");
