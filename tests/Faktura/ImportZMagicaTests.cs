@@ -21,7 +21,7 @@ namespace Infra.Tests.Faktura
 
         public ImportZMagicaTests()
         {
-            magic = FabrykaDostepu.DajDostepBd("Data Source=db.example\\SQLExpress;Initial Catalog=" + nazwa);
+            magic = new SqliteDostepBd("Data Source=" + SqliteDostepBd.PlikBazy(nazwa));
             ((SqliteDostepBd)magic).WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "007_Faktura/schema-magic.sql"));
             string polaczenie = "Data Source=db.example\\SQLExpress;User ID=sa;Password=x;Persist Security Info=True;Initial Catalog=" + nazwa;
             baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FAKTSQL', 520, 'Ścieżka dostępu do bazy FAKT Magic', @0, 'JAN')",

@@ -16,7 +16,7 @@ namespace Infra.Tests.Faktura
     /// </summary>
     public class SprzedazMelvoniaTests : FakturaBaza, IDisposable
     {
-        private readonly SqliteDostepBd magazyn = (SqliteDostepBd)FabrykaDostepu.DajDostepBd("Data Source=db.example;Initial Catalog=EMSQL" + Guid.NewGuid().ToString("N"));
+        private readonly SqliteDostepBd magazyn = new SqliteDostepBd("Data Source=" + SqliteDostepBd.PlikBazy("EMSQL" + Guid.NewGuid().ToString("N")));
         private readonly DostepBd poprzednia = CntrlTT.baza;
 
         public SprzedazMelvoniaTests()

@@ -22,7 +22,7 @@ namespace Infra.Tests.Faktura
 
         public StanyMagazynoweTests()
         {
-            magazyn = FabrykaDostepu.DajDostepBd("Data Source=db.example\\sqlexpress;Initial Catalog=" + nazwa);
+            magazyn = new SqliteDostepBd("Data Source=" + SqliteDostepBd.PlikBazy(nazwa));
             ((SqliteDostepBd)magazyn).WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "007_Faktura/schema-melvonia.sql"));
             magazyn.PolBezW("insert into paremat([System/wersja], Rok, Miesiac) values ('5.1', 2024, 3)");
             magazyn.PolBezW("insert into SZakl(SyZak, NaZak) values (1, 'Zakład główny')");

@@ -20,7 +20,7 @@ namespace Infra.Tests.SyvaTia
 
         public BazaDokumentow(DostepBd bazaInfra, int okresO)
         {
-            Baza = FabrykaDostepu.DajDostepBd("Data Source=dbserver.example;Initial Catalog=" + nazwa);
+            Baza = new SqliteDostepBd("Data Source=" + SqliteDostepBd.PlikBazy(nazwa));
             ((SqliteDostepBd)Baza).WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "020_SyvaTia/schema.sql"));
             string polaczenie = "Provider=SQLOLEDB.1;Persist Security Info=False;User ID=sa;Initial Catalog=" + nazwa + ";Data Source=dbserver.example";
             bazaInfra.PolBezW("insert into XParGlob(OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, Aktywna) values (@0, '10ConStr', 'C', 'Baza danych systemu InfraDok', '600IDK', 'InfraDOK', @1, 1)",
