@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using Infra.KP.PPK;
 using Infra.Tests.Bazy;
@@ -25,19 +27,36 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
-        public void EksportPPK_FunkcjeMenuZKpnetXml_DajUchwytIMetoda()
+        public void EksportPPK_FunkcjeMenuZKpnetXml_BezInstytucjiKomunikat_SkladkiOtwierajaOkno()
         {
             XDocument menu = XDocument.Load(Path.Combine(BazaTestowa.Repo, "030_Infra/kpnet.xml"));
             string[] funkcje = menu.Descendants("Node").Where(n => (string)n.Attribute("ClassName") == typeof(CntrlExportImport).FullName)
                 .Select(n => (string)n.Attribute("Method")).ToArray();
             Assert.Equal(new[] { "PPK_Zgloszenie", "PPK_Skladki" }, funkcje);
-            // Funkcje mają w pierwszym commicie puste ciała: uchwyt czyta okres dnia dzisiejszego, metoda nic nie robi.
-            foreach (string metoda in funkcje)
+            // Bez instytucji PPK zgłoszenia kończą się komunikatem programu (MessageBox "PPK"); składki otwierają swoje okno.
+            var okna = new List<string>();
+            var zamkniete = new HashSet<Form>();
+            using (Timer zegar = new Timer { Interval = 50 })
             {
-                object uchwyt = typeof(CntrlExportImport).GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
-                typeof(CntrlExportImport).GetMethod(metoda).Invoke(uchwyt, new object[0]);
+                zegar.Tick += (s, e) =>
+                {
+                    Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                    if (okno != null && zamkniete.Add(okno))
+                    {
+                        okna.Add(okno.GetType().Name + ":" + okno.Text);
+                        okno.BeginInvoke((Action)okno.Close);
+                    }
+                };
+                zegar.Start();
+                foreach (string metoda in funkcje)
+                {
+                    object uchwyt = typeof(CntrlExportImport).GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+                    typeof(CntrlExportImport).GetMethod(metoda).Invoke(uchwyt, new object[0]);
+                }
             }
-            Assert.Empty(komunikaty);
+            Assert.Equal(2, okna.Count);
+            Assert.Equal("MessageBoxForm:PPK", okna[0]);
+            Assert.StartsWith("FrmPPKExportSkladek:", okna[1]);
         }
 
         [Fact]
