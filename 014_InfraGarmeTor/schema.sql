@@ -1490,3 +1490,14 @@ CREATE TABLE XSlFormularzePodatkowe (
     CONSTRAINT PK_XSlFormularzePodatkowe PRIMARY KEY (SymbDeklaracji, Rok, NumerWzoru)
 )
 GO
+
+-- Tytuły kont bankowych (XTytulKonta; KodTytuluKonta konta w XKontaBankowe): słownik tytułów, czytany przez znaczniki
+-- dokumentów kadrowych (CntrlKPDOKPRAC.KPZnaczniki_XFC).
+CREATE TABLE XTytulKonta (
+    KodTytuluKonta varchar(10) NOT NULL,
+    Opis varchar(60) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XTytulKonta PRIMARY KEY (KodTytuluKonta)
+)
+GO

@@ -1284,7 +1284,8 @@ CREATE TABLE KPWyplatyPrzelewy (
     McObrach int NOT NULL,
     NrListy int NOT NULL,
     NrEwid int NOT NULL,
-    DostepnyDlaHB bit NULL
+    DostepnyDlaHB bit NULL,
+    PrzekazanyDoHB bit NULL
 )
 GO
 
@@ -2222,4 +2223,38 @@ BEGIN
         + ':' + RIGHT('0' + CONVERT(varchar(2), DAY(DATEADD(DAY, 1, @dataDo)) - DAY(@dataOd)
                 - CASE WHEN DAY(DATEADD(DAY, 1, @dataDo)) < DAY(@dataOd) THEN -DAY(EOMONTH(@dataOd)) ELSE 0 END), 2))
 END
+GO
+
+-- Wydruk seryjny dokumentów do umów (issue 43): rachunki umów cywilnoprawnych i dane umowy, które czytają znaczniki
+-- dokumentu (CntrlKPDOKPRAC.KPZnaczniki_KPC; Dziedzinowa KPUCRachunki, KPKUPiCDaneUmowy); kolumny z poleceń klas.
+CREATE TABLE KPUCRachunki (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataRachunku datetime NOT NULL,
+    NrRachunku int NOT NULL,
+    NrDokumZrodlo varchar(30) NULL,
+    WskWyplaty bit NULL,
+    SposobWyplaty char(1) NULL,
+    KontoBank varchar(40) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPUCRachunki PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataRachunku, NrRachunku)
+)
+GO
+CREATE TABLE KPKUPiCDaneUmowy (
+    TypUmowy char(1) NOT NULL,
+    NrEwid int NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    NrWlasnyUmowy varchar(30) NULL,
+    DataZawarcia datetime NULL,
+    CzyOdInnegoPracodawcy bit NULL,
+    NazwaInnegoPracodawcy varchar(100) NULL,
+    DataZawarciaUInnegoPracodaw datetime NULL,
+    DataPrzekazOdInnegoPracodaw datetime NULL,
+    PodstawaPrawnaPrzekaz varchar(100) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPKUPiCDaneUmowy PRIMARY KEY (TypUmowy, NrEwid, NrUmowy)
+)
 GO

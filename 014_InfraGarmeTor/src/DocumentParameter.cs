@@ -461,6 +461,9 @@ namespace Infra.GarmeTor
       /// </summary>
       public static CntrlXParGlob GetHandle(Uprawnienia upr) { return new CntrlXParGlob(upr, ""); }
 
+      /// <summary>Uchwyt, po który sięga Infra.exe (MethodInvoker) przed wywołaniem funkcji menu.</summary>
+      public static CntrlXParGlob DajUchwyt(Uprawnienia upr) { return GetHandle(upr); }
+
       public virtual void GetData(DSXParGlob ds)
       {
           // The dataset is cleared first, so reloading replaces the rows instead of adding

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Infra.Bazy;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.ListaPlac;
+using Infra.Tests.Bazy;
 using Xunit;
 
 namespace Infra.Tests.KP
@@ -198,22 +201,22 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
-        /// Lista generowana z menu rejestru ("Generowanie listy wg wzorca": KPLPRejestr_Etap10_Generowanie, okno
-        /// FrmGenerowanieLP, OK z domyślnym "Wszystkie" -> KPLPEtap10_Ster dla umów podstawowych, potem dodatkowych, których
-        /// nie ma: etap kończy się własną informacją programu "Lista płac") ze składników stałych umów (wzorzec z
-        /// jakZSS_typS = '1'), potem obliczana jak wyżej: te same składki, zaliczki i netto.
+        /// Wzorzec W1 listy ze składników stałych umów (jakZSS_typS '1'; pożyczki, jakZSP, wg parametru), słowniki komórek i
+        /// systemów wynagradzania, parametry GF (pożyczki ProgPS i jego baza ProgPS_ConnStr, bez ekwiwalentu i limitu ulgi)
+        /// i dwie osoby ze składnikami stałymi: Kowalski (1) 6000, Nowak (2) 4000 brutto.
         /// </summary>
-        [Fact]
-        public void Generowanie_SkladnikiStaleUmow_ObliczaneJakWprowadzone()
+        private void WzorzecISkladnikiStale(string pozyczki, string bazaPozyczek)
         {
+            baza.PolBezW("insert into KPWyplatyWzorce(WzorzecLP, RejestrLP, TytulLP, JakZSS_typU, JakZSS_typS, JakZSA, JakZSE, JakZSP, JakZSR, JakZSZ, JakZSU) values ('W1', 'P', 'Płace', '0', '1', '0', '0', @0, '0', '0', '0')",
+                pozyczki == "T" ? "1" : "0", DbType.AnsiString, 1);
             foreach (string sql in new[] {
-                "insert into KPWyplatyWzorce(WzorzecLP, RejestrLP, TytulLP, JakZSS_typU, JakZSS_typS, JakZSA, JakZSE, JakZSP, JakZSR, JakZSZ, JakZSU) values ('W1', 'P', 'Płace', '0', '1', '0', '0', '0', '0', '0', '0')",
                 "update KPWyplatyRejestr set Wzorzec = 'W1', Etap = ''",
                 "insert into KPSlKOrg(SySlow, Kod, Nazwa) values ('XSK', 'K01', 'Komórka')",
                 "insert into KPSlSysPl(SySlow, Kod, NazwaSkr, TerminWyp) values ('XSW', 'W01', 'Miesięczny', 10)",
-                // Parametry: bez pożyczek (ProgPS), ekwiwalentu urlopowego (GFSDNI_EKU) i limitu ulgi (GFSULGA).
-                "insert into KPParGlob(OkresO, SyParam, Typ, SyGrupy, TekstParam, Aktywna) select 0, p, 'S', 'GF', w, 1 from (select 'ProgPS' p, 'N' w union select 'GFSDNI_EKU', '' union select 'GFSULGA', '') x" })
+                "insert into KPParGlob(OkresO, SyParam, Typ, SyGrupy, TekstParam, Aktywna) select 0, p, 'S', 'GF', '', 1 from (select 'ProgPS' p union select 'ProgPS_ConnStr' union select 'GFSDNI_EKU' union select 'GFSULGA') x" })
                 baza.PolBezW(sql);
+            baza.PolBezW("update KPParGlob set TekstParam = @0 where SyParam = 'ProgPS'", pozyczki, DbType.AnsiString, 1);
+            baza.PolBezW("update KPParGlob set TekstParam = @0 where SyParam = 'ProgPS_ConnStr'", bazaPozyczek, DbType.AnsiString, bazaPozyczek.Length);
             Naglowek("XSK", "Komórki", 6);
             Naglowek("XSW", "Systemy wynagradzania", 6);
             foreach (var o in new[] { Tuple.Create(1, "Kowalski", 6000m), Tuple.Create(2, "Nowak", 4000m) })
@@ -223,6 +226,14 @@ namespace Infra.Tests.KP
                     baza.PolBezW("insert into KPStaleSkladniki(TypUmowy, NrEwid, NrUmowy, KodSkladnika, OdDnia, Wartosc, SyWaluty, IndeksK, CzyWartoscWgTabeli) values ('1', @0, 'U1', @1, @2, @3, 'PLN', 0, 0)",
                         o.Item1, DbType.Int32, 4, k.Item1, DbType.AnsiString, 3, new DateTime(2020, 1, 1), DbType.DateTime, 8, k.Item2, DbType.Currency, 8);
             }
+        }
+
+        /// <summary>
+        /// "Generowanie listy wg wzorca" z menu rejestru (KPLPRejestr_Etap10_Generowanie): OK w oknie FrmGenerowanieLP z
+        /// domyślnym "Wszystkie"; zwraca tytuły innych okien pokazanych w czasie generowania (zamykanych).
+        /// </summary>
+        private List<string> Generuj()
+        {
             List<string> okna = new List<string>();
             int takty = 0;
             Timer zegar = new Timer { Interval = 100 };
@@ -243,6 +254,20 @@ namespace Infra.Tests.KP
             zegar.Start();
             cntrl.KPLPRejestr_Etap10_Generowanie('P', 2024, 1, 1, null);
             zegar.Dispose();
+            return okna;
+        }
+
+        /// <summary>
+        /// Lista generowana z menu rejestru ("Generowanie listy wg wzorca": KPLPRejestr_Etap10_Generowanie, okno
+        /// FrmGenerowanieLP, OK z domyślnym "Wszystkie" -> KPLPEtap10_Ster dla umów podstawowych, potem dodatkowych, których
+        /// nie ma: etap kończy się własną informacją programu "Lista płac") ze składników stałych umów (wzorzec z
+        /// jakZSS_typS = '1'), potem obliczana jak wyżej: te same składki, zaliczki i netto.
+        /// </summary>
+        [Fact]
+        public void Generowanie_SkladnikiStaleUmow_ObliczaneJakWprowadzone()
+        {
+            WzorzecISkladnikiStale("N", "");
+            List<string> okna = Generuj();
             Assert.True(okna.SequenceEqual(new[] { "Lista płac" }) && komunikaty.Count == 0, string.Join(" | ", okna) + " | " + Raport());
             Assert.Equal(new[] { 6000m, 4000m }, new[] { 1, 2 }.Select(n => Wartosc(n, "B01")).ToArray());
             Assert.Equal(2, baza.PolDajDT_DA("select * from KPWyplatyOsoby").Rows.Count);
@@ -250,6 +275,57 @@ namespace Infra.Tests.KP
             cntrl.KPLPEtap21('P', 1, 2024, 1, 1, null, null);
             Assert.Equal(new[] { 585.60m, 90.00m, 147.00m, 291m, 4886.40m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(1, k)).ToArray());
             Assert.Equal(new[] { 390.40m, 60.00m, 98.00m, 84m, 3367.60m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(2, k)).ToArray());
+        }
+
+        /// <summary>
+        /// Pożyczki pracowników z bazy programu pożyczek (ProgPS 'T'; ProgPS_ConnStr: ciąg połączenia SQL Servera z nazwą tej
+        /// bazy, tabele z 030_Infra/schema-pozyczki.sql): dyspozycja spłat ze stycznia 2024 daje na generowanej liście raty i
+        /// odsetki obu osób (odsetek zerowych nie dopisuje), a raty w bazie pożyczek dostają listę płac; cofnięcie etapu
+        /// generowania z rejestru (pytanie: "Tak") zwalnia je z powrotem.
+        /// </summary>
+        [Fact]
+        public void Generowanie_PozyczkiZBazyProgramuPozyczek_RatyNaLiscie_CofniecieJeZwalnia()
+        {
+            string nazwa = "PS" + Guid.NewGuid().ToString("N");
+            SqliteDostepBd pozyczki = new SqliteDostepBd(SqliteDostepBd.PlikBazy(nazwa));
+            Func<string[]> raty = () => pozyczki.PolDajDT_DA("select LpZapisu, RokObrach, MiesiacObrach, NrListy, DataListyPlac, OperatorPlac from kdpotrpm order by LpZapisu")
+                .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+            try
+            {
+                pozyczki.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "030_Infra/schema-pozyczki.sql"));
+                pozyczki.PolBezW("insert into rdpotrpm(Rok, NrDyspozycji, TypPozyczkiPlace, DataSplatyOd, DataSplatyDo) values (2024, 7, 'M', @0, @1)",
+                    new DateTime(2024, 1, 10), DbType.DateTime, 8, new DateTime(2024, 12, 10), DbType.DateTime, 8);
+                pozyczki.PolBezW("insert into kdpotrpm(LpZapisu, Rok, NrDyspozycji, NrEwid, NrUmowyPM, KwotaRaty, Skl_KwotaRaty, KwotaOdsetek, Skl_KwotaOdsetek, RokObrach, MiesiacObrach, NrListy, DataListyPlac)"
+                    + " values (1, 2024, 7, 1, 'PM1', 200, 'R01', 15, 'O01', 0, 0, 0, ''), (2, 2024, 7, 2, 'PM2', 100, 'R01', 0, 'O01', 0, 0, 0, '')");
+                WzorzecISkladnikiStale("T", "Data Source=dbserver.example;Initial Catalog=" + nazwa + ";User ID=sa;Password=x");
+
+                List<string> okna = Generuj();
+
+                Assert.True(okna.SequenceEqual(new[] { "Lista płac" }) && komunikaty.Count == 0, string.Join(" | ", okna) + " | " + Raport());
+                Assert.Equal(new[] { 200m, 15m, 100m }, new[] { Wartosc(1, "R01"), Wartosc(1, "O01"), Wartosc(2, "R01") });
+                Assert.Equal(0, baza.PolDajInt("select count(*) from KPWyplatySkladniki where NrEwid = 2 and KodSkPl = 'O01'"));
+                Assert.Equal(new[] { "1|2024|1|1|20240131|JAN", "2|2024|1|1|20240131|JAN" }, raty());
+
+                Timer zegar = new Timer { Interval = 50 };
+                zegar.Tick += (s, e) =>
+                {
+                    Form pytanie = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (pytanie != null)
+                        pytanie.DialogResult = DialogResult.Yes;
+                };
+                zegar.Start();
+                cntrl.KPLPRejestr_Cofnij('P', new Infra.Typy.RokMiesiac(2024, 1), 1);
+                zegar.Dispose();
+
+                Assert.Equal(new[] { "1|0|0|0||JAN", "2|0|0|0||JAN" }, raty());
+                Assert.Equal(0, baza.PolDajInt("select count(*) from KPWyplatySkladniki where KodSkPl in ('R01', 'O01')"));
+            }
+            finally
+            {
+                pozyczki.Dispose();
+                foreach (string plik in new[] { "", "-wal", "-shm" })
+                    File.Delete(SqliteDostepBd.PlikBazy(nazwa) + plik);
+            }
         }
 
         private KPWyplatySkladniki Pozycja(string kod, decimal wartosc, int mc)

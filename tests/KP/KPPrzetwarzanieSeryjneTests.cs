@@ -1,13 +1,17 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Infra.Bazy;
 using Infra.Formy;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.PrzetwarzanieSeryjne.Logika;
 using Infra.KP.PrzetwarzanieSeryjne.Model;
 using Infra.KP.PrzetwarzanieSeryjne.Widok;
+using Infra.Tests.Bazy;
+using Infra.Tests.SyvaTia;
 using Xunit;
 
 namespace Infra.Tests.KP
@@ -19,7 +23,7 @@ namespace Infra.Tests.KP
     /// </summary>
     public class KPPrzetwarzanieSeryjneTests : KPBaza
     {
-        public KPPrzetwarzanieSeryjneTests() : base("KP-DOK-WYD")
+        public KPPrzetwarzanieSeryjneTests() : base("KP-DOK-WYD", "KP-DOK-WYD-EDYCJA")
         {
             Umowa(7, "Kowalski", "Jan", '1', "U1", "UP", new DateTime(2024, 1, 2));
             Umowa(8, "Nowak", "Anna", '1', "U1", "UP", new DateTime(2024, 1, 15));
@@ -43,15 +47,30 @@ namespace Infra.Tests.KP
                 nazwa, DbType.AnsiString, nazwa.Length, nrEwid, DbType.Int32, 4, data, DbType.DateTime, 4, zaakceptowany, DbType.Boolean, 1);
         }
 
-        /// <summary>Okna pokazywane po kolei przez funkcję menu: każde widoczne okno dostaje swoją obsługę.</summary>
+        /// <summary>
+        /// Okna pokazywane po kolei przez funkcję menu: każde widoczne okno dostaje swoją obsługę. Błąd obsługi albo minuta
+        /// bez przejścia wszystkich kroków kończy funkcję: jej okna są zamykane, od ostatnio otwartego.
+        /// </summary>
         private void ObslugaOkien(Type klasa, string metoda, params Func<Form, bool>[] obsluga)
         {
             int krok = 0;
             Exception blad = null;
             Form ostatnie = null;
+            DateTime koniec = DateTime.Now.AddMinutes(1);
+            Action przerwij = () =>
+            {
+                krok = obsluga.Length;
+                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                    f.Close();
+            };
             Timer zegar = new Timer { Interval = 100 };
             zegar.Tick += (s, e) =>
             {
+                if (krok < obsluga.Length && DateTime.Now > koniec)
+                {
+                    blad = new TimeoutException("Krok " + krok + " nie nastąpił; komunikaty: " + string.Join(" | ", komunikaty));
+                    przerwij();
+                }
                 foreach (Form okno in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != ostatnie).ToList())
                 {
                     if (krok >= obsluga.Length)
@@ -64,7 +83,7 @@ namespace Infra.Tests.KP
                             krok++;
                         }
                     }
-                    catch (Exception ex) { blad = ex; krok = obsluga.Length; okno.Close(); }
+                    catch (Exception ex) { blad = ex; przerwij(); }
                 }
             };
             zegar.Start();
@@ -142,6 +161,84 @@ namespace Infra.Tests.KP
             finally { Application.ThreadException -= obsluga; }
             Assert.IsType<Infra.Typy.Wyjatki.BrakParametruException>(blad);
             Assert.Contains("definiującego połączenie z bazą dokumentów", blad.Message);
+        }
+
+        /// <summary>Przycisk o tym napisie w oknie (np. okna drukarki Mono, które nie nadaje przyciskom nazw).</summary>
+        private static Button Przycisk(Control okno, string napis)
+        {
+            return okno.Controls.OfType<Button>().Concat(okno.Controls.Cast<Control>().Select(c => Przycisk(c, napis))).FirstOrDefault(b => b != null && b.Text == napis);
+        }
+
+        /// <summary>
+        /// Baza dokumentów (SyvaTia) w parametrze 10ConStr, jak go zapisuje okno "Parametry InfraDok": wzór UMOWA1 umowy o pracę.
+        /// Wydruk seryjny z menu: okres styczeń, dziennik UM; lista osób do druku podaje Kowalskiego i Nowak; drukarki
+        /// (tej maszynie brak drukarek) użytkownik nie wybiera, więc każdy dokument, wypełniony danymi osoby z wzoru bazy
+        /// dokumentów, zostaje zapisany w bazie dokumentów i w dokumentach pracownika (KPDokPrac) bez wydruku.
+        /// </summary>
+        [Fact]
+        public void WydrukSeryjny_ZMenu_ZBazaDokumentow_DokumentyDwochOsob()
+        {
+            string nazwa = "DOK" + Guid.NewGuid().ToString("N"), wzor = Path.Combine(Path.GetTempPath(), nazwa + ".docx");
+            WzorzecWord.Zapisz(wzor, "<w:p><w:r><w:t xml:space=\"preserve\">Umowa o pracę z: </w:t></w:r>" + WzorzecWord.Zakladka(1, "XOSOBNAZIM", "x") + "</w:p>");
+            SqliteDostepBd dokumenty = new SqliteDostepBd(SqliteDostepBd.PlikBazy(nazwa));
+            try
+            {
+                dokumenty.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "020_SyvaTia/schema.sql"));
+                byte[] plik = File.ReadAllBytes(wzor);
+                dokumenty.PolBezW("insert into Wzorce(kategoria, typ, symbol, opis, dokument) values ('NKPDOK', 'U', 'UMOWA1', 'Umowa o pracę', @0)", plik, DbType.Binary, plik.Length);
+                string polaczenie = "Provider=SQLOLEDB.1;Password=x;Persist Security Info=True;User ID=sa;Initial Catalog=" + nazwa + ";Data Source=dbserver.example";
+                baza.PolBezW("insert into XParGlob(OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, Aktywna) values (1, '10ConStr', 'C', 'Baza danych systemu InfraDok', '600IDK', 'InfraDOK', @0, 1)",
+                    polaczenie, DbType.AnsiString, polaczenie.Length);
+                baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd) values ('1', 7, 'U1', 'P', '2024-01-02'), ('1', 8, 'U1', 'P', '2024-01-15')");
+                baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, Aktywny) values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', 1)");
+                string wzorWOknie = null;
+                string[] osoby = null;
+                ObslugaOkien(typeof(CntrlPrzetwarzanieSeryjneUmowy), "PokazWydrukSeryjnyUmowyOPrace",
+                    okno =>
+                    {
+                        if (!(okno is FrmPrzetwarzanieSeryjneUmowy)) return false;
+                        wzorWOknie = okno.Controls.Find("cmbWzorDok", true).Single().Text;
+                        // Wartości wpisane w polach przechodzą do parametrów wydruku, jak przy wyjściu z pola.
+                        Control okresDo = okno.Controls.Find("ideOkresDo", true).Single(), dziennik = okno.Controls.Find("txtSymbolDziennika", true).Single();
+                        ((InfraDateEdit)okresDo).Value = new DateTime(2024, 1, 31);
+                        dziennik.Text = "UM";
+                        foreach (Binding b in okresDo.DataBindings.Cast<Binding>().Concat(dziennik.DataBindings.Cast<Binding>()))
+                            b.WriteValue();
+                        okno.BeginInvoke(new Action(((Button)okno.Controls.Find("btnDrukuj", true).Single()).PerformClick));
+                        return true;
+                    },
+                    okno =>
+                    {
+                        if (okno.GetType().Name != "FrmWyborDokumentowDrukUmowy") return false;
+                        osoby = Wiersze(okno, "gridDokumenty", "NrEwid", "NazwiskoImie");
+                        okno.BeginInvoke(new Action(Przycisk(okno, "Drukuj").PerformClick));
+                        return true;
+                    },
+                    // Okno drukarki wydruku seryjnego (OK bez drukarki), potem okno wyboru drukarki przy każdym dokumencie: Cancel.
+                    okno => Przycisk(okno, "OK") != null && Przycisk(okno, "Cancel") != null && okno.BeginInvoke(new Action(Przycisk(okno, "OK").PerformClick)) != null,
+                    okno => Przycisk(okno, "Cancel") != null && okno.BeginInvoke(new Action(Przycisk(okno, "Cancel").PerformClick)) != null,
+                    okno => Przycisk(okno, "Cancel") != null && okno.BeginInvoke(new Action(Przycisk(okno, "Cancel").PerformClick)) != null,
+                    okno =>
+                    {
+                        if (!(okno is FrmPrzetwarzanieSeryjneUmowy) || Application.OpenForms.OfType<FrmDrukowanieDokumentowPostep>().Any()) return false;
+                        okno.Close();
+                        return true;
+                    });
+
+                Assert.Equal("UMOWA1", wzorWOknie);
+                Assert.Equal(new[] { "7|Kowalski Jan", "8|Nowak Anna" }, osoby);
+                Assert.Empty(komunikaty);
+                Assert.Equal(new[] { "7|UM_2024_0000000001", "8|UM_2024_0000000002" },
+                    baza.PolDajDT_DA("select NrEwid, NazwaDok from KPDokPrac order by NazwaDok").Rows.Cast<DataRow>().Select(r => r["NrEwid"] + "|" + r["NazwaDok"]));
+                Assert.Contains("Nowak Anna", WzorzecWord.DocumentXml(global::SyvaTia.Dokumenty.DajDokument("NKPDOK", "U", "UM_2024_0000000002")));
+            }
+            finally
+            {
+                dokumenty.Dispose();
+                foreach (string plik in new[] { wzor, SqliteDostepBd.PlikBazy(nazwa), SqliteDostepBd.PlikBazy(nazwa) + "-wal", SqliteDostepBd.PlikBazy(nazwa) + "-shm" }
+                    .Concat(Directory.GetFiles(Path.GetTempPath(), "UM_2024_000000000*")))
+                    File.Delete(plik);
+            }
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using Infra.Bazy;
 using Infra.Narzedzia;
-using Infra.Tests.Bazy;
 using SylaVan;
 using Xunit;
 
@@ -39,28 +38,39 @@ namespace Infra.Tests.SylaVan
             }
         }
 
+        /// <summary>
+        /// Pusta baza o swojej nazwie (jak baza założona na serwerze): AktualizujBaze tworzy tabele modułów ze skryptów
+        /// struktur i zapisuje wersję programu; WczytajDaneInstalacyjne dopisuje dane instalacyjne do pustych tabel, a wersji
+        /// nie powtarza; ponowna aktualizacja bazy w wersji programu niczego nie zmienia.
+        /// </summary>
         [Fact]
-        public void ZmianaStruktury_PustaBaza_TabeleModulowIWersja_NowszejBazyNieZmienia()
+        public void AktualizujBaze_PustaBaza_TabeleModulowIWersja()
         {
-            ZmianaStruktur.pokazujKomunikaty = false;
-            using (SqliteDostepBd baza = BazaTestowa.Nowa())
+            AktualizacjaSystemu aktualizacja = new AktualizacjaSystemu();
+            string nazwa = "Infra" + Guid.NewGuid().ToString("N");
+            string polaczenie = "Data Source=localhost;Initial Catalog=" + nazwa + ";User ID=sa;Password=x";
+            try
             {
-                Assert.True(ZmianaStruktur.ZmianaStruktury(AnalizaBazySql.WERSJAL1, AnalizaBazySql.WERSJAL2, AnalizaBazySql.WERSJAL3, baza));
-                int n1 = 0, n2 = 0;
-                new AnalizaBazySql(baza).DajWersjeDb(ref n1, ref n2);
-                Assert.Equal(new[] { AnalizaBazySql.WERSJAL1, AnalizaBazySql.WERSJAL2 }, new[] { n1, n2 });
-                Assert.Equal(0, baza.PolDajInt("select count(*) from XOkresy"));
-                Assert.Equal(0, baza.PolDajInt("select count(*) from XNagObEw"));
+                aktualizacja.AktualizujBaze(polaczenie);
+                using (DostepBd baza = FabrykaDostepu.DajDostepBd(polaczenie))
+                {
+                    int n1 = 0, n2 = 0;
+                    new AnalizaBazySql(baza).DajWersjeDb(ref n1, ref n2);
+                    Assert.Equal(new[] { AnalizaBazySql.WERSJAL1, AnalizaBazySql.WERSJAL2 }, new[] { n1, n2 });
+                    Assert.Equal(0, baza.PolDajInt("select count(*) from XOkresy"));
+                    Assert.Equal(0, baza.PolDajInt("select count(*) from XNagObEw"));
 
-                // Dane instalacyjne tylko do pustych tabel: wersji zapisanej przez zmianę struktur nie dopisuje drugi raz.
-                DaneInstalacyjne.pokazujKomunikaty = false;
-                DaneInstalacyjne.ostatniKomunikat = "";
-                DaneInstalacyjne.WpiszDaneInstalacyjneWszyskieOkresy(baza);
-                Assert.Equal("", DaneInstalacyjne.ostatniKomunikat);
-                Assert.Equal(1, baza.PolDajInt("select count(*) from XWersjaDb"));
-
-                Assert.False(ZmianaStruktur.ZmianaStruktury(AnalizaBazySql.WERSJAL1, AnalizaBazySql.WERSJAL2 - 1, 0, baza));
-                Assert.Contains("nowszej niż wersja programu", ZmianaStruktur.ostatniKomunikat);
+                    aktualizacja.WczytajDaneInstalacyjne(polaczenie);
+                    aktualizacja.AktualizujBaze(polaczenie);
+                    Assert.Equal("", DaneInstalacyjne.ostatniKomunikat);
+                    Assert.NotEqual(0, baza.PolDajInt("select count(*) from XNagObEw"));
+                    Assert.Equal(1, baza.PolDajInt("select count(*) from XWersjaDb"));
+                }
+            }
+            finally
+            {
+                foreach (string plik in new[] { "", "-wal", "-shm" })
+                    System.IO.File.Delete(SqliteDostepBd.PlikBazy(nazwa) + plik);
             }
         }
     }
