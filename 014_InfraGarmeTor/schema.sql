@@ -617,19 +617,20 @@ CREATE TABLE XNagObEw (
 )
 GO
 
--- Kontrahenci; NIPKlucz to NIP bez kresek (szukanie po NIP).
+-- Kontrahenci; NIPKlucz to NIP bez kresek (szukanie po NIP). Nazwy i NIP puste, nie NULL, gdy nie podane: katalog
+-- kontrahentów (Counterparty.DajWszystkoJakoKontrahent) czyta je jako tekst i skleja NaKth1..6.
 CREATE TABLE XSlKth (
     SySlow varchar(3) NOT NULL,
     SyKth varchar(20) NOT NULL,
     TypKth char(1) NULL,
     SyKraj varchar(3) NULL,
-    NaSkrKth varchar(40) NULL,
-    NaKth1 varchar(60) NULL,
-    NaKth2 varchar(60) NULL,
-    NaKth3 varchar(60) NULL,
-    NaKth4 varchar(60) NULL,
-    NaKth5 varchar(60) NULL,
-    NaKth6 varchar(60) NULL,
+    NaSkrKth varchar(40) NULL DEFAULT '',
+    NaKth1 varchar(60) NULL DEFAULT '',
+    NaKth2 varchar(60) NULL DEFAULT '',
+    NaKth3 varchar(60) NULL DEFAULT '',
+    NaKth4 varchar(60) NULL DEFAULT '',
+    NaKth5 varchar(60) NULL DEFAULT '',
+    NaKth6 varchar(60) NULL DEFAULT '',
     KodPoczt varchar(10) NULL,
     IdPocztaMiejsc smallint NULL,
     IdMiejscowosc smallint NULL,
@@ -638,7 +639,7 @@ CREATE TABLE XSlKth (
     NrLokalu varchar(10) NULL,
     SyFormyPraw varchar(5) NULL,
     PlaciVAT bit NULL,
-    NIP varchar(20) NULL,
+    NIP varchar(20) NULL DEFAULT '',
     NIPKlucz varchar(20) NULL,
     NIPUE varchar(20) NULL,
     Pesel varchar(11) NULL,

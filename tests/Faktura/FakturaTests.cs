@@ -70,11 +70,22 @@ namespace Infra.Tests.Faktura
             c.faFaktNag = Naglowek();
             c.DopiszNaglowekFaktury();
             bool otwarte = false;
-            Func<Exception> blad = GdyOkno<FrmWystawianieFakturDM>(f => otwarte = true);
+            int koniecCeny = -1, przyciski = -1;
+            Func<Exception> blad = GdyOkno<FrmWystawianieFakturDM>(f =>
+            {
+                otwarte = true;
+                // Cena 12,50 w polu liczby: ostatnia cyfra kończy się przed przyciskami przewijania, nie pod nimi.
+                InfraNumericEdit cena = Pole<InfraNumericEdit>(f, "tbnCena");
+                cena.Value = 12.50m;
+                int ostatnia = cena.GetPositionFromCharIndex(cena.TextLength - 1).X;
+                koniecCeny = 2 * ostatnia - cena.GetPositionFromCharIndex(cena.TextLength - 2).X;
+                przyciski = cena.Controls.OfType<Button>().Where(b => b.Visible).Min(b => b.Left);
+            });
             // Jak przycisk dodania pozycji w oknie faktury; okno zamknięte bez zapisu nie daje pozycji.
             Assert.Null(c.DodajPozycje(null));
             Assert.Null(blad());
             Assert.True(otwarte);
+            Assert.InRange(koniecCeny, 0, przyciski);
         }
 
         [Fact]
@@ -222,7 +233,8 @@ namespace Infra.Tests.Faktura
             bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
             {
                 Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
-                Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
+                // Płatnik z listy kontrahentów pola (katalog kontrahentów GarmeTor).
+                Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(f, "cbxSyKth"), "100");
                 Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
                 bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
                 dopisz.PerformClick();
@@ -319,7 +331,7 @@ namespace Infra.Tests.Faktura
                 {
                     // Jeden kontrahent (K/100), za ostatni miesiąc, Odśwież.
                     Pole<CheckBox>(z, "cbxJedenKontrahent").Checked = true;
-                    Pole<InfraKthCombo>(z, "cbxSyKth").WybierzKth("K", "100");
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(z, "cbxSyKth"), "100");
                     Pole<Button>(z, "btnOdswiez").PerformClick();
                     zaplaty = Pole<DSZaplaty>(z, "ds").FAZaplaty.Select(r => r["PlatnikSyKth"] + "|" + Convert.ToDecimal(r["KwotaWplaty"]).ToString("0.##")).ToArray();
                 });
