@@ -136,13 +136,36 @@ namespace Infra.Tests.KP
             Assert.Equal(false, Convert.ToBoolean(dt.Rows[1]["BlokadaEdycji"]));
         }
 
-        [Theory]
-        [InlineData(typeof(CntrlPrzetwarzanieSeryjneUmowy), "PokazWydrukSeryjnyUmowyOPrace")]
-        [InlineData(typeof(CntrlPrzetwarzanieSeryjneUmowy), "PokazWydrukSeryjnyCywilnoprawne")]
-        [InlineData(typeof(CntrlPrzetwarzanieSeryjneUmowyStaz), "PokazWydrukSeryjnyStaz")]
-        public void WydrukSeryjny_ZMenu_BezBazyDokumentowOdmawia(Type klasa, string metoda)
+        /// <summary>
+        /// Baza dokumentów (SyvaTia) o tej nazwie i parametr 10ConStr, który ją wskazuje, jak go zapisuje okno "Parametry InfraDok".
+        /// </summary>
+        private SqliteDostepBd BazaDokumentow(string nazwa)
         {
-            // Wzory dokumentów są w bazie dokumentów (parametr globalny); bez niego okno wydruku nie wczytuje się.
+            SqliteDostepBd dokumenty = new SqliteDostepBd(SqliteDostepBd.PlikBazy(nazwa));
+            dokumenty.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "020_SyvaTia/schema.sql"));
+            string polaczenie = "Provider=SQLOLEDB.1;Password=x;Persist Security Info=True;User ID=sa;Initial Catalog=" + nazwa + ";Data Source=dbserver.example";
+            baza.PolBezW("insert into XParGlob(OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, Aktywna) values (1, '10ConStr', 'C', 'Baza danych systemu InfraDok', '600IDK', 'InfraDOK', @0, 1)",
+                polaczenie, DbType.AnsiString, polaczenie.Length);
+            return dokumenty;
+        }
+
+        private static void UsunBaze(SqliteDostepBd dokumenty, string nazwa)
+        {
+            dokumenty.Dispose();
+            foreach (string plik in new[] { "", "-wal", "-shm" })
+                File.Delete(SqliteDostepBd.PlikBazy(nazwa) + plik);
+        }
+
+        /// <summary>
+        /// Wzory dokumentów okna wydruku seryjnego są w bazie dokumentów wskazanej parametrem globalnym 10ConStr: bez niego
+        /// okno nie wczytuje się ("Brak parametru 10ConStr ..."); z nim okno otwiera się z wzorami swojej kategorii i typu z tej bazy.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(CntrlPrzetwarzanieSeryjneUmowy), "PokazWydrukSeryjnyUmowyOPrace", "NKPDOK", "U")]
+        [InlineData(typeof(CntrlPrzetwarzanieSeryjneUmowy), "PokazWydrukSeryjnyCywilnoprawne", "NKCDOK", "UC")]
+        [InlineData(typeof(CntrlPrzetwarzanieSeryjneUmowyStaz), "PokazWydrukSeryjnyStaz", "NKPDOK", "S")]
+        public void WydrukSeryjny_ZMenu_BezBazyDokumentowOdmawia_ZNiaOtwieraWzorZBazy(Type klasa, string metoda, string kategoria, string typ)
+        {
             Exception blad = null;
             // Mono podaje wyjątek z Load przez Application.ThreadException i zostawia okno otwarte: zamyka je obsługa.
             System.Threading.ThreadExceptionEventHandler obsluga = (s, e) =>
@@ -152,15 +175,41 @@ namespace Infra.Tests.KP
                     f.BeginInvoke(new Action(f.Close));
             };
             Application.ThreadException += obsluga;
+            string nazwa = "DOK" + Guid.NewGuid().ToString("N");
+            string[] wzoryWOknie = null;
+            SqliteDostepBd dokumenty = null;
             try
             {
                 object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
                 try { klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]); }
                 catch (System.Reflection.TargetInvocationException ex) { blad = blad ?? ex.InnerException; }
+                Assert.IsType<Infra.Typy.Wyjatki.BrakParametruException>(blad);
+                Assert.Equal("Brak parametru 10ConStr definiującego połączenie z bazą dokumentów.", blad.Message);
+
+                blad = null;
+                dokumenty = BazaDokumentow(nazwa);
+                dokumenty.PolBezW("insert into Wzorce(kategoria, typ, symbol, opis) values (@0, @1, 'WZOR1', 'Wzór')",
+                    kategoria, DbType.AnsiString, kategoria.Length, typ, DbType.AnsiString, typ.Length);
+                Exception wObsludze = Record.Exception(() => ObslugaOkien(klasa, metoda, okno =>
+                {
+                    ComboBox wzory = (ComboBox)okno.Controls.Find("cmbWzorDok", true).SingleOrDefault();
+                    if (wzory == null) return false;
+                    wzoryWOknie = wzory.Items.Cast<object>().Select(wzory.GetItemText).ToArray();
+                    // Okno dialogowe zamyka jego wynik: Close() na Mono sprawdza pola i okna wydruku stażu nie zamyka.
+                    okno.DialogResult = DialogResult.Cancel;
+                    return true;
+                }));
+                Assert.Null(blad);
+                Assert.Null(wObsludze);
+                Assert.Equal(new[] { "WZOR1" }, wzoryWOknie);
+                Assert.Empty(komunikaty);
             }
-            finally { Application.ThreadException -= obsluga; }
-            Assert.IsType<Infra.Typy.Wyjatki.BrakParametruException>(blad);
-            Assert.Contains("definiującego połączenie z bazą dokumentów", blad.Message);
+            finally
+            {
+                Application.ThreadException -= obsluga;
+                if (dokumenty != null)
+                    UsunBaze(dokumenty, nazwa);
+            }
         }
 
         /// <summary>Przycisk o tym napisie w oknie (np. okna drukarki Mono, które nie nadaje przyciskom nazw).</summary>
@@ -170,7 +219,7 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
-        /// Baza dokumentów (SyvaTia) w parametrze 10ConStr, jak go zapisuje okno "Parametry InfraDok": wzór UMOWA1 umowy o pracę.
+        /// Baza dokumentów w parametrze 10ConStr: wzór UMOWA1 umowy o pracę.
         /// Wydruk seryjny z menu: okres styczeń, dziennik UM; lista osób do druku podaje Kowalskiego i Nowak; drukarki
         /// (tej maszynie brak drukarek) użytkownik nie wybiera, więc każdy dokument, wypełniony danymi osoby z wzoru bazy
         /// dokumentów, zostaje zapisany w bazie dokumentów i w dokumentach pracownika (KPDokPrac) bez wydruku.
@@ -180,15 +229,11 @@ namespace Infra.Tests.KP
         {
             string nazwa = "DOK" + Guid.NewGuid().ToString("N"), wzor = Path.Combine(Path.GetTempPath(), nazwa + ".docx");
             WzorzecWord.Zapisz(wzor, "<w:p><w:r><w:t xml:space=\"preserve\">Umowa o pracę z: </w:t></w:r>" + WzorzecWord.Zakladka(1, "XOSOBNAZIM", "x") + "</w:p>");
-            SqliteDostepBd dokumenty = new SqliteDostepBd(SqliteDostepBd.PlikBazy(nazwa));
+            SqliteDostepBd dokumenty = BazaDokumentow(nazwa);
             try
             {
-                dokumenty.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "020_SyvaTia/schema.sql"));
                 byte[] plik = File.ReadAllBytes(wzor);
                 dokumenty.PolBezW("insert into Wzorce(kategoria, typ, symbol, opis, dokument) values ('NKPDOK', 'U', 'UMOWA1', 'Umowa o pracę', @0)", plik, DbType.Binary, plik.Length);
-                string polaczenie = "Provider=SQLOLEDB.1;Password=x;Persist Security Info=True;User ID=sa;Initial Catalog=" + nazwa + ";Data Source=dbserver.example";
-                baza.PolBezW("insert into XParGlob(OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, Aktywna) values (1, '10ConStr', 'C', 'Baza danych systemu InfraDok', '600IDK', 'InfraDOK', @0, 1)",
-                    polaczenie, DbType.AnsiString, polaczenie.Length);
                 baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd) values ('1', 7, 'U1', 'P', '2024-01-02'), ('1', 8, 'U1', 'P', '2024-01-15')");
                 baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, Aktywny) values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', 1)");
                 string wzorWOknie = null;
@@ -234,9 +279,8 @@ namespace Infra.Tests.KP
             }
             finally
             {
-                dokumenty.Dispose();
-                foreach (string plik in new[] { wzor, SqliteDostepBd.PlikBazy(nazwa), SqliteDostepBd.PlikBazy(nazwa) + "-wal", SqliteDostepBd.PlikBazy(nazwa) + "-shm" }
-                    .Concat(Directory.GetFiles(Path.GetTempPath(), "UM_2024_000000000*")))
+                UsunBaze(dokumenty, nazwa);
+                foreach (string plik in Directory.GetFiles(Path.GetTempPath(), "UM_2024_000000000*").Concat(new[] { wzor }))
                     File.Delete(plik);
             }
         }

@@ -50,6 +50,7 @@ namespace Infra.Tests.SylaVan
             AktualizacjaSystemu aktualizacja = new AktualizacjaSystemu();
             string nazwa = "Infra" + Guid.NewGuid().ToString("N");
             string polaczenie = "Data Source=localhost;Initial Catalog=" + nazwa + ";User ID=sa;Password=x";
+            new SqliteDostepBd("Data Source=" + SqliteDostepBd.PlikBazy(nazwa)).Dispose();
             try
             {
                 aktualizacja.AktualizujBaze(polaczenie);

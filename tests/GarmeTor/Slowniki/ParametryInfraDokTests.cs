@@ -30,6 +30,7 @@ namespace Infra.Tests.GarmeTor.Slowniki
             object cntrl = typeof(CntrlXParGlob).GetMethod("DajUchwyt").Invoke(null, new object[] { BazaTestowa.Zaloguj(baza, "JAN", "XX-PAR-WYKAZ-EDYCJA") });
             cntrl.GetType().GetMethod("Install").Invoke(cntrl, new object[0]);
             string polaczenie = "Provider=SQLOLEDB.1;Password=x;Persist Security Info=True;User ID=sa;Initial Catalog=" + bazaDokumentow + ";Data Source=dbserver.example";
+            new SqliteDostepBd(SqliteDostepBd.PlikBazy(bazaDokumentow)).Dispose();
             bool odrzucony = false;
             Func<Exception> blad = GdyOkno<FrmXParGlob>(okno =>
             {
