@@ -76,14 +76,14 @@ namespace Infra.Tests.Kasa
             klasa.GetMethod(metoda, new Type[0]).Invoke(uchwyt, new object[0]);
         }
 
-        /// <summary>Gdy pokaże się okno typu T, wykonuje na nim akcję (błąd akcji zamyka okno); zwraca dostęp do błędu.</summary>
-        protected static Func<Exception> GdyOkno<T>(Action<T> akcja) where T : Form
+        /// <summary>Gdy pokaże się okno typu T (spełniające warunek), wykonuje na nim akcję (błąd akcji zamyka okno); zwraca dostęp do błędu.</summary>
+        protected static Func<Exception> GdyOkno<T>(Action<T> akcja, Func<T, bool> warunek = null) where T : Form
         {
             Exception blad = null;
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
             {
-                T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (warunek == null || warunek(f)));
                 if (okno == null)
                     return;
                 zegar.Stop();

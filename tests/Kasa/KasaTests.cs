@@ -167,6 +167,64 @@ namespace Infra.Tests.Kasa
         }
 
         [Fact]
+        public void OtwarcieRaportu_DwaDokumentyWpisaneWOknie_StanKasy()
+        {
+            // Kasa bez podrejestrów (bez słownika obiektów ewidencji).
+            baza.PolBezW("update FKRejestry set SySlow = null");
+            string stan = null;
+            Func<Exception> bladBO = null, bladPytania = null, bladRaportu = null, bladKP = null, bladKW = null;
+            // "Otwórz raport": bilans otwarcia kasy 1000, "Tak" na przejście do dokumentów, w raporcie dwa dokumenty.
+            Func<Exception> blad = GdyOkno<FrmObslugaKas>(o =>
+            {
+                bladBO = GdyOkno<FrmParamKasy>(bo =>
+                {
+                    Kontrolka<TextBox>(bo, "tbBOWn").Text = "1000";
+                    bo.Controls.OfType<Button>().Single(b => b.Text == "Zapisz").PerformClick();
+                });
+                bladPytania = GdyOkno<Form>(p => p.DialogResult = DialogResult.Yes, p => p.GetType().Name == "MessageBoxForm");
+                bladRaportu = GdyOkno<FrmRaportWprowadzanie>(r =>
+                {
+                    bladKP = GdyOkno<FrmDokumentWprowadzanie>(d => WpiszDokument(d, "KP", "250", "Wpłata"));
+                    Kontrolka<InfraForm5Buttons>(r, "infraForm5Buttons").BtnDopisz.PerformClick();
+                    bladKW = GdyOkno<FrmDokumentWprowadzanie>(d => WpiszDokument(d, "KW", "100", "Wypłata"));
+                    Kontrolka<InfraForm5Buttons>(r, "infraForm5Buttons").BtnDopisz.PerformClick();
+                    stan = Kontrolka<TextBox>(r, "tbWKasie").Text;
+                });
+                Kontrolka<Button>(o, "btnOtworz").PerformClick();
+            });
+            Uruchom(typeof(CntrlObslugaKas), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Empty(komunikaty);
+            Assert.Equal(new Exception[5], new[] { bladBO(), bladPytania(), bladRaportu(), bladKP(), bladKW() });
+            // Stan początkowy 1000 + KP 250 - KW 100.
+            Assert.Equal(1150m.ToString("n2"), stan);
+            Assert.Equal(new[] { "KP|250|0|Wpłata", "KW|0|100|Wypłata" }, baza.PolDajDS_DA(
+                "select n.SyRodzDokumentu, p.KwotaWn, p.KwotaMa, p.TrescOperacji from KASADokumentyNaglowki n join KASADokumentyPozycje p"
+                + " on p.NrKolejnyRK = n.NrKolejnyRK and p.LpPozycjiRaportu = n.LpPozycjiRaportu order by n.LpPozycjiRaportu").Tables[0].Rows.Cast<DataRow>()
+                .Select(w => w[0] + "|" + Convert.ToDecimal(w[1]).ToString("0.##") + "|" + Convert.ToDecimal(w[2]).ToString("0.##") + "|" + w[3]).ToArray());
+        }
+
+        /// <summary>Dokument wpisany w oknie jak przez kasjera: rodzaj, kwota i treść w wierszu nowej pozycji, komu, O.K.</summary>
+        private static void WpiszDokument(FrmDokumentWprowadzanie d, string rodzaj, string kwota, string tresc)
+        {
+            Kontrolka<ComboBox>(d, "cbxRodzajDokumentu").SelectedValue = rodzaj;
+            InfraFlexGrid dg = Kontrolka<InfraFlexGrid>(d, "dgMain");
+            DataGridView siatka = dg;
+            int wiersz = siatka.RowCount - 1;
+            foreach (var pole in new[] { Tuple.Create("KwotaWn", kwota), Tuple.Create("TrescOperacji", tresc) })
+            {
+                // Kliknięcie komórki i pierwszy znak: edycja, w wierszu nowej pozycji z dopisaniem wiersza.
+                siatka.CurrentCell = siatka.Rows[wiersz].Cells[dg.Cols[pole.Item1].Index];
+                siatka.BeginEdit(true);
+                Application.DoEvents();
+                dg.Editor.Text = pole.Item2;
+                dg.FinishEditing();
+            }
+            Kontrolka<TextBox>(d, "tbxNazwa").Text = "Jan Nowak";
+            Kontrolka<Button>(d, "btnOK").PerformClick();
+        }
+
+        [Fact]
         public void UsuniecieDokumentu_ObrotyINumeracjaWracaja()
         {
             CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
