@@ -20,7 +20,7 @@ namespace Infra.Tests.KP
         [Fact]
         public void ParametryOperatora_OknoZMenuPokazujeParametrSystemu()
         {
-            List<string> wiersze = new List<string>();
+            string[] wiersze = null;
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
             {
@@ -29,15 +29,18 @@ namespace Infra.Tests.KP
                     return;
                 zegar.Stop();
                 InfraFlexGrid siatka = (InfraFlexGrid)okno.Controls.Find("dgMain", true).Single();
-                foreach (DSXParGlob.XParGlobRow w in (DSXParGlob.XParGlobDataTable)siatka.DataSource)
-                    wiersze.Add(w.SyParam + "=" + w.TekstParam);
+                // "Rozwiń wszystkie wiersze": pod grupą parametr z wartością.
+                ((ToolStrip)okno.Controls.Find("tlsToolStrip", true).Single()).Items["tbtExpand"].PerformClick();
+                DataGridView widok = siatka;
+                wiersze = widok.Rows.Cast<DataGridViewRow>().Where(w => w.Visible).Select(w => w.Cells[siatka.Cols["SyParam"].Index].FormattedValue
+                    + "=" + w.Cells[siatka.Cols["TekstParam"].Index].FormattedValue).Where(t => t != "=").ToArray();
                 okno.Close();
             };
             zegar.Start();
             object cntrl = typeof(CtrlKPParOper).GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
             typeof(CtrlKPParOper).GetMethod("PokazSlownik", new System.Type[0]).Invoke(cntrl, new object[0]);
             zegar.Dispose();
-            Assert.Equal(new[] { "GFDNIURL=26" }, wiersze);
+            Assert.Equal(new[] { "GFOBL=", "GFDNIURL=26" }, wiersze);
         }
 
         [Fact]

@@ -50,14 +50,15 @@ namespace Infra.Tests.PakietPrzewozowy
             return new PPParGlob(okres, sy, 'T', "Parametr " + sy, "SENT", "SENT", tekst, "", "", "", true, "JAN", DateTime.Now);
         }
 
-        /// <summary>"Parametry modułu INFRA Pakiet Przewozowy": okno parametrów z parametrami modułu okresu firmy w swojej siatce.</summary>
+        /// <summary>"Parametry modułu INFRA Pakiet Przewozowy": okno parametrów z parametrami modułu okresu firmy w swojej siatce
+        /// (zwinięte w grupy, "Rozwiń" pokazuje parametry z wartościami).</summary>
         [Fact]
         public void PokazSlownik_OknoZParametramiOkresuFirmy()
         {
             Parametr(1, "SENT10Login", "jan.sent").Dopisz();
             Parametr(1, "AdZalMiasto", "Łódź").Dopisz();
             Parametr(2, "SENT10Login", "inny okres").Dopisz();
-            List<string> wiersze = new List<string>();
+            string[] zwiniete = null, wiersze = null;
             Exception blad = null;
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
@@ -69,8 +70,13 @@ namespace Infra.Tests.PakietPrzewozowy
                 try
                 {
                     InfraFlexGrid siatka = (InfraFlexGrid)okno.Controls.Find("dgMain", true).Single();
-                    foreach (DSXParGlob.XParGlobRow w in (DSXParGlob.XParGlobDataTable)siatka.DataSource)
-                        wiersze.Add(w.SyParam + "=" + w.TekstParam);
+                    DataGridView widok = siatka;
+                    int sy = siatka.Cols["SyParam"].Index, wartosc = siatka.Cols["TekstParam"].Index;
+                    Func<string[]> widoczne = () => widok.Rows.Cast<DataGridViewRow>().Where(w => w.Visible)
+                        .Select(w => w.Cells[sy].FormattedValue + "=" + w.Cells[wartosc].FormattedValue).Where(t => t != "=").ToArray();
+                    zwiniete = widoczne();
+                    ((ToolStrip)okno.Controls.Find("tlsToolStrip", true).Single()).Items["tbtExpand"].PerformClick();
+                    wiersze = widoczne();
                 }
                 catch (Exception ex) { blad = ex; }
                 okno.Close();
@@ -82,7 +88,8 @@ namespace Infra.Tests.PakietPrzewozowy
             zegar.Dispose();
 
             Assert.Null(blad);
-            Assert.Equal(new[] { "AdZalMiasto=Łódź", "SENT10Login=jan.sent" }, wiersze.OrderBy(w => w).ToArray());
+            Assert.Equal(new[] { "SENT=" }, zwiniete);
+            Assert.Equal(new[] { "SENT=", "AdZalMiasto=Łódź", "SENT10Login=jan.sent" }, wiersze);
             Assert.Empty(komunikaty);
         }
 
