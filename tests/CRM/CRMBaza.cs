@@ -98,6 +98,14 @@ namespace Infra.Tests.CRM
             return wiersze.ToArray();
         }
 
+        /// <summary>Wiersze, które pokazuje siatka okna o tej nazwie (wartości kolumn przez '|').</summary>
+        protected static string[] WierszeSiatki(Form f, string siatka, params string[] kolumny)
+        {
+            C1.Win.C1FlexGrid.C1FlexGrid g = (C1.Win.C1FlexGrid.C1FlexGrid)Wszystkie(f).Single(c => c.Name == siatka);
+            return Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed)
+                .Select(r => string.Join("|", kolumny.Select(k => Convert.ToString(g[r, k], System.Globalization.CultureInfo.InvariantCulture)))).ToArray();
+        }
+
         protected static IEnumerable<Control> Wszystkie(Control c)
         {
             foreach (Control d in c.Controls)

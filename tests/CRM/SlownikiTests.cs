@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using CRM;
+using Infra.Formy;
 using Xunit;
 
 namespace Infra.Tests.CRM
@@ -18,17 +19,29 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
-        public void GrupyKolorow_PokazSlownik_KoloryGrupy()
+        public void GrupyKolorow_PokazSlownik_KoloryWybranejGrupy()
         {
             new CRMKolory { nazwa = "Czerwony", atrybut1 = 'T', atrybut2 = ' ', atrybut3 = ' ', atrybut4 = ' ', atrybut5 = ' ' }.Dopisz();
+            new CRMKolory { nazwa = "Niebieski", atrybut1 = 'N', atrybut2 = ' ', atrybut3 = ' ', atrybut4 = ' ', atrybut5 = ' ' }.Dopisz();
             new CRMGrupyKolorow { kod = "CIEPLE", nazwa = "Ciepłe" }.Dopisz();
+            new CRMGrupyKolorow { kod = "ZIMNE", nazwa = "Zimne" }.Dopisz();
             new CRMGrupyKolorow_Kolory("CIEPLE", 1, "JAN", DateTime.Now).Dopisz();
+            new CRMGrupyKolorow_Kolory("ZIMNE", 2, "JAN", DateTime.Now).Dopisz();
 
-            Assert.Equal(new[] { "CIEPLE|Ciepłe" }, WierszeOkna("CntrlCRMGrupyKolorow", "FrmCRMGrupyKolorow", "Kod", "Nazwa"));
-            DSCRMGrupyKolorow ds = new CntrlCRMGrupyKolorow(upr).GetData(new DSCRMGrupyKolorow());
-            // Nazwa i znacznik koloru w grupie pochodzą ze słownika kolorów.
-            Assert.Equal("Czerwony", ds.CRMGrupyKolorow_Kolory[0].Nazwa);
-            Assert.True(ds.CRMGrupyKolorow_Kolory[0].Atrybut1Logiczny);
+            // Siatka kolorów (relacja grupy) pokazuje kolory grupy wybranej w siatce grup: nazwę i znacznik ze słownika kolorów.
+            string[][] kolory = new string[2][];
+            takzeWOknie = f =>
+            {
+                InfraFlexGrid grupy = (InfraFlexGrid)f.Controls.Find("dgMain", true)[0];
+                for (int i = 0; i < 2; i++)
+                {
+                    grupy.Row = grupy.Rows.Fixed + 1 - i;
+                    kolory[i] = WierszeSiatki(f, "dgJezyki", "KodGrupy", "Nazwa", "Atrybut1Logiczny");
+                }
+            };
+            Assert.Equal(new[] { "CIEPLE|Ciepłe", "ZIMNE|Zimne" }, WierszeOkna("CntrlCRMGrupyKolorow", "FrmCRMGrupyKolorow", "Kod", "Nazwa"));
+            Assert.Equal(new[] { "ZIMNE|Niebieski|False" }, kolory[0]);
+            Assert.Equal(new[] { "CIEPLE|Czerwony|True" }, kolory[1]);
         }
 
         [Fact]

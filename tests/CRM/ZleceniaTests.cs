@@ -37,13 +37,11 @@ namespace Infra.Tests.CRM
         {
             ZlecenieZDwiemaPozycjami();
 
-            int pozycjeWOknie = -1;
-            takzeWOknie = (f => pozycjeWOknie = Pole<BindingSource>(f, "bdsPozycje").Count);
-            Assert.Equal(new[] { "Z/7/2024|Nowe|Okna|PLN" }, WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec", "StatusNazwa", "NazwaGrupyProduktow", "SyWaluty"));
-            Assert.Equal(2, pozycjeWOknie);
             // Pozycje zlecenia (siatka pod zleceniami: relacja CRMZlecNag_CRMZlecPoz) z nazwą produktu.
-            DSZlecenia ds = new CntrlZlecenia(upr).DajDaneDoGrida(new DSZlecenia(), "Z/7/2024");
-            Assert.Equal(new[] { "1|Okno uchylne", "2|Okno uchylne" }, ds.CRMZlecNag[0].GetCRMZlecPozRows().Select(p => p.Lp + "|" + p.NazwaProduktu).ToArray());
+            string[] pozycjeWOknie = null;
+            takzeWOknie = (f => pozycjeWOknie = WierszeSiatki(f, "infraFlexGrid1", "Lp", "NazwaProduktu", "Ilosc"));
+            Assert.Equal(new[] { "Z/7/2024|Nowe|Okna|PLN" }, WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec", "StatusNazwa", "NazwaGrupyProduktow", "SyWaluty"));
+            Assert.Equal(new[] { "1|Okno uchylne|2", "2|Okno uchylne|1" }, pozycjeWOknie);
         }
 
         [Fact]
@@ -101,9 +99,9 @@ namespace Infra.Tests.CRM
             string[] jezyki = null, drugiProdukt = null;
             takzeWOknie = f =>
             {
-                jezyki = Pole<BindingSource>(f, "bdsJezyki").Cast<DataRowView>().Select(r => r["Jezyk"] + "|" + r["Nazwa"]).ToArray();
+                jezyki = WierszeSiatki(f, "dgJezyki", "Jezyk", "Nazwa");
                 Pole<ComboBox>(f, "cbProdukty").SelectedValue = "O-200";
-                drugiProdukt = Pole<BindingSource>(f, "bds").Cast<DataRowView>().Select(r => r["Kod"] + "|" + r["TypStr"] + "|" + r["TypWartosciStr"]).ToArray();
+                drugiProdukt = WierszeSiatki(f, "dgMain", "Kod", "TypStr", "TypWartosciStr");
             };
             Assert.Equal(new[] { "O-100|SZER|Wprowadzana|Numeryczna" }, WierszeOkna("CntrlCRMProduktyPar", "FrmCRMProduktyPar", "KodProduktu", "Kod", "TypStr", "TypWartosciStr"));
             Assert.Equal(new[] { "EN|Width" }, jezyki);

@@ -92,6 +92,17 @@ namespace Infra.Formy
             else UsunOsierocone();
         }
 
+        /// <summary>
+        /// Po odświeżeniu danych (także po obsłudze AfterDataRefresh przez formę, która dodaje kolumny relacji)
+        /// kolumny z wierszami podrzędnymi (typu listy) są ukryte: ich wiersze pokazuje rozwinięcie wiersza.
+        /// </summary>
+        protected override void OnAfterDataRefresh(ListChangedEventArgs e)
+        {
+            base.OnAfterDataRefresh(e);
+            foreach (Column c in Cols)
+                if (c.Visible && typeof(System.Collections.IList).IsAssignableFrom(c.DataType)) c.Visible = false;
+        }
+
         /// <summary>Relacja, której wiersze pokazuje rozwinięcie wiersza; null - brak.</summary>
         private DataRelation Relacja(int wiersz)
         {

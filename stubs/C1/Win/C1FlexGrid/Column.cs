@@ -29,6 +29,9 @@ namespace C1.Win.C1FlexGrid
         internal C1FlexGrid Grid { get; set; }
         internal PropertyDescriptor Descriptor { get; set; }
 
+        /// <summary>Made by the binding from a field of the list (not named by the layout or the code).</summary>
+        internal bool Generated { get; private set; }
+
         public int Index => Grid == null ? -1 : Grid.Cols.IndexOf(this);
 
         public int SafeIndex => Index;
@@ -40,7 +43,7 @@ namespace C1.Win.C1FlexGrid
         public string Name
         {
             get { return name; }
-            set { name = value ?? ""; Grid?.ColumnBindingChanged(this); }
+            set { name = value ?? ""; Generated = false; Grid?.ColumnBindingChanged(this); }
         }
 
         /// <summary>The heading shown in the fixed row (the name when none is given).</summary>
@@ -50,7 +53,11 @@ namespace C1.Win.C1FlexGrid
             set { caption = value; Grid?.ColumnLayoutChanged(); }
         }
 
-        internal void SetNameSilently(string value) => name = value ?? "";
+        internal void SetNameSilently(string value)
+        {
+            name = value ?? "";
+            Generated = true;
+        }
 
         internal bool HasCaption => caption != null;
 
