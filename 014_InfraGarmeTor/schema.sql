@@ -617,19 +617,20 @@ CREATE TABLE XNagObEw (
 )
 GO
 
--- Kontrahenci; NIPKlucz to NIP bez kresek (szukanie po NIP).
+-- Kontrahenci; NIPKlucz to NIP bez kresek (szukanie po NIP). Nazwy i NIP puste, nie NULL, gdy nie podane: katalog
+-- kontrahentów (Counterparty.DajWszystkoJakoKontrahent) czyta je jako tekst i skleja NaKth1..6.
 CREATE TABLE XSlKth (
     SySlow varchar(3) NOT NULL,
     SyKth varchar(20) NOT NULL,
     TypKth char(1) NULL,
     SyKraj varchar(3) NULL,
-    NaSkrKth varchar(40) NULL,
-    NaKth1 varchar(60) NULL,
-    NaKth2 varchar(60) NULL,
-    NaKth3 varchar(60) NULL,
-    NaKth4 varchar(60) NULL,
-    NaKth5 varchar(60) NULL,
-    NaKth6 varchar(60) NULL,
+    NaSkrKth varchar(40) NULL DEFAULT '',
+    NaKth1 varchar(60) NULL DEFAULT '',
+    NaKth2 varchar(60) NULL DEFAULT '',
+    NaKth3 varchar(60) NULL DEFAULT '',
+    NaKth4 varchar(60) NULL DEFAULT '',
+    NaKth5 varchar(60) NULL DEFAULT '',
+    NaKth6 varchar(60) NULL DEFAULT '',
     KodPoczt varchar(10) NULL,
     IdPocztaMiejsc smallint NULL,
     IdMiejscowosc smallint NULL,
@@ -638,7 +639,7 @@ CREATE TABLE XSlKth (
     NrLokalu varchar(10) NULL,
     SyFormyPraw varchar(5) NULL,
     PlaciVAT bit NULL,
-    NIP varchar(20) NULL,
+    NIP varchar(20) NULL DEFAULT '',
     NIPKlucz varchar(20) NULL,
     NIPUE varchar(20) NULL,
     Pesel varchar(11) NULL,
@@ -1405,6 +1406,20 @@ BEGIN
 END
 GO
 
+-- Adres jednym napisem w katalogach kontrahentów i osób (Counterparty.DajWszystkoJakoKontrahent, Person.DajWszystkoJakoKontrahet),
+-- jak Counterparty.DajAdres: "kod poczta<separator>[miejscowość, gdy inna niż poczta] ulica nr domu[/nr lokalu]", kraj inny niż PL
+-- dopisany nazwą państwa.
+CREATE FUNCTION dbo.AdresJakoTekst (@Ulica varchar(60), @Miejscowosc varchar(60), @Poczta varchar(60), @KodPoczt varchar(10), @NrDomu varchar(10), @NrLokalu varchar(10), @SyKraj varchar(3), @NaPanstwa varchar(60), @Separator varchar(10))
+RETURNS varchar(400)
+AS
+BEGIN
+    RETURN (LTRIM(RTRIM(ISNULL(@KodPoczt, '') + ' ' + ISNULL(@Poczta, ''))) + @Separator
+        + LTRIM(RTRIM(CASE WHEN ISNULL(@Miejscowosc, '') NOT IN ('', ISNULL(@Poczta, '')) THEN @Miejscowosc + ' ' ELSE '' END
+        + ISNULL(@Ulica, '') + ' ' + ISNULL(@NrDomu, '') + CASE WHEN ISNULL(@NrLokalu, '') <> '' THEN '/' + @NrLokalu ELSE '' END))
+        + CASE WHEN ISNULL(@SyKraj, '') NOT IN ('', 'PL') THEN @Separator + ISNULL(@NaPanstwa, @SyKraj) ELSE '' END)
+END
+GO
+
 -- Sposoby zapłaty (XSposobyZaplaty): symbol, nazwa, czy z terminem, czy kartą.
 CREATE TABLE XSposobyZaplaty (
     SymbolZaplaty varchar(10) NOT NULL,
@@ -1475,4 +1490,55 @@ CREATE TABLE XSlFormularzePodatkowe (
     DataCzas datetime NULL,
     CONSTRAINT PK_XSlFormularzePodatkowe PRIMARY KEY (SymbDeklaracji, Rok, NumerWzoru)
 )
+GO
+
+-- ===== Funkcje i procedury składowane bazy wołane przez kod GarmeTor (dbo.X(...), Proc...): napisane z tego, co
+-- wywołujący podają i czytają. Procedury mają parametry @0..@n: pod tymi nazwami wiąże je SqlServSQL.
+
+-- Pierwszy wolny numer ewidencyjny osoby w zakresie słownika (Person.DajWolnyNrEwid): początek zakresu XNagObEw.ZakresOd,
+-- gdy wolny, inaczej najmniejszy numer po zajętym, którego nikt nie ma, przed końcem zakresu ZakresDo; 0, gdy zakres pełny.
+CREATE PROCEDURE dbo.XKOPDajWolnyNrEwid @0 varchar(3)
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT COALESCE(CASE WHEN NOT EXISTS (SELECT 1 FROM XKOP WHERE SySlow = @0 AND NrEwid = CAST(h.ZakresOd AS int)) THEN CAST(h.ZakresOd AS int)
+            ELSE (SELECT MIN(k.NrEwid) + 1 FROM XKOP k
+                  WHERE k.SySlow = @0 AND k.NrEwid >= CAST(h.ZakresOd AS int) AND k.NrEwid < CAST(h.ZakresDo AS int)
+                    AND NOT EXISTS (SELECT 1 FROM XKOP n WHERE n.SySlow = @0 AND n.NrEwid = k.NrEwid + 1)) END, 0)
+    FROM XNagObEw h
+    WHERE h.SySlow = @0
+END
+GO
+
+-- Opis klucza zaliczenia (SlLimityDopisz.AktualizacjaKPOpisKlZal_Skladniki): składniki klucza @0 zastąpione składnikami
+-- listy @1 (<root><KPOpisKlZal><KodSkl>kod</KodSkl></KPOpisKlZal>...</root>, kody ze znakami XML jako encjami);
+-- zwraca składniki klucza.
+CREATE PROCEDURE dbo.KPOpisKlZal_PelnyOpisKlucza @0 varchar(10), @1 varchar(max), @2 varchar(20), @3 datetime
+AS
+BEGIN
+    SET NOCOUNT ON;
+    DELETE FROM KPOpisKlZal WHERE KodKlucza = @0;
+    INSERT INTO KPOpisKlZal (KodKlucza, KodSkl, Oper, DataCzas)
+    SELECT DISTINCT @0, s.KodSkl, @2, @3
+    FROM XSlSkPl s
+    WHERE CHARINDEX('<KodSkl>' + REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(s.KodSkl, '&', '&amp;'), '<', '&lt;'), '>', '&gt;'), '"', '&quot;'), '''', '&apos;')
+        + '</KodSkl>', @1) > 0;
+    SELECT KodKlucza, KodSkl, Oper, DataCzas FROM KPOpisKlZal WHERE KodKlucza = @0
+END
+GO
+
+-- Klucze zaliczenia opisywane składnikiem (SlLimityDopisz.AktualizacjaKPOpisKlZal_Klucze): klucze składnika @0 zastąpione
+-- kluczami listy @1 (<root><KPOpisKlZal><KodKlucza>kod</KodKlucza></KPOpisKlZal>...</root>); zwraca klucze składnika.
+CREATE PROCEDURE dbo.KPOpisKlZal_SkladnikOpisujacyKlucze @0 varchar(10), @1 varchar(max), @2 varchar(20), @3 datetime
+AS
+BEGIN
+    SET NOCOUNT ON;
+    DELETE FROM KPOpisKlZal WHERE KodSkl = @0;
+    INSERT INTO KPOpisKlZal (KodKlucza, KodSkl, Oper, DataCzas)
+    SELECT k.KodKlucza, @0, @2, @3
+    FROM KPSlKlZal k
+    WHERE CHARINDEX('<KodKlucza>' + REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(k.KodKlucza, '&', '&amp;'), '<', '&lt;'), '>', '&gt;'), '"', '&quot;'), '''', '&apos;')
+        + '</KodKlucza>', @1) > 0;
+    SELECT KodKlucza, KodSkl, Oper, DataCzas FROM KPOpisKlZal WHERE KodSkl = @0
+END
 GO

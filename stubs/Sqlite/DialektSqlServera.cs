@@ -8,6 +8,8 @@
 //   DATEPART/DATEADD/DATEDIFF(part, ..) -> part as text (DATEPART of a weekday or week also gets DATEFIRST)
 //   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
 //   sysobjects -> subquery over sqlite_master (id = name, as OBJECT_ID gives it); OBJECTPROPERTY(id, 'IsUserTable'|'IsView') -> 1/0 from sqlite_master
+//   sys.databases, sys.sysaltfiles -> subqueries over pragma_database_list: the connection's databases (its own and those
+//   attached), each with its file (fileid 1) and its log, the WAL file (fileid 2);  DB_NAME() -> the connection's own database's name
 //   ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY|UNIQUE (..) -> CREATE UNIQUE INDEX n ON t (..); ADD PRIMARY KEY (..) -> .. INDEX PK_t ..
 //   #t (a session temp table) -> [#t], created as a TEMP table;  COLLATE DATABASE_DEFAULT -> COLLATE Polish_CI_AS
 //   DELETE a FROM t [AS] a [JOIN ..] [WHERE ..] -> DELETE FROM t WHERE rowid IN (SELECT a.rowid FROM t AS a ..)
@@ -26,8 +28,16 @@
 //   SQLite keeps a whole decimal value as an integer and would divide it as integers, SQL Server divides decimals
 //   '+' -> '||' where an operand of a chain of '+' is text (a literal, a text function, CONVERT to a text type)
 //   UPDATE .. DELETE .. (a batch of DML statements with no ';' between them) -> UPDATE ..; DELETE ..
+//   (source) a PIVOT (AGG(v) FOR k IN ([x], ..)) p -> (SELECT rest, AGG(CASE WHEN k = x THEN v END) AS [x], .. FROM (source) a
+//   GROUP BY rest) p;  (source) a UNPIVOT (v FOR k IN (c1, ..)) p -> (SELECT rest, 'c1' AS k, c1 AS v FROM (source) a
+//   WHERE c1 IS NOT NULL UNION ALL ..) p;  rest: the source's columns but k and v (PIVOT) or c1.. (UNPIVOT), as SQL
+//   Server groups them; the source is a subquery whose select list names its columns, as the code writes it
+//   SELECT [DISTINCT] expression FROM .. FOR XML PATH('') (string aggregation; also as a subquery) ->
+//   SELECT group_concat(w, '') FROM (SELECT [DISTINCT] expression AS w FROM ..) HAVING COUNT(*) > 0 (no rows: no row, as
+//   SQL Server gives), with &, <, > as XML entities
 //   CREATE TABLE/INDEX: IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT, (max) and CLUSTERED dropped, text columns
-//   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped.
+//   get the collation Polish_CI_AS, DEFAULT f() -> DEFAULT (f()), ON [PRIMARY] and WITH (...) dropped (after the
+//   column list and after a PRIMARY KEY's or UNIQUE's columns).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -93,6 +103,14 @@ namespace Infra.Bazy
         private const string sysobjects = "select m.name collate nocase as id, m.name collate Polish_CI_AS as name, case m.type when 'view' then 'V' else 'U' end as xtype, "
             + "case m.type when 'view' then 'V' else 'U' end as type from sqlite_master m where m.type in ('table', 'view') and m.name not like 'sqlite%'";
 
+        /// <summary>Widoki sys. SQL Servera o bazach: bazy połączenia (nazwa bazy to nazwa jej pliku, dołączonej jej nazwa), plik danych i dziennik.</summary>
+        private static readonly Dictionary<string, string> katalogSys = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "databases", "select d.seq + 1 as database_id, sqlserver_nazwa_bazy(d.name, d.file) as name from pragma_database_list d where d.name <> 'temp'" },
+            { "sysaltfiles", "select d.seq + 1 as dbid, f.fileid, sqlserver_nazwa_bazy(d.name, d.file) || f.sufiks as name, d.file || f.plik as filename "
+                + "from pragma_database_list d join (select 1 as fileid, '' as sufiks, '' as plik union all select 2, '_log', '-wal') f where d.name <> 'temp'" },
+        };
+
         private static HashSet<string> Zbior(string s) { return new HashSet<string>(s.Split(' '), StringComparer.OrdinalIgnoreCase); }
 
         /// <summary>Polecenie SQL Servera w postaci dla SQLite (wynik zapamiętany dla kolejnych wywołań).</summary>
@@ -119,9 +137,11 @@ namespace Infra.Bazy
             {
                 List<Tok> t = Tokeny(s);
                 Rozdziel(t);
+                Pivot(t);
                 Lokalne(t);
                 Apply(t);
                 UpdateFrom(t);
+                ForXmlPath(t);
                 Dzielenie(t);
                 Top(t);
                 Konkatenacje(t, 0, t.Count);
@@ -377,6 +397,17 @@ namespace Infra.Bazy
                 }
                 else if (Slowo(t, i, "sysobjects"))
                     t[i] = new Tok(R.Nazwa, "(" + sysobjects + ")");
+                else if (Slowo(t, i, "sys") && Znak(t, n, ".") && Nast(t, n) < t.Count && katalogSys.ContainsKey(Bez(t[Nast(t, n)].T)))
+                {
+                    string widok = katalogSys[Bez(t[Nast(t, n)].T)];
+                    t.RemoveRange(i, Nast(t, n) - i + 1);
+                    t.Insert(i, new Tok(R.Nazwa, "(" + widok + ")"));
+                }
+                else if (Slowo(t, i, "db_name") && Znak(t, n, "(") && Znak(t, Nast(t, n), ")"))
+                {
+                    t.RemoveRange(i, Nast(t, n) - i + 1);
+                    t.Insert(i, new Tok(R.Nazwa, "(select sqlserver_nazwa_bazy(d.name, d.file) from pragma_database_list d where d.name = 'main')"));
+                }
                 else if (Slowo(t, i, "objectproperty") && Znak(t, n, "("))
                 {
                     // OBJECTPROPERTY(id, 'IsUserTable' | 'IsView') -> 1/0 z katalogu SQLite
@@ -508,6 +539,91 @@ namespace Infra.Bazy
         }
 
         /// <summary>
+        /// PIVOT i UNPIVOT (SQLite ich nie zna) po podzapytaniu (źródło) z aliasem, jak je wykonuje SQL Server:
+        /// PIVOT (AGG(w) FOR k IN ([x], ..)) -> (SELECT reszta, AGG(CASE WHEN k = x THEN w END) AS [x], .. FROM źródło GROUP BY reszta),
+        /// UNPIVOT (w FOR k IN (c1, ..)) -> (SELECT reszta, 'c1' AS k, c1 AS w FROM źródło WHERE c1 IS NOT NULL UNION ALL ..);
+        /// reszta to kolumny listy SELECT źródła poza k i w (PIVOT) albo c1.. (UNPIVOT). Alias wyniku zostaje za nawiasem.
+        /// </summary>
+        private static void Pivot(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                bool pivot = Slowo(t, i, "pivot");
+                int otw = Nast(t, i), a = Poprz(t, i), zamZr = Slowo(t, Poprz(t, a), "as") ? Poprz(t, Poprz(t, a)) : Poprz(t, a);
+                if (!pivot && !Slowo(t, i, "unpivot") || !Znak(t, otw, "(") || a < 0 || t[a].R != R.Nazwa || !Znak(t, zamZr, ")"))
+                    continue;
+                int otwZr = zamZr, g = 0;
+                for (; otwZr >= 0; otwZr--)
+                    if (Znak(t, otwZr, ")")) g++;
+                    else if (Znak(t, otwZr, "(") && --g == 0) break;
+                int zam = Zamkniecie(t, otw), za = otw + 1;
+                while (za < zam && !Slowo(t, za, "for"))
+                    za = Znak(t, za, "(") ? Zamkniecie(t, za) + 1 : za + 1;
+                int k = Nast(t, za), lista = Nast(t, Nast(t, k));
+                List<string> kolumny = KolumnySelecta(t, otwZr + 1, zamZr);
+                if (kolumny == null || zam >= t.Count || !Slowo(t, Nast(t, k), "in") || !Znak(t, lista, "("))
+                    continue;
+                List<string> wartosci = new List<string>();
+                for (int j = Nast(t, lista); j < Zamkniecie(t, lista); j = Nast(t, j))
+                    if (!Znak(t, j, ",")) wartosci.Add(t[j].T);
+                string zrodlo = Tekst(t, otwZr, a + 1), kol = t[k].T;
+                // PIVOT: AGG(w) przed FOR; UNPIVOT: w przed FOR
+                int agg = Nast(t, otw);
+                string w = pivot ? Tekst(t, Nast(t, agg) + 1, Zamkniecie(t, Nast(t, agg))).Trim() : Tekst(t, agg, za).Trim();
+                List<string> reszta = kolumny.FindAll(c => !string.Equals(Bez(c), Bez(kol), StringComparison.OrdinalIgnoreCase)
+                    && (pivot ? !string.Equals(Bez(c), Bez(w), StringComparison.OrdinalIgnoreCase) : !wartosci.Exists(x => string.Equals(Bez(x), Bez(c), StringComparison.OrdinalIgnoreCase))));
+                string poczatek = reszta.Count > 0 ? string.Join(", ", reszta) + ", " : "";
+                StringBuilder sb = new StringBuilder("(");
+                if (pivot)
+                {
+                    sb.Append("SELECT ").Append(poczatek);
+                    for (int j = 0; j < wartosci.Count; j++)
+                    {
+                        decimal liczba;
+                        string x = Bez(wartosci[j]);
+                        string stala = decimal.TryParse(x, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out liczba) ? x : "'" + x.Replace("'", "''") + "'";
+                        sb.Append(j > 0 ? ", " : "").Append(t[agg].T).Append("(CASE WHEN ").Append(kol).Append(" = ").Append(stala)
+                            .Append(" THEN ").Append(w).Append(" END) AS ").Append(wartosci[j]);
+                    }
+                    sb.Append(" FROM ").Append(zrodlo);
+                    if (reszta.Count > 0)
+                        sb.Append(" GROUP BY ").Append(string.Join(", ", reszta));
+                }
+                else
+                    for (int j = 0; j < wartosci.Count; j++)
+                        sb.Append(j > 0 ? " UNION ALL " : "").Append("SELECT ").Append(poczatek).Append("'").Append(Bez(wartosci[j])).Append("' AS ").Append(kol)
+                            .Append(", ").Append(wartosci[j]).Append(" AS ").Append(w).Append(" FROM ").Append(zrodlo).Append(" WHERE ").Append(wartosci[j]).Append(" IS NOT NULL");
+                sb.Append(")");
+                t.RemoveRange(otwZr, zam - otwZr + 1);
+                t.InsertRange(otwZr, Tokeny(sb.ToString()));
+                i = otwZr;
+            }
+        }
+
+        /// <summary>Nazwy kolumn listy SELECT podzapytania (tokeny od..doo): alias albo kolumna; null, gdy jest w niej *.</summary>
+        private static List<string> KolumnySelecta(List<Tok> t, int od, int doo)
+        {
+            int s = Nast(t, od - 1);
+            if (!Slowo(t, s, "select"))
+                return null;
+            List<string> kolumny = new List<string>();
+            for (int j = Nast(t, s); j <= doo; j++)
+            {
+                if (Znak(t, j, "(")) { j = Zamkniecie(t, j); continue; }
+                if (j < doo && !Znak(t, j, ",") && !Slowo(t, j, "from"))
+                    continue;
+                int ost = Poprz(t, j);
+                if (Znak(t, ost, "*"))
+                    return null;
+                if (t[ost].R == R.Nazwa)
+                    kolumny.Add(t[ost].T);
+                if (!Znak(t, j, ","))
+                    break;
+            }
+            return kolumny;
+        }
+
+        /// <summary>
         /// OUTER APPLY (podzapytanie) alias: SQLite nie ma złączeń bocznych, więc klauzula znika z FROM,
         /// a każde alias.kolumna w poleceniu (także w dalszych APPLY) staje się podzapytaniem skalarnym
         /// (select alias.kolumna from (podzapytanie) alias), skorelowanym jak w SQL Serverze. Wiersz bez
@@ -595,6 +711,57 @@ namespace Infra.Bazy
                     }
                 }
                 t[a] = new Tok(R.Nazwa, tabela + " AS " + t[a].T);
+            }
+        }
+
+        /// <summary>
+        /// SELECT [DISTINCT] wyrażenie FROM .. [ORDER BY ..] FOR XML PATH(''), także jako podzapytanie: wartości wierszy
+        /// sklejone w jeden napis, jak robi to SQL Server (NULL pominięte, znaki &amp; &lt; &gt; jako encje XML, kolumna
+        /// nazwana aliasem lub kolumną tabeli w znacznikach swojej nazwy) -> SELECT group_concat(w, '') FROM
+        /// (SELECT [DISTINCT] wyrażenie AS w FROM .. [ORDER BY ..]) HAVING COUNT(*) &gt; 0: bez wierszy wynik nie ma wiersza
+        /// (jak FOR XML w SQL Serverze; podzapytanie daje wtedy NULL).
+        /// </summary>
+        private static void ForXmlPath(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int xml = Nast(t, i), path = Nast(t, xml), otw = Nast(t, path), zam = Zamkniecie(t, otw);
+                if (!Slowo(t, i, "for") || !Slowo(t, xml, "xml") || !Slowo(t, path, "path") || !Znak(t, otw, "(") || zam >= t.Count
+                    || Tekst(t, otw + 1, zam).Trim() != "''")
+                    continue;
+                // SELECT tego FOR: wstecz na tym samym poziomie nawiasów do '(' lub ';' albo początku
+                int p = Poprz(t, i);
+                for (int g = 0; p >= 0; p = Poprz(t, p))
+                    if (Znak(t, p, ")")) g++;
+                    else if (Znak(t, p, "(") && g-- == 0) break;
+                    else if (Znak(t, p, ";") && g == 0) break;
+                int select = Nast(t, p), lista = Nast(t, select);
+                if (!Slowo(t, select, "select"))
+                    continue;
+                string distinct = "";
+                if (Slowo(t, lista, "distinct"))
+                {
+                    distinct = "DISTINCT ";
+                    lista = Nast(t, lista);
+                }
+                int from = lista;
+                while (from < i && !Slowo(t, from, "from"))
+                    from = Znak(t, from, "(") ? Nast(t, Zamkniecie(t, from)) : Nast(t, from);
+                int ostatni = Poprz(t, from), przed = Poprz(t, ostatni);
+                string nazwa = null, wyrazenie = Tekst(t, lista, ostatni + 1);
+                if (Slowo(t, przed, "as") || przed >= lista && t[ostatni].R == R.Nazwa && !Slowo(t, ostatni, "end") && (t[przed].R != R.Znak || Znak(t, przed, ")")))
+                {
+                    nazwa = Bez(t[ostatni].T);
+                    wyrazenie = Tekst(t, lista, Slowo(t, przed, "as") ? przed : ostatni);
+                }
+                else if (Regex.IsMatch(wyrazenie.Trim(), @"^[\w\[\]]+(\.[\w\[\]]+)*$"))
+                    nazwa = Bez(t[ostatni].T);
+                string w = "replace(replace(replace(" + wyrazenie + ", '&', '&amp;'), '<', '&lt;'), '>', '&gt;')";
+                if (nazwa != null && nazwa != "text()")
+                    w = "'<" + nazwa + ">' + " + w + " + '</" + nazwa + ">'";
+                string reszta = Tekst(t, from, i);
+                t.RemoveRange(select, zam - select + 1);
+                t.InsertRange(select, Tokeny("SELECT group_concat(xml_path_wartosc, '') FROM (SELECT " + distinct + w + " AS xml_path_wartosc " + reszta + ") HAVING COUNT(*) > 0"));
             }
         }
 
@@ -885,6 +1052,14 @@ namespace Infra.Bazy
             {
                 int a = Nast(t, d[0] - 1);
                 if (Slowo(t, a, "constraint")) a = Nast(t, Nast(t, a));
+                if (Slowo(t, a, "primary") || Slowo(t, a, "unique"))
+                {
+                    // WITH (...) i ON [grupa plików] po kolumnach klucza
+                    int k = a;
+                    while (k < d[1] && !Znak(t, k, "(")) k = Nast(t, k);
+                    for (int j = Zamkniecie(t, k) + 1; j < d[1]; j++)
+                        t[j] = new Tok(R.Bialy, " ");
+                }
                 if (Slowo(t, a, "primary"))
                 {
                     int o = Nast(t, Nast(t, a));

@@ -7,8 +7,11 @@
 // (PolDajDS_DA(sql), PolDajDT_DA(sql), ProcDajDS(name)...) read here, too, on a connection of their own,
 // outside the transaction. A batch starting with IF runs as on SQL Server: the condition is evaluated, then the
 // branch it picks (BEGIN..END or one statement, ELSE), then the rest. The SQL goes through DialektSqlServera; the SQL Server functions it calls are
-// those of FunkcjeSqlServera. A connection string names the file ("Data Source=plik.db" or just a path);
-// "Data Source=:memory:" gets a temporary file, removed by Dispose or at the end of the process.
+// those of FunkcjeSqlServera. A connection string names the file ("Data Source=plik.db" or just a path) or, in
+// SQL Server's form, the database by its name (BazySerwera.cs, with CREATE DATABASE); the DEFAULT and FOREIGN KEY
+// constraints that ALTER TABLE adds are written into the table's definition (ZmianyTabel.cs);
+// "Data Source=:memory:" gets a temporary file, removed by Dispose or at the end of the process; an empty one fails
+// when a call opens the connection, as SqlClient's does.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -21,7 +24,7 @@ using Mono.Data.Sqlite;
 
 namespace Infra.Bazy
 {
-    public sealed class SqliteDostepBd : DostepBd
+    public sealed partial class SqliteDostepBd : DostepBd
     {
         internal SqliteCommand cmd;
         internal SqliteConnection cnn;
@@ -32,9 +35,6 @@ namespace Infra.Bazy
 
         /// <summary>Bazy dołączone (ATTACH) do każdego połączenia pod nazwą bazy: SQL Servera "Baza.dbo.Tabela" czyta się tu jako "Baza.Tabela".</summary>
         private readonly List<SqliteDostepBd> dolaczone = new List<SqliteDostepBd>();
-
-        /// <summary>Teksty SQL zastępujące procedury składowane (SQLite ich nie ma), po nazwie procedury.</summary>
-        private static readonly ConcurrentDictionary<string, string> procedury = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>Pliki tymczasowe baz jeszcze nie zamkniętych przez Dispose; znikają przy końcu procesu.</summary>
         private static readonly ConcurrentDictionary<string, bool> plikiTymczasowe = new ConcurrentDictionary<string, bool>();
@@ -58,8 +58,9 @@ namespace Infra.Bazy
         [MethodImpl(MethodImplOptions.Synchronized)]
         public SqliteDostepBd(string szConnectionString)
         {
+            szConnectionString = PolaczenieSqlite(szConnectionString);
             SqliteConnectionStringBuilder sb = new SqliteConnectionStringBuilder(szConnectionString.Contains("=") ? szConnectionString : "Data Source=" + szConnectionString);
-            if (sb.DataSource == ":memory:" || string.IsNullOrEmpty(sb.DataSource))
+            if (sb.DataSource == ":memory:")
             {
                 sb.DataSource = Path.Combine(Path.GetTempPath(), "SqliteDostepBd-" + Guid.NewGuid().ToString("N") + ".db");
                 plikTymczasowy = true;
@@ -69,6 +70,7 @@ namespace Infra.Bazy
             this.szConnectionString = sb.ConnectionString;
 
             // Dziennik WAL: czytanie na osobnym połączeniu nie czeka na transakcję połączenia głównego.
+            if (plikBazy != "" && (!sb.FailIfMissing || File.Exists(plikBazy)))
             using (SqliteConnection c = NowePolaczenie())
             using (SqliteCommand k = c.CreateCommand())
             {
@@ -93,21 +95,13 @@ namespace Infra.Bazy
 
         /// <summary>
         /// Wykonuje skrypt SQL Servera z pliku (CREATE TABLE, INSERT...), wsad po wsadzie (wiersze GO),
-        /// jak PolBezW; CREATE FUNCTION zapamiętuje funkcję do rozwijania w poleceniach (FunkcjeUzytkownika).
+        /// jak PolBezW; CREATE FUNCTION zapamiętuje funkcję do rozwijania w poleceniach (FunkcjeUzytkownika),
+        /// CREATE PROCEDURE procedurę dla wywołań Proc... (ProceduryUzytkownika).
         /// </summary>
         public void WykonajSkrypt(string plik)
         {
             foreach (string wsad in DialektSqlServera.Wsady(File.ReadAllText(plik)))
                 PolBezW(wsad);
-        }
-
-        /// <summary>
-        /// Podaje tekst SQL (z parametrami @0..@n), który wykonają wywołania Proc... procedury o tej nazwie.
-        /// Bez tego procedurę zastępuje tylko widok bazy o tej nazwie (i tylko bez parametrów).
-        /// </summary>
-        public static void ZdefiniujProcedure(string nazwa, string szPolecenieSQL)
-        {
-            procedury[nazwa] = szPolecenieSQL;
         }
 
         public override string DajConnectionString()
@@ -161,7 +155,9 @@ namespace Infra.Bazy
         [MethodImpl(MethodImplOptions.Synchronized)]
         public override void PolBezW(string szPolecenieSQL, params object[] parametry)
         {
-            if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL))
+            if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL) || ZalozBaze(szPolecenieSQL) || ZmienTabele(szPolecenieSQL))
+                return;
+            if (ProceduryUzytkownika.Zdefiniuj(szPolecenieSQL))
                 return;
             // IF warunek BEGIN..END [ELSE ..] wsadu T-SQL: warunek liczony tu, wykonana jedna z gałęzi, potem reszta wsadu
             string warunek, gdyTak, gdyNie, reszta;
@@ -421,13 +417,13 @@ namespace Infra.Bazy
         #region procedury składowane
 
         /// <summary>
-        /// SQLite nie ma procedur składowanych: wywołanie wykonuje tekst podany przez ZdefiniujProcedure,
-        /// a bez niego, gdy nie ma parametrów, czyta widok o nazwie procedury.
+        /// SQLite nie ma procedur składowanych: wywołanie wykonuje ciało procedury ze skryptu schematu
+        /// (CREATE PROCEDURE), a bez niego, gdy nie ma parametrów, czyta widok o nazwie procedury.
         /// </summary>
         private string Procedura(string szProceduraSkladowana, object[] parametry)
         {
-            string sql;
-            if (procedury.TryGetValue(szProceduraSkladowana, out sql))
+            string sql = ProceduryUzytkownika.Cialo(szProceduraSkladowana);
+            if (sql != null)
                 return sql;
             string nazwa = szProceduraSkladowana.Replace("[", "").Replace("]", "");
             if (nazwa.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase))
@@ -442,7 +438,7 @@ namespace Infra.Bazy
                         return "select * from [" + nazwa + "]";
                 }
             throw new NotSupportedException("Procedura składowana " + szProceduraSkladowana + ": SQLite nie ma procedur składowanych, "
-                + "a baza nie ma jej odpowiednika (widoku o tej nazwie dla wywołania bez parametrów albo tekstu z SqliteDostepBd.ZdefiniujProcedure)");
+                + "a baza nie ma jej odpowiednika (CREATE PROCEDURE w skrypcie schematu albo widoku o tej nazwie dla wywołania bez parametrów)");
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -759,6 +755,7 @@ namespace Infra.Bazy
             using (SqliteConnection c = NowePolaczenie())
             using (SqliteCommand k = c.CreateCommand())
             {
+                DolaczWymienione(c, szPolecenieSQL);
                 k.CommandText = DialektSqlServera.Przepisz(szPolecenieSQL);
                 k.CommandTimeout = 30;
                 Wypelnij(k, ds, tabela);
@@ -786,6 +783,7 @@ namespace Infra.Bazy
                         bOpen = false;
                     else
                         OpenConnection(cnn);
+                    DolaczWymienione(cnn, szPolecenieSQL);
                     return dzialanie(cmd);
                 }
                 finally
@@ -822,6 +820,7 @@ namespace Infra.Bazy
                         bOpen = false;
                     else
                         OpenConnection(cnn);
+                    DolaczWymienione(cnn, szPolecenieSQL);
                     return new DostepBDDataReader(new WynikSqlite(cmd.ExecuteReader()), this, bOpen);
                 }
                 catch
@@ -849,6 +848,8 @@ namespace Infra.Bazy
         /// <summary>Otwiera połączenie, jeśli jest zamknięte; SQL Server pilnuje kluczy obcych, więc tu też są włączone.</summary>
         private void OpenConnection(SqliteConnection connection)
         {
+            if (plikBazy == "")
+                throw new InvalidOperationException("The ConnectionString property has not been initialized.");
             if (connection.State == ConnectionState.Broken)
                 connection.Close();
 

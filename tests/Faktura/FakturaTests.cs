@@ -70,11 +70,22 @@ namespace Infra.Tests.Faktura
             c.faFaktNag = Naglowek();
             c.DopiszNaglowekFaktury();
             bool otwarte = false;
-            Func<Exception> blad = GdyOkno<FrmWystawianieFakturDM>(f => otwarte = true);
+            int koniecCeny = -1, przyciski = -1;
+            Func<Exception> blad = GdyOkno<FrmWystawianieFakturDM>(f =>
+            {
+                otwarte = true;
+                // Cena 12,50 w polu liczby: ostatnia cyfra kończy się przed przyciskami przewijania, nie pod nimi.
+                InfraNumericEdit cena = Pole<InfraNumericEdit>(f, "tbnCena");
+                cena.Value = 12.50m;
+                int ostatnia = cena.GetPositionFromCharIndex(cena.TextLength - 1).X;
+                koniecCeny = 2 * ostatnia - cena.GetPositionFromCharIndex(cena.TextLength - 2).X;
+                przyciski = cena.Controls.OfType<Button>().Where(b => b.Visible).Min(b => b.Left);
+            });
             // Jak przycisk dodania pozycji w oknie faktury; okno zamknięte bez zapisu nie daje pozycji.
             Assert.Null(c.DodajPozycje(null));
             Assert.Null(blad());
             Assert.True(otwarte);
+            Assert.InRange(koniecCeny, 0, przyciski);
         }
 
         [Fact]
@@ -218,38 +229,22 @@ namespace Infra.Tests.Faktura
         public void WystawianieFaktur_DwiePozycjeZOknaPozycji_FakturaNaLiscieFaktur()
         {
             baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'FK', 'JAN')");
-            // Katalog kontrahentów okna (zapytanie z PIVOT, którego SQLite nie czyta): płatnik K/100 z bazy.
-            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = InfraKthCombo.DostawcaKatalogu;
-            InfraKthCombo.DostawcaKatalogu = s => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "K", SyKth = "100", NazwaSkr = baza.PolDajStr("select NaSkrKth from XSlKth where SyKth='100'") } };
             var bledy = new List<Func<Exception>>();
-            // Pozycja poza cennikiem (jedyny "cennik" pustej bazy) tak, jak wpisuje ją użytkownik: nazwa, stawka VAT, cena i ilość (wyjście z pola liczy kwoty), OK.
-            Action<string, float, decimal, decimal> pozycja = (nazwa, vat, cena, ilosc) => bledy.Add(GdyOkno<FrmWystawianieFakturDM>(dm =>
-            {
-                Pole<TextBox>(dm, "tbxNazwa1").Text = nazwa;
-                Pole<ComboBox>(dm, "cbProcVAT").SelectedValue = vat;
-                foreach (var p in new[] { Tuple.Create("tbnCena", cena), Tuple.Create("tbnIlosc", ilosc) })
-                {
-                    InfraNumericEdit pole = Pole<InfraNumericEdit>(dm, p.Item1);
-                    pole.Value = p.Item2;
-                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pole, new object[] { EventArgs.Empty });
-                }
-                Pole<Button>(dm, "btnOk").PerformClick();
-            }));
             bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
             {
                 Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
-                Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
+                // Płatnik z listy kontrahentów pola (katalog kontrahentów GarmeTor).
+                Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(f, "cbxSyKth"), "100");
                 Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
-                pozycja("Papier A4", 23f, 10.15m, 3);
+                bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
                 dopisz.PerformClick();
-                pozycja("Książka", 8f, 19.99m, 2);
+                bledy.Add(PozycjaZOkna("Książka", 8f, 19.99m, 2));
                 dopisz.PerformClick();
                 if (Pole<DSFaktNagPoz>(f, "ds").FAFaktPoz.Count != 2)
                     throw new InvalidOperationException("Pozycji: " + Pole<DSFaktNagPoz>(f, "ds").FAFaktPoz.Count + " " + string.Join(" | ", komunikaty));
                 Pole<Button>(f, "btnOk").PerformClick();
             }));
-            try { Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz"); }
-            finally { InfraKthCombo.DostawcaKatalogu = katalog; }
+            Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
 
             DataTable lista = null;
             bledy.Add(GdyOkno<FrmListaFaktur>(f => lista = Pole<DSFaktNagPoz>(f, "ds").FAFaktNag.Copy()));
@@ -262,6 +257,82 @@ namespace Infra.Tests.Faktura
             Assert.Equal("100", r["PlatnikSyKth"]);
             // 3 x 10,15 = 30,45 + VAT 23% 7,00; 2 x 19,99 = 39,98 + VAT 8% 3,20
             Assert.Equal(80.63m, r["WalutaKwota"]);
+        }
+
+        [Fact]
+        public void WystawianieFaktur_DrugaWMiesiacu_NumerZListyPolaNieToNowaZKolejnymNumerem()
+        {
+            string numery = "";
+            var bledy = new List<Func<Exception>>();
+            var pytania = new List<string>();
+            // Pytanie "Faktura o podanym numerze już istnieje, modyfikujesz?" - odpowiedź Nie.
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm");
+                if (m != null) { pytania.Add(m.Text); m.DialogResult = DialogResult.No; }
+            };
+            zegar.Start();
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
+                    {
+                        Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                        Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(f, "cbxSyKth"), "100");
+                        // Wejście w pole numeru czyta faktury rejestru z miesiąca (lista pola); wyjście przyjmuje numer z pola.
+                        InfraC1Combo nr = Pole<InfraC1Combo>(f, "cbxNrFaktury");
+                        nr.Focus();
+                        numery += nr.Text + ":" + nr.ListCount + "|";
+                        Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
+                        dopisz.Focus();
+                        numery += nr.Text + "|";
+                        bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
+                        dopisz.PerformClick();
+                        Pole<Button>(f, "btnOk").PerformClick();
+                    }));
+                    Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+                }
+            }
+            finally { zegar.Dispose(); }
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Empty(komunikaty);
+            // Druga faktura: pole pokazuje numer faktury miesiąca z listy pola; "Nie" na pytanie o jej modyfikację
+            // daje 0 (nowa faktura), a zapis nadaje kolejny numer rejestru.
+            Assert.Equal("0:0|0|1:1|0|", numery);
+            Assert.Equal(new[] { "Zdecyduj" }, pytania);
+            var zapisane = baza.PolDajDT_DA("select NrFaktury, RokSprzedazy, MiesiacSprzedazy from FAFaktNag order by NrFaktury").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "1", "2" }, zapisane.Select(r => r["NrFaktury"].ToString()));
+            Assert.Single(zapisane.Select(r => r["RokSprzedazy"] + "-" + r["MiesiacSprzedazy"]).Distinct());
+        }
+
+        [Fact]
+        public void WystawianieFaktur_TerminZaplatyZDniKontrahentaPoWyborzeSposobu()
+        {
+            baza.PolBezW("insert into XSlKthInfo(SySlow, SyKth, SyInfo, Info1War) values ('K', '100', '100TerminZaplat', '21')");
+            baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin, CzyKarta, Oper) values ('G', 'Gotówka', 0, 0, 'JAN')");
+            string terminy = "";
+            var bledy = new List<Func<Exception>>();
+            bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
+            {
+                // Płatnik (jego nazwa z katalogu pola), potem sposób zapłaty: gotówka - termin dziś, przelew - data wystawienia + dni kontrahenta.
+                Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
+                terminy = Pole<TextBox>(f, "tbxNaKth").Text;
+                foreach (string sposob in new[] { "G", "P" })
+                {
+                    Pole<InfraC1Combo>(f, "cbSposobZaplaty").SelectedValue = sposob;
+                    terminy += "|" + sposob + " " + Pole<NumBox>(f, "nubTerminDni").Wartosc + " " + (Pole<InfraDateEdit>(f, "datTerminzaplaty").Value - DateTime.Today).Days;
+                }
+                bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
+                Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz.PerformClick();
+                Pole<Button>(f, "btnOk").PerformClick();
+            }));
+            Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Equal("Hurtownia Nowak|G 0 0|P 21 21", terminy);
+            Assert.Equal(DateTime.Today.AddDays(21), Convert.ToDateTime(baza.PolDajDT_DA("select TerminZaplaty from FAFaktNag").Rows[0][0]));
         }
 
         [Fact]
@@ -308,17 +379,13 @@ namespace Infra.Tests.Faktura
                 {
                     // Jeden kontrahent (K/100), za ostatni miesiąc, Odśwież.
                     Pole<CheckBox>(z, "cbxJedenKontrahent").Checked = true;
-                    Pole<InfraKthCombo>(z, "cbxSyKth").WybierzKth("K", "100");
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(z, "cbxSyKth"), "100");
                     Pole<Button>(z, "btnOdswiez").PerformClick();
                     zaplaty = Pole<DSZaplaty>(z, "ds").FAZaplaty.Select(r => r["PlatnikSyKth"] + "|" + Convert.ToDecimal(r["KwotaWplaty"]).ToString("0.##")).ToArray();
                 });
                 Pole<Button>(f, "btnZaplaty").PerformClick();
             });
-            // Katalog kontrahentów (zapytanie z PIVOT, którego SQLite nie czyta): kontrahent K/100 z bazy.
-            Func<string, Infra.Standardy.KatalogKth.Kontrahent[]> katalog = InfraKthCombo.DostawcaKatalogu;
-            InfraKthCombo.DostawcaKatalogu = x => new[] { new Infra.Standardy.KatalogKth.Kontrahent { SySlow = "K", SyKth = "100", NazwaSkr = "Hurtownia Nowak" } };
-            try { Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien"); }
-            finally { InfraKthCombo.DostawcaKatalogu = katalog; }
+            Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien");
             Assert.Null(blad());
             Assert.Null(bladZaplat());
             Assert.Equal(new[] { "1|80.63|5", "2|0.00|0" }, lista.OrderBy(x => x).ToArray());
@@ -338,6 +405,23 @@ namespace Infra.Tests.Faktura
         private static void Zdarzenie(Form f, string metoda)
         {
             f.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Pozycja poza cennikiem (jedyny "cennik" pustej bazy) w oknie pozycji, gdy się pokaże, tak, jak wpisuje ją użytkownik: nazwa, stawka VAT, cena i ilość (wyjście z pola liczy kwoty), OK.</summary>
+        private static Func<Exception> PozycjaZOkna(string nazwa, float vat, decimal cena, decimal ilosc)
+        {
+            return GdyOkno<FrmWystawianieFakturDM>(dm =>
+            {
+                Pole<TextBox>(dm, "tbxNazwa1").Text = nazwa;
+                Pole<ComboBox>(dm, "cbProcVAT").SelectedValue = vat;
+                foreach (var p in new[] { Tuple.Create("tbnCena", cena), Tuple.Create("tbnIlosc", ilosc) })
+                {
+                    InfraNumericEdit pole = Pole<InfraNumericEdit>(dm, p.Item1);
+                    pole.Value = p.Item2;
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pole, new object[] { EventArgs.Empty });
+                }
+                Pole<Button>(dm, "btnOk").PerformClick();
+            });
         }
 
         private static T Pole<T>(object o, string nazwa)

@@ -21,13 +21,10 @@ namespace Infra.Tests.KP
     {
         public KPZatrudnienieTests() : base("KP-EWOSOB-OKNO", "KP-EWOSOB-NOWY", "KP-EWOSOB-PERSONAL", "KP-ZATR-UP", "KP-EKP-UPABS-EDYCJA", "KP-EKP-UPABS-NOWY")
         {
-            SqliteDostepBd.ZdefiniujProcedure("XKOPDajWolnyNrEwid", KPEWOSTests.XKOPDajWolnyNrEwid);
             baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
                 + " values ('XKP', 'X', 'S', 1, 'Ewidencja osób', '', '', 'N', 7, 7, 0, 'T', '', '1', '9999', 0, 0, '', 'KP', 1, 0, 'JAN', '2024-01-01', '9999999', 'JAN', '2024-01-01')");
             baza.PolBezW("insert into KPSlUmowy(TypUmowy, Kod, Nazwa, StatusZatrud) values ('1', 'UP', 'Na czas nieokreślony', 'P')");
             baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, TypSkPl) values ('UW', 'XSP', 'Urlop wypoczynkowy', 'URL')");
-            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPDajHMCzasZDatyCzas);
-            baza.PolBezW(KPEwidencjaCzasuNakladanieTests.KPPrzesunDateCzasOHMCzas);
         }
 
         /// <summary>Okna po kolei: krok dostaje okno na wierzchu i mówi, czy je obsłużył (wtedy następny krok).</summary>
@@ -150,13 +147,13 @@ namespace Infra.Tests.KP
             }).ToArray());
         }
 
-        /// <summary>Nowa umowa w KPZATR_UP_NOWA: typ (podstawowa), data od i rodzaj umowy, OK.</summary>
+        /// <summary>Nowa umowa w KPZATR_UP_NOWA: typ (podstawowa), data od i wpisany kod rodzaju umowy, OK.</summary>
         private static bool NowaUmowa(Form o, DateTime od, string rodzaj)
         {
             if (!(o is KPZATR_UP_NOWA)) return false;
             Kontrolka<RadioButton>(o, "podstawowaRadioButton").Checked = true;
             Kontrolka<Infra.Formy.InfraDateEdit>(o, "dataodDateEdit").Value = od;
-            Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Wartosc = rodzaj == null ? null : Infra.KP.Slowniki.KPSlUmowy.DajObiekt('1', rodzaj);
+            Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Text = rodzaj;
             o.ValidateChildren(); // jak przy przejściu przez pola: rodzaj umowy daje status zatrudnienia
             Kliknij(o, "buttonOK");
             return true;
@@ -233,7 +230,7 @@ namespace Infra.Tests.KP
             {
                 komunikaty.Clear();
                 Kontrolka<RadioButton>(o, "podstawowaRadioButton").Checked = podstawowa;
-                Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Wartosc = rodzaj == null ? null : Infra.KP.Slowniki.KPSlUmowy.DajObiekt('1', rodzaj);
+                Kontrolka<Infra.Formy.ProstySlownikKontrolka>(o, "rodzajumowyProstySlownik").Text = rodzaj ?? "";
                 Kontrolka<Infra.Formy.InfraDateEdit>(o, "dataodDateEdit").Value = od;
                 if (@do.HasValue) Kontrolka<Infra.Formy.InfraDateEdit>(o, "datadoDateEdit").Value = @do.Value;
                 else Kontrolka<Infra.Formy.InfraDateEdit>(o, "datadoDateEdit").ValueIsDbNull = true;
@@ -257,7 +254,7 @@ namespace Infra.Tests.KP
             Assert.Equal(new[]
             {
                 "Typ umowy : Proszę wybrać typ umowy",
-                "Rodzaj umowy : Nie ma pozycji o kodzie _______ w słowniku.",
+                "Rodzaj umowy : Pole Rodzaj umowy jest wymagane!",
                 "Data końcowa w okresie ważności umowy : Nieprawidłowy okres umowy.",
                 Infra.KP.KomunikatyKP.KPZATR.KP024,
                 Infra.KP.KomunikatyKP.KPZATR.KP002,
