@@ -276,6 +276,7 @@ namespace Infra.Tests.KP
             };
             zegar.Start();
             CntrlExportImport.DajUchwyt(upr).PPK_Skladki();
+            zegar.Stop(); // okno składek zamknięte po raporcie: zegar nie obsługuje okien następnego testu
 
             Assert.Null(blad);
             Assert.Empty(komunikaty);
