@@ -17,7 +17,7 @@ namespace Infra.Tests.Melvonia
         [Theory]
         [InlineData("002_InfraNEM/Melvonia.xml", "Melvonia.dll", 8, 8)]
         [InlineData("003_InfraLabels/Infra.Labels.xml", "Infra.Labels.dll", 1, 1)]
-        [InlineData("014_InfraGarmeTor/GarmeTor.xml", "GarmeTor.dll", 57, 57)]
+        [InlineData("014_InfraGarmeTor/GarmeTor.xml", "GarmeTor.dll", 59, 59)]
         public void FunkcjeMenu_MetodyZadanWKlasachModulu(string menu, string dll, int funkcji, int zbudowanych)
         {
             TreeView drzewo = new TreeView();
