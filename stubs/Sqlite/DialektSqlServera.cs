@@ -186,6 +186,23 @@ namespace Infra.Bazy
         private static readonly HashSet<string> koniecWarunku = Zbior("begin select insert update delete create drop alter declare exec execute set if print return");
 
         /// <summary>
+        /// Wykonuje wsad zaczęty od IF, jak SQL Server: warunek liczy zapytanie "select case when .. then 1 else 0 end"
+        /// przez <paramref name="prawda"/>, potem <paramref name="wykonaj"/> dostaje wybraną gałąź i resztę wsadu
+        /// (niepuste); false, gdy wsad nie zaczyna się od IF.
+        /// </summary>
+        public static bool WykonajJesli(string sql, Func<string, bool> prawda, Action<string> wykonaj)
+        {
+            string warunek, gdyTak, gdyNie, reszta;
+            if (!Jesli(sql, out warunek, out gdyTak, out gdyNie, out reszta))
+                return false;
+            string galaz = prawda("select case when " + warunek + " then 1 else 0 end") ? gdyTak : gdyNie;
+            foreach (string czesc in new[] { galaz, reszta })
+                if (czesc != null && czesc.Trim().Trim(';').Length > 0)
+                    wykonaj(czesc);
+            return true;
+        }
+
+        /// <summary>
         /// Wsad zaczęty od IF, jak go wykonuje SQL Server: warunek, polecenia gdy prawdziwy i po ELSE (BEGIN..END albo
         /// jedno polecenie do ';'/ELSE) i reszta wsadu po nich (null, gdy brak); false, gdy wsad nie zaczyna się od IF.
         /// </summary>

@@ -183,17 +183,16 @@ namespace Infra.Bazy
             /// <summary>Wsad zaczęty od IF jak w SqliteDostepBd.PolBezW: warunek liczony tu, wykonana jedna z gałęzi, potem reszta.</summary>
             private int Wykonaj(string tekst)
             {
-                string warunek, gdyTak, gdyNie, reszta;
-                if (!DialektSqlServera.Jesli(tekst, out warunek, out gdyTak, out gdyNie, out reszta))
-                    return Przygotuj(tekst).ExecuteNonQuery();
                 int wynik = 0;
-                using (WynikSqlite w = new WynikSqlite(Przygotuj("select case when " + warunek + " then 1 else 0 end").ExecuteReader()))
-                    if (Convert.ToInt32(w.Skalar()) != 1)
-                        gdyTak = gdyNie;
-                foreach (string czesc in new[] { gdyTak, reszta })
-                    if (czesc != null && czesc.Trim().Trim(';').Length > 0)
-                        wynik = Wykonaj(czesc);
+                if (!DialektSqlServera.WykonajJesli(tekst, Prawda, czesc => wynik = Wykonaj(czesc)))
+                    wynik = Przygotuj(tekst).ExecuteNonQuery();
                 return wynik;
+            }
+
+            private bool Prawda(string warunek)
+            {
+                using (WynikSqlite w = new WynikSqlite(Przygotuj(warunek).ExecuteReader()))
+                    return Convert.ToInt32(w.Skalar()) == 1;
             }
 
             public override object ExecuteScalar()

@@ -30,14 +30,11 @@ namespace Infra.Bazy
             return true;
         }
 
-        /// <summary>Ciało procedury o tej nazwie ([dbo].[Nazwa], dbo.Nazwa, Nazwa); null, gdy jej nie ma.</summary>
+        /// <summary>Ciało procedury o tej nazwie (bez dbo. i nawiasów); null, gdy jej nie ma.</summary>
         public static string Cialo(string nazwa)
         {
-            string n = nazwa.Replace("[", "").Replace("]", "");
-            if (n.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase))
-                n = n.Substring(4);
             string cialo;
-            return procedury.TryGetValue(n, out cialo) ? cialo : null;
+            return procedury.TryGetValue(nazwa, out cialo) ? cialo : null;
         }
     }
 }

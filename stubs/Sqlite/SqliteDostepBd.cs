@@ -155,21 +155,12 @@ namespace Infra.Bazy
         [MethodImpl(MethodImplOptions.Synchronized)]
         public override void PolBezW(string szPolecenieSQL, params object[] parametry)
         {
-            if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL) || ZalozBaze(szPolecenieSQL) || ZmienTabele(szPolecenieSQL))
-                return;
-            if (ProceduryUzytkownika.Zdefiniuj(szPolecenieSQL))
+            if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL) || ZalozBaze(szPolecenieSQL) || ZmienTabele(szPolecenieSQL)
+                || ProceduryUzytkownika.Zdefiniuj(szPolecenieSQL))
                 return;
             // IF warunek BEGIN..END [ELSE ..] wsadu T-SQL: warunek liczony tu, wykonana jedna z gałęzi, potem reszta wsadu
-            string warunek, gdyTak, gdyNie, reszta;
-            if (DialektSqlServera.Jesli(szPolecenieSQL, out warunek, out gdyTak, out gdyNie, out reszta))
-            {
-                string galaz = Convert.ToInt32(Skalar("select case when " + warunek + " then 1 else 0 end", parametry)) == 1 ? gdyTak : gdyNie;
-                if (galaz != null && galaz.Trim().Length > 0)
-                    PolBezW(galaz, parametry);
-                if (reszta != null && reszta.Trim().Trim(';').Length > 0)
-                    PolBezW(reszta, parametry);
+            if (DialektSqlServera.WykonajJesli(szPolecenieSQL, w => Convert.ToInt32(Skalar(w, parametry)) == 1, czesc => PolBezW(czesc, parametry)))
                 return;
-            }
             Wykonaj(szPolecenieSQL, false, parametry, k => k.ExecuteNonQuery());
         }
 
@@ -422,12 +413,12 @@ namespace Infra.Bazy
         /// </summary>
         private string Procedura(string szProceduraSkladowana, object[] parametry)
         {
-            string sql = ProceduryUzytkownika.Cialo(szProceduraSkladowana);
-            if (sql != null)
-                return sql;
             string nazwa = szProceduraSkladowana.Replace("[", "").Replace("]", "");
             if (nazwa.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase))
                 nazwa = nazwa.Substring(4);
+            string sql = ProceduryUzytkownika.Cialo(nazwa);
+            if (sql != null)
+                return sql;
             if (parametry == null || parametry.Length == 0)
                 using (SqliteConnection c = NowePolaczenie())
                 using (SqliteCommand k = c.CreateCommand())
