@@ -23,6 +23,8 @@ namespace Infra.Tests.Mandaty
         {
             foreach (string plik in new[] { "", "-wal", "-shm" })
                 File.Delete(SqliteDostepBd.PlikBazy("InfraDOK") + plik);
+            // Flaga wspólna procesu: wzorce CRM i Faktury ustawiają ją z praw użytkownika, Mandaty jej nie ustawiają.
+            global::SyvaTia.Wzorce.BezPrawaDoEdycji = false;
         }
 
         /// <summary>Funkcja menu "Parametry modułu Mandaty": 01MagicWord wpisany w siatce, OK.</summary>

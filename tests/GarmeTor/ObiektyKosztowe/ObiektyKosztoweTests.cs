@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infra.GarmeTor;
 using Xunit;
@@ -51,15 +52,16 @@ namespace Infra.Tests.GarmeTor.ObiektyKosztowe
             Assert.Equal(wierszy, okno.Item1);
         }
 
-        /// <summary>Bez prawa funkcji: komunikat i żadnego okna.</summary>
+        /// <summary>Bez prawa funkcji: komunikat i żadnego okna (ukryte listy rozwijane pól z testów wcześniejszych nie liczą się).</summary>
         [Fact]
         public void BezUprawnienia_KomunikatBezOkna()
         {
+            Form[] przed = Application.OpenForms.Cast<Form>().ToArray();
             ((CntrlXNagObEw)Uchwyt(typeof(CntrlXNagObEw))).XKOPKreator();
             ((CntrlXSlowSO)Uchwyt(typeof(CntrlXSlowSO))).PokazSlownik();
             ((CntrlXStanKosz)Uchwyt(typeof(CntrlXStanKosz))).PokazSlownik();
             Assert.Equal(3, komunikaty.Count);
-            Assert.Empty(Application.OpenForms);
+            Assert.Empty(Application.OpenForms.Cast<Form>().Except(przed));
         }
     }
 }
