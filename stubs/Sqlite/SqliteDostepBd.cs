@@ -413,9 +413,7 @@ namespace Infra.Bazy
         /// </summary>
         private string Procedura(string szProceduraSkladowana, object[] parametry)
         {
-            string nazwa = szProceduraSkladowana.Replace("[", "").Replace("]", "");
-            if (nazwa.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase))
-                nazwa = nazwa.Substring(4);
+            string nazwa = BezSchematu(szProceduraSkladowana);
             string sql = ProceduryUzytkownika.Cialo(nazwa);
             if (sql != null)
                 return sql;

@@ -20,10 +20,13 @@ namespace Infra.Bazy
             + @"|ADD\s+(?:CONSTRAINT\s+(?<n>\S+)\s+)?(?:DEFAULT\s*(?<d>.+?)\s+FOR\s+(?<k>\S+)|(?<fk>FOREIGN\s+KEY\s*\(.+)))\s*;?\s*$",
             RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
+        /// <summary>Schemat dbo przed nazwą: "[dbo]." albo "dbo.".</summary>
+        private static readonly Regex schematDbo = new Regex(@"\[?dbo\]?\s*\.\s*", RegexOptions.IgnoreCase);
+
         /// <summary>Nazwa bez schematu dbo i nawiasów: "[dbo].[Typy]" -> "Typy".</summary>
         private static string BezSchematu(string nazwa)
         {
-            return Regex.Replace(nazwa, @"\[?dbo\]?\s*\.\s*", "", RegexOptions.IgnoreCase).Trim('[', ']', '"');
+            return schematDbo.Replace(nazwa, "").Trim('[', ']', '"');
         }
 
         /// <summary>ALTER TABLE dodające DEFAULT albo FOREIGN KEY lub włączające ograniczenie, wykonane tu; false, gdy to inne polecenie.</summary>
@@ -68,7 +71,7 @@ namespace Infra.Bazy
                 }
                 else
                     nowy = stary.Substring(0, zam).TrimEnd() + ",\r\n " + (m.Groups["n"].Success ? "CONSTRAINT " + m.Groups["n"].Value + " " : "")
-                        + Regex.Replace(m.Groups["fk"].Value, @"\[?dbo\]?\s*\.\s*", "", RegexOptions.IgnoreCase) + stary.Substring(zam);
+                        + schematDbo.Replace(m.Groups["fk"].Value, "") + stary.Substring(zam);
                 Zapisz(k, tabela, nowy);
                 if (m.Groups["fk"].Success && !m.Groups["spr"].Value.Equals("NOCHECK", StringComparison.OrdinalIgnoreCase))
                 {

@@ -749,16 +749,16 @@ namespace Faktura.Model {
 			}
 		}
 
-		/// <summary>
-		/// Requires a key from ReadIdentity or Insert. With identityNumer unset, .Value throws
-		/// InvalidOperationException before any SQL is built. The delete matches on all four key
-		/// parts.
-		/// </summary>
 		/// <summary>Deletes every record: the work file starts empty on each run of the task that builds it.</summary>
 		public virtual void DeleteAll ( ) {
 			new DataEngine(TableROBWydSprzed.databaseName, "DELETE FROM " + this.SQLSafeSourceName).Execute();
 		}
 
+		/// <summary>
+		/// Requires a key from ReadIdentity or Insert. With identityNumer unset, .Value throws
+		/// InvalidOperationException before any SQL is built. The delete matches on all four key
+		/// parts.
+		/// </summary>
 		public virtual void Delete ( ) {
 			DataEngine dataEngine = new DataEngine(TableROBWydSprzed.databaseName);
 			dataEngine.AddKnown("KeyNumer", identityNumer.Value);
