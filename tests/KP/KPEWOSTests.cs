@@ -47,6 +47,7 @@ namespace Infra.Tests.KP
         public void NowaOsoba_ZOknaWyboru_DanePersonalneZapisane_NazwiskoWymagane()
         {
             int krok = 0, tiki = 0;
+            string drugaOsoba = null;
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
             {
@@ -83,6 +84,25 @@ namespace Infra.Tests.KP
                 }
                 else if (krok == 3 && okno is OknoWyborOsobXKOPEWOS)
                 {
+                    // Druga nowa osoba zaraz po pierwszej: dane personalne otwierają się na niej.
+                    krok = 4;
+                    okno.BeginInvoke((Action)Przycisk<NowaOsobaToolStripButton>(okno).PerformClick);
+                }
+                else if (krok == 4 && okno is KPEWOS_N)
+                {
+                    Wpisz(okno, "nazwiskoTextBox", "Wiśniewska");
+                    Wpisz(okno, "imie1TextBox", "Ewa");
+                    krok = 5;
+                    okno.BeginInvoke((Action)((Button)okno.Controls.Find("buttonOK", true).Single()).PerformClick);
+                }
+                else if (krok == 5 && okno is XKOPEWOS_PERSONAL)
+                {
+                    drugaOsoba = okno.Controls.Find("txtNazwisko", true).Single().Text;
+                    krok = 6;
+                    okno.Close();
+                }
+                else if (krok == 6 && okno is OknoWyborOsobXKOPEWOS)
+                {
                     zegar.Stop();
                     okno.Close();
                 }
@@ -93,7 +113,8 @@ namespace Infra.Tests.KP
             ctrl.OknoWyboruOsobKPEWOS();
             zegar.Dispose();
 
-            Assert.Equal(3, krok);
+            Assert.Equal(6, krok);
+            Assert.Equal("Wiśniewska", drugaOsoba);
             Assert.Equal(new[] { "Pole \"Nazwisko\" jest wymagane." }, komunikaty);
             XKOP osoba = XKOP.DajObiekt("XKP", 2);
             Assert.Equal("Kowalski-Nowak|Jan|02070803628|Polna|O|JAN", osoba.nazwisko + "|" + osoba.imie1 + "|" + osoba.pESEL + "|" + osoba.adStUlica + "|" + osoba.status + "|" + osoba.oper);

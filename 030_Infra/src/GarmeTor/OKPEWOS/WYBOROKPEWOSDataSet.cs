@@ -122,6 +122,7 @@ namespace Infra.GarmeTor.OKPEWOS
         {
             public void AktualizujRekord(XKOP xkop)
             {
+                WYBOROSOBXKOPDataSet.WybierzNowa(this, xkop);
                 WYBOROKPEWOSDataSet.AktualizujRekord(this, xkop);
             }
         }

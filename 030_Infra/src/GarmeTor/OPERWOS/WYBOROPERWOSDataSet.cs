@@ -107,6 +107,7 @@ namespace Infra.GarmeTor.OPERWOS
         {
             public void AktualizujRekord(XKOP xkop)
             {
+                WYBOROSOBXKOPDataSet.WybierzNowa(this, xkop);
                 WYBOROSOBXKOPDataSet.AktualizujRekord(this, xkop);
             }
         }

@@ -104,6 +104,16 @@ namespace Infra.GarmeTor.XKP
             wiersz.AcceptChanges();
         }
 
+        /// <summary>
+        /// Osoba spoza osób wybranych (nowa, dopisana w KPEWOS_N) zostaje jedyną wybraną: okno otwierane po niej od
+        /// pierwszej z wybranych (dane personalne) pokazuje ją, nie osobę wybraną wcześniej.
+        /// </summary>
+        internal static void WybierzNowa(DataTable wybrane, XKOP xkop)
+        {
+            if (wybrane.Rows.Find(new object[] { xkop.sySlow, xkop.nrEwid }) == null)
+                wybrane.Clear();
+        }
+
         public partial class XKOPDataTable : IXKOPDataTable
         {
             public void AktualizujRekord(XKOP xkop)
@@ -134,6 +144,7 @@ namespace Infra.GarmeTor.XKP
         {
             public void AktualizujRekord(XKOP xkop)
             {
+                WYBOROSOBXKOPDataSet.WybierzNowa(this, xkop);
                 WYBOROSOBXKOPDataSet.AktualizujRekord(this, xkop);
             }
         }
