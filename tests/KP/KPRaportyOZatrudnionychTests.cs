@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -304,16 +305,20 @@ namespace Infra.Tests.KP
                 baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, WartoscLP, WartoscBilansowa, RokNalezny, McNalezny)"
                     + " values (1, 'P', 2024, 3, 1, @0, @0, 'U1', '1', 'U1', 'P', 'WYN', @1, @1, 2024, 3)", nr, System.Data.DbType.Int32, 4, nr * 1000m + 3000m, System.Data.DbType.Currency, 8);
             string podsumowanie;
-            // Listy wyboru warunków bez wybranej pozycji (Mono nie wybiera pierwszej pozycji listy podanej po związaniu):
-            // użytkownik wybiera pierwszą (umowy o pracę, obrachunkowo, wszystkie...), potem miesiąc, a po wczytaniu list płac walutę.
-            Action<Form> pierwsze = okno => Wszystkie(okno).OfType<ComboBox>().Where(c => c.SelectedIndex < 0 && c.Items.Count > 0).ToList().ForEach(c => c.SelectedIndex = 0);
+            // Warunki na ekranie, listy na pierwszej pozycji (umowy o pracę, obrachunkowo; ukryte warunki osób: wszystkie);
+            // użytkownik podaje miesiąc, walutą zostaje waluta wczytanej listy płac.
+            Rectangle ekran = Rectangle.Empty, okienko = Rectangle.Empty;
+            string[] listy = null;
             string wydruk = Drukuj(CntrlRaportyPlacowe.DajUchwyt(upr).KPPLA_RAPORTY_R4, okno =>
             {
-                pierwsze(okno);
+                ekran = Screen.FromControl(okno).WorkingArea;
+                okienko = okno.Bounds;
                 Pole<InfraDateEdit>(okno, "ideOkresOd").Value = new DateTime(2024, 3, 1);
                 Pole<InfraDateEdit>(okno, "ideOkresDo").Value = new DateTime(2024, 3, 31);
-                pierwsze(okno);
+                listy = new[] { "cmbRejestrLP", "cmbSumowanieWg", "cmbRodzajStanowisk", "cmbTerminUmowy", "cmbWaluta" }.Select(l => Convert.ToString(Pole<ComboBox>(okno, l).SelectedValue)).ToArray();
             }, out podsumowanie);
+            Assert.True(ekran.Contains(okienko), okienko + " poza " + ekran);
+            Assert.Equal(new[] { "P", "O", "W", "W", "PLN" }, listy);
             // Naliczenie za 202403: każda umowa od 1 marca przez 31 dni, z etatem z historii, w liściu K01 modelu 1.
             Assert.Equal(new[] { "1|2024-03-01|31|001/001|W|K01", "2|2024-03-01|31|001/002|W|K01" }, baza.PolDajDT_DA("select s.NrEwid, s.DataZmiany, s.DniEtatoPrac, s.Etat, s.StatusUmowy, so.KodElem"
                 + " from KPStZatrS s join KPStZatrSoS so on so.LpNaliczenia = s.LpNaliczenia and so.NrEwid = s.NrEwid and so.DataZmiany = s.DataZmiany and so.NrDef = 1"

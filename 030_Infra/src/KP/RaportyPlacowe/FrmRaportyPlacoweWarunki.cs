@@ -264,6 +264,7 @@ namespace Infra.KP.RaportyPlacowe
             // The base currency, when defined, is always first, so it is the default selection
             // after every refresh.
             bdsWaluty.DataSource = new ObjectBindingList<KodOpis>(wybraneWaluty);
+            cmbWaluta.SelectedIndex = bdsWaluty.Position;
         }
 
         /// <summary>
@@ -291,6 +292,15 @@ namespace Infra.KP.RaportyPlacowe
         #endregion
 
         #region Zdarzenia formy
+        protected override void OnShown(EventArgs e)
+        {
+            // Mono centres the dialog on its parent after Load, also off the screen (.NET keeps it on the screen): the
+            // window is moved onto the screen's working area, so the labels on its left are seen.
+            Rectangle ekran = Screen.FromControl(this).WorkingArea;
+            Location = new Point(Math.Max(ekran.Left, Math.Min(Left, ekran.Right - Width)), Math.Max(ekran.Top, Math.Min(Top, ekran.Bottom - Height)));
+            base.OnShown(e);
+        }
+
         private void FrmRaportyPlacoweWarunki_Load(object sender, EventArgs e)
         {
             // Only variant 2 shows the person-selection group. Hiding a docked group alone would
@@ -396,6 +406,12 @@ namespace Infra.KP.RaportyPlacowe
                 new KodOpis("A", "Składniki / Miesiące"), 
                 new KodOpis("B", "Miesiące / Składniki"),
             });
+
+            // Mono's ComboBox shows no choice for a list given after binding (and a hidden one takes none later): each
+            // list shows its list's current row, as on .NET.
+            foreach (ComboBox lista in new[] { cmbRejestrLP, cmbGrupaUmow, cmbSumowanieWg, cmbRodzajStanowisk, cmbRodzajEtatu, cmbTerminUmowy,
+                cmbNiepelnosprawnosc, cmbKryteriumUporzadkowaniaOsob, cmbPoziomSumowaniaOsoby, cmbPoziomSumowaniaSkladniki, cmbPoziomSumowaniaOkres, cmbUkladWydruku })
+                lista.SelectedIndex = ((BindingSource)lista.DataSource).Position;
 
             // The default model must be positioned before ZmianaModeluSO copies its NrDef to the
             // branch tree.
