@@ -212,6 +212,55 @@ namespace Infra.Tests.KP
             }
         }
 
+        /// <summary>
+        /// "..." przy wzorze dokumentu w oknie wydruku seryjnego: w oknie wzorców kategorii i typu umowy o pracę (NKPDOK/U)
+        /// użytkownik dodaje wzorzec i go wybiera. Wzorzec jest zapisany pod kategorią i typem, które dodanie rejestruje w bazie
+        /// dokumentów (baza zakładana przez program wiąże wzorce z typami, a typy z kategoriami), i staje się wzorem okna.
+        /// </summary>
+        [Fact]
+        public void WydrukSeryjny_ZMenu_WzorzecDodanyWOknieWzorcowZapisanyPodKategoriaITypem()
+        {
+            global::SyvaTia.Wzorce.BezPrawaDoEdycji = false;
+            string nazwa = "DOK" + Guid.NewGuid().ToString("N"), wzorWOknie = null;
+            SqliteDostepBd dokumenty = BazaDokumentow(nazwa);
+            try
+            {
+                ObslugaOkien(typeof(CntrlPrzetwarzanieSeryjneUmowy), "PokazWydrukSeryjnyUmowyOPrace",
+                    okno =>
+                    {
+                        if (!(okno is FrmPrzetwarzanieSeryjneUmowy)) return false;
+                        okno.BeginInvoke(new Action(okno.Controls.Find("cmbWzorDok", true).Single().Controls.OfType<Button>().Single().PerformClick));
+                        return true;
+                    },
+                    okno => okno is global::SyvaTia.WzorceFrm && okno.BeginInvoke(new Action(() => Infra.Tests.SyvaTia.BazaDokumentow.Kliknij(okno, "Dodaj"))) != null,
+                    okno =>
+                    {
+                        if (!(okno is global::SyvaTia.WzorceFrmDM)) return false;
+                        TextBox[] pola = Infra.Tests.SyvaTia.BazaDokumentow.Pola(okno);
+                        pola[0].Text = "UMOWA2";
+                        pola[1].Text = "Umowa na okres próbny";
+                        Infra.Tests.SyvaTia.BazaDokumentow.Kliknij(okno, "OK");
+                        return true;
+                    },
+                    okno => okno is global::SyvaTia.WzorceFrm && okno.BeginInvoke(new Action(() => Infra.Tests.SyvaTia.BazaDokumentow.Kliknij(okno, "Wybierz"))) != null,
+                    okno =>
+                    {
+                        if (!(okno is FrmPrzetwarzanieSeryjneUmowy) || Application.OpenForms.OfType<global::SyvaTia.WzorceFrm>().Any()) return false;
+                        wzorWOknie = okno.Controls.Find("cmbWzorDok", true).Single().Text;
+                        okno.Close();
+                        return true;
+                    });
+                Assert.Empty(komunikaty);
+                Assert.Equal("UMOWA2", wzorWOknie);
+                Assert.Equal("NKPDOK|U|UMOWA2", dokumenty.PolDajStr("select k.kategoria || '|' || t.typ || '|' || w.symbol from Wzorce w"
+                    + " join Typy t on t.kategoria = w.kategoria and t.typ = w.typ join Kategorie k on k.kategoria = t.kategoria"));
+            }
+            finally
+            {
+                UsunBaze(dokumenty, nazwa);
+            }
+        }
+
         /// <summary>Przycisk o tym napisie w oknie (np. okna drukarki Mono, które nie nadaje przyciskom nazw).</summary>
         private static Button Przycisk(Control okno, string napis)
         {

@@ -69,6 +69,11 @@ namespace SyvaTia
             typ = pTyp;
         }
 
+        /// <summary>Kategoria i typ ustawione przez SetKategoria i SetTyp.</summary>
+        internal static string Kategoria => kategoria;
+
+        internal static string Typ => typ;
+
         public static bool zapamietajDokument = false;
         /// <summary>
         /// An empty or whitespace path clears the shared buffer to null, which makes Dopisz insert

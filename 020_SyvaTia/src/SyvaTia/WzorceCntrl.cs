@@ -97,22 +97,6 @@ namespace SyvaTia
             Wzorce w = Wzorce.DajObiekt(symbol);
             if (w == null)
             {
-                // Missing parents are created first, category before type, so the new template
-                // always lands under an existing category and type; the descriptions default to
-                // the codes and lp to 0.
-                if (Typy.DajObiekt(kategoria, typ) == null)
-                {
-                    if (Kategorie.DajObiekt(kategoria) == null)
-                    {
-                        Kategorie nowaKat = new Kategorie(kategoria, kategoria, 0);
-                        KategorieCntrl katCtrl = new KategorieCntrl();
-                        katCtrl.DodajInt(nowaKat);
-                    }
-                    Typy nowyTyp = new Typy(kategoria, typ, typ, 0);
-                    TypyCntrl typCtrl = new TypyCntrl();
-                    typCtrl.DodajInt(nowyTyp);
-                }
-
                 w = new Wzorce(symbol, opis, lp);
                 // Clears the shared document buffer so that an earlier load does not get inserted
                 // into the new template, which starts with no document.
@@ -214,9 +198,33 @@ namespace SyvaTia
             return frm.Modyfikuj(ent, oknoRodzica);
         }
 
+        /// <summary>
+        /// Dopisuje wzorzec pod bieżącą kategorią i typem (Wzorce.SetKategoria / SetTyp), które najpierw rejestruje w bazie
+        /// dokumentów, gdy ich tam nie ma (kategorii i typu modułu, np. NKPDOK/U kadr, nic innego nie dopisuje).
+        /// </summary>
         internal void DodajInt(Wzorce ent)
         {
+            ZalozKategorieITyp(Wzorce.Kategoria, Wzorce.Typ);
             ent.Dopisz();
+        }
+
+        private static void ZalozKategorieITyp(string kategoria, string typ)
+        {
+            // Missing parents are created first, category before type, so the new template
+            // always lands under an existing category and type; the descriptions default to
+            // the codes and lp to 0.
+            if (Typy.DajObiekt(kategoria, typ) == null)
+            {
+                if (Kategorie.DajObiekt(kategoria) == null)
+                {
+                    Kategorie nowaKat = new Kategorie(kategoria, kategoria, 0);
+                    KategorieCntrl katCtrl = new KategorieCntrl();
+                    katCtrl.DodajInt(nowaKat);
+                }
+                Typy nowyTyp = new Typy(kategoria, typ, typ, 0);
+                TypyCntrl typCtrl = new TypyCntrl();
+                typCtrl.DodajInt(nowyTyp);
+            }
         }
 
         internal void ModyfikujInt(Wzorce ent)
