@@ -63,6 +63,7 @@ namespace Infra.Bazy
             string nazwa = m.Groups["n"].Value;
             if (File.Exists(PlikBazy(nazwa)))
                 throw new InvalidOperationException("Database '" + nazwa + "' already exists. Choose a different database name.");
+            ModulyBazy.Zapomnij(PlikBazy(nazwa));
             new SqliteDostepBd("Data Source=" + PlikBazy(nazwa)).Dispose();
             return true;
         }

@@ -79,7 +79,7 @@ namespace Infra.Bazy
         private static readonly Dictionary<string, string> informationSchema = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "TABLES", "select 'dbo' as TABLE_SCHEMA, m.name collate Polish_CI_AS as TABLE_NAME, case m.type when 'view' then 'VIEW' else 'BASE TABLE' end as TABLE_TYPE "
-                + "from sqlite_master m where m.type in ('table', 'view') and m.name not like 'sqlite%'" },
+                + "from sqlite_master m where m.type in ('table', 'view') and m.name not like 'sqlite%' and m.name <> '" + ModulyBazy.Tabela + "'" },
             { "COLUMNS", "select 'dbo' as TABLE_SCHEMA, m.name collate Polish_CI_AS as TABLE_NAME, p.name collate Polish_CI_AS as COLUMN_NAME, p.cid + 1 as ORDINAL_POSITION, "
                 + "p.dflt_value as COLUMN_DEFAULT, case when p.\"notnull\" = 1 or p.pk > 0 then 'NO' else 'YES' end as IS_NULLABLE, "
                 + "case when lower(p.type) like 'integer%' then 'int' when instr(p.type, '(') > 0 then lower(trim(substr(p.type, 1, instr(p.type, '(') - 1))) else lower(trim(p.type)) end as DATA_TYPE, "
@@ -101,7 +101,7 @@ namespace Infra.Bazy
 
         /// <summary>sysobjects SQL Servera z katalogu SQLite: tabele (xtype 'U') i widoki ('V'); id to nazwa, jak ją daje OBJECT_ID.</summary>
         private const string sysobjects = "select m.name collate nocase as id, m.name collate Polish_CI_AS as name, case m.type when 'view' then 'V' else 'U' end as xtype, "
-            + "case m.type when 'view' then 'V' else 'U' end as type from sqlite_master m where m.type in ('table', 'view') and m.name not like 'sqlite%'";
+            + "case m.type when 'view' then 'V' else 'U' end as type from sqlite_master m where m.type in ('table', 'view') and m.name not like 'sqlite%' and m.name <> '" + ModulyBazy.Tabela + "'";
 
         /// <summary>Widoki sys. SQL Servera o bazach: bazy połączenia (nazwa bazy to nazwa jej pliku, dołączonej jej nazwa), plik danych i dziennik.</summary>
         private static readonly Dictionary<string, string> katalogSys = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
@@ -128,12 +128,12 @@ namespace Infra.Bazy
             return "'" + m.Groups[3].Value + "-" + m.Groups[1].Value + "-" + m.Groups[2].Value + " 00:00:00.000'";
         }
 
-        public static string Przepisz(string sql)
+        public static string Przepisz(string sql, ModulyBazy moduly)
         {
             if (sql == null)
                 return null;
             // Wywołania funkcji użytkownika bazy (FunkcjeUzytkownika) rozwinięte przed przepisaniem.
-            return przepisane.GetOrAdd(FunkcjeUzytkownika.Rozwin(sql), s =>
+            return przepisane.GetOrAdd(moduly == null ? sql : moduly.Funkcje.Rozwin(sql), s =>
             {
                 List<Tok> t = Tokeny(s);
                 Rozdziel(t);
@@ -1140,11 +1140,19 @@ namespace Infra.Bazy
                 }
                 else if (!collate && typyTekstowe.Contains(Bez(t[typ].T)))
                     t[koniecTypu].T += " COLLATE Polish_CI_AS";
-                if (typyDziesietne.Contains(Bez(t[typ].T)))
-                    kolumnyDziesietne[Bez(t[nazwa].T)] = true;
-                if (Bez(t[typ].T).Equals("bit", StringComparison.OrdinalIgnoreCase))
-                    kolumnyBitowe[Bez(t[nazwa].T)] = true;
+                Kolumna(Bez(t[nazwa].T), Bez(t[typ].T));
             }
+        }
+
+        /// <summary>Kolumna tabeli bazy o tym typie (z CREATE TABLE albo z pliku bazy): zapamiętana, gdy dziesiętna lub bitowa.</summary>
+        internal static void Kolumna(string nazwa, string typ)
+        {
+            int nawias = typ.IndexOf('(');
+            typ = (nawias < 0 ? typ : typ.Substring(0, nawias)).Trim();
+            if (typyDziesietne.Contains(typ))
+                kolumnyDziesietne[nazwa] = true;
+            if (typ.Equals("bit", StringComparison.OrdinalIgnoreCase))
+                kolumnyBitowe[nazwa] = true;
         }
 
         #endregion

@@ -71,7 +71,7 @@ namespace Infra.Bazy
         {
             internal readonly SqliteConnection wewn = new SqliteConnection();
             private string polaczenie = "";
-            private string plik = "";
+            internal string plik = "";
 
             public override string ConnectionString
             {
@@ -164,7 +164,7 @@ namespace Infra.Bazy
             private SqliteCommand Przygotuj(string tekst)
             {
                 SqliteDostepBd.DolaczWymienione(polaczenie.wewn, tekst);
-                wewn.CommandText = DialektSqlServera.Przepisz(tekst);
+                wewn.CommandText = DialektSqlServera.Przepisz(tekst, ModulyBazy.Dla(polaczenie.plik));
                 foreach (SqliteParameter p in wewn.Parameters)
                     p.Value = WartosciSqlite.DoBazy(p.Value);
                 return wewn;

@@ -1,6 +1,6 @@
-// Stand-in for SQL Server (part of SqliteDostepBd): the scalar user functions of the database (CREATE FUNCTION in
-// a module's schema script), which SQLite cannot hold. A function whose body is RETURN (expression) is kept by
-// name, and a call of it in later SQL - dbo.Name(a, b, ...) - is replaced by the expression in parentheses with
+// Stand-in for SQL Server (part of SqliteDostepBd): the scalar user functions of one database (CREATE FUNCTION in
+// a module's schema script), which SQLite cannot hold (kept in the database's file by ModulyBazy). A function whose
+// body is RETURN (expression) is kept by name, and a call of it in later SQL - dbo.Name(a, b, ...) - is replaced by the expression in parentheses with
 // each @parameter replaced by its argument in parentheses; a call inside a body is expanded in turn.
 using System;
 using System.Collections.Concurrent;
@@ -10,7 +10,7 @@ using System.Text.RegularExpressions;
 
 namespace Infra.Bazy
 {
-    internal static class FunkcjeUzytkownika
+    internal sealed class FunkcjeUzytkownika
     {
         private class Funkcja
         {
@@ -18,15 +18,15 @@ namespace Infra.Bazy
             public string Cialo;
         }
 
-        private static readonly ConcurrentDictionary<string, Funkcja> funkcje = new ConcurrentDictionary<string, Funkcja>(StringComparer.OrdinalIgnoreCase);
+        private readonly ConcurrentDictionary<string, Funkcja> funkcje = new ConcurrentDictionary<string, Funkcja>(StringComparer.OrdinalIgnoreCase);
 
         private static readonly Regex naglowek = new Regex(@"^CREATE\s+FUNCTION\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex poczatekCiala = new Regex(@"\bBEGIN\s+RETURN\b", RegexOptions.IgnoreCase);
         private static readonly Regex wywolanie = new Regex(@"\G(?:\[?dbo\]?\s*\.\s*)?\[?(\w+)\]?\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex slowo = new Regex(@"\G[\w\[\]]+");
 
-        /// <summary>True, gdy wsad jest definicją funkcji (zapamiętaną); false - zwykłe polecenie.</summary>
-        public static bool Zdefiniuj(string wsad)
+        /// <summary>Nazwa funkcji, gdy wsad jest jej definicją (zapamiętaną); null - zwykłe polecenie.</summary>
+        public string Zdefiniuj(string wsad)
         {
             // Wiersze komentarza przed definicją pominięte.
             string t = wsad.TrimStart();
@@ -37,7 +37,7 @@ namespace Infra.Bazy
             }
             Match m = naglowek.Match(t);
             if (!m.Success)
-                return false;
+                return null;
             int koniecParametrow;
             List<string> parametry = new List<string>();
             foreach (string p in Argumenty(t, m.Length, out koniecParametrow))
@@ -49,19 +49,19 @@ namespace Infra.Bazy
             Match b = poczatekCiala.Match(t, koniecParametrow);
             int koniec = t.LastIndexOf("END", StringComparison.OrdinalIgnoreCase);
             if (!b.Success || koniec < b.Index + b.Length)
-                return false;
+                return null;
             funkcje[m.Groups[1].Value] = new Funkcja { Parametry = parametry.ToArray(), Cialo = t.Substring(b.Index + b.Length, koniec - b.Index - b.Length).Trim() };
-            return true;
+            return m.Groups[1].Value;
         }
 
         /// <summary>Czy jest jakaś funkcja do rozwijania.</summary>
-        public static bool Sa
+        public bool Sa
         {
             get { return !funkcje.IsEmpty; }
         }
 
         /// <summary>Polecenie z rozwiniętymi wywołaniami funkcji (do 10 poziomów zagnieżdżenia).</summary>
-        public static string Rozwin(string sql)
+        public string Rozwin(string sql)
         {
             if (funkcje.IsEmpty)
                 return sql;
@@ -75,7 +75,7 @@ namespace Infra.Bazy
             return sql;
         }
 
-        private static string RozwinRaz(string sql)
+        private string RozwinRaz(string sql)
         {
             StringBuilder sb = new StringBuilder();
             int i = 0;

@@ -9,7 +9,8 @@
 // branch it picks (BEGIN..END or one statement, ELSE), then the rest. The SQL goes through DialektSqlServera; the SQL Server functions it calls are
 // those of FunkcjeSqlServera. A connection string names the file ("Data Source=plik.db" or just a path) or, in
 // SQL Server's form, the database by its name (BazySerwera.cs, with CREATE DATABASE); the DEFAULT and FOREIGN KEY
-// constraints that ALTER TABLE adds are written into the table's definition (ZmianyTabel.cs);
+// constraints that ALTER TABLE adds are written into the table's definition (ZmianyTabel.cs), the functions and
+// procedures that CREATE FUNCTION / CREATE PROCEDURE define into the database file (ModulyBazy.cs);
 // "Data Source=:memory:" gets a temporary file, removed by Dispose or at the end of the process; an empty one fails
 // when a call opens the connection, as SqlClient's does.
 using System;
@@ -32,6 +33,7 @@ namespace Infra.Bazy
 
         private readonly string plikBazy;
         private readonly bool plikTymczasowy;
+        private ModulyBazy moduly;
 
         /// <summary>Bazy dołączone (ATTACH) do każdego połączenia pod nazwą bazy: SQL Servera "Baza.dbo.Tabela" czyta się tu jako "Baza.Tabela".</summary>
         private readonly List<SqliteDostepBd> dolaczone = new List<SqliteDostepBd>();
@@ -95,7 +97,7 @@ namespace Infra.Bazy
 
         /// <summary>
         /// Wykonuje skrypt SQL Servera z pliku (CREATE TABLE, INSERT...), wsad po wsadzie (wiersze GO),
-        /// jak PolBezW; CREATE FUNCTION zapamiętuje funkcję do rozwijania w poleceniach (FunkcjeUzytkownika),
+        /// jak PolBezW; CREATE FUNCTION zapisuje w bazie funkcję do rozwijania w poleceniach (FunkcjeUzytkownika),
         /// CREATE PROCEDURE procedurę dla wywołań Proc... (ProceduryUzytkownika).
         /// </summary>
         public void WykonajSkrypt(string plik)
@@ -141,6 +143,7 @@ namespace Infra.Bazy
                 bool b;
                 plikiTymczasowe.TryRemove(plikBazy, out b);
                 UsunPlik(plikBazy);
+                ModulyBazy.Zapomnij(plikBazy);
             }
         }
 
@@ -155,8 +158,7 @@ namespace Infra.Bazy
         [MethodImpl(MethodImplOptions.Synchronized)]
         public override void PolBezW(string szPolecenieSQL, params object[] parametry)
         {
-            if (FunkcjeUzytkownika.Zdefiniuj(szPolecenieSQL) || ZalozBaze(szPolecenieSQL) || ZmienTabele(szPolecenieSQL)
-                || ProceduryUzytkownika.Zdefiniuj(szPolecenieSQL))
+            if (ZdefiniujModul(szPolecenieSQL) || ZalozBaze(szPolecenieSQL) || ZmienTabele(szPolecenieSQL))
                 return;
             // IF warunek BEGIN..END [ELSE ..] wsadu T-SQL: warunek liczony tu, wykonana jedna z gałęzi, potem reszta wsadu
             if (DialektSqlServera.WykonajJesli(szPolecenieSQL, w => Convert.ToInt32(Skalar(w, parametry)) == 1, czesc => PolBezW(czesc, parametry)))
@@ -407,6 +409,36 @@ namespace Infra.Bazy
 
         #region procedury składowane
 
+        /// <summary>Funkcje i procedury tej bazy (z jej pliku).</summary>
+        private ModulyBazy Moduly
+        {
+            get { return moduly ?? (moduly = ModulyBazy.Dla(plikBazy)); }
+        }
+
+        /// <summary>CREATE FUNCTION / CREATE PROCEDURE: definicja zapamiętana i zapisana w pliku bazy (w transakcji, gdy trwa); false - inne polecenie.</summary>
+        private bool ZdefiniujModul(string wsad)
+        {
+            string nazwa = Moduly == null ? null : Moduly.Zdefiniuj(wsad);
+            if (nazwa == null)
+                return false;
+            lock (cmd)
+            {
+                bool bOpen = cnn.State != ConnectionState.Open;
+                if (bOpen)
+                    OpenConnection(cnn);
+                try
+                {
+                    ModulyBazy.Zapisz(cmd, nazwa, wsad);
+                    return true;
+                }
+                finally
+                {
+                    if (bOpen)
+                        ZamknijPolaczenie();
+                }
+            }
+        }
+
         /// <summary>
         /// SQLite nie ma procedur składowanych: wywołanie wykonuje ciało procedury ze skryptu schematu
         /// (CREATE PROCEDURE), a bez niego, gdy nie ma parametrów, czyta widok o nazwie procedury.
@@ -414,7 +446,7 @@ namespace Infra.Bazy
         private string Procedura(string szProceduraSkladowana, object[] parametry)
         {
             string nazwa = BezSchematu(szProceduraSkladowana);
-            string sql = ProceduryUzytkownika.Cialo(nazwa);
+            string sql = Moduly == null ? null : Moduly.Procedury.Cialo(nazwa);
             if (sql != null)
                 return sql;
             if (parametry == null || parametry.Length == 0)
@@ -745,7 +777,7 @@ namespace Infra.Bazy
             using (SqliteCommand k = c.CreateCommand())
             {
                 DolaczWymienione(c, szPolecenieSQL);
-                k.CommandText = DialektSqlServera.Przepisz(szPolecenieSQL);
+                k.CommandText = DialektSqlServera.Przepisz(szPolecenieSQL, Moduly);
                 k.CommandTimeout = 30;
                 Wypelnij(k, ds, tabela);
             }
@@ -764,7 +796,7 @@ namespace Infra.Bazy
                 try
                 {
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = DialektSqlServera.Przepisz(szPolecenieSQL);
+                    cmd.CommandText = DialektSqlServera.Przepisz(szPolecenieSQL, Moduly);
                     cmd.CommandTimeout = nSekundNaPolaczenie;
                     MakeCommandParameters(cmd, optymalizujParametry, parametry);
 
@@ -801,7 +833,7 @@ namespace Infra.Bazy
                 try
                 {
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = DialektSqlServera.Przepisz(szPolecenieSQL);
+                    cmd.CommandText = DialektSqlServera.Przepisz(szPolecenieSQL, Moduly);
                     cmd.CommandTimeout = nSekundNaPolaczenie;
                     MakeCommandParameters(cmd, optymalizujParametry, parametry);
 

@@ -26,11 +26,7 @@ namespace Infra.Tests.Faktura
         protected FakturaBaza()
         {
             BazaTestowa.FolderProgramuJakInfraExe();
-            upr = BazaTestowa.Zaloguj(baza, "JAN", "FAKT-FAKTURY-WIDOK", "FAKT-FAKTURY-EDYCJA", "FAKT-FAKTURY-WIDOK-EDYCJA", "FAKT-SLOWNIKI-WIDOK", "INFRA-INFRA-INFRA");
-            BazaTestowa.Przygotuj(typeof(CntrlWystawianieFaktur).Assembly, upr);
-            BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
-            BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);
-            BazaTestowa.Przygotuj(typeof(Infra.NFK.FKRejestry).Assembly, upr);
+            upr = Zaloguj(baza);
             CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
             CntrlXOkresy.okresFirmy.Dodaj();
             OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return DialogResult.OK; };
@@ -51,6 +47,15 @@ namespace Infra.Tests.Faktura
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, NaSkrFirmy, Aktywny) values (1, 'XFC', 'F1', 'Firma testowa', 1)");
             baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz, Blokada) values (1, '23', 'Stawka 23%', 23, 1, 0)");
             baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz, Blokada) values (1, '8', 'Stawka 8%', 8, 1, 0)");
+        }
+
+        /// <summary>Logowanie JANA z prawami do faktur na tej bazie; klasy Faktura.dll, XOkresy, GarmeTor i NFK przygotowane z nią, jak w SystemPrepare.</summary>
+        protected static Uprawnienia Zaloguj(SqliteDostepBd baza)
+        {
+            Uprawnienia upr = BazaTestowa.Zaloguj(baza, "JAN", "FAKT-FAKTURY-WIDOK", "FAKT-FAKTURY-EDYCJA", "FAKT-FAKTURY-WIDOK-EDYCJA", "FAKT-SLOWNIKI-WIDOK", "INFRA-INFRA-INFRA");
+            foreach (Type t in new[] { typeof(CntrlWystawianieFaktur), typeof(CntrlXOkresy), typeof(DictionaryHeader), typeof(Infra.NFK.FKRejestry) })
+                BazaTestowa.Przygotuj(t.Assembly, upr);
+            return upr;
         }
 
         public void Dispose()

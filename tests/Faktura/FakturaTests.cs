@@ -308,6 +308,38 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void WystawianieFaktur_BazaOtwartaPrzezNastepnyStart_PoleKontrahentaZAdresemZFunkcjiBazy()
+        {
+            // Plik bazy tak, jak otwiera go następny start programu: kopia (z dziennikiem WAL) otwarta nowym DostepBd, który z tym, co
+            // bazę założył, nie dzieli nic w pamięci; funkcja dbo.AdresJakoTekst katalogu kontrahentów jest tylko w pliku.
+            string zrodlo = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = baza.DajConnectionString() }["Data Source"].ToString();
+            string plik = Path.Combine(Path.GetTempPath(), "FakturaPonownie-" + Guid.NewGuid().ToString("N") + ".db");
+            foreach (string s in new[] { "", "-wal" })
+                if (File.Exists(zrodlo + s))
+                    File.Copy(zrodlo + s, plik + s);
+            string adres = null;
+            using (var ponownie = new Infra.Bazy.SqliteDostepBd("Data Source=" + plik))
+                try
+                {
+                    Func<Exception> blad = GdyOkno<FrmWystawianieFakturStart>(f =>
+                    {
+                        Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                        InfraKthCombo platnik = Pole<InfraKthCombo>(f, "cbxSyKth");
+                        Infra.Tests.Formy.WyborKontrahenta.ZListy(platnik, "100");
+                        adres = platnik.Katalog.Single(k => k.SyKth == "100").Adres;
+                    });
+                    CntrlWystawianieFaktur.DajUchwyt(Zaloguj(ponownie)).Dopisz();
+                    Assert.Null(blad());
+                }
+                finally
+                {
+                    foreach (string s in new[] { "", "-wal", "-shm" })
+                        File.Delete(plik + s);
+                }
+            Assert.Equal("45-001, Długa 5", adres);
+        }
+
+        [Fact]
         public void WystawianieFaktur_TerminZaplatyZDniKontrahentaPoWyborzeSposobu()
         {
             baza.PolBezW("insert into XSlKthInfo(SySlow, SyKth, SyInfo, Info1War) values ('K', '100', '100TerminZaplat', '21')");
