@@ -1,5 +1,7 @@
 -- Faktura.dll (007): the invoicing tables its jobs read and write, as the SQL in 007_Faktura/src names them
 -- (invoices and their positions, corrections, registers, numbering, price lists, payments, parameters, newspapers).
+-- The rows of an invoice (of a correction) go with its header: the save of an edited invoice and "Import danych z bazy
+-- SQL Magic" delete only the header and write the rest again (ON DELETE CASCADE).
 
 CREATE TABLE FAFaktNag (
     RejestrFaktur varchar(100) NOT NULL,
@@ -88,7 +90,8 @@ CREATE TABLE FAFaktNagDodInfo (
     TypDokumentuVat varchar(255) NULL,
     Oper varchar(255) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_FAFaktNagDodInfo PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy)
+    CONSTRAINT PK_FAFaktNagDodInfo PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy),
+    CONSTRAINT FK_FAFaktNagDodInfo_FAFaktNag FOREIGN KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy) REFERENCES FAFaktNag (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy) ON DELETE CASCADE
 )
 GO
 
@@ -101,7 +104,8 @@ CREATE TABLE FAFaktNagZnaczniki (
     ZnacznikiSymb varchar(100) NOT NULL,
     Oper varchar(255) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_FAFaktNagZnaczniki PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, ZnacznikiGrupa, ZnacznikiSymb)
+    CONSTRAINT PK_FAFaktNagZnaczniki PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, ZnacznikiGrupa, ZnacznikiSymb),
+    CONSTRAINT FK_FAFaktNagZnaczniki_FAFaktNag FOREIGN KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy) REFERENCES FAFaktNag (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy) ON DELETE CASCADE
 )
 GO
 
@@ -140,7 +144,8 @@ CREATE TABLE FAFaktPoz (
     Tekst varchar(500) NULL,
     Oper varchar(255) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_FAFaktPoz PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Lp)
+    CONSTRAINT PK_FAFaktPoz PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Lp),
+    CONSTRAINT FK_FAFaktPoz_FAFaktNag FOREIGN KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy) REFERENCES FAFaktNag (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy) ON DELETE CASCADE
 )
 GO
 
@@ -159,7 +164,8 @@ CREATE TABLE FAFaktPozDodInfo (
     KluczInfo varchar(255) NULL,
     Oper varchar(255) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_FAFaktPozDodInfo PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Lp)
+    CONSTRAINT PK_FAFaktPozDodInfo PRIMARY KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Lp),
+    CONSTRAINT FK_FAFaktPozDodInfo_FAFaktPoz FOREIGN KEY (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Lp) REFERENCES FAFaktPoz (RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Lp) ON DELETE CASCADE
 )
 GO
 
@@ -250,7 +256,8 @@ CREATE TABLE FAKorPoz (
     WyrCen int NULL,
     Oper varchar(255) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_FAKorPoz PRIMARY KEY (RejestrKorekt, NrKorekty, RokKorekty, MiesiacKorekty, Lp)
+    CONSTRAINT PK_FAKorPoz PRIMARY KEY (RejestrKorekt, NrKorekty, RokKorekty, MiesiacKorekty, Lp),
+    CONSTRAINT FK_FAKorPoz_FAKorNag FOREIGN KEY (RejestrKorekt, NrKorekty, RokKorekty, MiesiacKorekty) REFERENCES FAKorNag (RejestrKorekt, NrKorekty, RokKorekty, MiesiacKorekty) ON DELETE CASCADE
 )
 GO
 

@@ -15,7 +15,7 @@
 //   DELETE a FROM t [AS] a [JOIN ..] [WHERE ..] -> DELETE FROM t WHERE rowid IN (SELECT a.rowid FROM t AS a ..)
 //   SET DATEFIRST n / SET NOCOUNT ... at a statement's start -> dropped (DATEFIRST kept for DATEPART)
 //   EXEC('sql') / EXECUTE('sql') with a constant text -> ; sql
-//   INSERT t -> INSERT INTO t;  INSERT t (..) (SELECT ..) -> INSERT INTO t (..) SELECT ..;  DELETE t -> DELETE FROM t
+//   INSERT t -> INSERT INTO t;  INSERT t (..) (SELECT ..) -> INSERT INTO t (..) SELECT ..;  DELETE t -> DELETE FROM t (not ON DELETE of a foreign key)
 //   INFORMATION_SCHEMA.TABLES/COLUMNS/TABLE_CONSTRAINTS/KEY_COLUMN_USAGE/REFERENTIAL_CONSTRAINTS -> subqueries over
 //   sqlite_master and the table_info/foreign_key_list pragmas (constraint names made up as PK_table, FK_table_n)
 //   SELECT TOP n / TOP (n) -> LIMIT n at the end of that SELECT; an arm of a UNION/EXCEPT/INTERSECT with TOP -> SELECT * FROM (arm LIMIT n)
@@ -538,6 +538,10 @@ namespace Infra.Bazy
                 }
                 else if (Slowo(t, i, "database_default") && Slowo(t, Poprz(t, i), "collate"))
                     k.T = "Polish_CI_AS";
+                else if (Slowo(t, i, "delete") && Slowo(t, Poprz(t, i), "on"))
+                {
+                    // ON DELETE klucza obcego (ON DELETE CASCADE): bez zmian
+                }
                 else if (Slowo(t, i, "delete") && n < t.Count && t[n].R == R.Nazwa && !Slowo(t, n, "from") && !Slowo(t, n, "top") && Slowo(t, Nast(t, n), "from"))
                 {
                     // DELETE alias FROM tabela [AS] alias [JOIN ..] [WHERE ..] -> DELETE FROM tabela WHERE rowid IN (SELECT alias.rowid FROM ..)

@@ -308,6 +308,45 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void WystawianieFaktur_ZapisanaOtwartaNumeremIZapisanaZNowaPozycja_PozycjeFakturyZastapione()
+        {
+            // Zapis zmienionej faktury przepina zlecenia CRM (CRMZlecNag) ze starego klucza na nowy.
+            baza.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "011_CRM/schema.sql"));
+            var bledy = new List<Func<Exception>>();
+            var pytania = new List<string>();
+            using (Odpowiadaj(pytania, DialogResult.Yes))
+                foreach (bool ponownie in new[] { false, true })
+                {
+                    bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
+                    {
+                        Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                        Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(f, "cbxSyKth"), "100");
+                        Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
+                        if (ponownie)
+                        {
+                            // Numer zapisanej faktury wpisany w pole numeru, "modyfikujesz?" - Tak: okno wczytuje ją z pozycjami.
+                            InfraC1Combo nr = Pole<InfraC1Combo>(f, "cbxNrFaktury");
+                            nr.Focus();
+                            nr.Text = "1";
+                            dopisz.Focus();
+                        }
+                        bledy.Add(ponownie ? PozycjaZOkna("Teczka", 23f, 4.00m, 1) : PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
+                        dopisz.PerformClick();
+                        Pole<Button>(f, "btnOk").PerformClick();
+                    }));
+                    Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+                }
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { "Zdecyduj" }, pytania);
+            // Zapis usuwa stary nagłówek, a z nim (ON DELETE CASCADE) pozycje i informacje dodatkowe, i zapisuje całość na nowo.
+            Assert.Equal(new[] { "Papier A4", "Teczka" }, baza.PolDajDT_DA("select NazwaPozycji1 from FAFaktPoz where NrFaktury = 1 order by Lp").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal("1|1", baza.PolDajInt("select count(*) from FAFaktNag") + "|" + baza.PolDajInt("select count(*) from FAFaktNagDodInfo"));
+            // 3 x 10,15 = 30,45 + VAT 7,00; 4,00 + VAT 0,92
+            Assert.Equal(42.37m, Convert.ToDecimal(baza.PolDajDT_DA("select WalutaKwota from FAFaktNag").Rows[0][0]));
+        }
+
+        [Fact]
         public void WystawianieFaktur_BazaOtwartaPrzezNastepnyStart_PoleKontrahentaZAdresemZFunkcjiBazy()
         {
             // Plik bazy tak, jak otwiera go następny start programu: kopia (z dziennikiem WAL) otwarta nowym DostepBd, który z tym, co
@@ -432,6 +471,19 @@ namespace Infra.Tests.Faktura
             new global::Infra.GarmeTor.CntrlXOkresyRefleksja(upr).OtworzOkresFAKT(1);
             Assert.Equal("O", global::Infra.GarmeTor.XOkresyModuly.DajOkres(1, "FAKT").status);
             Assert.Equal(new[] { "Moduł otwarty w okresie" }, komunikaty);
+        }
+
+        /// <summary>Odpowiada na każde okno komunikatu (MessageBox), zapisując jego tytuł; koniec przy Dispose.</summary>
+        private static Timer Odpowiadaj(List<string> tytuly, DialogResult odpowiedz)
+        {
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm");
+                if (m != null) { tytuly.Add(m.Text); m.DialogResult = odpowiedz; }
+            };
+            zegar.Start();
+            return zegar;
         }
 
         private static void Zdarzenie(Form f, string metoda)

@@ -151,7 +151,9 @@ namespace Infra.Tests.InfraErp
                 Uprawnienia upr = BazaTestowa.Zaloguj(baza, "RSAANNA");
                 FAFaktNagDodInfo.SetBaza(baza); FAFaktNagDodInfo.SetUprawnienia(upr);
                 FAFaktPozDodInfo.SetBaza(baza); FAFaktPozDodInfo.SetUprawnienia(upr);
-                // Jak DopiszFakturaNaglowek i DopiszFakturaPozycja: klucz nagłówka w CzynszKlucz, opis w CzynszAdres, klucz pozycji w KluczInfo.
+                // Jak DopiszFakturaNaglowek i DopiszFakturaPozycja: nagłówek i pozycja faktury, klucz nagłówka w CzynszKlucz, opis w CzynszAdres, klucz pozycji w KluczInfo.
+                baza.PolBezW("insert into FAFaktNag(RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy) values ('FV', 7, 2024, 3)");
+                baza.PolBezW("insert into FAFaktPoz(RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Lp) values ('FV', 7, 2024, 3, 1)");
                 new FAFaktNagDodInfo { rejestrFaktur = "FV", nrFaktury = 7, rokSprzedazy = 2024, miesiacSprzedazy = 3, rozliczonaZaliczka = false, czynszKlucz = "501", czynszAdres = "Lokal 4", oper = "RSAANNA", dataCzas = DateTime.Now }.Dopisz();
                 new FAFaktPozDodInfo { rejestrFaktur = "FV", nrFaktury = 7, rokSprzedazy = 2024, miesiacSprzedazy = 3, lp = 1, lpZal = 0, nrFakturyZal = 0, rokSprzedazyZal = 0, miesiacSprzedazyZal = 0, rejestrFakturZal = "", rozliczonaZaliczka = false, kluczInfo = "9001", oper = "RSAANNA", dataCzas = DateTime.Now }.Dopisz();
 
