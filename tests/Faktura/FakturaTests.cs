@@ -260,51 +260,40 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
-        public void WystawianieFaktur_DrugaWMiesiacu_NumerZListyPolaNieToNowaZKolejnymNumerem()
+        public void WystawianieFaktur_DrugaNowaDlaInnegoNabywcy_NumerZeroIKolejnyNumer_PierwszaBezZmian()
         {
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, SyKraj, NaSkrKth, NaKth1, NIP) values ('K', '400', 'F', 'PL', 'Sklep Lis', 'Sklep Lis', '')");
             string numery = "";
             var bledy = new List<Func<Exception>>();
             var pytania = new List<string>();
-            // Pytanie "Faktura o podanym numerze już istnieje, modyfikujesz?" - odpowiedź Nie.
-            Timer zegar = new Timer { Interval = 50 };
-            zegar.Tick += (s, e) =>
-            {
-                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm");
-                if (m != null) { pytania.Add(m.Text); m.DialogResult = DialogResult.No; }
-            };
-            zegar.Start();
-            try
-            {
-                for (int i = 0; i < 2; i++)
+            using (Odpowiadaj(pytania, DialogResult.No))
+                foreach (string nabywca in new[] { "100", "400" })
                 {
                     bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
                     {
                         Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
-                        Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(f, "cbxSyKth"), "100");
-                        // Wejście w pole numeru czyta faktury rejestru z miesiąca (lista pola); wyjście przyjmuje numer z pola.
+                        Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", nabywca);
+                        // Pole numeru nowej faktury: 0, lista pola (faktury rejestru z miesiąca) tylko do wyboru; wejście i wyjście o nic nie pytają.
                         InfraC1Combo nr = Pole<InfraC1Combo>(f, "cbxNrFaktury");
+                        numery += nr.Text;
                         nr.Focus();
-                        numery += nr.Text + ":" + nr.ListCount + "|";
+                        numery += ":" + nr.ListCount + "|";
                         Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
                         dopisz.Focus();
-                        numery += nr.Text + "|";
                         bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
                         dopisz.PerformClick();
                         Pole<Button>(f, "btnOk").PerformClick();
                     }));
                     Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
                 }
-            }
-            finally { zegar.Dispose(); }
             Assert.All(bledy, b => Assert.Null(b()));
             Assert.Empty(komunikaty);
-            // Druga faktura: pole pokazuje numer faktury miesiąca z listy pola; "Nie" na pytanie o jej modyfikację
-            // daje 0 (nowa faktura), a zapis nadaje kolejny numer rejestru.
-            Assert.Equal("0:0|0|1:1|0|", numery);
-            Assert.Equal(new[] { "Zdecyduj" }, pytania);
-            var zapisane = baza.PolDajDT_DA("select NrFaktury, RokSprzedazy, MiesiacSprzedazy from FAFaktNag order by NrFaktury").Rows.Cast<DataRow>();
-            Assert.Equal(new[] { "1", "2" }, zapisane.Select(r => r["NrFaktury"].ToString()));
-            Assert.Single(zapisane.Select(r => r["RokSprzedazy"] + "-" + r["MiesiacSprzedazy"]).Distinct());
+            Assert.Empty(pytania);
+            Assert.Equal("0:0|0:1|", numery);
+            // Druga faktura ma kolejny numer i swojego nabywcę; pierwsza (nagłówek i pozycja) została, jak była.
+            var zapisane = baza.PolDajDT_DA("select n.NrFaktury, n.PlatnikSyKth, count(p.Lp) as Pozycji from FAFaktNag n join FAFaktPoz p on p.RejestrFaktur = n.RejestrFaktur"
+                + " and p.NrFaktury = n.NrFaktury and p.RokSprzedazy = n.RokSprzedazy and p.MiesiacSprzedazy = n.MiesiacSprzedazy group by n.NrFaktury, n.PlatnikSyKth order by n.NrFaktury").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "1 100 1", "2 400 1" }, zapisane.Select(r => r[0] + " " + r[1] + " " + r[2]));
         }
 
         [Fact]

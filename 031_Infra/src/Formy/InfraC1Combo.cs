@@ -195,6 +195,13 @@ namespace Infra.Formy
             UstawPierwszaWartosc();
         }
 
+        /// <summary>Lista wypełniona po podpięciu (wiersze źródła danych): pozycja _PierwszaWartosc, gdy nic nie jest wybrane.</summary>
+        protected override void SetItemsCore(System.Collections.IList value)
+        {
+            base.SetItemsCore(value);
+            if (pierwszaWartosc >= 0 && SelectedIndex == -1) UstawPierwszaWartosc();
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
