@@ -108,7 +108,7 @@ namespace Faktura
                 tbnCenaPoUpuscie.Value = (Decimal)faFaktPoz.cenaPoUpuscie.Value;
                 tbnIlosc.Value = (Decimal)faFaktPoz.ilosc.Value;
                 tbnWartoscNetto.Value = (Decimal)faFaktPoz.nettoWartosc;
-                cbProcVAT.SelectedValue = (Decimal)faFaktPoz.vatProcent.Value;
+                cbProcVAT.SelectedValue = (float)faFaktPoz.vatProcent.Value;
                 tbnWartoscVAT.Value = (Decimal)faFaktPoz.vatWartosc;
                 tbnWartoscBrutto.Value = (Decimal)(faFaktPoz.nettoWartosc.Value + faFaktPoz.vatWartosc.Value);
 
@@ -562,7 +562,7 @@ namespace Faktura
                 tbnCena.Value = 0;
                 tbnCenaPoUpuscie.Value = 0;
                 // With no item selected, the VAT rate returns to 23.
-                cbProcVAT.SelectedValue = 23;
+                cbProcVAT.SelectedValue = 23f;
 
                 return;
             }
@@ -589,12 +589,13 @@ namespace Faktura
             }
             try
             {
-                // The price list stores the VAT rate as text. If it cannot be parsed, 23 is used.
-                cbProcVAT.SelectedValue = Decimal.Parse(row.VatProcent);
+                // The price list stores the VAT rate as text. If it cannot be parsed, 23 is used. The rate is
+                // given as the list's own value type (ProcVat, real): Mono's ComboBox finds a value only by Equals.
+                cbProcVAT.SelectedValue = (float)Decimal.Parse(row.VatProcent);
             }
             catch
             {
-                cbProcVAT.SelectedValue = 23;
+                cbProcVAT.SelectedValue = 23f;
             }
         }
 

@@ -29,7 +29,9 @@ namespace Infra.Tests.Faktura
                 cennik.SelectedValue = "C1";
                 // Pozycje wybranego cennika (źródło listy pozycji idzie relacją za cennikiem); pierwsza wypełnia pozycję faktury.
                 BindingSource pozycje = (BindingSource)f.GetType().GetField("bdsPozCennikowe", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                Func<string> pozycja = () => f.Controls.Find("tbxNazwa1", true)[0].Text + "|" + f.Controls.Find("tbxJM", true)[0].Text + "|" + ((dynamic)f.Controls.Find("tbnCena", true)[0]).Value;
+                // Stawka VAT pozycji cennika (tekst "8") wybrana w liście stawek (wartości ProcVat typu real).
+                Func<string> pozycja = () => f.Controls.Find("tbxNazwa1", true)[0].Text + "|" + f.Controls.Find("tbxJM", true)[0].Text + "|" + ((dynamic)f.Controls.Find("tbnCena", true)[0]).Value
+                    + "|" + ((ComboBox)f.Controls.Find("cbProcVAT", true)[0]).SelectedValue;
                 wynik = string.Join(",", pozycje.Cast<DataRowView>().Select(r => r["KodPozycji"])) + "|" + pozycja();
                 // Wybór innej pozycji z listy wypełnia pozycję faktury jej danymi.
                 ((dynamic)f.Controls.Find("cbbPozycje", true)[0]).SelectedValue = "KOP";
@@ -37,7 +39,7 @@ namespace Infra.Tests.Faktura
             });
             c.DodajPozycje(null);
             Assert.Null(blad());
-            Assert.Equal("PAP,KOP|Papier A4|ryza|10.15|Koperta C5|szt|0.35", wynik.Replace(",15", ".15").Replace(",35", ".35"));
+            Assert.Equal("PAP,KOP|Papier A4|ryza|10.15|23|Koperta C5|szt|0.35|8", wynik.Replace(",15", ".15").Replace(",35", ".35"));
         }
             [Fact]
         public void PozycjeCennikowe_DwiePozycjeDopisaneZOkna_PKWiUWymaganePonizej22Procent()
