@@ -1,5 +1,5 @@
 -- Tabele modułu księgowego (NFK.dll), napisane z SQL w kodzie (FKParGlob, XSlOdsetek, CntrlListaKontrahentow,
--- XTPKOpis, XSlAnal, FKZrodloDanych, FKRejestry, MDTDecyzjeWITD.KsiegowanieDecyzji).
+-- XTPKOpis, XSlAnal, FKZrodloDanych, FKRejestry, MDTDecyzjeWITD.KsiegowanieDecyzji), i funkcja FKRdekretyOkres.
 
 -- Parametry globalne księgowości (05AktTPK, 02DlSynt, 10ZnakR, 100Odsetki, ...), po okresie obrachunkowym.
 CREATE TABLE FKParGlob (
@@ -215,6 +215,7 @@ CREATE TABLE FKDowNag (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     DowodLpDzKolWpr int NULL,
+    TrybEdycji bit NULL DEFAULT 0,
     CONSTRAINT PK_FKDowNag PRIMARY KEY (OkresO, SyRejestru, DowodNr)
 )
 GO
@@ -438,4 +439,22 @@ CREATE TABLE FKRDekrety (
     DataCzas datetime NULL,
     CONSTRAINT PK_FKRDekrety PRIMARY KEY (OkresO, Rok, Mies, DowodNr, NrPozycjiKs, NrDekretu, ZStrony, NrPozycjiRozr)
 )
+GO
+
+-- Rozrachunki dekretów widziane w okresie @OkresO (należności i zapłaty kontrahenta, CntrlListaKontrahentow): klucze
+-- wierszy FKRDekrety okresu i okresów wcześniejszych z kontem, na którym rozrachunek jest ostatnio (OstatnieKonto);
+-- wywołujący zawęża je dalej (KontoDataDo, Archiwum, saldo). Pozostałe parametry (domyślnie NULL: wszystkie) zawężają
+-- do części klucza dekretu albo do konta.
+CREATE FUNCTION dbo.FKRdekretyOkres (@OkresO smallint, @Rok int = NULL, @Mies int = NULL, @DowodNr varchar(30) = NULL,
+    @NrPozycjiKs int = NULL, @NrDekretu int = NULL, @ZStrony char(2) = NULL, @NrPozycjiRozr int = NULL, @Konto varchar(40) = NULL)
+RETURNS TABLE
+AS
+RETURN (SELECT r.OkresO, r.Rok, r.Mies, r.DowodNr, r.NrPozycjiKs, r.NrDekretu, r.ZStrony, r.NrPozycjiRozr, r.OstatnieKonto
+    FROM FKRDekrety r
+    INNER JOIN XOkresy o ON o.OkresO = r.OkresO
+    WHERE o.DataOd <= (SELECT w.DataOd FROM XOkresy w WHERE w.OkresO = @OkresO)
+        AND (@Rok IS NULL OR r.Rok = @Rok) AND (@Mies IS NULL OR r.Mies = @Mies) AND (@DowodNr IS NULL OR r.DowodNr = @DowodNr)
+        AND (@NrPozycjiKs IS NULL OR r.NrPozycjiKs = @NrPozycjiKs) AND (@NrDekretu IS NULL OR r.NrDekretu = @NrDekretu)
+        AND (@ZStrony IS NULL OR r.ZStrony = @ZStrony) AND (@NrPozycjiRozr IS NULL OR r.NrPozycjiRozr = @NrPozycjiRozr)
+        AND (@Konto IS NULL OR r.OstatnieKonto = @Konto))
 GO

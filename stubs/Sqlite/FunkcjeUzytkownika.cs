@@ -1,7 +1,9 @@
-// Stand-in for SQL Server (part of SqliteDostepBd): the scalar user functions of one database (CREATE FUNCTION in
-// a module's schema script), which SQLite cannot hold (kept in the database's file by ModulyBazy). A function whose
-// body is RETURN (expression) is kept by name, and a call of it in later SQL - dbo.Name(a, b, ...) - is replaced by the expression in parentheses with
-// each @parameter replaced by its argument in parentheses; a call inside a body is expanded in turn.
+// Stand-in for SQL Server (part of SqliteDostepBd): the user functions of one database (CREATE FUNCTION in a module's
+// schema script), which SQLite cannot hold (kept in the database's file by ModulyBazy). A scalar function whose body
+// is BEGIN RETURN (expression) END, or an inline table-valued one (RETURNS TABLE AS RETURN (SELECT ..)), is kept by
+// name, and a call of it in later SQL - dbo.Name(a, b, ...), FROM Name(a, ..) alias - is replaced by the expression
+// (the query) in parentheses with each @parameter replaced by its argument in parentheses, an argument DEFAULT by the
+// parameter's declared default (NULL without one); a call inside a body is expanded in turn.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -15,13 +17,14 @@ namespace Infra.Bazy
         private class Funkcja
         {
             public string[] Parametry;
+            public string[] Domyslne;
             public string Cialo;
         }
 
         private readonly ConcurrentDictionary<string, Funkcja> funkcje = new ConcurrentDictionary<string, Funkcja>(StringComparer.OrdinalIgnoreCase);
 
         private static readonly Regex naglowek = new Regex(@"^CREATE\s+FUNCTION\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s*\(", RegexOptions.IgnoreCase);
-        private static readonly Regex poczatekCiala = new Regex(@"\bBEGIN\s+RETURN\b", RegexOptions.IgnoreCase);
+        private static readonly Regex poczatekCiala = new Regex(@"\bBEGIN\s+RETURN\b|\bRETURNS\s+TABLE\s+AS\s+RETURN\b", RegexOptions.IgnoreCase);
         private static readonly Regex wywolanie = new Regex(@"\G(?:\[?dbo\]?\s*\.\s*)?\[?(\w+)\]?\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex slowo = new Regex(@"\G[\w\[\]]+");
 
@@ -39,18 +42,22 @@ namespace Infra.Bazy
             if (!m.Success)
                 return null;
             int koniecParametrow;
-            List<string> parametry = new List<string>();
+            List<string> parametry = new List<string>(), domyslne = new List<string>();
             foreach (string p in Argumenty(t, m.Length, out koniecParametrow))
             {
-                Match n = Regex.Match(p, @"@\w+");
+                Match n = Regex.Match(p, @"(@\w+)[^=]*(?:=\s*(.+))?$", RegexOptions.Singleline);
                 if (n.Success)
-                    parametry.Add(n.Value);
+                {
+                    parametry.Add(n.Groups[1].Value);
+                    domyslne.Add(n.Groups[2].Success ? n.Groups[2].Value.Trim() : "NULL");
+                }
             }
             Match b = poczatekCiala.Match(t, koniecParametrow);
-            int koniec = t.LastIndexOf("END", StringComparison.OrdinalIgnoreCase);
+            // Ciało BEGIN RETURN .. END do ostatniego END, funkcji tabelarycznej do końca wsadu.
+            int koniec = !b.Success || b.Value.StartsWith("BEGIN", StringComparison.OrdinalIgnoreCase) ? t.LastIndexOf("END", StringComparison.OrdinalIgnoreCase) : t.TrimEnd().TrimEnd(';').Length;
             if (!b.Success || koniec < b.Index + b.Length)
                 return null;
-            funkcje[m.Groups[1].Value] = new Funkcja { Parametry = parametry.ToArray(), Cialo = t.Substring(b.Index + b.Length, koniec - b.Index - b.Length).Trim() };
+            funkcje[m.Groups[1].Value] = new Funkcja { Parametry = parametry.ToArray(), Domyslne = domyslne.ToArray(), Cialo = t.Substring(b.Index + b.Length, koniec - b.Index - b.Length).Trim() };
             return m.Groups[1].Value;
         }
 
@@ -109,7 +116,10 @@ namespace Infra.Bazy
                 List<string> argumenty = Argumenty(sql, start, out int koniec);
                 string cialo = f.Cialo;
                 for (int a = 0; a < f.Parametry.Length; a++)
-                    cialo = Regex.Replace(cialo, Regex.Escape(f.Parametry[a]) + @"\b", "(" + (a < argumenty.Count ? argumenty[a] : "NULL") + ")", RegexOptions.IgnoreCase);
+                {
+                    string arg = a >= argumenty.Count ? "NULL" : argumenty[a].Equals("default", StringComparison.OrdinalIgnoreCase) ? f.Domyslne[a] : argumenty[a];
+                    cialo = Regex.Replace(cialo, Regex.Escape(f.Parametry[a]) + @"\b", "(" + arg + ")", RegexOptions.IgnoreCase);
+                }
                 sb.Append('(').Append(cialo).Append(')');
                 i = koniec + 1;
             }

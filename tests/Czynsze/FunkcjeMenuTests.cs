@@ -94,6 +94,75 @@ namespace Infra.Tests.Czynsze
             Assert.True(liczba >= wiersze, "wierszy: " + liczba);
         }
 
+        [Fact]
+        public void ListaLokatorow_NaleznosciIZaplaty_NiezaplaconaNaleznoscLokatora()
+        {
+            // Należność lokatora L1 w księgach: dekret WN faktury czynszu na jego koncie 201-L1 (analityka słownika LOK),
+            // rozrachunek rodzaju N z saldem 214,76 (FKRDekrety), czytany przez funkcję FKRdekretyOkres bazy.
+            baza.PolBezW("insert into XTPKOpis(OkresO, Poziom, SySlow, Konto, NzKonta, KontoParent, Analityka) values (1, 1, NULL, '201', 'Rozrachunki z lokatorami', NULL, NULL), (1, 2, 'LOK', '201-L1', 'Kowalski', '201', 'L1')");
+            baza.PolBezW("insert into FKRozrachTran(OkresO, SyRozrachTran, NzRozrachTran, RozrachTran) values (1, 'N', 'Należności', 'N')");
+            baza.PolBezW("insert into FKDowNag(OkresO, SyRejestru, DowodNr, Rok, Mies, DowodTresc) values (1, 'CZ', 'CZ/1', 2024, 3, 'Czynsz 03.2024')");
+            baza.PolBezW("insert into FKDekrety(OkresO, SyRejestru, DowodNr, Rok, Mies, FKDekretKlucz, NrPozycjiKs, NrDekretu, DekretTresc, KontoWN, DekretKwotaWN, DekretDokNr)"
+                + " values (1, 'CZ', 'CZ/1', 2024, 3, 'K1', 1, 1, 'Czynsz', '201-L1', 214.76, 'CZ 1/2024')");
+            baza.PolBezW("insert into FKRDekrety(OkresO, Rok, Mies, DowodNr, NrPozycjiKs, NrDekretu, ZStrony, NrPozycjiRozr, SaldoRozlWN, SaldoRozlMA, SaldoRozlWalWN, SaldoRozlWalMA,"
+                + " SyWalRozl, SyRozrachTran, Archiwum, OstatnieKonto, KontoDataDo, DekretTermZapl) values (1, 2024, 3, 'CZ/1', 1, 1, 'WN', 1, 214.76, 0, 214.76, 0, 'PLN', 'N', 0, '201-L1', '2024-12-31', '2024-03-15')");
+            string[] naleznosci = null;
+            var inne = new List<string>();
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
+                try
+                {
+                    if (f is global::Faktura.FrmNierozrachowane)
+                    {
+                        naleznosci = ((System.Data.DataTable)Wszystkie(f).OfType<DataGridView>().Single().DataSource).Rows.Cast<System.Data.DataRow>()
+                            .Select(r => r["NrDokumentu"] + "|" + Convert.ToDecimal(r["KwotaDoZaplatyPLN"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                        f.Close();
+                    }
+                    else if (f is global::Faktura.FrmListaKontrahentow && naleznosci == null && blad == null)
+                    {
+                        // Wiersz lokatora L1, przycisk "Należności i zapłaty"; okno należności otwiera się modalnie, klik poza obsługą zegara.
+                        InfraFlexGrid lista = Wszystkie(f).OfType<InfraFlexGrid>().Single();
+                        lista.Row = Enumerable.Range(lista.Rows.Fixed, lista.Rows.Count - lista.Rows.Fixed).Single(r => "L1".Equals(lista[r, "SyKth"]));
+                        Button b = Wszystkie(f).OfType<Button>().Single(x => x.Text == "Należności i zapłaty");
+                        naleznosci = new string[0];
+                        f.BeginInvoke(new Action(() => { try { b.PerformClick(); } catch (Exception ex) { blad = ex; } }));
+                    }
+                    else if (f != null && !(f is global::Faktura.FrmListaKontrahentow))
+                    {
+                        // Komunikat albo inne okno, którego tu być nie powinno.
+                        inne.Add(f.Text);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (f != null)
+                    {
+                        zegar.Stop();
+                        f.Close();
+                    }
+                }
+                catch (Exception ex) { blad = ex; }
+            };
+            zegar.Start();
+            Infra.Czynsze.CntrlUstalenieWymiaruCzynszu.DajUchwyt(upr).CzynszeListaLokatorów();
+            zegar.Dispose();
+            Assert.Null(blad);
+            Assert.Empty(komunikaty);
+            Assert.Empty(inne);
+            Assert.Equal(new[] { "CZ 1/2024|214.76" }, naleznosci);
+        }
+
+        private static IEnumerable<Control> Wszystkie(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in Wszystkie(x))
+                    yield return y;
+            }
+        }
+
         private static Control Lista(Control c)
         {
             foreach (Control x in c.Controls)
