@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Infra.NEM;
 using Xunit;
@@ -46,6 +48,36 @@ namespace Infra.Tests.Melvonia
             Assert.Equal("12.34.56", cntrl.DajSformatowanePKWiU("123456"));
             Assert.Equal("12.34.5", cntrl.DajSformatowanePKWiU("12345"));
             Assert.Equal("", cntrl.DajSformatowanePKWiU(""));
+        }
+
+        [Fact]
+        public void ZmianaIndeksu_PKWiUWpisaneUPolskiegoUzytkownika_ZapisaneCyframiNaLiscieZKropkami()
+        {
+            // Słowniki pól indeksu MAT001 (okno sprawdza je przy zapisie).
+            baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat) values (1, '23', 'VAT 23%', 23)");
+            baza.PolBezW("insert into XJeMiary(SyJeMi, NaJeMi, Aktywna) values ('kg', 'kilogram', 1)");
+            baza.PolBezW("insert into EMTypyAsort(OkresO, SyTypAs, NaTypAs, Aktywny) values (1, 'T1', 'Towary', 1)");
+            baza.PolBezW("insert into EMGrAsort(OkresO, SyGrAsort, NaGrAsort) values (1, 'G1', 'Stal')");
+            baza.PolBezW("insert into EMRoAsort(OkresO, SyRoAs, NaRoAs, Aktywny) values (1, 'R1', 'Pręty', 1)");
+            // Kultura użytkownika z przecinkiem dziesiętnym; pole PKWiU ma Culture 1033, więc kropki jego maski to kropki.
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                Func<Exception> blad = GdyOkno<FrmEMKAIMDM>(okno =>
+                {
+                    Kontrolka<Control>(okno, "txtPKWiU").Text = "3101100012";
+                    Kontrolka<Button>(okno, "btnOK").PerformClick();
+                    if (okno.Visible)
+                        throw new InvalidOperationException("Indeks nie zapisany: " + string.Join(" | ", komunikaty));
+                });
+                EMKAIM zmieniony = cntrl.Modyfikuj(EMKAIM.DajObiekt(1, "MAT001"), null);
+                Assert.Null(blad());
+                Assert.NotNull(zmieniony);
+                Assert.Equal("3101100012", EMKAIM.DajObiekt(1, "MAT001").pKWiU);
+                Assert.Equal(new[] { "MAT001|31.01.10.00.12", "TOW001|" }, WierszeOkna<FrmEMKAIM>(typeof(CntrlEMKAIM), "SyMat", "PkwiuOpis"));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = kultura; }
         }
 
         [Fact]

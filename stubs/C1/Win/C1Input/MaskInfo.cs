@@ -149,9 +149,11 @@ namespace C1.Win.C1Input
             }
         }
 
+        /// <summary>The mask's provider in the control's Culture: a '.' or ',' of the mask stands for that culture's decimal
+        /// or thousands separator.</summary>
         internal MaskedTextProvider NewProvider()
         {
-            var p = new MaskedTextProvider(Design.MaskConverter.ToNetMask(editMask), CultureInfo.CurrentCulture, true, promptChar, '\0', false);
+            var p = new MaskedTextProvider(Design.MaskConverter.ToNetMask(editMask), owner?.CultureInfo ?? CultureInfo.CurrentCulture, true, promptChar, '\0', false);
             p.SkipLiterals = true;
             // A typed prompt character (a zero where the prompt is 0) is a character, not an emptied position.
             p.ResetOnPrompt = false;
