@@ -260,51 +260,111 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
-        public void WystawianieFaktur_DrugaWMiesiacu_NumerZListyPolaNieToNowaZKolejnymNumerem()
+        public void WystawianieFaktur_DrugaNowaDlaInnegoNabywcy_NumerZeroIKolejnyNumer_PierwszaBezZmian()
         {
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, SyKraj, NaSkrKth, NaKth1, NIP) values ('K', '400', 'F', 'PL', 'Sklep Lis', 'Sklep Lis', '')");
             string numery = "";
             var bledy = new List<Func<Exception>>();
             var pytania = new List<string>();
-            // Pytanie "Faktura o podanym numerze już istnieje, modyfikujesz?" - odpowiedź Nie.
-            Timer zegar = new Timer { Interval = 50 };
-            zegar.Tick += (s, e) =>
-            {
-                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm");
-                if (m != null) { pytania.Add(m.Text); m.DialogResult = DialogResult.No; }
-            };
-            zegar.Start();
-            try
-            {
-                for (int i = 0; i < 2; i++)
+            using (Odpowiadaj(pytania, DialogResult.No))
+                foreach (string nabywca in new[] { "100", "400" })
                 {
                     bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
                     {
                         Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
-                        Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(f, "cbxSyKth"), "100");
-                        // Wejście w pole numeru czyta faktury rejestru z miesiąca (lista pola); wyjście przyjmuje numer z pola.
+                        Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", nabywca);
+                        // Pole numeru nowej faktury: 0, lista pola (faktury rejestru z miesiąca) tylko do wyboru; wejście i wyjście o nic nie pytają.
                         InfraC1Combo nr = Pole<InfraC1Combo>(f, "cbxNrFaktury");
+                        numery += nr.Text;
                         nr.Focus();
-                        numery += nr.Text + ":" + nr.ListCount + "|";
+                        numery += ":" + nr.ListCount + "|";
                         Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
                         dopisz.Focus();
-                        numery += nr.Text + "|";
                         bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
                         dopisz.PerformClick();
                         Pole<Button>(f, "btnOk").PerformClick();
                     }));
                     Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
                 }
-            }
-            finally { zegar.Dispose(); }
             Assert.All(bledy, b => Assert.Null(b()));
             Assert.Empty(komunikaty);
-            // Druga faktura: pole pokazuje numer faktury miesiąca z listy pola; "Nie" na pytanie o jej modyfikację
-            // daje 0 (nowa faktura), a zapis nadaje kolejny numer rejestru.
-            Assert.Equal("0:0|0|1:1|0|", numery);
+            Assert.Empty(pytania);
+            Assert.Equal("0:0|0:1|", numery);
+            // Druga faktura ma kolejny numer i swojego nabywcę; pierwsza (nagłówek i pozycja) została, jak była.
+            var zapisane = baza.PolDajDT_DA("select n.NrFaktury, n.PlatnikSyKth, count(p.Lp) as Pozycji from FAFaktNag n join FAFaktPoz p on p.RejestrFaktur = n.RejestrFaktur"
+                + " and p.NrFaktury = n.NrFaktury and p.RokSprzedazy = n.RokSprzedazy and p.MiesiacSprzedazy = n.MiesiacSprzedazy group by n.NrFaktury, n.PlatnikSyKth order by n.NrFaktury").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "1 100 1", "2 400 1" }, zapisane.Select(r => r[0] + " " + r[1] + " " + r[2]));
+        }
+
+        [Fact]
+        public void WystawianieFaktur_ZapisanaOtwartaNumeremIZapisanaZNowaPozycja_PozycjeFakturyZastapione()
+        {
+            // Zapis zmienionej faktury przepina zlecenia CRM (CRMZlecNag) ze starego klucza na nowy.
+            baza.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "011_CRM/schema.sql"));
+            var bledy = new List<Func<Exception>>();
+            var pytania = new List<string>();
+            using (Odpowiadaj(pytania, DialogResult.Yes))
+                foreach (bool ponownie in new[] { false, true })
+                {
+                    bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
+                    {
+                        Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                        Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(f, "cbxSyKth"), "100");
+                        Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
+                        if (ponownie)
+                        {
+                            // Numer zapisanej faktury wpisany w pole numeru, "modyfikujesz?" - Tak: okno wczytuje ją z pozycjami.
+                            InfraC1Combo nr = Pole<InfraC1Combo>(f, "cbxNrFaktury");
+                            nr.Focus();
+                            nr.Text = "1";
+                            dopisz.Focus();
+                        }
+                        bledy.Add(ponownie ? PozycjaZOkna("Teczka", 23f, 4.00m, 1) : PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
+                        dopisz.PerformClick();
+                        Pole<Button>(f, "btnOk").PerformClick();
+                    }));
+                    Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+                }
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Empty(komunikaty);
             Assert.Equal(new[] { "Zdecyduj" }, pytania);
-            var zapisane = baza.PolDajDT_DA("select NrFaktury, RokSprzedazy, MiesiacSprzedazy from FAFaktNag order by NrFaktury").Rows.Cast<DataRow>();
-            Assert.Equal(new[] { "1", "2" }, zapisane.Select(r => r["NrFaktury"].ToString()));
-            Assert.Single(zapisane.Select(r => r["RokSprzedazy"] + "-" + r["MiesiacSprzedazy"]).Distinct());
+            // Zapis usuwa stary nagłówek, a z nim (ON DELETE CASCADE) pozycje i informacje dodatkowe, i zapisuje całość na nowo.
+            Assert.Equal(new[] { "Papier A4", "Teczka" }, baza.PolDajDT_DA("select NazwaPozycji1 from FAFaktPoz where NrFaktury = 1 order by Lp").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal("1|1", baza.PolDajInt("select count(*) from FAFaktNag") + "|" + baza.PolDajInt("select count(*) from FAFaktNagDodInfo"));
+            // 3 x 10,15 = 30,45 + VAT 7,00; 4,00 + VAT 0,92
+            Assert.Equal(42.37m, Convert.ToDecimal(baza.PolDajDT_DA("select WalutaKwota from FAFaktNag").Rows[0][0]));
+        }
+
+        [Fact]
+        public void WystawianieFaktur_BazaOtwartaPrzezNastepnyStart_PoleKontrahentaZAdresemZFunkcjiBazy()
+        {
+            // Plik bazy tak, jak otwiera go następny start programu: kopia (z dziennikiem WAL) otwarta nowym DostepBd, który z tym, co
+            // bazę założył, nie dzieli nic w pamięci; funkcja dbo.AdresJakoTekst katalogu kontrahentów jest tylko w pliku.
+            string zrodlo = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = baza.DajConnectionString() }["Data Source"].ToString();
+            string plik = Path.Combine(Path.GetTempPath(), "FakturaPonownie-" + Guid.NewGuid().ToString("N") + ".db");
+            foreach (string s in new[] { "", "-wal" })
+                if (File.Exists(zrodlo + s))
+                    File.Copy(zrodlo + s, plik + s);
+            string adres = null;
+            using (var ponownie = new Infra.Bazy.SqliteDostepBd("Data Source=" + plik))
+                try
+                {
+                    Func<Exception> blad = GdyOkno<FrmWystawianieFakturStart>(f =>
+                    {
+                        Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                        InfraKthCombo platnik = Pole<InfraKthCombo>(f, "cbxSyKth");
+                        Infra.Tests.Formy.WyborKontrahenta.ZListy(platnik, "100");
+                        adres = platnik.Katalog.Single(k => k.SyKth == "100").Adres;
+                    });
+                    CntrlWystawianieFaktur.DajUchwyt(Zaloguj(ponownie)).Dopisz();
+                    Assert.Null(blad());
+                }
+                finally
+                {
+                    foreach (string s in new[] { "", "-wal", "-shm" })
+                        File.Delete(plik + s);
+                }
+            Assert.Equal("45-001, Długa 5", adres);
         }
 
         [Fact]
@@ -400,6 +460,19 @@ namespace Infra.Tests.Faktura
             new global::Infra.GarmeTor.CntrlXOkresyRefleksja(upr).OtworzOkresFAKT(1);
             Assert.Equal("O", global::Infra.GarmeTor.XOkresyModuly.DajOkres(1, "FAKT").status);
             Assert.Equal(new[] { "Moduł otwarty w okresie" }, komunikaty);
+        }
+
+        /// <summary>Odpowiada na każde okno komunikatu (MessageBox), zapisując jego tytuł; koniec przy Dispose.</summary>
+        private static Timer Odpowiadaj(List<string> tytuly, DialogResult odpowiedz)
+        {
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm");
+                if (m != null) { tytuly.Add(m.Text); m.DialogResult = odpowiedz; }
+            };
+            zegar.Start();
+            return zegar;
         }
 
         private static void Zdarzenie(Form f, string metoda)
