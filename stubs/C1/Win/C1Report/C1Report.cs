@@ -358,10 +358,15 @@ namespace C1.Win.C1Report
             int levels = Math.Min(Groups.Count, 4);
             var keys = new object[levels];
             var starts = new int[levels];
+            // A BindingSource given as the records is moved to the record rendered (as the report moves its recordset), so
+            // a list bound through it (a relation's rows in a subreport) shows that record's rows; its position is given back.
+            var navigated = records as System.Windows.Forms.BindingSource;
+            int keepPosition = navigated?.Position ?? -1;
             for (int i = 0; i < order.Count && !Cancel; i++)
             {
                 currentIndex = i;
                 currentItem = records[order[i]];
+                if (navigated != null) navigated.Position = order[i];
                 int changed = levels;
                 for (int l = 0; l < levels; l++)
                 {
@@ -388,6 +393,7 @@ namespace C1.Win.C1Report
             }
             if (order.Count > 0)
                 for (int l = levels - 1; l >= 0; l--) FooterOf(l, starts[l], order.Count - 1, collect, left, width, paged, ref yy);
+            if (navigated != null && keepPosition < navigated.Count) navigated.Position = keepPosition;
             scope = Tuple.Create(0, order.Count - 1);
             Emit(SectionTypeEnum.Footer, collect, left, width, paged, ref yy);
             return yy;

@@ -35,6 +35,13 @@ namespace C1.Win.C1Report
                 else src = DataObject;
             }
             if (src == null) return new List<object>();
+            // A BindingSource on a relation of another BindingSource lists the related rows of that one's current record
+            // (Mono's BindingSource does not follow the parent's position).
+            var related = src as BindingSource;
+            var parent = related?.DataSource as BindingSource;
+            var current = parent?.Current as DataRowView;
+            if (current != null && current.DataView.Table.ChildRelations.Contains(related.DataMember))
+                return current.CreateChildView(related.DataMember);
             var table = src as DataTable;
             if (table != null)
             {
