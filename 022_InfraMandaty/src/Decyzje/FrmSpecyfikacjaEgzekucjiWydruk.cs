@@ -14,6 +14,12 @@ namespace Infra.Mandaty.Decyzje
     {
         private C1Report rptSpecyfikacja = new C1Report { ReportName = "Dane Report" };
 
+        public FrmSpecyfikacjaEgzekucjiWydruk()
+        {
+            // The print layout is read from the form's resources, as the other print forms read theirs.
+            rptSpecyfikacja.ReportDefinition = new System.ComponentModel.ComponentResourceManager(typeof(FrmSpecyfikacjaEgzekucjiWydruk)).GetString("rptSpecyfikacja.ReportDefinition");
+        }
+
         /// <param name="data">pierwszy dzień miesiąca</param>
         public void PokazRaport(DateTime data, DSSpecyfikacjaEgzekucji ds, Uprawnienia upr, IWin32Window parent)
         {
