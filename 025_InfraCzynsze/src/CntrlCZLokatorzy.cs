@@ -1,4 +1,5 @@
 using Infra.Bezpieczenstwo;
+using Infra.Formy;
 using Infra.GarmeTor;
 
 namespace Infra.Czynsze
@@ -6,8 +7,10 @@ namespace Infra.Czynsze
     /// <summary>
     /// Kontroler lokatorów lokalu (CZLokatorzy): adres lokalu, dla którego okno FrmCZLokatorzyDM
     /// dopisuje albo zmienia lokatora, i listy, z których się wybiera (formy własności, lokale
-    /// budynku, słowniki kontrahentów). Napisany z wywołań okien lokatorów.
+    /// budynku, słowniki kontrahentów), okno i wydruki lokatorów jak CntrlCZLokale dla lokali.
+    /// Napisany z wywołań okien lokatorów.
     /// </summary>
+    [InfraExecutable("CZM", "Czynsze")]
     public class CntrlCZLokatorzy
     {
         public int kodMiasta;
@@ -26,6 +29,36 @@ namespace Infra.Czynsze
         public static CntrlCZLokatorzy DajUchwyt(Uprawnienia pUpr)
         {
             return new CntrlCZLokatorzy(pUpr);
+        }
+
+        public CZLokatorzy Dodaj(System.Windows.Forms.IWin32Window oknoRodzica)
+        {
+            FrmCZLokatorzyDM frm = new FrmCZLokatorzyDM(upr, this);
+            return frm.Dodaj(oknoRodzica);
+        }
+
+        public CZLokatorzy Modyfikuj(CZLokatorzy ent, System.Windows.Forms.IWin32Window oknoRodzica)
+        {
+            FrmCZLokatorzyDM frm = new FrmCZLokatorzyDM(upr, this);
+            return frm.Modyfikuj(ent, oknoRodzica);
+        }
+
+        [InfraExecutable("CZM", "Czynsze: Lokatorzy: Lista opłat lokatorów")]
+        public void Wydruk01()
+        {
+            using (FrmCZLokatorzyWydruk01 frm = new FrmCZLokatorzyWydruk01(upr, this))
+            {
+                frm.PokazWydruk(null);
+            }
+        }
+
+        [InfraExecutable("CZM", "Czynsze: Lokatorzy: Lista lokatorów w ewidencji")]
+        public void Wydruk02()
+        {
+            using (FrmCZLokatorzyWydruk02 frm = new FrmCZLokatorzyWydruk02(upr, this))
+            {
+                frm.PokazWydruk(null);
+            }
         }
 
         public DSCZFormyWlasnosci DajFormyWlasnosci(DSCZFormyWlasnosci ds)

@@ -8,16 +8,18 @@ using Infra.Standardy;
 namespace Infra.Czynsze
 {
     /// <summary>
-    /// Słownik lokali (CZLokale) z miastem, ulicą i budynkiem (CntrlCZLokale.DajDane); gdy kontroler
-    /// ma budynek, lista pokazuje jego lokale. Dopisanie i zmiana przez FrmCZLokaleDM (cntrl.Dodaj,
-    /// cntrl.Modyfikuj), usunięcie lokalu. Okno napisane z wywołań kontrolera: ten plik nie był w
-    /// pierwszym commicie.
+    /// Słownik lokali (CZLokale) z miastem, ulicą i ich lokatorami (CZLokale.DajWszystkoMiastoUlicaBudynek:
+    /// lokal z kilkoma lokatorami to kilka wierszy); gdy kontroler ma miasto, ulicę lub budynek, lista
+    /// pokazuje ich lokale. Dopisanie i zmiana lokalu przez FrmCZLokaleDM (cntrl.Dodaj, cntrl.Modyfikuj),
+    /// usunięcie lokalu; dopisanie lokatora do lokalu wiersza i zmiana lokatora wiersza przez
+    /// FrmCZLokatorzyDM (CntrlCZLokatorzy.Dodaj, Modyfikuj). Okno napisane z wywołań kontrolera: ten plik
+    /// nie był w pierwszym commicie.
     /// </summary>
     public class FrmCZLokale : Form
     {
         private Uprawnienia upr;
         private CntrlCZLokale cntrl;
-        private DSCZLokale ds = new DSCZLokale();
+        private DataSet ds = new DataSet();
         internal DataGridView dgMain = new DataGridView();
         private FlowLayoutPanel pnl = new FlowLayoutPanel();
 
@@ -38,6 +40,8 @@ namespace Infra.Czynsze
             if (upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "NOWY")) Przycisk("Dopisz", () => { cntrl.Dodaj(this); DajDane(); });
             if (upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "ZMIANA")) Przycisk("Zmień", () => { CZLokale l = Biezacy(); if (l != null) { cntrl.Modyfikuj(l, this); DajDane(); } });
             if (upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "USUN")) Przycisk("Usuń", Usun);
+            if (upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "NOWY")) Przycisk("Dopisz lokatora", () => Lokator(false));
+            if (upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "ZMIANA")) Przycisk("Zmień lokatora", () => Lokator(true));
             Przycisk("Zamknij", Close);
             Controls.AddRange(new Control[] { dgMain, pnl });
             Shown += (s, e) => DajDane();
@@ -47,15 +51,37 @@ namespace Infra.Czynsze
         {
             Button b = new Button();
             b.Text = tekst;
+            b.AutoSize = true;
             b.Click += (s, e) => akcja();
             pnl.Controls.Add(b);
         }
 
         private void DajDane()
         {
-            cntrl.DajDane(ds);
-            ds.CZLokale.DefaultView.RowFilter = String.IsNullOrEmpty(cntrl.kodBudynku) ? "" : "KodBudynku = '" + cntrl.kodBudynku.Replace("'", "''") + "'";
-            dgMain.DataSource = ds.CZLokale.DefaultView;
+            ds.Clear();
+            CZLokale.DajWszystkoMiastoUlicaBudynek(cntrl.kodMiasta, cntrl.kodUlicy, String.IsNullOrEmpty(cntrl.kodBudynku) ? "*" : cntrl.kodBudynku, ds);
+            dgMain.DataSource = ds.Tables["CZLokale"].DefaultView;
+        }
+
+        /// <summary>Dopisanie lokatora do lokalu bieżącego wiersza albo zmiana lokatora tego wiersza (wiersz lokalu bez lokatora: nic).</summary>
+        private void Lokator(bool zmiana)
+        {
+            if (dgMain.CurrentRow == null)
+                return;
+            DataRow r = ((DataRowView)dgMain.CurrentRow.DataBoundItem).Row;
+            if (zmiana && r.IsNull("LpLokatora"))
+                return;
+            CntrlCZLokatorzy lokatorzy = CntrlCZLokatorzy.DajUchwyt(upr);
+            lokatorzy.kodMiasta = Convert.ToInt32(r["KodMiasta"]);
+            lokatorzy.kodUlicy = Convert.ToInt32(r["KodUlicy"]);
+            lokatorzy.kodBudynku = r["KodBudynku"].ToString();
+            lokatorzy.nrDomu = r["NrDomu"].ToString();
+            lokatorzy.nrLokalu = r["NrLokalu"].ToString();
+            if (zmiana)
+                lokatorzy.Modyfikuj(CZLokatorzy.DajObiekt(lokatorzy.kodBudynku, lokatorzy.nrDomu, lokatorzy.nrLokalu, Convert.ToInt32(r["LpLokatora"])), this);
+            else
+                lokatorzy.Dodaj(this);
+            DajDane();
         }
 
         private CZLokale Biezacy()

@@ -266,6 +266,10 @@ namespace Infra.Czynsze
 		/// </summary>
 		private void FrmCZLokatorzyDM_Shown(object sender, System.EventArgs e)
 		{
+			// Mono's ComboBox takes its list's first row when the window is shown; a party with no
+			// dictionary stays without one, as on .NET.
+			if (czLokatorzy == null || czLokatorzy.wlascicielSyKth == null) cbxSySlowWlasciciel.SelectedIndex = -1;
+			if (czLokatorzy == null || czLokatorzy.najemcaSyKth == null) cbxSySlowNajemca.SelectedIndex = -1;
 			if (dsczLokale.CZLokale.Rows.Count <= 0)
 			{
 				System.Windows.Forms.MessageBox.Show("Pod tym adresem nie zdefiniowano jeszcze lokali", "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
