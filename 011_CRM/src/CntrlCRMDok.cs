@@ -50,6 +50,12 @@ namespace CRM
         /// 
         [Infra.Formy.InfraExecutable("CRM", "CRM: Definicje wzorców dokumentów")]
         [Infra.Formy.InfraPerm("CRM", "WZORCEDOK", "DEF")]
+        public void DefiniujWzorce()
+        {
+            // Infra.exe calls a menu function without arguments.
+            DefiniujWzorce(null);
+        }
+
         public void DefiniujWzorce(IWin32Window oknoRodzica)
         {
             if (!upr.CzyUprawniony("CRM", "WZORCEDOK", "DEF"))

@@ -25,7 +25,7 @@ namespace Infra.Tests.Faktura
             TreeView drzewo = new TreeView();
             new Xml2TreeView(System.Text.Encoding.UTF8, typeof(global::Infra.MethodInfoClass)).ReadXML(Path.Combine(BazaTestowa.Repo, "007_Faktura/Faktura.xml"), drzewo);
             var liscie = drzewo.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Select(n => (global::Infra.MethodInfoClass)n.Tag).ToList();
-            Assert.Equal(22, liscie.Count);
+            Assert.Equal(35, liscie.Count);
             foreach (var f in liscie)
             {
                 Type klasa = typeof(CntrlWystawianieFaktur).Assembly.GetType(f.ClassName, true);

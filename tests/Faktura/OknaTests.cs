@@ -22,6 +22,13 @@ namespace Infra.Tests.Faktura
             { "RaportSprzedazy", "podgląd raportu QuabeVo (GazetyRaportyTests)" },
             { "WydrukKartotekiKontrahenta", "podgląd raportu QuabeVo (GazetyRaportyTests)" },
             { "ImportujZMagicaCzyscKaktKor", "MessageBox przed oknem (FakturaTests)" },
+            { "DefiniujWzorce", "bez parametru 10ConStr komunikat; okno wzorców (WydrukFakturyTests)" },
+            { "DrukujFakture", "wzorce z bazy dokumentów z parametru 10ConStr (WydrukFakturyTests)" },
+            { "DrukujKorekte", "wzorce z bazy dokumentów z parametru 10ConStr (WydrukFakturyTests)" },
+            { "SprzedazWGrupachAsortymentowych", "baza magazynu z parametru EMATSQL (SprzedazMelvoniaTests)" },
+            { "SprzedazWRodzajachAsortymentow", "baza magazynu z parametru EMATSQL (SprzedazMelvoniaTests)" },
+            { "SprzedazWgAsortymentow", "wydruk sprzedaży: BindingSource.Sort okna przed danymi (wydruki faktur)" },
+            { "SprzedazWgKontrahentow", "wydruk sprzedaży: BindingSource.Sort okna przed danymi (wydruki faktur)" },
         };
 
         /// <summary>Okna bez wierszy z bazy: ślad importu (wiersze dopiero po "Importuj"), start i uzgodnienie gazet (przycisk, rok).</summary>

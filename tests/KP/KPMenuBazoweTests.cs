@@ -27,12 +27,14 @@ namespace Infra.Tests.KP
         };
 
         public KPMenuBazoweTests() : base("KP-SLKADRY-ORGANIZ", "KP-SLOWNIKI-SLUMOWY", "KP-SLOW-SLPRZYCH", "KP-SLOWNIKI-ROZNE-WYBOR", "KP-SLOWNIKI-SLTYTUZUS",
-            "KP-SZABLONYPLAC-DEF", "KP-NAPRAWCZE-ABSENCJE", "KP-EKP-PLACE", "KP-SLOWNIKI-ROZNE-KREATOR", "KP-ADMIN-OKRESO")
+            "KP-SZABLONYPLAC-DEF", "KP-NAPRAWCZE-ABSENCJE", "KP-EKP-PLACE", "KP-SLOWNIKI-ROZNE-KREATOR", "KP-ADMIN-OKRESO", "XX-XKOP-LISTA")
         {
             BazaTestowa.FolderProgramuJakInfraExe();
             Naglowek("XSK", "Komórki organizacyjne", 10);
             Naglowek("XSW", "Systemy płacy", 10);
             Naglowek("XSS", "Stanowiska służbowe", 10);
+            // Lista osobowa (kategoria O): okno wyboru listy funkcji "Obsługa list osobowych".
+            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, NzSlow) values ('L01', 'O', 'Lista osobowa administracji')");
             foreach (string sql in new[] {
                 "insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Dział kadr', 'Kadry')",
                 "insert into KPSlStPr(SySlow, Kod, Nazwa, NazwaSkr) values ('XSS', 'S01', 'Kierownik', 'Kier')",
@@ -58,7 +60,7 @@ namespace Infra.Tests.KP
         public static IEnumerable<object[]> FunkcjeMenu()
         {
             return System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(BazaTestowa.Repo, "030_Infra/kpnet.xml"))
-                .Descendants("Node").Where(n => folderyBazowe.Any(f => ((string)n.Attribute("ClassName")).StartsWith(f)))
+                .Descendants("Node").Where(n => (string)n.Attribute("Assembly") == "kpnet.dll" && folderyBazowe.Any(f => ((string)n.Attribute("ClassName")).StartsWith(f)))
                 .Select(n => new object[] { (string)n.Attribute("ClassName"), (string)n.Attribute("Method") });
         }
 

@@ -89,6 +89,7 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(new[]
             {
                 "PokazOdsetki: FrmOdsetkiDecyzjiWITD bez wykazu", "PokazRaport: FrmRaportTytulyWybor bez wykazu", "PokazSlownik: FrmDecyzjeWITD wiersze",
+                "PokazOdsetki: FrmOdsetkiDecyzjiW bez wykazu", "PokazSlownik: FrmDecyzjeW wiersze",
                 "PokazSlownik: FrmImport pusty", "PokazSlownikC: FrmImportCalosciowy pusty",
                 "AktTermPlatDec: FrmKsiegowanieDec wiersze", "WystawioneDec: FrmKsiegowanieDec wiersze",
                 "PokazSlownik: FrmMDTDluznicy wiersze", "PokazSlownik: FrmMDTDluznicyWITD wiersze", "PokazSlownik: FrmMDTFormularze wiersze",

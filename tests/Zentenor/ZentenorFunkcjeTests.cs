@@ -21,12 +21,12 @@ namespace Infra.Tests.Zentenor
     public class ZentenorFunkcjeTests : ZentenorBaza
     {
         [Fact]
-        public void Menu_21FunkcjiToMetodyZInfraExecutableKlasZDajUchwyt()
+        public void Menu_22FunkcjeToMetodyZInfraExecutableKlasZDajUchwyt()
         {
             TreeView drzewo = new TreeView();
             new Xml2TreeView(System.Text.Encoding.UTF8, typeof(global::Infra.MethodInfoClass)).ReadXML(Path.Combine(BazaTestowa.Repo, "027_InfraZentenor/Zentenor.xml"), drzewo);
             var liscie = drzewo.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Select(n => (global::Infra.MethodInfoClass)n.Tag).ToList();
-            Assert.Equal(21, liscie.Count);
+            Assert.Equal(22, liscie.Count);
             foreach (global::Infra.MethodInfoClass f in liscie)
             {
                 Type klasa = typeof(AMNKaSTra).Assembly.GetType(f.ClassName, true);
