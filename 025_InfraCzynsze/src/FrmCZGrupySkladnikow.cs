@@ -498,7 +498,6 @@ namespace Infra.Czynsze
 			// 
 			// panelDolny
 			// 
-			this.panelDolny.AutoSize = true;
 			this.panelDolny.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(128)))));
 			this.panelDolny.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.panelDolny.Controls.Add(this.checkFiltr);
