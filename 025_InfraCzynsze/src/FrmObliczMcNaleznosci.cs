@@ -398,6 +398,7 @@ namespace Infra.Czynsze
             this.rbnFizyczne.TabStop = true;
             this.rbnFizyczne.Text = "osób fizycznych";
             this.rbnFizyczne.UseVisualStyleBackColor = true;
+            this.rbnFizyczne.CheckedChanged += new EventHandler(this.rbnFizyczne_CheckedChanged);
             this.cbxTypyLokali.DataSource = (object)this.bdsTypyLokali;
             this.cbxTypyLokali.DisplayMember = "NazwaTypu";
             this.cbxTypyLokali.DropDownStyle = ComboBoxStyle.DropDownList;
