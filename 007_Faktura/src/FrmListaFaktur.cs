@@ -70,6 +70,11 @@ namespace Faktura
 
         private void FrmListaFaktur_Shown(object sender, EventArgs e)
         {
+            // Centred on the screen, the window keeps its left and top edges on it, as on .NET; Mono centres it
+            // without that, and with Mono's font the list is wider than a 1280-pixel screen (it opened at x = -28):
+            // it is narrowed to the screen, so that its buttons at the right stay on it too.
+            Rectangle ekran = Screen.FromControl(this).WorkingArea;
+            Bounds = new Rectangle(Math.Max(Left, ekran.Left), Math.Max(Top, ekran.Top), Math.Min(Width, ekran.Width), Height);
             // Browse-only mode hides editing and the operator choice.
             if (cntrl.tylkoPrzegladanie == true)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -58,6 +59,7 @@ namespace Infra.Tests.Czynsze
         {
             string otwarte = null;
             int liczba = -1;
+            string poza = null;
             Exception blad = null;
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
@@ -69,6 +71,9 @@ namespace Infra.Tests.Czynsze
                 try
                 {
                     otwarte = f.GetType().Name;
+                    // Lewa i górna krawędź okna na ekranie (lista "Opłaty" otwierała się z lewą krawędzią poza nim).
+                    Rectangle ekran = Screen.FromControl(f).WorkingArea;
+                    poza = f.Left < ekran.Left || f.Top < ekran.Top ? f.Bounds + " poza " + ekran : null;
                     foreach (Button b in f.Controls.OfType<Button>().Where(b => b.Text == "Pokaż"))
                         b.PerformClick();
                     Control siatka = f.Controls.Find("dgMain", true).FirstOrDefault() ?? f.Controls.Find("grid", true).FirstOrDefault() ?? Lista(f);
@@ -91,6 +96,7 @@ namespace Infra.Tests.Czynsze
             zegar.Dispose();
             Assert.Null(blad);
             Assert.Equal(okno, otwarte);
+            Assert.Null(poza);
             Assert.True(liczba >= wiersze, "wierszy: " + liczba);
         }
 
