@@ -78,6 +78,8 @@ namespace CRM
             //Kontrahent
             ds.XNagObEw.Clear();
             XNagObEw.DajWszystkoSingleTableKategoria(ds, 'K');
+            // Mono's ComboBox drops its choice when its list gets a second row; it shows the list's current row, as on .NET.
+            cbXNagObEw.SelectedIndex = bdsXNagObEw.Position;
             // Limits the customer combo to the register selected in cbXNagObEw; only registers of
             // category 'K' are loaded.
             cbxSyKth._FiltrSySlow = cbXNagObEw.SelectedValue.ToString();

@@ -113,5 +113,35 @@ namespace Infra.Tests.CRM
             Assert.Equal(new[] { "1|2|450", "2|1|899.99" }, baza.PolDajDT_DA("select Lp, Ilosc, Cena from CRMZlecPoz order by Lp").AsEnumerable()
                 .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "|" + Convert.ToDecimal(r[2]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).ToArray());
         }
+
+        [Fact]
+        public void NoweZlecenie_DwaSlownikiOdbiorcow_SymbolKontrahentaWpisanyWPolu()
+        {
+            // Drugi słownik kontrahentów kategorii K (zwykłe ustawienie): okno zlecenia zaczyna od pierwszego z listy.
+            baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +
+                "values ('DOS', 'K', 'D', 2, 'Dostawcy', 'XSlKth', 'Kontrahenci', 'A', 20, 20, 0, '', '', '', 0, 0, 'XSlKth', 'XX', 0, 'JAN', '2024-01-01', '', 'JAN', '2024-01-01', 'N', 0)");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('KTH', 'C01', 'Okmet', 'Okmet Sp. z o.o.', 'Polna 1'), ('KTH', 'C02', 'Budrex', 'Budrex S.A.', 'Długa 5')");
+            Func<Exception> bladDm = null;
+            string kontrahent = null;
+            takzeWOknie = (f =>
+            {
+                bladDm = GdyOkno("FrmZleceniaDM", dm =>
+                {
+                    // Symbol wpisany w pole kontrahenta, potem Tab (następne pole formy).
+                    Infra.Formy.InfraKthCombo pole = Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth");
+                    Assert.True(pole.Focus());
+                    pole.Text = "C02";
+                    dm.SelectNextControl(pole, true, true, true, true);
+                    kontrahent = pole.Text + "|" + Pole<Control>(dm, "txtNaKth").Text;
+                    Wywolaj(dm, "btnOk_Click");
+                });
+                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+            });
+            Assert.Empty(WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec"));
+
+            Assert.Null(bladDm());
+            Assert.Equal("C02|Budrex S.A.", kontrahent);
+            Assert.Equal("KTH|C02", baza.PolDajDT_DA("select PlatnikSySlow, PlatnikSyKth from CRMZlecNag").AsEnumerable().Select(r => r[0] + "|" + r[1]).Single());
+        }
     }
 }

@@ -341,6 +341,9 @@ namespace Infra.Formy
 
         protected override void OnLeave(EventArgs e)
         {
+            // Wpisany symbol wskazuje kontrahenta, zanim formy czytają Value w swoim Leave (a tekst bez
+            // kontrahenta czyszczą); walidacja, która dotąd go ustalała, przychodzi dopiero po Leave.
+            UpdateValueWithCurrentText();
             base.OnLeave(e);
             PokazZnakWodny();
         }
