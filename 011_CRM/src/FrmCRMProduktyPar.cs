@@ -321,6 +321,30 @@ namespace CRM
             }
         }
 
+        /// <summary>
+        /// Mono reads a list's current row for the relation of the list bound under it while the list is being
+        /// replaced, before its row is chosen ('list position' when the new group has fewer products, or the new
+        /// product has parameters and the old one none): before the group or product changes, the lists under it
+        /// leave their relation, bound again once the row is chosen (the languages once the parameters' list is reset).
+        /// </summary>
+        private void bdsGrupy_CurrentChanged(object sender, EventArgs e)
+        {
+            bdsJezyki.DataMember = "";
+            bds.DataMember = "";
+        }
+
+        private void bdsProdukty_CurrentChanged(object sender, EventArgs e)
+        {
+            bdsJezyki.DataMember = "";
+            bds.DataMember = "CRMGrupyProdukty_CRMProduktyPar";
+        }
+
+        private void bds_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset && bds.DataMember.Length > 0)
+                bdsJezyki.DataMember = "CRMProduktyPar_CRMProduktyParJez";
+        }
+
         private void checkFiltr_CheckedChanged(object sender, EventArgs e)
         {
             dgMain._WidocznyWierszFiltra = checkFiltr.Checked;
@@ -328,6 +352,9 @@ namespace CRM
 
         private void cbGrupaProduktow_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Mono's ComboBox drops its choice when its list becomes the new group's products; it shows the list's
+            // current row, as on .NET.
+            cbProdukty.SelectedIndex = bdsProdukty.Position;
             // Both combos must have a value, because the product list is still empty while the
             // group binding is being rebuilt.
             if (cbGrupaProduktow.SelectedValue != null && cbProdukty.SelectedValue != null)
@@ -431,6 +458,7 @@ namespace CRM
             // 
             this.bdsGrupy.DataMember = "CRMGrupyProduktow";
             this.bdsGrupy.DataSource = this.ds;
+            this.bdsGrupy.CurrentChanged += new System.EventHandler(this.bdsGrupy_CurrentChanged);
             // 
             // ds
             // 
@@ -472,6 +500,7 @@ namespace CRM
             // 
             this.bdsProdukty.DataMember = "CRMGrupyProduktow_CRMProdukty";
             this.bdsProdukty.DataSource = this.bdsGrupy;
+            this.bdsProdukty.CurrentChanged += new System.EventHandler(this.bdsProdukty_CurrentChanged);
             // 
             // checkFiltr
             // 
@@ -610,6 +639,7 @@ namespace CRM
             this.bds.DataSource = this.bdsProdukty;
             this.bds.Sort = "";
             this.bds.CurrentChanged += new System.EventHandler(this.bds_CurrentChanged);
+            this.bds.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.bds_ListChanged);
             // 
             // splitContainer1
             // 

@@ -115,6 +115,37 @@ namespace Infra.Tests.CRM
             Assert.Equal(new[] { "ZZZ_CENA|Obliczana|Numeryczna", "ZZZ_WALUTA|Wprowadzana|Alfabetyczna" }, drugiProdukt.OrderBy(x => x).ToArray());
         }
 
+        [Fact]
+        public void ParametryProduktow_ZmianaGrupy_ParametrDopisanyDlaProduktuTejGrupy()
+        {
+            new CRMGrupyProduktow { kod = "DRZWI", kodNum = 2, nazwa = "Drzwi" }.Dopisz();
+            foreach (string p in new[] { "D-100|Drzwi wewnętrzne", "D-200|Drzwi wejściowe" })
+                new CRMProdukty { kodGrupy = "DRZWI", kodProduktu = p.Split('|')[0], nazwa = p.Split('|')[1], jednMiary = "szt", okresOVat = 1, pozVat = "23", wyliczCene = false }.Dopisz();
+
+            // Grupa zmieniona w oknie z menu: lista produktów pokazuje pierwszy produkt nowej grupy, dla niego Dopisz.
+            string produkt = null;
+            Func<Exception> bladDm = null;
+            takzeWOknie = f =>
+            {
+                Pole<ComboBox>(f, "cbGrupaProduktow").SelectedValue = "DRZWI";
+                produkt = Pole<ComboBox>(f, "cbProdukty").Text;
+                bladDm = GdyOkno("FrmCRMProduktyParDM", dm =>
+                {
+                    Pole<Control>(dm, "txtKod").Text = "WYS";
+                    Pole<Control>(dm, "txtNazwa").Text = "Wysokość";
+                    Pole<ComboBox>(dm, "cbStatus").SelectedItem = "W";
+                    Pole<ComboBox>(dm, "cbTypWartości").SelectedItem = "N";
+                    Wywolaj(dm, "btnOk_Click");
+                });
+                Wywolaj(f, "infraForm4Buttons_DopiszClick");
+            };
+            WierszeOkna("CntrlCRMProduktyPar", "FrmCRMProduktyPar", "Kod");
+
+            Assert.Null(bladDm());
+            Assert.Equal("Drzwi wewnętrzne", produkt);
+            Assert.Equal("DRZWI|D-100|WYS|Wysokość", baza.PolDajDT_DA("select KodGrupy, KodProduktu, Kod, Nazwa from CRMProduktyPar").AsEnumerable().Select(r => string.Join("|", r.ItemArray)).Single());
+        }
+
         /// <summary>"Pismak: Definicje wzorców dokumentów": wzorce pism z bazy dokumentów (10ConStr), dopisanie i zmiana opisu w oknie.</summary>
         [Fact]
         public void Pismak_WzorcePism_ListaDopisanieIZmiana()
