@@ -83,13 +83,23 @@ namespace Infra.Tests.CRM
         [Fact]
         public void WysylkaEMail_ZMenu_KontrahentIWzorzecWybraneWOknieDocieraDoSerwera()
         {
-            string tresc = null;
+            // Drugi słownik kontrahentów kategorii K i druga skrzynka nadawcy (zwykłe ustawienie): obie listy do wyboru.
+            baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +
+                "values ('DOS', 'K', 'D', 2, 'Dostawcy', 'XSlKth', 'Kontrahenci', 'A', 20, 20, 0, '', '', '', 0, 0, 'XSlKth', 'XX', 0, 'JAN', '2024-01-01', '', 'JAN', '2024-01-01', 'N', 0)");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica, NrDomu, NrLokalu) values ('DOS', 'D01', 'Stal', 'Stal sp. j.', 'Krótka', '3', ''), ('KTH', 'K002', 'Budrex', 'Budrex S.A.', 'Długa', '5', '')");
+            baza.PolBezW("insert into XNaszaPoczta(ServerSMTP, PortSMTP, ServerPOP3, PortPOP3, UserLogin, UserPassword, AdresMail, PolaczenieSSL, Domyslny) values ('localhost', @0, 'localhost', 110, 'biuro', 'x', 'biuro@firma.example.com', 0, 0)",
+                serwer.Port, DbType.Int32, 4);
+            string tresc = null, adres = null, nadawca = null;
             Func<Exception> bladWzorca = null;
             Func<Exception> blad = GdyOkno("FrmEMail", f =>
             {
                 Pole<ComboBox>(f, "cbXNagObEw").SelectedValue = "KTH";
                 Pole<Infra.Formy.InfraC1Combo>(f, "cmbSyKth").SelectedIndex = 0;
                 Pole<Infra.Formy.InfraC1Combo>(f, "cmbKthMail").SelectedIndex = 0;
+                adres = Pole<Control>(f, "cmbKthMail").Text;
+                ComboBox skrzynki = Pole<ComboBox>(f, "cbSerwer");
+                skrzynki.SelectedIndex = skrzynki.FindStringExact("biuro@firma.example.com");
+                nadawca = Pole<Control>(f, "txtNadawca").Text;
                 // Temat i treść ze wzorca wybranego w oknie wzorców.
                 bladWzorca = GdyOkno("FrmCRMWzoryMaile", w => Wywolaj(w, "infraForm4Buttons_OkClick"));
                 Wywolaj(f, "btnWzorzec_Click");
@@ -103,8 +113,10 @@ namespace Infra.Tests.CRM
             Assert.Null(bladWzorca());
             Assert.Empty(komunikaty);
             Assert.Equal("Zlecenie czeka na odbiór.", tresc);
+            Assert.Equal("biuro@okmet.example.com|biuro@firma.example.com", adres + "|" + nadawca);
             Assert.Equal(new[] { "biuro@okmet.example.com" }, serwer.Adresaci.ToArray());
             Assert.Contains("Subject: Zlecenie gotowe", serwer.Dane);
+            Assert.Contains("biuro@firma.example.com", serwer.Dane);
         }
     }
 }
