@@ -150,6 +150,8 @@ namespace Infra.Tests.CRM
         [Fact]
         public void Pismak_WzorcePism_ListaDopisanieIZmiana()
         {
+            // Pismak nie ustawia flagi SyvaTia (zostaje, jak ją zostawiła poprzednia funkcja): tu jak po starcie programu.
+            global::SyvaTia.Wzorce.BezPrawaDoEdycji = false;
             using (BazaDokumentow dokumenty = new BazaDokumentow(baza, 1))
             {
                 dokumenty.Baza.PolBezW("insert into Wzorce(kategoria, typ, symbol, opis, blokadaEdycji, lp) values ('INFRA', 'PISMAK', 'PON', 'Ponaglenie', 0, 1)");

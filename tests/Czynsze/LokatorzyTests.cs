@@ -40,6 +40,8 @@ namespace Infra.Tests.Czynsze
             {
                 Pole<ComboBox>(dm, "cbxNrLokalu").SelectedValue = nrLokalu;
                 Pole<Infra.Formy.InfraDateEdit>(dm, "dedDataZasiedlenia").Value = new DateTime(2024, 3, 1);
+                // Forma własności wymagana i niewybierana z góry (_PierwszaWartosc = -1): użytkownik ją wpisuje.
+                Pole<Infra.Formy.InfraC1Combo>(dm, "cbxFormyWlasnosci").Text = "GM";
             }
             if (najemca != null)
             {
