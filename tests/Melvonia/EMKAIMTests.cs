@@ -11,7 +11,7 @@ namespace Infra.Tests.Melvonia
     {
         private readonly CntrlEMKAIM cntrl;
 
-        public EMKAIMTests() : base("EM-SLOW-KAIM", "EM-KART-KAMA", "EM-SLOW-ROASORT")
+        public EMKAIMTests() : base("EM-SLOW-KAIM", "EM-SLOW-KAIM-DRUKUJ", "EM-KART-KAMA", "EM-SLOW-ROASORT")
         {
             cntrl = CntrlEMKAIM.DajUchwyt(upr);
             cntrl.DodajInt(Indeks("MAT001", "Pręt stalowy", "kg", "2410203040"));
@@ -37,6 +37,35 @@ namespace Infra.Tests.Melvonia
 
             cntrl.Usun(EMKAIM.DajObiekt(1, "TOW001"));
             Assert.Equal(1, cntrl.DajIloscWierszy(1));
+            Assert.Empty(komunikaty);
+        }
+
+        /// <summary>Zakładka opisu dodatkowego, Drukuj: wydruk (FrmWydruk) z obu indeksów, z nagłówkami kolumn i okresem w warunkach.</summary>
+        [Fact]
+        public void OpisDodatkowy_Drukuj_WydrukZIndeksami()
+        {
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "NEM", "EM-SL-KAIM-OPIS", "Indeksy asortymentowe");
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            Func<Exception> blad = GdyOkno<FrmEMKAIM>(okno =>
+            {
+                TabControl zakladki = Kontrolka<TabControl>(okno, "tabControl1");
+                zakladki.SelectedIndex = 1;
+                // Zakładka pokazuje najpierw tylko opisane indeksy: wszystkie.
+                TabPage opis = Kontrolka<TabPage>(okno, "tabOpisDodatkowy");
+                FrmEMKAIMOpisDodatkowy forma = opis.Controls.OfType<FrmEMKAIMOpisDodatkowy>().Single();
+                ((ToolStripComboBox)typeof(FrmEMKAIMOpisDodatkowy).GetField("cmbFiltr", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(forma)).SelectedItem = "Wszystkie";
+                okno.BeginInvoke(new Action(Kontrolka<Infra.Formy.InfraForm5Buttons>(opis, "infraForm5Buttons1").BtnDrukuj.PerformClick));
+                // Okno kartoteki zamykane, gdy podgląd już przeczytany (i zamknięty).
+                Timer zamknij = new Timer { Interval = 50 };
+                zamknij.Tick += (s, e) => { if (!Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FrmWydruk" || f.GetType().Name == "FrmWyborUstawien")) { zamknij.Dispose(); okno.Close(); } };
+                zamknij.Start();
+            });
+            Uruchom(typeof(CntrlEMKAIM), "PokazSlownik");
+            Assert.Null(blad());
+            string tekst = wydruk();
+            Assert.NotNull(tekst);
+            foreach (string s in new[] { "Symbol", "Nazwa asortymentu", "PKWiU", "MAT001", "Pręt stalowy", "24.10.20.30.40", "kg", "TOW001", "Śruba M8", "szt", "Indeksy asortymentowe w okresie " + new DateTime(2024, 1, 1).ToShortDateString() })
+                Assert.Contains(s, tekst);
             Assert.Empty(komunikaty);
         }
 

@@ -467,9 +467,12 @@ namespace C1.Win.C1Report
             Section sec = Sections[type];
             StartSection?.Invoke(this, new ReportEventArgs(type, pageNo));
             if (!sec.Visible) return;
+            // The calculated fields are evaluated first: PrintSection's handlers read their values and set the other
+            // fields (texts, visibility) for this print of the section.
+            foreach (Field f in Fields) if (f.Section == type && f.Visible && f.Calculated && f.Subreport == null) f.Value = Eval(f.Text);
+            PrintSection?.Invoke(this, new ReportEventArgs(type, pageNo));
             var items = new List<PageItem>();
             double h = RenderSection(sec, items, width);
-            PrintSection?.Invoke(this, new ReportEventArgs(type, pageNo));
             ForcePageBreakEnum brk = sec.ForcePageBreak;
             foreach (Field f in Fields) if (f.Section == type && f.Visible) brk |= f.ForcePageBreak;
             if (paged)
@@ -528,6 +531,9 @@ namespace C1.Win.C1Report
             if (f.Subreport != null)
             {
                 var sub = new List<PageItem>();
+                // A subreport with a record source and no records of its own reads that table from this report's data.
+                DataSource own = f.Subreport.DataSource;
+                if (own.Recordset == null && own.DataObject == null && !string.IsNullOrEmpty(own.RecordSource)) own.DataObject = DataSource.DataObject;
                 f.Subreport.link = string.IsNullOrEmpty(f.LinkTarget) ? null : Tuple.Create(f.LinkTarget, C1.C1Report.ReportExpression.ToText(Eval(f.LinkValue)));
                 double h = f.Subreport.RenderAsSubreport(sub, f.Left, f.Width);
                 foreach (PageItem it in sub) it.Bounds = new RectangleF(it.Bounds.X, (float)(it.Bounds.Y + f.Top), it.Bounds.Width, it.Bounds.Height);
