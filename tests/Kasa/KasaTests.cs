@@ -166,6 +166,37 @@ namespace Infra.Tests.Kasa
             Assert.Equal(1150.25m.ToString("n2"), stan);
         }
 
+        /// <summary>"Drukuj raport" w obsłudze kasy, wydruk pełny: raport kasowy (FrmWydruk) z oboma dokumentami, ich pozycjami, obrotami i stanem końcowym.</summary>
+        [Fact]
+        public void ObslugaRaportow_DrukujRaport_DokumentyIStanKoncowy()
+        {
+            Raport(1, 1000);
+            Dokument(1, 1, "KP", 1, 250.25m);
+            Dokument(1, 2, "KW", 1, 100m);
+            // Obroty raportu zliczone, jak po zapisie dokumentów w oknie.
+            CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
+            cntrl.SyRejestru = "K1";
+            cntrl.kasaRaportyObroty = KASARaportyObroty.DajObiekt(1, "K1", 1, "", "");
+            cntrl.ZliczObrotyKasy();
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "KA", "KA-RK-001", "Raport kasowy");
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            Func<Exception> bladOpcji = null;
+            Func<Exception> blad = GdyOkno<FrmObslugaKas>(o =>
+            {
+                bladOpcji = GdyOkno<FrmRaportWydrukOpcje>(f => Kontrolka<Button>(f, "btnOK").PerformClick());
+                Kontrolka<Button>(o, "btnDrukuj").PerformClick();
+            });
+            Uruchom(typeof(CntrlObslugaKas), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Null(bladOpcji());
+            string tekst = wydruk();
+            Assert.NotNull(tekst);
+            foreach (string s in new[] { "RAPORT KASOWY nr", "Przychód", "Rozchód", "K1-Kasa główna", "Otwarty", "KP 1", "KW 1", "Jan Nowak", "Wpłata/wypłata 1", "Wpłata/wypłata 2",
+                250.25m.ToString("#,##0.00"), 100m.ToString("#,##0.00"), 1000m.ToString("n2") + " PLN", 1150.25m.ToString("n2") + " PLN", "Otworzył: JAN" })
+                Assert.Contains(s, tekst);
+            Assert.Empty(komunikaty);
+        }
+
         [Fact]
         public void OtwarcieRaportu_DwaDokumentyWpisaneWOknie_StanKasy()
         {
