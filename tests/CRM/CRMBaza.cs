@@ -26,7 +26,7 @@ namespace Infra.Tests.CRM
         protected CRMBaza()
         {
             upr = BazaTestowa.Zaloguj(baza, "JAN", "CRM-SLOWNIKI-WIDOK", "CRM-SLOWNIKI-WIDOK-NOWY", "CRM-SLOWNIKI-WIDOK-ZMIANA",
-                "CRM-SLOWNIKI-WIDOK-USUN", "CRM-EMAIL-WYSYLKA", "INFRA-INFRA-INFRA", "CRM-ZLECENIA-WIDOK", "CRM-ZAMOWIENIA-WIDOK");
+                "CRM-SLOWNIKI-WIDOK-USUN", "CRM-EMAIL-WYSYLKA", "INFRA-INFRA-INFRA", "CRM-ZLECENIA-WIDOK", "CRM-ZAMOWIENIA-WIDOK", "XX-SLOW-TABKURSOWWALUT");
             BazaTestowa.Przygotuj(typeof(CRMKolory).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(DictionaryHeader).Assembly, upr);

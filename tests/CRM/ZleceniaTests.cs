@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CRM;
+using Infra.GarmeTor;
 using Infra.Tests.SyvaTia;
 using Xunit;
 
@@ -43,6 +44,45 @@ namespace Infra.Tests.CRM
             takzeWOknie = (f => pozycjeWOknie = WierszeSiatki(f, "infraFlexGrid1", "Lp", "NazwaProduktu", "Ilosc"));
             Assert.Equal(new[] { "Z/7/2024|Nowe|Okna|PLN" }, WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec", "StatusNazwa", "NazwaGrupyProduktow", "SyWaluty"));
             Assert.Equal(new[] { "1|Okno uchylne|2", "2|Okno uchylne|1" }, pozycjeWOknie);
+        }
+
+        /// <summary>
+        /// "Zestawienie" w oknie zleceń z tabelą kursów NBP: wydruk (FrmWydruk) obu zleceń z pozycjami, z wartością w złotych
+        /// (zlecenie w euro po kursie średnim tabeli) i sumą.
+        /// </summary>
+        [Fact]
+        public void Zestawienie_ZOknaZlecen_ZleceniaZPozycjamiIWartosciaPLN()
+        {
+            ZlecenieZDwiemaPozycjami();
+            Assert.True(new CRMZlecNag { nrZlec = "Z/8/2024", nrZlecNumer = 8, kodGrupyProduktow = "OKNA", dataZlec = DateTime.Today, statusRealizacji = "NOW", okresO = 1, syWaluty = "EUR" }.Dopisz());
+            new CRMZlecPoz { nrZlec = "Z/8/2024", lp = 1, kodGrupyProduktow = "OKNA", kodProduktu = "O-100", ilosc = 1, cena = 100m, czyCenaBrutto = false, okresOVat = 1, pozVat = "23" }.Dopisz();
+            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty, JePrzelicz, Aktywny) values ('EUR', 'Euro', 1, 1)");
+            new XTabKursowBanki(1, "NBP", '2', "", "Narodowy Bank Polski", null, "", ' ', "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+            new XTabKursowWalut(1, "NBP", "EUR", new DateTime(2024, 1, 2), null, "1", 0, 0, 4.3m, 'U', "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+            CntrlXOkresy.okresFirmy = Infra.GarmeTor.XOkresy.DajOkresDlaDaty(DateTime.Today, true);
+            try
+            {
+                Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "CRM", "CRM-ZLECENIA-01", "Zestawienie zleceń");
+                Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+                Func<Exception> bladKursow = null;
+                takzeWOknie = f =>
+                {
+                    bladKursow = GdyOkno("FrmXTabKursowWalut", k => Wywolaj(k, "btnOK_Click"));
+                    Wywolaj(f, "zestawienieToolStripMenuItem_Click");
+                };
+                WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec");
+                Assert.Null(bladKursow());
+                string tekst = wydruk();
+                Assert.NotNull(tekst);
+                foreach (string s in new[] { "Nr zlecenia", "Płatnik", "Wartość PLN", "Z/7/2024", "Z/8/2024", "Nowe", "EUR", "Okno uchylne", 899.99m.ToString("#,##0.00"),
+                    1799.99m.ToString("n2"), 4.3m.ToString("n4"), 430m.ToString("n2"), 2229.99m.ToString("n2") })
+                    Assert.Contains(s, tekst);
+                Assert.Empty(komunikaty);
+            }
+            finally
+            {
+                CntrlXOkresy.okresFirmy = null;
+            }
         }
 
         [Fact]
