@@ -695,6 +695,48 @@ CREATE TABLE XSlKthInfo (
 )
 GO
 
+-- Definicje informacji dodatkowych tabel (XInfoInstal): nazwa informacji i nazwy jej dwóch wartości; metryczka
+-- kontrahenta bierze z nich nazwy jego informacji (XSlKthInfo).
+CREATE TABLE XInfoInstal (
+    Tabela varchar(30) NOT NULL,
+    SyInfo varchar(20) NOT NULL,
+    NaInfo varchar(60) NULL,
+    GrupaInfo varchar(20) NULL,
+    Info1Nazwa varchar(60) NULL,
+    Info1War varchar(255) NULL,
+    Info2Nazwa varchar(60) NULL,
+    Info2War varchar(255) NULL,
+    Opis varchar(255) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XInfoInstal PRIMARY KEY (Tabela, SyInfo)
+)
+GO
+
+-- Notatki kontrahentów (i innych kluczy słowników) w grupach notatek XGrNotatek, poufne widoczne tylko dla OperPoufny.
+CREATE TABLE XNotatnik (
+    SySlow varchar(10) NOT NULL,
+    SyKlucz varchar(20) NOT NULL,
+    SyNotatki varchar(20) NOT NULL,
+    GrNotatek varchar(10) NULL,
+    Notatka1 varchar(255) NULL,
+    Notatka2 varchar(255) NULL,
+    Notatka3 varchar(255) NULL,
+    Poufna bit NULL,
+    Aktywna bit NULL,
+    SyKth varchar(20) NULL,
+    SyPodm varchar(20) NULL,
+    NrEwid int NULL,
+    NrBanku varchar(20) NULL,
+    NrUS varchar(10) NULL,
+    OperPoufny varchar(20) NULL,
+    DataOtw datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XNotatnik PRIMARY KEY (SySlow, SyKlucz, SyNotatki)
+)
+GO
+
 -- Formy prawne kontrahentów.
 CREATE TABLE XFormyPrawne (
     SyFormyPraw varchar(5) NOT NULL,

@@ -17,12 +17,14 @@ namespace Infra.Tests.WydrukiInfra
     /// </summary>
     public static class PodgladWydruku
     {
-        /// <summary>Tabele wydruków (010) w bazie, klasy Wydruki.dll przygotowane, język PL, firma okresu firmy (gdy jej nie ma) i wydruk w rejestrze.</summary>
+        /// <summary>Tabele wydruków (010) w bazie (gdy ich nie ma), klasy Wydruki.dll przygotowane, język PL, firma okresu firmy (gdy jej nie ma) i wydruk w rejestrze.</summary>
         public static void Przygotuj(SqliteDostepBd baza, Uprawnienia upr, string modul, string symbol, string tytul)
         {
-            baza.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
+            if (baza.PolDajInt("select count(*) from sysobjects where name='XWydrukiWykJez'") == 0)
+                baza.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
             BazaTestowa.Przygotuj(typeof(XWydrukiWykJez).Assembly, upr);
-            baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('PL', 'polski')");
+            if (baza.PolDajInt("select count(*) from XJezyki where SyJezyka='PL'") == 0)
+                baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('PL', 'polski')");
             int okres = Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO;
             if (baza.PolDajInt("select count(*) from XFirmaCechy where OkresO=@0 and SySlow='XFC' and Aktywny=1", okres, System.Data.DbType.Int16, 2) == 0)
                 baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, IdPocztaMiejsc, KodPoczt, IdMiejscowosc, Ulica, NrDomu, NrLokalu, NIP, Aktywny)"

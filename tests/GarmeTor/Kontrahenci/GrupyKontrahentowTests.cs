@@ -36,5 +36,29 @@ namespace Infra.Tests.GarmeTor.Kontrahenci
             Assert.Empty(ds.XGrSyKth);
             Assert.Equal(new[] { "HURT" }, ds.XGrKthNag.Select(r => r.SyGrKth).ToArray());
         }
+
+        /// <summary>"Drukuj" w oknie grup przy grupie dwupoziomowej: wydruk (FrmWydruk) jej kontrahentów w podgrupach, z nagłówkami kolumn i grupą.</summary>
+        [Fact]
+        public void GrupyKontrahentow_Drukuj_KontrahenciGrupyWPodgrupach()
+        {
+            CntrlGrupyKontrahentow c = CntrlGrupyKontrahentow.DajUchwyt(upr);
+            Kontrahent("ABC", "ABC sp. z o.o.", "526-000-12-46").Dopisz();
+            Kontrahent("XYZ", "XYZ Handel", "725-001-02-03").Dopisz();
+            c.DopiszGrInt(new CustomerGroupHeader("HURT", "HURT", "Hurtownie", "", false, "", true, null, "", "JAN", DateTime.Now));
+            c.DopiszGrInt(new CustomerGroupHeader("HURT", "HURT2", "Hurtownie duże", "", false, "", true, null, "", "JAN", DateTime.Now));
+            c.DopiszKontrahentaDoGrupyInt(new XGrSyKth("HURT", "HURT", "K01", "ABC", "JAN", DateTime.Now));
+            c.DopiszKontrahentaDoGrupyInt(new XGrSyKth("HURT", "HURT2", "K01", "XYZ", "JAN", DateTime.Now));
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "XAD", "XX-SL-GRKTH-KTH", "Kontrahenci grupy");
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+
+            Uruchom<FrmGrupyKontrahentow>(typeof(CntrlGrupyKontrahentow), "PokazSlownik",
+                okno => Kontrolki<Button>(okno).Single(b => b.Text == "Drukuj").PerformClick());
+
+            string tekst = wydruk();
+            Assert.NotNull(tekst);
+            foreach (string s in new[] { "Grupa kontrahentów: HURT", "Nazwa skrócona", "NIP", "Podgrupa: HURT2", "ABC sp. z o.o.", "526-000-12-46", "XYZ Handel", "725-001-02-03" })
+                Assert.Contains(s, tekst);
+            Assert.Empty(komunikaty);
+        }
     }
 }
