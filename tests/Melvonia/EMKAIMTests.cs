@@ -58,7 +58,7 @@ namespace Infra.Tests.Melvonia
                 ((ToolStripComboBox)typeof(FrmEMKAIMOpisDodatkowy).GetField("cmbFiltr", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(forma)).SelectedItem = "Wszystkie";
                 okno.BeginInvoke(new Action(Kontrolka<Infra.Formy.InfraForm5Buttons>(opis, "infraForm5Buttons1").BtnDrukuj.PerformClick));
                 // Okno kartoteki zamykane, gdy podgląd już przeczytany (i zamknięty).
-                Timer zamknij = new Timer { Interval = 50 };
+                System.Windows.Forms.Timer zamknij = new System.Windows.Forms.Timer { Interval = 50 };
                 zamknij.Tick += (s, e) => { if (!Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FrmWydruk" || f.GetType().Name == "FrmWyborUstawien")) { zamknij.Dispose(); okno.Close(); } };
                 zamknij.Start();
             });
