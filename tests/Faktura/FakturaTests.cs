@@ -192,6 +192,41 @@ namespace Infra.Tests.Faktura
             Assert.Equal(-2.33m, p1.vatWartosc);
         }
 
+        /// <summary>
+        /// "Rejestr faktur za miesiąc" z menu, marzec 2024 z pozycjami: wydruk (FrmWydruk) z obiema fakturami (numer, data,
+        /// kontrahent, pozycje, netto, VAT, brutto), sumami VAT każdej faktury i rejestru, z nagłówkami kolumn.
+        /// </summary>
+        [Fact]
+        public void RejestrFakturZaMiesiac_ZMenu_FakturyZSumamiVAT()
+        {
+            Wystaw();
+            Wystaw(pozycje: ds => Pozycja(ds, "Usługa transportowa", 1, 250m, 23));
+            baza.PolBezW("update FAFaktNag set PlatnikNaKth1='Hurtownia Nowak' where NrFaktury=1");
+            baza.PolBezW("update FAFaktNag set PlatnikSyKth='200', PlatnikNaKth1='Księgarnia Kowalska' where NrFaktury=2");
+            // Firma nagłówka wydruku z pełną nazwą i adresem (jej wiersz bazy testów ma tylko nazwę skróconą).
+            baza.PolBezW("delete from XFirmaCechy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "FAKT", "FA-WYDRUZ-01", "Rejestr faktur za miesiąc");
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            Func<Exception> blad = GdyOkno<FrmRejestrFakturZaMc>(f =>
+            {
+                Pole<NumBox>(f, "nbxMiesiac").Wartosc = 3;
+                Pole<NumBox>(f, "nbxRok").Wartosc = 2024;
+                Pole<CheckBox>(f, "cbxDrukPozycji").Checked = true;
+                Pole<Button>(f, "btnOk").PerformClick();
+            });
+            Uruchom(typeof(CntrlWydruki), "RejestrFaktur");
+            Assert.Null(blad());
+            string tekst = wydruk();
+            Assert.NotNull(tekst);
+            Func<decimal, string> kw = k => k.ToString("#,##0.00");
+            foreach (string s in new[] { "Nr faktury", "Data wystawienia", "Kontrahent / pozycja", "Netto", "Brutto", "Rejestr FV - Faktury VAT",
+                "Za mies/rok: 3/2024", FAFaktNag.DajObiekt("FV", 1, 2024, 3).DajNrFaktText(), FAFaktNag.DajObiekt("FV", 2, 2024, 3).DajNrFaktText(), "05-03-2024",
+                "Hurtownia Nowak", "Księgarnia Kowalska", "Papier A4 (szt)", "Usługa transportowa (szt)",
+                kw(70.43m), kw(10.20m), kw(80.63m), kw(250m), kw(57.50m), kw(307.50m), "Razem rejestr FV:", kw(280.45m), kw(64.50m), kw(344.95m), kw(43.18m) })
+                Assert.Contains(s, tekst);
+            Assert.Empty(komunikaty);
+        }
+
         [Fact]
         public void ImportZMagicaZCzyszczeniem_PoPotwierdzeniuCzysciFakturyIKorekty()
         {
