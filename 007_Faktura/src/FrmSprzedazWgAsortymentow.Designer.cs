@@ -284,7 +284,6 @@ namespace Faktura
             // 
             this.bdsCennikiOd.DataMember = "Cenniki";
             this.bdsCennikiOd.DataSource = this.dsFaktNagPoz;
-            this.bdsCennikiOd.Sort = "KodCennika";
             // 
             // cbbCennikDo
             // 
@@ -308,7 +307,6 @@ namespace Faktura
             // 
             this.bdsCennikiDo.DataMember = "Cenniki";
             this.bdsCennikiDo.DataSource = this.dsFaktNagPoz;
-            this.bdsCennikiDo.Sort = "KodCennika";
             // 
             // cbxSyKthOd
             // 
@@ -838,6 +836,9 @@ namespace Faktura
             ((System.ComponentModel.ISupportInitialize)(this.repRaportWyboru)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsCennikiOd)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsCennikiDo)).EndInit();
+            // Sorted once initialized: Mono binds the list only when it and its DataSet end their initialization, and refuses a sort before.
+            this.bdsCennikiOd.Sort = "KodCennika";
+            this.bdsCennikiDo.Sort = "KodCennika";
             ((System.ComponentModel.ISupportInitialize)(this.cbxSyKthOd)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsXNagObEwO)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsxSlKth)).EndInit();

@@ -479,7 +479,6 @@ namespace Faktura
             // 
             this.bdsCennikiOd.DataMember = "Cenniki";
             this.bdsCennikiOd.DataSource = this.dsFaktNagPoz;
-            this.bdsCennikiOd.Sort = "KodCennika";
             // 
             // rbnKontrahenci
             // 
@@ -531,7 +530,6 @@ namespace Faktura
             // 
             this.bdsCennikiDo.DataMember = "Cenniki";
             this.bdsCennikiDo.DataSource = this.dsFaktNagPoz;
-            this.bdsCennikiDo.Sort = "KodCennika";
             // 
             // dsFaktNagPoz
             // 
@@ -821,6 +819,9 @@ namespace Faktura
             ((System.ComponentModel.ISupportInitialize)(this.bdsCennikiOd)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsCennikiDo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsFaktNagPoz)).EndInit();
+            // Sorted once initialized: Mono binds the list only when it and its DataSet end their initialization, and refuses a sort before.
+            this.bdsCennikiOd.Sort = "KodCennika";
+            this.bdsCennikiDo.Sort = "KodCennika";
             ((System.ComponentModel.ISupportInitialize)(this.cbxSyKthOd)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsXNagObEwO)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsxSlKth)).EndInit();

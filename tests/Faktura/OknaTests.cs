@@ -27,8 +27,6 @@ namespace Infra.Tests.Faktura
             { "DrukujKorekte", "wzorce z bazy dokumentów z parametru 10ConStr (WydrukFakturyTests)" },
             { "SprzedazWGrupachAsortymentowych", "baza magazynu z parametru EMATSQL (SprzedazMelvoniaTests)" },
             { "SprzedazWRodzajachAsortymentow", "baza magazynu z parametru EMATSQL (SprzedazMelvoniaTests)" },
-            { "SprzedazWgAsortymentow", "wydruk sprzedaży: BindingSource.Sort okna przed danymi (wydruki faktur)" },
-            { "SprzedazWgKontrahentow", "wydruk sprzedaży: BindingSource.Sort okna przed danymi (wydruki faktur)" },
         };
 
         /// <summary>Okna bez wierszy z bazy: ślad importu (wiersze dopiero po "Importuj"), start i uzgodnienie gazet (przycisk, rok).</summary>
