@@ -1,8 +1,8 @@
 namespace Infra.Formy
 {
     /// <summary>
-    /// Kolumna raportu wyliczana dla każdego wiersza: nazwa pola danych albo wyrażenie raportu
-    /// poprzedzone "=" (np. "=Sum([Kwota])"). Klasa pochodna może wypełniać wartość sama
+    /// Kolumna raportu wyliczana dla każdego wiersza: nazwa pola danych albo wyrażenie raportu,
+    /// także poprzedzone "=" (np. "=Sum([Kwota])", "A - B", "\"Razem \" &amp; Opis"). Klasa pochodna może wypełniać wartość sama
     /// (WypelnijWartosc) po wyłączeniu poleWartosci.Calculated.
     /// </summary>
     public class KolumnaWyliczana : KolumnaRaportu
@@ -15,7 +15,7 @@ namespace Infra.Formy
             tresc = wyrazenie ?? "";
             string w = tresc;
             if (w.StartsWith("=")) w = w.Substring(1);
-            else if (w.Length > 0 && !w.StartsWith("[")) w = "[" + w + "]";
+            else if (System.Text.RegularExpressions.Regex.IsMatch(w, @"^\w[\w ]*$")) w = "[" + w + "]";
             poleWartosci.Text = w;
             poleWartosci.Calculated = true;
         }
