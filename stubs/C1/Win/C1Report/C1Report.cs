@@ -535,7 +535,7 @@ namespace C1.Win.C1Report
                 return Math.Max(h, f.CanShrink ? 0 : f.Height);
             }
             object value = f.Calculated ? Eval(f.Text) : f.Text;
-            f.Value = value;
+            f.Shown = value;
             var item = new PageItem
             {
                 Bounds = box,
@@ -643,6 +643,9 @@ namespace C1.Win.C1Report
 
         private object Eval(string expression) => C1.C1Report.ReportExpression.Evaluate(expression, Lookup, Aggregate);
 
+        /// <summary>An expression evaluated for the current record (a calculated field's Value).</summary>
+        internal object Evaluate(string expression) => scope == null ? null : Eval(expression);
+
         private object Lookup(string name)
         {
             switch (name.ToLowerInvariant())
@@ -657,7 +660,7 @@ namespace C1.Win.C1Report
                 if (pd != null) return pd.GetValue(currentItem);
             }
             Field f = Fields.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
-            if (f != null) return f.Value ?? f.Text;
+            if (f != null) return f.Shown ?? f.Text;
             return null;
         }
 

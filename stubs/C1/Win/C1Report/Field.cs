@@ -17,8 +17,15 @@ namespace C1.Win.C1Report
         /// <summary>The text; an expression when Calculated.</summary>
         public string Text { get; set; } = "";
         public bool Calculated { get; set; }
-        /// <summary>The value the field showed last (the evaluated expression of a calculated field).</summary>
-        public object Value { get; set; }
+        /// <summary>The value of a calculated field for the report's current record; else the value set or shown last.</summary>
+        public object Value
+        {
+            get { return Calculated && Report != null ? Report.Evaluate(Text) : Shown; }
+            set { Shown = value; }
+        }
+
+        /// <summary>The value the field showed last (or was given).</summary>
+        internal object Shown { get; set; }
         public bool Visible { get; set; } = true;
         /// <summary>The section the field belongs to.</summary>
         public SectionTypeEnum Section { get; set; }
