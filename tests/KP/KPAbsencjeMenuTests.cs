@@ -55,5 +55,41 @@ namespace Infra.Tests.KP
                 IoC.UsunZrodloObiektow("FENLANIX");
             }
         }
+
+        [Fact]
+        public void ZestawienieAbsencji_Drukuj_WydrukAbsencjiDwochOsobZSumami()
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2) values ('XKP', 8, 'Nowak', 'Anna', '')");
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd, StatusZatrudn) values ('1', 8, 'U1', 'P', '2020-01-01', 'P')");
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, NzKomorka, Kalendarz, Etat) values (8, '1', 'U1', '2020-01-01', 'U', 'K02', 'Kadry', 1, '001/001')");
+            baza.PolBezW("insert into KPAbsenc(TypUmowy, NrEwid, NrAbsencji, NrUmowy, PodstDodat, KodAbsencji, DataOd, DataDo, Godzinowa, WyPrywatne, Anulowanie, TrybUdzielenia) values ('1', 8, 4, 'U1', 'P', 'CH', @0, @1, 0, 0, 0, 'Z')",
+                poczatek.AddDays(9), System.Data.DbType.DateTime, 4, poczatek.AddDays(11), System.Data.DbType.DateTime, 4);
+            Wydruki("KP-RK-ABS");
+            string tekst = null;
+            System.Windows.Forms.Timer podglad = null;
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmWydrukAbsencji>(okno =>
+                {
+                    KPKadryMenuOkna.Obsluz<FrmWyborOsobAbs>(wybor => ((System.Windows.Forms.Button)wybor.AcceptButton).PerformClick(), null, false);
+                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                    ((System.Windows.Forms.Button)okno.Controls.Find("btnDrukuj", true)[0]).PerformClick();
+                }, () => CntrlMenu.DajUchwyt(upr).HR_WYDRUKI_ABSENCJE());
+            }
+            finally
+            {
+                podglad?.Dispose();
+                IoC.UsunZrodloObiektow("FENLANIX");
+            }
+            Assert.Empty(komunikaty);
+            Func<int, string> dzien = d => poczatek.AddDays(d - 1).ToString("yyyy-MM-dd");
+            Assert.Contains("Nr ewid.  Nazwisko i imiona  Kod  Nazwa absencji  Od dnia  Do dnia  Dni kal.  Dni rob.  Godz. rob.", tekst);
+            Assert.Contains("7  Kowalski Jan  UW  Urlop wypoczynkowy  " + dzien(1) + "  " + dzien(2) + "  2  ", tekst);
+            Assert.Contains("7  Kowalski Jan  CH  Choroba  " + dzien(5) + "  " + dzien(5) + "  1  ", tekst);
+            Assert.Contains("Razem Kowalski Jan:  3  ", tekst);
+            Assert.Contains("8  Nowak Anna  CH  Choroba  " + dzien(10) + "  " + dzien(12) + "  3  ", tekst);
+            Assert.Contains("Razem Nowak Anna:  3  ", tekst);
+            Assert.Contains("Ogółem:  6  ", tekst);
+        }
     }
 }

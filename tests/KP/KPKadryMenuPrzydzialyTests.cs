@@ -16,7 +16,7 @@ namespace Infra.Tests.KP
     /// </summary>
     public class KPKadryMenuPrzydzialyTests : KPBaza
     {
-        public KPKadryMenuPrzydzialyTests() : base("KP-ZATR-KOSZTY", "KP-ZATR-SLOWSO")
+        public KPKadryMenuPrzydzialyTests() : base("KP-ZATR-KOSZTY", "KP-ZATR-KOSZTY-DRUKUJ", "KP-ZATR-SLOWSO")
         {
             Naglowek("XSK", "Komórki organizacyjne", 10);
             Naglowek("SO1", "Grupy zatrudnienia", 10);
@@ -64,6 +64,27 @@ namespace Infra.Tests.KP
             Infra.GarmeTor.CntrlXOkresy.okresFirmy.dataDo = DateTime.Today.AddYears(1);
             Assert.Equal(new[] { "7|Kowalski Jan|501-01|Z1/S1 - Administracja|K01", "8|Nowak Anna|||K01" },
                 Przydzialy("PokazSlownikWszystkiwWydruk"));
+        }
+
+        [Fact]
+        public void StanowiskaKosztow_Drukuj_WydrukListyOsobZKolumnami()
+        {
+            Wydruki("KP-RP-XST");
+            string tekst = null;
+            Timer podglad = null;
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmKPZATR_StKosz>(okno =>
+                {
+                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                    KPKadryMenuWydrukiTests.Pole<InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDrukuj.PerformClick();
+                }, () => CntrlKPZATR_StKosz.DajUchwyt(upr).PokazSlownikWszystkie());
+            }
+            finally { podglad?.Dispose(); }
+            Assert.Empty(komunikaty);
+            Assert.Contains("Nr ewid.  Kod umowy  Data umowy  Nazwisko i imię  Konto kosztów  Kod i nazwa stanowiska kosztów", tekst);
+            Assert.Contains("7  UP1  2024-01-01  Kowalski Jan  501-01  Z1/S1 - Administracja  2024-02-01  K01  S01", tekst);
+            Assert.Contains("8  UP1  2024-01-01  Nowak Anna", tekst);
         }
 
         /// <summary>Okno przydziału z menu: najpierw wybór segmentu struktury (SO1, kategoria 'S'), potem lista umów.</summary>

@@ -136,6 +136,72 @@ namespace Infra.Tests.KP
             Assert.Contains("Umowy zlecenia styczeń", okna[1]);
         }
 
+        /// <summary>Osoba z umową U1 na liście P 2024/01 nr 1 (komórka K01) z płacą zasadniczą B01 i zaliczką podatku P01.</summary>
+        private void OsobaNaLiscie(int nrEwid, string nazwisko, string imie, decimal placa, decimal zaliczka)
+        {
+            foreach (string sql in new[] {
+                "insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, PESEL, NIP) values ('XKP', @0, @1, @2, '', '8001010000' || @0, '525000000' || @0)",
+                "insert into KPKOP(SySlow, NrEwid) values ('XKP', @0)",
+                "insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd) values ('1', @0, 'U1', 'P', 'UP', '2020-01-01')",
+                "insert into KPWyplatyOsoby(OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy, PodsDodat, Etap, Komorka, MiejsceWypl) values (1, 'P', 2024, 1, 1, @0, 'U1', '1', 'P', '10', 'K01', '01')" })
+                baza.PolBezW(sql, nrEwid, System.Data.DbType.Int32, 4, nazwisko, System.Data.DbType.String, nazwisko.Length, imie, System.Data.DbType.String, imie.Length);
+            foreach (var skladnik in new[] { Tuple.Create("B01", placa), Tuple.Create("P01", zaliczka) })
+                baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, "
+                    + "WartoscLP, SyWaluty, WartoscBilansowa, WartoscWalutyLP) values (1, 'P', 2024, 1, 1, @0 * 10 + @1, @0, 'U1', '1', 'U1', 'P', @2, @3, 'PLN', @3, @3)",
+                    nrEwid, System.Data.DbType.Int32, 4, skladnik.Item1 == "B01" ? 1 : 2, System.Data.DbType.Int32, 4, skladnik.Item1, System.Data.DbType.AnsiString, 3,
+                    skladnik.Item2, System.Data.DbType.Currency, 8);
+        }
+
+        [Fact]
+        public void RejestrLP_WydrukPaskow_PaskiDwochOsobZeSkladnikami()
+        {
+            Naglowek("XSK", "Komórki organizacyjne", 10);
+            Wydruki("KP-LP-P");
+            foreach (string sql in new[] {
+                "insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, NazwaDoPaska, RodzajMiaryEw, TypSkPl, SyWaluty, KolejnoscPotrac) values ('B01', 'SKP', 'Płaca', 'Płaca zasadnicza', 'W', 'O', 'PLN', 0)",
+                "insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, NazwaDoPaska, RodzajMiaryEw, TypSkPl, SyWaluty, KolejnoscPotrac) values ('P01', 'SKP', 'Zaliczka', 'Zaliczka podatku', 'W', 'P', 'PLN', 0)",
+                "insert into KPOpisKlZal(KodKlucza, KodSkl) values ('0000002', 'B01')",
+                "insert into KPOpisKlZal(KodKlucza, KodSkl) values ('0000003', 'P01')",
+                "insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')",
+                // Parametry kadrowe pasków: netto 1 w podsumowaniu, podpis pod listą.
+                "insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFCzyNetto1', 'TAK')",
+                "insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFCzyNetto2', 'NIE')",
+                "insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFOSOBA1', 'Sporządził')" })
+                baza.PolBezW(sql);
+            OsobaNaLiscie(7, "Kowalski", "Jan", 6000m, 291m);
+            OsobaNaLiscie(8, "Nowak", "Anna", 4000m, 84m);
+            string tekst = null;
+            Timer podglad = null;
+            KPKadryMenuOkna.Obsluz<FrmWarunkiKPLpRejestr>(w =>
+            {
+                w.DaneWprowadzoneRokMiesiac = new Infra.Typy.RokMiesiac(2024, 1);
+                ((Button)w.AcceptButton).PerformClick();
+            }, null, false);
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmKPLpRejestr>(okno =>
+                {
+                    KPKadryMenuOkna.Obsluz<Form>(warunki => ((Button)warunki.AcceptButton).PerformClick(), null, false, f => f.GetType().Name == "FrmWydrukWarunki");
+                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                    KPKadryMenuWydrukiTests.Pole<ToolStripMenuItem>(okno, "mnuWydrukPojPaski").PerformClick();
+                }, () => CntrlListaPlac.DajUchwyt(upr).PokazRejestrLPUmowyOPrace());
+            }
+            finally { podglad?.Dispose(); }
+            Assert.Empty(komunikaty);
+            // Paski obu osób: nagłówek (lista, komórka, nr ewid., nazwisko) i tabela składników z kwotami.
+            Assert.Contains("Lista płac P/2024/01/0001", tekst);
+            Assert.Contains("Komórka: K01 Księg", tekst);
+            Assert.Contains("7  Kowalski Jan", tekst);
+            Assert.Contains("8  Nowak Anna", tekst);
+            Assert.Contains("Płaca zasadnicza  " + 6000m.ToString("N2"), tekst);
+            Assert.Contains("Płaca zasadnicza  " + 4000m.ToString("N2"), tekst);
+            Assert.Contains("Zaliczka podatku  " + 291m.ToString("N2"), tekst);
+            Assert.Contains("Netto1:  " + 5709m.ToString("N2"), tekst);
+            Assert.Contains("Razem miejsce wypłaty: 01 ; lista płac P/2024/01/0001  Ilość osób:  2", tekst);
+            Assert.Contains("Ogółem lista płac P/2024/01/0001  Ilość osób:  2", tekst);
+            Assert.Contains("Sporządził", tekst);
+        }
+
         /// <summary>Przycisk kontrolki o nazwie w oknie (pola prywatne okna).</summary>
         private static T Kontrolka<T>(Form f, string nazwa) where T : Control
         {

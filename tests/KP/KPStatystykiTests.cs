@@ -181,6 +181,59 @@ namespace Infra.Tests.KP
             Assert.Equal("Statystyka miesięczna - imienna: Miesiąc naliczenia:", tytul);
         }
 
+        /// <summary>Stan średni marca 2024 osoby z umową U (etat, cały miesiąc) w komórce K01 modelu struktury 1.</summary>
+        private void StanSredni(int nrEwid, string nazwisko, string imie, string etat)
+        {
+            foreach (string sql in new[] {
+                "insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2) values ('XKP', @0, @1, @2, '')",
+                "insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', @0, 'U' || @0, 'P', 'UP', '2024-01-01', 'P')",
+                "insert into KPStZatrS(SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, StatusZatrudn, Komorka, Etat, DniEtatoPrac, DniEtatoChoroby, PodstDodat) values ('XKP', 202403, @0, 'U' || @0, '1', @4, 'P', 'K01', @3, 31, 0, 'P')",
+                "insert into KPStZatrSoS(SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, NrDef, LpPrez, SySlowElem, KodElem, AdresPop) values ('XKP', 202403, @0, 'U' || @0, '1', @4, 1, 1, 'XSK', 'K01', '')" })
+                baza.PolBezW(sql, nrEwid, System.Data.DbType.Int32, 4, nazwisko, System.Data.DbType.String, nazwisko.Length, imie, System.Data.DbType.String, imie.Length,
+                    etat, System.Data.DbType.AnsiString, etat.Length, new DateTime(2024, 3, 1), System.Data.DbType.DateTime, 8);
+        }
+
+        [Fact]
+        public void StanySrednieImienne_ZMenu_WydrukPokazujeEtatyOsobWezla()
+        {
+            ArchiwumMiesieczne(2024, 3);
+            Naglowek("XSK", "Komórki organizacyjne", 10);
+            Wydruki("KP-ST-ZATRSI");
+            foreach (string sql in new[] {
+                "insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')",
+                "insert into KPSlKalen(NrKal, Wzor, NazwaSkr) values (1, 1, 'Wzorcowy')",
+                "insert into XSOWykaz(NrDef, OkresO, SymbolModZal, NzDefSO, Status) values (1, 1, 'FENLANIX', 'Struktura', 'S')",
+                "insert into XSOUser(OkresO, NrDef, TypModulUser, SymbolModulu) values (1, 1, '0', 'FENLANIX')",
+                "insert into XSOModel(NrDef, OkresO, NrSegm, SySlowSegm) values (1, 1, 1, 'XSK')" })
+                baza.PolBezW(sql);
+            StanSredni(1, "Kowalski", "Jan", "001/001");
+            StanSredni(2, "Nowak", "Anna", "001/002");
+            string tekst = null;
+            Timer podglad = null;
+            try
+            {
+                ZMenu("StatystykiSredniomiesieczneImienneXKP",
+                    okno => { if (!(okno is FrmStatystykiMiesieczneWybor)) return false; Kliknij(okno, "Pokaż statystyki"); return true; },
+                    okno =>
+                    {
+                        if (!(okno is FrmWarunkiPrezentacjiImienne)) return false;
+                        ((ComboBox)okno.Controls.Find("cmdStatusZatrudnionych", true).Single()).SelectedIndex = 0;
+                        podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                        okno.BeginInvoke((Action)((Button)okno.Controls.Find("btnWydruk", true).Single()).PerformClick);
+                        return true;
+                    },
+                    okno => { if (!(okno is FrmWarunkiPrezentacjiImienne) || tekst == null) return false; okno.Close(); return true; },
+                    okno => { if (!(okno is FrmStatystykiMiesieczneWybor)) return false; okno.Close(); return true; });
+            }
+            finally { podglad?.Dispose(); }
+            // Marzec: 31 dni kalendarzowych; pełny etat przez cały miesiąc to 1, pół etatu 0,5.
+            Assert.Contains("Lp  Nr ewid.  Nazwisko i imię  Etat  Dni kalendarzowe  Dni pracy", tekst);
+            Assert.Contains("K01 - Księg\n1  1  Kowalski Jan  " + 1m.ToString("0.0000") + "  31  31  ", tekst);
+            Assert.Contains("2  2  Nowak Anna  " + 0.5m.ToString("0.0000") + "  31  31  ", tekst);
+            Assert.Contains("Razem:  " + 1.5m.ToString("0.0000"), tekst);
+            Assert.Contains("Liczba osób:  2", tekst);
+        }
+
         [Fact]
         public void StanyPunktowe_ZMenu_PoczatekIKoniecBiezacegoMiesiaca()
         {
