@@ -36,7 +36,14 @@ namespace C1.Win.C1Report
         public double MarginLeft { get; set; }
         public double MarginRight { get; set; }
         public FieldAlignEnum Align { get; set; } = FieldAlignEnum.LeftTop;
-        public FontHolder Font { get; set; }
+        private FontHolder font;
+
+        /// <summary>The field's font; unset, a copy of the report's font that the field then keeps.</summary>
+        public FontHolder Font
+        {
+            get { return font ?? (Report?.Font == null ? null : font = new FontHolder(Report.Font)); }
+            set { font = value; }
+        }
         public Color ForeColor { get; set; } = Color.Black;
         public Color BackColor { get; set; } = Color.Transparent;
         public bool BackStyleOpaque { get; set; }
