@@ -397,6 +397,16 @@ CREATE TABLE XWykazWalut (
 )
 GO
 
+-- Nominały waluty (XWalutyNominaly; okno nominałów waluty, sorty pieniężne listy płac kpnet).
+CREATE TABLE XWalutyNominaly (
+    SyWaluty varchar(3) NOT NULL,
+    Nominal decimal(10, 2) NOT NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_XWalutyNominaly PRIMARY KEY (SyWaluty, Nominal)
+)
+GO
+
 -- Państwa (symbol, nazwy polska i angielska, przynależność do UE/WTO/EFTA, kod ISO, waluta).
 CREATE TABLE XPanstwa (
     SyKraj varchar(3) NOT NULL,
