@@ -227,6 +227,42 @@ namespace Infra.Tests.Faktura
             Assert.Empty(komunikaty);
         }
 
+        /// <summary>
+        /// "Sprzedaż wg kontrahentów" z menu, marzec 2024 z pozycjami: dwie faktury dwóch kontrahentów (pozycje wczytane
+        /// bez ich nagłówków w zbiorze okna), na wydruku każdy kontrahent z fakturą, datami, pozycjami i kwotami.
+        /// </summary>
+        [Fact]
+        public void SprzedazWgKontrahentow_ZMenu_PozycjeFakturDwochKontrahentow()
+        {
+            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik', 0, 'JAN')");
+            Wystaw();
+            Wystaw(pozycje: ds => Pozycja(ds, "Usługa transportowa", 1, 250m, 23));
+            baza.PolBezW("update FAFaktNag set PlatnikSyKth='200', PlatnikNaSkrKth='Księgarnia Kowalska' where NrFaktury=2");
+            baza.PolBezW("delete from XFirmaCechy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "FAKT", "FA-WYDRSP-02", "Sprzedaż wg kontrahentów");
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            Func<Exception> blad = GdyOkno<FrmSprzedazWgKontrahentow>(f =>
+            {
+                Pole<NumBox>(f, "nbxMiesiacOd").Wartosc = 3;
+                Pole<NumBox>(f, "nbxMiesiacDo").Wartosc = 3;
+                Pole<NumBox>(f, "nbxRok").Wartosc = 2024;
+                Pole<RadioButton>(f, "rbnPozycje").Checked = true;
+                Pole<Button>(f, "btnOk").PerformClick();
+            });
+            Uruchom(typeof(CntrlWydruki), "SprzedazWgKontrahentow");
+            Assert.Null(blad());
+            string tekst = wydruk();
+            Assert.NotNull(tekst);
+            Func<decimal, string> kw = k => k.ToString("#,##0.00");
+            foreach (string s in new[] { "Sprzedaż wg kontrahentów", "Faktura  Daty wystawienia - sprzedaży / pozycja  Ilość  Netto  VAT  Brutto",
+                "K 100  Hurtownia Nowak", "C1 Papier A4      3  " + kw(30.45m) + "  " + kw(7m) + "  " + kw(37.45m),
+                FAFaktNag.DajObiekt("FV", 1, 2024, 3).DajNrFaktText() + "  05-03-2024 - 05-03-2024  5  " + kw(70.43m) + "  " + kw(10.20m) + "  " + kw(80.63m),
+                "K 200  Księgarnia Kowalska", "C1 Usługa transportowa      1  " + kw(250m) + "  " + kw(57.50m) + "  " + kw(307.50m),
+                "Razem kontrahent K 200  1  " + kw(250m), "Razem  6  " + kw(320.43m) + "  " + kw(67.70m) + "  " + kw(388.13m) })
+                Assert.Contains(s, tekst);
+            Assert.Empty(komunikaty);
+        }
+
         [Fact]
         public void ImportZMagicaZCzyszczeniem_PoPotwierdzeniuCzysciFakturyIKorekty()
         {
