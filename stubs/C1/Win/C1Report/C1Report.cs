@@ -475,10 +475,13 @@ namespace C1.Win.C1Report
             if (!sec.Visible) return;
             // The calculated fields are evaluated first: PrintSection's handlers read their values and set the other
             // fields (texts, visibility) for this print of the section.
-            foreach (Field f in Fields) if (f.Section == type && f.Visible && f.Calculated && f.Subreport == null) f.Value = Eval(f.Text);
+            // Each is evaluated once for this print (a running "Lp + 1" counts once); the section shows those values.
+            sectionValues = new Dictionary<Field, object>();
+            foreach (Field f in Fields) if (f.Section == type && f.Visible && f.Calculated && f.Subreport == null) sectionValues[f] = f.Value = Eval(f.Text);
             PrintSection?.Invoke(this, new ReportEventArgs(type, pageNo));
             var items = new List<PageItem>();
             double h = RenderSection(sec, items, width);
+            sectionValues = null;
             ForcePageBreakEnum brk = sec.ForcePageBreak;
             foreach (Field f in Fields) if (f.Section == type && f.Visible) brk |= f.ForcePageBreak;
             if (paged)
@@ -546,7 +549,9 @@ namespace C1.Win.C1Report
                 items.AddRange(sub);
                 return Math.Max(h, f.CanShrink ? 0 : f.Height);
             }
-            object value = f.Calculated ? Eval(f.Text) : f.Text;
+            object value;
+            if (!f.Calculated) value = f.Text;
+            else if (sectionValues == null || !sectionValues.TryGetValue(f, out value)) value = Eval(f.Text);
             f.Shown = value;
             var item = new PageItem
             {
@@ -652,6 +657,8 @@ namespace C1.Win.C1Report
             EndReport?.Invoke(this, EventArgs.Empty);
             return h;
         }
+
+        private Dictionary<Field, object> sectionValues;
 
         private object Eval(string expression) => C1.C1Report.ReportExpression.Evaluate(expression, Lookup, Aggregate);
 
