@@ -1,6 +1,9 @@
 // Stand-in for SQL Server (part of SqliteDostepBd): a light rewrite of the SQL Server dialect of the
 // project's SQL into SQLite's, done on tokens so that text inside string literals is never touched.
 // What it rewrites, and nothing more:
+//   SELECT list: alias = expression (at an item's start) -> expression AS alias
+//   GROUP BY .., ROLLUP(a, b) -> UNION ALL of the grouping levels (.., a, b), (.., a), (..), GROUPING(x) -> 0/1 and the
+//   columns a level drops -> NULL in its select list (outside aggregates), as SQL Server gives them
 //   N'..' -> '..';  'True'/'False' compared with or set to a bit column (as CREATE TABLE declared it) -> 1/0;  a date literal 'MM-dd-yyyy' -> 'yyyy-MM-dd 00:00:00.000' (the stored form);  'yyyy-MM-dd' after a
 //   comparison (=, <, <=, >, >=, <>) -> 'yyyy-MM-dd 00:00:00.000' (SQL Server reads it as that day's midnight; a datetime
 //   is held here as text with its time);  dbo. / [dbo]. dropped;  @@IDENTITY, SCOPE_IDENTITY() -> last_insert_rowid();  @@ROWCOUNT -> changes()
@@ -137,6 +140,8 @@ namespace Infra.Bazy
             {
                 List<Tok> t = Tokeny(s);
                 Rozdziel(t);
+                Aliasy(t);
+                Rollup(t);
                 Pivot(t);
                 Lokalne(t);
                 Apply(t);
@@ -642,6 +647,156 @@ namespace Infra.Bazy
                     break;
             }
             return kolumny;
+        }
+
+        private static readonly HashSet<string> koniecListy = Zbior("from into where group order having union except intersect for");
+
+        /// <summary>alias = wyrażenie na początku pozycji listy SELECT (zapis T-SQL) -> wyrażenie AS alias.</summary>
+        private static void Aliasy(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!Slowo(t, i, "select"))
+                    continue;
+                int poz = Nast(t, i);
+                if (Slowo(t, poz, "distinct") || Slowo(t, poz, "all"))
+                    poz = Nast(t, poz);
+                if (Slowo(t, poz, "top"))
+                    poz = Nast(t, Znak(t, Nast(t, poz), "(") ? Zamkniecie(t, Nast(t, poz)) : Nast(t, poz));
+                for (int j = poz; j <= t.Count; j = Nast(t, j))
+                {
+                    bool koniec = j >= t.Count || Znak(t, j, ")") || Znak(t, j, ";") || t[j].R == R.Nazwa && t[j].T[0] != '[' && koniecListy.Contains(t[j].T);
+                    if (Znak(t, j, "("))
+                        j = Zamkniecie(t, j);
+                    else if (koniec || Znak(t, j, ","))
+                    {
+                        int rw = Nast(t, poz);
+                        if (poz < j && t[poz].R == R.Nazwa && Znak(t, rw, "=") && Nast(t, rw) < j)
+                        {
+                            List<Tok> jako = Tokeny(" AS " + t[poz].T);
+                            t.InsertRange(Poprz(t, j) + 1, jako);
+                            int usuniete = Nast(t, rw) - poz;
+                            t.RemoveRange(poz, usuniete);
+                            j += jako.Count - usuniete;
+                        }
+                        if (koniec)
+                            break;
+                        poz = Nast(t, j);
+                    }
+                }
+            }
+        }
+
+        private static readonly HashSet<string> agregaty = Zbior("sum min max count avg");
+
+        /// <summary>
+        /// SELECT .. GROUP BY .., ROLLUP(a, b, ..) -> UNION ALL poziomów grupowania, jak w SQL Serverze: (.., a, b), (.., a), (..);
+        /// w liście SELECT poziomu GROUPING(x) -> 0/1, a pominięte w nim kolumny ROLLUP (poza agregatami) -> NULL.
+        /// Zapytanie sięga od SELECT do ')' / ';' / ORDER BY swojego poziomu.
+        /// </summary>
+        private static void Rollup(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int otw = Nast(t, i), s = i - 1, g = 0;
+                if (!Slowo(t, i, "rollup") || !Znak(t, otw, "("))
+                    continue;
+                for (; s >= 0; s--)
+                    if (Znak(t, s, ")")) g++;
+                    else if (Znak(t, s, "(") && g-- == 0 || Znak(t, s, ";") && g == 0) break;
+                s = Nast(t, s);
+                int f = -1, gr = -1, hav = -1, e = s;
+                for (; e < t.Count && !Znak(t, e, ")") && !Znak(t, e, ";") && !Slowo(t, e, "order"); e = Nast(t, e))
+                    if (Znak(t, e, "(")) e = Zamkniecie(t, e);
+                    else if (f < 0 && Slowo(t, e, "from")) f = e;
+                    else if (Slowo(t, e, "group")) gr = e;
+                    else if (Slowo(t, e, "having")) hav = e;
+                if (!Slowo(t, s, "select") || f < 0 || gr < 0)
+                    continue;
+                List<List<string>> kolumny = new List<List<string>>();
+                List<string> teksty = new List<string>();
+                foreach (int[] c in Pozycje(t, otw + 1, Zamkniecie(t, otw)))
+                {
+                    kolumny.Add(Slowa(t, c[0], c[1]));
+                    teksty.Add(Tekst(t, c[0], c[1]).Trim());
+                }
+                List<int[]> grupy = Pozycje(t, Nast(t, Nast(t, gr)), hav < 0 ? e : hav);
+                StringBuilder sb = new StringBuilder();
+                for (int n = kolumny.Count; n >= 0; n--)
+                {
+                    sb.Append(n < kolumny.Count ? " UNION ALL SELECT " : "SELECT ");
+                    for (int j = s + 1; j < f; j++)
+                    {
+                        int z = Znak(t, Nast(t, j), "(") ? Zamkniecie(t, Nast(t, j)) : -1;
+                        if (z > 0 && Slowo(t, j, "grouping"))
+                        {
+                            List<string> x = Slowa(t, Nast(t, j) + 1, z);
+                            sb.Append(kolumny.FindIndex(k => string.Join(".", k) == string.Join(".", x)) < n ? "0" : "1");
+                            j = z;
+                        }
+                        else if (z > 0 && t[j].R == R.Nazwa && agregaty.Contains(t[j].T))
+                        {
+                            sb.Append(Tekst(t, j, z + 1));
+                            j = z;
+                        }
+                        else
+                        {
+                            int k = Znak(t, Poprz(t, j), ".") || Slowo(t, Poprz(t, j), "as") ? -1 : kolumny.FindIndex(n, c => Pasuje(t, j, c) >= 0);
+                            sb.Append(k < 0 ? t[j].T : "NULL");
+                            j = k < 0 ? j : Pasuje(t, j, kolumny[k]);
+                        }
+                    }
+                    sb.Append(" ").Append(Tekst(t, f, gr));
+                    List<string> wg = new List<string>();
+                    foreach (int[] c in grupy)
+                        if (!Slowo(t, c[0], "rollup"))
+                            wg.Add(Tekst(t, c[0], c[1]).Trim());
+                        else
+                            for (int k = 0; k < n; k++)
+                                wg.Add(teksty[k]);
+                    if (wg.Count > 0)
+                        sb.Append("GROUP BY ").Append(string.Join(", ", wg)).Append(" ");
+                    sb.Append(Tekst(t, hav < 0 ? e : hav, e));
+                }
+                t.RemoveRange(s, e - s);
+                t.InsertRange(s, Tokeny(sb.ToString()));
+                i = s;
+            }
+        }
+
+        /// <summary>Pozycje listy (tokeny od..doo) rozdzielone przecinkami poza nawiasami: [pierwszy, za ostatnim].</summary>
+        private static List<int[]> Pozycje(List<Tok> t, int od, int doo)
+        {
+            List<int[]> p = new List<int[]>();
+            for (int j = od, poz = od; j <= doo; j++)
+                if (Znak(t, j, "(")) j = Zamkniecie(t, j);
+                else if (j == doo || Znak(t, j, ","))
+                {
+                    p.Add(new[] { Nast(t, poz - 1), j });
+                    poz = j + 1;
+                }
+            return p;
+        }
+
+        /// <summary>Tokeny od..doo bez białych znaków i kropek (a.b -> a, b).</summary>
+        private static List<string> Slowa(List<Tok> t, int od, int doo)
+        {
+            List<string> s = new List<string>();
+            for (int j = od; j < doo; j++)
+                if (t[j].R != R.Bialy && !Znak(t, j, "."))
+                    s.Add(Bez(t[j].T).ToLowerInvariant());
+            return s;
+        }
+
+        /// <summary>Indeks ostatniego tokenu kolumny k (a.b) stojącej od tokenu j; -1, gdy jej tam nie ma.</summary>
+        private static int Pasuje(List<Tok> t, int j, List<string> k)
+        {
+            for (int m = 0; m < k.Count; m++, j = Nast(t, Nast(t, j)))
+                if (j >= t.Count || t[j].R != R.Nazwa || Bez(t[j].T).ToLowerInvariant() != k[m] || m < k.Count - 1 && !Znak(t, Nast(t, j), "."))
+                    return -1;
+                else if (m == k.Count - 1)
+                    return j;
+            return -1;
         }
 
         /// <summary>

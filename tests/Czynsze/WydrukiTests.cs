@@ -21,28 +21,73 @@ namespace Infra.Tests.Czynsze
             Lokal("2", 61.25m, 1.20m);
             baza.PolBezW("update CZLokale set PowMieszkalna=PowUzyt-10, PowDodatkowa=0, PowGarazy=0, PowKomorek=0, PowPiwnic=0");
             PodgladWydruku.Przygotuj(baza, upr, "CZM", "CZ-EL-001", "Lista lokali w ewidencji");
-            Func<string> wydruk = PodgladWydruku.Tekst();
             // Okno wyboru: wszystkie miejscowości i typy, podsumowanie budynków zaznaczone, OK.
+            string tekst = Wydruk<FrmCZLokaleWydruk01Wybor>(() => CntrlCZLokale.DajUchwyt(upr).Wydruk01(), "Podsumowanie budynków");
+            foreach (string s in new[] { "Adres", "Typ lokalu", "Pow. użytkowa", "Pow. mieszkalna", "Miejscowość: Opole", "Budynek: B1",
+                "Lipowa 1/1", "Lipowa 1/2", 48.5m.ToString("#,##0.00"), 61.25m.ToString("#,##0.00"), 51.25m.ToString("#,##0.00"),
+                "Razem lokale budynku B1", 109.75m.ToString("#,##0.00") })
+                Assert.Contains(s, tekst);
+        }
+
+        /// <summary>Dwa lokale budynku B1 z lokatorami K1 Kowalski i K2 Nowak (najemcy).</summary>
+        private void DwajLokatorzy()
+        {
+            baza.PolBezW("insert into CZTypyLokali(TypLokalu, NazwaTypu) values ('M', 'Mieszkalny')");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, PlaciVAT, IdMiejscowosc, IdPocztaMiejsc) values ('LOK', 'K1', 'Kowalski', 'Jan Kowalski', 0, 0, 0), ('LOK', 'K2', 'Nowak', 'Anna Nowak', 0, 0, 0)");
+            Lokal("1", 48.50m, 1.00m);
+            Lokal("2", 61.25m, 1.20m);
+            baza.PolBezW("update CZLokatorzy set NajemcaSySlow='LOK', NajemcaSyKth='K' || NrLokalu");
+        }
+
+        /// <summary>Wydruk z menu: okno wyboru zatwierdzone (z zaznaczonym polem zaznacz, gdy podane), tekst podglądu.</summary>
+        private string Wydruk<TWybor>(Action menu, string zaznacz) where TWybor : Form
+        {
+            Func<string> wydruk = PodgladWydruku.Tekst();
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
             {
                 Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-                if (okno is FrmCZLokaleWydruk01Wybor && okno.AcceptButton != null)
+                if (okno is TWybor && okno.AcceptButton != null)
                 {
                     zegar.Stop();
-                    okno.Controls.OfType<CheckBox>().Single(c => c.Text == "Podsumowanie budynków").Checked = true;
+                    if (zaznacz != null)
+                        okno.Controls.OfType<CheckBox>().Single(c => c.Text == zaznacz).Checked = true;
                     okno.AcceptButton.PerformClick();
                 }
             };
             zegar.Start();
-            CntrlCZLokale.DajUchwyt(upr).Wydruk01();
+            menu();
             zegar.Dispose();
-
             string tekst = wydruk();
             Assert.True(tekst != null, string.Join(" / ", komunikaty));
-            foreach (string s in new[] { "Adres", "Typ lokalu", "Pow. użytkowa", "Pow. mieszkalna", "Miejscowość: Opole", "Budynek: B1",
-                "Lipowa 1/1", "Lipowa 1/2", 48.5m.ToString("#,##0.00"), 61.25m.ToString("#,##0.00"), 51.25m.ToString("#,##0.00"),
-                "Razem lokale budynku B1", 109.75m.ToString("#,##0.00") })
+            return tekst;
+        }
+
+        [Fact]
+        public void ListaOplatLokatorow_ZMenu_SkladnikiICzynszOgolemLokali()
+        {
+            DwajLokatorzy();
+            Skladnik("CZYN", "G", 1, null);
+            Skladnik("WODA", "G", 1, null);
+            baza.PolBezW("insert into CZWymiary(KodBudynku, NrDomu, NrLokalu, LpLokatora, DataZmianyWymiaru, TypSkladnika, KodSkladnika, WartoscBrutto) values "
+                + "('B1', '1', '1', 1, '2024-01-01', 'G', 'CZYN', 100), ('B1', '1', '1', 1, '2024-01-01', 'G', 'WODA', 20.50), ('B1', '1', '2', 1, '2024-01-01', 'G', 'CZYN', 150)");
+            PodgladWydruku.Przygotuj(baza, upr, "CZM", "CZ-OL-001", "Lista opłat lokatorów");
+
+            string tekst = Wydruk<FrmCZLokatorzyWydruk01Wybor>(() => CntrlCZLokatorzy.DajUchwyt(upr).Wydruk01(), "Składniki czynszu");
+            foreach (string s in new[] { "Adres", "Lokator", "Składnik", "Wartość brutto", "Opole", "Lipowa 1/1", "Lipowa 1/2",
+                "K1-Kowalski", "K2-Nowak", "w tym", "Czynsz ogółem", 20.5m.ToString("#,##0.00"), 120.5m.ToString("#,##0.00"), 150m.ToString("#,##0.00"), 250m.ToString("#,##0.00") })
+                Assert.Contains(s, tekst);
+        }
+
+        [Fact]
+        public void ListaLokatorowWEwidencji_ZMenu_ObajLokatorzy()
+        {
+            DwajLokatorzy();
+            PodgladWydruku.Przygotuj(baza, upr, "CZM", "CZ-LO-001", "Lista lokatorów w ewidencji");
+
+            string tekst = Wydruk<FrmCZLokatorzyWydruk02Wybor>(() => CntrlCZLokatorzy.DajUchwyt(upr).Wydruk02(), null);
+            foreach (string s in new[] { "Adres", "Lokator", "Data zasiedlenia", "Pow. użytkowa", "Lipowa 1/1", "Lipowa 1/2", "K1-Kowalski", "K2-Nowak",
+                "Razem lokatorów: 2", 109.75m.ToString("#,##0.00") })
                 Assert.Contains(s, tekst);
         }
     }
