@@ -724,7 +724,7 @@ namespace Infra.Bazy
                 StringBuilder sb = new StringBuilder();
                 for (int n = kolumny.Count; n >= 0; n--)
                 {
-                    sb.Append(n < kolumny.Count ? " UNION ALL SELECT " : "SELECT ");
+                    sb.Append(n < kolumny.Count ? " UNION ALL SELECT" : "SELECT");
                     for (int j = s + 1; j < f; j++)
                     {
                         int z = Znak(t, Nast(t, j), "(") ? Zamkniecie(t, Nast(t, j)) : -1;
