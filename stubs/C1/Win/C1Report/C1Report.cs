@@ -662,8 +662,16 @@ namespace C1.Win.C1Report
 
         private object Eval(string expression) => C1.C1Report.ReportExpression.Evaluate(expression, Lookup, Aggregate);
 
-        /// <summary>An expression evaluated for the current record (a calculated field's Value).</summary>
-        internal object Evaluate(string expression) => scope == null ? null : Eval(expression);
+        /// <summary>
+        /// A calculated field's Value: while its section is printed, the value that print shows (a running "Lp + 1" read
+        /// from PrintSection is not counted again); else its expression for the current record.
+        /// </summary>
+        internal object ValueOf(Field f)
+        {
+            object value;
+            if (sectionValues != null && sectionValues.TryGetValue(f, out value)) return value;
+            return scope == null ? null : Eval(f.Text);
+        }
 
         private object Lookup(string name)
         {

@@ -20,7 +20,7 @@ namespace C1.Win.C1Report
         /// <summary>The value of a calculated field for the report's current record; else the value set or shown last.</summary>
         public object Value
         {
-            get { return Calculated && Report != null ? Report.Evaluate(Text) : Shown; }
+            get { return Calculated && Report != null ? Report.ValueOf(this) : Shown; }
             set { Shown = value; }
         }
 
