@@ -16,8 +16,9 @@ namespace Infra.Enums
         Message,
         // Names the WPF windows' view models give the same results.
         Ok = OK,
-        RB_BtnOK = OK,
-        DialogResultTrue = OK,
+        // RB_BtnOK and DialogResultTrue, as Tak, are the yes to a question (Komunikaty.PokazKomunikat).
+        RB_BtnOK = Yes,
+        DialogResultTrue = Yes,
         Tak = Yes,
         Canceled = Cancel,
         Anulowano = Cancel,

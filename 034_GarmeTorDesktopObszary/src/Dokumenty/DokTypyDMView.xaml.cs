@@ -65,6 +65,7 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
                     this.DaneWprowadzoneDokTypy = ((IDMWindow)this.DataContext).GetNewObject() as GarmeTor.Obszary.Dokumenty.DokTypy;
                     this.Close();
                     break;
+                case WindowResultEnum.No:
                 case WindowResultEnum.Cancel:
                     // Cleared so the caller does not take the object passed in as a confirmed
                     // edit.

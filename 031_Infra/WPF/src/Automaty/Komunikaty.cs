@@ -12,6 +12,7 @@ namespace Infra.Automaty
     {
         /// <summary>
         /// Odpowiedź użytkownika; bez komunikatu i przy powiadomieniu wynikiem jest MessageBoxResult.None.
+        /// Odpowiedź na pytanie trafia też do e.Result (Yes albo No), skąd czytają ją modele widoków.
         /// </summary>
         public static MessageBoxResult PokazKomunikat(DMFormResultEventArgs e, Window owner)
         {
@@ -35,7 +36,9 @@ namespace Infra.Automaty
                 case MessageTypeEnum.Warning:
                     return Pokaz(owner, e.Message, "Uwaga", MessageBoxButton.OK, MessageBoxImage.Warning);
                 case MessageTypeEnum.Question:
-                    return Pokaz(owner, e.Message, "Pytanie", MessageBoxButton.YesNo, MessageBoxImage.Question);
+                    MessageBoxResult odp = Pokaz(owner, e.Message, "Pytanie", MessageBoxButton.YesNo, MessageBoxImage.Question);
+                    e.Result = odp == MessageBoxResult.Yes ? WindowResultEnum.Yes : WindowResultEnum.No;
+                    return odp;
                 case MessageTypeEnum.Information:
                 case MessageTypeEnum.Confirmation:
                     return Pokaz(owner, e.Message, "Informacja", MessageBoxButton.OK, MessageBoxImage.Asterisk);
