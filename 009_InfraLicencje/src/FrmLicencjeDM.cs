@@ -17,7 +17,7 @@ namespace Infra.Licencje
         private readonly DSSystemy dsSystemy = new DSSystemy();
         private readonly ComboBox cmbFirma = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 300 };
         private readonly ComboBox cmbSystem = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 300 };
-        private readonly NumericUpDown nudIloscStanowisk = new NumericUpDown { Minimum = 0, Maximum = 100000 };
+        private readonly NumericUpDown nudIloscStanowisk = new PoleLiczby { Minimum = 0, Maximum = 100000 };
         private readonly Button btnTermin = new Button { Width = 300 };
         private bool bezterminowa;
         private DateTime dataWaznosci = DateTime.Today.AddYears(1);
@@ -27,6 +27,8 @@ namespace Infra.Licencje
         {
             this.cntrl = cntrl;
             ClientSize = new System.Drawing.Size(450, 0);
+            // Mono wiąże listy rozwijane z danymi dopiero przy pokazaniu okna, a Modyfikuj wybiera firmę i system wcześniej.
+            cmbFirma.BindingContext = cmbSystem.BindingContext = BindingContext;
             Firmy.DajWszystko(dsFirmy);
             Systemy.DajWszystko(dsSystemy);
             cmbFirma.DataSource = dsFirmy.Firmy;
@@ -112,6 +114,19 @@ namespace Infra.Licencje
             }
             ent = licencja;
             return true;
+        }
+
+        /// <summary>
+        /// NumericUpDown Mono zostawia znacznik tekstu zmienianego przez kontrolkę, gdy pokazany tekst się nie zmienił,
+        /// i bierze za taki następny wpisany tekst, który wtedy nie dochodzi do Value; .NET go zeruje.
+        /// </summary>
+        private class PoleLiczby : NumericUpDown
+        {
+            protected override void UpdateEditText()
+            {
+                base.UpdateEditText();
+                ChangingText = false;
+            }
         }
     }
 }

@@ -110,6 +110,9 @@ namespace Infra.Licencje
 			// FrmTerminowosc
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			// Title before ClientSize: Mono sizes the window for a form without a caption while the title is empty (ControlBox
+			// false) and keeps that size when the title comes, so the buttons fell below the client area.
+			this.Text = "Termin ważności";
 			this.ClientSize = new System.Drawing.Size(222, 84);
 			this.ControlBox = false;
 			this.Controls.Add(this.chkBezterminowo);
@@ -121,7 +124,6 @@ namespace Infra.Licencje
 			this.Name = "FrmTerminowosc";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Termin ważności";
 			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FrmTerminowosc_KeyPress);
 			this.Load += new System.EventHandler(this.FrmTerminowosc_Load);
 			this.ResumeLayout(false);

@@ -180,6 +180,97 @@ namespace Infra.Tests.AdministracjaLicencji
             Assert.False(LicencjaFirmy.CzyIstnieje(2, 2));
         }
 
+        /// <summary>Gdy pokaże się okno o tej nazwie typu, wykonuje na nim akcję (błąd akcji zamyka okno); zwraca dostęp do błędu.</summary>
+        private static Func<Exception> GdyOkno(string typ, Action<Form> akcja)
+        {
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == typ);
+                if (okno == null)
+                    return;
+                zegar.Dispose();
+                try { akcja(okno); }
+                catch (Exception ex) { blad = ex; okno.Close(); }
+            };
+            zegar.Start();
+            return () => blad;
+        }
+
+        /// <summary>Funkcja menu "Licencje firm" z akcją na liście licencji, którą potem zamyka.</summary>
+        private void ListaLicencji(Action<Form, InfraForm4Buttons> akcja)
+        {
+            Func<Exception> blad = GdyOkno("FrmNLicencje", lista =>
+            {
+                akcja(lista, lista.Controls.Find("infraForm4Buttons1", true).OfType<InfraForm4Buttons>().Single());
+                lista.Close();
+            });
+            CntrlLicencje.DajUchwyt(upr).PokazSlownik();
+            Assert.Null(blad());
+        }
+
+        /// <summary>W oknie licencji wpisuje ilość stanowisk i daje OK; zwraca firmę, którą okno pokazało.</summary>
+        private static Func<string> WOknieLicencji(string stanowiska, object firma = null)
+        {
+            string pokazana = null;
+            Func<Exception> blad = GdyOkno("FrmLicencjeDM", okno =>
+            {
+                ComboBox cmbFirma = okno.Controls.OfType<ComboBox>().First();
+                if (firma != null)
+                    cmbFirma.SelectedValue = firma;
+                pokazana = cmbFirma.Text;
+                okno.Controls.OfType<NumericUpDown>().Single().Text = stanowiska;
+                okno.Controls.OfType<Button>().Single(b => b.Text == "&OK").PerformClick();
+            });
+            return () => { Assert.Null(blad()); return pokazana; };
+        }
+
+        /// <summary>"Licencje firm", Zmień na licencji Transbud: okno pokazuje jej firmę i zmienia tylko ją.</summary>
+        [Fact]
+        public void ZmianaLicencji_TylkoLicencjaWybranejFirmy()
+        {
+            new Firmy(1, "Meblex Sp. z o.o.").Dopisz();
+            new Firmy(2, "Transbud").Dopisz();
+            new Systemy(1, "Kadry i płace", "KP").Dopisz();
+            new LicencjaFirmy(true, new DateTime(1753, 1, 1), 0, 1, 1).Dopisz();
+            new LicencjaFirmy(false, new DateTime(2027, 12, 31), 3, 2, 1).Dopisz();
+            Func<string> firma = null;
+            ListaLicencji((lista, przyciski) =>
+            {
+                Assert.True(lista.Controls.Find("dgMain", true).OfType<InfraFlexGrid>().Single()._UstawNaWierszu(new[] { "Firma", "2", "system", "1" }));
+                firma = WOknieLicencji("7");
+                przyciski.BtnZmien.PerformClick();
+            });
+
+            Assert.Equal("Transbud", firma());
+            Assert.Equal(7, LicencjaFirmy.DajObiekt(2, 1).iloscStanowisk);
+            Assert.Equal(new DateTime(2027, 12, 31), LicencjaFirmy.DajObiekt(2, 1).dataWaznosci);
+            Assert.True(LicencjaFirmy.DajObiekt(1, 1).bezterminowa);
+            Assert.Equal(0, LicencjaFirmy.DajObiekt(1, 1).iloscStanowisk);
+        }
+
+        /// <summary>"Licencje firm", Dopisz: wpisana ilość stanowisk zapisana (dwie licencje).</summary>
+        [Fact]
+        public void DopisanieLicencji_WpisanaIloscStanowisk()
+        {
+            new Firmy(1, "Meblex Sp. z o.o.").Dopisz();
+            new Firmy(2, "Transbud").Dopisz();
+            new Systemy(1, "Kadry i płace", "KP").Dopisz();
+            ListaLicencji((lista, przyciski) =>
+            {
+                foreach (int[] licencja in new[] { new[] { 2, 5 }, new[] { 1, 2 } })
+                {
+                    Func<string> firma = WOknieLicencji(licencja[1].ToString(), licencja[0]);
+                    przyciski.BtnDopisz.PerformClick();
+                    firma();
+                }
+            });
+
+            Assert.Equal(5, LicencjaFirmy.DajObiekt(2, 1).iloscStanowisk);
+            Assert.Equal(2, LicencjaFirmy.DajObiekt(1, 1).iloscStanowisk);
+        }
+
         [Fact]
         public void Firma_IdPodajeUzytkownikIZmianaNieZmieniaId()
         {
