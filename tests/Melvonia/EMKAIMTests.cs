@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Infra.Formy;
 using Infra.NEM;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
@@ -14,7 +15,7 @@ namespace Infra.Tests.Melvonia
     {
         private readonly CntrlEMKAIM cntrl;
 
-        public EMKAIMTests() : base("EM-SLOW-KAIM", "EM-SLOW-KAIM-DRUKUJ", "EM-KART-KAMA", "EM-SLOW-ROASORT")
+        public EMKAIMTests() : base("EM-SLOW-KAIM", "EM-SLOW-KAIM-ZMIEN", "EM-SLOW-KAIM-DRUKUJ", "EM-KART-KAMA", "EM-SLOW-ROASORT")
         {
             cntrl = CntrlEMKAIM.DajUchwyt(upr);
             cntrl.DodajInt(Indeks("MAT001", "Pręt stalowy", "kg", "2410203040"));
@@ -80,15 +81,52 @@ namespace Infra.Tests.Melvonia
             Assert.Equal("", cntrl.DajSformatowanePKWiU(""));
         }
 
-        [Fact]
-        public void ZmianaIndeksu_PKWiUWpisaneUPolskiegoUzytkownika_ZapisaneCyframiNaLiscieZKropkami()
+        /// <summary>Słowniki pól obu indeksów (okno zmiany sprawdza je przy zapisie).</summary>
+        private void Slowniki()
         {
-            // Słowniki pól indeksu MAT001 (okno sprawdza je przy zapisie).
             baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat) values (1, '23', 'VAT 23%', 23)");
             baza.PolBezW("insert into XJeMiary(SyJeMi, NaJeMi, Aktywna) values ('kg', 'kilogram', 1)");
+            baza.PolBezW("insert into XJeMiary(SyJeMi, NaJeMi, Aktywna) values ('szt', 'sztuka', 1)");
             baza.PolBezW("insert into EMTypyAsort(OkresO, SyTypAs, NaTypAs, Aktywny) values (1, 'T1', 'Towary', 1)");
             baza.PolBezW("insert into EMGrAsort(OkresO, SyGrAsort, NaGrAsort) values (1, 'G1', 'Stal')");
             baza.PolBezW("insert into EMRoAsort(OkresO, SyRoAs, NaRoAs, Aktywny) values (1, 'R1', 'Pręty', 1)");
+        }
+
+        /// <summary>"Indeksy asortymentowe", Zmień: PKWiU krótszy od maski - zapisany '310910' wczytany i zapisany bez zmian,
+        /// wpisany '3109120' zapisany tak.</summary>
+        [Fact]
+        public void ZmianaIndeksu_KrotszePKWiUWczytaneIWpisane()
+        {
+            Slowniki();
+            baza.PolBezW("update EMKAIM set PKWiU = '310910' where SyMat = 'MAT001'");
+            Func<Exception> blad = GdyOkno<FrmEMKAIM>(okno =>
+            {
+                InfraFlexGrid siatka = Kontrolka<InfraFlexGrid>(okno, "dgMain");
+                foreach (string[] indeks in new[] { new[] { "MAT001", null }, new[] { "TOW001", "3109120" } })
+                {
+                    Assert.True(siatka._UstawNaWierszu(new[] { "SyMat", indeks[0] }));
+                    Func<Exception> bladZmiany = GdyOkno<FrmEMKAIMDM>(dm =>
+                    {
+                        if (indeks[1] != null)
+                            Kontrolka<Control>(dm, "txtPKWiU").Text = indeks[1];
+                        Kontrolka<Button>(dm, "btnOK").PerformClick();
+                    });
+                    siatka.Parent.Controls.OfType<Panel>().Single().Controls.OfType<InfraForm4Buttons>().Single().BtnZmien.PerformClick();
+                    Assert.Null(bladZmiany());
+                }
+                okno.Close();
+            });
+            Uruchom(typeof(CntrlEMKAIM), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Empty(komunikaty);
+            Assert.Equal("310910", EMKAIM.DajObiekt(1, "MAT001").pKWiU);
+            Assert.Equal("3109120", EMKAIM.DajObiekt(1, "TOW001").pKWiU);
+        }
+
+        [Fact]
+        public void ZmianaIndeksu_PKWiUWpisaneUPolskiegoUzytkownika_ZapisaneCyframiNaLiscieZKropkami()
+        {
+            Slowniki();
             // Kultura użytkownika z przecinkiem dziesiętnym; pole PKWiU ma Culture 1033, więc kropki jego maski to kropki.
             CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");

@@ -81,23 +81,24 @@ namespace C1.Win.C1Input
         }
 
         /// <summary>The control's text: the literals and what was typed, an empty position read as the prompt character where
-        /// that is a letter or digit that may stand there (a '0' prompt reads as 0), else as a blank (a '_' placeholder);
-        /// empty when no position holds a character.</summary>
+        /// that is a letter or digit that may stand there (a '0' prompt reads as 0), else as a blank (a '_' placeholder)
+        /// between characters and as nothing after the last of them, the literals there kept ("31.09.12.0_.__" reads
+        /// "31.09.12.0."); empty when no position holds a character.</summary>
         internal string TypedText
         {
             get
             {
                 var sb = new StringBuilder();
-                bool typed = false;
+                int typed = 0;
                 MaskedTextResultHint hint;
                 for (int i = 0; i < provider.Length; i++)
                 {
                     char c = !provider.IsAvailablePosition(i) ? provider[i]
-                        : char.IsLetterOrDigit(promptChar) && provider.VerifyChar(promptChar, i, out hint) ? promptChar : ' ';
-                    typed |= provider.IsEditPosition(i) && c != ' ';
+                        : char.IsLetterOrDigit(promptChar) && provider.VerifyChar(promptChar, i, out hint) ? promptChar : '\0';
                     sb.Append(c);
+                    if (provider.IsEditPosition(i) && c != '\0') typed = sb.Length;
                 }
-                return typed ? sb.ToString().TrimEnd() : "";
+                return typed == 0 ? "" : (sb.ToString(0, typed).Replace('\0', ' ') + sb.ToString(typed, sb.Length - typed).Replace("\0", "")).TrimEnd();
             }
         }
 
@@ -130,22 +131,24 @@ namespace C1.Win.C1Input
             return SaveBlanks ? s : s.TrimEnd();
         }
 
-        /// <summary>Puts a text into the mask: the formatted text (literals in place) if it fits, else its characters
-        /// into the edit positions one by one.</summary>
+        /// <summary>Puts a text into the mask: the formatted text (literals in place) if it fits, else character by
+        /// character as .NET's MaskedTextBox takes a text: a literal of the mask standing at the current position is passed
+        /// over, a blank (or the stored empty character) leaves its position empty, any other character goes into the next
+        /// edit position (a shorter "31.09.10" fills 31.09.10.__.__); a character the position refuses is dropped.</summary>
         internal void Fill(MaskedTextProvider p, string text)
         {
             p.Clear();
             if (text.Length == 0) return;
             if (text.Length == p.Length && p.Set(text)) return;
             p.Clear();
-            int pos = 0;
+            int pos = 0, test;
+            MaskedTextResultHint hint;
             foreach (char ch in text)
             {
-                pos = p.FindEditPositionFrom(pos, true);
+                char c = SaveBlanks && ch == StoredEmptyChar ? ' ' : ch;
+                if (!p.VerifyEscapeChar(c, pos)) pos = p.FindEditPositionFrom(pos, true);
                 if (pos < 0) break;
-                // A blank (or the stored empty character) leaves the position empty.
-                if (ch != ' ' && !(SaveBlanks && ch == StoredEmptyChar)) p.Replace(ch, pos);
-                pos++;
+                if (p.Replace(c, pos, out test, out hint)) pos = test + 1;
             }
         }
 
