@@ -18,7 +18,7 @@ namespace Infra.Tests.Mandaty
     /// </summary>
     public class WydrukiTests : MandatyBaza
     {
-        public WydrukiTests() : base("JAN", "MDT-SLOW-DECYZJE-DRUK", "MDT-SLOW-UPOMNIENIA-DRUK")
+        public WydrukiTests() : base("JAN", "MDT-SLOW-DECYZJE-DRUK", "MDT-SLOW-UPOMNIENIA-DRUK", "MDT-SLOW-DECYZJEW-DRUK")
         {
             baza.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
             BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
@@ -41,6 +41,9 @@ namespace Infra.Tests.Mandaty
         {
             return (T)obiekt.GetType().GetField(nazwa, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(obiekt);
         }
+
+        /// <summary>Dokument ostatniego wydruku okna wydruków (FrmWydruk).</summary>
+        private C1.C1Preview.C1PrintDocument dokument;
 
         private static string Tekst(C1.C1Preview.C1PrintDocument dokument)
         {
@@ -76,7 +79,7 @@ namespace Infra.Tests.Mandaty
                     else if (tyki >= 400)
                         throw new TimeoutException(okno.Text + ": " + string.Join(" / ", komunikaty));
                     else if (okno.GetType().Name == "FrmWydruk" && Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document != null)
-                        wydruk = Tekst((C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document);
+                        wydruk = Tekst(dokument = (C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document);
                     else if (okno is Infra.Formy.C1PrintPreviewForm && ((Infra.Formy.C1PrintPreviewForm)okno).Podglad.Document != null)
                         wydruk = Tekst((C1.C1Preview.C1PrintDocument)((Infra.Formy.C1PrintPreviewForm)okno).Podglad.Document);
                     else if (tyki == 4 && okno.GetType().Name == "FrmWyborUstawien")
@@ -158,6 +161,26 @@ namespace Infra.Tests.Mandaty
                 // Pod tytułem korespondencja jego decyzji (nie pierwszej z wykazu).
                 Assert.Contains("Pismo do tytułu " + n, wiersze[w + 1]);
             }
+        }
+
+        /// <summary>Wykaz decyzji ważenia za okres (wydruk poziomy) z okna decyzji: strona pozioma, ostatnia kolumna na stronie.</summary>
+        [Fact]
+        public void WykazPoziomy_ZOknaDecyzjiW_NaStroniePoziomej()
+        {
+            Wydruk("MDT-DEC-OKRESW");
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('80WspDluz', 'T', '80WspDluz', 'False', 1)");
+            baza.PolBezW("insert into MDTDluznicyW(Symbol, NzSkr, RodzPlat, Nz1, Nz2, Nz3, Poczta, Oper) values (1, 'TRANS', '0', 'Trans', 'Sp. z o.o.', '', 'KRAKÓW', 'JAN')");
+            new DebtDecisionRecord(1, "W/1/2024", "1", DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-28), DateTime.Today.AddDays(-14), 1000m, null,
+                "12 3456", false, null, null, null, null, null, null, null, false, null, null, null, null, null, false, false, null, null, null, null, false, null, null, null, null,
+                true, null, null, null, "JAN", DateTime.Now).Dopisz(false);
+            string wydruk = Drukuj(() => Uruchom(typeof(Infra.Mandaty.DecyzjeW.CntrlDecyzjeW), "PokazSlownik"), new Dictionary<Type, Action<Form>>
+            {
+                { typeof(Infra.Mandaty.DecyzjeW.FrmDecyzjeW), okno => Pole<Infra.Formy.InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDrukuj.PerformClick() },
+                { typeof(FrmDecyzjeWydrukWybor), okno => { okno.Controls.OfType<RadioButton>().ElementAt(1).Checked = true; okno.AcceptButton.PerformClick(); } },
+            });
+            Assert.Contains("W/1/2024", wydruk);
+            Assert.True(dokument.PageSize.Width > dokument.PageSize.Height);
+            Assert.True(dokument.Pages.SelectMany(p => p).Max(i => i.Bounds.Right) <= dokument.PageSize.Width, wydruk);
         }
 
         [Fact]

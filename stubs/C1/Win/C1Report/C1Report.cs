@@ -318,7 +318,8 @@ namespace C1.Win.C1Report
             {
                 bool landscape = Layout.Orientation == OrientationEnum.Landscape
                     || (Layout.Orientation == OrientationEnum.Auto && Layout.Width + Layout.MarginLeft + Layout.MarginRight > Layout.PageWidth + 1);
-                var size = landscape ? new SizeF((float)Layout.PageHeight, (float)Layout.PageWidth) : new SizeF((float)Layout.PageWidth, (float)Layout.PageHeight);
+                // A page already turned (SkalowanieRaportow.ObrocRaport swaps PageWidth and PageHeight) is not turned again.
+                var size = landscape && Layout.PageWidth < Layout.PageHeight ? new SizeF((float)Layout.PageHeight, (float)Layout.PageWidth) : new SizeF((float)Layout.PageWidth, (float)Layout.PageHeight);
                 doc = new C1PrintDocument { PageSize = size, DocumentName = ReportName };
                 pageNo = 0;
                 page = null;
