@@ -9,7 +9,7 @@ namespace Infra.Tests.Mandaty
     /// <summary>Decyzje i upomnienia GITD: okna z funkcji menu (DajUchwyt(upr), potem metoda) z wierszami z bazy; dopisanie decyzji.</summary>
     public class DecyzjeTests : MandatyBaza
     {
-        public DecyzjeTests()
+        public DecyzjeTests() : base("JAN", "MDT-SLOW-UPOMNIENIA-NOWY")
         {
             foreach (string[] p in new[] { new[] { "900COVID19_", "False" }, new[] { "05NumDec", "False" }, new[] { "50Miasto", "KRAKÓW" } })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
@@ -75,6 +75,28 @@ namespace Infra.Tests.Mandaty
             // Termin płatności: 14 dni (10TermPlatDec) od doręczenia 4.03.2024.
             Assert.Equal(new DateTime(2024, 3, 18), dec.terminPlatnosci);
             Assert.Equal(3, baza.PolDajInt("select count(*) from MDTDecyzje"));
+        }
+
+        /// <summary>"Upomnienia GITD", Dopisz: upomnienie decyzji wpisane w oknie (FrmMDTUpomnieniaDM) zapisane z odsetkami do dnia wystawienia.</summary>
+        [Fact]
+        public void Upomnienia_ZMenu_DopisaneZOdsetkami()
+        {
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('100KosztUpom', 'T', '100KosztUpom', '12', 1), ('50TermPlatUp', 'T', '50TermPlatUp', '7', 1)");
+            var blad = GdyOkno<FrmMDTUpomnienia>(okno => Pole<Infra.Formy.InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDopisz.PerformClick());
+            var bladDM = GdyOkno<FrmMDTUpomnieniaDM>(okno =>
+            {
+                Pole<Infra.Formy.InfraTextBox>(okno, "txtNrUp").Text = "U/2/2024";
+                Pole<Infra.Formy.ProstySlownikKontrolka>(okno, "pskDecyzja").Text = "GITD/2/2024";
+                Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataWys").Value = DateTime.Today;
+                Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataOtrz").Value = DateTime.Today;
+                Pole<Button>(okno, "btnOK").PerformClick();
+            });
+            Uruchom(typeof(CntrlMDTUpomnienia), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Null(bladDM());
+            // 2000 zł po terminie sprzed 28 dni: 28 dni po 10% = 15,34.
+            Assert.Equal(15.34m, Convert.ToDecimal(baza.PolDajDT_DA("select sum(Odsetki) from MDTUpomnieniaOdsetki where NrUpomnienia = 'U/2/2024'").Rows[0][0]));
         }
 
         [Fact]
