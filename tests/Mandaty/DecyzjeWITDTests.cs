@@ -28,18 +28,7 @@ namespace Infra.Tests.Mandaty
         public void SlownikDecyzji_ZMenu_PrzyciskiIPolaSzczegolowWOknie()
         {
             string[] poza = null;
-            var blad = GdyOkno<FrmDecyzjeWITD>(okno =>
-            {
-                // Kontrolka, której prostokąt wychodzi poza kontrolkę nadrzędną (aż do okna), jest ucięta albo poza oknem.
-                poza = new[] { "btnDopisz", "btnZmien", "btnUsun", "btnDrukuj", "nudKwotaDec", "txtNrKonta", "chkWstrzymaj", "nudRatyKwotaDec", "linkTytuly" }
-                    .Where(n =>
-                    {
-                        for (Control c = okno.Controls.Find(n, true).Single(); c != okno; c = c.Parent)
-                            if (!c.Parent.ClientRectangle.Contains(c.Bounds))
-                                return true;
-                        return false;
-                    }).ToArray();
-            });
+            var blad = GdyOkno<FrmDecyzjeWITD>(okno => poza = Poza(okno, "btnDopisz", "btnZmien", "btnUsun", "btnDrukuj", "nudKwotaDec", "txtNrKonta", "chkWstrzymaj", "nudRatyKwotaDec", "linkTytuly"));
             Uruchom(typeof(CntrlDecyzjeWITD), "PokazSlownik");
             Assert.Null(blad());
             Assert.Empty(poza);

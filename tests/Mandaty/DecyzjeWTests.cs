@@ -22,19 +22,42 @@ namespace Infra.Tests.Mandaty
             baza.PolBezW("insert into MDTUpomnieniaW(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values ('UW/1/2024', '2024-02-01', '2024-02-05', '2024-02-12', 'W/1/2024', 11.60, 1)");
         }
 
-        private int Wykaz<T>(Type kontroler) where T : Form
+        [Fact]
+        public void SlownikDecyzjiW_WykazZBazy_PrzyciskiIPolaSzczegolowWOknie()
         {
             int wiersze = -1;
-            var blad = GdyOkno<T>(okno => wiersze = WierszeWykazu(okno));
-            Uruchom(kontroler, "PokazSlownik");
+            string[] poza = null;
+            var blad = GdyOkno<FrmDecyzjeW>(okno =>
+            {
+                wiersze = WierszeWykazu(okno);
+                poza = Poza(okno, "btnDopisz", "btnZmien", "btnUsun", "btnDrukuj", "nudKwotaDec", "txtNrKonta", "chkWstrzymaj", "nudRatyKwotaDec", "linkTytuly");
+            });
+            Uruchom(typeof(CntrlDecyzjeW), "PokazSlownik");
             Assert.Null(blad());
-            return wiersze;
+            Assert.Equal(2, wiersze);
+            Assert.Empty(poza);
         }
 
+        /// <summary>"Odsetki decyzji Ważenie": data wpisana w "Odsetki na dzień" przelicza odsetki.</summary>
         [Fact]
-        public void SlownikDecyzjiW_WykazZBazy()
+        public void OdsetkiDecyzjiW_WpisanaDataPrzeliczaOdsetki()
         {
-            Assert.Equal(2, Wykaz<FrmDecyzjeW>(typeof(CntrlDecyzjeW)));
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            decimal odsetki = -1;
+            var blad = GdyOkno<FrmOdsetkiDecyzjiW>(okno =>
+            {
+                Pole<Infra.Formy.ProstySlownikKontrolka>(okno, "pskDecyzja").Text = "W/2/2024";
+                Infra.Formy.InfraDateEdit naDzien = Pole<Infra.Formy.InfraDateEdit>(okno, "dtpNaDzien");
+                naDzien.Focus();
+                naDzien.SelectAll();
+                naDzien.SelectedText = DateTime.Today.AddDays(10).ToShortDateString();
+                okno.ValidateChildren();
+                odsetki = Convert.ToDecimal(Pole<Infra.Formy.InfraNumericEdit>(okno, "nudOdsetki").Value);
+            });
+            Uruchom(typeof(CntrlDecyzjeW), "PokazOdsetki");
+            Assert.Null(blad());
+            // 2000 zł po terminie sprzed 28 dni, do dnia za 10 dni: 38 dni po 10% = 20,82.
+            Assert.Equal(20.82m, odsetki);
         }
 
 
@@ -49,7 +72,8 @@ namespace Infra.Tests.Mandaty
             foreach (string p in new[] { "10TermPlatDecW", "30TermPlatGITDW", "40TermPlatSadW" })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, '21', 1)", p, System.Data.DbType.AnsiString, p.Length);
             baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('100ProgFK', 'T', '100ProgFK', 'MDT', 1)");
-            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('110Konto', 'T', '110Konto', '12 3456 7890', 1)");
+            // Rachunek decyzji z ważenia, który okno wpisuje do nowej decyzji.
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('100KontoWaz', 'T', '100KontoWaz', '12 3456 7890', 1)");
             var blad = GdyOkno<FrmDecyzjeWDM>(okno =>
             {
                 Pole<Infra.Formy.ProstySlownikKontrolka>(okno, "pskDluznik").Text = "1";
@@ -71,6 +95,7 @@ namespace Infra.Tests.Mandaty
             DebtDecisionRecord dec = Dopisz("W/7/2024");
             Assert.True(dec != null, string.Join(" | ", komunikaty));
             Assert.Equal(500m, dec.DecisionAmount);
+            Assert.Equal("12 3456 7890", dec.nrKonta);
             // Termin płatności: 21 dni (10TermPlatDecW) od doręczenia 4.03.2024.
             Assert.Equal(new DateTime(2024, 3, 25), dec.terminPlatnosci);
         }

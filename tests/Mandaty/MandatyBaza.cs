@@ -83,6 +83,18 @@ namespace Infra.Tests.Mandaty
             return -1;
         }
 
+        /// <summary>Kontrolki okna o tych nazwach, których prostokąt wychodzi poza kontrolkę nadrzędną (aż do okna): ucięte albo poza oknem.</summary>
+        protected static string[] Poza(Form okno, params string[] nazwy)
+        {
+            return nazwy.Where(n =>
+            {
+                for (Control c = okno.Controls.Find(n, true).Single(); c != okno; c = c.Parent)
+                    if (!c.Parent.ClientRectangle.Contains(c.Bounds))
+                        return true;
+                return false;
+            }).ToArray();
+        }
+
         /// <summary>Gdy pokaże się okno typu T, wykonuje na nim akcję (błąd akcji zamyka okno); zwraca dostęp do błędu.</summary>
         protected static Func<Exception> GdyOkno<T>(Action<T> akcja) where T : Form
         {

@@ -154,7 +154,7 @@ namespace Infra.Mandaty.DecyzjeW
 		{
             this.Text += " dopisywanie";
 
-            MDTParGlob nrKonta = MDTParGlob.DajObiekt("110Konto");
+            MDTParGlob nrKonta = MDTParGlob.DajObiekt("100KontoWaz");
             if (nrKonta != null)
             {
                 txtNrKonta.Text = nrKonta.tekstParam;

@@ -105,6 +105,8 @@ namespace C1.Win.C1Input
             value = v;
             if (updateText && !textDetached) ShowText();
             if (changed) OnValueChanged(EventArgs.Empty);
+            // A date editor raises TextChanged when it takes the typed text into a new Value, as C1DateEdit does.
+            if (changed && !updateText && this is C1DateEdit) base.OnTextChanged(EventArgs.Empty);
         }
 
         private object Coerce(object v)
