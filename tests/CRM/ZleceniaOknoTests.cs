@@ -143,5 +143,47 @@ namespace Infra.Tests.CRM
             Assert.Equal("C02|Budrex S.A.", kontrahent);
             Assert.Equal("KTH|C02", baza.PolDajDT_DA("select PlatnikSySlow, PlatnikSyKth from CRMZlecNag").AsEnumerable().Select(r => r[0] + "|" + r[1]).Single());
         }
+
+        [Fact]
+        public void Pozycja_ParametryWpisaneWSiatce()
+        {
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('KTH', 'K001', 'Okmet', 'Okmet Sp. z o.o.', 'Polna 1')");
+            baza.PolBezW("insert into CRMProduktyPar(KodGrupy, KodProduktu, Kod, LpPrezentacji, Nazwa, Typ, TypWartosci, Precyzja) " +
+                "values ('OKNA', 'O-100', 'SZER', 1, 'Szerokość', 'W', 'T', 0), ('OKNA', 'O-100', 'WYS', 2, 'Wysokość', 'W', 'T', 0)");
+            Func<Exception> bladPoz = null, bladDm = null;
+            string[] siatka = null;
+            takzeWOknie = (f =>
+            {
+                bladDm = GdyOkno("FrmZleceniaDM", dm =>
+                {
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
+                    bladPoz = GdyOkno("FrmZleceniaPozDM", p =>
+                    {
+                        Pole<ComboBox>(p, "cbProdukt").SelectedValue = "O-100";
+                        Pole<Infra.Formy.InfraNumericEdit>(p, "txtIlosc").Value = 1m;
+                        Pole<Infra.Formy.InfraNumericEdit>(p, "txtCena").Value = 700m;
+                        // Wartości wpisane w komórki parametrów; potem kliknięta komórka nazwy i przycisk OK.
+                        Infra.Formy.InfraFlexGrid g = Pole<Infra.Formy.InfraFlexGrid>(p, "infraFlexGrid1");
+                        g.StartEditing(2, g.Cols["Wartosc"].Index);
+                        g.Editor.Text = "140";
+                        g.StartEditing(3, g.Cols["Wartosc"].Index);
+                        g.Editor.Text = "90";
+                        g.StartEditing(2, g.Cols["NazwaPar"].Index);
+                        Pole<Button>(p, "btnOk").Focus();
+                        siatka = WierszeSiatki(p, "infraFlexGrid1", "NazwaPar", "Wartosc");
+                        Wywolaj(p, "btnOk_Click");
+                    });
+                    Wywolaj(dm, "infraForm4Buttons1_DopiszClick");
+                    Wywolaj(dm, "btnOk_Click");
+                });
+                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+            });
+            WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec");
+
+            Assert.Null(bladDm());
+            Assert.Null(bladPoz());
+            Assert.Equal(new[] { "Szerokość|140", "Wysokość|90" }, siatka);
+            Assert.Equal(new[] { "SZER|140", "WYS|90" }, baza.PolDajDT_DA("select KodPar, Wartosc from CRMZlecPozWart order by KodPar").AsEnumerable().Select(r => r[0] + "|" + r[1]).ToArray());
+        }
     }
 }
