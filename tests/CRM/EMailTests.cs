@@ -89,14 +89,18 @@ namespace Infra.Tests.CRM
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica, NrDomu, NrLokalu) values ('DOS', 'D01', 'Stal', 'Stal sp. j.', 'Krótka', '3', ''), ('KTH', 'K002', 'Budrex', 'Budrex S.A.', 'Długa', '5', '')");
             baza.PolBezW("insert into XNaszaPoczta(ServerSMTP, PortSMTP, ServerPOP3, PortPOP3, UserLogin, UserPassword, AdresMail, PolaczenieSSL, Domyslny) values ('localhost', @0, 'localhost', 110, 'biuro', 'x', 'biuro@firma.example.com', 0, 0)",
                 serwer.Port, DbType.Int32, 4);
-            string tresc = null, adres = null, nadawca = null;
+            string tresc = null, adres = null, nadawca = null, listy = null;
             Func<Exception> bladWzorca = null;
+            // Wiersz, który lista pola pokazuje dla wybranej pozycji: wartości jej kolumn.
+            Func<Infra.Formy.InfraC1Combo, string> wiersz = c => string.Join("|", c.Columns.Cast<C1.Win.C1List.C1DataColumn>()
+                .Select(k => ((DataRowView)c.Items[c.SelectedIndex])[k.DataField]));
             Func<Exception> blad = GdyOkno("FrmEMail", f =>
             {
                 Pole<ComboBox>(f, "cbXNagObEw").SelectedValue = "KTH";
                 Pole<Infra.Formy.InfraC1Combo>(f, "cmbSyKth").SelectedIndex = 0;
                 Pole<Infra.Formy.InfraC1Combo>(f, "cmbKthMail").SelectedIndex = 0;
                 adres = Pole<Control>(f, "cmbKthMail").Text;
+                listy = wiersz(Pole<Infra.Formy.InfraC1Combo>(f, "cmbSyKth")) + "/" + wiersz(Pole<Infra.Formy.InfraC1Combo>(f, "cmbKthMail"));
                 ComboBox skrzynki = Pole<ComboBox>(f, "cbSerwer");
                 skrzynki.SelectedIndex = skrzynki.FindStringExact("biuro@firma.example.com");
                 nadawca = Pole<Control>(f, "txtNadawca").Text;
@@ -114,6 +118,8 @@ namespace Infra.Tests.CRM
             Assert.Empty(komunikaty);
             Assert.Equal("Zlecenie czeka na odbiór.", tresc);
             Assert.Equal("biuro@okmet.example.com|biuro@firma.example.com", adres + "|" + nadawca);
+            // Listy pokazują kontrahenta (nazwę) i adres, nie słownik kontrahentów.
+            Assert.Matches("^KTH.K001.*Okmet Sp. z o.o..*/KTH.K001.*biuro@okmet.example.com", listy);
             Assert.Equal(new[] { "biuro@okmet.example.com" }, serwer.Adresaci.ToArray());
             Assert.Contains("Subject: Zlecenie gotowe", serwer.Dane);
             Assert.Contains("biuro@firma.example.com", serwer.Dane);
