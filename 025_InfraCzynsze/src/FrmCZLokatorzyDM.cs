@@ -139,6 +139,9 @@ namespace Infra.Czynsze
 		internal CZLokatorzy Dodaj(System.Windows.Forms.IWin32Window oknoRodzica)
 		{
 			this.Text = this.Text + " - Dopisywanie";
+			// Mono binds the lists when the window is shown and each combo takes its list's current row
+			// then: the window opens on the controller's flat.
+			bdsLokale.Position = bdsLokale.Find("NrLokalu", cntrl.nrLokalu);
 			ShowDialog(oknoRodzica);
 			return czLokatorzy;
 		}
@@ -160,6 +163,7 @@ namespace Infra.Czynsze
 			cntrl.nrDomu = czLokatorzy.nrDomu;
 
 			cntrl.nrLokalu = czLokatorzy.nrLokalu;
+			bdsLokale.Position = bdsLokale.Find("NrLokalu", cntrl.nrLokalu);
 
 			cbxFormyWlasnosci.SelectedValue = czLokatorzy.kodFormyWlasnosci;
 
@@ -170,6 +174,7 @@ namespace Infra.Czynsze
 			else
 			{
 				cbxSySlowWlasciciel.SelectedValue = czLokatorzy.wlascicielSySlow;
+				bdsXNagWlasciciele.Position = bdsXNagWlasciciele.Find("SySlow", czLokatorzy.wlascicielSySlow);
 				cbxSyWlasciciel.WybierzKth(czLokatorzy.wlascicielSySlow, czLokatorzy.wlascicielSyKth);
 			}
 
@@ -180,6 +185,7 @@ namespace Infra.Czynsze
 			else
 			{
 				cbxSySlowNajemca.SelectedValue = czLokatorzy.najemcaSySlow;
+				bdsXNagNajemcy.Position = bdsXNagNajemcy.Find("SySlow", czLokatorzy.najemcaSySlow);
 				cbxSyNaj.WybierzKth(czLokatorzy.najemcaSySlow, czLokatorzy.najemcaSyKth);
 			}
 

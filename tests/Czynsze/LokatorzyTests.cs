@@ -17,7 +17,8 @@ namespace Infra.Tests.Czynsze
         public LokatorzyTests()
         {
             baza.PolBezW("insert into CZFormyWlasnosci(KodFormyWlasnosci, NazwaFormyWlasnosci) values ('GM', 'Gminna')");
-            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, NzSlow) values ('LOK', 'K', 'Lokatorzy')");
+            // Słownik innego rodzaju przed słownikiem lokatorów: pierwszy wiersz listy słowników.
+            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, NzSlow) values ('XSM', 'X', 'Słownik magazynów'), ('LOK', 'K', 'Lokatorzy')");
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, NaKth2, NaKth3, NaKth4, NaKth5, NaKth6, NIP, PlaciVAT, IdMiejscowosc, IdPocztaMiejsc)"
                 + " values ('LOK', 'K1', 'Kowalski', 'Jan Kowalski', '', '', '', '', '', '', 0, 0, 0), ('LOK', 'K2', 'Nowak', 'Anna Nowak', '', '', '', '', '', '', 0, 0, 0)");
             baza.PolBezW("insert into CZLokale(KodBudynku, NrDomu, NrLokalu, PowUzyt, Standard, TypZasobu) values ('B1', '1', '1', 48.5, 1, 'M'), ('B1', '1', '2', 61.25, 1, 'M')");
@@ -34,11 +35,14 @@ namespace Infra.Tests.Czynsze
             f.BeginInvoke(new Action(b.PerformClick));
         }
 
-        static void Lokator(Form dm, string nrLokalu, string najemca, string nrUmowy)
+        /// <summary>Lokal, słownik i kontrahent najemcy, które okno pokazuje po otwarciu.</summary>
+        readonly List<string> pokazane = new List<string>();
+
+        void Lokator(Form dm, bool nowy, string najemca, string nrUmowy)
         {
-            if (nrLokalu != null)
+            pokazane.Add(Pole<ComboBox>(dm, "cbxNrLokalu").Text + "|" + Pole<ComboBox>(dm, "cbxSySlowNajemca").Text + "|" + Pole<Control>(dm, "cbxSyNaj").Text);
+            if (nowy)
             {
-                Pole<ComboBox>(dm, "cbxNrLokalu").SelectedValue = nrLokalu;
                 Pole<Infra.Formy.InfraDateEdit>(dm, "dedDataZasiedlenia").Value = new DateTime(2024, 3, 1);
                 // Forma własności wymagana i niewybierana z góry (_PierwszaWartosc = -1): użytkownik ją wpisuje.
                 Pole<Infra.Formy.InfraC1Combo>(dm, "cbxFormyWlasnosci").Text = "GM";
@@ -61,24 +65,26 @@ namespace Infra.Tests.Czynsze
             Queue<KeyValuePair<string, Action<Form>>> kroki = new Queue<KeyValuePair<string, Action<Form>>>();
             Action<string, Action<Form>> krok = (okno, akcja) => kroki.Enqueue(new KeyValuePair<string, Action<Form>>(okno, akcja));
             Action<Form, string> przycisk = (f, tekst) => Kliknij(f, Przyciski(f).Single(b => b.Text == tekst));
-            krok("FrmCZLokale", f => przycisk(f, "Dopisz lokatora"));
-            krok("FrmCZLokatorzyDM", f => Lokator(f, "1", "K1", "U/1"));
-            krok("FrmCZLokale", f => przycisk(f, "Dopisz lokatora"));
-            krok("FrmCZLokatorzyDM", f => Lokator(f, "2", null, "U/2"));
+            // Wiersz lokalu w oknie lokali, potem przycisk.
+            Action<Form, string, string> wLokalu = (f, nr, tekst) =>
+            {
+                DataGridView g = Pole<DataGridView>(f, "dgMain");
+                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["NrLokalu"].ToString() == nr).Cells[0];
+                przycisk(f, tekst);
+            };
+            krok("FrmCZLokale", f => wLokalu(f, "2", "Dopisz lokatora"));
+            krok("FrmCZLokatorzyDM", f => Lokator(f, true, null, "U/2"));
             krok("MessageBoxForm", f =>
             {
                 bledy.Add(string.Join("|", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Where(p => p.FieldType == typeof(string)).Select(p => p.GetValue(f))));
                 f.Close();
             });
-            krok("FrmCZLokatorzyDM", f => Lokator(f, null, "K2", "U/2"));
-            krok("FrmCZLokale", f =>
-            {
-                DataGridView g = Pole<DataGridView>(f, "dgMain");
-                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["NrLokalu"].ToString() == "2").Cells[0];
-                przycisk(f, "Zmień lokatora");
-            });
-            krok("FrmCZLokatorzyDM", f => Lokator(f, null, null, "U/2/A"));
+            krok("FrmCZLokatorzyDM", f => Lokator(f, false, "K2", "U/2"));
+            krok("FrmCZLokale", f => wLokalu(f, "1", "Dopisz lokatora"));
+            krok("FrmCZLokatorzyDM", f => Lokator(f, true, "K1", "U/1"));
+            krok("FrmCZLokale", f => wLokalu(f, "2", "Zmień lokatora"));
+            krok("FrmCZLokatorzyDM", f => Lokator(f, false, null, "U/2/A"));
             krok("FrmCZLokale", f =>
             {
                 wiersze = Pole<DataGridView>(f, "dgMain").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem)
@@ -110,6 +116,7 @@ namespace Infra.Tests.Czynsze
             Assert.Empty(kroki);
             Assert.Single(bledy);
             Assert.Contains("Podaj najemcę.", bledy[0]);
+            Assert.Equal(new[] { "2||", "2||", "1||", "2|Lokatorzy|K2" }, pokazane);
             Assert.Equal(new[] { "1|1|LOK K1|U/1", "2|1|LOK K2|U/2/A" }, wiersze);
             Assert.Equal(new[] { "1|1|GM|LOK|K1|U/1", "2|1|GM|LOK|K2|U/2/A" },
                 baza.PolDajDT_DA("select NrLokalu, LpLokatora, KodFormyWlasnosci, NajemcaSySlow, NajemcaSyKth, NrUmowy from CZLokatorzy order by NrLokalu")
