@@ -112,6 +112,32 @@ namespace Infra.Tests.KP
             Assert.True(wiersze != null || oknaBezWierszy.ContainsKey(okno), okno + " bez wierszy");
         }
 
+        [Fact]
+        public void ListyOsobowe_ZMenu_ListaLP1_OknoOsobListy()
+        {
+            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
+                + " values ('LP1', 'O', 'S', 2, 'Lista płac 1', '', '', 'N', 7, 7, 0, 'T', '', '1', '9999', 0, 0, '', 'KP', 1, 0, 'JAN', '2024-01-01', '9999999', 'JAN', '2024-01-01')");
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('LP1', 1, 'P', 'Nowak', 'Anna', '')");
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('LP1', 2, 'P', 'Kowalski', 'Jan', '')");
+            string[] wiersze = null;
+            string tytul = null;
+            // Wybór listy LP1 i OK, potem okno osób tej listy.
+            KPKadryMenuOkna.Obsluz<Form>(w =>
+            {
+                ListBox lista = Wszystkie(w).OfType<ListBox>().Single();
+                lista.SelectedIndex = lista.FindString("LP1");
+                ((Button)w.AcceptButton).PerformClick();
+            }, null, false, f => f is Infra.GarmeTor.FrmXNagObEwWyborSySlow);
+            KPKadryMenuOkna.Obsluz<Infra.GarmeTor.OKPEWOS.OknoWyborOsobOKPEWOSPar>(okno =>
+            {
+                tytul = okno.Text;
+                wiersze = KPKadryMenuOkna.Wiersze(okno, "gridOknoWyboruKP", "NrEwid", "Nazwisko", "Imie1");
+            }, () => Infra.GarmeTor.OKPEWOS.CntrlOKPEWOSParWywolanieMenu.DajUchwyt(upr).XSLKOP());
+            Assert.Empty(komunikaty);
+            Assert.Equal("Lista płac 1", tytul);
+            Assert.Equal(new[] { "2|Kowalski|Jan", "1|Nowak|Anna" }, wiersze);
+        }
+
         private static IEnumerable<Control> Wszystkie(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
