@@ -63,8 +63,8 @@ namespace Infra.Tests.KP
             ((Button)okno.AcceptButton).PerformClick();
         }
 
-        /// <summary>Tekst podglądu FrmWydruk (stand-in C1: strony raportu jako tekst).</summary>
-        internal static Timer TekstPodgladu(Action<string> tekst)
+        /// <summary>Tekst podglądu FrmWydruk (stand-in C1: strony raportu jako tekst); strona dokumentu jako obraz 96 dpi.</summary>
+        internal static Timer TekstPodgladu(Action<string> tekst, Action<System.Drawing.Bitmap> strona = null)
         {
             KPKadryMenuOkna.Obsluz<Form>(okno => Pole<Button>(okno, "btnOK").PerformClick(), null, false, f => f.GetType().Name == "FrmWyborUstawien");
             return KPKadryMenuOkna.Obsluz<Form>(okno =>
@@ -73,6 +73,7 @@ namespace Infra.Tests.KP
                 ((C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document).ExportText(plik);
                 tekst(File.ReadAllText(plik));
                 File.Delete(plik);
+                strona?.Invoke(((C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document).RenderPage(0, 96));
             }, null, true, f => f.GetType().Name == "FrmWydruk" && Pole<C1.Win.C1Preview.C1PrintPreviewControl>(f, "pprPreview").Document != null);
         }
 

@@ -171,6 +171,7 @@ namespace Infra.Tests.KP
             OsobaNaLiscie(7, "Kowalski", "Jan", 6000m, 291m);
             OsobaNaLiscie(8, "Nowak", "Anna", 4000m, 84m);
             string tekst = null;
+            int linia = 0;
             Timer podglad = null;
             KPKadryMenuOkna.Obsluz<FrmWarunkiKPLpRejestr>(w =>
             {
@@ -182,7 +183,18 @@ namespace Infra.Tests.KP
                 KPKadryMenuOkna.Obsluz<FrmKPLpRejestr>(okno =>
                 {
                     KPKadryMenuOkna.Obsluz<Form>(warunki => ((Button)warunki.AcceptButton).PerformClick(), null, false, f => f.GetType().Name == "FrmWydrukWarunki");
-                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                    // Najgrubsza linia strony w pikselach (96 dpi): wiersze obrazu ciemne na ponad połowie szerokości.
+                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t, b =>
+                    {
+                        for (int y = 0, seria = 0; y < b.Height; y++)
+                        {
+                            int n = 0;
+                            for (int x = 0; x < b.Width; x++)
+                                if (b.GetPixel(x, y).GetBrightness() < 0.3f) n++;
+                            seria = n > b.Width / 2 ? seria + 1 : 0;
+                            linia = Math.Max(linia, seria);
+                        }
+                    });
                     KPKadryMenuWydrukiTests.Pole<ToolStripMenuItem>(okno, "mnuWydrukPojPaski").PerformClick();
                 }, () => CntrlListaPlac.DajUchwyt(upr).PokazRejestrLPUmowyOPrace());
             }
@@ -200,6 +212,8 @@ namespace Infra.Tests.KP
             Assert.Contains("Razem miejsce wypłaty: 01 ; lista płac P/2024/01/0001  Ilość osób:  2", tekst);
             Assert.Contains("Ogółem lista płac P/2024/01/0001  Ilość osób:  2", tekst);
             Assert.Contains("Sporządził", tekst);
+            // Linia oddzielająca sekcje paska: LineWidth 20 twipów (RptDodTabelaSkladnikowPaska) to 1-2 piksele, nie pas.
+            Assert.InRange(linia, 1, 2);
         }
 
         /// <summary>Przycisk kontrolki o nazwie w oknie (pola prywatne okna).</summary>

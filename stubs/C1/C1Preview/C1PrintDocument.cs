@@ -34,7 +34,7 @@ namespace C1.C1Preview
                 var r = new RectangleF(it.Bounds.X * k, it.Bounds.Y * k, it.Bounds.Width * k, it.Bounds.Height * k);
                 if (it.Line != 0)
                 {
-                    using (var p = new Pen(it.ForeColor, Math.Max(1f, it.LineWidth * dpi / 96f)))
+                    using (var p = new Pen(it.ForeColor, Math.Max(1f, it.LineWidth * k)))
                     {
                         if (it.Line == 1) g.DrawLine(p, r.Left, r.Top, r.Right, r.Bottom);
                         else g.DrawLine(p, r.Left, r.Bottom, r.Right, r.Top);

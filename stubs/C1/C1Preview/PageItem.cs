@@ -23,7 +23,7 @@ namespace C1.C1Preview
         public Image Image { get; set; }
         /// <summary>0: no line; 1: a line from the top-left to the bottom-right corner; 2: from the bottom-left to the top-right.</summary>
         public int Line { get; set; }
-        /// <summary>Width of the line in pixels at 96 per inch.</summary>
+        /// <summary>Width of the line in twips.</summary>
         public float LineWidth { get; set; } = 1;
     }
 }

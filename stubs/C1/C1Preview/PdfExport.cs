@@ -40,7 +40,7 @@ namespace C1.C1Preview
             var r = new XRect(it.Bounds.X / 20.0, it.Bounds.Y / 20.0, Math.Max(0.1, it.Bounds.Width / 20.0), Math.Max(0.1, it.Bounds.Height / 20.0));
             if (it.Line != 0)
             {
-                var pen = new XPen(XColor.FromArgb(it.ForeColor.ToArgb()), it.LineWidth * 0.75);
+                var pen = new XPen(XColor.FromArgb(it.ForeColor.ToArgb()), it.LineWidth / 20.0);
                 if (it.Line == 1) gfx.DrawLine(pen, r.Left, r.Top, r.Right, r.Bottom);
                 else gfx.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Top);
                 return;
