@@ -2335,7 +2335,8 @@ GO
 -- za miesiąc @2 roku @1: wiersz KPStZatrS umowy trwającej w miesiącu od jej pierwszego dnia w miesiącu i od każdej
 -- zmiany w nim (zmiana U/A/P historii KPKHP, początek zawieszenia C i dzień po jego końcu), z danymi na ten dzień jak
 -- w naliczeniu dziennym i liczbą dni do następnej zmiany (DniEtatoPrac; ostatni wiersz do końca umowy lub miesiąca
--- włącznie), i naliczenie w archiwum KPStArchS.
+-- włącznie), z minus liczbą dni nieanulowanych absencji chorobowych umowy (słownik A, typ C..) w tych dniach
+-- (DniEtatoChoroby: korekta etatu o 1/30 za dzień, FrmWarunkiPrezentacjiImienne), i naliczenie w archiwum KPStArchS.
 CREATE PROCEDURE dbo.KPGenStanZatrMc @0 int, @1 int, @2 int, @3 varchar(20)
 AS
 BEGIN
@@ -2395,6 +2396,14 @@ BEGIN
     LEFT OUTER JOIN KPSlStPr st ON st.SySlow = 'XSS' AND st.Kod = h.StanowPr
     LEFT OUTER JOIN KPSlRozne wy ON wy.SymbSlow = '104' AND wy.Kod = k.KodWykszt
     LEFT OUTER JOIN KPSlRozne za ON za.SymbSlow = '103' AND za.Kod = k.KodZawoduWykon;
+    UPDATE KPStZatrS SET DniEtatoChoroby = -COALESCE((SELECT SUM(DATEDIFF(DAY,
+            CASE WHEN a.DataOd > KPStZatrS.DataZmiany THEN a.DataOd ELSE KPStZatrS.DataZmiany END,
+            CASE WHEN a.DataDo < DATEADD(DAY, KPStZatrS.DniEtatoPrac, KPStZatrS.DataZmiany) THEN DATEADD(DAY, 1, a.DataDo)
+                ELSE DATEADD(DAY, KPStZatrS.DniEtatoPrac, KPStZatrS.DataZmiany) END))
+        FROM KPAbsenc a INNER JOIN XSlSkPl sk ON sk.KodSkl = a.KodAbsencji AND sk.SySlowSkPl = 'A' AND sk.TypSkPl LIKE 'C%'
+        WHERE a.NrEwid = KPStZatrS.NrEwid AND a.TypUmowy = KPStZatrS.TypUmowy AND a.NrUmowy = KPStZatrS.NrUmowy AND COALESCE(a.Anulowanie, 0) = 0
+            AND a.DataOd < DATEADD(DAY, KPStZatrS.DniEtatoPrac, KPStZatrS.DataZmiany) AND a.DataDo >= KPStZatrS.DataZmiany), 0)
+    WHERE SySlow = 'XKP' AND LpNaliczenia = @0;
     INSERT INTO KPStArchS (SySlow, LpNaliczenia, RokStanu, McStanu, Oper, DataCzas) VALUES ('XKP', @0, @1, @2, @3, GETDATE())
 END
 GO

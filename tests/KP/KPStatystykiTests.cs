@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infra.Bazy;
+using Infra.Formy;
 using Infra.GarmeTor;
 using Infra.KP.Statystyki;
 using Infra.KP.Statystyki.DataSety;
@@ -232,6 +233,64 @@ namespace Infra.Tests.KP
             Assert.Contains("2  2  Nowak Anna  " + 0.5m.ToString("0.0000") + "  31  31  ", tekst);
             Assert.Contains("Razem:  " + 1.5m.ToString("0.0000"), tekst);
             Assert.Contains("Liczba osób:  2", tekst);
+        }
+
+        /// <summary>
+        /// Naliczenie marca 2024 z menu ("Nowe naliczenie", procedury KPGenStanZatrMc i KPGenStanSOMc), potem wydruk
+        /// imienny z korektą etatu o absencje chorobowe: 15 dni zwolnienia to pół etatu mniej (1/30 za dzień).
+        /// </summary>
+        [Fact]
+        public void StanySrednieImienne_ZNaliczeniaZMenu_EtatKorygowanyOChorobowe()
+        {
+            Naglowek("XSK", "Komórki organizacyjne", 10);
+            Wydruki("KP-ST-ZATRSI");
+            foreach (string sql in new[] {
+                "insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')",
+                "insert into KPSlKalen(NrKal, Wzor, NazwaSkr) values (1, 1, 'Wzorcowy')",
+                "insert into XSOWykaz(NrDef, OkresO, SymbolModZal, NzDefSO, Status) values (1, 1, 'FENLANIX', 'Struktura', 'S')",
+                "insert into XSOUser(OkresO, NrDef, TypModulUser, SymbolModulu) values (1, 1, '0', 'FENLANIX')",
+                "insert into XSOModel(NrDef, OkresO, NrSegm, SySlowSegm) values (1, 1, 1, 'XSK')",
+                "insert into XSODef(OkresO, NrDef, LpPoz, NrSegmPop, SySlowPop, KodPop, SySlowSegm, KodElem, AdresPop, LpPrez) values (1, 1, 1, 0, '', '', 'XSK', 'K01', '', 1)",
+                "insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, TypSkPl) values ('CH', 'A', 'Zwolnienie lekarskie', 'C')",
+                "insert into KPAbsenc(TypUmowy, NrEwid, NrAbsencji, NrUmowy, PodstDodat, KodAbsencji, DataOd, DataDo, Anulowanie) values ('1', 1, 1, 'U1', 'P', 'CH', '2024-03-11', '2024-03-25', 0)" })
+                baza.PolBezW(sql);
+            foreach (string osoba in new[] { "1 Kowalski 001/001", "2 Nowak 001/002" })
+            {
+                int nr = int.Parse(osoba.Split(' ')[0]);
+                baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Plec, Status) values ('XKP', @0, @1, 'Jan', '', 'M', 'P')", nr, System.Data.DbType.Int32, 4, osoba.Split(' ')[1], System.Data.DbType.AnsiString, 20);
+                baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', @0, 'U1', 'P', 'UP', '2020-01-01', 'P')", nr, System.Data.DbType.Int32, 4);
+                baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Zaklad, StanowPr, SysWynagr, Kalendarz, Etat) values (@0, '1', 'U1', '2020-01-01', 'U', 'K01', '', '', 'W01', 1, @1)", nr, System.Data.DbType.Int32, 4, osoba.Split(' ')[2], System.Data.DbType.AnsiString, 7);
+            }
+            string tekst = null;
+            Timer podglad = null;
+            try
+            {
+                ZMenu("StatystykiSredniomiesieczneImienneXKP",
+                    okno => { if (!(okno is FrmStatystykiMiesieczneWybor)) return false; Kliknij(okno, "Nowe naliczenie"); return true; },
+                    okno =>
+                    {
+                        if (!(okno is FrmWyborDaty)) return false;
+                        ((FrmWyborDaty)okno).PoleDaty.Value = new DateTime(2024, 3, 1);
+                        okno.BeginInvoke((Action)((Button)okno.AcceptButton).PerformClick);
+                        return true;
+                    },
+                    okno => { if (!(okno is FrmStatystykiMiesieczneWybor) || Wiersze(okno).Length == 0) return false; Kliknij(okno, "Pokaż statystyki"); return true; },
+                    okno =>
+                    {
+                        if (!(okno is FrmWarunkiPrezentacjiImienne)) return false;
+                        ((ComboBox)okno.Controls.Find("cmdStatusZatrudnionych", true).Single()).SelectedIndex = 0;
+                        ((CheckBox)okno.Controls.Find("cbCzyKorektaOChorobowe", true).Single()).Checked = true;
+                        podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                        okno.BeginInvoke((Action)((Button)okno.Controls.Find("btnWydruk", true).Single()).PerformClick);
+                        return true;
+                    },
+                    okno => { if (!(okno is FrmWarunkiPrezentacjiImienne) || tekst == null) return false; okno.Close(); return true; },
+                    okno => { if (!(okno is FrmStatystykiMiesieczneWybor)) return false; okno.Close(); return true; });
+            }
+            finally { podglad?.Dispose(); }
+            Assert.Empty(komunikaty);
+            Assert.Contains("K01 - Księg\n1  1  Kowalski Jan  " + 0.5m.ToString("0.0000") + "  31  31  " + (-0.5m).ToString("0.0000") + "\n"
+                + "2  2  Nowak Jan  " + 0.5m.ToString("0.0000") + "  31  31  " + 0m.ToString("0.0000") + "\n", tekst);
         }
 
         [Fact]
