@@ -44,6 +44,8 @@ namespace Infra.KP.ExportPIT {
       }
 
       BindingSource bdsR = new BindingSource();
+      // Mono's BindingSource sets its own filter on a BindingSource given as its DataSource: the same filter first.
+      bdsR.Filter = bds.Filter;
       bdsR.DataSource = bds;
       repDaneUsed.DataSource.RecordSource = null; // żeby nie warczało
       repDaneUsed.DataSource.Recordset = bdsR;
