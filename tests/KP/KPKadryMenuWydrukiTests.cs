@@ -151,7 +151,8 @@ namespace Infra.Tests.KP
             Assert.Empty(komunikaty);
             Func<int, int, int, string> wiersz = (mies, od, @do) => new DateTime(2024, mies, od).ToString("MM/yyyy") + "  " + (mies == 7 ? "Księgowość" : "Kadry") + "  UW  "
                 + new DateTime(2024, mies, od).ToShortDateString() + " - " + new DateTime(2024, mies, @do).ToShortDateString() + "  NIE\n";
-            Assert.Contains(wiersz(7, 1, 14) + wiersz(8, 5, 9), tekst);
+            // Urlopy każdej osoby pod nagłówkiem z jej numerem i nazwiskiem.
+            Assert.Contains("7  Kowalski Jan\n" + wiersz(7, 1, 14) + "8  Nowak Anna\n" + wiersz(8, 5, 9), tekst);
         }
 
         [Fact]
