@@ -155,3 +155,9 @@ CREATE TABLE XGrXKOPNag (
     CONSTRAINT PK_XGrXKOPNag PRIMARY KEY (SyGrupy, SyGrupy2)
 )
 GO
+
+-- Dane instalacyjne: wydruki, które moduł otwiera oknem wydruku Wydruki.dll (FrmWyborUstawien, FrmWydruk), w wykazie
+-- wydruków po polsku (tabele wydruków w 010_Wydruki/schema.sql); klucz uprawnienia to prawo funkcji, która je otwiera.
+INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) VALUES
+('PL', 'KA', 'KA-RK-001', '1.0', 'Raport kasowy', '', '', '', 'Raport kasowy', 0, 0, '', 'KA-KASA-RAPORT', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
+GO

@@ -444,3 +444,18 @@ CREATE TABLE FAGOperacM (
 )
 GO
 
+-- Dane instalacyjne: wydruki, które moduł otwiera oknem wydruku Wydruki.dll (FrmWyborUstawien, FrmWydruk), w wykazie
+-- wydruków po polsku (tabele wydruków w 010_Wydruki/schema.sql); klucz uprawnienia to prawo funkcji, która je otwiera.
+INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) VALUES
+('PL', 'FAKT', 'FA-LISTA-01', '1.0', 'Lista niezapłaconych faktur zgodnie z wyborem', '', '', '', 'Lista niezapłaconych faktur zgodnie z wyborem', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-LISTA-02', '1.0', 'Lista niezapłaconych faktur dla wybranego kontrahenta', '', '', '', 'Lista niezapłaconych faktur dla wybranego kontrahenta', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-MELVONIA-01', '1.0', 'Sprzedaż w grupach asortymentowych', '', '', '', 'Sprzedaż w grupach asortymentowych', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-MELVONIA-02', '1.0', 'Sprzedaż w rodzajach asortymentów', '', '', '', 'Sprzedaż w rodzajach asortymentów', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-WYDRSP-01', '1.0', 'Sprzedaż wg asortymentów', '', '', '', 'Sprzedaż wg asortymentów', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-WYDRSP-02', '1.0', 'Sprzedaż wg kontrahentów', '', '', '', 'Sprzedaż wg kontrahentów', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-WYDRSP-03', '1.0', 'Zestawienie sprzedaży wg miesięcy', '', '', '', 'Zestawienie sprzedaży wg miesięcy', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-WYDRSP-04', '1.0', 'Sprzedaż wg form płatności', '', '', '', 'Sprzedaż wg form płatności', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-WYDRSP-05', '1.0', 'Sprzedaż wg handlowców', '', '', '', 'Sprzedaż wg handlowców', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-WYDRUZ-01', '1.0', 'Rejestr faktur za miesiąc', '', '', '', 'Rejestr faktur za miesiąc', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FAKT', 'FA-WYDRUZ-02', '1.0', 'Rejestr korekt za miesiąc', '', '', '', 'Rejestr korekt za miesiąc', 0, 0, '', 'FAKT-FAKTURY-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
+GO

@@ -152,3 +152,21 @@ CREATE TABLE XWydrukiWersje (
     CONSTRAINT PK_XWydrukiWersje PRIMARY KEY (SyJezyka, SymbolModulu, SymbolWydruku, WersjaWydruku)
 )
 GO
+
+-- Dane instalacyjne wydruków: język polski, wykaz wydruków ("Wykaz wydruków" -> Drukuj) z opcjami 10Wersje i 20Opis
+-- (FrmWykazWydrukow) i tekstem 10 modułu XAD (okres w wierszu wyboru).
+INSERT INTO XJezyki (SyJezyka, Nazwa, Oper, DataCzas) VALUES ('PL', 'polski', 'INFRA', '2024-01-01')
+GO
+INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) VALUES
+('PL', 'XAD', 'XX-SL-WYDRUKI', '1.0', 'Wykaz wydruków systemu', '', '', '', 'Wykaz wydruków systemu', 0, 0, '', 'XX-SLOW-WYDRUKIWYK-DRUKUJ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
+GO
+INSERT INTO XWydrukiParOpcje (Operator, SymbolModulu, SymbolWydruku, SyParam, SyJezyka, SyGrupy, NaGrupy, Typ, NaParam, TekstParam, TekstParamInstal, Status, Aktywna, DodOpisParam, OperZal, DataCzasZal, Oper, DataCzas) VALUES
+('Instalacja', 'XAD', 'XX-SL-WYDRUKI', '10Wersje', 'PL', 'OPC', 'Opcje', 'L', 'Drukuj wersje wydruków', 'TRUE', 'TRUE', '', 1, '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('Instalacja', 'XAD', 'XX-SL-WYDRUKI', '20Opis', 'PL', 'OPC', 'Opcje', 'L', 'Drukuj opis wydruków', 'TRUE', 'TRUE', '', 1, '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
+GO
+INSERT INTO XJezykiTeksty (SyJezyka, SymbolModulu, LpTekstu, DlugoscTekstu, Tekst250, GrupaTekstu, DataCzasZaloz, OperZaloz, Oper, DataCzas) VALUES
+('PL', 'XAD', 10, 50, 'Okres obrachunkowy:', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01')
+GO
+INSERT INTO XWydrukiJezykiTeksty (SyJezyka, SymbolModulu, SymbolWydruku, LpTekstu, Oper, DataCzas) VALUES
+('PL', 'XAD', 'XX-SL-WYDRUKI', 10, 'INFRA', '2024-01-01')
+GO

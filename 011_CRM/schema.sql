@@ -440,3 +440,9 @@ INSERT INTO CRMParGlob (SyParam, LpPrezentacji, NaParam, WartoscParam, Oper, Dat
 GO
 INSERT INTO CRMParGlob (SyParam, LpPrezentacji, NaParam, WartoscParam, Oper, DataCzas) VALUES ('STATUSSPRTERMWYS', 2, 'Statusy spr. terminu wysyłki', '', 'INFRA', '2024-01-01')
 GO
+
+-- Dane instalacyjne: wydruki, które moduł otwiera oknem wydruku Wydruki.dll (FrmWyborUstawien, FrmWydruk), w wykazie
+-- wydruków po polsku (tabele wydruków w 010_Wydruki/schema.sql); klucz uprawnienia to prawo funkcji, która je otwiera.
+INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) VALUES
+('PL', 'CRM', 'CRM-ZLECENIA-01', '1.0', 'Zestawienie zleceń', '', '', '', 'Zestawienie zleceń', 0, 0, '', 'CRM-ZLECENIA-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
+GO

@@ -1605,3 +1605,38 @@ CREATE TABLE XTytulKonta (
     CONSTRAINT PK_XTytulKonta PRIMARY KEY (KodTytuluKonta)
 )
 GO
+
+-- Dane instalacyjne: wydruki, które moduł otwiera oknem wydruku Wydruki.dll (FrmWyborUstawien, FrmWydruk), w wykazie
+-- wydruków po polsku (tabele wydruków w 010_Wydruki/schema.sql); klucz uprawnienia to prawo funkcji, która je otwiera.
+INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) VALUES
+('PL', 'XAD', 'XX-FIRMA-CECHY', '1.0', 'Dane firmy', '', '', '', 'Dane firmy', 0, 0, '', 'XX-SLOW-FIRMACECHY', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'XAD', 'XX-SL-GRKTH-KTH', '1.0', 'Kontrahenci grup kontrahentów', '', '', '', 'Kontrahenci grup kontrahentów', 0, 0, '', 'XX-SLOW-GRKTH', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'XAD', 'XX-SL-KTH', '1.0', 'Słownik kontrahentów', '', '', '', 'Słownik kontrahentów', 0, 0, '', 'XX-SLOW-KONTRAH', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'XAD', 'XX-SL-ZAKL', '1.0', 'Słownik zakładów', '', '', '', 'Słownik zakładów', 0, 0, '', 'XX-SLOW-ZAKLAD', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
+GO
+-- Tekst 1176 modułu XAD: numer domu w adresie firmy na wydruku danych firmy (FrmDaneFirmyCechyOgolne).
+INSERT INTO XJezykiTeksty (SyJezyka, SymbolModulu, LpTekstu, DlugoscTekstu, Tekst250, GrupaTekstu, DataCzasZaloz, OperZaloz, Oper, DataCzas) VALUES
+('PL', 'XAD', 1176, 50, 'nr ', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01')
+GO
+INSERT INTO XWydrukiJezykiTeksty (SyJezyka, SymbolModulu, SymbolWydruku, LpTekstu, Oper, DataCzas) VALUES
+('PL', 'XAD', 'XX-FIRMA-CECHY', 1176, 'INFRA', '2024-01-01')
+GO
+-- Jednostki miar wg GUS, z których okno jednostki miary (FrmXJeMiaryDM) bierze wymagany symbol GUS.
+INSERT INTO XJeMiaryGUS (SyJmGUS, NaJmGUS, Status, Aktywna, Oper, DataCzas) VALUES
+('szt', 'sztuka', '001', 1, 'INFRA', '2024-01-01'),
+('kpl', 'komplet', '001', 1, 'INFRA', '2024-01-01'),
+('para', 'para', '001', 1, 'INFRA', '2024-01-01'),
+('op', 'opakowanie', '001', 1, 'INFRA', '2024-01-01'),
+('g', 'gram', '001', 1, 'INFRA', '2024-01-01'),
+('kg', 'kilogram', '001', 1, 'INFRA', '2024-01-01'),
+('t', 'tona', '001', 1, 'INFRA', '2024-01-01'),
+('m', 'metr', '001', 1, 'INFRA', '2024-01-01'),
+('km', 'kilometr', '001', 1, 'INFRA', '2024-01-01'),
+('m2', 'metr kwadratowy', '001', 1, 'INFRA', '2024-01-01'),
+('ha', 'hektar', '001', 1, 'INFRA', '2024-01-01'),
+('m3', 'metr sześcienny', '001', 1, 'INFRA', '2024-01-01'),
+('l', 'litr', '001', 1, 'INFRA', '2024-01-01'),
+('hl', 'hektolitr', '001', 1, 'INFRA', '2024-01-01'),
+('kWh', 'kilowatogodzina', '001', 1, 'INFRA', '2024-01-01'),
+('h', 'godzina', '001', 1, 'INFRA', '2024-01-01')
+GO

@@ -13,8 +13,6 @@ namespace Infra.Tests.CRM
         public ZleceniaOknoTests()
         {
             CntrlXOkresyUstaw();
-            baza.PolBezW("CREATE TABLE XJezyki (SyJezyka varchar(5) NOT NULL, Nazwa varchar(50) NOT NULL, Oper varchar(20) NULL, DataCzas datetime NULL)");
-            baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('PL', 'Polski')");
             baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty, JePrzelicz, Aktywny) values ('PLN', 'Złoty', 1, 1)");
             baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin, CzyKarta) values ('GOT', 'Gotówka', 0, 0)");
             baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +

@@ -19,7 +19,7 @@ namespace Infra.Tests.CRM
     /// </summary>
     public class ZleceniaStatusyTests : IDisposable
     {
-        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "011_CRM/schema.sql");
+        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "011_CRM/schema.sql");
         private readonly Uprawnienia upr;
 
         public ZleceniaStatusyTests()

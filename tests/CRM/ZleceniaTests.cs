@@ -62,7 +62,7 @@ namespace Infra.Tests.CRM
             CntrlXOkresy.okresFirmy = Infra.GarmeTor.XOkresy.DajOkresDlaDaty(DateTime.Today, true);
             try
             {
-                Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "CRM", "CRM-ZLECENIA-01", "Zestawienie zleceń");
+                Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
                 Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
                 Func<Exception> bladKursow = null;
                 takzeWOknie = f =>

@@ -16,7 +16,7 @@ namespace Infra.Tests.Czynsze
     /// </summary>
     public abstract class CzynszeBaza : IDisposable
     {
-        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "007_Faktura/schema.sql", "NFK/schema.sql", "025_InfraCzynsze/schema.sql");
+        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "014_InfraGarmeTor/schema.sql", "007_Faktura/schema.sql", "NFK/schema.sql", "025_InfraCzynsze/schema.sql");
         protected readonly Uprawnienia upr;
         protected readonly List<string> komunikaty = new List<string>();
         private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> oryginal = OknaDialogowe.PokazOkno;

@@ -14,7 +14,7 @@ namespace Infra.Tests.Czynsze
     /// <summary>Parametry czynszów (CntrlCZParGlob, menu "Czynsze: Parametry") na bazie zastępczej, po zalogowaniu.</summary>
     public class ParametryTests : IDisposable
     {
-        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("025_InfraCzynsze/schema.sql");
+        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("010_Wydruki/schema.sql", "025_InfraCzynsze/schema.sql");
         private readonly Uprawnienia upr;
 
         public ParametryTests()

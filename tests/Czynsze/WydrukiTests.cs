@@ -20,7 +20,7 @@ namespace Infra.Tests.Czynsze
             Lokal("1", 48.50m, 1.00m);
             Lokal("2", 61.25m, 1.20m);
             baza.PolBezW("update CZLokale set PowMieszkalna=PowUzyt-10, PowDodatkowa=0, PowGarazy=0, PowKomorek=0, PowPiwnic=0");
-            PodgladWydruku.Przygotuj(baza, upr, "CZM", "CZ-EL-001", "Lista lokali w ewidencji");
+            PodgladWydruku.Przygotuj(baza, upr);
             // Okno wyboru: wszystkie miejscowości i typy, podsumowanie budynków zaznaczone, OK.
             string tekst = Wydruk<FrmCZLokaleWydruk01Wybor>(() => CntrlCZLokale.DajUchwyt(upr).Wydruk01(), "Podsumowanie budynków");
             foreach (string s in new[] { "Adres", "Typ lokalu", "Pow. użytkowa", "Pow. mieszkalna", "Miejscowość: Opole", "Budynek: B1",
@@ -71,7 +71,7 @@ namespace Infra.Tests.Czynsze
             Skladnik("WODA", "G", 1, null);
             baza.PolBezW("insert into CZWymiary(KodBudynku, NrDomu, NrLokalu, LpLokatora, DataZmianyWymiaru, TypSkladnika, KodSkladnika, WartoscBrutto) values "
                 + "('B1', '1', '1', 1, '2024-01-01', 'G', 'CZYN', 100), ('B1', '1', '1', 1, '2024-01-01', 'G', 'WODA', 20.50), ('B1', '1', '2', 1, '2024-01-01', 'G', 'CZYN', 150)");
-            PodgladWydruku.Przygotuj(baza, upr, "CZM", "CZ-OL-001", "Lista opłat lokatorów");
+            PodgladWydruku.Przygotuj(baza, upr);
 
             string tekst = Wydruk<FrmCZLokatorzyWydruk01Wybor>(() => CntrlCZLokatorzy.DajUchwyt(upr).Wydruk01(), "Składniki czynszu");
             foreach (string s in new[] { "Adres", "Lokator", "Składnik", "Wartość brutto", "Opole", "Lipowa 1/1", "Lipowa 1/2",
@@ -83,7 +83,7 @@ namespace Infra.Tests.Czynsze
         public void ListaLokatorowWEwidencji_ZMenu_ObajLokatorzy()
         {
             DwajLokatorzy();
-            PodgladWydruku.Przygotuj(baza, upr, "CZM", "CZ-LO-001", "Lista lokatorów w ewidencji");
+            PodgladWydruku.Przygotuj(baza, upr);
 
             string tekst = Wydruk<FrmCZLokatorzyWydruk02Wybor>(() => CntrlCZLokatorzy.DajUchwyt(upr).Wydruk02(), null);
             foreach (string s in new[] { "Adres", "Lokator", "Data zasiedlenia", "Pow. użytkowa", "Lipowa 1/1", "Lipowa 1/2", "K1-Kowalski", "K2-Nowak",

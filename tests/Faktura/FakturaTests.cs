@@ -205,7 +205,7 @@ namespace Infra.Tests.Faktura
             baza.PolBezW("update FAFaktNag set PlatnikSyKth='200', PlatnikNaKth1='Księgarnia Kowalska' where NrFaktury=2");
             // Firma nagłówka wydruku z pełną nazwą i adresem (jej wiersz bazy testów ma tylko nazwę skróconą).
             baza.PolBezW("delete from XFirmaCechy");
-            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "FAKT", "FA-WYDRUZ-01", "Rejestr faktur za miesiąc");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
             Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
             Func<Exception> blad = GdyOkno<FrmRejestrFakturZaMc>(f =>
             {
@@ -239,7 +239,7 @@ namespace Infra.Tests.Faktura
             Wystaw(pozycje: ds => Pozycja(ds, "Usługa transportowa", 1, 250m, 23));
             baza.PolBezW("update FAFaktNag set PlatnikSyKth='200', PlatnikNaSkrKth='Księgarnia Kowalska' where NrFaktury=2");
             baza.PolBezW("delete from XFirmaCechy");
-            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "FAKT", "FA-WYDRSP-02", "Sprzedaż wg kontrahentów");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
             Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
             Func<Exception> blad = GdyOkno<FrmSprzedazWgKontrahentow>(f =>
             {

@@ -11,7 +11,7 @@ namespace Infra.Tests.Formy
     /// <summary>InfraKthCombo: symbol wskazuje kontrahenta z katalogu kontrahentów GarmeTor, wyszukiwanie na liście.</summary>
     public class InfraKthComboTests : IDisposable
     {
-        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql");
+        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "014_InfraGarmeTor/schema.sql");
 
         public InfraKthComboTests()
         {

@@ -19,7 +19,7 @@ namespace Infra.Tests.GarmeTor2
     {
         private static DostepBd NowaBaza()
         {
-            DostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql");
+            DostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "014_InfraGarmeTor/schema.sql");
             Uprawnienia upr = BazaTestowa.Zaloguj(baza, "JAN", "*-*-*");
             BazaTestowa.Przygotuj(typeof(KPSlKalen).Assembly, upr);
             return baza;

@@ -146,7 +146,7 @@ namespace Infra.Tests.InfraErp
         [Fact]
         public void KluczeFakturyZewnetrznej_NaglowekIPozycjaPoKluczu()
         {
-            using (SqliteDostepBd baza = BazaTestowa.Nowa("007_Faktura/schema.sql"))
+            using (SqliteDostepBd baza = BazaTestowa.Nowa("010_Wydruki/schema.sql", "007_Faktura/schema.sql"))
             {
                 Uprawnienia upr = BazaTestowa.Zaloguj(baza, "RSAANNA");
                 FAFaktNagDodInfo.SetBaza(baza); FAFaktNagDodInfo.SetUprawnienia(upr);

@@ -64,7 +64,7 @@ namespace Infra.Tests.KP
             baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, NzKomorka, Kalendarz, Etat) values (8, '1', 'U1', '2020-01-01', 'U', 'K02', 'Kadry', 1, '001/001')");
             baza.PolBezW("insert into KPAbsenc(TypUmowy, NrEwid, NrAbsencji, NrUmowy, PodstDodat, KodAbsencji, DataOd, DataDo, Godzinowa, WyPrywatne, Anulowanie, TrybUdzielenia) values ('1', 8, 4, 'U1', 'P', 'CH', @0, @1, 0, 0, 0, 'Z')",
                 poczatek.AddDays(9), System.Data.DbType.DateTime, 4, poczatek.AddDays(11), System.Data.DbType.DateTime, 4);
-            Wydruki("KP-RK-ABS");
+            Wydruki();
             string tekst = null;
             System.Windows.Forms.Timer podglad = null;
             try

@@ -12,12 +12,12 @@ using Infra.Tests.Bazy;
 namespace Infra.Tests.KP
 {
     /// <summary>
-    /// Baza zastępcza z tabelami okresów, GarmeTor i modułu kadr i płac (kpnet.dll), logowanie z prawami
+    /// Baza zastępcza z tabelami okresów, wydruków, GarmeTor i modułu kadr i płac (kpnet.dll), logowanie z prawami
     /// do słowników kadrowych, klasy kpnet.dll i GarmeTor.dll przygotowane jak w SystemPrepare, okres firmy 1 (rok 2024).
     /// </summary>
     public abstract class KPBaza : IDisposable
     {
-        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "NFK/schema.sql", "030_Infra/schema.sql");
+        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "014_InfraGarmeTor/schema.sql", "NFK/schema.sql", "030_Infra/schema.sql");
         protected readonly Uprawnienia upr;
         protected readonly List<string> komunikaty = new List<string>();
         private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> oryginal = OknaDialogowe.PokazOkno;
@@ -50,16 +50,12 @@ namespace Infra.Tests.KP
                 dl, System.Data.DbType.Int16, 2, new string('A', dl), System.Data.DbType.AnsiString, dl);
         }
 
-        /// <summary>Wydruki (Wydruki.dll) na tej bazie: schemat wydruków, język PL, firma ALFA i pozycje wykazu wydruków o symbolach.</summary>
-        protected void Wydruki(params string[] symbole)
+        /// <summary>Wydruki (Wydruki.dll) na tej bazie: klasy przygotowane i firma ALFA (język i wydruki są w schematach).</summary>
+        protected void Wydruki()
         {
-            baza.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
             BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
-            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
                 + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
-            foreach (string symbol in symbole)
-                new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", symbol, "1.0", symbol, "", "", "", symbol, false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
         }
 
         /// <summary>

@@ -164,7 +164,7 @@ namespace Infra.Tests.KP
             baza.PolBezW("update XSlObiektyDekretacjiKP set RozdzielnikKosztow = 1 where KodKlucza = '0000002'");
             Koszt(7, 1, "501-01", 6000m);
             Koszt(7, 2, "501-02", 4000m);
-            Wydruki("KP-FK-003", "KP-FK-005");
+            Wydruki();
             string tekst = null;
             System.Windows.Forms.Timer podglad = null;
             try

@@ -69,7 +69,7 @@ namespace Infra.Tests.KP
         [Fact]
         public void StanowiskaKosztow_Drukuj_WydrukListyOsobZKolumnami()
         {
-            Wydruki("KP-RP-XST");
+            Wydruki();
             string tekst = null;
             Timer podglad = null;
             try

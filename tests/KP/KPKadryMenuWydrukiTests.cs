@@ -20,7 +20,7 @@ namespace Infra.Tests.KP
         public KPKadryMenuWydrukiTests() : base("HR-PULPITM-WYDRUKI-POKAZ", "HR-EKP-PLAN-DRUK", "KP-ZUS-OKSZCZ-EDYCJA")
         {
             Naglowek("XSK", "Komórki organizacyjne", 10);
-            Wydruki("KP-RK-PUR", "KP-RK-CZBGN");
+            Wydruki();
             baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')");
             baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K02', 'Kadry', 'Kadry')");
             Osoba(7, "Kowalski", "Jan", "K01");
@@ -71,8 +71,10 @@ namespace Infra.Tests.KP
             {
                 string plik = Path.GetTempFileName();
                 ((C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document).ExportText(plik);
-                tekst(File.ReadAllText(plik));
+                string t = File.ReadAllText(plik);
                 File.Delete(plik);
+                Assert.DoesNotContain("BŁĄD", t);
+                tekst(t);
             }, null, true, f => f.GetType().Name == "FrmWydruk" && Pole<C1.Win.C1Preview.C1PrintPreviewControl>(f, "pprPreview").Document != null);
         }
 

@@ -156,7 +156,7 @@ namespace Infra.Tests.KP
         public void RejestrLP_WydrukPaskow_PaskiDwochOsobZeSkladnikami()
         {
             Naglowek("XSK", "Komórki organizacyjne", 10);
-            Wydruki("KP-LP-P");
+            Wydruki();
             foreach (string sql in new[] {
                 "insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, NazwaDoPaska, RodzajMiaryEw, TypSkPl, SyWaluty, KolejnoscPotrac) values ('B01', 'SKP', 'Płaca', 'Płaca zasadnicza', 'W', 'O', 'PLN', 0)",
                 "insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, NazwaDoPaska, RodzajMiaryEw, TypSkPl, SyWaluty, KolejnoscPotrac) values ('P01', 'SKP', 'Zaliczka', 'Zaliczka podatku', 'W', 'P', 'PLN', 0)",

@@ -21,10 +21,8 @@ namespace Infra.Tests.KP
     {
         public KPRaportyOZatrudnionychTests() : base("HR-RAPORTY-TYTULY", "HR-RAPORTYPLAC-TYTULY")
         {
-            // Języki tłumaczeń (XJezyki) należą do schematu wydruków.
-            baza.WykonajSkrypt(System.IO.Path.Combine(Infra.Tests.Bazy.BazaTestowa.Repo, "010_Wydruki/schema.sql"));
+            // Język tłumaczenia obok polskiego ze schematu wydruków.
             Infra.Tests.Bazy.BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
-            baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('PL', 'polski')");
             baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('EN', 'angielski')");
             Raport("R1", 1, "Adresy pracowników", 0, "JAN");
             Raport("R1", 2, "Prywatny raport Adama", 1, "ADAM");
@@ -112,8 +110,8 @@ namespace Infra.Tests.KP
             return (T)obiekt.GetType().GetField(nazwa, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(obiekt);
         }
 
-        /// <summary>Dwóch pracowników (status P; osoby obce R3 pomija) z umową o pracę od 2020-01-01 w komórce K01 (etat Nowaka podany), model struktury, firma i wydruk KP-RK-{sy} w rejestrze.</summary>
-        private void DwochPracownikow(string sy, string etatNowaka)
+        /// <summary>Dwóch pracowników (status P; osoby obce R3 pomija) z umową o pracę od 2020-01-01 w komórce K01 (etat Nowaka podany), model struktury i firma.</summary>
+        private void DwochPracownikow(string etatNowaka)
         {
             foreach (string osoba in new[] { "1 Kowalski 001/001", "2 Nowak " + etatNowaka })
             {
@@ -126,10 +124,8 @@ namespace Infra.Tests.KP
             baza.PolBezW("insert into XSOWykaz(NrDef, OkresO, SymbolModZal, NzDefSO, Status) values (1, 1, 'FENLANIX', 'Struktura', 'S')");
             baza.PolBezW("insert into XSOUser(OkresO, NrDef, TypModulUser, SymbolModulu) values (1, 1, '0', 'FENLANIX')");
             baza.PolBezW("insert into XSODef(OkresO, NrDef, LpPoz, NrSegmPop, SySlowPop, KodPop, SySlowSegm, KodElem, AdresPop, LpPrez) values (1, 1, 1, 0, '', '', 'XSK', 'K01', '', 1)");
-            // Wydruk zainstalowany w rejestrze wydruków, firma do nagłówka (jak w bazie użytkownika).
+            // Firma do nagłówka (jak w bazie użytkownika).
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, IdPocztaMiejsc, KodPoczt, IdMiejscowosc, Ulica, NrDomu, NrLokalu, NIP, Aktywny) values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', 0, '00-950', 0, 'Polna', '7', '', '5250000000', 1)");
-            baza.PolBezW("insert into XWydrukiWykJez(SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) "
-                + "values ('PL', 'FENLANIX', @1, '', '-', '', '', '', 'Raport', 1, 0, '', '', '', '', '', 'JAN', @0, 'JAN', @0)", DateTime.Today, System.Data.DbType.DateTime, 4, "KP-RK-" + sy, System.Data.DbType.AnsiString, 8);
         }
 
         /// <summary>
@@ -220,13 +216,14 @@ namespace Infra.Tests.KP
             Assert.Null(blad);
             Assert.True(komunikaty.Count == 0, string.Join(" / ", komunikaty));
             podsumowanie = podsum;
+            Assert.DoesNotContain("BŁĄD", wydruk);
             return wydruk;
         }
 
         [Fact]
         public void RaportR1_ZMenu_DrukujeDwochPracownikowISumeOsob()
         {
-            DwochPracownikow("R1", "001/001");
+            DwochPracownikow("001/001");
             baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R1', 1, 1, 'R1Nazwisko', 'Nazwisko', 'Nazwisko', 1, 0)");
             string podsumowanie;
             string wydruk = Drukuj(CntrlRaportyOZatrudnionych.DajUchwyt(upr).HR_WYDRUKI_R1, null, out podsumowanie);
@@ -239,7 +236,7 @@ namespace Infra.Tests.KP
         [Fact]
         public void RaportR2_ZMenu_DrukujeUmowyDwochPracownikowISumeEtatow()
         {
-            DwochPracownikow("R2", "001/002");
+            DwochPracownikow("001/002");
             baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R2', 1, 1, 'R1Nazwisko', 'Nazwisko', 'Nazwisko', 1, 0)");
             baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R2', 1, 2, 'R2Etat', 'Wymiar etatu', 'Etat', 1, 1)");
             string podsumowanie;
@@ -259,7 +256,7 @@ namespace Infra.Tests.KP
         [Fact]
         public void RaportR3_ZMenu_StazDwochPracownikowZWarunkuLatPracy()
         {
-            DwochPracownikow("R3", "001/001");
+            DwochPracownikow("001/001");
             baza.PolBezW("insert into KPStazNaglowki(RodzStazu, NazwaSkr) values (2, 'Staż w zakładzie')");
             baza.PolBezW("insert into KPUPStaz(NrEwid, TypUmowy, NrUmowy, RodzStazu, DataCiagl) values (1, '1', 'U1', 2, '2015-03-01')");
             baza.PolBezW("insert into KPUPStaz(NrEwid, TypUmowy, NrUmowy, RodzStazu, DataCiagl) values (2, '1', 'U1', 2, '2020-01-10')");
@@ -294,9 +291,7 @@ namespace Infra.Tests.KP
         [Fact]
         public void RaportR4_ZMenu_MiesiacBezStatystykiNaliczaJaIDrukujeWyplaty()
         {
-            DwochPracownikow("R4", "001/002");
-            baza.PolBezW("insert into XWydrukiWykJez(SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) "
-                + "values ('PL', 'FENLANIX', 'KP-RP-R4', '', '-', '', '', '', 'Raport', 1, 0, '', '', '', '', '', 'JAN', @0, 'JAN', @0)", DateTime.Today, System.Data.DbType.DateTime, 4);
+            DwochPracownikow("001/002");
             // Model struktury z segmentem komórek (naliczenie statystyki liczy modele z segmentami kadr).
             baza.PolBezW("insert into XSOModel(NrDef, OkresO, NrSegm, SySlowSegm) values (1, 1, 1, 'XSK')");
             baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R4', 1, 1, 'S', 'WYN', 'Wynagrodzenie', 1, 1)");

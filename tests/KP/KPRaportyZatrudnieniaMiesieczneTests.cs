@@ -80,12 +80,12 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
-        /// Wydruk z funkcji menu: wydruk zainstalowany w rejestrze wydruków (firma do nagłówka), w oknie warunków T marzec 2024
+        /// Wydruk z funkcji menu (firma do nagłówka), w oknie warunków T marzec 2024
         /// i wariant imienny, "Drukuj"; zwraca tekst podglądu.
         /// </summary>
-        private string Wydruk<T>(string symbol, Action funkcja, string wariant = "rbWartiantIndywidualny") where T : Form
+        private string Wydruk<T>(Action funkcja, string wariant = "rbWartiantIndywidualny") where T : Form
         {
-            Wydruki(symbol);
+            Wydruki();
             string tekst = null;
             Timer podglad = null;
             try
@@ -116,7 +116,7 @@ namespace Infra.Tests.KP
             baza.PolBezW("insert into KPStZatrD(SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy, StatusZatrudn, KodZawiesz, Wiek, Plec, Etat, EtatDec, PodstDodat, Oper, DataCzas)"
                 + " values ('XKP', @0, '1', 8, 'U1', 'P', '', 40, 'K', '001/001', 1, 'P', 'JAN', '2024-01-01')", luty, System.Data.DbType.DateTime, 4);
             baza.PolBezW("insert into KPStArchD(SySlow, DataStanu, Oper, DataCzas) values ('XKP', @0, 'JAN', @1)", luty, System.Data.DbType.DateTime, 4, DateTime.Now, System.Data.DbType.DateTime, 4);
-            string tekst = Wydruk<FrmKPRaportMiesiecznyWarunki>("KP-ST-ZATRM", () => CntrlRaportyZatrudnienia.DajUchwyt(upr).PokazRuchZatrudnieniaWMiesiacu());
+            string tekst = Wydruk<FrmKPRaportMiesiecznyWarunki>(() => CntrlRaportyZatrudnienia.DajUchwyt(upr).PokazRuchZatrudnieniaWMiesiacu());
             Assert.Contains("Raport zatrudnienia za miesiąc 03/2024", tekst);
             Assert.Contains("Stan na " + luty.ToShortDateString() + " Wszyscy zatrudnieni: 1\n", tekst);
             Assert.Contains("Stan na " + luty.ToShortDateString() + " Pracownicy: 1\n", tekst);
@@ -128,7 +128,7 @@ namespace Infra.Tests.KP
         [Fact]
         public void RaportPrzyjec_ZMenu_DrukujePrzyjetegoWMarcu()
         {
-            string tekst = Wydruk<FrmKPPrzyjZwolRaportMiesiecznyWarunki>("KP-ST-ZATRPZ", () => CntrlRaportyZatrudnieniaPrzyjZwol.DajUchwyt(upr).PokazRuchZatrudnieniaPrzyjecia());
+            string tekst = Wydruk<FrmKPPrzyjZwolRaportMiesiecznyWarunki>(() => CntrlRaportyZatrudnieniaPrzyjZwol.DajUchwyt(upr).PokazRuchZatrudnieniaPrzyjecia());
             Assert.Contains("Przyjęcia w miesiącu 03/2024\n", tekst);
             // Przyjęcia marca: zawarcie umowy Kowalskiego i powrót Nowak z zawieszenia; samo zawieszenie (C) nim nie jest.
             Assert.Contains(Ruch(5, "7  Kowalski Jan  AUP  UP Umowa o pracę  K01  Mężczyzna  Pełny\n"), tekst);
@@ -146,7 +146,7 @@ namespace Infra.Tests.KP
                 baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Etat) values (@0, '1', 'U1', @1, 'A', 'K02', '001/001')",
                     nrEwid, System.Data.DbType.Int32, 4, new DateTime(2024, 3, dzien), System.Data.DbType.DateTime, 4);
             }
-            string tekst = Wydruk<FrmKPWewRaportMiesiecznyWarunki>("KP-ST-ZATRRW", () => CntrlRaportyZatrudnieniaWewnetrzne.DajUchwyt(upr).PokazRuchZatrudnieniaWewnetrzny(), "rbWariantImienny");
+            string tekst = Wydruk<FrmKPWewRaportMiesiecznyWarunki>(() => CntrlRaportyZatrudnieniaWewnetrzne.DajUchwyt(upr).PokazRuchZatrudnieniaWewnetrzny(), "rbWariantImienny");
             Assert.Contains("Raport wewnętrznego ruchu zatrudnienia za miesiąc 03/2024\nWszyscy zatrudnieni\nPodstawowe\nWariant imienny, sumy ogółem\n", tekst);
             // Kowalski 15 marca i Nowak 25 marca przeszli z K01 do K02: wyjście z dawnej i przyjście do nowej komórki.
             Assert.Contains(Ruch(15, "7  Kowalski Jan  Wyjście z komórki  K01  K01 Komórka 1  1.00  K02\n") + Ruch(15, "7  Kowalski Jan  Przyjście do komórki  K02  K02 Komórka 2  1.00  K01\n")

@@ -21,9 +21,7 @@ namespace Infra.Tests.KP
     {
         public KPRocznaKartaPracyTests() : base("HR-PULPITM-WYDRUKI", "HR-PULPITM-WYDRUKI-POKAZ")
         {
-            baza.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
             BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
-            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, IdPocztaMiejsc, KodPoczt, IdMiejscowosc, Ulica, NrDomu, NrLokalu, NIP, Aktywny) values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', 0, '00-950', 0, 'Polna', '7', '', '5250000000', 1)");
             baza.PolBezW("insert into KPSlKOrg(SySlow, Kod, Nazwa) values (@0, 'K01', 'Księgowość')", Infra.GarmeTor.XKP.XKPConst.SymbolSlKOrg, System.Data.DbType.AnsiString, 3);
             baza.PolBezW("insert into KPSlKalen(NrKal, NazwaSkr, SystemCzasuPracy) values (1, 'Podstawowy', 'P')");
@@ -112,6 +110,7 @@ namespace Infra.Tests.KP
             Assert.Equal(0m, karta.CzPracy.Where(r => r.Mies == 2).Sum(r => r.CzasPracyMies));
             // Wydruk idzie przez FrmWydruk (podgląd z nagłówkiem firmy) i niesie karty obu osób z ich dniami.
             Assert.Contains("KP-RK-RABS", tekst);
+            Assert.DoesNotContain("BŁĄD", tekst);
             var karty = tekst.Split(new[] { "Roczna karta pracy" }, StringSplitOptions.None).Skip(1).Select(k => k.Split('\n')).Select(l =>
                 l[1].Substring(0, l[1].IndexOf("  ")) + ": " + string.Join(" ", l.First(w => w.StartsWith("1 ")).Split(new char[0], StringSplitOptions.RemoveEmptyEntries)));
             Assert.Equal(new[] { "Kowalski Jan: 1 8.00 8.00 16", "Nowak Anna: 1 6.00 6.00 12" }, karty);

@@ -123,7 +123,7 @@ namespace Infra.Tests.KP
             StanDzienny(Dzien, 1, "1", "P", "K", 1m, 30);
             StanDzienny(Dzien, 2, "1", "P", "M", 0.5m, 17);
             ArchiwumDzienne(Dzien);
-            Wydruki("KP-ST-ZATRD");
+            Wydruki();
             Infra.KP.Konfiguracja.RejestracjaInstancjiIoC.SetUprawnienia(upr);
             string tekst = null;
             Timer podglad = null;
@@ -198,7 +198,7 @@ namespace Infra.Tests.KP
         {
             ArchiwumMiesieczne(2024, 3);
             Naglowek("XSK", "Komórki organizacyjne", 10);
-            Wydruki("KP-ST-ZATRSI");
+            Wydruki();
             foreach (string sql in new[] {
                 "insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')",
                 "insert into KPSlKalen(NrKal, Wzor, NazwaSkr) values (1, 1, 'Wzorcowy')",

@@ -307,14 +307,10 @@ namespace Infra.Tests.KPZus
                     b.B.p11.ToString("0.00", CultureInfo.InvariantCulture), b.C.p1.ToString("0.00", CultureInfo.InvariantCulture), b.C.p4.ToString("0.00", CultureInfo.InvariantCulture))).OrderBy(t => t).ToArray());
         }
 
-        /// <summary>Wydruki (Wydruki.dll) na tej bazie: język PL i pozycje wykazu wydruków DRA, zakład okresu.</summary>
+        /// <summary>Wydruki (Wydruki.dll) na tej bazie: klasy przygotowane, zakład okresu.</summary>
         private void Wydruki()
         {
-            baza.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
             BazaTestowa.Przygotuj(typeof(global::Wydruki.Prezentacja.FrmWydruk).Assembly, upr);
-            baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('PL', 'polski')");
-            foreach (string symbol in new[] { "KP-ZUS-DRA-01", "KP-ZUS-DRA-02" })
-                new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "FENLANIX", symbol, "1.0", symbol, "", "", "", symbol, false, true, "", "", "kpnet.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
             baza.PolBezW("insert into XZaklady(OkresO, SySlow, SyZak, NaZak) values (1, 'XSZ', 'Z1', 'Zakład główny')");
             baza.PolBezW("update XFirmaCechy set SyKraj = 'PL', NaSkrFirmy = 'FIRMA', NaFirmy1 = 'Firma', NaFirmy2 = 'Sp. z o.o.', NaFirmy3 = '', NaFirmy4 = '', KodPoczt = '00-001', Ulica = 'Polna', NrDomu = '1', NrLokalu = ''");
         }
@@ -341,9 +337,11 @@ namespace Infra.Tests.KPZus
                 dane?.Invoke(f);
                 string plik = Path.GetTempFileName();
                 ((C1.C1Preview.C1PrintDocument)podglad.Document).ExportText(plik);
-                tekst(File.ReadAllText(plik));
+                string t = File.ReadAllText(plik);
                 File.Delete(plik);
                 f.Close();
+                Assert.DoesNotContain("BŁĄD", t);
+                tekst(t);
                 return true;
             });
         }

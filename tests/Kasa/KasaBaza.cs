@@ -17,7 +17,7 @@ namespace Infra.Tests.Kasa
     /// </summary>
     public abstract class KasaBaza : IDisposable
     {
-        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "NFK/schema.sql", "004_InfraKasa/schema.sql");
+        protected readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "014_InfraGarmeTor/schema.sql", "NFK/schema.sql", "004_InfraKasa/schema.sql");
         protected readonly Uprawnienia upr;
         protected readonly List<string> komunikaty = new List<string>();
         private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> oryginal = OknaDialogowe.PokazOkno;

@@ -178,7 +178,7 @@ namespace Infra.Tests.Kasa
             cntrl.SyRejestru = "K1";
             cntrl.kasaRaportyObroty = KASARaportyObroty.DajObiekt(1, "K1", 1, "", "");
             cntrl.ZliczObrotyKasy();
-            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "KA", "KA-RK-001", "Raport kasowy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
             Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
             Func<Exception> bladOpcji = null;
             Func<Exception> blad = GdyOkno<FrmObslugaKas>(o =>

@@ -105,6 +105,7 @@ namespace Infra.Tests.Mandaty
             {
                 using (SqliteDostepBd stara = new SqliteDostepBd("Data Source=" + SqliteDostepBd.PlikBazy(nazwa)))
                 {
+                    stara.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
                     stara.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "014_InfraGarmeTor/schema.sql"));
                     stara.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "022_InfraMandaty/schema.sql"));
                     stara.PolBezW("insert into MDTDluznicy(Symbol, NzSkr, RodzPlat, Nz1, Nz2, Poczta, Oper) values (7, 'NOWAK ADAM', '0', 'Adam', 'Nowak', 'KRAKÓW', 'JAN')");

@@ -20,9 +20,7 @@ namespace Infra.Tests.Mandaty
     {
         public WydrukiTests() : base("JAN", "MDT-SLOW-DECYZJE-DRUK", "MDT-SLOW-UPOMNIENIA-DRUK")
         {
-            baza.WykonajSkrypt(System.IO.Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
             BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
-            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
                 + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
             foreach (string p in new[] { "900COVID19_=False", "05NumDec=False", "50Miasto=KRAKÓW", "10KomDiag=False", "01MagicWord=False" })
@@ -98,18 +96,13 @@ namespace Infra.Tests.Mandaty
             Application.ThreadException -= wyjatek;
             Assert.Null(blad);
             Assert.True(wydruk != null, string.Join(" / ", komunikaty));
+            Assert.DoesNotContain("BŁĄD", wydruk);
             return wydruk;
-        }
-
-        private void Wydruk(string symbol)
-        {
-            new global::Wydruki.Podstawy.XWydrukiWykJez("PL", "MDT", symbol, "1.0", symbol, "", "", "", symbol, false, true, "", "", "Mandaty.dll", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
         }
 
         [Fact]
         public void Wykazy_ZOknaIMenu_WierszeINaglowkiKolumn()
         {
-            Wydruk("MDT-DEC-OKRES");
             string wydruk = Drukuj(() => Uruchom(typeof(CntrlDecyzje), "PokazSlownik"), new Dictionary<Type, Action<Form>>
             {
                 { typeof(FrmDecyzje), okno => Pole<Infra.Formy.InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDrukuj.PerformClick() },
@@ -127,7 +120,6 @@ namespace Infra.Tests.Mandaty
 
             // "Wykaz tytułów wykonawczych WITD" (menu): tytuły za okres, pod każdym korespondencja jego decyzji (podraport
             // Podraport na relacji FK_Decyzje_Korespondencja).
-            Wydruk("MDT-DEC-TYTWYKWYDRWITD");
             baza.PolBezW("insert into MDTDluznicyWITD(Symbol, NzSkr, RodzPlat, Nz1, Nz2, Nz3, Ulica, NrDomu, NrLokalu, Kod, Poczta, Oper) values (7, 'KOWALSKI', '0', 'Jan', 'Kowalski', '', 'Długa', '5', '', '31-100', 'Kraków', 'JAN')");
             foreach (int n in new[] { 1, 2 })
             {

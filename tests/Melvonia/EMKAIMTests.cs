@@ -47,7 +47,7 @@ namespace Infra.Tests.Melvonia
         [Fact]
         public void OpisDodatkowy_Drukuj_WydrukZIndeksami()
         {
-            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "NEM", "EM-SL-KAIM-OPIS", "Indeksy asortymentowe");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
             Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
             Func<Exception> blad = GdyOkno<FrmEMKAIM>(okno =>
             {

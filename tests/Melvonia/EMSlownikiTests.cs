@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Infra.NEM;
 using Xunit;
 
@@ -12,7 +14,7 @@ namespace Infra.Tests.Melvonia
     /// </summary>
     public class EMSlownikiTests : MelvoniaBaza
     {
-        public EMSlownikiTests() : base("EM-SLOW-MAGAZ", "EM-SLOW-TYPYASORT", "EM-SLOW-PARROASORT")
+        public EMSlownikiTests() : base("EM-SLOW-MAGAZ", "EM-SLOW-TYPYASORT", "EM-SLOW-PARROASORT", "EM-SLOW-JEMI")
         {
         }
 
@@ -62,6 +64,40 @@ namespace Infra.Tests.Melvonia
 
             Assert.Null(blad());
             Assert.Equal("Z01", EMMagazyny.DajObiekt(1, "M01").syZak);
+        }
+
+        /// <summary>
+        /// "Słownik jednostek miary" (Melvonia.xml) -> Dopisz dwa razy: wymagany symbol GUS wybrany z jednostek GUS ze schematu
+        /// GarmeTor, jednostka zapisana z nim.
+        /// </summary>
+        [Fact]
+        public void JednostkiMiary_Dopisz_ZSymbolemGUSZeSchematu()
+        {
+            List<Func<Exception>> okna = new List<Func<Exception>>();
+            okna.Add(GdyOkno<Infra.GarmeTor.FrmXJeMiary>(lista =>
+            {
+                foreach (string jm in new[] { "szt|sztuka", "kg|kilogram" })
+                {
+                    okna.Add(GdyOkno<Infra.GarmeTor.FrmXJeMiaryDM>(okno =>
+                    {
+                        Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtSyJeMi").Text = jm.Split('|')[0];
+                        Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtNaJeMi").Text = jm.Split('|')[1];
+                        Kontrolka<Infra.Formy.InfraCombo>(okno, "cmbSyJmGUS").SelectedValue = jm.Split('|')[0];
+                        Kontrolka<System.Windows.Forms.Button>(okno, "btnOK").PerformClick();
+                        if (okno.Visible)
+                            throw new InvalidOperationException("Zapis nie zamknął okna: " + string.Join("; ", komunikaty));
+                    }));
+                    lista.Controls.OfType<System.Windows.Forms.Panel>().Single().Controls.OfType<Infra.Formy.InfraForm4Buttons>().Single().BtnDopisz.PerformClick();
+                }
+                lista.Close();
+            }));
+
+            Uruchom(typeof(Infra.GarmeTor.CntrlXJeMiary), "PokazSlownik");
+
+            Assert.All(okna, o => Assert.Null(o()));
+            Assert.Empty(komunikaty);
+            Assert.Equal("szt|sztuka|szt kg|kilogram|kg", string.Join(" ", new[] { "szt", "kg" }.Select(s => Infra.GarmeTor.XJeMiary.GetByKey(s))
+                .Select(j => j.Symbol + "|" + j.Name + "|" + j.GusSymbol)));
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace Infra.Tests.MenuMaker
     /// </summary>
     public class DopisaneFunkcjeMenuTests : IDisposable
     {
-        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "011_CRM/schema.sql",
+        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "014_InfraGarmeTor/schema.sql", "011_CRM/schema.sql",
             "025_InfraCzynsze/schema.sql", "027_InfraZentenor/schema.sql");
         private readonly Uprawnienia upr;
         private readonly List<string> komunikaty = new List<string>();

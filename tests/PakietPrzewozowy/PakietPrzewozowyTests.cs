@@ -22,7 +22,7 @@ namespace Infra.Tests.PakietPrzewozowy
     /// </summary>
     public class PakietPrzewozowyTests : IDisposable
     {
-        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "017_InfraPakietPrzewozowy/schema.sql");
+        private readonly SqliteDostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "014_InfraGarmeTor/schema.sql", "017_InfraPakietPrzewozowy/schema.sql");
         private readonly Uprawnienia upr;
         private readonly List<string> komunikaty = new List<string>();
         private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> oryginal = OknaDialogowe.PokazOkno;

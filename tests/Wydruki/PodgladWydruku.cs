@@ -12,24 +12,19 @@ using Wydruki.Podstawy;
 namespace Infra.Tests.WydrukiInfra
 {
     /// <summary>
-    /// Wydruk części przez okno Wydruki.dll (FrmWydruk) czytany jak tekst podglądu: tabele wydruków, język polski,
-    /// firma do nagłówka i wydruk w rejestrze; ustawienia wydruku zatwierdzane (OK), tekst podglądu zapisany, okno zamknięte.
+    /// Wydruk części przez okno Wydruki.dll (FrmWydruk) czytany jak tekst podglądu: firma do nagłówka; ustawienia wydruku
+    /// zatwierdzane (OK), tekst podglądu (bez braków tekstów wydruku, "BŁĄD") zapisany, okno zamknięte.
     /// </summary>
     public static class PodgladWydruku
     {
-        /// <summary>Tabele wydruków (010) w bazie (gdy ich nie ma), klasy Wydruki.dll przygotowane, język PL, firma okresu firmy (gdy jej nie ma) i wydruk w rejestrze.</summary>
-        public static void Przygotuj(SqliteDostepBd baza, Uprawnienia upr, string modul, string symbol, string tytul)
+        /// <summary>Klasy Wydruki.dll przygotowane i firma okresu firmy (gdy jej nie ma); język i wydruki są w schematach modułów.</summary>
+        public static void Przygotuj(SqliteDostepBd baza, Uprawnienia upr)
         {
-            if (baza.PolDajInt("select count(*) from sysobjects where name='XWydrukiWykJez'") == 0)
-                baza.WykonajSkrypt(Path.Combine(BazaTestowa.Repo, "010_Wydruki/schema.sql"));
             BazaTestowa.Przygotuj(typeof(XWydrukiWykJez).Assembly, upr);
-            if (baza.PolDajInt("select count(*) from XJezyki where SyJezyka='PL'") == 0)
-                baza.PolBezW("insert into XJezyki(SyJezyka, Nazwa) values ('PL', 'polski')");
             int okres = Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO;
             if (baza.PolDajInt("select count(*) from XFirmaCechy where OkresO=@0 and SySlow='XFC' and Aktywny=1", okres, System.Data.DbType.Int16, 2) == 0)
                 baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, IdPocztaMiejsc, KodPoczt, IdMiejscowosc, Ulica, NrDomu, NrLokalu, NIP, Aktywny)"
                     + " values (@0, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', 0, '00-950', 0, 'Polna', '7', '', '5250000000', 1)", okres, System.Data.DbType.Int16, 2);
-            new XWydrukiWykJez("PL", modul, symbol, "1.0", tytul, "", "", "", tytul, false, true, "", "", "", "", "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
         }
 
         /// <summary>
@@ -74,6 +69,7 @@ namespace Infra.Tests.WydrukiInfra
                 zegar.Dispose();
                 if (blad != null)
                     throw new InvalidOperationException("Wydruk: " + blad.Message, blad);
+                Xunit.Assert.DoesNotContain("BŁĄD", tekst ?? "");
                 return tekst;
             };
         }

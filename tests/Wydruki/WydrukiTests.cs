@@ -35,7 +35,6 @@ namespace Infra.Tests.WydrukiInfra
             Wydruk("PL", "KP", "KP-LISTA", "Lista płac", true, "KP-RAP-LISTA-DRUK");
             Wydruk("PL", "KP", "KP-TAJNE", "Bez uprawnienia", true, "KP-RAP-TAJNE");
             Wydruk("EN", "FK", "FK-OBROTY", "Trial balance", true, "FK-RAP-OBROTY");
-            baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('PL', 'polski')");
             baza.PolBezW("insert into XJezyki (SyJezyka, Nazwa) values ('EN', 'angielski')");
         }
 
@@ -81,7 +80,7 @@ namespace Infra.Tests.WydrukiInfra
             return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obiekt);
         }
 
-        /// <summary>Funkcja menu "Wykaz wydruków": okno pokazuje polskie wydruki, do których użytkownik ma uprawnienie.</summary>
+        /// <summary>Funkcja menu "Wykaz wydruków": okno pokazuje polskie wydruki (z wykazem wydruków ze schematu), do których użytkownik ma uprawnienie.</summary>
         [Fact]
         public void WykazWydrukow_PokazujeWydrukiZUprawnieniem()
         {
@@ -99,7 +98,7 @@ namespace Infra.Tests.WydrukiInfra
             klasa.GetMethod("PokazSlownik", new Type[0]).Invoke(uchwyt, new object[0]);
 
             Assert.Null(blad());
-            Assert.Equal(new[] { "FK-DZIENNIK", "FK-OBROTY", "KP-LISTA" }, symbole.OrderBy(s => s).ToArray());
+            Assert.Equal(new[] { "FK-DZIENNIK", "FK-OBROTY", "KP-LISTA", "XX-SL-WYDRUKI" }, symbole.OrderBy(s => s).ToArray());
         }
 
         /// <summary>Wydruk wykazu: ustawienia (język), potem podgląd z wierszami wykazu i danymi firmy.</summary>
@@ -110,9 +109,6 @@ namespace Infra.Tests.WydrukiInfra
             baza.PolBezW("CREATE TABLE XFirmaCechy (OkresO smallint, SySlow varchar(10), SyPodm varchar(10), SyKraj varchar(3), NaSkrFirmy varchar(100), NaFirmy1 varchar(100), NaFirmy2 varchar(100), NaFirmy3 varchar(100), NaFirmy4 varchar(100), IdPocztaMiejsc smallint, KodPoczt varchar(10), IdMiejscowosc smallint, Ulica varchar(100), NrDomu varchar(10), NrLokalu varchar(10), NIP varchar(15), Aktywny bit)");
             baza.PolBezW("CREATE TABLE XFirmaCechyLogo (OkresO smallint, SySlow varchar(10), SyPodm varchar(10), Logo image)");
             baza.PolBezW("insert into XFirmaCechy values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', 0, '00-950', 0, 'Polna', '7', '', '5250000000', 1)");
-            Wydruk("PL", "XAD", "XX-SL-WYDRUKI", "Wykaz wydruków systemu", true, "XX-SLOW-WYDRUKI");
-            baza.PolBezW("insert into XWydrukiParOpcje values ('Instalacja','XAD','XX-SL-WYDRUKI','10Wersje','PL','OPC','Opcje','L','Wersje','FALSE','FALSE','',1,'','JAN'," + Teraz + ",'JAN'," + Teraz + ")");
-            baza.PolBezW("insert into XWydrukiParOpcje values ('Instalacja','XAD','XX-SL-WYDRUKI','20Opis','PL','OPC','Opcje','L','Opis','TRUE','TRUE','',1,'','JAN'," + Teraz + ",'JAN'," + Teraz + ")");
             Infra.GarmeTor.CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), "2026", "JAN", DateTime.Now, "JAN", DateTime.Now);
             string tekst = null;
             // OK, gdy lista języków już się połączyła i wybrała polski.
@@ -144,6 +140,7 @@ namespace Infra.Tests.WydrukiInfra
             Assert.Contains("FK-OBROTY", tekst);
             Assert.Contains("Opis FK-DZIENNIK", tekst);
             Assert.Contains("Strona 1 z 1", tekst);
+            Assert.DoesNotContain("BŁĄD", tekst);
         }
 
         /// <summary>Operator bez własnych parametrów wydruku dostaje kopię zestawu instalacyjnego, potem zmienia swoje.</summary>

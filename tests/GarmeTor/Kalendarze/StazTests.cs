@@ -14,7 +14,7 @@ namespace Infra.Tests.GarmeTor.Kalendarze
     {
         internal static Uprawnienia Przygotuj()
         {
-            DostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql");
+            DostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "014_InfraGarmeTor/schema.sql");
             Uprawnienia upr = BazaTestowa.Zaloguj(baza, "JAN", "*-*-*");
             BazaTestowa.Przygotuj(typeof(CtrlKPSlStaz).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(global::Infra.GarmeTor.XOkresy).Assembly, upr);

@@ -48,7 +48,7 @@ namespace Infra.Tests.GarmeTor.Kontrahenci
             c.DopiszGrInt(new CustomerGroupHeader("HURT", "HURT2", "Hurtownie duże", "", false, "", true, null, "", "JAN", DateTime.Now));
             c.DopiszKontrahentaDoGrupyInt(new XGrSyKth("HURT", "HURT", "K01", "ABC", "JAN", DateTime.Now));
             c.DopiszKontrahentaDoGrupyInt(new XGrSyKth("HURT", "HURT2", "K01", "XYZ", "JAN", DateTime.Now));
-            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr, "XAD", "XX-SL-GRKTH-KTH", "Kontrahenci grupy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
             Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
 
             Uruchom<FrmGrupyKontrahentow>(typeof(CntrlGrupyKontrahentow), "PokazSlownik",

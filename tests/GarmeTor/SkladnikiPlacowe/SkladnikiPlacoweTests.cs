@@ -42,7 +42,7 @@ namespace Infra.Tests.GarmeTor.SkladnikiPlacowe
 
         private static Uprawnienia Przygotuj()
         {
-            DostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "014_InfraGarmeTor/schema.sql", "002_InfraNEM/schema.sql");
+            DostepBd baza = BazaTestowa.Nowa("012_Infra/schema.sql", "010_Wydruki/schema.sql", "014_InfraGarmeTor/schema.sql", "002_InfraNEM/schema.sql");
             foreach (string w in Wiersze)
                 baza.PolBezW(w);
             Uprawnienia upr = BazaTestowa.Zaloguj(baza, "JAN", "*-*-*");

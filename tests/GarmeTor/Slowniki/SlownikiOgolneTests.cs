@@ -276,7 +276,6 @@ namespace Infra.Tests.GarmeTor.Slowniki
         public void Jezyki_DopiszZmienZnajdzUsun_BezPolskiego()
         {
             LanguageDictionaryController c = (LanguageDictionaryController)Uchwyt(typeof(LanguageDictionaryController));
-            c.IntDodaj(new Language("PL", "polski", "JAN", DateTime.Now));
             c.IntDodaj(new Language("EN", "angielski", "JAN", DateTime.Now));
 
             Tuple<int, string> okno = Uruchom<LanguagesForm>(c, "PokazSlownik", "SyJezyka", "Nazwa");
