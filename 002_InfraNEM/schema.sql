@@ -491,5 +491,5 @@ GO
 -- Dane instalacyjne: wydruki, które moduł otwiera oknem wydruku Wydruki.dll (FrmWyborUstawien, FrmWydruk), w wykazie
 -- wydruków po polsku (tabele wydruków w 010_Wydruki/schema.sql); klucz uprawnienia to prawo funkcji, która je otwiera.
 INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) VALUES
-('PL', 'NEM', 'EM-SL-KAIM-OPIS', '1.0', 'Kartoteka indeksów asortymentowych - opis dodatkowy', '', '', '', 'Kartoteka indeksów asortymentowych - opis dodatkowy', 0, 0, '', 'EM-SLOW-KAIM', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
+('PL', 'NEM', 'EM-SL-KAIM-OPIS', '1.0', 'Kartoteka indeksów asortymentowych - opis dodatkowy', '', '', '', 'Kartoteka indeksów asortymentowych - opis dodatkowy', 0, 0, '', 'EM-SLOW-KAIM-DRUKUJ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
 GO

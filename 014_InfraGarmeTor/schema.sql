@@ -1609,12 +1609,16 @@ GO
 -- Dane instalacyjne: wydruki, które moduł otwiera oknem wydruku Wydruki.dll (FrmWyborUstawien, FrmWydruk), w wykazie
 -- wydruków po polsku (tabele wydruków w 010_Wydruki/schema.sql); klucz uprawnienia to prawo funkcji, która je otwiera.
 INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) VALUES
-('PL', 'XAD', 'XX-FIRMA-CECHY', '1.0', 'Dane firmy', '', '', '', 'Dane firmy', 0, 0, '', 'XX-SLOW-FIRMACECHY', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'XAD', 'XX-FIRMA-CECHY', '1.0', 'Dane firmy', '', '', '', 'Dane firmy', 0, 0, '', 'XX-SLOW-FIRMACECHY-DRUKUJ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'XAD', 'XX-SL-GRKTH-KTH', '1.0', 'Kontrahenci grup kontrahentów', '', '', '', 'Kontrahenci grup kontrahentów', 0, 0, '', 'XX-SLOW-GRKTH', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
-('PL', 'XAD', 'XX-SL-KTH', '1.0', 'Słownik kontrahentów', '', '', '', 'Słownik kontrahentów', 0, 0, '', 'XX-SLOW-KONTRAH', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
-('PL', 'XAD', 'XX-SL-ZAKL', '1.0', 'Słownik zakładów', '', '', '', 'Słownik zakładów', 0, 0, '', 'XX-SLOW-ZAKLAD', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
+('PL', 'XAD', 'XX-SL-KTH', '1.0', 'Słownik kontrahentów', '', '', '', 'Słownik kontrahentów', 0, 0, '', 'XX-SLOW-KONTRAH-DRUKUJ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'XAD', 'XX-SL-ZAKL', '1.0', 'Słownik zakładów', '', '', '', 'Słownik zakładów', 0, 0, '', 'XX-SLOW-ZAKLAD-DRUKUJ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
 GO
--- Tekst 1176 modułu XAD: numer domu w adresie firmy na wydruku danych firmy (FrmDaneFirmyCechyOgolne).
+-- Opcja 01Podkresl (linia pod firmą) i tekst 1176 modułu XAD (numer domu w adresie) wydruku danych firmy
+-- (FrmDaneFirmyCechyOgolne.repDetale_StartSection czyta je bez wartości domyślnej).
+INSERT INTO XWydrukiParOpcje (Operator, SymbolModulu, SymbolWydruku, SyParam, SyJezyka, SyGrupy, NaGrupy, Typ, NaParam, TekstParam, TekstParamInstal, Status, Aktywna, DodOpisParam, OperZal, DataCzasZal, Oper, DataCzas) VALUES
+('Instalacja', 'XAD', 'XX-FIRMA-CECHY', '01Podkresl', 'PL', 'OPC', 'Opcje', 'L', 'Linia pod danymi firmy', 'TRUE', 'TRUE', '', 1, '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
+GO
 INSERT INTO XJezykiTeksty (SyJezyka, SymbolModulu, LpTekstu, DlugoscTekstu, Tekst250, GrupaTekstu, DataCzasZaloz, OperZaloz, Oper, DataCzas) VALUES
 ('PL', 'XAD', 1176, 50, 'nr ', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01')
 GO

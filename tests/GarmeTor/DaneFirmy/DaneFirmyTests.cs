@@ -28,7 +28,7 @@ namespace Infra.Tests.GarmeTor.DaneFirmy
 
         protected DaneFirmyBaza()
         {
-            upr = BazaTestowa.Zaloguj(baza, "JAN", "XX-SLOW-FIRMACECHY");
+            upr = BazaTestowa.Zaloguj(baza, "JAN", "XX-SLOW-FIRMACECHY", "XX-SLOW-FIRMACECHY-DRUKUJ");
             BazaTestowa.Przygotuj(typeof(CntrlDaneFirmy).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
@@ -99,6 +99,38 @@ namespace Infra.Tests.GarmeTor.DaneFirmy
             Assert.Null(blad);
             Assert.Equal(2, wierszy);
             Assert.Equal("F2|Kraków", pierwszy);
+        }
+
+        /// <summary>"Dane firmy" -> Drukuj: wydruk ze schematu (język polski, opcja linii, tekst numeru domu) z podmiotami okresu.</summary>
+        [Fact]
+        public void Drukuj_WydrukPodmiotowOkresu()
+        {
+            CntrlDaneFirmy cntrl = CntrlDaneFirmy.DajUchwyt(upr);
+            cntrl.DopiszInt(Firma("F1", "Alfa", 1, false));
+            cntrl.DopiszInt(Firma("F2", "Beta", 2, true));
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                FrmDaneFirmyCechyOgolne okno = Application.OpenForms.OfType<FrmDaneFirmyCechyOgolne>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                try { ((InfraForm5Buttons)okno.Controls.Find("infraForm5Buttons1", true).Single()).BtnDrukuj.PerformClick(); }
+                catch (Exception ex) { blad = ex; }
+                okno.Close();
+            };
+            zegar.Start();
+            typeof(CntrlDaneFirmy).GetMethod("PokazSlownik", new Type[0]).Invoke(cntrl, new object[0]);
+            zegar.Dispose();
+
+            Assert.Null(blad);
+            string tekst = wydruk();
+            foreach (string s in new[] { "Dane firmy", "Alfa sp. z o.o.", "Beta sp. z o.o.", "nr 1" })
+                Assert.Contains(s, tekst);
+            Assert.Empty(komunikaty);
         }
 
         [Fact]
