@@ -67,6 +67,9 @@ namespace Faktura
             // shows the matching entry; the selection change also updates whether PKWiU is
             // required.
             XTabVat xVAT = XTabVat.DajObiekt(cntrl.okresO, float.Parse(pEnt.vATProcent.Value.ToString()));
+            // Mono binds the rate list only when the form's BindingContext is first read (.NET when the combo is added to
+            // the form): bound here, so the item's rate is found (the empty list fell back to the first rate, 23%).
+            cbProcVAT.BindingContext = BindingContext;
             cbProcVAT.SelectedValue = xVAT.pozVat;
             SWW.Text = pEnt.sWW;
             tbnCena1.Value = pEnt.cena1.Value;

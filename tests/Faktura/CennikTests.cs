@@ -94,6 +94,30 @@ namespace Infra.Tests.Faktura
             Assert.Equal("KOP 23  0.35|OLO 8 17.23 1.20|PAP 23  10.15", string.Join("|", t.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + " " + r[2] + " " + Convert.ToDecimal(r[3]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))));
         }
 
+        [Fact]
+        public void PozycjaCennika_Zmien_StawkaOsmiuProcentZachowana()
+        {
+            upr.UprawnieniaUzytkownika.Rows.Add("FAKT-SLOWNIKI-WIDOK-ZMIANA", DateTime.Today.AddDays(2), "True", "False", "");
+            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik hurtowy', 0, 'JAN')");
+            baza.PolBezW("insert into FAPozCen(KodCennika, KodPozycjiCennikowej, NazwaPozycji1, NazwaPozycji2, NazwaPozycji3, NazwaPozycji4, NazwaPozycji5, JednostkaMiary, VATProcent, SWW, MaxUpust, Cena1, Cena2, Cena3, Cena4, Cena5, Oper)"
+                + " values ('C1', 'KSI', 'Książka', '', '', '', '', 'szt', 8, '58.11', 0, 19.99, 0, 0, 0, 0, 'JAN'), ('C1', 'PAP', 'Papier A4', '', '', '', '', 'ryza', 23, '', 0, 10.15, 0, 0, 0, 0, 'JAN')");
+            string stawka = null;
+            Func<Exception> bladDM = null;
+            Func<Exception> blad = GdyOkno<FrmFAPozCen>(f =>
+            {
+                Infra.Formy.InfraFlexGrid grid = Pole<Infra.Formy.InfraFlexGrid>(f, "dgMain");
+                grid.Row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(i => (string)grid[i, "KodPozycjiCennikowej"] == "KSI");
+                // Zmiana bez dotykania pól: okno pokazuje stawkę pozycji, OK.
+                bladDM = GdyOkno<FrmFAPozCenDM>(dm => { stawka = Pole<ComboBox>(dm, "cbProcVAT").Text; Pole<Button>(dm, "btnOk").PerformClick(); });
+                Pole<Infra.Formy.InfraForm4Buttons>(f, "infraForm4Buttons").BtnZmien.PerformClick();
+            });
+            Uruchom(typeof(CntrlFAPozCen), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Null(bladDM());
+            Assert.Equal("Stawka 8%", stawka);
+            Assert.Equal(8m, Convert.ToDecimal(baza.PolDajDT_DA("select VATProcent from FAPozCen where KodPozycjiCennikowej='KSI'").Rows[0][0]));
+        }
+
         private static T Pole<T>(object o, string nazwa) where T : class
         {
             return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
