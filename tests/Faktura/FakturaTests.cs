@@ -478,8 +478,9 @@ namespace Infra.Tests.Faktura
             global::SyvaTia.Druk druk = new global::SyvaTia.Druk("");
             new CntrlFaktDok(faktura, upr).Znaczniki_Faktura(druk);
             var z = Pole<System.Collections.Generic.Dictionary<string, string>>(druk, "znaczniki");
-            // Stawka 23%: 3 x VAT 0,02 (0,0161) = 0,06, nie 0,05 z 0,21 x 23%; stawka 8% (ostatni wiersz podsumowania): 39,98 + 3,20.
-            Assert.Equal(string.Join("|", 39.98m.ToString("n2"), "8", 3.20m.ToString("n2"), 43.18m.ToString("n2"), 39.98m.ToString("n2")), z["FPOZVAT"]);
+            // Stawka 23%: 3 x VAT 0,02 (0,0161) = 0,06, nie 0,05 z 0,21 x 23%; stawka 8% (drugi wiersz podsumowania): 39,98 + 3,20.
+            Assert.Equal(string.Join("|", 0.21m.ToString("n2"), "23", 0.06m.ToString("n2"), 0.27m.ToString("n2"), 0.21m.ToString("n2")) + "\n"
+                + string.Join("|", 39.98m.ToString("n2"), "8", 3.20m.ToString("n2"), 43.18m.ToString("n2"), 39.98m.ToString("n2")), z["FPOZVAT"]);
             Assert.Equal(40.19m.ToString("n2"), z["FNNETTO"]);
             Assert.Equal(3.26m.ToString("n2"), z["FNVAT"]);
             Assert.Equal(43.45m.ToString("n2"), z["FNBRUTTO"]);

@@ -22,7 +22,8 @@ namespace Infra.Tests.Faktura
             dokumenty = new BazaDokumentow(baza, 1);
             WzorzecWord.Zapisz(plikWzorca, "<w:p><w:r><w:t xml:space=\"preserve\">Faktura VAT nr </w:t></w:r>" + WzorzecWord.Zakladka(1, "FNNRFAKT", "0") + "</w:p><w:p>"
                 + WzorzecWord.Zakladka(2, "FNNETTO", "0") + "<w:r><w:t xml:space=\"preserve\"> + </w:t></w:r>" + WzorzecWord.Zakladka(3, "FNVAT", "0")
-                + "<w:r><w:t xml:space=\"preserve\"> = </w:t></w:r>" + WzorzecWord.Zakladka(4, "FNBRUTTO", "0") + "</w:p>");
+                + "<w:r><w:t xml:space=\"preserve\"> = </w:t></w:r>" + WzorzecWord.Zakladka(4, "FNBRUTTO", "0") + "</w:p>"
+                + "<w:p>" + WzorzecWord.Zakladka(5, "FPOZ", "0") + "</w:p><w:p>" + WzorzecWord.Zakladka(6, "FPOZVAT", "0") + "</w:p>");
         }
 
         public new void Dispose()
@@ -33,7 +34,7 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
-        public void WydrukFaktury_ZOkna_WzorcemZapisanymWFunkcjiWzorcow_NumerISumy()
+        public void WydrukFaktury_ZOkna_WzorcemZapisanymWFunkcjiWzorcow_NumerSumyIWszystkiePozycje()
         {
             // Wzorzec dopisany w oknie wzorców faktur ("Dodaj": symbol, opis, plik dokumentu).
             Func<Exception> bladWzorcow = GdyOkno<global::SyvaTia.WzorceFrm>(f => BazaDokumentow.Kliknij(f, "Dodaj"));
@@ -72,7 +73,11 @@ namespace Infra.Tests.Faktura
             Assert.Null(bladWydruku());
             Assert.Null(bladPodgladu());
             Assert.True(odmowaBezNumeru);
-            Assert.Equal("Faktura VAT nr 1/FV/3/2024" + Environment.NewLine + 70.43m.ToString("n2") + " + " + 10.20m.ToString("n2") + " = " + 80.63m.ToString("n2") + Environment.NewLine, podglad);
+            string[] wiersze = podglad.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Equal(new[] { "Faktura VAT nr 1/FV/3/2024", 70.43m.ToString("n2") + " + " + 10.20m.ToString("n2") + " = " + 80.63m.ToString("n2") }, wiersze.Take(2));
+            // Każda pozycja (FPOZ) i każda stawka (FPOZVAT) to osobny wiersz, w kolejności podania: lp|cennik|nazwa, netto|stawka|VAT.
+            Assert.Equal(new[] { "1|C1|Papier A4", "2|C1|Książka", 30.45m.ToString("n2") + "|23|" + 7.00m.ToString("n2"), 39.98m.ToString("n2") + "|8|" + 3.20m.ToString("n2"), "" },
+                wiersze.Skip(2).Select(w => string.Join("|", w.Split('|').Take(3))));
             Assert.Equal("FV1", FAFaktNagDodInfo.DajObiekt("FV", 1, 2024, 3).uzytyWzorzec);
         }
     }

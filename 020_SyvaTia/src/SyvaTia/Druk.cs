@@ -62,10 +62,14 @@ namespace SyvaTia
             FormClosing += (s, e) => ZamykanieOkna(e);
         }
 
-        /// <summary>Zapamiętuje wartość znacznika (zakładki) do wstawienia w dokument; powtórzenie zastępuje.</summary>
+        /// <summary>
+        /// Zapamiętuje wartość znacznika (zakładki) do wstawienia w dokument; wartość powtórzonego znacznika
+        /// (pozycje faktury FPOZ, zlecenia CRMZPOZ, wiersze pieczątki) to kolejny wiersz, w kolejności podania.
+        /// </summary>
         public void ZapamietajZnacznik(string znacznik, string wartosc)
         {
-            znaczniki[znacznik] = wartosc ?? "";
+            string poprzednie;
+            znaczniki[znacznik] = (znaczniki.TryGetValue(znacznik, out poprzednie) ? poprzednie + "\n" : "") + (wartosc ?? "");
         }
 
         /// <summary>
