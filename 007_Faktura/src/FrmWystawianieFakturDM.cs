@@ -156,6 +156,9 @@ namespace Faktura
                 if (xKthInfo != null)
                     tbnProcUpustu.Value = Decimal.Parse(xKthInfo.info1War);
                 tbnIlosc.Value = 1;
+                // The item selected on opening (its price, with the quantity and discount just set) gives the
+                // amounts, as leaving the discount field does; they stayed 0 and OK saved a zero value.
+                tbnProcUpustu_Leave(null, null);
             }
         }
 

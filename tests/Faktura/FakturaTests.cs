@@ -331,6 +331,47 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void DopisaniePozycji_PierwszaZCennikaOkOdRazu_DrugaWybranaZIlosciaWpisana()
+        {
+            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik hurtowy', 0, 'JAN')");
+            baza.PolBezW("insert into FAPozCen(KodCennika, KodPozycjiCennikowej, NazwaPozycji1, NazwaPozycji2, NazwaPozycji3, NazwaPozycji4, NazwaPozycji5, JednostkaMiary, VATProcent, SWW, MaxUpust, Cena1, Cena2, Cena3, Cena4, Cena5, Oper)"
+                + " values ('C1', 'KSI', 'Książka', '', '', '', '', 'szt', 8, '', 0, 19.99, 0, 0, 0, 0, 'JAN'), ('C1', 'PAP', 'Papier A4', '', '', '', '', 'ryza', 23, '', 0, 10.15, 0, 0, 0, 0, 'JAN')");
+            var bledy = new List<Func<Exception>>();
+            string stan = null;
+            bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
+            {
+                Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
+                Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
+                // Okno otwiera się na pierwszej pozycji cennika z ilością 1 i jej kwotami; OK od razu.
+                bledy.Add(GdyOkno<FrmWystawianieFakturDM>(dm =>
+                {
+                    stan = Pole<TextBox>(dm, "tbxNazwa1").Text + "|" + string.Join("|", new[] { "tbnIlosc", "tbnWartoscNetto", "tbnWartoscVAT" }.Select(n => Convert.ToDecimal(Pole<InfraNumericEdit>(dm, n).Value).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+                    Pole<Button>(dm, "btnOk").PerformClick();
+                }));
+                dopisz.PerformClick();
+                // Druga: pozycja wybrana z listy, ilość wpisana (wyjście z pola liczy kwoty), OK.
+                bledy.Add(GdyOkno<FrmWystawianieFakturDM>(dm =>
+                {
+                    ((dynamic)Pole<InfraC1Combo>(dm, "cbbPozycje")).SelectedValue = "PAP";
+                    InfraNumericEdit ilosc = Pole<InfraNumericEdit>(dm, "tbnIlosc");
+                    ilosc.Value = 3m;
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ilosc, new object[] { EventArgs.Empty });
+                    Pole<Button>(dm, "btnOk").PerformClick();
+                }));
+                dopisz.PerformClick();
+                Pole<Button>(f, "btnOk").PerformClick();
+            }));
+            Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Equal("Książka|1.00|19.99|1.60", stan);
+            // 19,99 + VAT 8% 1,60; 3 x 10,15 = 30,45 + VAT 23% 7,00
+            Assert.Equal(new[] { "Książka 19.99", "Papier A4 30.45" }, baza.PolDajDT_DA("select NazwaPozycji1, NettoWartosc from FAFaktPoz order by Lp").Rows.Cast<DataRow>()
+                .Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+            Assert.Equal(59.04m, Convert.ToDecimal(baza.PolDajDT_DA("select WalutaKwota from FAFaktNag").Rows[0][0]));
+        }
+
+        [Fact]
         public void WystawianieFaktur_DrugaNowaDlaInnegoNabywcy_NumerZeroIKolejnyNumer_PierwszaBezZmian()
         {
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, SyKraj, NaSkrKth, NaKth1, NIP) values ('K', '400', 'F', 'PL', 'Sklep Lis', 'Sklep Lis', '')");
