@@ -585,6 +585,10 @@ namespace Faktura
                 return;
             }
             tbxNaKth.Text =kth.NazwaSkr;
+            // The payment method chosen before the payer (SPOSZAPSTART preselects it on opening, when its
+            // handler finds no payer) gives this payer's term, as picking it does.
+            if (cbSposobZaplaty.SelectedValue != null)
+                cbSposobZaplaty_SelectedValueChanged(null, null);
            
             XSlKthInfo slKthInfo=XSlKthInfo.DajObiekt(kth.SySlow, kth.SyKth, "220VIP");
             if (slKthInfo != null)

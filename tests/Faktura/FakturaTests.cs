@@ -484,18 +484,21 @@ namespace Infra.Tests.Faktura
         {
             baza.PolBezW("insert into XSlKthInfo(SySlow, SyKth, SyInfo, Info1War) values ('K', '100', '100TerminZaplat', '21')");
             baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin, CzyKarta, Oper) values ('G', 'Gotówka', 0, 0, 'JAN')");
+            baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('SPOSZAPSTART', 1, 'Sposób zapłaty na start', 'P', 'JAN')");
             string terminy = "";
             var bledy = new List<Func<Exception>>();
+            Func<Form, string> termin = f => Pole<NumBox>(f, "nubTerminDni").Wartosc + " " + (Pole<InfraDateEdit>(f, "datTerminzaplaty").Value - DateTime.Today).Days;
             bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
             {
-                // Płatnik (jego nazwa z katalogu pola), potem sposób zapłaty: gotówka - termin dziś, przelew - data wystawienia + dni kontrahenta.
+                // Przelew wybrany na start (SPOSZAPSTART); płatnik (jego nazwa z katalogu pola) daje jego termin, potem sposób zapłaty:
+                // gotówka - termin dziś, przelew - data wystawienia + dni kontrahenta.
                 Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
                 Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
-                terminy = Pole<TextBox>(f, "tbxNaKth").Text;
+                terminy = Pole<TextBox>(f, "tbxNaKth").Text + " " + termin(f);
                 foreach (string sposob in new[] { "G", "P" })
                 {
                     Pole<InfraC1Combo>(f, "cbSposobZaplaty").SelectedValue = sposob;
-                    terminy += "|" + sposob + " " + Pole<NumBox>(f, "nubTerminDni").Wartosc + " " + (Pole<InfraDateEdit>(f, "datTerminzaplaty").Value - DateTime.Today).Days;
+                    terminy += "|" + sposob + " " + termin(f);
                 }
                 bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
                 Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz.PerformClick();
@@ -503,7 +506,7 @@ namespace Infra.Tests.Faktura
             }));
             Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
             Assert.All(bledy, b => Assert.Null(b()));
-            Assert.Equal("Hurtownia Nowak|G 0 0|P 21 21", terminy);
+            Assert.Equal("Hurtownia Nowak 21 21|G 0 0|P 21 21", terminy);
             Assert.Equal(DateTime.Today.AddDays(21), Convert.ToDateTime(baza.PolDajDT_DA("select TerminZaplaty from FAFaktNag").Rows[0][0]));
         }
 
