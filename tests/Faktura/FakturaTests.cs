@@ -538,16 +538,19 @@ namespace Infra.Tests.Faktura
             Wystaw();
             // Wystawione 20 dni temu (okno pokazuje dwa ostatnie miesiące), termin FV 1 minął 5 dni temu;
             // faktura bez terminu zapłaty liczy się jako zapłacona.
-            baza.PolBezW("update FAFaktNag set DataWystawienia=@0, TerminZaplaty=case when NrFaktury=1 then @1 end",
+            baza.PolBezW("update FAFaktNag set DataWystawienia=@0, TerminZaplaty=case when NrFaktury=1 then @1 end, PlatnikSyKraj='PL', PlatnikMiejscowosc='Opole'",
                 DateTime.Today.AddDays(-20), System.Data.DbType.DateTime, 8, DateTime.Today.AddDays(-5), System.Data.DbType.DateTime, 8);
             foreach (string kth in new[] { "100", "200" })
                 baza.PolBezW("insert into FAZaplaty(PlatnikSySlow, PlatnikSyKth, DataZaplaty, KwotaWplaty, SyWal, Oper, DataCzas) values ('K', @0, @1, 50, 'PLN', 'JAN', @1)",
                     kth, System.Data.DbType.AnsiString, 3, DateTime.Today.AddDays(-1), System.Data.DbType.DateTime, 8);
-            string[] lista = null, otwarte = null, zaplaty = null;
+            string[] lista = null, otwarte = null, zaplaty = null, puste = null;
             Func<Exception> bladZaplat = null;
             Func<Exception> blad = GdyOkno<FrmListaFaktur>(f =>
             {
                 lista = Pole<DSFaktNagPoz>(f, "ds").FAFaktNag.Select(r => r.NrFaktury + "|" + (r.WalutaKwota - r.Zaplaty) + "|" + (r.IsIleDniPoTermNull() ? 0 : r.IleDniPoTerm)).ToArray();
+                // Widoczne kolumny obu siatek to kolumny, które zapytanie listy wypełnia (pozycje, jak ich nazwy, w kolumnie "Pozycja").
+                puste = new[] { "grid", "dgPozycje" }.SelectMany(g => Pole<InfraFlexGrid>(f, g).Cols.Cast<C1.Win.C1FlexGrid.Column>().Where(k => k.Visible && k.Name != "")
+                    .Where(k => Enumerable.Range(2, Pole<InfraFlexGrid>(f, g).Rows.Count - 2).All(w => Convert.ToString(Pole<InfraFlexGrid>(f, g)[w, k.Index]) == "")).Select(k => k.Name)).ToArray();
                 // "Tylko otwarte": faktury, których kwota różni się od zapłat.
                 Pole<CheckBox>(f, "cbOtwarte").Checked = true;
                 otwarte = Pole<BindingSource>(f, "bdsFaktNag").Cast<DataRowView>().Select(r => r["NrFaktury"].ToString()).ToArray();
@@ -564,6 +567,7 @@ namespace Infra.Tests.Faktura
             Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien");
             Assert.Null(blad());
             Assert.Null(bladZaplat());
+            Assert.Empty(puste);
             Assert.Equal(new[] { "1|80.63|5", "2|0.00|0" }, lista.OrderBy(x => x).ToArray());
             Assert.Equal(new[] { "1" }, otwarte);
             // Zapłaty płatnika wybranej faktury z ostatniego miesiąca.
