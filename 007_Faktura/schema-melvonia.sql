@@ -197,6 +197,28 @@ GO
 CREATE TABLE SGrup (
     SyGrup varchar(10) NOT NULL,
     NaGrup varchar(50) NULL,
+    Numeric_3 decimal(15, 2) NULL,
+    Numeric_4 decimal(15, 2) NULL,
+    Numeric_5 decimal(15, 2) NULL,
+    Date_6 varchar(8) NULL,
+    Date_7 varchar(8) NULL,
+    Date_8 varchar(8) NULL,
+    Logical_9 bit NULL,
+    Logical_10 bit NULL,
+    Logical_11 bit NULL,
+    Alpha_12 char(1) NULL,
+    Alpha_13 char(1) NULL,
+    Alpha_14 char(1) NULL,
+    Alpha_15 varchar(50) NULL,
+    Alpha_16 varchar(50) NULL,
+    Alpha_17 varchar(50) NULL,
+    Alpha_18 varchar(50) NULL,
+    Alpha_19 varchar(50) NULL,
+    Alpha_20 varchar(50) NULL,
+    Alpha_21 varchar(50) NULL,
+    Alpha_22 varchar(50) NULL,
+    Alpha_23 varchar(50) NULL,
+    Alpha_24 varchar(50) NULL,
     CONSTRAINT PK_SGrup PRIMARY KEY (SyGrup)
 )
 GO

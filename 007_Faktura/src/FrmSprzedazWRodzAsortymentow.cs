@@ -32,6 +32,8 @@ namespace Faktura
         internal FrmSprzedazWRodzAsortymentow(Uprawnienia pUpr, CntrlWydrukiMELVONIA pCntrl)
         {
             InitializeComponent();
+            // Mono's BindingSource drops a relation DataMember set while its parent initializes: set again.
+            bdsMagazynyOd.DataMember = bdsMagazynyDo.DataMember = "szakl_smag";
 
             upr = pUpr;
             cntrl = pCntrl;

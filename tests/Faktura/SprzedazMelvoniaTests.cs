@@ -25,10 +25,28 @@ namespace Infra.Tests.Faktura
             CntrlTT.baza = magazyn;
             magazyn.PolBezW("insert into SZakl(SyZak, NaZak) values (1, 'Zakład główny')");
             magazyn.PolBezW("insert into SMag(SyZak, SyMag, NaMag) values (1, 1, 'Magazyn wyrobów')");
-            magazyn.PolBezW("insert into SGrup values ('G1', 'Papiernicze'), ('G2', 'Książki')");
+            magazyn.PolBezW("insert into SGrup(SyGrup, NaGrup) values ('G1', 'Papiernicze'), ('G2', 'Książki')");
             magazyn.PolBezW("insert into KaMa(SyZak, SyMag, SyMat, WyrCen, SyGrup) values (1, 1, 'PAP', 0, 'G1'), (1, 1, 'KSI', 0, 'G2')");
             // Wydanie WZ 7 papieru po cenie ewidencyjnej 6,00.
             magazyn.PolBezW("insert into [Tran] values (1, 1, 'WZ', 7, 'PAP', 0, 3, 6)");
+        }
+
+        /// <summary>Faktura marca 2024 z trzema pozycjami: 1 i 2 z magazynu 1 zakładu 1 (z wydań WZ 7 i WZ 8, jak je zapisuje fakturowanie z WZ), 3 spoza magazynu.</summary>
+        private void MagazynowePozycje()
+        {
+            Wystaw(pozycje: ds =>
+            {
+                Pozycja(ds, "Papier A4", 3, 10.15m, 23);
+                Pozycja(ds, "Książka", 2, 19.99m, 23);
+                Pozycja(ds, "Usługa", 1, 5m, 23);
+            });
+            baza.PolBezW("update FAFaktPoz set KodCennika='MELVONIA', SyZak=1, SyMag=1, SyMat='PAP', KodPozycjiCennikowej='WZ000007' where Lp=1");
+            baza.PolBezW("update FAFaktPoz set KodCennika='MELVONIA', SyZak=1, SyMag=1, SyMat='KSI', KodPozycjiCennikowej='WZ000008' where Lp=2");
+        }
+
+        private static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
         }
 
         public new void Dispose()
@@ -41,18 +59,47 @@ namespace Infra.Tests.Faktura
                 File.Delete(plik + p);
         }
 
+        [Theory]
+        [InlineData("SprzedazWGrupachAsortymentowych", "FrmSprzedazWGrupachAsortymentowych", "Grupa G1 Papiernicze")]
+        [InlineData("SprzedazWRodzajachAsortymentow", "FrmSprzedazWRodzAsortymentow", "Rodzaj R1 Artykuły biurowe")]
+        public void SprzedazMelvonia_ZMenu_MagazynyPoNazwieIPozycjeMagazynuFakturOkresu(string metoda, string okno, string grupa)
+        {
+            string polaczenie = "Data Source=serwer;Initial Catalog=" + magazyn.DajNazweBazy();
+            baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('EMATSQL', 500, 'Baza MELVONIA', @0, 'JAN')", polaczenie, System.Data.DbType.AnsiString, polaczenie.Length);
+            magazyn.PolBezW("insert into paremat([System/wersja], Rok, Miesiac) values ('5.1', 2024, 3)");
+            magazyn.PolBezW("insert into SMag(SyZak, SyMag, NaMag) values (1, 2, 'Magazyn opakowań')");
+            magazyn.PolBezW("insert into SRoAs(RoAs, NaRoAs) values ('R1', 'Artykuły biurowe'), ('R2', 'Wydawnictwa')");
+            magazyn.PolBezW("insert into KaIM(SyMat, WyrCen, NaMat, RoAs) values ('PAP', 0, 'Papier A4', 'R1'), ('KSI', 0, 'Książka', 'R2')");
+            MagazynowePozycje();
+            baza.PolBezW("delete from XFirmaCechy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            string magazyny = null;
+            Func<Exception> blad = GdyOkno<Form>(f =>
+            {
+                magazyny = f.GetType().Name + "|" + Pole<Control>(f, "cbSMagOd").Text + "|" + Pole<Control>(f, "cbSMagDo").Text;
+                // Miesiące sprzedaży marzec..marzec 2024, magazyny i grupy od pierwszego do ostatniego.
+                Pole<Infra.Formy.NumBox>(f, "nbxMiesiacOd").Wartosc = 3;
+                Pole<Infra.Formy.NumBox>(f, "nbxMiesiacDo").Wartosc = 3;
+                Pole<Infra.Formy.NumBox>(f, "nbxRokOd").Wartosc = 2024;
+                Pole<Button>(f, "btnOk").PerformClick();
+            });
+            Uruchom(typeof(CntrlWydrukiMELVONIA), metoda);
+            Assert.Null(blad());
+            Assert.Equal(okno + "|1 - Magazyn wyrobów|2 - Magazyn opakowań", magazyny);
+            string tekst = wydruk();
+            // Papier (3 x 10,15, wydany po 6,00) i książka (2 x 19,99) z magazynu 1; usługa spoza magazynu nie.
+            Func<decimal, string> kw = k => k.ToString("#,##0.00");
+            foreach (string w in new[] { "Zakład Zakład główny, magazyn 1 Magazyn wyrobów", grupa, "PAP.0  Papier A4  FV 1  szt  3  " + kw(30.45m) + "  " + kw(18m) + "  " + kw(12.45m),
+                "KSI.0  Książka  FV 1  szt  2  " + kw(39.98m) + "  " + kw(39.98m) + "  " + kw(0m), "Razem magazyn 1  5  " + kw(70.43m) + "  " + kw(57.98m) + "  " + kw(12.45m) })
+                Assert.Contains(w, tekst);
+            Assert.DoesNotContain("Usługa", tekst);
+        }
+
         [Fact]
         public void SprzedazWGrupach_PozycjeMagazynuGrupyZCenaEwidencyjnaWydania()
         {
-            Wystaw(pozycje: ds =>
-            {
-                Pozycja(ds, "Papier A4", 3, 10.15m, 23);
-                Pozycja(ds, "Książka", 2, 19.99m, 23);
-                Pozycja(ds, "Usługa", 1, 5m, 23);
-            });
-            // Pozycje 1 i 2 z magazynu 1 zakładu 1 (pobrane z wydań WZ 7 i WZ 8), jak je zapisuje fakturowanie z WZ.
-            baza.PolBezW("update FAFaktPoz set KodCennika='MELVONIA', SyZak=1, SyMag=1, SyMat='PAP', KodPozycjiCennikowej='WZ000007' where Lp=1");
-            baza.PolBezW("update FAFaktPoz set KodCennika='MELVONIA', SyZak=1, SyMag=1, SyMat='KSI', KodPozycjiCennikowej='WZ000008' where Lp=2");
+            MagazynowePozycje();
             CntrlWydrukiMELVONIA c = CntrlWydrukiMELVONIA.DajUchwyt(upr);
             DSMelvoniaFakt ds = new DSMelvoniaFakt();
 
