@@ -331,6 +331,47 @@ namespace Infra.Tests.Faktura
         }
 
         [Fact]
+        public void DopisaniePozycji_PierwszaZCennikaOkOdRazu_DrugaWybranaZIlosciaWpisana()
+        {
+            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik hurtowy', 0, 'JAN')");
+            baza.PolBezW("insert into FAPozCen(KodCennika, KodPozycjiCennikowej, NazwaPozycji1, NazwaPozycji2, NazwaPozycji3, NazwaPozycji4, NazwaPozycji5, JednostkaMiary, VATProcent, SWW, MaxUpust, Cena1, Cena2, Cena3, Cena4, Cena5, Oper)"
+                + " values ('C1', 'KSI', 'Książka', '', '', '', '', 'szt', 8, '', 0, 19.99, 0, 0, 0, 0, 'JAN'), ('C1', 'PAP', 'Papier A4', '', '', '', '', 'ryza', 23, '', 0, 10.15, 0, 0, 0, 0, 'JAN')");
+            var bledy = new List<Func<Exception>>();
+            string stan = null;
+            bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
+            {
+                Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
+                Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
+                Button dopisz = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz;
+                // Okno otwiera się na pierwszej pozycji cennika z ilością 1 i jej kwotami; OK od razu.
+                bledy.Add(GdyOkno<FrmWystawianieFakturDM>(dm =>
+                {
+                    stan = Pole<TextBox>(dm, "tbxNazwa1").Text + "|" + string.Join("|", new[] { "tbnIlosc", "tbnWartoscNetto", "tbnWartoscVAT" }.Select(n => Convert.ToDecimal(Pole<InfraNumericEdit>(dm, n).Value).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+                    Pole<Button>(dm, "btnOk").PerformClick();
+                }));
+                dopisz.PerformClick();
+                // Druga: pozycja wybrana z listy, ilość wpisana (wyjście z pola liczy kwoty), OK.
+                bledy.Add(GdyOkno<FrmWystawianieFakturDM>(dm =>
+                {
+                    ((dynamic)Pole<InfraC1Combo>(dm, "cbbPozycje")).SelectedValue = "PAP";
+                    InfraNumericEdit ilosc = Pole<InfraNumericEdit>(dm, "tbnIlosc");
+                    ilosc.Value = 3m;
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ilosc, new object[] { EventArgs.Empty });
+                    Pole<Button>(dm, "btnOk").PerformClick();
+                }));
+                dopisz.PerformClick();
+                Pole<Button>(f, "btnOk").PerformClick();
+            }));
+            Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Equal("Książka|1.00|19.99|1.60", stan);
+            // 19,99 + VAT 8% 1,60; 3 x 10,15 = 30,45 + VAT 23% 7,00
+            Assert.Equal(new[] { "Książka 19.99", "Papier A4 30.45" }, baza.PolDajDT_DA("select NazwaPozycji1, NettoWartosc from FAFaktPoz order by Lp").Rows.Cast<DataRow>()
+                .Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+            Assert.Equal(59.04m, Convert.ToDecimal(baza.PolDajDT_DA("select WalutaKwota from FAFaktNag").Rows[0][0]));
+        }
+
+        [Fact]
         public void WystawianieFaktur_DrugaNowaDlaInnegoNabywcy_NumerZeroIKolejnyNumer_PierwszaBezZmian()
         {
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, SyKraj, NaSkrKth, NaKth1, NIP) values ('K', '400', 'F', 'PL', 'Sklep Lis', 'Sklep Lis', '')");
@@ -443,18 +484,21 @@ namespace Infra.Tests.Faktura
         {
             baza.PolBezW("insert into XSlKthInfo(SySlow, SyKth, SyInfo, Info1War) values ('K', '100', '100TerminZaplat', '21')");
             baza.PolBezW("insert into XSposobyZaplaty(SymbolZaplaty, Nazwa, CzyTermin, CzyKarta, Oper) values ('G', 'Gotówka', 0, 0, 'JAN')");
+            baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('SPOSZAPSTART', 1, 'Sposób zapłaty na start', 'P', 'JAN')");
             string terminy = "";
             var bledy = new List<Func<Exception>>();
+            Func<Form, string> termin = f => Pole<NumBox>(f, "nubTerminDni").Wartosc + " " + (Pole<InfraDateEdit>(f, "datTerminzaplaty").Value - DateTime.Today).Days;
             bledy.Add(GdyOkno<FrmWystawianieFakturStart>(f =>
             {
-                // Płatnik (jego nazwa z katalogu pola), potem sposób zapłaty: gotówka - termin dziś, przelew - data wystawienia + dni kontrahenta.
+                // Przelew wybrany na start (SPOSZAPSTART); płatnik (jego nazwa z katalogu pola) daje jego termin, potem sposób zapłaty:
+                // gotówka - termin dziś, przelew - data wystawienia + dni kontrahenta.
                 Pole<ComboBox>(f, "cbSySlow").SelectedValue = "K";
                 Pole<InfraKthCombo>(f, "cbxSyKth").WybierzKth("K", "100");
-                terminy = Pole<TextBox>(f, "tbxNaKth").Text;
+                terminy = Pole<TextBox>(f, "tbxNaKth").Text + " " + termin(f);
                 foreach (string sposob in new[] { "G", "P" })
                 {
                     Pole<InfraC1Combo>(f, "cbSposobZaplaty").SelectedValue = sposob;
-                    terminy += "|" + sposob + " " + Pole<NumBox>(f, "nubTerminDni").Wartosc + " " + (Pole<InfraDateEdit>(f, "datTerminzaplaty").Value - DateTime.Today).Days;
+                    terminy += "|" + sposob + " " + termin(f);
                 }
                 bledy.Add(PozycjaZOkna("Papier A4", 23f, 10.15m, 3));
                 Pole<InfraForm4Buttons>(f, "infraForm4Buttons1").BtnDopisz.PerformClick();
@@ -462,7 +506,7 @@ namespace Infra.Tests.Faktura
             }));
             Uruchom(typeof(CntrlWystawianieFaktur), "Dopisz");
             Assert.All(bledy, b => Assert.Null(b()));
-            Assert.Equal("Hurtownia Nowak|G 0 0|P 21 21", terminy);
+            Assert.Equal("Hurtownia Nowak 21 21|G 0 0|P 21 21", terminy);
             Assert.Equal(DateTime.Today.AddDays(21), Convert.ToDateTime(baza.PolDajDT_DA("select TerminZaplaty from FAFaktNag").Rows[0][0]));
         }
 
@@ -478,8 +522,9 @@ namespace Infra.Tests.Faktura
             global::SyvaTia.Druk druk = new global::SyvaTia.Druk("");
             new CntrlFaktDok(faktura, upr).Znaczniki_Faktura(druk);
             var z = Pole<System.Collections.Generic.Dictionary<string, string>>(druk, "znaczniki");
-            // Stawka 23%: 3 x VAT 0,02 (0,0161) = 0,06, nie 0,05 z 0,21 x 23%; stawka 8% (ostatni wiersz podsumowania): 39,98 + 3,20.
-            Assert.Equal(string.Join("|", 39.98m.ToString("n2"), "8", 3.20m.ToString("n2"), 43.18m.ToString("n2"), 39.98m.ToString("n2")), z["FPOZVAT"]);
+            // Stawka 23%: 3 x VAT 0,02 (0,0161) = 0,06, nie 0,05 z 0,21 x 23%; stawka 8% (drugi wiersz podsumowania): 39,98 + 3,20.
+            Assert.Equal(string.Join("|", 0.21m.ToString("n2"), "23", 0.06m.ToString("n2"), 0.27m.ToString("n2"), 0.21m.ToString("n2")) + "\n"
+                + string.Join("|", 39.98m.ToString("n2"), "8", 3.20m.ToString("n2"), 43.18m.ToString("n2"), 39.98m.ToString("n2")), z["FPOZVAT"]);
             Assert.Equal(40.19m.ToString("n2"), z["FNNETTO"]);
             Assert.Equal(3.26m.ToString("n2"), z["FNVAT"]);
             Assert.Equal(43.45m.ToString("n2"), z["FNBRUTTO"]);
@@ -493,16 +538,19 @@ namespace Infra.Tests.Faktura
             Wystaw();
             // Wystawione 20 dni temu (okno pokazuje dwa ostatnie miesiące), termin FV 1 minął 5 dni temu;
             // faktura bez terminu zapłaty liczy się jako zapłacona.
-            baza.PolBezW("update FAFaktNag set DataWystawienia=@0, TerminZaplaty=case when NrFaktury=1 then @1 end",
+            baza.PolBezW("update FAFaktNag set DataWystawienia=@0, TerminZaplaty=case when NrFaktury=1 then @1 end, PlatnikSyKraj='PL', PlatnikMiejscowosc='Opole'",
                 DateTime.Today.AddDays(-20), System.Data.DbType.DateTime, 8, DateTime.Today.AddDays(-5), System.Data.DbType.DateTime, 8);
             foreach (string kth in new[] { "100", "200" })
                 baza.PolBezW("insert into FAZaplaty(PlatnikSySlow, PlatnikSyKth, DataZaplaty, KwotaWplaty, SyWal, Oper, DataCzas) values ('K', @0, @1, 50, 'PLN', 'JAN', @1)",
                     kth, System.Data.DbType.AnsiString, 3, DateTime.Today.AddDays(-1), System.Data.DbType.DateTime, 8);
-            string[] lista = null, otwarte = null, zaplaty = null;
+            string[] lista = null, otwarte = null, zaplaty = null, puste = null;
             Func<Exception> bladZaplat = null;
             Func<Exception> blad = GdyOkno<FrmListaFaktur>(f =>
             {
                 lista = Pole<DSFaktNagPoz>(f, "ds").FAFaktNag.Select(r => r.NrFaktury + "|" + (r.WalutaKwota - r.Zaplaty) + "|" + (r.IsIleDniPoTermNull() ? 0 : r.IleDniPoTerm)).ToArray();
+                // Widoczne kolumny obu siatek to kolumny, które zapytanie listy wypełnia (pozycje, jak ich nazwy, w kolumnie "Pozycja").
+                puste = new[] { "grid", "dgPozycje" }.SelectMany(g => Pole<InfraFlexGrid>(f, g).Cols.Cast<C1.Win.C1FlexGrid.Column>().Where(k => k.Visible && k.Name != "")
+                    .Where(k => Enumerable.Range(2, Pole<InfraFlexGrid>(f, g).Rows.Count - 2).All(w => Convert.ToString(Pole<InfraFlexGrid>(f, g)[w, k.Index]) == "")).Select(k => k.Name)).ToArray();
                 // "Tylko otwarte": faktury, których kwota różni się od zapłat.
                 Pole<CheckBox>(f, "cbOtwarte").Checked = true;
                 otwarte = Pole<BindingSource>(f, "bdsFaktNag").Cast<DataRowView>().Select(r => r["NrFaktury"].ToString()).ToArray();
@@ -519,6 +567,7 @@ namespace Infra.Tests.Faktura
             Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien");
             Assert.Null(blad());
             Assert.Null(bladZaplat());
+            Assert.Empty(puste);
             Assert.Equal(new[] { "1|80.63|5", "2|0.00|0" }, lista.OrderBy(x => x).ToArray());
             Assert.Equal(new[] { "1" }, otwarte);
             // Zapłaty płatnika wybranej faktury z ostatniego miesiąca.
