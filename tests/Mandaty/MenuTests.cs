@@ -77,8 +77,8 @@ namespace Infra.Tests.Mandaty
                         return;
                     zegar.Stop();
                     int w = WierszeWykazu(frm);
-                    // Menu wydruków kalkulatora odsetek WITD w oknie, nie pod panelem dat.
-                    okno = frm.GetType().Name + (w > 0 ? " wiersze" : w == 0 ? " pusty" : " bez wykazu") + string.Concat(frm is Infra.Mandaty.OdsetkiWITD.FrmOdsetkiWITD ? Poza(frm, "menuStrip1") : new string[0]);
+                    // Menu okna (np. wydruków kalkulatorów odsetek) w oknie, nie pod panelem dat.
+                    okno = frm.GetType().Name + (w > 0 ? " wiersze" : w == 0 ? " pusty" : " bez wykazu") + string.Concat(frm.MainMenuStrip != null && frm.MainMenuStrip.Name != "" ? Poza(frm, frm.MainMenuStrip.Name) : new string[0]);
                     frm.Close();
                 };
                 komunikaty.Clear();

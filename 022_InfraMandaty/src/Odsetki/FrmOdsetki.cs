@@ -1138,7 +1138,6 @@ namespace Infra.Mandaty.Odsetki
 			this.toolStripContainer1.Size = new System.Drawing.Size(1008, 729);
 			this.toolStripContainer1.TabIndex = 0;
 			this.toolStripContainer1.Text = "toolStripContainer1";
-			this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.menuStrip1);
 			this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.infraWordExcelToolStrip1);
 			this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.infraBindingNavigator1);
 			// 
@@ -2390,7 +2389,7 @@ namespace Infra.Mandaty.Odsetki
 			// 
 			// menuStrip1
 			// 
-			this.menuStrip1.Dock = System.Windows.Forms.DockStyle.None;
+			this.menuStrip1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.wydrukiGITDToolStripMenuItem});
 			this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -2563,6 +2562,7 @@ namespace Infra.Mandaty.Odsetki
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(1008, 729);
 			this.Controls.Add(this.toolStripContainer1);
+			this.Controls.Add(this.menuStrip1);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MainMenuStrip = this.menuStrip1;
 			this.Margin = new System.Windows.Forms.Padding(2);
