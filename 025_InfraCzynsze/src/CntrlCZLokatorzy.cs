@@ -61,6 +61,15 @@ namespace Infra.Czynsze
             }
         }
 
+        [InfraExecutable("CZM", "Czynsze: Lokatorzy: Lista opłat lokatorów za miesiąc")]
+        public void NaliczeniaMcWydruk01()
+        {
+            using (FrmCZNaliczeniaMcWydruk01 frm = new FrmCZNaliczeniaMcWydruk01(upr))
+            {
+                frm.PokazWydruk(null);
+            }
+        }
+
         public DSCZFormyWlasnosci DajFormyWlasnosci(DSCZFormyWlasnosci ds)
         {
             ds.CZFormyWlasnosci.Clear();

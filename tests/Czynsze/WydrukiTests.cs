@@ -39,8 +39,8 @@ namespace Infra.Tests.Czynsze
             baza.PolBezW("update CZLokatorzy set NajemcaSySlow='LOK', NajemcaSyKth='K' || NrLokalu");
         }
 
-        /// <summary>Wydruk z menu: okno wyboru zatwierdzone (z zaznaczonym polem zaznacz, gdy podane), tekst podglądu.</summary>
-        private string Wydruk<TWybor>(Action menu, string zaznacz) where TWybor : Form
+        /// <summary>Wydruk z menu: okno wyboru (wpisane, gdy podano wpisz) zatwierdzone z zaznaczonym polem zaznacz, gdy podane; tekst podglądu.</summary>
+        private string Wydruk<TWybor>(Action menu, string zaznacz, Action<Form> wpisz = null) where TWybor : Form
         {
             Func<string> wydruk = PodgladWydruku.Tekst();
             Timer zegar = new Timer { Interval = 50 };
@@ -52,6 +52,7 @@ namespace Infra.Tests.Czynsze
                     zegar.Stop();
                     if (zaznacz != null)
                         okno.Controls.OfType<CheckBox>().Single(c => c.Text == zaznacz).Checked = true;
+                    wpisz?.Invoke(okno);
                     okno.AcceptButton.PerformClick();
                 }
             };
@@ -77,6 +78,30 @@ namespace Infra.Tests.Czynsze
             foreach (string s in new[] { "Adres", "Lokator", "Składnik", "Wartość brutto", "Opole", "Lipowa 1/1", "Lipowa 1/2",
                 "K1-Kowalski", "K2-Nowak", "w tym", "Czynsz ogółem", 20.5m.ToString("#,##0.00"), 120.5m.ToString("#,##0.00"), 150m.ToString("#,##0.00"), 250m.ToString("#,##0.00") })
                 Assert.Contains(s, tekst);
+        }
+
+        [Fact]
+        public void ListaOplatLokatorowZaMiesiac_ZMenu_NaliczeniaMarcaZeSkladnikami()
+        {
+            DwajLokatorzy();
+            Skladnik("CZYN", "G", 1, null);
+            Skladnik("WODA", "G", 1, null);
+            // Naliczenia marca 2024 obu lokali i lutego lokalu 2 (poza wybranym miesiącem).
+            baza.PolBezW("insert into CZNaliczeniaMc(Rok, Mc, KodBudynku, NrDomu, NrLokalu, LpLokatora, NrDowodu, KodSkladnika, RokKorygowany, McKorygowany, WartoscBrutto) values "
+                + "(2024, 3, 'B1', '1', '1', 1, '1', 'CZYN', 2024, 3, 100), (2024, 3, 'B1', '1', '1', 1, '1', 'WODA', 2024, 3, 20.50), (2024, 3, 'B1', '1', '2', 1, '2', 'CZYN', 2024, 3, 150), "
+                + "(2024, 2, 'B1', '1', '2', 1, '3', 'CZYN', 2024, 2, 999)");
+            PodgladWydruku.Przygotuj(baza, upr);
+
+            string tekst = Wydruk<FrmCZNaliczeniaMcWydruk01Wybor>(() => CntrlCZLokatorzy.DajUchwyt(upr).NaliczeniaMcWydruk01(), "Składniki czynszu", okno =>
+            {
+                NumericUpDown[] pola = okno.Controls.OfType<NumericUpDown>().ToArray();
+                pola[0].Text = "2024";
+                pola[1].Text = "3";
+            });
+            foreach (string s in new[] { "Lokator", "Składnik", "Wartość brutto", "Okres (mc/rok): 3/2024", "Lipowa 1/1", "Lipowa 1/2", "K1-Kowalski", "K2-Nowak",
+                "w tym", "Czynsz ogółem", "Podsumowanie składników", 20.5m.ToString("#,##0.00"), 120.5m.ToString("#,##0.00"), 250m.ToString("#,##0.00"), 270.5m.ToString("#,##0.00") })
+                Assert.Contains(s, tekst);
+            Assert.DoesNotContain(999m.ToString("#,##0.00"), tekst);
         }
 
         [Fact]

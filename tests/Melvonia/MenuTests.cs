@@ -22,7 +22,7 @@ namespace Infra.Tests.Melvonia
         [InlineData("003_InfraLabels/Infra.Labels.xml", 2, 2)]
         [InlineData("014_InfraGarmeTor/GarmeTor.xml", 71, 71)]
         [InlineData("011_CRM/CRM.xml", 18, 18)]
-        [InlineData("025_InfraCzynsze/Czynsze.xml", 22, 22)]
+        [InlineData("025_InfraCzynsze/Czynsze.xml", 23, 23)]
         public void FunkcjeMenu_MetodyZadanWKlasachModulu(string menu, int funkcji, int zbudowanych)
         {
             TreeView drzewo = new TreeView();
