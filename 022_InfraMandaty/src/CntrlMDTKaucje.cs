@@ -49,6 +49,15 @@ using Infra.Defaultowe;
             }
         }
 
+        [InfraExecutable("MDT", "Wykaz kaucji"), InfraPerm("MDT", "SLOW", "KAUCJE")]
+        public void Wydruk()
+        {
+            System.Data.DataSet ds = new System.Data.DataSet();
+            MDTKaucje.DajWszystkoDluznikOpis(ds, null);
+            using (FrmKaucjeWydruk frm = new FrmKaucjeWydruk(upr, this))
+                frm.PokazWydruk(new BindingSource(ds, "MDTKaucje"), null);
+        }
+
 
         /// <summary>
         /// The dialog opens in selection mode with the optional starting record and debtor. The

@@ -47,6 +47,15 @@ namespace Infra.Mandaty
             }
         }
 
+        [InfraExecutable("MDT", "Wykaz kaucji - Ważenie"), InfraPerm("MDT", "SLOW", "KAUCJEW")]
+        public void Wydruk()
+        {
+            System.Data.DataSet ds = new System.Data.DataSet();
+            MDTKaucjeW.DajWszystkoDluznikOpis(ds, null);
+            using (FrmKaucjeWWydruk frm = new FrmKaucjeWWydruk(upr, this))
+                frm.PokazWydruk(new BindingSource(ds, "MDTKaucjeW"), null);
+        }
+
    
 
         /// <summary>

@@ -173,6 +173,15 @@ namespace Infra.Mandaty
                 frm.ShowDialog(parent);
         }
 
+        [InfraExecutable("MDT", "Wykaz upomnień niedostarczonych"), InfraPerm("MDT", "SLOW", "UPOMNIENIA")]
+        public void WydrukNiedostarczonych()
+        {
+            using (Decyzje.FrmWyborOkresu wybor = new Decyzje.FrmWyborOkresu(DateTime.Today.AddMonths(-1), DateTime.Today))
+            using (FrmUpomNiedWydruk wydruk = new FrmUpomNiedWydruk(upr, this))
+                if (wybor.ShowDialog() == DialogResult.OK)
+                    wydruk.PokazWydruk(null, wybor.DaneWprowadzoneOkresOd, wybor.DaneWprowadzoneOkresDo);
+        }
+
         //-----------------------Dodaj upomnienie ------------------
         /// <summary>
         /// Dodaje upomnienie

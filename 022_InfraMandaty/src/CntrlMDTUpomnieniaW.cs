@@ -105,6 +105,15 @@ namespace Infra.Mandaty
             }
         }
 
+        [InfraExecutable("MDT", "Wykaz upomnień niedostarczonych - Ważenie"), InfraPerm("MDT", "SLOW", "UPOMNIENIAW")]
+        public void WydrukNiedostarczonych()
+        {
+            using (Decyzje.FrmWyborOkresu wybor = new Decyzje.FrmWyborOkresu(DateTime.Today.AddMonths(-1), DateTime.Today))
+            using (FrmUpomNiedWWydruk wydruk = new FrmUpomNiedWWydruk(upr, this))
+                if (wybor.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    wydruk.PokazWydruk(null, wybor.DaneWprowadzoneOkresOd, wybor.DaneWprowadzoneOkresDo);
+        }
+
         public void DodajUpomnienie(DebtDecisionRecord decyzja, System.Windows.Forms.Form parent)
         {
             using (var f = new FrmMDTUpomnieniaWDM(this, upr))

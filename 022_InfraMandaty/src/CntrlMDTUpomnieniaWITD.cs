@@ -112,6 +112,15 @@ namespace Infra.Mandaty
             }
         }
 
+        [InfraExecutable("MDT", "Wykaz upomnień niedostarczonych WITD"), InfraPerm("MDT", "SLOW", "UPOMNIENIAWITD")]
+        public void WydrukNiedostarczonych()
+        {
+            using (Decyzje.FrmWyborOkresu wybor = new Decyzje.FrmWyborOkresu(DateTime.Today.AddMonths(-1), DateTime.Today))
+            using (FrmUpomNiedWITDWydruk wydruk = new FrmUpomNiedWITDWydruk(upr, this))
+                if (wybor.ShowDialog() == DialogResult.OK)
+                    wydruk.PokazWydruk(null, wybor.DaneWprowadzoneOkresOd, wybor.DaneWprowadzoneOkresDo);
+        }
+
         public void DodajUpomnienie(MDTDecyzjeWITD decyzja, Form parent)
         {
             using (FrmMDTUpomnieniaWITDDM frmObiekt = new FrmMDTUpomnieniaWITDDM(this, upr))

@@ -48,6 +48,15 @@ namespace Infra.Mandaty
                 frmKaucje.ShowDialog(parent); 
          }
 
+        [InfraExecutable("MDT", "Wykaz kaucji WITD"), InfraPerm("MDT", "SLOW", "KAUCJEWITD")]
+        public void Wydruk()
+        {
+            System.Data.DataSet ds = new System.Data.DataSet();
+            MDTKaucjeWITD.DajWszystkoDluznikOpis(ds, null);
+            using (FrmKaucjeWITDWydruk frm = new FrmKaucjeWITDWydruk(upr, this))
+                frm.PokazWydruk(new BindingSource(ds, "MDTKaucjeWITD"), null);
+        }
+
         /// <summary>
         /// Opens the dictionary in pick mode for the given debtor, optionally preselecting ent.
         /// Returns the entered deposit, read before the form is disposed.

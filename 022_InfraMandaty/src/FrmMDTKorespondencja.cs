@@ -6,7 +6,8 @@ using Infra.Bezpieczenstwo;
 namespace Infra.Mandaty
 {
     /// <summary>
-    /// Korespondencja decyzji : lista pism (MDTKorespondencja) i dopisanie kolejnego w FrmMDTKorespondencjaDM.
+    /// Korespondencja decyzji : lista pism (MDTKorespondencja) i dopisanie kolejnego w FrmMDTKorespondencjaDM;
+    /// Drukuj drukuje pisma decyzji (FrmMdtKorespondencjaWydruk).
     /// </summary>
     public class FrmMDTKorespondencja : Form
     {
@@ -33,6 +34,9 @@ namespace Infra.Mandaty
             btnDopisz.Click += btnDopisz_Click;
             Controls.Add(dg);
             Controls.Add(btnDopisz);
+            Button btnDrukuj = new Button { Text = "Drukuj", Dock = DockStyle.Bottom };
+            btnDrukuj.Click += (s, e) => { using (FrmMdtKorespondencjaWydruk f = new FrmMdtKorespondencjaWydruk(upr, cntrl)) f.PokazWydruk(this, decyzja.nrDec); };
+            Controls.Add(btnDrukuj);
             Odswiez();
         }
 

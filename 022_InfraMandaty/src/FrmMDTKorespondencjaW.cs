@@ -6,7 +6,8 @@ using Infra.Bezpieczenstwo;
 namespace Infra.Mandaty
 {
     /// <summary>
-    /// Korespondencja decyzji : lista pism (MDTKorespondencjaW) i dopisanie kolejnego w FrmMDTKorespondencjaWDM.
+    /// Korespondencja decyzji : lista pism (MDTKorespondencjaW) i dopisanie kolejnego w FrmMDTKorespondencjaWDM;
+    /// Drukuj drukuje pisma decyzji (FrmMdtKorespondencjaWWydruk).
     /// </summary>
     public class FrmMDTKorespondencjaW : Form
     {
@@ -33,6 +34,9 @@ namespace Infra.Mandaty
             btnDopisz.Click += btnDopisz_Click;
             Controls.Add(dg);
             Controls.Add(btnDopisz);
+            Button btnDrukuj = new Button { Text = "Drukuj", Dock = DockStyle.Bottom };
+            btnDrukuj.Click += (s, e) => { using (FrmMdtKorespondencjaWWydruk f = new FrmMdtKorespondencjaWWydruk(upr, cntrl)) f.PokazWydruk(this, decyzja.nrDec); };
+            Controls.Add(btnDrukuj);
             Odswiez();
         }
 

@@ -6,7 +6,8 @@ using Infra.Bezpieczenstwo;
 namespace Infra.Mandaty
 {
     /// <summary>
-    /// Korespondencja decyzji WITD: lista pism (MDTKorespondencjaWITD) i dopisanie kolejnego w FrmMDTKorespondencjaWITDDM.
+    /// Korespondencja decyzji WITD: lista pism (MDTKorespondencjaWITD) i dopisanie kolejnego w FrmMDTKorespondencjaWITDDM;
+    /// Drukuj drukuje pisma decyzji (FrmMdtKorespondencjaWITDWydruk).
     /// </summary>
     public class FrmMDTKorespondencjaWITD : Form
     {
@@ -33,6 +34,9 @@ namespace Infra.Mandaty
             btnDopisz.Click += btnDopisz_Click;
             Controls.Add(dg);
             Controls.Add(btnDopisz);
+            Button btnDrukuj = new Button { Text = "Drukuj", Dock = DockStyle.Bottom };
+            btnDrukuj.Click += (s, e) => { using (FrmMdtKorespondencjaWITDWydruk f = new FrmMdtKorespondencjaWITDWydruk(upr, cntrl)) f.PokazWydruk(this, decyzja.nrDec); };
+            Controls.Add(btnDrukuj);
             Odswiez();
         }
 

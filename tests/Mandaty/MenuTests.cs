@@ -46,6 +46,8 @@ namespace Infra.Tests.Mandaty
             baza.PolBezW("insert into MDTZarzDrog(IDPodm, PodmZarz, Oper) values (1, 'GDDKiA Oddział Kraków', 'JAN')");
             new MDTFormularze("TW-1", new DateTime(2020, 7, 3), "Tytuł wykonawczy", "tw1(4).pdf", new byte[] { 37, 80, 68, 70 }, "JAN", DateTime.Now).Dopisz();
             Stawka(new DateTime(2023, 1, 1), 10m);
+            // Wykazy kaucji drukuje okno wydruków Wydruki.dll (język i wydruki są w schematach).
+            BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
         }
 
         /// <summary>
@@ -94,13 +96,15 @@ namespace Infra.Tests.Mandaty
                 "PokazSlownik: FrmImport pusty", "PokazSlownikC: FrmImportCalosciowy pusty",
                 "AktTermPlatDec: FrmKsiegowanieDec wiersze", "WystawioneDec: FrmKsiegowanieDec wiersze",
                 "PokazSlownik: FrmMDTDluznicy wiersze", "PokazSlownik: FrmMDTDluznicyWITD wiersze", "PokazSlownik: FrmMDTFormularze wiersze",
-                "PokazSlownik: FrmMDTKaucje wiersze", "PokazSlownik: FrmMDTKaucjeW wiersze", "PokazSlownik: FrmMDTParGlob wiersze",
+                "PokazSlownik: FrmMDTKaucje wiersze", "Wydruk: FrmWyborUstawien bez wykazu",
+                "PokazSlownik: FrmMDTKaucjeW wiersze", "Wydruk: FrmWyborUstawien bez wykazu", "PokazSlownik: FrmMDTParGlob wiersze",
                 "EdytujWzorzec: Funkcja edytowalnych upomnień zablokowana", "EdytujWzorzecBO: Funkcja edytowalnych upomnień zablokowana",
-                "PokazSlownik: FrmMDTUpomnienia wiersze", "EdytujWzorzec: Funkcja edytowalnych upomnień zablokowana", "PokazSlownik: FrmMDTUpomnieniaW wiersze",
-                "EdytujWzorzec: Funkcja edytowalnych upomnień zablokowana", "PokazSlownik: FrmMDTUpomnieniaWITD wiersze",
+                "PokazSlownik: FrmMDTUpomnienia wiersze", "WydrukNiedostarczonych: FrmWyborOkresu bez wykazu",
+                "EdytujWzorzec: Funkcja edytowalnych upomnień zablokowana", "PokazSlownik: FrmMDTUpomnieniaW wiersze", "WydrukNiedostarczonych: FrmWyborOkresu bez wykazu",
+                "EdytujWzorzec: Funkcja edytowalnych upomnień zablokowana", "PokazSlownik: FrmMDTUpomnieniaWITD wiersze", "WydrukNiedostarczonych: FrmWyborOkresu bez wykazu",
                 "PokazSlownik: FrmMDTZarzDrog wiersze", "PokazSlownik: FrmOdsetki wiersze", "PokazSlownik: FrmOdsetkiW wiersze", "PokazSlownik: FrmOdsetkiWITD wiersze",
                 "PokazSlownik: FrmCOVID19 wiersze", "PokazSlownikNaprawa: FrmNaprawTerminyPlatnosci bez wykazu",
-                "PokazSlownik: FrmMDTDluznicyW wiersze", "PokazSlownik: FrmMDTKaucjeWITD wiersze",
+                "PokazSlownik: FrmMDTDluznicyW wiersze", "PokazSlownik: FrmMDTKaucjeWITD wiersze", "Wydruk: FrmWyborUstawien bez wykazu",
             }, wyniki);
         }
     }

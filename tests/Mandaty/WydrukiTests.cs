@@ -175,6 +175,47 @@ namespace Infra.Tests.Mandaty
         }
 
         [Fact]
+        public void KaucjeKorespondencjaUpomnieniaNiedostarczone_ZMenuIOknaKorespondencji_WierszeDwochDecyzji()
+        {
+            foreach (int n in new[] { 1, 2 })
+            {
+                string nrDec = "GITD/" + n + "/2024";
+                baza.PolBezW("insert into MDTKaucje(Decyzja, DataWplaty, DokumentWplaty, NumerProtokolu, Kwota, Dluznik, Oper) values (@0, '2024-03-05', 'KP/" + n + "', 'P-" + n + "', " + n + "00.25, " + n + ", 'JAN')",
+                    nrDec, System.Data.DbType.AnsiString, 11);
+                foreach (int k in new[] { 1, 2 })
+                    baza.PolBezW("insert into MDTKorespondencja(NrDec, NrKol, Podmiot, Data, Kierunek, Temat, Tekst) values (@0, @1, 'Urząd Skarbowy', '2024-03-01', 'W', @2, 'Treść')",
+                        nrDec, System.Data.DbType.AnsiString, 11, k, System.Data.DbType.Int32, 4, "Pismo " + k + " " + nrDec, System.Data.DbType.AnsiString, 20);
+                // Upomnienia z ostatnich dni (w okresie, który proponuje okno) i jedno sprzed dwóch miesięcy.
+                baza.PolBezW("insert into MDTUpomnienia(NrUpomnienia, DataWyst, NrDec, Koszt, Aktywne) values (@0, @1, @2, 11.60, 1)",
+                    "U/" + n + "/2024", System.Data.DbType.AnsiString, 8, DateTime.Today.AddDays(-3 * n), System.Data.DbType.DateTime, 8, nrDec, System.Data.DbType.AnsiString, 11);
+            }
+            baza.PolBezW("insert into MDTUpomnienia(NrUpomnienia, DataWyst, NrDec, Koszt, Aktywne) values ('U/9/2024', @0, 'GITD/1/2024', 11.60, 1)", DateTime.Today.AddDays(-60), System.Data.DbType.DateTime, 8);
+
+            string kaucje = Drukuj(() => Uruchom(typeof(CntrlMDTKaucje), "Wydruk"), new Dictionary<Type, Action<Form>>());
+            foreach (string tekst in new[] { "GITD/1/2024", "GITD/2/2024", "NOWAK", "WOLSKI", "P-1", "P-2", "KP/1", "KP/2", 100.25m.ToString("#,##0.00"), 200.25m.ToString("#,##0.00") })
+                Assert.Contains(tekst, kaucje);
+
+            // Okno decyzji: Korespondencja bieżącej decyzji, w jej oknie Drukuj.
+            string korespondencja = Drukuj(() => Uruchom(typeof(CntrlDecyzje), "PokazSlownik"), new Dictionary<Type, Action<Form>>
+            {
+                { typeof(FrmDecyzje), okno => Pole<Button>(okno, "btnKorespondencja").PerformClick() },
+                { typeof(FrmMDTKorespondencja), okno => okno.Controls.OfType<Button>().Single(b => b.Text == "Drukuj").PerformClick() },
+            });
+            string dec = korespondencja.Contains("Pismo 1 GITD/1/2024") ? "GITD/1/2024" : "GITD/2/2024";
+            foreach (string tekst in new[] { "Korespondencja z urzędem dla decyzji " + dec, "Pismo 1 " + dec, "Pismo 2 " + dec, "Urząd Skarbowy" })
+                Assert.Contains(tekst, korespondencja);
+            Assert.DoesNotContain(dec == "GITD/1/2024" ? "GITD/2/2024" : "GITD/1/2024", korespondencja);
+
+            string niedostarczone = Drukuj(() => Uruchom(typeof(CntrlMDTUpomnienia), "WydrukNiedostarczonych"), new Dictionary<Type, Action<Form>>
+            {
+                { typeof(FrmWyborOkresu), okno => okno.AcceptButton.PerformClick() },
+            });
+            foreach (string tekst in new[] { "Upomnienia niedostarczone za miesiąc", "U/1/2024", "U/2/2024", "Anna Nowak", "Piotr Wolski", 1000.5m.ToString("#,##0.00"), 2000.5m.ToString("#,##0.00") })
+                Assert.Contains(tekst, niedostarczone);
+            Assert.DoesNotContain("U/9/2024", niedostarczone);
+        }
+
+        [Fact]
         public void Dokumenty_ZOkien_UpomnieniaZOdsetkamiISpecyfikacjaKar()
         {
             foreach (string p in new[] { "10Wierz1=Gmina Kraków", "20Wierz2=Straż Miejska", "30Tresc=Przypomina się o obowiązku wpłaty.", "40BankUpom=Bank Polski",
