@@ -48,6 +48,15 @@ namespace Infra.Tests.KP
                 nrEwid, System.Data.DbType.Int32, 4, new DateTime(2024, 3, 1), System.Data.DbType.DateTime, 8, new DateTime(2024, 3, 31), System.Data.DbType.DateTime, 8);
         }
 
+        /// <summary>Norma tygodniowa wg 40 godzin (parametr kadrowy GFMetodaNT); okres rozliczeniowy 1 kalendarza 1 to marzec 2024.</summary>
+        private void NormaTygodniowaIOkresRozliczeniowy()
+        {
+            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFMetodaNT', '1')");
+            foreach (int dzien in new[] { 1, 31 })
+                baza.PolBezW("insert into KPKalenDaty(NrKal, DataDD, RodzajDnia, GodzNom, OkresR) values (1, @0, 'R', 8, 1)", new DateTime(2024, 3, dzien), System.Data.DbType.DateTime, 8);
+            Infra.GarmeTor.XKP.Wspolne.Model.ParametryKP.OdswiezParametry();
+        }
+
         internal static T Pole<T>(object obiekt, string nazwa)
         {
             return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obiekt);
@@ -80,25 +89,37 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
-        public void BilansCzasuPracy_ZMenu_SumujeGodzinyDwochOsobMarca()
+        public void BilansCzasuPracy_ZMenu_DrukujeGodzinyOsobISumyKomorekMarca()
         {
             Bilans(7, "168", "170", "2", "0");
             Bilans(8, "168", "160.30", "0", "4");
-            string[] wiersze = null;
+            baza.PolBezW("insert into KPSlKalen(NrKal, NazwaSkr) values (1, 'Kalendarz biura')");
+            NormaTygodniowaIOkresRozliczeniowy();
+            string tekst = null;
+            Timer podglad = null;
             try
             {
                 KPKadryMenuOkna.Obsluz<FrmWydrukBilansu>(okno =>
                 {
-                    KPKadryMenuOkna.Obsluz<Form>(podglad => wiersze = podglad.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
-                        .Select(r => string.Join("|", r.Cells["RokMiesiacStr"].Value, r.Cells["GodzNomPrac"].Value, r.Cells["GodzPrzepracOgolem"].Value)).ToArray(),
-                        null, true, f => f.Controls.OfType<DataGridView>().Any());
-                    WarunkiBilansu(okno, "Statystyczny");
+                    podglad = TekstPodgladu(t => tekst = t);
+                    Pole<ComboBox>(okno, "cbxPoziom").SelectedItem = "WgKomorekOrg";
+                    WarunkiBilansu(okno, "Imienny");
                 }, () => CntrlMenu.DajUchwyt(upr).HR_WYDRUKI_CZB());
             }
-            finally { IoC.UsunZrodloObiektow("FENLANIX"); }
+            finally
+            {
+                podglad?.Dispose();
+                IoC.UsunZrodloObiektow("FENLANIX");
+                Infra.GarmeTor.XKP.Wspolne.Model.ParametryKP.OdswiezParametry();
+            }
             Assert.Empty(komunikaty);
-            // 168 + 168 godzin nominalnych; przepracowane 170 + 2 nadliczbowe za wolne i 160:30.
-            Assert.Equal(new[] { "2024-03|336.0.0|332.30.0" }, wiersze);
+            // Osoby w swoich komórkach: 168 godzin nominalnych, przepracowane 170 + 2 nadliczbowe za wolne i 160:30.
+            Assert.Contains("Zestawienie imienne, wg komórek", tekst);
+            Assert.Contains("Kalendarz: Kalendarz biura", tekst);
+            Assert.Contains("Pracownik: 7 Kowalski Jan\n2024-03  01 - 31  168  172  0", tekst);
+            Assert.Contains("\nRazem komórka K01:  168  172  0", tekst);
+            Assert.Contains("\nRazem komórka K02:  168  160.3  0", tekst);
+            Assert.Contains("\nOgółem:  336  332.3  0", tekst);
         }
 
         [Fact]
@@ -106,11 +127,7 @@ namespace Infra.Tests.KP
         {
             Bilans(7, "168", "170", "2", "0");
             Bilans(8, "168", "160.30", "0", "4");
-            // Norma tygodniowa wg 40 godzin (parametr kadrowy GFMetodaNT); okres rozliczeniowy 1 kalendarza 1 to marzec 2024.
-            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFMetodaNT', '1')");
-            foreach (int dzien in new[] { 1, 31 })
-                baza.PolBezW("insert into KPKalenDaty(NrKal, DataDD, RodzajDnia, GodzNom, OkresR) values (1, @0, 'R', 8, 1)", new DateTime(2024, 3, dzien), System.Data.DbType.DateTime, 8);
-            Infra.GarmeTor.XKP.Wspolne.Model.ParametryKP.OdswiezParametry();
+            NormaTygodniowaIOkresRozliczeniowy();
             string tekst = null;
             Timer podglad = null;
             try

@@ -294,6 +294,35 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void SredniStanNiepelnosprawnych_ZMenu_WydrukPFRONEtatowOsobMiesiaca()
+        {
+            ArchiwumMiesieczne(2024, 3);
+            Wydruki();
+            // Marzec 2024, pełne etaty: osoba 1 bez stopnia niepełnosprawności, osoba 2 ze stopniem 2.
+            foreach (int nr in new[] { 1, 2 })
+                baza.PolBezW("insert into KPStZatrS(SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, StatusZatrudn, KodZawiesz, StatusUmowy, Wiek, Plec, Etat, DniEtatoPrac, DniEtatoChoroby, PodstDodat, KodInwal)"
+                    + " values ('XKP', 202403, @0, 'U', '1', '2024-03-01', 'P', '', 'W', 40, 'K', '  8/  8', 31, 0, 'P', @1)", nr, System.Data.DbType.Int32, 4, nr == 2 ? "2" : "", System.Data.DbType.AnsiString, 1);
+            string tekst = null;
+            Timer podglad = null;
+            try
+            {
+                ZMenu("SredniStanZatrOsNiepXKP", okno =>
+                {
+                    if (!(okno is Infra.KP.PFRON.FrmSredniStanZatrOsNiepWarunki)) return false;
+                    ((Infra.Formy.InfraDateEdit)okno.Controls.Find("ideRokMesiac", true).Single()).Value = new DateTime(2024, 3, 1);
+                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                    okno.BeginInvoke((Action)((Button)okno.Controls.Find("btnOK", true).Single()).PerformClick);
+                    return true;
+                });
+            }
+            finally { podglad?.Dispose(); }
+            Assert.Contains("Stan na miesiąc / rok: 03/2024", tekst);
+            Assert.Contains("\n2  " + 1m.ToString("0.0000") + "  " + 1m.ToString("0.0000"), tekst);
+            Assert.Contains("1  Zatrudnienie ogółem bez osób zawieszonych  " + 2m.ToString("0.0000"), tekst);
+            Assert.Contains("4  Rzeczywista ilość etatów osób niepełnosprawnych  " + 1m.ToString("0.0000"), tekst);
+        }
+
+        [Fact]
         public void StanyPunktowe_ZMenu_PoczatekIKoniecBiezacegoMiesiaca()
         {
             DateTime dzis = DateTime.Today;

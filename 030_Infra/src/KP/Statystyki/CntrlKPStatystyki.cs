@@ -200,6 +200,17 @@ namespace Infra.KP.Statystyki
 			}
 		}
 
+		/// <summary>
+		/// Wyliczenie stanu zatrudnienia osób niepełnosprawnych do składki na PFRON za wybrany miesiąc (wydruk).
+		/// </summary>
+		[InfraExecutable("FENLANIX", "PFRON - średni stan zatrudnienia osób niepełnosprawnych - XKP")]
+		[InfraPerm("HR", "PULPITM", "STATYS")]
+		public void SredniStanZatrOsNiepXKP()
+		{
+			using (Infra.KP.PFRON.FrmSredniStanZatrOsNiepWarunki frm = new Infra.KP.PFRON.FrmSredniStanZatrOsNiepWarunki(upr))
+				frm.ShowDialog();
+		}
+
 		#region sterowanie kontrolą paskową nagłówka
 		/// <summary>
 		/// Wyświetla menu i przypowiadające mu funkcje dla statystyk dziennych.

@@ -12,8 +12,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
     /// Warunki wydruku bilansu czasu pracy i bilansu godzin nadliczbowych za wolne (CntrlMenu.HR_WYDRUKI_CZB,
     /// HR_WYDRUKI_CZBGN): miesiące od - do, grupa umów, nr kalendarza, status osób, wariant (statystyczny / imienny),
     /// poziom sum (ogółem / wg komórek) i komórka. Dane bilansu okresu daje ICntrlHarmonogramy.DajDaneOBilansieCzasuPracyWydruk;
-    /// bilans godzin nadliczbowych drukuje RptBilansGodzNadl, bilans czasu pracy (formularz wydruku w żadnym pliku)
-    /// pokazuje wyliczone wiersze wariantu w prostym podglądzie.
+    /// bilans godzin nadliczbowych drukuje RptBilansGodzNadl, bilans czasu pracy RptWariantZbiorczy.
     /// </summary>
     public class FrmWydrukBilansu : Form
     {
@@ -121,20 +120,11 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                     new RptBilansGodzNadl(upr).DrukujZPodgladem(parametry, dane, this);
                     return;
                 }
-                object wiersze;
-                if (parametry.WariantRaportu == WariantRaportuEnum.Imienny)
-                    wiersze = parametry.PoziomSum == PoziomSumEnum.Ogolem
-                        ? (object)logika.WyliczDaneOBilansieCzasuPracyWydrukOgolemImienny(parametry, dane)
-                        : logika.WyliczDaneOBilansieCzasuPracyWydrukWgKomImienny(parametry, dane);
-                else
-                    wiersze = parametry.PoziomSum == PoziomSumEnum.Ogolem
-                        ? (object)logika.WyliczDaneOBilansieCzasuPracyWydrukOgolemStat(parametry, dane)
-                        : logika.WyliczDaneOBilansieCzasuPracyWydrukWgKomStat(parametry, dane);
-                using (Form podglad = new Form { Text = Text, ClientSize = new System.Drawing.Size(800, 450), StartPosition = FormStartPosition.CenterParent })
-                {
-                    podglad.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, DataSource = wiersze });
-                    podglad.ShowDialog(this);
-                }
+                // RptWariantZbiorczy nazywa wariant imienny Immienny, poziomy sum Zbiorcze / KomorkaOrg i drukuje opis kalendarza.
+                parametry.WariantRaportu = parametry.WariantRaportu == WariantRaportuEnum.Imienny ? WariantRaportuEnum.Immienny : parametry.WariantRaportu;
+                parametry.PoziomSum = parametry.PoziomSum == PoziomSumEnum.Ogolem ? PoziomSumEnum.Zbiorcze : PoziomSumEnum.KomorkaOrg;
+                parametry.Kalendarz = new SymbolOpis(parametry.NrKal.ToString(), GarmeTor.XKPSlowniki.KPSlKalen.DajObiekt(parametry.NrKal).nazwaSkr);
+                new RptWariantZbiorczy(upr).DrukujZPodgladem(parametry, dane, this);
             }
             catch (Exception ex)
             {
