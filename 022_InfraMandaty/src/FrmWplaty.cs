@@ -135,6 +135,7 @@ namespace Infra.Mandaty
 
         private void FrmMDTDaneDodatkowe_Load(object sender, EventArgs e)
         {
+            Infra.Formy.Narzedzia.PoprawUlozenieToolStrip(this.toolStripContainer1.TopToolStripPanel);
             this.GetData();
             this.bds_CurrentChanged(null, null);
             this.infraFormExtender1.ExtendForm();

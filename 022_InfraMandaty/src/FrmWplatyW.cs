@@ -131,6 +131,7 @@ namespace Infra.Mandaty
 
         private void FrmMDTDaneDodatkowe_Load(object sender, EventArgs e)
         {
+            Infra.Formy.Narzedzia.PoprawUlozenieToolStrip(toolStripContainer1.TopToolStripPanel);
             GetData();
             // GetData already raises this once; the second call repeats the same button state.
             bds_CurrentChanged(null, null);

@@ -9,7 +9,7 @@ namespace Infra.Tests.Mandaty
     /// <summary>Decyzje i upomnienia ważenia: okna z funkcji menu (DajUchwyt(upr), potem metoda) z wierszami z bazy; dopisanie decyzji.</summary>
     public class DecyzjeWTests : MandatyBaza
     {
-        public DecyzjeWTests()
+        public DecyzjeWTests() : base("JAN", "MDT-SLOW-WPLATYW-NOWY")
         {
             foreach (string[] p in new[] { new[] { "900COVID19_", "False" }, new[] { "05NumDec", "False" }, new[] { "80WspDluz", "False" }, new[] { "50Miasto", "KRAKÓW" } })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
@@ -36,6 +36,57 @@ namespace Infra.Tests.Mandaty
             Assert.Null(blad());
             Assert.Equal(2, wiersze);
             Assert.Empty(poza);
+        }
+
+        /// <summary>
+        /// Wpłaty z okna decyzji: menu "Akcje specjalne" i paski okna wpłat w oknie; dwie wpłaty dłużnika (pierwsza raz bez
+        /// wymaganej daty wpłaty) zapisane, Zapłacono i Pozostało decyzji idą za nimi.
+        /// </summary>
+        [Fact]
+        public void Wplaty_ZOknaDecyzji_DwieWplatyIPozostalo()
+        {
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            string[] poza = null;
+            object[] stan = null;
+            var blad = GdyOkno<FrmDecyzjeW>(okno =>
+            {
+                var bladW = GdyOkno<FrmWplatyW>(w =>
+                {
+                    Wplata(w, "100", true);
+                    Wplata(w, "300", false);
+                    poza = Poza(w, "menuStrip1", "infraWordExcelToolStrip1", "infraBindingNavigator1");
+                });
+                Pole<Button>(okno, "btnWplata").PerformClick();
+                Assert.Null(bladW());
+                stan = new object[] { Pole<Infra.Formy.InfraTextBox>(okno, "txtNrDec").Text, Convert.ToDecimal(Pole<Infra.Formy.InfraNumericEdit>(okno, "nudZaplacono").Value),
+                    Convert.ToDecimal(Pole<Infra.Formy.InfraNumericEdit>(okno, "nudPozostalo").Value) };
+            });
+            Uruchom(typeof(CntrlDecyzjeW), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Empty(poza);
+            Assert.Contains(komunikaty, k => k.Contains("Data wpłaty jest wymagane"));
+            Assert.Equal(2, baza.PolDajInt("select count(*) from MDTWplatyW"));
+            // W/1: 1000 zł i upomnienie 11,60, 14 dni po terminie po 10%: ze 100 zł upomnienie i 88,06 należności (odsetki 0,34),
+            // z 300 zł 298,85 należności (odsetki 1,15).
+            Assert.Equal(new object[] { "W/1/2024", 398.51m, 613.09m }, stan);
+        }
+
+        /// <summary>Dopisz w oknie wpłat: kwota wpisana, OK (gdy bezDaty, najpierw OK z pustą datą wpłaty, potem data dzisiejsza).</summary>
+        private static void Wplata(FrmWplatyW wplaty, string kwota, bool bezDaty)
+        {
+            var blad = GdyOkno<FrmWplatyWDM>(okno =>
+            {
+                if (bezDaty)
+                {
+                    Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataWplaty").ValueIsDbNull = true;
+                    Pole<Button>(okno, "btnOK").PerformClick();
+                    Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataWplaty").Value = DateTime.Today;
+                }
+                Pole<Infra.Formy.InfraNumericEdit>(okno, "nudKwota").Text = kwota;
+                Pole<Button>(okno, "btnOK").PerformClick();
+            });
+            Pole<Infra.Formy.InfraForm5Buttons>(wplaty, "infraForm5Buttons1").BtnDopisz.PerformClick();
+            Assert.Null(blad());
         }
 
         /// <summary>"Odsetki decyzji Ważenie": data wpisana w "Odsetki na dzień" przelicza odsetki.</summary>
