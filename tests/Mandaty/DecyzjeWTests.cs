@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infra.Mandaty;
 using Infra.Mandaty.DecyzjeW;
@@ -46,7 +47,7 @@ namespace Infra.Tests.Mandaty
         public void Wplaty_ZOknaDecyzji_DwieWplatyIPozostalo()
         {
             Stawka(new DateTime(2023, 1, 1), 10m);
-            string[] poza = null;
+            string[] poza = null, puste = null;
             object[] stan = null;
             var blad = GdyOkno<FrmDecyzjeW>(okno =>
             {
@@ -55,6 +56,9 @@ namespace Infra.Tests.Mandaty
                     Wplata(w, "100", true);
                     Wplata(w, "300", false);
                     poza = Poza(w, "menuStrip1", "infraWordExcelToolStrip1", "infraBindingNavigator1");
+                    Infra.Formy.InfraFlexGrid g = Pole<Infra.Formy.InfraFlexGrid>(w, "dg");
+                    puste = g.Cols.Cast<C1.Win.C1FlexGrid.Column>().Where(k => k.Visible && k.Name != "")
+                        .Where(k => Enumerable.Range(2, g.Rows.Count - 2).All(r => Convert.ToString(g[r, k.Index]) == "")).Select(k => k.Name).ToArray();
                 });
                 Pole<Button>(okno, "btnWplata").PerformClick();
                 Assert.Null(bladW());
@@ -64,6 +68,8 @@ namespace Infra.Tests.Mandaty
             Uruchom(typeof(CntrlDecyzjeW), "PokazSlownik");
             Assert.Null(blad());
             Assert.Empty(poza);
+            // Widoczne kolumny siatki wpłat to kolumny, które zapytanie wypełnia; Nadpłata pusta, bo żadna wpłata nie przekracza długu.
+            Assert.Equal(new[] { "Nadplata" }, puste);
             Assert.Contains(komunikaty, k => k.Contains("Data wpłaty jest wymagane"));
             Assert.Equal(2, baza.PolDajInt("select count(*) from MDTWplatyW"));
             // W/1: 1000 zł i upomnienie 11,60, 14 dni po terminie po 10%: ze 100 zł upomnienie i 88,06 należności (odsetki 0,34),
