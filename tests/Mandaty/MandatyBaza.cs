@@ -48,6 +48,8 @@ namespace Infra.Tests.Mandaty
 
         public void Dispose()
         {
+            // Powiadomienia (np. "Naliczono" po wpłacie) nie zostają widoczne dla okien następnych testów.
+            Infra.Automaty.InfraToastNotifier.Zamknij();
             OknaDialogowe.PokazOkno = oryginal;
             CntrlXOkresy.okresFirmy = null;
             baza.Dispose();
