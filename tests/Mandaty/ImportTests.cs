@@ -34,7 +34,6 @@ namespace Infra.Tests.Mandaty
 
             DSImport ds = new DSImport();
             new CntrlImport(upr).LoadFile(plik, ds, true, 0);
-            Infra.Automaty.InfraToastNotifier.Zamknij(); // powiadomienie "Wczytano" nie zostaje dla okien następnych testów
 
             Assert.Equal(new[] { "D/1/2024", "D/2/2024" }, ds.Import.Select(w => w.NrDec).ToArray());
             Assert.Equal("Warszawa", ds.Import[0].Miasto);

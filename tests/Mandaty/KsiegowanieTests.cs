@@ -51,7 +51,6 @@ namespace Infra.Tests.Mandaty
                 zaktualizowane = okno.AktualizujTerminy();
             });
             Uruchom(typeof(CntrlKsiegowanie), "AktTermPlatDec");
-            Infra.Automaty.InfraToastNotifier.Zamknij(); // powiadomienie o terminach nie zostaje dla okien następnych testów
             Assert.Null(blad());
             Assert.Equal(2, zaktualizowane);
             Assert.Equal(new object[] { "DO", new DateTime(2024, 3, 20) }, Rozrachunek(1));
@@ -69,7 +68,6 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(new object[] { "DN", new DateTime(2024, 3, 15) }, Rozrachunek(1));
             d.terminPlatnosci = new DateTime(2024, 4, 2);
             new CntrlKsiegowanie(upr).UstawDatePlatnosci(d);
-            Infra.Automaty.InfraToastNotifier.Zamknij(); // powiadomienia o zmianie nie zostają dla okien następnych testów
             Assert.Equal(new object[] { "DO", new DateTime(2024, 4, 2) }, Rozrachunek(1));
         }
     }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using Infra.Automaty;
 using Infra.Bazy;
 using Infra.GarmeTor;
 using Infra.Mandaty;
@@ -40,7 +39,6 @@ namespace Infra.Tests.Mandaty
                 ((Button)okno.Controls.Find("btnOK", true).Single()).PerformClick();
             });
             Uruchom(typeof(CntrlMDTParGlob), "PokazSlownik");
-            InfraToastNotifier.Zamknij();
             Assert.Null(blad());
         }
 
