@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
@@ -83,6 +84,13 @@ namespace Infra.Tests.Bazy
                 if (t.GetCustomAttributes(typeof(Infra.Formy.InitUpr), true).Length > 0 && (m = t.GetMethod("SetUprawnienia")) != null)
                     m.Invoke(null, new object[] { upr });
             }
+        }
+
+        /// <summary>Nazwy widocznych kolumn siatki, w których żaden wiersz danych (od drugiego) nie ma wartości.</summary>
+        public static string[] PusteKolumny(Infra.Formy.InfraFlexGrid g)
+        {
+            return g.Cols.Cast<C1.Win.C1FlexGrid.Column>().Where(k => k.Visible && k.Name != "")
+                .Where(k => Enumerable.Range(2, g.Rows.Count - 2).All(w => Convert.ToString(g[w, k.Index]) == "")).Select(k => k.Name).ToArray();
         }
     }
 }

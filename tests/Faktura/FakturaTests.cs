@@ -549,8 +549,7 @@ namespace Infra.Tests.Faktura
             {
                 lista = Pole<DSFaktNagPoz>(f, "ds").FAFaktNag.Select(r => r.NrFaktury + "|" + (r.WalutaKwota - r.Zaplaty) + "|" + (r.IsIleDniPoTermNull() ? 0 : r.IleDniPoTerm)).ToArray();
                 // Widoczne kolumny obu siatek to kolumny, które zapytanie listy wypełnia (pozycje, jak ich nazwy, w kolumnie "Pozycja").
-                puste = new[] { "grid", "dgPozycje" }.SelectMany(g => Pole<InfraFlexGrid>(f, g).Cols.Cast<C1.Win.C1FlexGrid.Column>().Where(k => k.Visible && k.Name != "")
-                    .Where(k => Enumerable.Range(2, Pole<InfraFlexGrid>(f, g).Rows.Count - 2).All(w => Convert.ToString(Pole<InfraFlexGrid>(f, g)[w, k.Index]) == "")).Select(k => k.Name)).ToArray();
+                puste = new[] { "grid", "dgPozycje" }.SelectMany(g => BazaTestowa.PusteKolumny(Pole<InfraFlexGrid>(f, g))).ToArray();
                 // "Tylko otwarte": faktury, których kwota różni się od zapłat.
                 Pole<CheckBox>(f, "cbOtwarte").Checked = true;
                 otwarte = Pole<BindingSource>(f, "bdsFaktNag").Cast<DataRowView>().Select(r => r["NrFaktury"].ToString()).ToArray();

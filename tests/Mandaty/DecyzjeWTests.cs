@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Infra.Mandaty;
 using Infra.Mandaty.DecyzjeW;
@@ -56,9 +55,7 @@ namespace Infra.Tests.Mandaty
                     Wplata(w, "100", true);
                     Wplata(w, "300", false);
                     poza = Poza(w, "menuStrip1", "infraWordExcelToolStrip1", "infraBindingNavigator1");
-                    Infra.Formy.InfraFlexGrid g = Pole<Infra.Formy.InfraFlexGrid>(w, "dg");
-                    puste = g.Cols.Cast<C1.Win.C1FlexGrid.Column>().Where(k => k.Visible && k.Name != "")
-                        .Where(k => Enumerable.Range(2, g.Rows.Count - 2).All(r => Convert.ToString(g[r, k.Index]) == "")).Select(k => k.Name).ToArray();
+                    puste = Infra.Tests.Bazy.BazaTestowa.PusteKolumny(Pole<Infra.Formy.InfraFlexGrid>(w, "dg"));
                 });
                 Pole<Button>(okno, "btnWplata").PerformClick();
                 Assert.Null(bladW());
