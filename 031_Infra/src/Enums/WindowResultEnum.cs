@@ -14,9 +14,9 @@ namespace Infra.Enums
         No,
         None,
         Message,
-        // Names the WPF windows' view models give the same results.
-        Ok = OK,
-        // RB_BtnOK and DialogResultTrue, as Tak, are the yes to a question (Komunikaty.PokazKomunikat).
+        // Ok, RB_BtnOK and DialogResultTrue, as Tak, are the yes to a question (Komunikaty.PokazKomunikat):
+        // the view models read them only after a question.
+        Ok = Yes,
         RB_BtnOK = Yes,
         DialogResultTrue = Yes,
         Tak = Yes,
