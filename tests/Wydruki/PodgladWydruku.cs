@@ -29,9 +29,10 @@ namespace Infra.Tests.WydrukiInfra
 
         /// <summary>
         /// Od teraz: ustawienia wydruku zatwierdzane, gdy lista języków wybrała polski; podgląd czytany, gdy ma dokument.
-        /// Zwraca tekst podglądu (null, gdy się nie pokazał) albo rzuca błąd z obsługi okien.
+        /// Zwraca tekst podglądu (null, gdy się nie pokazał) albo rzuca błąd z obsługi okien; dokument podglądu dostaje
+        /// jeszcze przed zamknięciem okna.
         /// </summary>
-        public static Func<string> Tekst()
+        public static Func<string> Tekst(Action<C1.C1Preview.C1PrintDocument> dokument = null)
         {
             string tekst = null;
             Exception blad = null;
@@ -48,9 +49,11 @@ namespace Infra.Tests.WydrukiInfra
                     {
                         zegar.Stop();
                         string plik = Path.GetTempFileName();
-                        ((C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document).ExportText(plik);
+                        var podglad = (C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document;
+                        podglad.ExportText(plik);
                         tekst = File.ReadAllText(plik);
                         File.Delete(plik);
+                        dokument?.Invoke(podglad);
                         okno.Close();
                     }
                     else if (++tyki > 400)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infra.Bazy;
@@ -101,7 +102,10 @@ namespace Infra.Tests.GarmeTor.DaneFirmy
             Assert.Equal("F2|Kraków", pierwszy);
         }
 
-        /// <summary>"Dane firmy" -> Drukuj: wydruk ze schematu (język polski, opcja linii, tekst numeru domu) z podmiotami okresu.</summary>
+        /// <summary>
+        /// "Dane firmy" -> Drukuj: wydruk ze schematu (język polski, opcja linii, tekst numeru domu) z podmiotami okresu;
+        /// na stronie (96 dpi) adres ma trzy linie (miejscowość, ulica, numer domu), a NIP dwie ("NIP:" i cały numer).
+        /// </summary>
         [Fact]
         public void Drukuj_WydrukPodmiotowOkresu()
         {
@@ -109,7 +113,13 @@ namespace Infra.Tests.GarmeTor.DaneFirmy
             cntrl.DopiszInt(Firma("F1", "Alfa", 1, false));
             cntrl.DopiszInt(Firma("F2", "Beta", 2, true));
             Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
-            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            int[] linie = null;
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst(d =>
+            {
+                using (Bitmap strona = d.RenderPage(0, 96))
+                    linie = d.Pages[0].Where(i => i.Text.Contains("ul.: Polna")).Concat(d.Pages[0].Where(i => i.Text.StartsWith("NIP: ")))
+                        .Select(i => LinieTekstu(strona, i.Bounds)).ToArray();
+            });
             Exception blad = null;
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
@@ -130,7 +140,24 @@ namespace Infra.Tests.GarmeTor.DaneFirmy
             string tekst = wydruk();
             foreach (string s in new[] { "Dane firmy", "Alfa sp. z o.o.", "Beta sp. z o.o.", "nr 1" })
                 Assert.Contains(s, tekst);
+            Assert.Equal(new[] { 3, 3, 2, 2 }, linie);
             Assert.Empty(komunikaty);
+        }
+
+        /// <summary>Linie tekstu narysowane w polu strony (twipy): ciągi wierszy pikseli z ciemnym punktem, między nimi wiersz pusty.</summary>
+        private static int LinieTekstu(Bitmap strona, RectangleF pole)
+        {
+            int linie = 0;
+            bool poprzedni = false;
+            for (int y = (int)(pole.Top / 15); y < Math.Min(strona.Height, (int)(pole.Bottom / 15)); y++)
+            {
+                bool tusz = false;
+                for (int x = (int)(pole.Left / 15); x < Math.Min(strona.Width, (int)(pole.Right / 15)) && !tusz; x++)
+                    tusz = strona.GetPixel(x, y).GetBrightness() < 0.5f;
+                if (tusz && !poprzedni) linie++;
+                poprzedni = tusz;
+            }
+            return linie;
         }
 
         [Fact]

@@ -560,6 +560,7 @@ namespace C1.Win.C1Report
                 Font = (Font)f.Font ?? Font,
                 ForeColor = f.ForeColor,
                 BackColor = f.BackStyleOpaque || f.BackColor.A > 0 ? f.BackColor : Color.Transparent,
+                WordWrap = f.WordWrap,
                 Border = f.BorderStyle != BorderStyleEnum.Transparent,
                 BorderColor = f.BorderColor,
                 Image = f.Picture
@@ -630,9 +631,13 @@ namespace C1.Win.C1Report
         {
             lock (measure)
             {
-                // Measured at 1440 dots per inch, so pixels are twips.
+                // Measured at 1440 dots per inch, so pixels are twips. Each line takes the font's line spacing: a page drawn
+                // at a screen's or printer's resolution (whole pixels a line) or into the PDF needs no more for it.
                 using (var f = new Font(font.FontFamily, font.SizeInPoints * 20f, font.Style, GraphicsUnit.Pixel))
-                    return measure.MeasureString(text, f, (int)Math.Max(1, widthTwips)).Height;
+                {
+                    measure.MeasureString(text, f, new SizeF(Math.Max(1, widthTwips), float.MaxValue), StringFormat.GenericDefault, out _, out int lines);
+                    return lines * f.GetHeight(measure);
+                }
             }
         }
 
