@@ -9,7 +9,7 @@ namespace Infra.Tests.Mandaty
     /// <summary>Decyzje i upomnienia GITD: okna z funkcji menu (DajUchwyt(upr), potem metoda) z wierszami z bazy; dopisanie decyzji.</summary>
     public class DecyzjeTests : MandatyBaza
     {
-        public DecyzjeTests() : base("JAN", "MDT-SLOW-UPOMNIENIA-NOWY")
+        public DecyzjeTests() : base("JAN", "MDT-SLOW-UPOMNIENIA-NOWY", "MDT-SLOW-DECYZJE-NOWY")
         {
             foreach (string[] p in new[] { new[] { "900COVID19_", "False" }, new[] { "05NumDec", "False" }, new[] { "50Miasto", "KRAKÓW" } })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
@@ -23,19 +23,11 @@ namespace Infra.Tests.Mandaty
             baza.PolBezW("insert into MDTUpomnienia(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values ('U/1/2024', '2024-02-01', '2024-02-05', '2024-02-12', 'GITD/1/2024', 11.60, 1)");
         }
 
-        private int Wykaz<T>(Type kontroler, string metoda = "PokazSlownik") where T : Form
-        {
-            int wiersze = -1;
-            var blad = GdyOkno<T>(okno => wiersze = WierszeWykazu(okno));
-            Uruchom(kontroler, metoda);
-            Assert.Null(blad());
-            return wiersze;
-        }
-
+        /// <summary>"Słownik decyzji": przyciski i pola szczegółów decyzji leżą w oknie (jak w oknach ważenia i WITD).</summary>
         [Fact]
-        public void SlownikDecyzji_WykazZBazy()
+        public void SlownikDecyzji_PrzyciskiIPolaSzczegolowWOknie()
         {
-            Assert.Equal(2, Wykaz<FrmDecyzje>(typeof(CntrlDecyzje)));
+            Assert.Empty(PozaOknaDecyzji<FrmDecyzje>(typeof(CntrlDecyzje)));
         }
 
 
@@ -44,37 +36,52 @@ namespace Infra.Tests.Mandaty
             return (T)okno.GetType().GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
         }
 
-        /// <summary>Nowa decyzja w oknie dopisywania (FrmDecyzjeDM): dłużnik, numer, daty, kwota, OK.</summary>
+        private int wiersze = -1;
+        private string wybrana;
+
+        /// <summary>
+        /// "Słownik decyzji", Dopisz: w oknie dopisywania (FrmDecyzjeDM) dłużnik, numer, daty, kwota i numer konta (parametry
+        /// modułu nie dają rachunku decyzji GITD), OK; zwraca zapisaną decyzję (wiersze i numer wybranej decyzji wykazu po zapisie w polach).
+        /// </summary>
         private MDTDecyzje Dopisz(string nrDec)
         {
             foreach (string p in new[] { "10TermPlatDec", "30TermPlatGITD", "40TermPlatSad" })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, '14', 1)", p, System.Data.DbType.AnsiString, p.Length);
-            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('100ProgFK', 'T', '100ProgFK', 'MDT', 1)");
-            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('110Konto', 'T', '110Konto', '12 3456 7890', 1)");
-            var blad = GdyOkno<FrmDecyzjeDM>(okno =>
+            var blad = GdyOkno<FrmDecyzje>(okno =>
             {
-                Pole<Infra.Formy.ProstySlownikKontrolka>(okno, "pskDluznik").Text = "1";
-                Pole<Infra.Formy.InfraTextBox>(okno, "txtNrDec").Text = nrDec;
-                Pole<Infra.Formy.InfraTextBox>(okno, "txtNrPorz").Text = "7";
-                Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataDec").Value = new DateTime(2024, 3, 1);
-                Pole<Infra.Formy.InfraDateEdit>(okno, "dtpDataOtrz").Value = new DateTime(2024, 3, 4);
-                Pole<Infra.Formy.InfraNumericEdit>(okno, "nudKwotaDec").Value = 800m;
-                Pole<Button>(okno, "btnOK").PerformClick();
+                var bladDM = GdyOkno<FrmDecyzjeDM>(dm =>
+                {
+                    Pole<Infra.Formy.ProstySlownikKontrolka>(dm, "pskDluznik").Text = "1";
+                    Pole<Infra.Formy.InfraTextBox>(dm, "txtNrDec").Text = nrDec;
+                    Pole<Infra.Formy.InfraTextBox>(dm, "txtNrPorz").Text = "7";
+                    Pole<Infra.Formy.InfraDateEdit>(dm, "dtpDataDec").Value = DateTime.Today.AddDays(-10);
+                    Pole<Infra.Formy.InfraDateEdit>(dm, "dtpDataOtrz").Value = DateTime.Today.AddDays(-7);
+                    Pole<Infra.Formy.InfraNumericEdit>(dm, "nudKwotaDec").Value = 800m;
+                    Pole<Infra.Formy.InfraTextBox>(dm, "txtNrKonta").Text = "12 1010 0000 0000 0000 0000 0007";
+                    Pole<Button>(dm, "btnOK").PerformClick();
+                });
+                Pole<Infra.Formy.InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDopisz.PerformClick();
+                Assert.Null(bladDM());
+                wiersze = WierszeWykazu(okno);
+                wybrana = Pole<Infra.Formy.InfraTextBox>(okno, "txtNrDec").Text;
             });
-            new FrmDecyzjeDM(new CntrlDecyzje(upr), upr).Dopisz(null);
+            Uruchom(typeof(CntrlDecyzje), "PokazSlownik");
             Assert.Null(blad());
             return MDTDecyzje.DajObiekt(nrDec);
         }
 
         [Fact]
-        public void NowaDecyzja_TerminPlatnosciOdDoreczenia()
+        public void NowaDecyzja_ZOkna_ZapisanaIWykazana()
         {
             MDTDecyzje dec = Dopisz("GITD/7/2024");
             Assert.True(dec != null, string.Join(" | ", komunikaty));
             Assert.Equal(800m, dec.kwotaDecyzji);
-            // Termin płatności: 14 dni (10TermPlatDec) od doręczenia 4.03.2024.
-            Assert.Equal(new DateTime(2024, 3, 18), dec.terminPlatnosci);
-            Assert.Equal(3, baza.PolDajInt("select count(*) from MDTDecyzje"));
+            Assert.Equal("12 1010 0000 0000 0000 0000 0007", dec.nrKonta);
+            // Termin płatności: 14 dni (10TermPlatDec) od doręczenia.
+            Assert.Equal(DateTime.Today.AddDays(7), dec.terminPlatnosci);
+            // Wykaz po zapisie: dwie decyzje z bazy i nowa, na niej kursor.
+            Assert.Equal(3, wiersze);
+            Assert.Equal("GITD/7/2024", wybrana);
         }
 
         /// <summary>"Upomnienia GITD", Dopisz: upomnienie decyzji wpisane w oknie (FrmMDTUpomnieniaDM) zapisane z odsetkami do dnia wystawienia.</summary>

@@ -27,11 +27,7 @@ namespace Infra.Tests.Mandaty
         [Fact]
         public void SlownikDecyzji_ZMenu_PrzyciskiIPolaSzczegolowWOknie()
         {
-            string[] poza = null;
-            var blad = GdyOkno<FrmDecyzjeWITD>(okno => poza = Poza(okno, "btnDopisz", "btnZmien", "btnUsun", "btnDrukuj", "nudKwotaDec", "txtNrKonta", "chkWstrzymaj", "nudRatyKwotaDec", "linkTytuly"));
-            Uruchom(typeof(CntrlDecyzjeWITD), "PokazSlownik");
-            Assert.Null(blad());
-            Assert.Empty(poza);
+            Assert.Empty(PozaOknaDecyzji<FrmDecyzjeWITD>(typeof(CntrlDecyzjeWITD)));
         }
 
         [Fact]

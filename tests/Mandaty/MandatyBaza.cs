@@ -97,6 +97,16 @@ namespace Infra.Tests.Mandaty
             }).ToArray();
         }
 
+        /// <summary>Słownik decyzji (GITD, WITD) z funkcji menu: jego przyciski i pola szczegółów decyzji, które wychodzą poza okno.</summary>
+        protected string[] PozaOknaDecyzji<T>(Type kontroler) where T : Form
+        {
+            string[] poza = null;
+            var blad = GdyOkno<T>(okno => poza = Poza(okno, "btnDopisz", "btnZmien", "btnUsun", "btnDrukuj", "nudKwotaDec", "txtNrKonta", "chkWstrzymaj", "nudRatyKwotaDec", "linkTytuly"));
+            Uruchom(kontroler, "PokazSlownik");
+            Xunit.Assert.Null(blad());
+            return poza;
+        }
+
         /// <summary>Gdy pokaże się okno typu T, wykonuje na nim akcję (błąd akcji zamyka okno); zwraca dostęp do błędu.</summary>
         protected static Func<Exception> GdyOkno<T>(Action<T> akcja) where T : Form
         {

@@ -12,7 +12,7 @@ using Xunit;
 namespace Infra.Tests.Mandaty
 {
     /// <summary>
-    /// Menu8_Mandaty.xml (menu modułu obok Infra.exe): każda z 28 funkcji przez DajUchwyt(upr) i metodę z menu
+    /// Menu8_Mandaty.xml (menu modułu obok Infra.exe): każda z 37 funkcji przez DajUchwyt(upr) i metodę z menu
     /// otwiera swoje okno; okna wykazów pokazują wiersze z bazy zastępczej (po jednym wierszu każdej tabeli).
     /// </summary>
     public class MenuTests : MandatyBaza
@@ -91,6 +91,7 @@ namespace Infra.Tests.Mandaty
             }
             Assert.Equal(new[]
             {
+                "PokazSlownik: FrmDecyzje wiersze",
                 "PokazOdsetki: FrmOdsetkiDecyzjiWITD bez wykazu", "PokazRaport: FrmRaportTytulyWybor bez wykazu", "PokazSlownik: FrmDecyzjeWITD wiersze",
                 "PokazOdsetki: FrmOdsetkiDecyzjiW bez wykazu", "PokazSlownik: FrmDecyzjeW wiersze",
                 "PokazSlownik: FrmImport pusty", "PokazSlownikC: FrmImportCalosciowy pusty",

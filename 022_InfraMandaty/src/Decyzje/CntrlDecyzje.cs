@@ -7,6 +7,7 @@ namespace Infra.Mandaty.Decyzje
     /// <summary>
     /// Kontroler decyzji (słownik decyzji FrmDecyzje i wybór decyzji z niego)
     /// </summary>
+    [InfraExecutable("MDT", @"Słownik decyzji")]
     public class CntrlDecyzje
     {
         private Bezpieczenstwo.Uprawnienia upr;
@@ -33,6 +34,8 @@ namespace Infra.Mandaty.Decyzje
         /// <summary>
         /// Słownik decyzji.
         /// </summary>
+        [InfraExecutable("MDT", @"Słownik decyzji")]
+        [InfraPerm("MDT", "SLOW", "DECYZJE")]
         public void PokazSlownik()
         {
             if (!upr.CzyUprawniony("MDT", "SLOW", "DECYZJE"))

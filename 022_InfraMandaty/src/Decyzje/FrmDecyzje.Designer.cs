@@ -176,6 +176,9 @@ namespace Infra.Mandaty.Decyzje
             ((System.ComponentModel.ISupportInitialize)(this.dtpUpDataWys)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpUpDataOtrz)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpUpTermPlat)).BeginInit();
+            this.toolStripContainer1.ContentPanel.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.tableLayoutPanel2.SuspendLayout();
             this.SuspendLayout();
             this.ds.DataSetName = "DSDecyzje";
             this.bds.DataMember = "MDTDecyzje";
@@ -273,7 +276,7 @@ namespace Infra.Mandaty.Decyzje
             this.dgTotal.Height = 44;
             this.dgTotal.Name = "dgTotal";
             this.infraExpanderPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.infraExpanderPanel1.Height = 330;
+            this.infraExpanderPanel1.Height = 424;
             this.infraExpanderPanel1.Name = "infraExpanderPanel1";
             this.infraExpanderPanel1.ZawartoscGora.Controls.Add(this.lblModyfikacja);
             this.lblModyfikacja.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -294,7 +297,7 @@ namespace Infra.Mandaty.Decyzje
             this.tableLayoutPanel1.Controls.Add(this.groupBox3, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.groupBox4, 3, 0);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.tableLayoutPanel2.Height = 112;
+            this.tableLayoutPanel2.Height = 128;
             this.tableLayoutPanel2.ColumnCount = 4;
             this.tableLayoutPanel2.RowCount = 1;
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
@@ -307,6 +310,7 @@ namespace Infra.Mandaty.Decyzje
             this.tableLayoutPanel2.Controls.Add(this.groupBox7, 2, 0);
             this.tableLayoutPanel2.Controls.Add(this.groupBox8, 3, 0);
             this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox1.Size = new System.Drawing.Size(269, 260);
             this.groupBox1.Text = "Decyzja";
             this.groupBox1.Name = "groupBox1";
             this.label1.Text = "Nr decyzji";
@@ -400,6 +404,7 @@ namespace Infra.Mandaty.Decyzje
             this.groupBox1.Controls.Add(this.chkWstrzymaj);
             this.chkWstrzymaj.CheckedChanged += new System.EventHandler(this.chkWstrzymaj_CheckedChanged);
             this.groupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox2.Size = new System.Drawing.Size(269, 260);
             this.groupBox2.Text = "Odwołanie do GITD";
             this.groupBox2.Name = "groupBox2";
             this.chkOdwolanie.Text = "Odwołanie";
@@ -477,6 +482,7 @@ namespace Infra.Mandaty.Decyzje
             this.nudOdwolanieKwotaDec.Name = "nudOdwolanieKwotaDec";
             this.groupBox2.Controls.Add(this.nudOdwolanieKwotaDec);
             this.groupBox3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox3.Size = new System.Drawing.Size(269, 260);
             this.groupBox3.Text = "Skarga do sądu";
             this.groupBox3.Name = "groupBox3";
             this.chkSad.Text = "Skarga";
@@ -524,6 +530,7 @@ namespace Infra.Mandaty.Decyzje
             this.nudSadKwotaDec.Name = "nudSadKwotaDec";
             this.groupBox3.Controls.Add(this.nudSadKwotaDec);
             this.groupBox4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox4.Size = new System.Drawing.Size(269, 260);
             this.groupBox4.Text = "Raty";
             this.groupBox4.Name = "groupBox4";
             this.chkRaty.Text = "Raty";
@@ -576,6 +583,7 @@ namespace Infra.Mandaty.Decyzje
             this.groupBox4.Controls.Add(this.btnRatyHarmonogram);
             this.btnRatyHarmonogram.Click += new System.EventHandler(this.btnRatyHarmonogram_Click);
             this.groupBox5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox5.Size = new System.Drawing.Size(269, 122);
             this.groupBox5.Text = "Tytuł wykonawczy";
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Enter += new System.EventHandler(this.groupBox5_Enter);
@@ -619,6 +627,7 @@ namespace Infra.Mandaty.Decyzje
             this.groupBox5.Controls.Add(this.linkTytuly);
             this.linkTytuly.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkTytuly_LinkClicked);
             this.groupBox6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox6.Size = new System.Drawing.Size(269, 122);
             this.groupBox6.Text = "Rozliczenie";
             this.groupBox6.Name = "groupBox6";
             this.label25.Text = "Do zapłaty";
@@ -654,6 +663,7 @@ namespace Infra.Mandaty.Decyzje
             this.groupBox6.Controls.Add(this.btnWplata);
             this.btnWplata.Click += new System.EventHandler(this.btnWplata_Click);
             this.groupBox7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox7.Size = new System.Drawing.Size(269, 122);
             this.groupBox7.Text = "Upomnienie";
             this.groupBox7.Name = "groupBox7";
             this.label36.Text = "Nr upomnienia";
@@ -698,6 +708,7 @@ namespace Infra.Mandaty.Decyzje
             this.dtpUpTermPlat.Name = "dtpUpTermPlat";
             this.groupBox7.Controls.Add(this.dtpUpTermPlat);
             this.groupBox8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox8.Size = new System.Drawing.Size(269, 122);
             this.groupBox8.Text = "Korespondencja";
             this.groupBox8.Name = "groupBox8";
             this.lblKorespondencja.SetBounds(6, 16, 250, 40);
@@ -714,7 +725,7 @@ namespace Infra.Mandaty.Decyzje
             this.groupBox8.Controls.Add(this.btnKorespondencja2);
             this.btnKorespondencja2.Click += new System.EventHandler(this.btnKorespondencja_Click);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel1.Height = 34;
+            this.panel1.Size = new System.Drawing.Size(1100, 34);
             this.filterCheckBox1.SetBounds(12, 9, 42, 17);
             this.filterCheckBox1.Name = "filterCheckBox1";
             this.infraFormExtender1.SetBounds(60, 10, 300, 16);
@@ -748,7 +759,7 @@ namespace Infra.Mandaty.Decyzje
             this.sfdExcel.DefaultExt = "xls";
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1100, 720);
+            this.ClientSize = new System.Drawing.Size(1100, 800);
             this.Controls.Add(this.toolStripContainer1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -788,6 +799,9 @@ namespace Infra.Mandaty.Decyzje
             ((System.ComponentModel.ISupportInitialize)(this.ds)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.infraBindingNavigator1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.infraExpanderPanel1)).EndInit();
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.tableLayoutPanel2.ResumeLayout(false);
+            this.toolStripContainer1.ContentPanel.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
