@@ -858,3 +858,12 @@ INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tyt
 ('PL', 'MDT', 'MDT-WYDR-KORESPW', '1.0', 'Korespondencja decyzji - ważenie', '', '', '', 'Korespondencja decyzji - ważenie', 0, 0, '', 'MDT-SLOW-DECYZJEW-DRUK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'MDT', 'MDT-WYDR.KORESPWITD', '1.0', 'Korespondencja decyzji WITD', '', '', '', 'Korespondencja decyzji WITD', 0, 0, '', 'MDT-SLOW-DECYZJEWITD-DRUK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
 GO
+-- Parametry modułu (MDTParGlob), które czytają okna decyzji GITD i z ważenia (dopisanie i zmiana decyzji, wpłaty,
+-- odsetki, wydruki), a których nie dopisuje instalacja parametrów (MDTParGlob.Wyczysc) ani żadne okno.
+INSERT INTO MDTParGlob (SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, DodOpisParam, Status, Aktywna, Oper, DataCzas) VALUES
+('100ProgFK', 'T', 'Program FK', '20Ogolne', 'Parametry ogólne', 'INNY', 'Jeżeli INFRA zostanie użyty słownik kontrahentów systemu INFRA ERP. Inna wartość spowoduje używanie słownika dłużników', '', 1, 'INSTALACJA', '2024-01-01'),
+('100Odsetki', 'T', 'Rodzaj stawek odsetek', '20Ogolne', 'Parametry ogólne', 'U', 'Rodzaj stawek ze słownika odsetek, wg których naliczane są odsetki: P - podatkowe, O - obniżone podatkowe, U - ustawowe, M - maksymalne, W - wewnętrzne, H - handlowe', '', 1, 'INSTALACJA', '2024-01-01'),
+('150OdsSobota', 'L', 'Odsetki - termin w sobotę', '20Ogolne', 'Parametry ogólne', 'False', 'Jeżeli zaznaczone, termin płatności przypadający w sobotę lub niedzielę zostanie przy naliczaniu odsetek przesunięty na poniedziałek. Jeżeli odznaczone, odsetki będą naliczane od dnia po terminie', '', 1, 'INSTALACJA', '2024-01-01'),
+('151OdsNiedziela', 'L', 'Odsetki - termin w niedzielę', '20Ogolne', 'Parametry ogólne', 'False', 'Jeżeli zaznaczone, termin płatności przypadający w niedzielę zostanie przy naliczaniu odsetek przesunięty na następny dzień. Jeżeli odznaczone, odsetki będą naliczane od dnia po terminie', '', 1, 'INSTALACJA', '2024-01-01'),
+('152OdsSwieta', 'L', 'Odsetki - termin w święto', '20Ogolne', 'Parametry ogólne', 'False', 'Jeżeli zaznaczone, termin płatności przypadający w święto (słownik świąt) zostanie przy naliczaniu odsetek przesunięty na następny dzień. Jeżeli odznaczone, odsetki będą naliczane od dnia po terminie', '', 1, 'INSTALACJA', '2024-01-01')
+GO

@@ -125,7 +125,6 @@ namespace Infra.Tests.Mandaty
         {
             foreach (string p in new[] { "10TermPlatDecW", "30TermPlatGITDW", "40TermPlatSadW" })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, '21', 1)", p, System.Data.DbType.AnsiString, p.Length);
-            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('100ProgFK', 'T', '100ProgFK', 'MDT', 1)");
             // Rachunek decyzji z ważenia, który okno wpisuje do nowej decyzji.
             baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('100KontoWaz', 'T', '100KontoWaz', '12 3456 7890', 1)");
             var blad = GdyOkno<FrmDecyzjeWDM>(okno =>

@@ -13,7 +13,8 @@ namespace Infra.Tests.Mandaty
     /// <summary>
     /// Baza zastępcza z tabelami okresów, słowników GarmeTor, NFK i modułu Mandaty, logowanie z prawami do funkcji
     /// modułu, klasy Mandaty.dll przygotowane jak w SystemPrepare, okres firmy 1 (rok 2024) i parametry modułu
-    /// (MDTParGlob): odsetki ustawowe 'U', bez przesuwania terminu na weekendy i święta, bez progu i bez COVID-19.
+    /// (MDTParGlob): bez progu i bez COVID-19 (z instalacji parametrów, MDTParGlob.Wyczysc); odsetki ustawowe 'U' i terminy
+    /// nieprzesuwane na weekendy i święta to wiersze instalacyjne schema.sql.
     /// </summary>
     public abstract class MandatyBaza : IDisposable
     {
@@ -39,8 +40,7 @@ namespace Infra.Tests.Mandaty
             BazaTestowa.Przygotuj(typeof(Infra.NFK.FKParGlob).Assembly, upr);
             CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
             CntrlXOkresy.okresFirmy.Dodaj();
-            foreach (string[] p in new[] { new[] { "100Odsetki", "U" }, new[] { "900COVID19", "False" }, new[] { "130ProgOds", "False" },
-                new[] { "150OdsSobota", "False" }, new[] { "151OdsNiedziela", "False" }, new[] { "152OdsSwieta", "False" } })
+            foreach (string[] p in new[] { new[] { "900COVID19", "False" }, new[] { "130ProgOds", "False" } })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
                     p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
             OknaDialogowe.PokazOkno = (o, tekst, tytul, b, i) => { komunikaty.Add(tekst); return DialogResult.OK; };

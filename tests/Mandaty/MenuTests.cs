@@ -21,7 +21,7 @@ namespace Infra.Tests.Mandaty
         {
             foreach (string[] p in new[] { new[] { "900COVID19_", "False" }, new[] { "05NumDec", "False" }, new[] { "05NumDec_", "False" }, new[] { "10NumWITD_", "WITD" },
                 new[] { "80WspDluz", "False" }, new[] { "50Miasto", "KRAKÓW" }, new[] { "01MagicWord", "False" },
-                new[] { "100ProgFK", "MDT" }, new[] { "100ProgFK_", "MDT" }, new[] { "10NumWITD", "WITD" }, new[] { "160PropOds", "False" }, new[] { "10TermPlatDec_", "14" } })
+                new[] { "100ProgFK_", "MDT" }, new[] { "10NumWITD", "WITD" }, new[] { "160PropOds", "False" }, new[] { "10TermPlatDec_", "14" } })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
                     p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
             foreach (string t in new[] { "", "W", "WITD" })

@@ -154,6 +154,12 @@ namespace Infra.Mandaty.Decyzje
 		{
             this.Text += " dopisywanie";
 
+            MDTParGlob nrKonta = MDTParGlob.DajObiekt("110Konto");
+            if (nrKonta != null)
+            {
+                txtNrKonta.Text = nrKonta.tekstParam;
+            }
+
 			return this.ShowDialog(f);
 		}
 
@@ -334,7 +340,7 @@ namespace Infra.Mandaty.Decyzje
             // In the "INFRA" accounting mode the debtor picker is switched from the local debtor
             // class to the accounting dictionary class. Each property is reset and set in its own
             // try so that one failing setter does not stop the others.
-            if (pg != null && pg.tekstParam == "INFRA")
+            if (pg.tekstParam == "INFRA")
             {
                 try
                 {
@@ -1098,7 +1104,7 @@ namespace Infra.Mandaty.Decyzje
                 // In the "INFRA" mode the debtor is shown by its accounting code. If there is no
                 // code, the numeric debtor is left-padded with zeros to the symbol length of the
                 // register, so 42 with a length of 5 becomes "00042".
-                if (gKson != null && gKson.tekstParam == "INFRA")
+                if (gKson.tekstParam == "INFRA")
                 {
                     {
                         XNagObEw noee = XNagObEw.DajXNagObEw(MDTParGlob.DajObiekt("110SySlow").tekstParam);
