@@ -155,6 +155,29 @@ namespace Infra.Tests.Mandaty
             }
         }
 
+        /// <summary>
+        /// "Słownik decyzji", widok "Przeterminowane - tytuły wykonawcze", Drukuj: decyzje po terminie upomnienia, obie bez uwag
+        /// (Uwagi NULL, jak je zapisuje import z arkusza).
+        /// </summary>
+        [Fact]
+        public void PrzeterminowaneDoTytulow_ZOknaDecyzji_DecyzjeBezUwag()
+        {
+            foreach (int n in new[] { 1, 2 })
+                baza.PolBezW("insert into MDTUpomnienia(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values (@0, @1, @1, @1, @2, 11.60, 1)",
+                    "U/" + n + "/2024", System.Data.DbType.AnsiString, 8, DateTime.Today.AddDays(-10), System.Data.DbType.DateTime, 4, "GITD/" + n + "/2024", System.Data.DbType.AnsiString, 11);
+            string wydruk = Drukuj(() => Uruchom(typeof(CntrlDecyzje), "PokazSlownik"), new Dictionary<Type, Action<Form>>
+            {
+                { typeof(FrmDecyzje), okno =>
+                    {
+                        Pole<ToolStripComboBox>(okno, "cmbTryb").SelectedIndex = 3;
+                        Pole<Infra.Formy.InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDrukuj.PerformClick();
+                    } },
+            });
+            Assert.Contains("do tyt. wykonawczych", wydruk);
+            Assert.Contains("GITD/1/2024", wydruk);
+            Assert.Contains("GITD/2/2024", wydruk);
+        }
+
         /// <summary>Wykaz decyzji ważenia za okres (wydruk poziomy) z okna decyzji: strona pozioma, ostatnia kolumna na stronie.</summary>
         [Fact]
         public void WykazPoziomy_ZOknaDecyzjiW_NaStroniePoziomej()
