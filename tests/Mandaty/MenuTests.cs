@@ -12,7 +12,7 @@ using Xunit;
 namespace Infra.Tests.Mandaty
 {
     /// <summary>
-    /// Menu8_Mandaty.xml (menu modułu obok Infra.exe): każda z 28 funkcji przez DajUchwyt(upr) i metodę z menu
+    /// Menu8_Mandaty.xml (menu modułu obok Infra.exe): każda z 37 funkcji przez DajUchwyt(upr) i metodę z menu
     /// otwiera swoje okno; okna wykazów pokazują wiersze z bazy zastępczej (po jednym wierszu każdej tabeli).
     /// </summary>
     public class MenuTests : MandatyBaza
@@ -21,7 +21,7 @@ namespace Infra.Tests.Mandaty
         {
             foreach (string[] p in new[] { new[] { "900COVID19_", "False" }, new[] { "05NumDec", "False" }, new[] { "05NumDec_", "False" }, new[] { "10NumWITD_", "WITD" },
                 new[] { "80WspDluz", "False" }, new[] { "50Miasto", "KRAKÓW" }, new[] { "01MagicWord", "False" },
-                new[] { "100ProgFK", "MDT" }, new[] { "100ProgFK_", "MDT" }, new[] { "10NumWITD", "WITD" }, new[] { "160PropOds", "False" }, new[] { "10TermPlatDec_", "14" } })
+                new[] { "100ProgFK_", "MDT" }, new[] { "10NumWITD", "WITD" }, new[] { "160PropOds", "False" }, new[] { "10TermPlatDec_", "14" } })
                 baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
                     p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
             foreach (string t in new[] { "", "W", "WITD" })
@@ -91,6 +91,7 @@ namespace Infra.Tests.Mandaty
             }
             Assert.Equal(new[]
             {
+                "PokazSlownik: FrmDecyzje wiersze",
                 "PokazOdsetki: FrmOdsetkiDecyzjiWITD bez wykazu", "PokazRaport: FrmRaportTytulyWybor bez wykazu", "PokazSlownik: FrmDecyzjeWITD wiersze",
                 "PokazOdsetki: FrmOdsetkiDecyzjiW bez wykazu", "PokazSlownik: FrmDecyzjeW wiersze",
                 "PokazSlownik: FrmImport pusty", "PokazSlownikC: FrmImportCalosciowy pusty",
