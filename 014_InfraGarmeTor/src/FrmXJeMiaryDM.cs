@@ -25,6 +25,9 @@ namespace Infra.GarmeTor
 			this.upr = upr;
 			this.cntrl = cntrl;
 
+			// Mono binds the GUS list only when the window is shown, and the combo then takes the list's first code (g):
+			// bound here, so the empty choice below and the unit's code in Modyfikuj stay.
+			cmbSyJmGUS.BindingContext = BindingContext;
 			PobierzJednostkiGUS();
 			// Starts with no code selected, so in add mode the combo is empty until the user picks
 			// one.

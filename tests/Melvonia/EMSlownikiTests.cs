@@ -67,8 +67,9 @@ namespace Infra.Tests.Melvonia
         }
 
         /// <summary>
-        /// "Słownik jednostek miary" (Melvonia.xml) -> Dopisz dwa razy: wymagany symbol GUS wybrany z jednostek GUS ze schematu
-        /// GarmeTor, jednostka zapisana z nim.
+        /// "Słownik jednostek miary" (Melvonia.xml) -> Dopisz dwa razy: symbol wpisany od początku pola z maską "CCCCCCCCCC"
+        /// (kliknięcie w nie, klawisze), wymagany symbol GUS wybrany z jednostek GUS ze schematu GarmeTor; jednostka zapisana
+        /// z nim, symbol bez pustych miejsc maski.
         /// </summary>
         [Fact]
         public void JednostkiMiary_Dopisz_ZSymbolemGUSZeSchematu()
@@ -80,7 +81,12 @@ namespace Infra.Tests.Melvonia
                 {
                     okna.Add(GdyOkno<Infra.GarmeTor.FrmXJeMiaryDM>(okno =>
                     {
-                        Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtSyJeMi").Text = jm.Split('|')[0];
+                        Infra.Formy.InfraTextBox symbol = Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtSyJeMi");
+                        symbol.Focus();
+                        symbol.Select(0, 0);
+                        foreach (char c in jm.Split('|')[0])
+                            typeof(System.Windows.Forms.Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                .Invoke(symbol, new object[] { new System.Windows.Forms.KeyPressEventArgs(c) });
                         Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtNaJeMi").Text = jm.Split('|')[1];
                         Kontrolka<Infra.Formy.InfraCombo>(okno, "cmbSyJmGUS").SelectedValue = jm.Split('|')[0];
                         Kontrolka<System.Windows.Forms.Button>(okno, "btnOK").PerformClick();
@@ -96,8 +102,57 @@ namespace Infra.Tests.Melvonia
 
             Assert.All(okna, o => Assert.Null(o()));
             Assert.Empty(komunikaty);
-            Assert.Equal("szt|sztuka|szt kg|kilogram|kg", string.Join(" ", new[] { "szt", "kg" }.Select(s => Infra.GarmeTor.XJeMiary.GetByKey(s))
-                .Select(j => j.Symbol + "|" + j.Name + "|" + j.GusSymbol)));
+            Assert.Equal(new[] { "kg|kilogram|kg", "szt|sztuka|szt" }, baza.PolDajDT_DA("select SyJeMi, NaJeMi, SyJmGUS from XJeMiary order by SyJeMi")
+                .Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
+        }
+
+        /// <summary>
+        /// "Słownik jednostek miary" -> Zmień na jednostce kg (GUS kg) bez dotykania pól: okno pokazuje jej symbol GUS, OK go
+        /// zostawia; Dopisz otwiera się bez symbolu GUS (nie na pierwszym z listy, g), a OK bez jego wyboru jest odrzucone.
+        /// </summary>
+        [Fact]
+        public void JednostkiMiary_ZmienZostawiaSymbolGUS_DopiszBezWyboruOdrzucone()
+        {
+            // Zmień pyta Melvonia.dll z folderu programu (BaseDirectory + "Melvonia.dll"), czy jednostka jest w kartotece.
+            Infra.Tests.Bazy.BazaTestowa.FolderProgramuJakInfraExe();
+            baza.PolBezW("insert into XJeMiary(SyJeMi, SyJmGUS, SyJmUCel, NaJeMi, Status, Aktywna, MasaNetto, JeUzup, Oper, DataCzas)"
+                + " values ('kg', 'kg', 'kg', 'kilogram', '001', 1, 0, 0, 'JAN', '2024-01-01'), ('szt', 'szt', 'szt', 'sztuka', '001', 1, 0, 0, 'JAN', '2024-01-01')");
+            string gusZmien = null, gusDopisz = null;
+            List<Func<Exception>> okna = new List<Func<Exception>>();
+            okna.Add(GdyOkno<Infra.GarmeTor.FrmXJeMiary>(lista =>
+            {
+                Infra.Formy.InfraFlexGrid siatka = lista.Controls.OfType<Infra.Formy.InfraFlexGrid>().Single();
+                Infra.Formy.InfraForm4Buttons przyciski = lista.Controls.OfType<System.Windows.Forms.Panel>().Single().Controls.OfType<Infra.Formy.InfraForm4Buttons>().Single();
+                siatka.Row = Enumerable.Range(siatka.Rows.Fixed, siatka.Rows.Count - siatka.Rows.Fixed).First(r => (string)siatka[r, "SyJeMi"] == "kg");
+                okna.Add(GdyOkno<Infra.GarmeTor.FrmXJeMiaryDM>(okno =>
+                {
+                    gusZmien = Kontrolka<Infra.Formy.InfraCombo>(okno, "cmbSyJmGUS").Text;
+                    Kontrolka<System.Windows.Forms.Button>(okno, "btnOK").PerformClick();
+                    if (okno.Visible)
+                        throw new InvalidOperationException("Zapis nie zamknął okna: " + string.Join("; ", komunikaty));
+                }));
+                przyciski.BtnZmien.PerformClick();
+                okna.Add(GdyOkno<Infra.GarmeTor.FrmXJeMiaryDM>(okno =>
+                {
+                    gusDopisz = Kontrolka<Infra.Formy.InfraCombo>(okno, "cmbSyJmGUS").Text;
+                    Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtSyJeMi").Text = "m";
+                    Kontrolka<Infra.Formy.InfraTextBox>(okno, "txtNaJeMi").Text = "metr";
+                    Kontrolka<System.Windows.Forms.Button>(okno, "btnOK").PerformClick();
+                    if (okno.Visible)
+                        Kontrolka<System.Windows.Forms.Button>(okno, "btnAnuluj").PerformClick();
+                }));
+                przyciski.BtnDopisz.PerformClick();
+                lista.Close();
+            }));
+
+            Uruchom(typeof(Infra.GarmeTor.CntrlXJeMiary), "PokazSlownik");
+
+            Assert.All(okna, o => Assert.Null(o()));
+            Assert.Equal("kg - kilogram", gusZmien);
+            Assert.Equal("kg", Infra.GarmeTor.XJeMiary.GetByKey("kg").GusSymbol);
+            Assert.Equal("", gusDopisz);
+            Assert.Equal(new[] { "Symbol jednostek wg GUS : Pole Symbol jednostek wg GUS jest wymagane!" }, komunikaty.Select(k => k.Trim()));
+            Assert.False(Infra.GarmeTor.XJeMiary.CzyIstnieje("m"));
         }
 
         [Fact]

@@ -25,6 +25,7 @@ namespace C1.Win.C1Input
         private bool textDetached;
         private bool initializing;
         private int settingText;
+        private bool comparingShownText;
         private bool textDirty;
         private object dataSource;
         private string dataField = "";
@@ -323,7 +324,11 @@ namespace C1.Win.C1Input
         /// setting it parses it into Value unless TextDetached.</summary>
         public override string Text
         {
-            get { return MaskInfo != null && MaskInfo.Active ? MaskInfo.TypedText : base.Text; }
+            get
+            {
+                if (comparingShownText) { comparingShownText = false; return base.Text; }
+                return MaskInfo != null && MaskInfo.Active ? MaskInfo.TypedText : base.Text;
+            }
             set
             {
                 if (settingText > 0 || MaskInfo == null)
@@ -354,8 +359,11 @@ namespace C1.Win.C1Input
         private void SetTextSilently(string t)
         {
             settingText++;
+            // Mono's TextBox sets nothing when the new text equals Text, which it reads first: with a mask that is what was
+            // typed, so a mask typed full ("12-345") kept showing the text before its last character. It reads the text shown.
+            comparingShownText = true;
             try { base.Text = t; }
-            finally { settingText--; }
+            finally { settingText--; comparingShownText = false; }
         }
 
         /// <summary>Shows the value: the edit format while the control is being edited, else the display format.</summary>

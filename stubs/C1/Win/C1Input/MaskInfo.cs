@@ -134,10 +134,13 @@ namespace C1.Win.C1Input
         /// <summary>Puts a text into the mask: the formatted text (literals in place) if it fits, else character by
         /// character as .NET's MaskedTextBox takes a text: a literal of the mask standing at the current position is passed
         /// over, a blank (or the stored empty character) leaves its position empty, any other character goes into the next
-        /// edit position (a shorter "31.09.10" fills 31.09.10.__.__); a character the position refuses is dropped.</summary>
+        /// edit position (a shorter "31.09.10" fills 31.09.10.__.__); a character the position refuses is dropped. A prompt
+        /// that is no letter or digit ('_') is an empty position, as the mask shows one: the designer's Text "__________" of
+        /// an empty field fills no position.</summary>
         internal void Fill(MaskedTextProvider p, string text)
         {
             p.Clear();
+            if (!char.IsLetterOrDigit(promptChar)) text = text.Replace(promptChar, ' ');
             if (text.Length == 0) return;
             if (text.Length == p.Length && p.Set(text)) return;
             p.Clear();
