@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Media;
 using System.Windows.Forms;
 
@@ -231,8 +232,9 @@ namespace C1.Win.C1Input
         /// <summary>The keys a numeric editor takes besides the digits.</summary>
         public NumericInputKeyFlags NumericInputKeys { get; set; } = NumericInputKeyFlags.Standard;
 
-        /// <summary>Field-by-field date input (the stand-in types dates as text either way).</summary>
-        public bool DateTimeInput { get; set; }
+        /// <summary>Field-by-field date input, on unless turned off (the stand-in types dates as text, and takes the fields'
+        /// digits typed one after another without their separators).</summary>
+        public bool DateTimeInput { get; set; } = true;
 
         /// <summary>Whether the control is disabled when its data source has no rows.</summary>
         public bool DisableOnNoData { get; set; }
@@ -467,7 +469,14 @@ namespace C1.Win.C1Input
                 foreach (string f in new[] { ParseInfo.CustomFormat, EditFormat.CustomFormat, DisplayFormat.CustomFormat, customFormat })
                     if (!string.IsNullOrEmpty(f) && DateTime.TryParseExact(t, f, ci, DateTimeStyles.AllowWhiteSpaces, out d)) { result = d; return true; }
                 if (DateTime.TryParse(t, ci, DateTimeStyles.AllowWhiteSpaces, out d)) { result = d; return true; }
-                return false;
+                // Field by field the digits fill the edit format's fields in turn: "01032024" in dd-MM-yyyy is 1 March 2024.
+                if (!DateTimeInput || !t.All(char.IsDigit)) return false;
+                string fields = NetFormat(EditFormat.FormatType, EditFormat.CustomFormat) ?? "";
+                if (fields.Length == 1) fields = ci.DateTimeFormat.GetAllDateTimePatterns(fields[0])[0];
+                fields = new string(fields.Where(char.IsLetter).ToArray());
+                if (t.Length != fields.Length || !DateTime.TryParseExact(t, fields, ci, DateTimeStyles.None, out d)) return false;
+                result = d;
+                return true;
             }
             if (type == typeof(bool))
             {
@@ -503,7 +512,8 @@ namespace C1.Win.C1Input
         private bool OnParseError()
         {
             if (ErrorInfo.BeepOnError) SystemSounds.Beep.Play();
-            string msg = ErrorInfo.ErrorMessage.Length > 0 ? ErrorInfo.ErrorMessage : ParseInfo.ErrorMessage;
+            string msg = ErrorInfo.ErrorMessage.Length > 0 ? ErrorInfo.ErrorMessage
+                : ParseInfo.ErrorMessage.Length > 0 ? ParseInfo.ErrorMessage : "Wartość \"" + CurrentContent() + "\" nie jest poprawna.";
             ErrorInfo.ErrorProvider?.SetError(this, msg);
             if (ErrorInfo.ShowErrorMessage)
                 MessageBox.Show(this, msg, ErrorInfo.ErrorMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -549,7 +559,8 @@ namespace C1.Win.C1Input
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
-            if (!textDetached && !textDirty) BeginInvokeShow();
+            // Typed text is parsed by the validation after Leave: whether it is shown as the value is asked once that is done.
+            if (!textDetached) BeginInvokeShow();
         }
 
         private void BeginInvokeShow()
