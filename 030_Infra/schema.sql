@@ -2334,9 +2334,10 @@ GO
 -- Statystyki zatrudnienia, etap 1 naliczenia miesięcznego @0 (rok*100+miesiąc; CntrlKPStatystyki.NoweNaliczenieMiesieczne)
 -- za miesiąc @2 roku @1: wiersz KPStZatrS umowy trwającej w miesiącu od jej pierwszego dnia w miesiącu i od każdej
 -- zmiany w nim (zmiana U/A/P historii KPKHP, początek zawieszenia C i dzień po jego końcu), z danymi na ten dzień jak
--- w naliczeniu dziennym i liczbą dni do następnej zmiany (DniEtatoPrac; ostatni wiersz do końca umowy lub miesiąca
--- włącznie), z minus liczbą dni nieanulowanych absencji chorobowych umowy (słownik A, typ C..) w tych dniach
--- (DniEtatoChoroby: korekta etatu o 1/30 za dzień, FrmWarunkiPrezentacjiImienne), i naliczenie w archiwum KPStArchS.
+-- w naliczeniu dziennym, lecz z kodem pustym, gdy umowa lub osoba go nie ma (np. stopnia niepełnosprawności), z liczbą
+-- dni do następnej zmiany (DniEtatoPrac; ostatni wiersz do końca umowy lub miesiąca włącznie), z minus liczbą dni
+-- nieanulowanych absencji chorobowych umowy (słownik A, typ C..) w tych dniach (DniEtatoChoroby: korekta etatu o 1/30
+-- za dzień, FrmWarunkiPrezentacjiImienne), i naliczenie w archiwum KPStArchS.
 CREATE PROCEDURE dbo.KPGenStanZatrMc @0 int, @1 int, @2 int, @3 varchar(20)
 AS
 BEGIN
@@ -2368,20 +2369,20 @@ BEGIN
     INSERT INTO KPStZatrS (SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, StatusZatrudn, KodUmowy, KodZwoln, Zaklad, Komorka, StanowPr,
         RodzStanowPr, SysWynagr, MiejsceWypl, KodZawiesz, KodInwal, KodWykszt, KodWyksztGus, KodZawodu, KodZawoduGus, StatusUmowy, Wiek, Plec, Etat,
         DniEtatoPrac, PodstDodat, Oper, DataCzas)
-    SELECT 'XKP', @0, u.NrEwid, u.NrUmowy, u.TypUmowy, z.DataZmiany, u.StatusZatrudn, u.KodUmowy, u.KodZakoncz, h.Zaklad, h.Komorka, h.StanowPr,
-        st.RodzajStPr,
-        (SELECT TOP 1 p.SysWynagr FROM KPKHP p WHERE p.NrEwid = u.NrEwid AND p.TypUmowy = u.TypUmowy AND p.NrUmowy = u.NrUmowy
-            AND p.TypZmiany IN ('U', 'A', 'P') AND p.DataZmiany <= z.DataZmiany ORDER BY p.DataZmiany DESC),
-        h.MiejsceWypl,
+    SELECT 'XKP', @0, u.NrEwid, u.NrUmowy, u.TypUmowy, z.DataZmiany, u.StatusZatrudn, COALESCE(u.KodUmowy, ''), COALESCE(u.KodZakoncz, ''),
+        COALESCE(h.Zaklad, ''), COALESCE(h.Komorka, ''), COALESCE(h.StanowPr, ''), COALESCE(st.RodzajStPr, ''),
+        COALESCE((SELECT TOP 1 p.SysWynagr FROM KPKHP p WHERE p.NrEwid = u.NrEwid AND p.TypUmowy = u.TypUmowy AND p.NrUmowy = u.NrUmowy
+            AND p.TypZmiany IN ('U', 'A', 'P') AND p.DataZmiany <= z.DataZmiany ORDER BY p.DataZmiany DESC), ''),
+        COALESCE(h.MiejsceWypl, ''),
         COALESCE((SELECT TOP 1 c.KodZawiesz FROM KPKHP c WHERE c.NrEwid = u.NrEwid AND c.TypUmowy = u.TypUmowy AND c.NrUmowy = u.NrUmowy
             AND c.TypZmiany = 'C' AND c.DZawieszOd <= z.DataZmiany AND COALESCE(c.DZawieszDo, z.DataZmiany) >= z.DataZmiany ORDER BY c.DZawieszOd DESC), ''),
-        (SELECT TOP 1 i.StopNiepelnospr FROM KPKOPInwal i WHERE i.NrEwid = u.NrEwid AND i.DataPrzyznania <= z.DataZmiany
-            AND COALESCE(i.DataWaznosci, z.DataZmiany) >= z.DataZmiany ORDER BY i.DataPrzyznania DESC),
-        k.KodWykszt, wy.KodGUS, k.KodZawoduWykon, za.KodGUS,
+        COALESCE((SELECT TOP 1 i.StopNiepelnospr FROM KPKOPInwal i WHERE i.NrEwid = u.NrEwid AND i.DataPrzyznania <= z.DataZmiany
+            AND COALESCE(i.DataWaznosci, z.DataZmiany) >= z.DataZmiany ORDER BY i.DataPrzyznania DESC), ''),
+        COALESCE(k.KodWykszt, ''), COALESCE(wy.KodGUS, ''), COALESCE(k.KodZawoduWykon, ''), COALESCE(za.KodGUS, ''),
         CASE WHEN EXISTS (SELECT 1 FROM KPKHP c WHERE c.NrEwid = u.NrEwid AND c.TypUmowy = u.TypUmowy AND c.NrUmowy = u.NrUmowy
             AND c.TypZmiany = 'C' AND c.DZawieszOd <= z.DataZmiany AND COALESCE(c.DZawieszDo, z.DataZmiany) >= z.DataZmiany) THEN 'C' ELSE 'W' END,
         DATEDIFF(YEAR, x.DataUrodz, z.DataZmiany) - CASE WHEN DATEADD(YEAR, DATEDIFF(YEAR, x.DataUrodz, z.DataZmiany), x.DataUrodz) > z.DataZmiany THEN 1 ELSE 0 END,
-        x.Plec, h.Etat,
+        COALESCE(x.Plec, ''), h.Etat,
         DATEDIFF(DAY, z.DataZmiany, COALESCE((SELECT MIN(n.DataZmiany) FROM Zmiany n WHERE n.TypUmowy = z.TypUmowy AND n.NrEwid = z.NrEwid
             AND n.NrUmowy = z.NrUmowy AND n.DataZmiany > z.DataZmiany), DATEADD(DAY, 1, o.Koniec))),
         u.PodstDodat, @3, GETDATE()
@@ -2601,4 +2602,9 @@ INSERT INTO XWydrukiJezykiTeksty (SyJezyka, SymbolModulu, SymbolWydruku, LpTekst
 ('PL', 'FENLANIX', 'KP-RK-R3', 609, 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-RK-R3', 610, 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-RK-R3', 611, 'INFRA', '2024-01-01')
+GO
+-- Parametr kadrowy GFMetodaNT: metoda liczenia normy tygodniowej (ParametryKP.GFMetodaNT; wydruki bilansu czasu pracy
+-- i godzin nadliczbowych, wymiar okresu rozliczeniowego w harmonogramach), 1 - wg normy 40 godzin na tydzień.
+INSERT INTO KPParGlob (OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, DodOpisParam, TabelaListaWartosci, Status, Aktywna, Oper, DataCzas) VALUES
+(0, 'GFMetodaNT', 'W', 'Metoda liczenia normy tygodniowej', 'GFOBL', 'Parametry obliczeń', '1', '', '1|wg normy 40 godzin na tydzień|2|z uwzględnieniem świąt|3|funkcja matematyczna', '', 1, 'INFRA', '2024-01-01')
 GO

@@ -48,10 +48,13 @@ namespace Infra.Tests.KP
                 nrEwid, System.Data.DbType.Int32, 4, new DateTime(2024, 3, 1), System.Data.DbType.DateTime, 8, new DateTime(2024, 3, 31), System.Data.DbType.DateTime, 8);
         }
 
-        /// <summary>Norma tygodniowa wg 40 godzin (parametr kadrowy GFMetodaNT); okres rozliczeniowy 1 kalendarza 1 to marzec 2024.</summary>
+        /// <summary>
+        /// Kalendarz wzorcowy 1, jego okres rozliczeniowy 1 to marzec 2024; norma tygodniowa wg 40 godzin to parametr kadrowy
+        /// GFMetodaNT ze schematu.
+        /// </summary>
         private void NormaTygodniowaIOkresRozliczeniowy()
         {
-            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFMetodaNT', '1')");
+            baza.PolBezW("insert into KPSlKalen(NrKal, Wzor, NazwaSkr) values (1, 1, 'Kalendarz biura')");
             foreach (int dzien in new[] { 1, 31 })
                 baza.PolBezW("insert into KPKalenDaty(NrKal, DataDD, RodzajDnia, GodzNom, OkresR) values (1, @0, 'R', 8, 1)", new DateTime(2024, 3, dzien), System.Data.DbType.DateTime, 8);
             Infra.GarmeTor.XKP.Wspolne.Model.ParametryKP.OdswiezParametry();
@@ -62,12 +65,11 @@ namespace Infra.Tests.KP
             return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obiekt);
         }
 
-        /// <summary>Warunki wydruku bilansu: marzec 2024, kalendarz 1, wariant podany; zatwierdzenie.</summary>
+        /// <summary>Warunki wydruku bilansu: marzec 2024, kalendarz, na którym okno staje (wzorcowy), wariant podany; zatwierdzenie.</summary>
         private void WarunkiBilansu(FrmWydrukBilansu okno, string wariant)
         {
             Pole<DateTimePicker>(okno, "dtpOd").Value = new DateTime(2024, 3, 1);
             Pole<DateTimePicker>(okno, "dtpDo").Value = new DateTime(2024, 3, 1);
-            Pole<NumericUpDown>(okno, "nudKalendarz").Value = 1;
             Pole<ComboBox>(okno, "cbxWariant").SelectedItem = wariant;
             ((Button)okno.AcceptButton).PerformClick();
         }
@@ -93,7 +95,6 @@ namespace Infra.Tests.KP
         {
             Bilans(7, "168", "170", "2", "0");
             Bilans(8, "168", "160.30", "0", "4");
-            baza.PolBezW("insert into KPSlKalen(NrKal, NazwaSkr) values (1, 'Kalendarz biura')");
             NormaTygodniowaIOkresRozliczeniowy();
             string tekst = null;
             Timer podglad = null;

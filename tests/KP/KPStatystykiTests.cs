@@ -293,15 +293,21 @@ namespace Infra.Tests.KP
                 + "2  2  Nowak Jan  " + 0.5m.ToString("0.0000") + "  31  31  " + 0m.ToString("0.0000") + "\n", tekst);
         }
 
+        /// <summary>
+        /// Wydruk PFRON za marzec 2024 z menu, z naliczenia miesięcznego, które wydruk wykonuje procedurą KPGenStanZatrMc:
+        /// dwie osoby na pełnym etacie, osoba 1 bez orzeczenia o niepełnosprawności (KPKOPInwal), osoba 2 ze stopniem 2.
+        /// </summary>
         [Fact]
         public void SredniStanNiepelnosprawnych_ZMenu_WydrukPFRONEtatowOsobMiesiaca()
         {
-            ArchiwumMiesieczne(2024, 3);
             Wydruki();
-            // Marzec 2024, pełne etaty: osoba 1 bez stopnia niepełnosprawności, osoba 2 ze stopniem 2.
             foreach (int nr in new[] { 1, 2 })
-                baza.PolBezW("insert into KPStZatrS(SySlow, LpNaliczenia, NrEwid, NrUmowy, TypUmowy, DataZmiany, StatusZatrudn, KodZawiesz, StatusUmowy, Wiek, Plec, Etat, DniEtatoPrac, DniEtatoChoroby, PodstDodat, KodInwal)"
-                    + " values ('XKP', 202403, @0, 'U', '1', '2024-03-01', 'P', '', 'W', 40, 'K', '  8/  8', 31, 0, 'P', @1)", nr, System.Data.DbType.Int32, 4, nr == 2 ? "2" : "", System.Data.DbType.AnsiString, 1);
+            {
+                baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Plec, DataUrodz, Status) values ('XKP', @0, 'Kowalska', 'Anna', '', 'K', '1984-05-01', 'P')", nr, System.Data.DbType.Int32, 4);
+                baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', @0, 'U1', 'P', 'UP', '2020-01-01', 'P')", nr, System.Data.DbType.Int32, 4);
+                baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Kalendarz, Etat) values (@0, '1', 'U1', '2020-01-01', 'U', 'K01', 1, '001/001')", nr, System.Data.DbType.Int32, 4);
+            }
+            baza.PolBezW("insert into KPKOPInwal(NrEwid, DataPrzyznania, StopNiepelnospr) values (2, '2020-01-01', '2')");
             string tekst = null;
             Timer podglad = null;
             try
@@ -317,7 +323,9 @@ namespace Infra.Tests.KP
             }
             finally { podglad?.Dispose(); }
             Assert.Contains("Stan na miesiąc / rok: 03/2024", tekst);
-            Assert.Contains("\n2  " + 1m.ToString("0.0000") + "  " + 1m.ToString("0.0000"), tekst);
+            // Pierwsza grupa bez stopnia (osoba 1), potem stopień 2 (osoba 2): po etacie i osobie.
+            string jeden = 1m.ToString("0.0000");
+            Assert.Contains("Etaty  Osoby\n" + jeden + "  " + jeden + "\n2  " + jeden + "  " + jeden + "\n", tekst);
             Assert.Contains("1  Zatrudnienie ogółem bez osób zawieszonych  " + 2m.ToString("0.0000"), tekst);
             Assert.Contains("4  Rzeczywista ilość etatów osób niepełnosprawnych  " + 1m.ToString("0.0000"), tekst);
         }

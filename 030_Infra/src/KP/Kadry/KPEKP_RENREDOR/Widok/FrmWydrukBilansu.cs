@@ -21,7 +21,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
         private readonly DateTimePicker dtpOd = new DateTimePicker();
         private readonly DateTimePicker dtpDo = new DateTimePicker();
         private readonly ComboBox cbxGrupa = new ComboBox();
-        private readonly NumericUpDown nudKalendarz = new NumericUpDown { Maximum = short.MaxValue };
+        private readonly NumericUpDown nudKalendarz = new NumericUpDown { Maximum = short.MaxValue, Value = GarmeTor.XKPSlowniki.KPSlKalen.DajObiektWzorcowy(DateTime.Today.Year)?.nrKal ?? 0 };
         private readonly ComboBox cbxStatus = new ComboBox();
         private readonly ComboBox cbxWariant = new ComboBox();
         private readonly ComboBox cbxPoziom = new ComboBox();
