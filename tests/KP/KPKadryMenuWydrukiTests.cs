@@ -136,6 +136,7 @@ namespace Infra.Tests.KP
                 KPKadryMenuOkna.Obsluz<FrmWydrukBilansu>(okno =>
                 {
                     podglad = TekstPodgladu(t => tekst = t);
+                    Pole<ComboBox>(okno, "cbxPoziom").SelectedItem = "WgKomorekOrg";
                     WarunkiBilansu(okno, "Imienny");
                 }, () => CntrlMenu.DajUchwyt(upr).HR_WYDRUKI_CZBGN());
             }
@@ -146,8 +147,9 @@ namespace Infra.Tests.KP
                 Infra.GarmeTor.XKP.Wspolne.Model.ParametryKP.OdswiezParametry();
             }
             Assert.Empty(komunikaty);
-            // Osoby z godzinami nadliczbowymi za wolne; bilans to godziny przełożone minus wolne za nadliczbowe.
-            Assert.Contains("7  Kowalski Jan  2024-03  1 - Zamkn.  2  0  0  0\n8  Nowak Anna  2024-03  1 - Zamkn.  0  0  4  -4\nOgółem:  2  0  4  -4\n", tekst);
+            // Osoby z godzinami nadliczbowymi za wolne w swoich komórkach; bilans to godziny przełożone minus wolne za nadliczbowe.
+            Assert.Contains("7  Kowalski Jan  2024-03  1 - Zamkn.  2  0  0  0\nRazem komórka K01:  2  0  0  0\n8  Nowak Anna  2024-03  1 - Zamkn.  0  0  4  -4\n"
+                + "Razem komórka K02:  0  0  4  -4\nOgółem:  2  0  4  -4\n", tekst);
         }
 
         [Fact]
