@@ -54,7 +54,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                 Tuple.Create("Status osób", (Control)cbxStatus), Tuple.Create("Wariant", (Control)cbxWariant),
                 Tuple.Create("Poziom sum", (Control)cbxPoziom), Tuple.Create("Komórka (pusta: wszystkie)", (Control)txtKomorka) })
             {
-                Controls.Add(new Label { Text = para.Item1, Left = 12, Top = y + 3, Width = 150 });
+                Controls.Add(new Label { Text = para.Item1, Left = 12, Top = y + 3, AutoSize = true });
                 para.Item2.SetBounds(170, y, 215, 21);
                 Controls.Add(para.Item2);
                 y += 28;
