@@ -2293,7 +2293,8 @@ GO
 -- Statystyki zatrudnienia, etap 1 naliczenia dziennego (CntrlKPStatystyki.NoweNaliczenieDzienne): stan na dzień @0 każdej
 -- umowy trwającej tego dnia (od DataUmowyOd do zakończenia lub końca umowy) w KPStZatrD i naliczenie w archiwum KPStArchD.
 -- Dane umowy z ostatniej zmiany U/A historii KPKHP do tego dnia (system wynagradzania także ze zmian P); umowa
--- zawieszona (zmiana C obejmująca dzień) ma status C i kod zawieszenia, inna status W i kod pusty.
+-- zawieszona (zmiana C obejmująca dzień) ma status C i kod zawieszenia, inna status W i kod pusty; kod pusty ma też
+-- wiersz, gdy umowa lub osoba kodu nie ma (np. stopnia niepełnosprawności).
 CREATE PROCEDURE dbo.KPGenStanZatrData @0 datetime, @1 varchar(20)
 AS
 BEGIN
@@ -2301,19 +2302,20 @@ BEGIN
     INSERT INTO KPStZatrD (SySlow, DataStanu, TypUmowy, NrEwid, NrUmowy, StatusZatrudn, KodUmowy, KodZwoln, Zaklad, Komorka, StanowPr, RodzStanPr,
         SysWynagr, MiejsceWyplaty, KodZawiesz, KodInwal, KodWykszt, KodWyksztGUS, KodZawodu, KodZawoduGUS, StatusUmowy, Wiek, Plec, Etat, EtatDec,
         PodstDodat, Oper, DataCzas)
-    SELECT 'XKP', @0, u.TypUmowy, u.NrEwid, u.NrUmowy, u.StatusZatrudn, u.KodUmowy, u.KodZakoncz, h.Zaklad, h.Komorka, h.StanowPr, st.RodzajStPr,
-        (SELECT TOP 1 p.SysWynagr FROM KPKHP p WHERE p.NrEwid = u.NrEwid AND p.TypUmowy = u.TypUmowy AND p.NrUmowy = u.NrUmowy
-            AND p.TypZmiany IN ('U', 'A', 'P') AND p.DataZmiany <= @0 ORDER BY p.DataZmiany DESC),
-        h.MiejsceWypl,
+    SELECT 'XKP', @0, u.TypUmowy, u.NrEwid, u.NrUmowy, u.StatusZatrudn, COALESCE(u.KodUmowy, ''), COALESCE(u.KodZakoncz, ''),
+        COALESCE(h.Zaklad, ''), COALESCE(h.Komorka, ''), COALESCE(h.StanowPr, ''), COALESCE(st.RodzajStPr, ''),
+        COALESCE((SELECT TOP 1 p.SysWynagr FROM KPKHP p WHERE p.NrEwid = u.NrEwid AND p.TypUmowy = u.TypUmowy AND p.NrUmowy = u.NrUmowy
+            AND p.TypZmiany IN ('U', 'A', 'P') AND p.DataZmiany <= @0 ORDER BY p.DataZmiany DESC), ''),
+        COALESCE(h.MiejsceWypl, ''),
         COALESCE((SELECT TOP 1 c.KodZawiesz FROM KPKHP c WHERE c.NrEwid = u.NrEwid AND c.TypUmowy = u.TypUmowy AND c.NrUmowy = u.NrUmowy
             AND c.TypZmiany = 'C' AND c.DZawieszOd <= @0 AND COALESCE(c.DZawieszDo, @0) >= @0 ORDER BY c.DZawieszOd DESC), ''),
-        (SELECT TOP 1 i.StopNiepelnospr FROM KPKOPInwal i WHERE i.NrEwid = u.NrEwid AND i.DataPrzyznania <= @0
-            AND COALESCE(i.DataWaznosci, @0) >= @0 ORDER BY i.DataPrzyznania DESC),
-        k.KodWykszt, wy.KodGUS, k.KodZawoduWykon, za.KodGUS,
+        COALESCE((SELECT TOP 1 i.StopNiepelnospr FROM KPKOPInwal i WHERE i.NrEwid = u.NrEwid AND i.DataPrzyznania <= @0
+            AND COALESCE(i.DataWaznosci, @0) >= @0 ORDER BY i.DataPrzyznania DESC), ''),
+        COALESCE(k.KodWykszt, ''), COALESCE(wy.KodGUS, ''), COALESCE(k.KodZawoduWykon, ''), COALESCE(za.KodGUS, ''),
         CASE WHEN EXISTS (SELECT 1 FROM KPKHP c WHERE c.NrEwid = u.NrEwid AND c.TypUmowy = u.TypUmowy AND c.NrUmowy = u.NrUmowy
             AND c.TypZmiany = 'C' AND c.DZawieszOd <= @0 AND COALESCE(c.DZawieszDo, @0) >= @0) THEN 'C' ELSE 'W' END,
         DATEDIFF(YEAR, x.DataUrodz, @0) - CASE WHEN DATEADD(YEAR, DATEDIFF(YEAR, x.DataUrodz, @0), x.DataUrodz) > @0 THEN 1 ELSE 0 END,
-        x.Plec, h.Etat,
+        COALESCE(x.Plec, ''), h.Etat,
         CASE WHEN CHARINDEX('/', h.Etat) > 1 THEN CAST(LEFT(h.Etat, CHARINDEX('/', h.Etat) - 1) AS decimal(9, 4))
             / NULLIF(CAST(SUBSTRING(h.Etat, CHARINDEX('/', h.Etat) + 1, 10) AS decimal(9, 4)), 0) END,
         u.PodstDodat, @1, GETDATE()
@@ -2334,7 +2336,7 @@ GO
 -- Statystyki zatrudnienia, etap 1 naliczenia miesięcznego @0 (rok*100+miesiąc; CntrlKPStatystyki.NoweNaliczenieMiesieczne)
 -- za miesiąc @2 roku @1: wiersz KPStZatrS umowy trwającej w miesiącu od jej pierwszego dnia w miesiącu i od każdej
 -- zmiany w nim (zmiana U/A/P historii KPKHP, początek zawieszenia C i dzień po jego końcu), z danymi na ten dzień jak
--- w naliczeniu dziennym, lecz z kodem pustym, gdy umowa lub osoba go nie ma (np. stopnia niepełnosprawności), z liczbą
+-- w naliczeniu dziennym, z liczbą
 -- dni do następnej zmiany (DniEtatoPrac; ostatni wiersz do końca umowy lub miesiąca włącznie), z minus liczbą dni
 -- nieanulowanych absencji chorobowych umowy (słownik A, typ C..) w tych dniach (DniEtatoChoroby: korekta etatu o 1/30
 -- za dzień, FrmWarunkiPrezentacjiImienne), i naliczenie w archiwum KPStArchS.

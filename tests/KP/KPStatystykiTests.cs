@@ -293,14 +293,9 @@ namespace Infra.Tests.KP
                 + "2  2  Nowak Jan  " + 0.5m.ToString("0.0000") + "  31  31  " + 0m.ToString("0.0000") + "\n", tekst);
         }
 
-        /// <summary>
-        /// Wydruk PFRON za marzec 2024 z menu, z naliczenia miesięcznego, które wydruk wykonuje procedurą KPGenStanZatrMc:
-        /// dwie osoby na pełnym etacie, osoba 1 bez orzeczenia o niepełnosprawności (KPKOPInwal), osoba 2 ze stopniem 2.
-        /// </summary>
-        [Fact]
-        public void SredniStanNiepelnosprawnych_ZMenu_WydrukPFRONEtatowOsobMiesiaca()
+        /// <summary>Dwie osoby na pełnym etacie od 2020 r.: osoba 1 bez orzeczenia o niepełnosprawności (KPKOPInwal), osoba 2 ze stopniem 2.</summary>
+        private void OsobyBezOrzeczeniaIZeStopniem2()
         {
-            Wydruki();
             foreach (int nr in new[] { 1, 2 })
             {
                 baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Plec, DataUrodz, Status) values ('XKP', @0, 'Kowalska', 'Anna', '', 'K', '1984-05-01', 'P')", nr, System.Data.DbType.Int32, 4);
@@ -308,6 +303,31 @@ namespace Infra.Tests.KP
                 baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Kalendarz, Etat) values (@0, '1', 'U1', '2020-01-01', 'U', 'K01', 1, '001/001')", nr, System.Data.DbType.Int32, 4);
             }
             baza.PolBezW("insert into KPKOPInwal(NrEwid, DataPrzyznania, StopNiepelnospr) values (2, '2020-01-01', '2')");
+        }
+
+        /// <summary>
+        /// Naliczenie dzienne procedurą KPGenStanZatrData z umów (OsobyBezOrzeczeniaIZeStopniem2): statystyka wg kodu
+        /// niepełnosprawności liczy osobę bez orzeczenia pod kodem pustym, osobę ze stopniem 2 pod kodem 2.
+        /// </summary>
+        [Fact]
+        public void NaliczenieDzienne_WgKoduNiepelnosprawnosci_OsobaBezOrzeczeniaPodKodemPustym()
+        {
+            OsobyBezOrzeczeniaIZeStopniem2();
+            CntrlKPStatystyki cntrl = CntrlKPStatystyki.DajUchwyt(upr);
+            cntrl.NoweNaliczenieDzienne("XKP", Dzien);
+            DSStatystykiPrezentacja wgKodu = cntrl.DajNaliczonaStatystykeDzienna(Dzien, "13", "", "P", null, null);
+            Assert.Equal(new[] { "|1", "2|1" }, wgKodu.KluczePodst.OrderBy(k => k.KluczPodst).Select(k => k.KluczPodst + "|" + k.SumaIloscOOK).ToArray());
+        }
+
+        /// <summary>
+        /// Wydruk PFRON za marzec 2024 z menu, z naliczenia miesięcznego, które wydruk wykonuje procedurą KPGenStanZatrMc:
+        /// osoby OsobyBezOrzeczeniaIZeStopniem2.
+        /// </summary>
+        [Fact]
+        public void SredniStanNiepelnosprawnych_ZMenu_WydrukPFRONEtatowOsobMiesiaca()
+        {
+            Wydruki();
+            OsobyBezOrzeczeniaIZeStopniem2();
             string tekst = null;
             Timer podglad = null;
             try
