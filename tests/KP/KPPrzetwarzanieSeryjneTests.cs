@@ -261,6 +261,21 @@ namespace Infra.Tests.KP
             }
         }
 
+        /// <summary>Okna wyboru drukarki, które powstały poza wątkiem okien programu (AnulujWyborDrukarki).</summary>
+        private int wyboryDrukarkiPozaWatkiemOkien;
+
+        /// <summary>
+        /// Cancel w oknie wyboru drukarki dokumentu; liczy okna spoza wątku okien programu (okno innego wątku zmienia
+        /// Application.OpenForms, gdy ten wątek je przegląda: "Collection was modified").
+        /// </summary>
+        private bool AnulujWyborDrukarki(Form okno)
+        {
+            if (Przycisk(okno, "Cancel") == null)
+                return false;
+            wyboryDrukarkiPozaWatkiemOkien += okno.InvokeRequired ? 1 : 0;
+            return okno.BeginInvoke(new Action(Przycisk(okno, "Cancel").PerformClick)) != null;
+        }
+
         /// <summary>Przycisk o tym napisie w oknie (np. okna drukarki Mono, które nie nadaje przyciskom nazw).</summary>
         private static Button Przycisk(Control okno, string napis)
         {
@@ -310,8 +325,8 @@ namespace Infra.Tests.KP
                     },
                     // Okno drukarki wydruku seryjnego (OK bez drukarki), potem okno wyboru drukarki przy każdym dokumencie: Cancel.
                     okno => Przycisk(okno, "OK") != null && Przycisk(okno, "Cancel") != null && okno.BeginInvoke(new Action(Przycisk(okno, "OK").PerformClick)) != null,
-                    okno => Przycisk(okno, "Cancel") != null && okno.BeginInvoke(new Action(Przycisk(okno, "Cancel").PerformClick)) != null,
-                    okno => Przycisk(okno, "Cancel") != null && okno.BeginInvoke(new Action(Przycisk(okno, "Cancel").PerformClick)) != null,
+                    AnulujWyborDrukarki,
+                    AnulujWyborDrukarki,
                     okno =>
                     {
                         if (!(okno is FrmPrzetwarzanieSeryjneUmowy) || Application.OpenForms.OfType<FrmDrukowanieDokumentowPostep>().Any()) return false;
@@ -322,6 +337,7 @@ namespace Infra.Tests.KP
                 Assert.Equal("UMOWA1", wzorWOknie);
                 Assert.Equal(new[] { "7|Kowalski Jan", "8|Nowak Anna" }, osoby);
                 Assert.Empty(komunikaty);
+                Assert.Equal(0, wyboryDrukarkiPozaWatkiemOkien);
                 Assert.Equal(new[] { "7|UM_2024_0000000001", "8|UM_2024_0000000002" },
                     baza.PolDajDT_DA("select NrEwid, NazwaDok from KPDokPrac order by NazwaDok").Rows.Cast<DataRow>().Select(r => r["NrEwid"] + "|" + r["NazwaDok"]));
                 Assert.Contains("Nowak Anna", WzorzecWord.DocumentXml(global::SyvaTia.Dokumenty.DajDokument("NKPDOK", "U", "UM_2024_0000000002")));

@@ -166,9 +166,15 @@ namespace SyvaTia
                 dokument.PrinterSettings.Copies = (short)Math.Max(1, u.NumCopies);
                 if (WyborDrukarki)
                 {
-                    using (PrintDialog wybor = new PrintDialog { Document = dokument, UseEXDialog = true })
-                        if (wybor.ShowDialog() != DialogResult.OK)
-                            return false;
+                    // Okno wyboru drukarki powstaje w wątku okien programu także przy druku z pracy w tle (wydruk
+                    // seryjny w oknie postępu): okno innego wątku zmienia Application.OpenForms, gdy wątek okien
+                    // może je przeglądać ("Collection was modified").
+                    Form okna;
+                    lock (Application.OpenForms)
+                        okna = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+                    Func<DialogResult> wybierz = () => { using (PrintDialog wybor = new PrintDialog { Document = dokument, UseEXDialog = true }) return wybor.ShowDialog(); };
+                    if ((okna != null && okna.InvokeRequired ? (DialogResult)okna.Invoke(wybierz) : wybierz()) != DialogResult.OK)
+                        return false;
                 }
                 int wiersz = 0;
                 using (Font czcionka = new Font(FontFamily.GenericMonospace, 10f))
