@@ -169,9 +169,7 @@ namespace SyvaTia
                     // Okno wyboru drukarki powstaje w wątku okien programu także przy druku z pracy w tle (wydruk
                     // seryjny w oknie postępu): okno innego wątku zmienia Application.OpenForms, gdy wątek okien
                     // może je przeglądać ("Collection was modified").
-                    Form okna;
-                    lock (Application.OpenForms)
-                        okna = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+                    Form okna = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
                     Func<DialogResult> wybierz = () => { using (PrintDialog wybor = new PrintDialog { Document = dokument, UseEXDialog = true }) return wybor.ShowDialog(); };
                     if ((okna != null && okna.InvokeRequired ? (DialogResult)okna.Invoke(wybierz) : wybierz()) != DialogResult.OK)
                         return false;
