@@ -41,7 +41,7 @@ namespace Infra.Zentenor
                 z.dataCzas = DateTime.Now;
                 z.grZak = txtGrupa.Text;
                 // An empty shared number is saved as 0.
-                z.ilMag = ineNrWspolny.Value != null ? (int)ineNrWspolny.Value : 0;
+                z.ilMag = !ineNrWspolny.ValueIsDbNull ? (int)ineNrWspolny.Value : 0;
                 // The postal code mask is "99-999", so any remaining underscore means the code is
                 // incomplete; it is then stored as an empty string (e.g. "12-3__" gives "").
                 z.kodPoczt= txtKod.Text.Contains("_") ? "" : txtKod.Text ;

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Formy;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.KP.Slowniki;
@@ -61,6 +65,46 @@ namespace Infra.Tests.KP
                 WierszeOkna<SlUmowy>(typeof(CtrlKPSlUmowy), "WywolanieRodzajeUmowOPrace", "gridRodzUmow", "Kod", "Nazwa"));
             Assert.Equal(new[] { "UZ1|Zlecenie" },
                 WierszeOkna<SlUmowy>(typeof(CtrlKPSlUmowy), "WywolanieRodzajeUmowCywilnoprawnych", "gridRodzUmow", "Kod", "Nazwa"));
+        }
+
+        [Theory]
+        [InlineData("WywolanieRodzajeUmowOPrace", "groupParamUmOPrace", "groupParamUmCywil")]
+        [InlineData("WywolanieRodzajeUmowCywilnoprawnych", "groupParamUmCywil", "groupParamUmOPrace")]
+        public void RodzajeUmow_Dopisz_PolaIPrzyciskiWOknie(string metoda, string grupa, string ukryta)
+        {
+            SlUmowyDopisz dialog = null;
+            string[] pozaOknem = null;
+            int odstep = 0, wysokoscUkrytej = 0;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                dialog = Application.OpenForms.OfType<SlUmowyDopisz>().FirstOrDefault(f => f.Visible);
+                SlUmowy okno = Application.OpenForms.OfType<SlUmowy>().FirstOrDefault(f => f.Visible);
+                if (dialog != null)
+                {
+                    zegar.Stop();
+                    // Każde widoczne pole i przycisk leży w obszarze okna; ukryta grupa nie zostawia pustego pasa.
+                    pozaOknem = Wszystkie(dialog).Where(c => c.Visible && !dialog.ClientRectangle.Contains(dialog.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)))).Select(c => c.Name).ToArray();
+                    odstep = dialog.Controls["buttonOK"].Top - dialog.Controls[grupa].Bottom;
+                    wysokoscUkrytej = dialog.Controls[ukryta].Height;
+                    dialog.Close();
+                    okno.Close();
+                }
+                else if (okno != null)
+                    okno.BeginInvoke((Action)Wszystkie(okno).OfType<InfraForm4Buttons>().Single().BtnDopisz.PerformClick);
+            };
+            zegar.Start();
+            typeof(CtrlKPSlUmowy).GetMethod(metoda).Invoke(CtrlKPSlUmowy.DajUchwyt(upr), new object[0]);
+            zegar.Dispose();
+
+            Assert.NotNull(dialog);
+            Assert.Empty(pozaOknem);
+            Assert.InRange(odstep, 0, wysokoscUkrytej - 1);
+        }
+
+        private static IEnumerable<Control> Wszystkie(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
         }
 
         [Fact]

@@ -66,6 +66,22 @@ namespace Infra.Tests.Zentenor
         }
 
         [Fact]
+        public void SlownikZakladow_DopiszBezNumeruWspolnego_ZapisanyZZerem()
+        {
+            Func<Exception> bladDM = GdyOkno<FrmAMSZaklDM>(dm =>
+            {
+                ((InfraNumericEdit)dm.Controls.Find("ineSymbol", true).Single()).Value = 5;
+                dm.Controls.Find("txtNazwa", true).Single().Text = "Zakład Kalisz";
+                ((Button)dm.Controls.Find("btnOK", true).Single()).PerformClick();
+            });
+            Func<Exception> blad = GdyOkno<FrmAMSZakl>(okno => Kontrolki<InfraForm4Buttons>(okno).Single().BtnDopisz.PerformClick());
+            Uruchom(typeof(CntrlAMSZakl), "PokazSlownik");
+            Assert.Null(bladDM());
+            Assert.Null(blad());
+            Assert.Equal("Zakład Kalisz|0", string.Join("|", baza.PolDajDT_DA("select NaZak, IlMag from AMSZakl where Rok = 2024 and SyZak = 5").Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void WartoscOdtworzeniowa_SrodkiZObuKartotekZWartosciami()
         {
             Srodek("AMNKaSTra", 1, "B/1", "Hala", 1, 100000m, 150000m, 10000m, false);

@@ -526,6 +526,7 @@ namespace Infra.KP.Slowniki
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
+            this.MinimumSize = new System.Drawing.Size(632, 355);
             this.Name = "SlUmowyDopisz";
             this.Text = "SlUmowyDopisz";
             this.groupOpis.ResumeLayout(false);
