@@ -1,6 +1,10 @@
 -- Tabele modułu CRM (CRM.dll) w postaci SQL Servera, którą czyta też SQLite (SqliteDostepBd.NowaBaza /
 -- WykonajSkrypt). Kolumny i typy z poleceń klas CRM* (DbType parametrów: AnsiString -> varchar, Int32 -> int,
 -- Boolean -> bit).
+-- Wiersze zlecenia idą z nim (ON DELETE CASCADE): usunięcie zlecenia (CRMZlecNag.Usun) usuwa tylko nagłówek, a jego
+-- pozycje i powiązanie z zamówieniem klienta (CRMZamow_Zlec) znikają z nim; usunięcie pozycji (CRMZlecPoz.Usun,
+-- UsunPozycjeWZtki) i jej zmiana w oknie pozycji (usunięta i zapisana na nowo pod tym samym Lp) usuwają tylko pozycję,
+-- a wartości jej parametrów (CRMZlecPozWart) i dodatki (CRMZlecPozDodatki) znikają z nią.
 
 -- Statusy realizacji zleceń (CRMStatusyRealizacji); CzyMailPrzyStarcie: przy zmianie na ten status trzeba wysłać e-mail.
 CREATE TABLE CRMStatusyRealizacji (
@@ -247,7 +251,8 @@ CREATE TABLE CRMZlecPoz (
     SyMat varchar(40) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_CRMZlecPoz PRIMARY KEY (NrZlec, Lp)
+    CONSTRAINT PK_CRMZlecPoz PRIMARY KEY (NrZlec, Lp),
+    CONSTRAINT FK_CRMZlecPoz_CRMZlecNag FOREIGN KEY (NrZlec) REFERENCES CRMZlecNag (NrZlec) ON DELETE CASCADE
 )
 GO
 
@@ -261,7 +266,8 @@ CREATE TABLE CRMZlecPozWart (
     Wartosc varchar(255) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_CRMZlecPozWart PRIMARY KEY (NrZlec, Lp, KodPar)
+    CONSTRAINT PK_CRMZlecPozWart PRIMARY KEY (NrZlec, Lp, KodPar),
+    CONSTRAINT FK_CRMZlecPozWart_CRMZlecPoz FOREIGN KEY (NrZlec, Lp) REFERENCES CRMZlecPoz (NrZlec, Lp) ON DELETE CASCADE
 )
 GO
 
@@ -329,7 +335,8 @@ CREATE TABLE CRMZlecPozDodatki (
     PozVat varchar(10) NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_CRMZlecPozDodatki PRIMARY KEY (NrZlec, Lp, NrKol)
+    CONSTRAINT PK_CRMZlecPozDodatki PRIMARY KEY (NrZlec, Lp, NrKol),
+    CONSTRAINT FK_CRMZlecPozDodatki_CRMZlecPoz FOREIGN KEY (NrZlec, Lp) REFERENCES CRMZlecPoz (NrZlec, Lp) ON DELETE CASCADE
 )
 GO
 
@@ -381,7 +388,8 @@ CREATE TABLE CRMZamow_Zlec (
     NrZlec varchar(100) NOT NULL,
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
-    CONSTRAINT PK_CRMZamow_Zlec PRIMARY KEY (IdZamow, NrZlec)
+    CONSTRAINT PK_CRMZamow_Zlec PRIMARY KEY (IdZamow, NrZlec),
+    CONSTRAINT FK_CRMZamow_Zlec_CRMZlecNag FOREIGN KEY (NrZlec) REFERENCES CRMZlecNag (NrZlec) ON DELETE CASCADE
 )
 GO
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -182,6 +183,107 @@ namespace Infra.Tests.CRM
             Assert.Null(bladPoz());
             Assert.Equal(new[] { "Szerokość|140", "Wysokość|90" }, siatka);
             Assert.Equal(new[] { "SZER|140", "WYS|90" }, baza.PolDajDT_DA("select KodPar, Wartosc from CRMZlecPozWart order by KodPar").AsEnumerable().Select(r => r[0] + "|" + r[1]).ToArray());
+        }
+
+        /// <summary>Parametr KOLOR produktu O-100 (wpisywany) i płatnik K001; pytania Tak / Nie okna odpowiadane Tak.</summary>
+        private void KolorIKontrahent()
+        {
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('KTH', 'K001', 'Okmet', 'Okmet Sp. z o.o.', 'Polna 1')");
+            baza.PolBezW("insert into CRMProduktyPar(KodGrupy, KodProduktu, Kod, LpPrezentacji, Nazwa, Typ, TypWartosci, Precyzja) values ('OKNA', 'O-100', 'KOLOR', 1, 'Kolor', 'W', 'T', 0)");
+            Infra.Standardy.OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return p == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };
+        }
+
+        /// <summary>Okno pozycji otwarte przyciskiem okna zlecenia: O-100, ilość, cena 120 i KOLOR wpisany w siatce, OK.</summary>
+        private static Func<Exception> PozycjaZKolorem(Form dm, string przycisk, decimal ilosc, string kolor)
+        {
+            Func<Exception> blad = GdyOkno("FrmZleceniaPozDM", p =>
+            {
+                Pole<ComboBox>(p, "cbProdukt").SelectedValue = "O-100";
+                Pole<Infra.Formy.InfraNumericEdit>(p, "txtIlosc").Value = ilosc;
+                Pole<Infra.Formy.InfraNumericEdit>(p, "txtCena").Value = 120m;
+                Infra.Formy.InfraFlexGrid g = Pole<Infra.Formy.InfraFlexGrid>(p, "infraFlexGrid1");
+                g.StartEditing(2, g.Cols["Wartosc"].Index);
+                g.Editor.Text = kolor;
+                g.StartEditing(2, g.Cols["NazwaPar"].Index);
+                Pole<Button>(p, "btnOk").Focus();
+                Wywolaj(p, "btnOk_Click");
+            });
+            Wywolaj(dm, przycisk);
+            return blad;
+        }
+
+        private string[] PozycjeIKolory()
+        {
+            return baza.PolDajDT_DA("select w.Lp, p.Ilosc, w.Wartosc from CRMZlecPozWart w left join CRMZlecPoz p on p.NrZlec = w.NrZlec and p.Lp = w.Lp order by w.Lp").AsEnumerable()
+                .Select(r => r[0] + "|" + (r.IsNull(1) ? "-" : Convert.ToDecimal(r[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)) + "|" + r[2]).ToArray();
+        }
+
+        [Fact]
+        public void UsunietaPozycja_PozniejZmianaZleceniaINowaPozycja_ZapisanaZParametrem()
+        {
+            KolorIKontrahent();
+            List<Func<Exception>> bledy = new List<Func<Exception>>();
+            takzeWOknie = (f =>
+            {
+                bledy.Add(GdyOkno("FrmZleceniaDM", dm =>
+                {
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
+                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 1m, "BIAŁY"));
+                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 2m, "CZARNY"));
+                    // Usuń pozycję: bieżąca po dopisaniu, Lp 2.
+                    Wywolaj(dm, "infraForm4Buttons1_UsunClick");
+                    Wywolaj(dm, "btnOk_Click");
+                }));
+                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+                bledy.Add(GdyOkno("FrmZleceniaDM", dm =>
+                {
+                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 3m, "ZIELONY"));
+                    Wywolaj(dm, "btnOk_Click");
+                }));
+                Wywolaj(f, "infraForm5Buttons1_ZmienClick");
+            });
+            WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec");
+
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Equal(new[] { "Czy usunąć zaznaczoną pozycję?" }, komunikaty);
+            // Nowa pozycja dostała Lp 2 i swój KOLOR; wartość usuniętej pozycji poszła z nią.
+            Assert.Equal(new[] { "1|1|BIAŁY", "2|3|ZIELONY" }, PozycjeIKolory());
+        }
+
+        [Fact]
+        public void ZmianaPozycjiZParametremIDodatkiem_NoweWartosciDodatekZostaje()
+        {
+            KolorIKontrahent();
+            List<Func<Exception>> bledy = new List<Func<Exception>>();
+            takzeWOknie = (f =>
+            {
+                bledy.Add(GdyOkno("FrmZleceniaDM", dm =>
+                {
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
+                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 1m, "BIAŁY"));
+                    // Dodatkowe koszty pozycji: dodatek "Montaż" (kwota 50).
+                    bledy.Add(GdyOkno("FrmZleceniaPozDodDM", d =>
+                    {
+                        Pole<TextBox>(d, "txtPozycja").Text = "Montaż";
+                        Pole<NumericUpDown>(d, "txtCena").Value = 50m;
+                        d.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    }));
+                    Wywolaj(dm, "btnDodatkoweKoszty_Click");
+                    // Zmień na wierszu pozycji (nie dodatku): ilość 2, KOLOR CZARNY.
+                    BindingSource pozycje = Pole<BindingSource>(dm, "bdsPozycje");
+                    pozycje.Position = pozycje.List.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["NrKol"]) == 0);
+                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_ZmienClick", 2m, "CZARNY"));
+                    Wywolaj(dm, "btnOk_Click");
+                }));
+                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+            });
+            WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec");
+
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { "1|2|CZARNY" }, PozycjeIKolory());
+            Assert.Equal("1|1|Montaż|50", baza.PolDajDT_DA("select Lp, NrKol, Pozycja, CenaProcent from CRMZlecPozDodatki").AsEnumerable()
+                .Select(r => r[0] + "|" + r[1] + "|" + r[2] + "|" + Convert.ToDecimal(r[3]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).Single());
         }
     }
 }
