@@ -4,7 +4,8 @@
 -- Wiersze zlecenia idą z nim (ON DELETE CASCADE): usunięcie zlecenia (CRMZlecNag.Usun) usuwa tylko nagłówek, a jego
 -- pozycje i powiązanie z zamówieniem klienta (CRMZamow_Zlec) znikają z nim; usunięcie pozycji (CRMZlecPoz.Usun,
 -- UsunPozycjeWZtki) i jej zmiana w oknie pozycji (usunięta i zapisana na nowo pod tym samym Lp) usuwają tylko pozycję,
--- a wartości jej parametrów (CRMZlecPozWart) i dodatki (CRMZlecPozDodatki) znikają z nią.
+-- a wartości jej parametrów (CRMZlecPozWart) i dodatki (CRMZlecPozDodatki) znikają z nią; OK okna zlecenia numeruje
+-- pozycje od nowa (CntrlZlecenia.UstawLpPozycji: tylko Lp w CRMZlecPoz), a one idą za nią (ON UPDATE CASCADE).
 
 -- Statusy realizacji zleceń (CRMStatusyRealizacji); CzyMailPrzyStarcie: przy zmianie na ten status trzeba wysłać e-mail.
 CREATE TABLE CRMStatusyRealizacji (
@@ -267,7 +268,7 @@ CREATE TABLE CRMZlecPozWart (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_CRMZlecPozWart PRIMARY KEY (NrZlec, Lp, KodPar),
-    CONSTRAINT FK_CRMZlecPozWart_CRMZlecPoz FOREIGN KEY (NrZlec, Lp) REFERENCES CRMZlecPoz (NrZlec, Lp) ON DELETE CASCADE
+    CONSTRAINT FK_CRMZlecPozWart_CRMZlecPoz FOREIGN KEY (NrZlec, Lp) REFERENCES CRMZlecPoz (NrZlec, Lp) ON DELETE CASCADE ON UPDATE CASCADE
 )
 GO
 
@@ -336,7 +337,7 @@ CREATE TABLE CRMZlecPozDodatki (
     Oper varchar(20) NULL,
     DataCzas datetime NULL,
     CONSTRAINT PK_CRMZlecPozDodatki PRIMARY KEY (NrZlec, Lp, NrKol),
-    CONSTRAINT FK_CRMZlecPozDodatki_CRMZlecPoz FOREIGN KEY (NrZlec, Lp) REFERENCES CRMZlecPoz (NrZlec, Lp) ON DELETE CASCADE
+    CONSTRAINT FK_CRMZlecPozDodatki_CRMZlecPoz FOREIGN KEY (NrZlec, Lp) REFERENCES CRMZlecPoz (NrZlec, Lp) ON DELETE CASCADE ON UPDATE CASCADE
 )
 GO
 

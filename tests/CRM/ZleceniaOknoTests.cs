@@ -285,5 +285,30 @@ namespace Infra.Tests.CRM
             Assert.Equal("1|1|Montaż|50", baza.PolDajDT_DA("select Lp, NrKol, Pozycja, CenaProcent from CRMZlecPozDodatki").AsEnumerable()
                 .Select(r => r[0] + "|" + r[1] + "|" + r[2] + "|" + Convert.ToDecimal(r[3]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).Single());
         }
+
+        [Fact]
+        public void UsunietaPierwszaPozycja_DrugaPrzenumerowanaZeSwoimParametrem()
+        {
+            KolorIKontrahent();
+            List<Func<Exception>> bledy = new List<Func<Exception>>();
+            takzeWOknie = (f =>
+            {
+                bledy.Add(GdyOkno("FrmZleceniaDM", dm =>
+                {
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
+                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 1m, "BIAŁY"));
+                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 2m, "CZARNY"));
+                    // Usuń pozycję 1; OK okna zlecenia numeruje pozycje od nowa (CntrlZlecenia.UstawLpPozycji).
+                    Pole<BindingSource>(dm, "bdsPozycje").Position = 0;
+                    Wywolaj(dm, "infraForm4Buttons1_UsunClick");
+                    Wywolaj(dm, "btnOk_Click");
+                }));
+                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+            });
+            WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec");
+
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Equal(new[] { "1|2|CZARNY" }, PozycjeIKolory());
+        }
     }
 }
