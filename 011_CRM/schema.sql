@@ -259,7 +259,7 @@ GO
 
 CREATE TABLE CRMZlecPozWart (
     NrZlec varchar(100) NOT NULL,
-    Lp int NOT NULL,
+    Lp smallint NOT NULL,
     KodPar varchar(20) NOT NULL,
     KodGrupyProduktow varchar(10) NULL,
     KodProduktu varchar(20) NULL,
