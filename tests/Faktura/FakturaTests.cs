@@ -263,6 +263,31 @@ namespace Infra.Tests.Faktura
             Assert.Empty(komunikaty);
         }
 
+        /// <summary>
+        /// "Sprzedaż wg asortymentów" z menu, "Wybór wg daty wystawienia": data wpisana bez separatorów, '01112026', przyjęta
+        /// jako 1 listopada 2026 (pole ma format własny dd-MM-yyyy bez typu formatu edycji), bez komunikatu o błędnej wartości.
+        /// </summary>
+        [Fact]
+        public void SprzedazWgAsortymentow_DataWystawieniaBezSeparatorow_Przyjeta()
+        {
+            var pytania = new List<string>();
+            object data = null;
+            Func<Exception> blad = GdyOkno<FrmSprzedazWgAsortymentow>(f =>
+            {
+                Pole<TabControl>(f, "tabWybor").SelectedTab = Pole<TabPage>(f, "tabDataWystawienia");
+                InfraDateEdit od = Pole<InfraDateEdit>(f, "datDataSprzedazyOd");
+                od.Focus();
+                od.Text = "01112026";
+                Pole<InfraDateEdit>(f, "datDataSprzedazyDo").Focus();
+                data = od.Value;
+            });
+            using (Odpowiadaj(pytania, DialogResult.OK))
+                Uruchom(typeof(CntrlWydruki), "SprzedazWgAsortymentow");
+            Assert.Null(blad());
+            Assert.Empty(pytania);
+            Assert.Equal(new DateTime(2026, 11, 1), data);
+        }
+
         [Fact]
         public void ImportZMagicaZCzyszczeniem_PoPotwierdzeniuCzysciFakturyIKorekty()
         {

@@ -466,12 +466,14 @@ namespace C1.Win.C1Input
             if (type == typeof(DateTime))
             {
                 DateTime d;
-                foreach (string f in new[] { ParseInfo.CustomFormat, EditFormat.CustomFormat, DisplayFormat.CustomFormat, customFormat })
+                string[] customFormats = { ParseInfo.CustomFormat, EditFormat.CustomFormat, DisplayFormat.CustomFormat, customFormat };
+                foreach (string f in customFormats)
                     if (!string.IsNullOrEmpty(f) && DateTime.TryParseExact(t, f, ci, DateTimeStyles.AllowWhiteSpaces, out d)) { result = d; return true; }
                 if (DateTime.TryParse(t, ci, DateTimeStyles.AllowWhiteSpaces, out d)) { result = d; return true; }
-                // Field by field the digits fill the edit format's fields in turn: "01032024" in dd-MM-yyyy is 1 March 2024.
+                // Field by field the digits fill the edit format's fields in turn, or the first custom format's when the edit
+                // format type gives none: "01032024" in dd-MM-yyyy is 1 March 2024.
                 if (!DateTimeInput || !t.All(char.IsDigit)) return false;
-                string fields = NetFormat(EditFormat.FormatType, EditFormat.CustomFormat) ?? "";
+                string fields = NetFormat(EditFormat.FormatType, EditFormat.CustomFormat) ?? customFormats.FirstOrDefault(f => !string.IsNullOrEmpty(f)) ?? "";
                 if (fields.Length == 1) fields = ci.DateTimeFormat.GetAllDateTimePatterns(fields[0])[0];
                 fields = new string(fields.Where(char.IsLetter).ToArray());
                 if (t.Length != fields.Length || !DateTime.TryParseExact(t, fields, ci, DateTimeStyles.None, out d)) return false;
