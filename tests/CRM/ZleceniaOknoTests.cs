@@ -212,6 +212,21 @@ namespace Infra.Tests.CRM
             return blad;
         }
 
+        /// <summary>Dopisz w oknie zleceń: płatnik K001, pozycje BIAŁY (ilość 1) i CZARNY (ilość 2), pozycja o danym indeksie usunięta, OK.</summary>
+        private static void DwiePozycjeJednaUsunieta(Form f, List<Func<Exception>> bledy, int usuwana)
+        {
+            bledy.Add(GdyOkno("FrmZleceniaDM", dm =>
+            {
+                Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
+                bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 1m, "BIAŁY"));
+                bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 2m, "CZARNY"));
+                Pole<BindingSource>(dm, "bdsPozycje").Position = usuwana;
+                Wywolaj(dm, "infraForm4Buttons1_UsunClick");
+                Wywolaj(dm, "btnOk_Click");
+            }));
+            Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+        }
+
         private string[] PozycjeIKolory()
         {
             return baza.PolDajDT_DA("select w.Lp, p.Ilosc, w.Wartosc from CRMZlecPozWart w left join CRMZlecPoz p on p.NrZlec = w.NrZlec and p.Lp = w.Lp order by w.Lp").AsEnumerable()
@@ -225,16 +240,8 @@ namespace Infra.Tests.CRM
             List<Func<Exception>> bledy = new List<Func<Exception>>();
             takzeWOknie = (f =>
             {
-                bledy.Add(GdyOkno("FrmZleceniaDM", dm =>
-                {
-                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
-                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 1m, "BIAŁY"));
-                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 2m, "CZARNY"));
-                    // Usuń pozycję: bieżąca po dopisaniu, Lp 2.
-                    Wywolaj(dm, "infraForm4Buttons1_UsunClick");
-                    Wywolaj(dm, "btnOk_Click");
-                }));
-                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+                // Usuń pozycję: Lp 2.
+                DwiePozycjeJednaUsunieta(f, bledy, 1);
                 bledy.Add(GdyOkno("FrmZleceniaDM", dm =>
                 {
                     bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 3m, "ZIELONY"));
@@ -293,17 +300,8 @@ namespace Infra.Tests.CRM
             List<Func<Exception>> bledy = new List<Func<Exception>>();
             takzeWOknie = (f =>
             {
-                bledy.Add(GdyOkno("FrmZleceniaDM", dm =>
-                {
-                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
-                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 1m, "BIAŁY"));
-                    bledy.Add(PozycjaZKolorem(dm, "infraForm4Buttons1_DopiszClick", 2m, "CZARNY"));
-                    // Usuń pozycję 1; OK okna zlecenia numeruje pozycje od nowa (CntrlZlecenia.UstawLpPozycji).
-                    Pole<BindingSource>(dm, "bdsPozycje").Position = 0;
-                    Wywolaj(dm, "infraForm4Buttons1_UsunClick");
-                    Wywolaj(dm, "btnOk_Click");
-                }));
-                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+                // Usuń pozycję 1; OK okna zlecenia numeruje pozycje od nowa (CntrlZlecenia.UstawLpPozycji).
+                DwiePozycjeJednaUsunieta(f, bledy, 0);
             });
             WierszeOkna("CntrlZlecenia", "FrmZlecenia", "NrZlec");
 
