@@ -156,6 +156,28 @@ namespace Infra.Tests.Mandaty
         }
 
         /// <summary>
+        /// "Wykaz decyzji za okres": nagłówek "Data wystawienia" (komórka nierosnąca) łamie się na trzy linie, z których
+        /// mieszczą się dwie; na stronie (96 dpi) są tylko one, wyśrodkowane (pierwsza nie przylega do górnej krawędzi komórki).
+        /// </summary>
+        [Fact]
+        public void WykazZaOkres_NaglowekDluzszyNizKomorka_TylkoMieszczaceSieLinie()
+        {
+            Drukuj(() => Uruchom(typeof(CntrlDecyzje), "PokazSlownik"), new Dictionary<Type, Action<Form>>
+            {
+                { typeof(FrmDecyzje), okno => Pole<Infra.Formy.InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDrukuj.PerformClick() },
+                { typeof(FrmDecyzjeWydrukWybor), okno => { okno.Controls.OfType<RadioButton>().ElementAt(1).Checked = true; okno.AcceptButton.PerformClick(); } },
+            });
+            System.Drawing.RectangleF pole = dokument.Pages[0].Single(i => i.Text == "Data wystawienia").Bounds;
+            // Wiersze pikseli wnętrza komórki z ciemnym punktem.
+            List<int> tusz;
+            using (System.Drawing.Bitmap strona = dokument.RenderPage(0, 96))
+                tusz = Enumerable.Range((int)(pole.Top / 15) + 1, (int)(pole.Height / 15) - 1).Where(y => Enumerable.Range((int)(pole.Left / 15) + 2, (int)(pole.Width / 15) - 4)
+                    .Any(x => strona.GetPixel(x, y).GetBrightness() < 0.5f)).ToList();
+            Assert.Equal(2, tusz.Count(y => !tusz.Contains(y - 1)));
+            Assert.True(tusz[0] > (int)(pole.Top / 15) + 2, "tusz tuż pod górną krawędzią komórki: " + string.Join(",", tusz));
+        }
+
+        /// <summary>
         /// "Słownik decyzji", widok "Przeterminowane - tytuły wykonawcze", Drukuj: decyzje po terminie upomnienia, obie bez uwag
         /// (Uwagi NULL, jak je zapisuje import z arkusza).
         /// </summary>

@@ -64,12 +64,14 @@ namespace C1.C1Preview
                     {
                         sf.Alignment = it.HorizontalAlign == 1 ? StringAlignment.Center : it.HorizontalAlign == 2 ? StringAlignment.Far : StringAlignment.Near;
                         sf.LineAlignment = it.VerticalAlign == 1 ? StringAlignment.Center : it.VerticalAlign == 2 ? StringAlignment.Far : StringAlignment.Near;
-                        // A text that wraps is laid out in lines (its grown box holds them all); one that doesn't ends in "…" when cut.
+                        // A text that wraps is laid out in lines (a grown box holds them all, a fixed one the whole lines that fit);
+                        // one that doesn't ends in "…" when cut.
                         if (!it.WordWrap)
                         {
                             sf.FormatFlags |= StringFormatFlags.NoWrap;
                             sf.Trimming = StringTrimming.EllipsisCharacter;
                         }
+                        else if (it.WholeLines) sf.FormatFlags |= StringFormatFlags.LineLimit;
                         g.DrawString(it.Text, f, b, r, sf);
                     }
                 }

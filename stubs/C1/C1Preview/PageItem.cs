@@ -16,6 +16,8 @@ namespace C1.C1Preview
         /// <summary>0 top, 1 middle, 2 bottom.</summary>
         public int VerticalAlign { get; set; }
         public bool WordWrap { get; set; } = true;
+        /// <summary>A wrapped text shows only the whole lines its box holds (the box of a field that neither grows nor shrinks).</summary>
+        public bool WholeLines { get; set; }
         public bool Border { get; set; }
         public Color BorderColor { get; set; } = Color.Black;
         /// <summary>Null: no check box; else whether it is ticked.</summary>

@@ -561,6 +561,7 @@ namespace C1.Win.C1Report
                 ForeColor = f.ForeColor,
                 BackColor = f.BackStyleOpaque || f.BackColor.A > 0 ? f.BackColor : Color.Transparent,
                 WordWrap = f.WordWrap,
+                WholeLines = !f.CanGrow && !f.CanShrink,
                 Border = f.BorderStyle != BorderStyleEnum.Transparent,
                 BorderColor = f.BorderColor,
                 Image = f.Picture
