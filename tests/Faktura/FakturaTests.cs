@@ -263,6 +263,34 @@ namespace Infra.Tests.Faktura
             Assert.Empty(komunikaty);
         }
 
+        /// <summary>
+        /// "Rejestr faktur za miesiąc" z 37 fakturami (rejestr dłuższy niż strona): wiersze od razu pod nagłówkami na stronie 1,
+        /// na każdej stronie wiersze rejestru, bez pustej strony na końcu (stopka bez pól po ostatnim wierszu u dołu strony).
+        /// </summary>
+        [Fact]
+        public void RejestrFakturZaMiesiac_DluzszyNizStrona_WierszeOdStronyPierwszejBezPustejStrony()
+        {
+            for (int i = 0; i < 36; i++)
+                Wystaw();
+            Wystaw(pozycje: ds => Pozycja(ds, "Papier A4", 3, 10.15m, 23));
+            baza.PolBezW("delete from XFirmaCechy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
+            C1.C1Preview.C1PrintDocument dokument = null;
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst(d => dokument = d);
+            Func<Exception> blad = GdyOkno<FrmRejestrFakturZaMc>(f =>
+            {
+                Pole<NumBox>(f, "nbxMiesiac").Wartosc = 3;
+                Pole<NumBox>(f, "nbxRok").Wartosc = 2024;
+                Pole<CheckBox>(f, "cbxDrukPozycji").Checked = true;
+                Pole<Button>(f, "btnOk").PerformClick();
+            });
+            Uruchom(typeof(CntrlWydruki), "RejestrFaktur");
+            Assert.Null(blad());
+            Assert.NotNull(wydruk());
+            Assert.Contains(dokument.Pages[0], i => i.Text == FAFaktNag.DajObiekt("FV", 1, 2024, 3).DajNrFaktText());
+            Assert.All(dokument.Pages, p => Assert.Contains(p, i => i.Text == "w tym stawka"));
+        }
+
         [Fact]
         public void ImportZMagicaZCzyszczeniem_PoPotwierdzeniuCzysciFakturyIKorekty()
         {

@@ -33,6 +33,8 @@ namespace C1.Win.C1Report
         private Tuple<int, int> scope;
         private List<PageItem> page;
         private double y, top, bottom;
+        // Where the sections start on the page under way (below its page header).
+        private double pageBody;
         private int pageNo;
         private Dictionary<string, string> lastTexts;
         // A subreport's link: its records whose LinkTarget gives the parent record's LinkValue.
@@ -740,6 +742,7 @@ namespace C1.Win.C1Report
                 Put(items, Layout.MarginLeft, y);
                 y += h;
             }
+            pageBody = y;
         }
 
         private void FinishPage()
@@ -766,10 +769,12 @@ namespace C1.Win.C1Report
             }
         }
 
-        /// <summary>Puts a section's items onto the pages, going on to a new page where they pass the bottom.</summary>
+        /// <summary>Puts a section's items onto the pages, going on to a new page where they pass the bottom. A section that
+        /// does not fit in the rest of the page but fits on a new one goes to the new page; a taller one starts here, and one
+        /// with nothing to show (a footer whose fields are hidden) starts no page.</summary>
         private void Place(List<PageItem> items, double height, double left)
         {
-            if (y + height > bottom && y > top + 1) NewPage();
+            if (y + height > bottom && y > top + 1 && pageBody + height <= bottom && items.Count > 0) NewPage();
             double origin = y;
             foreach (PageItem it in items.OrderBy(i => i.Bounds.Y))
             {
