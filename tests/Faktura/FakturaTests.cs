@@ -193,6 +193,27 @@ namespace Infra.Tests.Faktura
         }
 
         /// <summary>
+        /// "Rejestr faktur za miesiąc" z menu za 3/2024 z pozycjami: tekst podglądu wydruku (dokument dostaje jego strony). Firma
+        /// nagłówka wydruku z pełną nazwą i adresem (jej wiersz bazy testów ma tylko nazwę skróconą).
+        /// </summary>
+        private string RejestrZaMarzec(Action<C1.C1Preview.C1PrintDocument> dokument = null)
+        {
+            baza.PolBezW("delete from XFirmaCechy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst(dokument);
+            Func<Exception> blad = GdyOkno<FrmRejestrFakturZaMc>(f =>
+            {
+                Pole<NumBox>(f, "nbxMiesiac").Wartosc = 3;
+                Pole<NumBox>(f, "nbxRok").Wartosc = 2024;
+                Pole<CheckBox>(f, "cbxDrukPozycji").Checked = true;
+                Pole<Button>(f, "btnOk").PerformClick();
+            });
+            Uruchom(typeof(CntrlWydruki), "RejestrFaktur");
+            Assert.Null(blad());
+            return wydruk();
+        }
+
+        /// <summary>
         /// "Rejestr faktur za miesiąc" z menu, marzec 2024 z pozycjami: wydruk (FrmWydruk) z obiema fakturami (numer, data,
         /// kontrahent, pozycje, netto, VAT, brutto), sumami VAT każdej faktury i rejestru, z nagłówkami kolumn.
         /// </summary>
@@ -203,20 +224,7 @@ namespace Infra.Tests.Faktura
             Wystaw(pozycje: ds => Pozycja(ds, "Usługa transportowa", 1, 250m, 23));
             baza.PolBezW("update FAFaktNag set PlatnikNaKth1='Hurtownia Nowak' where NrFaktury=1");
             baza.PolBezW("update FAFaktNag set PlatnikSyKth='200', PlatnikNaKth1='Księgarnia Kowalska' where NrFaktury=2");
-            // Firma nagłówka wydruku z pełną nazwą i adresem (jej wiersz bazy testów ma tylko nazwę skróconą).
-            baza.PolBezW("delete from XFirmaCechy");
-            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
-            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
-            Func<Exception> blad = GdyOkno<FrmRejestrFakturZaMc>(f =>
-            {
-                Pole<NumBox>(f, "nbxMiesiac").Wartosc = 3;
-                Pole<NumBox>(f, "nbxRok").Wartosc = 2024;
-                Pole<CheckBox>(f, "cbxDrukPozycji").Checked = true;
-                Pole<Button>(f, "btnOk").PerformClick();
-            });
-            Uruchom(typeof(CntrlWydruki), "RejestrFaktur");
-            Assert.Null(blad());
-            string tekst = wydruk();
+            string tekst = RejestrZaMarzec();
             Assert.NotNull(tekst);
             Func<decimal, string> kw = k => k.ToString("#,##0.00");
             foreach (string s in new[] { "Nr faktury", "Data wystawienia", "Kontrahent / pozycja", "Netto", "Brutto", "Rejestr FV - Faktury VAT",
@@ -298,20 +306,8 @@ namespace Infra.Tests.Faktura
             for (int i = 0; i < 36; i++)
                 Wystaw();
             Wystaw(pozycje: ds => Pozycja(ds, "Papier A4", 3, 10.15m, 23));
-            baza.PolBezW("delete from XFirmaCechy");
-            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
             C1.C1Preview.C1PrintDocument dokument = null;
-            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst(d => dokument = d);
-            Func<Exception> blad = GdyOkno<FrmRejestrFakturZaMc>(f =>
-            {
-                Pole<NumBox>(f, "nbxMiesiac").Wartosc = 3;
-                Pole<NumBox>(f, "nbxRok").Wartosc = 2024;
-                Pole<CheckBox>(f, "cbxDrukPozycji").Checked = true;
-                Pole<Button>(f, "btnOk").PerformClick();
-            });
-            Uruchom(typeof(CntrlWydruki), "RejestrFaktur");
-            Assert.Null(blad());
-            Assert.NotNull(wydruk());
+            Assert.NotNull(RejestrZaMarzec(d => dokument = d));
             Assert.Contains(dokument.Pages[0], i => i.Text == FAFaktNag.DajObiekt("FV", 1, 2024, 3).DajNrFaktText());
             Assert.All(dokument.Pages, p => Assert.Contains(p, i => i.Text == "w tym stawka"));
         }
