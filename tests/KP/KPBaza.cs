@@ -58,6 +58,12 @@ namespace Infra.Tests.KP
                 + " values (1, 'XFC', 'F1', 'PL', 'ALFA', 'Alfa sp. z o.o.', '', '', '', '00-950', 'Polna', '7', '', 1)");
         }
 
+        /// <summary>Wszystkie kontrolki w głąb okna lub kontrolki (bez niej samej).</summary>
+        protected static IEnumerable<Control> Wszystkie(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
+        }
+
         /// <summary>
         /// Funkcja menu tak, jak uruchamia ją Infra.exe (MethodInvoker): DajUchwyt(upr), potem metoda; okno typu T
         /// pokazane przez funkcję daje wiersze siatki o nazwie siatka (wartości kolumn przez '|') i jest zamykane.

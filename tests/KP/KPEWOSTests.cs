@@ -191,7 +191,7 @@ namespace Infra.Tests.KP
                 "select NrBanku || '|' || SyKraj || '|' || SyWaluty || '|' || NazwaRach || '|' || Oper from XKOPBank where SySlow = 'XKP' and NrEwid = 1 and Rachunek = '12102010260000000000000001'"));
         }
 
-        private static IEnumerable<Control> Wszystkie(Control c)
+        private static new IEnumerable<Control> Wszystkie(Control c)
         {
             yield return c;
             foreach (Control d in c.Controls)

@@ -95,11 +95,6 @@ namespace Infra.Tests.KP
             return okna;
         }
 
-        private static IEnumerable<Control> Wszystkie(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
-        }
-
         [Fact]
         public void PokazWzorce_OknoWzorcowZeSkladnikami()
         {

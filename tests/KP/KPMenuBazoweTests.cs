@@ -137,10 +137,5 @@ namespace Infra.Tests.KP
             Assert.Equal("Lista płac 1", tytul);
             Assert.Equal(new[] { "2|Kowalski|Jan", "1|Nowak|Anna" }, wiersze);
         }
-
-        private static IEnumerable<Control> Wszystkie(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
-        }
     }
 }

@@ -75,11 +75,6 @@ namespace Infra.Tests.KP
             return wiersze.ToArray();
         }
 
-        private static IEnumerable<Control> Wszystkie(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
-        }
-
         [Theory]
         [InlineData("HR_WYDRUKI_R1", "1|Adresy pracowników|JAN")]
         [InlineData("HR_WYDRUKI_R2", "1|Umowy na czas określony|ADAM")]

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infra.Formy;
@@ -100,11 +99,6 @@ namespace Infra.Tests.KP
             Assert.NotNull(dialog);
             Assert.Empty(pozaOknem);
             Assert.InRange(odstep, 0, wysokoscUkrytej - 1);
-        }
-
-        private static IEnumerable<Control> Wszystkie(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
         }
 
         [Fact]

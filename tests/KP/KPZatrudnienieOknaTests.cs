@@ -218,10 +218,5 @@ namespace Infra.Tests.KP
             Assert.Null(blad);
             Assert.True(krok == kroki.Count, "krok " + krok + ": " + stan + " " + string.Join(" | ", komunikaty));
         }
-
-        private static IEnumerable<Control> Wszystkie(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Wszystkie(k)));
-        }
     }
 }

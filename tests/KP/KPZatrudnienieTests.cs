@@ -62,7 +62,7 @@ namespace Infra.Tests.KP
             Assert.Equal(kroki.Length + " ", krok + " " + stan + string.Join("/", komunikaty));
         }
 
-        private static IEnumerable<Control> Wszystkie(Control c)
+        private static new IEnumerable<Control> Wszystkie(Control c)
         {
             yield return c;
             foreach (Control d in c.Controls)
