@@ -417,6 +417,7 @@ GO
 -- wydruków po polsku (tabele wydruków w 010_Wydruki/schema.sql); klucz uprawnienia to prawo funkcji, która je otwiera.
 INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tytul1, Tytul2, Tytul3, Tytul4, TytulSkrot, CzyTlumacz, CzyWydrukZListy, Opis512, KluczUprawnienie, PlikDLL, NazwaMetody, SciezkaKlasy, OperZaloz, DataCzasZaloz, Oper, DataCzas) VALUES
 ('PL', 'CZM', 'CZ-EL-001', '1.0', 'Lista lokali w ewidencji', '', '', '', 'Lista lokali w ewidencji', 0, 0, '', 'CZYNSZE-SLOWNIKI-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'CZM', 'CZ-EL-002', '1.0', 'Lista lokali - pustostanów w ewidencji', '', '', '', 'Lista lokali - pustostanów w ewidencji', 0, 0, '', 'CZYNSZE-SLOWNIKI-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'CZM', 'CZ-LO-001', '1.0', 'Lista lokatorów w ewidencji', '', '', '', 'Lista lokatorów w ewidencji', 0, 0, '', 'CZYNSZE-SLOWNIKI-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'CZM', 'CZ-OL-001', '1.0', 'Lista opłat lokatorów', '', '', '', 'Lista opłat lokatorów', 0, 0, '', 'CZYNSZE-SLOWNIKI-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'CZM', 'CZ-OL-002', '1.0', 'Lista opłat lokatorów za miesiąc', '', '', '', 'Lista opłat lokatorów za miesiąc', 0, 0, '', 'CZYNSZE-SLOWNIKI-WIDOK', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')

@@ -43,7 +43,7 @@ namespace Infra.Tests.Czynsze
         [InlineData("CntrlCZGrupySkladnikow", "PokazSlownik", "FrmCZGrupySkladnikow", 1)]
         [InlineData("CntrlCZLokale", "PokazSlownik", "FrmCZLokale", 1)]
         [InlineData("CntrlCZLokale", "Wydruk01", "FrmCZLokaleWydruk01Wybor", 2)]
-        [InlineData("CntrlCZLokale", "Wydruk02", "FrmCZLokaleWydruk01Wybor", 2)]
+        [InlineData("CntrlCZLokale", "Wydruk02", "FrmCZLokaleWydruk02Wybor", 2)]
         [InlineData("CntrlCZSkladniki", "PokazSlownik", "FrmCZSkladniki", 1)]
         [InlineData("CntrlCZSkladniki", "ADMKopiujSkladniki", "FrmADMKopiujSkladniki", -1)]
         [InlineData("CntrlCZZarzadcy", "PokazSlownik", "FrmCZZarzadcy", 1)]

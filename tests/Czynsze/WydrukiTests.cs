@@ -29,6 +29,26 @@ namespace Infra.Tests.Czynsze
                 Assert.Contains(s, tekst);
         }
 
+        [Fact]
+        public void ListaPustostanow_ZMenu_LokaleBezLokatoraZSumami()
+        {
+            baza.PolBezW("insert into CZTypyLokali(TypLokalu, NazwaTypu) values ('M', 'Mieszkalny')");
+            Lokal("1", 48.50m, 1.00m);
+            Lokal("2", 61.25m, 1.20m);
+            Lokal("3", 33.10m, 1.00m);
+            // Lokal 1 zamieszkany, 2 i 3 bez lokatora.
+            baza.PolBezW("delete from CZLokatorzy where NrLokalu<>'1'");
+            baza.PolBezW("update CZLokale set PowMieszkalna=PowUzyt-10, PowDodatkowa=0, PowGarazy=0, PowKomorek=0, PowPiwnic=0");
+            PodgladWydruku.Przygotuj(baza, upr);
+            string tekst = Wydruk<FrmCZLokaleWydruk02Wybor>(() => CntrlCZLokale.DajUchwyt(upr).Wydruk02(), "Podsumowanie budynków");
+            foreach (string s in new[] { "Lista lokali - pustostanów w ewidencji", "Miejscowość: Wszystkie, Ulica: Wszystkie, Typ lokali: Wszystkie",
+                "Adres", "Typ lokalu", "Pow. użytkowa", "Pow. mieszkalna", "Miejscowość: Opole", "Budynek: B1", "Lipowa 1/2", "Lipowa 1/3",
+                61.25m.ToString("#,##0.00"), 33.1m.ToString("#,##0.00"), "Razem pustostany budynku B1", "Razem pustostanów: 2", 94.35m.ToString("#,##0.00"), 74.35m.ToString("#,##0.00") })
+                Assert.Contains(s, tekst);
+            Assert.DoesNotContain("Lipowa 1/1", tekst);
+            Assert.DoesNotContain(48.5m.ToString("#,##0.00"), tekst);
+        }
+
         /// <summary>Dwa lokale budynku B1 z lokatorami K1 Kowalski i K2 Nowak (najemcy).</summary>
         private void DwajLokatorzy()
         {
