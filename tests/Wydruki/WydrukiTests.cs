@@ -101,9 +101,11 @@ namespace Infra.Tests.WydrukiInfra
             Assert.Equal(new[] { "FK-DZIENNIK", "FK-OBROTY", "KP-LISTA", "XX-SL-WYDRUKI" }, symbole.OrderBy(s => s).ToArray());
         }
 
-        /// <summary>Wydruk wykazu: ustawienia (język), potem podgląd z wierszami wykazu i danymi firmy.</summary>
-        [Fact]
-        public void WydrukWykazu_GenerujeRaportZWierszamiWykazu()
+        /// <summary>Dokument podglądu ostatniego wydruku wykazu.</summary>
+        private C1.C1Preview.C1PrintDocument dokument;
+
+        /// <summary>Funkcja menu "Wykaz wydruków", Drukuj: ustawienia (język) zatwierdzone, tekst podglądu (jego dokument w polu dokument).</summary>
+        private string DrukujWykaz()
         {
             // Tabela firmy należy do schematu GarmeTor (014); tu tylko kolumny, które czyta wydruk.
             baza.PolBezW("CREATE TABLE XFirmaCechy (OkresO smallint, SySlow varchar(10), SyPodm varchar(10), SyKraj varchar(3), NaSkrFirmy varchar(100), NaFirmy1 varchar(100), NaFirmy2 varchar(100), NaFirmy3 varchar(100), NaFirmy4 varchar(100), IdPocztaMiejsc smallint, KodPoczt varchar(10), IdMiejscowosc smallint, Ulica varchar(100), NrDomu varchar(10), NrLokalu varchar(10), NIP varchar(15), Aktywny bit)");
@@ -118,7 +120,8 @@ namespace Infra.Tests.WydrukiInfra
             Func<Exception> podglad = GdyOkno("FrmWydruk", okno =>
             {
                 string plik = Path.GetTempFileName();
-                ((C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document).ExportText(plik);
+                dokument = (C1.C1Preview.C1PrintDocument)Pole<C1.Win.C1Preview.C1PrintPreviewControl>(okno, "pprPreview").Document;
+                dokument.ExportText(plik);
                 tekst = File.ReadAllText(plik);
                 File.Delete(plik);
                 okno.Close();
@@ -135,12 +138,41 @@ namespace Infra.Tests.WydrukiInfra
             Assert.Null(wykaz());
             Assert.Null(ustawienia());
             Assert.Null(podglad());
+            return tekst;
+        }
+
+        /// <summary>Wydruk wykazu: ustawienia (język), potem podgląd z wierszami wykazu i danymi firmy.</summary>
+        [Fact]
+        public void WydrukWykazu_GenerujeRaportZWierszamiWykazu()
+        {
+            string tekst = DrukujWykaz();
             Assert.Contains("ALFA  NIP: 5250000000", tekst);
             Assert.Contains("Wykaz wydruków systemu", tekst);
             Assert.Contains("FK-OBROTY", tekst);
             Assert.Contains("Opis FK-DZIENNIK", tekst);
             Assert.Contains("Strona 1 z 1", tekst);
             Assert.DoesNotContain("BŁĄD", tekst);
+        }
+
+        /// <summary>
+        /// Wydruk wykazu z najdłuższym symbolem wydruków modułów (23 znaki, MDT-DEC-SKARGIOKRESWITD): komórka symbolu nie rośnie,
+        /// więc na stronie (96 dpi, jak rysuje podgląd) są tylko mieszczące się w niej linie; mają cały symbol, nie "MDT-DEC-".
+        /// </summary>
+        [Fact]
+        public void WydrukWykazu_DlugiSymbol_CalyWKomorce()
+        {
+            Wydruk("PL", "FK", "MDT-DEC-SKARGIOKRESWITD", "Skargi za okres", false, "FK-RAP-SKARGI");
+            DrukujWykaz();
+            C1.C1Preview.PageItem pole = dokument.Pages.SelectMany(p => p).Single(i => i.Text == "MDT-DEC-SKARGIOKRESWITD");
+            using (var strona = new System.Drawing.Bitmap(1, 1))
+            using (var g = System.Drawing.Graphics.FromImage(strona))
+            using (var czcionka = new System.Drawing.Font(pole.Font.FontFamily, pole.Font.SizeInPoints * 96 / 72f, pole.Font.Style, System.Drawing.GraphicsUnit.Pixel))
+            using (var format = new System.Drawing.StringFormat(System.Drawing.StringFormatFlags.LineLimit))
+            {
+                g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+                g.MeasureString(pole.Text, czcionka, new System.Drawing.SizeF(pole.Bounds.Width * 96 / 1440f, pole.Bounds.Height * 96 / 1440f), format, out int znaki, out int linie);
+                Assert.True(znaki == pole.Text.Length, "na stronie: " + pole.Text.Substring(0, znaki));
+            }
         }
 
         /// <summary>Operator bez własnych parametrów wydruku dostaje kopię zestawu instalacyjnego, potem zmienia swoje.</summary>
