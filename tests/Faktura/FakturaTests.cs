@@ -312,6 +312,28 @@ namespace Infra.Tests.Faktura
             Assert.All(dokument.Pages, p => Assert.Contains(p, i => i.Text == "w tym stawka"));
         }
 
+        /// <summary>
+        /// "Rejestr faktur za miesiąc" z kontrahentami o nazwach na dwie linie: wiersz dziewiątej faktury (kontrahent z nazwą
+        /// na kilka linii) nie mieści się w reszcie strony 1 i jest cały na stronie 2; numer i data nie zostają same u dołu strony 1.
+        /// </summary>
+        [Fact]
+        public void RejestrFakturZaMiesiac_WierszNaKoncuStrony_CalyNaNastepnej()
+        {
+            for (int i = 0; i < 12; i++)
+                Wystaw();
+            baza.PolBezW("update FAFaktNag set PlatnikNaKth1='Przedsiębiorstwo Handlowo-Usługowe Hurtownia Papieru i Artykułów Biurowych'");
+            baza.PolBezW("update FAFaktNag set PlatnikNaKth2='Spółka z ograniczoną odpowiedzialnością', PlatnikNaKth3='Oddział w Krakowie', PlatnikNaKth4='Magazyn centralny, ul. Długa 8' where NrFaktury=9");
+            C1.C1Preview.C1PrintDocument dokument = null;
+            Assert.NotNull(RejestrZaMarzec(d => dokument = d));
+            for (int nr = 1; nr <= 12; nr++)
+            {
+                string numer = FAFaktNag.DajObiekt("FV", nr, 2024, 3).DajNrFaktText();
+                List<C1.C1Preview.PageItem> strona = dokument.Pages.Single(p => p.Any(i => i.Text == numer));
+                float gora = strona.Single(i => i.Text == numer).Bounds.Y;
+                Assert.Contains(strona, i => i.Text.Contains("Hurtownia Papieru") && i.Bounds.Y == gora);
+            }
+        }
+
         [Fact]
         public void ImportZMagicaZCzyszczeniem_PoPotwierdzeniuCzysciFakturyIKorekty()
         {

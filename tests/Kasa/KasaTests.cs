@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -173,13 +174,47 @@ namespace Infra.Tests.Kasa
             Raport(1, 1000);
             Dokument(1, 1, "KP", 1, 250.25m);
             Dokument(1, 2, "KW", 1, 100m);
-            // Obroty raportu zliczone, jak po zapisie dokumentów w oknie.
+            string tekst = DrukujRaport();
+            foreach (string s in new[] { "RAPORT KASOWY nr", "Przychód", "Rozchód", "K1-Kasa główna", "Otwarty", "KP 1", "KW 1", "Jan Nowak", "Wpłata/wypłata 1", "Wpłata/wypłata 2",
+                250.25m.ToString("#,##0.00"), 100m.ToString("#,##0.00"), 1000m.ToString("n2") + " PLN", 1150.25m.ToString("n2") + " PLN", "Otworzył: JAN" })
+                Assert.Contains(s, tekst);
+            Assert.Empty(komunikaty);
+        }
+
+        /// <summary>
+        /// "Drukuj raport", wydruk pełny: nazwa odbiorcy KW (pole rosnące na jedną linię) na podglądzie (96 dpi) łamie się na
+        /// dwie linie; pole wiersza mieści obie, druga nie jest ucięta u jego dołu.
+        /// </summary>
+        [Fact]
+        public void ObslugaRaportow_DrukujRaport_DlugaNazwaOdbiorcyCalaWPolu()
+        {
+            const string nazwa = "Szkoła Podstawowa nr 7 im. Jana Pawła II w Krakowie - sekretariat";
+            Raport(1, 1000);
+            Dokument(1, 1, "KP", 1, 250.25m);
+            Dokument(1, 2, "KW", 1, 100m);
+            baza.PolBezW("update KASADokumentyNaglowki set NazwaKthOsoby='" + nazwa + "' where LpPozycjiRaportu=2");
+            C1.C1Preview.C1PrintDocument dokument = null;
+            DrukujRaport(d => dokument = d);
+            System.Drawing.RectangleF pole = dokument.Pages[0].Single(i => i.Text == nazwa).Bounds;
+            // Wiersze pikseli wnętrza pola z ciemnym punktem.
+            int dol = (int)(pole.Bottom / 15) - 1;
+            List<int> tusz;
+            using (System.Drawing.Bitmap strona = dokument.RenderPage(0, 96))
+                tusz = Enumerable.Range((int)(pole.Top / 15) + 1, dol - (int)(pole.Top / 15)).Where(y => Enumerable.Range((int)(pole.Left / 15), (int)(pole.Width / 15))
+                    .Any(x => strona.GetPixel(x, y).GetBrightness() < 0.5f)).ToList();
+            Assert.Equal(2, tusz.Count(y => !tusz.Contains(y - 1)));
+            Assert.True(tusz.Last() < dol, "tusz do dołu pola: " + string.Join(",", tusz) + " / " + dol);
+        }
+
+        /// <summary>Raport kasy K1 z obsługi kas (jego obroty zliczone, jak po zapisie dokumentów w oknie), "Drukuj raport", wydruk pełny: tekst podglądu.</summary>
+        private string DrukujRaport(Action<C1.C1Preview.C1PrintDocument> dokument = null)
+        {
             CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
             cntrl.SyRejestru = "K1";
             cntrl.kasaRaportyObroty = KASARaportyObroty.DajObiekt(1, "K1", 1, "", "");
             cntrl.ZliczObrotyKasy();
             Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
-            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst(dokument);
             Func<Exception> bladOpcji = null;
             Func<Exception> blad = GdyOkno<FrmObslugaKas>(o =>
             {
@@ -191,10 +226,7 @@ namespace Infra.Tests.Kasa
             Assert.Null(bladOpcji());
             string tekst = wydruk();
             Assert.NotNull(tekst);
-            foreach (string s in new[] { "RAPORT KASOWY nr", "Przychód", "Rozchód", "K1-Kasa główna", "Otwarty", "KP 1", "KW 1", "Jan Nowak", "Wpłata/wypłata 1", "Wpłata/wypłata 2",
-                250.25m.ToString("#,##0.00"), 100m.ToString("#,##0.00"), 1000m.ToString("n2") + " PLN", 1150.25m.ToString("n2") + " PLN", "Otworzył: JAN" })
-                Assert.Contains(s, tekst);
-            Assert.Empty(komunikaty);
+            return tekst;
         }
 
         [Fact]

@@ -27,5 +27,7 @@ namespace C1.C1Preview
         public int Line { get; set; }
         /// <summary>Width of the line in twips.</summary>
         public float LineWidth { get; set; } = 1;
+        /// <summary>The items of one section a subreport printed (a row of its list) share it: a page break does not part them.</summary>
+        internal object Row { get; set; }
     }
 }

@@ -495,7 +495,13 @@ namespace C1.Win.C1Report
             }
             else
             {
-                foreach (PageItem it in items) it.Bounds = new RectangleF((float)(it.Bounds.X + left), (float)(it.Bounds.Y + yy), it.Bounds.Width, it.Bounds.Height);
+                // This print of the section is one row that Place keeps on one page; the rows of a nested subreport stay its own.
+                var row = new object();
+                foreach (PageItem it in items)
+                {
+                    it.Bounds = new RectangleF((float)(it.Bounds.X + left), (float)(it.Bounds.Y + yy), it.Bounds.Width, it.Bounds.Height);
+                    if (it.Row == null) it.Row = row;
+                }
                 collect.AddRange(items);
                 yy += h;
             }
@@ -634,13 +640,17 @@ namespace C1.Win.C1Report
         {
             lock (measure)
             {
-                // Measured at 1440 dots per inch, so pixels are twips. Each line takes the font's line spacing: a page drawn
-                // at a screen's or printer's resolution (whole pixels a line) or into the PDF needs no more for it.
-                using (var f = new Font(font.FontFamily, font.SizeInPoints * 20f, font.Style, GraphicsUnit.Pixel))
-                {
-                    measure.MeasureString(text, f, new SizeF(Math.Max(1, widthTwips), float.MaxValue), StringFormat.GenericDefault, out _, out int lines);
-                    return lines * f.GetHeight(measure);
-                }
+                // The lines are counted as the page draws them, in the preview (96 dots per inch), on a printer (100) and at
+                // 1440 (pixels are twips): fitted to the pixels, a text's width does not follow the resolution, and it wraps at
+                // one and not at another. Each line takes the font's line spacing; the box takes the most any of them needs.
+                double need = 0;
+                foreach (float dpi in new[] { 96f, 100f, 1440f })
+                    using (var f = new Font(font.FontFamily, font.SizeInPoints * dpi / 72f, font.Style, GraphicsUnit.Pixel))
+                    {
+                        SizeF size = measure.MeasureString(text, f, new SizeF(Math.Max(1, widthTwips * dpi / 1440f), float.MaxValue), StringFormat.GenericDefault, out _, out int lines);
+                        need = Math.Max(need, Math.Max(size.Height, lines * f.GetHeight(measure)) * 1440 / dpi);
+                    }
+                return need;
             }
         }
 
@@ -772,23 +782,31 @@ namespace C1.Win.C1Report
 
         /// <summary>Puts a section's items onto the pages, going on to a new page where they pass the bottom. A section that
         /// does not fit in the rest of the page but fits on a new one goes to the new page; a taller one starts here, and one
-        /// with nothing to show (a footer whose fields are hidden) starts no page.</summary>
+        /// with nothing to show (a footer whose fields are hidden) starts no page. Within it, a row of a subreport that passes
+        /// the bottom goes whole to the new page (one taller than a page goes item by item).</summary>
         private void Place(List<PageItem> items, double height, double left)
         {
             if (y + height > bottom && y > top + 1 && pageBody + height <= bottom && items.Count > 0) NewPage();
             double origin = y;
+            // The items down the page, those of one row (one after another) together.
+            var rows = new List<List<PageItem>>();
             foreach (PageItem it in items.OrderBy(i => i.Bounds.Y))
+                if (rows.Count > 0 && it.Row != null && it.Row == rows[rows.Count - 1][0].Row) rows[rows.Count - 1].Add(it);
+                else rows.Add(new List<PageItem> { it });
+            foreach (List<PageItem> row in rows.SelectMany(r => r.Max(i => i.Bounds.Bottom) - r[0].Bounds.Y < bottom - pageBody ? new[] { r } : r.Select(i => new List<PageItem> { i })))
             {
-                double at = origin + it.Bounds.Y;
-                if (at + it.Bounds.Height > bottom && at > y - 0.5 && at > top + 1 && it.Bounds.Height < bottom - top)
+                float first = row[0].Bounds.Y, last = row.Max(i => i.Bounds.Bottom);
+                double at = origin + first;
+                if (origin + last > bottom && at > y - 0.5 && at > top + 1 && last - first < bottom - top)
                 {
-                    double used = at;
                     NewPage();
-                    origin = y - it.Bounds.Y;
-                    at = y;
+                    origin = y - first;
                 }
-                it.Bounds = new RectangleF((float)(it.Bounds.X + left), (float)at, it.Bounds.Width, it.Bounds.Height);
-                page.Add(it);
+                foreach (PageItem it in row)
+                {
+                    it.Bounds = new RectangleF((float)(it.Bounds.X + left), (float)(origin + it.Bounds.Y), it.Bounds.Width, it.Bounds.Height);
+                    page.Add(it);
+                }
             }
             y = Math.Max(y, origin + height);
         }
