@@ -102,6 +102,65 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void RodzajeUmow_DopisaneWOknie_ZmienIUsunBezPonownegoOtwarcia()
+        {
+            OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return p == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };
+            int krok = 0, tiki = 0;
+            string[] wiersze = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                if (++tiki > 400)
+                    Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                SlUmowyDopisz dialog = Application.OpenForms.OfType<SlUmowyDopisz>().FirstOrDefault(f => f.Visible);
+                SlUmowy okno = Application.OpenForms.OfType<SlUmowy>().FirstOrDefault(f => f.Visible);
+                if (dialog != null && krok % 2 == 1)
+                {
+                    // Dopisz K7P i K8P, potem nowa nazwa K8P (wybranego po dopisaniu).
+                    if (krok < 5)
+                    {
+                        dialog.Controls.Find("kodrodzajuValidText", true).Single().Text = krok == 1 ? "K7P" : "K8P";
+                        ((ComboBox)dialog.Controls.Find("statusCombo", true).Single()).SelectedIndex = 0;
+                    }
+                    dialog.Controls.Find("nazwarodzajuTextBox", true).Single().Text = krok == 1 ? "Umowa K7" : krok == 3 ? "Umowa K8" : "Umowa K8 zmieniona";
+                    krok++;
+                    dialog.BeginInvoke((Action)((Button)dialog.Controls.Find("buttonOK", true).Single()).PerformClick);
+                }
+                else if (dialog == null && okno != null && krok % 2 == 0)
+                {
+                    InfraForm4Buttons przyciski = Wszystkie(okno).OfType<InfraForm4Buttons>().Single();
+                    InfraFlexGrid siatka = (InfraFlexGrid)okno.Controls.Find("gridRodzUmow", true).Single();
+                    // Po zamknięciu dialogu okno stawia kursor na zapisanym rodzaju umowy.
+                    if (krok > 0 && (siatka._BiezacyRekord == null || (string)siatka._BiezacyRekord["Kod"] != (krok == 2 ? "K7P" : "K8P")))
+                        return;
+                    krok++;
+                    if (krok < 4)
+                        okno.BeginInvoke((Action)przyciski.BtnDopisz.PerformClick);
+                    else if (krok == 5)
+                        okno.BeginInvoke((Action)przyciski.BtnZmien.PerformClick);
+                    else
+                    {
+                        // Usuń K7P (pierwszy wiersz), pytanie potwierdzone.
+                        zegar.Stop();
+                        siatka.Row = siatka.Rows.Fixed;
+                        przyciski.BtnUsun.PerformClick();
+                        wiersze = Enumerable.Range(siatka.Rows.Fixed, siatka.Rows.Count - siatka.Rows.Fixed).Select(r => siatka[r, "Kod"] + "|" + siatka[r, "Nazwa"]).ToArray();
+                        okno.Close();
+                    }
+                }
+            };
+            zegar.Start();
+            CtrlKPSlUmowy.DajUchwyt(upr).WywolanieRodzajeUmowOPrace();
+            zegar.Dispose();
+
+            Assert.Equal(7, krok);
+            Assert.Equal(new[] { "K8P|Umowa K8 zmieniona" }, wiersze);
+            Assert.Equal(new[] { "Czy usunąć rodzaj umowy: \nK7P  Umowa K7 ?" }, komunikaty);
+            Assert.Equal("Umowa K8 zmieniona", KPSlUmowy.DajObiekt('1', "K8P").nazwa);
+            Assert.Null(KPSlUmowy.DajObiekt('1', "K7P"));
+        }
+
+        [Fact]
         public void MiejscaWyplaty_PelnaObsluga_DopiszUsun()
         {
             CtrlKPSlMWyp cntrl = CtrlKPSlMWyp.DajUchwyt(upr);

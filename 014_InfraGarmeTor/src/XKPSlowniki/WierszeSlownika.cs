@@ -42,8 +42,7 @@ namespace Infra.GarmeTor.XKPSlowniki
             DataRow wiersz = tabela.Rows.Find(klucz);
             if (wiersz == null)
                 return false;
-            wiersz.Delete();
-            wiersz.AcceptChanges();
+            tabela.Rows.Remove(wiersz);
             return true;
         }
 
