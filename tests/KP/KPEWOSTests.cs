@@ -130,6 +130,7 @@ namespace Infra.Tests.KP
             baza.PolBezW("insert into XSlBank(NrBanku, SyKraj, NzBank1, NazwaSkr) values ('10201026', 'PL', 'Bank Polski', 'PKO')");
             int krok = 0, tiki = 0;
             Exception blad = null;
+            string nazwaBanku = null;
             List<string> wiersze = new List<string>();
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
@@ -165,6 +166,7 @@ namespace Infra.Tests.KP
                         C1.Win.C1FlexGrid.C1FlexGrid siatka = okno.Controls.Find("gridRachunki", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
                         for (int r = siatka.Rows.Fixed; r < siatka.Rows.Count; r++)
                             wiersze.Add(siatka[r, "Rachunek"] + "|" + siatka[r, "Priorytet"]);
+                        nazwaBanku = okno.Controls.Find("nazwabankuText", true).Single().Text;
                         okno.Close();
                     }
                     else if (krok == 4 && okno is OknoWyborOsobXKOPEWOS)
@@ -185,6 +187,7 @@ namespace Infra.Tests.KP
 
             Assert.Null(blad);
             Assert.Equal(new[] { "12102010260000000000000001|0" }, wiersze);
+            Assert.Equal("PKO", nazwaBanku);
             Assert.Equal(4, krok);
             Assert.Empty(komunikaty);
             Assert.Equal("10201026|PL|PLN|Nowak Anna |JAN", baza.PolDajStr(

@@ -7,8 +7,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 {
     /// <summary>
     /// The person editor's DataSet: the person (XKOP, KPKOP), the contacts, the bank accounts and the
-    /// records of the tabs are read per person from the database (PobierzRekord/PobierzRekordy, which
-    /// first drop what the table holds for that person) and are written back from the saved objects
+    /// records of the tabs are read per person from the database (PobierzRekord/PobierzRekordy, which,
+    /// but for the XKOP row, first drop what the table holds for that person) and are written back from the saved objects
     /// (AktualizujRekord); the dictionaries (XSlUS, XPanstwa, XSlBank) are loaded whole.
     /// </summary>
     public partial class XKOPEWOSDataSet
@@ -34,10 +34,12 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
         public partial class XKOPDataTable
         {
-            /// <summary>The person read again from XKOP; null when there is no such person.</summary>
+            /// <summary>
+            /// The person read again from XKOP into its row (merged by key, so the row and its flags such as
+            /// _XKONTAB_Loaded stay, and the windows bound to it keep their relations); null when there is no such person.
+            /// </summary>
             public XKOPRow PobierzRekord(string sySlow, int nrEwid)
             {
-                UsunWiersze(this, FiltrOsoby(sySlow, nrEwid));
                 Infra.GarmeTor.XKP.XKOP.DajWszystko(this.DataSet, nrEwid, sySlow);
                 AcceptChanges();
                 return FindBySySlowNrEwid(sySlow, nrEwid);
