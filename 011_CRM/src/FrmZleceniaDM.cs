@@ -249,7 +249,7 @@ namespace CRM
                 {
                     cbXNagObEw.SelectedIndex = 0;
                     cbxSyKth.Value=null;
-                    txtTerminRealizacji.Value = cntrl.crmZamow.terminZamow.Value;
+                    if (cntrl.crmZamow.terminZamow.HasValue) txtTerminRealizacji.Value = cntrl.crmZamow.terminZamow.Value;
                     tbUwagi.Text = cntrl.crmZamow.opis;
                 }
             }

@@ -68,7 +68,8 @@ namespace Infra.Tests.CRM
                 f.BeginInvoke(new Action(() =>
                 {
                     try { akcja(f); }
-                    catch (Exception ex) { blad = ex; f.Close(); }
+                    // Mono nie zamyka okna wyłączonego: takie zostawia dialog, którego Shown rzucił wyjątek.
+                    catch (Exception ex) { blad = ex; f.Enabled = true; f.Close(); }
                 }));
             };
             zegar.Start();

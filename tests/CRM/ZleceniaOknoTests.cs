@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Infra.Tests.CRM
 {
-    /// <summary>Nowe zlecenie wpisane w oknie FrmZleceniaDM (CntrlZlecenia.Dodaj).</summary>
+    /// <summary>Nowe zlecenie wpisane w oknie FrmZleceniaDM (CntrlZlecenia.Dodaj), także z okna zamówienia kontrahenta (FrmZamowDM).</summary>
     public class ZleceniaOknoTests : CRMBaza
     {
         public ZleceniaOknoTests()
@@ -183,6 +183,95 @@ namespace Infra.Tests.CRM
             Assert.Null(bladPoz());
             Assert.Equal(new[] { "Szerokość|140", "Wysokość|90" }, siatka);
             Assert.Equal(new[] { "SZER|140", "WYS|90" }, baza.PolDajDT_DA("select KodPar, Wartosc from CRMZlecPozWart order by KodPar").AsEnumerable().Select(r => r[0] + "|" + r[1]).ToArray());
+        }
+
+        /// <summary>Państwo PL (z walutą) w słowniku państw i kontrahent K001 z Polski; termin zamówień 14 dni (okno "CRM: Parametry").</summary>
+        private void PolskaIKontrahent()
+        {
+            baza.PolBezW("insert into XPanstwa(SyKraj, NaPL, Aktywne, SyWaluty) values ('PL', 'Polska', 1, 'PLN')");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica, SyKraj) values ('KTH', 'K001', 'Okmet', 'Okmet Sp. z o.o.', 'Polna 1', 'PL')");
+            baza.PolBezW("update CRMParGlob set WartoscParam = '14' where SyParam = 'ZAMTERMIN'");
+        }
+
+        [Fact]
+        public void ZamowienieKontrahenta_ZMenu_DwaZleceniaPotemZmiana()
+        {
+            PolskaIKontrahent();
+            List<Func<Exception>> bledy = new List<Func<Exception>>();
+            string nowe = null, zmieniane = null;
+            string[] lista = null;
+            int zleceniaWLiscie = -1;
+            takzeWOknie = (f =>
+            {
+                bledy.Add(GdyOkno("FrmZamowDM", dm =>
+                {
+                    nowe = Pole<Infra.Formy.InfraDateEdit>(dm, "txtDataZamow").Value.ToString("d") + "|" + Pole<Infra.Formy.InfraDateEdit>(dm, "txtTerminZamow").Value.ToString("d") +
+                        "|" + Pole<ComboBox>(dm, "cmbKraj").SelectedValue + "|" + Pole<ComboBox>(dm, "cmbKraj").Text;
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
+                    Pole<TextBox>(dm, "txtNrZamowKth").Text = "ZK/1";
+                    Pole<TextBox>(dm, "tbOpis").Text = "Okna do biura";
+                    // "Dopisz zlecenie" dwa razy, drugi raz z wyczyszczonym terminem: zapisuje zamówienie, okno zlecenia
+                    // (płatnik i termin z zamówienia) OK.
+                    for (int i = 0; i < 2; i++)
+                    {
+                        if (i == 1) Pole<Infra.Formy.InfraDateEdit>(dm, "txtTerminZamow").ValueIsDbNull = true;
+                        bledy.Add(GdyOkno("FrmZleceniaDM", z => Wywolaj(z, "btnOk_Click")));
+                        Wywolaj(dm, "infraForm4Buttons1_DopiszClick");
+                    }
+                    Wywolaj(dm, "btnOk_Click");
+                }));
+                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+                zleceniaWLiscie = Pole<BindingSource>(f, "bdsSprawyZlecenia").Count;
+                bledy.Add(GdyOkno("FrmZamowDM", dm =>
+                {
+                    zmieniane = Pole<TextBox>(dm, "txtNrZamowKth").Text + "|" + Pole<ComboBox>(dm, "cmbKraj").SelectedValue + "|" +
+                        string.Join(",", WierszeSiatki(dm, "dgMain", "PlatnikSyKth", "DataRealizacji").Select(w => w.Split(' ')[0]));
+                    Pole<TextBox>(dm, "txtNrZamowKth").Text = "ZK/1/A";
+                    Wywolaj(dm, "btnOk_Click");
+                }));
+                Wywolaj(f, "infraForm5Buttons1_ZmienClick");
+                lista = WierszeSiatki(f, "dgMain", "NrZamowKth", "Opis");
+            });
+            Assert.Empty(WierszeOkna("CntrlZamow", "FrmZamow", "NrZamowKth"));
+
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Empty(komunikaty);
+            DateTime termin = DateTime.Today.AddDays(14);
+            Assert.Equal(DateTime.Today.ToString("d") + "|" + termin.ToString("d") + "|PL|Polska", nowe);
+            Assert.Equal(2, zleceniaWLiscie);
+            Assert.Equal("ZK/1|PL|K001|" + termin.ToString("d", System.Globalization.CultureInfo.InvariantCulture) + ",K001|", zmieniane);
+            Assert.Equal(new[] { "ZK/1/A|Okna do biura" }, lista);
+            // Nasz numer (parametr FORMATZAMOWIENIA 0): RRMM, pierwszy w miesiącu.
+            Assert.Equal(DateTime.Today.ToString("yyMM") + "0001|KTH|K001", baza.PolDajDT_DA("select NrZamowNumer, SySlow, SyKth from CRMZamow").AsEnumerable()
+                .Select(r => r[0] + "|" + r[1] + "|" + r[2]).Single());
+            Assert.Equal(2, baza.PolDajDT_DA("select z.NrZlec from CRMZamow_Zlec z join CRMZlecNag n on n.NrZlec = z.NrZlec where n.PlatnikSyKth = 'K001'").Rows.Count);
+        }
+
+        [Fact]
+        public void ZamowienieKontrahenta_OkBezKontrahenta_OdmowaOkna()
+        {
+            PolskaIKontrahent();
+            string odpowiedz = null;
+            bool otwarte = false;
+            Func<Exception> blad = null;
+            takzeWOknie = (f =>
+            {
+                blad = GdyOkno("FrmZamowDM", dm =>
+                {
+                    Assert.Equal("PL", Pole<ComboBox>(dm, "cmbKraj").SelectedValue);
+                    GdyOkno("MessageBoxForm", m => { odpowiedz = Pole<string>(m, "msgbox_text"); m.Close(); });
+                    Wywolaj(dm, "btnOk_Click");
+                    otwarte = dm.Visible;
+                    dm.Close();
+                });
+                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+            });
+            Assert.Empty(WierszeOkna("CntrlZamow", "FrmZamow", "NrZamowKth"));
+
+            Assert.Null(blad());
+            Assert.Equal("Brak kontrahenta", odpowiedz);
+            Assert.True(otwarte);
+            Assert.Equal(0, baza.PolDajDT_DA("select IdZamow from CRMZamow").Rows.Count);
         }
 
         /// <summary>Parametr KOLOR produktu O-100 (wpisywany) i płatnik K001; pytania Tak / Nie okna odpowiadane Tak.</summary>
