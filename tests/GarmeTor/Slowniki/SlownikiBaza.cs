@@ -24,7 +24,7 @@ namespace Infra.Tests.GarmeTor.Slowniki
 
         protected SlownikiBaza()
         {
-            upr = BazaTestowa.Zaloguj(baza, "JAN", "XX-SLOW-ZLEC", "XX-SLOW-TABKURSOWBANKI", "KP-SLOWNIKI-SLUMOWY");
+            upr = BazaTestowa.Zaloguj(baza, "JAN", "XX-SLOW-ZLEC", "XX-SLOW-TABKURSOWBANKI", "KP-SLOWNIKI-SLUMOWY", "XX-SLOW-DOK");
             BazaTestowa.Przygotuj(typeof(CntrlXSlWoj).Assembly, upr);
             BazaTestowa.Przygotuj(typeof(CntrlXOkresy).Assembly, upr);
             CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), "Rok 2024", "JAN", DateTime.Now, "JAN", DateTime.Now);
