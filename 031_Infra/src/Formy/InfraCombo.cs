@@ -38,6 +38,7 @@ namespace Infra.Formy
         private bool jestWartoscPrzedPolaczeniem;
         private int indeksPrzedPolaczeniem = -1;
         private bool jestIndeksPrzedPolaczeniem;
+        private bool ponowneLaczenie;
 
         /// <summary>Walidacja użytkownika wywoływana w _IsOk().</summary>
         [Category("INFRA")]
@@ -280,9 +281,32 @@ namespace Infra.Formy
             }
         }
 
+        /// <summary>
+        /// Wybór tekstem łączy listę ze źródłem danych, gdy jest już na formie (jak w .NET, gdzie lista łączy się, zanim
+        /// forma się pokaże; Mono łączy ją dopiero przy pokazaniu).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (DataSource != null && DataManager == null && FindForm() != null)
+                    _ = FindForm().BindingContext;
+                base.Text = value;
+            }
+        }
+
         protected override void OnBindingContextChanged(EventArgs e)
         {
-            base.OnBindingContextChanged(e);
+            // Ponowne połączenie tej samej listy (Mono łączy ją jeszcze raz przy pokazaniu formy) nie zmienia wyboru.
+            int przed = SelectedIndex;
+            ponowneLaczenie = DataManager != null && DataManager == ostatniaLista;
+            try
+            {
+                base.OnBindingContextChanged(e);
+                if (ponowneLaczenie && SelectedIndex != przed) base.SelectedIndex = przed;
+            }
+            finally { ponowneLaczenie = false; }
             if (DataBindings.Count != 0) return;
             // Pierwsza wartość tylko przy nowym połączeniu listy, nie przy każdej zmianie kontekstu.
             if (jestWartoscPrzedPolaczeniem)
@@ -313,6 +337,7 @@ namespace Infra.Formy
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (ponowneLaczenie) return;
             // W trybie tylko do odczytu wybór użytkownika jest cofany (lista stylu Simple jest na Mono zawsze "rozwinięta").
             if (readOnly && (Focused || (DropDownStyle != ComboBoxStyle.Simple && DroppedDown)) && SelectedIndex != indeksPrzedZmiana)
             {

@@ -122,5 +122,29 @@ namespace Infra.Tests.GarmeTor.Slowniki
             Assert.Contains("Nazwa dokumentu : Pole Nazwa dokumentu jest wymagane!", bezNazwy.Single());
             Assert.Equal(2, Convert.ToInt32(Skalar("select count(*) from XSDok")));
         }
+
+        /// <summary>
+        /// Zmień pokazuje zapisane działanie, nie pierwsze z listy operacji (ZW zmniejsza przychody), i zapisuje dokument z
+        /// automatycznym dokumentem partnerskim bez ponownego sprawdzania partnera (pole partnera jest w zmianie zablokowane).
+        /// </summary>
+        [Fact]
+        public void Zmien_ZachowujeDzialanieIPartnera()
+        {
+            new DocumentParameter(1, "PRZMAG", 3, "Przesunięcie", true, true, false, true, false, false, false, "MM", true, "001", null, null).Dopisz();
+            Dokument("MMP", "PRZMAG", '+', ' ', "MM", "MMR");
+            Dokument("ZW", "ZAK", '-', ' ', " ", "");
+            Action<FrmXSDokDM> zapisz = okno => Pole<Button>(okno, "btnOK").PerformClick();
+            string dzialanieZW = null;
+
+            Exception blad = WSlowniku(
+                Przycisk(0, p => p.BtnZmien), zapisz,
+                Przycisk(1, p => p.BtnZmien), (Action<FrmXSDokDM>)(okno => dzialanieZW = Pole<InfraCombo>(okno, "cmbDzialanie").Text) + zapisz);
+
+            Assert.Null(blad);
+            Assert.Equal("Zmniejsza przychody", dzialanieZW);
+            Assert.Equal('-', LedgerDocument.GetByKey(1, "ZW", "NEM").przychFun);
+            LedgerDocument mmp = LedgerDocument.GetByKey(1, "MMP", "NEM");
+            Assert.Equal("MM|MMR", mmp.auto + "|" + mmp.partSyDok);
+        }
     }
 }
