@@ -231,7 +231,8 @@ namespace Infra.Bazy
                             s = s.PadRight(dl);
                         return s;
                     case "int": case "integer": case "bigint": case "smallint": case "tinyint":
-                        decimal c = v is string ? decimal.Parse(((string)v).Trim(), NumberStyles.Integer, inv) : Math.Truncate(Convert.ToDecimal(v, inv));
+                        // Napis pusty (lub same spacje) daje 0, jak na SQL Server.
+                        decimal c = v is string ? (((string)v).Trim().Length == 0 ? 0m : decimal.Parse(((string)v).Trim(), NumberStyles.Integer, inv)) : Math.Truncate(Convert.ToDecimal(v, inv));
                         long l = decimal.ToInt64(c);
                         if ((nazwa == "smallint" && (l < short.MinValue || l > short.MaxValue)) || (nazwa == "tinyint" && (l < 0 || l > 255))
                             || ((nazwa == "int" || nazwa == "integer") && (l < int.MinValue || l > int.MaxValue)))
