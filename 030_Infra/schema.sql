@@ -2497,6 +2497,8 @@ INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tyt
 ('PL', 'FENLANIX', 'KP-DOK-PCH', '1.0', 'Podstawy zasiłków chorobowych', '', '', '', 'Podstawy zasiłków chorobowych', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-DOK-PDF', '1.0', 'Kartoteka podatkowa', '', '', '', 'Kartoteka podatkowa', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-DOK-PDR', '1.0', 'Kartoteka podatkowa - ryczałt', '', '', '', 'Kartoteka podatkowa - ryczałt', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 'KP-DOK-STL', '1.0', 'Wykaz składników stałych', '', '', '', 'Wykaz składników stałych', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 'KP-DOK-ZAS', '1.0', 'Okresy zasiłkowe', '', '', '', 'Okresy zasiłkowe', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-FK-001', '1.0', 'Obiekty dekretacji z list płac', '', '', '', 'Obiekty dekretacji z list płac', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-FK-003', '1.0', 'Rozdzielnik kosztów do listy płac - umowy o pracę', '', '', '', 'Rozdzielnik kosztów do listy płac - umowy o pracę', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-FK-004', '1.0', 'Rozdzielnik kosztów do listy płac - umowy cywilnoprawne', '', '', '', 'Rozdzielnik kosztów do listy płac - umowy cywilnoprawne', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
@@ -2507,6 +2509,7 @@ INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tyt
 ('PL', 'FENLANIX', 'KP-LP-C', '1.0', 'Lista płac - umowy cywilnoprawne', '', '', '', 'Lista płac - umowy cywilnoprawne', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-LP-P', '1.0', 'Lista płac - umowy o pracę', '', '', '', 'Lista płac - umowy o pracę', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-LP-PB2', '1.0', 'Przelewy z listy płac', '', '', '', 'Przelewy z listy płac', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 'KP-LP-PPK', '1.0', 'Kontrola podstawy składek PPK', '', '', '', 'Kontrola podstawy składek PPK', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-LP-SKL', '1.0', 'Wybrane składniki listy płac', '', '', '', 'Wybrane składniki listy płac', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-RK-ABS', '1.0', 'Zestawienie absencji za okres', '', '', '', 'Zestawienie absencji za okres', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-RK-ABSLIM', '1.0', 'Zestawienie stanu absencji z limitem za rok kalendarzowy', '', '', '', 'Zestawienie stanu absencji z limitem za rok kalendarzowy', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
@@ -2532,13 +2535,19 @@ INSERT INTO XWydrukiWykJez (SyJezyka, SymbolModulu, SymbolWydruku, WersjaOd, Tyt
 ('PL', 'FENLANIX', 'KP-ZUS-DRA-01', '1.0', 'ZUS - zestawienie składek do DRA', '', '', '', 'ZUS - zestawienie składek do DRA', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-ZUS-DRA-02', '1.0', 'ZUS - zestawienie absencji i zasiłków do DRA', '', '', '', 'ZUS - zestawienie absencji i zasiłków do DRA', 0, 0, '', 'HR-PULPITM-WYDRUKI-POKAZ', '', '', '', 'INFRA', '2024-01-01', 'INFRA', '2024-01-01')
 GO
--- Teksty modułu FENLANIX w warunkach raportów o zatrudnionych (WarunkiWydruku) i w kartotece podatkowej (CntrlKPPla).
+-- Teksty modułu FENLANIX w warunkach raportów o zatrudnionych (WarunkiWydruku), w kartotece podatkowej i w wykazie składników
+-- stałych (CntrlKPPla).
 INSERT INTO XJezykiTeksty (SyJezyka, SymbolModulu, LpTekstu, DlugoscTekstu, Tekst250, GrupaTekstu, DataCzasZaloz, OperZaloz, Oper, DataCzas) VALUES
 ('PL', 'FENLANIX', 180, 50, 'Rok podatkowy', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 191, 50, 'Zakład', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 200, 50, 'Nr ewidencyjny', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 331, 50, 'Rejestr list płac', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 335, 50, 'stopa podatku', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 352, 50, 'Na dzień', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 505, 50, 'Składnik', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 509, 50, 'Wartość od', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 511, 50, 'Kategoria', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 512, 50, 'Data ustalenia wartości', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 599, 50, 'Numer raportu', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 600, 50, 'Status osób', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 601, 50, 'Stan zatrudnienia na dzień', 'T', '2024-01-01', 'INFRA', 'INFRA', '2024-01-01'),
@@ -2565,6 +2574,12 @@ INSERT INTO XWydrukiJezykiTeksty (SyJezyka, SymbolModulu, SymbolWydruku, LpTekst
 ('PL', 'FENLANIX', 'KP-DOK-PDR', 200, 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-DOK-PDR', 331, 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-DOK-PDR', 1100, 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 'KP-DOK-STL', 191, 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 'KP-DOK-STL', 505, 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 'KP-DOK-STL', 509, 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 'KP-DOK-STL', 511, 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 'KP-DOK-STL', 512, 'INFRA', '2024-01-01'),
+('PL', 'FENLANIX', 'KP-DOK-STL', 604, 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-RK-R1', 599, 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-RK-R1', 600, 'INFRA', '2024-01-01'),
 ('PL', 'FENLANIX', 'KP-RK-R1', 601, 'INFRA', '2024-01-01'),

@@ -211,6 +211,50 @@ namespace Infra.Tests.KP
             Assert.InRange(linia, 1, 2);
         }
 
+        [Fact]
+        public void RejestrLP_SprawdzaniePodstawyPPK_DrukujeOsobyOdMinimalnejIPonizej()
+        {
+            Wydruki();
+            foreach (string sql in new[] {
+                "update KPWyplatyRejestr set Etap = '20' where RejestrLP = 'P' and RokObrach = 2024",
+                "insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, RodzajMiaryEw, TypSkPl, SyWaluty) values ('B01', 'SKP', 'Płaca', 'W', 'O', 'PLN')",
+                "insert into KPOpisKlZal(KodKlucza, KodSkl) values ('0000002', 'B01')",
+                // Podstawa składek emerytalnej i rentowej (klucz GFKZUSCW, tytuł 2241.. typ OE); przeciętne wynagrodzenie (tablica 17).
+                "insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFKZUSCW', '0000002')",
+                "insert into KPSlTytUZUSDef(KodUbZUS, TypSkladki, OdDnia, KluczPodstawy) values ('224100', 'OE', '2020-01-01', '0000002')",
+                "insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, MinMc) values (17, '2024-01-01', 1, 4242)" })
+                baza.PolBezW(sql);
+            OsobaNaLiscie(7, "Kowalski", "Jan", 6000m, 291m);
+            OsobaNaLiscie(8, "Nowak", "Anna", 4000m, 84m);
+            baza.PolBezW("update XKOP set NazwaSkr = Nazwisko || ' ' || Imie1");
+            baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, WartoscLP, SyWaluty, WartoscBilansowa, WartoscWalutyLP)"
+                + " select OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP + 5, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, 'S0PPK1', 20, SyWaluty, 20, 20 from KPWyplatySkladniki where KodSkPl = 'B01'");
+            string tekst = null;
+            Timer podglad = null;
+            KPKadryMenuOkna.Obsluz<FrmWarunkiKPLpRejestr>(w =>
+            {
+                w.DaneWprowadzoneRokMiesiac = new Infra.Typy.RokMiesiac(2024, 1);
+                ((Button)w.AcceptButton).PerformClick();
+            }, null, false);
+            try
+            {
+                KPKadryMenuOkna.Obsluz<FrmKPLpRejestr>(okno =>
+                {
+                    KPKadryMenuOkna.Obsluz<KPLPEtap32WydrukWybor>(w => ((Button)w.AcceptButton).PerformClick(), null, false);
+                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                    KPKadryMenuWydrukiTests.Pole<ToolStripMenuItem>(okno, "mitPPK").PerformClick();
+                }, () => CntrlListaPlac.DajUchwyt(upr).PokazRejestrLPUmowyOPrace());
+            }
+            finally { podglad?.Dispose(); }
+            Assert.Empty(komunikaty);
+            // Minimalna podstawa 1,2 x 4242; każda część pod nagłówkiem z liczbą osób i sumą podstaw.
+            Func<decimal, string> kw = k => k.ToString("0.00");
+            Assert.Contains("Minimalna podstawa składek na PPK w miesiącu 1/2024 wynosi " + 5090.40m.ToString("f2"), tekst);
+            Assert.Contains("Nr ewid.  Nazwisko i imię  Podstawa składek PPK  Wskaźnik do minimalnej", tekst);
+            Assert.Contains("Osoby z podstawą nie niższą od minimalnej\n7  Kowalski Jan  " + kw(6000) + "  " + kw(1.18m) + "\nLiczba osób: 1  " + kw(6000)
+                + "\nOsoby z podstawą niższą od minimalnej\n8  Nowak Anna  " + kw(4000) + "  " + kw(0.79m) + "\nLiczba osób: 1  " + kw(4000) + "\n", tekst);
+        }
+
         /// <summary>Przycisk kontrolki o nazwie w oknie (pola prywatne okna).</summary>
         private static T Kontrolka<T>(Form f, string nazwa) where T : Control
         {

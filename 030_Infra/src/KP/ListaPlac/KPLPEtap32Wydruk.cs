@@ -1,49 +1,65 @@
-using System.Drawing;
+using System.ComponentModel;
 using System.Windows.Forms;
+using C1.Win.C1Report;
+using Infra.Bezpieczenstwo;
+using Wydruki.Prezentacja;
 
 namespace Infra.KP.ListaPlac
 {
     /// <summary>
-    /// Wydruk kontroli podstaw PPK (DSKPLPEtap32Wydruk): nagłówek z minimalną podstawą i wybrane
-    /// części, osoby z podstawą nie niższą (DTTak) i niższą (DTNie) od minimalnej.
+    /// Wydruk kontroli podstaw PPK (CntrlListaPlac.KPLPEtap32_PPK) w oknie wydruku (FrmWydruk, wydruk KP-LP-PPK):
+    /// nagłówek z minimalną podstawą, wybrane części - osoby z podstawą nie niższą (DTTak) i niższą (DTNie) od
+    /// minimalnej - każda z liczbą osób i sumą podstaw. Formularz tylko przechowuje raporty i nie jest pokazywany;
+    /// uprawnienia sesji daje mu SystemPrepare.
     /// </summary>
+    [Infra.Formy.InitUpr]
     public class KPLPEtap32Wydruk : Form
     {
-        internal readonly Label lblNaglowek = new Label();
-        internal readonly DataGridView dgTak = new DataGridView();
-        internal readonly DataGridView dgNie = new DataGridView();
+        private static Uprawnienia upr;
+        private C1Report rptRaportWyboru;
+        private C1Report rptNaglowki;
+        private C1Report rptDetale;
+        private C1Report rptTak;
+        private C1Report rptNie;
+
+        public static void SetUprawnienia(Uprawnienia upr1)
+        {
+            upr = upr1;
+        }
 
         public KPLPEtap32Wydruk()
         {
-            Text = "Podstawy składek PPK";
-            Size = new Size(720, 520);
-            StartPosition = FormStartPosition.CenterParent;
-            lblNaglowek.Dock = DockStyle.Top;
-            lblNaglowek.Height = 28;
-            TableLayoutPanel uklad = new TableLayoutPanel { Dock = DockStyle.Fill, RowCount = 2, ColumnCount = 1 };
-            uklad.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
-            uklad.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
-            foreach (DataGridView dg in new[] { dgTak, dgNie })
-            {
-                dg.Dock = DockStyle.Fill;
-                dg.ReadOnly = true;
-                dg.AllowUserToAddRows = false;
-                dg.RowHeadersVisible = false;
-                uklad.Controls.Add(dg);
-            }
-            Controls.Add(uklad);
-            Controls.Add(lblNaglowek);
+            InitializeComponent();
         }
 
-        /// <summary>Pokazuje wybrane części danych pod nagłówkiem naglowek.</summary>
+        /// <summary>Drukuje wybrane części danych pod nagłówkiem naglowek.</summary>
         public void PokazRaport(DSKPLPEtap32Wydruk ds, bool czyTak, bool czyNie, string naglowek)
         {
-            lblNaglowek.Text = naglowek;
-            dgTak.DataSource = czyTak ? ds.DTTak : null;
-            dgNie.DataSource = czyNie ? ds.DTNie : null;
-            dgTak.Visible = czyTak;
-            dgNie.Visible = czyNie;
-            ShowDialog();
+            rptRaportWyboru.Fields["txtRaportWyboru"].Text = naglowek;
+            rptTak.DataSource.Recordset = new BindingSource(ds, ds.DTTak.TableName) { Sort = "NrEwid" };
+            rptNie.DataSource.Recordset = new BindingSource(ds, ds.DTNie.TableName) { Sort = "NrEwid" };
+            // Część osób z podstawą nie niższą od minimalnej jest w nagłówku raportu, niższą - w jego sekcji szczegółów.
+            rptDetale.Sections[SectionTypeEnum.Header].Visible = czyTak;
+            rptDetale.Sections[SectionTypeEnum.Detail].Visible = czyNie;
+            FrmWydruk wydruk = new FrmWydruk(null, upr, "FENLANIX", "KP-LP-PPK", rptRaportWyboru, null, rptNaglowki, null, rptDetale, null,
+                (BindingSource)rptTak.DataSource.Recordset);
+            if (wydruk.Anuluj)
+                return;
+            wydruk.PokazSlownik();
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(KPLPEtap32Wydruk));
+            rptRaportWyboru = new C1Report { ReportDefinition = resources.GetString("rptRaportWyboru.ReportDefinition") };
+            rptNaglowki = new C1Report { ReportDefinition = resources.GetString("rptNaglowki.ReportDefinition") };
+            rptDetale = new C1Report { ReportDefinition = resources.GetString("rptDetale.ReportDefinition") };
+            rptTak = new C1Report { ReportDefinition = resources.GetString("rptOsoby.ReportDefinition") };
+            rptNie = new C1Report { ReportDefinition = resources.GetString("rptOsoby.ReportDefinition") };
+            rptDetale.Fields["subTak"].Subreport = rptTak;
+            rptDetale.Fields["subNie"].Subreport = rptNie;
+            Name = "KPLPEtap32Wydruk";
+            Text = "KPLPEtap32Wydruk";
         }
     }
 }

@@ -667,7 +667,7 @@ namespace Infra.KP.Kadry.KPPLA
                 RptPlaStaleDruk pld = new RptPlaStaleDruk(upr);
                 pld.DrukujZPodgladem(bsROB,
                                     (zak != null ? "{191} : " + zak.naZak : ""),
-                                    "{191} : " + (gru == "P" ? "Podstawowe" : "Dodatkowe"),
+                                    "{604} : " + (gru == "P" ? "Podstawowe" : "Dodatkowe"),
                                     "{505} : " + (skl == null ? "Wszystkie" : GarmeTor.XSlSkPl.DajNazweSkr(skl)),
                                     wartA != "" ? "{511} : " + wartA : "",
                                     wartaOd != 0 ? "{509} : " + wartaOd.ToString() : "",

@@ -1,47 +1,52 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using C1.Win.C1Report;
 using Infra.Bezpieczenstwo;
+using Wydruki.Prezentacja;
 
 namespace Infra.KP.Kadry.KPPLA_STALE
 {
     /// <summary>
-    /// Wykaz składników stałych (CntrlKPPla.KPPLA_STALE_DRUK): podgląd wierszy ROBStale w kolejności
-    /// źródła danych, pod wierszami warunków wydruku (zakład, grupa umów, składnik, kategoria, wartość od, data);
-    /// puste wiersze warunków są pomijane.
+    /// Wykaz składników stałych (CntrlKPPla.KPPLA_STALE_DRUK) w oknie wydruku (FrmWydruk, wydruk KP-DOK-STL): warunki
+    /// wydruku (teksty {nnn} tłumaczy okno wydruku), wiersze ROBStale w kolejności źródła danych pod nagłówkami kolumn,
+    /// liczba osób i suma wartości. Formularz tylko przechowuje raporty i nie jest pokazywany.
     /// </summary>
     public class RptPlaStaleDruk : Form
     {
         private readonly Uprawnienia upr;
-        private readonly Label lblWarunki = new Label { Dock = DockStyle.Top, AutoSize = false, Height = 90 };
-        private readonly DataGridView dgWiersze = new DataGridView
-        {
-            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
-        };
+        private C1Report rptRaportWyboru;
+        private C1Report rptNaglowki;
+        private C1Report rptDetale;
 
         public RptPlaStaleDruk(Uprawnienia upr)
         {
+            InitializeComponent();
             this.upr = upr;
-            Text = "Wykaz składników stałych";
-            Width = 900;
-            Height = 600;
-            StartPosition = FormStartPosition.CenterScreen;
-            Controls.Add(dgWiersze);
-            Controls.Add(lblWarunki);
         }
 
-        /// <summary>Pokazuje wiersze wydruku z warunkami nad nimi.</summary>
         public void DrukujZPodgladem(BindingSource dane, string warunek1, string warunek2, string warunek3, string warunek4,
             string warunek5, string warunek6, IWin32Window oknoRodzica)
         {
-            lblWarunki.Text = string.Join(Environment.NewLine,
+            // Puste warunki nie dają wiersza.
+            rptRaportWyboru.Fields["txtRaportWyboru"].Text = string.Join(Environment.NewLine,
                 new[] { warunek1, warunek2, warunek3, warunek4, warunek5, warunek6 }.Where(w => !string.IsNullOrEmpty(w)));
-            dgWiersze.DataSource = dane;
-            if (oknoRodzica == null)
-                Show();
-            else
-                Show(oknoRodzica);
+            rptDetale.DataSource.Recordset = dane;
+            FrmWydruk wydruk = new FrmWydruk(oknoRodzica, upr, "FENLANIX", "KP-DOK-STL", rptRaportWyboru, null, rptNaglowki, null, rptDetale, null, dane);
+            if (wydruk.Anuluj)
+                return;
+            wydruk.PokazSlownik();
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(RptPlaStaleDruk));
+            rptRaportWyboru = new C1Report { ReportDefinition = resources.GetString("rptRaportWyboru.ReportDefinition") };
+            rptNaglowki = new C1Report { ReportDefinition = resources.GetString("rptNaglowki.ReportDefinition") };
+            rptDetale = new C1Report { ReportDefinition = resources.GetString("rptDetale.ReportDefinition") };
+            Name = "RptPlaStaleDruk";
+            Text = "RptPlaStaleDruk";
         }
     }
 }
