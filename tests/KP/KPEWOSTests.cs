@@ -191,6 +191,88 @@ namespace Infra.Tests.KP
                 "select NrBanku || '|' || SyKraj || '|' || SyWaluty || '|' || NazwaRach || '|' || Oper from XKOPBank where SySlow = 'XKP' and NrEwid = 1 and Rachunek = '12102010260000000000000001'"));
         }
 
+        /// <summary>
+        /// Konta bankowe banku ze wzorem konta. Zmień: okno wpisuje numer, a potem maskę wg wzoru
+        /// (XKOPEWOS_KONTAB_Dopisz.bankProstySlownik_OnTextChange); numer zostaje w masce i OK zapisuje go bez zmian.
+        /// Dopisz: bank wybrany (maska), numer wpisany bez odstępów trafia w maskę na swoje miejsca.
+        /// </summary>
+        [Fact]
+        public void KontaBankowe_BankZeWzorem_ZmienZostawiaNumer_DopiszNumerBezOdstepow()
+        {
+            const string konto = "07 1090 1014 0000 0000 0000 0001";
+            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty) values ('PLN', 'złoty')");
+            baza.PolBezW("insert into XPanstwa(SyKraj, NaPL, SyWaluty) values ('PL', 'Polska', 'PLN')");
+            baza.PolBezW("insert into XSlBank(NrBanku, SyKraj, NzBank1, NazwaSkr, WzorKonta) values ('10901014', 'PL', 'Bank Zachodni', 'BZ', '99BBBBBBBB9999999999999999')");
+            baza.PolBezW("insert into XKOPBank(NrEwid, SySlow, Rachunek, NrBanku, OdDnia, SyWaluty, SyKraj, Priorytet, ZLStKwota, ZlStProc, NazwaRach, Oper)"
+                + " values (1, 'XKP', '07 1090 1014 0000 0000 0000 0001', '10901014', '2024-01-01', 'PLN', 'PL', 0, 0, 100, 'Nowak Anna', 'JAN')");
+            int krok = 0, tiki = 0;
+            string pokazany = null;
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                if (++tiki > 600)
+                    Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                try
+                {
+                    if (krok == 0 && okno is OknoWyborOsobXKOPEWOS)
+                    {
+                        krok = 1;
+                        C1.Win.C1FlexGrid.C1FlexGrid siatka = okno.Controls.Find("gridOknoWyboruKP", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
+                        siatka.Rows[siatka.Rows.Fixed].Selected = true;
+                        okno.BeginInvoke((Action)Przycisk<KontaBToolStripButton>(okno).PerformClick);
+                    }
+                    else if (krok == 1 && okno is XKOPEWOS_KONTAB)
+                    {
+                        krok = 2;
+                        C1.Win.C1FlexGrid.C1FlexGrid rachunki = okno.Controls.Find("gridRachunki", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
+                        rachunki.Row = rachunki.Rows.Fixed;
+                        okno.BeginInvoke((Action)Wszystkie(okno).OfType<Infra.Formy.InfraForm4Buttons>().Single().BtnZmien.PerformClick);
+                    }
+                    else if (krok == 2 && okno is XKOPEWOS_KONTAB_Dopisz)
+                    {
+                        krok = 3;
+                        pokazany = okno.Controls.Find("nrrachTextBox", true).Single().Text;
+                        okno.BeginInvoke((Action)((Button)okno.Controls.Find("buttonOK", true).Single()).PerformClick);
+                    }
+                    else if (krok == 3 && okno is XKOPEWOS_KONTAB)
+                    {
+                        krok = 4;
+                        okno.BeginInvoke((Action)Wszystkie(okno).OfType<Infra.Formy.InfraForm4Buttons>().Single().BtnDopisz.PerformClick);
+                    }
+                    else if (krok == 4 && okno is XKOPEWOS_KONTAB_Dopisz)
+                    {
+                        krok = 5;
+                        okno.Controls.Find("bankProstySlownik", true).OfType<Infra.Formy.ProstySlownikKontrolka>().Single().Wartosc = Infra.GarmeTor.XSlBank.DajObiekt("10901014");
+                        Wpisz(okno, "nrrachTextBox", "50109010140000000000000003");
+                        okno.BeginInvoke((Action)((Button)okno.Controls.Find("buttonOK", true).Single()).PerformClick);
+                    }
+                    else if ((krok == 5 && okno is XKOPEWOS_KONTAB) || (krok == 6 && okno is OknoWyborOsobXKOPEWOS))
+                    {
+                        if (++krok == 7)
+                            zegar.Stop();
+                        okno.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    blad = blad ?? ex;
+                    okno.Close();
+                }
+            };
+            zegar.Start();
+            CtrlKPEWOS.DajUchwyt(upr).OknoWyboruOsobKPEWOS();
+            zegar.Dispose();
+
+            Assert.Null(blad);
+            Assert.Equal(konto, pokazany);
+            Assert.Empty(komunikaty);
+            Assert.Equal(7, krok);
+            Assert.Equal(konto + "|10901014|JAN; 50 1090 1014 0000 0000 0000 0003|10901014|JAN",
+                baza.PolDajStr("select group_concat(Rachunek || '|' || NrBanku || '|' || Oper, '; ') from XKOPBank"));
+        }
+
         private static new IEnumerable<Control> Wszystkie(Control c)
         {
             yield return c;

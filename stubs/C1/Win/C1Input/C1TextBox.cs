@@ -394,10 +394,17 @@ namespace C1.Win.C1Input
             return Convert.ToString(v, CultureInfo);
         }
 
-        internal void MaskChanged()
+        /// <summary>After a new mask (text: what the control held before it) or prompt (null): the value is shown in it, or,
+        /// where the text is not the value's (TextDetached, initializing), the text before is kept in the new mask.</summary>
+        internal void MaskChanged(string text)
         {
             if (!initializing && !textDetached) ShowText();
-            else if (MaskInfo.Active) SetTextSilently(MaskInfo.DisplayText);
+            else if (MaskInfo.Active)
+            {
+                if (text != null) MaskInfo.Fill(MaskInfo.Provider, text);
+                SetTextSilently(MaskInfo.DisplayText);
+            }
+            else if (text != null) SetTextSilently(text);
         }
 
         internal void MaskTextChanged(bool updateValue)

@@ -27,9 +27,11 @@ namespace C1.Win.C1Input
             get { return editMask; }
             set
             {
+                // What the control holds (typed with the old mask's literals, or set before any mask) stays in the new one.
+                string text = owner?.Text;
                 editMask = value ?? "";
                 provider = editMask.Length == 0 ? null : NewProvider();
-                owner?.MaskChanged();
+                owner?.MaskChanged(text);
             }
         }
 
@@ -40,7 +42,7 @@ namespace C1.Win.C1Input
             {
                 promptChar = value;
                 if (provider != null) provider.PromptChar = value;
-                owner?.MaskChanged();
+                owner?.MaskChanged(null);
             }
         }
 
@@ -132,11 +134,12 @@ namespace C1.Win.C1Input
         }
 
         /// <summary>Puts a text into the mask: the formatted text (literals in place) if it fits, else character by
-        /// character as .NET's MaskedTextBox takes a text: a literal of the mask standing at the current position is passed
-        /// over, a blank (or the stored empty character) leaves its position empty, any other character goes into the next
-        /// edit position (a shorter "31.09.10" fills 31.09.10.__.__); a character the position refuses is dropped. A prompt
-        /// that is no letter or digit ('_') is an empty position, as the mask shows one: the designer's Text "__________" of
-        /// an empty field fills no position.</summary>
+        /// character as .NET's MaskedTextBox takes a text: of the literals before the next edit position, those the character
+        /// is not are passed over and the one it is takes it (a raw "1210901014..." fills "99 \1\0\9\0 \1\0\1\4 9999..."
+        /// as "12 1090 1014 ..." does), a blank (or the stored empty character) leaves its position empty, any other
+        /// character goes into the next edit position (a shorter "31.09.10" fills 31.09.10.__.__); a character the
+        /// position refuses is dropped. A prompt that is no letter or digit ('_') is an empty position, as the mask shows
+        /// one: the designer's Text "__________" of an empty field fills no position.</summary>
         internal void Fill(MaskedTextProvider p, string text)
         {
             p.Clear();
@@ -149,8 +152,8 @@ namespace C1.Win.C1Input
             foreach (char ch in text)
             {
                 char c = SaveBlanks && ch == StoredEmptyChar ? ' ' : ch;
-                if (!p.VerifyEscapeChar(c, pos)) pos = p.FindEditPositionFrom(pos, true);
-                if (pos < 0) break;
+                while (pos < p.Length && !p.IsEditPosition(pos) && !p.VerifyEscapeChar(c, pos)) pos++;
+                if (pos >= p.Length) break;
                 if (p.Replace(c, pos, out test, out hint)) pos = test + 1;
             }
         }
