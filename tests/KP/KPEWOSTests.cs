@@ -194,7 +194,8 @@ namespace Infra.Tests.KP
         /// <summary>
         /// Konta bankowe banku ze wzorem konta. Zmień: okno wpisuje numer, a potem maskę wg wzoru
         /// (XKOPEWOS_KONTAB_Dopisz.bankProstySlownik_OnTextChange); numer zostaje w masce i OK zapisuje go bez zmian.
-        /// Dopisz: bank wybrany (maska), numer wpisany bez odstępów trafia w maskę na swoje miejsca.
+        /// Dopisz: bank wybrany (maska), numer wpisany bez odstępów trafia w maskę na swoje miejsca; cyfra wpisana na
+        /// zaznaczony kod kraju go nie usuwa.
         /// </summary>
         [Fact]
         public void KontaBankowe_BankZeWzorem_ZmienZostawiaNumer_DopiszNumerBezOdstepow()
@@ -244,6 +245,12 @@ namespace Infra.Tests.KP
                     else if (krok == 4 && okno is XKOPEWOS_KONTAB_Dopisz)
                     {
                         krok = 5;
+                        // Cyfra wpisana na zaznaczony kod kraju (maska "LL") jest odrzucona: kod PL zostaje.
+                        Infra.Formy.InfraTextBox kraj = Wszystkie(okno.Controls.Find("krajProstySlownik", true).Single()).OfType<Infra.Formy.InfraTextBox>().Single();
+                        kraj.Focus();
+                        kraj.SelectAll();
+                        typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(kraj, new object[] { new KeyPressEventArgs('1') });
                         okno.Controls.Find("bankProstySlownik", true).OfType<Infra.Formy.ProstySlownikKontrolka>().Single().Wartosc = Infra.GarmeTor.XSlBank.DajObiekt("10901014");
                         Wpisz(okno, "nrrachTextBox", "50109010140000000000000003");
                         okno.BeginInvoke((Action)((Button)okno.Controls.Find("buttonOK", true).Single()).PerformClick);

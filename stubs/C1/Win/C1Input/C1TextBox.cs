@@ -599,11 +599,13 @@ namespace C1.Win.C1Input
                 else if (!char.IsControl(e.KeyChar))
                 {
                     int start = SelectionStart, len = SelectionLength;
-                    if (len > 0) p.RemoveAt(start, Math.Min(start + len, p.Length) - 1);
                     int pos = p.FindEditPositionFrom(start, true);
                     int test; MaskedTextResultHint hint;
-                    if (pos >= 0 && p.Replace(e.KeyChar, pos, out test, out hint))
+                    // A key the position refuses leaves what was typed, the selection too.
+                    if (pos >= 0 && p.VerifyChar(e.KeyChar, pos, out hint))
                     {
+                        if (len > 0) p.RemoveAt(start, Math.Min(start + len, p.Length) - 1);
+                        p.Replace(e.KeyChar, pos, out test, out hint);
                         MaskTextChanged(false);
                         int next = p.FindEditPositionFrom(test + 1, true);
                         SelectionStart = next < 0 ? p.Length : next;
