@@ -394,10 +394,17 @@ namespace C1.Win.C1Input
             return Convert.ToString(v, CultureInfo);
         }
 
-        internal void MaskChanged()
+        /// <summary>After a new mask (text: what the control held before it) or prompt (null): the value is shown in it, or,
+        /// where the text is not the value's (TextDetached, initializing), the text before is kept in the new mask.</summary>
+        internal void MaskChanged(string text)
         {
             if (!initializing && !textDetached) ShowText();
-            else if (MaskInfo.Active) SetTextSilently(MaskInfo.DisplayText);
+            else if (MaskInfo.Active)
+            {
+                if (text != null) MaskInfo.Fill(MaskInfo.Provider, text);
+                SetTextSilently(MaskInfo.DisplayText);
+            }
+            else if (text != null) SetTextSilently(text);
         }
 
         internal void MaskTextChanged(bool updateValue)
@@ -592,11 +599,13 @@ namespace C1.Win.C1Input
                 else if (!char.IsControl(e.KeyChar))
                 {
                     int start = SelectionStart, len = SelectionLength;
-                    if (len > 0) p.RemoveAt(start, Math.Min(start + len, p.Length) - 1);
                     int pos = p.FindEditPositionFrom(start, true);
                     int test; MaskedTextResultHint hint;
-                    if (pos >= 0 && p.Replace(e.KeyChar, pos, out test, out hint))
+                    // A key the position refuses leaves what was typed, the selection too.
+                    if (pos >= 0 && p.VerifyChar(e.KeyChar, pos, out hint))
                     {
+                        if (len > 0) p.RemoveAt(start, Math.Min(start + len, p.Length) - 1);
+                        p.Replace(e.KeyChar, pos, out test, out hint);
                         MaskTextChanged(false);
                         int next = p.FindEditPositionFrom(test + 1, true);
                         SelectionStart = next < 0 ? p.Length : next;
