@@ -125,8 +125,7 @@ namespace Infra.Tests.KP
         [Fact]
         public void KontaBankowe_ZOknaWyboru_KontoDopisane()
         {
-            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty) values ('PLN', 'złoty')");
-            baza.PolBezW("insert into XPanstwa(SyKraj, NaPL, SyWaluty) values ('PL', 'Polska', 'PLN')");
+            WalutaIKrajPL();
             baza.PolBezW("insert into XSlBank(NrBanku, SyKraj, NzBank1, NazwaSkr) values ('10201026', 'PL', 'Bank Polski', 'PKO')");
             int krok = 0, tiki = 0;
             Exception blad = null;
@@ -141,12 +140,7 @@ namespace Infra.Tests.KP
                 try
                 {
                     if (krok == 0 && okno is OknoWyborOsobXKOPEWOS)
-                    {
-                        krok = 1;
-                        C1.Win.C1FlexGrid.C1FlexGrid siatka = okno.Controls.Find("gridOknoWyboruKP", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
-                        siatka.Rows[siatka.Rows.Fixed].Selected = true;
-                        okno.BeginInvoke((Action)Przycisk<KontaBToolStripButton>(okno).PerformClick);
-                    }
+                        krok = KontaBankowePierwszejOsoby(okno);
                     else if (krok == 1 && okno is XKOPEWOS_KONTAB)
                     {
                         krok = 2;
@@ -204,8 +198,7 @@ namespace Infra.Tests.KP
         public void KontaBankowe_BankZeWzorem_ZmienZostawiaNumer_DopiszNumerBezOdstepow()
         {
             const string konto = "07 1090 1014 0000 0000 0000 0001";
-            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty) values ('PLN', 'złoty')");
-            baza.PolBezW("insert into XPanstwa(SyKraj, NaPL, SyWaluty) values ('PL', 'Polska', 'PLN')");
+            WalutaIKrajPL();
             baza.PolBezW("insert into XSlBank(NrBanku, SyKraj, NzBank1, NazwaSkr, WzorKonta) values ('10901014', 'PL', 'Bank Zachodni', 'BZ', '99BBBBBBBB9999999999999999')");
             baza.PolBezW("insert into XKOPBank(NrEwid, SySlow, Rachunek, NrBanku, OdDnia, SyWaluty, SyKraj, Priorytet, ZLStKwota, ZlStProc, NazwaRach, Oper)"
                 + " values (1, 'XKP', '07 1090 1014 0000 0000 0000 0001', '10901014', '2024-01-01', 'PLN', 'PL', 0, 0, 100, 'Nowak Anna', 'JAN')");
@@ -221,12 +214,7 @@ namespace Infra.Tests.KP
                 try
                 {
                     if (krok == 0 && okno is OknoWyborOsobXKOPEWOS)
-                    {
-                        krok = 1;
-                        C1.Win.C1FlexGrid.C1FlexGrid siatka = okno.Controls.Find("gridOknoWyboruKP", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
-                        siatka.Rows[siatka.Rows.Fixed].Selected = true;
-                        okno.BeginInvoke((Action)Przycisk<KontaBToolStripButton>(okno).PerformClick);
-                    }
+                        krok = KontaBankowePierwszejOsoby(okno);
                     else if (krok == 1 && okno is XKOPEWOS_KONTAB)
                     {
                         krok = 2;
@@ -281,6 +269,22 @@ namespace Infra.Tests.KP
             Assert.Equal(7, krok);
             Assert.Equal(konto + "|10901014|JAN; 50 1090 1014 0000 0000 0000 0003|10901014|JAN",
                 baza.PolDajStr("select group_concat(Rachunek || '|' || NrBanku || '|' || Oper, '; ') from XKOPBank"));
+        }
+
+        /// <summary>Waluta PLN i kraj PL, które konto bankowe wskazuje.</summary>
+        private void WalutaIKrajPL()
+        {
+            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty) values ('PLN', 'złoty')");
+            baza.PolBezW("insert into XPanstwa(SyKraj, NaPL, SyWaluty) values ('PL', 'Polska', 'PLN')");
+        }
+
+        /// <summary>W oknie wyboru osób: pierwsza osoba, "Konta bankowe"; następny krok testu to 1.</summary>
+        private static int KontaBankowePierwszejOsoby(Form okno)
+        {
+            C1.Win.C1FlexGrid.C1FlexGrid siatka = okno.Controls.Find("gridOknoWyboruKP", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
+            siatka.Rows[siatka.Rows.Fixed].Selected = true;
+            okno.BeginInvoke((Action)Przycisk<KontaBToolStripButton>(okno).PerformClick);
+            return 1;
         }
 
         private static new IEnumerable<Control> Wszystkie(Control c)

@@ -126,7 +126,8 @@ namespace Infra.Tests.KP
                     krok++;
                     dialog.BeginInvoke((Action)((Button)dialog.Controls.Find("buttonOK", true).Single()).PerformClick);
                 }
-                else if (dialog == null && okno != null && krok % 2 == 0)
+                // Okno działa dalej dopiero po wyjściu z pętli dialogu (zamknięty dialog jest jeszcze modalny, zanim ShowDialog wróci).
+                else if (!Application.OpenForms.OfType<SlUmowyDopisz>().Any(f => f.Visible || f.Modal) && okno != null && krok % 2 == 0)
                 {
                     InfraForm4Buttons przyciski = Wszystkie(okno).OfType<InfraForm4Buttons>().Single();
                     InfraFlexGrid siatka = (InfraFlexGrid)okno.Controls.Find("gridRodzUmow", true).Single();
