@@ -447,6 +447,7 @@ GO
 -- wysyłki innych zleceń tego samego zamówienia; pusty = żaden.
 -- FORMATZAMOWIENIA (CRMZamow.DajNrZamowNumer): 0 = nasz numer zamówienia kontrahenta nadawany RRMM, kolejny w miesiącu.
 -- ZAMTERMIN (FrmZamowDM): liczba dni od dziś do domyślnego terminu realizacji nowego zamówienia kontrahenta; pusty = bez terminu.
+-- SLOWZRODLAZLECEN (FrmZleceniaDM, CntrlZlecenia.DajZrodlaZlecen): kod słownika źródeł zleceń w wykazie słowników CRM (ZZ).
 INSERT INTO CRMParGlob (SyParam, LpPrezentacji, NaParam, WartoscParam, Oper, DataCzas) VALUES ('FORMATZLECENIA', 1, 'Format numeru zlecenia', '0', 'INFRA', '2024-01-01')
 GO
 INSERT INTO CRMParGlob (SyParam, LpPrezentacji, NaParam, WartoscParam, Oper, DataCzas) VALUES ('STATUSSPRTERMWYS', 2, 'Statusy spr. terminu wysyłki', '', 'INFRA', '2024-01-01')
@@ -454,6 +455,8 @@ GO
 INSERT INTO CRMParGlob (SyParam, LpPrezentacji, NaParam, WartoscParam, Oper, DataCzas) VALUES ('FORMATZAMOWIENIA', 3, 'Format numeru zamówienia', '0', 'INFRA', '2024-01-01')
 GO
 INSERT INTO CRMParGlob (SyParam, LpPrezentacji, NaParam, WartoscParam, Oper, DataCzas) VALUES ('ZAMTERMIN', 4, 'Termin realizacji zamówienia (dni)', '', 'INFRA', '2024-01-01')
+GO
+INSERT INTO CRMParGlob (SyParam, LpPrezentacji, NaParam, WartoscParam, Oper, DataCzas) VALUES ('SLOWZRODLAZLECEN', 5, 'Słownik źródeł zleceń', 'ZZ', 'INFRA', '2024-01-01')
 GO
 
 -- Dane instalacyjne: wydruki, które moduł otwiera oknem wydruku Wydruki.dll (FrmWyborUstawien, FrmWydruk), w wykazie

@@ -48,7 +48,7 @@ namespace Infra.Tests.CRM
         public void Parametry_PokazSlownik_ParametryZInstalacji()
         {
             // Parametry czytane przez zlecenia i zamówienia, których żadna funkcja nie dopisuje: dane instalacji (011_CRM/schema.sql).
-            Assert.Equal(new[] { "FORMATZLECENIA|0", "STATUSSPRTERMWYS|", "FORMATZAMOWIENIA|0", "ZAMTERMIN|" }, WierszeOkna("CntrlCRMParGlob", "FrmCRMParGlob", "SyParam", "WartoscParam"));
+            Assert.Equal(new[] { "FORMATZLECENIA|0", "STATUSSPRTERMWYS|", "FORMATZAMOWIENIA|0", "ZAMTERMIN|", "SLOWZRODLAZLECEN|ZZ" }, WierszeOkna("CntrlCRMParGlob", "FrmCRMParGlob", "SyParam", "WartoscParam"));
             Assert.Equal("0", CRMParGlob.DajWartoscString("FORMATZLECENIA"));
         }
 

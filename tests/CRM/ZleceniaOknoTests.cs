@@ -19,7 +19,6 @@ namespace Infra.Tests.CRM
             baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +
                 "values ('KTH', 'K', 'O', 1, 'Odbiorcy', 'XSlKth', 'Kontrahenci', 'A', 20, 20, 0, '', '', '', 0, 0, 'XSlKth', 'XX', 0, 'JAN', '2024-01-01', '', 'JAN', '2024-01-01', 'N', 0)");
             new CRMWykazSlownikow { kodSlownika = "ZZ", nazwa = "Źródła zleceń", autoDopiszNowe = true }.Dopisz();
-            new CRMParGlob { syParam = "SLOWZRODLAZLECEN", lpPrezentacji = 1, naParam = "Słownik źródeł", wartoscParam = "ZZ" }.Dopisz();
             foreach (string s in new[] { "NOW|Nowe", "PRD|W produkcji" })
                 baza.PolBezW("insert into CRMStatusyRealizacji(StatusSymbol, Nazwa, CzyMailPrzyStarcie, Oper, DataCzas) values (@0, @1, @2, 'JAN', GetDate())",
                     s.Split('|')[0], DbType.AnsiString, 3, s.Split('|')[1], DbType.AnsiString, s.Length, false, DbType.Boolean, 1);
