@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using Infra.Bazy;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.ListaPlac;
+using Infra.KP.ListaPlac.Rejestr;
+using Infra.KP.Slowniki;
 using Infra.Tests.Bazy;
 using Xunit;
 
@@ -22,7 +24,7 @@ namespace Infra.Tests.KP
     {
         private readonly CntrlListaPlac cntrl;
 
-        public KPListaPlacObliczanieTests() : base("KP-LP-WZORCE")
+        public KPListaPlacObliczanieTests() : base("KP-LP-WZORCE", "KP-REJLP-UP")
         {
             cntrl = CntrlListaPlac.DajUchwyt(upr);
             // Składniki: brutto B01, koszty K01 (odliczenie, ze znakiem minus jak składki z klucza potrąceń 0000003 w sumie
@@ -275,6 +277,52 @@ namespace Infra.Tests.KP
             cntrl.KPLPEtap21('P', 1, 2024, 1, 1, null, null);
             Assert.Equal(new[] { 585.60m, 90.00m, 147.00m, 291m, 4886.40m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(1, k)).ToArray());
             Assert.Equal(new[] { 390.40m, 60.00m, 98.00m, 84m, 3367.60m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(2, k)).ToArray());
+        }
+
+        /// <summary>
+        /// "Zamknij listę" rejestru (FrmKPLpRejestr, KPPodatekListaZamknij) listy generowanej i obliczonej jak wyżej, gdy
+        /// rodzaje przychodów zapisał kod słownika (CntrlKPSlRodzPrzy): A zmieniony na składnik % podatku PS, B dopisany
+        /// bez pól nieobowiązkowych (bez tablicy limitów, typu podatku i składników), C tylko ze składnikiem % podatku.
+        /// Lista zamknięta, w kartotece podatkowej osób przychód, koszty, zaliczka i stopa rodzaju A.
+        /// </summary>
+        [Fact]
+        public void Zamkniecie_RodzajePrzychodowZeSlownika_ListaZamknietaIKartotekaPodatkowa()
+        {
+            WzorzecISkladnikiStale("N", "");
+            Assert.True(Generuj().SequenceEqual(new[] { "Lista płac" }), Raport());
+            cntrl.KPLPEtap21('P', 1, 2024, 1, 1, null, null);
+            CntrlKPSlRodzPrzy slownik = CntrlKPSlRodzPrzy.DajUchwyt(upr);
+            KPSlRodzPrzy a = KPSlRodzPrzy.DajObiekt("A");
+            a.sklProcPodatku = "PS";
+            slownik.ModyfikujInt(a);
+            slownik.DodajInt(new KPSlRodzPrzy { kodPrzych = "B", nazwa = "Umowa o dzieło", rejestrLP = 'P' });
+            slownik.DodajInt(new KPSlRodzPrzy { kodPrzych = "C", nazwa = "Umowa zlecenia", rejestrLP = 'P', sklProcPodatku = "PS" });
+            string komunikat = null;
+            Func<Form, string, bool> okienko = (f, poczatek) => f.GetType().Name == "MessageBoxForm" && KPKadryMenuWydrukiTests.Pole<string>(f, "msgbox_text").StartsWith(poczatek);
+            List<Timer> zegary = new List<Timer>();
+            try
+            {
+                zegary.Add(KPKadryMenuOkna.Obsluz<FrmWarunkiKPLpRejestr>(w =>
+                {
+                    w.DaneWprowadzoneRokMiesiac = new Infra.Typy.RokMiesiac(2024, 1);
+                    ((Button)w.AcceptButton).PerformClick();
+                }, null, false));
+                KPKadryMenuOkna.Obsluz<FrmKPLpRejestr>(okno =>
+                {
+                    zegary.Add(KPKadryMenuOkna.Obsluz<Form>(m => komunikat = KPKadryMenuWydrukiTests.Pole<string>(m, "msgbox_text"), null, true, f => okienko(f, "Lista")));
+                    zegary.Add(KPKadryMenuOkna.Obsluz<Form>(m => m.DialogResult = DialogResult.Yes, null, false, f => okienko(f, "Czy zamknąć")));
+                    ((Button)okno.Controls.Find("btnZamknij", true).Single()).PerformClick();
+                }, () => CntrlListaPlac.DajUchwyt(upr).PokazRejestrLPUmowyOPrace());
+            }
+            finally { zegary.ForEach(z => z.Dispose()); }
+            Assert.True(komunikat == "Lista została pomyślnie zamknięta.", komunikat + " | " + Raport());
+            DataRow lista = baza.PolDajDT_DA("select DataZamkniecia, OperZamyka from KPWyplatyRejestr where RejestrLP = 'P' and RokObrach = 2024 and McObrach = 1 and NrListy = 1").Rows[0];
+            Assert.False(lista.IsNull("DataZamkniecia"));
+            Assert.Equal("JAN", lista["OperZamyka"]);
+            // Kowalski: przychód 6000, koszty -250, zaliczka 291 przy stopie 12%; Nowak: 4000, -250, 84.
+            Assert.Equal(new[] { "1|A|Z|6000|-250|291|12", "2|A|Z|4000|-250|84|12" },
+                baza.PolDajDT_DA("select NrEwid, KodPrzych, TypPodatku, Przychod, KosztyUzyskania, PodatekPobrany, StopaPodatku from KPPodatki order by NrEwid, KodPrzych").Rows.Cast<DataRow>()
+                    .Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal d ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v)))).ToArray());
         }
 
         /// <summary>
