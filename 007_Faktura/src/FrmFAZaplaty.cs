@@ -79,9 +79,11 @@ namespace Faktura
             dataOD.Value = DateTime.Today.AddMonths(-1);
             dataDO.Value = DateTime.Today;
 
-            // The dictionary list must be filled before cbSySlow.SelectedValue is read on the next
-            // line. If the list is empty, SelectedValue is null and ToString throws.
+            // The dictionary list must be filled before cbSySlow.SelectedValue is read below. If
+            // the list is empty, SelectedValue is null and ToString throws.
             dsxSlKth = cntrl.GetDataXNagObEwXSlKth(dsxSlKth );
+            // Mono's ComboBox drops its choice when its list gets a second row; it shows the list's current row, as on .NET.
+            cbSySlow.SelectedIndex = bdsXNagObEw.Position;
             cbxSyKth._FiltrSySlow = cbSySlow.SelectedValue.ToString();
 
             SetData();

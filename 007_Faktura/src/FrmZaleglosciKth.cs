@@ -41,6 +41,9 @@ namespace Faktura
                 cbSySlow.SelectedValue = cntrl.sySlow;
             else
                 cbSySlow.SelectedItem = 0;
+            // Mono's ComboBox drops its choice when its list gets a second row (and SelectedItem = 0, no item of the list,
+            // clears it where .NET keeps it); it shows the list's current row, as on .NET.
+            cbSySlow.SelectedIndex = bdsXNagObEw.Position;
             cbxSyKth._FiltrSySlow = cbSySlow.SelectedValue.ToString();
             cbxSyKth._PokazKolumneEMail = true;
 
@@ -63,6 +66,8 @@ namespace Faktura
             txtZalacznikNazwa.Text = "Lista niezapłaconych faktur na dzień " + DateTime.Now.ToString("dd-MM-yyyy HH:mm");
 
             cntrl.DajXNaszaPoczta(dsxNaszaPoczta);
+            // Likewise with a second sender account; OK reads the account also when printing, with the e-mail group disabled.
+            cbSerwer.SelectedIndex = bdsXNaszaPoczta.Position;
         }
 
         private void btnAnuluj_Click(object sender, EventArgs e)

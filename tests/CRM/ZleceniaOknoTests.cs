@@ -112,12 +112,18 @@ namespace Infra.Tests.CRM
                 .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "|" + Convert.ToDecimal(r[2]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).ToArray());
         }
 
+        /// <summary>Drugi słownik kontrahentów kategorii K, DOS (zwykłe ustawienie: obok odbiorców CRM np. lokatorzy Czynszów).</summary>
+        private void SlownikDostawcow()
+        {
+            baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +
+                "values ('DOS', 'K', 'D', 2, 'Dostawcy', 'XSlKth', 'Kontrahenci', 'A', 20, 20, 0, '', '', '', 0, 0, 'XSlKth', 'XX', 0, 'JAN', '2024-01-01', '', 'JAN', '2024-01-01', 'N', 0)");
+        }
+
         [Fact]
         public void NoweZlecenie_DwaSlownikiOdbiorcow_SymbolKontrahentaWpisanyWPolu()
         {
-            // Drugi słownik kontrahentów kategorii K (zwykłe ustawienie): okno zlecenia zaczyna od pierwszego z listy.
-            baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +
-                "values ('DOS', 'K', 'D', 2, 'Dostawcy', 'XSlKth', 'Kontrahenci', 'A', 20, 20, 0, '', '', '', 0, 0, 'XSlKth', 'XX', 0, 'JAN', '2024-01-01', '', 'JAN', '2024-01-01', 'N', 0)");
+            // Okno zlecenia zaczyna od pierwszego słownika z listy.
+            SlownikDostawcow();
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('KTH', 'C01', 'Okmet', 'Okmet Sp. z o.o.', 'Polna 1'), ('KTH', 'C02', 'Budrex', 'Budrex S.A.', 'Długa 5')");
             Func<Exception> bladDm = null;
             string kontrahent = null;
@@ -196,8 +202,11 @@ namespace Infra.Tests.CRM
         public void ZamowienieKontrahenta_ZMenu_DwaZleceniaPotemZmiana()
         {
             PolskaIKontrahent();
+            // Drugi słownik kontrahentów (DOS, kontrahent D01): okno zamówienia zaczyna od pierwszego z listy.
+            SlownikDostawcow();
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('DOS', 'D01', 'Drewpol', 'Drewpol S.C.', 'Leśna 2')");
             List<Func<Exception>> bledy = new List<Func<Exception>>();
-            string nowe = null, zmieniane = null;
+            string nowe = null, katalogDrugiego = null, zmieniane = null;
             string[] lista = null;
             int zleceniaWLiscie = -1;
             takzeWOknie = (f =>
@@ -205,7 +214,12 @@ namespace Infra.Tests.CRM
                 bledy.Add(GdyOkno("FrmZamowDM", dm =>
                 {
                     nowe = Pole<Infra.Formy.InfraDateEdit>(dm, "txtDataZamow").Value.ToString("d") + "|" + Pole<Infra.Formy.InfraDateEdit>(dm, "txtTerminZamow").Value.ToString("d") +
-                        "|" + Pole<ComboBox>(dm, "cmbKraj").SelectedValue + "|" + Pole<ComboBox>(dm, "cmbKraj").Text;
+                        "|" + Pole<ComboBox>(dm, "cmbKraj").SelectedValue + "|" + Pole<ComboBox>(dm, "cmbKraj").Text +
+                        "|" + Pole<ComboBox>(dm, "cbSySlow").SelectedValue + "|" + Pole<ComboBox>(dm, "cbSySlowOdb").SelectedValue + "|" + Pole<ComboBox>(dm, "cbJezyki").SelectedValue;
+                    // Drugi słownik wybrany w liście: pole kontrahenta pokazuje jego kontrahentów; potem znów pierwszy.
+                    Pole<ComboBox>(dm, "cbSySlow").SelectedValue = "DOS";
+                    katalogDrugiego = string.Join(",", Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth").Katalog.Select(k => k.SyKth));
+                    Pole<ComboBox>(dm, "cbSySlow").SelectedValue = "KTH";
                     Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth"), "K001");
                     Pole<TextBox>(dm, "txtNrZamowKth").Text = "ZK/1";
                     Pole<TextBox>(dm, "tbOpis").Text = "Okna do biura";
@@ -236,7 +250,8 @@ namespace Infra.Tests.CRM
             Assert.All(bledy, b => Assert.Null(b()));
             Assert.Empty(komunikaty);
             DateTime termin = DateTime.Today.AddDays(14);
-            Assert.Equal(DateTime.Today.ToString("d") + "|" + termin.ToString("d") + "|PL|Polska", nowe);
+            Assert.Equal(DateTime.Today.ToString("d") + "|" + termin.ToString("d") + "|PL|Polska|KTH|KTH|PL", nowe);
+            Assert.Equal("D01", katalogDrugiego);
             Assert.Equal(2, zleceniaWLiscie);
             Assert.Equal("ZK/1|PL|K001|" + termin.ToString("d", System.Globalization.CultureInfo.InvariantCulture) + ",K001|", zmieniane);
             Assert.Equal(new[] { "ZK/1/A|Okna do biura" }, lista);

@@ -605,6 +605,9 @@ namespace Infra.Tests.Faktura
         public void ListaFaktur_ZaleglePoTerminie_ZaplatyPlatnika()
         {
             baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'MDF', 'JAN')");
+            // Drugi słownik kontrahentów kategorii K (np. lokatorzy Czynszów): okno zapłat zaczyna od pierwszego z listy.
+            baza.PolBezW("insert into XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas)"
+                + " values ('L', 'K', 'S', 2, 'Lokatorzy', '', '', 'A', 10, 10, 0, 'T', '', '', '', 0, 0, '', 'FAKT', 0, 0, 'JAN', '2024-01-01', 'AAAAAAAAAA', 'JAN', '2024-01-01')");
             Wystaw();
             Wystaw();
             // Wystawione 20 dni temu (okno pokazuje dwa ostatnie miesiące), termin FV 1 minął 5 dni temu;
