@@ -140,7 +140,7 @@ namespace Infra.Tests.KP
                 try
                 {
                     if (krok == 0 && okno is OknoWyborOsobXKOPEWOS)
-                        krok = KontaBankowePierwszejOsoby(okno);
+                        krok = KontaBankoweOsoby(okno, 1);
                     else if (krok == 1 && okno is XKOPEWOS_KONTAB)
                     {
                         krok = 2;
@@ -192,7 +192,7 @@ namespace Infra.Tests.KP
         /// Konta bankowe banku ze wzorem konta. Zmień: okno wpisuje numer, a potem maskę wg wzoru
         /// (XKOPEWOS_KONTAB_Dopisz.bankProstySlownik_OnTextChange); numer zostaje w masce i OK zapisuje go bez zmian.
         /// Dopisz: bank wybrany (maska), numer wpisany bez odstępów trafia w maskę na swoje miejsca; cyfra wpisana na
-        /// zaznaczony kod kraju go nie usuwa.
+        /// zaznaczony kod kraju go nie usuwa. Konto ma osoba 2; przed nią otwarte są konta osoby 1, która kont nie ma.
         /// </summary>
         [Fact]
         public void KontaBankowe_BankZeWzorem_ZmienZostawiaNumer_DopiszNumerBezOdstepow()
@@ -200,10 +200,12 @@ namespace Infra.Tests.KP
             const string konto = "07 1090 1014 0000 0000 0000 0001";
             WalutaIKrajPL();
             baza.PolBezW("insert into XSlBank(NrBanku, SyKraj, NzBank1, NazwaSkr, WzorKonta) values ('10901014', 'PL', 'Bank Zachodni', 'BZ', '99BBBBBBBB9999999999999999')");
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Status, Nazwisko, Imie1, Imie2) values ('XKP', 2, 'P', 'Kowalski', 'Jan', '')");
+            baza.PolBezW("insert into KPKOP(SySlow, NrEwid) values ('XKP', 2)");
             baza.PolBezW("insert into XKOPBank(NrEwid, SySlow, Rachunek, NrBanku, OdDnia, SyWaluty, SyKraj, Priorytet, ZLStKwota, ZlStProc, NazwaRach, Oper)"
-                + " values (1, 'XKP', '07 1090 1014 0000 0000 0000 0001', '10901014', '2024-01-01', 'PLN', 'PL', 0, 0, 100, 'Nowak Anna', 'JAN')");
-            int krok = 0, tiki = 0;
-            string pokazany = null;
+                + " values (2, 'XKP', '07 1090 1014 0000 0000 0000 0001', '10901014', '2024-01-01', 'PLN', 'PL', 0, 0, 100, 'Kowalski Jan', 'JAN')");
+            int krok = 0, tiki = 0, osoba = 1;
+            string pokazany = null, bank = null;
             Exception blad = null;
             Timer zegar = new Timer { Interval = 50 };
             zegar.Tick += (s, e) =>
@@ -214,10 +216,18 @@ namespace Infra.Tests.KP
                 try
                 {
                     if (krok == 0 && okno is OknoWyborOsobXKOPEWOS)
-                        krok = KontaBankowePierwszejOsoby(okno);
+                        krok = KontaBankoweOsoby(okno, osoba);
+                    else if (krok == 1 && okno is XKOPEWOS_KONTAB && osoba == 1)
+                    {
+                        // Osoba 1 nie ma kont: jej okno zamknięte, dalej konta osoby 2.
+                        osoba = 2;
+                        krok = 0;
+                        okno.Close();
+                    }
                     else if (krok == 1 && okno is XKOPEWOS_KONTAB)
                     {
                         krok = 2;
+                        bank = okno.Controls.Find("nazwabankuText", true).Single().Text;
                         C1.Win.C1FlexGrid.C1FlexGrid rachunki = okno.Controls.Find("gridRachunki", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
                         rachunki.Row = rachunki.Rows.Fixed;
                         okno.BeginInvoke((Action)Wszystkie(okno).OfType<Infra.Formy.InfraForm4Buttons>().Single().BtnZmien.PerformClick);
@@ -265,6 +275,7 @@ namespace Infra.Tests.KP
 
             Assert.Null(blad);
             Assert.Equal(konto, pokazany);
+            Assert.Equal("BZ", bank);
             Assert.Empty(komunikaty);
             Assert.Equal(7, krok);
             Assert.Equal(konto + "|10901014|JAN; 50 1090 1014 0000 0000 0000 0003|10901014|JAN",
@@ -278,11 +289,12 @@ namespace Infra.Tests.KP
             baza.PolBezW("insert into XPanstwa(SyKraj, NaPL, SyWaluty) values ('PL', 'Polska', 'PLN')");
         }
 
-        /// <summary>W oknie wyboru osób: pierwsza osoba, "Konta bankowe"; następny krok testu to 1.</summary>
-        private static int KontaBankowePierwszejOsoby(Form okno)
+        /// <summary>W oknie wyboru osób: zaznaczona tylko osoba nrEwid, "Konta bankowe"; następny krok testu to 1.</summary>
+        private static int KontaBankoweOsoby(Form okno, int nrEwid)
         {
             C1.Win.C1FlexGrid.C1FlexGrid siatka = okno.Controls.Find("gridOknoWyboruKP", true).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
-            siatka.Rows[siatka.Rows.Fixed].Selected = true;
+            for (int r = siatka.Rows.Fixed; r < siatka.Rows.Count; r++)
+                siatka.Rows[r].Selected = Convert.ToInt32(siatka[r, "NrEwid"]) == nrEwid;
             okno.BeginInvoke((Action)Przycisk<KontaBToolStripButton>(okno).PerformClick);
             return 1;
         }

@@ -102,7 +102,14 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
         {
             referencjaCtrl.WczytanieDanychWybranejOsobyDataSet();
             // ustawienie kursora na prawidłowym wierszu
+            // The bank's list is read again only after the move (EndInit): moved from a person without accounts, Mono's accounts
+            // list announces the new ones while still at position -1, where the bank's list would read its current one. Its
+            // DataMember is set meanwhile, as .NET, which skips a parent's move during BeginInit, reads the list again only then.
+            ((System.ComponentModel.ISupportInitialize)bindingsourceXSlBank).BeginInit();
+            bindingsourceXSlBank.DataMember = "";
             bindingsourceXKOP.Position = xkopewosDataSet.XKOP.DefaultView.Find(referencjaCtrl.WybranaOsoba.NrEwid);
+            bindingsourceXSlBank.DataMember = "XKOPBank_XSlBank";
+            ((System.ComponentModel.ISupportInitialize)bindingsourceXSlBank).EndInit();
             XKOP xkop = referencjaCtrl.XKop;
         }
 
