@@ -232,7 +232,8 @@ namespace Infra.Tests.KP
 
         /// <summary>
         /// "Generowanie listy wg wzorca" z menu rejestru (KPLPRejestr_Etap10_Generowanie): OK w oknie FrmGenerowanieLP z
-        /// domyślnym "Wszystkie"; zwraca tytuły innych okien pokazanych w czasie generowania (zamykanych).
+        /// domyślnym "Wszystkie"; zwraca tytuły innych okien pokazanych w czasie generowania (zamykanych), okna pokazanego
+        /// w innym wątku niż okno postępu z dopiskiem (libgdiplus psuje pamięć, gdy dwa wątki naraz układają tekst).
         /// </summary>
         private List<string> Generuj()
         {
@@ -249,7 +250,7 @@ namespace Infra.Tests.KP
                 }
                 else if (f != null && !(f is Infra.KP.ListaPlac.Generowanie.FrmGenerowanieLP) && !(f is Infra.Formy.RaportPostepuDialog))
                 {
-                    okna.Add(f.Text);
+                    okna.Add(f.InvokeRequired ? f.Text + " (inny wątek)" : f.Text);
                     f.Close();
                 }
             };

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infra.Standardy;
@@ -7,21 +6,22 @@ using Infra.Standardy;
 namespace Infra.Formy
 {
     /// <summary>
-    /// Okno postępu: ShowDialog wykonuje Logika w tle i pokazuje jej postęp (pasek i napis według
+    /// Okno postępu: ShowDialog wykonuje Logika i pokazuje jej postęp (pasek i napis według
     /// InformacjaFormat: {0} wiadomość, {1} wykonane kroki, {2} wszystkie kroki). Wynik: OK po
     /// zakończeniu (wynik pracy w Wynik), Cancel po przerwaniu przez użytkownika, Abort gdy praca
-    /// rzuciła wyjątek (jest w Blad).
+    /// rzuciła wyjątek (jest w Blad). Logika biegnie w wątku okna, a każdy raport postępu przetwarza
+    /// jego komunikaty (odświeżenie, "Anuluj"): praca pokazuje okna komunikatów i drukuje, a libgdiplus
+    /// Mono psuje pamięć, gdy dwa wątki naraz układają tekst.
     /// </summary>
     public class RaportPostepuDialog : Form, IRaportPostepu
     {
         private readonly Label lblInformacja = new Label { Dock = DockStyle.Top, Height = 40, Padding = new Padding(8) };
         private readonly ProgressBar prbPostep = new ProgressBar { Dock = DockStyle.Top, Height = 22 };
         private readonly Button btnAnuluj = new Button { Text = "Anuluj", Dock = DockStyle.Bottom };
-        private readonly BackgroundWorker bgw = new BackgroundWorker { WorkerSupportsCancellation = true };
         private string wiadomosc = "";
         private int wykonano;
         private int wszystkich;
-        private volatile bool anulowano;
+        private bool anulowano;
 
         public RaportPostepuDialog()
         {
@@ -36,8 +36,6 @@ namespace Infra.Formy
             Controls.Add(prbPostep);
             Controls.Add(lblInformacja);
             btnAnuluj.Click += (s, e) => { anulowano = true; btnAnuluj.Enabled = false; };
-            bgw.DoWork += (s, e) => e.Result = Logika(this);
-            bgw.RunWorkerCompleted += bgw_RunWorkerCompleted;
         }
 
         public RaportPostepuBGW.PracaZRaportem Logika { get; set; }
@@ -67,20 +65,16 @@ namespace Infra.Formy
             base.OnShown(e);
             btnAnuluj.Visible = MoznaAnulowac;
             lblInformacja.Text = InformacjaPoczatkowa ?? "";
-            bgw.RunWorkerAsync();
-        }
-
-        private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            if (e.Error != null)
+            Application.DoEvents();
+            try
             {
-                Blad = e.Error;
-                DialogResult = DialogResult.Abort;
-            }
-            else
-            {
-                Wynik = e.Result;
+                Wynik = Logika(this);
                 DialogResult = anulowano ? DialogResult.Cancel : DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                Blad = ex;
+                DialogResult = DialogResult.Abort;
             }
         }
 
@@ -118,12 +112,10 @@ namespace Infra.Formy
         {
             if (!IsHandleCreated)
                 return;
-            BeginInvoke(new Action(() =>
-            {
-                lblInformacja.Text = string.Format(InformacjaFormat, wiadomosc, wykonano, wszystkich);
-                prbPostep.Maximum = Math.Max(wszystkich, 1);
-                prbPostep.Value = Math.Min(Math.Max(wykonano, 0), prbPostep.Maximum);
-            }));
+            lblInformacja.Text = string.Format(InformacjaFormat, wiadomosc, wykonano, wszystkich);
+            prbPostep.Maximum = Math.Max(wszystkich, 1);
+            prbPostep.Value = Math.Min(Math.Max(wykonano, 0), prbPostep.Maximum);
+            Application.DoEvents();
         }
     }
 }
