@@ -20,7 +20,8 @@ namespace Infra.Tests.Zentenor
     public class RozdzielnikZentenorTests : ZentenorBaza
     {
         // Okno wskaźników amortyzacji z menu: import z pustym 710ConStr kończy się komunikatem modułu; z ustawionym dwa
-        // wiersze hali z ZENTENOR (wagi 30 i 10) wchodzą do rozdzielnika jako 75% i 25%, a "Zaakceptuj" zapisuje je z powrotem.
+        // wiersze hali z ZENTENOR (wagi 30 i 10) wchodzą do rozdzielnika jako 75% i 25%, "Drukuj" pokazuje je z tytułem
+        // miesiąca, a "Zaakceptuj" zapisuje je z powrotem.
         [Fact]
         public void ImportZZentenorIZapis_DwaWierszeAmortyzacji_PustyParametrZKomunikatem()
         {
@@ -38,6 +39,7 @@ namespace Infra.Tests.Zentenor
                     zentenor.PolBezW("insert into AMDefKont(Rok, Mies, KRST, NrInw, NrKol, MPKSKUP, MPKNSKUP, UdzialProcent, RokS, GrNum, NrDok) values (2024, 3, 1, 'B/1', 2, '501', '701', 10, 2023, 'AM', 7)");
 
                     string[] zaImportem = null;
+                    string tytulWydruku = null;
                     Exception blad = null;
                     int krok = 0;
                     bool zajete = false;
@@ -59,11 +61,18 @@ namespace Infra.Tests.Zentenor
                                 import.BeginInvoke((Action)(() => ((Button)import.Controls.Find("btnOK", true).Single()).PerformClick()));
                                 return;
                             }
+                            Form podglad = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f.GetType() == typeof(Form) || f is PrintPreviewDialog));
+                            if (podglad != null)
+                            {
+                                tytulWydruku = podglad.Text;
+                                podglad.Close();
+                                return;
+                            }
                             FrmAMDefKontPodzial okno = Application.OpenForms.OfType<FrmAMDefKontPodzial>().FirstOrDefault(f => f.Visible);
                             if (okno == null || zajete)
                                 return;
-                            // Kolejno: import bez parametru, import z parametrem, akceptacja, zamknięcie okna.
-                            string[] przyciski = { "btnImportujZZentenor", "btnImportujZZentenor", "btnZaakceptuj" };
+                            // Kolejno: import bez parametru, import z parametrem, wydruk, akceptacja, zamknięcie okna.
+                            string[] przyciski = { "btnImportujZZentenor", "btnImportujZZentenor", "btnDrukuj", "btnZaakceptuj" };
                             if (krok == 1)
                                 baza.PolBezW("update XParGlob set TekstParam = @0 where SyParam = '710ConStr'", polaczenie, System.Data.DbType.AnsiString, polaczenie.Length);
                             if (krok == 2)
@@ -94,6 +103,7 @@ namespace Infra.Tests.Zentenor
                     Assert.StartsWith("Wystąpił błąd", komunikaty[0]);
                     Assert.Contains("Nie można połączyć się z bazą ZENTENOR (Magic)", komunikaty[0]);
                     Assert.Equal(new[] { "B/1|1|500|30|75", "B/1|2|501|10|25" }, zaImportem);
+                    Assert.Equal("Wskaźniki dla rozdzielnika kosztów za miesiąc: 2024-03", tytulWydruku);
                     Assert.Equal(new[] { "Czy akceptujesz wprowadzony udział dla wyszczególnionych środków trwałych?", "Zamiany zostały zapisane" }, komunikaty.Skip(1));
                     Assert.Equal(new[] { "1|B/1|1|500|700|75|2023|AM|7", "1|B/1|2|501|701|25|2023|AM|7" },
                         zentenor.PolDajDT_DA("select KRST, NrInw, NrKol, MPKSKUP, MPKNSKUP, UdzialProcent, RokS, GrNum, NrDok from AMDefKont where Rok = 2024 and Mies = 3 order by NrKol")

@@ -99,7 +99,7 @@ namespace Infra.Zentenor.RozdzielnikKosztow.Wskaznik
 
         public void DrukujSiatke(string tytul)
         {
-            new DrukowanieGrida(dg, bds, C1.Win.C1Report.OrientationEnum.Landscape).PokazPodgladWydruku(FindForm());
+            new DrukowanieGrida(dg, bds, C1.Win.C1Report.OrientationEnum.Landscape) { Tytul = tytul }.PokazPodgladWydruku(FindForm());
         }
     }
 }
