@@ -49,6 +49,10 @@ namespace CRM
             cntrl.DajXNagObEwKontrah(ds);
             cntrl.DajXNaszaPoczta(dsxNaszaPoczta);
             cntrl.DajWzorceMaili(dsxWzoryMaile);
+            // Mono's ComboBox drops its choice when its list gets a second row; each combo shows its list's current row, as on .NET.
+            cbXNagObEw.SelectedIndex = bdsSySlow.Position;
+            cbSerwer.SelectedIndex = bdsXNaszaPoczta.Position;
+            cbxTemat.SelectedIndex = bdsMaile.Position;
 
             this.PokazUkryjWyborKont();
 

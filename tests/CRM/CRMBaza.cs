@@ -39,6 +39,13 @@ namespace Infra.Tests.CRM
             baza.Dispose();
         }
 
+        /// <summary>Drugi słownik kontrahentów kategorii K, DOS (zwykłe ustawienie: obok odbiorców CRM np. lokatorzy Czynszów).</summary>
+        protected void SlownikDostawcow()
+        {
+            baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +
+                "values ('DOS', 'K', 'D', 2, 'Dostawcy', 'XSlKth', 'Kontrahenci', 'A', 20, 20, 0, '', '', '', 0, 0, 'XSlKth', 'XX', 0, 'JAN', '2024-01-01', '', 'JAN', '2024-01-01', 'N', 0)");
+        }
+
         protected static Type Klasa(string nazwa)
         {
             return typeof(CRMKolory).Assembly.GetType("CRM." + nazwa, true);

@@ -59,12 +59,16 @@ namespace Infra.Tests.CRM
         [Fact]
         public void PrzypomnienieOZaplacie_Wysylka_NaleznosciPoTerminieDocierajaDoKontrahenta()
         {
+            // Po dwa wiersze w każdej liście okna: okno zaczyna od pierwszego słownika, konta i wzorca, OK bez wyboru.
+            SlownikDostawcow();
+            baza.PolBezW("insert into XNaszaPoczta(ServerSMTP, PortSMTP, ServerPOP3, PortPOP3, UserLogin, UserPassword, AdresMail, PolaczenieSSL, Domyslny) values ('localhost', 25, 'localhost', 110, 'biuro', 'x', 'biuro@firma.example.com', 0, 0)");
+            baza.PolBezW("insert into XWzoryMaile(Modul, Funkcja, Temat, Tresc) values ('POZ', 'POZ', 'Wezwanie', 'Wezwanie dla |KONTRAHENT|: |TABELA|')");
             object cntrl = null;
+            string wybrane = null;
             Func<Exception> blad = GdyOkno("FrmPrzypomnienieOZaplacie", f =>
             {
-                Pole<ComboBox>(f, "cbXNagObEw").SelectedValue = "KTH";
+                wybrane = Pole<ComboBox>(f, "cbXNagObEw").SelectedValue + "|" + Pole<ComboBox>(f, "cbSerwer").SelectedValue + "|" + Pole<ComboBox>(f, "cbxTemat").SelectedValue;
                 Pole<RadioButton>(f, "rbnWysylka").Checked = true;
-                Pole<ComboBox>(f, "cbxTemat").SelectedIndex = 0;
                 // Koniec pracy pyta o pokazanie raportu: okno pytania zamknięte (bez raportu).
                 GdyOkno("MessageBoxForm", m => m.Close());
                 Wywolaj(f, "btnOk_Click");
@@ -73,7 +77,9 @@ namespace Infra.Tests.CRM
             Uruchom("CntrlPrzypomnienieOZaplacie", "Pokaz");
 
             Assert.Null(blad());
+            Assert.Equal("KTH|1|1", wybrane);
             Assert.Equal(new[] { "biuro@okmet.example.com" }, serwer.Adresaci.ToArray());
+            Assert.Contains("Dla KTH K001", serwer.Dane);
             string raport = (string)cntrl.GetType().GetField("raportTxt").GetValue(cntrl);
             string tekst = File.ReadAllText(raport);
             Assert.Contains("KTH - K001", tekst);

@@ -112,13 +112,6 @@ namespace Infra.Tests.CRM
                 .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "|" + Convert.ToDecimal(r[2]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).ToArray());
         }
 
-        /// <summary>Drugi słownik kontrahentów kategorii K, DOS (zwykłe ustawienie: obok odbiorców CRM np. lokatorzy Czynszów).</summary>
-        private void SlownikDostawcow()
-        {
-            baza.PolBezW("insert into XNagObEw (SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, OperA, DataCzasA, Obraz, Oper, DataCzas, KonstrukcjaWykazu, UdostepnioneFK) " +
-                "values ('DOS', 'K', 'D', 2, 'Dostawcy', 'XSlKth', 'Kontrahenci', 'A', 20, 20, 0, '', '', '', 0, 0, 'XSlKth', 'XX', 0, 'JAN', '2024-01-01', '', 'JAN', '2024-01-01', 'N', 0)");
-        }
-
         [Fact]
         public void NoweZlecenie_DwaSlownikiOdbiorcow_SymbolKontrahentaWpisanyWPolu()
         {
