@@ -539,7 +539,9 @@ namespace Faktura
             }
             repRaportWyboru.Fields["Linia1"].Text = warunki;
             BindingSource bds = new BindingSource();
-            bds.DataSource = bdsFaktNag;
+            // Mono's BindingSource sets its own empty filter on a BindingSource given as its DataSource, then and at each
+            // change of that one's current row, so the list lost its filter: the print gets the list's rows instead.
+            bds.DataSource = bdsFaktNag.Cast<DataRowView>().ToList();
             Wydrukuj(0, bds); 
         }
 
@@ -740,7 +742,8 @@ namespace Faktura
             // expression as string literals.
             bdsFaktNag.Filter = "WalutaKwota<>Zaplaty and PlatnikSySlow='" + cntrl.sySlow.Replace("'", "''") + "' and PlatnikSyKth='" + cntrl.syKth.Replace("'", "''") + "'";
             BindingSource bds = new BindingSource();
-            bds.DataSource = bdsFaktNag;
+            // The list's rows, as above: the contractor's filter stays on the list for the print.
+            bds.DataSource = bdsFaktNag.Cast<DataRowView>().ToList();
             String okr = dataOD.Value.ToString("dd-MM-yyyy") + " - " + dataDO.Value.ToString("dd-MM-yyyy");
             repRaportWyboru1.Fields["Linia1"].Text = okr;
             okr = Infra.GarmeTor.XSlKth.DajObiekt(cntrl.sySlow, cntrl.syKth).DajNazwePelna();

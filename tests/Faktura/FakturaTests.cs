@@ -647,6 +647,48 @@ namespace Infra.Tests.Faktura
             Assert.Equal(new[] { "100|50" }, zaplaty);
         }
 
+        /// <summary>
+        /// Lista faktur → Raporty → "Lista niezapłaconych dla wybranego kontrahenta" z dwiema niezapłaconymi fakturami dwóch
+        /// kontrahentów, wybrany K/200 (pierwszy wiersz listy to faktura 2 K/100): na wydruku tylko faktura 1 K/200, w nagłówku
+        /// jego nazwa i miejscowość; po wydruku lista znów z obiema fakturami.
+        /// </summary>
+        [Fact]
+        public void ListaFaktur_NiezaplaconeDlaKontrahenta_TylkoJegoFaktury()
+        {
+            baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('FK-MDF', 1, 'FK-MDF', 'MDF', 'JAN')");
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, TypKth, SyKraj, NaSkrKth, NaKth1, NaKth2, NaKth3, NaKth4, NaKth5, NaKth6, KodPoczt, Ulica, NrDomu, NrLokalu, NIP)"
+                + " values ('K', '200', 'F', 'PL', 'Księgarnia Kowalska', 'Księgarnia Kowalska', '', '', '', '', '', '49-300', 'Rynek', '1', '', '747-000-22-33')");
+            baza.PolBezW("insert into XNaszaPoczta(ServerSMTP, PortSMTP, AdresMail, PolaczenieSSL, Domyslny, Oper) values ('smtp.firma.pl', 25, 'biuro@firma.pl', 0, 1, 'JAN')");
+            Wystaw();
+            Wystaw(pozycje: ds => Pozycja(ds, "Usługa transportowa", 1, 100m, 23));
+            baza.PolBezW("update FAFaktNag set DataWystawienia=@0, PlatnikSyKth=case when NrFaktury=1 then '200' else '100' end, PlatnikMiejscowosc=case when NrFaktury=1 then 'Brzeg' else 'Opole' end",
+                DateTime.Today.AddDays(-20), System.Data.DbType.DateTime, 8);
+            baza.PolBezW("delete from XFirmaCechy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            Func<Exception> bladKth = null;
+            int poWydruku = 0;
+            Func<Exception> blad = GdyOkno<FrmListaFaktur>(f =>
+            {
+                bladKth = GdyOkno<FrmZaleglosciKth>(z =>
+                {
+                    Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(z, "cbxSyKth"), "200");
+                    Pole<Button>(z, "btnOk").PerformClick();
+                });
+                Pole<ToolStripMenuItem>(f, "listaNiezaplaconychDlaKth").PerformClick();
+                poWydruku = Pole<BindingSource>(f, "bdsFaktNag").Count;
+            });
+            Uruchom(typeof(CntrlListaFaktur), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Null(bladKth());
+            string tekst = wydruk();
+            Assert.Contains("Księgarnia Kowalska, Brzeg", tekst);
+            Assert.Contains(FAFaktNag.DajObiekt("FV", 1, 2024, 3).DajNrFaktText(), tekst);
+            Assert.DoesNotContain(FAFaktNag.DajObiekt("FV", 2, 2024, 3).DajNrFaktText(), tekst);
+            Assert.DoesNotContain("Opole", tekst);
+            Assert.Equal(2, poWydruku);
+        }
+
         [Fact]
         public void OtwarcieOkresu_XOkresyOtwierajaModulFAKTPoNazwie()
         {
