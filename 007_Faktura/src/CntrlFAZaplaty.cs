@@ -33,7 +33,10 @@ namespace Faktura
         // zapłaty według filtra okna: za okres i/lub jednego kontrahenta
         public DSZaplaty GetData(DSZaplaty ds)
         {
+            ds.FAFaktury_Zaplaty.Clear();
             ds.FAZaplaty.Clear();
+            // faktury zapłacone wpłatami: okno pokazuje te wybranej wpłaty (relacja FAZaplaty_FAFaktury_Zaplaty)
+            FAFaktury_Zaplaty.DajWszystko(ds);
             if (zaOkres && tylko1Kontrahent)
                 FAZaplaty.DajWszystkoDoGrida(dataOd, dataDo, sySlow, slKth, ds);
             else if (zaOkres)
@@ -45,12 +48,9 @@ namespace Faktura
             return ds;
         }
 
-        // zapłaty płatnika faktury wybranej na liście faktur
+        // okno zapłat z listy faktur; filtr (okres, kontrahent) ustawia samo okno, tak jak go pokazuje
         public void PokazZaplatyFaktury(decimal pKwota, FAFaktNag pFaktura)
         {
-            tylko1Kontrahent = true;
-            sySlow = pFaktura.platnikSySlow;
-            slKth = pFaktura.platnikSyKth;
             using (FrmFAZaplaty frm = new FrmFAZaplaty(upr, this))
             {
                 frm.ShowDialog();

@@ -617,7 +617,9 @@ namespace Infra.Tests.Faktura
             foreach (string kth in new[] { "100", "200" })
                 baza.PolBezW("insert into FAZaplaty(PlatnikSySlow, PlatnikSyKth, DataZaplaty, KwotaWplaty, SyWal, Oper, DataCzas) values ('K', @0, @1, 50, 'PLN', 'JAN', @1)",
                     kth, System.Data.DbType.AnsiString, 3, DateTime.Today.AddDays(-1), System.Data.DbType.DateTime, 8);
-            string[] lista = null, otwarte = null, zaplaty = null, puste = null;
+            // Wpłata K/100 zapłaciła obie faktury: 30 za FV 1 i 20 za FV 2.
+            baza.PolBezW("insert into FAFaktury_Zaplaty(IdZaplaty, RejestrFaktur, NrFaktury, RokSprzedazy, MiesiacSprzedazy, Kwota, Oper) values (1, 'FV', 1, 2024, 3, 30, 'JAN'), (1, 'FV', 2, 2024, 3, 20, 'JAN')");
+            string[] lista = null, otwarte = null, zaplaty = null, puste = null, naStart = null, wplata = null, faktury = null;
             Func<Exception> bladZaplat = null;
             Func<Exception> blad = GdyOkno<FrmListaFaktur>(f =>
             {
@@ -629,11 +631,15 @@ namespace Infra.Tests.Faktura
                 otwarte = Pole<BindingSource>(f, "bdsFaktNag").Cast<DataRowView>().Select(r => r["NrFaktury"].ToString()).ToArray();
                 bladZaplat = GdyOkno<FrmFAZaplaty>(z =>
                 {
+                    // Okno otwiera się tak, jak mówią jego pola: wpłaty za ostatni miesiąc, wszystkich płatników.
+                    naStart = Wiersze(Pole<InfraFlexGrid>(z, "grid"), "PlatnikSyKth", "KwotaWplaty");
                     // Jeden kontrahent (K/100), za ostatni miesiąc, Odśwież.
                     Pole<CheckBox>(z, "cbxJedenKontrahent").Checked = true;
                     Infra.Tests.Formy.WyborKontrahenta.ZListy(Pole<InfraKthCombo>(z, "cbxSyKth"), "100");
                     Pole<Button>(z, "btnOdswiez").PerformClick();
                     zaplaty = Pole<DSZaplaty>(z, "ds").FAZaplaty.Select(r => r["PlatnikSyKth"] + "|" + Convert.ToDecimal(r["KwotaWplaty"]).ToString("0.##")).ToArray();
+                    wplata = Wiersze(Pole<InfraFlexGrid>(z, "grid"), "DataZaplaty", "KwotaWplaty", "SyWal", "NaSkrKth");
+                    faktury = Wiersze(Pole<InfraFlexGrid>(z, "dgFaktury"), "NrFaktury", "Kwota");
                 });
                 Pole<Button>(f, "btnZaplaty").PerformClick();
             });
@@ -643,8 +649,19 @@ namespace Infra.Tests.Faktura
             Assert.Empty(puste);
             Assert.Equal(new[] { "1|80.63|5", "2|0.00|0" }, lista.OrderBy(x => x).ToArray());
             Assert.Equal(new[] { "1" }, otwarte);
-            // Zapłaty płatnika wybranej faktury z ostatniego miesiąca.
+            Assert.Equal(new[] { "100|50.00", "200|50.00" }, naStart.OrderBy(x => x).ToArray());
+            // Zapłaty płatnika wybranej faktury z ostatniego miesiąca: data, kwota, waluta i płatnik wpłaty, faktury, które zapłaciła.
             Assert.Equal(new[] { "100|50" }, zaplaty);
+            Assert.Equal(new[] { DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "|50.00|PLN|Hurtownia Nowak" }, wplata);
+            Assert.Equal(new[] { "1|30.00", "2|20.00" }, faktury.OrderBy(x => x).ToArray());
+        }
+
+        /// <summary>Wiersze siatki (pod wierszami stałymi): wartości kolumn rozdzielone '|', kwoty z dwoma miejscami, daty jako rrrr-mm-dd.</summary>
+        private static string[] Wiersze(InfraFlexGrid g, params string[] kolumny)
+        {
+            Func<object, string> tekst = v => v is decimal ? ((decimal)v).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)
+                : v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : Convert.ToString(v);
+            return Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed).Select(w => string.Join("|", kolumny.Select(k => tekst(g[w, k])))).ToArray();
         }
 
         /// <summary>
