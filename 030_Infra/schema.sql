@@ -1499,6 +1499,7 @@ CREATE TABLE KPWyplatyRaport (
     McObrach smallint NOT NULL,
     NrListy smallint NOT NULL,
     DataZapisu datetime NOT NULL,
+    Identyfikator int IDENTITY(1,1) NOT NULL,
     NrBledu int NULL,
     Komentarz varchar(500) NULL,
     NrEwid int NULL,
@@ -2624,4 +2625,13 @@ GO
 -- i godzin nadliczbowych, wymiar okresu rozliczeniowego w harmonogramach), 1 - wg normy 40 godzin na tydzień.
 INSERT INTO KPParGlob (OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, DodOpisParam, TabelaListaWartosci, Status, Aktywna, Oper, DataCzas) VALUES
 (0, 'GFMetodaNT', 'W', 'Metoda liczenia normy tygodniowej', 'GFOBL', 'Parametry obliczeń', '1', '', '1|wg normy 40 godzin na tydzień|2|z uwzględnieniem świąt|3|funkcja matematyczna', '', 1, 'INFRA', '2024-01-01')
+GO
+-- Parametry GF generowania i obliczania listy płac (CntrlListaPlac): ProgPS 'T' - raty i odsetki pożyczek z programu
+-- pożyczek na liście, z bazy ProgPS_ConnStr (puste: baza kadr i płac); GFSDNI_EKU - składnik ekwiwalentu za urlop
+-- (puste: bez ekwiwalentu); GFSULGA - składnik ulgi podatkowej z limitem rocznym (puste: bez limitu).
+INSERT INTO KPParGlob (OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, DodOpisParam, TabelaListaWartosci, Status, Aktywna, Oper, DataCzas) VALUES
+(0, 'ProgPS', 'W', 'Pożyczki z programu pożyczek na liście płac', 'GFOBL', 'Parametry obliczeń', 'N', '', 'T|Tak|N|Nie', '', 1, 'INFRA', '2024-01-01'),
+(0, 'ProgPS_ConnStr', 'C', 'Połączenie z bazą programu pożyczek', 'GFOBL', 'Parametry obliczeń', '', '', '', '', 1, 'INFRA', '2024-01-01'),
+(0, 'GFSDNI_EKU', 'S', 'Składnik ekwiwalentu za urlop', 'GFOBL', 'Parametry obliczeń', '', '', 'XSlSkPl', '', 1, 'INFRA', '2024-01-01'),
+(0, 'GFSULGA', 'S', 'Składnik ulgi podatkowej z limitem rocznym', 'GFOBL', 'Parametry obliczeń', '', '', 'XSlSkPl', '', 1, 'INFRA', '2024-01-01')
 GO

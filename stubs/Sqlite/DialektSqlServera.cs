@@ -1,7 +1,9 @@
 // Stand-in for SQL Server (part of SqliteDostepBd): a light rewrite of the SQL Server dialect of the
 // project's SQL into SQLite's, done on tokens so that text inside string literals is never touched.
 // What it rewrites, and nothing more:
-//   SELECT list: alias = expression (at an item's start) -> expression AS alias
+//   SELECT list: alias = expression (at an item's start) -> expression AS alias;  an item t.column (no alias) -> t.column
+//   AS column, as SQL Server names it (ORDER BY column then takes the select list's column, as SQL Server does, where
+//   SQLite would look in the tables and find a name two of them have ambiguous)
 //   GROUP BY .., ROLLUP(a, b) -> UNION ALL of the grouping levels (.., a, b), (.., a), (..), GROUPING(x) -> 0/1 and the
 //   columns a level drops -> NULL in its select list (outside aggregates), as SQL Server gives them
 //   N'..' -> '..';  'True'/'False' compared with or set to a bit column (as CREATE TABLE declared it) -> 1/0;  a date literal 'MM-dd-yyyy' -> 'yyyy-MM-dd 00:00:00.000' (the stored form);  'yyyy-MM-dd' after a
@@ -651,7 +653,11 @@ namespace Infra.Bazy
 
         private static readonly HashSet<string> koniecListy = Zbior("from into where group order having union except intersect for");
 
-        /// <summary>alias = wyrażenie na początku pozycji listy SELECT (zapis T-SQL) -> wyrażenie AS alias.</summary>
+        /// <summary>
+        /// alias = wyrażenie na początku pozycji listy SELECT (zapis T-SQL) -> wyrażenie AS alias; pozycja a.kolumna (bez
+        /// aliasu) -> a.kolumna AS kolumna, jak nazywa ją SQL Server: ORDER BY kolumna bierze ją wtedy z listy SELECT, jak
+        /// w SQL Serverze (SQLite szukałby jej w tabelach i nazwę obecną w dwóch uznałby za dwuznaczną).
+        /// </summary>
         private static void Aliasy(List<Tok> t)
         {
             for (int i = 0; i < t.Count; i++)
@@ -678,6 +684,12 @@ namespace Infra.Bazy
                             int usuniete = Nast(t, rw) - poz;
                             t.RemoveRange(poz, usuniete);
                             j += jako.Count - usuniete;
+                        }
+                        else if (poz < j && t[poz].R == R.Nazwa && Znak(t, rw, ".") && Nast(t, rw) < j && t[Nast(t, rw)].R == R.Nazwa && Nast(t, Nast(t, rw)) == j)
+                        {
+                            List<Tok> jako = Tokeny(" AS " + t[Nast(t, rw)].T);
+                            t.InsertRange(Nast(t, rw) + 1, jako);
+                            j += jako.Count;
                         }
                         if (koniec)
                             break;

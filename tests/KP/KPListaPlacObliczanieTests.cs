@@ -204,8 +204,8 @@ namespace Infra.Tests.KP
 
         /// <summary>
         /// Wzorzec W1 listy ze składników stałych umów (jakZSS_typS '1'; pożyczki, jakZSP, wg parametru), słowniki komórek i
-        /// systemów wynagradzania, parametry GF (pożyczki ProgPS i jego baza ProgPS_ConnStr, bez ekwiwalentu i limitu ulgi)
-        /// i dwie osoby ze składnikami stałymi: Kowalski (1) 6000, Nowak (2) 4000 brutto.
+        /// systemów wynagradzania, parametry GF z instalacji (ProgPS i ProgPS_ConnStr ustawione, bez ekwiwalentu i limitu
+        /// ulgi) i dwie osoby ze składnikami stałymi: Kowalski (1) 6000, Nowak (2) 4000 brutto.
         /// </summary>
         private void WzorzecISkladnikiStale(string pozyczki, string bazaPozyczek)
         {
@@ -214,8 +214,7 @@ namespace Infra.Tests.KP
             foreach (string sql in new[] {
                 "update KPWyplatyRejestr set Wzorzec = 'W1', Etap = ''",
                 "insert into KPSlKOrg(SySlow, Kod, Nazwa) values ('XSK', 'K01', 'Komórka')",
-                "insert into KPSlSysPl(SySlow, Kod, NazwaSkr, TerminWyp) values ('XSW', 'W01', 'Miesięczny', 10)",
-                "insert into KPParGlob(OkresO, SyParam, Typ, SyGrupy, TekstParam, Aktywna) select 0, p, 'S', 'GF', '', 1 from (select 'ProgPS' p union select 'ProgPS_ConnStr' union select 'GFSDNI_EKU' union select 'GFSULGA') x" })
+                "insert into KPSlSysPl(SySlow, Kod, NazwaSkr, TerminWyp) values ('XSW', 'W01', 'Miesięczny', 10)" })
                 baza.PolBezW(sql);
             baza.PolBezW("update KPParGlob set TekstParam = @0 where SyParam = 'ProgPS'", pozyczki, DbType.AnsiString, 1);
             baza.PolBezW("update KPParGlob set TekstParam = @0 where SyParam = 'ProgPS_ConnStr'", bazaPozyczek, DbType.AnsiString, bazaPozyczek.Length);
@@ -281,6 +280,49 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
+        /// Rejestr list płac umów o pracę z menu (PokazRejestrLPUmowyOPrace) na 01/2024: naOknie działa w jego oknie i dokłada
+        /// zegary okien, które otworzy (zwalniane na końcu).
+        /// </summary>
+        private void Rejestr(Action<FrmKPLpRejestr, List<Timer>> naOknie)
+        {
+            List<Timer> zegary = new List<Timer>();
+            try
+            {
+                zegary.Add(KPKadryMenuOkna.Obsluz<FrmWarunkiKPLpRejestr>(w =>
+                {
+                    w.DaneWprowadzoneRokMiesiac = new Infra.Typy.RokMiesiac(2024, 1);
+                    ((Button)w.AcceptButton).PerformClick();
+                }, null, false));
+                KPKadryMenuOkna.Obsluz<FrmKPLpRejestr>(okno => naOknie(okno, zegary), () => CntrlListaPlac.DajUchwyt(upr).PokazRejestrLPUmowyOPrace());
+            }
+            finally { zegary.ForEach(z => z.Dispose()); }
+        }
+
+        /// <summary>
+        /// "Raport" rejestru (FrmKPLpRejestr, KPLPRaport_Pokaz: okno FrmKPWyplatyRaport) listy obliczonej jak wyżej, gdy klucz
+        /// PZS ma miesięczny limit 5000 (tablica 20): okno pokazuje zapisy obliczenia, przekroczenie u Kowalskiego z osobą.
+        /// </summary>
+        [Fact]
+        public void RaportZObliczen_ListaObliczona_ZapisyObliczenZOsoba()
+        {
+            baza.PolBezW("update KPSlKlZal set NrTablicyKP = 20 where KodKlucza = 'PZS'");
+            baza.PolBezW("insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinMc, MaxMc) values (20, '2020-01-01', 1, 1, 0, 0, 5000)");
+            Pracownik(1, "Kowalski", 6000m, -250m, 300m);
+            Pracownik(2, "Nowak", 4000m, -250m, 300m);
+            cntrl.KPLPEtap21('P', 1, 2024, 1, 1, null, null);
+            string[] wiersze = null;
+            Rejestr((okno, zegary) =>
+            {
+                zegary.Add(KPKadryMenuOkna.Obsluz<Infra.KP.ListaPlac.Raport.FrmKPWyplatyRaport>(r => wiersze = r.dgRaport.Rows.Cast<DataGridViewRow>()
+                    .Select(w => string.Join("|", w.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value is decimal d ? d.ToString("0.##") : Convert.ToString(c.Value)))).ToArray(), null));
+                ((Button)okno.Controls.Find("btnRaport", true).Single()).PerformClick();
+            });
+            Assert.True(wiersze != null, Raport());
+            // Najnowsze na górze: koniec obliczeń, przekroczenie limitu Kowalskiego (wartość limitu), start.
+            Assert.Equal(new[] { "0|0||Koniec obliczeń|0", "2|1|Kowalski Jan|Przekrocz.limit max mc klucz PZS|5000", "0|0||Start obliczeń|0" }, wiersze);
+        }
+
+        /// <summary>
         /// "Zamknij listę" rejestru (FrmKPLpRejestr, KPPodatekListaZamknij) listy generowanej i obliczonej jak wyżej, gdy
         /// rodzaje przychodów zapisał kod słownika (CntrlKPSlRodzPrzy): A zmieniony na składnik % podatku PS, B dopisany
         /// bez pól nieobowiązkowych (bez tablicy limitów, typu podatku i składników), C tylko ze składnikiem % podatku.
@@ -300,22 +342,12 @@ namespace Infra.Tests.KP
             slownik.DodajInt(new KPSlRodzPrzy { kodPrzych = "C", nazwa = "Umowa zlecenia", rejestrLP = 'P', sklProcPodatku = "PS" });
             string komunikat = null;
             Func<Form, string, bool> okienko = (f, poczatek) => f.GetType().Name == "MessageBoxForm" && KPKadryMenuWydrukiTests.Pole<string>(f, "msgbox_text").StartsWith(poczatek);
-            List<Timer> zegary = new List<Timer>();
-            try
+            Rejestr((okno, zegary) =>
             {
-                zegary.Add(KPKadryMenuOkna.Obsluz<FrmWarunkiKPLpRejestr>(w =>
-                {
-                    w.DaneWprowadzoneRokMiesiac = new Infra.Typy.RokMiesiac(2024, 1);
-                    ((Button)w.AcceptButton).PerformClick();
-                }, null, false));
-                KPKadryMenuOkna.Obsluz<FrmKPLpRejestr>(okno =>
-                {
-                    zegary.Add(KPKadryMenuOkna.Obsluz<Form>(m => komunikat = KPKadryMenuWydrukiTests.Pole<string>(m, "msgbox_text"), null, true, f => okienko(f, "Lista")));
-                    zegary.Add(KPKadryMenuOkna.Obsluz<Form>(m => m.DialogResult = DialogResult.Yes, null, false, f => okienko(f, "Czy zamknąć")));
-                    ((Button)okno.Controls.Find("btnZamknij", true).Single()).PerformClick();
-                }, () => CntrlListaPlac.DajUchwyt(upr).PokazRejestrLPUmowyOPrace());
-            }
-            finally { zegary.ForEach(z => z.Dispose()); }
+                zegary.Add(KPKadryMenuOkna.Obsluz<Form>(m => komunikat = KPKadryMenuWydrukiTests.Pole<string>(m, "msgbox_text"), null, true, f => okienko(f, "Lista")));
+                zegary.Add(KPKadryMenuOkna.Obsluz<Form>(m => m.DialogResult = DialogResult.Yes, null, false, f => okienko(f, "Czy zamknąć")));
+                ((Button)okno.Controls.Find("btnZamknij", true).Single()).PerformClick();
+            });
             Assert.True(komunikat == "Lista została pomyślnie zamknięta.", komunikat + " | " + Raport());
             DataRow lista = baza.PolDajDT_DA("select DataZamkniecia, OperZamyka from KPWyplatyRejestr where RejestrLP = 'P' and RokObrach = 2024 and McObrach = 1 and NrListy = 1").Rows[0];
             Assert.False(lista.IsNull("DataZamkniecia"));

@@ -19,7 +19,8 @@ namespace Infra.Tests.KP
 
         /// <summary>
         /// Z menu: użytkownik stoi na ostatniej grupie, "Rozwiń wszystkie" pokazuje obie grupy z parametrami (w obliczeniach
-        /// także GFMetodaNT z danych instalacyjnych schematu); liczbę kopii zmienia z 2 na 3 i OK zapisuje ją.
+        /// także GFMetodaNT i parametry listy płac z danych instalacyjnych schematu); liczbę kopii zmienia z 2 na 3 i OK
+        /// zapisuje ją.
         /// </summary>
         [Fact]
         public void ParametryModulu_RozwinWszystkie_LiczbaZmienionaZapisana()
@@ -77,7 +78,7 @@ namespace Infra.Tests.KP
             zegar.Dispose();
 
             Assert.Null(blad);
-            Assert.Equal(new[] { "=", "GFOBL=", "GFMetodaNT=1", "GFDNIURL=26", "OPDRUK=", "OPDRUKKOP=2" }, wiersze);
+            Assert.Equal(new[] { "=", "GFOBL=", "GFMetodaNT=1", "ProgPS=N", "ProgPS_ConnStr=", "GFSDNI_EKU=", "GFSULGA=", "GFDNIURL=26", "OPDRUK=", "OPDRUKKOP=2" }, wiersze);
             Assert.Equal(2, krok);
             Assert.Empty(komunikaty);
             Assert.Equal("3", baza.PolDajStr("select TekstParam from KPParGlob where SyParam = 'OPDRUKKOP'"));
