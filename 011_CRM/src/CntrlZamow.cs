@@ -53,7 +53,8 @@ namespace CRM
         {
 
 
-            // The orders table is cleared so a reload never keeps rows from an earlier filter.
+            // The orders and work order tables are cleared so a reload never keeps rows from an earlier filter.
+            ds.SprawyZlecNag.Clear();
             ds.CRMZamow.Clear();
             string strSQLzamowienia, strWarunek;
 

@@ -200,7 +200,7 @@ namespace Infra.Tests.CRM
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('DOS', 'D01', 'Drewpol', 'Drewpol S.C.', 'Leśna 2')");
             List<Func<Exception>> bledy = new List<Func<Exception>>();
             string nowe = null, katalogDrugiego = null, zmieniane = null;
-            string[] lista = null;
+            string[] lista = null, zleceniaPoZmianie = null;
             int zleceniaWLiscie = -1;
             takzeWOknie = (f =>
             {
@@ -233,15 +233,21 @@ namespace Infra.Tests.CRM
                     zmieniane = Pole<TextBox>(dm, "txtNrZamowKth").Text + "|" + Pole<ComboBox>(dm, "cmbKraj").SelectedValue + "|" +
                         string.Join(",", WierszeSiatki(dm, "dgMain", "PlatnikSyKth", "DataRealizacji").Select(w => w.Split(' ')[0]));
                     Pole<TextBox>(dm, "txtNrZamowKth").Text = "ZK/1/A";
+                    // "Usuń zlecenie" na pierwszym zleceniu (pytanie odpowiadane Tak): samo zlecenie jest usuwane.
+                    Infra.Formy.InfraFlexGrid zlecenia = Pole<Infra.Formy.InfraFlexGrid>(dm, "dgMain");
+                    zlecenia.Row = zlecenia.Rows.Fixed;
+                    Wywolaj(dm, "infraForm4Buttons1_UsunClick");
                     Wywolaj(dm, "btnOk_Click");
                 }));
+                Infra.Standardy.OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return p == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };
                 Wywolaj(f, "infraForm5Buttons1_ZmienClick");
                 lista = WierszeSiatki(f, "dgMain", "NrZamowKth", "Opis");
+                zleceniaPoZmianie = WierszeSiatki(f, "dgZlecenia", "NrZlec");
             });
             Assert.Empty(WierszeOkna("CntrlZamow", "FrmZamow", "NrZamowKth"));
 
             Assert.All(bledy, b => Assert.Null(b()));
-            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { "Czy usunąć zaznaczoną pozycję?" }, komunikaty);
             DateTime termin = DateTime.Today.AddDays(14);
             Assert.Equal(DateTime.Today.ToString("d") + "|" + termin.ToString("d") + "|PL|Polska|KTH|KTH|PL", nowe);
             Assert.Equal("D01", katalogDrugiego);
@@ -251,7 +257,9 @@ namespace Infra.Tests.CRM
             // Nasz numer (parametr FORMATZAMOWIENIA 0): RRMM, pierwszy w miesiącu.
             Assert.Equal(DateTime.Today.ToString("yyMM") + "0001|KTH|K001", baza.PolDajDT_DA("select NrZamowNumer, SySlow, SyKth from CRMZamow").AsEnumerable()
                 .Select(r => r[0] + "|" + r[1] + "|" + r[2]).Single());
-            Assert.Equal(2, baza.PolDajDT_DA("select z.NrZlec from CRMZamow_Zlec z join CRMZlecNag n on n.NrZlec = z.NrZlec where n.PlatnikSyKth = 'K001'").Rows.Count);
+            // Dolna siatka listy po zmianie: tylko zlecenie, które zostało.
+            Assert.Equal(new[] { baza.PolDajDT_DA("select z.NrZlec from CRMZamow_Zlec z join CRMZlecNag n on n.NrZlec = z.NrZlec where n.PlatnikSyKth = 'K001'").AsEnumerable()
+                .Single()[0].ToString() }, zleceniaPoZmianie);
         }
 
         [Fact]
