@@ -76,6 +76,9 @@ namespace Infra.Czynsze
             this.Text = this.Text + " - Modyfikacja";
             modyfikacja = true;
 
+            // Mono binds the list only when the form's BindingContext is first read, at showing (.NET when the combo is added
+            // to the form): bound here, so the recipient is chosen, and its choice and the locks below stay.
+            cbxSySlowNajemca.BindingContext = BindingContext;
             cbxSySlowNajemca.SelectedValue = czDoplata.sySlowLokatora;
             cbxSyNaj.WybierzKth(czDoplata.sySlowLokatora, czDoplata.syKthLokatora);
             cbxSySlowNajemca.Enabled = false;

@@ -9,7 +9,7 @@ namespace Infra.Tests.Czynsze
 {
     /// <summary>
     /// Rejestr dopłat ("Czynsze: Rejestr dopłat", CtrlCZDoplaty.PokazSlownik): dopłaty wpisane w okno
-    /// FrmCZDoplatyDM przyciskiem Dopisz; rok OD wymagany.
+    /// FrmCZDoplatyDM przyciskiem Dopisz; rok OD wymagany; Zmień pokazuje otrzymującego i zapisuje nową kwotę.
     /// </summary>
     public class DoplatyTests : CzynszeBaza
     {
@@ -41,6 +41,7 @@ namespace Infra.Tests.Czynsze
             });
             List<string> bledy = new List<string>();
             int wierszy = -1;
+            string zmiana = null;
             Exception wyjatek = null;
             Form kliknieta = null;
             int tykniec = 0;
@@ -64,6 +65,18 @@ namespace Infra.Tests.Czynsze
                     }
                     else if (otwarte.LastOrDefault() == kliknieta)
                         return;
+                    else if (dm != null && dm.Text.EndsWith("Modyfikacja"))
+                    {
+                        // Zmień: okno pokazuje słownik, lokatora i nazwę z dopłaty (lokator zablokowany); nowa kwota raty.
+                        Button ok = Pole<Button>(dm, "btnOK");
+                        Control lokator = Pole<Control>(dm, "cbxSyNaj");
+                        zmiana = string.Join("|", Pole<ComboBox>(dm, "cbxSySlowNajemca").Text, lokator.Text, lokator.Enabled, Pole<Control>(dm, "tbxNaNajemca").Text, ok.Enabled);
+                        Pole<Control>(dm, "tbxKwotaMc").Text = 60.25m.ToString();
+                        if (!ok.Enabled)
+                            dm.Close();
+                        kliknieta = dm;
+                        dm.BeginInvoke(new Action(ok.PerformClick));
+                    }
                     else if (dm != null && wpisy.Count == 0)
                         dm.Close();
                     else if (dm != null)
@@ -86,6 +99,14 @@ namespace Infra.Tests.Czynsze
                         kliknieta = lista;
                         lista.BeginInvoke(new Action(dopisz.PerformClick));
                     }
+                    else if (lista != null && zmiana == null)
+                    {
+                        Infra.Formy.InfraFlexGrid siatka = (Infra.Formy.InfraFlexGrid)Pole<Control>(lista, "dgMain");
+                        siatka._UstawNaWierszu("SyKthLokatora", "K2");
+                        Button zmien = Pole<Button>(lista, "btnZmien");
+                        kliknieta = lista;
+                        lista.BeginInvoke(new Action(zmien.PerformClick));
+                    }
                     else if (lista != null)
                     {
                         wierszy = ((BindingSource)((Infra.Formy.InfraFlexGrid)Pole<Control>(lista, "dgMain")).DataSource).Count;
@@ -102,8 +123,9 @@ namespace Infra.Tests.Czynsze
             Assert.Null(wyjatek);
             Assert.Single(bledy);
             Assert.Contains("Błędny rok OD", bledy[0]);
+            Assert.Equal("Lokatorzy|K2|False|Nowak|True", zmiana);
             Assert.Equal(2, wierszy);
-            Assert.Equal(new[] { "K1|1|2024|3|2024|5|120.00", "K2|2|2024|11|2025|2|85.00" },
+            Assert.Equal(new[] { "K1|1|2024|3|2024|5|120.00", "K2|2|2024|11|2025|2|60.25" },
                 baza.PolDajDT_DA("select SyKthLokatora, NrLokalu, RokOd, McOd, RokDo, McDo, KwotaMc from CZDoplaty order by SyKthLokatora").Rows.Cast<System.Data.DataRow>()
                     .Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : v.ToString()))).ToArray());
         }
