@@ -2635,3 +2635,20 @@ INSERT INTO KPParGlob (OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstPar
 (0, 'GFSDNI_EKU', 'S', 'Składnik ekwiwalentu za urlop', 'GFOBL', 'Parametry obliczeń', '', '', 'XSlSkPl', '', 1, 'INFRA', '2024-01-01'),
 (0, 'GFSULGA', 'S', 'Składnik ulgi podatkowej z limitem rocznym', 'GFOBL', 'Parametry obliczeń', '', '', 'XSlSkPl', '', 1, 'INFRA', '2024-01-01')
 GO
+
+-- Parametry połączenia z programami FK, bankowym i ZUS oraz klucz składek ulgi (jak GFMetodaNT; CtrlKPParGlob je
+-- zmienia): GFCzyFKSQL 'N' - bez modułu FK (konta FK i schematy dekretacji tylko przy 'T'); ProgFK '0' - dekretacja
+-- w module FK programu (1/3 pliki tekstowe do Dir_FK_TXT, 2 Navision, 4 SAP, 99 MojaDobraFirma.pl); GFSlowRK -
+-- słownik rodzaju kosztów w kontach (puste: brak); Dir_FK_TXT, Dir_HB_TXT, DIR_PP - foldery plików dla FK, przelewów
+-- i formularzy ZUS (puste: nieustawione); NaSkrZUSPP - nazwa skrócona płatnika w formularzach ZUS; GFKZUSODPP -
+-- klucz składek ZUS odliczanych od podstawy przy limicie ulgi GFSULGA (puste: brak).
+INSERT INTO KPParGlob (OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, DodOpisParam, TabelaListaWartosci, Status, Aktywna, Oper, DataCzas) VALUES
+(0, 'GFCzyFKSQL', 'W', 'Księgowanie listy płac w module FK (SQL)', 'CF2FK', 'Połączenie z programem FK', 'N', '', 'T|Tak|N|Nie', '', 1, 'INFRA', '2024-01-01'),
+(0, 'ProgFK', 'W', 'Program FK dekretacji listy płac', 'CF2FK', 'Połączenie z programem FK', '0', '', '0|moduł FK|1|pliki TXT (CP852)|2|Navision|3|pliki TXT (Mazowia)|4|SAP|99|MojaDobraFirma.pl', '', 1, 'INFRA', '2024-01-01'),
+(0, 'GFSlowRK', 'S', 'Słownik rodzaju kosztów w kontach kosztów', 'CF2FK', 'Połączenie z programem FK', '', '', 'XNagObEw', '', 1, 'INFRA', '2024-01-01'),
+(0, 'Dir_FK_TXT', 'P', 'Folder plików eksportu do programu FK', 'CF2FK', 'Połączenie z programem FK', '', '', '', '', 1, 'INFRA', '2024-01-01'),
+(0, 'Dir_HB_TXT', 'P', 'Folder plików przelewów (home banking)', 'CF2HB', 'Połączenie z programem bankowym', '', '', '', '', 1, 'INFRA', '2024-01-01'),
+(0, 'DIR_PP', 'P', 'Folder zapisu formularzy ZUS (KEDU)', 'CF2ZUS', 'Połączenie z programem ZUS', '', '', '', '', 1, 'INFRA', '2024-01-01'),
+(0, 'NaSkrZUSPP', 'C', 'Nazwa skrócona płatnika w formularzach ZUS', 'CF2ZUS', 'Połączenie z programem ZUS', '', '', '', '', 1, 'INFRA', '2024-01-01'),
+(0, 'GFKZUSODPP', 'S', 'Klucz składek ZUS odliczanych od podstawy podatku', 'GFOBL', 'Parametry obliczeń', '', '', 'KPSlKlZal', '', 1, 'INFRA', '2024-01-01')
+GO

@@ -16,8 +16,8 @@ namespace Infra.Tests.KP
     {
         public KPFKDekretacjaPrzekazTests() : base("KP-PRZEKAZ-FKZ", "KP-FK-PRZEKAZUP", "KP-FK-PRZEKAZUP-DRUK")
         {
-            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'ProgFK', '0')");
-            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFCzyFKSQL', 'T')");
+            // Księgowanie w module FK (parametr z instalacji, jak w oknie parametrów); ProgFK jak zainstalowany: '0'.
+            baza.PolBezW("update KPParGlob set TekstParam = 'T' where SyParam = 'GFCzyFKSQL'");
             BazaTestowa.FolderProgramuJakInfraExe();
             baza.PolBezW("insert into FKParGlob(OkresO, SyParam, TekstParam) values (1, '20KiedyZatw', 'Z')");
             // Budowa kont planu: część syntetyczna 3 znaki, człony po '-', symbole słowników w [ ].
@@ -86,7 +86,7 @@ namespace Infra.Tests.KP
         {
             // Brutto z rozdzielnikiem (Ma 231, bez Wn, wzór konta pusty): konto kosztów osoby z indeksu kosztów jej
             // składników (jak go nadaje obliczenie listy ze stanowiska kosztów): Nowak 501, Lis 550.
-            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFSlowRK', 'RK')");
+            baza.PolBezW("update KPParGlob set TekstParam = 'RK' where SyParam = 'GFSlowRK'");
             baza.PolBezW("update XSlObiektyDekretacjiKP set RozdzielnikKosztow = 1, KontoFKWn = '' where KodKlucza = '0000002'");
             foreach (var (nrEwid, konto) in new[] { (1, "501"), (2, "550") })
             {

@@ -19,8 +19,8 @@ namespace Infra.Tests.KP
 
         /// <summary>
         /// Z menu: użytkownik stoi na ostatniej grupie, "Rozwiń wszystkie" pokazuje obie grupy z parametrami (w obliczeniach
-        /// także GFMetodaNT i parametry listy płac z danych instalacyjnych schematu); liczbę kopii zmienia z 2 na 3 i OK
-        /// zapisuje ją.
+        /// także GFMetodaNT i parametry listy płac z danych instalacyjnych schematu, przed nimi grupy połączeń z programami
+        /// FK, bankowym i ZUS ze schematu); liczbę kopii zmienia z 2 na 3 i OK zapisuje ją.
         /// </summary>
         [Fact]
         public void ParametryModulu_RozwinWszystkie_LiczbaZmienionaZapisana()
@@ -78,7 +78,8 @@ namespace Infra.Tests.KP
             zegar.Dispose();
 
             Assert.Null(blad);
-            Assert.Equal(new[] { "=", "GFOBL=", "GFMetodaNT=1", "ProgPS=N", "ProgPS_ConnStr=", "GFSDNI_EKU=", "GFSULGA=", "GFDNIURL=26", "OPDRUK=", "OPDRUKKOP=2" }, wiersze);
+            Assert.Equal(new[] { "=", "CF2FK=", "GFCzyFKSQL=N", "ProgFK=0", "GFSlowRK=", "Dir_FK_TXT=", "CF2HB=", "Dir_HB_TXT=", "CF2ZUS=", "DIR_PP=", "NaSkrZUSPP=",
+                "GFOBL=", "GFMetodaNT=1", "ProgPS=N", "ProgPS_ConnStr=", "GFSDNI_EKU=", "GFSULGA=", "GFKZUSODPP=", "GFDNIURL=26", "OPDRUK=", "OPDRUKKOP=2" }, wiersze);
             Assert.Equal(2, krok);
             Assert.Empty(komunikaty);
             Assert.Equal("3", baza.PolDajStr("select TekstParam from KPParGlob where SyParam = 'OPDRUKKOP'"));

@@ -31,7 +31,7 @@ namespace Infra.Tests.KPWymiana
         public void Eksport_SumaNaKonto_WierszeKsiegiIMPK()
         {
             Directory.CreateDirectory(katalog);
-            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'DIR_FK_txt', @0)", katalog, System.Data.DbType.AnsiString, katalog.Length);
+            baza.PolBezW("update KPParGlob set TekstParam = @0 where SyParam = 'DIR_FK_txt'", katalog, System.Data.DbType.AnsiString, katalog.Length);
             baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, DataWyplaty) values (1, 'P', 2024, 3, 1, '2024-04-05')");
             Rozdzielnik(1, "401-01-402010", 1000m, 200m);
             Rozdzielnik(2, "401-01-402010", 500m, 100m);

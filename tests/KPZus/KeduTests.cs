@@ -19,8 +19,8 @@ namespace Infra.Tests.KPZus
         public KeduTests()
         {
             Directory.CreateDirectory(katalog);
-            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'DIR_PP', @0)", katalog, System.Data.DbType.AnsiString, katalog.Length);
-            baza.PolBezW("insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'NaSkrZUSPP', 'ALFA')");
+            baza.PolBezW("update KPParGlob set TekstParam = @0 where SyParam = 'DIR_PP'", katalog, System.Data.DbType.AnsiString, katalog.Length);
+            baza.PolBezW("update KPParGlob set TekstParam = 'ALFA' where SyParam = 'NaSkrZUSPP'");
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, NIP, Regon, SyFormyPraw, Aktywny) values (1, 'XFC', 'F1', '525-000-00-00', '010000000', 'SP', 1)");
         }
 
