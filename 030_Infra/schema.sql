@@ -2635,3 +2635,9 @@ INSERT INTO KPParGlob (OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstPar
 (0, 'GFSDNI_EKU', 'S', 'Składnik ekwiwalentu za urlop', 'GFOBL', 'Parametry obliczeń', '', '', 'XSlSkPl', '', 1, 'INFRA', '2024-01-01'),
 (0, 'GFSULGA', 'S', 'Składnik ulgi podatkowej z limitem rocznym', 'GFOBL', 'Parametry obliczeń', '', '', 'XSlSkPl', '', 1, 'INFRA', '2024-01-01')
 GO
+-- Parametry GF pasków listy płac (SumaSkladnikowDoPaska): GFCzyNetto1 'TAK' - wiersz Netto1 (brutto minus potrącenia
+-- o kolejności 0), GFCzyNetto2 'TAK' - wiersz Netto2 (brutto minus wszystkie potrącenia); 'NIE': bez tych wierszy.
+INSERT INTO KPParGlob (OkresO, SyParam, Typ, NaParam, SyGrupy, NaGrupy, TekstParam, DodOpisParam, TabelaListaWartosci, Status, Aktywna, Oper, DataCzas) VALUES
+(0, 'GFCzyNetto1', 'W', 'Wiersz Netto1 w podsumowaniu paska', 'GFOBL', 'Parametry obliczeń', 'NIE', '', 'TAK|Tak|NIE|Nie', '', 1, 'INFRA', '2024-01-01'),
+(0, 'GFCzyNetto2', 'W', 'Wiersz Netto2 w podsumowaniu paska', 'GFOBL', 'Parametry obliczeń', 'NIE', '', 'TAK|Tak|NIE|Nie', '', 1, 'INFRA', '2024-01-01')
+GO

@@ -133,7 +133,12 @@ namespace Infra.Tests.KP
                 zegar.Stop();
                 zegar.Dispose();
                 try { naOknie(okno); }
-                catch (Exception ex) { bledy.Add(ex); }
+                catch (Exception ex)
+                {
+                    bledy.Add(ex);
+                    // Wyjątek z okna modalnego, które to okno otworzyło, zostawia je na Mono wyłączone: takie się nie zamyka.
+                    okno.Enabled = true;
+                }
                 if (zamknij && !okno.IsDisposed && okno.Visible)
                     okno.Close();
             };

@@ -158,13 +158,13 @@ namespace Infra.Tests.KP
                 "insert into KPOpisKlZal(KodKlucza, KodSkl) values ('0000002', 'B01')",
                 "insert into KPOpisKlZal(KodKlucza, KodSkl) values ('0000003', 'P01')",
                 "insert into KPSlKOrg(SySlow, Kod, Nazwa, NazwaSkr) values ('XSK', 'K01', 'Księgowość', 'Księg')",
-                // Parametry kadrowe pasków: netto 1 w podsumowaniu, podpis pod listą.
-                "insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFCzyNetto1', 'TAK')",
-                "insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFCzyNetto2', 'NIE')",
+                // Parametry kadrowe pasków (zainstalowane): netto 1 w podsumowaniu włączone jak w oknie parametrów, podpis pod listą.
+                "update KPParGlob set TekstParam = 'TAK' where SyParam = 'GFCzyNetto1'",
                 "insert into KPParGlob(OkresO, SyParam, TekstParam) values (0, 'GFOSOBA1', 'Sporządził')" })
                 baza.PolBezW(sql);
             OsobaNaLiscie(7, "Kowalski", "Jan", 6000m, 291m);
             OsobaNaLiscie(8, "Nowak", "Anna", 4000m, 84m);
+            baza.PolBezW("update XKOP set NIP = null where NrEwid = 8");
             string tekst = null;
             int linia = 0;
             Timer podglad = null;
@@ -200,10 +200,12 @@ namespace Infra.Tests.KP
             Assert.Contains("Komórka: K01 Księg", tekst);
             Assert.Contains("7  Kowalski Jan", tekst);
             Assert.Contains("8  Nowak Anna", tekst);
+            Assert.Contains("N: 5250000007", tekst);
             Assert.Contains("Płaca zasadnicza  " + 6000m.ToString("N2"), tekst);
             Assert.Contains("Płaca zasadnicza  " + 4000m.ToString("N2"), tekst);
             Assert.Contains("Zaliczka podatku  " + 291m.ToString("N2"), tekst);
             Assert.Contains("Netto1:  " + 5709m.ToString("N2"), tekst);
+            Assert.DoesNotContain("Netto2:", tekst);
             Assert.Contains("Razem miejsce wypłaty: 01 ; lista płac P/2024/01/0001  Ilość osób:  2", tekst);
             Assert.Contains("Ogółem lista płac P/2024/01/0001  Ilość osób:  2", tekst);
             Assert.Contains("Sporządził", tekst);

@@ -78,7 +78,7 @@ namespace Infra.Tests.KP
             zegar.Dispose();
 
             Assert.Null(blad);
-            Assert.Equal(new[] { "=", "GFOBL=", "GFMetodaNT=1", "ProgPS=N", "ProgPS_ConnStr=", "GFSDNI_EKU=", "GFSULGA=", "GFDNIURL=26", "OPDRUK=", "OPDRUKKOP=2" }, wiersze);
+            Assert.Equal(new[] { "=", "GFOBL=", "GFMetodaNT=1", "ProgPS=N", "ProgPS_ConnStr=", "GFSDNI_EKU=", "GFSULGA=", "GFCzyNetto1=NIE", "GFCzyNetto2=NIE", "GFDNIURL=26", "OPDRUK=", "OPDRUKKOP=2" }, wiersze);
             Assert.Equal(2, krok);
             Assert.Empty(komunikaty);
             Assert.Equal("3", baza.PolDajStr("select TekstParam from KPParGlob where SyParam = 'OPDRUKKOP'"));

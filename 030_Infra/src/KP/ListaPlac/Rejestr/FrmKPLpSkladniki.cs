@@ -43,7 +43,7 @@ namespace Infra.KP.ListaPlac.Rejestr
             Kolumna(t.XSlSkPlNazwaSkrColumn, "Nazwa", 180);
             Kolumna(t.WartoscLPColumn, "Wartość", 100).ReadOnly = false;
             siatka.DataSource = new BindingSource(ds, t.TableName);
-            Panel dol = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            Panel dol = new Panel { Dock = DockStyle.Bottom, Height = 40, Width = ClientSize.Width };
             Button btnDrukuj = new Button { Text = "Drukuj" };
             Button btnZamknij = new Button { Text = "Zamknij", DialogResult = DialogResult.Cancel };
             btnZmien.SetBounds(10, 8, 80, 25);
