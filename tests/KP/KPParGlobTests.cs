@@ -79,7 +79,7 @@ namespace Infra.Tests.KP
 
             Assert.Null(blad);
             Assert.Equal(new[] { "=", "CF2FK=", "GFCzyFKSQL=N", "ProgFK=0", "GFSlowRK=", "Dir_FK_TXT=", "CF2HB=", "Dir_HB_TXT=", "CF2ZUS=", "DIR_PP=", "NaSkrZUSPP=",
-                "GFOBL=", "GFMetodaNT=1", "ProgPS=N", "ProgPS_ConnStr=", "GFSDNI_EKU=", "GFSULGA=", "GFKZUSODPP=", "GFDNIURL=26", "OPDRUK=", "OPDRUKKOP=2" }, wiersze);
+                "GFOBL=", "GFMetodaNT=1", "ProgPS=N", "ProgPS_ConnStr=", "GFSDNI_EKU=", "GFSULGA=", "GFCzyNetto1=NIE", "GFCzyNetto2=NIE", "GFKZUSODPP=", "GFDNIURL=26", "OPDRUK=", "OPDRUKKOP=2" }, wiersze);
             Assert.Equal(2, krok);
             Assert.Empty(komunikaty);
             Assert.Equal("3", baza.PolDajStr("select TekstParam from KPParGlob where SyParam = 'OPDRUKKOP'"));
