@@ -1272,6 +1272,44 @@ CREATE TABLE XKontaBankowe (
 )
 GO
 
+-- Dyspozycje przelewów do bankowości elektronicznej zlecane przez systemy (HBDyspozycjePrzelewu; lista płac: NFK
+-- CntrlPrzelewy, a zestawienie przelewów listy szuka i usuwa dyspozycje niewysłanych przelewów).
+CREATE TABLE HBDyspozycjePrzelewu (
+    OkresO smallint NOT NULL,
+    System varchar(10) NOT NULL,
+    KontoNasze varchar(40) NULL,
+    BankNasz varchar(100) NULL,
+    NrPrzelewu int NOT NULL,
+    DataWyst datetime NULL,
+    SySlow varchar(3) NULL,
+    SyKth varchar(20) NULL,
+    KontoKth varchar(40) NULL,
+    KthBank varchar(60) NULL,
+    Kwota decimal(16,2) NULL,
+    KwotaReal decimal(16,2) NULL,
+    Tytulem varchar(140) NULL,
+    TerminZaplaty datetime NULL,
+    Status bit NULL,
+    KodProgWys varchar(20) NULL,
+    NrWysylki int NULL,
+    WskFK bit NULL,
+    KontoBledne bit NULL,
+    Skopiowany bit NULL,
+    KlasyfikBudzet varchar(20) NULL,
+    WskSP bit NULL,
+    NrDokumentu varchar(60) NULL,
+    KwotaNetto decimal(12,2) NULL,
+    KwotaVAT decimal(12,2) NULL,
+    OperDysp varchar(20) NULL,
+    DataCzasDysp datetime NULL,
+    OperWysylki varchar(20) NULL,
+    DataCzasWysylki datetime NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_HBDyspozycjePrzelewu PRIMARY KEY (OkresO, System, NrPrzelewu)
+)
+GO
+
 -- Grupy numeracji dokumentów (NumberingGroupDocument, DSXGrNrDokMod): budowa numeru z członów.
 CREATE TABLE XGrNrDok (
     OkresO smallint NOT NULL,

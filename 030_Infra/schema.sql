@@ -1284,8 +1284,25 @@ CREATE TABLE KPWyplatyPrzelewy (
     McObrach int NOT NULL,
     NrListy int NOT NULL,
     NrEwid int NOT NULL,
+    Rachunek varchar(40) NOT NULL,
+    Bank varchar(20) NULL,
+    SyWaluty varchar(3) NULL,
+    Kwota decimal(10,2) NULL,
+    NazwaRachunku varchar(60) NULL,
+    TytulPrzelewu varchar(70) NULL,
+    DataPrzelewu datetime NULL,
+    KodSkladnika varchar(10) NULL,
+    KlasyfBudzet varchar(20) NULL,
+    NrUmowyWyplaty varchar(20) NOT NULL,
+    TypUmowy char(1) NULL,
+    BankPlatnika varchar(20) NULL,
+    RachunekPlatnika varchar(40) NULL,
     DostepnyDlaHB bit NULL,
-    PrzekazanyDoHB bit NULL
+    PrzekazanyDoHB bit NULL,
+    NrWysylki int NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPWyplatyPrzelewy PRIMARY KEY (OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, Rachunek, NrUmowyWyplaty)
 )
 GO
 

@@ -2,7 +2,8 @@
 // with the .NET types SqlClient would give for the same SQL Server columns (int -> Int32, datetime ->
 // DateTime, decimal -> Decimal...). For a computed column, which SQLite gives no declared type, the type
 // follows its values: whole numbers -> Int32 (Int64 when too big), fractions -> Decimal, dates kept as
-// text -> DateTime, other text -> String.
+// text -> DateTime, 'True'/'False' with 0/1 (a CASE between a bit column and 'True'/'False', which SQL
+// Server types bit) -> Boolean, other text -> String.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -93,10 +94,11 @@ namespace Infra.Bazy
                 case "": break;
                 default: return typeof(string);
             }
-            bool calkowite = false, ulamki = false, daty = false, teksty = false, bajty = false, duze = false;
+            bool calkowite = false, ulamki = false, daty = false, teksty = false, bajty = false, duze = false, logiczne = true;
             foreach (object[] w in z.wiersze)
             {
                 object v = w[i];
+                logiczne &= v is DBNull || v is long && ((long)v == 0 || (long)v == 1) || v is string && bool.TryParse((string)v, out bool b);
                 if (v is long) { calkowite = true; duze |= (long)v > int.MaxValue || (long)v < int.MinValue; }
                 else if (v is double) ulamki = true;
                 else if (v is byte[]) bajty = true;
@@ -104,6 +106,8 @@ namespace Infra.Bazy
                 else if (v is DateTime) daty = true;
                 else if (!(v is DBNull)) return v.GetType();
             }
+            if (logiczne && teksty && calkowite)
+                return typeof(bool);
             if (teksty || (daty && (calkowite || ulamki)))
                 return typeof(string);
             if (daty) return typeof(DateTime);

@@ -323,6 +323,116 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
+        /// Lista obliczona jak wyżej, gdy firma ma rachunek główny w PKO, Kowalski rachunek w PKO (100%), a Nowak 1000 zł
+        /// w ING i resztę w PKO.
+        /// </summary>
+        private void ListaObliczonaZRachunkami()
+        {
+            foreach (string sql in new[] {
+                "insert into XSlBank(NrBanku, SyKraj, NzBank1, NazwaSkr) values ('10200003', 'PL', 'PKO Bank Polski', 'PKO BP'), ('10500002', 'PL', 'ING Bank Śląski', 'ING')",
+                "insert into XKontaBankowe(SySlow, SyKlucz, SyKraj, NrBanku, NrKonta, SyWaluty, CzyGlowne, Aktywny, SyPodm) values ('XFC', 'F1', 'PL', '10200003', '11102000030000000000000001', 'PLN', 1, 1, 'F1')",
+                "insert into XKOPBank(NrEwid, SySlow, Rachunek, NrBanku, OdDnia, SyWaluty, SyKraj, Priorytet, ZLStKwota, ZlStProc, NazwaRach) values "
+                    + "(1, 'XKP', '22102000030000000000000011', '10200003', '2020-01-01', 'PLN', 'PL', 1, 0, 100, 'Jan Kowalski'), "
+                    + "(2, 'XKP', '33105000020000000000000021', '10500002', '2020-01-01', 'PLN', 'PL', 1, 1000, 0, 'Jan Nowak ING'), "
+                    + "(2, 'XKP', '44102000030000000000000022', '10200003', '2020-01-01', 'PLN', 'PL', 2, 0, 100, 'Jan Nowak PKO')" })
+                baza.PolBezW(sql);
+            Pracownik(1, "Kowalski", 6000m, -250m, 300m);
+            Pracownik(2, "Nowak", 4000m, -250m, 300m);
+            cntrl.KPLPEtap21('P', 1, 2024, 1, 1, null, null);
+        }
+
+        /// <summary>"Wyliczanie kwot przelewów do listy płac" z menu "Przelewy" rejestru: OK w oknie danych przelewu.</summary>
+        private static void WyliczPrzelewy(FrmKPLpRejestr okno, List<Timer> zegary)
+        {
+            zegary.Add(KPKadryMenuOkna.Obsluz<Infra.KP.ListaPlac.Przelewy.FrmGenerowaniePrzelewow>(g => ((Button)g.Controls.Find("okButton", true).Single()).PerformClick(), null, false));
+            KPKadryMenuWydrukiTests.Pole<ToolStripMenuItem>(okno, "wyliczanieKwotPrzelewówDoListyPłacToolStripMenuItem").PerformClick();
+        }
+
+        /// <summary>Zestawienie przelewów: działanie na oknie (wybór przelewów do HB), potem OK; tekst komunikatu eksportu.</summary>
+        private static void ZestawienieIOk(List<Timer> zegary, Action<Form> naOknie, Action<string> komunikat)
+        {
+            zegary.Add(KPKadryMenuOkna.Obsluz<Infra.KP.ListaPlac.Przelewy.FrmSumyPrzelewowView>(v =>
+            {
+                naOknie(v);
+                ((Button)v.Controls.Find("btnOk", true).Single()).PerformClick();
+            }, null, false));
+            zegary.Add(KPKadryMenuOkna.Obsluz<Form>(m => komunikat(KPKadryMenuWydrukiTests.Pole<string>(m, "msgbox_text")), null, true, f => f.GetType().Name == "MessageBoxForm"));
+        }
+
+        /// <summary>
+        /// Menu "Przelewy" rejestru listy obliczonej z rachunkami, na parametrach z instalacji (Dir_HB_TXT pusty).
+        /// "Wyliczanie kwot przelewów do listy płac" (KPLP_Przelew_Generuj): netto idzie do X3P, zestawienie
+        /// (FrmSumyPrzelewowView) pokazuje sumy wg rachunku płatnika i banku i przelewy osób; "Zaznacz wszystkie dla HB" i
+        /// OK: bez folderu przelewów komunikat programu, przelewy dopuszczone, nie przekazane. "Wykaz przelewów z listy
+        /// płac" drukuje je alfabetycznie.
+        /// </summary>
+        [Fact]
+        public void Przelewy_ListaObliczona_SumyWgBankowDopuszczenieIWykaz()
+        {
+            ListaObliczonaZRachunkami();
+            // Wydruki (Wydruki.dll) dla wykazu: klasy przygotowane, firma z nazwą.
+            BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
+            baza.PolBezW("update XFirmaCechy set NaSkrFirmy = 'ALFA', NaFirmy1 = 'Alfa sp. z o.o.', NaFirmy2 = '', NaFirmy3 = '', NaFirmy4 = ''");
+            string[] sumy = null, przelewy = null;
+            string suma = null, komunikat = null, wykaz = null;
+            Rejestr((okno, zegary) =>
+            {
+                ZestawienieIOk(zegary, v =>
+                {
+                    sumy = KPKadryMenuOkna.Wiersze(v, "dgPrzelewy", "RachunekPlatnika", "nazwabanku", "IlePrzelewow", "razemPrzelewy");
+                    przelewy = KPKadryMenuOkna.Wiersze(v, "dgPrzelewySzczegoly", "NrEwid", "Rachunek", "Kwota");
+                    suma = v.Controls.Find("labelSumaKwot", true).Single().Text;
+                    ((Button)v.Controls.Find("btnZaznaczOdznacz", true).Single()).PerformClick();
+                }, t => komunikat = t);
+                WyliczPrzelewy(okno, zegary);
+                zegary.Add(KPKadryMenuWydrukiTests.TekstPodgladu(t => wykaz = t));
+                KPKadryMenuWydrukiTests.Pole<ToolStripMenuItem>(okno, "wykazPrzelewówZListyPłacBankamiAlfabetycznieToolStripMenuItem").PerformClick();
+            });
+            Assert.Equal(new[] { "Obliczenia zakończone." }, komunikaty);
+            Assert.Equal(new[] { "11102000030000000000000001|PKO Bank Polski|2|7254", "11102000030000000000000001|ING Bank Śląski|1|1000" }, sumy);
+            Assert.Equal(new[] { "1|22102000030000000000000011|4886.4", "2|33105000020000000000000021|1000", "2|44102000030000000000000022|2367.6" }, przelewy);
+            Assert.Equal(8254m.ToString("F2"), suma);
+            Assert.Equal(new[] { 4886.40m, 3367.60m }, new[] { 1, 2 }.Select(n => Wartosc(n, "X3P")).ToArray());
+            Assert.Equal("Brak poprawnie zdefiniowanej ścieżki do folderu przelewów.", komunikat);
+            Assert.Equal(new[] { "1|1|0", "2|1|0", "2|1|0" }, baza.PolDajDT_DA("select NrEwid, DostepnyDlaHB, PrzekazanyDoHB from KPWyplatyPrzelewy order by NrEwid, Rachunek").Rows.Cast<DataRow>()
+                .Select(r => string.Join("|", r.ItemArray.Select(Convert.ToInt32))).ToArray());
+            Assert.NotNull(wykaz);
+            Assert.Contains("1  Jan Kowalski  10200003  22102000030000000000000011  " + 4886.40m.ToString("F2") + "  PLN", wykaz);
+            Assert.Contains("2  Jan Nowak ING  10500002  33105000020000000000000021  " + 1000m.ToString("F2") + "  PLN", wykaz);
+            Assert.Contains("2  Jan Nowak PKO  10200003  44102000030000000000000022  " + 2367.60m.ToString("F2") + "  PLN", wykaz);
+            Assert.Contains("Razem:  " + 8254m.ToString("F2"), wykaz);
+        }
+
+        /// <summary>
+        /// Przelewy listy obliczonej z rachunkami, gdy rachunek firmy ma program bankowy HB: OK w zestawieniu z zaznaczonym
+        /// przelewem Kowalskiego przekazuje go jako dyspozycję przelewu (HBDyspozycjePrzelewu,
+        /// KPLP_Przelew_EksportHBDyspozycjePrzelewu); "Dopuszczenie do Homebank listy płac" otwiera potem zestawienie z nim
+        /// przekazanym do HB, a z przelewami Nowaka nie.
+        /// </summary>
+        [Fact]
+        public void Przelewy_ProgramBankowyHB_DyspozycjePrzelewowIPonowneOtwarcieZestawienia()
+        {
+            ListaObliczonaZRachunkami();
+            baza.PolBezW("update XKontaBankowe set HBProgram = 'HB'");
+            string komunikat = null;
+            string[] sumy = null;
+            Rejestr((okno, zegary) =>
+            {
+                ZestawienieIOk(zegary, v => ((Infra.Formy.InfraFlexGrid)v.Controls.Find("dgPrzelewySzczegoly", true).Single())[2, "Wybor"] = true, t => komunikat = t);
+                WyliczPrzelewy(okno, zegary);
+                zegary.Add(KPKadryMenuOkna.Obsluz<Infra.KP.ListaPlac.Przelewy.FrmSumyPrzelewowView>(v =>
+                    sumy = KPKadryMenuOkna.Wiersze(v, "dgPrzelewy", "nazwabanku", "IlePrzelewow", "IleDostepneDlaHB", "IlePrzekazaneDoHB"), null));
+                KPKadryMenuWydrukiTests.Pole<ToolStripMenuItem>(okno, "dopuszczenieDoHomebankListyPłacToolStripMenuItem").PerformClick();
+            });
+            Assert.Equal(new[] { "Obliczenia zakończone." }, komunikaty);
+            Assert.Equal("Wygenerowanych przelewów:  1", komunikat);
+            Assert.Equal(new[] { "1|1|22102000030000000000000011|PKO BP|4886.4" },
+                baza.PolDajDT_DA("select NrPrzelewu, SyKth, KontoKth, KthBank, Kwota from HBDyspozycjePrzelewu where System = 'FENLANIX' order by NrPrzelewu").Rows.Cast<DataRow>()
+                    .Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).ToArray());
+            Assert.Equal(new[] { "PKO Bank Polski|2|1|1", "ING Bank Śląski|1|0|0" }, sumy);
+        }
+
+        /// <summary>
         /// "Zamknij listę" rejestru (FrmKPLpRejestr, KPPodatekListaZamknij) listy generowanej i obliczonej jak wyżej, gdy
         /// rodzaje przychodów zapisał kod słownika (CntrlKPSlRodzPrzy): A zmieniony na składnik % podatku PS, B dopisany
         /// bez pól nieobowiązkowych (bez tablicy limitów, typu podatku i składników), C tylko ze składnikiem % podatku.

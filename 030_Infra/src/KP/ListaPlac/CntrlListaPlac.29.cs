@@ -389,7 +389,7 @@ namespace Infra.KP.ListaPlac
 
            else bds = pbds;
 
-            bds.Sort = "Nazwarachunku";
+            bds.Sort = "NazwaRachunku";
           Wyplaty.RptWydrukPrzelewow druk = new Wyplaty.RptWydrukPrzelewow(upr);
             druk.DrukujZPodgladem(bds, pBank,oknoRodzica);
         }
