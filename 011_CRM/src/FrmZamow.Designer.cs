@@ -296,6 +296,7 @@ namespace CRM
             // 
             this.bdsSprawy.DataMember = "CRMZamow";
             this.bdsSprawy.DataSource = this.dsSprawy;
+            this.bdsSprawy.CurrentItemChanged += new System.EventHandler(this.bdsSprawy_CurrentItemChanged);
             // 
             // dsSprawy
             // 

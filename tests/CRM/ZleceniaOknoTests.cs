@@ -199,7 +199,7 @@ namespace Infra.Tests.CRM
             SlownikDostawcow();
             baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('DOS', 'D01', 'Drewpol', 'Drewpol S.C.', 'Leśna 2')");
             List<Func<Exception>> bledy = new List<Func<Exception>>();
-            string nowe = null, katalogDrugiego = null, zmieniane = null;
+            string nowe = null, katalogDrugiego = null, zmieniane = null, opis = null;
             string[] lista = null, zleceniaPoZmianie = null;
             int zleceniaWLiscie = -1;
             takzeWOknie = (f =>
@@ -243,6 +243,7 @@ namespace Infra.Tests.CRM
                 Wywolaj(f, "infraForm5Buttons1_ZmienClick");
                 lista = WierszeSiatki(f, "dgMain", "NrZamowKth", "Opis");
                 zleceniaPoZmianie = WierszeSiatki(f, "dgZlecenia", "NrZlec");
+                opis = Pole<TextBox>(f, "tbOpis").Text;
             });
             Assert.Empty(WierszeOkna("CntrlZamow", "FrmZamow", "NrZamowKth"));
 
@@ -254,6 +255,8 @@ namespace Infra.Tests.CRM
             Assert.Equal(2, zleceniaWLiscie);
             Assert.Equal("ZK/1|PL|K001|" + termin.ToString("d", System.Globalization.CultureInfo.InvariantCulture) + ",K001|", zmieniane);
             Assert.Equal(new[] { "ZK/1/A|Okna do biura" }, lista);
+            // Pole "Opis" pod listą: opis bieżącego zamówienia.
+            Assert.Equal("Okna do biura", opis);
             // Nasz numer (parametr FORMATZAMOWIENIA 0): RRMM, pierwszy w miesiącu.
             Assert.Equal(DateTime.Today.ToString("yyMM") + "0001|KTH|K001", baza.PolDajDT_DA("select NrZamowNumer, SySlow, SyKth from CRMZamow").AsEnumerable()
                 .Select(r => r[0] + "|" + r[1] + "|" + r[2]).Single());
