@@ -1029,6 +1029,95 @@ namespace Infra.Bazy
             return false;
         }
 
+        /// <summary>Funkcje, których wynik ma typ argumentu; CAST to tu tylko CAST(x AS REAL) z Dzielenie (lewy argument '/').</summary>
+        private static readonly HashSet<string> funkcjeTypuArgumentu = Zbior("sum min max avg ifnull coalesce nullif abs round floor ceiling cast");
+        private static readonly ConcurrentDictionary<string, HashSet<string>> wynikiDziesietne = new ConcurrentDictionary<string, HashSet<string>>();
+
+        /// <summary>
+        /// Nazwy kolumn wyniku polecenia (w postaci SQLite; alias albo tekst wyrażenia, jak je nazywa SQLite), które SQL Server
+        /// daje jako decimal: wyrażenia list SELECT z wartością z kolumny dziesiętnej (Dziesietne), np. SUM(kwota). SQLite nie
+        /// daje im typu, a liczbę dziesiętną bez ułamka trzyma jako całkowitą, więc typ z wartości byłby Int32.
+        /// </summary>
+        public static HashSet<string> KolumnyDziesietne(string sql)
+        {
+            return wynikiDziesietne.GetOrAdd(sql ?? "", s =>
+            {
+                List<Tok> t = Tokeny(s);
+                HashSet<string> nazwy = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                for (int i = 0; i < t.Count; i++)
+                    if (Slowo(t, i, "select"))
+                        foreach (int[] p in PozycjeSelecta(t, i))
+                            if (Dziesietne(t, p[0], p[1]))
+                                nazwy.Add(p[1] <= p[2] ? Bez(t[p[2]].T) : Tekst(t, p[0], p[2] + 1).Trim());
+                return nazwy;
+            });
+        }
+
+        /// <summary>Pozycje listy SELECT spod indeksu select: [pierwszy token, koniec wyrażenia (alias albo za nim), ostatni token].</summary>
+        private static List<int[]> PozycjeSelecta(List<Tok> t, int select)
+        {
+            int poz = Nast(t, select), k;
+            if (Slowo(t, poz, "distinct") || Slowo(t, poz, "all"))
+                poz = Nast(t, poz);
+            for (k = poz; k < t.Count && !Znak(t, k, ")") && !Znak(t, k, ";") && !(t[k].R == R.Nazwa && t[k].T[0] != '[' && koniecListy.Contains(t[k].T)); k = Nast(t, k))
+                if (Znak(t, k, "(")) k = Zamkniecie(t, k);
+            List<int[]> pozycje = new List<int[]>();
+            foreach (int[] p in Pozycje(t, poz, k))
+            {
+                int l = Poprz(t, p[1]), przed = Poprz(t, l);
+                bool alias = l > p[0] && t[l].R == R.Nazwa && !(t[l].T[0] != '[' && granice.Contains(t[l].T)) && (t[przed].R != R.Znak || Znak(t, przed, ")"));
+                pozycje.Add(new[] { p[0], !alias ? l + 1 : Slowo(t, przed, "as") ? przed : l, l });
+            }
+            return pozycje;
+        }
+
+        /// <summary>
+        /// Czy wyrażenie (tokeny od..doo, bez doo) jest w SQL Serverze typu decimal: czyta kolumnę dziesiętną wprost, w działaniu,
+        /// w gałęzi THEN/ELSE CASE, w nawiasie, w pierwszej pozycji podzapytania lub w funkcji typu argumentu, albo jest CONVERT
+        /// na typ dziesiętny. Warunki CASE, OVER (..) i argumenty innych funkcji (COUNT, LEN, CONVERT na inny typ..) typu nie dają.
+        /// </summary>
+        private static bool Dziesietne(List<Tok> t, int od, int doo)
+        {
+            for (int j = od; j < doo && j < t.Count; j++)
+            {
+                if (Slowo(t, j, "case"))
+                {
+                    int e = KoniecCase(t, j, doo), galaz = -1;
+                    for (int k = Nast(t, j); k <= e && k < t.Count; k = Nast(t, k))
+                        if (Slowo(t, k, "case")) k = KoniecCase(t, k, e);
+                        else if (Znak(t, k, "(")) k = Zamkniecie(t, k);
+                        else if (k == e || Slowo(t, k, "when") || Slowo(t, k, "then") || Slowo(t, k, "else"))
+                        {
+                            if (galaz >= 0 && Dziesietne(t, galaz, k))
+                                return true;
+                            galaz = Slowo(t, k, "then") || Slowo(t, k, "else") ? k + 1 : -1;
+                        }
+                    j = e;
+                }
+                else if (Slowo(t, j, "over"))
+                    j = Zamkniecie(t, Nast(t, j));
+                else if (Znak(t, j, "("))
+                {
+                    int z = Zamkniecie(t, j);
+                    int[] p = Slowo(t, Nast(t, j), "select") ? PozycjeSelecta(t, Nast(t, j))[0] : new[] { j + 1, z };
+                    if (Dziesietne(t, p[0], p[1]))
+                        return true;
+                    j = z;
+                }
+                else if (t[j].R == R.Nazwa && Znak(t, Nast(t, j), "("))
+                {
+                    int otw = Nast(t, j), z = Zamkniecie(t, otw), a = Nast(t, otw);
+                    if (Slowo(t, j, "convert") ? t[a].R == R.Napis && typyDziesietne.Contains(Regex.Match(t[a].T, @"[a-z]+", RegexOptions.IgnoreCase).Value)
+                        : funkcjeTypuArgumentu.Contains(Bez(t[j].T)) && Dziesietne(t, otw + 1, z))
+                        return true;
+                    j = z;
+                }
+                else if (t[j].R == R.Nazwa && !Znak(t, Nast(t, j), ".") && kolumnyDziesietne.ContainsKey(Bez(t[j].T)))
+                    return true;
+            }
+            return false;
+        }
+
         /// <summary>SELECT [DISTINCT] TOP n / TOP (n): LIMIT n na końcu tego SELECT-a (przed jego ')' lub ';').</summary>
         private static void Top(List<Tok> t)
         {

@@ -191,13 +191,13 @@ namespace Infra.Bazy
 
             private bool Prawda(string warunek)
             {
-                using (WynikSqlite w = new WynikSqlite(Przygotuj(warunek).ExecuteReader()))
+                using (WynikSqlite w = new WynikSqlite(Przygotuj(warunek)))
                     return Convert.ToInt32(w.Skalar()) == 1;
             }
 
             public override object ExecuteScalar()
             {
-                using (WynikSqlite wynik = new WynikSqlite(Przygotuj().ExecuteReader()))
+                using (WynikSqlite wynik = new WynikSqlite(Przygotuj()))
                     return wynik.Skalar();
             }
 
@@ -205,7 +205,7 @@ namespace Infra.Bazy
             protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
             {
                 DataTable t;
-                using (WynikSqlite wynik = new WynikSqlite(Przygotuj().ExecuteReader()))
+                using (WynikSqlite wynik = new WynikSqlite(Przygotuj()))
                     t = new Czytacz().Czytaj(wynik);
                 if ((behavior & CommandBehavior.CloseConnection) != 0)
                     polaczenie.Close();

@@ -765,7 +765,7 @@ namespace Infra.Bazy
 
         private static int Wypelnij(SqliteCommand k, DataSet ds, string tabela)
         {
-            using (WynikSqlite wynik = new WynikSqlite(k.ExecuteReader()))
+            using (WynikSqlite wynik = new WynikSqlite(k))
                 new Wypelniacz().Wypelnij(ds, tabela, wynik);
             return 0;
         }
@@ -819,7 +819,7 @@ namespace Infra.Bazy
         {
             return Wykonaj(szPolecenieSQL, false, parametry, k =>
             {
-                using (WynikSqlite wynik = new WynikSqlite(k.ExecuteReader()))
+                using (WynikSqlite wynik = new WynikSqlite(k))
                     return wynik.Skalar();
             });
         }
@@ -842,7 +842,7 @@ namespace Infra.Bazy
                     else
                         OpenConnection(cnn);
                     DolaczWymienione(cnn, szPolecenieSQL);
-                    return new DostepBDDataReader(new WynikSqlite(cmd.ExecuteReader()), this, bOpen);
+                    return new DostepBDDataReader(new WynikSqlite(cmd), this, bOpen);
                 }
                 catch
                 {

@@ -3,7 +3,8 @@
 // DateTime, decimal -> Decimal...). For a computed column, which SQLite gives no declared type, the type
 // follows its values: whole numbers -> Int32 (Int64 when too big), fractions -> Decimal, dates kept as
 // text -> DateTime, 'True'/'False' with 0/1 (a CASE between a bit column and 'True'/'False', which SQL
-// Server types bit) -> Boolean, other text -> String.
+// Server types bit) -> Boolean, other text -> String; but an expression over a decimal column, such as
+// SUM(kwota) (DialektSqlServera.KolumnyDziesietne), is Decimal whatever its numbers, as SQL Server types it.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -28,8 +29,10 @@ namespace Infra.Bazy
         private bool zamkniety;
         private readonly int zmienione;
 
-        public WynikSqlite(SqliteDataReader rd)
+        public WynikSqlite(SqliteCommand k)
         {
+            HashSet<string> dziesietne = DialektSqlServera.KolumnyDziesietne(k.CommandText);
+            SqliteDataReader rd = k.ExecuteReader();
             try
             {
                 do
@@ -54,7 +57,7 @@ namespace Infra.Bazy
                     z.typy = new Type[z.nazwy.Length];
                     for (int i = 0; i < z.typy.Length; i++)
                     {
-                        z.typy[i] = Typ(z, i);
+                        z.typy[i] = Typ(z, i, dziesietne.Contains(z.nazwy[i]));
                         foreach (object[] w in z.wiersze)
                             w[i] = Wartosc(w[i], z.typy[i]);
                     }
@@ -70,7 +73,7 @@ namespace Infra.Bazy
         }
 
         /// <summary>Typ .NET kolumny: z typu zadeklarowanego w tabeli, a bez niego z wartości.</summary>
-        private static Type Typ(Zbior z, int i)
+        private static Type Typ(Zbior z, int i, bool dziesietna)
         {
             string t = z.typyBazy[i].ToLowerInvariant().Trim();
             int nawias = t.IndexOf('(');
@@ -112,7 +115,7 @@ namespace Infra.Bazy
                 return typeof(string);
             if (daty) return typeof(DateTime);
             if (bajty) return typeof(byte[]);
-            if (ulamki) return typeof(decimal);
+            if (ulamki || dziesietna) return typeof(decimal);
             if (calkowite) return duze ? typeof(long) : typeof(int);
             return typeof(string);
         }

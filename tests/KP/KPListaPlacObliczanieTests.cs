@@ -324,9 +324,9 @@ namespace Infra.Tests.KP
 
         /// <summary>
         /// Lista obliczona jak wyżej, gdy firma ma rachunek główny w PKO, Kowalski rachunek w PKO (100%), a Nowak 1000 zł
-        /// w ING i resztę w PKO.
+        /// w ING i resztę w PKO; wydruki przygotowane.
         /// </summary>
-        private void ListaObliczonaZRachunkami()
+        private void ListaObliczonaZRachunkami(decimal bruttoKowalskiego = 6000m)
         {
             foreach (string sql in new[] {
                 "insert into XSlBank(NrBanku, SyKraj, NzBank1, NazwaSkr) values ('10200003', 'PL', 'PKO Bank Polski', 'PKO BP'), ('10500002', 'PL', 'ING Bank Śląski', 'ING')",
@@ -336,9 +336,12 @@ namespace Infra.Tests.KP
                     + "(2, 'XKP', '33105000020000000000000021', '10500002', '2020-01-01', 'PLN', 'PL', 1, 1000, 0, 'Jan Nowak ING'), "
                     + "(2, 'XKP', '44102000030000000000000022', '10200003', '2020-01-01', 'PLN', 'PL', 2, 0, 100, 'Jan Nowak PKO')" })
                 baza.PolBezW(sql);
-            Pracownik(1, "Kowalski", 6000m, -250m, 300m);
+            Pracownik(1, "Kowalski", bruttoKowalskiego, -250m, 300m);
             Pracownik(2, "Nowak", 4000m, -250m, 300m);
             cntrl.KPLPEtap21('P', 1, 2024, 1, 1, null, null);
+            // Wydruki (Wydruki.dll) dla wykazu i pasków: klasy przygotowane, firma z nazwą.
+            BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
+            baza.PolBezW("update XFirmaCechy set NaSkrFirmy = 'ALFA', NaFirmy1 = 'Alfa sp. z o.o.', NaFirmy2 = '', NaFirmy3 = '', NaFirmy4 = ''");
         }
 
         /// <summary>"Wyliczanie kwot przelewów do listy płac" z menu "Przelewy" rejestru: OK w oknie danych przelewu.</summary>
@@ -370,9 +373,6 @@ namespace Infra.Tests.KP
         public void Przelewy_ListaObliczona_SumyWgBankowDopuszczenieIWykaz()
         {
             ListaObliczonaZRachunkami();
-            // Wydruki (Wydruki.dll) dla wykazu: klasy przygotowane, firma z nazwą.
-            BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
-            baza.PolBezW("update XFirmaCechy set NaSkrFirmy = 'ALFA', NaFirmy1 = 'Alfa sp. z o.o.', NaFirmy2 = '', NaFirmy3 = '', NaFirmy4 = ''");
             string[] sumy = null, przelewy = null;
             string suma = null, komunikat = null, wykaz = null;
             Rejestr((okno, zegary) =>
@@ -430,6 +430,34 @@ namespace Infra.Tests.KP
                 baza.PolDajDT_DA("select NrPrzelewu, SyKth, KontoKth, KthBank, Kwota from HBDyspozycjePrzelewu where System = 'FENLANIX' order by NrPrzelewu").Rows.Cast<DataRow>()
                     .Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).ToArray());
             Assert.Equal(new[] { "PKO Bank Polski|2|1|1", "ING Bank Śląski|1|0|0" }, sumy);
+        }
+
+        /// <summary>
+        /// Przelewy listy, gdy netto Kowalskiego nie ma groszy (10000 brutto, netto 7924 w całości na rachunek w PKO):
+        /// "Wyliczanie kwot przelewów do listy płac" daje X3P sumę jego przelewów (SUM(kwota), decimal jak w SQL Serverze),
+        /// a pasek wypłaty pokazuje ją jako przelew.
+        /// </summary>
+        [Fact]
+        public void Przelewy_NettoBezGroszy_X3PIPrzelewNaPasku()
+        {
+            ListaObliczonaZRachunkami(10000m);
+            Naglowek("XSK", "Komórki", 6);
+            // Paski: osoby z kartoteką kadrową i komórką, składniki (z przelewem X3P) z nazwą do paska.
+            Skladnik("X3P", "X", 9, 0, null, 0.01m, 0, null);
+            foreach (string sql in new[] { "update KPWyplatyOsoby set Komorka = 'K01', MiejsceWypl = '01'", "insert into KPKOP(SySlow, NrEwid) select SySlow, NrEwid from XKOP",
+                "update XSlSkPl set NazwaDoPaska = NazwaSkr" })
+                baza.PolBezW(sql);
+            string pasek = null;
+            Rejestr((okno, zegary) =>
+            {
+                ZestawienieIOk(zegary, v => { }, t => { });
+                WyliczPrzelewy(okno, zegary);
+                zegary.Add(KPKadryMenuOkna.Obsluz<Form>(warunki => ((Button)warunki.AcceptButton).PerformClick(), null, false, f => f.GetType().Name == "FrmWydrukWarunki"));
+                zegary.Add(KPKadryMenuWydrukiTests.TekstPodgladu(t => pasek = t));
+                KPKadryMenuWydrukiTests.Pole<ToolStripMenuItem>(okno, "mnuWydrukPojPaski").PerformClick();
+            });
+            Assert.Equal(new[] { 7924m, 3367.60m }, new[] { 1, 2 }.Select(n => Wartosc(n, "X3P")).ToArray());
+            Assert.Contains("Przelew PLN:  " + 7924m.ToString("N2"), pasek);
         }
 
         /// <summary>
