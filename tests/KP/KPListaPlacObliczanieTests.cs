@@ -461,6 +461,46 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
+        /// "Aktualizacja wybranych składników" rejestru listy obliczonej (FrmKPLpSkladniki): B01, ZE i P01 wybrane,
+        /// brutto Kowalskiego wpisane jako 6100 i od razu "Zapisz", "Drukuj" (RptWybraneSkladniki, KP-LP-SKL) drukuje pozycje osób,
+        /// a w sumach każdy składnik raz z sumą zapisanych wartości i "Razem składniki" ich sumę.
+        /// </summary>
+        [Fact]
+        public void WybraneSkladniki_ZmianaIZapis_WydrukZSumamiSkladnikow()
+        {
+            ListaObliczonaZRachunkami();
+            baza.PolBezW("insert into KPKOP(SySlow, NrEwid) select SySlow, NrEwid from XKOP");
+            string wydruk = null;
+            Rejestr((okno, zegary) =>
+            {
+                zegary.Add(KPKadryMenuOkna.Obsluz<FrmKPLpSkladnikiWyborSkladnikow>(w =>
+                {
+                    CheckedListBox lista = w.Controls.OfType<CheckedListBox>().Single();
+                    for (int i = 0; i < lista.Items.Count; i++)
+                        lista.SetItemChecked(i, new[] { "B01", "ZE", "P01" }.Contains(((Infra.Typy.KodOpis)lista.Items[i]).Kod));
+                    w.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                }, null, false));
+                zegary.Add(KPKadryMenuOkna.Obsluz<FrmKPLpSkladniki>(s =>
+                {
+                    Func<string, Button> przycisk = tekst => s.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == tekst);
+                    DataGridView siatka = s.Controls.OfType<DataGridView>().Single();
+                    przycisk("Zmień").PerformClick();
+                    siatka.CurrentCell = siatka.Rows.Cast<DataGridViewRow>().Single(w => Convert.ToString(w.Cells[1].Value) == "1" && Convert.ToString(w.Cells[2].Value) == "B01").Cells[4];
+                    siatka.BeginEdit(true);
+                    siatka.EditingControl.Text = "6100";
+                    przycisk("Zapisz").PerformClick();
+                    zegary.Add(KPKadryMenuWydrukiTests.TekstPodgladu(t => wydruk = t));
+                    przycisk("Drukuj").PerformClick();
+                }, null));
+                KPKadryMenuWydrukiTests.Pole<ToolStripMenuItem>(okno, "mnuAktualizacjaWybranychSkladnikow").PerformClick();
+            });
+            Assert.Equal(6100m, Wartosc(1, "B01"));
+            Assert.Contains("\n1  1  Kowalski Jan  B01 B01  " + 6100m.ToString("N2") + "  PLN", wydruk);
+            Assert.Contains("Kod składnika  Nazwa składnika  Wartość\nB01  B01  " + 10100m.ToString("N2") + "\nP01  P01  " + 375m.ToString("N2")
+                + "\nZE  ZE  " + 976m.ToString("N2") + "\nRazem składniki  " + 11451m.ToString("N2") + "\n", wydruk);
+        }
+
+        /// <summary>
         /// "Zamknij listę" rejestru (FrmKPLpRejestr, KPPodatekListaZamknij) listy generowanej i obliczonej jak wyżej, gdy
         /// rodzaje przychodów zapisał kod słownika (CntrlKPSlRodzPrzy): A zmieniony na składnik % podatku PS, B dopisany
         /// bez pól nieobowiązkowych (bez tablicy limitów, typu podatku i składników), C tylko ze składnikiem % podatku.

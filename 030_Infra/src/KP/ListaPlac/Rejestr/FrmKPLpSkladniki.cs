@@ -14,7 +14,7 @@ namespace Infra.KP.ListaPlac.Rejestr
     /// "Aktualizacja wybranych składników": wartości wybranych składników wszystkich osób listy płac
     /// (CntrlListaPlac.DajDaneWybraneSkladnikiListyPlac). "Zmień" pozwala poprawić wartości, "Zapisz" zapisuje
     /// zmienione tak jak okno wprowadzania dokumentów (przeliczenie walut, ZmienSkladnikWprowadzony), "Drukuj"
-    /// drukuje je (RptWybraneSkladniki).
+    /// drukuje je z sumą każdego składnika (RptWybraneSkladniki).
     /// </summary>
     public class FrmKPLpSkladniki : Form
     {
@@ -57,7 +57,11 @@ namespace Infra.KP.ListaPlac.Rejestr
             CancelButton = btnZamknij;
             btnZmien.Click += (s, e) => { siatka.ReadOnly = false; btnZapisz.Enabled = true; btnZmien.Enabled = false; };
             btnZapisz.Click += (s, e) => Zapisz();
-            btnDrukuj.Click += (s, e) => new RptWybraneSkladniki(upr).PokazRaport(listaPlac, ds, this);
+            btnDrukuj.Click += (s, e) =>
+            {
+                Sumuj();
+                new RptWybraneSkladniki(upr).PokazRaport(listaPlac, ds, this);
+            };
             Load += (s, e) => Wczytaj();
         }
 
@@ -89,9 +93,22 @@ namespace Infra.KP.ListaPlac.Rejestr
             ds.AcceptChanges();
         }
 
+        /// <summary>
+        /// Sumy wydruku (SumySkladnikow): każdy wybrany składnik raz, z sumą jego wartości na liście, takich jak w oknie.
+        /// </summary>
+        private void Sumuj()
+        {
+            var t = ds.KPWyplatySkladniki;
+            ds.SumySkladnikow.Clear();
+            foreach (var g in t.GroupBy(r => r[t.KodSkPlColumn]))
+                ds.SumySkladnikow.Rows.Add(g.Key, g.First()[t.XSlSkPlNazwaSkrColumn], g.Sum(r => r.IsWartoscLPNull() ? 0 : r.WartoscLP));
+        }
+
         private void Zapisz()
         {
             siatka.EndEdit();
+            // Wartość wpisana w wierszu bieżącym jest zmianą wiersza dopiero po zakończeniu jego edycji.
+            ((BindingSource)siatka.DataSource).EndEdit();
             string walutaBilansowa = XFirmaCechy.DajWaluteBilansowa(listaPlac.okresO.Value);
             foreach (DSKPLpSzablonEdycja.KPWyplatySkladnikiRow r in ds.KPWyplatySkladniki.Where(r => r.RowState == DataRowState.Modified))
             {
