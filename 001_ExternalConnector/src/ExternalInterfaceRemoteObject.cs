@@ -149,6 +149,7 @@ namespace ExternalConnector
                 }
 
             } while (!isStartup);
+            if (p != null) p.Dispose();
             return port;
         }
 
