@@ -50,10 +50,11 @@ namespace Infra.NEM
             // only the no-permission message is shown.
             if (upr.CzyUprawniony("EM", "SLOW", "KAIM"))
             {
-                FrmEMKAIM frm = new FrmEMKAIM(upr, this,
-                    CntrlXOkresy.okresFirmy);
-
-                frm.ShowDialog();
+                using (FrmEMKAIM frm = new FrmEMKAIM(upr, this,
+                    CntrlXOkresy.okresFirmy))
+                {
+                    frm.ShowDialog();
+                }
             }
             else
             {

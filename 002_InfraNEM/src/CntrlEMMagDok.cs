@@ -37,8 +37,10 @@ namespace Infra.NEM
             if (upr.CzyUprawniony("EM", "SLOW", "DOKMAG"))
             {
                 // The window works on the company's current accounting period.
-                FrmEMMagDokZakladki frm = new FrmEMMagDokZakladki(upr, this, CntrlXOkresy.okresFirmy);
-                frm.ShowDialog();
+                using (FrmEMMagDokZakladki frm = new FrmEMMagDokZakladki(upr, this, CntrlXOkresy.okresFirmy))
+                {
+                    frm.ShowDialog();
+                }
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();

@@ -149,8 +149,10 @@ namespace Infra.NEM
             {
                 // The list is opened for the current company period.
                 XOkresy okres = CntrlXOkresy.okresFirmy;
-                FrmEMOkresySprawozdawcze frmOkresySprawozdawcze = new FrmEMOkresySprawozdawcze(upr, this, okres);
-                frmOkresySprawozdawcze.ShowDialog();
+                using (FrmEMOkresySprawozdawcze frmOkresySprawozdawcze = new FrmEMOkresySprawozdawcze(upr, this, okres))
+                {
+                    frmOkresySprawozdawcze.ShowDialog();
+                }
             }
             else
             {

@@ -40,8 +40,10 @@ namespace Infra.NEM
       	{
       	 OkresObrachunkowy okres = CntrlXOkresy.okresFirmy;
       	 XNagObEw nagOb = XNagObEw.DajXNagObEw(CntrlEMParRoAsrot.SySlow);
-      	 FrmEMParRoAsort frm = new FrmEMParRoAsort(upr, this, okres, nagOb);
-      	 frm.ShowDialog();
+      	 using (FrmEMParRoAsort frm = new FrmEMParRoAsort(upr, this, okres, nagOb))
+      	 {
+      	  frm.ShowDialog();
+      	 }
       	}
       	else
         	OknaDialogowe.BrakUprawnieniaDoFunkcji();

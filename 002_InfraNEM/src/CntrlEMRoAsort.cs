@@ -38,8 +38,10 @@ namespace Infra.NEM
             {
                 XOkresy xok = CntrlXOkresy.okresFirmy;
                 XNagObEw nagObEw = XNagObEw.DajXNagObEw(SySlow);
-                FrmEMRoAsort frmEMRoAsrot = new FrmEMRoAsort(this.upr, this, xok, nagObEw);
-                frmEMRoAsrot.ShowDialog();
+                using (FrmEMRoAsort frmEMRoAsrot = new FrmEMRoAsort(this.upr, this, xok, nagObEw))
+                {
+                    frmEMRoAsrot.ShowDialog();
+                }
                 return;
             }
             OknaDialogowe.BrakUprawnieniaDoFunkcji();

@@ -46,8 +46,10 @@ namespace Infra.NEM
               // The dictionary header is fetched by the fixed symbol SySlow and handed to the
               // form, so every form instance works on the same dictionary.
               XNagObEw nob = XNagObEw.DajXNagObEw(SySlow);
-              FrmEMTypyAsort frm = new FrmEMTypyAsort(upr, this, okresFirmy, nob);
-              frm.ShowDialog();
+              using (FrmEMTypyAsort frm = new FrmEMTypyAsort(upr, this, okresFirmy, nob))
+              {
+                  frm.ShowDialog();
+              }
             }
             else
                Infra.Standardy.OknaDialogowe.BrakUprawnieniaDoFunkcji(); 

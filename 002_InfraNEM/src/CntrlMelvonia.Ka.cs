@@ -51,8 +51,10 @@ namespace Infra.NEM
             {
                 // Every window opens on the company's current period, not on a period passed by
                 // the caller.
-                FrmEMKaMa f = new FrmEMKaMa(upr, this, CntrlXOkresy.okresFirmy);
-                f.ShowDialog();
+                using (FrmEMKaMa f = new FrmEMKaMa(upr, this, CntrlXOkresy.okresFirmy))
+                {
+                    f.ShowDialog();
+                }
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
@@ -107,8 +109,10 @@ namespace Infra.NEM
         {
             if (this.upr.CzyUprawniony("EM", "KART", "KAMA"))
             {
-                FrmEMKaMa f = new FrmEMKaMa(upr, this, CntrlXOkresy.okresFirmy);
-                f.PokazObroty();
+                using (FrmEMKaMa f = new FrmEMKaMa(upr, this, CntrlXOkresy.okresFirmy))
+                {
+                    f.PokazObroty();
+                }
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
