@@ -510,8 +510,8 @@ namespace Infra.NEM
 				while (i < dt.Rows.Count && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() 
 					|| dt.Rows[i]["Rok"].ToString() != x.rok.ToString() 
 					|| dt.Rows[i]["Mies"].ToString() != x.mies.ToString() 
-					|| dt.Rows[i]["SyMag"].ToString() != x.syMag.ToString() 
-					|| dt.Rows[i]["SyDok"].ToString() != x.syDok.ToString() 
+					|| dt.Rows[i]["SyMag"].ToString() != (x.syMag ?? "") 
+					|| dt.Rows[i]["SyDok"].ToString() != (x.syDok ?? "") 
 					|| dt.Rows[i]["NrDok"].ToString() != x.nrDok.ToString())) 
 					i++;
 				// i equals Rows.Count only when the loop ran past the end without a match.

@@ -148,9 +148,9 @@ namespace Infra.NEM
 			if (x != null)
 			{
 				Int32 i = 0;
-				// Rows are compared by the text form of period and code. A record with a null
-				// syGrAsort throws here.
-				for (; (i < dt.Rows.Count) && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyGrAsort"].ToString() != x.syGrAsort.ToString()); i++) ;
+				// Rows are compared by the text form of period and code. A null syGrAsort
+				// compares as empty text.
+				for (; (i < dt.Rows.Count) && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyGrAsort"].ToString() != (x.syGrAsort ?? "")); i++) ;
 				if (i != dt.Rows.Count)
 					return i;
 				else

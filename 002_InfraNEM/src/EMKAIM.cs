@@ -203,9 +203,8 @@ namespace Infra.NEM
             {
                 int i = 0;
                 // Compares by string form; a null okresO gives "" and matches only rows whose
-                // OkresO is DBNull. A null syMat throws NullReferenceException once a row with the
-                // matching period is reached.
-                while (i < dt.Rows.Count && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyMat"].ToString() != x.syMat.ToString()))
+                // OkresO is DBNull. A null syMat compares as empty text.
+                while (i < dt.Rows.Count && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyMat"].ToString() != (x.syMat ?? "")))
                     i++;
                 // Returns the zero-based row index, or -1 when nothing matches or x is null.
                 if (i != dt.Rows.Count)

@@ -205,14 +205,14 @@ namespace Infra.NEM
         /// <summary>
         /// Linear scan comparing the string forms of the four key parts. It returns the row index,
         /// or -1 when x is null or no row matches. A null nullable prints as "" and so does DBNull,
-        /// so a null okresO or wyrCen matches a DBNull cell.
+        /// so a null okresO or wyrCen matches a DBNull cell; a null syMag or syMat compares as "" too.
         /// </summary>
         public static int SzukajPozWDT(EMKaMa x, DataTable dt)
         {
             if (x != null)
             {
                 int poz = 0;
-                while (poz < dt.Rows.Count && (dt.Rows[poz]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[poz]["SyMag"].ToString() != x.syMag.ToString() || dt.Rows[poz]["SyMat"].ToString() != x.syMat.ToString() || dt.Rows[poz]["WyrCen"].ToString() != x.wyrCen.ToString())) poz++;
+                while (poz < dt.Rows.Count && (dt.Rows[poz]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[poz]["SyMag"].ToString() != (x.syMag ?? "") || dt.Rows[poz]["SyMat"].ToString() != (x.syMat ?? "") || dt.Rows[poz]["WyrCen"].ToString() != x.wyrCen.ToString())) poz++;
                 if (poz != dt.Rows.Count) return(poz);
                 else return(-1);
             }

@@ -204,7 +204,7 @@ namespace Infra.NEM
 		{
 			if (x == null) return -1;
 			int i = 0;
-			while (i<dt.Rows.Count && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyMag"].ToString() != x.syMag.ToString() || dt.Rows[i]["SyMat"].ToString() != x.syMat.ToString() || dt.Rows[i]["WyrCen"].ToString() != x.wyrCen.ToString() || dt.Rows[i]["Rok"].ToString() != x.rok.ToString() || dt.Rows[i]["Mies"].ToString() != x.mies.ToString())) i++;
+			while (i<dt.Rows.Count && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyMag"].ToString() != (x.syMag ?? "") || dt.Rows[i]["SyMat"].ToString() != (x.syMat ?? "") || dt.Rows[i]["WyrCen"].ToString() != x.wyrCen.ToString() || dt.Rows[i]["Rok"].ToString() != x.rok.ToString() || dt.Rows[i]["Mies"].ToString() != x.mies.ToString())) i++;
 			// Returns the index of the first matching row, or -1 when x is null or no row matches.
 			if (i != dt.Rows.Count) return i;
 			return -1;

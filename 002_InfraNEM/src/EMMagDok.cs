@@ -290,8 +290,8 @@ namespace Infra.NEM
 
                 for (indeks = 0; indeks < dt.Rows.Count 
                     && !(dt.Rows[indeks]["OkresO"].ToString() == x.okresO.ToString()
-                    && dt.Rows[indeks]["SyMag"].ToString() == x.syMag.ToString()
-                    && dt.Rows[indeks]["SyDok"].ToString() == x.syDok.ToString()); indeks++) ;
+                    && dt.Rows[indeks]["SyMag"].ToString() == (x.syMag ?? "")
+                    && dt.Rows[indeks]["SyDok"].ToString() == (x.syDok ?? "")); indeks++) ;
 
                     // Returns -1 when no row matches.
                     return indeks != dt.Rows.Count ? indeks : -1;

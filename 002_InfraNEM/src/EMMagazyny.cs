@@ -409,8 +409,8 @@ namespace Infra.NEM
                 return -1;
             }
             int i = 0;
-            // Compares by text; a null syMag in x throws here.
-            while (i < dt.Rows.Count && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyMag"].ToString() != x.syMag.ToString()))
+            // Compares by text; a null syMag in x compares as empty text.
+            while (i < dt.Rows.Count && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyMag"].ToString() != (x.syMag ?? "")))
             {
                 i++;
             }

@@ -228,7 +228,7 @@ namespace Infra.NEM {
       	if (x != null)
       	{
         	 int indeks = 0;
-        	 while (indeks < dt.Rows.Count && (dt.Rows[indeks]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[indeks]["SyParRoAs"].ToString() != x.syParRoAs.ToString())) indeks++;
+        	 while (indeks < dt.Rows.Count && (dt.Rows[indeks]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[indeks]["SyParRoAs"].ToString() != (x.syParRoAs ?? ""))) indeks++;
         	 if (indeks != dt.Rows.Count)
         	 {
          	 return indeks;

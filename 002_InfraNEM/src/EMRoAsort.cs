@@ -255,9 +255,9 @@ namespace Infra.NEM
             if (x != null)
             {
                 int i;
-                // Compares both key columns as text; x.syRoAs must not be null here. The loop
+                // Compares both key columns as text; a null x.syRoAs compares as "". The loop
                 // stops at the first match or at Rows.Count.
-                for (i = 0; (i < dt.Rows.Count) && !(dt.Rows[i]["OkresO"].ToString() == x.okresO.ToString() && dt.Rows[i]["SyRoAs"].ToString() == x.syRoAs.ToString()); i++) ;
+                for (i = 0; (i < dt.Rows.Count) && !(dt.Rows[i]["OkresO"].ToString() == x.okresO.ToString() && dt.Rows[i]["SyRoAs"].ToString() == (x.syRoAs ?? "")); i++) ;
                 if (i != dt.Rows.Count)
                     return i;
                 else // nie znaleziono

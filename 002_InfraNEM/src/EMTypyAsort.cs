@@ -160,7 +160,7 @@ namespace Infra.NEM
                 // found only when both texts are equal.
                 for(; i<dt.Rows.Count 
                     && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() 
-                    || dt.Rows[i]["SyTypAs"].ToString() != x.syTypAs.ToString()); i++);
+                    || dt.Rows[i]["SyTypAs"].ToString() != (x.syTypAs ?? "")); i++);
                 if( i != dt.Rows.Count )
                     return i;
                 else return -1;
