@@ -199,10 +199,10 @@ namespace Infra.NEM
 				baza.PolBezW("update EMGrAsort set OkresO=@0, SyGrAsort=@1, SySlow=@2, NaGrAsort=@3, Opis=@4, Status=@5, Oper=@6, DataCzas=GetDate() where OkresO=@7 and SyGrAsort=@8",
 					okresO == null ? DBNull.Value : (Object) okresO,DbType.Int16,okresO == null ? 1 : 2,syGrAsort == null ? DBNull.Value : (Object) syGrAsort,DbType.AnsiString,syGrAsort == null ? 1 : syGrAsort.Length,sySlow == null ? DBNull.Value : (Object) sySlow,DbType.AnsiString,sySlow == null ? 1 : sySlow.Length,naGrAsort == null ? DBNull.Value : (Object) naGrAsort,DbType.AnsiString,naGrAsort == null ? 1 : naGrAsort.Length,opis == null ? DBNull.Value : (Object) opis,DbType.AnsiString,opis == null ? 1 : opis.Length,status == null ? DBNull.Value : (Object) status,DbType.AnsiString,status == null ? 1 : status.Length,upr.Login,DbType.AnsiString,upr.Login.Length,okresO == null ? DBNull.Value : (Object) okresO,DbType.Int16,okresO == null ? 1 : 2,syGrAsort == null ? DBNull.Value : (Object) syGrAsort,DbType.AnsiString,syGrAsort == null ? 1 : syGrAsort.Length);
 				//nazwę do XTPKOpis
-				Infra.Standardy.IParametr parTPK= new Infra.GarmeTor.Refleksja.CntrlRefleksja(upr).DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", CntrlXOkresy.okresFirmy.okresO);
+				Infra.Standardy.IParametr parTPK= new Infra.GarmeTor.Refleksja.CntrlRefleksja(upr).DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", okresO ?? CntrlXOkresy.okresFirmy.okresO);
 				if (parTPK != null && parTPK.DajWartosc() == true.ToString())
 				{
-					XTPKOpis.AktualizujNazweAnalityki(CntrlXOkresy.okresFirmy.okresO, sySlow, syGrAsort, this.DajNazweSkr(), this.DajNazwePelna());
+					XTPKOpis.AktualizujNazweAnalityki(okresO ?? CntrlXOkresy.okresFirmy.okresO, sySlow, syGrAsort, this.DajNazweSkr(), this.DajNazwePelna());
 				}
 				if (toBylPan)
 				{
@@ -306,10 +306,12 @@ namespace Infra.NEM
 		public String I_PobierzOpis(String klucz)
 		{
 			String[] kluczck = klucz.Split('\n');
+			EMGrAsort rec;
 			if (kluczck.Length == 1)
-				return DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz).naGrAsort;
+				rec = DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz);
 			else
-				return DajObiekt(Int32.Parse(kluczck[0]), kluczck[1]).naGrAsort;
+				rec = DajObiekt(Int32.Parse(kluczck[0]), kluczck[1]);
+			return rec == null ? null : rec.naGrAsort;
 		}
 		/// <summary>
 		/// Zwraca klucz obiektu. Klucz jest używany przez obsluge formatki jako wartosc w polu tekstowym.

@@ -245,10 +245,9 @@ namespace Infra.NEM
 		public Boolean I_SprawdzPoprawnosc(String klucz) { return EMKAIM.CzyIstnieje(CntrlXOkresy.okresFirmy.okresO, klucz); }
 
 		/// <summary>
-		/// Throws NullReferenceException when the key does not exist, because DajObiekt then
-		/// returns null.
+		/// Returns null when the key does not exist.
 		/// </summary>
-		public String I_PobierzOpis(String klucz) { return EMKAIM.DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz).naMat; }
+		public String I_PobierzOpis(String klucz) { EMKAIM ent = EMKAIM.DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz); return ent == null ? null : ent.naMat; }
 
 		public String I_DajKlucz() { return syMat; }
 

@@ -317,12 +317,17 @@ namespace Infra.NEM
         public string I_PobierzOpis(string klucz)
         {
             string[] strArray = klucz.Split(new char[] { '\n' });
+            EMMagazyny magazyn;
             if (strArray.Length == 1)
             {
-                // Throws when the warehouse does not exist, because DajObiekt then returns null.
-                return DajObiekt(new int?(CntrlXOkresy.okresFirmy.okresO), klucz).naMag;
+                // Gives null when the warehouse does not exist.
+                magazyn = DajObiekt(new int?(CntrlXOkresy.okresFirmy.okresO), klucz);
             }
-            return DajObiekt(new int?(int.Parse(strArray[0])), strArray[1]).naMag;
+            else
+            {
+                magazyn = DajObiekt(new int?(int.Parse(strArray[0])), strArray[1]);
+            }
+            return magazyn == null ? null : magazyn.naMag;
         }
 
         public bool I_SprawdzPoprawnosc(string klucz)
@@ -364,12 +369,12 @@ namespace Infra.NEM
                  });
                 CntrlRefleksja cntrlRefleksja=new CntrlRefleksja(upr);
                 // The analytic account names are renamed only when the global FK parameter
-                // "05AktTPK" for the current period reads "True"; a missing parameter skips the
+                // "05AktTPK" for this warehouse's period reads "True"; a missing parameter skips the
                 // update.
-                bool flag2 = cntrlRefleksja.DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", CntrlXOkresy.okresFirmy.okresO)?.DajWartosc() == bool.TrueString.ToString();
+                bool flag2 = cntrlRefleksja.DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", okresO ?? CntrlXOkresy.okresFirmy.okresO)?.DajWartosc() == bool.TrueString.ToString();
                 if (flag2)
                 {
-                    XTPKOpis.AktualizujNazweAnalityki(CntrlXOkresy.okresFirmy.okresO, this.sySlow, this.syMag, this.DajNazweSkr(), this.DajNazwePelna());
+                    XTPKOpis.AktualizujNazweAnalityki(okresO ?? CntrlXOkresy.okresFirmy.okresO, this.sySlow, this.syMag, this.DajNazweSkr(), this.DajNazwePelna());
                 }
                 if (flag)
                 {

@@ -155,13 +155,13 @@ namespace Infra.NEM
                              );
 
                 //zaktualizuj pole NazwaSkr we wszystkich identycznych transakcjach
-                IParametr parametr = new CntrlRefleksja(upr).DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", CntrlXOkresy.okresFirmy.okresO);
+                IParametr parametr = new CntrlRefleksja(upr).DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", okresO ?? CntrlXOkresy.okresFirmy.okresO);
                 // The analytic description sync runs only when the global setting compares equal
                 // to Boolean.TrueString ("True"), and inside the same transaction as the update,
                 // so a failure there rolls the update back too when this call owns the
                 // transaction.
                 if (parametr != null && parametr.DajWartosc() == Boolean.TrueString)
-                    XTPKOpis.AktualizujNazweAnalityki(CntrlXOkresy.okresFirmy.okresO, sySlow, syRoAs, DajNazweSkr(), DajNazwePelna());
+                    XTPKOpis.AktualizujNazweAnalityki(okresO ?? CntrlXOkresy.okresFirmy.okresO, sySlow, syRoAs, DajNazweSkr(), DajNazwePelna());
 
                 if (tymczasowe)
                 {

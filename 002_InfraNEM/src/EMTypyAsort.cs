@@ -203,11 +203,11 @@ namespace Infra.NEM
 				baza.PolBezW("update EMTypyAsort set OkresO=@0, SyTypAs=@1, SySlow=@2, NaTypAs=@3, Opis=@4, Status=@5, Aktywny=@6, Oper=@7, DataCzas=GetDate() where OkresO=@8 and SyTypAs=@9", okresO != null ? (object)okresO : DBNull.Value, DbType.Int16, okresO != null ? 2 : 1, syTypAs != null ? (object)syTypAs : DBNull.Value, DbType.AnsiString, syTypAs == null ?1:syTypAs.Length, sySlow != null ? (object)sySlow : DBNull.Value, DbType.AnsiString, sySlow == null ?1:sySlow.Length, naTypAs != null ? (object)naTypAs : DBNull.Value, DbType.AnsiString, naTypAs == null ?1:naTypAs.Length, opis != null ? (object)opis : DBNull.Value, DbType.AnsiString, opis == null ?1:opis.Length, status != null ? (object)status : DBNull.Value, DbType.AnsiString, status == null ?1:status.Length, aktywny != null ? (object)aktywny : DBNull.Value, DbType.Boolean, aktywny != null ? 1 : 1, upr.Login, DbType.AnsiString, upr.Login.Length, okresO != null ? (object)okresO : DBNull.Value, DbType.Int16, okresO != null ? 2 : 1, syTypAs != null ? (object)syTypAs : DBNull.Value, DbType.AnsiString, syTypAs == null ?1:syTypAs.Length);
                //Aktualizacja tabeli TPKOpis 
 	            //sprawdzenie czy parametr o numerze 05 TPK jest ustawiony
-		        IParametr prm = new CntrlRefleksja(upr).DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", CntrlXOkresy.okresFirmy.okresO); 
+		        IParametr prm = new CntrlRefleksja(upr).DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", okresO ?? CntrlXOkresy.okresFirmy.okresO); 
 		        // Ledger analytics descriptions are updated only when the global parameter
 		        // 05AktTPK reads exactly "True", and only within the same transaction.
 		        if (prm != null && prm.DajWartosc() == "True")
-			        XTPKOpis.AktualizujNazweAnalityki(CntrlXOkresy.okresFirmy.okresO, sySlow, syTypAs, DajNazweSkr(), DajNazwePelna());
+			        XTPKOpis.AktualizujNazweAnalityki(okresO ?? CntrlXOkresy.okresFirmy.okresO, sySlow, syTypAs, DajNazweSkr(), DajNazwePelna());
 				if (transakcja)
 				{
 					upr.DajDostepBd().ZamknijTransakcje(true);

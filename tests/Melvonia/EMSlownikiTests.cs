@@ -181,6 +181,25 @@ namespace Infra.Tests.Melvonia
             Assert.Empty(komunikaty);
         }
 
+        /// <summary>
+        /// Zmiana grupy asortymentów okresu 2 przy 05AktTPK "True" w tym okresie: nazwa analityki zmienia się w planie kont
+        /// okresu 2, plan kont okresu firmy (1) zostaje.
+        /// </summary>
+        [Fact]
+        public void GrupaAsort_ZmianaWInnymOkresie_NazwaAnalitykiWJejOkresie()
+        {
+            baza.PolBezW("insert into FKParGlob(OkresO, SyParam, TekstParam) values (2, '05AktTPK', 'True')");
+            baza.PolBezW("insert into XTPKOpis(OkresO, Poziom, SySlow, Konto, NzKonta, KontoParent, Analityka) values (1, 2, 'XGA', '310-G1', 'Stal', '310', 'G1'), (2, 2, 'XGA', '310-G1', 'Stal', '310', 'G1')");
+            EMGrAsort grupa = new EMGrAsort(2, "G1", "XGA", "Stal", "", "000", "JAN", DateTime.Now);
+            grupa.Dopisz();
+
+            grupa.naGrAsort = "Stal nierdzewna";
+            Assert.True(grupa.Modyfikuj());
+
+            Assert.Equal(new[] { "1|Stal", "2|Stal nierdzewna" }, baza.PolDajDT_DA("select OkresO, NzKonta from XTPKOpis order by OkresO")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[1]));
+        }
+
         [Fact]
         public void Symbol_JedenWOkresie_KolejnyNumerIFragmentOdZnaku()
         {
