@@ -65,7 +65,7 @@ namespace Infra.NEM
         public static DataSet DajOpisElementuDlaModelu(int okresO, string sySlow, string kod, DataSet ds)
         {
             // The sySlow argument is not used; rows are filtered only by period and symbol.
-            baza.PolDajDS_DA("SELECT SyMag, NaMag Nazwa FROM EMMagazyny WHERE okresO = @0 AND SyMag = @1", "Elementy", ds, new object[] { okresO, DbType.Int16, 2, kod, DbType.AnsiString, kod.Length });
+            baza.PolDajDS_DA("SELECT SyMag Kod, NaMag Nazwa FROM EMMagazyny WHERE okresO = @0 AND SyMag = @1", "Elementy", ds, new object[] { okresO, DbType.Int16, 2, kod, DbType.AnsiString, kod.Length });
             return ds;
         }
 
