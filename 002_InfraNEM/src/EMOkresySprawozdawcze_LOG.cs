@@ -211,7 +211,7 @@ if (x!=null) {
   // current culture, so the table values and x must be formatted under the same culture to match.
   // A null int on x becomes an empty string, which equals the text of a DBNull cell.
   while(i < dt.Rows.Count && 
-    (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["Rok"].ToString() != x.rok.ToString() || dt.Rows[i]["Mies"].ToString() != x.mies.ToString() || dt.Rows[i]["Oper"].ToString() != x.oper.ToString() || dt.Rows[i]["DataCzas"].ToString() != x.dataCzas.ToString() || dt.Rows[i]["Akcja"].ToString() != x.akcja.ToString() )) i++;
+    (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["Rok"].ToString() != x.rok.ToString() || dt.Rows[i]["Mies"].ToString() != x.mies.ToString() || dt.Rows[i]["Oper"].ToString() != (x.oper ?? "") || dt.Rows[i]["DataCzas"].ToString() != x.dataCzas.ToString() || dt.Rows[i]["Akcja"].ToString() != (x.akcja ?? "") )) i++;
   // Returns the first matching index, or -1 when nothing matches or x is null.
   if (i != dt.Rows.Count) return i;
   else return -1;
