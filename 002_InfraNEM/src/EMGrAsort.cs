@@ -225,10 +225,10 @@ namespace Infra.NEM
 		public static Int32 DajNumerKolejny(int okresO)
 		{
 			Int32 nowMax = 0;
-			// MAX is taken over the code column, so the comparison follows its collation, not
-			// numeric order. If the period has no rows, or the maximum is not an integer, parsing
-			// fails, nowMax stays 0 and the method returns 1.
-			try { nowMax = Int32.Parse(baza.PolDajStr("SELECT MAX(SyGrAsort) FROM EMGrAsort WHERE OkresO=@0", okresO, DbType.Int16, 2)); }
+			// Codes are ordered by length first, so "10" ranks above "9" as a number would. If the
+			// period has no rows, or the highest code is not an integer, parsing fails, nowMax
+			// stays 0 and the method returns 1.
+			try { nowMax = Int32.Parse(baza.PolDajStr("SELECT TOP 1 SyGrAsort FROM EMGrAsort WHERE OkresO=@0 ORDER BY LEN(SyGrAsort) DESC, SyGrAsort DESC", okresO, DbType.Int16, 2)); }
 			catch { }
 			return nowMax + 1;
 		}

@@ -257,14 +257,14 @@ namespace Infra.NEM
 
         /// <summary>
         /// Next numeric symbol in the period: max "7" gives 8. No rows, or a non-numeric max, gives
-        /// 1. Max is taken as text, so "9" beats "10".
+        /// 1. Longer symbols rank first, so "10" beats "9".
         /// </summary>
         public static int DajNumerKolejny(int okresO)
         {
             int num = 0;
             try
             {
-                num = int.Parse(baza.PolDajStr("Select max(SyMag) from EMMagazyny where okresO=@0", new object[] { okresO, DbType.Int16, 2 }));
+                num = int.Parse(baza.PolDajStr("Select top 1 SyMag from EMMagazyny where okresO=@0 order by len(SyMag) desc, SyMag desc", new object[] { okresO, DbType.Int16, 2 }));
             }
             catch
             {

@@ -288,13 +288,13 @@ namespace Infra.NEM {
            	 , aktywny ?? (object)DBNull.Value, System.Data.DbType.Boolean, aktywny==null?1:1, upr.Login, System.Data.DbType.AnsiString, upr.Login.Length
            	 , okresO ?? (object)DBNull.Value, System.Data.DbType.Int16, okresO==null?1:2, syParRoAs ?? (object)DBNull.Value, System.Data.DbType.AnsiString, syParRoAs==null?1:syParRoAs.Length);
 
-        	 // When the global parameter 05AktTPK is "True" in the current period, the ledger
+        	 // When the global parameter 05AktTPK is "True" in this entry's period, the ledger
         	 // analytic names are refreshed in the same transaction.
-        	 IParametr parAktTPK = new CntrlRefleksja(upr).DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO);
+        	 IParametr parAktTPK = new CntrlRefleksja(upr).DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK", okresO ?? Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO);
         	 if (parAktTPK != null && parAktTPK.DajWartosc() == Boolean.TrueString)
         	 {
-         	// Uses the current company period, not this entry's okresO.
-         	XTPKOpis.AktualizujNazweAnalityki(Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO, sySlow, syParRoAs, DajNazweSkr(), DajNazwePelna());
+         	// Uses this entry's okresO.
+         	XTPKOpis.AktualizujNazweAnalityki(okresO ?? Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO, sySlow, syParRoAs, DajNazweSkr(), DajNazwePelna());
         	 }
 
         	 if (czyOperacjaWewnetrzna)
@@ -338,9 +338,8 @@ namespace Infra.NEM {
       	int numer = 0;
       	try
       	{
-       	 // max() on a text column compares as text, so "9" ranks above "10" and the next number
-       	 // can repeat.
-       	 numer = Int32.Parse(baza.PolDajStr("Select max(SyParRoAs) from EMParRoAsort where okresO=@0", okresO, System.Data.DbType.Int16, 2));
+       	 // Symbols are ordered by length first, so "10" ranks above "9" as a number would.
+       	 numer = Int32.Parse(baza.PolDajStr("Select top 1 SyParRoAs from EMParRoAsort where okresO=@0 order by len(SyParRoAs) desc, SyParRoAs desc", okresO, System.Data.DbType.Int16, 2));
       	}
       	catch
       	{

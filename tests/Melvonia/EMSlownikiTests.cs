@@ -210,7 +210,7 @@ namespace Infra.Tests.Melvonia
             Assert.True(EMMagazyny.CzyIstnieje(1, "007"));
             Assert.False(EMMagazyny.CzyIstnieje(2, "007"));
             Assert.ThrowsAny<Exception>(() => cntrl.DodajInt(Magazyn("007", "drugi raz", '2')));
-            // Numer kolejny to największy symbol okresu (tekstowo) plus jeden; symbol nieliczbowy daje 1.
+            // Numer kolejny to największy symbol okresu (najpierw najdłuższy, potem tekstowo) plus jeden; symbol nieliczbowy daje 1.
             Assert.Equal(1, EMMagazyny.DajNumerKolejny(1));
             Assert.Equal(1, EMMagazyny.DajNumerKolejny(2));
             Assert.True(cntrl.CzyIstniejeFragmentEMMagazyny("12", 1, 2));
@@ -219,6 +219,22 @@ namespace Infra.Tests.Melvonia
 
             new EMTypyAsort(1, "7", "XTA", "Siódmy", "", "001", true, "JAN", DateTime.Now).Dopisz();
             Assert.Equal(8, EMTypyAsort.DajNumerKolejny(1));
+        }
+
+        /// <summary>Symbole 9 i 10 w okresie: numer kolejny to 11 (tekstowo "9" byłoby największe, a 10 już jest).</summary>
+        [Fact]
+        public void Symbol_KolejnyNumerPoDziesiatym()
+        {
+            foreach (string sy in new[] { "9", "10" })
+            {
+                new EMParRoAsort(1, sy, "XPA", "Parametr " + sy, "", "001", true, "JAN", DateTime.Now).Dopisz();
+                new EMGrAsort(1, sy, "XGA", "Grupa " + sy, "", "000", "JAN", DateTime.Now).Dopisz();
+                Magazyn(sy, "Magazyn " + sy, '2').Dopisz();
+            }
+
+            Assert.Equal(11, EMParRoAsort.DajNumerKolejny(1));
+            Assert.Equal(11, EMGrAsort.DajNumerKolejny(1));
+            Assert.Equal(11, EMMagazyny.DajNumerKolejny(1));
         }
     }
 }
