@@ -307,10 +307,10 @@ namespace Infra.NEM
             int x = 0;
             try
             {
-                // max() over a text column is compared as text, so "9" ranks above "10"; if the
+                // Symbols are ordered by length and then as text, so "10" ranks above "9"; if the
                 // result is null or not a number the parse fails and 0 is used, giving 1 as the
                 // first symbol.
-                x = int.Parse(baza.PolDajStr("Select max(SyRoAs) from EMRoAsort where okresO=@0", okresO, DbType.Int16, 2));
+                x = int.Parse(baza.PolDajStr("Select top 1 SyRoAs from EMRoAsort where okresO=@0 order by len(SyRoAs) desc, SyRoAs desc", okresO, DbType.Int16, 2));
             }
             catch
             {
@@ -378,10 +378,12 @@ namespace Infra.NEM
         public String I_PobierzOpis(String klucz)
         {
             String[] dane = klucz.Split('\n');
+            EMRoAsort obiekt;
             if (dane.Length == 1)
-                return DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz).naRoAs;
+                obiekt = DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz);
             else
-                return DajObiekt(int.Parse(dane[0]), dane[1]).naRoAs; // skrajny przypadek: slownik ma koszty wspolne w innym okresie lub takie o ktorych EM nie wie nic
+                obiekt = DajObiekt(int.Parse(dane[0]), dane[1]); // skrajny przypadek: slownik ma koszty wspolne w innym okresie lub takie o ktorych EM nie wie nic
+            return obiekt == null ? null : obiekt.naRoAs;
         }//metoda I_PobierzOpis
 
         // metoda publiczna zwracajaca klucz na podstawie obiektu (odwrotnosc I_PobierzObiekt)

@@ -230,11 +230,13 @@ namespace Infra.Tests.Melvonia
                 new EMParRoAsort(1, sy, "XPA", "Parametr " + sy, "", "001", true, "JAN", DateTime.Now).Dopisz();
                 new EMGrAsort(1, sy, "XGA", "Grupa " + sy, "", "000", "JAN", DateTime.Now).Dopisz();
                 Magazyn(sy, "Magazyn " + sy, '2').Dopisz();
+                new EMRoAsort(1, "P1", sy, "XRA", "Rodzaj " + sy, "", "001", true, "JAN", DateTime.Now).Dopisz();
             }
 
             Assert.Equal(11, EMParRoAsort.DajNumerKolejny(1));
             Assert.Equal(11, EMGrAsort.DajNumerKolejny(1));
             Assert.Equal(11, EMMagazyny.DajNumerKolejny(1));
+            Assert.Equal(11, EMRoAsort.DajNumerKolejnySyRoAs(1));
         }
     }
 }
