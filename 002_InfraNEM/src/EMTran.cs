@@ -277,8 +277,8 @@ namespace Infra.NEM {
 				if (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString()) { i++; continue; }
 				if (dt.Rows[i]["Rok"].ToString() != x.rok.ToString()) { i++; continue; }
 				if (dt.Rows[i]["Mies"].ToString() != x.mies.ToString()) { i++; continue; }
-				if (dt.Rows[i]["SyMag"].ToString() != x.syMag.ToString()) { i++; continue; }
-				if (dt.Rows[i]["SyDok"].ToString() != x.syDok.ToString()) { i++; continue; }
+				if (dt.Rows[i]["SyMag"].ToString() != (x.syMag ?? "")) { i++; continue; }
+				if (dt.Rows[i]["SyDok"].ToString() != (x.syDok ?? "")) { i++; continue; }
 				if (dt.Rows[i]["NrDok"].ToString() != x.nrDok.ToString()) { i++; continue; }
 				if (dt.Rows[i]["LpDow"].ToString() != x.lpDow.ToString()) { i++; continue; }
 				break;
