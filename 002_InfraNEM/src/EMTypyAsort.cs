@@ -241,9 +241,10 @@ namespace Infra.NEM
             int liczbaMax = 0;
             try
             {
-                // This takes the highest symbol as text and parses it as a number. If the maximum
-                // is not numeric or the table is empty, it counts as 0, so the result is 1.
-                liczbaMax = int.Parse(EMTypyAsort.baza.PolDajStr("Select max(SyTypAs) from EMTypyAsort where okresO=@0", okresO, DbType.Int16, 2));
+                // This takes the highest symbol, longer symbols first so "10" ranks above "9", and
+                // parses it as a number. If it is not numeric or the table is empty, it counts as
+                // 0, so the result is 1.
+                liczbaMax = int.Parse(EMTypyAsort.baza.PolDajStr("Select top 1 SyTypAs from EMTypyAsort where okresO=@0 order by len(SyTypAs) desc, SyTypAs desc", okresO, DbType.Int16, 2));
             }
             catch { }
             return liczbaMax + 1;
@@ -326,9 +327,9 @@ namespace Infra.NEM
 		{
 		    string[] klucze = klucz.Split('\n');
 		    if (klucze.Length == 1)  
-		          { return DajObiekt(Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO, klucz).naTypAs ;}     
+		          { EMTypyAsort ent = DajObiekt(Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO, klucz); return ent != null ? ent.naTypAs : null;}     
 		       else  
-		          { return DajObiekt(int.Parse(klucze[0]), klucze[1]).naTypAs;}    
+		          { EMTypyAsort ent = DajObiekt(int.Parse(klucze[0]), klucze[1]); return ent != null ? ent.naTypAs : null;}    
 		}
 
 

@@ -231,12 +231,14 @@ namespace Infra.Tests.Melvonia
                 new EMGrAsort(1, sy, "XGA", "Grupa " + sy, "", "000", "JAN", DateTime.Now).Dopisz();
                 Magazyn(sy, "Magazyn " + sy, '2').Dopisz();
                 new EMRoAsort(1, "P1", sy, "XRA", "Rodzaj " + sy, "", "001", true, "JAN", DateTime.Now).Dopisz();
+                new EMTypyAsort(1, sy, "XTA", "Typ " + sy, "", "001", true, "JAN", DateTime.Now).Dopisz();
             }
 
             Assert.Equal(11, EMParRoAsort.DajNumerKolejny(1));
             Assert.Equal(11, EMGrAsort.DajNumerKolejny(1));
             Assert.Equal(11, EMMagazyny.DajNumerKolejny(1));
             Assert.Equal(11, EMRoAsort.DajNumerKolejnySyRoAs(1));
+            Assert.Equal(11, EMTypyAsort.DajNumerKolejny(1));
         }
     }
 }
