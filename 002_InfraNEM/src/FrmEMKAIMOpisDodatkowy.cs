@@ -75,6 +75,7 @@ namespace Infra.NEM {
       this.okres = okres;
       if (ds != null) {
         this.ds = ds;
+        this.bds.DataSource = ds;
       }
       if (bds != null) {
         this.bds = bds;
@@ -146,6 +147,7 @@ namespace Infra.NEM {
           lblOpisIS.Text = row.OpisIS;
         }
         catch {
+          lblOpisIS.Text = "Brak";
         }
         lblOper.Text = upr.DajOpisUzytkownika(row.Oper.ToString());
         lblDataCzas.Text = row.DataCzas.ToString();
