@@ -60,7 +60,7 @@ namespace Infra.NEM
                 if (frmCechyOgolne == null)
                 {
                     // Each tab's view is built on first visit only and kept for later visits.
-                    frmCechyOgolne = new FrmEMKaMaCechyOgolne(upr, cntrl, CntrlXOkresy.okresFirmy);
+                    frmCechyOgolne = new FrmEMKaMaCechyOgolne(upr, cntrl, okres);
                     // TopLevel must be false before Parent is set, since a top-level form cannot
                     // be placed inside another control.
                     frmCechyOgolne.TopLevel = false;
@@ -77,7 +77,7 @@ namespace Infra.NEM
                 if (frmObroty == null)
                 {
                     CntrlEMKaMaObroty cntrlObroty = new CntrlEMKaMaObroty(upr);
-                    frmObroty = new FrmEMKaMaObrotyZakladka(upr, cntrlObroty, CntrlXOkresy.okresFirmy);
+                    frmObroty = new FrmEMKaMaObrotyZakladka(upr, cntrlObroty, okres);
                     frmObroty.TopLevel = false;
                     frmObroty.FormBorderStyle = FormBorderStyle.None;
                     frmObroty.Parent = (Control)tabObroty;
