@@ -271,6 +271,7 @@ namespace Infra.NEM
             // Asks for confirmation in a separate dialog. Any result other than OK cancels without
             // running the validation or the change.
             DialogResult wynik = frm.ShowDialog(wiersz.Rok, wiersz.Mies, this.cntrl.DajMiesiacSlownie(wiersz.Mies), this);
+            frm.Dispose();
             if (wynik != DialogResult.OK)
             {
                 return;
