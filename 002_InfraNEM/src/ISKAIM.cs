@@ -213,7 +213,7 @@ namespace Infra.NEM
                 // Linear scan comparing text forms of the three key parts; a null part compares as
                 // empty text and so matches a NULL cell. Returns -1 when x is null or nothing
                 // matches.
-                while (!(i >= dt.Rows.Count || (dt.Rows[i]["OkresO"].ToString() == x.okresO.ToString() && dt.Rows[i]["SyMat"].ToString() == x.syMat.ToString() && dt.Rows[i]["Rok"].ToString() == x.rok.ToString())))
+                while (!(i >= dt.Rows.Count || (dt.Rows[i]["OkresO"].ToString() == x.okresO.ToString() && dt.Rows[i]["SyMat"].ToString() == (x.syMat ?? "") && dt.Rows[i]["Rok"].ToString() == x.rok.ToString())))
                     i++;
                 if (i != dt.Rows.Count) return i;
                 return -1;
