@@ -13,8 +13,8 @@ namespace Infra.Labels
             public void FillGrupy()
             {
                 Clear();
-                // DajGrupyEtykiet sets the key of the FKEtykietyFunkcjeWyk table of the set it fills,
-                // so the set must hold that table.
+                // DajGrupyEtykiet loads the groups into a GrupyEtykiet table of the set it fills and
+                // keys it by group.
                 DataSet grupy = FKEtykietyFunkcjeWyk.DajGrupyEtykiet(new LabelFunctionsDataSet());
                 foreach (DataRow w in grupy.Tables["GrupyEtykiet"].Rows)
                 {

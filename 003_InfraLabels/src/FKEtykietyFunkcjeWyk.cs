@@ -336,7 +336,7 @@ namespace Infra.Labels
             // Each distinct group name appears once, sorted ascending. The rows are loaded into a
             // separate GrupyEtykiet table within the same DataSet.
             baza.PolDajDS_DA("select distinct (grupaEtykiet) from FKEtykietyFunkcjeWyk order by grupaEtykiet asc", "GrupyEtykiet", ds);
-            ds.Tables["FKEtykietyFunkcjeWyk"].PrimaryKey = new DataColumn[] { ds.Tables["FKEtykietyFunkcjeWyk"].Columns["OkresO"], ds.Tables["FKEtykietyFunkcjeWyk"].Columns["GrupaEtykiet"], ds.Tables["FKEtykietyFunkcjeWyk"].Columns["KodFunkcjiEtykiet"] };
+            ds.Tables["GrupyEtykiet"].PrimaryKey = new DataColumn[] { ds.Tables["GrupyEtykiet"].Columns["GrupaEtykiet"] };
 
             return ds;
         }
