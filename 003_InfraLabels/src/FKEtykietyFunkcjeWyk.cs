@@ -273,7 +273,7 @@ namespace Infra.Labels
         /// <summary>
         /// The method returns the index of the first row whose three key columns match x, or -1
         /// when x is null or no row matches. Comparison is by string form. A null okresO becomes an
-        /// empty string, which equals the string form of a DBNull cell.
+        /// empty string, which equals the string form of a DBNull cell; so does a null group or code.
         /// </summary>
         public static int SzukajPozWDT(FKEtykietyFunkcjeWyk x, DataTable dt)
         {
@@ -284,8 +284,8 @@ namespace Infra.Labels
                 // call.
                 while (i < dt.Rows.Count
                     && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString()
-|| dt.Rows[i]["GrupaEtykiet"].ToString() != x.grupaEtykiet.ToString()
-|| dt.Rows[i]["KodFunkcjiEtykiet"].ToString() != x.kodFunkcjiEtykiet.ToString())
+|| dt.Rows[i]["GrupaEtykiet"].ToString() != (x.grupaEtykiet ?? "")
+|| dt.Rows[i]["KodFunkcjiEtykiet"].ToString() != (x.kodFunkcjiEtykiet ?? ""))
 ) i++; if (i != dt.Rows.Count) return i; else return -1;
             }
             else return -1;

@@ -278,7 +278,7 @@ public class FKEtykietyParamWyk : IKlasaDziedzinowa
       int i = 0;
       for ( ; i < dt.Rows.Count; i++ )
         if ( dt.Rows[i]["TypFunkcji"].ToString() == x.FunctionType.ToString() &&
-          dt.Rows[i]["SymbParam"].ToString() == x.symbParam.ToString()
+          dt.Rows[i]["SymbParam"].ToString() == x.symbParam
           ) break;
       if ( i != dt.Rows.Count )
         return i;

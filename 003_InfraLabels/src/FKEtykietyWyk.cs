@@ -150,10 +150,10 @@ namespace Infra.Labels {
  	public static int SzukajPozWDT(FKEtykietyWyk x,DataTable dt){
  		if (x==null) return -1;
  		int i=0;
-		// Compares as strings, ordinal and case-sensitive; throws if the searched object has a
-		// null group or code.
+		// Compares as strings, ordinal and case-sensitive; a null group or code of the searched
+		// object compares as empty text.
 		for(;i<dt.Rows.Count && 
-				!(dt.Rows[i]["GrupaEtykiet"].ToString() == x.grupaEtykiet.ToString()  && dt.Rows[i]["KodEtykiety"].ToString() == x.kodEtykiety.ToString() ); 
+				!(dt.Rows[i]["GrupaEtykiet"].ToString() == (x.grupaEtykiet ?? "")  && dt.Rows[i]["KodEtykiety"].ToString() == (x.kodEtykiety ?? "") ); 
 			i++);
 		if (i!=dt.Rows.Count) return i;
 		return -1;

@@ -272,8 +272,7 @@ object[] param = new object[12] {
 
     /// <summary>
     /// Linear search by the four key fields. Returns the row index, or -1 when x is null or nothing
-    /// matches. The three string key fields of x must be non-null. A null typFunkcji compares as
-    /// "", and so does a DBNull cell.
+    /// matches. A null key field of x compares as "", and so does a DBNull cell.
     /// </summary>
     public static int SzukajPozWDT(FKEtykietyParamDef x, DataTable dt)
     {
@@ -281,7 +280,7 @@ object[] param = new object[12] {
         {
             int i = 0;
             while (
-                (i < dt.Rows.Count) && ((dt.Rows[i]["GrupaEtykiet"].ToString() != x.grupaEtykiet.ToString()) || (dt.Rows[i]["KodEtykiety"].ToString() != x.kodEtykiety.ToString()) || (dt.Rows[i]["TypFunkcji"].ToString() != x.typFunkcji.ToString()) || (dt.Rows[i]["SymbParam"].ToString() != x.symbParam.ToString())))
+                (i < dt.Rows.Count) && ((dt.Rows[i]["GrupaEtykiet"].ToString() != (x.grupaEtykiet ?? "")) || (dt.Rows[i]["KodEtykiety"].ToString() != (x.kodEtykiety ?? "")) || (dt.Rows[i]["TypFunkcji"].ToString() != x.typFunkcji.ToString()) || (dt.Rows[i]["SymbParam"].ToString() != (x.symbParam ?? ""))))
                 i += 1;
 
             if (i != dt.Rows.Count)
