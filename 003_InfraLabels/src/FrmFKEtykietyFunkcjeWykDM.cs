@@ -85,18 +85,22 @@ namespace Infra.Labels
 
             blokadaStatusWyboruKont = true;
             // Rows are cleared before loading. If the load fails, the grid stays empty or partly
-            // filled, because the catch below swallows every error.
+            // filled, and the catch below reports the error to the user.
             dsWybKont.FKWyborKontDef.Clear();
 
             try
             {
                 cZarzadzanie.DajWyborKontDefinicje(dsWybKont, wyborKontSymbol, symbolPrywatny);
 
-                // If this call throws, wyborKontWykaz keeps the previous selection's header while
-                // the rows are already the new ones.
+                // If this call throws, the catch below resets the header so no previous
+                // selection's name is shown.
                 wyborKontWykaz = cZarzadzanie.DajWybKontWykaz(wyborKontSymbol, symbolPrywatny);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                wyborKontWykaz = new FKWyborKontWyk();
+                OknaDialogowe.ErrorSzablon(ex.Message, "Wybór kont", this);
+            }
 
             // Reached whether or not the load succeeded.
             blokadaStatusWyboruKont = false;
@@ -289,7 +293,11 @@ namespace Infra.Labels
 
                 wyborDokWykaz = cZarzadzanie.DajWybDokWykaz(wyborDokSymbol, symbolPrywatny);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                wyborDokWykaz = new FKWyborDokWyk();
+                OknaDialogowe.ErrorSzablon(ex.Message, "Wybór dokumentów", this);
+            }
 
             blokadaStatusWyboruKont = false;
 
@@ -577,7 +585,11 @@ namespace Infra.Labels
 
                 wyborObEwWykaz = cZarzadzanie.DajWyborObEwWykaz(wyborObEwSymbol, symbolPrywatny);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                wyborObEwWykaz = new FKWyborObEwWyk();
+                OknaDialogowe.ErrorSzablon(ex.Message, "Wybór obiektów", this);
+            }
 
             blokadaStatusWyboruKont = false;
 
