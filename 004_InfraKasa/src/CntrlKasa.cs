@@ -50,13 +50,17 @@ namespace Infra.Kasa
             }
             catch { }
 
-            // Registering the period is also attempted even if it already exists; any exception is
-            // ignored.
+            // Registering the period is also attempted even if it already exists; an exception
+            // stops the opening and is reported to the user.
             try
             {
                 oker.DopiszOtworz(upr);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(oknoRodzica, ex.Message, "Otwarcie okresu obrachunkowego KASA", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             if (poprzOkres >= 0)
             {
@@ -73,7 +77,7 @@ namespace Infra.Kasa
                 }
             }
 
-            // Shown whether or not the registration steps above succeeded.
+            // Shown once the period has been registered.
             Infra.Standardy.OknaDialogowe.AsteriskSzablon("Moduł otwarty w okresie");
         }
     }
