@@ -63,8 +63,8 @@ namespace Infra.Kasa
         {
             if (upr.CzyUprawniony("KA", "KONFIG", "DOKUM"))
             {
-                FrmSlowRodzDok frm = new FrmSlowRodzDok(upr, this);
-                frm.ShowDialog();
+                using (FrmSlowRodzDok frm = new FrmSlowRodzDok(upr, this))
+                    frm.ShowDialog();
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
@@ -76,8 +76,8 @@ namespace Infra.Kasa
             if (upr.CzyUprawniony("KA", "KONFIG", "DOKUM", "EDYCJA"))
             {
                 this.edycja = edycja;
-                FrmSlowRodzDokDM frm = new FrmSlowRodzDokDM(upr, this);
-                return frm.ShowDialog() != DialogResult.OK;
+                using (FrmSlowRodzDokDM frm = new FrmSlowRodzDokDM(upr, this))
+                    return frm.ShowDialog() != DialogResult.OK;
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
@@ -91,8 +91,8 @@ namespace Infra.Kasa
                 // Sets the register filter used by DajDaneDoGrida; the other PokazSlownik overload
                 // leaves the value from any earlier call in place.
                 syRejestru = pSyRejestru;
-                FrmSlowRodzDok frm = new FrmSlowRodzDok(upr, this);
-                frm.ShowDialog(oknoRodzica);
+                using (FrmSlowRodzDok frm = new FrmSlowRodzDok(upr, this))
+                    frm.ShowDialog(oknoRodzica);
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
