@@ -74,9 +74,9 @@ namespace Infra.Kasa
             }
 
 
-            // The closing date is appended with the same "od:" prefix as the opening date.
+            // The closing date is appended with the "do:" prefix after the opening date.
             if (cntrl.kasaRaportyObroty.dataZamkniecia != null)
-                labelRaport.Text = labelRaport.Text + "   od: " + cntrl.kasaRaportyObroty.dataZamkniecia.Value.ToString("dd.MM.yyyy");
+                labelRaport.Text = labelRaport.Text + "   do: " + cntrl.kasaRaportyObroty.dataZamkniecia.Value.ToString("dd.MM.yyyy");
 
             cntrl.DajSyRodzDok(ds);
 
@@ -565,14 +565,15 @@ namespace Infra.Kasa
                 return;
             }
 
-            ZapiszDane();
-
-            Close();
+            if (ZapiszDane())
+            {
+                Close();
+            }
 
         }
 
         /// <summary>
-        /// Prints only if the save succeeded; the form closes either way.
+        /// Prints and closes only if the save succeeded; otherwise the form stays open.
         /// </summary>
         private void btnDrukuj_Click(object sender, EventArgs e)
         {
@@ -584,8 +585,8 @@ namespace Infra.Kasa
             if (ZapiszDane())
             {
                 Drukuj();
+                Close();
             }
-            Close();
         }
         private void Drukuj()
         {
@@ -821,6 +822,7 @@ namespace Infra.Kasa
             catch (Exception ex)
             {
                 dostep.ZamknijTransakcje(false);
+                dostep.ZamknijPolaczenie();
                 MessageBox.Show("Aktualizacja nie powiodła się." + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -1010,7 +1012,7 @@ namespace Infra.Kasa
         {
             KASASlowRodzajeDok swrd = KASASlowRodzajeDok.DajObiekt(this.cbxRodzajDokumentu.SelectedValue.ToString());
 
-            tbxNazwaRodzDok.Text = swrd.nazwaDokumentu;
+            tbxNazwaRodzDok.Text = swrd != null ? swrd.nazwaDokumentu : "";
 
         }
 
