@@ -273,6 +273,7 @@ namespace Infra.Kasa
 				}
 				// The item subreport is shown only when the user chose to print everything.
 				this.repDetale.Fields["srPozycje"].Visible = options.wszystko;
+				options.Dispose();
 				Wydruki.Prezentacja.FrmWydruk wydruk = new Wydruki.Prezentacja.FrmWydruk(this, this.upr, "KA", "KA-RK-001", null, null, this.repTabelaNazw, this.repTabelaNumerow, this.repDetale, null, this.bdsRK, null, null);
 				// The fields are filled and the reports are bound only if the print window was not
 				// cancelled.
@@ -388,15 +389,17 @@ namespace Infra.Kasa
 				// Cancelling the dialog aborts the opening.
 				if ((_par != null) && bool.Parse(_par.tekstParam))
 				{
-					FrmOtworzRaport _fo = new FrmOtworzRaport(this.upr, nrKolejnyRK, dataOtwarciaPoprz, _fr.syRejestru, _fr.nzRejestru);
-					_fo.ShowDialog(this);
-					if (_fo.frmOK)
+					using (FrmOtworzRaport _fo = new FrmOtworzRaport(this.upr, nrKolejnyRK, dataOtwarciaPoprz, _fr.syRejestru, _fr.nzRejestru))
 					{
-						dataOtwarcia = _fo.frmDataOtwarcia;
-					}
-					else
-					{
-						return;
+						_fo.ShowDialog(this);
+						if (_fo.frmOK)
+						{
+							dataOtwarcia = _fo.frmDataOtwarcia;
+						}
+						else
+						{
+							return;
+						}
 					}
 				}
 				// The period check applies only to follow-on reports. A first report keeps the
