@@ -116,7 +116,7 @@ namespace Infra.Kasa
             {
                 // After a reload, the cursor moves to the first data row after the fixed header
                 // rows. Any failure, such as an empty grid, is ignored.
-                dgMain.Row = dgMain.Rows.Fixed + 1;
+                dgMain.Row = dgMain.Rows.Fixed;
             }
             catch
             { }
