@@ -10,6 +10,7 @@ namespace Infra.Kasa
     {
         private Uprawnienia upr;
         private CntrlSlowRodzajeDokumentow cntrl;
+        private bool bladZapisu;
 
         internal FrmSlowRodzDokDM(Uprawnienia pUpr, CntrlSlowRodzajeDokumentow pCntrl)
         {
@@ -216,6 +217,8 @@ namespace Infra.Kasa
             }
 
             DopiszZmien();
+            if (bladZapisu)
+                return;
 
             Close();
         }
@@ -230,6 +233,7 @@ namespace Infra.Kasa
         {
             // Both record classes are pointed at the same database access object before the
             // transaction opens, so their writes join that transaction.
+            bladZapisu = false;
             KASARodzajeDok.SetBaza(upr.DajDostepBd());
             KASASlowRodzajeDok.SetBaza(upr.DajDostepBd());
 
@@ -333,6 +337,7 @@ namespace Infra.Kasa
             }
             catch(Exception ex)
             {
+                bladZapisu = true;
                 MessageBox.Show("Aktualizacja nie powiodła się"+Environment.NewLine+ex.Message , "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 upr.DajDostepBd().ZamknijTransakcje(false);
                 upr.DajDostepBd().ZamknijPolaczenie();
