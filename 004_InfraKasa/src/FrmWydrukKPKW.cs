@@ -61,7 +61,7 @@ namespace Infra.Kasa
             KASADokumentyNaglowki.DajNaglowekDokumentu(cntrl.okresO.okresO, cntrl.SyRejestru, cntrl.kasaRaportyObroty.nrKolejnyRK.Value, lpPozycjiRaportu, ds);
 
             Infra.GarmeTor.XFirmaCechy f = Infra.GarmeTor.DaneFirmy.CntrlDaneFirmy.DajDomyslneXFirmaCechy();
-            KASADokumentyNaglowki naglowek = KASADokumentyNaglowki.DajObiekt(cntrl.okresO.okresO, cntrl.SyRejestru, cntrl.kasaRaportyObroty.nrKolejnyRK.Value, cntrl.lpPozycjiRaportu);
+            KASADokumentyNaglowki naglowek = KASADokumentyNaglowki.DajObiekt(cntrl.okresO.okresO, cntrl.SyRejestru, cntrl.kasaRaportyObroty.nrKolejnyRK.Value, lpPozycjiRaportu);
 
             c1Rpt.Fields["Poz1"].Subreport.Fields["fldNazwaFirmy"].Text = f.naFirmy1 + " " + f.naFirmy2 + " " + f.naFirmy3 + " " + f.naFirmy4;
             c1Rpt.Fields["Poz1"].Subreport.Fields["fldMiejscowosc"].Text = f.kodPoczt + " " + Infra.GarmeTor.XSlMiast.DajObiekt(f.idMiejscowosc).nMiasta;
