@@ -306,7 +306,7 @@ namespace Infra.Kasa {
                                 Nag.SyRodzDokumentu+'-'+CONVERT(varchar(8), Nag.NrDokumentu)+'|'+Nag.SyAnalObEw NrDokPodrejestr,
                                 Nag.NazwaKthOsoby+' ('+coalesce(Nag.SySlowKthOsoby,'')+'-'+coalesce(Nag.SyKth,'')+
                                 case when coalesce(Nag.NrEwidOsoby,0)=0 then '' else convert(varchar,Nag.NrEwidOsoby) end +
-                                ')' NazwaKthOsoby, Poz.TrescOperacji+'|'+Poz.NrDokumentuKth TrescOperNrDokKth 
+                                ')' NazwaKthOsoby, coalesce(Poz.TrescOperacji,'')+'|'+coalesce(Poz.NrDokumentuKth,'') TrescOperNrDokKth 
                              from KASADokumentyPozycje Poz
                              left outer join KASADokumentyNaglowki as Nag on Poz.OkresO=Nag.OkresO
                                 and Poz.SyRejestru=Nag.SyRejestru and Poz.NrKolejnyRK=Nag.NrKolejnyRk

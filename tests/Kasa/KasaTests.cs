@@ -287,6 +287,23 @@ namespace Infra.Tests.Kasa
             Kontrolka<Button>(d, "btnOK").PerformClick();
         }
 
+        /// <summary>Zmiana dokumentu: jego pozycje w tabeli siatki okna, do której siatka dopisuje wiersz nowej pozycji (bez klucza raportu).</summary>
+        [Fact]
+        public void ZmianaDokumentu_PozycjeDoSiatki_DopisanieNowejPozycji()
+        {
+            CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
+            cntrl.SyRejestru = "K1";
+            cntrl.kasaRaportyObroty = Raport(1, 0);
+            Dokument(1, 1, "KP", 1, 40m);
+            Dokument(1, 2, "KP", 2, 60m);
+            DSObslugaKas ds = new DSObslugaKas();
+
+            cntrl.DajPozycjeDoGrida(2, ds);
+            ds.Pozycje.AddPozycjeRow(2, 15m, "", "", "Dopłata");
+
+            Assert.Equal(new[] { "1|60|Wpłata/wypłata 2", "2|15|Dopłata" }, ds.Pozycje.Select(p => p.LpOperacji + "|" + p.KwotaWn.ToString("0.##") + "|" + p.TrescOperacji).ToArray());
+        }
+
         [Fact]
         public void UsuniecieDokumentu_ObrotyINumeracjaWracaja()
         {
