@@ -242,14 +242,14 @@ namespace Infra.Kasa
         /// <summary>
         /// Compares the four key columns as text against the object's values; returns the index of
         /// the first matching row, or -1 when x is null or nothing matches. A null syRejestru on x
-        /// throws, because ToString is called on it.
+        /// matches a null column.
         /// </summary>
         public static Int32 SzukajPozWDT(KASADokumentyNaglowki x, DataTable dt)
         {
             if (x == null)
                 return (-1);
             Int32 i = 0;
-            while (i<dt.Rows.Count && ((dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString()) || (dt.Rows[i]["SyRejestru"].ToString() != x.syRejestru.ToString()) || (dt.Rows[i]["NrKolejnyRK"].ToString() != x.nrKolejnyRK.ToString()) || (dt.Rows[i]["LpPozycjiRaportu"].ToString() != x.lpPozycjiRaportu.ToString()))) i++;
+            while (i<dt.Rows.Count && ((dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString()) || (dt.Rows[i]["SyRejestru"].ToString() != (x.syRejestru ?? "")) || (dt.Rows[i]["NrKolejnyRK"].ToString() != x.nrKolejnyRK.ToString()) || (dt.Rows[i]["LpPozycjiRaportu"].ToString() != x.lpPozycjiRaportu.ToString()))) i++;
             if (i != dt.Rows.Count)
                 return (i);
             else

@@ -275,7 +275,7 @@ namespace Infra.Kasa
 			int poz;
 			 // This is a linear scan with an empty loop body. All the work happens in the
 			 // condition.
-			 for(poz=0; poz < dt.Rows.Count && (dt.Rows[poz]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[poz]["SyRejestru"].ToString() != x.syRejestru.ToString() || dt.Rows[poz]["NrKolejnyRK"].ToString() != x.nrKolejnyRK.ToString() || dt.Rows[poz]["SySlowObEw"].ToString() != x.sySlowObEw.ToString() || dt.Rows[poz]["SyAnalObEw"].ToString() != x.syAnalObEw.ToString()); poz++) ;
+			 for(poz=0; poz < dt.Rows.Count && (dt.Rows[poz]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[poz]["SyRejestru"].ToString() != (x.syRejestru ?? "") || dt.Rows[poz]["NrKolejnyRK"].ToString() != x.nrKolejnyRK.ToString() || dt.Rows[poz]["SySlowObEw"].ToString() != (x.sySlowObEw ?? "") || dt.Rows[poz]["SyAnalObEw"].ToString() != (x.syAnalObEw ?? "")); poz++) ;
 			if(poz!=dt.Rows.Count) return poz;
 			return -1; // nie znaleziono
 		}
@@ -331,7 +331,7 @@ namespace Infra.Kasa
 				rap = KASARaportyObroty.DataRow2KASARaportyObroty(dr);
 				// The loop doesn't stop at the first flagged row. The result is the same, and
 				// every later row is still converted.
-				if(rap.wskaznikDekretacji.Value || rap.wskaznikZamkniecia.Value)
+				if(rap.wskaznikDekretacji == true || rap.wskaznikZamkniecia == true)
 					Ok = false;
 			}
 			return Ok;

@@ -175,7 +175,7 @@ namespace Infra.Kasa
     
     /// <summary>
     /// Finds the row by comparing the three key columns as strings and returns its index, or -1
-    /// when there is no match or x is null. syRejestru and syRodzDokumentu of x must not be null.
+    /// when there is no match or x is null. A null syRejestru or syRodzDokumentu matches a null column.
     /// </summary>
     public static int SzukajPozWDT(KASARodzajeDok x, DataTable dt)
 		{
@@ -183,7 +183,7 @@ namespace Infra.Kasa
         return -1;
       int i = 0;
       // A null okresO turns into "", which equals the text of a DBNull cell.
-      while (i < dt.Rows.Count && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyRejestru"].ToString() != x.syRejestru.ToString() || dt.Rows[i]["SyRodzDokumentu"].ToString() != x.syRodzDokumentu.ToString()))
+      while (i < dt.Rows.Count && (dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["SyRejestru"].ToString() != (x.syRejestru ?? "") || dt.Rows[i]["SyRodzDokumentu"].ToString() != (x.syRodzDokumentu ?? "")))
             i++;
       if(i != dt.Rows.Count)
           return i; 
