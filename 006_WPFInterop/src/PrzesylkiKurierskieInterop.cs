@@ -44,11 +44,11 @@ namespace WPFInterop
                 
                 string plikPK = Path.Combine(folderWPFApps, "PrzesylkiKurierskie.Desktop.exe");
 
-                // Any failure while loading or opening this screen is swallowed, so the user sees
-                // nothing happen; the other entry points let exceptions propagate to the host.
+                // Any failure while loading or opening this screen is rethrown to the host,
+                // as in the other entry points.
                 WPFAppDomain.Instance.CreateInstanceFromAndUnwrap(plikPK, "PrzesylkiKurierskie.Desktop.Interops.WinFormsInterop", false, BindingFlags.Default, null, new object[] { "PKPrzesylki", upr.UprawnieniaUzytkownika, upr.DajDostepBd().DajConnectionString(), upr.Login, upr.Opis, upr.uzytkownicy }, System.Globalization.CultureInfo.CurrentCulture, null);
             }
-            catch { }
+            catch { throw; }
         }
 
         [InfraExecutable("PK", "Pakunki")]
