@@ -51,6 +51,10 @@ namespace WPFInterop
                     }).Select(p=>new{p=p,data=DateTime.ParseExact(p.dataStr, "yyyyMMdd", CultureInfo.InvariantCulture)}).OrderByDescending(p=>p.data).Select(p=>p.p.p).FirstOrDefault();
                     if (plikAktualizacji == null)
                         return;
+                    // Files still in use (for example assemblies already loaded in this session)
+                    // cannot be removed, so the package is left for a later session.
+                    if (CzyZablokowany(FolderRoboczy, plikAktualizacji))
+                        return;
                     splashDialog = new SplashDialog("Przygotowanie modułu", "Trwa przygotowanie modułu do pracy");
                     splashDialog.Show();
                     // Everything in the folder, subfolders included, is removed except the chosen
@@ -94,6 +98,24 @@ namespace WPFInterop
                     File.Delete(p);
             if (!tylkoZawartosc)
                 Directory.Delete(sciezkaKatalogu);
+        }
+
+        private bool CzyZablokowany(string sciezkaKatalogu, string plikDoPominiecia)
+        {
+            foreach (var p in Directory.GetFiles(sciezkaKatalogu, "*", SearchOption.AllDirectories))
+            {
+                if (p == plikDoPominiecia)
+                    continue;
+                try
+                {
+                    using (File.Open(p, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+                }
+                catch (IOException)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void RozpakujPlikZip(string plikZip, string sciezkaKatalogu)
