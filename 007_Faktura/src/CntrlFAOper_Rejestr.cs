@@ -61,7 +61,7 @@ namespace Faktura
     /// <returns>Dane wyjściowe (obiekt dataset zawierający wszystkie obiekty klasy FAOper_Rejestr).</returns>
     public DSFAParGlob GetData(DSFAParGlob ds)
     {
-      ds.FAParGlob.Clear();
+      ds.FAOper_Rejestr.Clear();
       FAOper_Rejestr.DajWszystko(ds);
       return ds;
     }
