@@ -164,7 +164,7 @@ namespace Faktura
             // Środowisko dokumentów
             Dokumenty.SetTyp(typ);
             Dokumenty.SetKategoria(kategoria);
-            Wzorce.BezPrawaDoEdycji = !(upr.CzyUprawniony("CRM", "WZORCEDOK", "DEF"));
+            Wzorce.BezPrawaDoEdycji = !(upr.CzyUprawniony("FAKT", "WZORCEDOK", "DEF"));
 
         }
 
@@ -377,7 +377,7 @@ namespace Faktura
             try { obDruk.ZapamietajZnacznik("ODBNAZWA6", faFaktNag.odbiorcaNaKth6); }
             catch (Exception) { obDruk.ZapamietajZnacznik("ODBNAZWA6", ""); }
 
-            try { obDruk.ZapamietajZnacznik("ODBNAZWA", faFaktNag.odbiorcaNaKth1 + " " + faFaktNag.odbiorcaNaKth2 + " " + faFaktNag.odbiorcaNaKth3 + " " + faFaktNag.odbiorcaNaKth4 + " " + faFaktNag.odbiorcaNaKth6); }
+            try { obDruk.ZapamietajZnacznik("ODBNAZWA", faFaktNag.odbiorcaNaKth1 + " " + faFaktNag.odbiorcaNaKth2 + " " + faFaktNag.odbiorcaNaKth3 + " " + faFaktNag.odbiorcaNaKth4 + " " + faFaktNag.odbiorcaNaKth5 + " " + faFaktNag.odbiorcaNaKth6); }
             catch (Exception) { obDruk.ZapamietajZnacznik("ODBNAZWA", ""); }
 
 
@@ -551,7 +551,7 @@ namespace Faktura
                 // resulting label is also the key of the VAT summary row.
                 if (faFaktPoz.vatProcent.Value >= 0) ttt = faFaktPoz.vatProcent.Value.ToString("0");
                 else if (faFaktPoz.vatProcent.Value == -1) ttt = "zw";
-                else if (faFaktPoz.vatProcent.Value > -1) ttt = "np";
+                else if (faFaktPoz.vatProcent.Value < -1) ttt = "np";
 
                 wiersz += ttt + "|" + faFaktPoz.vatWartosc.Value.ToString("n2") + "|" + faFaktPoz.sWW + "|" + (faFaktPoz.nettoWartosc.Value + faFaktPoz.vatWartosc.Value).ToString("n2") + "|" + faFaktPoz.cenaPoUpuscie.Value.ToString("n2") + "|";
                 // The trailing empty columns keep the column count fixed for the template.
@@ -777,7 +777,7 @@ namespace Faktura
             try { obDruk.ZapamietajZnacznik("ODBNAZWA6", faFaktNag.odbiorcaNaKth6); }
             catch (Exception) { obDruk.ZapamietajZnacznik("ODBNAZWA6", ""); }
 
-            try { obDruk.ZapamietajZnacznik("ODBNAZWA", faFaktNag.odbiorcaNaKth1 + " " + faFaktNag.odbiorcaNaKth2 + " " + faFaktNag.odbiorcaNaKth3 + " " + faFaktNag.odbiorcaNaKth4 + " " + faFaktNag.odbiorcaNaKth6); }
+            try { obDruk.ZapamietajZnacznik("ODBNAZWA", faFaktNag.odbiorcaNaKth1 + " " + faFaktNag.odbiorcaNaKth2 + " " + faFaktNag.odbiorcaNaKth3 + " " + faFaktNag.odbiorcaNaKth4 + " " + faFaktNag.odbiorcaNaKth5 + " " + faFaktNag.odbiorcaNaKth6); }
             catch (Exception) { obDruk.ZapamietajZnacznik("ODBNAZWA", ""); }
 
             try { obDruk.ZapamietajZnacznik("ODBULICA", faFaktNag.odbiorcaUlica + " " + faFaktNag.odbiorcaNrDomu + (faFaktNag.odbiorcaNrLokalu == "" ? "" : "/" + faFaktNag.odbiorcaNrLokalu)); }
@@ -1003,7 +1003,7 @@ namespace Faktura
                 string ttt = "";
                 if (wr.VatProcent >= 0) ttt = wr.VatProcent.ToString("n0");
                 else if (wr.VatProcent == -1) ttt = "zw";
-                else if (wr.VatProcent > -1) ttt = "np";
+                else if (wr.VatProcent < -1) ttt = "np";
                 wiersz += ttt + "|" + wr.VatWartosc.ToString("n2") + "|" + wr.SWW + "|" + wr.BruttoWartosc.ToString("n2");
 
                 // Each remaining position writes one "before" tag (`KPOZBYLO`) and one "after" tag
@@ -1026,11 +1026,11 @@ namespace Faktura
                 // the "before" and "after" summary rows.
                 if (wr.VatProcent >= 0) ttt = wr.VatProcent.ToString("n0");
                 else if (wr.VatProcent == -1) ttt = "zw";
-                else if (wr.VatProcent > -1) ttt = "np";
+                else if (wr.VatProcent < -1) ttt = "np";
                 string ttt2 = "";
                 if (wr.KorVatProcent >= 0) ttt2 = wr.KorVatProcent.ToString("n0");
                 else if (wr.KorVatProcent == -1) ttt2 = "zw";
-                else if (wr.KorVatProcent > -1) ttt2 = "np";
+                else if (wr.KorVatProcent < -1) ttt2 = "np";
                 wiersz += ttt2 + "|" + wr.KorVatWartosc.ToString("n2") + "|" + wr.SWW + "|" + wr.KorBruttoWartosc.ToString("n2");
 
                 try { obDruk.ZapamietajZnacznik("KPOZJEST", wiersz); }
