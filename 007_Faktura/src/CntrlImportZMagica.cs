@@ -662,9 +662,9 @@ namespace Faktura
         l2.Text = (i++).ToString() + "/" + dt.Rows.Count.ToString(); l2.Refresh();
         try
         {
-          // The existence check uses LpKor, but the stored lp comes from LpFakt.
+          // The existence check and the stored lp both use LpFakt.
           if (!FAKorPoz.CzyIstnieje(r["RejestrKorekty"].ToString(), int.Parse(r["NrKorekty"].ToString()),
-              int.Parse(r["RokKorekty"].ToString()), int.Parse(r["MiesiacKorekty"].ToString()), int.Parse(r["LpKor"].ToString())))
+              int.Parse(r["RokKorekty"].ToString()), int.Parse(r["MiesiacKorekty"].ToString()), int.Parse(r["LpFakt"].ToString())))
           {
             FAKorNag kor = FAKorNag.DajObiekt(r["RejestrKorekty"].ToString(), int.Parse(r["NrKorekty"].ToString()),
               int.Parse(r["RokKorekty"].ToString()), int.Parse(r["MiesiacKorekty"].ToString()));
