@@ -65,8 +65,10 @@ namespace Faktura
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
                 return;
             }
-            FrmListaKontrahentow frmCHNazwy = new FrmListaKontrahentow(upr, this);
-            frmCHNazwy.ShowDialog();
+            using (FrmListaKontrahentow frmCHNazwy = new FrmListaKontrahentow(upr, this))
+            {
+                frmCHNazwy.ShowDialog();
+            }
         }
 
         [InfraExecutable("FAKT", "FAKT: Status VIP")]
