@@ -272,7 +272,7 @@ namespace Faktura
             // skipped. The method still returns true.
             if ((dsMelvoNiaFakt.DokOper.Rows.Count <= 0) && (!parTworzNoweWZ))
             {
-                MessageBox.Show("W systemie MELVONIA brak dokumentów " + parSyDokWZ + " dla tego kontrahenta", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("W systemie MELVONIA brak dokumentów " + symDokWZ + " dla tego kontrahenta", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return true;
             }
 
@@ -607,6 +607,7 @@ namespace Faktura
 
             tran.cenaSp = pCenaSp;
             tran.ilo = pIlosc;
+            tran.warEw = Math.Round(tran.cenaEw.Value * pIlosc, 2, MidpointRounding.AwayFromZero);
             tran.proRab = pProcUpust;
             tran.warRab = pUpustWart;
             tran.warSprz = pNettoWart;
