@@ -470,8 +470,10 @@ namespace Faktura
 
             if (!string.IsNullOrEmpty(row.WalutaSymbol))
             {
-               if (row.WalutaSymbol == "PLN)")
-               walutaPrzelwZl = (decimal)GarmeTor.XWykazWalut.DajObiekt(faFaktNag.walutaSymbol).jePrzelicz;
+               if (row.WalutaSymbol != "PLN")
+               walutaPrzelwZl = (decimal)GarmeTor.XWykazWalut.DajObiekt(row.WalutaSymbol).jePrzelicz;
+               if (walutaPrzelwZl == 0)
+                  walutaPrzelwZl = 1;
             }
 
 
@@ -579,8 +581,10 @@ namespace Faktura
 
             if (!string.IsNullOrEmpty(row.WalutaSymbol))
             {
-               if (row.WalutaSymbol == "PLN)")
-                  walutaPrzelwZl = (decimal)GarmeTor.XWykazWalut.DajObiekt(faFaktNag.walutaSymbol).jePrzelicz;
+               if (row.WalutaSymbol != "PLN")
+                  walutaPrzelwZl = (decimal)GarmeTor.XWykazWalut.DajObiekt(row.WalutaSymbol).jePrzelicz;
+               if (walutaPrzelwZl == 0)
+                  walutaPrzelwZl = 1;
             }
 
 

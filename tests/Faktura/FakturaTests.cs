@@ -272,6 +272,38 @@ namespace Infra.Tests.Faktura
         }
 
         /// <summary>
+        /// "Sprzedaż wg kontrahentów" z fakturą walutową, której kurs jest podany za 100 jednostek (wykaz walut, JePrzelicz
+        /// 100): kwoty pozycji w złotych to kwota x kurs faktury / 100.
+        /// </summary>
+        [Fact]
+        public void SprzedazWgKontrahentow_FakturaWalutowaKursZa100_KwotyWZlotych()
+        {
+            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik', 0, 'JAN')");
+            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty, JePrzelicz, Aktywny) values ('HUF', 'Forint', 100, 1)");
+            Wystaw(pozycje: ds => Pozycja(ds, "Usługa transportowa", 1, 2500m, 23));
+            baza.PolBezW("update FAFaktNag set WalutaSymbol='HUF', WalutaPrzelwZl=2");
+            baza.PolBezW("delete from XFirmaCechy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
+            Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+            Func<Exception> blad = GdyOkno<FrmSprzedazWgKontrahentow>(f =>
+            {
+                Pole<NumBox>(f, "nbxMiesiacOd").Wartosc = 3;
+                Pole<NumBox>(f, "nbxMiesiacDo").Wartosc = 3;
+                Pole<NumBox>(f, "nbxRok").Wartosc = 2024;
+                Pole<RadioButton>(f, "rbnPozycje").Checked = true;
+                Pole<Button>(f, "btnOk").PerformClick();
+            });
+            Uruchom(typeof(CntrlWydruki), "SprzedazWgKontrahentow");
+            Assert.Null(blad());
+            string tekst = wydruk();
+            Assert.NotNull(tekst);
+            Func<decimal, string> kw = k => k.ToString("#,##0.00");
+            // 2 500 HUF po 2 zł za 100 HUF: netto 50,00, VAT 575 HUF -> 11,50, brutto 61,50.
+            Assert.Contains("C1 Usługa transportowa      1  " + kw(50m) + "  " + kw(11.50m) + "  " + kw(61.50m), tekst);
+            Assert.Empty(komunikaty);
+        }
+
+        /// <summary>
         /// "Sprzedaż wg asortymentów" z menu, "Wybór wg daty wystawienia": data wpisana bez separatorów, '01112026', przyjęta
         /// jako 1 listopada 2026 (pole ma format własny dd-MM-yyyy bez typu formatu edycji), bez komunikatu o błędnej wartości.
         /// </summary>
