@@ -1029,10 +1029,14 @@ namespace Faktura
                     decimal b = fR.VatProcent;
                     // The VAT is recomputed from the gross as gross - gross*100/(100+rate).
                     // Example: 123.00 at 23% gives 23.00. If the stored VAT differs by more than
-                    // 0.10, net is reset so that net plus VAT still equals the gross.
+                    // 0.10, VAT takes the recomputed value and net is reset so that net plus VAT
+                    // still equals the gross.
                     decimal c = a - a * 100 / (100 + b);
                     if (Math.Abs(c - fR.VatWartosc) > 0.1M)
-                        fR.NettoWartosc = a - c;
+                    {
+                        fR.VatWartosc = Math.Round(c, 2, MidpointRounding.AwayFromZero);
+                        fR.NettoWartosc = a - fR.VatWartosc;
+                    }
                 }
                 dSt[i] = fR.NazwaPozycji1 + fR.NazwaPozycji2 + fR.NazwaPozycji3 + fR.NazwaPozycji4 + fR.NazwaPozycji5;
                 jMS[i] = fR.JednostkaMiary;
@@ -1067,10 +1071,12 @@ namespace Faktura
             fNowa.WpiszPuste();
             FARejFakt vRF = new FARejFakt();
             vRF = FARejFakt.DajObiekt(pRejFakt);
-            // The connection and transaction are already open when this returns early, and neither
-            // is closed on this path.
+            // The connection and transaction are already open when this returns early, so both
+            // are rolled back and closed on this path.
             if (vRF == null)
             {
+                vBazaDanych.ZamknijTransakcje(false);
+                vBazaDanych.ZamknijPolaczenie();
                 MessageBox.Show("Brak rejestru " + pRejFakt + " - utworzenie faktury niemożliwe", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -1146,8 +1152,22 @@ namespace Faktura
                 }
                 else
                 {
+                    f = new FAFaktNagDodInfo
+                    {
+                        dataCzas = DateTime.Now,
+                        miesiacSprzedazy = fNowa.miesiacSprzedazy,
+                        nrFaktury = fNowa.nrFaktury,
+                        oper = upr.Login,
+                        przedpZaliczkaKwota = 0,
+                        rejestrFaktur = fNowa.rejestrFaktur,
+                        rokSprzedazy = fNowa.rokSprzedazy,
+                        rozliczonaZaliczka = false,
+                        sporzadzil = "",
+                        sprzedawca = "",
+                        uzytyWzorzec = ""
+                    };
                     f.typDokumentuVat = "FP";
-                    f.Modyfikuj();
+                    f.Dopisz();
                 }
             }
             catch (Exception ex)
