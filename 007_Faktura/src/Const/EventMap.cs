@@ -13,7 +13,7 @@ namespace Faktura.Const
             // select), Up, Down, PgUp, PgDn, F3 and Ctrl+End. When rebinding one of these events,
             // check the others that share its key.
             Keyboard.AddEventKey(EventDefs.EventBeginLine, EventDefs.KeyAltHome);
-            Keyboard.AddEventKey(EventDefs.EventBeginRow, EventDefs.KeyAltRght);
+            Keyboard.AddEventKey(EventDefs.EventBeginRow, EventDefs.KeyAltLeft);
             Keyboard.AddEventKey(EventDefs.EventBeginTable, EventDefs.KeyCtrlHome);
             Keyboard.AddEventKey(EventDefs.EventButtonPress, EventDefs.KeyEnter);
             Keyboard.AddEventKey(EventDefs.EventCancel, EventDefs.KeyF2);

@@ -138,6 +138,7 @@ namespace QuabeVo.Lang
     public static string KeyAltF11 = "<Alt+F11>";
     public static string KeyAltF12 = "<Alt+F12>";
     public static string KeyAltHome = "<Alt+Home>";
+    public static string KeyAltLeft = "<Alt+Left>";
     /// <summary>
     /// Right arrow is spelled "Rght" in every key value that uses it, including the Alt and Shift
     /// forms.
