@@ -265,9 +265,9 @@ namespace Faktura
       if (x != null)
       {
         int i = 0;
-        // A null syDok in x throws here, since ToString is called on it.
+        // A null syDok in x compares as an empty string, like the other key fields.
         for (; i < dt.Rows.Count; i++)
-          if (dt.Rows[i]["Rok"].ToString() == x.rok.ToString() && dt.Rows[i]["Mies"].ToString() == x.mies.ToString() && dt.Rows[i]["SyZak"].ToString() == x.syZak.ToString() && dt.Rows[i]["SyMag"].ToString() == x.syMag.ToString() && dt.Rows[i]["SyDok"].ToString() == x.syDok.ToString() && dt.Rows[i]["NrDok"].ToString() == x.nrDok.ToString())
+          if (dt.Rows[i]["Rok"].ToString() == x.rok.ToString() && dt.Rows[i]["Mies"].ToString() == x.mies.ToString() && dt.Rows[i]["SyZak"].ToString() == x.syZak.ToString() && dt.Rows[i]["SyMag"].ToString() == x.syMag.ToString() && dt.Rows[i]["SyDok"].ToString() == (x.syDok ?? "") && dt.Rows[i]["NrDok"].ToString() == x.nrDok.ToString())
             break;
         if(i != dt.Rows.Count)
           return i;
