@@ -931,7 +931,7 @@ namespace Faktura
                 (int?)miesiacSprzedazy.Value);
             try
             {
-                if (fad != null)
+                if (fad != null && !string.IsNullOrEmpty(fad.czynszKlucz))
                 {
                     string[] tab = fad.czynszKlucz.Split('|');
                     if (tab.Length == 4)
@@ -951,7 +951,15 @@ namespace Faktura
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                if (jestTrans)
+                {
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
+                }
+                throw;
+            }
             oper = upr.Login;
             dataCzas = DateTime.Now;
             try
@@ -1041,7 +1049,7 @@ namespace Faktura
             zap = zap + "and NrFaktury>=@4 and NrFaktury<=@5";
             baza.PolDajDS_DA(zap,
                 "FAFaktNag", ds, new object[] { pDataSprzedazyOD, DbType.Date, 10, pDataSprzedazyDO, DbType.Date, 10, 
-                pRejOD, DbType.String,pRejOD.Length, pRejDO, DbType.String, pRejDO.Length, 
+                pRejOD ?? "", DbType.String, string.IsNullOrEmpty(pRejOD) ? 1 : pRejOD.Length, pRejDO ?? "", DbType.String, string.IsNullOrEmpty(pRejDO) ? 1 : pRejDO.Length, 
                 pNrFaktOD, DbType.Int32, 32, pNrFaktDO, DbType.Int32, 32,
                 pRejCzynsz ?? "", DbType.String, string.IsNullOrEmpty(pRejCzynsz) ? 1 : pRejCzynsz.Length
                 });

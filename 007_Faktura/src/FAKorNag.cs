@@ -328,7 +328,7 @@ namespace Faktura
 		public static System.Data.DataSet DajNiezaksiegowaneBezCzynszu(System.DateTime pDataSprzedazyOD, System.DateTime pDataSprzedazyDO, string pRejOD, string pRejDO, int pNrKorOD, int pNrKorDO, System.Data.DataSet ds, string pKorCzynsz)
 		{
 			// Register bounds are added only when they are not blank. Parameters @2 and @3 are
-			// still always sent, so a null pRejOD or pRejDO throws on Length. The date bounds are
+			// still always sent, a null bound as an empty string. The date bounds are
 			// inclusive and are compared against DataKorekty.
 			string a="select * from FAKorNag where PrzetranDoFK=0 and DataKorekty>=@0 and DataKorekty<=@1 "+(string.IsNullOrWhiteSpace(pRejOD)?"":"and RejestrKorekt>=@2 ")+(string.IsNullOrWhiteSpace(pRejDO)?"":"and RejestrKorekt<=@3 ");
 			//usuwamy korekty o czynsze z powyższego
@@ -337,7 +337,7 @@ namespace Faktura
 			a+="and NrKorekty>=@4 and NrKorekty<=@5";
 			// The date parameters are typed as Date, so any time of day in the bounds is dropped
 			// before comparison.
-			baza.PolDajDS_DA(a,"FAKorNag",ds,pDataSprzedazyOD,DbType.Date,10,pDataSprzedazyDO,DbType.Date,10,pRejOD,DbType.String,pRejOD.Length,pRejDO,DbType.String,pRejDO.Length,pNrKorOD,DbType.Int32,32,pNrKorDO,DbType.Int32,32,(object)pKorCzynsz??DBNull.Value,DbType.AnsiString,pKorCzynsz==null?1:pKorCzynsz.Length);
+			baza.PolDajDS_DA(a,"FAKorNag",ds,pDataSprzedazyOD,DbType.Date,10,pDataSprzedazyDO,DbType.Date,10,pRejOD??"",DbType.String,string.IsNullOrEmpty(pRejOD)?1:pRejOD.Length,pRejDO??"",DbType.String,string.IsNullOrEmpty(pRejDO)?1:pRejDO.Length,pNrKorOD,DbType.Int32,32,pNrKorDO,DbType.Int32,32,(object)pKorCzynsz??DBNull.Value,DbType.AnsiString,pKorCzynsz==null?1:pKorCzynsz.Length);
 			ds.Tables["FAKorNag"].PrimaryKey=new DataColumn[]{ds.Tables["FAKorNag"].Columns["RejestrKorekt"],ds.Tables["FAKorNag"].Columns["NrKorekty"],ds.Tables["FAKorNag"].Columns["RokKorekty"],ds.Tables["FAKorNag"].Columns["MiesiacKorekty"]};
 			return ds;
 		}
