@@ -274,11 +274,11 @@ rejestrFaktur == null?  DBNull.Value : (object)rejestrFaktur, System.Data.DbType
             {
                 int i = 0;
                 for (; i < dt.Rows.Count && (
-                    dt.Rows[i]["RejestrFaktur"].ToString() != x.rejestrFaktur.ToString() &&
-                    dt.Rows[i]["NrFaktury"].ToString() != x.nrFaktury.ToString() &&
-                    dt.Rows[i]["RokSprzedazy"].ToString() != x.rokSprzedazy.ToString() &&
-                    dt.Rows[i]["MiesiacSprzedazy"].ToString() != x.miesiacSprzedazy.ToString() &&
-                    dt.Rows[i]["ZnacznikiGrupa"].ToString() != x.znacznikiGrupa.ToString() &&
+                    dt.Rows[i]["RejestrFaktur"].ToString() != x.rejestrFaktur.ToString() ||
+                    dt.Rows[i]["NrFaktury"].ToString() != x.nrFaktury.ToString() ||
+                    dt.Rows[i]["RokSprzedazy"].ToString() != x.rokSprzedazy.ToString() ||
+                    dt.Rows[i]["MiesiacSprzedazy"].ToString() != x.miesiacSprzedazy.ToString() ||
+                    dt.Rows[i]["ZnacznikiGrupa"].ToString() != x.znacznikiGrupa.ToString() ||
                     dt.Rows[i]["ZnacznikiSymb"].ToString() != x.znacznikiSymb.ToString()
 );i++);
                 if (i != dt.Rows.Count)
