@@ -189,10 +189,10 @@ namespace Faktura.FendaRo.CSRaportSprzedazy
         FAFaktNag nag = FAFaktNag.DajObiekt(apoz.rejestrFaktur, apoz.nrFaktury, apoz.rokSprzedazy, apoz.miesiacSprzedazy);
         if (nag != null)
         {
-          // Only an invoice whose sale date is strictly before vFakturyDoDnia marks the record as
-          // invoiced. An invoice dated on that day or later leaves TypRozchodu as it is, normally
+          // Only an invoice whose sale date is on or before vFakturyDoDnia marks the record as
+          // invoiced. An invoice dated after that day leaves TypRozchodu as it is, normally
           // "W".
-          if (nag.dataSprzedazy < parent.vFakturyDoDnia)
+          if (nag.dataSprzedazy <= parent.vFakturyDoDnia)
           {
             tableROBWydSprzedLink13.TypRozchodu = "S";
             // Value is read without a check, so nrFaktury must be set on any header that reaches
