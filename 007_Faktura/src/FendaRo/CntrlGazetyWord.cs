@@ -57,7 +57,7 @@ namespace Faktura.FendaRo
             this.Znaczniki_GazetyWZ(druk);
 
             //---------------- uzupełnienie Znaczników kontrahenta
-            this.vKontrahent = XSlKth.DajObiekt(this.faGOperac.sySlow, this.faGOperac.syKth);
+            this.vKontrahent = this.faGOperac != null ? XSlKth.DajObiekt(this.faGOperac.sySlow, this.faGOperac.syKth) : null;
             // Customer markers are added only when the customer record is found; otherwise the
             // document prints without them.
             if (this.vKontrahent != null)
