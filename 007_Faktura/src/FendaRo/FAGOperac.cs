@@ -355,8 +355,8 @@ namespace Faktura.FendaRo {
 			return ds;
 		}
 		/// <summary>
-		/// Returns the highest NrDokum for this year and symbol, plus 1. If no rows are found, or
-		/// the query fails, the result is 1. Two callers asking at the same moment can get the same
+		/// Returns the highest NrDokum for this year and symbol, plus 1. If no rows are found, the
+		/// result is 1. Two callers asking at the same moment can get the same
 		/// number.
 		/// </summary>
 		public static int DajNastNrDok(int pRok, string pSyDok)
@@ -364,9 +364,9 @@ namespace Faktura.FendaRo {
 			int r = 0;
 			try
 			{
-				r = baza.PolDajInt("select top 1 NrDokum from FAGOperac where Rok=@0 and SymbDok=@1 order by NrDokum desc", pRok, System.Data.DbType.Int32, 32, pSyDok, System.Data.DbType.String, pSyDok.Length);
+				r = baza.PolDajInt("select isnull(max(NrDokum),0) from FAGOperac where Rok=@0 and SymbDok=@1", pRok, System.Data.DbType.Int32, 32, pSyDok, System.Data.DbType.String, pSyDok.Length);
 			}
-			catch { r = 0; }
+			catch { throw; }
 			return r + 1;
 		}
 		/// <summary>
