@@ -169,13 +169,13 @@ namespace Faktura.FendaRo
             this.nedCena.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
             this.nedCena.Location = new System.Drawing.Point(132, 85);
             this.nedCena.MaksymalnaWartosc = new decimal(new int[] {
-            2100,
+            99999,
             0,
             0,
-            0});
-            this.nedCena.MaxLength = 4;
+            131072});
+            this.nedCena.MaxLength = 6;
             this.nedCena.MinimalnaWartosc = new decimal(new int[] {
-            2000,
+            0,
             0,
             0,
             0});
