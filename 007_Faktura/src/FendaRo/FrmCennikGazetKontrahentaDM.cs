@@ -28,7 +28,8 @@ namespace Faktura.FendaRo
         {
             nedRok.Value = System.DateTime.Today.Year;
             cntrl.GetDataGNumerRok((int)nedRok.Value, ds);
-            cbxNumer.SelectedIndex = 0;
+            if (cbxNumer.Items.Count > 0)
+                cbxNumer.SelectedIndex = 0;
 
             if (vCena != null)
             {
@@ -65,7 +66,8 @@ namespace Faktura.FendaRo
         private void nedRok_ValueChanged(object sender, System.EventArgs e)
         {
             cntrl.GetDataGNumerRok((int)this.nedRok.Value, ds);
-            cbxNumer.SelectedIndex = 0;
+            if (cbxNumer.Items.Count > 0)
+                cbxNumer.SelectedIndex = 0;
         }
 
         private void cbxNumer_SelectedValueChanged(object sender, System.EventArgs e)

@@ -57,7 +57,8 @@ namespace Faktura.FendaRo
       // overwrites it, and the list is reloaded through nedRok_ValueChanged.
       nedRok.Value = DateTime.Today.Year;
       cntrl.GetDataGNumerRok((int)nedRok.Value, ds);
-      cbxNumer.SelectedIndex = 0;
+      if (cbxNumer.Items.Count > 0)
+        cbxNumer.SelectedIndex = 0;
       if (edycja)
       {
         nedRok.Value = faGOperac.rok.Value;
@@ -109,7 +110,8 @@ namespace Faktura.FendaRo
       // Reloading the numbers for the year and selecting the first one fires SelectedValueChanged,
       // which fills in the price for that number.
       cntrl.GetDataGNumerRok((int)nedRok.Value, ds);
-      cbxNumer.SelectedIndex = 0;
+      if (cbxNumer.Items.Count > 0)
+        cbxNumer.SelectedIndex = 0;
     }
 
     private void cbxNumer_SelectedValueChanged(object sender, EventArgs e)
