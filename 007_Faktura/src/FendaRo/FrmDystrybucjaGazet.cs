@@ -58,7 +58,10 @@ namespace Faktura.FendaRo
 			// Unchecking the price filter here also re-enters cbxTylkoZCenami_CheckedChanged,
 			// which clears bds.Filter, so the filter row and the non-zero price filter are never
 			// active together.
-			this.cbxTylkoZCenami.Checked = false;
+			if (this.checkFiltr.Checked)
+			{
+				this.cbxTylkoZCenami.Checked = false;
+			}
 			this.dgMain._WidocznyWierszFiltra = this.checkFiltr.Checked;
 		}
 
@@ -66,7 +69,10 @@ namespace Faktura.FendaRo
 		{
 			// The two checkboxes exclude each other; clearing checkFiltr here hides the grid's
 			// filter row before the binding filter is applied.
-			this.checkFiltr.Checked = false;
+			if (this.cbxTylkoZCenami.Checked)
+			{
+				this.checkFiltr.Checked = false;
+			}
 			if (this.cbxTylkoZCenami.Checked)
 			{
 				this.bds.Filter = "Cena <> 0";
