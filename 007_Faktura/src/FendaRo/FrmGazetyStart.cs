@@ -253,8 +253,10 @@ namespace Faktura.FendaRo
         [InfraPerm("FAKT", "FAKTURY", "WIDOK")]
         public void PokazRejestrNumerow()
         {
-            FrmRejestrNumerow frm = new FrmRejestrNumerow(upr, this);
-            frm.ShowDialog();
+            using (FrmRejestrNumerow frm = new FrmRejestrNumerow(upr, this))
+            {
+                frm.ShowDialog();
+            }
         }
 
         [InfraExecutable("FAKT", "Gazety: Dystrybucja gazet")]
@@ -306,8 +308,10 @@ namespace Faktura.FendaRo
         [InfraPerm("FAKT", "FAKTURY", "WIDOK")]
         public void StartFGazet()
         {
-            FrmGazetyStart frm = new FrmGazetyStart(this, upr);
-            frm.ShowDialog();
+            using (FrmGazetyStart frm = new FrmGazetyStart(this, upr))
+            {
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -455,8 +459,10 @@ namespace Faktura.FendaRo
 
         public void CennikGazetKontrahenta(XSlKth pXSlKth, System.Windows.Forms.IWin32Window oknoRodzica)
         {
-            FrmCennikGazetKontrahenta frm = new FrmCennikGazetKontrahenta(pXSlKth, upr, this);
-            frm.ShowDialog(oknoRodzica);
+            using (FrmCennikGazetKontrahenta frm = new FrmCennikGazetKontrahenta(pXSlKth, upr, this))
+            {
+                frm.ShowDialog(oknoRodzica);
+            }
         }
 
         public void CennikGazetKontrahentaDM(FAGCeny pCena, System.Windows.Forms.IWin32Window oknoRodzica)
@@ -704,16 +710,19 @@ namespace Faktura.FendaRo
                         f.wystawionaFaktura = true;
                         f.Modyfikuj();
 
-                        // The in-memory row is updated only after the database writes succeed for
-                        // this line; if a later line fails, earlier rows keep the invoiced flag
-                        // here although the transaction is rolled back.
-                        rw.WystawionaFaktura = true; 
-                        rw.Wskaznik = false;
-
                     }
                 }
                 dc.ZamknijTransakcje(true);
                 dc.ZamknijPolaczenie();
+                // The in-memory rows are updated only after the whole transaction commits.
+                foreach (DSGazety.FAGOperacRow rw in ds.FAGOperac.Rows)
+                {
+                    if (rw.Wskaznik)
+                    {
+                        rw.WystawionaFaktura = true; 
+                        rw.Wskaznik = false;
+                    }
+                }
             }
             catch (Exception x)
             {
