@@ -42,6 +42,7 @@ namespace Faktura.FendaRo
             wyb = (XSposobyZaplaty)c.Szukaj(wyb, this);
             if (wyb != null)
             {
+                System.Data.DataTable kopia = this.dsSposobyZaplaty.XSposobyZaplaty.Copy();
                 try
                 {
                     // The list is reloaded before selecting, so a payment method added or changed
@@ -50,8 +51,13 @@ namespace Faktura.FendaRo
                     XSposobyZaplaty.DajWszystko(dsSposobyZaplaty);
                     cbSposobZaplaty.SelectedValue = wyb.symbolZaplaty;
                 }
-                catch
-                {}
+                catch (Exception ex)
+                {
+                    this.dsSposobyZaplaty.XSposobyZaplaty.Clear();
+                    this.dsSposobyZaplaty.XSposobyZaplaty.Merge(kopia);
+                    cbSposobZaplaty.SelectedValue = wyb.symbolZaplaty;
+                    MessageBox.Show(ex.Message,"Błąd",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                }
             }
         }
 
@@ -88,6 +94,11 @@ namespace Faktura.FendaRo
             if(datDataSprzedazy.Value.Date > datTerminzaplaty.Value.Date)
             {
                 MessageBox.Show("Błędny temin zapłaty","Błąd",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                return false;
+            }
+            if(cbSposobZaplaty.SelectedValue == null)
+            {
+                MessageBox.Show("Nie wybrano sposobu zapłaty","Błąd",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return false;
             }
             return true;
