@@ -127,13 +127,13 @@ namespace Faktura.FendaRo
       this.nedWydano.DataType = typeof(int);
       this.nedWydano.Location = new System.Drawing.Point(233, 89);
       this.nedWydano.MaksymalnaWartosc = new decimal(new int[] {
-            2100,
+            9999,
             0,
             0,
             0});
       this.nedWydano.MaxLength = 4;
       this.nedWydano.MinimalnaWartosc = new decimal(new int[] {
-            2000,
+            0,
             0,
             0,
             0});
@@ -152,13 +152,13 @@ namespace Faktura.FendaRo
       this.nedCena.ButtonImages.DropImage = ((System.Drawing.Image)(resources.GetObject("resource.DropImage1")));
       this.nedCena.Location = new System.Drawing.Point(121, 33);
       this.nedCena.MaksymalnaWartosc = new decimal(new int[] {
-            2100,
+            9999,
             0,
             0,
             0});
       this.nedCena.MaxLength = 4;
       this.nedCena.MinimalnaWartosc = new decimal(new int[] {
-            2000,
+            0,
             0,
             0,
             0});
@@ -318,13 +318,13 @@ namespace Faktura.FendaRo
       this.nedZwrocono.DataType = typeof(int);
       this.nedZwrocono.Location = new System.Drawing.Point(233, 160);
       this.nedZwrocono.MaksymalnaWartosc = new decimal(new int[] {
-            2100,
+            9999,
             0,
             0,
             0});
       this.nedZwrocono.MaxLength = 4;
       this.nedZwrocono.MinimalnaWartosc = new decimal(new int[] {
-            2000,
+            0,
             0,
             0,
             0});
