@@ -166,6 +166,7 @@ namespace Faktura.FendaRo
           syKth = cntrl.xSyKth,
           sySlow = cntrl.xSySlow,
           wystawionaFaktura = false,
+          iloscZwrot = 0,
           symbDok = symbDok
         };
       }
@@ -183,7 +184,7 @@ namespace Faktura.FendaRo
       // Example: stock 100, previously issued 30 and returned 5, now issued 40 and returned 10,
       // gives 100 + 25 - 40 + 10 = 95. In edit mode poczWydano and poczZwrocono hold the values
       // loaded in Modyfikuj.
-      fAGNumer.aktualnyStan += (poczWydano - poczZwrocono) - faGOperac.ilosc.Value + faGOperac.iloscZwrot.Value;
+      fAGNumer.aktualnyStan += (poczWydano - poczZwrocono) - faGOperac.ilosc.Value + faGOperac.iloscZwrot.GetValueOrDefault();
 
       DostepBd zbd = upr.DajDostepBd();
       zbd.OtworzPolaczenie();
@@ -202,6 +203,7 @@ namespace Faktura.FendaRo
       {
         zbd.ZamknijTransakcje(false);
         zbd.ZamknijPolaczenie();
+        faGOperac = null;
         MessageBox.Show("Zapis do bazy danych nie powiódł się." + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
       Close();
@@ -244,15 +246,16 @@ namespace Faktura.FendaRo
       }
       if (faGOperac != null)
       {
-        if (faGOperac.ilosc.Value < zwroc)
+        if (i < zwroc)
         {
           MessageBox.Show("Nie można zwrócić więcej niż zostało wydane z magazynu", "Błąd:", MessageBoxButtons.OK, MessageBoxIcon.Error);
           return false;
         }
       }
 
-      // The check uses current stock minus the new issue plus the new return.
-      if ((faGNumer.aktualnyStan.Value - i + zwroc) < 0)
+      // The check uses current stock plus the previously saved net issue (in edit mode), minus the
+      // new issue plus the new return.
+      if ((faGNumer.aktualnyStan.Value + (edycja ? poczWydano - poczZwrocono : 0) - i + zwroc) < 0)
       {
         MessageBox.Show("Operacja spowoduje stan ujemny", "Błąd:", MessageBoxButtons.OK, MessageBoxIcon.Error);
         return false;
