@@ -87,13 +87,13 @@ namespace Faktura.FendaRo
             {
                 // An issue is identified by Rok plus Numer read from the grid. A parse failure
                 // lands in the outer catch and reports a failed modification.
-                faGNumer = FAGNumer.DajObiekt(int.Parse(dgMain._BiezacyRekord["Rok"].ToString()), int.Parse(dgMain._BiezacyRekord["Numer"].ToString()));
+                FAGNumer zmieniony = FAGNumer.DajObiekt(int.Parse(dgMain._BiezacyRekord["Rok"].ToString()), int.Parse(dgMain._BiezacyRekord["Numer"].ToString()));
                 int zaznaczony = dgMain.Row;
-                faGNumer = cntrl.ModyfikujNumer(faGNumer, this);
+                zmieniony = cntrl.ModyfikujNumer(zmieniony, this);
                 SetData();
-                if (faGNumer != null)
+                if (zmieniony != null)
                 {
-                    dgMain._UstawNaWierszu("Rok", faGNumer.rok.ToString(), "Numer", faGNumer.numer.ToString());
+                    dgMain._UstawNaWierszu("Rok", zmieniony.rok.ToString(), "Numer", zmieniony.numer.ToString());
                 }
                 else
                 {
@@ -125,9 +125,9 @@ namespace Faktura.FendaRo
             try
             {
                 
-                faGNumer = FAGNumer.DajObiekt(int.Parse(dgMain._BiezacyRekord["Rok"].ToString()), int.Parse(dgMain._BiezacyRekord["Numer"].ToString()));
+                FAGNumer usuwany = FAGNumer.DajObiekt(int.Parse(dgMain._BiezacyRekord["Rok"].ToString()), int.Parse(dgMain._BiezacyRekord["Numer"].ToString()));
                 int zaznaczony = dgMain.Row;
-                cntrl.UsunNumer(faGNumer);
+                cntrl.UsunNumer(usuwany);
                 SetData();
                 try
                 {
