@@ -70,7 +70,7 @@ namespace Faktura
                         usuwany.dataCzas = new DateTime?(DateTime.Today);
                         usuwany.oper = "";
                         usuwany.operLogin = row["OperLogin", DataRowVersion.Original].ToString();
-                        usuwany.operLogin = row["RejestrFaktur", DataRowVersion.Original].ToString();
+                        usuwany.rejestrFaktur = row["RejestrFaktur", DataRowVersion.Original].ToString();
                         usuwany.Usun();
                     }
                     foreach (DataRow row2 in table.Select("", "", DataViewRowState.Added))
@@ -80,8 +80,6 @@ namespace Faktura
                     foreach (DataRow row3 in table.Select("", "", DataViewRowState.ModifiedCurrent))
                     {
                         FAOper_Rejestr rejestr = FAOper_Rejestr.DataRow2FAOper_Rejestr(row3);
-                        rejestr.operLogin = row3["OperLogin", DataRowVersion.Original].ToString();
-                        rejestr.operLogin = row3["RejestrFaktur", DataRowVersion.Original].ToString();
                         // Passes the original operator and register so the stored record is found
                         // by its old key, even if the user edited those cells.
                         rejestr.Modyfikuj(row3["OperLogin", DataRowVersion.Original].ToString(), row3["RejestrFaktur", DataRowVersion.Original].ToString());

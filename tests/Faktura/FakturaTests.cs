@@ -304,6 +304,24 @@ namespace Infra.Tests.Faktura
         }
 
         /// <summary>
+        /// "Przydział operatorów do rejestrów faktur": rejestr przydziału zmieniony w siatce i zapisany przy zamknięciu okna
+        /// ("Tak") zostaje przy tym samym operatorze.
+        /// </summary>
+        [Fact]
+        public void PrzydzialOperatorowDoRejestrow_ZmianaRejestru_ZapisanaDlaOperatora()
+        {
+            baza.PolBezW("update FAParGlob set WartoscParam='T' where SyParam='CZYOPERDOREJESTRU'");
+            baza.PolBezW("insert into FAOper_Rejestr(OperLogin, RejestrFaktur, Oper) values ('JAN', 'FV', 'JAN')");
+            List<string> pytania = new List<string>();
+            Func<Exception> blad = GdyOkno<FrmFAOper_Rejestr>(f => Pole<DataSet>(f, "dsfaParGlob").Tables["FAOper_Rejestr"].Rows[0]["RejestrFaktur"] = "KOR");
+            using (Odpowiadaj(pytania, DialogResult.Yes))
+                Uruchom(typeof(CntrlWystawianieFaktur).Assembly.GetType("Faktura.CntrlFAOper_Rejestr", true), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Equal(new[] { "Zdecyduj" }, pytania);
+            Assert.Equal("JAN|KOR", string.Join(";", baza.PolDajDT_DA("select OperLogin, RejestrFaktur from FAOper_Rejestr").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1])));
+        }
+
+        /// <summary>
         /// "Sprzedaż wg asortymentów" z menu, "Wybór wg daty wystawienia": data wpisana bez separatorów, '01112026', przyjęta
         /// jako 1 listopada 2026 (pole ma format własny dd-MM-yyyy bez typu formatu edycji), bez komunikatu o błędnej wartości.
         /// </summary>
