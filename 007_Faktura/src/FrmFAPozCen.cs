@@ -75,7 +75,7 @@ namespace Faktura {
             infraForm4Buttons._PokazOK();
             ShowInTaskbar = false;
             // Blocks until the window closes; faPozCen is set only by OK, so closing any other way
-            // returns the field's last value, null if nothing was chosen or deleted.
+            // returns the field's last value, null if nothing was chosen.
             this.ShowDialog(oknoRodzica);
 
             return faPozCen;
@@ -127,7 +127,7 @@ namespace Faktura {
                 return;
             }
             try {
-                faPozCen = cntrl.DajObiekt(
+                FAPozCen faPozCen = cntrl.DajObiekt(
                     dgMain._BiezacyRekord["KodCennika"].ToString(),
                     dgMain._BiezacyRekord["KodPozycjiCennikowej"].ToString()
                     );
