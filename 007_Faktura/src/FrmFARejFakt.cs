@@ -129,12 +129,14 @@ namespace Faktura
 
             try
             {
-                // Any error while fetching the object gives null, and the window still closes.
+                // If fetching the object fails, the user is told and the window stays open.
                 faRejFakt = cntrl.DajObiekt(dgMain._BiezacyRekord["RejestrFaktur"].ToString());
             }
             catch
             {
                 faRejFakt = null;
+                OknaDialogowe.AsteriskSzablon("Nie udało się pobrać zaznaczonej pozycji", "Uwaga!");
+                return;
             }
             Close();
         }
@@ -151,13 +153,16 @@ namespace Faktura
             if (OknaDialogowe.Usunac(this) != DialogResult.Yes)
                 return;
 
+            bool usunieto = false;
+
             try
             {
                 // Remembered row index before the reload, since deleting shifts the rows; if it is
                 // now out of range the last row is selected.
-                faRejFakt = cntrl.DajObiekt(dgMain._BiezacyRekord["RejestrFaktur"].ToString());
+                FARejFakt faRejFakt = cntrl.DajObiekt(dgMain._BiezacyRekord["RejestrFaktur"].ToString());
                 int tempRow = dgMain.Row;
                 cntrl.Usun(faRejFakt);
+                usunieto = true;
                 SetData();
                 try
                 {
@@ -172,8 +177,12 @@ namespace Faktura
             }
             catch
             {
-                // Any failure in fetch, delete or reload shows the same delete-failed message.
-                OknaDialogowe.UsuniecieNiePowiodloSie(this);
+                // A failure in fetch or delete shows the delete-failed message; a failed reload after
+                // a successful delete is reported separately.
+                if (usunieto)
+                    OknaDialogowe.AsteriskSzablon("Pozycja została usunięta, ale nie udało się odświeżyć danych", "Uwaga!");
+                else
+                    OknaDialogowe.UsuniecieNiePowiodloSie(this);
             }
         }
 
@@ -188,7 +197,7 @@ namespace Faktura
 
             try
             {
-                faRejFakt = cntrl.DajObiekt(dgMain._BiezacyRekord["RejestrFaktur"].ToString());
+                FARejFakt faRejFakt = cntrl.DajObiekt(dgMain._BiezacyRekord["RejestrFaktur"].ToString());
                 int tempRow = dgMain.Row;
                 // Modyfikuj returns null when the edit is cancelled; then the previous row
                 // position is restored instead of selecting by key.
