@@ -144,7 +144,7 @@ namespace Faktura
             this.Text = this.Text + " - Dopisywanie";
             modyfikacja = false;
             ShowDialog(oknoRodzica);
-            // Dodaj returns null when the dialog is cancelled before any save attempt. Otherwise
+            // Dodaj returns null when the dialog is closed without a successful save. Otherwise
             // it returns the entity built in btnOk_Click.
             return faRejFakt;
         }
@@ -197,6 +197,18 @@ namespace Faktura
             bd.OtworzTransakcje();
             if (modyfikacja)
             {
+                var poprzNazwa = faRejFakt.nazwa;
+                var poprzSposobNumeracji = faRejFakt.sposobNumeracji;
+                var poprzFormat = faRejFakt.formatNumeruFaktury;
+                var poprzZnak = faRejFakt.znakRozdzielenia;
+                var poprzRejFiskal = faRejFakt.rejFiskal;
+                var poprzOdBrutto = faRejFakt.odBrutto;
+                var poprzRejWalut = faRejFakt.rejWalut;
+                var poprzZaliczki = faRejFakt.zaliczki;
+                var poprzRejKorekt = faRejFakt.rejKorekt;
+                var poprzNrWlasny = faRejFakt.nrWlasny;
+                var poprzWspolnaNumeracja = faRejFakt.wspolnaNumeracja;
+                var poprzTrescDoFK = faRejFakt.trescDoFK;
                 try
                 {
                     faRejFakt.nazwa = tbxNazwa.Text;
@@ -209,15 +221,15 @@ namespace Faktura
                     faRejFakt.znakRozdzielenia = tbxZnak.Text;
                     faRejFakt.rejFiskal = cbxRejFiskal.Checked;
                     faRejFakt.odBrutto = cbxOdBrutto.Checked;
+                    faRejFakt.rejWalut = cbxRejWalut.Checked;
                     faRejFakt.zaliczki = cbxZaliczki.Checked;
                     faRejFakt.rejKorekt = cbxRejKorekt.Checked;
                     faRejFakt.nrWlasny = cbxNrWlasny.Checked;
                     faRejFakt.wspolnaNumeracja = cbxWspolnaNumeracja.Checked;
                     faRejFakt.trescDoFK = tbxTrescDoFK.Text;
                     // The changes are committed only after the controller call returns. If it
-                    // throws, the transaction is rolled back, but faRejFakt keeps the edited
-                    // values in memory. Modyfikuj still returns that object when the dialog
-                    // closes.
+                    // throws, the transaction is rolled back and faRejFakt gets back the values
+                    // it had before the edit.
                     cntrl.IntModyfikuj(faRejFakt);
                     bd.ZamknijTransakcje(true);
                     bd.ZamknijPolaczenie();
@@ -226,6 +238,18 @@ namespace Faktura
                 {
                     bd.ZamknijTransakcje(false);
                     bd.ZamknijPolaczenie();
+                    faRejFakt.nazwa = poprzNazwa;
+                    faRejFakt.sposobNumeracji = poprzSposobNumeracji;
+                    faRejFakt.formatNumeruFaktury = poprzFormat;
+                    faRejFakt.znakRozdzielenia = poprzZnak;
+                    faRejFakt.rejFiskal = poprzRejFiskal;
+                    faRejFakt.odBrutto = poprzOdBrutto;
+                    faRejFakt.rejWalut = poprzRejWalut;
+                    faRejFakt.zaliczki = poprzZaliczki;
+                    faRejFakt.rejKorekt = poprzRejKorekt;
+                    faRejFakt.nrWlasny = poprzNrWlasny;
+                    faRejFakt.wspolnaNumeracja = poprzWspolnaNumeracja;
+                    faRejFakt.trescDoFK = poprzTrescDoFK;
                     OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, err);
                     return;
                 }
@@ -235,8 +259,8 @@ namespace Faktura
                 try
                 {
                     // A fresh entity is created only inside the try block. If saving fails,
-                    // faRejFakt still refers to the unsaved object, and Dodaj returns it if the
-                    // user then closes the dialog.
+                    // faRejFakt is reset to null, so Dodaj returns null if the user then closes
+                    // the dialog.
                     faRejFakt = new FARejFakt();
                     faRejFakt.rejestrFaktur = tbxSymbol.Text;
                     faRejFakt.nazwa = tbxNazwa.Text;
@@ -245,8 +269,8 @@ namespace Faktura
                     faRejFakt.znakRozdzielenia = tbxZnak.Text;
                     faRejFakt.rejFiskal = cbxRejFiskal.Checked;
                     faRejFakt.odBrutto = cbxOdBrutto.Checked;
-                    // rejWalut is set only when a new register is added. The modify branch above
-                    // does not assign it, so on edit the stored value stays as it was loaded.
+                    // rejWalut is set from its checkbox both here and in the modify branch above.
+                    // On edit the checkbox is locked once invoices exist in the register.
                     faRejFakt.rejWalut = cbxRejWalut.Checked;
                     faRejFakt.zaliczki = cbxZaliczki.Checked;
                     faRejFakt.rejKorekt = cbxRejKorekt.Checked;
@@ -264,6 +288,7 @@ namespace Faktura
                 {
                     bd.ZamknijTransakcje(false);
                     bd.ZamknijPolaczenie();
+                    faRejFakt = null;
                     OknaDialogowe.DodawanieNiePowiodloSie(this, err);
                     return;
                 }
