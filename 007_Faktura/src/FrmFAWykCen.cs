@@ -140,9 +140,9 @@ namespace Faktura
       if (OknaDialogowe.Usunac(this) != DialogResult.Yes) return;
       try
       {
-        faWykCen = cntrl.DajObiekt(dgMain._BiezacyRekord["KodCennika"].ToString());
+        FAWykCen obUsun = cntrl.DajObiekt(dgMain._BiezacyRekord["KodCennika"].ToString());
         int rn = dgMain.Row; // nr aktualnej pozycji
-        cntrl.Usun(faWykCen);
+        cntrl.Usun(obUsun);
         SetData();
         try
         {
@@ -167,14 +167,14 @@ namespace Faktura
       }
       try
       {
-        faWykCen = cntrl.DajObiekt(dgMain._BiezacyRekord["KodCennika"].ToString());
+        FAWykCen obZmien = cntrl.DajObiekt(dgMain._BiezacyRekord["KodCennika"].ToString());
         int rn = dgMain.Row; // nr aktualnej pozycji
-        faWykCen = cntrl.Modyfikuj(faWykCen, this);
+        obZmien = cntrl.Modyfikuj(obZmien, this);
         SetData();
         // A null result means the edit was cancelled, so the previous row position is restored.
-        if (faWykCen != null)
+        if (obZmien != null)
         {
-          dgMain._UstawNaWierszu("KodCennika", faWykCen.kodCennika);
+          dgMain._UstawNaWierszu("KodCennika", obZmien.kodCennika);
         }
         else
         {
