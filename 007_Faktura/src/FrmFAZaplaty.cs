@@ -174,7 +174,7 @@ namespace Faktura
         {
             if (cbSySlow.SelectedValue != null)
             {
-                cbxSyKth.Enabled = true;
+                cbxSyKth.Enabled = cbxJedenKontrahent.Checked;
                 cbxSyKth._FiltrSySlow = cbSySlow.SelectedValue.ToString();
                 // Picking another dictionary drops the chosen customer, because its symbol belongs
                 // to the previous dictionary. This also leaves slKth empty, so SetData will refuse
