@@ -84,9 +84,9 @@ namespace Faktura
 
         /// <summary>
         /// Both number combos are bound to the same ds, so one load fills both lists. The flag
-        /// limits it to one load per change of month or year, and it is cleared even when the load
-        /// throws. A failed load is therefore not retried until the month or year text changes
-        /// again.
+        /// limits it to one load per change of register, month or year, and it is cleared even when
+        /// the load throws. A failed load is therefore not retried until the register, month or
+        /// year changes again.
         /// </summary>
         private void cbxNrFaktury_Enter(object sender, EventArgs e)
         {
@@ -103,7 +103,7 @@ namespace Faktura
                  //Nie pokazuję i tak błędu bo przy braku spełnienia warunków ifa musi na początku wychodzić z metody bez wykonywania reszty kodu       
             }
             // The flag stays false until nbxMiesiac_TextChanged sets it, which also fires for year
-            // edits.
+            // edits and register changes.
             this.pobierzNrFaktur = false;
         }
 
@@ -125,8 +125,8 @@ namespace Faktura
         }
 
         /// <summary>
-        /// Wired to both the month and the year box, so a new period reloads the invoice numbers on
-        /// the next combo entry.
+        /// Wired to the month and year boxes and the register combo, so a new period or register
+        /// reloads the invoice numbers on the next combo entry.
         /// </summary>
         private void nbxMiesiac_TextChanged(object sender, EventArgs e)
         {
@@ -598,6 +598,7 @@ namespace Faktura
             this.cbbRejestr.Size = new System.Drawing.Size(192, 21);
             this.cbbRejestr.TabIndex = 97;
             this.cbbRejestr.ValueMember = "RejestrFaktur";
+            this.cbbRejestr.SelectedIndexChanged += new System.EventHandler(this.nbxMiesiac_TextChanged);
             // 
             // cbxNrFaktury
             // 
