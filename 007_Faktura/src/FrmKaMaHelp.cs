@@ -24,7 +24,8 @@ namespace Faktura
         }
         private void DajDane()
         {
-            KaMa.DajWszystkoZakMag(cntrlTT.syzak, cntrlTT.syMag, ds,true);
+            ds.KaMa.Clear();
+            KaMa.DajWszystkoZakMag(cntrlTT.syzak, cntrlTT.syMag, ds, !rbNiezerowa.Checked);
             if (!string.IsNullOrWhiteSpace(cntrlTT.startIndex))
                 dg._UstawNaWierszu("SyMat", cntrlTT.startIndex.Trim());
         }
@@ -99,6 +100,7 @@ namespace Faktura
             cntrlTT.wynikWyrCen = int.Parse(dg._BiezacyRekord["WyrCen"].ToString());
             FrmDokumentyDoIndeksu f = new FrmDokumentyDoIndeksu(cntrlTT);
             f.ShowDialog(this);
+            f.Dispose();
         }
 
         private void btnZmienCeny_Click(object sender, EventArgs e)
@@ -115,6 +117,7 @@ namespace Faktura
             cntrlTT.startIndex = cntrlTT.wynikIndex;
             FrmZmianaCen f = new FrmZmianaCen(cntrlTT);
             f.ShowDialog(this);
+            f.Dispose();
             DajDane();
         }
 

@@ -50,7 +50,7 @@ namespace Infra.Tests.Faktura
         public void StanyMagazynowe_ZMenu_KartotekiWybranegoMagazynu(string klasa, string metoda)
         {
             string zakladIMagazyn = null;
-            List<string> kartoteki = new List<string>();
+            List<string> kartoteki = new List<string>(), poOdswiezeniu = new List<string>();
             Func<Exception> bladKartotek = null;
             Func<Exception> blad = GdyOkno<FrmWyborZakMag>(f =>
             {
@@ -60,6 +60,10 @@ namespace Infra.Tests.Faktura
                     Infra.Formy.InfraFlexGrid dg = k.Controls.Find("dg", true).OfType<Infra.Formy.InfraFlexGrid>().Single();
                     for (int i = dg.Rows.Fixed; i < dg.Rows.Count; i++)
                         kartoteki.Add(dg[i, "SyMat"] + "|" + dg[i, "NaMat"] + "|" + Convert.ToDecimal(dg[i, "Stan"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
+                    // "Odśwież" wczytuje karty od nowa: te same wiersze, nie dopisane drugi raz.
+                    ((Button)k.Controls.Find("btnOdswierz", true).Single()).PerformClick();
+                    for (int i = dg.Rows.Fixed; i < dg.Rows.Count; i++)
+                        poOdswiezeniu.Add(dg[i, "SyMat"] + "|" + dg[i, "NaMat"] + "|" + Convert.ToDecimal(dg[i, "Stan"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
                 });
                 ((Button)f.Controls.Find("btnOk", true).Single()).PerformClick();
             });
@@ -70,6 +74,7 @@ namespace Infra.Tests.Faktura
             Assert.Null(bladKartotek());
             Assert.Equal("Zakład główny/Magazyn wyrobów", zakladIMagazyn);
             Assert.Equal(new[] { "KSI|Książka|0", "PAP|Papier A4|90" }, kartoteki);
+            Assert.Equal(kartoteki, poOdswiezeniu);
             Assert.Empty(komunikaty);
         }
     }
