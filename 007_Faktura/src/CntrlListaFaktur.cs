@@ -136,7 +136,8 @@ namespace Faktura
             }
 
             //dodatkowe informacje
-            bool MDF = FAParGlob.DajObiekt("FK-MDF").wartoscParam == "MDF";
+            FAParGlob parMdf = FAParGlob.DajObiekt("FK-MDF");
+            bool MDF = parMdf != null && parMdf.wartoscParam == "MDF";
             // An invoice without a due date is treated as due today and fully paid, so it never
             // counts as overdue.
             foreach (DSFaktNagPoz.FAFaktNagRow wr in ds.FAFaktNag.Rows)

@@ -95,7 +95,8 @@ namespace Faktura
             // Payment columns, the open-items filter and the reports menu only make sense with
             // this parameter set. Without it, the open-items filter is also unchecked so it no
             // longer restricts the list.
-            if (FAParGlob.DajObiekt("FK-MDF").wartoscParam != "MDF")
+            FAParGlob parMdf = (FAParGlob)FAParGlob.DajObiekt("FK-MDF");
+            if (parMdf == null || parMdf.wartoscParam != "MDF")
             {
                 this.cbOtwarte.Visible = false;
                 this.cbOtwarte.Checked = false;
@@ -343,6 +344,7 @@ namespace Faktura
             // Marking the linked advance invoices as unsettled and deleting the invoice share one
             // transaction. On any exception, both are rolled back together.
             bd2.OtworzTransakcje();
+            bool usunieto = false;
             try
             {
                 DataSet dsPozZal = new DataSet();
@@ -361,6 +363,7 @@ namespace Faktura
                 faktura.Usun();
                 bd2.ZamknijTransakcje(true);
                 bd2.ZamknijPolaczenie();
+                usunieto = true;
                 DajDaneGrida();
                 try
                 {
@@ -373,6 +376,12 @@ namespace Faktura
             }
             catch
             {
+                // The deletion is already committed and the connection closed; only the reload
+                // failed, so there is nothing to roll back and no failure to report.
+                if (usunieto)
+                {
+                    return;
+                }
                 bd2.ZamknijTransakcje(false);
                 bd2.ZamknijPolaczenie();
                 OknaDialogowe.UsuniecieNiePowiodloSie(this);
@@ -551,6 +560,7 @@ namespace Faktura
             // the report renders. They are valid only after rendering.
             suma = 0;
             sumaPoTerminie = 0;
+            symbolWalutyWydrukKth = "";
             FrmWydruk fwy = null;
             if (wersja == 0)
             {

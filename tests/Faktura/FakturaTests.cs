@@ -451,6 +451,28 @@ namespace Infra.Tests.Faktura
             Assert.Equal(80.63m, r["WalutaKwota"]);
         }
 
+        /// <summary>Lista faktur bez parametru FK-MDF w bazie: lista się wczytuje (z fakturą), bez kolumn zapłat i filtra otwartych.</summary>
+        [Fact]
+        public void ListaFaktur_BezParametruFKMDF_FakturaNaLiscieBezZaplat()
+        {
+            Wystaw();
+            // Lista faktur pokazuje dwa ostatnie miesiące.
+            baza.PolBezW("update FAFaktNag set DataWystawienia=@0", DateTime.Today, System.Data.DbType.DateTime, 8);
+            string[] lista = null;
+            bool zaplaty = true, otwarte = true;
+            Func<Exception> blad = GdyOkno<FrmListaFaktur>(f =>
+            {
+                lista = Pole<DSFaktNagPoz>(f, "ds").FAFaktNag.Select(r => r.RejestrFaktur + "|" + r.NrFaktury + "|" + r.WalutaKwota.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                zaplaty = Pole<InfraFlexGrid>(f, "grid").Cols["Zaplaty"].Visible;
+                otwarte = Pole<CheckBox>(f, "cbOtwarte").Visible;
+            });
+            Uruchom(typeof(CntrlFakturaPrzegladarki), "PrzegladanieFakturBezUprawnien");
+            Assert.Null(blad());
+            Assert.Equal(new[] { "FV|1|80.63" }, lista);
+            Assert.False(zaplaty);
+            Assert.False(otwarte);
+        }
+
         [Fact]
         public void DopisaniePozycji_PierwszaZCennikaOkOdRazu_DrugaWybranaZIlosciaWpisana()
         {
