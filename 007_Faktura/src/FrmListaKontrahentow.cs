@@ -80,9 +80,9 @@ namespace Faktura
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // A double-click also routes here, so this guard blocks read-only mode even though the
-            // button is already disabled.
-            if (cntrl.tylkoPokaz)
+            // A double-click also routes here, so this guard blocks read-only and tenant modes even
+            // though the button is already disabled or hidden.
+            if (cntrl.tylkoPokaz || cntrl.tylkoLokatorzyModuluCzynsze)
             {
                 return;
             }
