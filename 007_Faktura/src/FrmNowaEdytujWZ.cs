@@ -195,15 +195,19 @@ namespace Faktura
                             }
                             doper.Usun();
                         }
-                        // The number goes back to Stosy whether or not a document row was found,
-                        // so a number that was drawn but never saved is also returned.
-                        Stosy stosy = new Stosy();
-                        stosy.nrDok = long.Parse(cbxNrDow.Text);
-                        stosy.rok   = cntrlTT.faFaktNag.rokSprzedazy.Value;
-                        stosy.syDok = cntrlTT.syDokWZ;
-                        stosy.syZak = int.Parse(cbSZakl.Text);
-                        stosy.syMag = int.Parse(cbSMag.Text);
-                        stosy.Dopisz();
+                        // A drawn number goes back to Stosy whether or not a document row was found,
+                        // so a number that was drawn but never saved is also returned. A number
+                        // taken from the invoice was not drawn, so it is not returned.
+                        if (cntrlTT.parFaktNrWZ == false)
+                        {
+                            Stosy stosy = new Stosy();
+                            stosy.nrDok = long.Parse(cbxNrDow.Text);
+                            stosy.rok   = cntrlTT.faFaktNag.rokSprzedazy.Value;
+                            stosy.syDok = cntrlTT.syDokWZ;
+                            stosy.syZak = int.Parse(cbSZakl.Text);
+                            stosy.syMag = int.Parse(cbSMag.Text);
+                            stosy.Dopisz();
+                        }
 
                         Stosy.baza.ZamknijTransakcje(true);
                         Stosy.baza.ZamknijPolaczenie();                
@@ -250,6 +254,9 @@ namespace Faktura
         /// </summary>
         private void cbSMag_Leave(object sender, EventArgs e)
         {
+            int zak, mag;
+            if (!int.TryParse(cbSZakl.Text, out zak) || !int.TryParse(cbSMag.Text, out mag)) return;
+            if (nowaWZ == true && cbxNrDow.Enabled == false && cbxNrDow.Text != "" && zak == cntrlTT.syzak && mag == cntrlTT.syMag) return;
             if (NrWZ() == false)
             {
                 Close();
