@@ -202,13 +202,13 @@ namespace Faktura
                         if (cenaJedn == 0)                                  //priorytet jest sterowany tutaj
                             cenaJedn = tran.CenaSp / this.cntrlTT.faFaktNag.walutaPrzelwZl.Value;
                         // Falls back to the purchase price CenaEw times the margin. A factor other
-                        // than 1 always reprices, even when a stored price exists. The result is
-                        // written back into tran.CenaSp, so the price after discount below picks
-                        // it up.
+                        // than 1 always reprices, even when a stored price exists. The unconverted
+                        // result is written back into tran.CenaSp, so the price after discount
+                        // below picks it up.
                         if (cenaJedn == 0 || prMarzy != 1)    //jeżeli cena jedn 0 lub grzebie przez update
                         {
                             cenaJedn = (tran.CenaEw * prMarzy) / this.cntrlTT.faFaktNag.walutaPrzelwZl.Value;
-                            tran.CenaSp = cenaJedn;
+                            tran.CenaSp = tran.CenaEw * prMarzy;
                         }
                         decimal vatProc = kaIM.stoVAT.Value;
                         // The ternary binds first: a zero CenaSp uses cenaJedn, otherwise CenaSp
