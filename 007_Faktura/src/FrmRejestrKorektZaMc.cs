@@ -154,9 +154,8 @@ namespace Faktura
             frm.RaportGlowny.Layout.MarginLeft = 800;
             frm.RaportGlowny.Layout.MarginTop = 100;
 
-            // Each OK click adds the two handlers again to the same subreport, so after several
-            // prints they run more than once per section. Since ilePoz is then bumped several
-            // times per detail row, the footer can appear after a single line.
+            // repDetale's definition is loaded again at the top of each OK click, so this is a new
+            // subreport and the two handlers run once per section.
             C1.Win.C1Report.C1Report subReport = repDetale.Fields["Faktury"].Subreport;
             subReport.EndSection += new C1.Win.C1Report.ReportEventHandler(subReport_EndSection);
             subReport.StartSection += new C1.Win.C1Report.ReportEventHandler(subReport_StartSection);
