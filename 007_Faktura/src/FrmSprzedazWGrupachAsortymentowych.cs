@@ -27,8 +27,8 @@ namespace Faktura
             // ParMELVONIA and is shared with cntrl, so the item picker and the data query work from
             // the same context.
             cntrlTT = new CntrlTT(null, null, DateTime.Today.Year, DateTime.Today.Month, upr);
-            // Restored to true at construction only; btnKaMaHelpOd sets it to false and nothing
-            // here sets it back.
+            // Restored to true at construction only; both item pickers set it to false and
+            // nothing here sets it back.
             cntrlTT.tylkoPokaz = true;
             cntrlTT.DajParametry();
 
@@ -135,6 +135,7 @@ namespace Faktura
         private void btnKaMaHelpDo_Click(object sender, EventArgs e)
         {
             cntrlTT.startIndex = tbxIndeksDo.Text;
+            cntrlTT.tylkoPokaz = false;
 
             using (var frm = new FrmWyborZakMag(cntrlTT))
                 frm.ShowDialog(this);
@@ -215,10 +216,16 @@ namespace Faktura
                 return;
             }
 
+            int wyrCenOd, wyrCenDo;
+            if (!int.TryParse(tbxWyrCenOd.Text, out wyrCenOd) || !int.TryParse(tbxWyrCenDo.Text, out wyrCenDo))
+            {
+                MessageBox.Show("Niepoprawny wyróżnik ceny", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
+            }
+
             cntrl.DajDaneSprzedazy(cbxDrukFaktur.Checked, cbxDrukKorekt.Checked, czyDaty, dataOd, dataDo, cbbRejestr.SelectedValue.ToString(),
                 (int)cbSZakl.SelectedValue, (int)cbSMagOd.SelectedValue, (int)cbSMagDo.SelectedValue, 
                 cbbGrupaOd.SelectedValue.ToString(), 
-                cbbGrupaDo.SelectedValue.ToString(), tbxIndeksOd.Text, int.Parse(tbxWyrCenOd.Text), tbxIndeksDo.Text, int.Parse(tbxWyrCenDo.Text), 
+                cbbGrupaDo.SelectedValue.ToString(), tbxIndeksOd.Text, wyrCenOd, tbxIndeksDo.Text, wyrCenDo, 
                 cbSySlow.SelectedValue.ToString(), cbxSyKth.Text, dsMelvoniaFakt, lblSlad);
             var view = dsMelvoniaFakt.FAFaktPoz.AsDataView();
             // This order matches the plant, warehouse, group, item grouping in the report and the
@@ -228,8 +235,8 @@ namespace Faktura
             {
                 // The Excel path gets the sorted view and closes this dialog without building the
                 // printout.
-                var frm = new FrmExcel(upr, view);
-                frm.ShowDialog(this);
+                using (var frm = new FrmExcel(upr, view))
+                    frm.ShowDialog(this);
                 this.Close();
                 return;
             }
