@@ -226,7 +226,7 @@ namespace Faktura
                 (int)cbSZakl.SelectedValue, (int)cbSMagOd.SelectedValue, (int)cbSMagDo.SelectedValue, 
                 cbbGrupaOd.SelectedValue.ToString(), 
                 cbbGrupaDo.SelectedValue.ToString(), tbxIndeksOd.Text, wyrCenOd, tbxIndeksDo.Text, wyrCenDo, 
-                cbSySlow.SelectedValue.ToString(), cbxSyKth.Text, dsMelvoniaFakt, lblSlad);
+                cbSySlow.SelectedValue.ToString(), cbxWybranyKontrahent.Checked ? cbxSyKth.Text : "", dsMelvoniaFakt, lblSlad);
             var view = dsMelvoniaFakt.FAFaktPoz.AsDataView();
             // This order matches the plant, warehouse, group, item grouping in the report and the
             // export.

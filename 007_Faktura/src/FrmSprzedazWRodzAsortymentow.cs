@@ -314,15 +314,23 @@ namespace Faktura
                 }
             }
 
+            int wyrCenOd, wyrCenDo;
+            if (!int.TryParse(tbxWyrCenOd.Text, out wyrCenOd) || !int.TryParse(tbxWyrCenDo.Text, out wyrCenDo))
+            {
+                MessageBox.Show("Wyróżnik ceny musi być liczbą", "Błąd", MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+                return;
+            }
+
             // The controller fills dsMelvoniaFakt, including FAFaktPoz, and writes progress to
             // lblSlad. The "from" and "to" suffixes must parse as integers, so an empty or
-            // non-numeric entry throws here.
+            // non-numeric entry is rejected above.
             cntrl.DajDaneSprzedazyRodz(cbxDrukFaktur.Checked, cbxDrukKorekt.Checked, daty, dataOd, dataDo,
                                        cbbRejestr.SelectedValue.ToString(),
                                        (int)cbSZakl.SelectedValue, (int)cbSMagOd.SelectedValue, (int)cbSMagDo.SelectedValue,
                                        cbbRodzOd.SelectedValue.ToString(), cbbRodzDo.SelectedValue.ToString(),
-                                       tbxIndeksOd.Text, int.Parse(tbxWyrCenOd.Text), tbxIndeksDo.Text, int.Parse(tbxWyrCenDo.Text),
-                                       cbSySlow.SelectedValue.ToString(), cbxSyKth.Text,
+                                       tbxIndeksOd.Text, wyrCenOd, tbxIndeksDo.Text, wyrCenDo,
+                                       cbSySlow.SelectedValue.ToString(), cbxWybranyKontrahent.Checked ? cbxSyKth.Text : "",
                                        dsMelvoniaFakt, this.lblSlad);
 
             // The sort order must match the report's grouping by plant, warehouse, goods type,
@@ -334,8 +342,10 @@ namespace Faktura
             // export dialog.
             if (rbnExcel.Checked)
             {
-                FrmExcel frmExcel = new FrmExcel(upr, poz);
-                frmExcel.ShowDialog(this);
+                using (FrmExcel frmExcel = new FrmExcel(upr, poz))
+                {
+                    frmExcel.ShowDialog(this);
+                }
                 Close();
                 return;
             }
@@ -362,8 +372,8 @@ namespace Faktura
                 wazne = wazne + (string.IsNullOrEmpty(tbxIndeksOd.Text) ? ". Asortyment do " : " do ") 
                         + tbxIndeksDo.Text + "." + tbxWyrCenDo.Text;
             }
-            // Only the printed conditions depend on this checkbox. The group and customer values
-            // are always passed to the query.
+            // The printed conditions depend on this checkbox. The customer value is passed to the
+            // query only when it is ticked.
             if (cbxWybranyKontrahent.Checked)
             {
                 wazne = wazne + ". Dla kontrahenta " + cbxSyKth.Text + " ";
@@ -387,7 +397,7 @@ namespace Faktura
             if (tabWybor.SelectedTab.Name == "tabDataSprzedazy")
             {
                 wazne = wazne+ " Data sprzedazy od " + nbxMiesiacOd.Text + "/" + nbxRokOd.Text + 
-                        " do " + nbxMiesiacDo.Text + "/" + nbxRokDo.Text;
+                        " do " + nbxMiesiacDo.Text + "/" + nbxRokOd.Text;
             }
             else
             {
