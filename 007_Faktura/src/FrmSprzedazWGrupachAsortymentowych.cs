@@ -276,9 +276,17 @@ namespace Faktura
             if (frmWyd.Anuluj)
                 return;
 
-            // The view is set after FrmWydruk is built; the section switches below apply to this
-            // run only.
+            // The view is set after FrmWydruk is built. The section switches below stay on the
+            // shared repDetale definition, so they are reset first to apply to this run only.
             repDetale.DataSource.Recordset = view;
+            repDetale.Sections["Detail"].Visible = true;
+            repDetale.Sections["Grupa_Header"].Visible = true;
+            repDetale.Sections["Magazyn_Header"].Visible = true;
+            repDetale.Sections["SyMat_Footer"].Visible = false;
+            repDetale.Fields["RazemGrupa"].Font.Bold = true;
+            repDetale.Fields["RazemIlosc"].Font.Bold = true;
+            repDetale.Fields["RazemWartosc"].Font.Bold = true;
+            repDetale.Fields["RazemWynik"].Font.Bold = true;
             if (rbnTylkoZbiorowka.Checked)
             {
                 // Group totals only: hides the detail rows and the group and warehouse headers,

@@ -414,6 +414,16 @@ namespace Faktura
                 return;
 
             repDetale.DataSource.Recordset = poz;
+            // The switches below stay on the shared repDetale definition, so they are reset first
+            // to the layout's own settings for a later print from this window.
+            repDetale.Sections["Detail"].Visible = true;
+            repDetale.Sections["Rodzaj_Header"].Visible = true;
+            repDetale.Sections["Magazyn_Header"].Visible = true;
+            repDetale.Sections["SyMat_Footer"].Visible = false;
+            repDetale.Fields["RazemRodzaj"].Font.Bold = true;
+            repDetale.Fields["RazemIlosc"].Font.Bold = true;
+            repDetale.Fields["RazemWartosc"].Font.Bold = true;
+            repDetale.Fields["RazemWynik"].Font.Bold = true;
             // Summary mode hides detail rows and inner headers and drops the bold on the total
             // fields so only the totals remain. Per-item mode hides detail rows and shows one
             // footer per item.

@@ -206,8 +206,11 @@ namespace Faktura
             }
 
             repRaportWyboru.Fields["Linia2"].Text = warunki;
-            // Section visibility is set on the shared repDetale definition and persists for later
-            // prints from the same form.
+            // Section visibility is set on the shared repDetale definition, so it is reset here
+            // before the chosen mode applies its own settings.
+            repDetale.Sections["Cennik_Header"].Visible = true;
+            repDetale.Sections["Pozycja_Footer"].Visible = true;
+            repDetale.Sections["Detail"].Visible = false;
             if (rbnZbiorowka.Checked)
             {
                 repDetale.Sections["Cennik_Header"].Visible = false;

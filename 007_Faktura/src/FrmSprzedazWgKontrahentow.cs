@@ -237,7 +237,13 @@ namespace Faktura
 
             // The item level leaves every section as defined. The invoice level hides the item
             // lines. The customer level also hides the invoice footers and the customer header and
-            // footer, and shows only the Kontrah1 footer as the summary line.
+            // footer, and shows only the Kontrah1 footer as the summary line. The sections stay
+            // switched on the shared repDetale definition, so they are reset to the layout first.
+            repDetale.Sections["Detail"].Visible = true;
+            repDetale.Sections["Faktura_Footer"].Visible = true;
+            repDetale.Sections["Kontrahent_Header"].Visible = true;
+            repDetale.Sections["Kontrahent_Footer"].Visible = true;
+            repDetale.Sections["Kontrah1_Footer"].Visible = false;
             if (rbnFaktury.Checked == true)
             {
                 repDetale.Sections["Detail"].Visible = false;

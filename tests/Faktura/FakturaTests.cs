@@ -322,6 +322,42 @@ namespace Infra.Tests.Faktura
         }
 
         /// <summary>
+        /// "Sprzedaż wg kontrahentów": wydruk sum kontrahentów, potem z tego samego okna wydruk z pozycjami: drugi wydruk
+        /// ma pozycje faktur i sumy kontrahenta, nie tylko sumy kontrahentów z pierwszego.
+        /// </summary>
+        [Fact]
+        public void SprzedazWgKontrahentow_DrugiWydrukZPozycjamiPoSumachKontrahentow_MaPozycje()
+        {
+            baza.PolBezW("insert into FAWykCen(KodCennika, Nazwa, MaxUpust, Oper) values ('C1', 'Cennik', 0, 'JAN')");
+            Wystaw();
+            baza.PolBezW("delete from XFirmaCechy");
+            Infra.Tests.WydrukiInfra.PodgladWydruku.Przygotuj(baza, upr);
+            string sumy = null, pozycje = null;
+            Func<Exception> blad = GdyOkno<FrmSprzedazWgKontrahentow>(f =>
+            {
+                Pole<NumBox>(f, "nbxMiesiacOd").Wartosc = 3;
+                Pole<NumBox>(f, "nbxMiesiacDo").Wartosc = 3;
+                Pole<NumBox>(f, "nbxRok").Wartosc = 2024;
+                Func<string> wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+                Pole<RadioButton>(f, "rbnKontrahenci").Checked = true;
+                Pole<Button>(f, "btnOk").PerformClick();
+                sumy = wydruk();
+                wydruk = Infra.Tests.WydrukiInfra.PodgladWydruku.Tekst();
+                Pole<RadioButton>(f, "rbnPozycje").Checked = true;
+                Pole<Button>(f, "btnOk").PerformClick();
+                pozycje = wydruk();
+            });
+            Uruchom(typeof(CntrlWydruki), "SprzedazWgKontrahentow");
+            Assert.Null(blad());
+            Func<decimal, string> kw = k => k.ToString("#,##0.00");
+            string pozycja = "C1 Papier A4      3  " + kw(30.45m) + "  " + kw(7m) + "  " + kw(37.45m);
+            Assert.DoesNotContain(pozycja, sumy);
+            foreach (string s in new[] { "K 100  Hurtownia Nowak", pozycja, "Razem  5  " + kw(70.43m) + "  " + kw(10.20m) + "  " + kw(80.63m) })
+                Assert.Contains(s, pozycje);
+            Assert.Empty(komunikaty);
+        }
+
+        /// <summary>
         /// "Sprzedaż wg asortymentów" z menu, "Wybór wg daty wystawienia": data wpisana bez separatorów, '01112026', przyjęta
         /// jako 1 listopada 2026 (pole ma format własny dd-MM-yyyy bez typu formatu edycji), bez komunikatu o błędnej wartości.
         /// </summary>
