@@ -137,6 +137,13 @@ namespace Faktura
             repDetale.Sections["RejestrFaktur_Group_Footer"].Visible = false;
             repDetale.Sections["SposobZaplaty_Group_Header"].Visible = false;
             }
+         else
+            {
+            repDetale.Sections["Detail"].Visible = true;
+            repDetale.Sections["RejestrFaktur_Group_Header"].Visible = true;
+            repDetale.Sections["RejestrFaktur_Group_Footer"].Visible = true;
+            repDetale.Sections["SposobZaplaty_Group_Header"].Visible = true;
+            }
 
          var f = new Wydruki.Prezentacja.FrmWydruk(this, upr, "FAKT", "FA-WYDRSP-05", repRaportWyboru, null, repTabelaNazw, repTabelaNumerow, repDetale, null, bds, null, dsFaktNagPoz.FAFaktPoz.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
          // On cancel the report is never bound to the fetched data.
