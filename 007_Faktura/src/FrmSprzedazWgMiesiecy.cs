@@ -103,6 +103,8 @@ namespace Faktura
               if (frmWydruk.Anuluj)
                   return;
               repDetale.DataSource.Recordset = dw;
+              repDetale.Sections["Detail"].Visible = true;
+              repDetale.Sections["Miesiac_Header"].Visible = true;
               if (cbxTylkoZbiorowka.Checked)
               {
                   // Hiding the detail and month header sections leaves only the totals.
