@@ -127,6 +127,7 @@ namespace Faktura
                         nbxRok.Wartosc = (Int64)faKorNag.rokKorekty;
                         cbxNrFaktury.SelectedValue = faKorNag.nrKorekty;
                         tbxFaktureWystawia.Text = faKorNag.wystawilUpowazniony;
+                        cbxFaktureWystawia.Text = faKorNag.wystawilUpowazniony;
                         // When the dialog opens on a given document, its key fields are locked so
                         // only the template, issuer and output can change.
                         cbbRejestr.Enabled = false;
@@ -247,7 +248,7 @@ namespace Faktura
         /// </summary>
         private void cbxNrFaktury_Leave(object sender, EventArgs e)
         {
-            if (korekta)
+            if (korekta && bdsKorNagHelp.Current != null)
             {
                 DataRowView r = (DataRowView)bdsKorNagHelp.Current;
                 nbxRok.Wartosc = int.Parse(r["RokKorekty"].ToString());
@@ -300,6 +301,7 @@ namespace Faktura
                 if (korekta)
                 {
                     tbxFaktureWystawia.Text = faKorNag.wystawilUpowazniony;
+                    cbxFaktureWystawia.Text = faKorNag.wystawilUpowazniony;
                 }
                 else
                 {
@@ -387,7 +389,7 @@ namespace Faktura
         private void btnOk_Click(object sender, EventArgs e)
         {
             if (!Infra.Formy.InfraFormExtender.Validate(this)) return;
-            if (cbbRejestr.SelectedIndex < 0)
+            if (!listaFaktur && cbbRejestr.SelectedIndex < 0)
             {
                 cbbRejestr.Focus();
                 return;
@@ -446,7 +448,7 @@ namespace Faktura
             cntrlDok.wzorzec = cbWzorzec.SelectedValue.ToString();
             if (korekta)
             {
-                faKorNag.wystawilUpowazniony = tbxFaktureWystawia.Text;
+                faKorNag.wystawilUpowazniony = czytajSporzadzil ? cbxFaktureWystawia.Text : tbxFaktureWystawia.Text;
                 faKorNag.Modyfikuj();
                 cntrlDok.faKorNag = faKorNag;
                 cntrlDok.faFaktNag = null;
