@@ -261,7 +261,15 @@ namespace Faktura
 
             // This works back from the discounted price to the list price. Example: 80.00 at 20%
             // discount gives 80 * 100 / 80 = 100.00.
-            tbnCena.Value = Math.Round(cenaPoUpuscie * 100 / (100 - procUpust), 2, MidpointRounding.AwayFromZero);
+            try
+            {
+                tbnCena.Value = Math.Round(cenaPoUpuscie * 100 / (100 - procUpust), 2, MidpointRounding.AwayFromZero);
+            }
+            catch // przykładowo upust = 100
+            {
+                tbnProcUpustu.Value = 0;
+                tbnCena.Value = cenaPoUpuscie;
+            }
             tbnWartoscNetto.Value = Math.Round(cenaPoUpuscie * ilosc, 2, MidpointRounding.AwayFromZero);
             tbnWartoscVAT.Value = Math.Round(Decimal.Parse(tbnWartoscNetto.Text) * procVAT / 100, 2, MidpointRounding.AwayFromZero);
             tbnWartoscBrutto.Value = Decimal.Parse(tbnWartoscNetto.Text) + Decimal.Parse(tbnWartoscVAT.Text);
