@@ -44,10 +44,12 @@ namespace Faktura
                 return;
             }
 
-            // If the user declines to modify, the box is reset to "0" but faFaktNag keeps the
-            // found header.
+            // If the user declines to modify, the box is reset to "0" and the found header is
+            // dropped.
             if (MessageBox.Show("Faktura o podanym numerze już istnieje, modyfikujesz?","Zdecyduj",MessageBoxButtons.YesNo,MessageBoxIcon.Question) !=DialogResult.Yes) 
             {
+                faFaktNag = null;
+                nrFaktury = 0;
                 cbxNrFaktury.Text = "0";
                 return;
             }
@@ -465,9 +467,9 @@ namespace Faktura
                         {
                             var rPozZal = FAFaktPoz.DataRow2FAFaktPoz(dsPozZal.Tables[0].Rows[i]);
                             var rozWiersz = this.ds.FAFaktPoz.NewFAFaktPozRow();
-                            // An advance line that already has a deduction record is skipped, so
-                            // the same amount is not deducted twice.
-                            if (FAFaktPozDodInfo.DajObiektWgZal(rPozZal.rejestrFaktur, rPozZal.nrFaktury.Value, rPozZal.rokSprzedazy.Value, rPozZal.miesiacSprzedazy.Value, rPozZal.lp.Value) == null)
+                            // An advance line that already has a deduction record, saved or already
+                            // added on this form, is skipped, so the same amount is not deducted twice.
+                            if (FAFaktPozDodInfo.DajObiektWgZal(rPozZal.rejestrFaktur, rPozZal.nrFaktury.Value, rPozZal.rokSprzedazy.Value, rPozZal.miesiacSprzedazy.Value, rPozZal.lp.Value) == null && !CzyZaliczkaDopisana(rPozZal))
                             {
                                 // Prices, net, discount and VAT values are negated, while quantity
                                 // and percentages are kept. For example, net 1000 with VAT 230
@@ -542,6 +544,22 @@ namespace Faktura
         #endregion
 
 
+
+        private bool CzyZaliczkaDopisana(FAFaktPoz rPozZal)
+        {
+            var tab = this.ds.FAFaktPoz;
+            foreach (System.Data.DataRow r in tab.Rows)
+            {
+                if (r.RowState == System.Data.DataRowState.Deleted) continue;
+                if (Convert.ToString(r[tab.ZalRejestrFakturColumn]) == rPozZal.rejestrFaktur
+                    && Convert.ToString(r[tab.ZalNrFakturyColumn]) == rPozZal.nrFaktury.Value.ToString()
+                    && Convert.ToString(r[tab.ZalRokSprzedazyColumn]) == rPozZal.rokSprzedazy.Value.ToString()
+                    && Convert.ToString(r[tab.ZalMiesiacSprzedazyColumn]) == rPozZal.miesiacSprzedazy.Value.ToString()
+                    && Convert.ToString(r[tab.ZalLpColumn]) == rPozZal.lp.Value.ToString())
+                    return true;
+            }
+            return false;
+        }
 
         private void cbSySlow_SelectedIndexChanged(object sender, EventArgs e)
         {
