@@ -464,9 +464,11 @@ namespace Faktura
                 return;
             }
 
-            // The save result is not checked here, so a cash receipt is issued and the form closes
-            // even if the save fails.
-            cntrl.ZapiszFakture(true, this);
+            // A cash receipt is issued and the form closes only after a successful save.
+            if (!cntrl.ZapiszFakture(true, this))
+            {
+                return;
+            }
             cntrl.WystawKP(this);
 
             Close();
@@ -490,14 +492,14 @@ namespace Faktura
             }
 
             // Printing happens only after a successful save, because the printout uses the header
-            // the controller holds. The cash receipt is issued whether or not the save succeeded.
+            // the controller holds. The cash receipt is also issued only after a successful save.
             if (cntrl.ZapiszFakture(true, this))
             {
                 CntrlWydruki cw = new CntrlWydruki(upr);
                 cw.faFaktNag = this.cntrl.faFaktNag;
                 cw.DrukujFakture(this);
+                cntrl.WystawKP(this);
             }
-            cntrl.WystawKP(this);
 
             Close();
         }
