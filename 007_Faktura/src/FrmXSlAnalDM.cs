@@ -23,9 +23,9 @@ namespace Faktura
             XNagObEw nagOb = XNagObEw.DajXNagObEw(cntrl.sySlow);
             this.tbxSlAnal.MaxLength = nagOb.dlSymbUzyt;
             XPanstwa.DajWszystko(this.dsxPanstwa);
-            // The country list is refilled on Shown, so in edit mode this resets the combo to PL
-            // after Modyfikuj chose the partner's country, and that country is used on save.
-            this.cmbKraj.SelectedValue = "PL";
+            // The country list is refilled on Shown, so the combo is set here: PL for a new partner,
+            // the stored country of the edited partner in edit mode.
+            this.cmbKraj.SelectedValue = this.modyfikacja ? XSlKth.DajObiekt(cntrl.sySlow, cntrl.syKth).syKraj : "PL";
             // Only a new partner gets a suggested symbol; in edit mode the loaded symbol is kept.
             if (!this.modyfikacja)
             {
@@ -286,17 +286,15 @@ namespace Faktura
                     // Non-numeric or signed symbols are rejected here, so a new partner's symbol
                     // is always a non-negative number of at most seven digits.
                     numer = Int32.Parse(this.tbxSlAnal.Text);
-                    // Seven digits is the most that fits the fixed seven-zero padding below; a
-                    // larger number would make the Substring length negative.
+                    // Seven digits is the most allowed for a new partner's symbol.
                     if (numer > 9999999)
                     {
                         MessageBox.Show("Błędny symbol kontrahenta", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    // Pads to exactly seven digits for the duplicate check, e.g. 123 becomes
-                    // "0000123"; saving pads to dlSymbUzyt instead, so the two keys only agree
-                    // when that length is seven.
-                    kontrahentAnal = "0000000".Substring(0, 7 - numer.ToString().Length) + numer.ToString();
+                    // Pads the typed symbol to the ledger's symbol length for the duplicate check,
+                    // the same key that saving builds.
+                    kontrahentAnal = "00000000000000000".Substring(0, XNagObEw.DajXNagObEw(cntrl.sySlow).dlSymbUzyt - this.tbxSlAnal.Text.Length) + this.tbxSlAnal.Text;
                     if (XSlKth.CzyIstnieje(cntrl.sySlow, kontrahentAnal))
                     {
                         MessageBox.Show("Kontrahent o takim symbolu już istnieje", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
