@@ -40,9 +40,8 @@ namespace Faktura
             if (!string.IsNullOrEmpty(cntrl.sySlow))
                 cbSySlow.SelectedValue = cntrl.sySlow;
             else
-                cbSySlow.SelectedItem = 0;
-            // Mono's ComboBox drops its choice when its list gets a second row (and SelectedItem = 0, no item of the list,
-            // clears it where .NET keeps it); it shows the list's current row, as on .NET.
+                cbSySlow.SelectedIndex = 0;
+            // Mono's ComboBox drops its choice when its list gets a second row; it shows the list's current row, as on .NET.
             cbSySlow.SelectedIndex = bdsXNagObEw.Position;
             cbxSyKth._FiltrSySlow = cbSySlow.SelectedValue.ToString();
             cbxSyKth._PokazKolumneEMail = true;
