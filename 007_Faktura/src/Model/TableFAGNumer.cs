@@ -172,7 +172,8 @@ namespace Faktura.Model {
         /// Uaktualnia identyfikator danych na podstawie pol wartości kolumn.
         /// </summary>
         private void UpdateIdentity() {
-            // Called after Insert, so later Update and Delete calls address the row just written.
+            // Called after Insert and Update, so later Update and Delete calls address the row as
+            // just written.
             identityRok = field_Rok;
             identityNumer = field_Numer;
         }
@@ -544,7 +545,7 @@ false || isDirty_Rok || isDirty_Numer || isDirty_DataNumeru || isDirty_Naklad ||
         /// </summary>
         public virtual void Insert() {
             DataEngine engine = new DataEngine(databaseName,
-"INSERT INTO " + SQLSafeSourceName + " (Rok, Numer, DataNumeru, Naklad, AktualnyStan) VALUES (@Rok, @NrNumeru, @DataNumeru, @Naklad, @AktualnyStan); SELECT SCOPE_IDENTITY();");
+"INSERT INTO " + SQLSafeSourceName + " (Rok, Numer, DataNumeru, Naklad, AktualnyStan) VALUES (@Rok, @Numer, @DataNumeru, @Naklad, @AktualnyStan); SELECT SCOPE_IDENTITY();");
             engine.AddKnown("Rok", Rok);
             engine.AddKnown("Numer", Numer);
             engine.AddKnown("DataNumeru", Storage.DateToDbDate(DataNumeru));
@@ -582,7 +583,7 @@ false || isDirty_Rok || isDirty_Numer || isDirty_DataNumeru || isDirty_Naklad ||
                 engine.AddKnown("Numer", val);
                 if (columnsSet.Length > 0)
                     columnsSet.Append(", ");
-                columnsSet.Append("Numer=@NrNumeru");
+                columnsSet.Append("Numer=@Numer");
                 if (dataRowView != null)
                     dataRowView["Numer"] = val;
             }
@@ -621,6 +622,7 @@ false || isDirty_Rok || isDirty_Numer || isDirty_DataNumeru || isDirty_Naklad ||
                 engine.AddKnown("KeyNumer", identityNumer.Value);
                 engine.SetSQL("UPDATE " + SQLSafeSourceName + " SET " + columnsSet + " WHERE Rok=@KeyRok AND Numer=@KeyNumer");
                 engine.Execute();
+                UpdateIdentity();
             }
         }
         /// <summary>
