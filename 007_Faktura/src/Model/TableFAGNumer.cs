@@ -31,10 +31,10 @@ namespace Faktura.Model {
         private int? identityNumer;
 
         /// <summary>
-        /// While any override is present, the first one pushed is used. Otherwise the original
+        /// While any override is present, the last one pushed is used. Otherwise the original
         /// table name is used.
         /// </summary>
-        private string SourceName => (tempSourceName.Count > 0 ? tempSourceName[0] : origSourceName);
+        private string SourceName => (tempSourceName.Count > 0 ? tempSourceName[tempSourceName.Count - 1] : origSourceName);
 
         private string SQLSafeSourceName => DataEngine.MakeSafeName(SourceName);
 

@@ -22,13 +22,13 @@ namespace Faktura.Model
     private int? identityNrDokum;
 
     /// <summary>
-    /// The newest SetSource entry is at the end of the list, but only the first entry is ever read.
-    /// So with nested SetSource calls, the name that was pushed first stays in effect until the
-    /// list is empty again.
+    /// The newest SetSource entry is at the end of the list, and that entry is the one read.
+    /// So with nested SetSource calls, the name that was pushed last stays in effect until its
+    /// matching ResetSource.
     /// </summary>
     private string SourceName
     {
-      get { return tempSourceName.Count > 0 ? tempSourceName[0] : origSourceName; }
+      get { return tempSourceName.Count > 0 ? tempSourceName[tempSourceName.Count - 1] : origSourceName; }
     }
 
     private string SQLSafeSourceName
@@ -1264,6 +1264,10 @@ namespace Faktura.Model
         // nothing. The new key values are only sent as SET values when they are dirty.
         engine.SetSQL("UPDATE " + SQLSafeSourceName + " SET " + updates + " WHERE Rok=@KeyRok AND Numer=@KeyNumer AND SymbDok=@KeySymbDok AND NrDokum=@KeyNrDokum");
         engine.Execute();
+        if (isDirty_Rok) identityRok = field_Rok;
+        if (isDirty_Numer) identityNumer = field_Numer;
+        if (isDirty_SymbDok) identitySymbDok = field_SymbDok;
+        if (isDirty_NrDokum) identityNrDokum = field_NrDokum;
       }
     }
 
