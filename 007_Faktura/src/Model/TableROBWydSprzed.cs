@@ -15,10 +15,10 @@ namespace Faktura.Model {
 
 		/// <summary>
 		/// SetSource and ResetSource keep a shared static list of table names. While the list holds
-		/// any entry, the first one added names the table for every instance; the original name is
+		/// any entry, the last one added names the table for every instance; the original name is
 		/// used only when the list is empty.
 		/// </summary>
-		private string SourceName { get { return TableROBWydSprzed.tempSourceName.Count > 0 ? TableROBWydSprzed.tempSourceName[0] : TableROBWydSprzed.origSourceName; } }
+		private string SourceName { get { return TableROBWydSprzed.tempSourceName.Count > 0 ? TableROBWydSprzed.tempSourceName[TableROBWydSprzed.tempSourceName.Count - 1] : TableROBWydSprzed.origSourceName; } }
 		private string SQLSafeSourceName { get { return DataEngine.MakeSafeName(SourceName); } }
 
 		private string whereFilter = null;
