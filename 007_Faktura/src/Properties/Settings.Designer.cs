@@ -46,8 +46,7 @@ namespace Faktura.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=sqlhost2.example\\SQLExpress;Initial Catalog=EM_SQL_FPN;Persist Security Info=True;Use" +
-            "r ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=sqlhost2.example\\SQLExpress;Initial Catalog=EM_SQL_FPN;Integrated Security=True")]
         public string EM_SQL_FPNConnectionString {
             get {
                 return ((string)(this["EM_SQL_FPNConnectionString"]));
@@ -79,8 +78,7 @@ namespace Faktura.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=sqlhost3.example\\SQLE2017;Initial Catalog=Melvonia_Valvolin;Persist Security Inf" +
-            "o=True;User ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=sqlhost3.example\\SQLE2017;Initial Catalog=Melvonia_Valvolin;Integrated Security=True")]
         public string Melvonia_ValvolinConnectionString {
             get {
                 return ((string)(this["Melvonia_ValvolinConnectionString"]));
