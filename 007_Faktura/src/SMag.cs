@@ -105,14 +105,19 @@ namespace Faktura
         public long DajNastLpDz()
         {
             // A null lpDz makes this cast throw InvalidOperationException, so the object must come
-            // from a row whose LpDz is set. The new number is lpDz plus one, e.g. a loaded 41
-            // gives 42. The lpDz field on this object is not updated here, so repeated calls on
-            // the same instance compute from the same loaded value.
+            // from a row whose LpDz is set. The new number is the stored LpDz plus one, e.g. a
+            // stored 41 gives 42. The lpDz field on this object is updated to the new number.
             long lpDzTmp = (long) (lpDz + 1);
-            // Only the row for this object's SyZak and SyMag is written. The returned number
-            // depends on the value held in memory, not on a fresh read of the table.
-            baza.PolBezW("update SMag set LpDz=@0 where SyZak=@1 and SyMag=@2", lpDzTmp, DbType.Int64, 64, syZak,
+            // Only the row for this object's SyZak and SyMag is written. The increment is done in
+            // the table, and the returned number is the value it stored, read back right after;
+            // the caller's transaction (FrmPozWZDM) holds the row between the two statements.
+            baza.PolBezW("update SMag set LpDz=LpDz+1 where SyZak=@0 and SyMag=@1", syZak,
                          DbType.Int32, 32, syMag, DbType.Int32, 32);
+            DataTable tabela = baza.PolDajDT_DA("select LpDz from SMag where SyZak=@0 and SyMag=@1", syZak,
+                DbType.Int32, 32, syMag, DbType.Int32, 32);
+            if (tabela.Rows.Count > 0 && !tabela.Rows[0].IsNull(0))
+                lpDzTmp = Convert.ToInt64(tabela.Rows[0][0]);
+            lpDz = lpDzTmp;
             return lpDzTmp;
         }
         /// <summary> Ustawia obiekt bazy dla prawid³owego dzia³ania metod
@@ -567,7 +572,7 @@ namespace Faktura
             DataTable tabela =
                 baza.PolDajDT_DA(
                     "select syZak, syMag, naMag, adMag, dzInwR, dzInwZ, lpDz, etapy, wPrz01, wPrz02, wPrz03, wPrz04, wPrz05, wPrz06, wPrz07, wPrz08, wPrz09, wPrz10, wPrz11, wPrz12, wRoz01, wRoz02, wRoz03, wRoz04, wRoz05, wRoz06, wRoz07, wRoz08, wRoz09, wRoz10, wRoz11, wRoz12, wZak01, wZak02, wZak03, wZak04, wZak05, wZak06, wZak07, wZak08, wZak09, wZak10, wZak11, wZak12, wSprz01, wSprz02, wSprz03, wSprz04, wSprz05, wSprz06, wSprz07, wSprz08, wSprz09, wSprz10, wSprz11, wSprz12, wZuz01, wZuz02, wZuz03, wZuz04, wZuz05, wZuz06, wZuz07, wZuz08, wZuz09, wZuz10, wZuz11, wZuz12, wBORRUB, wBORR, wBZOO, wSprS01, wSprS02, wSprS03, wSprS04, wSprS05, wSprS06, wSprS07, wSprS08, wSprS09, wSprS10, wSprS11, wSprS12 from smag where SyZak=@0 AND SyMag=@1",
-                    pSyZak, DbType.Int16, 16, pSyMag, DbType.Int16, 16);
+                    pSyZak, DbType.Int32, 32, pSyMag, DbType.Int32, 32);
 
             // Stays null when the query returns no rows.
             SMag tOb = null;
@@ -584,9 +589,9 @@ namespace Faktura
         /// </summary>
         public static bool CzyIstnieje(int pSyZak, int pSyMag)
         {
-            // The keys are passed as Int16 here as well, matching DajObiekt.
-            return (baza.PolDajInt("select count(*) from smag where  SyZak=@0 AND SyMag=@1", pSyZak, DbType.Int16, 16,
-                                   pSyMag, DbType.Int16, 16) > 0);
+            // The keys are passed as Int32 here as well, matching DajObiekt.
+            return (baza.PolDajInt("select count(*) from smag where  SyZak=@0 AND SyMag=@1", pSyZak, DbType.Int32, 32,
+                                   pSyMag, DbType.Int32, 32) > 0);
         }
 
         /// <summary>
