@@ -258,14 +258,14 @@ namespace Faktura
 			if (x==null) return -1;
 		        int i = 0;
 		        // Compares as text: each key column's ToString against the field's ToString. A
-		        // null Nullable field gives "" and a DBNull cell gives "", so those two match. A
-		        // null syDok or roAs throws NullReferenceException from ToString.
+		        // null Nullable field or a null syDok or roAs gives "" and a DBNull cell gives "", so
+		        // those match.
 		        for (; i<dt.Rows.Count; i++)
 		             if (
 		                    dt.Rows[i]["SyZak"].ToString() == x.syZak.ToString() &&
 		                    dt.Rows[i]["SyMag"].ToString() == x.syMag.ToString() &&
-		                    dt.Rows[i]["SyDok"].ToString() == x.syDok.ToString() &&
-		                    dt.Rows[i]["RoAs"].ToString() == x.roAs.ToString() &&
+		                    dt.Rows[i]["SyDok"].ToString() == (x.syDok ?? "") &&
+		                    dt.Rows[i]["RoAs"].ToString() == (x.roAs ?? "") &&
 		                    dt.Rows[i]["Konto1"].ToString() == x.konto1.ToString() &&
 		                    dt.Rows[i]["Konto2"].ToString() == x.konto2.ToString() &&
 		                    dt.Rows[i]["Konto3"].ToString() == x.konto3.ToString())

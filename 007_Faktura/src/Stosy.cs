@@ -224,7 +224,7 @@ return true;
 			(dt.Rows[i]["Rok"].ToString() != x.rok.ToString()
 			|| dt.Rows[i]["SyZak"].ToString() != x.syZak.ToString()
 			|| dt.Rows[i]["SyMag"].ToString() != x.syMag.ToString()
-			|| dt.Rows[i]["SyDok"].ToString() != x.syDok.ToString()
+			|| dt.Rows[i]["SyDok"].ToString() != (x.syDok ?? "")
 			|| dt.Rows[i]["NrDok"].ToString() != x.nrDok.ToString()))i++;
 				// Returns the row index of the first match, or -1 if there is none or x is null.
 				if(i != dt.Rows.Count)return i;
