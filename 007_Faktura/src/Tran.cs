@@ -420,7 +420,7 @@ namespace Faktura
 							&& dt.Rows[i]["Mies"].ToString() == x.mies.ToString()
 							&& dt.Rows[i]["SyZak"].ToString() == x.syZak.ToString()
 							&& dt.Rows[i]["SyMag"].ToString() == x.syMag.ToString()
-							&& dt.Rows[i]["SyDok"].ToString() == x.syDok.ToString()
+							&& dt.Rows[i]["SyDok"].ToString() == (x.syDok ?? "")
 							&& dt.Rows[i]["NrDok"].ToString() == x.nrDok.ToString()
 							&& dt.Rows[i]["LpDow"].ToString() == x.lpDow.ToString()
 							)
