@@ -3,6 +3,7 @@ using Infralib;
 using System.Drawing;
 using System.Xml.Serialization;
 using System.Xml;
+using System.Globalization;
 
 namespace MenuMaker
 {
@@ -76,17 +77,26 @@ namespace MenuMaker
 		[XmlIgnore]
 		public Color		BackColor
 		{
-			// Color.FromName turns the saved name back into a colour; an unknown name gives a
-			// colour with all components zero.
-			get { return Color.FromName (this.backColor.name); }
+			// The saved name is turned back into a colour, either by colour name or as a hex ARGB
+			// value; any other unknown name gives a colour with all components zero.
+			get { return ColorFromStoredName (this.backColor.name); }
 			set { this.backColor.name = value.Name; }
 		}
 		
 		[XmlIgnore]
 		public Color		TextColor
 		{
-			get { return Color.FromName (this.textColor.name); }
+			get { return ColorFromStoredName (this.textColor.name); }
 			set { this.textColor.name = value.Name; }
+		}
+
+		private static Color ColorFromStoredName (string name)
+		{
+			Color color = Color.FromName (name);
+			int argb;
+			if (!color.IsKnownColor && int.TryParse (name, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb))
+				return Color.FromArgb (argb);
+			return color;
 		}
 	}
 }
