@@ -123,10 +123,12 @@ namespace MenuMaker {
 			Assembly assembly=Assembly.GetExecutingAssembly();
 
 			// Get a resource stream containing the image.
-			System.IO.Stream imageStream= assembly.GetManifestResourceStream(strName);
-			
-			// Load the bitmap from the stream.
-			return new Icon(imageStream);
+			using (System.IO.Stream imageStream= assembly.GetManifestResourceStream(strName)) {
+				// Load the bitmap from the stream.
+				Icon icon=new Icon(imageStream);
+				if (this.stsIcon.Icon!=null) this.stsIcon.Icon.Dispose();
+				return icon;
+			}
 		}
 	
 		protected override void Dispose( bool disposing ) {
@@ -538,12 +540,13 @@ namespace MenuMaker {
 				this.ofdXml.InitialDirectory=assemblyPath;
 			}
 			catch {}
-			if (this.ofdXml.ShowDialog(this)==DialogResult.OK) {
+			if (!this.TestChanges() && this.ofdXml.ShowDialog(this)==DialogResult.OK) {
 				this.trvMenu.Nodes.Clear();
 				Xml2TreeView xml=new Xml2TreeView(System.Text.Encoding.UTF8,typeof(MethodInfoClass));
 				xml.ReadXML(this.ofdXml.FileName,trvMenu);
 					
 				file=ofdXml.FileName;
+				change=false;
 			}
 			// The status icon is reset even when the dialog was cancelled.
 			this.stsIcon.Icon=GetEmbeddedIcon("MenuMaker.Icons.StatusOk.ico");
@@ -720,6 +723,7 @@ namespace MenuMaker {
 		private void mnuNowyProjekt_Click(object sender, System.EventArgs e) {
 			if (!this.TestChanges()) {
 				this.trvMenu.Nodes.Clear();
+				file="";
 				change=false;
 			}
 		}
@@ -821,7 +825,7 @@ namespace MenuMaker {
 		}
 
 		private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e) {
-			throw e.Exception;
+			OknaDialogowe.ErrorSzablon(e.Exception.Message,"Błąd");
 		}
 
 		private void mnuMetadaneWezla_Click(object sender, System.EventArgs e) {
@@ -850,7 +854,8 @@ namespace MenuMaker {
 		private void trvMenu_DoubleClick(object sender, System.EventArgs e) {
 			// A double click on empty space edits window metadata, and one on a node edits that
 			// node.
-			if (this.trvMenu.GetNodeAt(this.x,this.y)==null) this.mnuMetadaneOkna_Click(null,null);
+			Point p=this.trvMenu.PointToClient(Control.MousePosition);
+			if (this.trvMenu.GetNodeAt(p.X,p.Y)==null) this.mnuMetadaneOkna_Click(null,null);
 			else this.mnuMetadaneWezla_Click(null,null);
 		}
 

@@ -76,6 +76,44 @@ namespace Infra.Tests.MenuMaker
                 string.Join("|", przeczytane.Nodes[0].Text, dodana.System, dodana.ClassName, dodana.Method, dodana.Assembly));
         }
 
+        /// <summary>
+        /// Otwarty plik menu, "Nowy projekt", nowy węzeł, zapis: nowy projekt nie ma jeszcze pliku, więc zapis pyta o nazwę
+        /// (okno zapisu zamknięte bez wyboru), a otwarty wcześniej plik zostaje, jaki był.
+        /// </summary>
+        [Fact]
+        public void NowyProjektPoOtwarciuPliku_ZapisNieNadpisujeOtwartegoPliku()
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "menu-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.Copy(Path.Combine(BazaTestowa.Repo, "016_Klient/Klient.xml"), plik);
+            string tresc = File.ReadAllText(plik);
+            global::MenuMaker.FrmMain edytor = global::MenuMaker.FrmMain.DajUchwyt(null);
+            new Xml2TreeView(System.Text.Encoding.UTF8, typeof(global::Infra.MethodInfoClass)).ReadXML(plik, Pole<DragNDropTreeView>(edytor, "trvMenu"));
+            frmMain.GetField("file", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(edytor, plik);
+
+            Wywolaj(edytor, "mnuNowyProjekt_Click", null, null);
+            Wywolaj(edytor, "mnuNowyWezel_Click", null, null);
+            string oknoZapisu = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != edytor);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                oknoZapisu = okno.Text;
+                okno.Close();
+            };
+            zegar.Start();
+            bool zapisane = (bool)Wywolaj(edytor, "Zapisz");
+            zegar.Dispose();
+            string poZapisie = File.ReadAllText(plik);
+            File.Delete(plik);
+
+            Assert.Equal(tresc, poZapisie);
+            Assert.NotNull(oknoZapisu);
+            Assert.False(zapisane);
+        }
+
         /// <summary>Każda funkcja menu części to metoda z InfraExecutable (ten sam system i tytuł) klasy z DajUchwyt.</summary>
         [Theory]
         [InlineData("016_Klient/Klient.xml", 2)]
