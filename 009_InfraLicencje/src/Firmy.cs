@@ -26,12 +26,13 @@ namespace Infra.Licencje
         /// </summary>
         public static void SetBaza(DostepBd baza1)
             {
-            System.IO.StreamReader fileSR = new System.IO.StreamReader("connection.udl");
-
+            using (System.IO.StreamReader fileSR = new System.IO.StreamReader("connection.udl"))
+                {
             fileSR.ReadLine(); fileSR.ReadLine();
             string kstr = fileSR.ReadLine();
             baza = FabrykaDostepu.DajDostepBd(kstr);
             fileSR.Close();
+                }
             }
 		public string nazwa = "";
 		public Firmy(int id, string nazwa)

@@ -22,12 +22,14 @@ namespace Infra.Licencje
         {
             // The connection string is the third line of connection.udl. The file must have at
             // least three lines.
-            StreamReader o = new StreamReader("connection.udl");
+            using (StreamReader o = new StreamReader("connection.udl"))
+            {
             o.ReadLine();
             o.ReadLine();
             string cn = o.ReadLine();
             baza = FabrykaDostepu.DajDostepBd(cn);
             o.Close();
+            }
         }
         /// <summary>
         /// Default to empty so Dopisz and Modyfikuj can take Length for parameter size.
