@@ -54,6 +54,7 @@ namespace Infra.Licencje
         dgMain.Tree.Column = dgMain.Cols["DataWaznosci"].Index;
         dgMain.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Nodes;
         int col = dgMain.Cols.Count - 1;
+        dgMain.Subtotal(C1.Win.C1FlexGrid.AggregateEnum.Clear);
         dgMain.Subtotal(C1.Win.C1FlexGrid.AggregateEnum.None, 0, dgMain.Cols["NFirma"].Index, col, "{0}");
         }
       catch
