@@ -24,6 +24,7 @@ namespace Infra.Licencje
 	  internal bool bezterminowo;
 	  internal System.DateTime dataWaznosci;
 	  internal bool anuluj;
+	  private bool zachowajDate;
 
 		public FrmTerminowosc()
 		{
@@ -40,6 +41,7 @@ namespace Infra.Licencje
 			InitializeComponent();
 			dtpDataWaznosci.Value    = dataWaznosci;
 			chkBezterminowo.Checked = bezterminowo;
+			zachowajDate = !bezterminowo;
 		}
 
 		/// <summary>
@@ -132,12 +134,13 @@ namespace Infra.Licencje
 		#endregion
 
     /// <summary>
-    /// Runs on first show, after either constructor. Today.AddYears(1) on 29 February gives 28
-    /// February of the next year.
+    /// Runs on first show. Without a given date (or for an open-ended one) the picker starts at
+    /// Today.AddYears(1); on 29 February that gives 28 February of the next year.
     /// </summary>
     private void FrmTerminowosc_Load(object sender, System.EventArgs e)
     {
-      dtpDataWaznosci.Value = System.DateTime.Today.AddYears(1); 
+      if (!zachowajDate)
+        dtpDataWaznosci.Value = System.DateTime.Today.AddYears(1); 
     }
 
 		private void btnOk_Click(object sender, System.EventArgs e)
@@ -183,7 +186,10 @@ namespace Infra.Licencje
 				ProcessTabKey(true);
 			}
 			if (e.KeyChar == 27) 
+			{
+				anuluj = true;
 				this.Close();
+			}
 		}
 
 	}

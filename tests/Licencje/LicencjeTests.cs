@@ -250,6 +250,31 @@ namespace Infra.Tests.AdministracjaLicencji
             Assert.Equal(0, LicencjaFirmy.DajObiekt(1, 1).iloscStanowisk);
         }
 
+        /// <summary>"Licencje firm", Zmień, termin ważności i Ok w oknie terminu: licencja zachowuje swoją datę.</summary>
+        [Fact]
+        public void ZmianaLicencji_OkWOknieTerminuZachowujeDate()
+        {
+            new Firmy(2, "Transbud").Dopisz();
+            new Systemy(1, "Kadry i płace", "KP").Dopisz();
+            new LicencjaFirmy(false, new DateTime(2027, 12, 31), 3, 2, 1).Dopisz();
+            ListaLicencji((lista, przyciski) =>
+            {
+                Assert.True(lista.Controls.Find("dgMain", true).OfType<InfraFlexGrid>().Single()._UstawNaWierszu(new[] { "Firma", "2", "system", "1" }));
+                Func<Exception> termin = GdyOkno("FrmTerminowosc", okno => okno.Controls.Find("btnOk", true).OfType<Button>().Single().PerformClick());
+                Func<Exception> blad = GdyOkno("FrmLicencjeDM", okno =>
+                {
+                    okno.Controls.OfType<Button>().Single(b => b.Text == new DateTime(2027, 12, 31).ToShortDateString()).PerformClick();
+                    okno.Controls.OfType<Button>().Single(b => b.Text == "&OK").PerformClick();
+                });
+                przyciski.BtnZmien.PerformClick();
+                Assert.Null(termin());
+                Assert.Null(blad());
+            });
+
+            Assert.Equal(new DateTime(2027, 12, 31), LicencjaFirmy.DajObiekt(2, 1).dataWaznosci);
+            Assert.False(LicencjaFirmy.DajObiekt(2, 1).bezterminowa);
+        }
+
         /// <summary>"Licencje firm", Dopisz: wpisana ilość stanowisk zapisana (dwie licencje).</summary>
         [Fact]
         public void DopisanieLicencji_WpisanaIloscStanowisk()
