@@ -53,12 +53,12 @@ namespace Infra.Licencje {
 
         // Zdarzenia od kontrolek
         private void btnOk_Click(object sender, EventArgs e) {
-            // The entity is built before validation. If validation fails the dialog stays open and
-            // the next Ok click rebuilds it.
-            ent = new Wersje(cmbWydruk.SelectedValue.ToString(), int.Parse(cmbModul.SelectedValue.ToString()),txtWersja.Text, txtTytul.Text);
+            // The entity is built after validation. If validation fails the dialog stays open and
+            // the next Ok click validates again.
             
             // poniższy warunek musi być spełniony, by przejść dalej
-            if (InfraFormExtender.Validate(this)) {
+            if (InfraFormExtender.Validate(this) && cmbWydruk.SelectedValue != null && cmbModul.SelectedValue != null) {
+                ent = new Wersje(cmbWydruk.SelectedValue.ToString(), int.Parse(cmbModul.SelectedValue.ToString()),txtWersja.Text, txtTytul.Text);
                 if (!modyfikacja) {
     
                     ent.Dopisz();
