@@ -17,13 +17,19 @@ namespace Infra.Licencje
             // lines are read and thrown away, so the file must have at least three lines, or the
             // factory gets null.
             System.IO.StreamReader sr = new System.IO.StreamReader("connection.udl");
+            try
+            {
             string st;
             st = sr.ReadLine();
             st = sr.ReadLine();
             // Every class here fills its own static field this way. Each class must have SetBaza
             // called before any other static method, or baza is null.
             baza = FabrykaDostepu.DajDostepBd(sr.ReadLine());
-            sr.Close();            
+            }
+            finally
+            {
+                sr.Close();
+            }
         }
 
         public string symbolWydruku = "";
@@ -223,11 +229,17 @@ namespace Infra.Licencje
         public static void SetBaza(DostepBd baza1)
         {
             System.IO.StreamReader sr = new System.IO.StreamReader("connection.udl");
+            try
+            {
             string st;
             st = sr.ReadLine();
             st = sr.ReadLine();
             baza = FabrykaDostepu.DajDostepBd(sr.ReadLine());
-            sr.Close();            
+            }
+            finally
+            {
+                sr.Close();
+            }
         }
 
         public string syGrupy = "";
@@ -441,11 +453,17 @@ namespace Infra.Licencje
         public static void SetBaza(DostepBd baza1)
         {
             System.IO.StreamReader sr = new System.IO.StreamReader("connection.udl");
+            try
+            {
             string st;
             st = sr.ReadLine();
             st = sr.ReadLine();
             baza = FabrykaDostepu.DajDostepBd(sr.ReadLine());
-            sr.Close();            
+            }
+            finally
+            {
+                sr.Close();
+            }
         }
 
         public string symbolWydruku = "";
@@ -622,11 +640,17 @@ namespace Infra.Licencje
         public static void SetBaza(DostepBd baza1)
         {
             System.IO.StreamReader sr = new System.IO.StreamReader("connection.udl");
+            try
+            {
             string st;
             st = sr.ReadLine();
             st = sr.ReadLine();
             baza = FabrykaDostepu.DajDostepBd(sr.ReadLine());
-            sr.Close();            
+            }
+            finally
+            {
+                sr.Close();
+            }
         }
 
         public string tekst250 = "";
@@ -840,11 +864,17 @@ namespace Infra.Licencje
         public static void SetBaza(DostepBd baza1)
         {
             System.IO.StreamReader sr = new System.IO.StreamReader("connection.udl");
+            try
+            {
             string st;
             st = sr.ReadLine();
             st = sr.ReadLine();
             baza = FabrykaDostepu.DajDostepBd(sr.ReadLine());
-            sr.Close();            
+            }
+            finally
+            {
+                sr.Close();
+            }
         }
 
         public string symbolWydruku = "";
