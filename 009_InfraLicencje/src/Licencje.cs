@@ -35,6 +35,8 @@ namespace Infra.Licencje
             // The baza1 argument is not used; the connection string always comes from
             // connection.udl in the working directory.
             System.IO.StreamReader fileSR = new System.IO.StreamReader("connection.udl");
+            try
+                {
 
             // The first two lines are skipped and the third is taken as the connection string, so
             // the file layout must keep it on line three.
@@ -43,7 +45,11 @@ namespace Infra.Licencje
             // Every later query runs through this static field, so SetBaza must run before any
             // other static or instance member is called.
             baza = FabrykaDostepu.DajDostepBd(kstr);
-            fileSR.Close();
+                }
+            finally
+                {
+                fileSR.Close();
+                }
             }
 
         public Licencje(bool bezterminowa, DateTime dataWaznosci, int iloscStanowisk, int firma, int system)
