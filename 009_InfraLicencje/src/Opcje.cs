@@ -13,13 +13,14 @@ namespace Infra.Licencje {
         public char typ;
 
         public static void SetBaza(DostepBd baza1) {
-            StreamReader sr = new StreamReader(@"connection.udl");
+            using (StreamReader sr = new StreamReader(@"connection.udl")) {
             sr.ReadLine();
             sr.ReadLine();
             // The connection string is the third line of connection.udl in the working directory.
             // The first two lines are skipped.
             baza = FabrykaDostepu.DajDostepBd(sr.ReadLine());
             sr.Close();
+            }
         }
      
         public string syGrupy = "";
