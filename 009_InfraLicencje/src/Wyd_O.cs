@@ -20,10 +20,11 @@ namespace Infra.Licencje
         /// working directory; the first two lines are skipped. The file must exist and have at
         /// least three lines before any query runs.
         /// </summary>
-        public static void SetBaza(Bazy.DostepBd baza1) { System.IO.StreamReader sr = new System.IO.StreamReader( "connection.udl" );
+        public static void SetBaza(Bazy.DostepBd baza1) { using (System.IO.StreamReader sr = new System.IO.StreamReader( "connection.udl" )) {
             sr.ReadLine();
             sr.ReadLine();
             baza = Bazy.FabrykaDostepu.DajDostepBd( sr.ReadLine() ); 
+            }
              } 
  
  
@@ -224,10 +225,11 @@ namespace Infra.Licencje
         public int lpTekstu          ;
         public int modul             ;
         static Bazy.DostepBd baza ;
-        public static void SetBaza(Bazy.DostepBd baza1) { System.IO.StreamReader sr = new System.IO.StreamReader( "connection.udl" );
+        public static void SetBaza(Bazy.DostepBd baza1) { using (System.IO.StreamReader sr = new System.IO.StreamReader( "connection.udl" )) {
             sr.ReadLine();
             sr.ReadLine();
             baza = Bazy.FabrykaDostepu.DajDostepBd( sr.ReadLine() ); 
+            }
              } 
  
  
