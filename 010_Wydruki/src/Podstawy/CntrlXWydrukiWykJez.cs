@@ -53,6 +53,7 @@ public class CntrlXWydrukiWykJez {
     if (syJezyka != "" && syJezyka != "PL")
       f.ZmienJezyk(syJezyka);
     f.ShowDialog(oknoRodzica);
+    f.Dispose();
     }
 
   /// <summary>
@@ -225,6 +226,7 @@ public class CntrlXWydrukiWykJez {
           }
         catch { continue; }
 
+        rekordTlumTekstu = null;
         try {
           XJezykiTeksty.DajObiekt("PL", syModulu, dr.LpTekstu);
           rekordTlumTekstu = XJezykiTeksty.DajObiekt(jezyk, syModulu, dr.LpTekstu);
