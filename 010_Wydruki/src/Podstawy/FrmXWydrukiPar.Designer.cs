@@ -132,7 +132,7 @@ namespace Wydruki.Podstawy
             this.edtAlfanumeryk.Size = new System.Drawing.Size(100, 20);
             this.edtAlfanumeryk.TabIndex = 4;
             this.edtAlfanumeryk.TabStop = false;
-            this.edtAlfanumeryk.ValidText = "abcćdeęfghijklłmnńoópqrsśtuwxyzźżAĄBCĆDEĘFGHIJKLŁMNŃOÓPQRSŚTUWXYZŹŻ1234567890 ";
+            this.edtAlfanumeryk.ValidText = "abcćdeęfghijklłmnńoópqrsśtuvwxyzźżAĄBCĆDEĘFGHIJKLŁMNŃOÓPQRSŚTUVWXYZŹŻ1234567890 ";
             this.edtAlfanumeryk.Visible = false;
             // 
             // dgMain
