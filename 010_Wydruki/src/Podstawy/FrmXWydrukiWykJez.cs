@@ -137,12 +137,13 @@ namespace Wydruki.Podstawy {
       this.zdarzenie = true;
       if(this.edycja) {
         if(OknaDialogowe.QuestionSzablon("Zostały wprowadzone zmiany tekstów tłumaczonych. Zmiana języka tłumaczenia spowoduje utratę tych zmian. Kontynuować?", "Uwaga!") == System.Windows.Forms.DialogResult.No) {
-          this.cmbJezyk.SelectedIndex = this.index;
+          this.cmbJezyk.SelectedValue = this.syJ;
           this.zdarzenie = false;
           return;
         }//if
       }//if
 
+      string staryJ = this.syJ;
       // A read-only or empty combo is put back on the remembered language, so translations always
       // load for syJ.
       if(cmbJezyk.ReadOnly) {
@@ -154,10 +155,14 @@ namespace Wydruki.Podstawy {
       }
 
       try { 
-        // If loading fails, the exception is ignored and the edit flag keeps its value.
+        // If loading fails, the previous language is restored and the edit flag keeps its value.
         cntrl.GetTlum(this.dsWydruki, syJ);
         edycja = false;
-      } catch { }
+      } catch {
+        this.syJ = staryJ;
+        cmbJezyk.SelectedValue = staryJ;
+        OknaDialogowe.ErrorSzablon("Wczytanie tłumaczeń nie powiodło się!", "Błąd");
+      }
 
 
       this.zdarzenie = false;
