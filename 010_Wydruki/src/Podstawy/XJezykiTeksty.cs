@@ -224,7 +224,7 @@ namespace Wydruki.Podstawy
 
         try
         {
-          t.dataCzasZaloz = DateTime.Parse(dr["DataCzasZaloz"].ToString());
+          t.dataCzasZaloz = Convert.ToDateTime(dr["DataCzasZaloz"]);
         }
         catch { }
 

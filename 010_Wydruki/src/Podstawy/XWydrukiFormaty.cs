@@ -213,9 +213,9 @@ namespace Wydruki.Podstawy
                 // leaves orientacja null.
                 try { x.orientacja = dr.IsNull("Orientacja") ? null : (char?)dr["Orientacja"].ToString()[0]; } catch {}
                 try { x.operZaloz = dr.IsNull("OperZaloz") ? null : dr["OperZaloz"].ToString(); } catch {}
-                // The date is taken back from its text form, so the precision is limited to what
-                // ToString() prints, whole seconds in the default formats.
-                try { x.dataCzasZaloz = dr.IsNull("DataCzasZaloz") ? null : (DateTime?)DateTime.Parse(dr["DataCzasZaloz"].ToString()); } catch {}
+                // The creation date is converted from the cell value itself, so a DateTime column
+                // keeps its full precision.
+                try { x.dataCzasZaloz = dr.IsNull("DataCzasZaloz") ? null : (DateTime?)Convert.ToDateTime(dr["DataCzasZaloz"]); } catch {}
                 try { x.oper = dr.IsNull("Oper") ? null : dr["Oper"].ToString(); } catch {}
                 try { x.dataCzas = dr.IsNull("DataCzas") ? null : (DateTime?)DateTime.Parse(dr["DataCzas"].ToString()); } catch {}
                             

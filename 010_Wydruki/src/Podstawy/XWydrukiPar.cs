@@ -259,9 +259,9 @@ namespace Wydruki.Podstawy
                 catch { }
                 try { x.operZal = dr["OperZal"].ToString(); }
                 catch { }
-                // The date is parsed with the current culture. If parsing fails, the 1753 default
-                // is kept.
-                try { x.dataCzasZal = DateTime.Parse(dr["DataCzasZal"].ToString()); }
+                // The date is taken from the cell value itself. If that fails, the 1753 default is
+                // kept.
+                try { x.dataCzasZal = Convert.ToDateTime(dr["DataCzasZal"]); }
                 catch { }
                 try { x.oper = dr["Oper"].ToString(); }
                 catch { }

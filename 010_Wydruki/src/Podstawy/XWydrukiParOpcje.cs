@@ -203,7 +203,7 @@ namespace Wydruki.Podstawy
                 try { ret.aktywna = bool.Parse(dr["Aktywna"].ToString()); }catch{}
                 try { ret.dodOpisParam = dr["DodOpisParam"].ToString(); }catch{}
                 try { ret.operZal = dr["OperZal"].ToString(); }catch{}
-                try { ret.dataCzasZal = DateTime.Parse(dr["DataCzasZal"].ToString()); }catch{}
+                try { ret.dataCzasZal = Convert.ToDateTime(dr["DataCzasZal"]); }catch{}
                 try { ret.oper = dr["Oper"].ToString(); }catch{}
                 try { ret.dataCzas = DateTime.Parse(dr["DataCzas"].ToString()); }catch{}
 

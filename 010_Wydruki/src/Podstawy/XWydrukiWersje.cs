@@ -161,9 +161,9 @@ public static XWydrukiWersje DataRow2XWydrukiWersje(DataRow dr) {
     catch {}
     try { x.operZal = dr["OperZal"].ToString(); }
     catch {}
-    // Parses the string form with the current culture. A DBNull gives an empty string, the parse
-    // throws, and the 1753 default stays.
-    try { x.dataCzasZal = DateTime.Parse(dr["DataCzasZal"].ToString()); }
+    // Taken from the cell value itself. A DBNull makes the conversion throw, and the 1753
+    // default stays.
+    try { x.dataCzasZal = Convert.ToDateTime(dr["DataCzasZal"]); }
     catch {}
     try { x.oper = dr["Oper"].ToString(); }
     catch {}

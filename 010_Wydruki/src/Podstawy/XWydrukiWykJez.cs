@@ -275,9 +275,9 @@ namespace Wydruki.Podstawy
                 catch { }
                 try { rob.operZaloz = dr["OperZaloz"].ToString(); }
                 catch { }
-                // The value is parsed as text with the current culture. If parsing fails, the
-                // field keeps the 1753-01-01 default.
-                try { rob.dataCzasZaloz = DateTime.Parse(dr["DataCzasZaloz"].ToString()); }
+                // The value is taken from the cell itself. If that fails, the field keeps the
+                // 1753-01-01 default.
+                try { rob.dataCzasZaloz = Convert.ToDateTime(dr["DataCzasZaloz"]); }
                 catch { }
                 try { rob.oper = dr["Oper"].ToString(); }
                 catch { }
