@@ -195,6 +195,20 @@ namespace Infra.Tests.WydrukiInfra
             Assert.Equal("TRUE", XWydrukiPar.DajObiekt("Instalacja", "PL", "FK", "FK-OBROTY", "10CzyLogo").tekstParam);
         }
 
+        /// <summary>Operator z częścią parametrów wydruku dostaje brakujące z zestawu instalacyjnego, swoje zachowuje.</summary>
+        [Fact]
+        public void ParametryWydruku_OperatorDostajeBrakujaceZZestawuInstalacyjnego()
+        {
+            Wpis("XWydrukiPar", "Instalacja", "10CzyLogo", "TRUE");
+            Wpis("XWydrukiPar", "Instalacja", "20NPStr1", "FALSE");
+            Wpis("XWydrukiPar", "JAN", "10CzyLogo", "FALSE");
+
+            DSParametry ds = new DSParametry();
+            XWydrukiPar.DajWszystko(ds, "PL", "FK", "FK-OBROTY", "JAN");
+            Assert.Equal(new[] { "10CzyLogo", "20NPStr1" }, ds.XWydrukiPar.Select(r => r.SyParam).OrderBy(p => p).ToArray());
+            Assert.Equal("FALSE", XWydrukiPar.DajObiekt("JAN", "PL", "FK", "FK-OBROTY", "10CzyLogo").tekstParam);
+        }
+
         /// <summary>Opcja wydruku: najpierw operatora, potem instalacyjna; nieaktywna i brak opcji dają wartość domyślną.</summary>
         [Fact]
         public void OpcjaWydruku_OperatoraPrzedInstalacyjnaINieaktywnaDomyslna()

@@ -339,6 +339,10 @@ namespace Wydruki.Podstawy
             {
                 foreach (DataRow r in ds.Tables["XWydrukiPar"].Rows)
                 {
+                    // Parameters the Operator already has are skipped before the insert, whatever
+                    // message the server gives for a duplicate key.
+                    if (CzyIstnieje(Operator, syJezyka, symbolModulu, symbolWydruku, r["SyParam"].ToString()))
+                        continue;
                     // Copies carry the default values under the target Operator. Creator and
                     // modifier are set to 'Instalacja' and both times to now.
                     XWydrukiPar x = new XWydrukiPar(Operator, syJezyka, symbolModulu, symbolWydruku, r["SyGrupy"].ToString(), r["SyParam"].ToString(), r["Typ"].ToString()[0],
@@ -363,6 +367,7 @@ namespace Wydruki.Podstawy
             {
                 baza.ZamknijTransakcje(false);
                 baza.ZamknijPolaczenie();
+                throw;
             }
         }
 

@@ -291,7 +291,10 @@ namespace Wydruki.Podstawy
             {
                 foreach (DataRow dr in dsP.Tables["XWydrukiParOpcje"].Rows)
                 {
-
+                    // Options the operator already has are skipped before the insert, whatever
+                    // message the server gives for a duplicate key.
+                    if (CzyIstnieje(Operator, symbolModulu, symbolWydruku, dr["SyParam"].ToString()))
+                        continue;
                     XWydrukiParOpcje xw = new XWydrukiParOpcje(Operator, symbolModulu, symbolWydruku, dr["SyParam"].ToString(), syJezyka, dr["SyGrupy"].ToString(), dr["NaGrupy"].ToString(), dr["Typ"].ToString()[0], dr["NaParam"].ToString(), dr["TekstParam"].ToString(), dr["TekstParamInstal"].ToString(), dr["Status"].ToString(), bool.Parse(dr["Aktywna"].ToString()), dr["DodOpisParam"].ToString(), "Instalacja", System.DateTime.Now, "INFRA", System.DateTime.Now);
                     try
                     {
@@ -313,9 +316,10 @@ namespace Wydruki.Podstawy
             {
                 //blad, ida cofnac transakcje
                 baza.ZamknijTransakcje(false);
-                // Any error rolls back every row copied in this call and is not passed on, so the
-                // caller only sees fewer rows when it reads again.
+                // Any error rolls back every row copied in this call and is passed on, so the
+                // caller does not go on with options silently missing.
                 baza.ZamknijPolaczenie();
+                throw;
             }
         }
     }
