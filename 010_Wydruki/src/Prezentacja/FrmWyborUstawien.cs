@@ -297,7 +297,7 @@ namespace Wydruki.Prezentacja
             else
                 ustawieniaGlobalneOpc = false;
 
-            if (wariantPreferencjaCzcionki == WariantPreferencjiCzciocnki.WgPreferowanejWielkosci)
+            if (wariantPreferencjaCzcionki == WariantPreferencjiCzciocnki.WgPreferowanejWielkosci && cmbJezyk.SelectedValue != null)
             {
                 var parametry = OdczytajXWydrukiFormatyJakoParametryWgPref();
                 // When no row exists yet for the selected language, this writes one holding the
@@ -368,7 +368,7 @@ namespace Wydruki.Prezentacja
             WybierzDomyslnyCzyOpcjeGlobalneCzyOperatora();
 
             // Translation is allowed or blocked by the "PL" entry, not by the selected language.
-            if(!XWydrukiWykJez.DajObiekt("PL", symbolModulu, symbolWydruku).czyTlumacz)
+            if(XWydrukiWykJez.DajObiekt("PL", symbolModulu, symbolWydruku)?.czyTlumacz == false)
             {
                 btnTlumacz.Enabled = false;
             }
