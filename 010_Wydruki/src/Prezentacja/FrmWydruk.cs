@@ -212,7 +212,10 @@ namespace Wydruki.Prezentacja
             this.repNagTytulPelnyWydruku.DataSource.Recordset = ds.XWydrukiWykJez;
             this.repNagTytulSkroconyWydruku.DataSource.Recordset = ds.XWydrukiWykJez;
             this.RepNaglowek.Fields["repDataCzas"].Subreport.DataSource.Recordset = ds.RepParams;
-            this.repReport.Fields["repStopkaStrony"].Subreport.DataSource.Recordset = ds.XFirmaCechy;
+            if (this.repReport.Fields["repStopkaStrony"].Subreport != null)
+            {
+                this.repReport.Fields["repStopkaStrony"].Subreport.DataSource.Recordset = ds.XFirmaCechy;
+            }
         }
 
         // obsluga wyjatku AnulujException
@@ -507,7 +510,14 @@ namespace Wydruki.Prezentacja
                         czyDodacPrzecinek = true;
                     }
 
-                    repFiltr.Fields[kolumnyFiltra[i]].Text = kolumna;
+                    try
+                    {
+                        repFiltr.Fields[kolumnyFiltra[i]].Text = kolumna;
+                    }
+                    catch
+                    {
+                        continue;
+                    }
 
 
                     // The result is true if at least one column produced text.
@@ -1391,7 +1401,7 @@ namespace Wydruki.Prezentacja
                     this.RepNaglowek.Fields["repNagTytulSkroconyWydruku"].Visible = true;
                 else
                     this.RepNaglowek.Fields["repNagTytulSkroconyWydruku"].Visible = false;
-                this.RepNaglowek.Fields["repDataCzas"].Visible = ParamDataWydrukuWydrukuStrona1;
+                this.RepNaglowek.Fields["repDataCzas"].Visible = false;
                 if (ParamSymbolWydrukuStrona1iN)
                 {
                     this.RepNaglowek.Fields["fldSymbolWydruku"].Visible = true;
