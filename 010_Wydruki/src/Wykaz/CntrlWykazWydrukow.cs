@@ -100,12 +100,14 @@ namespace Wydruki.Wykaz
             frmMain = new FrmWykazWydrukow(this, upr, "Wykaz wydruków systemu INFRA NET", "");
 
             frmMain.ShowDialog();
+            frmMain.Dispose();
         }
         public void PokazSlownik(string modul)
         {
             frmMain = new FrmWykazWydrukow(this, upr, "Wykaz wydruków modułu " + modul, modul);
 
             frmMain.ShowDialog();
+            frmMain.Dispose();
         }
     }
 }
