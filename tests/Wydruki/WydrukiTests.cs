@@ -101,6 +101,27 @@ namespace Infra.Tests.WydrukiInfra
             Assert.Equal(new[] { "FK-DZIENNIK", "FK-OBROTY", "KP-LISTA", "XX-SL-WYDRUKI" }, symbole.OrderBy(s => s).ToArray());
         }
 
+        /// <summary>Wykaz wydruków jednego modułu (PokazSlownik(modul)): okno pokazuje tylko wydruki tego modułu.</summary>
+        [Fact]
+        public void WykazWydrukowModulu_TylkoWydrukiModulu()
+        {
+            List<string> symbole = new List<string>();
+            Func<Exception> blad = GdyOkno("FrmWykazWydrukow", okno =>
+            {
+                InfraFlexGrid siatka = (InfraFlexGrid)okno.Controls.Find("dgMain", true).Single();
+                for (int r = siatka.Rows.Fixed; r < siatka.Rows.Count; r++)
+                    symbole.Add(siatka[r, "SymbolWydruku"].ToString());
+                okno.Close();
+            });
+
+            Type klasa = modul.GetType("Wydruki.Wykaz.CntrlWykazWydrukow");
+            object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
+            klasa.GetMethod("PokazSlownik", new[] { typeof(string) }).Invoke(uchwyt, new object[] { "KP" });
+
+            Assert.Null(blad());
+            Assert.Equal(new[] { "KP-LISTA" }, symbole.ToArray());
+        }
+
         /// <summary>Dokument podglądu ostatniego wydruku wykazu.</summary>
         private C1.C1Preview.C1PrintDocument dokument;
 

@@ -22,6 +22,7 @@ namespace Wydruki.Wykaz
         private Wydruki.Prezentacja.FrmWydruk frmWydruk;
 
         string modul = "";
+        private Dictionary<string, Bitmap> ikony = new Dictionary<string, Bitmap>();
 
         /// <summary>
         /// Buttons start from the user's rights and are narrowed later per row in
@@ -32,6 +33,7 @@ namespace Wydruki.Wykaz
             InitializeComponent();
             this.upr = upr;
             this.cntrl = cntrl;
+            this.modul = modul;
             infraFormExtender1.ExtendForm();
             SetData();
             this.Text = tytul;
@@ -84,6 +86,15 @@ namespace Wydruki.Wykaz
             repDetale.Fields["RepTytulPelny"].Subreport.Fields["Tytul2"].Text = wyr.Tytul2;
             repDetale.Fields["RepTytulPelny"].Subreport.Fields["Tytul3"].Text = wyr.Tytul3;
             repDetale.Fields["RepTytulPelny"].Subreport.Fields["Tytul4"].Text = wyr.Tytul4;
+            foreach (string pole in new string[] { "Tytul2", "Tytul3", "Tytul4" })
+            {
+                if (!repDetale.Fields["RepTytulPelny"].Subreport.Fields[pole].Visible)
+                {
+                    repDetale.Fields["RepTytulPelny"].Subreport.Sections[C1.Win.C1Report.SectionTypeEnum.Header].Height +=
+                        repDetale.Fields["RepTytulPelny"].Subreport.Fields[pole].Height;
+                    repDetale.Fields["RepTytulPelny"].Subreport.Fields[pole].Visible = true;
+                }
+            }
             if (wyr.Tytul4 == "")
             {
                 repDetale.Fields["RepTytulPelny"].Subreport.Sections[C1.Win.C1Report.SectionTypeEnum.Header].Height -=
@@ -144,8 +155,14 @@ namespace Wydruki.Wykaz
         /// </summary>
         Bitmap GetEmbeddedIcon(string strName)
         {
-            Assembly p_obj_assembly = Assembly.GetExecutingAssembly();
-            return new Bitmap(p_obj_assembly.GetManifestResourceStream(strName));
+            Bitmap ikona;
+            if (!ikony.TryGetValue(strName, out ikona))
+            {
+                Assembly p_obj_assembly = Assembly.GetExecutingAssembly();
+                ikona = new Bitmap(p_obj_assembly.GetManifestResourceStream(strName));
+                ikony.Add(strName, ikona);
+            }
+            return ikona;
         }
 
         private void dgMain_OwnerDrawCell(object sender, C1.Win.C1FlexGrid.OwnerDrawCellEventArgs e)
@@ -306,6 +323,8 @@ namespace Wydruki.Wykaz
             switch (args.Akcja)
             {
                 case 0: //Drukuj wybrany wydruk
+                    if (bdsMain.Current == null)
+                        break;
                     // Printouts not marked CzyWydrukZListy are refused before any rights check.
                     if (!((DSWykazWydrukow.XWydrukiWykJezRow)((DataRowView)bdsMain.Current).Row).CzyWydrukZListy)
                     {
