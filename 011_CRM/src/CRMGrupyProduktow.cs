@@ -167,8 +167,9 @@ namespace CRM
 
         public string I_PobierzOpis(string klucz)
         {
-            // If the key does not exist, DajObiekt returns null and this line throws.
-            return DajObiekt(klucz).nazwa;
+            // If the key does not exist, DajObiekt returns null and so does this method.
+            CRMGrupyProduktow obiekt = DajObiekt(klucz);
+            return (obiekt == null) ? null : obiekt.nazwa;
         }
 
         public string I_DajKlucz()
