@@ -146,9 +146,9 @@ namespace CRM
 			if(x == null) return -1;
 			int i = 0;
 			while (i < dt.Rows.Count 
-				&& !(dt.Rows[i]["SySlow"].ToString() == x.sySlow.ToString() 
-				&& dt.Rows[i]["SyKth"].ToString() == x.syKth.ToString() 
-				&& dt.Rows[i]["KodGrupy"].ToString() == x.kodGrupy.ToString())) i = i + 1;
+				&& !(dt.Rows[i]["SySlow"].ToString() == x.sySlow 
+				&& dt.Rows[i]["SyKth"].ToString() == x.syKth 
+				&& dt.Rows[i]["KodGrupy"].ToString() == x.kodGrupy)) i = i + 1;
 			if (i != dt.Rows.Count)
 				return i;
 			else
