@@ -299,11 +299,11 @@ namespace CRM
 
        public static DataSet DajWszystkoGrupa(DataSet ds, string pGrupa)
        {
-           // Only colours in group pGrupa, sorted by name; the left join can yield all-null rows
-           // for group entries with no matching colour.
+           // Only colours in group pGrupa, sorted by name; group entries with no matching colour
+           // are skipped.
            baza.PolDajDS_DA("select CRMKolory.* "
                                + "from CRMGrupyKolorow_Kolory "
-                               + "left outer join CRMKolory on CRMGrupyKolorow_Kolory.KodKoloru=CRMKolory.Kod "
+                               + "inner join CRMKolory on CRMGrupyKolorow_Kolory.KodKoloru=CRMKolory.Kod "
                                + "where CRMGrupyKolorow_Kolory.KodGrupy=@0 "
                                + "order by CRMKolory.Nazwa", "CRMKolory",
                                             ds, pGrupa, System.Data.DbType.AnsiString, pGrupa.Length);

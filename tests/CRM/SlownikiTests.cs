@@ -45,6 +45,20 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
+        public void GrupyKolorow_KoloryGrupy_WpisBezKoloruPominiety()
+        {
+            new CRMKolory { nazwa = "Czerwony", atrybut1 = 'T', atrybut2 = ' ', atrybut3 = ' ', atrybut4 = ' ', atrybut5 = ' ' }.Dopisz();
+            new CRMGrupyKolorow { kod = "CIEPLE", nazwa = "Ciepłe" }.Dopisz();
+            new CRMGrupyKolorow_Kolory("CIEPLE", 1, "JAN", DateTime.Now).Dopisz();
+            // Wpis grupy z kodem koloru, którego nie ma w słowniku kolorów.
+            new CRMGrupyKolorow_Kolory("CIEPLE", 9, "JAN", DateTime.Now).Dopisz();
+
+            // Kolory grupy do okna edycji kolorów grupy (FrmEdytujKoloryGrupyKolorow).
+            DSCRMKolory ds = new CntrlCRMGrupyKolorow(upr) { crmGrupaKolorow = CRMGrupyKolorow.DajObiekt("CIEPLE") }.GetDataKoloryGrupy(new DSCRMKolory());
+            Assert.Equal("Czerwony", Assert.Single(ds.CRMKolory).Nazwa);
+        }
+
+        [Fact]
         public void Parametry_PokazSlownik_ParametryZInstalacji()
         {
             // Parametry czytane przez zlecenia i zamówienia, których żadna funkcja nie dopisuje: dane instalacji (011_CRM/schema.sql).
