@@ -111,7 +111,7 @@ namespace CRM
                 return;
             try
             {
-                crmWykazSlownikow = cntrl.DajObiekt(dgMain._BiezacyRekord["KodSlownika"].ToString());
+                CRMWykazSlownikow crmWykazSlownikow = cntrl.DajObiekt(dgMain._BiezacyRekord["KodSlownika"].ToString());
                 int wiersz = this.dgMain.Row;
                 cntrl.Usun(crmWykazSlownikow);
                 SetData();
@@ -189,8 +189,9 @@ namespace CRM
                 cntrlSlownik.PokazSlownik(dgMain._BiezacyRekord["KodSlownika"].ToString(), this);
                 
             }
-            catch
-            {               
+            catch (Exception ex)
+            {
+                OknaDialogowe.AsteriskSzablon(ex.Message, "Błąd");
             }
         }
 
