@@ -297,7 +297,7 @@ namespace CRM
             {
                 int i = 0;
                 // Compares key text, so the search is case-sensitive; on a miss it returns -1.
-                while (i < dt.Rows.Count && dt.Rows[i]["KodSlownika"].ToString() != x.kodSlownika.ToString())
+                while (i < dt.Rows.Count && dt.Rows[i]["KodSlownika"].ToString() != x.kodSlownika)
                 {
                     i++;
                 }
