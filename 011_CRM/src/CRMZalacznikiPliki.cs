@@ -318,7 +318,7 @@ namespace CRM
         }
 
         /// <summary>
-        /// Renumbers the files of one attachment to 1..n in the order the rows were loaded. For
+        /// Renumbers the files of one attachment to 1..n in ascending lp order. For
         /// example, lp 2, 5, 7 become 1, 2, 3. Each row is located by its old lp.
         /// </summary>
         public static void Przenumeruj(int pIdZalacznika)
@@ -329,9 +329,10 @@ namespace CRM
             baza.OtworzTransakcje();
             try
             {
-                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                DataRow[] wiersze = ds.Tables[0].Select("", "Lp");
+                for (int i = 0; i < wiersze.Length; i++)
                 {
-                    CRMZalacznikiPliki X = DataRow2CRMZalacznikiPliki(ds.Tables[0].Rows[i]);
+                    CRMZalacznikiPliki X = DataRow2CRMZalacznikiPliki(wiersze[i]);
                     // Sizes are given as 32 here instead of 4. The new lp is i + 1.
                     baza.PolBezW("update CRMZalacznikiPliki set Lp=@0, Oper=@1, DataCzas=GetDate() where IdZalacznika=@2 and Lp=@3", new Object[] { ((Convert.ToInt32(i)) + 1), System.Data.DbType.Int32, 32, upr.Login, System.Data.DbType.AnsiString, upr.Login.Length, pIdZalacznika, System.Data.DbType.Int32, 32, X.lp.Value, System.Data.DbType.Int32, 32 });
                 }
