@@ -85,7 +85,7 @@ namespace CRM
                             from CRMZamow
                             where SySlow=@0 and SyKth=@1 and Zakonczona=0 
                             order by IdZamow desc";
-            CRMZamow.baza.PolDajDS_DA(polecenie, "CRMZamow", ds);
+            CRMZamow.baza.PolDajDS_DA(polecenie, "CRMZamow", ds, new object[] { pSySlow == null ? (object)DBNull.Value : (object)pSySlow, System.Data.DbType.AnsiString, pSySlow == null ? 1 : pSySlow.Length, pSyKth == null ? (object)DBNull.Value : (object)pSyKth, System.Data.DbType.AnsiString, pSyKth == null ? 1 : pSyKth.Length });
             // The key on IdZamow lets callers find rows with Rows.Find. Setting it throws if the
             // filled table holds duplicate IdZamow values.
             ds.Tables["CRMZamow"].PrimaryKey = new DataColumn[] { ds.Tables["CRMZamow"].Columns["IdZamow"] };
