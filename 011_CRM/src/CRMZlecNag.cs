@@ -510,7 +510,7 @@ namespace CRM
         public static DataTable DajZPrzedzialuDat(DateTime pDataOd,DateTime pDataDo)
         {
             DataTable ret = new DataTable();
-            ret = baza.PolDajDT_DA("select * from CRMZlecNag where DataZlec>=@0 and DataZlec<=@1",pDataOd.Date,System.Data.DbType.AnsiString,10,pDataDo.Date,System.Data.DbType.DateTime,10);
+            ret = baza.PolDajDT_DA("select * from CRMZlecNag where DataZlec>=@0 and DataZlec<=@1",pDataOd.Date,System.Data.DbType.DateTime,10,pDataDo.Date,System.Data.DbType.DateTime,10);
             return ret;
         }
 
@@ -570,16 +570,18 @@ namespace CRM
                 dtNumerZlec = baza.PolDajDT_DA("select NrZlecNumer from CRMZlecNag where year(DataZlec)=@0 and month(DataZlec)=@1 and KodGrupyProduktow=@2",pRok,System.Data.DbType.Int32,32,pMies,System.Data.DbType.Int32,32,pKodGrupyProduktow,System.Data.DbType.AnsiString,pKodGrupyProduktow.Length);
                 for (int i = 0; i < dtNumerZlec.Rows.Count; i++)
                 {
-                    // Only the last four digits of each stored number are read as the sequence.
-                    // This assumes every stored NrZlecNumer has at least four digits in this
-                    // packed layout.
-                    int NrZlec = Int32.Parse(dtNumerZlec.Rows[i]["NrZlecNumer"].ToString().Substring(dtNumerZlec.Rows[i]["NrZlecNumer"].ToString().Length - 4, 4));
+                    // The last four digits of each stored number (the number modulo 10000) are
+                    // read as the sequence; a shorter number counts whole and an empty one is
+                    // skipped.
+                    if (dtNumerZlec.Rows[i].IsNull("NrZlecNumer")) continue;
+                    int NrZlec = (int)(Convert.ToInt64(dtNumerZlec.Rows[i]["NrZlecNumer"]) % 10000);
                     if (NrZlec > OstatniNrZlec)
                         OstatniNrZlec = NrZlec;
                 }
             }
             catch
             {
+                throw;
             }
             // Both branches give the same value when the sequence is 0. The first branch just
             // makes the empty month explicit.

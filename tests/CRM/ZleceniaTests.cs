@@ -97,6 +97,26 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
+        public void NumerZlecenia_Format0_ZlecenieZNumerem0WMiesiacu_NumeracjaDalej()
+        {
+            // Zlecenie zapisane przy innym formacie numeru (FrmZleceniaDM zapisuje wtedy NrZlecNumer 0), potem zlecenie z numerem.
+            Assert.True(new CRMZlecNag { nrZlec = "Z/1/2026", nrZlecNumer = 0, kodGrupyProduktow = "OKNA", dataZlec = new DateTime(2026, 12, 1), statusRealizacji = "NOW", okresO = 1 }.Dopisz());
+            Assert.True(new CRMZlecNag { nrZlec = "2612010004", nrZlecNumer = 2612010004, kodGrupyProduktow = "OKNA", dataZlec = new DateTime(2026, 12, 3), statusRealizacji = "NOW", okresO = 1 }.Dopisz());
+
+            Assert.Equal(2612010005, CRMZlecNag.DajNrZlecNumer(new DateTime(2026, 12, 14), 1, "OKNA"));
+        }
+
+        [Fact]
+        public void ZleceniaZPrzedzialuDat_TylkoZleceniaZPrzedzialu()
+        {
+            foreach (int dzien in new[] { 3, 10, 20 })
+                Assert.True(new CRMZlecNag { nrZlec = "Z/" + dzien + "/2024", nrZlecNumer = dzien, kodGrupyProduktow = "OKNA", dataZlec = new DateTime(2024, 5, dzien), statusRealizacji = "NOW", okresO = 1 }.Dopisz());
+
+            // Zlecenia do statystyki ilości (CntrlZlecenia.DajSumyZaOkres) z okresu 5-15 maja.
+            Assert.Equal(new[] { "Z/10/2024" }, CRMZlecNag.DajZPrzedzialuDat(new DateTime(2024, 5, 5), new DateTime(2024, 5, 15)).AsEnumerable().Select(r => r["NrZlec"].ToString()).ToArray());
+        }
+
+        [Fact]
         public void ZmianaStatusu_ZMenu_WOknieStatusu_ZapisIHistoria()
         {
             ZlecenieZDwiemaPozycjami();
