@@ -662,7 +662,11 @@ namespace CRM
                     nazwaProd = prodJez.nazwa;
             }
             if (nazwaProd == "")
-                nazwaProd = CRMProdukty.DajObiekt(kodGrupyProduktow, kodProduktu).nazwa;
+            {
+                CRMProdukty prod = CRMProdukty.DajObiekt(kodGrupyProduktow, kodProduktu);
+                if (prod != null)
+                    nazwaProd = prod.nazwa;
+            }
             // If the lookup left the name unset, a single blank keeps the field count of the
             // marker unchanged.
             try { zapamietaj = zapamietaj + "|" + nazwaProd; }
@@ -706,7 +710,11 @@ namespace CRM
                             // Only dictionary-type parameters ('S') with a dictionary code get a
                             // translated value; other types keep the stored value.
                             if (par.typ.Value == 'S' && ds.CRMZlecPozWart[i].KodWgSlow != null)
-                                wart = CRMSlownikiJez.DajObiekt(par.kodSlownika, ds.CRMZlecPozWart[i].KodWgSlow, jezyk).nazwa;
+                            {
+                                CRMSlownikiJez slJez = CRMSlownikiJez.DajObiekt(par.kodSlownika, ds.CRMZlecPozWart[i].KodWgSlow, jezyk);
+                                if (slJez != null)
+                                    wart = slJez.nazwa;
+                            }
                         }
                         if (wart == "")
                             wart = ds.CRMZlecPozWart[i].Wartosc;
