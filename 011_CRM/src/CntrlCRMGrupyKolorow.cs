@@ -50,6 +50,7 @@ namespace CRM
             {
                 frmMain = new FrmCRMGrupyKolorow(upr, this);
                 frmMain.ShowDialog();
+                frmMain.Dispose();
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
