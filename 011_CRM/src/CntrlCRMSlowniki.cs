@@ -41,6 +41,7 @@ namespace CRM
             {
                 frmMain = new FrmCRMSlowniki(upr, this);
                 frmMain.ShowDialog(null);
+                frmMain.Dispose();
                 return;
             }
             OknaDialogowe.BrakUprawnieniaDoFunkcji();
@@ -57,6 +58,7 @@ namespace CRM
                 kodSlownika = pKodSlownika;
                 frmMain = new FrmCRMSlowniki(upr, this);
                 frmMain.ShowDialog(oknoRodzica);
+                frmMain.Dispose();
                 return;
             }
             OknaDialogowe.BrakUprawnieniaDoFunkcji();
