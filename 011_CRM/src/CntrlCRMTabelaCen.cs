@@ -397,10 +397,9 @@ namespace CRM
             if (x != null)
             {
                 int i;
-                // The loop stops at the first row where any one of the six key columns equals the
-                // object's value, not where all six match; all of x's key fields must be non-null
-                // or ToString throws.
-                for (i = 0; (i < dt.Rows.Count && (dt.Rows[i]["Kod"].ToString() != x.kod.ToString() && (dt.Rows[i]["DataOd"].ToString() != x.dataOd.ToString() && (dt.Rows[i]["Waluta"].ToString() != x.waluta.ToString() && (dt.Rows[i]["L1"].ToString() != x.l1.ToString() && (dt.Rows[i]["L2"].ToString() != x.l2.ToString() && dt.Rows[i]["T"].ToString() != x.t.ToString())))))); i++);
+                // The loop stops at the first row where all six key columns equal the object's
+                // values; all of x's key fields must be non-null or ToString throws.
+                for (i = 0; (i < dt.Rows.Count && (dt.Rows[i]["Kod"].ToString() != x.kod.ToString() || (dt.Rows[i]["DataOd"].ToString() != x.dataOd.ToString() || (dt.Rows[i]["Waluta"].ToString() != x.waluta.ToString() || (dt.Rows[i]["L1"].ToString() != x.l1.ToString() || (dt.Rows[i]["L2"].ToString() != x.l2.ToString() || dt.Rows[i]["T"].ToString() != x.t.ToString())))))); i++);
                 if (i != dt.Rows.Count)
                 {
                     return i;
