@@ -207,6 +207,8 @@ namespace CRM
         public void WysylkaPrzypomnienOZaplacie(Infra.Standardy.IRaportPostepu reporter, DSCRMGrupyProduktow ds,DSPrzypomnienia dSPrzypomnienia)
         {
             int k = 0;
+            System.IO.FileStream fsRaport = null;
+            System.IO.StreamWriter rap = null;
             try
             {
 
@@ -252,8 +254,8 @@ namespace CRM
                 k = 9;
                 raportTxt = System.IO.Path.GetTempFileName().Replace(".tmp", ".txt");
                 k = 10;
-                System.IO.FileStream fsRaport = new System.IO.FileStream(raportTxt, System.IO.FileMode.Create);
-                System.IO.StreamWriter rap = new System.IO.StreamWriter(fsRaport, System.Text.Encoding.UTF8);
+                fsRaport = new System.IO.FileStream(raportTxt, System.IO.FileMode.Create);
+                rap = new System.IO.StreamWriter(fsRaport, System.Text.Encoding.UTF8);
                 k = 11;
                 if (tylkoSymulacja)
                 {
@@ -396,7 +398,7 @@ namespace CRM
                             if ((fkRDekrety.saldoRozlWN == null ? 0 : fkRDekrety.saldoRozlWN.Value) > 0)
                             {
                                 k = 24;
-                                if (fkRDekrety.dekretTermZapl.Value < DateTime.Today)
+                                if (fkRDekrety.dekretTermZapl.Value <= DateTime.Today)
                                 {
                                     k = 25;
                                     Infra.NFK.FKDekrety fkDekret = Infra.NFK.FKDekrety.DajObiekt(fkRDekrety.okresO.Value, fkRDekrety.rok.Value, fkRDekrety.mies.Value, fkRDekrety.dowodNr, fkRDekrety.nrPozycjiKs.Value, fkRDekrety.nrDekretu.Value);
@@ -664,6 +666,8 @@ namespace CRM
             }
             catch (Exception ex)
             {
+                if (rap != null) rap.Close();
+                if (fsRaport != null) fsRaport.Close();
                 System.Windows.Forms.MessageBox.Show("Wystąpił błąd, linia=" + k+ System.Environment.NewLine + ex.Message, "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); throw;
             }
 
