@@ -108,7 +108,7 @@ namespace CRM
             if (nrZlecGetData != null)
                 CRMZalaczniki.DajWszystkoJestZalacznik(ds, nrZlecGetData);
             else if (idZamowGetData != null)
-                CRMZalaczniki.DajWszystkoJestZalacznik(ds, idZamow);
+                CRMZalaczniki.DajWszystkoJestZalacznik(ds, idZamowGetData);
 
             return ds;
         }
