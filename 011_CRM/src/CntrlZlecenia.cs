@@ -254,7 +254,8 @@ namespace CRM
             DataSet ds = new DataSet();
             ds = XGrSyKth.DajWszystkoSySlowSyKth(this.grupaHandlowcy, pSySlow, pSyKth, ds);
 
-            // With no assignment yet, a new one is added without asking.
+            // With no assignment yet, a new one is added without asking; choosing the group itself
+            // (no assignment) adds nothing.
             if (ds.Tables[0].Rows.Count <= 0)
             {
                 XGrSyKth newXGrSyKth = new XGrSyKth()
@@ -264,7 +265,7 @@ namespace CRM
                     syKth = pSyKth,
                     syGrKth2 = pSyGrup2
                 };
-                newXGrSyKth.Dopisz();
+                if (pSyGrup2 != this.grupaHandlowcy) { newXGrSyKth.Dopisz(); }
                 return pSyGrup2;
             }
             string syGrKth2 = ds.Tables[0].Rows[0]["SyGrKth2"].ToString();
@@ -475,7 +476,7 @@ namespace CRM
             {
                 var wynik = frmZlecenieEm.Modyfikuj(ent, false, oknoRodzica);
                 ZapiszHistorieZmianaStatusu(wynik, "Zmiana zlecenia. ");
-                if (statusOld != wynik.statusRealizacji)
+                if (wynik != null && statusOld != wynik.statusRealizacji)
                 {
                     WyslijMailZmianaStatusu(wynik, oknoRodzica);
                 }
@@ -517,7 +518,7 @@ namespace CRM
             var frmZlecenieStatus = new FrmZleceniaStatus(this.upr, this);
             var wynik = frmZlecenieStatus.Status(ent, oknoRodzica);
             ZapiszHistorieZmianaStatusu(wynik, "Zmiana statusu.  ");
-            if (statusOld != wynik.statusRealizacji)
+            if (wynik != null && statusOld != wynik.statusRealizacji)
             {
                 WyslijMailZmianaStatusu(wynik, oknoRodzica);
             }
@@ -530,13 +531,14 @@ namespace CRM
         {
             var frmZlecenieStatus = new FrmZleceniaStatusGrupowo(this.upr, this);
             var statusKoniec = frmZlecenieStatus.Status(statusPocz, entArray, oknoRodzica);
-            // All orders receive the same final status. statusOld is not set here, so the history
-            // is compared against the value left by the previous call.
+            // All orders receive the same final status. statusOld is set to each order's status
+            // before the change, and the history is compared against it.
             if (statusKoniec != statusPocz)
             {
                 for (int i = 0; i < entArray.Count; i++)
                 {
                     var entZleceniaNag = (CRMZlecNag)entArray[i];
+                    statusOld = entZleceniaNag.statusRealizacji;
                     entZleceniaNag.statusRealizacji = statusKoniec;
                     entZleceniaNag.Modyfikuj();
                     ZapiszHistorieZmianaStatusu(entZleceniaNag, "Zmiana statusu.  ");
@@ -838,8 +840,8 @@ namespace CRM
             //pozycje wybrane do faktury
             DataTable wybraneDok = new DataTable();
             // More than one ready order lets the user pick which ones to invoice. Otherwise a
-            // single row for this order is built with the same three columns the selection form
-            // returns.
+            // single row for the one ready order, or for this order when it is not linked, is
+            // built with the same three columns the selection form returns.
             if (ileDoFaktury > 1)
             {
                 wybraneDok = WybierzPozycjeDoFaktury(ds, oknoRodzica);
@@ -851,7 +853,7 @@ namespace CRM
                 wybraneDok.Columns.Add("NrZlec", typeof(string));
                 wybraneDok.Columns.Add("Produkt", typeof(string));
 
-                CRMZlecNag tenZlecNag = CRMZlecNag.DajObiekt(zlecNag.nrZlec);
+                CRMZlecNag tenZlecNag = CRMZlecNag.DajObiekt(ileDoFaktury == 1 ? CRMZamow_Zlec.DataRow2CRMZamow_Zlec(ds.Tables[0].Rows[0]).nrZlec : zlecNag.nrZlec);
                 wybraneDok.Rows.Add(true, tenZlecNag.nrZlec, CRMGrupyProduktow.DajObiekt(tenZlecNag.kodGrupyProduktow).nazwa);
                 ileDoFaktury = 1;
             }
@@ -1356,13 +1358,13 @@ namespace CRM
             if (regula == true)
             {
                 // dostan zamowienie
-                if (this.crmZamow == null)
+                if (this.crmZamow == null || CRMZamow_Zlec.DajObiekt(crmZlecNag.nrZlec) != null)
                 {
                     CRMZamow_Zlec zam = CRMZamow_Zlec.DajObiekt(crmZlecNag.nrZlec);
                     if (zam != null)
                     {
-                        // The customer order is kept in crmZamow and reused on later calls, even
-                        // for a different order.
+                        // The customer order is kept in crmZamow and reloaded whenever the
+                        // checked order is linked to one.
                         try { this.crmZamow = CRMZamow.DajObiekt(zam.idZamow.Value); }
                         catch { this.crmZamow = null; }
                     }
