@@ -113,12 +113,12 @@ namespace CRM
                 if (OknaDialogowe.Usunac(this) != DialogResult.Yes) return;
                 try
                 {
-                    crmGrupaKolorow = cntrl.DajObiekt(dgMain._BiezacyRekord["Kod"].ToString());
+                    CRMGrupyKolorow usuwanaGrupa = cntrl.DajObiekt(dgMain._BiezacyRekord["Kod"].ToString());
 
                     // The row is saved before the delete so the cursor can return near the same
                     // place once the data is reloaded.
                     int zapWiersz = dgMain.Row;
-                    cntrl.Usun(crmGrupaKolorow);
+                    cntrl.Usun(usuwanaGrupa);
                     SetData();
                     try
                     {
