@@ -116,10 +116,10 @@ namespace CRM
 
             try
             {
-                crmKolory = cntrl.DajObiekt(int.Parse(dgMain._BiezacyRekord["Kod"].ToString()));
+                CRMKolory usuwany = cntrl.DajObiekt(int.Parse(dgMain._BiezacyRekord["Kod"].ToString()));
 
                 int row = dgMain.Row;
-                cntrl.Usun(crmKolory);
+                cntrl.Usun(usuwany);
                 SetData();
                 try
                 {
