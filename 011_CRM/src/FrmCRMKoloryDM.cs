@@ -47,11 +47,12 @@ namespace CRM
         internal CRMKolory Dodaj(IWin32Window oknoRodzica)
         {
 
-            // Add mode: crmKolory stays null unless a translation was added, so a cancelled dialog
-            // returns null.
+            // Add mode: crmKolory holds the saved colour after OK; a temporary kod 0 colour left
+            // by a cancelled dialog is dropped, so a cancelled dialog returns null.
             this.Text += " - Dopisywanie";
             txtNazwa.Focus();
             ShowDialog(oknoRodzica);
+            if (crmKolory != null && crmKolory.kod == 0) crmKolory = null;
             return crmKolory;
         }
 
@@ -144,6 +145,7 @@ namespace CRM
                     CRMKoloryJez.UsunWszystkoDlaKoloru(pEnt.kod.Value);
                     foreach (DataRow x in dsKolory.CRMKoloryJez.Rows)
                     {
+                        if (x.RowState == DataRowState.Deleted) continue;
                         CRMKoloryJez entJ = CRMKoloryJez.DataRow2CRMKoloryJez(x);
                         if (entJ.kod.HasValue) entJ.Dopisz();
                     }
@@ -203,6 +205,7 @@ namespace CRM
                     return;
                 }
             }
+            crmKolory = pEnt;
             Close();
         }
        
@@ -221,17 +224,17 @@ namespace CRM
             {
                 dsKolory.CRMKolory.AddCRMKoloryRow(crmKolory.kod.Value, crmKolory.nazwa, crmKolory.atrybut1.Value.ToString(), (crmKolory.atrybut1.Value=='T'?true:false), crmKolory.atrybut2.Value.ToString(), crmKolory.atrybut3.Value.ToString(), crmKolory.atrybut4.Value.ToString(), crmKolory.atrybut5.Value.ToString(), crmKolory.oper, crmKolory.dataCzas.Value);
             }
-            // When editing, the old row is removed first so that keeping the same language does
-            // not hit the duplicate check below. If that check then fails, the old row stays
-            // removed.
-            if (edycja) dsKolory.CRMKoloryJez.RemoveCRMKoloryJezRow(dsKolory.CRMKoloryJez.FindByKodJezyk(entOld.kod.Value, entOld.jezyk));
+            // When editing, the row being edited is not counted by the duplicate check below, so
+            // keeping the same language is allowed; the old row is removed only after the check
+            // passes.
             // Kod plus language is the key, so at most one translation per language is allowed for
             // a colour.
-            if (dsKolory.CRMKoloryJez.FindByKodJezyk(ent.kod.Value, ent.jezyk)!=null)
+            if (dsKolory.CRMKoloryJez.FindByKodJezyk(ent.kod.Value, ent.jezyk)!=null && !(edycja && ent.kod.Value == entOld.kod.Value && object.Equals(ent.jezyk, entOld.jezyk)))
             {
                 OknaDialogowe.AsteriskSzablon("Tłumaczenie w tym języku juz istnieje", "Błąd");
                 return;
             }
+            if (edycja) dsKolory.CRMKoloryJez.RemoveCRMKoloryJezRow(dsKolory.CRMKoloryJez.FindByKodJezyk(entOld.kod.Value, entOld.jezyk));
             dsKolory.CRMKoloryJez.AddCRMKoloryJezRow((DSCRMKolory.CRMKoloryRow)dsKolory.CRMKolory.Rows[0],ent.jezyk,ent.nazwa,ent.oper,ent.dataCzas.Value);
             bdsKoloryJezyki.DataSource = dsKolory;
             dgJezyki.DataSource = bdsKoloryJezyki;
