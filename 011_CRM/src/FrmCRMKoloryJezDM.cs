@@ -14,6 +14,7 @@ namespace CRM
         /// Result of the dialog; stays null when the user cancels or the update fails.
         /// </summary>
         private CRMKoloryJez crmKoloryJez; //wartosc zwracna przez okno
+        private CRMKoloryJez edytowany; //obiekt przekazany do modyfikacji
         private Boolean modyfikacja = false; //czy modyfikacja
         
         public FrmCRMKoloryJezDM(Infra.Bezpieczenstwo.Uprawnienia pUpr, CntrlCRMKolory pCntrl)
@@ -46,7 +47,7 @@ namespace CRM
            // The language is part of the translation's identity, so it cannot be changed while
            // editing.
            this.cbJezyk.Enabled = false;
-           this.crmKoloryJez= pEnt;
+           this.edytowany = pEnt;
            this.Text = this.Text + " - Modyfikacja";
            this.modyfikacja = true;
            this.txtNazwa.Text = pEnt.nazwa;
@@ -80,7 +81,7 @@ namespace CRM
            {
                 // The edited object is changed in place, so the caller's instance sees the new
                 // name even before the dialog returns.
-                tmp = this.crmKoloryJez;
+                tmp = this.edytowany;
                try
                {
                    tmp.nazwa = txtNazwa.Text;
