@@ -184,14 +184,16 @@ namespace CRM
                     cntrl.IntDodaj(enDane);
 
                     // On insert, the delete-then-insert runs as well, so any stored translations
-                    // for the new code are replaced by the grid contents; rows added before the
-                    // product code was typed carry whatever code the text box held at that moment.
+                    // for the new code are replaced by the grid contents; every row is written
+                    // under the product code being saved.
                     CRMProduktyJez.UsunWszystkoDlaGrupaProdukt(enDane.kodGrupy, enDane.kodProduktu);
                     foreach (DataRow dr in dsProdukty.CRMProduktyJez.Rows)
                     {
                         CRMProduktyJez entJez = CRMProduktyJez.DataRow2CRMProduktyJez(dr);
+                        entJez.kodProduktu = enDane.kodProduktu;
                         entJez.Dopisz();
                     }
+                    crmProdukty = enDane;
 
 
                     db.ZamknijTransakcje(true);
@@ -199,6 +201,7 @@ namespace CRM
                 }
                 catch (Exception ex)
                 {
+                    crmProdukty = null;
                     db.ZamknijTransakcje(false);
                     db.ZamknijPolaczenie();
                     OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
@@ -234,8 +237,8 @@ namespace CRM
             if (edycja)
                 dsProdukty.CRMProduktyJez.RemoveCRMProduktyJezRow(dsProdukty.CRMProduktyJez.FindByKodGrupyKodProduktuJezyk(entOld.kodGrupy, entOld.kodProduktu, entOld.jezyk));
 
-            // The language key must be unique per product. When this check fails during an edit,
-            // the old row has already been removed, so the translation disappears from the grid.
+            // The language key must be unique per product. An edit keeps the row's key (the
+            // translation dialog locks the language), so it never fails this check.
             if (dsProdukty.CRMProduktyJez.FindByKodGrupyKodProduktuJezyk(ent.kodGrupy, ent.kodProduktu, ent.jezyk) != null)
             {
                 OknaDialogowe.AsteriskSzablon("Tłumaczenie w tym języku juz istnieje", "Błąd");

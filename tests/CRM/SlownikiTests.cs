@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using CRM;
 using Infra.Formy;
 using Xunit;
@@ -93,6 +95,41 @@ namespace Infra.Tests.CRM
 
             // Nazwa stawki VAT produktu pochodzi z tabeli VAT okresu.
             Assert.Equal(new[] { "O-100|Okno uchylne|VAT 23%" }, WierszeOkna("CntrlCRMProdukty", "FrmCRMProdukty", "KodProduktu", "Nazwa", "NzPozVat"));
+        }
+
+        [Fact]
+        public void Produkty_DopisanieZTlumaczeniemPrzedKodem_TlumaczeniePodKodemProduktu()
+        {
+            Infra.GarmeTor.CntrlXOkresy.okresFirmy = new Infra.GarmeTor.XOkresy(1, new DateTime(DateTime.Today.Year, 1, 1), new DateTime(DateTime.Today.Year, 12, 31), "Rok", "JAN", DateTime.Now, "JAN", DateTime.Now);
+            Infra.GarmeTor.CntrlXOkresy.okresFirmy.Dodaj();
+            baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat, PozAktywnaSprzedaz, Blokada) values (1, '23', 'VAT 23%', 23, 1, 0)");
+            new CRMParGlob { syParam = "WYLICZCENEPRODUKTU", lpPrezentacji = 6, naParam = "Wyliczanie ceny produktu", wartoscParam = "false" }.Dopisz();
+            new CRMGrupyProduktow { kod = "OKNA", kodNum = 1, nazwa = "Okna" }.Dopisz();
+
+            // Dopisz w słowniku: nazwa, tłumaczenie dopisane, zanim wpisano kod produktu, potem kod i OK.
+            Func<Exception> bladDm = null, bladJez = null;
+            takzeWOknie = f =>
+            {
+                bladDm = GdyOkno("FrmCRMProduktyDM", dm =>
+                {
+                    Pole<Control>(dm, "txtNazwa").Text = "Okno stałe";
+                    Pole<Control>(dm, "txtJM").Text = "szt";
+                    bladJez = GdyOkno("FrmCRMProduktyJezDM", j =>
+                    {
+                        Pole<Control>(j, "txtNazwa").Text = "Okno stałe PL";
+                        Wywolaj(j, "btnOk_Click");
+                    });
+                    Wywolaj(dm, "infraForm4Buttons1_DopiszClick");
+                    Pole<Control>(dm, "txtKodProduktu").Text = "O-200";
+                    Wywolaj(dm, "btnOk_Click");
+                });
+                f.Controls.OfType<Button>().Single(b => b.Text == "Dopisz").PerformClick();
+            };
+            WierszeOkna("CntrlCRMProdukty", "FrmCRMProdukty", "KodProduktu");
+
+            Assert.Null(bladDm());
+            Assert.Null(bladJez());
+            Assert.Equal("OKNA|O-200|PL|Okno stałe PL", string.Join("|", baza.PolDajDT_DA("select KodGrupy, KodProduktu, Jezyk, Nazwa from CRMProduktyJez").AsEnumerable().Single().ItemArray));
         }
     }
 }
