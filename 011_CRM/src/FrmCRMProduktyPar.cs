@@ -235,7 +235,7 @@ namespace CRM
 
             try
             {
-                crmProduktyPar = cntrl.DajObiekt(dgMain._BiezacyRekord["KodGrupy"].ToString(),
+                CRMProduktyPar crmProduktyPar = cntrl.DajObiekt(dgMain._BiezacyRekord["KodGrupy"].ToString(),
                     dgMain._BiezacyRekord["KodProduktu"].ToString(), dgMain._BiezacyRekord["Kod"].ToString());
                 // The position is kept so the cursor stays near the deleted row; after the last
                 // row is removed it falls back to the new last row.
