@@ -284,6 +284,7 @@ namespace CRM
 
                     formLabel = formSprFormuly.parLabel;
                     formValue = formSprFormuly.parValue;
+                    formSprFormuly.Dispose();
                     for (int i = 0; i < formLabel.Count; i++)
                     {
                         // Adding to a Dictionary throws on a duplicate key, so two parameters with
@@ -489,6 +490,11 @@ namespace CRM
 
         private void infraForm4Buttons1_ZmienClick(object sender, EventArgs e)
         {
+            if (dgJezyki._BiezacyRekordIndeks == -1)
+            {
+                OknaDialogowe.AsteriskSzablon("Nie zaznaczono pozycji", "Uwaga!");
+                return;
+            }
             // The parameter is saved before changing a translation, for the same reason as when
             // adding one.
             if (!Dopisz()) return;
