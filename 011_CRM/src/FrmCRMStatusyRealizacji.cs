@@ -109,9 +109,9 @@ namespace CRM
                 return;
             try
             {
-                // The field is overwritten here, so a delete done in picker mode changes what
+                // This local hides the field, so a delete done in picker mode never changes what
                 // Szukaj later returns.
-                crmStatusyRealizacji = cntrl.DajObiekt(dgMain._BiezacyRekord["StatusSymbol"].ToString());
+                CRMStatusyRealizacji crmStatusyRealizacji = cntrl.DajObiekt(dgMain._BiezacyRekord["StatusSymbol"].ToString());
                 int numerKomorki = dgMain.Row;
                 cntrl.Usun(crmStatusyRealizacji);
                 // The data is reloaded before the row is set, so the grid shows the data without
