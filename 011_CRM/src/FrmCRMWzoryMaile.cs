@@ -60,10 +60,14 @@ namespace CRM
         }
         private void FrmWzoryMaile_Shown(object sender, EventArgs e)
         {
-            // The lack-of-permission message is shown, but SetData below still runs and fills the
+            // The lack-of-permission message is shown and the form closes without filling the
             // grid.
             if (!upr.CzyUprawniony("CRM", "SLOWNIKI", "WIDOK"))
+            {
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
+                this.Close();
+                return;
+            }
             SetData();
         }
         /// <summary>
