@@ -360,7 +360,7 @@ namespace CRM {
                     // fi.Length is cast to int for Read, so the whole file must fit in one byte
                     // array. A single Read call is relied on to fill the array.
                     byte[] bloc = new byte[fi.Length];
-                    using (System.IO.FileStream fs = new System.IO.FileStream(this.txtZalacznikNazwa.Text, System.IO.FileMode.Open)) {
+                    using (System.IO.FileStream fs = new System.IO.FileStream(this.txtZalacznikNazwa.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite)) {
                         fs.Read(bloc, 0, ((int)(fi.Length)));
                     }
                     zalacznikPlik.plik = bloc;
