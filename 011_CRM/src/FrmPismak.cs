@@ -69,8 +69,10 @@ namespace CRM
             WindowState = FormWindowState.Minimized;
 
             // The print dialog gets the same data set, so it sees the rows currently loaded.
-            FrmWydrukWord frmWydruku = new FrmWydrukWord(upr, dsxSlKth);
-            frmWydruku.ShowDialog();
+            using (FrmWydrukWord frmWydruku = new FrmWydrukWord(upr, dsxSlKth))
+            {
+                frmWydruku.ShowDialog();
+            }
 
             WindowState = state1;
 
