@@ -193,7 +193,7 @@ namespace CRM
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(12, 492);
+            this.label7.Location = new System.Drawing.Point(8, 103);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(40, 13);
             this.label7.TabIndex = 117;
@@ -378,7 +378,6 @@ namespace CRM
             this.pnlWyborKont.ZawartoscGora.BackColor = System.Drawing.Color.Transparent;
             this.pnlWyborKont.ZawartoscGora.Controls.Add(this.label4);
             this.pnlWyborKont.ZawartoscGora.Controls.Add(this.cbxWybraneKonta);
-            this.pnlWyborKont.ZawartoscGora.Controls.Add(this.label7);
             this.pnlWyborKont.ZawartoscGora.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlWyborKont.ZawartoscGora.Location = new System.Drawing.Point(0, 0);
             this.pnlWyborKont.ZawartoscGora.Margin = new System.Windows.Forms.Padding(0);
@@ -518,6 +517,7 @@ namespace CRM
             this.panel4.Controls.Add(this.btnTrescHelp);
             this.panel4.Controls.Add(this.progressBar);
             this.panel4.Controls.Add(this.cbxTemat);
+            this.panel4.Controls.Add(this.label7);
             this.panel4.Controls.Add(this.lblLicznik);
             this.panel4.Controls.Add(this.rbnWysylka);
             this.panel4.Controls.Add(this.rbnTylkoSymulacja);
