@@ -138,11 +138,15 @@ namespace CRM
                     this.cZarzadzanie.DajKontaWgDefinicji(CntrlXOkresy.okresFirmy.okresO,
                             defs, null, dsWKont.FKWyborKontRozwiniecie);
                 }
+                else
+                {
+                    dsWKont = new DSWybKont();
+                }
                 cntrl.dsWybKont = dsWKont;
 
                 // Keeps only postable expanded accounts whose TPK description belongs to the
                 // chosen partner group, so the filter below matches against that group alone. If
-                // neither a saved selection nor grid rows exist, dsWKont is still null here.
+                // neither a saved selection nor grid rows exist, dsWKont is empty here.
                 string[] konta = dsWKont.FKWyborKontRozwiniecie
                     .Where(r => r.Ksiegowalny && XTPKOpis.DajObiekt(CntrlXOkresy.okresFirmy.okresO, r.KontoTPK).sySlow == cntrl.sySlow)
                     .Select(r => r.KontoTPK)

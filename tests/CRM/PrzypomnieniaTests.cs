@@ -127,5 +127,28 @@ namespace Infra.Tests.CRM
             Assert.Equal(new[] { "biuro@okmet.example.com" }, serwer.Adresaci.ToArray());
             File.Delete((string)cntrl.GetType().GetField("raportTxt").GetValue(cntrl));
         }
+
+        [Fact]
+        public void PrzypomnienieOZaplacie_WybraneKontaBezWyboru_ZadanieKonczySieBezWysylki()
+        {
+            string koniec = null;
+            object cntrl = null;
+            Func<Exception> blad = GdyOkno("FrmPrzypomnienieOZaplacie", f =>
+            {
+                Pole<ComboBox>(f, "cbXNagObEw").SelectedValue = "KTH";
+                Pole<RadioButton>(f, "rbnWysylka").Checked = true;
+                // "Wybrane konta" zaznaczone, ale żadne konto nie wybrane: nikt nie należy do wyboru.
+                Pole<CheckBox>(f, "cbxWybraneKonta").Checked = true;
+                GdyOkno("MessageBoxForm", m => { koniec = Pole<string>(m, "msgbox_text"); m.Close(); });
+                Wywolaj(f, "btnOk_Click");
+                cntrl = Pole<object>(f, "cntrl");
+            });
+            Uruchom("CntrlPrzypomnienieOZaplacie", "Pokaz");
+
+            Assert.Null(blad());
+            Assert.StartsWith("Zadanie zakończyło się." + Environment.NewLine + "Wygenerowano 0 e-maili", koniec);
+            Assert.Empty(serwer.Adresaci);
+            File.Delete((string)cntrl.GetType().GetField("raportTxt").GetValue(cntrl));
+        }
     }
 }
