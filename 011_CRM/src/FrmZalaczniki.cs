@@ -98,9 +98,17 @@ namespace CRM
         {
             try
             {
-                // Current is null or not a row while the list is empty or being rebound; the empty
-                // catch leaves the previous Komentarz, Opis and file-button state showing.
-                DSCRMZalaczniki.CRMZalacznikiRow r = (DSCRMZalaczniki.CRMZalacznikiRow)((DataRowView)bdsZalaczniki.Current).Row;
+                // Current is null or not a row while the list is empty or being rebound; the
+                // Komentarz, Opis and file-button state are then cleared.
+                DataRowView drv = bdsZalaczniki.Current as DataRowView;
+                if (drv == null)
+                {
+                    pokazPlik.Enabled = false;
+                    this.txtKomentarz.Text = "";
+                    this.txtOpis.Text = "";
+                    return;
+                }
+                DSCRMZalaczniki.CRMZalacznikiRow r = (DSCRMZalaczniki.CRMZalacznikiRow)drv.Row;
                 pokazPlik.Enabled = r.JestZalacznik;
 
                 // Moving the selection rewrites cntrl.nrZlec, so later controller calls work on
@@ -137,10 +145,15 @@ namespace CRM
 
         private void pokazPlik_Click(object sender, EventArgs e)
         {
+            if (this.dgMain._BiezacyRekordIndeks == -1)
+            {
+                OknaDialogowe.AsteriskSzablon("Nie zaznaczono pozycji", "Uwaga!");
+                return;
+            }
+
             var row = this.dgMain.Row;
 
-            // The record is read again by IdZalacznika from the selected grid row; the method has
-            // no check for an empty selection.
+            // The record is read again by IdZalacznika from the selected grid row.
             var zal = CRMZalaczniki.DajObiekt(int.Parse(this.dgMain._BiezacyRekord["IdZalacznika"].ToString()));
             this.cntrl.PokazPlik(zal, this);
             if (zal != null)
