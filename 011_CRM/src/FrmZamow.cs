@@ -309,8 +309,9 @@ namespace CRM
                 // the modal view.
                 dgMain.Row = curInd;
             }
-            catch (Exception)
+            catch (Exception er)
             {
+                MessageBox.Show(this, er.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -334,8 +335,8 @@ namespace CRM
                     return;
                 }
 
-                // zakonczona is cast straight to Boolean, so a null value throws here and is
-                // swallowed by the empty catch, which leaves the form open with nothing picked.
+                // zakonczona is cast straight to Boolean, so a null value throws here; the error is
+                // shown and the form stays open with nothing picked.
                 if ((Boolean)zam.zakonczona)
                 {
                     MessageBox.Show("To zamówienie jest już zakończona - pobranie niemożliwe", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -347,8 +348,9 @@ namespace CRM
                 Close();
 
             }
-            catch
+            catch (Exception er)
             {
+                MessageBox.Show(this, er.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -375,8 +377,9 @@ namespace CRM
 
                 dgMain.Row = curInd;
             }
-            catch
+            catch (Exception er)
             {
+                MessageBox.Show(this, er.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -418,8 +421,9 @@ namespace CRM
                 cntrl.PokazZlec(zam, zlec, this);
                 dgMain.Row = curInd;
             }
-            catch
+            catch (Exception er)
             {
+                MessageBox.Show(this, er.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
