@@ -761,7 +761,7 @@ namespace CRM {
             // 
             // cbSySlowOdb
             // 
-            this.cbSySlowOdb.DataSource = this.bdsXNagObEw;
+            this.cbSySlowOdb.DataSource = this.bdsXNagObEwOdb;
             this.cbSySlowOdb.DisplayMember = "NzSlow";
             this.cbSySlowOdb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbSySlowOdb.FormattingEnabled = true;

@@ -55,9 +55,9 @@ namespace CRM {
 
             ds.XNagObEw.Clear();
             XNagObEw.DajWszystkoSingleTableKategoria(ds, 'K');
-            // Mono's ComboBox drops its choice when its list gets a second row; both combos of the list show its current row, as on .NET.
+            // Mono's ComboBox drops its choice when its list gets a second row; each combo shows its list's current row, as on .NET.
             cbSySlow.SelectedIndex = bdsXNagObEw.Position;
-            cbSySlowOdb.SelectedIndex = bdsXNagObEw.Position;
+            cbSySlowOdb.SelectedIndex = bdsXNagObEwOdb.Position;
 
             cbxSyKth._FiltrSySlow = cbSySlow.SelectedValue.ToString();
             cbxSyKth._PokazKolumneEMail = true;

@@ -266,6 +266,32 @@ namespace Infra.Tests.CRM
         }
 
         [Fact]
+        public void ZamowienieKontrahenta_SlownikOdbiorcy_SlownikKontrahentaZostaje()
+        {
+            PolskaIKontrahent();
+            SlownikDostawcow();
+            baza.PolBezW("insert into XSlKth(SySlow, SyKth, NaSkrKth, NaKth1, Ulica) values ('DOS', 'D01', 'Drewpol', 'Drewpol S.C.', 'Leśna 2')");
+            string slowniki = null;
+            Func<Exception> blad = null;
+            takzeWOknie = (f =>
+            {
+                blad = GdyOkno("FrmZamowDM", dm =>
+                {
+                    // Słownik odbiorcy DOS: pole kontrahenta zostaje przy swoim słowniku i jego kontrahentach.
+                    Pole<ComboBox>(dm, "cbSySlowOdb").SelectedValue = "DOS";
+                    slowniki = Pole<ComboBox>(dm, "cbSySlow").SelectedValue + "|" + string.Join(",", Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKth").Katalog.Select(k => k.SyKth)) +
+                        "|" + Pole<ComboBox>(dm, "cbSySlowOdb").SelectedValue + "|" + string.Join(",", Pole<Infra.Formy.InfraKthCombo>(dm, "cbxSyKthOdb").Katalog.Select(k => k.SyKth));
+                    dm.Close();
+                });
+                Wywolaj(f, "infraForm5Buttons1_DopiszClick");
+            });
+            Assert.Empty(WierszeOkna("CntrlZamow", "FrmZamow", "NrZamowKth"));
+
+            Assert.Null(blad());
+            Assert.Equal("KTH|K001|DOS|D01", slowniki);
+        }
+
+        [Fact]
         public void ZamowienieKontrahenta_OkBezKontrahenta_OdmowaOkna()
         {
             PolskaIKontrahent();
