@@ -191,8 +191,8 @@ namespace CRM {
             // size 32. String sizes follow the actual symbol lengths.
             dostep.PolDajDS_DA(zapytanieSQL, "CRMZlecNag", dsZlecenia,
                 crmZamow == null ? DBNull.Value : (object)crmZamow.idZamow, DbType.Int32, crmZamow == null ? 1 : 32,
-                kontrahent.SySlow, DbType.AnsiString, kontrahent.SySlow.Length,
-                kontrahent.SyKth, DbType.AnsiString, kontrahent.SyKth.Length);
+                kontrahent == null ? DBNull.Value : (object)kontrahent.SySlow, DbType.AnsiString, kontrahent == null ? 1 : kontrahent.SySlow.Length,
+                kontrahent == null ? DBNull.Value : (object)kontrahent.SyKth, DbType.AnsiString, kontrahent == null ? 1 : kontrahent.SyKth.Length);
         }
 
         /// <summary>
