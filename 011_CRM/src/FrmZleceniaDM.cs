@@ -512,8 +512,8 @@ namespace CRM
             else
             {
                 txtNaKth.Text=txtKthUlica.Text="";
-                cbKthMail.SelectedItem = -1;
-                cbKthTel.SelectedItem = -1;
+                cbKthMail.SelectedIndex = -1;
+                cbKthTel.SelectedIndex = -1;
                 
             }
 
@@ -756,11 +756,11 @@ namespace CRM
             CRMZlecPoz crmZlecPoz = CRMZlecPoz.DajObiekt(crmZlecNag.nrZlec, int.Parse(gridPozycje._BiezacyRekord["Lp"].ToString()));
 
             // Only with warehouse integration on: a line that has both plant and warehouse symbols
-            // above zero comes from a warehouse document. Those Value reads throw if the symbols
-            // are null.
+            // above zero comes from a warehouse document. A missing symbol means the line is not
+            // from a document.
             if (cntrl.MELVONIA)
             {
-                czyZmagazynu = crmZlecPoz.syZak.Value>0 && crmZlecPoz.syMag.Value>0;
+                czyZmagazynu = crmZlecPoz.syZak>0 && crmZlecPoz.syMag>0;
             }
             if (!czyZmagazynu)
             {
@@ -1099,7 +1099,8 @@ namespace CRM
         {
             if (e.KeyCode == Keys.C && e.Modifiers == Keys.Control)
             {
-                Clipboard.SetText(((ComboBox)sender).Text);
+                if (!string.IsNullOrEmpty(((ComboBox)sender).Text))
+                    Clipboard.SetText(((ComboBox)sender).Text);
             }
         }
 
@@ -1145,6 +1146,11 @@ namespace CRM
             // way.
             if (cntrlTT.dSCRMZLeceniaMELVONIA.CRMZlecPoz.Rows.Count > 0)
             {
+                if (cntrl.crmZlecNag == null)
+                {
+                    if (!SprawdzZlecenie()) return;
+                    DopiszZmienZlecenie();
+                }
                 PrzepiszZMelvoniaDoCRM(cntrlTT);
                 cntrl.UstawLpPozycji();
             }
