@@ -100,7 +100,8 @@ namespace CRM
       }
 
 
-      String[] zlecZmianaStatusuPoWydruku = CRMParGlob.DajObiekt("ZMIANASTATUSPOWYDRUK").wartoscParam.Split('|');
+      CRMParGlob parZmianaStatusu = CRMParGlob.DajObiekt("ZMIANASTATUSPOWYDRUK");
+      String[] zlecZmianaStatusuPoWydruku = parZmianaStatusu != null ? parZmianaStatusu.wartoscParam.Split('|') : new String[0];
 
       for (int i =0;  i < listaZlecen.Count;i++)
       {
@@ -114,7 +115,7 @@ namespace CRM
           cntrlDok.DrukujDokument(rbEkran.Checked, Int32.Parse(txtIlosc.Value.ToString()), cbJezyki.SelectedValue.ToString(), this);
 
           //zmiana statusu zlecenia podczas wydruku:
-          for (int j = 0; j < zlecZmianaStatusuPoWydruku.Length; j += 2)
+          for (int j = 0; j + 1 < zlecZmianaStatusuPoWydruku.Length; j += 2)
           {
               // The mapping is read as pairs "from|to": even positions hold the current status,
               // the next position the new one. For "A|B|C|D", an order in status C becomes D. An
