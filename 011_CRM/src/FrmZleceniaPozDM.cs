@@ -390,6 +390,8 @@ namespace CRM
 
         private void cbProdukt_TextChanged(object sender, EventArgs e)
         {
+            if (cbProdukt.SelectedValue == null)
+                return;
             txtCena._Wymagane = !CRMProdukty.DajObiekt(cntrl.crmZlecNag.kodGrupyProduktow, cbProdukt.SelectedValue.ToString()).wyliczCene.Value;
             // When editing, the stored parameter values of the line are loaded; when adding,
             // starting values are loaded.
@@ -580,10 +582,12 @@ namespace CRM
                 bd.ZamknijTransakcje(true);
                 bd.ZamknijPolaczenie();
             }
-            catch
+            catch (Exception ex)
             {
                 bd.ZamknijTransakcje(false);
                 bd.ZamknijPolaczenie();
+                MessageBox.Show("Błąd zapisu: " + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             // zmiany- zwracam obiekt CRMZlecPoz
             crmZlecPoz = nowelp;
@@ -595,6 +599,8 @@ namespace CRM
 
         private void cbProdukt_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (cbProdukt.SelectedValue == null)
+                return;
             if (CRMProdukty.DajObiekt(cntrl.crmZlecNag.kodGrupyProduktow, cbProdukt.SelectedValue.ToString()).wyliczCene.Value)
             {
                 txtCena._Wymagane = false;
