@@ -45,7 +45,7 @@ namespace CRM
                 this.txtSyKth.Text = zam.syKth;
                 if (zam.kthIdMedia != null)
                 {
-                    this.txtKthMail.Text = Infra.GarmeTor.XMedia.DajObiekt(zam.sySlow, zam.syKth, zam.kthIdMedia).naMedia;
+                    this.txtKthMail.Text = Infra.GarmeTor.XMedia.DajObiekt(zam.sySlow, zam.syKth, zam.kthIdMedia).zawartosc;
                 }
 
                 var kth = Infra.GarmeTor.XSlKth.DajObiekt(zam.sySlow, zam.syKth);
@@ -67,7 +67,7 @@ namespace CRM
                     this.txtSyKth.Text = zlec.platnikSyKth;
                     if (zlec.platnikIdMedia != null)
                     {
-                        this.txtKthMail.Text = Infra.GarmeTor.XMedia.DajObiekt(zlec.platnikSySlow, zlec.platnikSyKth, zlec.platnikIdMedia).naMedia;
+                        this.txtKthMail.Text = Infra.GarmeTor.XMedia.DajObiekt(zlec.platnikSySlow, zlec.platnikSyKth, zlec.platnikIdMedia).zawartosc;
                     }
                     var kth = Infra.GarmeTor.XSlKth.DajObiekt(zlec.platnikSySlow, zlec.platnikSyKth);
                     txtNaKth.Text = kth.naKth1 + " " + kth.naKth2 + " " + kth.naKth3 + " " + kth.naKth4 + " " + kth.naKth5 + " " + kth.naKth6;

@@ -88,7 +88,7 @@ namespace CRM
                     txtSySlow.Text = z.platnikSySlow;
                     txtSyKth.Text = z.platnikSyKth;
                     if (z.platnikIdMedia != null)
-                        txtKthMail.Text = XMedia.DajObiekt(z.platnikSySlow, z.platnikSyKth, z.platnikIdMedia).naMedia;
+                        txtKthMail.Text = XMedia.DajObiekt(z.platnikSySlow, z.platnikSyKth, z.platnikIdMedia).zawartosc;
                     XSlKth k = XSlKth.DajObiekt(z.platnikSySlow, z.platnikSyKth);
                     txtNaKth.Text = k.naKth1 + " " + k.naKth2 + " " + k.naKth3 + " " + k.naKth4 + " " + k.naKth5 + " " + k.naKth6;
                     txtKthUlica.Text = k.ulica + " " + k.nrDomu + ((k.nrLokalu.Length > 0) ? "/" + k.nrLokalu : "");
@@ -188,7 +188,7 @@ namespace CRM
             // Buffer sized from the length the file reported when it was chosen; a single Read
             // fills it, and that one call assumes files under 2 GB because of the int cast.
             byte[] b = new byte[fi.Length];
-            using (System.IO.FileStream fs = new System.IO.FileStream(fi.FullName, System.IO.FileMode.Open))
+            using (System.IO.FileStream fs = new System.IO.FileStream(fi.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
             {
                 fs.Read(b, 0, (int)fi.Length);
             }
@@ -199,6 +199,11 @@ namespace CRM
 
         private void btnPokaz_Click(object sender, EventArgs e)
         {
+            if (dgMain._BiezacyRekordIndeks == -1)
+            {
+                OknaDialogowe.AsteriskSzablon("Nie zaznaczono pozycji", "Uwaga!");
+                return;
+            }
             int r = dgMain.Row;
             CRMZalacznikiPliki z = CRMZalacznikiPliki.DajObiekt(int.Parse(dgMain._BiezacyRekord["IdZalacznika"].ToString()),
                 int.Parse(dgMain._BiezacyRekord["Lp"].ToString()));
