@@ -373,11 +373,12 @@ namespace Infra.GarmeTor
                 // previous row instead of selecting the new one.
                 dgMain._UstawNaWierszu(new string[] { "OkresO", okres.okresO.ToString() });
             }
-            catch
+            catch (Exception exc)
             {
                 // The list may have shrunk, so the old row is clamped to the last index.
                 if (temp > dgMain.Splits[0].Rows.Count - 1) dgMain.Row = dgMain.Splits[0].Rows.Count - 1;
                 else dgMain.Row = temp;
+                if (!(exc is NullReferenceException)) OknaDialogowe.AsteriskSzablon(exc.Message, "Dopisanie okresu", this);
             }
         }
 
@@ -392,8 +393,9 @@ namespace Infra.GarmeTor
                 UstawDane(cntrl.DajDane(dsXOkresy));
                 dgMain._UstawNaWierszu(new string[] { "OkresO", okres.okresO.ToString() });
             }
-            catch
+            catch (Exception exc)
             {
+                if (!(exc is NullReferenceException)) OknaDialogowe.AsteriskSzablon(exc.Message, "Modyfikacja okresu", this);
             }
         }
 
@@ -844,7 +846,7 @@ namespace Infra.GarmeTor
 
                 if (l.Count > 0)
                 {
-                    btnOtworz.Enabled = true;
+                    btnOtworz.Enabled = upr.CzyUprawniony("XX", "ADMIN", "XOKRESO", "NOWY");
                     btnOtworz.Commands = l.ToArray();
                 }
                 else btnOtworz.Enabled = false;
@@ -856,8 +858,11 @@ namespace Infra.GarmeTor
                 }
                 else btnZamknij.Enabled = false;
             }
-            catch
+            catch (Exception exc)
             {
+                btnOtworz.Enabled = false;
+                btnZamknij.Enabled = false;
+                OknaDialogowe.AsteriskSzablon(exc.Message, "Okresy modułów", this);
             }
         }
 
