@@ -341,7 +341,7 @@ namespace Infra.GarmeTor
             // Dates are built as day/month/year without zero padding, so day 5 of month 3 reads
             // 5/3; newest periods come first.
             return baza.PolDajDS_DA("select o.OkresO, CONVERT(VARCHAR, DatePart(day, o.DataOd)) + '/' + CONVERT(VARCHAR, DatePart(month, o.DataOd)) + '/' + CONVERT(VARCHAR, DatePart(year, o.DataOd)) + ' - '  + CONVERT(VARCHAR, DatePart(day, o.DataDo)) + '/' + CONVERT(VARCHAR, DatePart(month, o.DataDo)) + '/' + CONVERT(VARCHAR, DatePart(year, o.DataDo)) as OkresOpis from XOkresy o, XOkresyModuly om where o.OkresO<=@0 and om.SymbolModulu=@1 order by o.DataOd desc",
-                "WczesniejszeOkresyCntrl", ds, CntrlXOkresy.okresFirmy.okresO, DbType.Int16, 2, modul, DbType.String, modul.Length);
+                "WczesniejszeOkresyCntrl", ds, okres.okresO, DbType.Int16, 2, modul, DbType.String, modul.Length);
         }
 
         /// <summary>
