@@ -1225,7 +1225,7 @@ WHERE	KontoKlucz = @0";
             // throws.
             using (var dr = baza.PolDajDataReader(sql, new object[] { kontoKlucz, DbType.AnsiString, kontoKlucz.Length }))
                 while (dr.Read())
-                    result.Add(new KodOpis(dr.GetString(0), dr.GetString(1)));
+                    result.Add(new KodOpis(dr.IsDBNull(0) ? null : dr.GetString(0), dr.IsDBNull(1) ? null : dr.GetString(1)));
 
             return result.ToArray();
         }
