@@ -42,7 +42,7 @@ namespace Infra.GarmeTor
        
             FrmXGrNotatek f= new FrmXGrNotatek(Permissions, this);
             if (modal)
-                f.ShowDialog(oknoRodzica);
+                using (f) f.ShowDialog(oknoRodzica);
             else
                 f.Show(oknoRodzica);
         }
