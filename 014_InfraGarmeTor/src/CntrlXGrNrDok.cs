@@ -105,8 +105,8 @@ namespace Infra.GarmeTor
         {
             if (upr.CzyUprawniony("XX", "GRNR", "DOK"))
             {
-                FrmXGrNrDok slo = new FrmXGrNrDok(upr, this);
-                slo.ShowDialog();
+                using (FrmXGrNrDok slo = new FrmXGrNrDok(upr, this))
+                    slo.ShowDialog();
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
