@@ -54,8 +54,8 @@ namespace Infra.GarmeTor
             // PokazSlownikCzynsze checks the CZYNSZE/SLOWNIKI/JEMI right.
             if (upr.CzyUprawniony("EM", "SLOW", "JEMI"))
             {
-                FrmXJeMiary frmXJem = new FrmXJeMiary(upr, this);
-                frmXJem.ShowDialog();
+                using (FrmXJeMiary frmXJem = new FrmXJeMiary(upr, this))
+                    frmXJem.ShowDialog();
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
@@ -70,8 +70,8 @@ namespace Infra.GarmeTor
         {
             if (upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "JEMI"))
             {
-                FrmXJeMiary frmXJem = new FrmXJeMiary(upr, this);
-                frmXJem.ShowDialog();
+                using (FrmXJeMiary frmXJem = new FrmXJeMiary(upr, this))
+                    frmXJem.ShowDialog();
             }
             else
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
