@@ -96,7 +96,11 @@ namespace Infra.GarmeTor
                     // keys remain set.
                     GetData(ds);
                 }
-                catch{}
+                catch (Exception ex)
+                {
+                    if (ds != null)
+                        MessageBox.Show(ex.Message);
+                }
             }
             catch
             {
@@ -112,11 +116,13 @@ namespace Infra.GarmeTor
 
         public XKontaBankowe Szukaj(bool czyWyborTylkoAktywne, IWin32Window oknoRodzica)
         {
-            FrmXKontaBankowe frm = new FrmXKontaBankowe(upr, this, tryb, null);
-            frm.WyborTylkoAktywnegoKontaPrzyOK = czyWyborTylkoAktywne;
-            frm.ShowOK();
-            frm.ShowDialog(oknoRodzica);
-            return frm.SelectedAccount;
+            using (FrmXKontaBankowe frm = new FrmXKontaBankowe(upr, this, tryb, null))
+            {
+                frm.WyborTylkoAktywnegoKontaPrzyOK = czyWyborTylkoAktywne;
+                frm.ShowOK();
+                frm.ShowDialog(oknoRodzica);
+                return frm.SelectedAccount;
+            }
         }
         //-----------------------------------------------
         public FrmXKontaBankowe DajFrmXKontaBankowe(Form topForm)
