@@ -65,6 +65,9 @@ namespace Infra.GarmeTor
             sySlow = "";
             syKlucz = "";
 
+            if (bds.Current == null && ds != null)
+                ds.XMedia.Clear();
+
             if (bds.Current != null)
                 try
                 {
@@ -94,14 +97,15 @@ namespace Infra.GarmeTor
                             syKlucz = row["NrUS"].ToString();
                             break;
                     }
-                    // Reloads into the dataset last passed to GetData. Errors are swallowed so
-                    // that no exception escapes the CurrentChanged event.
+                    // Reloads into the dataset last passed to GetData. Errors are shown to the user
+                    // so that no exception escapes the CurrentChanged event.
                     try
                     {
                         GetData(ds);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                 }
                 catch
