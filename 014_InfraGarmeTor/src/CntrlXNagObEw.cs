@@ -140,14 +140,15 @@ namespace Infra.GarmeTor
         public string[] WybierzSySlow(bool multiselect, char kategoria, IWin32Window oknoRodzica)
         {
             this.kategoria = kategoria;
+            this.kategorie = null;
             FrmXNagObEwWyborSySlow wyborSySlow = new FrmXNagObEwWyborSySlow(this, upr, multiselect);
             return wyborSySlow.ShowDialog(oknoRodzica);
         }
 
         public string[] WybierzSySlow(bool multiselect, char[] kategorie, IWin32Window oknoRodzica)
         {
-            // Once set, this array takes precedence over kategoria in DajDaneWyborSySlow, because
-            // nothing here resets it to null.
+            // Once set, this array takes precedence over kategoria in DajDaneWyborSySlow until the
+            // single-category selection overload resets it to null.
             this.kategorie = kategorie;
             FrmXNagObEwWyborSySlow wyborSySlow = new FrmXNagObEwWyborSySlow(this, upr, multiselect);
             return wyborSySlow.ShowDialog(oknoRodzica);
