@@ -53,6 +53,7 @@ namespace Infra.GarmeTor
             // ShowDialog blocks until the list window closes.
             frmMain = new FrmXNaszaPoczta(upr, this);
             frmMain.ShowDialog();
+            frmMain.Dispose();
         }
 
         /// <summary>
