@@ -31,7 +31,7 @@ namespace Infra.GarmeTor
 		{
 			FrmXPKD okno = new FrmXPKD(upr, this);
 			okno.Przegladaj();
-			if (modal) okno.ShowDialog(oknoRodzica);
+			if (modal) { okno.ShowDialog(oknoRodzica); okno.Dispose(); }
 			else okno.Show(oknoRodzica);
 		}
 
