@@ -1128,47 +1128,26 @@ namespace Faktura
                 if (fN.nrParag > 0)
                     byloKP = true;
 
-                FAFaktNagDodInfo f = FAFaktNagDodInfo.DajObiekt(fN.rejestrFaktur, fN.nrFaktury.Value, fN.rokSprzedazy.Value, fN.miesiacSprzedazy.Value);
-                if (f != null)
+                // Without the source invoice's own record, the new one has no bank or account of ours.
+                FAFaktNagDodInfo f = FAFaktNagDodInfo.DajObiekt(fN.rejestrFaktur, fN.nrFaktury.Value, fN.rokSprzedazy.Value, fN.miesiacSprzedazy.Value) ?? new FAFaktNagDodInfo();
+                FAFaktNagDodInfo fNdi = new FAFaktNagDodInfo
                 {
-                    FAFaktNagDodInfo fNdi = new FAFaktNagDodInfo
-                    {
-                        bankNasz = f.bankNasz,
-                        dataCzas = DateTime.Now,
-                        kontoNasze = f.kontoNasze,
-                        miesiacSprzedazy = fNowa.miesiacSprzedazy,
-                        nrFaktury = fNowa.nrFaktury,
-                        oper = upr.Login, 
-                        przedpZaliczkaKwota = 0,
-                        rejestrFaktur = fNowa.rejestrFaktur,
-                        rokSprzedazy = fNowa.rokSprzedazy,
-                        rozliczonaZaliczka = false,
-                        sporzadzil = "",
-                        sprzedawca = "",
-                        uzytyWzorzec = "",
-                        typDokumentuVat = "FP"
-                    };
-                    fNdi.Dopisz();
-                }
-                else
-                {
-                    f = new FAFaktNagDodInfo
-                    {
-                        dataCzas = DateTime.Now,
-                        miesiacSprzedazy = fNowa.miesiacSprzedazy,
-                        nrFaktury = fNowa.nrFaktury,
-                        oper = upr.Login,
-                        przedpZaliczkaKwota = 0,
-                        rejestrFaktur = fNowa.rejestrFaktur,
-                        rokSprzedazy = fNowa.rokSprzedazy,
-                        rozliczonaZaliczka = false,
-                        sporzadzil = "",
-                        sprzedawca = "",
-                        uzytyWzorzec = ""
-                    };
-                    f.typDokumentuVat = "FP";
-                    f.Dopisz();
-                }
+                    bankNasz = f.bankNasz,
+                    dataCzas = DateTime.Now,
+                    kontoNasze = f.kontoNasze,
+                    miesiacSprzedazy = fNowa.miesiacSprzedazy,
+                    nrFaktury = fNowa.nrFaktury,
+                    oper = upr.Login, 
+                    przedpZaliczkaKwota = 0,
+                    rejestrFaktur = fNowa.rejestrFaktur,
+                    rokSprzedazy = fNowa.rokSprzedazy,
+                    rozliczonaZaliczka = false,
+                    sporzadzil = "",
+                    sprzedawca = "",
+                    uzytyWzorzec = "",
+                    typDokumentuVat = "FP"
+                };
+                fNdi.Dopisz();
             }
             catch (Exception ex)
             {
