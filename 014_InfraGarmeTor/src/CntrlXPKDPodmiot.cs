@@ -82,10 +82,17 @@ namespace Infra.GarmeTor
 						syKlucz = dr["SyPodm"].ToString();
 						break;
 				}
-				// ds is null until GetData has been called from outside; any error from that call
-				// is ignored.
-				try { GetData(ds); }
-				catch { }
+				// ds is null until GetData has been called from outside; an error from that call
+				// empties the table and is shown to the user.
+				if (ds != null)
+				{
+					try { GetData(ds); }
+					catch (Exception ex)
+					{
+						ds.XPKDPodmiot.Clear();
+						MessageBox.Show(ex.Message);
+					}
+				}
 			}
 			catch { sySlow = ""; syKlucz = ""; }
 		}
