@@ -223,7 +223,17 @@ namespace Infra.GarmeTor
             XSOUser userDoUsuniecia = XSOUser.DajObiekt(okresODocelowy, nrDef, symbolModulu);
             // This opens its own transaction inside the outer one, and the deletion must finish
             // before the copies below are written under the same number.
-            this.UsunTakzeZWykazuWszysktich(userDoUsuniecia);
+            if (userDoUsuniecia != null)
+            {
+              this.UsunTakzeZWykazuWszysktich(userDoUsuniecia);
+            }
+            else
+            {
+              XSOWykaz wykazDoUsuniecia = XSOWykaz.DajObiekt(nrDef, okresODocelowy);
+              XSODef.UsunDefinicjeDrzewa(nrDef, okresODocelowy);
+              XSOModel.UsunSegmentyPowyzejNumeru(nrDef, okresODocelowy, -1);
+              wykazDoUsuniecia.Usun();
+            }
           }
           else
           {

@@ -131,5 +131,16 @@ namespace Infra.Tests.GarmeTor.ObiektyKosztowe
             Assert.NotNull(XSOUser.DajObiekt(1, 2, "NFK"));
             Assert.Null(XSOUser.DajObiekt(1, 2, "NEM"));
         }
+
+        /// <summary>Kopia z nadpisaniem, gdy model o tym numerze w okresie docelowym nie jest modelem tego modułu.</summary>
+        [Fact]
+        public void KopiaModeluZNadpisaniem_ModelOkresuInnegoModulu()
+        {
+            new XSOWykaz(1, 1, "NEM", "Model 2024", "S", "JAN", DateTime.Now).Dopisz();
+            new XSOUser(1, 1, '0', "NEM", "JAN", DateTime.Now).Dopisz();
+            new XSOWykaz(1, 2, "NFK", "Model NFK", "S", "JAN", DateTime.Now).Dopisz();
+            XSOUser kopia = CntrlXSOUser.DajUchwyt(uprSO).KopiujModelZPoprzedniegoOkresu("NEM", XSOUser.DajObiekt(1, 1, "NEM"), 2, true);
+            Assert.Equal("Model 2024", XSOWykaz.DajObiekt(kopia.nrDef, 2).nzDefSO);
+        }
     }
 }
