@@ -132,12 +132,12 @@ internal bool CzyMoznaZamknacZlecenie(XSZlec zlec) {
 }
 
 /// <summary>
-/// Deletion is allowed only for an order with no closing date that has at least one contractor.
+/// Deletion is allowed only for an order with no closing date that has no contractors.
 /// </summary>
 internal bool CzyMoznaUsunacZlecenie(XSZlec ent) {
 	CntrlXSZlecWyk czxszw = new CntrlXSZlecWyk(upr);
 	int ilWyk = czxszw.DajLiczbeWykonawcow(ent.okresO.Value, ent.syZlec);
-	return ent.dzZam == null && ilWyk > 0;
+	return ent.dzZam == null && ilWyk == 0;
 }
 
 internal DateTime DajDateZamkniecia(XSZlec zlec) {

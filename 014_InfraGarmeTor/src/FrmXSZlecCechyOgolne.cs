@@ -39,7 +39,7 @@ namespace Infra.GarmeTor
         {
             if (!cntrl.CzyMoznaUsunacZlecenie(ent))
             {
-                OknaDialogowe.AsteriskSzablon("Nie można usunąć zlecenia " + ent.syZlec + ": zlecenie jest zamknięte lub nie ma wykonawców.");
+                OknaDialogowe.AsteriskSzablon("Nie można usunąć zlecenia " + ent.syZlec + ": zlecenie jest zamknięte lub ma wykonawców.");
                 return;
             }
             cntrl.Usun(ent);

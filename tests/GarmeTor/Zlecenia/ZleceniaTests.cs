@@ -98,12 +98,12 @@ namespace Infra.Tests.GarmeTor.Zlecenia
         }
 
         [Fact]
-        public void UsuniecieZlecenia_TylkoOtwartegoZWykonawcami()
+        public void UsuniecieZlecenia_TylkoOtwartegoBezWykonawcow()
         {
             CntrlXSZlec cntrl = new CntrlXSZlec(upr);
-            Assert.False(cntrl.CzyMoznaUsunacZlecenie(XSZlec.DajObiekt(1, "Z/2/2024")));
-            Wykonawca("ST1", "Z/2/2024", null).Dopisz();
             Assert.True(cntrl.CzyMoznaUsunacZlecenie(XSZlec.DajObiekt(1, "Z/2/2024")));
+            Wykonawca("ST1", "Z/2/2024", null).Dopisz();
+            Assert.False(cntrl.CzyMoznaUsunacZlecenie(XSZlec.DajObiekt(1, "Z/2/2024")));
             Assert.False(cntrl.CzyMoznaZamknacZlecenie(XSZlec.DajObiekt(1, "Z/2/2024")));
         }
 
