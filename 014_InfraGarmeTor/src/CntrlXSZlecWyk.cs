@@ -71,8 +71,9 @@ namespace Infra.GarmeTor
 				{
 					dataZam = WorkOrderExecution.DajNajmlodszaDateZamknieciaBezStan(okresO, syZlec, syStan);
 				}
-				catch
+				catch (FormatException)
 				{
+					// No other executor: max(DzZam) is NULL, so there is no date to propose.
 				}
 			return dataZam;
 		}
