@@ -430,9 +430,10 @@ namespace Infra.GarmeTor {
         }
 
         internal void PokazMetryczke(string sySlow, string syKth, IWin32Window oknoRodzica) {
-            FrmXSlKthCechyOgolneMetryczka frm = new FrmXSlKthCechyOgolneMetryczka(
-                this, upr, sySlow, syKth);
-            frm.ShowDialog(oknoRodzica);
+            using (FrmXSlKthCechyOgolneMetryczka frm = new FrmXSlKthCechyOgolneMetryczka(
+                this, upr, sySlow, syKth)) {
+                frm.ShowDialog(oknoRodzica);
+            }
         }
 
         #endregion
@@ -521,7 +522,7 @@ namespace Infra.GarmeTor {
                 //Dopis odpowiednie województwo, powiat, gminę, miasto do słownika, jeżeli nie ma
                 XSlWoj woj = XSlWoj.DajObiekt(odp.adSiedzWojewodztwo_Symbol);
                 // Region symbol and GUS code are both the registry's two-digit symbol. If Dopisz
-                // throws, woj stays set, so counties can still be added under a region that was
+                // throws, woj is cleared, so no counties are added under a region that was
                 // not saved.
                 if (woj == null) {
                     try {
@@ -529,7 +530,8 @@ namespace Infra.GarmeTor {
                         woj.Dopisz();
                         InfraToastNotifier.Informacja("Dopisano województwo " + woj.nWojew, "");
                     } catch {
-                        InfraToastNotifier.Blad("Błąd przy zapisie województwa " + woj.nWojew + ". Proszę uzupełnić", "");
+                        InfraToastNotifier.Blad("Błąd przy zapisie województwa " + odp.adSiedzWojewodztwo_Nazwa + ". Proszę uzupełnić", "");
+                        woj = null;
                     }
                 }
 
@@ -546,7 +548,8 @@ namespace Infra.GarmeTor {
                         pow.Dopisz();
                         InfraToastNotifier.Informacja("Dopisano powiat " + pow.nPowiat, "");
                     } catch {
-                        InfraToastNotifier.Blad("Błąd przy zapisie powiatu " + pow.nPowiat + ". Proszę uzupełnić", "");
+                        InfraToastNotifier.Blad("Błąd przy zapisie powiatu " + odp.adSiedzPowiat_Nazwa + ". Proszę uzupełnić", "");
+                        pow = null;
                     }
                 }
 
@@ -564,7 +567,8 @@ namespace Infra.GarmeTor {
                             gmi.Dopisz();
                             InfraToastNotifier.Informacja("Dopisano gminę " + gmi.nGmina, "");
                         } catch {
-                            InfraToastNotifier.Blad("Błąd przy zapisie gminy " + gmi.nGmina + ". Proszę uzupełnić", "");
+                            InfraToastNotifier.Blad("Błąd przy zapisie gminy " + odp.adSiedzGmina_Nazwa + ". Proszę uzupełnić", "");
+                            gmi = null;
                         }
                     }
 
@@ -581,12 +585,13 @@ namespace Infra.GarmeTor {
                             mst.Dopisz();
                             InfraToastNotifier.Informacja("Dopisano miejscowość " + mst.nMiasta, "");
                         } catch {
-                            InfraToastNotifier.Blad("Błąd przy zapisie miejscowości " + mst.nMiasta + ". Proszę uzupełnić", "");
+                            InfraToastNotifier.Blad("Błąd przy zapisie miejscowości " + odp.adSiedzMiejscowosc_Nazwa + ". Proszę uzupełnić", "");
+                            mst = null;
                         }
                     }
                     if (mst != null) {
-                        // Set even when the insert above failed, because mst is already built; the
-                        // number is then one that was never saved.
+                        // Skipped when the insert above failed, because mst is then cleared, so
+                        // no unsaved number is returned.
                         odp.adSiedzMiejscowosc_Nr = mst.nrMiasta;
                     }
 
@@ -600,7 +605,8 @@ namespace Infra.GarmeTor {
                             mstp.Dopisz();
                             InfraToastNotifier.Informacja("Dopisano miejscowość " + mstp.nMiasta, "");
                         } catch {
-                            InfraToastNotifier.Blad("Błąd przy zapisie miejscowości " + mstp.nMiasta + ". Proszę uzupełnić", "");
+                            InfraToastNotifier.Blad("Błąd przy zapisie miejscowości " + odp.adSiedzMiejscowoscPoczty_Nazwa + ". Proszę uzupełnić", "");
+                            mstp = null;
                         }
                     }
                     if (mstp != null) {
