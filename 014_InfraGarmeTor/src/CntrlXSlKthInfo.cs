@@ -28,18 +28,22 @@ namespace Infra.GarmeTor {
 
         /// <summary>
         /// When there is no current row, or it has no SySlow or SyKth column, the key is cleared to
-        /// empty strings. A GetData failure, such as ds still being null before the form calls
-        /// GetData, is ignored.
+        /// empty strings. No data is loaded while ds is still null before the form calls GetData;
+        /// a GetData failure is shown to the user.
         /// </summary>
         void bds_CurrentChanged(object sender, EventArgs e) {
             try {
                 System.Data.DataRow dr = ((System.Data.DataRowView)bds.Current).Row;
                 sySlow = dr["SySlow"].ToString();
                 syKlucz = dr["SyKth"].ToString();
-                try {
-                    GetData(ds);
+                if (ds != null) {
+                    try {
+                        GetData(ds);
+                    }
+                    catch (Exception ex) {
+                        MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    };
                 }
-                catch { };
             }
             catch {
                 sySlow = "";
