@@ -33,7 +33,7 @@ namespace Infra.GarmeTor
         public void PokazSlownik(bool modal, IWin32Window oknoRodzica)
         {
             FrmXSlMedia frm = new FrmXSlMedia(upr, this);
-            if (modal) frm.ShowDialog(oknoRodzica);
+            if (modal) { frm.ShowDialog(oknoRodzica); frm.Dispose(); }
             else frm.Show(oknoRodzica);
         }
 
