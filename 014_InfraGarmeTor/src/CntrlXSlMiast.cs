@@ -283,9 +283,19 @@ namespace Infra.GarmeTor
         {
             SplashDialog splash = new SplashDialog("Uaktualnianie bazy danych", "Proszę czekać, analizuję bazę danych");
             splash.Show();
-            System.Collections.ArrayList zalezn = new AnalizaBazySql(baza).DajFKDoTabeli("XSlMiast", true);
-            baza.OtworzPolaczenie();
-            baza.OtworzTransakcje();
+            System.Collections.ArrayList zalezn;
+            try
+            {
+                zalezn = new AnalizaBazySql(baza).DajFKDoTabeli("XSlMiast", true);
+                baza.OtworzPolaczenie();
+                baza.OtworzTransakcje();
+            }
+            catch
+            {
+                baza.ZamknijPolaczenie();
+                splash.Close();
+                throw;
+            }
             try
             {
                 // Step counter for the splash text. With 5 foreign keys it reads "Krok 1 z 5" up
@@ -329,11 +339,12 @@ namespace Infra.GarmeTor
             SplashDialog splash = new SplashDialog("Analiza misjcowości", "Sprawdzam mozliwość modyfikacji miejscowości. Proszę czekać...");
             splash.Show();
                         
-            baza.OtworzPolaczenie();
-            System.Collections.ArrayList zalezn = new AnalizaBazySql(baza).DajFKDoTabeli("XSlMiast", true);
+            System.Collections.ArrayList zalezn = null;
             bool wynik = true;            
             try
             {                                                
+                baza.OtworzPolaczenie();
+                zalezn = new AnalizaBazySql(baza).DajFKDoTabeli("XSlMiast", true);
                 foreach (Infra.Narzedzia.KluczeObce ko in zalezn)
                 {
                     string s = "select count (*) from  " + ko.tabela.ToString() +
