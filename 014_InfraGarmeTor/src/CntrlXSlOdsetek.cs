@@ -28,8 +28,8 @@ namespace Infra.GarmeTor
         public void PokazSlownik()
         {
             // Modal; returns once the dictionary window closes.
-            FrmXSlOdsetek frmXSlOdsetek = new FrmXSlOdsetek(upr, this);
-            frmXSlOdsetek.ShowDialog();
+            using (FrmXSlOdsetek frmXSlOdsetek = new FrmXSlOdsetek(upr, this))
+                frmXSlOdsetek.ShowDialog();
             return;
         }
 
