@@ -82,9 +82,9 @@ namespace Infra.GarmeTor
             {
                 baza.ZamknijTransakcje(false);
                 baza.ZamknijPolaczenie();
-                // Any failure is rethrown as a bare Exception, which drops the original message
+                // Any failure is rethrown with its original message
                 // and type.
-                throw new Exception();
+                throw;
             }
         }
 
