@@ -44,6 +44,7 @@ namespace Infra.GarmeTor
             {
                 FrmXSlPrzedmUC frmXSlPrzedmUC = new FrmXSlPrzedmUC(upr, this);
                 frmXSlPrzedmUC.ShowDialog();
+                frmXSlPrzedmUC.Dispose();
 
             }
             else
