@@ -299,8 +299,8 @@ namespace Infra.GarmeTor
 				// Rules whose validity has ended are removed before the operator picker opens, so
 				// the dialog shows only the rules that still apply.
 				WyczyscSlownik();
-				FrmXSlowOperatorWyborOperatora fXso = new FrmXSlowOperatorWyborOperatora(upr, this, tabela, sySlow, nazwaTabeli, dzialaniaDodatkowe);
-				fXso.ShowDialog();
+				using (FrmXSlowOperatorWyborOperatora fXso = new FrmXSlowOperatorWyborOperatora(upr, this, tabela, sySlow, nazwaTabeli, dzialaniaDodatkowe))
+					fXso.ShowDialog();
 			}
 			else
 				OknaDialogowe.BrakUprawnieniaDoFunkcji();
@@ -313,8 +313,8 @@ namespace Infra.GarmeTor
 		{
 			if (upr.CzyUprawniony("XX", "ADMIN", "PRAWAOP"))
 			{
-				FrmXSlowOperator fXso = new FrmXSlowOperator(upr, this, tabela, sySlow, nazwaTabeli, oper, dzialaniaDodatkowe);
-				fXso.ShowDialog();
+				using (FrmXSlowOperator fXso = new FrmXSlowOperator(upr, this, tabela, sySlow, nazwaTabeli, oper, dzialaniaDodatkowe))
+					fXso.ShowDialog();
 			}
 			else
 				OknaDialogowe.BrakUprawnieniaDoFunkcji();
