@@ -1,4 +1,5 @@
 using Infra.Bezpieczenstwo;
+using System;
 using System.Windows.Forms;
 using Infra;
 using Infra.Standardy;
@@ -60,9 +61,9 @@ namespace Infra.GarmeTor
             string sySlow = "";
             CntrlXNagObEw cntrlKolNag = CntrlXNagObEw.DajUchwyt(upr);
             try {
-                // Only the first selected code is used. Any exception, for example from indexing
-                // an empty result, is swallowed, so a cancelled choice simply closes without a
-                // message.
+                // Only the first selected code is used. An exception while choosing, for example
+                // from indexing an empty result, is swallowed, so a cancelled choice simply closes
+                // without a message.
                 sySlow = cntrlKolNag.WybierzSySlow(false, 'S', null)[0];
                 if (sySlow != "")
                 {
@@ -70,7 +71,10 @@ namespace Infra.GarmeTor
                     PokazSlownik(sySlow, null);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (sySlow != "") MessageBox.Show(ex.Message);
+            }
         }
         [InfraExecutable("Infra", "Segmenty struktury organizacyjnej")]
         [InfraPerm("XX", "XSLOWSO", "LISTA")]
@@ -91,7 +95,10 @@ namespace Infra.GarmeTor
                     PokazSlownik(sySlow, null);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (sySlow != "") MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
