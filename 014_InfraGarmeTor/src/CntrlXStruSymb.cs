@@ -93,8 +93,8 @@ namespace Infra.GarmeTor
         {
             if (upr.CzyUprawniony("XX", "STRU", "SYMB"))
             {
-                FrmXStruSymb slo = new FrmXStruSymb(this.upr, this, CntrlXOkresy.okresFirmy);
-                slo.ShowDialog();
+                using (FrmXStruSymb slo = new FrmXStruSymb(this.upr, this, CntrlXOkresy.okresFirmy))
+                    slo.ShowDialog();
 
             }
             else
@@ -534,8 +534,8 @@ namespace Infra.GarmeTor
 
         internal void Metryczka(XStruSymb ent, IWin32Window oknoRodzica)
         {
-            FrmXStruSymbMetryczka frm = new FrmXStruSymbMetryczka(this, this.upr, ent, CntrlXOkresy.okresFirmy);
-            frm.ShowDialog(oknoRodzica);
+            using (FrmXStruSymbMetryczka frm = new FrmXStruSymbMetryczka(this, this.upr, ent, CntrlXOkresy.okresFirmy))
+                frm.ShowDialog(oknoRodzica);
         }
 
         #endregion Metody inicjujące przejście do całego zbioru obiektów
