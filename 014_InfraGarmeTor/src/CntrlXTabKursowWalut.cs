@@ -76,7 +76,7 @@ namespace Infra.GarmeTor
 					operZaloz = "",
 					rodzTab = '2',
 					statusTran = ' ',
-					tKursuBank = "NBP",
+					tKursuBank = symbBanku,
 					okresO = pOkresO
 				};
 				xBank.Dopisz();
