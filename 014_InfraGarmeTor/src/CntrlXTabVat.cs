@@ -36,6 +36,7 @@ namespace Infra.GarmeTor
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
                 return;
             }
+            filtr = false;
 
             FrmXTabVat ff = new FrmXTabVat(this.upr, this);
             if (modal)
@@ -45,8 +46,8 @@ namespace Infra.GarmeTor
         }
         
         /// <summary>
-        /// filtr and sprzedaz are never reset to false, so once a filtered view has been shown, a
-        /// later PokazSlownik or Szukaj on the same instance still filters.
+        /// filtr is set to false by PokazSlownik and Szukaj, so the unfiltered views show every
+        /// rate even after a filtered view was shown on the same instance.
         /// </summary>
         bool filtr = false;
         bool sprzedaz = false;
@@ -117,6 +118,7 @@ namespace Infra.GarmeTor
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
                 return null;
             }
+            filtr = false;
 
             FrmXTabVat ff = new FrmXTabVat(this.upr, this);
             return ff.Szukaj(oknoRodzica);
