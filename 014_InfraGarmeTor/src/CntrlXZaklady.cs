@@ -93,10 +93,9 @@ namespace Infra.GarmeTor
             int il = XZaklady.DajIloscZakladow(okresO);
             if (il == 1)
             {
-                DataSet dsUmowa = new DataSet();
-                XZaklady.DajWszystko(dsUmowa);
-                // Reads the first row of all plants across every period, not only okresO, so the
-                // counted plant and the returned one can differ.
+                DSXZaklady dsUmowa = new DSXZaklady();
+                XZaklady.DajWszystkoDlaOkresu(dsUmowa, okresO);
+                // Reads the single plant of period okresO.
                 syZak = dsUmowa.Tables[0].Rows[0]["SyZak"].ToString();
             }
             return syZak;

@@ -48,5 +48,13 @@ namespace Infra.Tests.Melvonia
             Assert.Equal(1, XZaklady.DajNumerKolejny(1));
             Assert.ThrowsAny<Exception>(() => Zaklad(1, "Z1", "drugi raz", "").Dopisz());
         }
+
+        [Fact]
+        public void PodpowiedzZakladu_ZakladOkresuNieInnego()
+        {
+            Zaklad(2, "Z3", "Zakład 3", "Kalisz").Dopisz();
+            Zaklad(1, "Z1", "Zakład 1", "Poznań").Dopisz();
+            Assert.Equal("Z1", CntrlXZaklady.DajUchwyt(upr).PodpowiedzSyZak(1));
+        }
     }
 }
