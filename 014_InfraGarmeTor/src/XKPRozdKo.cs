@@ -418,11 +418,11 @@ namespace Infra.GarmeTor
             // clause.
             if (parList == "") parList = "-187";
 
-            // Info2 and Info3 are replaced with the literal 'ZBIORCZO' in the select, but GROUP BY
-            // still uses the table columns. Rows that differ only in Info2 or Info3 therefore come
-            // out as separate rows with the same labels. The list ids are integers written
+            // Info2 and Info3 are replaced with the literal 'ZBIORCZO' in the select and left out
+            // of GROUP BY, so rows that differ only in Info2 or Info3 are summed into one row.
+            // The list ids are integers written
             // straight into the SQL text.
-            baza.PolDajDS_DA("select distinct okresO, rejestrLP,rok, miesiac, 'ZBIORCZO' Info2, 'ZBIORCZO' Info3, rodzajKosztow, kontoKosztow, grupaZdarz, symbolZdarz, Sum(wartoscLPPodst)+Sum(wartoscKosztu) Wartosc from XKPRozdKo where ListaPlac IN ("+parList+") AND OkresO=@0 AND RejestrLP=@1 AND Rok=@2 AND Miesiac=@3 group by okresO, rejestrLP, rok, miesiac, Info2, Info3, rodzajKosztow, kontoKosztow, grupaZdarz, symbolZdarz", "XKPRozdKosztDrukMC", ds, okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, rejestrLP.HasValue ? 1 : 1, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1);
+            baza.PolDajDS_DA("select distinct okresO, rejestrLP,rok, miesiac, 'ZBIORCZO' Info2, 'ZBIORCZO' Info3, rodzajKosztow, kontoKosztow, grupaZdarz, symbolZdarz, Sum(wartoscLPPodst)+Sum(wartoscKosztu) Wartosc from XKPRozdKo where ListaPlac IN ("+parList+") AND OkresO=@0 AND RejestrLP=@1 AND Rok=@2 AND Miesiac=@3 group by okresO, rejestrLP, rok, miesiac, rodzajKosztow, kontoKosztow, grupaZdarz, symbolZdarz", "XKPRozdKosztDrukMC", ds, okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, rejestrLP.HasValue ? 1 : 1, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1);
             return ds;
         }
 

@@ -192,6 +192,17 @@ namespace Infra.Tests.KP
                 + kwota.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 0, 'MW1', 'Z1')", konto, DbType.AnsiString, konto.Length);
         }
 
+        [Fact]
+        public void RozdzielnikZbiorczy_JedenWierszNaKontoMimoRoznychInfo()
+        {
+            Koszt(7, 1, "501-01", 6000m);
+            Koszt(7, 2, "501-01", 4000m);
+            baza.PolBezW("update XKPRozdKo set Info2 = 'MW2', Info3 = 'Z2' where NrEwid = 2");
+            DataTable t = Infra.GarmeTor.XKPRozdKo.DajExportRozdKoDrukZbiorczoMc(new DataSet(), new[] { 7 }, 1, 'P', 2024, 3).Tables[0];
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal(10000m, System.Convert.ToDecimal(t.Rows[0]["Wartosc"]));
+        }
+
         static string Wiersz(string konto, decimal kwota)
         {
             return "MW1  Z1  0000002  Brutto  " + konto + "  " + kwota.ToString("0.00") + "  231\n";
