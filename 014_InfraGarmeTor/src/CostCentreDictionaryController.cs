@@ -39,8 +39,8 @@ namespace Infra.GarmeTor
 				DictionaryHeader opisSlw = DictionaryHeader.DajXNagObEw (SySlow);
 				// The window always opens on the company's current period, not on one passed in by
 				// the caller.
-				DictionaryForm frm = new DictionaryForm (upr, this, CntrlXOkresy.okresFirmy, opisSlw);
-				frm.ShowDialog ();
+				using (DictionaryForm frm = new DictionaryForm (upr, this, CntrlXOkresy.okresFirmy, opisSlw))
+					frm.ShowDialog ();
 				}
 			else
 				{
