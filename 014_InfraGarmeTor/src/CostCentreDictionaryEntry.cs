@@ -407,12 +407,11 @@ namespace Infra.GarmeTor
         // aktualizacja xtpkopis w razie potrzeby
         CntrlRefleksja c = new CntrlRefleksja(upr);
         // Only when global parameter 05AktTPK is "True" are account descriptions refreshed with
-        // the new short and full names. The period used is the company's current period, not this
-        // row's okresO.
-        IParametr p = c.DajParametr("NFK.dll","Infra.NFK.FKParGlob", "05AktTPK", CntrlXOkresy.okresFirmy.okresO);
+        // the new short and full names. The period used is this row's okresO.
+        IParametr p = okresO != null ? c.DajParametr("NFK.dll","Infra.NFK.FKParGlob", "05AktTPK", okresO.Value) : null;
         if (p != null)
           if (p.DajWartosc() == bool.TrueString)
-            XTPKOpis.AktualizujNazweAnalityki(CntrlXOkresy.okresFirmy.okresO, sySlow, syMPK, DajNazweSkr(), DajNazwePelna());
+            XTPKOpis.AktualizujNazweAnalityki(okresO.Value, sySlow, syMPK, DajNazweSkr(), DajNazwePelna());
 
         // Commit and close go through upr's DostepBd, while the open used baza; these must be the
         // same object for the pairing to hold.
@@ -455,15 +454,15 @@ namespace Infra.GarmeTor
 
     /// <summary>
     /// Next number = numeric max of SyMPK + 1, e.g. max "41" gives 42. An empty period (NULL max)
-    /// or a non-numeric max falls into the catch and gives 1. max is taken on text, so "9" outranks
-    /// "10" and gives 10 again.
+    /// or a non-numeric max falls into the catch and gives 1. The max is taken by length first and
+    /// then by text, so "10" outranks "9".
     /// </summary>
     internal static int DajNumerKolejny(int okresO)
     {
       int numer = 0;
       try
       {
-        numer = int.Parse(baza.PolDajStr("Select max(SyMpk) from XMPK where okresO=@0",
+        numer = int.Parse(baza.PolDajStr("Select top 1 SyMpk from XMPK where okresO=@0 order by len(SyMpk) desc, SyMpk desc",
                                 new object[] { okresO, System.Data.DbType.Int16, 2}));
 
       }
