@@ -385,7 +385,7 @@ namespace Infra.GarmeTor
             SySlowStr = "(" + SySlowStr + ")";
             
             baza.PolDajDS_DA(
-                "select x.sySlow, x.syKth, x.typKth AS TypKth, x.syKraj, x.naSkrKth, x.naKth1, x.naKth2, x.naKth3, x.naKth4, x.naKth5, x.naKth6, x.kodPoczt, x.IdPocztaMiejsc, x.IdMiejscowosc, x.ulica, x.nrDomu, x.nrLokalu, x.syFormyPraw, x.placiVAT, x.nIP, x.nIPKlucz, x.nIPUE, x.pesel, x.regon, x.operOtw, x.dataOtw, x.oper, x.dataCzas from XSlKth x WHERE x.SySlow in " + SySlowStr
+                "select x.sySlow, x.syKth, x.typKth AS TypKth, x.syKraj, x.naSkrKth, x.naKth1, x.naKth2, x.naKth3, x.naKth4, x.naKth5, x.naKth6, x.kodPoczt, x.IdPocztaMiejsc, x.IdMiejscowosc, x.ulica, x.nrDomu, x.nrLokalu, x.syFormyPraw, x.placiVAT, x.nIP, x.nIPKlucz, x.nIPUE, x.pesel, x.regon, x.operOtw, x.dataOtw, x.oper, x.dataCzas from XSlKth x WHERE x.SySlow in " + (SySlowStr == "()" ? "('%')" : SySlowStr)
                 , "XSlKth", ds, parametry.ToArray());
 
             ds.Tables["XSlKth"].PrimaryKey = new System.Data.DataColumn[] { ds.Tables["XSlKth"].Columns["SySlow"], ds.Tables["XSlKth"].Columns["SyKth"] };
@@ -679,14 +679,14 @@ LEFT OUTER JOIN AdresyEMail_CTE
                         // bezNumeru leaves one symbol out of the maximum, so a caller can skip the
                         // symbol it is currently renumbering.
                         if (string.IsNullOrWhiteSpace(bezNumeru))
-                            kolejny = baza.PolDajInt("SELECT MAX (CONVERT(INT, SyKth)) FROM XSlKth WHERE SySlow=@0", sySlow, System.Data.DbType.String, sySlow.Length);
+                            kolejny = baza.PolDajInt("SELECT MAX (CASE WHEN SyKth<>'' AND SyKth NOT LIKE '%[^0-9]%' THEN CONVERT(INT, SyKth) END) FROM XSlKth WHERE SySlow=@0", sySlow, System.Data.DbType.String, sySlow.Length);
                         else
-                            kolejny = baza.PolDajInt("SELECT MAX (CONVERT(INT, SyKth)) FROM XSlKth WHERE SySlow=@0 and SyKth<>@1", sySlow, System.Data.DbType.String, sySlow.Length, bezNumeru, System.Data.DbType.String, bezNumeru.Length);
+                            kolejny = baza.PolDajInt("SELECT MAX (CASE WHEN SyKth<>'' AND SyKth NOT LIKE '%[^0-9]%' THEN CONVERT(INT, SyKth) END) FROM XSlKth WHERE SySlow=@0 and SyKth<>@1", sySlow, System.Data.DbType.String, sySlow.Length, bezNumeru, System.Data.DbType.String, bezNumeru.Length);
                     }
                     catch
                     {
-                        // If any SyKth in this dictionary cannot be converted to int, the query
-                        // fails and numbering starts again from 1, subject to ZakresOd.
+                        // Symbols that are not made of digits are left out of the maximum. If the
+                        // query fails, numbering starts again from 1, subject to ZakresOd.
                         kolejny = 0;
                     }
                     kolejny++;
@@ -734,7 +734,7 @@ LEFT OUTER JOIN AdresyEMail_CTE
                     // Reaching the upper bound returns an empty string, so the value przedzialDo
                     // itself is never issued. With a range of 1000 to 1999, the last symbol handed
                     // out is 1998.
-                    if (kolejnyPrzedzial == int.Parse(przedzial.przedzialDo))
+                    if (kolejnyPrzedzial >= int.Parse(przedzial.przedzialDo))
                         return "";
                     return Konwersje.Strings.DopZerami((kolejnyPrzedzial).ToString(), nagObEwPrzedzaial.dlSymbUzyt);
                 default:
@@ -815,7 +815,7 @@ AND (@1 IS NULL OR SySlow = @1)";
             KluczeObce kluczeObce;
             KluczeObce kluczeObceReferencyjne;
             int count = 0;
-            for (int i = 0; i < fkXliste.Count / 2; i += 2)
+            for (int i = 0; i + 1 < fkXliste.Count; i += 2)
             {
                 // The list holds entries in pairs: the referencing column for one key field,
                 // followed by the column for the other key field.
