@@ -542,12 +542,13 @@ namespace Infra.GarmeTor
                 dataset = (KPSKLPLDataSet)KPStazNaglowki.DajWszystko(dataset, "KPStazNaglowki");
                 dataset = (KPSKLPLDataSet)KPStazKluczOdlicz.DajWszystko(dataset);
                 // The flag is cleared only when every load succeeds. After an exception it stays
-                // true, so the next call tries the full load again. The exception itself is
-                // swallowed and the dataset may be left partly filled.
+                // true, so the next call tries the full load again. The exception is reported
+                // to the user and the dataset may be left partly filled.
                 nalezyWczytacDane = false;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             // Runs whether or not loading failed, so the caller's symbol is always put back.
@@ -586,6 +587,7 @@ namespace Infra.GarmeTor
             }
             catch
             {
+                throw;
             }
 
         }
