@@ -179,8 +179,13 @@ namespace Infra.GarmeTor.DaneFirmy {
 		
 		private void infraForm5Buttons1_UsunClick(object sender, System.EventArgs e) {
 			DSDaneFirmy.XFirmaCechyKorespRow rw = null;
-			// This assumes a current record. On an empty list the cast throws before the
-			// confirmation dialog appears.
+			// This needs a current record. On an empty list or a group header row nothing is
+			// deleted.
+			if ((this.dgMain._BiezacyRekordIndeks < 0) 
+						|| this.dgMain.Rows[this.dgMain.Row].IsNode) {
+				MessageBox.Show("Nie zaznaczono pozycji");
+				return;
+			}
 			rw = ((DSDaneFirmy.XFirmaCechyKorespRow)(((System.Data.DataRowView)(this.bds.Current)).Row));
 			System.Windows.Forms.DialogResult result;
 			result = OknaDialogowe.Usunac(this);
