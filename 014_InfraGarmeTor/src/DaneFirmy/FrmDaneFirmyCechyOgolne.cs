@@ -45,19 +45,25 @@ namespace Infra.GarmeTor.DaneFirmy
             {
                 DSDaneFirmy.XFirmaCechyRow row = (DSDaneFirmy.XFirmaCechyRow)((DataRowView)Bindings.Current).Row;
 
-                lblNaFirmy1.Text = row.NaFirmy1;
-                lblNaFirmy2.Text = row.NaFirmy2;
-                lblNaFirmy3.Text = row.NaFirmy3;
-                lblNaFirmy4.Text = row.NaFirmy4;
-                lblDataOtw.Text = row.DataOtw.ToString();
-                lblOperOtw.Text = upr.DajOpisUzytkownika(row.OperOtw);
-                lblDataCzas.Text = row.DataCzas.ToString();
-                lblOper.Text = upr.DajOpisUzytkownika(row.Oper);
-                lblDataRozpDzial.Text = row.DataRozpDzial.ToShortDateString();
-                lblDataObowOd.Text = row.DataObowOd.ToShortDateString();
-                lblOrganRejestr.Text = row.OrganRejestr;
-                lblDokRejestr.Text = row.DokRejestr;
-                lblDataRejestr.Text = row.DataRejestr.ToShortDateString();
+                string[] t = { row.NaFirmy1, row.NaFirmy2, row.NaFirmy3, row.NaFirmy4,
+                    row.DataOtw.ToString(), upr.DajOpisUzytkownika(row.OperOtw),
+                    row.DataCzas.ToString(), upr.DajOpisUzytkownika(row.Oper),
+                    row.DataRozpDzial.ToShortDateString(), row.DataObowOd.ToShortDateString(),
+                    row.OrganRejestr, row.DokRejestr, row.DataRejestr.ToShortDateString() };
+
+                lblNaFirmy1.Text = t[0];
+                lblNaFirmy2.Text = t[1];
+                lblNaFirmy3.Text = t[2];
+                lblNaFirmy4.Text = t[3];
+                lblDataOtw.Text = t[4];
+                lblOperOtw.Text = t[5];
+                lblDataCzas.Text = t[6];
+                lblOper.Text = t[7];
+                lblDataRozpDzial.Text = t[8];
+                lblDataObowOd.Text = t[9];
+                lblOrganRejestr.Text = t[10];
+                lblDokRejestr.Text = t[11];
+                lblDataRejestr.Text = t[12];
             }
             catch
             {
@@ -282,10 +288,10 @@ namespace Infra.GarmeTor.DaneFirmy
             nazwyPolWydruku.Add("SYFORMYPRAW", "S-l formy prawnej");
             nazwyPolWydruku.Add("OSOBAPRAWNA", "Osoba prawna");
             nazwyPolWydruku.Add("SYWALUTY", "Waluta");
-            nazwyPolWydruku.Add("NAFIRMA1", "Nazwa pełna cz.1");
-            nazwyPolWydruku.Add("NAFIRMA2", "Nazwa pełna cz.2");
-            nazwyPolWydruku.Add("NAFIRMA3", "Nazwa pełna cz.3");
-            nazwyPolWydruku.Add("NAFIRMA4", "Nazwa pełna cz.4");
+            nazwyPolWydruku.Add("NAFIRMY1", "Nazwa pełna cz.1");
+            nazwyPolWydruku.Add("NAFIRMY2", "Nazwa pełna cz.2");
+            nazwyPolWydruku.Add("NAFIRMY3", "Nazwa pełna cz.3");
+            nazwyPolWydruku.Add("NAFIRMY4", "Nazwa pełna cz.4");
 
             f = new FrmWydruk(this, upr, "XAD", "XX-FIRMA-CECHY", repRaportWyboru, null, repTabelaNazw,
                 repTabelaNumerow, repDetale, repTabelaFiltra, bdsWydruk,
