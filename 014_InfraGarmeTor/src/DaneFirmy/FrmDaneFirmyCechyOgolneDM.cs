@@ -114,7 +114,7 @@ namespace Infra.GarmeTor.DaneFirmy
             mcbIdMiejscowosc.Uprawnienia = upr;
             mcbIdPocztaMiejsc.Uprawnienia = upr;
             infraFormExtender1.ExtendForm();
-            this.ds = new DSDaneFirmy();
+            this.ds = ds;
         }
 
         public XFirmaCechy Dopisz(String sySlow, IWin32Window oknoRodzica)
