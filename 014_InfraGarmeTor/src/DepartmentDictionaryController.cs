@@ -36,14 +36,14 @@ namespace Infra.GarmeTor
             // same way.
             ft.Przegladaj();
             if (modal)
-                ft.ShowDialog(oknoRodzica);
+                using (ft) ft.ShowDialog(oknoRodzica);
             else
                 ft.Show(oknoRodzica);
         }
         public XPKDDzialy Search(IWin32Window oknoRodzica)
         {
             FrmXPKDDzialy ft = new FrmXPKDDzialy(upr, this);
-            return ft.Szukaj(oknoRodzica);
+            using (ft) return ft.Szukaj(oknoRodzica);
         }
 
         internal DepartmentDataSet GetData(DepartmentDataSet ds)
