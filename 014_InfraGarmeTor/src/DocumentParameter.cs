@@ -216,7 +216,7 @@ namespace Infra.GarmeTor
                 }
                 // The error is rethrown after rollback, so callers see the failure and the true
                 // return is reached only on success.
-                throw ex;
+                throw;
             }
             return true;
         }
