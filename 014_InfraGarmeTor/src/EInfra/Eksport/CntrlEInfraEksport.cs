@@ -35,8 +35,10 @@ namespace Infra.GarmeTor.EInfra.Eksport
         [InfraExecutable("Infra", "Eksport danych do e-usługi")]
         public void PokazEkport()
         {
-            var frm = new FrmEkportEInfra(upr);
-            frm.ShowDialog();
+            using (var frm = new FrmEkportEInfra(upr))
+            {
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -49,6 +51,8 @@ namespace Infra.GarmeTor.EInfra.Eksport
             CntrlEInfraUzytkowe cui = new CntrlEInfraUzytkowe();
 
             WebService ws = cui.DajWebService();
+            try
+            {
 
             RSADecryptor rsa = cui.DajRSADecryptor();
             string firma = rsa.RSADajNazweFirmy();
@@ -107,8 +111,12 @@ namespace Infra.GarmeTor.EInfra.Eksport
                 File.Delete(tempFile);
             }
 
-            // Reached only on success, since an exception leaves the proxy undisposed.
-            ws.Dispose();
+            }
+            finally
+            {
+                // The proxy is released on every path, including failures.
+                ws.Dispose();
+            }
         }
     }
 }
