@@ -27,6 +27,16 @@ namespace Infra.Tests.GarmeTor.DaneFirmy
         }
 
         [Fact]
+        public void DajDaneTablicyDoEksportu_ZnakJakTekst()
+        {
+            DataTable dt = new DataTable("T");
+            dt.Columns.Add("Typ", typeof(char));
+            dt.Rows.Add('K');
+            string n = Environment.NewLine;
+            Assert.Equal("Typ" + n + "'K'" + n, new FormaterTablicy().DajDaneTablicyDoEksportu(dt));
+        }
+
+        [Fact]
         public void DajDaneTablicyDoEksportu_TypBezKonwersji_Wyjatek()
         {
             DataTable dt = new DataTable("T");

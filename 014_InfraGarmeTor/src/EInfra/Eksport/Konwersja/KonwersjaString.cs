@@ -8,8 +8,8 @@ namespace Infra.GarmeTor.EInfra.Eksport.Konwersja
         {
 
             string strWartosc;
-            // A Char value is not a string, so it comes out as null here.
-            var str = wartosc as string;
+            // A Char value is not a string, so it is turned into a one-character string here.
+            var str = wartosc is char ? wartosc.ToString() : wartosc as string;
             if (str == null)
             {
                 strWartosc = "null";
