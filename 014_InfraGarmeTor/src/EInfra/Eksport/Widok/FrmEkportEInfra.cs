@@ -66,6 +66,7 @@ namespace Infra.GarmeTor.EInfra.Eksport.Widok
                         {
                             bledy.Add(raport.Blad);
                         }
+                        raport.Dispose();
                     }
                     // The invoice exchange still runs even if the FENLANIX step was cancelled or
                     // failed.
@@ -90,7 +91,7 @@ namespace Infra.GarmeTor.EInfra.Eksport.Widok
                         {
                             bledy.Add(raport.Blad);
                         }
-   
+                        raport.Dispose();
                     }
                     // Cancellation takes precedence over errors, and only the first error is
                     // shown.
