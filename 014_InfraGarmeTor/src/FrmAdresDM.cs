@@ -119,10 +119,12 @@ public partial class FrmAdresDM : Form
 		txtAdrUlica.Text = xAdr.ulica;
 		pskAdrKraj.Text = xAdr.syKraj;
 
-		// idMiejscowosc and idPocztaMiejsc are read with .Value, so an address with no city or
-		// post office id throws here before the dialog opens.
-		mcbAdrIdMiejscowosci.SelectedValue = xAdr.idMiejscowosc.Value;
-		mcbAdrIdPocztaMiejscowosc.SelectedValue = xAdr.idPocztaMiejsc.Value;
+		// idMiejscowosc and idPocztaMiejsc are read with .Value only when set, so an address with
+		// no city or post office id leaves those selections empty.
+		if (xAdr.idMiejscowosc.HasValue)
+			mcbAdrIdMiejscowosci.SelectedValue = xAdr.idMiejscowosc.Value;
+		if (xAdr.idPocztaMiejsc.HasValue)
+			mcbAdrIdPocztaMiejscowosc.SelectedValue = xAdr.idPocztaMiejsc.Value;
 
 		cmbGrupa.Text = xAdr.grupa;
 
@@ -172,11 +174,12 @@ public partial class FrmAdresDM : Form
 			try
 			{
 				// If the save throws, the dialog stays open with the entered data so the user can
-				// correct it or cancel; entAdr still holds the unsaved entity at that point.
+				// correct it or cancel; entAdr is cleared at that point.
 				cntrl.DopiszAdrInt(entAdr);
 			}
 			catch (Exception blad)
 			{
+				entAdr = null;
 				Infra.Standardy.OknaDialogowe.DodawanieNiePowiodloSie(this, blad);
 				return;
 				}
@@ -215,6 +218,7 @@ public partial class FrmAdresDM : Form
 		}
 		catch (Exception blad)
 		{
+			entAdr = null;
 			Infra.Standardy.OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, blad);
 			return;
 			}
@@ -225,8 +229,7 @@ public partial class FrmAdresDM : Form
 
 	private void btnAnuluj_Click(object sender, EventArgs e)
 	{
-		// Cleared so the caller gets null even if an earlier OK press left an entity in entAdr
-		// after a failed save.
+		// Cleared so the caller always gets null when the dialog is cancelled.
 		entAdr = null;
 		this.Close();
 		}

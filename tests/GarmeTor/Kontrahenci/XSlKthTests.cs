@@ -29,6 +29,17 @@ namespace Infra.Tests.GarmeTor.Kontrahenci
             Assert.Equal("5260001246", abc.NipKey);
         }
 
+        /// <summary>Adres do korespondencji bez miejscowości i poczty otwiera się do zmiany.</summary>
+        [Fact]
+        public void AdresBezMiejscowosci_OknoZmianySiePokazuje()
+        {
+            Counterparty abc = Kontrahent("ABC", "ABC sp. z o.o.", "526-000-12-46");
+            XSlKthKoresp adres = new XSlKthKoresp("K01", "ABC", 1, "PL", "Biuro", "Biuro", "", "", "", "", "", "00-001", null, null, "Leśna", "2", "", false, "", "JAN", DateTime.Now);
+
+            Uruchom<FrmAdresDM>(okno => Assert.Equal("Leśna", okno.Controls.Find("txtAdrUlica", true).Single().Text),
+                () => CntrlXSlKth.DajUchwyt(upr).ModyfikujAdr(abc, adres, null));
+        }
+
         [Fact]
         public void SzukaniePoNip_ZKreskamiIBezWDanymSlowniku()
         {
