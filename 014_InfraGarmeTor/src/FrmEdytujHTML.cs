@@ -27,10 +27,9 @@ namespace Infra.GarmeTor
 
         private void FrmEdytujHTML_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close writes the editor's full document HTML back into textHTML, whether or
-            // not anything was edited. The result is a whole document, not just the body that was
-            // loaded.
-            textHTML = htmlEditorControl.DocumentHtml;
+            // Every close writes the editor's body HTML back into textHTML, whether or
+            // not anything was edited. The result is the body, matching what was loaded.
+            textHTML = htmlEditorControl.BodyHtml;
         }
 
         /// <summary>

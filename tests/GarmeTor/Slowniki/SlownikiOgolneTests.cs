@@ -272,6 +272,20 @@ namespace Infra.Tests.GarmeTor.Slowniki
             Assert.Equal(1L, Convert.ToInt64(Skalar("select count(*) from XWzoryMaile")));
         }
 
+        /// <summary>Edytor HTML treści wzorca oddaje treść tak, jak ją dostał (body), bez dokładania html/head.</summary>
+        [Fact]
+        public void WzorceMaili_EdycjaHTMLOddajeTresc()
+        {
+            using (FrmEdytujHTML f = new FrmEdytujHTML("Faktura"))
+            {
+                f.textHTML = "<p>W załączniku faktura</p>";
+                Func<Exception> blad = GdyOkno<FrmEdytujHTML>(okno => okno.Close());
+                f.ShowDialog();
+                Assert.Null(blad());
+                Assert.Equal("<p>W załączniku faktura</p>", f.textHTML);
+            }
+        }
+
         [Fact]
         public void Jezyki_DopiszZmienZnajdzUsun_BezPolskiego()
         {
