@@ -55,8 +55,8 @@ public partial class FrmMiastaZInternetu : Form {
 		lblLoading.Visible = true;
 		prgLoading.Visible = true;
 		prgLoading.LoadingCircleControl.Active = true;
-		txtMiejscowosc.Enabled = true;
-		btnOk.Enabled = true;
+		txtMiejscowosc.Enabled = false;
+		btnOk.Enabled = false;
 
 		btnSzukaj.Enabled = false;
 		// Each search uses a new proxy, and the completion handler detaches itself. The
@@ -70,6 +70,16 @@ public partial class FrmMiastaZInternetu : Form {
 	void Svc_DajMiejscowosciCompleted(object sender, DajMiejscowosciCompletedEventArgs e) {
 		Services svc = (Services)sender;
 		svc.DajMiejscowosciCompleted -= Svc_DajMiejscowosciCompleted;
+		if (e.Error != null) {
+			lblLoading.Visible = false;
+			prgLoading.Visible = false;
+			prgLoading.LoadingCircleControl.Active = false;
+			txtMiejscowosc.Enabled = true;
+			btnOk.Enabled = true;
+			btnSzukaj.Enabled = txtMiejscowosc.Text.Length >= 3;
+			Standardy.OknaDialogowe.ErrorSzablon("Nie udało się pobrać miejscowości", e.Error);
+			return;
+		}
 		PodzialAdministracyjny[] wynik = e.Result;
 		dg.Redraw = false;
 
@@ -86,11 +96,12 @@ public partial class FrmMiastaZInternetu : Form {
 				woj = new XSlWoj(item.wojewodztwo.ToUpper(), "", "", item.wojewodztwo.Left(2).ToUpper(), upr.Login, DateTime.Now);
 
 			XSlPow pow = XSlPow.GetByRegionAndName(woj.syWoj, item.powiat);
-			// Falls back to the "m." form, and item.powiat keeps the prefix even if that lookup
-			// also fails. For example, "Kraków" becomes "m.Kraków" in the grid row.
+			// Falls back to the "m." form, and item.powiat takes the prefix only when that lookup
+			// succeeds. For example, "Kraków" becomes "m.Kraków" in the grid row.
 			if (pow == null) {
 				pow = XSlPow.GetByRegionAndName(woj.syWoj, "m." + item.powiat);
-				item.powiat = "m." + item.powiat;
+				if (pow != null)
+					item.powiat = "m." + item.powiat;
 			}
 			if (pow == null)
 				pow = new XSlPow(item.powiat, woj.syWoj, -1, "", "", upr.Login, DateTime.Now);
@@ -98,7 +109,8 @@ public partial class FrmMiastaZInternetu : Form {
 			XSlGmin gmi = XSlGmin.DajObiekt(pow.lpPow, item.gmina);
 			if (gmi == null) {
 				gmi = XSlGmin.DajObiekt(pow.lpPow, "m." + item.gmina);
-				item.gmina = "m." + item.gmina;
+				if (gmi != null)
+					item.gmina = "m." + item.gmina;
 			}
 			if (gmi == null)
 				gmi = new XSlGmin(item.gmina, "", -1, pow.lpPow, "", upr.Login, DateTime.Now);
@@ -166,12 +178,8 @@ public partial class FrmMiastaZInternetu : Form {
 			if (mia == null) {
 				// The name is cut to 30 characters, but the key is computed from the full name.
 				miasto = new XSlMiast(new XSlMiast().DajNumerKolejny(), row.NMiasta.Left(30), gmi.lpGmina, XSlMiast.ComputeKeyName(row.NMiasta), "PL", "", "", row.Komentarz[0], upr.Login, DateTime.Now);
-				try {
-					cntrl.IntDodaj(miasto);
-					Automaty.InfraToastNotifier.Sukces("Miejscowość " + row.NMiasta.Left(30) + " dopisana", "");
-				} catch (Exception ex) {
-					ex.ToString();
-				}
+				cntrl.IntDodaj(miasto);
+				Automaty.InfraToastNotifier.Sukces("Miejscowość " + row.NMiasta.Left(30) + " dopisana", "");
 			} else {
 				if (nrMiasta.HasValue)
 				{
