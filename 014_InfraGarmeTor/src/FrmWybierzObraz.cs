@@ -22,6 +22,11 @@ namespace Infra.GarmeTor
             InitializeComponent();
             this.upr = upr;
             cntrl = new CntrlXPliki(upr);
+            this.Disposed += (s, e) =>
+            {
+                if (pbObraz.Image != null && pbObraz.Image != pbObraz.ErrorImage)
+                    pbObraz.Image.Dispose();
+            };
         }
 
         private void FrmWybierzObraz_Load(object sender, EventArgs e)
@@ -35,12 +40,13 @@ namespace Infra.GarmeTor
                 {
                     try
                     {
-                        // The stream is disposed once the using block ends, while the Image built
-                        // from it keeps reading that stream. Drawing it later may then fail.
+                        // The stream is disposed once the using block ends, so the picture box gets
+                        // a copy of the image that no longer reads that stream.
                         using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                         {
                             ms.Write(xPliki.plik, 0, xPliki.plik.Length);
-                            pbObraz.Image = System.Drawing.Image.FromStream(ms);
+                            using (System.Drawing.Image img = System.Drawing.Image.FromStream(ms))
+                                pbObraz.Image = new System.Drawing.Bitmap(img);
                         }
                     }
                     catch
@@ -71,14 +77,18 @@ namespace Infra.GarmeTor
                 // The path is stored before loading is tried, so OK returns it even when the file
                 // could not be shown as an image.
                 wybranyPlik = dlgObraz.FileName;
+                System.Drawing.Image poprzedni = pbObraz.Image;
                 try
                 {
-                    pbObraz.Image = System.Drawing.Image.FromFile(wybranyPlik);
+                    using (System.Drawing.Image img = System.Drawing.Image.FromFile(wybranyPlik))
+                        pbObraz.Image = new System.Drawing.Bitmap(img);
                 }
                 catch
                 {
                     pbObraz.Image = pbObraz.ErrorImage;
                 }
+                if (poprzedni != null && poprzedni != pbObraz.ErrorImage)
+                    poprzedni.Dispose();
             }
         }
 
