@@ -161,8 +161,14 @@ namespace Infra.GarmeTor {
             } while (XSlBank.CzyIstnieje(i.ToString().PadLeft(8, '0')));
             // A country must have a row in Formaty, or FindBySyKraj returns null here and the save
             // fails.
-            xsb = new XSlBank(i.ToString().PadLeft(8, '0'), pskKraj.Text, "Bank domyślny " + pskKraj.Text, "", "Bank domyślny " + pskKraj.Text, dskb.Formaty.FindBySyKraj(pskKraj.Text).Format, "", "", 0, "", "", upr.Login, DateTime.Today);
-            xsb.Dopisz();
+            try {
+              xsb = new XSlBank(i.ToString().PadLeft(8, '0'), pskKraj.Text, "Bank domyślny " + pskKraj.Text, "", "Bank domyślny " + pskKraj.Text, dskb.Formaty.FindBySyKraj(pskKraj.Text).Format, "", "", 0, "", "", upr.Login, DateTime.Today);
+              xsb.Dopisz();
+            } catch (Exception ose) {
+              OknaDialogowe.DodawanieNiePowiodloSie(this, ose);
+              ret = null;
+              return;
+            }
           }
         }
 
@@ -292,17 +298,18 @@ namespace Infra.GarmeTor {
         if (numer.Length != 26) { ok = false; }
         
         // Polish IBAN check: moving the two check digits to the end and appending "2521" (P=25,
-        // L=21) gives a digit string whose value mod 97 must equal 1. A length other than 26 makes
-        // Substring or decimal.Parse throw, and the catch below turns that into a failed check.
-        string iban = numer.Substring(2) + "2521" + numer.Substring(0, 2);
+        // L=21) gives a digit string whose value mod 97 must equal 1. A length other than 26 fails
+        // the check, and the catch below turns a Substring or decimal.Parse error into a failed check.
+        string iban;
         string iban1, iban2;
         try {
+          iban = numer.Substring(2) + "2521" + numer.Substring(0, 2);
           iban1 = iban.Substring(0, 15);
           iban2 = iban.Substring(15);
           // The value is reduced in two parts: the first 15 digits mod 97, left-padded to two
           // digits, are glued to the remaining 13. For example, a remainder of 5 becomes "05"
           // followed by those 13 digits, and that string is reduced mod 97 again.
-          ok = decimal.Parse((decimal.Parse(iban1) % 97).ToString().PadLeft(2, '0') + iban2) % 97 == 1;
+          ok = numer.Length == 26 && decimal.Parse((decimal.Parse(iban1) % 97).ToString().PadLeft(2, '0') + iban2) % 97 == 1;
 
           // A valid number fills an empty bank field with digits 3 to 10 of the account, which
           // hold the bank code.
