@@ -37,7 +37,7 @@ namespace Infra.GarmeTor
         /// </summary>
         internal XMediaKategorie Dopisz(IWin32Window oknoRodzica)
         {
-            Text = Text + "modyfikacja";
+            Text = Text + "dodawanie";
 
             txtKategoria.Select();
             ShowDialog(oknoRodzica);
