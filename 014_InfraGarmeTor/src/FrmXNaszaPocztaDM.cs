@@ -155,6 +155,7 @@ namespace Infra.GarmeTor
                 }
                 dost.ZamknijTransakcje(true);
                 dost.ZamknijPolaczenie();
+                xNaszaPoczta = ent;
             }
             catch (Exception ex)
             {
