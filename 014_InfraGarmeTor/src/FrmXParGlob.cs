@@ -467,8 +467,12 @@ namespace Infra.GarmeTor
                         e.Style = dgMain.Styles["Subtotal2"];
                         e.Style.ForeColor = System.Drawing.Color.Black;
                         // For colour parameters the cell text must be the integer ARGB value, as
-                        // written by edtColor_Enter. int.Parse throws on any other text.
-                        e.Style.BackColor = System.Drawing.Color.FromArgb(int.Parse(e.Text));
+                        // written by edtColor_Enter. Any other text keeps the normal background.
+                        int argb;
+                        if (int.TryParse(e.Text, out argb))
+                            e.Style.BackColor = System.Drawing.Color.FromArgb(argb);
+                        else
+                            e.Style.BackColor = dgMain.Styles.Normal.BackColor;
                     }
                     #endregion kolor
 
@@ -514,7 +518,7 @@ namespace Infra.GarmeTor
                         {
                             e.Style = stylKursywaPodkreslenie;
                         }
-                        else
+                        else if (parametryRow.Typ != "K")
                             e.Style = stylKursywa;
                     }
                 }
