@@ -214,7 +214,7 @@ namespace Infra.GarmeTor
         private void PrzenumerujSegmenty()
         {
             int fixedRows = this.dgWybraneSegmenty.Rows.Fixed;
-            for (int i = fixedRows - 1; i < this.dgWybraneSegmenty.Rows.Count; i++)
+            for (int i = fixedRows; i < this.dgWybraneSegmenty.Rows.Count; i++)
             {
                 var wiersz = this.dgWybraneSegmenty.Rows[i];
 
@@ -236,7 +236,7 @@ namespace Infra.GarmeTor
 
                         // Przenoszenie elementu lewej kontrolki
                         wezelElementu.Remove();
-                        this.trvDostepneElementy.Nodes.Insert(i - fixedRows + 1, wezelElementu);
+                        this.trvDostepneElementy.Nodes.Insert(docelowaPozycja, wezelElementu);
                         break;
                     }
                 }
@@ -456,9 +456,11 @@ namespace Infra.GarmeTor
             // header rows are drawn normally.
             if (e.Col == 4 && e.Row >= this.dgWybraneSegmenty.Rows.Fixed)
             {
-                Brush backBrush = new SolidBrush((Color)this.dgWybraneSegmenty[e.Row, e.Col]);
-                e.DrawCell(C1.Win.C1FlexGrid.DrawCellFlags.Background);
-                e.Graphics.FillRectangle(backBrush, e.Bounds);
+                using (Brush backBrush = new SolidBrush((Color)this.dgWybraneSegmenty[e.Row, e.Col]))
+                {
+                    e.DrawCell(C1.Win.C1FlexGrid.DrawCellFlags.Background);
+                    e.Graphics.FillRectangle(backBrush, e.Bounds);
+                }
                 e.DrawCell(C1.Win.C1FlexGrid.DrawCellFlags.Border);
 
                 e.Handled = true;
@@ -682,11 +684,11 @@ namespace Infra.GarmeTor
                             return;
                         }
                     }
-                    else
+                    if (args.AddingMode == NodeAddingMode.Replace)
                     {
-                        // Under a root node a child cannot be added to a node at level 11, which
+                        // A child cannot be added to a node at level 11, which
                         // caps the depth of the tree.
-                        if (args.AddingMode == NodeAddingMode.Replace && args.TargetNode.Level == 11)
+                        if (args.TargetNode.Level == 11)
                         {
                             args.CancelEvent = true;
                             this.lblStatus.Text = "Maksymalna głębokość drzewa to 11";
