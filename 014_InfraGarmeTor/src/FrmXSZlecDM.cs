@@ -144,7 +144,7 @@ public partial class FrmXSZlecDM : Form
         DictionaryHeader ebw = this.pskDawcaSlow.Wartosc as DictionaryHeader;
         // Only checked when the typed text matches the chosen header's key; a header whose typSymb
         // is not 'K' is not a client dictionary.
-        if (ebw != null && ebw.GetKey() == this.pskDawcaSymb.Text && ebw.typSymb != 'K')
+        if (ebw != null && ebw.GetKey() == this.pskDawcaSlow.Text && ebw.typSymb != 'K')
         {
           e.CriticalError = true;
           e.ErrorMessage = "Wybrany symbol nie jest symbolem kontrahenta";
