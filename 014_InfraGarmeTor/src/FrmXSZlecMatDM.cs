@@ -255,10 +255,9 @@ namespace Infra.GarmeTor
 				{
 					CntrlRefleksja cntrlR = new CntrlRefleksja(upr);
 					string wynik = cntrlR.MELVONIADajSyMat(pskSyMat.Wartosc);
-					// The period is taken from the company-wide current period rather than the
-					// okresO passed to the constructor. zlec must be non-null here; the material
-					// controls stay read-only until an order is chosen.
-					ent = new XSZlecMat(CntrlXOkresy.okresFirmy.okresO, zlec.syZlec, wynik,
+					// The period is taken from the okresO passed to the constructor. zlec must be
+					// non-null here; the material controls stay read-only until an order is chosen.
+					ent = new XSZlecMat(okresO.okresO, zlec.syZlec, wynik,
 						txtNormaIlo.Wartosc, txtNormaWar.Wartosc, txtOpis.Text, txtStatus.Text,
 						chkAktywny.Checked, upr.Login, DateTime.Now);
 					try
