@@ -83,7 +83,7 @@ namespace Infra.GarmeTor
             SetData();
 
             if (obj != null)
-                dgMain._UstawNaWierszu(new string[] { "LpGmina", obj.lpPow.ToString() });
+                dgMain._UstawNaWierszu(new string[] { "LpGmina", obj.lpGmina.ToString() });
             else
                 // Męczymy się w miarę możliwości.
                 try
@@ -166,11 +166,12 @@ namespace Infra.GarmeTor
             }
 
             int przedZmianą = dgMain.Row;
-            XSlGmin obj = cntrl.DajObiekt(int.Parse(dgMain._BiezacyRekord["LpGmina"].ToString()));
+            int lpGmina = int.Parse(dgMain._BiezacyRekord["LpGmina"].ToString());
+            XSlGmin obj = cntrl.DajObiekt(lpGmina);
             obj = cntrl.Modyfikuj(obj, this);
             SetData();
             if (obj != null)
-                dgMain._UstawNaWierszu(new string[] { "LpGmina", obj.lpPow.ToString() });
+                dgMain._UstawNaWierszu(new string[] { "LpGmina", lpGmina.ToString() });
             else
                 // Męczymy się w miarę możliwości.
                 try
