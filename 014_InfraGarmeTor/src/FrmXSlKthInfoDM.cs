@@ -240,6 +240,7 @@ namespace Infra.GarmeTor
                     break;
 
                 case "300OdsetkiDomys":
+                    txtZawartosc2._PoleWymagane = false;
                     try
                     {
                         // The second value, the contract number, is required only for interest
