@@ -129,7 +129,6 @@ namespace Infra.GarmeTor
                 {
                     Infra.Standardy.OknaDialogowe.DodawanieNiePowiodloSie(this, ex);
                     ret = null;
-                    Close();
                 }
             }
         }
