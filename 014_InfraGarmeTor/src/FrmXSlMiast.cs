@@ -558,6 +558,8 @@ namespace Infra.GarmeTor
 
             SplashDialog splashScreen = new SplashDialog("Aktualizacja", "Trwa aktualizacja bazy miejscowości. Pobrano 0%");
             splashScreen.Show();
+            try
+            {
 
             // Letters follow the Polish alphabet, including Q, V and X. Everything runs on the UI
             // thread, one service call after another, so the splash text only reports fixed
@@ -633,7 +635,11 @@ namespace Infra.GarmeTor
             ProcessLetter("Ż");
             splashScreen.ChangeText("Trwa aktualizacja bazy miejscowości. Pobrano 100%");
 
-            splashScreen.Close();
+            }
+            finally
+            {
+                splashScreen.Close();
+            }
             InfraToastNotifier.Sukces("Pomyślnie zaktualizowano bazę miejscowości", "");
         }
 
@@ -673,10 +679,10 @@ namespace Infra.GarmeTor
                 if (xSlPow == null)
                 {
                     // Cities with county rights are stored with the prefix "m.". The prefix is
-                    // written into pAdmin.powiat even when this lookup also fails, so a county
-                    // created below is named "m." plus the name.
+                    // written into pAdmin.powiat only when this lookup finds such a county.
                     xSlPow = XSlPow.GetByRegionAndName(xSlWoj.syWoj, "m." + pAdmin.powiat);
-                    pAdmin.powiat = "m." + pAdmin.powiat;
+                    if (xSlPow != null)
+                        pAdmin.powiat = "m." + pAdmin.powiat;
                 }
 
                 if (xSlPow == null)
@@ -692,10 +698,11 @@ namespace Infra.GarmeTor
                 XSlGmin xSlGmin = XSlGmin.DajObiekt(xSlPow.lpPow, pAdmin.gmina);
                 
                 //szukam miast (gmin)
-                if (xSlPow == null)
+                if (xSlGmin == null)
                 {
                     xSlGmin = XSlGmin.DajObiekt(xSlPow.lpPow, "m." + pAdmin.gmina);
-                    pAdmin.gmina = "m." + pAdmin.gmina;
+                    if (xSlGmin != null)
+                        pAdmin.gmina = "m." + pAdmin.gmina;
                 }
 
 
@@ -718,14 +725,14 @@ namespace Infra.GarmeTor
                     // The stored name is cut to 30 characters, the limit of txtNazwa, while the
                     // key is computed from the full name. The type is 'M' when the service marks a
                     // town (miasto), otherwise 'W'; postal code and province stay empty.
-                    this.xSlMiast = new XSlMiast(new XSlMiast().DajNumerKolejny(),
+                    XSlMiast importowanaMiejscowosc = new XSlMiast(new XSlMiast().DajNumerKolejny(),
                         StringExtensions.Left(pAdmin.miejscowosc, 30), xSlGmin.lpGmina, XSlMiast.ComputeKeyName(pAdmin.miejscowosc),
                         "PL", "", "", pAdmin.miasto ? 'M' : 'W', this.upr.Login, System.DateTime.Now);
                     try
                     {
                         // A failure to add one town is ignored so the rest of the letter is still
                         // processed.
-                        this.cntrl.IntDodaj(this.xSlMiast);
+                        this.cntrl.IntDodaj(importowanaMiejscowosc);
                     }
                     catch (Exception ex)
                     {
