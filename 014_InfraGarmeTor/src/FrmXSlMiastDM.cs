@@ -275,9 +275,9 @@ namespace Infra.GarmeTor
             {
                 string kom = modyfikowany.komentarzSyWoj;
                 // SelectedValue is null when no province is chosen, for example for a foreign
-                // country, and ToString then throws. The comment province is only replaced after
+                // country, and is then treated as an empty string. The comment province is only replaced after
                 // the user confirms, and only when a comment province was set.
-                if (modyfikowany.komentarzSyWoj != cmbWoj.SelectedValue.ToString())
+                if (modyfikowany.komentarzSyWoj != Convert.ToString(cmbWoj.SelectedValue))
                 {
                     if (!String.IsNullOrWhiteSpace(modyfikowany.komentarzSyWoj))
                     {
@@ -286,12 +286,12 @@ namespace Infra.GarmeTor
                             Infra.Standardy.OknaDialogowe.QuestionSzablon(
                                 "Przypisano inne województwo niż sugerowane w komentarzu. Czy zapisać wprowadzone zmiany?",
                                 "Uwaga!", this) == DialogResult.Yes)
-                            kom = cmbWoj.SelectedValue.ToString();
+                            kom = Convert.ToString(cmbWoj.SelectedValue);
                         else
                             return;
                     }
                     else
-                        kom = cmbWoj.SelectedValue.ToString();
+                        kom = Convert.ToString(cmbWoj.SelectedValue);
                 }
                 // Only edits that keep the computed key name are allowed, for example spelling
                 // fixes. If the key changes, the user is warned and the dialog stays open with

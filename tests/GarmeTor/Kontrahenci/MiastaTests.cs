@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Infra.GarmeTor;
 using Xunit;
 
@@ -29,6 +30,22 @@ namespace Infra.Tests.GarmeTor.Kontrahenci
             Assert.True(c.PolaczMiejscowosci(lodz2, lodz));
             Assert.False(c.CzyIstnieje(lodz2.nrMiasta));
             Assert.True(c.CzyIstnieje(lodz.nrMiasta));
+        }
+
+        /// <summary>Miejscowość zagraniczna nie ma województwa: OK w oknie podziału administracyjnego zapisuje ją i zamyka okno.</summary>
+        [Fact]
+        public void PodzialMiejscowosciZagranicznej_OkZapisuje()
+        {
+            baza.PolBezW("insert into XPanstwa(SyKraj, NaPL, Aktywne) values ('DE', 'Niemcy', 1)");
+            CntrlXSlMiast c = CntrlXSlMiast.DajUchwyt(upr);
+            XSlMiast berlin = new XSlMiast(0, "Berlin", 0, XSlMiast.ComputeKeyName("Berlin"), "DE", "", "", 'M', "JAN", DateTime.Now);
+            c.IntDodaj(berlin);
+            XSlMiast wynik = null;
+
+            Uruchom<FrmXSlMiastDM>(okno => ((Button)okno.AcceptButton).PerformClick(), () => wynik = c.UzupelnijPodzialAdministracyjny(berlin, null));
+
+            Assert.Equal("DE", wynik.CountryCode);
+            Assert.Equal("", wynik.komentarzSyWoj);
         }
     }
 }
