@@ -191,9 +191,9 @@ namespace Infra.GarmeTor
             {
                 cntrl.ShowFaktDictionaryItems(dgMain._BiezacyRekord["KodSlownika"].ToString(), this);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                OknaDialogowe.ErrorSzablon(this, ex);
             }
         }
 
