@@ -95,6 +95,9 @@ namespace Infra.GarmeTor
 				// Edits the object passed to Modyfikuj, so the caller's instance carries the new
 				// name and stamp.
 				obSlowPomPozycje = xSlowPomPozycje;
+				var poprzedniaPozycja = obSlowPomPozycje.pozycja;
+				var poprzedniaDataCzas = obSlowPomPozycje.dataCzas;
+				var poprzedniOper = obSlowPomPozycje.oper;
 
                 try
                 {
@@ -110,6 +113,9 @@ namespace Infra.GarmeTor
 				{ OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, wyj);
 					// Returning instead of closing keeps the user's input so the save can be
 					// corrected and retried.
+					obSlowPomPozycje.pozycja = poprzedniaPozycja;
+					obSlowPomPozycje.dataCzas = poprzedniaDataCzas;
+					obSlowPomPozycje.oper = poprzedniOper;
 					return;
 				}
 			}
@@ -121,6 +127,7 @@ namespace Infra.GarmeTor
  					obSlowPomPozycje.pozycja = this.txtNazwa.Text;
 
                     cntrl.IntDodajPozycje(obSlowPomPozycje);
+                    xSlowPomPozycje = obSlowPomPozycje;
 				}
 				catch(Exception wyj) 
 				{ OknaDialogowe.ModyfikacjaNiePowiodlaSie(this,  wyj);
