@@ -112,7 +112,7 @@ namespace Infra.GarmeTor
                 return;
             try
             {
-                xSposobyZaplaty = cntrl.DajObiekt(dgMain._BiezacyRekord["SymbolZaplaty"].ToString());
+                XSposobyZaplaty xSposobyZaplaty = cntrl.DajObiekt(dgMain._BiezacyRekord["SymbolZaplaty"].ToString());
                 int wierszPrzed = dgMain.Row;
 
                 cntrl.Usun(xSposobyZaplaty);
