@@ -128,6 +128,7 @@ namespace Infra.GarmeTor
                     cntrl.IntDodaj(dana);
                     dostepBd.ZamknijTransakcje(true);
                     dostepBd.ZamknijPolaczenie();
+                    xSposobyZaplaty = dana;
                 }
                 catch (Exception ex)
                 {

@@ -229,6 +229,25 @@ namespace Infra.Tests.GarmeTor.Slowniki
             Assert.False(XTabKursowBanki.CzyIstnieje(1, "PKO"));
         }
 
+        /// <summary>Okno dopisywania sposobu zapłaty: OK zapisuje i Dodaj zwraca dopisany sposób (lista ustawia się na nim).</summary>
+        [Fact]
+        public void SposobyZaplaty_OknoDopisywaniaZwracaDopisany()
+        {
+            CntrlXSposobyZaplaty c = (CntrlXSposobyZaplaty)Uchwyt(typeof(CntrlXSposobyZaplaty));
+            Func<Exception> blad = GdyOkno<FrmXSposobyZaplatyDM>(okno =>
+            {
+                Pole<InfraTextBox>(okno, "txtKod").Text = "GT";
+                Pole<InfraTextBox>(okno, "txtNazwa").Text = "Gotówka";
+                Pole<Button>(okno, "btnOk").PerformClick();
+            });
+
+            XSposobyZaplaty dodany = c.Dodaj(null);
+
+            Assert.Null(blad());
+            Assert.Equal("GT", dodany.symbolZaplaty);
+            Assert.True(XSposobyZaplaty.CzyIstnieje("GT"));
+        }
+
         [Fact]
         public void WzorceMaili_ModuluIFunkcjiKontrolera()
         {
