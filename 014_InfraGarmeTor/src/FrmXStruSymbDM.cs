@@ -156,6 +156,7 @@ namespace Infra.GarmeTor
 
 			// In edit mode the list holds only this one table, which is also set read-only, so the
 			// table cannot be changed.
+			cmbTablica.Items.Clear();
 			cmbTablica.Items.Add(cntrl.DajNazweTabeli(modyfikowany.tablica));
 			cmbTablica.ReadOnly = true;
 			txtDlugKol.Enabled = false;
@@ -199,7 +200,7 @@ namespace Infra.GarmeTor
 
 					//Sprawdza wielkość tekstu. Jeżeli wychodzi poza ustaloną maskę,
 					//to tekst zostanie obcięty.
-					string kolSkrocona = k.Substring(0, Math.Min(k.Length, txtNaKolumny.MaxLength - 1));
+					string kolSkrocona = k.Substring(0, Math.Min(k.Length, txtNaKolumny.MaxLength));
 					txtNaKolumny.Text = kolSkrocona;
 
 					//Ustawia maksymalną wielkość symbolu na kolumnę.
