@@ -133,10 +133,12 @@ namespace Infra.GarmeTor
                     else
                         dg.Cols["KursSredni"].Caption = "Kurs celny";
                 }
-                // An empty Http leaves the previous bank's link in place, so lblLink may still
-                // show the address of the bank selected before.
+                // An empty Http clears the link, so lblLink never shows the address of the bank
+                // selected before.
                 if (wiersz.Http != "")
                     lblLink.Text = wiersz.Http;
+                else
+                    lblLink.Text = "";
                 switch (wiersz.RodzTab)
                 {
                     case "1": grbBank.Text = "Tabela kursów kupna, sprzedaży"; break;
@@ -146,12 +148,16 @@ namespace Infra.GarmeTor
                 cntrl.GetDataDaty(ds, wiersz.TKursuBank);
                 try
                 {
-                    // Selecting index 0 throws when the bank has no dates. The swallowed exception
-                    // leaves the earlier lblDaty text and the kursy filter unchanged.
+                    // Selecting index 0 throws when the bank has no dates. The catch then clears
+                    // the earlier lblDaty text and the kursy filter.
                     cmbData.SelectedIndex = 0;
                     cmbData_SelectedIndexChanged(null, null);
                 }
-                catch { }
+                catch
+                {
+                    lblDaty.Text = "";
+                    bdsKursy.RemoveFilter();
+                }
             }
             catch
             {
@@ -233,9 +239,9 @@ namespace Infra.GarmeTor
                 DSXTabKursowWalut.XTabKursowBankiRow bnk = (DSXTabKursowWalut.XTabKursowBankiRow)((System.Data.DataRowView)bds.Current).Row;
                 
                 DSXTabKursowWalut.DatyRow wiersz = ds.Daty.FindByDataObOd(data);
-                // When the filter leaves no rows, Current is null here. The catch then clears
-                // lblDaty, even though the date row itself was found.
-                DSXTabKursowWalut.XTabKursowWalutRow wiersz1 = (DSXTabKursowWalut.XTabKursowWalutRow)((System.Data.DataRowView)bdsKursy.Current).Row;
+                // When the filter leaves no rows, Current is null here, and the table number is
+                // then left out of lblDaty.
+                DSXTabKursowWalut.XTabKursowWalutRow wiersz1 = bdsKursy.Current == null ? null : (DSXTabKursowWalut.XTabKursowWalutRow)((System.Data.DataRowView)bdsKursy.Current).Row;
 
                 // Only customs tables (RodzTab "3") show a closing date, because those rates hold
                 // for a set period.
@@ -244,7 +250,7 @@ namespace Infra.GarmeTor
                 else
                     lblDaty.Text = "Tabela kursów z dnia " + wiersz.DataObOd.ToShortDateString();
 
-                if (wiersz1.NrTabeli != "")
+                if (wiersz1 != null && wiersz1.NrTabeli != "")
                     lblDaty.Text += ". Numer tabeli: " + wiersz1.NrTabeli;
             }
             catch
