@@ -282,9 +282,10 @@ namespace Infra.GarmeTor
         /// </summary>
         private void bgw_DoWork(object sender, DoWorkEventArgs e)
         {
+            Infra.WalutownikWS.WalutownikWSClient klient = null;
             try
             {
-                Infra.WalutownikWS.WalutownikWSClient klient = new Infra.WalutownikWS.WalutownikWSClient();
+                klient = new Infra.WalutownikWS.WalutownikWSClient();
 
                 #region Sprawdzenie dostepności serwisu
                 bgw.ReportProgress(1);
@@ -331,6 +332,20 @@ namespace Infra.GarmeTor
             catch
             {
                 bgw.ReportProgress(7);
+            }
+            finally
+            {
+                if (klient != null)
+                {
+                    try
+                    {
+                        klient.Close();
+                    }
+                    catch
+                    {
+                        klient.Abort();
+                    }
+                }
             }
             // The wait flag is also cleared after a caught exception, so the buttons work again
             // after code 7.
@@ -394,7 +409,7 @@ namespace Infra.GarmeTor
                 // A cell that cannot be parsed throws, and the exception is swallowed, so the rest
                 // of the handler is skipped.
                 if (((Decimal.Parse(dg[e.Row, e.Col].ToString())) < Decimal.Zero) || ((Decimal.Parse(dg[e.Row, e.Col].ToString())) >= 100))
-                    dg[e.Row, e.Col] = kurs.ToString("C4");
+                    dg[e.Row, e.Col] = kurs;
 
                 // After sell, Enter and Tab move down and the cursor goes back to the buy column,
                 // so each row is filled buy then sell. On the last row they leave the grid.
