@@ -60,8 +60,14 @@ namespace Infra.GarmeTor
         {
             // Adds the new row directly to the typed table with nominal 0 and cancels the grid's
             // own add; a second add before the first 0 is changed breaks the (SyWaluty, Nominal)
-            // key and throws ConstraintException.
-            this.ds.XWalutyNominaly.AddXWalutyNominalyRow(sywal,0,upr.Login,DateTime.Now);
+            // key and is skipped.
+            try
+            {
+                this.ds.XWalutyNominaly.AddXWalutyNominalyRow(sywal,0,upr.Login,DateTime.Now);
+            }
+            catch (System.Data.ConstraintException)
+            {
+            }
             e.Cancel = true;
         }
     }
