@@ -89,13 +89,15 @@ namespace Infra.GarmeTor
                 return;
             }
             // In add mode a fresh object is filled; in edit mode the existing one is changed in
-            // place, so the caller's instance holds the new text even if the save fails.
+            // place, and a failed save puts its previous text back.
             XWzoryMaile xWzoryMaile = new XWzoryMaile();
             if (edycja)
             {
                 xWzoryMaile = cntrl.xWzoryMaile;
             }
             // Zapis
+            var staryTemat = xWzoryMaile.temat;
+            var staraTresc = xWzoryMaile.tresc;
             try
             {
                 xWzoryMaile.temat = txtTemat.Text;
@@ -111,6 +113,8 @@ namespace Infra.GarmeTor
             }
             catch (Exception w)
             {
+                xWzoryMaile.temat = staryTemat;
+                xWzoryMaile.tresc = staraTresc;
                 Standardy.OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, w);
                 return;
             }
@@ -130,10 +134,12 @@ namespace Infra.GarmeTor
             {
                 // The HTML editor gets a copy of the body and writes back whatever it returns
                 // after closing.
-                FrmEdytujHTML e1 = new FrmEdytujHTML(txtTemat.Text);
-                e1.textHTML = txtKomentarz.Text;
-                e1.ShowDialog();
-                txtKomentarz.Text = e1.textHTML;
+                using (FrmEdytujHTML e1 = new FrmEdytujHTML(txtTemat.Text))
+                {
+                    e1.textHTML = txtKomentarz.Text;
+                    e1.ShowDialog();
+                    txtKomentarz.Text = e1.textHTML;
+                }
             }
             catch (Exception ex)
             {
