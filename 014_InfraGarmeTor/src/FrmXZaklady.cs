@@ -134,7 +134,7 @@ namespace Infra.GarmeTor {
             // and wiersz = 7, the grid moves to row 4. If the grid has no rows, nothing changes.
             // Rows.Count also counts the grid's fixed rows.
             int i = this.dgMain.Rows.Count;
-            if (i > 0) {
+            if (i > this.dgMain.Rows.Fixed) {
                 if (wiersz < i) {
                     this.dgMain.Row = wiersz;
                 }
@@ -160,9 +160,12 @@ namespace Infra.GarmeTor {
         /// zmiana aktualnego rekordu
         /// </summary>
         private void bds_CurrentChanged(object sender, EventArgs e) {
+            lblOpis.Text = "Brak";
+            lblOperator.Text = "Brak";
+            lblDataModyfikacji.Text = "";
             try {
                 // Current is null when the list is empty, so the cast fails. The exception is
-                // swallowed and the labels keep their previous text.
+                // swallowed and the labels not yet filled keep their default text.
                 lblOpis.Text = ((DSXZaklady.XZakladyRow)((DataRowView)this.bds.Current).Row).Opis.ToString();
                 lblOperator.Text = upr.DajOpisUzytkownika(((DSXZaklady.XZakladyRow)
                     ((DataRowView)this.bds.Current).Row).Oper.ToString());
