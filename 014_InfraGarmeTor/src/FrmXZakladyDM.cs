@@ -209,10 +209,10 @@ namespace Infra.GarmeTor
 					//czy nagnadaemy symbol zakladu???
 					if (nagObEw.nrAuto)
 					{
-						// The next number comes from the company's current period, while the
-						// entity is saved under okresODodawanie. Only the lower bound ZakresOd is
-						// applied here; int.Parse throws if ZakresOd is not numeric.
-						int wyliczornyNrKolejny = XZaklady.DajNumerKolejny(CntrlXOkresy.okresFirmy.okresO);
+						// The next number comes from okresODodawanie, the period the entity is
+						// saved under. The lower bound ZakresOd raises the number and the result is
+						// checked against the full range; int.Parse throws if ZakresOd is not numeric.
+						int wyliczornyNrKolejny = XZaklady.DajNumerKolejny(this.okresODodawanie);
 
 						//to wez na starcie numer 1
 						//albo wart z param GUS.ObEw.OdDo
@@ -224,6 +224,11 @@ namespace Infra.GarmeTor
 						// Pads to the dictionary's symbol length, e.g. next number 7 with
 						// dlSymbUzyt 3 gives "007".
 						nowySyZak = wyliczornyNrKolejny.ToString().DopZerami(nagObEw.dlSymbUzyt);
+						if (!nagObEw.CzySymbolWZakresie(nowySyZak))
+						{
+							OknaDialogowe.AsteriskSzablon(string.Format("Symbol zakładu spoza ustalonego zakresu (\"{0}\" do \"{1}\").", nagObEw.ZakresOd, nagObEw.ZakresDo), "Uwaga!", this);
+							return;
+						}
 					}
 					else
 					{
