@@ -154,8 +154,8 @@ namespace Infra.GarmeTor.GrupyKontrahentow
 
 
         /// <summary>
-        /// A failed load of existing translations is ignored, leaving the table empty. In that case
-        /// every group then gets a placeholder row.
+        /// A failed load of existing translations is reported to the user, leaving the table empty
+        /// with no placeholder rows.
         /// </summary>
         internal void GetDataTlumacz(DSGrupyKontrahentow ds, string syJezyka)
         {
@@ -164,7 +164,11 @@ namespace Infra.GarmeTor.GrupyKontrahentow
             {
                 XGrKthNagJez.DajWszystko(ds, syJezyka);
             }
-            catch {}
+            catch (Exception ex)
+            {
+                OknaDialogowe.ErrorWLoad(ex);
+                return;
+            }
             // Any group without a translation gets a row that starts with the source name, an
             // empty operator and the marker "Brak", so the grid lists every group.
             foreach(DSGrupyKontrahentow.XGrKthNagRow row in ds.XGrKthNag.Rows)
