@@ -84,6 +84,7 @@ namespace Infra.GarmeTor.GrupyKontrahentow
             {
                 frm.ShowDialog(this);
             }
+            frm.Dispose();
         }
     }
 }
