@@ -360,7 +360,7 @@ namespace Infra.GarmeTor
 				// Compares text forms, so a null nullable field prints as "" and matches a DBNull
 				// cell, which also prints as "". Returns the index of the first row equal on all
 				// ten key columns, or -1.
-				for (i = 0; i < dt.Rows.Count && (dt.Rows[i]["System"].ToString() != x.system.ToString() || dt.Rows[i]["NrPrzelewu"].ToString() != x.nrPrzelewu.ToString() || dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["RokFK"].ToString() != x.rokFK.ToString() || dt.Rows[i]["MiesFK"].ToString() != x.miesFK.ToString() || dt.Rows[i]["DowodNr"].ToString() != x.dowodNr.ToString() || dt.Rows[i]["NrPozycjiKs"].ToString() != x.nrPozycjiKs.ToString() || dt.Rows[i]["NrDekretu"].ToString() != x.nrDekretu.ToString() || dt.Rows[i]["ZStrony"].ToString() != x.zStrony.ToString() || dt.Rows[i]["NrPozycjiRozr"].ToString() != x.nrPozycjiRozr.ToString()); i++);
+				for (i = 0; i < dt.Rows.Count && (dt.Rows[i]["System"].ToString() != (x.system ?? "") || dt.Rows[i]["NrPrzelewu"].ToString() != (x.nrPrzelewu ?? "") || dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["RokFK"].ToString() != x.rokFK.ToString() || dt.Rows[i]["MiesFK"].ToString() != x.miesFK.ToString() || dt.Rows[i]["DowodNr"].ToString() != (x.dowodNr ?? "") || dt.Rows[i]["NrPozycjiKs"].ToString() != x.nrPozycjiKs.ToString() || dt.Rows[i]["NrDekretu"].ToString() != x.nrDekretu.ToString() || dt.Rows[i]["ZStrony"].ToString() != (x.zStrony ?? "") || dt.Rows[i]["NrPozycjiRozr"].ToString() != x.nrPozycjiRozr.ToString()); i++);
 				return (i == dt.Rows.Count) ? -1 : i;
 			}
 			return -1;
@@ -416,7 +416,7 @@ namespace Infra.GarmeTor
 		public static List<HBPozycjePrzelewu> DajPozycjeSystemNrPrzelewu(string system, int okresO, int nrPrzelewu)
 		{
 			List<HBPozycjePrzelewu> lista = null;
-			DataTable tabela = baza.PolDajDT_DA("select " + "system, okresO, nrPrzelewu, okresOFK, rokFK, miesFK, dowodNr, nrPozycjiKs, nrDekretu, zStrony, nrPozycjiRozr, oper, dataCzas" + " from HBPozycjePrzelewu where System=@0 AND NrPrzelewu=@1 AND OkresO=@2 ", new object[]{system == null ? System.DBNull.Value : (object)system, DbType.AnsiString, system == null ? 1 : system.Length, nrPrzelewu, DbType.Int32, 4, okresO, DbType.Int16, 2});
+			DataTable tabela = baza.PolDajDT_DA("select " + "system, okresO, nrPrzelewu, okresOFK, rokFK, miesFK, dowodNr, nrPozycjiKs, nrDekretu, zStrony, nrPozycjiRozr, oper, dataCzas" + " from HBPozycjePrzelewu where System=@0 AND NrPrzelewu=@1 AND OkresO=@2 ", new object[]{system == null ? System.DBNull.Value : (object)system, DbType.AnsiString, system == null ? 1 : system.Length, nrPrzelewu.ToString(), DbType.AnsiString, nrPrzelewu.ToString().Length, okresO, DbType.Int16, 2});
 			lista = Infra.Bazy.Narzedzia.DataTable2Obiekt<HBPozycjePrzelewu>(tabela, DataRow2HBPozycjePrzelewu).ToList();
 			return lista;
 		}
