@@ -41,7 +41,8 @@ namespace Infra.GarmeTor.InterfejsyZewnetrzne
 			// Shown only when the global "000Diag" parameter exists and its text parses as a
 			// boolean true.
 			XParGlob par = XParGlob.DajObiekt(-1, "000Diag");
-			if (par == null || !Boolean.Parse(par.tekstParam))
+			bool diag;
+			if (par == null || !Boolean.TryParse(par.tekstParam, out diag) || !diag)
 				{
 				return;
 				}
