@@ -106,13 +106,20 @@ namespace Infra.GarmeTor.InterfejsyZewnetrzne
 		[DllImport("user32.dll", EntryPoint = "SetFocus", ExactSpelling = true, CharSet = CharSet.Auto)]
 		public static extern IntPtr SetFocus(HandleRef hWnd);
 
+		[DllImport("user32.dll", EntryPoint = "SetForegroundWindow", ExactSpelling = true)]
+		[return: MarshalAs(UnmanagedType.Bool)]
+		private static extern bool SetForegroundWindow(HandleRef hWnd);
+
 		public void StealFocus()
 			{
 			foreach (Process p in Process.GetProcesses())
 				{
-				string name = p.ProcessName;
-				string title = p.MainWindowTitle;
-				IntPtr result = SetFocus(new HandleRef(null, p.MainWindowHandle));
+				using (p)
+					{
+					string name = p.ProcessName;
+					string title = p.MainWindowTitle;
+					bool result = SetForegroundWindow(new HandleRef(null, p.MainWindowHandle));
+					}
 				}
 			}
 		}
