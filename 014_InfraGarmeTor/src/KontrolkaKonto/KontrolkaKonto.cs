@@ -145,7 +145,7 @@ namespace Infra.GarmeTor.KontrolkaKonto
                 // Each line of the conversion table is split at '|'. A repeated key makes Add
                 // throw, which the catch swallows, so only the first mapping for a SySlow is kept;
                 // a line without '|' is ignored.
-                string[] konw = _tabKonw.Split('\n');
+                string[] konw = _tabKonw.Split(new[] { '\r', '\n' });
                 foreach (string konwersja in konw)
                 {
                     try
@@ -1057,11 +1057,11 @@ namespace Infra.GarmeTor.KontrolkaKonto
                         if (i > 0)
                         {
                             Segment pozniejszy = segmenty[i - 1];
-                            // AnalitykaChanged is raised with the current segment's name first and
-                            // the dictionary symbol of the parent segment second.
+                            // AnalitykaChanged is raised with the dictionary symbol of the parent
+                            // segment first and the current segment's key second.
                             if (AnalitykaChanged != null && pozniejszy.definicja != null)
                                 if (pozniejszy.definicja.sySlow != "")
-                                    AnalitykaChanged(this, new AnalitykaEventArgs(s.NazwaSegmentu, pozniejszy.definicja.sySlow));
+                                    AnalitykaChanged(this, new AnalitykaEventArgs(pozniejszy.definicja.sySlow, s.obiekt.I_DajKlucz()));
                         }
 
                     }
@@ -1102,13 +1102,13 @@ namespace Infra.GarmeTor.KontrolkaKonto
             {
                 txtNazwa.Text = "";
                 // When the caret is on a segment not yet loaded, listeners still get the parent's
-                // dictionary with an empty name, so they can clear their display.
+                // dictionary with an empty key, so they can clear their display.
                 if (i > 0 && segmenty.Count > 0)
                 {
                     Segment pozniejszy = segmenty[i - 1];
                     if (AnalitykaChanged != null)
                         if (pozniejszy.definicja != null && pozniejszy.definicja.sySlow != "")
-                            AnalitykaChanged(this, new AnalitykaEventArgs("", pozniejszy.definicja.sySlow));
+                            AnalitykaChanged(this, new AnalitykaEventArgs(pozniejszy.definicja.sySlow, ""));
                 }
                 // Losing segment 0 clears the synthetic and final analytic values; a missing later
                 // segment clears only the final analytic ones.
@@ -1397,14 +1397,14 @@ namespace Infra.GarmeTor.KontrolkaKonto
             {
                 test = segmentyKonta[0];
             }
-            // Keys are removed from pozycja up to the count taken at the start of each pass, and
-            // Count shrinks as keys go; with keys 0..4 and pozycja 2, keys 2 and 3 are removed and
-            // 4 stays because Count reaches 3 at q = 3.
-            for (int q = pozycja; q < segmenty.Count; q++)
+            // Every key from pozycja upward is removed; the keys are copied first because the
+            // dictionary shrinks as keys go.
+            foreach (int q in new List<int>(segmenty.Keys))
             {
                 try
                 {
-                    segmenty.Remove(q);
+                    if (q >= pozycja)
+                        segmenty.Remove(q);
                 }
                 catch
                 {
@@ -1954,12 +1954,13 @@ namespace Infra.GarmeTor.KontrolkaKonto
         }
 
         /// <summary>
-        /// Explicit IDisposable only unregisters from the form list; it does not call the component
+        /// Explicit IDisposable unregisters from the form list and then calls the component
         /// Dispose.
         /// </summary>
         void IDisposable.Dispose()
         {
             WyrejestrujKontrolke();
+            Dispose();
         }
         #endregion
 
