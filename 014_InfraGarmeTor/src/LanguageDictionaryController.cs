@@ -37,7 +37,14 @@ namespace Infra.GarmeTor
         {
             // The dialog is modal; frmMain keeps only the most recently opened browser.
             frmMain = new LanguagesForm(upr, this);
-            frmMain.ShowDialog();
+            try
+            {
+                frmMain.ShowDialog();
+            }
+            finally
+            {
+                frmMain.Dispose();
+            }
         }
 
         public LanguagesDataSet GetData(LanguagesDataSet ds)
@@ -101,11 +108,18 @@ namespace Infra.GarmeTor
 
         public Language SearchWithoutPolish(IWin32Window oknoRodzica)
         {
-            // The flag is never reset. After this call, every later GetData on this controller
-            // leaves out Polish, including PokazSlownik.
+            // The flag is set only while this search runs, so later GetData calls include Polish
+            // again.
             bezPL = true;
-            LanguagesForm frmDod = new LanguagesForm(upr, this);
-            return frmDod.Szukaj(oknoRodzica);
+            try
+            {
+                LanguagesForm frmDod = new LanguagesForm(upr, this);
+                return frmDod.Szukaj(oknoRodzica);
+            }
+            finally
+            {
+                bezPL = false;
+            }
 
         }
     }
