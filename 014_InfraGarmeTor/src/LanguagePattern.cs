@@ -146,9 +146,9 @@ namespace Infra.GarmeTor
             if (x == null) return -1; //nie znaleziono
             int i = 0;
             while (i < dt.Rows.Count) {
-                // This reads a column named "SymbolWzorca", while tables filled by DajWszystko
-                // name it "OkresO". Indexing by a name that is not there throws ArgumentException.
-                if(dt.Rows[i]["SymbolWzorca"].ToString() == x.symbolWzorca.ToString() &
+                // This reads the template under its "OkresO" alias, the name tables filled by
+                // DajWszystko use. Indexing by a name that is not there throws ArgumentException.
+                if(dt.Rows[i]["OkresO"].ToString() == x.symbolWzorca.ToString() &
                     dt.Rows[i]["SyJezyka"].ToString() == x.syJezyka.ToString() &
                     dt.Rows[i]["Konto"].ToString() == x.konto.ToString() )
                     break;
