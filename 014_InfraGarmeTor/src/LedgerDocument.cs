@@ -279,8 +279,8 @@ namespace Infra.GarmeTor
                 int i = 0;
                 while (i < dt.Rows.Count &&
                        ((dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() ||
-                        (dt.Rows[i]["SyDok"].ToString() != x.DocumentSymbol.ToString() ||
-                        dt.Rows[i]["SymbolModulu"].ToString() != x.symbolModulu.ToString()))))
+                        (dt.Rows[i]["SyDok"].ToString() != (x.DocumentSymbol ?? "") ||
+                        dt.Rows[i]["SymbolModulu"].ToString() != (x.symbolModulu ?? "")))))
                     i++;
                 if (i == dt.Rows.Count)
                     return -1;
