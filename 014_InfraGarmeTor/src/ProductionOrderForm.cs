@@ -40,7 +40,7 @@ namespace Infra.GarmeTor {
             if (e.TabPage == tabCechyOgolne) {
                 // Each page is created once, on its first selection, and reused on later visits.
                 if (frmCechyOgolne == null) {
-                    frmCechyOgolne = new FrmXSZlecCechyOgolne(upr, cntrl, CntrlXOkresy.okresFirmy);
+                    frmCechyOgolne = new FrmXSZlecCechyOgolne(upr, cntrl, okres);
                     // TopLevel must be false before Parent is set, because a top-level form cannot
                     // be added as a child control.
                     frmCechyOgolne.TopLevel = false;
@@ -55,7 +55,7 @@ namespace Infra.GarmeTor {
             }
             else if (e.TabPage == tabWykonawcy) {
                 if (frmWykonawcy == null) {
-                    frmWykonawcy = new Infra.GarmeTor.FrmXSZlecWyk(upr, new Infra.GarmeTor.CntrlXSZlecWyk(upr), CntrlXOkresy.okresFirmy);
+                    frmWykonawcy = new Infra.GarmeTor.FrmXSZlecWyk(upr, new Infra.GarmeTor.CntrlXSZlecWyk(upr), okres);
                     frmWykonawcy.TopLevel = false;
                     frmWykonawcy.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
                     frmWykonawcy.Parent = tabWykonawcy;
@@ -67,7 +67,7 @@ namespace Infra.GarmeTor {
             }
             else if (e.TabPage == tabNormy) {
                 if (frmNormy == null) {
-                    frmNormy = new Infra.GarmeTor.FrmXSZlecMat(upr, new Infra.GarmeTor.CntrlXSZlecMat(upr), CntrlXOkresy.okresFirmy);
+                    frmNormy = new Infra.GarmeTor.FrmXSZlecMat(upr, new Infra.GarmeTor.CntrlXSZlecMat(upr), okres);
                     frmNormy.TopLevel = false;
                     frmNormy.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
                     frmNormy.Parent = tabNormy;
