@@ -794,7 +794,10 @@ namespace Infra.GarmeTor.Refleksja
       // The form must have a constructor taking a DataTable. It is shown modally with frm as
       // owner, so the call blocks until the form closes.
       object uchwyt = t.GetConstructor(new System.Type[] { typeof(System.Data.DataTable) }).Invoke(new object[] { dt });
-      (uchwyt as Form).ShowDialog(frm);
+      using (Form okno = uchwyt as Form)
+      {
+        okno.ShowDialog(frm);
+      }
     }
 
     public Standardy.IParametr DajParametr(string modul, string klasa, string parametr, int okresO)
@@ -1109,7 +1112,7 @@ namespace Infra.GarmeTor.Refleksja
 
     public string I_DajKlucz()
     {
-      return I_DajKlucz();
+      return null;
     }
 
     #endregion
