@@ -62,10 +62,11 @@ namespace Infra.GarmeTor.OkresyObrachunkowe
       {
       Infra.GarmeTor.OkresyObrachunkowe.DSOtwarciexsd oDSOtwarciexsd = new Infra.GarmeTor.OkresyObrachunkowe.DSOtwarciexsd();
       int poprzednikOkres=-1;
-      // Any failure to find a predecessor, including a null result, leaves -1, which skips
+      // A null result, meaning no predecessor, leaves -1, which skips
       // carrying global settings forward.
-      try{poprzednikOkres = XOkresy.DajPoprzedniOkresO(okres).Value;}
-      catch{}
+      var poprzednik = XOkresy.DajPoprzedniOkresO(okres);
+      if (poprzednik != null)
+        {poprzednikOkres = poprzednik.Value;}
       XOkresy oOkres =XOkresy.DajXOkres(okres);
 
       // Reopening an existing XAD record keeps it and stamps the opening operator and time; only a
