@@ -568,15 +568,14 @@ namespace Infra.GarmeTor
             if ((save_ok1) && refCtrl.ZapisanieDanychDoBazy(returnKPSl))
             {
                 refCtrl.ZapamietanieDanychDataSet(returnKPSl);
-                // The result reflects only the seniority save. A failed ZapisanieDanychDoBazy
-                // still returns true after showing the message, so the caller leaves edit mode
-                // either way.
+                // The result is true only when both writes have succeeded, so the caller
+                // leaves edit mode only after a complete save.
                 return save_ok1;
             }
             else
             {
                 OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKP.XKP020("CHARAKTERYSTYKA SKŁADNIKA PŁAC"));
-                return save_ok1;
+                return false;
             }
         }
 
@@ -886,9 +885,11 @@ namespace Infra.GarmeTor
             // na miejscu zaczyna działac na przyciskach nawigacji
             if (!this.bindingSource.IsBindingSuspended)
             {
+                int pozycja = this.bindingSource.Position;
                 this.bindingSource.MovePrevious();
                 this.bindingSource.MoveNext();
                 this.bindingSource.MovePrevious();
+                this.bindingSource.Position = pozycja;
             }
         }
 
@@ -944,7 +945,7 @@ namespace Infra.GarmeTor
                 this.walutaProstySlownik.Wymagane = true;
                 this.walutaProstySlownik.ReadOnly = false;
                 XFirmaCechy cecha = DaneFirmy.CntrlDaneFirmy.DajDomyslneXFirmaCechy();
-                if (cecha != null)
+                if (cecha != null && (trybPracy != TrybPracyDopiszModyfikujEnum.Modyfikuj || string.IsNullOrEmpty(this.walutaProstySlownik.Text)))
                 {
                     this.walutaProstySlownik.Text = cecha.syWaluty;
                 }
@@ -1033,9 +1034,9 @@ namespace Infra.GarmeTor
             }
 
 
-            // After DBNull is mapped to null above, e.Value.ToString() throws
-            // NullReferenceException for a row with no symbol.
-            string test = e.Value.ToString();
+            // After DBNull is mapped to null above, a row with no symbol gives an empty
+            // string here.
+            string test = Convert.ToString(e.Value);
 
             if (test == TypySkladnikowPlac.SlownikA.Absencja.SymbolSlSkPl)
             {
@@ -1423,7 +1424,7 @@ namespace Infra.GarmeTor
             {
                 if (NoweWartosciXSlSkPl())
                 {   
-                    ZapisDanych();
+                    if (!ZapisDanych()) return;
 
 
                     trybPracy = TrybPracyDopiszModyfikujEnum.Przegladanie;
