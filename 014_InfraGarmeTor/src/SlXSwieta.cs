@@ -192,22 +192,21 @@ namespace Infra.GarmeTor {
             } else {
                 mins = XKPConst.DataMinimalna.Year;
                 // Upper limit is next calendar year or the end year of the company accounting
-                // period, whichever is later.
-                maxs = Math.Max(DateTime.Now.Year + 1, CntrlXOkresy.okresFirmy.dataDo.Year);
+                // period, whichever is later; without a period it is next calendar year.
+                maxs = CntrlXOkresy.okresFirmy != null ? Math.Max(DateTime.Now.Year + 1, CntrlXOkresy.okresFirmy.dataDo.Year) : DateTime.Now.Year + 1;
             }
 
             // Value is dropped to the current Minimum first so that changing Minimum and Maximum
             // below cannot conflict with the old value.
             this.rokNumeric.Value = this.rokNumeric.Minimum;
-            // Out-of-range years only clamp the value and leave the previous Minimum and Maximum
-            // in place; the new limits are applied only when the year lies within them.
+            // The new limits are always applied; out-of-range years are clamped to them.
+            this.rokNumeric.Minimum = mins;
+            this.rokNumeric.Maximum = maxs;
             if (rok < mins) {
                 this.rokNumeric.Value = mins;
             } else if (rok > maxs) {
                 this.rokNumeric.Value = maxs;
             } else {
-                this.rokNumeric.Minimum = mins;
-                this.rokNumeric.Maximum = maxs;
                 this.rokNumeric.Value = rok;
             }
             this.WarunkiFiltrowania();
@@ -267,6 +266,7 @@ namespace Infra.GarmeTor {
             this.infraForm5Buttons._PokazOK();
             this.AcceptButton = this.infraForm5Buttons.BtnOk;
             this.ShowInTaskbar = false;
+            this.returnKPSl = null;
 
             // Wstępne ustalenia okresu obrachunkowego
             this.UstalOkresRokObrachunkowy(rok, false);
@@ -380,10 +380,10 @@ namespace Infra.GarmeTor {
         private void btnDopisz_Click(object sender, EventArgs e) {
             XSwieta newROZAKPSl = new XSwieta();
             // The new day takes today's month and day in the selected year, e.g. today 15 March
-            // with year 2026 gives 2026-03-15; for 29 February and a non-leap year the DateTime
-            // constructor throws.
+            // with year 2026 gives 2026-03-15; for 29 February and a non-leap year 28 February
+            // is used.
             newROZAKPSl.dataDD = DateTime.Now;
-            newROZAKPSl.dataDD = new DateTime(Convert.ToInt32(this.rokNumeric.Value), newROZAKPSl.dataDD.Month, newROZAKPSl.dataDD.Day);
+            newROZAKPSl.dataDD = new DateTime(Convert.ToInt32(this.rokNumeric.Value), newROZAKPSl.dataDD.Month, Math.Min(newROZAKPSl.dataDD.Day, DateTime.DaysInMonth(Convert.ToInt32(this.rokNumeric.Value), newROZAKPSl.dataDD.Month)));
 
             // The edit window is created once and reused for both add and change.
             if (this.oknoDopisz == null) {

@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
+using Infra.Formy;
 using Infra.GarmeTor;
 using Infra.GarmeTor.XKPSlowniki;
 using Xunit;
@@ -76,6 +79,30 @@ namespace Infra.Tests.GarmeTor.Kalendarze
             Assert.Equal("SR", XSwieta.DajObiekt(new DateTime(2026, 5, 24)).rodzajSwieta);  // Zielone Świątki
             Assert.Equal("Boże Ciało", XSwieta.DajObiekt(new DateTime(2026, 6, 4)).nazwaSwieta);
             Assert.Equal(6, ctrl.RefKPKALENDDataSet.XSwieta.Count);
+        }
+
+        [Fact]
+        public void WyborSwieta_OknoZamknieteBezWyboruNieZwracaPoprzedniego()
+        {
+            CtrlXSwieta ctrl = CtrlXSwieta.DajUchwyt(StazTests.Przygotuj());
+            Swieto(2025, 11, 11, "Święto Niepodległości", true);
+            foreach (bool wybierz in new[] { true, false })
+            {
+                Timer zegar = new Timer { Interval = 50 };
+                zegar.Tick += (s, e) =>
+                {
+                    Form okno = Application.OpenForms.OfType<SlXSwieta>().FirstOrDefault(f => f.Visible);
+                    if (okno == null) return;
+                    zegar.Stop();
+                    if (!wybierz) { okno.Close(); return; }
+                    InfraFlexGrid siatka = (InfraFlexGrid)okno.Controls.Find("grid", true).Single();
+                    siatka.Row = siatka.Rows.Fixed;
+                    ((Button)okno.Controls.Find("btnOk", true).Single()).PerformClick();
+                };
+                zegar.Start();
+                XSwieta wybrane = ctrl.WywolanieSlownikPomoc(2025, null);
+                Assert.Equal(wybierz ? "Święto Niepodległości" : null, wybrane?.nazwaSwieta);
+            }
         }
     }
 }
