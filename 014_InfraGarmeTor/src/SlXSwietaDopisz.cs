@@ -137,6 +137,13 @@ namespace Infra.GarmeTor
             if (!InfraFormExtender.Validate(this))
                 return;
 
+            var poprzAktywny = kpSlownikTemplate.aktywny;
+            var poprzDataDD = kpSlownikTemplate.dataDD;
+            var poprzDataOK = kpSlownikTemplate.dataOK;
+            var poprzNazwaSwieta = kpSlownikTemplate.nazwaSwieta;
+            var poprzObnizaWymCZP = kpSlownikTemplate.obnizaWymCZP;
+            var poprzRodzajSwieta = kpSlownikTemplate.rodzajSwieta;
+
             //Przypisz dane do obiektu
             try
             {
@@ -167,8 +174,16 @@ namespace Infra.GarmeTor
                 Close();
             }
             else
+            {
+                kpSlownikTemplate.aktywny = poprzAktywny;
+                kpSlownikTemplate.dataDD = poprzDataDD;
+                kpSlownikTemplate.dataOK = poprzDataOK;
+                kpSlownikTemplate.nazwaSwieta = poprzNazwaSwieta;
+                kpSlownikTemplate.obnizaWymCZP = poprzObnizaWymCZP;
+                kpSlownikTemplate.rodzajSwieta = poprzRodzajSwieta;
                 //Wyswietl blad
                 OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKP.XKP020(obiektedycji_Nazwa));
+            }
         }
         #endregion
     }
