@@ -119,10 +119,11 @@ namespace Infra.GarmeTor.TabKonwObKonto
           dostepBd.ZamknijTransakcje(true);
           dostepBd.ZamknijPolaczenie();
         }
-        catch
+        catch (Exception ex)
         {
           dostepBd.ZamknijTransakcje(false);
           dostepBd.ZamknijPolaczenie();
+          OknaDialogowe.ErrorSzablon("Usunięcie nie powiodło się", ex);
         }
       }
     }
@@ -458,7 +459,7 @@ namespace Infra.GarmeTor.TabKonwObKonto
                     if (!dataRow.IsNull("Konto"))
                     {
                       var xTPKOpis = XTPKOpis.DajObiekt(xTabKonwSymbole.okresODocelowy.Value, dataRow["Konto"].ToString());
-                      if (xTabKonwSymbole.nzAnalitykiKonta != xTPKOpis.nzKonta)
+                      if (xTPKOpis != null && xTabKonwSymbole.nzAnalitykiKonta != xTPKOpis.nzKonta)
                       {
                         xTabKonwSymbole.nzAnalitykiKonta = xTPKOpis.nzKonta;
                         xTabKonwSymbole.oper = upr.Login;
