@@ -252,20 +252,12 @@ namespace Infra.GarmeTor.TabKonwObKonto
 			}
 
 			
-			if (xTabWyk.algKonw=='K'){
-				ret.konto=pskKonto.Konto;
-				// The account name is read in the company's current period, while for L it is
-				// taken from the free-text field used for other periods.
-				XTPKOpis X=XTPKOpis.DajObiekt(CntrlXOkresy.okresFirmy.okresO,pskKonto.Konto);
-				ret.nzAnalitykiKonta=X.nzKonta;
-				
-			}
-				
-			if (xTabWyk.algKonw=='L'){
-				// The account itself is still taken from pskKonto, even though for another period
-				// the user types it into txtKonto and the name comes from there.
-				ret.konto=pskKonto.Konto;
-				XTPKOpis X=XTPKOpis.DajObiekt(CntrlXOkresy.okresFirmy.okresO,txtKonto.Text);
+			if (xTabWyk.algKonw=='K'||xTabWyk.algKonw=='L'){
+				// For another period the user types the account into txtKonto; in the current
+				// period it comes from pskKonto. The name is read in the chosen period.
+				int okresL=Convert.ToInt32(cmbOkres.SelectedValue);
+				ret.konto=okresL!=CntrlXOkresy.okresFirmy.okresO?txtKonto.Text:pskKonto.Konto;
+				XTPKOpis X=XTPKOpis.DajObiekt(okresL,ret.konto);
 				ret.nzAnalitykiKonta=X.nzKonta;
 			}
 			
