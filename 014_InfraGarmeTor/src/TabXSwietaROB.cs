@@ -63,9 +63,9 @@ namespace Infra.GarmeTor
             }
             catch
             {
-                // An empty or unparseable cell falls back to today's day and month in Rok; on 29
-                // February with a non-leap Rok this constructor throws.
-                dtData = new DateTime(Rok, dtData.Month, dtData.Day);
+                // An empty or unparseable cell falls back to today's day and month in Rok; the day
+                // is capped at the month's length in Rok so 29 February still gives a valid date.
+                dtData = new DateTime(Rok, dtData.Month, Math.Min(dtData.Day, DateTime.DaysInMonth(Rok, dtData.Month)));
             }
             
             if (c1dateedit.Value.Year != dtData.Year)
