@@ -36,7 +36,16 @@ namespace Infra.GarmeTor
         {
             frmMain = new TaxOfficeForm(upr, this);
             if (dialog)
-                frmMain.ShowDialog(oknoRodzica);
+            {
+                try
+                {
+                    frmMain.ShowDialog(oknoRodzica);
+                }
+                finally
+                {
+                    frmMain.Dispose();
+                }
+            }
             else
                 frmMain.Show(oknoRodzica);
         }
