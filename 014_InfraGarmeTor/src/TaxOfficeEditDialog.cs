@@ -159,8 +159,9 @@ namespace Infra.GarmeTor
             this.txtNazwa1.Text = ent.OfficeName1;
             this.txtNazwa2.Text = ent.OfficeName2;
             this.txtNazwaSkr.Text = ent.ShortName;
-            // nrMiasta is a nullable value and .Value throws when the office has no city.
-            this.cmbMiasto.SelectedValue = ent.nrMiasta.Value;
+            // nrMiasta is a nullable value; an office with no city leaves the combo unselected.
+            if (ent.nrMiasta.HasValue)
+                this.cmbMiasto.SelectedValue = ent.nrMiasta.Value;
             this.txtKod.Text = ent.OfficeNumber;
             this.txtUlica.Text = ent.ulica;
             this.txtNrDomu.Text = ent.nrDomu;
@@ -794,9 +795,14 @@ namespace Infra.GarmeTor
             // duplicate checks are skipped for it.
             if (!txtKod.Enabled) return;
             // Strips mask placeholders before parsing; for example "12_" becomes "12". Text left
-            // empty or non-numeric makes int.Parse throw.
+            // empty or non-numeric is reported as a validation error.
             txtKod.Text = txtKod.Text.Replace("_", "");
-            int i = int.Parse(txtKod.Text);
+            int i;
+            if (!int.TryParse(txtKod.Text, out i))
+            {
+                e.ErrorMessage = "kod urzędu musi być liczbą";
+                return;
+            }
             if (i == 0 && xNag.nrAuto)
             {
                 i = new TaxOffice().DajNumerKolejny();
