@@ -130,7 +130,11 @@ namespace Infra.GarmeTor
 
         private void pskSyZlec_OnTextChange(object sender, EventArgs args)
         {
-            XSZlec Zlecenie = _Zlecenie;
+            XSZlec Zlecenie = pskSyZlec.Wartosc as XSZlec;
+            if (Zlecenie != poprzednieZlecenie)
+            {
+                zgasicDateZamkniecia = false;
+            }
             if (Zlecenie != null)
             {
                 WypelnijKontrolki();
