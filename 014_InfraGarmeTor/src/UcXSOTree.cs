@@ -239,9 +239,9 @@ namespace Infra.GarmeTor
         /// <param name="lpPoz">Numer porządkowy</param>
         public void ZaznaczWezel(short lpPoz)
         {
-            // The search starts from TopNode. Nothing happens when the tree has no nodes.
-            if (this.trvTree.TopNode != null)
-                ZaznaczWezel(lpPoz, this.trvTree.TopNode);
+            // The search starts from the root node. Nothing happens when the tree has no nodes.
+            if (this.trvTree.Nodes.Count > 0)
+                ZaznaczWezel(lpPoz, this.trvTree.Nodes[0]);
         }
 
         bool ZaznaczWezel(short lpPoz, TreeNode wezel)
@@ -416,6 +416,8 @@ namespace Infra.GarmeTor
             float ty = y + ((wysokosc - sf.Height) / 2) + 1;
 
             gImage.DrawString(tekst, this.trvTree.Font, Brushes.Black, tx, ty);
+            notatnikNodeBrush.Dispose();
+            gImage.Dispose();
 
             // A given index replaces that image in place. Otherwise the frame is appended and the
             // new last index is returned.
