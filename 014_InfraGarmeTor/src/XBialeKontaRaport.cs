@@ -335,9 +335,9 @@ ORDER BY Data, NIP, KontoBankowe";
                     XBialeKontaKontoWynik item = new XBialeKontaKontoWynik
                     {
                         Data = reader.GetDateTime(0),
-                        Nip = reader.GetString(1),
-                        KontoBakowe = reader.GetString(2),
-                        WynikSprawdzenia = reader.GetString(3)
+                        Nip = reader.IsDBNull(1) ? null : reader.GetString(1),
+                        KontoBakowe = reader.IsDBNull(2) ? null : reader.GetString(2),
+                        WynikSprawdzenia = reader.IsDBNull(3) ? null : reader.GetString(3)
                     };
                     items.Add(item);
                 }
@@ -370,7 +370,7 @@ ORDER BY DataSprawdzenia DESC";
                         Data = reader.GetDateTime(0),
                         Nip = reader.GetString(1),
                         KontoBakowe = reader.GetString(2),
-                        WynikSprawdzenia = reader.GetString(3)
+                        WynikSprawdzenia = reader.IsDBNull(3) ? null : reader.GetString(3)
                     };
                 }
             }
