@@ -427,12 +427,9 @@ namespace Infra.GarmeTor {
         }
 
         public static string DajWaluteBilansowa(int pOkresO) {
-            try {
-                // Reads the currency of the active record whose SySlow is the fixed value 'XFC'.
-                // Any exception is swallowed and results in an empty string.
-                return baza.PolDajStr("select SyWaluty from XFirmaCechy where OkresO=@0 and SySlow='XFC' and Aktywny=1", pOkresO, DbType.Int16, 2);
-            } catch { }
-            return "";
+            // Reads the currency of the active record whose SySlow is the fixed value 'XFC'. No
+            // record or no currency gives an empty string; a database fault is passed on to the caller.
+            return baza.PolDajStr("select COALESCE(SyWaluty, '') from XFirmaCechy where OkresO=@0 and SySlow='XFC' and Aktywny=1", pOkresO, DbType.Int16, 2);
         }
 
         public static DataSet DajDSAktywny(int okresO, string sySlow, DataSet ds) {
