@@ -331,15 +331,14 @@ namespace Infra.GarmeTor
     {
         try
         {
-            // MAX over no rows gives NULL; if PolDajInt throws on that, the catch yields 1, so the
-            // first entry of a firm gets number 1. Two callers running at once can get the same
-            // number.
-            return baza.PolDajInt(@"select MAX(NrKol) from XFirmaCechyKoresp WHERE OkresO=@0 AND SySlow=@1 AND SyPodm=@2", okresO, DbType.Int16, 2, sySlow, DbType.String, sySlow.Length, syPodm , DbType.String, syPodm.Length) + 1;
+            // MAX over no rows gives NULL; COALESCE turns that into 0, so the first entry of a
+            // firm gets number 1. Two callers running at once can get the same number.
+            return baza.PolDajInt(@"select COALESCE(MAX(NrKol), 0) from XFirmaCechyKoresp WHERE OkresO=@0 AND SySlow=@1 AND SyPodm=@2", okresO, DbType.Int16, 2, sySlow, DbType.String, sySlow.Length, syPodm , DbType.String, syPodm.Length) + 1;
         }
         catch
         {
-            // Any failure, including a database fault, is taken as "no rows" and gives 1.
-            return 1;
+            // A database fault is passed on to the caller.
+            throw;
         }
     }
 
