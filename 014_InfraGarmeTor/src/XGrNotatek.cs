@@ -185,7 +185,7 @@ namespace Infra.GarmeTor
             if (x != null)
             {
                 int i;
-                for (i = 0; i < dt.Rows.Count && dt.Rows[i]["GrNotatek"].ToString() != x.grNotatek.ToString(); i++) ;
+                for (i = 0; i < dt.Rows.Count && dt.Rows[i]["GrNotatek"].ToString() != x.grNotatek; i++) ;
                 if (i != dt.Rows.Count)
                     return i;
                 else
