@@ -214,7 +214,7 @@ namespace Infra.GarmeTor
 			// "3" gives "Polna 5/3", and an empty flat gives "Polna 5". The left join keeps
 			// partners without a town, with Miejscowosc null.
 			baza.PolDajDS_DA("select g.syGrKth, g.syGrKth2, g.sySlow, g.syKth, " +
-				"k.NaSkrKth as NzSkr, m.NMiasta as Miejscowosc, k.Ulica + ' ' + k.nrdomu + (CASE(k.NrLokalu) WHEN '' THEN '' ELSE ('/' + k.NrLokalu) END) as Ulica, " +
+				"k.NaSkrKth as NzSkr, m.NMiasta as Miejscowosc, k.Ulica + ' ' + ISNULL(k.nrdomu, '') + (CASE(ISNULL(k.NrLokalu, '')) WHEN '' THEN '' ELSE ('/' + k.NrLokalu) END) as Ulica, " +
 				"k.NIP, k.NaKth1, k.NaKth2, k.NaKth3, k.NaKth4, k.naKth5, k.NaKth6, " +
 				"g.oper, g.dataCzas " +
 				"from XGrSyKth g, XSlKth k " +
