@@ -309,14 +309,14 @@ namespace Infra.GarmeTor {
                                (dt.Rows[dtrx]["RodzajDokumentow"].ToString() != x.rodzajDokumentow.ToString()) ||
                                (dt.Rows[dtrx]["NrSystemu"].ToString() != x.nrSystemu.ToString()) ||
                                (dt.Rows[dtrx]["CzyZaksFK"].ToString() != x.czyZaksFK.ToString()) ||
-                               (dt.Rows[dtrx]["Info1"].ToString() != x.info1.ToString()) ||
-                               (dt.Rows[dtrx]["Info2"].ToString() != x.info2.ToString()) ||
-                               (dt.Rows[dtrx]["Info3"].ToString() != x.info3.ToString()) ||
-                               (dt.Rows[dtrx]["NrDokumentu"].ToString() != x.nrDokumentu.ToString()) ||
-                               (dt.Rows[dtrx]["Analityka"].ToString() != x.analityka.ToString()) ||
-                               (dt.Rows[dtrx]["KluczGlowny"].ToString() != x.kluczGlowny.ToString()) ||
-                               (dt.Rows[dtrx]["ZnacznikiGrupa"].ToString() != x.znacznikiGrupa.ToString()) ||
-                               (dt.Rows[dtrx]["ZnacznikiSymb"].ToString() != x.znacznikiSymb.ToString())
+                               (dt.Rows[dtrx]["Info1"].ToString() != (x.info1 ?? "")) ||
+                               (dt.Rows[dtrx]["Info2"].ToString() != (x.info2 ?? "")) ||
+                               (dt.Rows[dtrx]["Info3"].ToString() != (x.info3 ?? "")) ||
+                               (dt.Rows[dtrx]["NrDokumentu"].ToString() != (x.nrDokumentu ?? "")) ||
+                               (dt.Rows[dtrx]["Analityka"].ToString() != (x.analityka ?? "")) ||
+                               (dt.Rows[dtrx]["KluczGlowny"].ToString() != (x.kluczGlowny ?? "")) ||
+                               (dt.Rows[dtrx]["ZnacznikiGrupa"].ToString() != (x.znacznikiGrupa ?? "")) ||
+                               (dt.Rows[dtrx]["ZnacznikiSymb"].ToString() != (x.znacznikiSymb ?? ""))
                               )
                     ; dtrx++);
                 if (dtrx != dt.Rows.Count) {
