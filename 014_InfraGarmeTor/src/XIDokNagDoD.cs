@@ -38,11 +38,11 @@ namespace Infra.GarmeTor
         public String analityka = "";
         public String operWczytuje = "";
         /// <summary>
-        /// dataCzasWczytania and dataCzas default to MinValue rather than null, so a new object
-        /// sends a real date unless it is set to null. DateTime.MinValue is below the SQL datetime
-        /// range.
+        /// dataCzasWczytania defaults to the SQL datetime minimum and dataCzas to MinValue, rather
+        /// than null, so a new object sends a real date unless it is set to null. DateTime.MinValue
+        /// is below the SQL datetime range.
         /// </summary>
-        public DateTime? dataCzasWczytania = DateTime.MinValue;
+        public DateTime? dataCzasWczytania = SqlDateTime.MinValue.Value;
         public String oper = "";
         public DateTime? dataCzas = DateTime.MinValue;
         #endregion
@@ -68,7 +68,7 @@ namespace Infra.GarmeTor
         }
         /// <summary>
         /// Leaves every field at its declared default: ints at 0, strings at "" and the audit dates
-        /// at MinValue. dokDtWys stays null.
+        /// at their minimum values. dokDtWys stays null.
         /// </summary>
         public XIDokNagDoD() {}
         #endregion
@@ -190,7 +190,7 @@ namespace Infra.GarmeTor
                 try{x.sySlow=dr.IsNull("SySlow") ? null : dr["SySlow"].ToString();}catch{}
                 try{x.analityka=dr.IsNull("Analityka") ? null : dr["Analityka"].ToString();}catch{}
                 try{x.operWczytuje=dr.IsNull("OperWczytuje") ? null : dr["OperWczytuje"].ToString();}catch{}
-                try{x.dataCzasWczytania=dr.IsNull("DataCzasWczytania") ? (DateTime?)null : DateTime.Parse(dr["DataCzasWczytania"].ToString());}catch{}
+                try{x.dataCzasWczytania=dr.IsNull("DataCzasWczytania") ? (DateTime?)null : Convert.ToDateTime(dr["DataCzasWczytania"]);}catch{}
                 try{x.oper=dr.IsNull("Oper") ? null : dr["Oper"].ToString();}catch{}
                 try{x.dataCzas=dr.IsNull("DataCzas") ? (DateTime?)null : DateTime.Parse(dr["DataCzas"].ToString());}catch{}
                 return x;
