@@ -230,9 +230,9 @@ namespace Infra.GarmeTor
                 // The date is compared through ToString on both sides, so both sides must format
                 // under the same culture to match.
                 if (dt.Rows[i]["OdDnia"].ToString() != x.odDnia.ToString()) continue;
-                if (dt.Rows[i]["Info1"].ToString() != x.info1.ToString()) continue;
-                if (dt.Rows[i]["Info2"].ToString() != x.info2.ToString()) continue;
-                if (dt.Rows[i]["Info3"].ToString() != x.info3.ToString()) continue;
+                if (dt.Rows[i]["Info1"].ToString() != (x.info1 ?? "")) continue;
+                if (dt.Rows[i]["Info2"].ToString() != (x.info2 ?? "")) continue;
+                if (dt.Rows[i]["Info3"].ToString() != (x.info3 ?? "")) continue;
 
                 // Breaking leaves i at the matching row. Running off the end leaves i equal to
                 // Rows.Count, which the next test treats as no match.
