@@ -326,14 +326,14 @@ namespace Infra.GarmeTor
                     dt.Rows[i]["RodzajDokumentow"].ToString() == x.rodzajDokumentow.ToString() &&
                     dt.Rows[i]["NrSystemu"].ToString() == x.nrSystemu.ToString() &&
                     dt.Rows[i]["CzyZaksFK"].ToString() == x.czyZaksFK.ToString() &&
-                    dt.Rows[i]["Info1"].ToString() == x.info1.ToString() &&
-                    dt.Rows[i]["Info2"].ToString() == x.info2.ToString() &&
-                    dt.Rows[i]["Info3"].ToString() == x.info3.ToString() &&
-                    dt.Rows[i]["NrDokumentu"].ToString() == x.nrDokumentu.ToString() &&
-                    dt.Rows[i]["Indeks"].ToString() == x.indeks.ToString() &&
+                    dt.Rows[i]["Info1"].ToString() == (x.info1 ?? "") &&
+                    dt.Rows[i]["Info2"].ToString() == (x.info2 ?? "") &&
+                    dt.Rows[i]["Info3"].ToString() == (x.info3 ?? "") &&
+                    dt.Rows[i]["NrDokumentu"].ToString() == (x.nrDokumentu ?? "") &&
+                    dt.Rows[i]["Indeks"].ToString() == (x.indeks ?? "") &&
                     dt.Rows[i]["LpPozDok"].ToString() == x.lpPozDok.ToString() &&
-                    dt.Rows[i]["KluczGlowny"].ToString() == x.kluczGlowny.ToString() &&
-                    dt.Rows[i]["Analityka"].ToString() == x.analityka.ToString()
+                    dt.Rows[i]["KluczGlowny"].ToString() == (x.kluczGlowny ?? "") &&
+                    dt.Rows[i]["Analityka"].ToString() == (x.analityka ?? "")
                     );
                     i++) ;
 
