@@ -190,7 +190,7 @@ namespace Infra.GarmeTor
                 Int32 i;
                 // Linear scan comparing text values. Returns the index of the first match, or -1
                 // when there is no match or x is null.
-                for (i = 0; i < dt.Rows.Count && dt.Rows[i]["SyJeMi"].ToString() != x.Symbol.ToString(); i++) ;
+                for (i = 0; i < dt.Rows.Count && dt.Rows[i]["SyJeMi"].ToString() != x.Symbol; i++) ;
                 if (i != dt.Rows.Count )
                     return i;
                 else
