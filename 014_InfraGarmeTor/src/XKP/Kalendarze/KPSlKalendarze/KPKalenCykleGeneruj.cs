@@ -125,7 +125,7 @@ namespace Infra.GarmeTor.XKP.Kalendarze.KPSlKalendarze
 		}
 		
 		/// <summary>
-		/// Sets the upper bound to the end date moved back by the days of an unfinished cycle.
+		/// Sets the upper bound to the last day of the year moved back by the days of an unfinished cycle.
 		/// Prefixing "0" makes an empty field parse as 0. A zero cycle length would make DivRem
 		/// throw, which OtworzOkno guards against. Example: from 1 Jan to 31 Dec 2023 is 365 days
 		/// inclusive. With a cycle of 5+2=7, the remainder is 1, so the bound becomes 30 Dec.
@@ -134,10 +134,11 @@ namespace Infra.GarmeTor.XKP.Kalendarze.KPSlKalendarze
 		{
 			int powtorzenie = int.Parse("0"+dniroboczeNumbers.Text) + int.Parse("0"+dniwolneNumbers.Text);
 			// AddDays(1) counts the end day itself, so the span is inclusive.
-			TimeSpan dt = infradateKoniecOkresu.Value.AddDays(1).Subtract(infradatePoczatekOkresu.Value);
+			DateTime koniecRoku = new DateTime(refKPKalenNorRok.rok, 12, 31);
+			TimeSpan dt = koniecRoku.AddDays(1).Subtract(infradatePoczatekOkresu.Value);
 			int reszta;
 			System.Math.DivRem(dt.Days, powtorzenie, out reszta);
-			infradateOgraniczGorne.Value = infradateKoniecOkresu.Value.Subtract(new TimeSpan(reszta, 0, 0, 0));
+			infradateOgraniczGorne.Value = koniecRoku.Subtract(new TimeSpan(reszta, 0, 0, 0));
 		}
 		#endregion
 		
