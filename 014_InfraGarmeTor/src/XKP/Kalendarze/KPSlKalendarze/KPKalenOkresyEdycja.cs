@@ -64,6 +64,7 @@ namespace Infra.GarmeTor.XKP.Kalendarze.KPSlKalendarze
             {
                 refKPKalenNorOkres = null;
             }
+            DialogResult = DialogResult.OK;
             Close();
         }
 
@@ -125,7 +126,8 @@ namespace Infra.GarmeTor.XKP.Kalendarze.KPSlKalendarze
             }
             // The result comes from refKPKalenNorOkres, which the OK and Cancel handlers set while
             // the modal dialog is open.
-            ShowDialog(owner);
+            if (ShowDialog(owner) != DialogResult.OK)
+                return null;
             return refKPKalenNorOkres;
         }
     }
