@@ -130,7 +130,7 @@ namespace Infra.GarmeTor.XKP.Kalendarze.KPSlKalendarze
         /// <summary>
         /// A selected period serves as the template for the new one. Otherwise a blank period for
         /// the current calendar and year is used. After the dialog, the new period is selected and
-        /// editing of its norms starts at once.
+        /// editing of its norms starts at once where norm editing is allowed.
         /// </summary>
         void toolStripButtonDopisz_Click(object sender, EventArgs e)
         {
@@ -157,7 +157,10 @@ namespace Infra.GarmeTor.XKP.Kalendarze.KPSlKalendarze
             // carry it.
             bindingSource.Position = bindingSource.Find(dataTable.OkresNormyColumn.ColumnName, okres.okresNormy);
 
-            Polecenie_EdycjaNorm();
+            if (edycjaNormDobowychDozwolona)
+            {
+                Polecenie_EdycjaNorm();
+            }
         }
 
         void toolStripButtonZmien_Click(object sender, EventArgs e)
