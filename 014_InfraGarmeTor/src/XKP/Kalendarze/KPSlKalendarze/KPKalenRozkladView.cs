@@ -190,9 +190,13 @@ namespace Infra.GarmeTor.XKP.Kalendarze.KPSlKalendarze
             this.ResumeLayout();
         }
 
+        private int poprzedniWiersz = -1;
         private void gridRozklad_RowColChange(object sender, EventArgs e)
         {
+            if (poprzedniWiersz != gridRozklad.Row && poprzedniWiersz < gridRozklad.Rows.Count)
+                UstawStylAgregowanychKolumn(poprzedniWiersz, poprzedniWiersz, NormalBlankCellStyle);
             UstawStylAgregowanychKolumn(gridRozklad.Row, gridRozklad.Row, HighlightBlankCellStyle);
+            poprzedniWiersz = gridRozklad.Row;
         }
 
         object tmp_v; decimal tmp_d;
