@@ -46,7 +46,7 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 		
 		/// <summary>
 		/// <para>Konwerter tekstu na strukturę.</para>
-		/// <para>Poprawne teksty: "", "D", "M", "Y", "MD", "YM", "YMD".</para>
+		/// <para>Poprawne teksty: "", "D", "M", "Y", "MD", "YM", "YD", "YMD".</para>
 		/// </summary>
 		/// <param name="figure_text">Tekst z wartością opisującą wymiary masek czasowych.</param>
 		/// <returns>Struktura FigureYMD odpowiadająca wartości tekstu wejściowego.</returns>
@@ -55,7 +55,7 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 			bool mFig=false; 
 			bool yFig=false;
 			
-			// Any text not listed, including "YD" and null, matches no case and leaves all three
+			// Any text not listed, including null, matches no case and leaves all three
 			// flags false.
 			switch(figure_text) {
 				case "D": dFig=true; break;
@@ -63,6 +63,7 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 				case "Y": yFig=true; break;
 				case "MD": mFig=true; dFig=true; break;
 				case "YM": yFig=true; mFig=true; break;
+				case "YD": yFig=true; dFig=true; break;
 				case "YMD": yFig=true; mFig=true; dFig=true; break;
 			}
 			return new FigureYMD(yFig,mFig,dFig);
