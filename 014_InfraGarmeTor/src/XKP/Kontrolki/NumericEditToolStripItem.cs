@@ -240,7 +240,7 @@ namespace Infra.GarmeTor.XKP.Kontrolki
             }
             catch
             {
-                return new ReadOnlyAttribute(true);
+                return new BrowsableAttribute(true);
             }
         }
     }
