@@ -95,6 +95,7 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 			// Unregisters from the form's validation list before base disposal, while FindForm can
 			// still reach the form.
 			if (walidacjaAuto) WyrejestrujKontrolke();
+			if (disposing && components != null) components.Dispose();
 			base.Dispose( disposing );
 		}
 		
@@ -392,6 +393,7 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 				// none.
 				Value=null;
 				UpdateValueWithCurrentText();
+				if (xkpMask==XKPMaskEnum.None) Value=this.Text;
 			}
 			
 			/// <summary>Zdarzenie przechwytujące zmianę wartości.</summary>
@@ -474,7 +476,7 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 					// With no mask the text shows the value as given, and NullText "" clears it.
 					base.MaskInfo.PromptChar='_';
 					base.MaskInfo.EditMask=mask=EmptyText="";
-					this.Text=ValueXKP.ToString();
+					this.Text=ValueXKP==null ? "" : ValueXKP.ToString();
 					NullText="";
 				}
 
@@ -582,8 +584,10 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 					string komunikat="Pole "+_NazwaPola+" jest wymagane!";
 					erpShowError.SetError(this, "");
 					erpShowInfo.SetError(this, "");
-					erpShowRequired.SetError(this, komunikat);
-					this.ikona=erpShowRequired.Icon;
+					if (bledy) {
+						erpShowRequired.SetError(this, komunikat);
+						this.ikona=erpShowRequired.Icon;
+					}
 					errorProviderText=komunikat;
 					return false;
 				}
@@ -643,6 +647,7 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 					Type type=value.GetType();
 					switch(XKPMask) {
 						case XKPMaskEnum.None:
+							this.Text=value.ToString();
 							Value=value;
 							break;
 						case XKPMaskEnum.TimeHHMM:
@@ -739,9 +744,9 @@ namespace Infra.GarmeTor.XKP.Kontrolki {
 			
 			/// <summary>Ustawienie przedziału na podstawie struktury <see cref="WymiarCzasuLMD"/>.</summary>
 			private void TimeSpanYMDFromStructLMD(WymiarCzasuLMD value) {
-				Value=value;
-				// Value is set before Text, so the text-change handler reparses the new text.
+				// Value is set after Text, so the text-change handler cannot clear it.
 				this.Text=ymdPresentation.ValueText(value,false);
+				Value=value;
 			}
 			
 			/// <summary>Zamiana tekstu HH:MM na wartość liczbową (godziny.minuty).</summary>
