@@ -446,10 +446,11 @@ WHERE   SySlow = @0
         /// <returns>Klasa dziedzinowa pasująca do klucza lub null jeżeli nie znaleziono</returns>
         static public Infra.Standardy.IKlasaDziedzinowa I_PobierzObiekt(string klucz)
         {
-            // nrEwid is passed by value, so ParsowanieKlucza cannot change it here and the lookup
-            // always uses 0.
+            // nrEwid is passed by value, so ParsowanieKlucza cannot change it here; the number is
+            // read from the first part of the key.
             int nrEwid = 0;
             Infra.Standardy.KlasaDziedzinowa.ParsowanieKlucza(klucz, nrEwid);
+            int.TryParse(klucz.Split(new char[] { '\n' })[0], out nrEwid);
             return DajObiekt(DefaultSymbolXNagObEw, nrEwid);
         }
 
@@ -824,8 +825,8 @@ ORDER BY a.NrEwid, b.TypUmowy ";
                     adTNrPoczta < 1 ? DBNull.Value : (object)adTNrPoczta, DbType.Int16, adTNrPoczta < 1? 1 : 4,
                     adTKod, DbType.AnsiString, adTKod.Length, adTUlica, DbType.AnsiString, adTUlica.Length, adTNrDomu, DbType.AnsiString, adTNrDomu.Length, adTNrMiesz, DbType.AnsiString, adTNrMiesz.Length,
                     adKKraj!=null ? (object) adKKraj : DBNull.Value, DbType.AnsiString, adKKraj ==null ? 1 : adKKraj.Length,
-                    adKNrMiasta < 1 ? DBNull.Value : (object)adKNrMiasta, DbType.AnsiString, adKNrMiasta < 1 ? 1 : 4,
-                    adNrKPoczta < 1 ? DBNull.Value : (object)adNrKPoczta, DbType.AnsiString, adNrKPoczta < 1 ? 1 : 4,
+                    adKNrMiasta < 1 ? DBNull.Value : (object)adKNrMiasta, DbType.Int16, adKNrMiasta < 1 ? 1 : 4,
+                    adNrKPoczta < 1 ? DBNull.Value : (object)adNrKPoczta, DbType.Int16, adNrKPoczta < 1 ? 1 : 4,
                     adKKod, DbType.AnsiString, adKKod.Length, adKUlica, DbType.AnsiString, adKUlica.Length, adKNrDomu, DbType.AnsiString, adKNrDomu.Length, adKNrMiesz, DbType.AnsiString, adKNrMiesz.Length,
                     nrUS!=null ? (object)nrUS : DBNull.Value, DbType.AnsiString, nrUS ==null ? 1 : nrUS.Length,
                     dataUrodz <= XKPConst.DataMinimalna ? DBNull.Value : (object)dataUrodz, DbType.DateTime, dataUrodz <= XKPConst.DataMinimalna ? 1 : 4,
