@@ -13,7 +13,7 @@ namespace Infra.GarmeTor.XKP.Pomocnicze
             // DataColumn.Expression text: it converts the date to a string, pads it with spaces,
             // and cuts it to the current culture's short-date length. This relies on the default
             // conversion starting with the short date.
-            return @"SUBSTRING (CONVERT (" + datetimecolumn.ColumnName + ",'System.String')+'"
+            return @"SUBSTRING (CONVERT ([" + datetimecolumn.ColumnName.Replace("\\", "\\\\").Replace("]", "\\]") + "],'System.String')+'"
             + " ".PadLeft(XKPDate.ShortDateStringLength) + "',1," + XKPDate.ShortDateStringLength.ToString() + ")";
         }
 
