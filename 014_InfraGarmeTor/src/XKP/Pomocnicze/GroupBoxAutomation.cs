@@ -95,10 +95,11 @@ namespace Infra.GarmeTor.XKP.Pomocnicze {
         }
         public static void WszystkieKotnrolkiDoWalidacjiWyrejestruj(Control kontener) {
             Form formBaza = kontener.FindForm();
-            // Recursion only goes into controls that are themselves validated, so validated
-            // controls inside plain containers stay registered.
-            foreach (Control control in kontener.Controls.Cast<Control>().Where(c => (c is IKontrolkaDoWalidacji))){
-                InfraFormExtender.UsunZListy(control as IKontrolkaDoWalidacji, formBaza);
+            // Recursion goes into every child, so validated controls inside plain containers
+            // are unregistered too.
+            foreach (Control control in kontener.Controls.Cast<Control>()){
+                if (control is IKontrolkaDoWalidacji)
+                    InfraFormExtender.UsunZListy(control as IKontrolkaDoWalidacji, formBaza);
                 WszystkieKotnrolkiDoWalidacjiWyrejestruj(control);
             }
         }
@@ -109,11 +110,11 @@ namespace Infra.GarmeTor.XKP.Pomocnicze {
             Control wynik = kontrolkakontenera;
             // Walks down through nested container controls by following each level's
             // ActiveControl. It stops at a control that has no children or that holds the focus
-            // itself.
+            // itself, or returns null when a level has no active control.
             do {
                 wynik = wynik.GetContainerControl().ActiveControl;
             }
-            while (wynik.Controls.Count >= 1 && (!wynik.Focused && wynik.Controls.Count > 0));
+            while (wynik != null && wynik.Controls.Count >= 1 && (!wynik.Focused && wynik.Controls.Count > 0));
 
             return wynik;
         }
