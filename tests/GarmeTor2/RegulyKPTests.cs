@@ -118,6 +118,14 @@ namespace Infra.Tests.GarmeTor2
         }
 
         [Fact]
+        public void OkresLMDDoKoncaMiesiacaPozyczaDniTegoMiesiaca()
+        {
+            // 15.01-14.03 to dwa miesiące, 15.03-31.03 to 17 dni.
+            WymiarCzasuLMD okres = Infra.GarmeTor.XKP.Pomocnicze.PrzeksztalceniaLMD.ObliczenieLMD(new DateTime(2024, 1, 15), new DateTime(2024, 3, 31));
+            Assert.Equal(new[] { 0, 2, 17 }, new[] { okres.Lata, okres.Miesiace, okres.Dni });
+        }
+
+        [Fact]
         public void PozostalyLimitAbsencjiZPrzyslugujacegoZalegloIWykorzystanego()
         {
             KPLimitAbsStan stan = new KPLimitAbsStan();

@@ -22,9 +22,9 @@ namespace Infra.GarmeTor.XKP.Pomocnicze
                 year--;
             }
             int days = datakonc.AddDays(1).Day - datapocz.Day;
-            // Borrows the length of the month before the end date's month, where January borrows
-            // December. It uses the year of datakonc, not of datakonc+1.
-            int daysInBeforeMonth = DateTime.DaysInMonth(datakonc.Year, (datakonc.Month > 1 ? (datakonc.Month - 1) : (12)));
+            // Borrows the length of the month before the month of datakonc+1, where January borrows
+            // December. It uses the year of datakonc+1.
+            int daysInBeforeMonth = DateTime.DaysInMonth(datakonc.AddDays(1).Year, (datakonc.AddDays(1).Month > 1 ? (datakonc.AddDays(1).Month - 1) : (12)));
             if (days < 0)
             {
                 days += daysInBeforeMonth;
