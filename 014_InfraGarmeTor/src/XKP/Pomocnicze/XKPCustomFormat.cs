@@ -43,8 +43,8 @@ namespace Infra.GarmeTor.XKP.Pomocnicze
 
         public static String ShortTime4Expression(DateTime czas)
         {
-            // "hh" is a 12-hour clock, so 14:05 gives "02:05".
-            return czas.ToString("hh:mm");
+            // "HH" is a 24-hour clock, so 14:05 gives "14:05".
+            return czas.ToString("HH:mm");
         }
     }
 }
