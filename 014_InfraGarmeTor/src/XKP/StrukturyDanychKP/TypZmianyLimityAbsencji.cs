@@ -81,13 +81,14 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         {
             string iluzw = "";
             // The comparison is by reference. An object from Inne_opis_KorektaOperatora matches
-            // none of these, and neither does Ekwiwalent, so both come out as an empty string.
+            // none of these, so it comes out as an empty string.
             if (ReferenceEquals(typzmiany, TypZmianyLimityAbsencji.Aneks)) iluzw = "Aneks - zmiana etatu";
             else if (ReferenceEquals(typzmiany, TypZmianyLimityAbsencji.BOroku)) iluzw = "Urlop zaległy";
             else if (ReferenceEquals(typzmiany, TypZmianyLimityAbsencji.Inne)) iluzw = typzmiany.Opis ;
             else if (ReferenceEquals(typzmiany, TypZmianyLimityAbsencji.Staz)) iluzw = "Staż - tabela nr";
             else if (ReferenceEquals(typzmiany, TypZmianyLimityAbsencji.Umowa)) iluzw = "Nowa umowa";
             else if (ReferenceEquals(typzmiany, TypZmianyLimityAbsencji.ZakonczenieUmowy)) iluzw = "Zakończenie umowy";
+            else if (ReferenceEquals(typzmiany, TypZmianyLimityAbsencji.Ekwiwalent)) iluzw = typzmiany.Opis;
             // Only the first letter is raised to upper case, for example staż becomes Staż.
             iluzw = XKPString.ToUpperFirst(iluzw);
             return iluzw;
