@@ -118,6 +118,15 @@ namespace Infra.Tests.GarmeTor2
         }
 
         [Fact]
+        public void CzasZTekstuZMinutamiPonizejDziesieciu()
+        {
+            string separator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            WymiarCzasuHMS czas = WymiarCzasuHMS.FromHMString("7" + separator + "05", true);
+            Assert.Equal(7, czas.Godziny);
+            Assert.Equal(5, czas.Minuty);
+        }
+
+        [Fact]
         public void OkresLMDDoKoncaMiesiacaPozyczaDniTegoMiesiaca()
         {
             // 15.01-14.03 to dwa miesiące, 15.03-31.03 to 17 dni.

@@ -138,7 +138,7 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
             if (!skalowacMinuty)
                 result = new WymiarCzasuHMS { Godziny = godz, Minuty = minut };
             else
-                result = WymiarCzasuHMS.FromInfraSqlHM(decimal.Parse(godz.ToString() + separator + minut.ToString()));
+                result = WymiarCzasuHMS.FromInfraSqlHM(decimal.Parse(godz.ToString() + separator + minut.ToString("00")));
 
             return result;
         }
