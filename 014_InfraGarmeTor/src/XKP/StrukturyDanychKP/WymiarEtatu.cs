@@ -136,7 +136,7 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// Uzyskuje wartość porcjowanego symbolu etatu
         /// </summary>
         /// <returns>Etat w formacie LLL/MMM</returns>
-        public string ToString()
+        public override string ToString()
         {
             // Format 000 pads to three digits, for example 1/2 becomes 001/002. Values above 999
             // make longer text that does not parse back as LLL/MMM.
