@@ -439,9 +439,10 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
                 xokres.dataDo = r.DataDo;
                 try
                 {
-                    // sekwencja is increased before Add is called. If Add throws because a date is
-                    // already indexed, the exception is swallowed and that period is skipped.
-                    this.Add(sekwencja++, new OkresObrachKP(xokres));
+                    // sekwencja is increased only after Add succeeds. If Add throws because a date
+                    // is already indexed, the exception is swallowed and that period is skipped.
+                    this.Add(sekwencja, new OkresObrachKP(xokres));
+                    sekwencja++;
                 }
                 catch
                 {
@@ -466,7 +467,8 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
             // The date indexes are filled before the list. A duplicate date throws here, before
             // base.Add, so the period is not appended.
             DataOdSorted.Add(okresobrachkp.DataOd, index);
-            DataDoSorted.Add(okresobrachkp.DataDo, index);
+            try { DataDoSorted.Add(okresobrachkp.DataDo, index); }
+            catch { DataOdSorted.Remove(okresobrachkp.DataOd); throw; }
             base.Add(okresobrachkp);
         }
 
@@ -637,13 +639,13 @@ namespace Infra.GarmeTor.XKP.StrukturyDanychKP
         /// <returns></returns>
         public static string OpisSymbolu(string symbol)
         {
-            // Symbols not matched here, including EZwolnChorob.Symbol and null, give an empty
-            // description.
+            // Symbols not matched here, including null, give an empty description.
             if (symbol == Pusty.Symbol) return Pusty.Opis;
             if (symbol == DelegacjaSluzbowa.Symbol) return DelegacjaSluzbowa.Opis;
             if (symbol == WniosekUrlop.Symbol) return WniosekUrlop.Opis;
             if (symbol == ZwolnChorob.Symbol) return ZwolnChorob.Opis;
             if (symbol == WniosekUrlopElektroniczny.Symbol) return WniosekUrlopElektroniczny.Opis;
+            if (symbol == EZwolnChorob.Symbol) return EZwolnChorob.Opis;
 
             return "";
         }
