@@ -35,7 +35,7 @@ namespace Infra.GarmeTor.XKP.Wspolne.Model
                     {
                         if (_kolekcja == null)
                         {
-                            _kolekcja = new Dictionary<string, string>();
+                            Dictionary<String, String> nowa = new Dictionary<string, string>();
 
                             // The rows are loaded into a fresh DataSet and copied into the map, so
                             // the DataSet is not kept.
@@ -47,11 +47,12 @@ namespace Infra.GarmeTor.XKP.Wspolne.Model
                                 string nazwa = r.SyParam;
                                 // If a symbol occurs more than once, the last row read wins
                                 // instead of Add throwing on a duplicate key.
-                                if (_kolekcja.ContainsKey(nazwa))
-                                    _kolekcja[nazwa] = r.TekstParam;
+                                if (nowa.ContainsKey(nazwa))
+                                    nowa[nazwa] = r.TekstParam;
                                 else
-                                    _kolekcja.Add(nazwa, r.TekstParam);
+                                    nowa.Add(nazwa, r.TekstParam);
                             }
+                            _kolekcja = nowa;
                         }
                     }
                 }
