@@ -705,12 +705,12 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
         }
 
         /// <summary>
-        /// Returns only the account number, not the three-part key that I_PobierzObiekt and
-        /// I_PobierzOpis expect.
+        /// Returns the three-part key NrEwid, SySlow and Rachunek joined by "\n", as I_PobierzObiekt
+        /// and I_PobierzOpis expect.
         /// </summary>
         public override string I_DajKlucz()
         {
-            return this.rachunek;
+            return this.nrEwid.ToString() + XKPConst.KeyPartSeparators[0] + this.sySlow + XKPConst.KeyPartSeparators[0] + this.rachunek;
         }
 
 
