@@ -262,13 +262,13 @@ namespace Infra.GarmeTor
         {
             try
             {
-                // MAX over no rows gives NULL; if PolDajInt throws on that, the catch returns 1,
-                // so an empty register starts at 1. With groups 1, 2 and 5 the result is 6.
-                return baza.PolDajInt(@"select max(LpGrupy) from XKPRozdkoGrupyObliczNazwy where RejestrLP=@0", rejestrLP.ToString(), System.Data.DbType.String, 1) + 1;
+                // MAX over no rows gives NULL, which ISNULL turns into 0, so an empty register
+                // starts at 1. With groups 1, 2 and 5 the result is 6.
+                return baza.PolDajInt(@"select isnull(max(LpGrupy),0) from XKPRozdkoGrupyObliczNazwy where RejestrLP=@0", rejestrLP.ToString(), System.Data.DbType.String, 1) + 1;
             }
             catch (Exception)
             {
-                return 1;
+                throw;
             }
         }
 
