@@ -1085,6 +1085,7 @@ namespace Infra.GarmeTor.XKPSlowniki
       wspolnaData = DateTime.Now;
       DateTime cyklod = XKPConst.DataZerowa, cyklando = XKPConst.DataZerowa;
       DateTime poczatek_aktualnego_cyklu = datapocz;
+      if (kpkalennorrok.cyklDniRob <= 0 && kpkalennorrok.cyklDniWolne <= 0) return false;
 
       // Alternates blocks of cyklDniRob working days and cyklDniWolne free days from datapocz
       // onwards. For example, 4 and 2 from 1 Jan give 1–4 Jan working, 5–6 Jan free and 7–10 Jan
@@ -1197,7 +1198,7 @@ namespace Infra.GarmeTor.XKPSlowniki
         }
 
         datyrekord = RefKPKALENDDataSet.KPKalenDaty.FindByNrKalDataDD(k, dataw);
-        xswietarow = null;
+        xswietarow = RefKPKALENDDataSet.XSwieta.FindByDataDD(dataw);
         // The type by norm always comes from holidays and weekdays. A forced cycle type changes
         // only RodzajDnia, not RodzajDniaNorma.
         datartypdnianorma = UstalRodzajDnia(kpkalennorkrekord, dataw, xswietarow);

@@ -85,5 +85,18 @@ namespace Infra.Tests.GarmeTor.Kalendarze
             Assert.False(KPSlKalen.CzyIstnieje(1));
             Assert.Equal(0, KPKalenDaty.DajWierszeZaOkres(1, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31)).Rows.Count);
         }
+
+        [Fact]
+        public void SwietoNieObnizajaceWymiaruMaNormeDobowa()
+        {
+            Uprawnienia upr = StazTests.Przygotuj();
+            SwietaTests.Swieto(2025, 6, 19, "Boże Ciało", false);
+            CtrlKPKalendarze ctrl = CtrlKPKalendarze.DajUchwyt(upr);
+            Assert.True(ctrl.WczytanieDanychKPKALENDDataSet());
+            Assert.True(ctrl.ZapisanieDanychDoBazy(new KPSlKalen { wzor = true, nazwaSkr = "Podstawowy", systemCzasuPracy = 'P', odDnia = new DateTime(2025, 1, 1), doDnia = new DateTime(2025, 12, 31) }, NormaRoku(2025, 6)));
+            Assert.True(ctrl.ZapisanieDanychDoBazy(OkresNormy(1, 2025)));
+            Assert.True(ctrl.KPKalenRozkladGeneruj(2025, 1, new DateTime(2025, 6, 19), new DateTime(2025, 6, 19), true, true));
+            Assert.Equal(8m, KPKalenDaty.DajObiekt(1, new DateTime(2025, 6, 19)).godzNomNorma);
+        }
     }
 }
