@@ -40,6 +40,7 @@ namespace Infra.GarmeTor.XKPSlowniki
 
         public KPSLSTAZDataSet RefKPSLSTAZDataSet { get { return dataset; } set { dataset = value; } }
         KPSLSTAZDataSet dataset;
+        bool daneWczytane;
 
         /// <summary>
         /// Tryb pracy słownika (od tego trybu zalezy, czy mozna zmieniac czy nie)
@@ -95,13 +96,14 @@ namespace Infra.GarmeTor.XKPSlowniki
         public void WywolanieSlownikPelnaObsluga()
         {
             trybPracySlownika = TrybPracySlownikaEnum.PelnaObsluga;
-            // The window and its data are created once per handle; later calls only bring the
-            // window forward or show it again.
+            // The window is created once per handle and its data are read again only while no
+            // read has succeeded; later calls only bring the window forward or show it again.
             if (ObslugaWywolaniaInfraMenu == null)
             {
                 ObslugaWywolaniaInfraMenu = SlKPStazNaglowki.InitSlownik(this);
-                WczytanieDanychDataSet();
             }
+            if (!daneWczytane)
+                WczytanieDanychDataSet();
             if (ObslugaWywolaniaInfraMenu.Visible)
                 ObslugaWywolaniaInfraMenu.Activate();
             else
@@ -113,13 +115,14 @@ namespace Infra.GarmeTor.XKPSlowniki
         {
             trybPracySlownika = TrybPracySlownikaEnum.Pomoc;
             // Taken before the null check, so after the first call sl comes from the existing
-            // window and the data are not read again.
+            // window and the data are read again only while no read has succeeded.
             SlKPStazNaglowki sl = ObslugaWywolaniaInfraMenu as SlKPStazNaglowki;
             if (ObslugaWywolaniaInfraMenu == null)
             {
                 ObslugaWywolaniaInfraMenu = sl = SlKPStazNaglowki.InitSlownik(this);
-                WczytanieDanychDataSet();
             }
+            if (!daneWczytane)
+                WczytanieDanychDataSet();
             // Szukaj runs on the window whether it was just created or already open.
             return sl.Szukaj(oknoRodzica, rodzStazu);
         }
@@ -134,8 +137,9 @@ namespace Infra.GarmeTor.XKPSlowniki
 			if (ObslugaWywolaniaInfraMenu == null)
 			{
 				ObslugaWywolaniaInfraMenu = sl = SlKPStazNaglowki.InitSlownik(this);
-				WczytanieDanychDataSet();
 			}
+			if (!daneWczytane)
+				WczytanieDanychDataSet();
 			return sl.Szukaj(oknoRodzica,rodzStazu);
 		}
 		/// <summary>
@@ -168,6 +172,7 @@ namespace Infra.GarmeTor.XKPSlowniki
                 dataset.KPStazTWymiary.Merge(kpStazTWymiary, true);
             }
             catch { ozn = true; }
+            daneWczytane = !ozn;
             return !ozn;
         }
         /// <summary>
