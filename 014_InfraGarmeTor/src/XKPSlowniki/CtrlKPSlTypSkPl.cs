@@ -251,6 +251,12 @@ namespace Infra.GarmeTor.XKPSlowniki
                     // WyszukajTypSkladnika is given a string symbol directly.
                     SKLPLDataSet.KPSlTypSkPl.UsunZapisSlownika(kpsl.sySlowSkPl.ToString(), kpsl.typSkPl);
                 }
+                else
+                {
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
+                    return false;
+                }
             }
             catch (Exception)
             {
