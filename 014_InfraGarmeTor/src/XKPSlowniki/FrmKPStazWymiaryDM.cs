@@ -125,11 +125,11 @@ namespace Infra.GarmeTor.XKPSlowniki
             dgWymiary.Redraw = false;
 
             int rodzStazu = stazNaglowek.rodzStazu;
-            // With no table yet (new table), rows get table number 0 and an empty name; the values
-            // typed on the form are not used here.
-            short nrTablicy = DaneWprowadzoneTabela == null ? (short)0 : Int16.Parse(DaneWprowadzoneTabela.Kod);
-            String nazwaTablicy = DaneWprowadzoneTabela == null ? String.Empty : DaneWprowadzoneTabela.Opis;
-            DateTime dataZmiany = DaneWprowadzoneDataZmiany;
+            // With no table yet (new table), rows take the number and name typed on the form; with
+            // no date fixed by the mode, the date field is used.
+            short nrTablicy = DaneWprowadzoneTabela == null ? Int16.Parse(txtNumerTabeli.Text) : Int16.Parse(DaneWprowadzoneTabela.Kod);
+            String nazwaTablicy = DaneWprowadzoneTabela == null ? txtNazwaTabeli.Text : DaneWprowadzoneTabela.Opis;
+            DateTime dataZmiany = DaneWprowadzoneDataZmiany != DateTime.MinValue ? DaneWprowadzoneDataZmiany : (ideDataZmiany.ValueIsDbNull ? DateTime.MinValue : ideDataZmiany.Value);
 
             while (stazPocz.WymiarLM <= stazKonc.WymiarLM)
             {
