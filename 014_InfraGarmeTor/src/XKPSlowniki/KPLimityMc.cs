@@ -99,9 +99,10 @@ namespace Infra.GarmeTor.XKPSlowniki
 
 		public override bool Modyfikuj()
 		{
-			// Keeps the category equal to the row number, the same rule DopiszProgres uses when
+			// When no category is set, the row number is used, the same rule DopiszProgres uses when
 			// inserting.
-			kateg = lp.ToString();
+			if (string.IsNullOrEmpty(kateg))
+				kateg = lp.ToString();
 			// The row is found by its current table number, date and Lp, so changing any of these
 			// fields before the call updates no row.
 			baza.PolBezW("update KPLimityMc set NrTablicyKP=@0, DataZmiany=@1, Lp=@2, CzyPrzedzial=@3, Kateg=@4, Stopa=@5, MinMc=@6, MaxMc=@7, Oper=@8, DataCzas=@9 where NrTablicyKP=@10 and DataZmiany=@11 and Lp=@12",

@@ -183,6 +183,18 @@ namespace Infra.Tests.GarmeTor.SkladnikiPlacowe
         }
 
         [Fact]
+        public void LimitMiesieczny_ZmianaZachowujeKategorie()
+        {
+            Przygotuj().DajDostepBd().PolBezW("insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Kateg, Stopa, MinMc, MaxMc) values (1, '2025-03-01 00:00:00.000', 2, 0, 'A', 0, 0, 900)");
+            KPLimityMc limit = KPLimityMc.DajObiektNajstarszyDoDaty(1, new DateTime(2025, 3, 1), "A");
+            limit.maxMc = 950m;
+            limit.Modyfikuj();
+            limit = KPLimityMc.DajObiektNajstarszyDoDaty(1, new DateTime(2025, 3, 1), 2);
+            Assert.Equal(950m, limit.maxMc);
+            Assert.Equal("A", limit.kateg);
+        }
+
+        [Fact]
         public void GrupaNumeracji_UzywanaGdyMaDokument()
         {
             Uprawnienia upr = Przygotuj();
