@@ -447,7 +447,8 @@ namespace Infra.GarmeTor.XKPSlowniki
             if (!this.runeventUserChangedNrTablicyKP)
                 return;
             this.wartoscpoczKPLimityNaglowki = this.nrtablicyProstySlownik.Wartosc as KPLimityNaglowki;
-            this.UserChangedNrTablicyKP((KPLimityView.UserChangedNrTablicyKPEventArgs)new KPLimityView.UserChangedNrTablicyKPEventArgs(this.wartoscpoczKPLimityNaglowki));
+            if (this.UserChangedNrTablicyKP != null)
+                this.UserChangedNrTablicyKP((KPLimityView.UserChangedNrTablicyKPEventArgs)new KPLimityView.UserChangedNrTablicyKPEventArgs(this.wartoscpoczKPLimityNaglowki));
             this.runeventUserChangedNrTablicyKP = false;
         }
 
@@ -782,7 +783,9 @@ namespace Infra.GarmeTor.XKPSlowniki
                 if (this.refoknoKPLimityViewDopiszP == null)
                     this.refoknoKPLimityViewDopiszP = new KPLimityViewDopiszP(this);
                 this.refoknoKPLimityViewDopiszP.OtworzMiesieczneDoEdycji(kplimityMc1, trybpracyokna, this);
-                this.datazmianyBindingSource.Position = this.datazmianyBindingSource.Find("DataZmiany", (object)kplimityMc1.dataZmiany);
+                int pozycjaMc = this.datazmianyBindingSource.Find("DataZmiany", (object)kplimityMc1.dataZmiany);
+                if (pozycjaMc >= 0)
+                    this.datazmianyBindingSource.Position = pozycjaMc;
             }
             else
             {
@@ -825,7 +828,9 @@ namespace Infra.GarmeTor.XKPSlowniki
                 if (this.refoknoKPLimityViewDopiszP == null)
                     this.refoknoKPLimityViewDopiszP = new KPLimityViewDopiszP(this);
                 this.refoknoKPLimityViewDopiszP.OtworzRoczneDoEdycji(kplimityRok1, trybpracyokna, this.FindForm());
-                this.datazmianyBindingSource.Position = this.datazmianyBindingSource.Find("DataZmiany", (object)kplimityRok1.dataZmiany);
+                int pozycjaRok = this.datazmianyBindingSource.Find("DataZmiany", (object)kplimityRok1.dataZmiany);
+                if (pozycjaRok >= 0)
+                    this.datazmianyBindingSource.Position = pozycjaRok;
             }
             else
             {
