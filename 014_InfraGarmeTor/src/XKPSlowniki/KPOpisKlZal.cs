@@ -327,8 +327,9 @@ namespace Infra.GarmeTor.XKPSlowniki
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 // Codes are trimmed before use as keys, so "A1  " and "A1" collide and Add throws
-                // on the second. The value is the first character of RodzajMiaryEw.
-                result.Add(dt.Rows[i][0].ToString().Trim(), dt.Rows[i][1].ToString()[0]);
+                // on the second. The value is the first character of RodzajMiaryEw, or '\0' when it is empty.
+                string rodzajMiary = dt.Rows[i][1].ToString();
+                result.Add(dt.Rows[i][0].ToString().Trim(), rodzajMiary.Length > 0 ? rodzajMiary[0] : default(char));
             }
 
             return result;
