@@ -197,11 +197,12 @@ namespace Infra.GarmeTor.XKPSlowniki
             
             try
             {
-                refCtrl.KopiowanieKompletNowyRok(rok_dest);
+                if (!refCtrl.KopiowanieKompletNowyRok(rok_dest))
+                    OknaDialogowe.AsteriskSzablon(XKP.KomunikatyGARMETOR.XKP.XKP030("kopiowanie definicji kalendarzy do roku " + rok_dest.ToString("0")));
             }
-            catch
+            catch (Exception ex)
             {
-                
+                OknaDialogowe.AsteriskSzablon(ex.Message);
             }
 
             refOknoSplashDialog.Close();
@@ -1362,13 +1363,16 @@ namespace Infra.GarmeTor.XKPSlowniki
             {
                 // The extender validation runs before the fields are converted, so critical field
                 // errors stop the save before any conversion.
-                if (!((ContainerControl)infraFormExtender).Validate())
+                if (!InfraFormExtender.Validate(this))
                 {
                     return;
                 }
                 if (NoweWartosciCharakterystyka())
                 {
-                    ZapisDanych();
+                    if (!ZapisDanych())
+                    {
+                        return;
+                    }
                     KontrolkiTrybDATASHOW();
                     // After the save the grid row is found again by calendar number, because
                     // DATASHOW rebinds the controls and the cursor can move.
@@ -1411,7 +1415,10 @@ namespace Infra.GarmeTor.XKPSlowniki
                 kontrolkaOkresyView.Rok = Convert.ToInt32(rokNumeric.Value);
                 // This uses returnKPSlKalen, which bindingSource_CurrentChanged keeps set to the
                 // current row.
-                kontrolkaOkresyView.NrKal = returnKPSlKalen.nrKal;
+                if (returnKPSlKalen != null)
+                {
+                    kontrolkaOkresyView.NrKal = returnKPSlKalen.nrKal;
+                }
                 e.TabPage.Controls.Add(kontrolkaOkresyView);
 
                 // The buttons that change the calendar list stay visible but are disabled while
@@ -1428,7 +1435,10 @@ namespace Infra.GarmeTor.XKPSlowniki
                 kontrolkaRozkladView.DataBindings.Add
                     ("NrKal", bindingSource, refCtrl.RefKPKALENDDataSet.KPSlKalen.NrKalColumn.ColumnName);
                 kontrolkaRozkladView.Rok = Convert.ToInt32(rokNumeric.Value);
-                kontrolkaRozkladView.NrKal = returnKPSlKalen.nrKal;
+                if (returnKPSlKalen != null)
+                {
+                    kontrolkaRozkladView.NrKal = returnKPSlKalen.nrKal;
+                }
                 e.TabPage.Controls.Add(kontrolkaRozkladView);
                 
                 panelDopiszZmienUsun.Visible = false;
