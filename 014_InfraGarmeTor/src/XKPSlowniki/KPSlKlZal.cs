@@ -131,17 +131,17 @@ namespace Infra.GarmeTor.XKPSlowniki
 		public static bool PowiazaniaKodKlucza(string kodklucza)
 		{
 			DataTable dt = null;
-			// If the query throws, dt stays null and is passed on as is.
+			// If the query throws, the key is treated as linked.
 			try
 			{
 				dt = baza.PolDajDT_DA
 					(@"SELECT TOP 1 b.KodKlucza
-                    FROM KPSlKlZal AS a LEFT OUTER JOIN
+                    FROM KPSlKlZal AS a INNER JOIN
                     KPOpisKlZal AS b ON b.KodKlucza = a.KodKlucza
                     WHERE a.KodKlucza=@0"
 					, kodklucza, DbType.AnsiString, kodklucza.Length);
 			}
-			catch { }
+			catch { return true; }
 			return ( !DataControlAutomation.NullDataTableVerification(dt) );
 		}
 
