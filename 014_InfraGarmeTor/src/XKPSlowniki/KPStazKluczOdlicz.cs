@@ -74,11 +74,11 @@ namespace Infra.GarmeTor.XKPSlowniki
 			catch { return ""; };
 		}
 		/// <summary>
-		/// Returns only the component code, not the two-part key that the three methods above
-		/// expect.
+		/// Returns the two-part key, type and code joined by a newline, that the three methods
+		/// above expect.
 		/// </summary>
 		public string I_DajKlucz()
-		{ return this.kodSkl; }
+		{ return this.rodzStazu.ToString() + "\n" + this.kodSkl; }
 		#endregion
 
 		public static void SetBaza(DostepBd baza1) { baza = baza1; }
