@@ -247,9 +247,9 @@ namespace Infra.GarmeTor.XKPSlowniki
 
         public void WycofajZmiany()
         {
-            // With auto-save, the start value is first re-read from the current value, as on
-            // Enter.
-            if (AutoZapisZmian)
+            // With auto-save and no pending change, the start value is first re-read from the
+            // current value, as on Enter.
+            if (AutoZapisZmian && !runeventUserChangedRodzStazuDoWymiaru)
                 wymiarwgstazuProstySlownik_Enter(null, null);
 
             // The text is reset from the start value's rodzStazu. An empty start value clears the
