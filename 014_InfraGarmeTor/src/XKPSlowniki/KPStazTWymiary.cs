@@ -424,9 +424,9 @@ WHERE	RodzStazu = @0
 
         public string I_DajKlucz()
         {
-            // Only the table number is returned, without RodzStazu, so this is not the same shape
-            // as the key that I_PobierzObiekt parses.
-            return nrTablicySt.ToString();
+            // RodzStazu and NrTablicySt separated by a newline, the same shape as the key that
+            // I_PobierzObiekt parses.
+            return rodzStazu.ToString() + "\n" + nrTablicySt.ToString();
         }
         #endregion
 
