@@ -375,6 +375,10 @@ namespace Infra.GarmeTor.XKPSlowniki
             {
                 OknaDialogowe.WarningSzablon(KomunikatyGARMETOR.XKP.XKP019(obiektedycji_Nazwa));
             }
+            else
+            {
+                returnKPSl = null;
+            }
         }
         private void btnDrukuj_Click(object sender, EventArgs e)
         {
