@@ -96,9 +96,11 @@ namespace Infra.GarmeTor.XKPSlowniki
                 dajobiekt = KPLimityNaglowki.DajObiekt(n);
             }
             KPLimityNaglowki pElkem = refCtrl.RefCtrlXSlSkPl.RefCtrlKPLimity.WywolanieSlLimityNaglowkiPomocZPelnaObsluga(dajobiekt, this);
-            // Whatever the lookup returns, including null after a cancel, replaces the current
-            // value.
-            nrtabelikpProstySlownik.Wartosc = pElkem;
+            // A table returned by the lookup replaces the current value; a cancel (null) keeps it.
+            if (pElkem != null)
+            {
+                nrtabelikpProstySlownik.Wartosc = pElkem;
+            }
         }
 
         /// <summary>
