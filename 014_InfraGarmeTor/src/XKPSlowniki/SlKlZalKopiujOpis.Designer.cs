@@ -49,6 +49,7 @@ namespace Infra.GarmeTor.XKPSlowniki
 				}
 				else
 				{
+					returnKPSl = null;
 					OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKP.XKP030("KOPIOWANIE OPISU KLUCZA ZALICZENIA"));
 				}
 			}
@@ -81,7 +82,7 @@ namespace Infra.GarmeTor.XKPSlowniki
 			FilterOrg = refCtrlKPKlZal.KPSklPlDataSet.KPSlKlZal.KodKluczaColumn.ColumnName + "<>'" + kpslklzal_nowyopis.kodKlucza + "'";
 			grid.OriginalFilter = FilterOrg;
 			bindingsourceListaSlKlZal.Filter = FilterOrg;
-			bindingsourceListaSlKlZal.Position = 1;
+			bindingsourceListaSlKlZal.Position = 0;
 			this.ResumeLayout();
 			this.ShowDialog(owner);
 			return returnKPSl;
