@@ -757,6 +757,7 @@ namespace Infra.GarmeTor.XKPSlowniki
 
          // przygotowywanie polecenia xml
          string XmlSend_KPOpisKlZal = "";
+         object[][] przywracaneWartosci = null;
 
          baza.OtworzPolaczenie();
          baza.OtworzTransakcje();
@@ -791,13 +792,15 @@ namespace Infra.GarmeTor.XKPSlowniki
             // by uniknąć wyjątku z odwołaniem do tych samych rekordów, gdy 
             // oba wyrażenia dotyczą tego samego klucza i te same składniki
             var usuwaneRecords = KPSklPlDataSet.KPOpisKlZal.Select("KodKlucza='" + kodklucza + "'");
+            var kopiaUsuwanych = usuwaneRecords.Select(r => r.ItemArray).ToArray();
             foreach (DataRow dr in usuwaneRecords)
             {
                dr.Delete();
             }
-            // AcceptChanges removes the deleted rows for good. They are not restored if the server
-            // call below fails.
+            // AcceptChanges removes the deleted rows. They are added back from the saved copy if
+            // the server call below fails.
             KPSklPlDataSet.AcceptChanges();
+            przywracaneWartosci = kopiaUsuwanych;
 
             // dokonywanie aktuaizacji tabeli opisów kluczy zaliczenia w bazie
             KPOpisKlZal.PelnyOpisKlucza(KPSklPlDataSet, kodklucza, XmlSend_KPOpisKlZal, ainfo.oper);
@@ -812,6 +815,15 @@ namespace Infra.GarmeTor.XKPSlowniki
             if (failuremessage.Length < 1)
             {
                failuremessage = KomunikatyGARMETOR.XKP.XKP020("OPIS KLUCZA ZALICZENIA");
+            }
+            if (przywracaneWartosci != null)
+            {
+               KPSklPlDataSet.KPOpisKlZal.RejectChanges();
+               foreach (object[] wartosci in przywracaneWartosci)
+               {
+                  KPSklPlDataSet.KPOpisKlZal.Rows.Add(wartosci);
+               }
+               KPSklPlDataSet.KPOpisKlZal.AcceptChanges();
             }
             baza.ZamknijTransakcje(false);
             baza.ZamknijPolaczenie();
@@ -878,6 +890,7 @@ namespace Infra.GarmeTor.XKPSlowniki
 
          // przygotowywanie polecenia xml
          string XmlSend_KPOpisKlZal = "";
+         object[][] przywracaneWartosci = null;
 
          baza.OtworzPolaczenie();
          baza.OtworzTransakcje();
@@ -910,11 +923,13 @@ namespace Infra.GarmeTor.XKPSlowniki
             // by uniknąć wyjątku z odwołaniem do tych samych rekordów, gdy 
             // oba wyrażenia dotyczą tego samego klucza i te same składniki
             var usuwaneRecords = KPSklPlDataSet.KPOpisKlZal.Select("KodSkl='" + kodskl + "'");
+            var kopiaUsuwanych = usuwaneRecords.Select(r => r.ItemArray).ToArray();
             foreach (DataRow dr in usuwaneRecords)
             {
                dr.Delete();
             }
             KPSklPlDataSet.AcceptChanges();
+            przywracaneWartosci = kopiaUsuwanych;
 
             // dokonywanie aktualizacji opisów kluczy zaliczenia w bazie
             KPOpisKlZal.SkladnikOpisujacyKlucze(KPSklPlDataSet, kodskl, XmlSend_KPOpisKlZal, ainfo.oper);
@@ -928,6 +943,15 @@ namespace Infra.GarmeTor.XKPSlowniki
             if (failuremessage.Length < 1)
             {
                failuremessage = KomunikatyGARMETOR.XKP.XKP020("OPISY KLUCZY ZALICZENIA ZA POMOCĄ WYBRANEGO SKŁADNIKA");
+            }
+            if (przywracaneWartosci != null)
+            {
+               KPSklPlDataSet.KPOpisKlZal.RejectChanges();
+               foreach (object[] wartosci in przywracaneWartosci)
+               {
+                  KPSklPlDataSet.KPOpisKlZal.Rows.Add(wartosci);
+               }
+               KPSklPlDataSet.KPOpisKlZal.AcceptChanges();
             }
             baza.ZamknijTransakcje(false);
             baza.ZamknijPolaczenie();
