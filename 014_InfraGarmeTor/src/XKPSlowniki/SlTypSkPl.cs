@@ -585,9 +585,8 @@ namespace Infra.GarmeTor.XKPSlowniki
                 bindingSourceTypSkPl.Filter = refCtrl.SKLPLDataSet.KPSlTypSkPl.SySlowSkPlColumn.ColumnName + "='" + typslownikaCombo.SelectedValue.ToString() + "'";
             }
 
-            // Unlike the block above, this line is not guarded, so a null SelectedValue throws
-            // here.
-            if (typslownikaCombo.SelectedValue.ToString() == TypSlownikaSklPlac.Absencja.Symbol)
+            // Like the block above, this line is guarded; a null SelectedValue hides both groups.
+            if (typslownikaCombo.SelectedValue != null && typslownikaCombo.SelectedValue.ToString() == TypSlownikaSklPlac.Absencja.Symbol)
             {
                 groupOpisAbsencji.Visible = true;
                 groupOpisSkladnika.Visible = false;
@@ -752,8 +751,8 @@ namespace Infra.GarmeTor.XKPSlowniki
         {
             if (NoweWartosciKPSlTypSkPl())
             {
-                ZapisDanych();
-                KontrolkiTrybDATASHOW();
+                if (ZapisDanych())
+                    KontrolkiTrybDATASHOW();
             }
         }
 
