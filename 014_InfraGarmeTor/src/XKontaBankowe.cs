@@ -561,7 +561,7 @@ WHERE SySlow = 'XFC'
             {
                 // Second try: a main account of this dictionary with any syPodm.
                 dt = baza.PolDajDT_DA(@"select k.sySlow, k.syKlucz, k.syKraj, k.nrBanku, k.nrKonta, k.kodTytuluKonta, k.kontoIBAN, k.syWaluty, k.czyGlowne, k.hBProgram,
-                            k.aktywny, k.syKth, k.syPodm, k.wBFormat, k.oper, k.dataCzas from XKontaBankowe k
+                            k.aktywny, k.syKth, k.syPodm, k.doDnia, k.wBFormat, k.oper, k.dataCzas from XKontaBankowe k
                             WHERE SySlow=@0 AND CzyGlowne = 'TRUE'",
                 "XKontaBankowe", sySlow, DbType.String, sySlow.Length);
 
@@ -573,10 +573,9 @@ WHERE SySlow = 'XFC'
                     // syPodm.
                     dt.AsEnumerable().ToList().Select(rw => DataRow2XKontaBankowe(rw)).ToList().ForEach(ob => ob.Modyfikuj());
                     
-                    // The recursion ends because the rows just updated now match the first query,
-                    // unless their NrBanku has no row in XSlBank, in which case the inner join
-                    // drops them again.
-                    return DajGlowne(sySlow, syPodm);
+                    // The first of the rows just updated is returned; it is not looked up again,
+                    // because the inner join would drop it when its NrBanku has no row in XSlBank.
+                    x = DataRow2XKontaBankowe(dt.Rows[0]);
                 }
                 else if (dt.Rows.Count == 0)
                 {
@@ -671,7 +670,10 @@ ORDER BY CzyGlowne DESC, Aktywny DESC, ISNULL(DoDnia, CONVERT(datetime, '9999-01
         public static DataSet DajWszystkoXSlKthMetryczka(DataSet ds, string sySlow, string syKth)
         {
             baza.PolDajDS_DA(@"select 
+k.sySlow, 
+k.syKlucz, 
 k.syKraj, 
+k.nrBanku, 
 k.nrKonta, 
 k.kodTytuluKonta, 
 k.kontoIBAN, 
@@ -685,8 +687,7 @@ from XKontaBankowe k, XSlBank b LEFT OUTER JOIN XSlMiast m ON b.NrMiasta=m.NrMia
 WHERE k.NrBanku=b.NrBanku AND k.SySlow=@0 AND k.SyKth=@1",
                 "XKontaBankowe", ds, sySlow, DbType.String, sySlow.Length, syKth, DbType.String, syKth.Length);
 
-            // The query does not select SySlow, SyKlucz or NrBanku, so these column lookups find
-            // nothing and the key cannot be built as written.
+            // The query selects all five key columns, so the primary key can be built from them.
             ds.Tables["XKontaBankowe"].PrimaryKey = new DataColumn[]{
             ds.Tables["XKontaBankowe"].Columns["SySlow"],
             ds.Tables["XKontaBankowe"].Columns["SyKlucz"],
