@@ -119,7 +119,7 @@ namespace Infra.GarmeTor
             baza.PolDajDS_DA("select m.sySlow, m.syKlucz, m.idMedia, m.syMedia, m.kategoriaM, m.grMedia, " +
                         "i.TypMedia as Typ, m.naMedia, m.stanowisko, m.nazwisko, m.imie, m.zawartosc, m.poufny, m.syKth, m.nrBanku, m.syPodm, m.nrEwid, " +
                         "m.nrUS, m.opis, m.operPoufny, m.oper, m.dataCzas from XMedia m, XMediaInstal i WHERE i.GrMedia=m.GrMedia AND m.NrBanku=@0",
-                        "XMedia", ds, int.Parse(nrBanku), DbType.Int32, 4);
+                        "XMedia", ds, nrBanku, DbType.String, nrBanku.Length);
 
             ds.Tables["XMedia"].PrimaryKey = new DataColumn[] { ds.Tables["XMedia"].Columns["SySlow"], ds.Tables["XMedia"].Columns["SyKlucz"], ds.Tables["XMedia"].Columns["IdMedia"]};
             return ds;
@@ -129,9 +129,8 @@ namespace Infra.GarmeTor
         {
             try
             {
-                // Same next-number rule, scoped to NrBanku. A non-numeric nrBanku fails in
-                // int.Parse and ends in "0".
-                return baza.PolDajStr("select str(max(convert(int, idMedia))+1) from XMedia WHERE NrBanku=@0", int.Parse(nrBanku), DbType.Int32, 4).Trim();
+                // Same next-number rule, scoped to NrBanku, which is compared as text.
+                return baza.PolDajStr("select str(max(convert(int, idMedia))+1) from XMedia WHERE NrBanku=@0", nrBanku, DbType.String, nrBanku.Length).Trim();
             }
             catch
             {
@@ -229,7 +228,7 @@ namespace Infra.GarmeTor
 
         public static DataSet DajWszystkoXSlKthMetryczka(DataSet ds, string sySlow, string syKth)
         {
-            baza.PolDajDS_DA("select m.syMedia, i.TypMedia, m.kategoriaM, m.naMedia, m.stanowisko, m.nazwisko + ' ' + m.imie as NazwiskoImie, "+
+            baza.PolDajDS_DA("select m.sySlow, m.syKlucz, m.idMedia, m.syMedia, i.TypMedia, m.kategoriaM, m.naMedia, m.stanowisko, m.nazwisko + ' ' + m.imie as NazwiskoImie, "+
                         "m.zawartosc, m.poufny, m.operPoufny from "+
                         "XMedia m, XMediaInstal i WHERE i.GrMedia=m.GrMedia AND m.SySlow=@0 AND m.SyKth=@1",
                         "XMedia", ds, sySlow, DbType.String, sySlow.Length, syKth, DbType.String, syKth.Length);
