@@ -192,7 +192,7 @@ namespace Infra.GarmeTor{
 
                 // Linear scan by code; returns the index of the first match, or -1 when there is
                 // no match or x is null.
-                for(; (i < dt.Rows.Count) && dt.Rows[i]["GrMedia"].ToString() != x.grMedia.ToString(); i++);
+                for(; (i < dt.Rows.Count) && dt.Rows[i]["GrMedia"].ToString() != x.grMedia; i++);
 
                 if(i!=dt.Rows.Count)
                     return i;
