@@ -412,9 +412,9 @@ namespace Infra.GarmeTor
 		}
 		public static DataSet LoadByBankNumber(DataSet ds, string nrBanku)
 		{
-			// nrBanku is parsed to Int32 before it is used as the filter value. Text that is not a
-			// number throws FormatException before any query runs.
-			baza.PolDajDS_DA("select sySlow, syKlucz, syNotatki, grNotatek, notatka1, notatka2, notatka3, poufna, aktywna, syKth, syPodm, nrEwid, nrBanku, nrUS, operPoufny, dataOtw, oper, dataCzas from XNotatnik WHERE NrBanku=@0", "XNotatnik", ds, int.Parse(nrBanku), DbType.Int32, 4);
+			// nrBanku is sent as text and used as the filter value. nrBanku must not be null,
+			// because its length sets the parameter size.
+			baza.PolDajDS_DA("select sySlow, syKlucz, syNotatki, grNotatek, notatka1, notatka2, notatka3, poufna, aktywna, syKth, syPodm, nrEwid, nrBanku, nrUS, operPoufny, dataOtw, oper, dataCzas from XNotatnik WHERE NrBanku=@0", "XNotatnik", ds, nrBanku, DbType.String, nrBanku.Length);
 			ds.Tables["XNotatnik"].PrimaryKey = new DataColumn[] { ds.Tables["XNotatnik"].Columns["SySlow"], ds.Tables["XNotatnik"].Columns["SyKlucz"], ds.Tables["XNotatnik"].Columns["SyNotatki"] };
 			return ds;
 		}
@@ -435,7 +435,7 @@ namespace Infra.GarmeTor
 		{
 			// The group name NaGrNotatek comes from joining on XGrNotatek. A note whose group has
 			// no row in XGrNotatek is not returned.
-			baza.PolDajDS_DA("select n.syNotatki, n.grNotatek, g.NaGrNotatek, n.notatka1, n.notatka2, n.notatka3, poufna, n.aktywna, n.operPoufny from XNotatnik n, XGrNotatek g WHERE SySlow=@0 AND SyKth=@1 AND n.GrNotatek=g.GrNotatek", "XNotatnik", ds, sySlow, DbType.String, sySlow.Length, syKth, DbType.String, syKth.Length);
+			baza.PolDajDS_DA("select n.sySlow, n.syKlucz, n.syNotatki, n.grNotatek, g.NaGrNotatek, n.notatka1, n.notatka2, n.notatka3, poufna, n.aktywna, n.operPoufny from XNotatnik n, XGrNotatek g WHERE SySlow=@0 AND SyKth=@1 AND n.GrNotatek=g.GrNotatek", "XNotatnik", ds, sySlow, DbType.String, sySlow.Length, syKth, DbType.String, syKth.Length);
 			ds.Tables["XNotatnik"].PrimaryKey = new DataColumn[] { ds.Tables["XNotatnik"].Columns["SySlow"], ds.Tables["XNotatnik"].Columns["SyKlucz"], ds.Tables["XNotatnik"].Columns["SyNotatki"] };
 			return ds;
 		}
