@@ -90,11 +90,12 @@ namespace Infra.GarmeTor
 			{
 				XPliki xPliki = GetFile(idPliku);
 				if (xPliki != null && xPliki.plik != null && xPliki.plik.Length > 0)
-					using (MemoryStream ms = new MemoryStream())
 					{
+						MemoryStream ms = new MemoryStream();
 						ms.Write(xPliki.plik, 0, xPliki.plik.Length);
-						// Image.FromStream needs its stream open for the image's whole life, and
-						// the stream is disposed on leaving the block.
+						ms.Position = 0;
+						// Image.FromStream needs its stream open for the image's whole life, so
+						// the stream is left open here.
 						image = Image.FromStream(ms);
 					}
 			}
