@@ -345,11 +345,11 @@ namespace Infra.GarmeTor {
 			int ile=0;
 			try
 			{
-				// MAX on no rows yields NULL; any failure here leaves the result at 0, so 0 means
-				// either no segments or an error.
-				ile=baza.PolDajInt("SELECT MAX(NrSegm) FROM XSOModel WHERE OkresO=@0 and NrDef=@1",okresO,DbType.Int16,2,nrDef,DbType.Int16,2);
+				// MAX on no rows yields NULL, which COALESCE turns into 0; any failure is passed on
+				// to the caller, so 0 means no segments.
+				ile=baza.PolDajInt("SELECT COALESCE(MAX(NrSegm), 0) FROM XSOModel WHERE OkresO=@0 and NrDef=@1",okresO,DbType.Int16,2,nrDef,DbType.Int16,2);
 			}
-			catch{}
+			catch{ throw; }
 			return ile;
 		}
 		public static void UsunSegmentyPowyzejNumeru(int nrDef, int okresO, int nrSegm)
