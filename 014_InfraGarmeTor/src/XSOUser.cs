@@ -310,8 +310,7 @@ public class XSOUser: IKlasaDziedzinowa
     /// <returns>nr_def, jeżeli istnieje</returns>
     public static int DajNrDef(int okreso, string symbolmodulu, char typmodulu)
     {
-        // -1 is returned when no row matches and also when the query throws, because the catch
-        // below swallows the error.
+        // -1 is returned when no row matches; an error from the query is passed on to the caller.
         int nrDef = -1;
         try
         {
@@ -324,7 +323,7 @@ public class XSOUser: IKlasaDziedzinowa
                 symbolmodulu, DbType.AnsiString, symbolmodulu.Length,
                 typmodulu, DbType.StringFixedLength, 1);
         }
-        catch { }
+        catch { throw; }
         return nrDef;
     }
     #endregion
