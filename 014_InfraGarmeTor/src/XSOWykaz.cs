@@ -553,6 +553,8 @@ namespace Infra.GarmeTor
             // Drops the trailing ", " after the last placeholder.
             if (tekst.Length > 0)
                 tekst.Remove(tekst.Length - 2, 2);
+            else
+                return new int[0];
 
             // DISTINCT, because one definition can join several XSOModel rows with matching
             // segments.
