@@ -342,13 +342,16 @@ namespace Infra.GarmeTor
 
 
         /// <summary>
-        /// DajObiekt returns null when no row matches, and naZlec is then read from that result.
+        /// DajObiekt returns null when no row matches, and the description is then null as well.
         /// </summary>
         public string I_PobierzOpis(string klucz)
         {
+            XSZlec x;
             if (klucz.Contains("\n"))
-                return XSZlec.DajObiekt(DajOkresklucza(klucz), DajKluczklucza(klucz)).naZlec;
-            return XSZlec.DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz).naZlec;
+                x = XSZlec.DajObiekt(DajOkresklucza(klucz), DajKluczklucza(klucz));
+            else
+                x = XSZlec.DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz);
+            return x == null ? null : x.naZlec;
         }
 
 
