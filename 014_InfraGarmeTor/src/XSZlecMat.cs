@@ -219,7 +219,7 @@ okresO??(object)DBNull.Value, DbType.Int16, okresO==null?1:2, syZlec??(object)DB
 		{
 			// CenaSr is NormaWar / NormaIlo rounded to 2 places, e.g. 125.50 / 10.000 = 12.55. The
 			// left joins keep norms whose order or material is missing, with null names.
-			baza.PolDajDS_DA(@"select ZM.okresO, ZM.syZlec, ZM.syMat, ZM.normaIlo, ZM.normaWar, ZM.opis, ZM.status, ZM.aktywny, ZM.oper, ZM.dataCzas, Z.syZak, Z.naZlec, K.naMat, K.syJeMi, CAST((ZM.normaWar / ZM.NormaIlo) AS DECIMAL(14,2)) AS CenaSr, Z.DzOtw, Z.DzZam, Z.DzTerminWyk 
+			baza.PolDajDS_DA(@"select ZM.okresO, ZM.syZlec, ZM.syMat, ZM.normaIlo, ZM.normaWar, ZM.opis, ZM.status, ZM.aktywny, ZM.oper, ZM.dataCzas, Z.syZak, Z.naZlec, K.naMat, K.syJeMi, CAST((ZM.normaWar / NULLIF(ZM.NormaIlo, 0)) AS DECIMAL(14,2)) AS CenaSr, Z.DzOtw, Z.DzZam, Z.DzTerminWyk 
                                from XSZlecMat ZM LEFT OUTER JOIN XSZlec Z ON ZM.okresO = Z.okresO AND ZM.syZlec = Z.syZlec
                                                  LEFT OUTER JOIN EMKAIM K ON ZM.okresO = K.okresO AND ZM.syMat = K.syMat
                                WHERE ZM.okresO = @0", "XSZlecMat", ds, okresO, DbType.Int16, 2);
