@@ -309,14 +309,13 @@ namespace Infra.GarmeTor
                 baza.PolBezW("update XSlAnal set OkresO=@0, SySlow=@1, SyAnal=@2, NazwaSkr=@3, NzPelna=@4, Poziom=@5, Konto=@6, StatusDopisania=@7, Komentarz512=@8, Blokada=@9, OperZaloz=@10, DataCzasZaloz=@11, Oper=@12, DataCzas=@13 where OkresO=@14 and SySlow=@15 and SyAnal=@16", okresO, System.Data.DbType.Int16, 2, sySlow, System.Data.DbType.AnsiString, sySlow.Length, syAnal, System.Data.DbType.AnsiString, syAnal.Length, nazwaSkr, System.Data.DbType.AnsiString, nazwaSkr.Length, nzPelna, System.Data.DbType.AnsiString, nzPelna.Length, poziom, System.Data.DbType.Int16, 2, (konto != "" ? (object)konto : DBNull.Value), System.Data.DbType.String, (konto != "" ? konto.Length : 1), statusDopisania, System.Data.DbType.StringFixedLength, 1, komentarz512, System.Data.DbType.AnsiString, komentarz512.Length, blokada, System.Data.DbType.Boolean, 1, operZaloz, System.Data.DbType.AnsiString, operZaloz.Length, dataCzasZaloz, System.Data.DbType.DateTime, 4, oper, System.Data.DbType.AnsiString, oper.Length, dataCzas, System.Data.DbType.DateTime, 4, okresO, System.Data.DbType.Int16, 2, sySlow, System.Data.DbType.AnsiString, sySlow.Length, syAnal, System.Data.DbType.AnsiString, syAnal.Length);
                 IParametr ipar;
                 Refleksja.CntrlRefleksja cntrlRef = new Refleksja.CntrlRefleksja(upr);
-                // The global parameter is read for the company's current period, not for this
-                // entry's own period.
-                ipar = cntrlRef.DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK",CntrlXOkresy.okresFirmy.okresO);
+                // The global parameter is read for this entry's own period.
+                ipar = cntrlRef.DajParametr("NFK.dll", "Infra.NFK.FKParGlob", "05AktTPK",okresO);
                 // When the parameter is the text "True", the names stored in XTPKOpis are
                 // refreshed with the trimmed short and full names of this entry.
                 if (ipar != null && ipar.DajWartosc() == bool.TrueString)
                 {
-                    XTPKOpis.AktualizujNazweAnalityki(CntrlXOkresy.okresFirmy.okresO, sySlow, syAnal, DajNazweSkr(), DajNazwePelna());
+                    XTPKOpis.AktualizujNazweAnalityki(okresO, sySlow, syAnal, DajNazweSkr(), DajNazwePelna());
                 }
                 if (otwTr)
                 {
