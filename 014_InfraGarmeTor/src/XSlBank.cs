@@ -497,8 +497,9 @@ namespace Infra.GarmeTor
 
     public string I_PobierzOpis(string klucz)
     {
-        // Throws when the key is not found, because DajObiekt then returns null.
-        return DajObiekt(klucz).nazwaSkr;
+        // Gives an empty description when the key is not found, because DajObiekt then returns null.
+        XSlBank xx = DajObiekt(klucz);
+        return xx == null ? "" : xx.nazwaSkr;
     }
 
     public string I_DajKlucz()
