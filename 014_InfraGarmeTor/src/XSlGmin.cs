@@ -205,12 +205,12 @@ public int DajNumerKolejny()
     int kol = 0;
     try
     {
-    // Any failure here, including max over an empty table, leaves kol at zero, so the first number
-    // handed out is 1.
-    kol = baza.PolDajInt("Select max(LpGmina) from XSlGmin");
+    // Max over an empty table gives zero, so the first number handed out is 1; other failures
+    // are passed on to the caller.
+    kol = baza.PolDajInt("Select coalesce(max(LpGmina), 0) from XSlGmin");
     }
     catch
-    {}
+    { throw; }
     return kol+1;
 } 
 public static XSlGmin DataRow2XSlGmin(DataRow dr)
