@@ -264,12 +264,12 @@ namespace Infra.GarmeTor
         #endregion
 
         /// <summary>
-        /// The next number is the current count of addresses for the party plus one. For example,
-        /// three stored addresses give 4. This is not the same as DajNrKol, which uses MAX(NrKol) +
-        /// 1.
+        /// The next number is the highest stored NrKol for the party plus one. For example,
+        /// a highest number of 3 gives 4, and a party with no addresses gives 1. Like DajNrKol,
+        /// it uses MAX(NrKol) + 1.
         /// </summary>
         public static Int32 DajNrKolejny(string sySlow,string syKth)
-        { return baza.PolDajInt("select count(*) from XSlKthKoresp where SySlow=@0 AND SyKth=@1", (object)sySlow ?? System.DBNull.Value, System.Data.DbType.AnsiString, sySlow == null ? 1 : sySlow.Length, (object)syKth ?? System.DBNull.Value, System.Data.DbType.AnsiString, syKth == null ? 1 : syKth.Length) + 1; }
+        { return baza.PolDajInt("select isnull(max(NrKol),0) from XSlKthKoresp where SySlow=@0 AND SyKth=@1", (object)sySlow ?? System.DBNull.Value, System.Data.DbType.AnsiString, sySlow == null ? 1 : sySlow.Length, (object)syKth ?? System.DBNull.Value, System.Data.DbType.AnsiString, syKth == null ? 1 : syKth.Length) + 1; }
 
         #endregion
 
@@ -573,10 +573,10 @@ namespace Infra.GarmeTor
         /// <returns>DataSet z danymi</returns>
         public static DataSet DajWszystkoSymbolAdresFrmDokumenty(string syKth, string sySlow, DataSet ds)
         {
-            // Null arguments throw on .Length. In SQL Server a null street or house number makes
-            // the whole Adres null under default concatenation settings. The inner join drops
+            // Null arguments throw on .Length. A null street or house number is treated as empty
+            // text in Adres. The inner join drops
             // addresses without a matching IdMiejscowosc.
-            baza.PolDajDS_DA("select x.nrKol Symbol, m2.NMiasta+', '+x.ulica+' '+x.nrDomu Adres from XSlKthKoresp x, XSlMiast m2 where x.SySlow=@0 " +
+            baza.PolDajDS_DA("select x.nrKol Symbol, m2.NMiasta+', '+isnull(x.ulica,'')+' '+isnull(x.nrDomu,'') Adres from XSlKthKoresp x, XSlMiast m2 where x.SySlow=@0 " +
                 "AND x.SyKth=@1 AND m2.NrMiasta=x.IdMiejscowosc", "Koresp", ds, sySlow, System.Data.DbType.String, sySlow.Length, syKth, System.Data.DbType.String, syKth.Length);
             return ds;
         }
