@@ -185,7 +185,7 @@ namespace Infra.GarmeTor
         {
             return baza.PolDajDS_DA(
             "select nrMiasta, nMiasta, lpGmina, nazwaKlucz, syKraj, komentarzKodPoczt, komentarzSyWoj, miastoWies, oper, dataCzas from XSlMiast " +
-            "where SyKraj=@0 AND LpGmina=@1 AND NMiasta<>@2",
+            "where SyKraj=@0 AND (LpGmina=@1 OR (@1 IS NULL AND LpGmina IS NULL)) AND NMiasta<>@2",
             "XSlMiast", ds
             , ent.CountryCode, DbType.String, ent.CountryCode.Length
             , ent.lpGmina == 0 ? DBNull.Value : (object)ent.lpGmina, DbType.Int16, ent.lpGmina == 0 ? 1 : 2
