@@ -307,7 +307,7 @@ namespace Infra.GarmeTor
 				}
 				try
 				{
-					x.dataCzasZaloz = dr.IsNull("DataCzasZaloz") ? null : (DateTime?)DateTime.Parse(dr["DataCzasZaloz"].ToString());
+					x.dataCzasZaloz = dr.IsNull("DataCzasZaloz") ? null : (DateTime?)Convert.ToDateTime(dr["DataCzasZaloz"]);
 				}
 				catch
 				{
@@ -440,15 +440,15 @@ namespace Infra.GarmeTor
 				decimal odsetki = (decimal)baza.PolDajDT_DA(@"select 
 case  
 		when @4 = 'N' --niezapłacone
-		 then Round(sum(Round(@3*ods.Stawka*IloscDni.val/36500, 2)),sum(zaokr.zaokr))
+		 then Round(sum(Round(@3*ods.Stawka*IloscDni.val/36500, 2)),max(zaokr.zaokr))
 		when @4 = 'Z' AND @2='P'  --zapłacone po terminie podatkowe
-		 then Round(@3 *(1-36500/(36500+sum(ods.Stawka*IloscDni.val))),sum(zaokr.zaokr))
+		 then Round(@3 *(1-36500/(36500+sum(ods.Stawka*IloscDni.val))),max(zaokr.zaokr))
 		when @4 = 'Z' AND @2<>'P' --zapłacone po terminie niepodatkowe (jak niezapłacone)
 			AND 'false' = (select TOP 1 FKParGlob.TekstParam from FKParGlob where OkresO= @7 AND SyParam='200OdsPodat')
-		 then Round(sum(Round(@3*ods.Stawka*IloscDni.val/36500, 2)),sum(zaokr.zaokr))
+		 then Round(sum(Round(@3*ods.Stawka*IloscDni.val/36500, 2)),max(zaokr.zaokr))
 		when @4 = 'Z' AND @2<>'P' --zapłacone po terminie niepodatkowe wg ordynacji
 			AND 'true' = (select TOP 1 FKParGlob.TekstParam from FKParGlob where OkresO= @7 AND SyParam='200OdsPodat')
-		 then Round(@3 *(1-36500/(36500+sum(ods.Stawka*IloscDni.val))),sum(zaokr.zaokr))
+		 then Round(@3 *(1-36500/(36500+sum(ods.Stawka*IloscDni.val))),max(zaokr.zaokr))
 		else '1000' end Odsetki
 from XSlOdsetek ods
 OUTER APPLY (select top(1) DateADD(dd, -1, ods2.DataOd) val from XSlOdsetek ods2 
