@@ -330,7 +330,7 @@ namespace Infra.GarmeTor
                     }
 
                     res += string.Join(" OR ",
-                        maski.Select(m => "TypSkPl LIKE '" + m.Replace("'", "''") + "%'").ToArray());
+                        maski.Select(m => alias + "TypSkPl LIKE '" + m.Replace("'", "''") + "%'").ToArray());
 
                     if (dodaj_nawias)
                         res += ")";
@@ -401,7 +401,8 @@ namespace Infra.GarmeTor
 
         public static DataSet DajWszystko_FiltrTypSkPl(XKP.StrukturyDanychKP.TypSkladnikaPlacy typskpl, DataSet ds)
         {
-            baza.PolDajDS_DA("select * from XSlSkPl where " + FiltrTypSkPl_SQL(typskpl, ""),
+            string filtr = FiltrTypSkPl_SQL(typskpl, "");
+            baza.PolDajDS_DA("select * from XSlSkPl" + (filtr.Length > 0 ? " where " + filtr : ""),
                                     "XSlSkPl", ds);
             ds.Tables["XSlSkPl"].PrimaryKey = new DataColumn[] { ds.Tables["XSlSkPl"].Columns["KodSkl"] };
             return ds;
@@ -471,7 +472,7 @@ namespace Infra.GarmeTor
             {
                  dt = baza.PolDajDT_DA(@"SELECT TOP 1 b.KodSkl FROM XSlSkPl AS a LEFT OUTER JOIN KPOpisKlZal AS b ON b.KodSkl = a.KodSkl WHERE a.KodSkl=@0", kodskl, DbType.AnsiString, kodskl.Length);
             }
-            catch { }
+            catch { return true; }
 
             return !DataControlAutomation.NullDataTableVerification(dt);
         }
@@ -496,9 +497,11 @@ FROM	XSlSkPl";
         {
             String query = @"SELECT	KodSkl, NazwaSkr
 FROM	XSlSkPl
-WHERE   (@0 IS NULL OR SySlowSkPl = @0)
+WHERE   (@0 IS NOT NULL AND SySlowSkPl = @0)
     OR
-        (@1 IS NULL OR TypSkPl = @1)";
+        (@1 IS NOT NULL AND TypSkPl = @1)
+    OR
+        (@0 IS NULL AND @1 IS NULL)";
             List<KodOpis> skladniki = new List<KodOpis>();
 
             using (IDataReader reader = baza.PolDajDataReader(query, sySlowSkPl == null ? (object)DBNull.Value : sySlowSkPl,
@@ -679,7 +682,8 @@ FROM    XSlSkPl
 WHERE   KodSkl = @0";
             using (IDataReader reader = baza.PolDajDataReader(query, kodAbsencji, DbType.AnsiString, kodAbsencji.Length))
             {
-                reader.Read();
+                if (!reader.Read())
+                    return false;
                 return reader.GetBoolean(0);
             }
         }
@@ -691,7 +695,8 @@ FROM    XSlSkPl
 WHERE   KodSkl = @0";
             using (IDataReader reader = baza.PolDajDataReader(query, kodSkl, DbType.AnsiString, kodSkl.Length))
             {
-                reader.Read();
+                if (!reader.Read())
+                    return '\0';
                 return reader.GetString(0)[0];
             }
         }
@@ -1077,9 +1082,9 @@ WHERE	OkresO = @0
 
         public DataSet DajWszystkoOkresO(DataSet ds, string sySlow)
         {
-            baza.PolDajDS_DA("select * from XSlSkPl where SySlow=@0",
+            baza.PolDajDS_DA("select * from XSlSkPl where SySlowSkPl=@0",
                                "XSlSkPl", ds, sySlow, DbType.String, sySlow.Length);
-            ds.Tables["XSlSkPl"].PrimaryKey = new DataColumn[] { ds.Tables["XSlSkPl"].Columns["SySlow"], ds.Tables["XSlSkPl"].Columns["Kod"] };
+            ds.Tables["XSlSkPl"].PrimaryKey = new DataColumn[] { ds.Tables["XSlSkPl"].Columns["SySlowSkPl"], ds.Tables["XSlSkPl"].Columns["KodSkl"] };
             return ds;
         }
 
