@@ -237,7 +237,7 @@ namespace Infra.GarmeTor
 		{
 			// Both age bounds are inclusive, so age 14 matches a range of 0 to 14. Rows with a
 			// null bound never match, and only the first matching row is returned.
-			DataTable dt = baza.PolDajDT_DA("select a.kodSkl, a.zLAKodyChoroby, a.zLAPokrewienstwo, a.przyslugujeOdWieku, a.przyslugujeDoWieku, a.jakiOkresZasilkowy, a.oper, a.dataCzas from XSlSkPlAbs a, xslskpl x where zLAPokrewienstwo=@0 AND przyslugujeOdWieku<=@1 AND przyslugujeDoWieku>=@1 AND x.KodZusP='312'", pokrewienstwo, DbType.AnsiString, 1, wiek, DbType.Int32, 4);
+			DataTable dt = baza.PolDajDT_DA("select a.kodSkl, a.zLAKodyChoroby, a.zLAPokrewienstwo, a.przyslugujeOdWieku, a.przyslugujeDoWieku, a.jakiOkresZasilkowy, a.oper, a.dataCzas from XSlSkPlAbs a, xslskpl x where a.KodSkl=x.KodSkl AND zLAPokrewienstwo=@0 AND przyslugujeOdWieku<=@1 AND przyslugujeDoWieku>=@1 AND x.KodZusP='312'", pokrewienstwo, DbType.AnsiString, 1, wiek, DbType.Int32, 4);
 			XSlSkPlAbs x = null;
 			if (dt.Rows.Count > 0)
 				x = DataRow2XSlSkPlAbs(dt.Rows[0]);
@@ -246,7 +246,7 @@ namespace Infra.GarmeTor
 		public static XSlSkPlAbs DajObiektBrakPokrewienstwa(int wiek)
 		{
 			// A kinship of '0' or any non-numeric value counts as no kinship here.
-			DataTable dt = baza.PolDajDT_DA("select a.kodSkl, a.zLAKodyChoroby, a.zLAPokrewienstwo, a.przyslugujeOdWieku, a.przyslugujeDoWieku, a.jakiOkresZasilkowy, a.oper, a.dataCzas from XSlSkPlAbs a, xslskpl x where (zLAPokrewienstwo='0' OR ISNUMERIC(zLAPokrewienstwo)=0) AND przyslugujeOdWieku<=@0 AND przyslugujeDoWieku>=@0 AND x.KodZusP='331'", wiek, DbType.Int32, 4);
+			DataTable dt = baza.PolDajDT_DA("select a.kodSkl, a.zLAKodyChoroby, a.zLAPokrewienstwo, a.przyslugujeOdWieku, a.przyslugujeDoWieku, a.jakiOkresZasilkowy, a.oper, a.dataCzas from XSlSkPlAbs a, xslskpl x where a.KodSkl=x.KodSkl AND (zLAPokrewienstwo='0' OR ISNUMERIC(zLAPokrewienstwo)=0) AND przyslugujeOdWieku<=@0 AND przyslugujeDoWieku>=@0 AND x.KodZusP='331'", wiek, DbType.Int32, 4);
 			XSlSkPlAbs x = null;
 			if (dt.Rows.Count > 0)
 				x = DataRow2XSlSkPlAbs(dt.Rows[0]);

@@ -172,6 +172,17 @@ namespace Infra.Tests.GarmeTor.SkladnikiPlacowe
             Assert.Equal(new[] { "CH", "UW" }, XSlSkPl.DajSkladniki(TypySkladnikowPlac.SlownikA.Absencja).Select(s => s.Symbol.Trim()).OrderBy(s => s).ToArray());
         }
 
+        /// <summary>e-ZLA: opieka nad dzieckiem to składnik z kodem ZUS 312; ten sam wiek i pokrewieństwo u innego składnika się nie liczą.</summary>
+        [Fact]
+        public void AbsencjaZLA_SkladnikZKodemZus312()
+        {
+            DostepBd baza = Przygotuj().DajDostepBd();
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, TypSkPl, KolejnoscOblicz, NrTablicyKP, KodZusP) values ('OP', 'A', 'Opieka nad dzieckiem', 'O', 12, 0, '312')");
+            new XSlSkPlAbs("CH", null, '1', 0, 14, null, null, null).Dopisz();
+            new XSlSkPlAbs("OP", null, '1', 0, 14, null, null, null).Dopisz();
+            Assert.Equal("OP", XSlSkPlAbs.DajObiektPokrewienstwoWiek('1', 10).kodSkl);
+        }
+
         [Fact]
         public void Limity_WartoscZNajnowszejZmianyDoDaty()
         {
