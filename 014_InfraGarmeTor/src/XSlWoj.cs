@@ -217,9 +217,10 @@ namespace Infra.GarmeTor
 
         public string I_PobierzOpis(string klucz)
         {
-            // Throws NullReferenceException when no entry has the key, since DajObiekt returns
+            // Returns an empty description when no entry has the key, since DajObiekt returns
             // null.
-            return DajObiekt(klucz).nWojew;
+            XSlWoj x = DajObiekt(klucz);
+            return x != null ? x.nWojew : "";
         }
 
         public string I_DajKlucz()
