@@ -467,16 +467,16 @@ namespace Infra.GarmeTor
 
         /// <summary>
         /// Gives max(Lp)+1 over tabela, sySlow, operator and action across all periods. When there
-        /// are no rows, or the query fails, the catch leaves ret at 0 and the result is 1.
+        /// are no rows, COALESCE gives 0 and the result is 1; a failed query is rethrown.
         /// </summary>
         public static Int32 DajKolejnyNumerLP(string tabela, string sySlow, string oper, string dzialanie)
         {
             int ret = 0;
             try
             {
-                ret = baza.PolDajInt("Select max(LP) from XSlowOperator where tabela=@0 and sySlow=@1 and Operator=@2 and dzialanie=@3", tabela, DbType.AnsiString, tabela.Length, sySlow, DbType.AnsiString, sySlow.Length, oper, DbType.AnsiString, oper.Length, dzialanie, DbType.AnsiString, dzialanie.Length);
+                ret = baza.PolDajInt("Select COALESCE(max(LP), 0) from XSlowOperator where tabela=@0 and sySlow=@1 and Operator=@2 and dzialanie=@3", tabela, DbType.AnsiString, tabela.Length, sySlow, DbType.AnsiString, sySlow.Length, oper, DbType.AnsiString, oper.Length, dzialanie, DbType.AnsiString, dzialanie.Length);
             }
-            catch { };
+            catch { throw; };
             return ret + 1;
         }
         /// <summary>
@@ -499,9 +499,9 @@ namespace Infra.GarmeTor
             int ret = 0;
             try
             {
-                ret = baza.PolDajInt("Select max(priorytet) from XSlowOperator where tabela=@0 and sySlow=@1 and operator=@2 and dzialanie=@3", tabela, DbType.AnsiString, tabela.Length, sySlow, DbType.AnsiString, sySlow.Length, oper, DbType.AnsiString, oper.Length, dzialanie, DbType.AnsiString, dzialanie.Length);
+                ret = baza.PolDajInt("Select COALESCE(max(priorytet), 0) from XSlowOperator where tabela=@0 and sySlow=@1 and operator=@2 and dzialanie=@3", tabela, DbType.AnsiString, tabela.Length, sySlow, DbType.AnsiString, sySlow.Length, oper, DbType.AnsiString, oper.Length, dzialanie, DbType.AnsiString, dzialanie.Length);
             }
-            catch { };
+            catch { throw; };
             return ret + 1;
         }
         /// <summary>
