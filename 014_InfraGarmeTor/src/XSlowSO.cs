@@ -333,18 +333,17 @@ okresO == null ? (Object)DBNull.Value : (Object)okresO, DbType.Int16, (okresO ==
         }
 
         /// <summary>
-        /// max(kod) is compared as text, so the next number is mx + 1 only when codes sort
-        /// numerically. For example, codes "9" and "10" give a max of "9" and a result of 10, which
-        /// already exists. An empty set or a non-numeric max gives 1.
+        /// The codes that parse as numbers are compared as numbers, so the next number is mx + 1;
+        /// other codes are skipped. An empty set gives 1. A database error is passed on to the
+        /// caller.
         /// </summary>
         public static int DajNumerKolejny(int okresO, string sySlow)
         {
-            int mx = 0;
-            try
-            {
-                mx = int.Parse(baza.PolDajStr("Select max(kod) from XSlowSO where okresO=@0 and SySlow=@1", okresO, DbType.Int16, (2), sySlow, DbType.AnsiString, sySlow.Length));
-            }
-            catch { }
+            int mx = 0, nr;
+            DataTable dt = baza.PolDajDT_DA("Select kod from XSlowSO where okresO=@0 and SySlow=@1", okresO, DbType.Int16, (2), sySlow, DbType.AnsiString, sySlow.Length);
+            foreach (DataRow r in dt.Rows)
+                if (int.TryParse(r[0].ToString().Trim(), out nr) && nr > mx)
+                    mx = nr;
             return mx + 1;
         }
         public static int KopiujTabeleDoNowegoOkresu(Uprawnienia upr, int okres, int popOkres)

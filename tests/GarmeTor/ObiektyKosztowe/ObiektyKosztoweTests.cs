@@ -29,6 +29,16 @@ namespace Infra.Tests.GarmeTor.ObiektyKosztowe
             Assert.Equal("01|Zarząd", okno.Item2);
         }
 
+        /// <summary>Kolejny numer elementu segmentu: kody liczbowe porównane jako liczby (po "9" i "10" jest 11), pusty słownik daje 1.</summary>
+        [Fact]
+        public void SegmentyStruktury_NumerKolejny()
+        {
+            Assert.Equal(1, XSlowSO.DajNumerKolejny(1, "SDX"));
+            new XSlowSO("SDZ", 1, "9", "Magazyn", "", false, "JAN", DateTime.Now).Dopisz();
+            new XSlowSO("SDZ", 1, "10", "Sprzedaż", "", false, "JAN", DateTime.Now).Dopisz();
+            Assert.Equal(11, XSlowSO.DajNumerKolejny(1, "SDZ"));
+        }
+
         [Fact]
         public void StanowiskaKosztow_WykazIDopisanie()
         {
