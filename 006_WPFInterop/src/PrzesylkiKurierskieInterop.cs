@@ -35,20 +35,15 @@ namespace WPFInterop
         [InfraExecutable("PK", "Przesyłki")]
         public void PokazPKPrzesylki()
         {
-            // Runs outside the try below, so update errors are reported by SprawdzIZaktualizuj
-            // itself rather than swallowed here.
+            // Update errors are reported by SprawdzIZaktualizuj itself.
             WPFAppsAktualizacja.Instancja.SprawdzIZaktualizuj();
-            try
-            {
-                string folderWPFApps = System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "WPFApps");
-                
-                string plikPK = Path.Combine(folderWPFApps, "PrzesylkiKurierskie.Desktop.exe");
+            string folderWPFApps = System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "WPFApps");
 
-                // Any failure while loading or opening this screen is rethrown to the host,
-                // as in the other entry points.
-                WPFAppDomain.Instance.CreateInstanceFromAndUnwrap(plikPK, "PrzesylkiKurierskie.Desktop.Interops.WinFormsInterop", false, BindingFlags.Default, null, new object[] { "PKPrzesylki", upr.UprawnieniaUzytkownika, upr.DajDostepBd().DajConnectionString(), upr.Login, upr.Opis, upr.uzytkownicy }, System.Globalization.CultureInfo.CurrentCulture, null);
-            }
-            catch { throw; }
+            string plikPK = Path.Combine(folderWPFApps, "PrzesylkiKurierskie.Desktop.exe");
+
+            // Any failure while loading or opening this screen propagates to the host, as in the
+            // other entry points.
+            WPFAppDomain.Instance.CreateInstanceFromAndUnwrap(plikPK, "PrzesylkiKurierskie.Desktop.Interops.WinFormsInterop", false, BindingFlags.Default, null, new object[] { "PKPrzesylki", upr.UprawnieniaUzytkownika, upr.DajDostepBd().DajConnectionString(), upr.Login, upr.Opis, upr.uzytkownicy }, System.Globalization.CultureInfo.CurrentCulture, null);
         }
 
         [InfraExecutable("PK", "Pakunki")]

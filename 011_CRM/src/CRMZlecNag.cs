@@ -563,25 +563,18 @@ namespace CRM
                 rr = Int64.Parse(rr.ToString().Substring(2,2));
             Int32 OstatniNrZlec = 0;
             DataTable dtNumerZlec = new DataTable();
-            try
+            // Rows are selected by the calendar month of DataZlec and the product-group code.
+            // The numeric group only shapes the result and plays no part in the filter.
+            dtNumerZlec = baza.PolDajDT_DA("select NrZlecNumer from CRMZlecNag where year(DataZlec)=@0 and month(DataZlec)=@1 and KodGrupyProduktow=@2",pRok,System.Data.DbType.Int32,32,pMies,System.Data.DbType.Int32,32,pKodGrupyProduktow,System.Data.DbType.AnsiString,pKodGrupyProduktow.Length);
+            for (int i = 0; i < dtNumerZlec.Rows.Count; i++)
             {
-                // Rows are selected by the calendar month of DataZlec and the product-group code.
-                // The numeric group only shapes the result and plays no part in the filter.
-                dtNumerZlec = baza.PolDajDT_DA("select NrZlecNumer from CRMZlecNag where year(DataZlec)=@0 and month(DataZlec)=@1 and KodGrupyProduktow=@2",pRok,System.Data.DbType.Int32,32,pMies,System.Data.DbType.Int32,32,pKodGrupyProduktow,System.Data.DbType.AnsiString,pKodGrupyProduktow.Length);
-                for (int i = 0; i < dtNumerZlec.Rows.Count; i++)
-                {
-                    // The last four digits of each stored number (the number modulo 10000) are
-                    // read as the sequence; a shorter number counts whole and an empty one is
-                    // skipped.
-                    if (dtNumerZlec.Rows[i].IsNull("NrZlecNumer")) continue;
-                    int NrZlec = (int)(Convert.ToInt64(dtNumerZlec.Rows[i]["NrZlecNumer"]) % 10000);
-                    if (NrZlec > OstatniNrZlec)
-                        OstatniNrZlec = NrZlec;
-                }
-            }
-            catch
-            {
-                throw;
+                // The last four digits of each stored number (the number modulo 10000) are
+                // read as the sequence; a shorter number counts whole and an empty one is
+                // skipped.
+                if (dtNumerZlec.Rows[i].IsNull("NrZlecNumer")) continue;
+                int NrZlec = (int)(Convert.ToInt64(dtNumerZlec.Rows[i]["NrZlecNumer"]) % 10000);
+                if (NrZlec > OstatniNrZlec)
+                    OstatniNrZlec = NrZlec;
             }
             // Both branches give the same value when the sequence is 0. The first branch just
             // makes the empty month explicit.

@@ -569,27 +569,19 @@ namespace Infra.GarmeTor
             dsLimity.Tables.Add(kpLimityNaglowki);
             dsLimity.Tables.Add(kpLimityMC);
             dsLimity.Tables.Add(kpLimityRok);
-            try
-            {
 
-                KPLimityNaglowki.DajWszystko(dsLimity);
-                KPLimityMc.DajWszystko(dsLimity);
-                KPLimityRok.DajWszystko(dsLimity);
+            KPLimityNaglowki.DajWszystko(dsLimity);
+            KPLimityMc.DajWszystko(dsLimity);
+            KPLimityRok.DajWszystko(dsLimity);
 
-                dataset.KPLimityNaglowki.Merge(kpLimityNaglowki, true);
-                // The unique change dates are built from the freshly read rows before those rows
-                // are merged. The _Miesieczne and _Roczne flags count children through these date
-                // tables.
-                dataset.KPLimityMcDataZmiany.LoadUnique_DataZmiany(kpLimityMC);
-                dataset.KPLimityMc.Merge(kpLimityMC, true);
-                dataset.KPLimityRokDataZmiany.LoadUnique_DataZmiany(kpLimityRok);
-                dataset.KPLimityRok.Merge(kpLimityRok, true);
-            }
-            catch
-            {
-                throw;
-            }
-
+            dataset.KPLimityNaglowki.Merge(kpLimityNaglowki, true);
+            // The unique change dates are built from the freshly read rows before those rows
+            // are merged. The _Miesieczne and _Roczne flags count children through these date
+            // tables.
+            dataset.KPLimityMcDataZmiany.LoadUnique_DataZmiany(kpLimityMC);
+            dataset.KPLimityMc.Merge(kpLimityMC, true);
+            dataset.KPLimityRokDataZmiany.LoadUnique_DataZmiany(kpLimityRok);
+            dataset.KPLimityRok.Merge(kpLimityRok, true);
         }
         public bool WczytanieDanychDataSet_KPStazKluczOdlicz(string kodskl)
         {

@@ -329,17 +329,10 @@ namespace Infra.GarmeTor
 	 */
 	static public int DajNrKol(int okresO, string sySlow, string syPodm)
     {
-        try
-        {
-            // MAX over no rows gives NULL; COALESCE turns that into 0, so the first entry of a
-            // firm gets number 1. Two callers running at once can get the same number.
-            return baza.PolDajInt(@"select COALESCE(MAX(NrKol), 0) from XFirmaCechyKoresp WHERE OkresO=@0 AND SySlow=@1 AND SyPodm=@2", okresO, DbType.Int16, 2, sySlow, DbType.String, sySlow.Length, syPodm , DbType.String, syPodm.Length) + 1;
-        }
-        catch
-        {
-            // A database fault is passed on to the caller.
-            throw;
-        }
+        // MAX over no rows gives NULL; COALESCE turns that into 0, so the first entry of a
+        // firm gets number 1. Two callers running at once can get the same number. A database
+        // fault is passed on to the caller.
+        return baza.PolDajInt(@"select COALESCE(MAX(NrKol), 0) from XFirmaCechyKoresp WHERE OkresO=@0 AND SySlow=@1 AND SyPodm=@2", okresO, DbType.Int16, 2, sySlow, DbType.String, sySlow.Length, syPodm , DbType.String, syPodm.Length) + 1;
     }
 
     /* OdznaczDomyslne

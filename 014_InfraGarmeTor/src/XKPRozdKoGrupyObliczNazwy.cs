@@ -260,16 +260,9 @@ namespace Infra.GarmeTor
         //Dodatkowe metody / Additional methods
         public static int DajNastLpGrupy(char rejestrLP)
         {
-            try
-            {
-                // MAX over no rows gives NULL, which ISNULL turns into 0, so an empty register
-                // starts at 1. With groups 1, 2 and 5 the result is 6.
-                return baza.PolDajInt(@"select isnull(max(LpGrupy),0) from XKPRozdkoGrupyObliczNazwy where RejestrLP=@0", rejestrLP.ToString(), System.Data.DbType.String, 1) + 1;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            // MAX over no rows gives NULL, which ISNULL turns into 0, so an empty register
+            // starts at 1. With groups 1, 2 and 5 the result is 6.
+            return baza.PolDajInt(@"select isnull(max(LpGrupy),0) from XKPRozdkoGrupyObliczNazwy where RejestrLP=@0", rejestrLP.ToString(), System.Data.DbType.String, 1) + 1;
         }
 
         public static DataSet DajGrupyIKoszty_KPFK_Obiekty_Dekretacji(char RejestrLP, DataSet ds, string tabela)

@@ -342,15 +342,9 @@ namespace Infra.GarmeTor {
 		}
 		public static int DajLiczbeSegmentow(int nrDef, int okresO)
 		{
-			int ile=0;
-			try
-			{
-				// MAX on no rows yields NULL, which COALESCE turns into 0; any failure is passed on
-				// to the caller, so 0 means no segments.
-				ile=baza.PolDajInt("SELECT COALESCE(MAX(NrSegm), 0) FROM XSOModel WHERE OkresO=@0 and NrDef=@1",okresO,DbType.Int16,2,nrDef,DbType.Int16,2);
-			}
-			catch{ throw; }
-			return ile;
+			// MAX on no rows yields NULL, which COALESCE turns into 0; any failure is passed on
+			// to the caller, so 0 means no segments.
+			return baza.PolDajInt("SELECT COALESCE(MAX(NrSegm), 0) FROM XSOModel WHERE OkresO=@0 and NrDef=@1",okresO,DbType.Int16,2,nrDef,DbType.Int16,2);
 		}
 		public static void UsunSegmentyPowyzejNumeru(int nrDef, int okresO, int nrSegm)
 		{

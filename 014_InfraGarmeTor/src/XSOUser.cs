@@ -311,20 +311,14 @@ public class XSOUser: IKlasaDziedzinowa
     public static int DajNrDef(int okreso, string symbolmodulu, char typmodulu)
     {
         // -1 is returned when no row matches; an error from the query is passed on to the caller.
-        int nrDef = -1;
-        try
-        {
-            // "top (1)" without ORDER BY picks an arbitrary row when several definitions match;
-            // isnull turns a missing row into -1.
-            nrDef = XSOUser.baza.PolDajInt("select isnull ((select top (1) NrDef from XSOUser " +
-                "where OkresO=@0 AND SymbolModulu=@1 AND TypModulUser=@2), " +
-                "- 1)",
-                okreso, DbType.Int16, 2,
-                symbolmodulu, DbType.AnsiString, symbolmodulu.Length,
-                typmodulu, DbType.StringFixedLength, 1);
-        }
-        catch { throw; }
-        return nrDef;
+        // "top (1)" without ORDER BY picks an arbitrary row when several definitions match;
+        // isnull turns a missing row into -1.
+        return XSOUser.baza.PolDajInt("select isnull ((select top (1) NrDef from XSOUser " +
+            "where OkresO=@0 AND SymbolModulu=@1 AND TypModulUser=@2), " +
+            "- 1)",
+            okreso, DbType.Int16, 2,
+            symbolmodulu, DbType.AnsiString, symbolmodulu.Length,
+            typmodulu, DbType.StringFixedLength, 1);
     }
     #endregion
 

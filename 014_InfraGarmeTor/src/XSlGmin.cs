@@ -202,16 +202,9 @@ public bool Usun()
 
 public int DajNumerKolejny()
 {
-    int kol = 0;
-    try
-    {
     // Max over an empty table gives zero, so the first number handed out is 1; other failures
     // are passed on to the caller.
-    kol = baza.PolDajInt("Select coalesce(max(LpGmina), 0) from XSlGmin");
-    }
-    catch
-    { throw; }
-    return kol+1;
+    return baza.PolDajInt("Select coalesce(max(LpGmina), 0) from XSlGmin")+1;
 } 
 public static XSlGmin DataRow2XSlGmin(DataRow dr)
 {

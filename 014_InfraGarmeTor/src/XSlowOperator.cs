@@ -471,13 +471,7 @@ namespace Infra.GarmeTor
         /// </summary>
         public static Int32 DajKolejnyNumerLP(string tabela, string sySlow, string oper, string dzialanie)
         {
-            int ret = 0;
-            try
-            {
-                ret = baza.PolDajInt("Select COALESCE(max(LP), 0) from XSlowOperator where tabela=@0 and sySlow=@1 and Operator=@2 and dzialanie=@3", tabela, DbType.AnsiString, tabela.Length, sySlow, DbType.AnsiString, sySlow.Length, oper, DbType.AnsiString, oper.Length, dzialanie, DbType.AnsiString, dzialanie.Length);
-            }
-            catch { throw; };
-            return ret + 1;
+            return baza.PolDajInt("Select COALESCE(max(LP), 0) from XSlowOperator where tabela=@0 and sySlow=@1 and Operator=@2 and dzialanie=@3", tabela, DbType.AnsiString, tabela.Length, sySlow, DbType.AnsiString, sySlow.Length, oper, DbType.AnsiString, oper.Length, dzialanie, DbType.AnsiString, dzialanie.Length) + 1;
         }
         /// <summary>
         /// Deletes restrictions whose sySlow starts with one of the listed letters but whose Tabela
@@ -496,13 +490,7 @@ namespace Infra.GarmeTor
         /// </summary>
         internal static Int32 DajKolejnyPriorytet(string tabela, string sySlow, string oper, string dzialanie)
         {
-            int ret = 0;
-            try
-            {
-                ret = baza.PolDajInt("Select COALESCE(max(priorytet), 0) from XSlowOperator where tabela=@0 and sySlow=@1 and operator=@2 and dzialanie=@3", tabela, DbType.AnsiString, tabela.Length, sySlow, DbType.AnsiString, sySlow.Length, oper, DbType.AnsiString, oper.Length, dzialanie, DbType.AnsiString, dzialanie.Length);
-            }
-            catch { throw; };
-            return ret + 1;
+            return baza.PolDajInt("Select COALESCE(max(priorytet), 0) from XSlowOperator where tabela=@0 and sySlow=@1 and operator=@2 and dzialanie=@3", tabela, DbType.AnsiString, tabela.Length, sySlow, DbType.AnsiString, sySlow.Length, oper, DbType.AnsiString, oper.Length, dzialanie, DbType.AnsiString, dzialanie.Length) + 1;
         }
         /// <summary>
         /// Closes the gap left by a removed priority: every priority above priorytetGraniczny moves

@@ -361,12 +361,7 @@ namespace Faktura.FendaRo {
 		/// </summary>
 		public static int DajNastNrDok(int pRok, string pSyDok)
 		{
-			int r = 0;
-			try
-			{
-				r = baza.PolDajInt("select isnull(max(NrDokum),0) from FAGOperac where Rok=@0 and SymbDok=@1", pRok, System.Data.DbType.Int32, 32, pSyDok, System.Data.DbType.String, pSyDok.Length);
-			}
-			catch { throw; }
+			int r = baza.PolDajInt("select isnull(max(NrDokum),0) from FAGOperac where Rok=@0 and SymbDok=@1", pRok, System.Data.DbType.Int32, 32, pSyDok, System.Data.DbType.String, pSyDok.Length);
 			return r + 1;
 		}
 		/// <summary>
