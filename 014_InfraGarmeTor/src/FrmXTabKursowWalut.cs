@@ -135,10 +135,7 @@ namespace Infra.GarmeTor
                 }
                 // An empty Http clears the link, so lblLink never shows the address of the bank
                 // selected before.
-                if (wiersz.Http != "")
-                    lblLink.Text = wiersz.Http;
-                else
-                    lblLink.Text = "";
+                lblLink.Text = wiersz.Http;
                 switch (wiersz.RodzTab)
                 {
                     case "1": grbBank.Text = "Tabela kursów kupna, sprzedaży"; break;
