@@ -162,14 +162,19 @@ namespace Infra.GarmeTor
         // the deletes below.
         XSOWykaz wykaz = XSOWykaz.DajObiekt(user.nrDef, user.okresO);
         user.Usun();
-        XSODef.UsunDefinicjeDrzewa(wykaz.nrDef.Value, wykaz.okresO.Value);
-        // The -1 argument is passed so that segments above it, and so every segment of the model,
-        // are removed.
-        XSOModel.UsunSegmentyPowyzejNumeru(wykaz.nrDef.Value, wykaz.okresO.Value,-1);
-        wykaz.Usun();
+        UsunWykazZDefinicja(wykaz);
         // Nothing is committed unless every delete above has succeeded.
         trans.ZatwierdzPrzyDispose();
       }
+    }
+
+    private static void UsunWykazZDefinicja(XSOWykaz wykaz)
+    {
+      XSODef.UsunDefinicjeDrzewa(wykaz.nrDef.Value, wykaz.okresO.Value);
+      // The -1 argument is passed so that segments above it, and so every segment of the model,
+      // are removed.
+      XSOModel.UsunSegmentyPowyzejNumeru(wykaz.nrDef.Value, wykaz.okresO.Value,-1);
+      wykaz.Usun();
     }
 
     internal XSOUser DodajModelZWykazu(string symbolModulu, IWin32Window oknoRodzica)
@@ -229,10 +234,7 @@ namespace Infra.GarmeTor
             }
             else
             {
-              XSOWykaz wykazDoUsuniecia = XSOWykaz.DajObiekt(nrDef, okresODocelowy);
-              XSODef.UsunDefinicjeDrzewa(nrDef, okresODocelowy);
-              XSOModel.UsunSegmentyPowyzejNumeru(nrDef, okresODocelowy, -1);
-              wykazDoUsuniecia.Usun();
+              UsunWykazZDefinicja(XSOWykaz.DajObiekt(nrDef, okresODocelowy));
             }
           }
           else
