@@ -71,12 +71,7 @@ public partial class FrmMiastaZInternetu : Form {
 		Services svc = (Services)sender;
 		svc.DajMiejscowosciCompleted -= Svc_DajMiejscowosciCompleted;
 		if (e.Error != null) {
-			lblLoading.Visible = false;
-			prgLoading.Visible = false;
-			prgLoading.LoadingCircleControl.Active = false;
-			txtMiejscowosc.Enabled = true;
-			btnOk.Enabled = true;
-			btnSzukaj.Enabled = txtMiejscowosc.Text.Length >= 3;
+			ZakonczWczytywanie(txtMiejscowosc.Text.Length >= 3);
 			Standardy.OknaDialogowe.ErrorSzablon("Nie udało się pobrać miejscowości", e.Error);
 			return;
 		}
@@ -122,14 +117,18 @@ public partial class FrmMiastaZInternetu : Form {
 
 		upr.DajDostepBd().ZamknijPolaczenie();
 
+		ZakonczWczytywanie(szukajEnabled);
+
+		dg.Redraw = true;
+	}
+
+	private void ZakonczWczytywanie(bool szukaj) {
 		lblLoading.Visible = false;
 		prgLoading.Visible = false;
 		txtMiejscowosc.Enabled = true;
 		btnOk.Enabled = true;
-		btnSzukaj.Enabled = szukajEnabled;
+		btnSzukaj.Enabled = szukaj;
 		prgLoading.LoadingCircleControl.Active = false;
-
-		dg.Redraw = true;
 	}
 
 	private void btnAnuluj_Click(object sender, EventArgs e) {
