@@ -295,7 +295,6 @@ namespace Infra.GarmeTor {
 
       if (chkIBAN.Checked && pskKraj.Text == "PL") {
         string numer = txtNrKonta.Text.Replace("-", "").Replace(" ", "");
-        if (numer.Length != 26) { ok = false; }
         
         // Polish IBAN check: moving the two check digits to the end and appending "2521" (P=25,
         // L=21) gives a digit string whose value mod 97 must equal 1. A length other than 26 fails
