@@ -446,12 +446,11 @@ WHERE   SySlow = @0
         /// <returns>Klasa dziedzinowa pasująca do klucza lub null jeżeli nie znaleziono</returns>
         static public Infra.Standardy.IKlasaDziedzinowa I_PobierzObiekt(string klucz)
         {
-            // nrEwid is passed by value, so ParsowanieKlucza cannot change it here; the number is
-            // read from the first part of the key.
-            int nrEwid = 0;
+            // ParsowanieKlucza writes the number from the first part of the key back into the
+            // array it is given.
+            object[] nrEwid = { 0 };
             Infra.Standardy.KlasaDziedzinowa.ParsowanieKlucza(klucz, nrEwid);
-            int.TryParse(klucz.Split(new char[] { '\n' })[0], out nrEwid);
-            return DajObiekt(DefaultSymbolXNagObEw, nrEwid);
+            return DajObiekt(DefaultSymbolXNagObEw, (int)nrEwid[0]);
         }
 
         Infra.Standardy.IKlasaDziedzinowa IKlasaDziedzinowa.I_PobierzObiekt(string klucz)
