@@ -818,12 +818,7 @@ namespace Infra.GarmeTor.XKPSlowniki
             }
             if (przywracaneWartosci != null)
             {
-               KPSklPlDataSet.KPOpisKlZal.RejectChanges();
-               foreach (object[] wartosci in przywracaneWartosci)
-               {
-                  KPSklPlDataSet.KPOpisKlZal.Rows.Add(wartosci);
-               }
-               KPSklPlDataSet.KPOpisKlZal.AcceptChanges();
+               PrzywrocUsunieteOpisy(przywracaneWartosci);
             }
             baza.ZamknijTransakcje(false);
             baza.ZamknijPolaczenie();
@@ -946,12 +941,7 @@ namespace Infra.GarmeTor.XKPSlowniki
             }
             if (przywracaneWartosci != null)
             {
-               KPSklPlDataSet.KPOpisKlZal.RejectChanges();
-               foreach (object[] wartosci in przywracaneWartosci)
-               {
-                  KPSklPlDataSet.KPOpisKlZal.Rows.Add(wartosci);
-               }
-               KPSklPlDataSet.KPOpisKlZal.AcceptChanges();
+               PrzywrocUsunieteOpisy(przywracaneWartosci);
             }
             baza.ZamknijTransakcje(false);
             baza.ZamknijPolaczenie();
@@ -961,6 +951,20 @@ namespace Infra.GarmeTor.XKPSlowniki
          baza.ZamknijTransakcje(true);
          baza.ZamknijPolaczenie();
          return true;
+      }
+
+      /// <summary>
+      /// Drops the local changes to KPOpisKlZal and adds back the rows deleted before a failed
+      /// server call, from the values saved before the delete.
+      /// </summary>
+      private void PrzywrocUsunieteOpisy(object[][] przywracaneWartosci)
+      {
+         KPSklPlDataSet.KPOpisKlZal.RejectChanges();
+         foreach (object[] wartosci in przywracaneWartosci)
+         {
+            KPSklPlDataSet.KPOpisKlZal.Rows.Add(wartosci);
+         }
+         KPSklPlDataSet.KPOpisKlZal.AcceptChanges();
       }
       #endregion
 
