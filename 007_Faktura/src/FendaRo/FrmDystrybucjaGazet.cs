@@ -72,9 +72,6 @@ namespace Faktura.FendaRo
 			if (this.cbxTylkoZCenami.Checked)
 			{
 				this.checkFiltr.Checked = false;
-			}
-			if (this.cbxTylkoZCenami.Checked)
-			{
 				this.bds.Filter = "Cena <> 0";
 				return;
 			}
