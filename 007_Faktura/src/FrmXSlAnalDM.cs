@@ -169,11 +169,7 @@ namespace Faktura
                 poczaNumer = miast.nrMiasta;
                 miast.Dopisz();
             }
-            XNagObEw nagOb = XNagObEw.DajXNagObEw(cntrl.sySlow);
-            // Left-pads the symbol with zeros to the ledger's symbol length, e.g. length 7 and
-            // "42" gives "0000042". The length must not exceed 17 and the typed symbol must not be
-            // longer than it, or Substring throws.
-            String kontrahentAnal = "00000000000000000".Substring(0, nagOb.dlSymbUzyt - tbxSlAnal.Text.Length) + tbxSlAnal.Text.ToString();
+            String kontrahentAnal = DajSymbolKontrahenta();
             if (!this.modyfikacja)
             {
                 XSlKth kth = new XSlKth
@@ -270,6 +266,17 @@ namespace Faktura
             this.Close();
         }
 
+        /// <summary>
+        /// Left-pads the symbol with zeros to the ledger's symbol length, e.g. length 7 and "42"
+        /// gives "0000042". The length must not exceed 17 and the typed symbol must not be longer
+        /// than it, or Substring throws.
+        /// </summary>
+        private String DajSymbolKontrahenta()
+        {
+            XNagObEw nagOb = XNagObEw.DajXNagObEw(cntrl.sySlow);
+            return "00000000000000000".Substring(0, nagOb.dlSymbUzyt - tbxSlAnal.Text.Length) + tbxSlAnal.Text;
+        }
+
         private Boolean Sprawdz()
         {
             if (!this.modyfikacja)
@@ -294,7 +301,7 @@ namespace Faktura
                     }
                     // Pads the typed symbol to the ledger's symbol length for the duplicate check,
                     // the same key that saving builds.
-                    kontrahentAnal = "00000000000000000".Substring(0, XNagObEw.DajXNagObEw(cntrl.sySlow).dlSymbUzyt - this.tbxSlAnal.Text.Length) + this.tbxSlAnal.Text;
+                    kontrahentAnal = DajSymbolKontrahenta();
                     if (XSlKth.CzyIstnieje(cntrl.sySlow, kontrahentAnal))
                     {
                         MessageBox.Show("Kontrahent o takim symbolu już istnieje", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
