@@ -117,12 +117,21 @@ public class FAParGlob: IKlasaDziedzinowa
 	{
 		// SyParam is both set and matched from the same field, so the key itself never changes
 		// here; a row with a different key is not found and nothing is updated.
+		return Modyfikuj(syParam);
+	}
+
+	/// <summary>
+	/// The new key goes in @0 and the row is found by the old one in @5, so this overload can
+	/// move a parameter to another SyParam.
+	/// </summary>
+	public bool Modyfikuj(string staryKlucz)
+	{
 		baza.PolBezW(@"update FAParGlob set SyParam=@0, LpPrezentacji=@1, NaParam=@2, WartoscParam=@3, Oper=@4, DataCzas=GetDate() where SyParam=@5",
 			(object)syParam ?? DBNull.Value, DbType.AnsiString, (syParam == null) ? 1 : syParam.Length,
 			(lpPrezentacji == null) ? DBNull.Value : (object)lpPrezentacji, DbType.Int16, (lpPrezentacji == null) ? 1 : 2,
 			(object)naParam ?? DBNull.Value, DbType.AnsiString, (naParam == null) ? 1 : naParam.Length,
 			(object)wartoscParam ?? DBNull.Value, DbType.AnsiString, (wartoscParam == null) ? 1 : wartoscParam.Length,
-			upr.Login, DbType.AnsiString, upr.Login.Length, (object)syParam ?? DBNull.Value, DbType.AnsiString, (syParam == null) ? 1 : syParam.Length);
+			upr.Login, DbType.AnsiString, upr.Login.Length, (object)staryKlucz ?? DBNull.Value, DbType.AnsiString, (staryKlucz == null) ? 1 : staryKlucz.Length);
 		return true;
 	}
 	#endregion Modyfikacja wiersza w bazie danych

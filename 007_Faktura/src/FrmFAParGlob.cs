@@ -70,34 +70,10 @@ public class FrmFAParGlob : Form
 				}
 				foreach (DataRow dr in modyfikowanki)
 				{
-					// Modyfikuj matches on the current SyParam, so a row whose key was edited in
-					// the grid is removed under its old key and added under the new one, in one
-					// transaction, so a failed insert keeps the old row.
+					// The row is found by its original SyParam, so a row whose key was edited in
+					// the grid is moved to the new key in one statement; a clash keeps the old row.
 					FAParGlob glob = FAParGlob.DataRow2FAParGlob(dr);
-					string staryKlucz = dr["SyParam", DataRowVersion.Original].ToString();
-					if (staryKlucz != dr["SyParam", DataRowVersion.Current].ToString())
-					{
-						FAParGlob stary = FAParGlob.DataRow2FAParGlob(dr);
-						stary.syParam = staryKlucz;
-						Infra.Bazy.DostepBd bd = upr.DajDostepBd();
-						bd.OtworzPolaczenie();
-						bd.OtworzTransakcje();
-						try
-						{
-							stary.Usun ();
-							glob.Dopisz ();
-							bd.ZamknijTransakcje(true);
-							bd.ZamknijPolaczenie();
-						}
-						catch
-						{
-							bd.ZamknijTransakcje(false);
-							bd.ZamknijPolaczenie();
-							throw;
-						}
-					}
-					else
-						glob.Modyfikuj ();
+					glob.Modyfikuj (dr["SyParam", DataRowVersion.Original].ToString());
 				}
 			}
 	} //FrmFAParGlob_FormClosing
