@@ -1358,16 +1358,13 @@ namespace CRM
             if (regula == true)
             {
                 // dostan zamowienie
-                if (this.crmZamow == null || CRMZamow_Zlec.DajObiekt(crmZlecNag.nrZlec) != null)
+                CRMZamow_Zlec zam = CRMZamow_Zlec.DajObiekt(crmZlecNag.nrZlec);
+                if (zam != null)
                 {
-                    CRMZamow_Zlec zam = CRMZamow_Zlec.DajObiekt(crmZlecNag.nrZlec);
-                    if (zam != null)
-                    {
-                        // The customer order is kept in crmZamow and reloaded whenever the
-                        // checked order is linked to one.
-                        try { this.crmZamow = CRMZamow.DajObiekt(zam.idZamow.Value); }
-                        catch { this.crmZamow = null; }
-                    }
+                    // The customer order is kept in crmZamow and reloaded whenever the
+                    // checked order is linked to one.
+                    try { this.crmZamow = CRMZamow.DajObiekt(zam.idZamow.Value); }
+                    catch { this.crmZamow = null; }
                 }
 
                 if (this.crmZamow != null)
