@@ -10,7 +10,6 @@ namespace Infra.Kasa
     {
         private Uprawnienia upr;
         private CntrlSlowRodzajeDokumentow cntrl;
-        private bool bladZapisu;
 
         internal FrmSlowRodzDokDM(Uprawnienia pUpr, CntrlSlowRodzajeDokumentow pCntrl)
         {
@@ -216,8 +215,7 @@ namespace Infra.Kasa
                 return;
             }
 
-            DopiszZmien();
-            if (bladZapisu)
+            if (!DopiszZmien())
                 return;
 
             Close();
@@ -229,11 +227,10 @@ namespace Infra.Kasa
         /// entry. All inputs must already have passed btnOk_Click, because int.Parse here is not
         /// guarded.
         /// </summary>
-        private void DopiszZmien()
+        private bool DopiszZmien()
         {
             // Both record classes are pointed at the same database access object before the
             // transaction opens, so their writes join that transaction.
-            bladZapisu = false;
             KASARodzajeDok.SetBaza(upr.DajDostepBd());
             KASASlowRodzajeDok.SetBaza(upr.DajDostepBd());
 
@@ -337,11 +334,12 @@ namespace Infra.Kasa
             }
             catch(Exception ex)
             {
-                bladZapisu = true;
                 MessageBox.Show("Aktualizacja nie powiodła się"+Environment.NewLine+ex.Message , "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 upr.DajDostepBd().ZamknijTransakcje(false);
                 upr.DajDostepBd().ZamknijPolaczenie();
+                return false;
             }
+            return true;
         }
     }
 }
