@@ -125,22 +125,17 @@ namespace CRM
             // selection applied through the popup takes precedence over rows typed into the grid.
             if (this.cbxWybraneKonta.Checked)
             {
+                dsWKont = new DSWybKont();
                 if (this.zastosowanyWyborKont != null)
                 {
-                    dsWKont = new DSWybKont();
                     this.cZarzadzanie.DajKontaWgDefinicji(CntrlXOkresy.okresFirmy.okresO,
                             this.wyborKontWykaz.wyborKontSymbDef, this.wyborKontWykaz.operator_, null, dsWKont.FKWyborKontRozwiniecie);
                 }
                 else if (this.dsWybKont.FKWyborKontDef.Count > 0)
                 {
-                    dsWKont = new DSWybKont();
                     Infra.NFK.FKWyborKontDef[] defs = Infra.Bazy.Narzedzia.DataTable2Obiekt<Infra.NFK.FKWyborKontDef>(this.dsWybKont.FKWyborKontDef, Infra.NFK.FKWyborKontDef.DataRow2FKWyborKontDef);
                     this.cZarzadzanie.DajKontaWgDefinicji(CntrlXOkresy.okresFirmy.okresO,
                             defs, null, dsWKont.FKWyborKontRozwiniecie);
-                }
-                else
-                {
-                    dsWKont = new DSWybKont();
                 }
                 cntrl.dsWybKont = dsWKont;
 
