@@ -272,15 +272,12 @@ namespace Infra.GarmeTor
 		}
 		public static Int32 DajNumerKolejny(Int32 okresO)
 		{
-			Int32 liczba = 0;
-			try
-			{
-				// Max is taken on the text code, so the order is by string. For example, with
-				// codes "9" and "10" the max is "9" and the result is 10. With no rows, or a
-				// non-numeric max, the parse fails and the result is 1.
-				liczba = Int32.Parse(baza.PolDajStr("Select max(SyStan) from XStanKosz where okresO=@0", okresO, DbType.Int16, 2));
-			}
-			catch { }
+			// The highest numeric code is taken as a number, so with codes "9" and "10" the result
+			// is 11; non-numeric codes are skipped, and with no numeric code the result is 1.
+			Int32 liczba = 0, nr;
+			foreach (DataRow r in baza.PolDajDT_DA("Select SyStan from XStanKosz where okresO=@0", okresO, DbType.Int16, 2).Rows)
+				if (Int32.TryParse(r[0].ToString().Trim(), out nr) && nr > liczba)
+					liczba = nr;
 			return liczba + 1;
 		}
 		public static DataSet DajWszystkoDlaOkresu(DataSet ds, Int32 okresO)
@@ -428,11 +425,12 @@ namespace Infra.GarmeTor
 		{
 			if (klucz.Contains("\n"))
 			{
-				// DajObiekt returns null when no row exists, so an unknown key throws
-				// NullReferenceException here.
-				return DajObiekt(DajOkresklucza(klucz), DajKluczklucza(klucz)).naStan;
+				// DajObiekt returns null when no row exists, so an unknown key gives null here.
+				XStanKosz x = DajObiekt(DajOkresklucza(klucz), DajKluczklucza(klucz));
+				return x == null ? null : x.naStan;
 			}
-			return DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz).naStan;
+			XStanKosz xOkresu = DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz);
+			return xOkresu == null ? null : xOkresu.naStan;
 		}
 		public String I_DajKlucz()
 		{

@@ -52,6 +52,15 @@ namespace Infra.Tests.GarmeTor.ObiektyKosztowe
             Assert.False(c.CzyIstniejeFragmentXStanKosz("03", 1, 3));
         }
 
+        /// <summary>Kolejny numer stanowiska: kody liczbowe porównane jako liczby (po "9" i "10" jest 11), kod ST01 pominięty.</summary>
+        [Fact]
+        public void StanowiskaKosztow_NumerKolejny()
+        {
+            new XStanKosz(1, "XST", "Z1", "9", "Wiertarka", "", false, "", true, "A", "JAN", DateTime.Now).Dopisz();
+            new XStanKosz(1, "XST", "Z1", "10", "Szlifierka", "", false, "", true, "A", "JAN", DateTime.Now).Dopisz();
+            Assert.Equal(11, XStanKosz.DajNumerKolejny(1));
+        }
+
         [Theory]
         [InlineData("PokazSlownik", 2)]
         [InlineData("XSOSEGMKreator", 1)]
