@@ -249,17 +249,17 @@ namespace Infra.GarmeTor
                 catch { }
                 try
                 {
-                    e0.funkcja = dr["Funkcja"].ToString();
+                    e0.funkcja = dr["Funkcja"] == DBNull.Value ? null : dr["Funkcja"].ToString();
                 }
                 catch { }
                 try
                 {
-                    e0.tablicaCzl = dr["TablicaCzl"].ToString();
+                    e0.tablicaCzl = dr["TablicaCzl"] == DBNull.Value ? null : dr["TablicaCzl"].ToString();
                 }
                 catch { }
                 try
                 {
-                    e0.kolumnaCzl = dr["KolumnaCzl"].ToString();
+                    e0.kolumnaCzl = dr["KolumnaCzl"] == DBNull.Value ? null : dr["KolumnaCzl"].ToString();
                 }
                 catch { }
                 try
