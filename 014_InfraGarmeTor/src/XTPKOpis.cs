@@ -423,7 +423,7 @@ order by tpk.Analityka";
 		when 'K' then
 			(select top (1) kth.kodPoczt + ' ' + (CASE WHEN kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta = '' THEN COALESCE(kthMiasto.NMiasta, '') ELSE COALESCE(kthPoczta.NMiasta, '') END) + ', '
 					+ (CASE WHEN kth.ulica IS NOT NULL AND kth.ulica <> '' AND kthMiasto.NMiasta IS NOT NULL AND kthMiasto.NMiasta <> '' AND kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta <> '' AND kthMiasto.NMiasta <> kthPoczta.NMiasta THEN kthMiasto.NMiasta + ', ' ELSE '' END)
-					+ (CASE WHEN kth.ulica IS NOT NULL AND kth.ulica <> '' THEN kth.ulica ELSE (CASE WHEN kthMiasto.NMiasta IS NOT NULL AND kthMiasto.NMiasta <> '' THEN kthMiasto.NMiasta ELSE (CASE WHEN kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta <> NULL THEN kthPoczta.NMiasta ELSE '' END) END) END)
+					+ (CASE WHEN kth.ulica IS NOT NULL AND kth.ulica <> '' THEN kth.ulica ELSE (CASE WHEN kthMiasto.NMiasta IS NOT NULL AND kthMiasto.NMiasta <> '' THEN kthMiasto.NMiasta ELSE (CASE WHEN kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta <> '' THEN kthPoczta.NMiasta ELSE '' END) END) END)
 					+ ' ' + kth.NrDomu + (CASE WHEN kth.NrLokalu IS NOT NULL AND kth.NrLokalu <> '' THEN '/' + kth.NrLokalu ELSE '' END) 
 					+ (CASE WHEN kth.SyKraj IS NOT NULL AND kth.SyKraj <> '' AND kth.SyKraj <> 'PL' THEN ', ' + (CASE WHEN kthPanstwo.NaPL IS NOT NULL AND kthPanstwo.NaPL <> '' THEN kthPanstwo.NaPL ELSE kth.SyKraj END) ELSE '' END) AS AdresKth
 			FROM	XSlKth kth
@@ -437,7 +437,7 @@ order by tpk.Analityka";
 		when 'O' then
 			(select top (1) kth.AdStKod + ' ' + (CASE WHEN kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta = '' THEN COALESCE(kthMiasto.NMiasta, '') ELSE COALESCE(kthPoczta.NMiasta, '') END) + ', '
 				+ (CASE WHEN kth.AdStUlica IS NOT NULL AND kth.AdStUlica <> '' AND kthMiasto.NMiasta IS NOT NULL AND kthMiasto.NMiasta <> '' AND kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta <> '' AND kthMiasto.NMiasta <> kthPoczta.NMiasta THEN kthMiasto.NMiasta + ', ' ELSE '' END)
-				+ (CASE WHEN kth.AdStUlica IS NOT NULL AND kth.AdStUlica <> '' THEN kth.AdStUlica ELSE (CASE WHEN kthMiasto.NMiasta IS NOT NULL AND kthMiasto.NMiasta <> '' THEN kthMiasto.NMiasta ELSE (CASE WHEN kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta <> NULL THEN kthPoczta.NMiasta ELSE '' END) END) END)
+				+ (CASE WHEN kth.AdStUlica IS NOT NULL AND kth.AdStUlica <> '' THEN kth.AdStUlica ELSE (CASE WHEN kthMiasto.NMiasta IS NOT NULL AND kthMiasto.NMiasta <> '' THEN kthMiasto.NMiasta ELSE (CASE WHEN kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta <> '' THEN kthPoczta.NMiasta ELSE '' END) END) END)
 				+ ' ' + kth.AdStNrDomu + (CASE WHEN kth.AdStNrMiesz IS NOT NULL AND kth.AdStNrMiesz <> '' THEN '/' + kth.AdStNrMiesz ELSE '' END) 
 				+ (CASE WHEN kth.AdStKraj IS NOT NULL AND kth.AdStKraj <> '' AND kth.AdStKraj <> 'PL' THEN ', ' + (CASE WHEN kthPanstwo.NaPL IS NOT NULL AND kthPanstwo.NaPL <> '' THEN kthPanstwo.NaPL ELSE kth.AdStKraj END) ELSE '' END) AS AdresKth
 			FROM XKOP kth
@@ -455,7 +455,7 @@ order by tpk.Analityka";
 				when 'XKP' then 
 					(select top (1) kth.AdStKod + ' ' + (CASE WHEN kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta = '' THEN COALESCE(kthMiasto.NMiasta, '') ELSE COALESCE(kthPoczta.NMiasta, '') END) + ', '
 						+ (CASE WHEN kth.AdStUlica IS NOT NULL AND kth.AdStUlica <> '' AND kthMiasto.NMiasta IS NOT NULL AND kthMiasto.NMiasta <> '' AND kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta <> '' AND kthMiasto.NMiasta <> kthPoczta.NMiasta THEN kthMiasto.NMiasta + ', ' ELSE '' END)
-						+ (CASE WHEN kth.AdStUlica IS NOT NULL AND kth.AdStUlica <> '' THEN kth.AdStUlica ELSE (CASE WHEN kthMiasto.NMiasta IS NOT NULL AND kthMiasto.NMiasta <> '' THEN kthMiasto.NMiasta ELSE (CASE WHEN kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta <> NULL THEN kthPoczta.NMiasta ELSE '' END) END) END)
+						+ (CASE WHEN kth.AdStUlica IS NOT NULL AND kth.AdStUlica <> '' THEN kth.AdStUlica ELSE (CASE WHEN kthMiasto.NMiasta IS NOT NULL AND kthMiasto.NMiasta <> '' THEN kthMiasto.NMiasta ELSE (CASE WHEN kthPoczta.NMiasta IS NOT NULL AND kthPoczta.NMiasta <> '' THEN kthPoczta.NMiasta ELSE '' END) END) END)
 						+ ' ' + kth.AdStNrDomu + (CASE WHEN kth.AdStNrMiesz IS NOT NULL AND kth.AdStNrMiesz <> '' THEN '/' + kth.AdStNrMiesz ELSE '' END) 
 						+ (CASE WHEN kth.AdStKraj IS NOT NULL AND kth.AdStKraj <> '' AND kth.AdStKraj <> 'PL' THEN ', ' + (CASE WHEN kthPanstwo.NaPL IS NOT NULL AND kthPanstwo.NaPL <> '' THEN kthPanstwo.NaPL ELSE kth.AdStKraj END) ELSE '' END) AS AdresKth
 					FROM XKOP kth
@@ -707,7 +707,7 @@ LEFT OUTER JOIN XKOP
 	AND	convert(int,XTPKOpis.Analityka) = XKOP.NrEwid
 where XTPKOpis.OkresO=@0 and XTPKOpis.SySlow is not null  and XTPKOpis.StatusDopisaniaInt=2"
                 + (syslow == null || syslow == "" ? "" : " and XTPKOpis.SySlow =@1") 
-                + (analityka == null || analityka == "" ? "" : " and XTPKOpis.SySlow =@1 and XTPKOpis.Analityka=@2"), CntrlXOkresy.okresFirmy.okresO, DbType.Int32, 4, syslow, DbType.String, syslow.Length, analityka, DbType.String, analityka.Length);
+                + (analityka == null || analityka == "" ? "" : " and XTPKOpis.SySlow =@1 and XTPKOpis.Analityka=@2"), CntrlXOkresy.okresFirmy.okresO, DbType.Int32, 4, syslow ?? "", DbType.String, (syslow ?? "").Length, analityka ?? "", DbType.String, (analityka ?? "").Length);
         }
 
         public static void AktualizujNazweAnalityki(int okresO, string sySlow, string syAnal, string nowaNzKonta, string nowaNzPelnaKonta)
@@ -1266,7 +1266,8 @@ from XTPKOpis x where x.StatusDopisaniaInt" + (status == "" ? "<=0" : status) + 
 
         public string I_PobierzOpis(string klucz)
         {
-            return DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz).nzKonta;
+            XTPKOpis obiekt = DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz);
+            return obiekt == null ? null : obiekt.nzKonta;
         }
         public string I_DajKlucz() { return this.konto; }
         #endregion
@@ -1302,7 +1303,7 @@ from XTPKOpis x where x.StatusDopisaniaInt" + (status == "" ? "<=0" : status) + 
             {
                 string tymcz = XTPKOpis.KontoDoPoziomu(ssKonto, l, znakRozdzielajacy);
                 XTPKOpis xTPKOpis = XTPKOpis.DajObiekt(okresO, tymcz);
-                dt.Rows.Add(new object[] { "Poziom = " + l.ToString(), tymcz, xTPKOpis.nzKonta });
+                dt.Rows.Add(new object[] { "Poziom = " + l.ToString(), tymcz, xTPKOpis == null ? "" : xTPKOpis.nzKonta });
             }
             return dt;
         }
