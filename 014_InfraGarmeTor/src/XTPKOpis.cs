@@ -1025,7 +1025,7 @@ from XTPKOpis x where x.StatusDopisaniaInt" + (status == "" ? "<=0" : status) + 
             string rv = "";
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                if (dt.Rows[i]["Konto"].ToString().Split(znakR).Length > pozZKontem) { break; }
+                if (dt.Rows[i]["Konto"].ToString().Split(znakR).Length != pozZKontem) { continue; }
                 rv = dt.Rows[i]["Konto"].ToString() + " - " + dt.Rows[i]["NzKonta"].ToString();
             }
             return rv;

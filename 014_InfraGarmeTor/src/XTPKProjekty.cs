@@ -267,7 +267,7 @@ namespace Infra.GarmeTor
         public static XTPKProjekty DajObiekt(int symbolProjektu, string konto)
         {
 
-            DataTable dt = baza.PolDajDT_DA("select SymbolProjektu OkresO, poziom, konto, nzKonta, nzPelnaKonta, sySlow, Analityka syAnal, statusDopisaniaInt, ksiegowalny, tpKonta, rdKonta, stronaSalda, typsalda, jakieSaldo, walutowe, kartotekaRozr, rozrachunkowe, rodzRozrach, blokada, komentarz512, operZaloz, dataCzasZaloz, oper, dataCzas from XTPKProjekty where SymbolProjektu=@0 AND Konto=@1"
+            DataTable dt = baza.PolDajDT_DA("select SymbolProjektu OkresO, poziom, konto, nzKonta, nzPelnaKonta, KontoParent, sySlow, Analityka syAnal, statusDopisaniaInt, ksiegowalny, tpKonta, rdKonta, stronaSalda, typsalda, jakieSaldo, walutowe, kartotekaRozr, rozrachunkowe, rodzRozrach, blokada, komentarz512, operZaloz, dataCzasZaloz, oper, dataCzas from XTPKProjekty where SymbolProjektu=@0 AND Konto=@1"
             , symbolProjektu, System.Data.DbType.Int16, 2,
             konto, System.Data.DbType.AnsiString, konto.Length);
 
@@ -306,17 +306,17 @@ namespace Infra.GarmeTor
 
             int poziom = XTPKOpis.Split(konto, znakR, znakSepOtw, znakSepZam).Length + 1;
 
-            // Rows arrive sorted ascending by number. The loop keeps the last row seen and stops
-            // at the first row with more parts than poziom. Rows are split on znakR only, without
+            // Rows arrive sorted ascending by number. The loop keeps the last row that has exactly
+            // poziom parts. Rows are split on znakR only, without
             // the bracket handling of Split, so a separator inside brackets counts here as a level
             // break.
             string ostKonto = "";
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                if (dt.Rows[i]["Konto"].ToString().Split(znakR).Length > poziom)
+                if (dt.Rows[i]["Konto"].ToString().Split(znakR).Length != poziom)
                 {
-                    break;
+                    continue;
                 }
                 ostKonto = dt.Rows[i]["Konto"].ToString() + " - " + dt.Rows[i]["NzKonta"].ToString();
             }
@@ -666,7 +666,7 @@ namespace Infra.GarmeTor
                 // This is one database query per level.
                 XTPKProjekty xTPKOpis = XTPKProjekty.DajObiekt(symbolProjektu, testKonto);
 
-                dt.Rows.Add("Poziom = " + i.ToString(), testKonto, xTPKOpis.nzKonta);
+                dt.Rows.Add("Poziom = " + i.ToString(), testKonto, xTPKOpis == null ? "" : xTPKOpis.nzKonta);
 
             }
 
@@ -766,7 +766,7 @@ namespace Infra.GarmeTor
         public bool ModyfikujSubkontaSyntetyki()
         {
             string _konto = konto + "%";
-            baza.PolBezW("update XTPKOpis set RdKonta=@0, StronaSalda=@1, Typsalda=@2, Oper=@3, DataCzas=@4 where SymbolProjektu=@5 and Konto like @6",
+            baza.PolBezW("update XTPKProjekty set RdKonta=@0, StronaSalda=@1, Typsalda=@2, Oper=@3, DataCzas=@4 where SymbolProjektu=@5 and Konto like @6",
                 rdKonta, System.Data.DbType.AnsiString, rdKonta.Length,
                 stronaSalda, System.Data.DbType.AnsiString, stronaSalda.Length,
                 typsalda, System.Data.DbType.StringFixedLength, 1,

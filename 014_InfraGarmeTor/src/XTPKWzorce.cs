@@ -200,7 +200,7 @@ and x.SymbolWzorca=@0", "XTPKOpis", ds, symbolWzorca, DbType.Int16, 2);
 		public static XTPKWzorce DajObiekt(int symbolWzorca, string konto) {
 			// Returns null when no row matches, so callers must check the result before reading
 			// fields.
-			DataTable dt = baza.PolDajDT_DA("select SymbolWzorca OkresO, poziom, konto, nzKonta, nzPelnaKonta, sySlow, Analityka syAnal, statusDopisaniaInt, ksiegowalny, tpKonta, rdKonta, stronaSalda, typsalda, jakieSaldo, walutowe, kartotekaRozr, rozrachunkowe, rodzRozrach, blokada, komentarz512, operZaloz, dataCzasZaloz, oper, dataCzas from XTPKWzorce where SymbolWzorca=@0 AND Konto=@1", symbolWzorca, DbType.Int16, 2, konto, DbType.AnsiString, konto.Length);
+			DataTable dt = baza.PolDajDT_DA("select SymbolWzorca OkresO, poziom, konto, nzKonta, nzPelnaKonta, KontoParent, sySlow, Analityka syAnal, statusDopisaniaInt, ksiegowalny, tpKonta, rdKonta, stronaSalda, typsalda, jakieSaldo, walutowe, kartotekaRozr, rozrachunkowe, rodzRozrach, blokada, komentarz512, operZaloz, dataCzasZaloz, oper, dataCzas from XTPKWzorce where SymbolWzorca=@0 AND Konto=@1", symbolWzorca, DbType.Int16, 2, konto, DbType.AnsiString, konto.Length);
 			XTPKWzorce ent = null;
 			if (dt.Rows.Count > 0) {
 				ent = DataRow2XTPKOpis(dt.Rows[0]);
@@ -214,7 +214,7 @@ and x.SymbolWzorca=@0", "XTPKOpis", ds, symbolWzorca, DbType.Int16, 2);
 		}
 		/// <summary>
 		/// Walks the accounts under the given prefix in ascending text order and returns the last
-		/// one, as "account - name", that has at most one level more than the prefix; it returns an
+		/// one, as "account - name", that has exactly one level more than the prefix; it returns an
 		/// empty string when none match.
 		/// </summary>
 		public static string DajOstatniSymbol(int symbolWzorca, string konto, char znakR, char znakSepOtw, char znakSepZam) {
@@ -224,9 +224,8 @@ and x.SymbolWzorca=@0", "XTPKOpis", ds, symbolWzorca, DbType.Int16, 2);
 			int ile = XTPKOpis.Split(konto, znakR, znakSepOtw, znakSepZam).Length + 1;
 			string ostatni = "";
 			for (int i = 0; i < d1.Rows.Count; i++) {
-				// Stops at the first deeper account; only sibling and direct-child rows that sort
-				// before it count.
-				if (d1.Rows[i]["Konto"].ToString().Split(znakR).Length > ile) break;
+				// Only direct-child rows count; the prefix itself and deeper accounts are skipped.
+				if (d1.Rows[i]["Konto"].ToString().Split(znakR).Length != ile) continue;
 				ostatni = d1.Rows[i]["Konto"].ToString() + " - " + d1.Rows[i]["NzKonta"].ToString();
 			}
 			return ostatni;
