@@ -212,7 +212,7 @@ namespace Infra.GarmeTor
 			{
 				int i = 0;
 				// Rows are compared by the text form of each key value, so 5 and "5" match.
-				for (; (i < dt.Rows.Count) && (dt.Rows[i]["SymbolProjektu"].ToString() != x.symbolProjektu.ToString() ||dt.Rows[i]["SyJezyka"].ToString() != x.syJezyka.ToString() ||dt.Rows[i]["Konto"].ToString() != x.konto.ToString()) ; ++i) ;
+				for (; (i < dt.Rows.Count) && (dt.Rows[i]["OkresO"].ToString() != x.symbolProjektu.ToString() ||dt.Rows[i]["SyJezyka"].ToString() != x.syJezyka.ToString() ||dt.Rows[i]["Konto"].ToString() != x.konto.ToString()) ; ++i) ;
 				if (i != dt.Rows.Count) return i; else return -1;
 			}
 			else return -1;
