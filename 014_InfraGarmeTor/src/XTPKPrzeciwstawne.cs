@@ -146,9 +146,9 @@ namespace Infra.GarmeTor
                 try { x.opis255 = dr["Opis255"].ToString(); } catch { }
                 try { x.blokada = bool.Parse(dr["Blokada"].ToString()); } catch { }
                 try { x.operZaloz = dr["OperZaloz"].ToString(); } catch { }
-                // DateTime.Parse follows the current culture, the same culture DataRow.ToString
-                // used, so the round trip keeps the value on one machine.
-                try { x.dataCzasZaloz = DateTime.Parse(dr["DataCzasZaloz"].ToString()); } catch { }
+                // Convert.ToDateTime keeps a DateTime value as it is, milliseconds included; a text
+                // value is parsed in the current culture.
+                try { x.dataCzasZaloz = Convert.ToDateTime(dr["DataCzasZaloz"]); } catch { }
                 try { x.oper = dr["Oper"].ToString(); } catch { }
                 try { x.dataCzas = DateTime.Parse(dr["DataCzas"].ToString()); } catch { }
                 

@@ -197,7 +197,7 @@ namespace Infra.GarmeTor
         try { x.opis255 = dr["Opis255"].ToString(); } catch {}
         try { x.blokada = bool.Parse(dr["Blokada"].ToString()); } catch {}
         try { x.operZaloz = dr["OperZaloz"].ToString(); } catch {}
-        try { x.dataCzasZaloz = DateTime.Parse(dr["DataCzasZaloz"].ToString()); } catch {}
+        try { x.dataCzasZaloz = Convert.ToDateTime(dr["DataCzasZaloz"]); } catch {}
         try { x.oper = dr["Oper"].ToString(); } catch {}
         try { x.dataCzas = DateTime.Parse(dr["DataCzas"].ToString()); } catch {}
         return x;
