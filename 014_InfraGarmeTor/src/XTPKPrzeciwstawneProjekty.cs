@@ -291,7 +291,7 @@ namespace Infra.GarmeTor
           "p.Blokada, p.operZaloz, p.dataCzasZaloz, p.oper, p.dataCzas " +
           "from XTPKPrzeciwstawneProjekty p, XTPKProjekty x " +
           "where p.SymbolProjektu=@0 and p.symbolprojektu=x.symbolprojektu and p.kontoprzeciw=x.konto",
-          "KontaPrzeciwstawne", ds, symbolProjektu, DbType.Int16, 2);
+          "XTPKPrzeciwstawne", ds, symbolProjektu, DbType.Int16, 2);
       ds.Tables["XTPKPrzeciwstawne"].PrimaryKey = new DataColumn[] {
         ds.Tables["XTPKPrzeciwstawne"].Columns["KontoParent"],
         ds.Tables["XTPKPrzeciwstawne"].Columns["Strona"],
