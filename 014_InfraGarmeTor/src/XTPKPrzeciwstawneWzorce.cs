@@ -280,7 +280,7 @@ namespace Infra.GarmeTor
     {
       // The inner join with XTpkWzorce on the template and the opposing account keeps only pairs
       // whose opposing account belongs to that template. Konto comes back aliased as KontoParent.
-      baza.PolDajDS_DA("select p.konto KontoParent, p.strona, p.kontoPrzeciw NzKontaPrzeciw, x.nzKonta, p.czyRaportPrzeciw, p.Opis255, " +
+      baza.PolDajDS_DA("select p.konto KontoParent, p.strona, p.kontoPrzeciw, x.nzKonta NzKontaPrzeciw, p.czyRaportPrzeciw, p.Opis255, " +
           "p.Blokada, p.operZaloz, p.dataCzasZaloz, p.oper, p.dataCzas " +
           "from XTPKPrzeciwstawneWzorce p, XTpkWzorce x " +
           "where p.SymbolWzorca=@0 and p.symbolwzorca=x.symbolwzorca and p.kontoprzeciw=x.konto",
