@@ -298,7 +298,7 @@ and x.SymbolWzorca=@0", "XTPKOpis", ds, symbolWzorca, DbType.Int16, 2);
 		public bool Modyfikuj() {
 			// The WHERE clause uses the current symbolWzorca and konto, so this method cannot move
 			// a row to a new key: both key values are written back unchanged.
-			baza.PolBezW(@"update XTPKWzorce set SymbolWzorca=@0, Poziom=@1, Konto=@2, NzKonta=@3, NzPelnaKonta=@4, KontoParent=@5, SySlow=@6, Analityka=@7, StatusDopisaniaInt=@8, Ksiegowalny=@9, TpKonta=@10, RdKonta=@11, StronaSalda=@12, Typsalda=@13, JakieSaldo=@14, Walutowe=@15, KartotekaRozr=@16, Rozrachunkowe=@17, RodzRozrach=@18, Blokada=@19, Komentarz512=@20, OperZaloz=@21, DataCzasZaloz=@22, Oper=@23, DataCzas=@24 where SymbolProjektu=@25 and Konto=@26",
+			baza.PolBezW(@"update XTPKWzorce set SymbolWzorca=@0, Poziom=@1, Konto=@2, NzKonta=@3, NzPelnaKonta=@4, KontoParent=@5, SySlow=@6, Analityka=@7, StatusDopisaniaInt=@8, Ksiegowalny=@9, TpKonta=@10, RdKonta=@11, StronaSalda=@12, Typsalda=@13, JakieSaldo=@14, Walutowe=@15, KartotekaRozr=@16, Rozrachunkowe=@17, RodzRozrach=@18, Blokada=@19, Komentarz512=@20, OperZaloz=@21, DataCzasZaloz=@22, Oper=@23, DataCzas=@24 where SymbolWzorca=@25 and Konto=@26",
 				symbolWzorca, DbType.Int16, 2,
 				poziom, DbType.Int16, 2,
 				konto, DbType.AnsiString, konto.Length,
@@ -503,7 +503,7 @@ and x.SymbolWzorca=@0", "XTPKOpis", ds, symbolWzorca, DbType.Int16, 2);
 			for (int i=0; i<arr.Length; i++) {
 				string k = XTPKOpis.KontoDoPoziomu(arr, i, znakRozdzielajacy);
 				XTPKWzorce x = XTPKWzorce.DajObiekt(symbolWzorca, k);
-				d.Rows.Add(new object[] { "Poziom = " + i, k, x.nzKonta});
+				d.Rows.Add(new object[] { "Poziom = " + i, k, x == null ? "" : x.nzKonta});
 			}
 			return d;
 		}
@@ -524,7 +524,7 @@ and x.SymbolWzorca=@0", "XTPKOpis", ds, symbolWzorca, DbType.Int16, 2);
 		
 		public static DataSet DajKontaPodrzedne(string konto, int symbolWzorca, DataSet ds) {
 			string ktoP = konto + "%";
-			return baza.PolDajDS_DA("select SymbolWzorca OkresO, poziom, konto, nzKonta, nzPelnaKonta, sySlow, Analityka syAnal, statusDopisaniaInt, ksiegowalny, tpKonta, rdKonta, stronaSalda, typsalda, jakieSaldo, walutowe, kartotekaRozr, rozrachunkowe, rodzRozrach, blokada, komentarz512, operZaloz, dataCzasZaloz, oper, dataCzas from XTPKWzorce where Konto like @0 and SymbolProjektu=@1 ORDER BY Konto DESC",
+			return baza.PolDajDS_DA("select SymbolWzorca OkresO, poziom, konto, nzKonta, nzPelnaKonta, sySlow, Analityka syAnal, statusDopisaniaInt, ksiegowalny, tpKonta, rdKonta, stronaSalda, typsalda, jakieSaldo, walutowe, kartotekaRozr, rozrachunkowe, rodzRozrach, blokada, komentarz512, operZaloz, dataCzasZaloz, oper, dataCzas from XTPKWzorce where Konto like @0 and SymbolWzorca=@1 ORDER BY Konto DESC",
 				"XTPKOpis", ds, ktoP, DbType.String, ktoP.Length, symbolWzorca, DbType.Int16, 2);
 		}
 	}
