@@ -222,7 +222,7 @@ namespace Infra.GarmeTor
               try { x.sySlowAnal = dr.IsNull("SySlowAnal") ? null : dr["SySlowAnal"].ToString(); } catch { }
               try { x.opis255 = dr.IsNull("Opis255") ? null : dr["Opis255"].ToString(); } catch { }
               try { x.operZaloz = dr.IsNull("OperZaloz") ? null : dr["OperZaloz"].ToString(); } catch { }
-              try { x.dataCzasZaloz = dr.IsNull("DataCzasZaloz") ? (DateTime?)null : DateTime.Parse(dr["DataCzasZaloz"].ToString()); } catch { }
+              try { x.dataCzasZaloz = dr.IsNull("DataCzasZaloz") ? (DateTime?)null : Convert.ToDateTime(dr["DataCzasZaloz"]); } catch { }
               try { x.oper = dr.IsNull("Oper") ? null : dr["Oper"].ToString(); } catch { }
               try { x.dataCzas = dr.IsNull("DataCzas") ? (DateTime?)null : DateTime.Parse(dr["DataCzas"].ToString()); } catch { }
                 return x;
