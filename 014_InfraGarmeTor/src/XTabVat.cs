@@ -364,7 +364,7 @@ namespace Infra.GarmeTor
         public static XTabVat DajMaxStawkeOkres(int pOkresO)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
-            baza.PolDajDS_DA("select * from XTabVat where OkresO=@0 ORDER BY LpPrezentacji", "XTabVat", ds, pOkresO, DbType.Int16, 2);
+            baza.PolDajDS_DA("select * from XTabVat where OkresO=@0 ORDER BY ProcVat desc", "XTabVat", ds, pOkresO, DbType.Int16, 2);
             ds.Tables["XTabVat"].PrimaryKey = new DataColumn[] { 
                 ds.Tables["XTabVat"].Columns["OkresO"],
                 ds.Tables["XTabVat"].Columns["PozVat"]                } ;
@@ -483,10 +483,12 @@ ORDER BY LpPrezentacji";
         public string I_PobierzOpis(string klucz)
         {
             string[] keys = klucz.Split('\n');
+            XTabVat obXTabVat;
             if (keys.Length == 2)
-                return XTabVat.DajObiekt(int.Parse(keys[0]), keys[1]).nzPozVat;
+                obXTabVat = XTabVat.DajObiekt(int.Parse(keys[0]), keys[1]);
             else
-                return XTabVat.DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz).nzPozVat;
+                obXTabVat = XTabVat.DajObiekt(CntrlXOkresy.okresFirmy.okresO, klucz);
+            return obXTabVat != null ? obXTabVat.nzPozVat : "";
 
         }
 
