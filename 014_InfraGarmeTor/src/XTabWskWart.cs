@@ -209,7 +209,7 @@ lpWartWsk!=null?(object) lpWartWsk:DBNull.Value,DbType.Int16,lpWartWsk!=null?2:1
 				try{ xTabWskWart.wartWsk = dr.IsNull("WartWsk") ? (Nullable<decimal>) null : decimal.Parse(dr["WartWsk"].ToString());}catch{}
 				try{ xTabWskWart.procWsk = dr.IsNull("ProcWsk") ? (Nullable<decimal>) null : decimal.Parse(dr["ProcWsk"].ToString());}catch{}
 				try{ xTabWskWart.operZaloz = dr.IsNull("OperZaloz") ? null : dr["OperZaloz"].ToString();}catch{}
-				try{ xTabWskWart.dataCzasZaloz = dr.IsNull("DataCzasZaloz") ? (Nullable<System.DateTime>) null : DateTime.Parse(dr["DataCzasZaloz"].ToString());}catch{}
+				try{ xTabWskWart.dataCzasZaloz = dr.IsNull("DataCzasZaloz") ? (Nullable<System.DateTime>) null : Convert.ToDateTime(dr["DataCzasZaloz"]);}catch{}
 				try{ xTabWskWart.oper = dr.IsNull("Oper") ? null : dr["Oper"].ToString();}catch{}
 				try{ xTabWskWart.dataCzas = dr.IsNull("DataCzas") ? (Nullable<System.DateTime>) null : DateTime.Parse(dr["DataCzas"].ToString());}catch{}
 				return xTabWskWart;
