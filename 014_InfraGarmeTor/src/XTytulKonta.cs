@@ -250,7 +250,7 @@ baza.PolBezW("delete from XTytulKonta"
         public string I_PobierzOpis(string klucz)
         {
             XTytulKonta x = DajObiekt(klucz);
-            return x.opis;
+            return x == null ? "" : x.opis;
         }
 
         public string I_DajKlucz()
