@@ -139,12 +139,11 @@ namespace Infra.GarmeTor
         public bool Dopisz()
         {
            
-                // Numer1 and Numer2 are sent as Int16 with size 2, so a value outside
-                // -32768..32767 cannot be stored as given, although the fields are Int32?.
+                // Numer1 and Numer2 are sent as Int32 with size 4, matching the Int32? fields.
                 baza.PolBezW("insert into XWersjaDb(ModulDll, Numer1, Numer2, Oper, DataAktual)" +
                 " values (@0, @1, @2, @3, @4)",(object)modulDll ?? DBNull.Value, DbType.AnsiString,modulDll==null? 1 : modulDll.Length,
-                    numer1==null? DBNull.Value : (object)numer1,DbType.Int16,numer1==null? 1 : 2,
-                    numer2==null? DBNull.Value : (object)numer2,DbType.Int16,numer2==null? 1 : 2,
+                    numer1==null? DBNull.Value : (object)numer1,DbType.Int32,numer1==null? 1 : 4,
+                    numer2==null? DBNull.Value : (object)numer2,DbType.Int32,numer2==null? 1 : 4,
                     oper, DbType.AnsiString,oper.Length,
                     dataAktual==null? DBNull.Value : (object)dataAktual,DbType.DateTime,dataAktual==null? 1 : 4);
                 return true;
@@ -166,8 +165,8 @@ namespace Infra.GarmeTor
                 baza.PolBezW("update XWersjaDb set" +
                 " ModulDll=@0, Numer1=@1, Numer2=@2, Oper=@3, DataAktual=@4" +
                 " where ModulDll=@5",(object)modulDll ?? DBNull.Value, DbType.AnsiString,modulDll==null? 1 : modulDll.Length,
-                    numer1==null? DBNull.Value : (object)numer1,DbType.Int16,numer1==null? 1 : 2,
-                    numer2==null? DBNull.Value : (object)numer2,DbType.Int16,numer2==null? 1 : 2,
+                    numer1==null? DBNull.Value : (object)numer1,DbType.Int32,numer1==null? 1 : 4,
+                    numer2==null? DBNull.Value : (object)numer2,DbType.Int32,numer2==null? 1 : 4,
                     oper, DbType.AnsiString,oper.Length,
                     dataAktual==null? DBNull.Value : (object)dataAktual,DbType.DateTime,dataAktual==null? 1 : 4,
                     (object)modulDll ?? DBNull.Value, DbType.AnsiString,modulDll==null? 1 : modulDll.Length);
