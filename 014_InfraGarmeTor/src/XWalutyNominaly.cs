@@ -237,10 +237,8 @@ namespace Infra.GarmeTor
             if (x != null)
             {
                 int k = 0;
-                // Nominal is compared as text, so 5 and 5.00 do not match; this works only when
-                // x.nominal has the same scale as the column value, for example 5.00 read from a
-                // decimal(10,2) column.
-                while (k < dt.Rows.Count && (dt.Rows[k]["SyWaluty"].ToString() != x.syWaluty.ToString() || dt.Rows[k]["Nominal"].ToString() != x.nominal.ToString()))
+                // Nominal is compared as a number, so 5 and 5.00 match regardless of scale.
+                while (k < dt.Rows.Count && (dt.Rows[k]["SyWaluty"].ToString() != x.syWaluty.ToString() || (dt.Rows[k].IsNull("Nominal") ? (decimal?)null : Convert.ToDecimal(dt.Rows[k]["Nominal"])) != x.nominal))
                     k++;
                 return k != dt.Rows.Count ? k : -1;
             }
