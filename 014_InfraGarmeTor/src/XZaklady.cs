@@ -392,17 +392,14 @@ namespace Infra.GarmeTor
 
         public static int DajNumerKolejny(Int32 okresO)
         {
-            int returned = 0;
-            try
-            {
-                // The maximum is taken over the stored SyZak text and parsed as an integer. For
-                // example, a maximum of "7" yields 8. An empty period (NULL) or non-numeric text
-                // fails to parse, leaves 0, and the result is 1.
-                returned = int.Parse(
-                        baza.PolDajStr("Select max(SyZak) from XZaklady where okresO=@0",
-                               okresO, DbType.Int16, 2));
-            }
-            catch { }
+            // The maximum is taken over the numeric SyZak values of the period, compared as
+            // numbers. For example, with "9" and "10" the result is 11. Non-numeric symbols are
+            // skipped, and a period with no numeric symbol gives 1.
+            int returned = 0, nr;
+            foreach (DataRow r in baza.PolDajDT_DA("Select SyZak from XZaklady where okresO=@0",
+                               okresO, DbType.Int16, 2).Rows)
+                if (int.TryParse(r[0].ToString().Trim(), out nr) && nr > returned)
+                    returned = nr;
             return (returned + 1);
         }
 
@@ -501,10 +498,11 @@ namespace Infra.GarmeTor
 
         Int32 OkresOZKlucza(string klucz)
         {
-            // The key is split into at most 3 parts, and the first part is the period.
-            // Convert.ToInt32 throws if that part is not numeric.
+            // The key is split into at most 3 parts, and the first part is the period. A key of
+            // one part is the symbol alone (I_DajKlucz), read in the company's current period.
+            // Convert.ToInt32 throws if the period part is not numeric.
             string[] arr = klucz.Split(XKPConst.KeyPartSeparators, 3, StringSplitOptions.None);
-            if (arr.Length == 0) return 0;
+            if (arr.Length < 2) return CntrlXOkresy.okresFirmy.okresO;
             return Convert.ToInt32(arr[0]);
         }
 

@@ -50,6 +50,14 @@ namespace Infra.Tests.Melvonia
         }
 
         [Fact]
+        public void NumerKolejny_ZaNajwiekszymNumerem()
+        {
+            Zaklad(1, "9", "Zakład 9", "").Dopisz();
+            Zaklad(1, "10", "Zakład 10", "").Dopisz();
+            Assert.Equal(11, XZaklady.DajNumerKolejny(1));
+        }
+
+        [Fact]
         public void PodpowiedzZakladu_ZakladOkresuNieInnego()
         {
             Zaklad(2, "Z3", "Zakład 3", "Kalisz").Dopisz();
