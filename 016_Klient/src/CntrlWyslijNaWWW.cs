@@ -67,9 +67,15 @@ namespace Klient {
 				return false;
 			}
 
-			// The remote data is cleared before the upload, and the result of this call is not
-			// checked, so a failure later leaves the service partly filled.
+			// The remote data is cleared before the upload, and an error from this call stops
+			// the run; a failure later leaves the service partly filled.
 			blad = il.WyczyscBazeWS(CntrlKlient.Haslo());
+
+			if (blad.Length > 0)
+			{
+				MessageBox.Show("WyczyscBazeWS:"+blad, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
+			}
 
 			Int32 iloscRekordow = 0;
 
@@ -126,15 +132,16 @@ namespace Klient {
 					kontrahentdowysw.Email = kontrahent.eMail;
 					kontrahentdowysw.Error = "";
 					// Expects miejscowosc to start with a five-digit postal code, for example
-					// "00950..." becomes "00-950"; a shorter value throws
-					// ArgumentOutOfRangeException.
-					kontrahentdowysw.Kod_Miejscowosc = Mazowia.MazToWin(kontrahent.miejscowosc.Substring(0, 2) + "-" + kontrahent.miejscowosc.Substring(2, 3));
+					// "00950..." becomes "00-950"; a shorter or empty value is sent as it is.
+					kontrahentdowysw.Kod_Miejscowosc = kontrahent.miejscowosc != null && kontrahent.miejscowosc.Length >= 5
+						? Mazowia.MazToWin(kontrahent.miejscowosc.Substring(0, 2) + "-" + kontrahent.miejscowosc.Substring(2, 3))
+						: Mazowia.MazToWin(kontrahent.miejscowosc);
 					kontrahentdowysw.NazwaPelna = Mazowia.MazToWin(kontrahent.nazwa);
 					kontrahentdowysw.NazwaSkr = Mazowia.MazToWin(kontrahent.nazwaSkr);
 					kontrahentdowysw.Oper = "Klient";
 					kontrahentdowysw.RdKth = kontrahent.rdKth;
 					kontrahentdowysw.SlKth = kontrahent.slKth;
-					kontrahentdowysw.Ulica_NrDomu = kontrahent.ulica;
+					kontrahentdowysw.Ulica_NrDomu = Mazowia.MazToWin(kontrahent.ulica);
 
 					blad = il.KontrahentDoWS(CntrlKlient.Haslo(), kontrahentdowysw);
 

@@ -101,6 +101,20 @@ namespace Infra.Tests.Klient
             finally { inna.Zatrzymaj(); }
         }
 
+        /// <summary>Miejscowość bez kodu pocztowego (krótka albo pusta) idzie do usługi tak, jak jest, a wysyłka trwa dalej.</summary>
+        [Fact]
+        public void KontrahenciNaWWW_MiejscowoscBezKoduWysylanaJakJest()
+        {
+            klienci.PolBezW("update Kontrahenci set Miejscowosc = 'Nysa' where SlKth = 'ABC'");
+            klienci.PolBezW("update Kontrahenci set Miejscowosc = null where SlKth = 'BEZ'");
+
+            Wywolaj(Uchwyt(typeof(CntrlWyslijNaWWW)), "WyslijNaWWW");
+
+            Assert.Equal("Nysa", usluga.Kontrahenci["K/ABC"]["Kod_Miejscowosc"]);
+            Assert.False(usluga.Kontrahenci["K/BEZ"].ContainsKey("Kod_Miejscowosc"));
+            Assert.Equal(new[] { "Info|Funkcja przebiegła poprawnie" }, komunikaty);
+        }
+
         /// <summary>Licencja klienta z pustą liczbą stanowisk przerywa wysyłkę klientów.</summary>
         [Fact]
         public void KontrahenciNaWWW_PustaWartoscLicencjiPrzerywa()
