@@ -47,8 +47,8 @@ namespace Faktura
                 o.DopiszOtworz(upr);
                 OknaDialogowe.AsteriskSzablon("Moduł otwarty w okresie");
             }
-            catch
-            { }
+            catch (Exception ex)
+            { OknaDialogowe.ErrorSzablon("Nie udało się otworzyć modułu w okresie.", ex); }
         }
     }
 }

@@ -46,8 +46,8 @@ namespace CRM
                 o.DopiszOtworz(upr);
                 OknaDialogowe.AsteriskSzablon("Moduł otwarty w okresie");
             }
-            catch
-            { }
+            catch (Exception ex)
+            { OknaDialogowe.ErrorSzablon("Nie udało się otworzyć modułu w okresie.", ex); }
         }
     }
 }

@@ -46,11 +46,11 @@ namespace Infra.PakietPrzewozowy
           }
           try
             {
-                // On failure the confirmation message is skipped and no error is shown.
+                // On failure the confirmation message is skipped and the error is shown.
                 om.DopiszOtworz(upr);
                 OknaDialogowe.AsteriskSzablon("Moduł otwarty w okresie");
             }
-            catch { }
+            catch (Exception ex) { OknaDialogowe.ErrorSzablon("Nie udało się otworzyć modułu w okresie.", ex); }
 
         }
 

@@ -32,7 +32,7 @@ namespace Infra.Czynsze {
                 XOM.DopiszOtworz(upr);
                 // This shows only when DopiszOtworz returns without throwing.
                 OknaDialogowe.AsteriskSzablon("Moduł otwarty w okresie");
-            } catch { }
+            } catch (Exception ex) { OknaDialogowe.ErrorSzablon("Nie udało się otworzyć modułu w okresie.", ex); }
         }
 
     }

@@ -47,8 +47,8 @@ namespace Infra.Zentenor
                 // Shown only when DopiszOtworz returns without throwing.
                 OknaDialogowe.AsteriskSzablon("Moduł otwarty w okresie");
             }
-            catch
-            { }
+            catch (Exception ex)
+            { OknaDialogowe.ErrorSzablon("Nie udało się otworzyć modułu w okresie.", ex); }
         }
     }
 }

@@ -392,5 +392,18 @@ namespace Infra.Tests.PakietPrzewozowy
             Assert.True(PPPodmioty.CzyIstnieje(po.Przewoznik.idPodmiotu) && PPAdresy.CzyIstnieje(po.PrzewoznikAdres.idAdresu));
             Assert.Equal(0, PPTransportDokumenty.DajOstatniIdDokumentuTransportu(id));
         }
+
+        /// <summary>Otwarcie modułu w okresie, w którym jest już otwarty: zapis się nie udaje, a użytkownik dostaje komunikat błędu.</summary>
+        [Fact]
+        public void OtworzOkres_PonownieWTymSamymOkresie_KomunikatBledu()
+        {
+            CntrlPakietPrzewozowy.DajUchwyt(upr).OtworzOkres(1);
+            CntrlPakietPrzewozowy.DajUchwyt(upr).OtworzOkres(1);
+
+            Assert.Equal("O", XOkresyModuly.DajOkres(1, "PP").status);
+            Assert.Equal(2, komunikaty.Count);
+            Assert.Equal("Moduł otwarty w okresie", komunikaty[0]);
+            Assert.StartsWith("Nie udało się otworzyć modułu w okresie.", komunikaty[1]);
+        }
     }
 }
