@@ -253,15 +253,15 @@ namespace Infra.PakietPrzewozowy
 
                 try
                 {
-                    // Dates are parsed back from their string form, which uses the current culture
-                    // both ways.
-                    x.dataWyslania = dr.IsNull("DataWyslania") ? new Nullable<DateTime>() : DateTime.Parse(dr["DataWyslania"].ToString());
+                    // Dates are converted directly from the column value, keeping their full
+                    // precision.
+                    x.dataWyslania = dr.IsNull("DataWyslania") ? new Nullable<DateTime>() : Convert.ToDateTime(dr["DataWyslania"]);
                 }
                 catch { }
 
                 try
                 {
-                    x.dataOtrzymania = dr.IsNull("DataOtrzymania") ? new Nullable<DateTime>() : DateTime.Parse(dr["DataOtrzymania"].ToString());
+                    x.dataOtrzymania = dr.IsNull("DataOtrzymania") ? new Nullable<DateTime>() : Convert.ToDateTime(dr["DataOtrzymania"]);
                 }
                 catch { }
 
@@ -281,7 +281,7 @@ namespace Infra.PakietPrzewozowy
 
                 try
                 {
-                    x.dataCzas = dr.IsNull("DataCzas") ? new Nullable<DateTime>() : DateTime.Parse(dr["DataCzas"].ToString());
+                    x.dataCzas = dr.IsNull("DataCzas") ? new Nullable<DateTime>() : Convert.ToDateTime(dr["DataCzas"]);
                 }
                 catch { }
 
