@@ -451,9 +451,9 @@ namespace Infra.PakietPrzewozowy.Transporty
             if (string.IsNullOrWhiteSpace(podmiot.nazwaPodmiotu))
                 podmiot.nazwaPodmiotu = kth.NaSkrKth;
 
-            XPanstwa panstwo = XPanstwa.DajObiekt(kth.SyKraj);
+            XPanstwa panstwo = kth.IsSyKrajNull() ? null : XPanstwa.DajObiekt(kth.SyKraj);
 
-            if (kth.SyKraj != "PL" && panstwo.czyUE)
+            if (panstwo != null && kth.SyKraj != "PL" && panstwo.czyUE)
             {
                 podmiot.rdIdPodatkowej = RIdPodatkowejEnumRozszerzenia.DajKod(RIdPodatkowejEnum.VATUE);
                 podmiot.nrIdPodatkowej = kth.SyKraj + " " + kth.NIPUE;
