@@ -116,6 +116,27 @@ namespace Infra.Tests.SyvaTia
         }
 
         [Fact]
+        public void DokumentDocPobranyIZmienionyZapisanyPoNazwie()
+        {
+            // A stored .doc is fetched under its own extension; after editing, saving by name alone keeps the edit.
+            string nazwa = "UMOWA-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string plik = Path.Combine(katalog, "umowa.doc");
+            File.WriteAllBytes(plik, new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 1 });
+            Dokumenty.SetKategoria("UMOWY");
+            Dokumenty.SetTyp("NAJEM");
+            Assert.True(Dokumenty.ZapiszDokument(nazwa, plik));
+
+            string pobrany = Dokumenty.DajDokument(nazwa);
+            Assert.EndsWith(".doc", pobrany);
+            File.WriteAllBytes(pobrany, new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 2 });
+
+            Assert.True(Dokumenty.ZapiszDokument(nazwa));
+            string odczytany = Dokumenty.DajDokument(nazwa);
+            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 2 }, File.ReadAllBytes(odczytany));
+            File.Delete(odczytany);
+        }
+
+        [Fact]
         public void UsuniecieKolumnyPrzenumerowujeNastepne()
         {
             Kolumny.funkcja = "TABELA";

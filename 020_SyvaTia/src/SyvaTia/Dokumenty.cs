@@ -146,15 +146,23 @@ namespace SyvaTia {
         }
 
         /// <summary>
-        /// Assumes the document sits in the temp folder as name plus ".docx", the same place a
-        /// fetch writes it.
+        /// Assumes the document sits in the temp folder as name plus the extension found from the
+        /// stored content (".docx" when none), the same place a fetch writes it.
         /// </summary>
         public static bool ZapiszDokument(string pNazwa) {
             string katalogIPlik = Path.GetTempPath();
             if (!katalogIPlik.EndsWith("\\")) {
                 katalogIPlik = katalogIPlik + "\\";
             }
-            katalogIPlik = katalogIPlik + pNazwa + ".docx";
+            string rozszezenie = ".docx";
+            DataTable dt = baza.PolDajDT_DA("select dokument from Dokumenty where kategoria=@0 and typ=@1 and nazwa=@2", kategoria, DbType.AnsiString, kategoria.Length, typ, DbType.AnsiString, typ.Length, pNazwa, DbType.AnsiString, pNazwa.Length);
+            if (dt.Rows.Count > 0) {
+                try {
+                    rozszezenie = Wzorce.DajRozszezenie((byte[])dt.Rows[0]["dokument"], ".docx");
+                } catch {
+                }
+            }
+            katalogIPlik = katalogIPlik + pNazwa + rozszezenie;
             return ZapiszDokument(pNazwa, katalogIPlik);
         }
 
