@@ -22,10 +22,12 @@ namespace SyvaTia
             baza = baza1;
         }
         /// <summary>
-        /// Static, so one group value is shared by every instance. Dopisz and Modyfikuj write this
-        /// shared value, not a per-object one, and DataRow2Funkcje never fills it.
+        /// Static: the group that new functions are written to. A function read by
+        /// DataRow2Funkcje keeps the group of its row (grupaWiersza) when it is saved.
         /// </summary>
         public static string grupa = "";
+        private string grupaWiersza;
+        private string Grupa { get { return grupaWiersza ?? grupa; } }
         
         public string funkcja = "";
         public string funkcjaNazwa = "";
@@ -155,7 +157,7 @@ namespace SyvaTia
                 funkcja, System.Data.DbType.AnsiString, funkcja.Length,
                 funkcjaNazwa, System.Data.DbType.AnsiString, funkcjaNazwa.Length,
                 opis, System.Data.DbType.AnsiString, opis.Length,
-                grupa, System.Data.DbType.AnsiString, grupa.Length,
+                Grupa, System.Data.DbType.AnsiString, Grupa.Length,
                 tablica, System.Data.DbType.Boolean, 1,
                 parametr, System.Data.DbType.Boolean, 1,
                 kodKreskowy, System.Data.DbType.Boolean, 1,
@@ -173,7 +175,7 @@ namespace SyvaTia
                 funkcja, System.Data.DbType.AnsiString, funkcja.Length,
                 funkcjaNazwa, System.Data.DbType.AnsiString, funkcjaNazwa.Length,
                 opis, System.Data.DbType.AnsiString, opis.Length,
-                grupa, System.Data.DbType.AnsiString, grupa.Length,
+                Grupa, System.Data.DbType.AnsiString, Grupa.Length,
                 tablica, System.Data.DbType.Boolean, 1,
                 parametr, System.Data.DbType.Boolean, 1,
                 funkcja, System.Data.DbType.AnsiString, funkcja.Length,
@@ -207,6 +209,7 @@ namespace SyvaTia
                 try { po.funkcja = dr["funkcja"].ToString(); } catch { }
                 try { po.funkcjaNazwa = dr["funkcjaNazwa"].ToString(); } catch { }
                 try { po.opis = dr["opis"].ToString(); } catch { }
+                try { po.grupaWiersza = dr["grupa"].ToString(); } catch { }
                 // A null value gives an empty string, which Parse rejects, so the flag stays
                 // false.
                 try { po.tablica = Boolean.Parse(dr["tablica"].ToString()); } catch { }
