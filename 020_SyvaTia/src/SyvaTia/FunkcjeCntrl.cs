@@ -19,7 +19,10 @@ namespace SyvaTia
             // In the modal branch the call returns only after the window closes. In the non-modal
             // branch the call returns at once.
             if (modal)
+            {
                 okno.ShowDialog(oknoRodzica);
+                okno.Dispose();
+            }
             else
                 okno.Show(oknoRodzica);
         }
