@@ -133,7 +133,7 @@ namespace SyvaTia
             }
             catch
             {
-                nas = 0;
+                throw;
             }
             return nas + 1;
         }
