@@ -19,7 +19,7 @@ namespace SyvaTia
         public void PokazSlownik(bool modal, IWin32Window oknoRodzica)
         {
             KolumnyFrm obj = new KolumnyFrm(this);
-            if (modal) obj.ShowDialog(oknoRodzica); else obj.Show(oknoRodzica);
+            if (modal) { try { obj.ShowDialog(oknoRodzica); } finally { obj.Dispose(); } } else obj.Show(oknoRodzica);
         }
 
         public void EdytujTabele(bool modal, string grupa, string funkcja, IWin32Window oknoRodzica)
