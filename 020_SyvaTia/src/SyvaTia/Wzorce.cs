@@ -445,8 +445,10 @@ namespace SyvaTia
 
             // wywoluje formatke edycji
             zapamietajDokument = false;
-            Edycja frm = new Edycja(sciezkaDokumentu, kategoria, typ, symbol, blokadaEdycji);
-            frm.ShowDialog(formaNadrzedna);
+            using (Edycja frm = new Edycja(sciezkaDokumentu, kategoria, typ, symbol, blokadaEdycji))
+            {
+                frm.ShowDialog(formaNadrzedna);
+            }
             if (zapamietajDokument)
                 ZapiszDokument(symbol, sciezkaDokumentu);
 
