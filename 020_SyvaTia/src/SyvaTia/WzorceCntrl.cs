@@ -32,6 +32,7 @@ namespace SyvaTia
                 // The modal path blocks until the form closes; the non-modal path returns at once
                 // and leaves the form to the caller's message loop.
                 frm.ShowDialog(oknoRodzica);
+                frm.Dispose();
             }
             else
             {
@@ -67,6 +68,7 @@ namespace SyvaTia
                 // Keeps the modal picker out of the taskbar so it stays tied to its parent window.
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog(oknoRodzica);
+                frm.Dispose();
             }
             else
             {
