@@ -672,13 +672,12 @@ namespace Infra
         }
 
         /// <summary>
-        /// Errors caused by aborting a function's thread are not shown. Assumes InnerException is
-        /// set. If the standard dialog fails, the text is written to the event log and shown in a
-        /// plain message box.
+        /// Errors caused by aborting a function's thread are not shown. If the standard dialog
+        /// fails, the text is written to the event log and shown in a plain message box.
         /// </summary>
         public void ShowExecuteErrorException(Exception ex)
         {
-            if (ex.InnerException.GetType() != typeof(ThreadAbortException))
+            if (!(ex.InnerException is ThreadAbortException))
             {
                 try
                 {

@@ -115,10 +115,13 @@ namespace Infra
                 
 
             }
-            catch (TargetInvocationException e)
+            catch (ThreadAbortException)
             {
-                // Only TargetInvocationException is caught. Any other failure leaves this method
-                // without calling EndWork.
+                throw;
+            }
+            catch (Exception e)
+            {
+                // Any failure other than a thread abort is shown and then EndWork is called.
                 cntrl.Invoke(new Action<Exception>(cntrl.ShowExecuteErrorException), new object[] { e });
                 cntrl.Invoke(new WorkerEnd(cntrl.EndWork), new object[] { mic, this });
             }
