@@ -20,6 +20,7 @@ namespace Infra
     {
         #region zmienne prywatne
         Uprawnienia upr;
+        bool zlaWersjaBazy;
 
         /// <summary>
         /// Shared by every instance; it is not set anywhere in the code shown.
@@ -162,6 +163,11 @@ namespace Infra
                         InitUprawnienia(file);
                         InitAlerty(file);
                         TestDbVersions(file);
+                        if (zlaWersjaBazy)
+                        {
+                            UkryjSplash();
+                            return;
+                        }
                     }
                 }
 
@@ -216,7 +222,7 @@ namespace Infra
                                 execMethod.Invoke(null, new object[] { bd });
                             }
                         }
-                        catch(Exception ex) { ex.ToString(); }
+                        catch(Exception ex) { System.Diagnostics.Trace.WriteLine("Nie można ustawić bazy danych dla \"" + classType.FullName + "\", błąd: " + ex); }
                     }
                 }
             }
@@ -248,13 +254,13 @@ namespace Infra
                                 execMethod.Invoke(null, new object[] { upr });
                             }
                         }
-                        catch (Exception ex) { ex.ToString(); }
+                        catch (Exception ex) { System.Diagnostics.Trace.WriteLine("Nie można ustawić uprawnień dla \"" + classType.FullName + "\", błąd: " + ex); }
                     }
                 }
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                System.Diagnostics.Trace.WriteLine("Nie można załadować pliku \"" + file.Name + "\", błąd: " + ex.Message);
             }
         }
         /// <summary>
@@ -336,6 +342,7 @@ namespace Infra
                             // Exit only posts a close, so the loop goes on and may show an error
                             // for each further requirement.
                             Application.Exit();
+                            zlaWersjaBazy = true;
                         }
                     }
                 }
