@@ -36,9 +36,9 @@ namespace Infra.Mandaty
             MDTParGlob parProgFK = MDTParGlob.DajObiekt("100ProgFK_");
             MDTParGlob parSyKth = MDTParGlob.DajObiekt("110SySlow_");
             
-            // A missing "100ProgFK_" setting counts the same as any value other than "INFRA", so
-            // this module's own debtor form opens.
-            if (parProgFK == null || parProgFK.tekstParam != "INFRA")
+            // A missing "100ProgFK_" setting counts the same as any value other than "INFRA", and
+            // so does a missing "110SySlow_": this module's own debtor form opens.
+            if (parProgFK == null || parProgFK.tekstParam != "INFRA" || parSyKth == null)
             {
                 using (FrmMDTDluznicyWITD frm = new FrmMDTDluznicyWITD(this, upr)) { frm.ShowDialog(); }
             }
