@@ -40,7 +40,7 @@ namespace Infra.Mandaty
             FrmMDTParGlob frmMDTParGlob = new FrmMDTParGlob(upr, this);
             // ShowDialog blocks until the window closes; Show returns at once and leaves the
             // window open.
-            if (modal) frmMDTParGlob.ShowDialog(oknoRodzica);
+            if (modal) using (frmMDTParGlob) frmMDTParGlob.ShowDialog(oknoRodzica);
             else frmMDTParGlob.Show(oknoRodzica);
         }
 
