@@ -68,10 +68,11 @@ namespace Infra.Mandaty
 
             // The DOK module is installed before its environment is set up; the connection string
             // comes from the "10ConStr" parameter of the current company period. If that parameter
-            // is missing, this line throws before the null check below.
-            CntrlMandaty.InstallDok(XParGlob.DajObiekt(CntrlXOkresy.okresFirmy.okresO, "10ConStr").tekstParam);
-            ///...............USTAWIENIE KONTEKSTU PODSYSTEMU DOK...............
+            // is missing, installation is skipped and the null check below reports it.
             XParGlob par = XParGlob.DajObiekt(CntrlXOkresy.okresFirmy.okresO, "10ConStr"); //.....relacja baza-firma-okres
+            if (par != null)
+                CntrlMandaty.InstallDok(par.tekstParam);
+            ///...............USTAWIENIE KONTEKSTU PODSYSTEMU DOK...............
             // Without the parameter an error is shown, but the template editor still opens below
             // without the environment being set.
             if (par == null)
@@ -100,9 +101,10 @@ namespace Infra.Mandaty
                 return;
             }
 
-            CntrlMandaty.InstallDok(XParGlob.DajObiekt(CntrlXOkresy.okresFirmy.okresO, "10ConStr").tekstParam);
-            //...............USTAWIENIE KONTEKSTU PODSYSTEMU DOK...............
             XParGlob par = XParGlob.DajObiekt(CntrlXOkresy.okresFirmy.okresO, "10ConStr"); //.....relacja baza-firma-okres
+            if (par != null)
+                CntrlMandaty.InstallDok(par.tekstParam);
+            //...............USTAWIENIE KONTEKSTU PODSYSTEMU DOK...............
             if (par == null)
                 OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu INFRA");
             else
@@ -239,8 +241,8 @@ namespace Infra.Mandaty
                         // Only the first partly paid instalment is reduced by suma; it is reset to
                         // zero further down, so later instalments are listed in full.
                         decimal kwotaRaty = rat.KwotaRaty - suma;
-                        // The interest value does not depend on the instalment, so each listed
-                        // instalment gets an interest row with the same amount computed up to the
+                        // The interest value does not depend on the instalment, so only the first
+                        // listed instalment gets an interest row with the amount computed up to the
                         // reminder's issue date.
                         decimal odsetki = odset.DajNaliczoneOdsetki(decyzja, false, true, upom.dataWyst.Value, null, false, false);
                         // Rows are numbered from zero with numer; the amount row carries the
@@ -248,10 +250,10 @@ namespace Infra.Mandaty
                         // date derived from the instalment date to the issue date.
                         ds.MDTUpomnieniaOdsetki.AddMDTUpomnieniaOdsetkiRow(decyzja.nrDec, upom.nrUpomnienia, numer, kwotaRaty, rat.DataRaty, "", 0, upom.dataWyst.Value.Subtract(odset.DajDatePlatnosci(rat.DataRaty, false)).Days, rat.DataRaty, upom.dataWyst.Value, 0, upr.Login, DateTime.Now);
                         numer++;
-                        // An interest row is added only when interest is positive; it carries zero
-                        // amount, the parameter "100Odsetki" value and the decision's interest
-                        // rate.
-                        if (odsetki > 0)
+                        // An interest row is added only when interest is positive and only for the
+                        // first listed instalment; it carries zero amount, the parameter
+                        // "100Odsetki" value and the decision's interest rate.
+                        if (odsetki > 0 && numer == 1)
                         {
                             ds.MDTUpomnieniaOdsetki.AddMDTUpomnieniaOdsetkiRow(decyzja.nrDec, upom.nrUpomnienia, numer, 0, rat.DataRaty, nrSlUprawnien, MDTDecyzje.DajStawkeOdsetekDlaDecyzji(decyzja.nrDec), upom.dataWyst.Value.Subtract(odset.DajDatePlatnosci(rat.DataRaty, false)).Days, rat.DataRaty, upom.dataWyst.Value, odsetki, upr.Login, DateTime.Now);
                             numer++;
@@ -271,6 +273,7 @@ namespace Infra.Mandaty
                 // branch, which also counts "R".
                 suma = MDTWplatySzczegoly.DajSumeWplat(decyzja, new string[] { "G" }, null, false);
                 decimal kwota = decyzja.KwotaDecyzjiPoZmianach() - suma;
+                if (kwota <= 0) return ds;
                 decimal odsetki = odset.DajNaliczoneOdsetki(decyzja, false, true, upom.dataWyst.Value, null, false, false);
                 ds.MDTUpomnieniaOdsetki.AddMDTUpomnieniaOdsetkiRow(decyzja.nrDec, upom.nrUpomnienia, numer, kwota, term.Value, "", 0, upom.dataWyst.Value.Subtract(odset.DajDatePlatnosci(term.Value, false)).Days, term.Value, upom.dataWyst.Value, 0, upr.Login, DateTime.Now);
                 numer++;

@@ -190,7 +190,9 @@ namespace Infra.Mandaty
                                             DateTime.Now
                                     );
                                 poz++;
-                                if (odso > 0)
+                                // The interest is the whole decision's, so only the first listed
+                                // instalment carries it.
+                                if (odso > 0 && poz == 1)
                                 {
 
                                     wyn.MDTUpomnieniaOdsetkiW.AddMDTUpomnieniaOdsetkiWRow(
@@ -230,6 +232,7 @@ namespace Infra.Mandaty
                     wplacono = PaymentDetail.DajSumeWplat(decyzja, new string[] { "G" }, null, false);
 
                     decimal pozost = decyzja.KwotaDecyzjiPoZmianach() - wplacono;
+                    if (pozost <= 0) return wyn;
 
                     decimal odso = c.DajNaliczoneOdsetki(decyzja, false, true, upom.dataWyst, null, false, false);
 

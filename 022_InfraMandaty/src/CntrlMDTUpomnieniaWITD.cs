@@ -213,6 +213,7 @@ namespace Infra.Mandaty
 
                     // uzupełnienie o kwotę zmiany na +
                     decimal fol = decyzja.KwotaDecyzjiPoZmianach() - wplaty;
+                    if (fol <= 0) return dsU;
 
                     decimal naliczOdsetki = odsetki.DajNaliczoneOdsetki(decyzja, false, true, upom.dataWyst.Value);
 

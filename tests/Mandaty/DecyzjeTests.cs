@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infra.Mandaty;
 using Infra.Mandaty.Decyzje;
@@ -104,6 +105,27 @@ namespace Infra.Tests.Mandaty
             Assert.Null(bladDM());
             // 2000 zł po terminie sprzed 28 dni: 28 dni po 10% = 15,34.
             Assert.Equal(15.34m, Convert.ToDecimal(baza.PolDajDT_DA("select sum(Odsetki) from MDTUpomnieniaOdsetki where NrUpomnienia = 'U/2/2024'").Rows[0][0]));
+        }
+
+        /// <summary>Odsetki upomnienia decyzji rozłożonej na raty: odsetki całej decyzji raz, nie przy każdej zaległej racie.</summary>
+        [Fact]
+        public void UpomnienieRatalne_OdsetkiDecyzjiRaz()
+        {
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            baza.PolBezW("update MDTDecyzje set WskRaty = 1, KwotaRaty = 2000 where NrDec = 'GITD/2/2024'");
+            foreach (int n in new[] { 1, 2 })
+                baza.PolBezW("insert into MDTRaty(NrDec, NrRaty, KwotaRaty, DataRaty, Oper) values ('GITD/2/2024', @0, 1000, @1, 'JAN')",
+                    n, System.Data.DbType.Int32, 4, DateTime.Today.AddDays(-60 + 20 * n), System.Data.DbType.DateTime, 8);
+            baza.PolBezW("insert into MDTUpomnienia(NrUpomnienia, DataWyst, NrDec, Koszt, Aktywne) values ('U/2/2024', @0, 'GITD/2/2024', 11.60, 1)", DateTime.Today, System.Data.DbType.DateTime, 8);
+            MDTDecyzje dec = MDTDecyzje.DajObiekt("GITD/2/2024");
+            MDTUpomnienia upom = MDTUpomnienia.DajObiekt("U/2/2024");
+
+            DSUpomnienia ds = new CntrlMDTUpomnienia(upr).DajUpomnieniaOdsetki(upom, dec);
+
+            decimal odsetki = new Infra.Mandaty.Odsetki.CntrlOdsetki(upr).DajNaliczoneOdsetki(dec, false, true, upom.dataWyst.Value, null, false, false);
+            Assert.True(odsetki > 0);
+            Assert.Equal(2, ds.MDTUpomnieniaOdsetki.Count(r => r.Naleznosc > 0));
+            Assert.Equal(odsetki, ds.MDTUpomnieniaOdsetki.Sum(r => r.Odsetki));
         }
 
         [Fact]
