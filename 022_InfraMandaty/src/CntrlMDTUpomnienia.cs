@@ -73,10 +73,12 @@ namespace Infra.Mandaty
             if (par != null)
                 CntrlMandaty.InstallDok(par.tekstParam);
             ///...............USTAWIENIE KONTEKSTU PODSYSTEMU DOK...............
-            // Without the parameter an error is shown, but the template editor still opens below
-            // without the environment being set.
+            // Without the parameter an error is shown and the template editor is not opened.
             if (par == null)
+            {
                 OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu INFRA");
+                return;
+            }
             else
                 Start.UstawSrodowisko(par.tekstParam, Application.StartupPath);
             //...............
@@ -106,7 +108,10 @@ namespace Infra.Mandaty
                 CntrlMandaty.InstallDok(par.tekstParam);
             //...............USTAWIENIE KONTEKSTU PODSYSTEMU DOK...............
             if (par == null)
+            {
                 OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu INFRA");
+                return;
+            }
             else
                 Start.UstawSrodowisko(par.tekstParam, Application.StartupPath);
             //...............

@@ -33,14 +33,15 @@ namespace Infra.Mandaty
             }
             // The document environment is installed and configured from the period's connection
             // parameter before the template editor is created, because the editor relies on it.
-            CntrlMandaty.InstallDok(Infra.GarmeTor.XParGlob.DajObiekt(GarmeTor.CntrlXOkresy.okresFirmy.okresO, "10ConStr").tekstParam);
             Infra.GarmeTor.XParGlob con = Infra.GarmeTor.XParGlob.DajObiekt(GarmeTor.CntrlXOkresy.okresFirmy.okresO, "10ConStr");
             if (con == null)
             {
                 Infra.Standardy.OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu TERVO");
+                return;
             }
             else
             {
+                CntrlMandaty.InstallDok(con.tekstParam);
                 SyvaTia.Start.UstawSrodowisko(con.tekstParam, System.Windows.Forms.Application.StartupPath);
             }
 

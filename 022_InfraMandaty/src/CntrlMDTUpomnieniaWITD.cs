@@ -48,7 +48,10 @@ namespace Infra.Mandaty
             // InstallDok above already read "10ConStr" through tekstParam, so a missing parameter
             // fails there before this check is reached.
             if (conStr == null)
+            {
                 OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu INFRA");
+                return;
+            }
             else
                 SyvaTia.Start.UstawSrodowisko(conStr.tekstParam, Application.StartupPath);
 
