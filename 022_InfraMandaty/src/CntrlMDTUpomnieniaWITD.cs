@@ -39,14 +39,14 @@ namespace Infra.Mandaty
                 return;
             }
 
-            CntrlMandaty.InstallDok(Infra.GarmeTor.XParGlob.DajObiekt(Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO
-                , "10ConStr").tekstParam);
-
             Infra.GarmeTor.XParGlob conStr = Infra.GarmeTor.XParGlob.DajObiekt(Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO
                 , "10ConStr");
 
-            // InstallDok above already read "10ConStr" through tekstParam, so a missing parameter
-            // fails there before this check is reached.
+            if (conStr != null)
+                CntrlMandaty.InstallDok(conStr.tekstParam);
+
+            // InstallDok above runs only when "10ConStr" exists, so a missing parameter reaches
+            // this check.
             if (conStr == null)
             {
                 OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu INFRA");
@@ -160,6 +160,11 @@ namespace Infra.Mandaty
                     // Nalicz tylko faktycznie zaległe raty
                     MDTRatyWITD.DajWszystkoDlaDecyzji(dsU, decyzja.nrDec);
 
+                    // Interest is computed once for the whole decision as of the reminder
+                    // date, not per instalment, so only the first unpaid instalment row carries
+                    // the interest figure.
+                    decimal naliczOdsetki = odsetki.DajNaliczoneOdsetki(decyzja, false, true, upom.dataWyst.Value);
+
                     foreach (DSUpomnieniaWITD.MDTRatyWITDRow dsRow in dsU.MDTRatyWITD.Rows)
                     {
                         // Instalment rows are taken in dataset order; payments ("R" and "G" sums)
@@ -176,10 +181,6 @@ namespace Infra.Mandaty
                             // are charged in full. Example: payments 150, instalments 100, 100,
                             // 100 give rows of 50 and 100 while doZaplaty stays above zero.
                             decimal naliczNaleznosc = dsRow.KwotaRaty - wplaty;
-                            // Interest is computed once for the whole decision as of the reminder
-                            // date, not per instalment, so every unpaid instalment row carries the
-                            // same interest figure.
-                            decimal naliczOdsetki = odsetki.DajNaliczoneOdsetki(decyzja, false, true, upom.dataWyst.Value);
 
                             dsU.MDTUpomnieniaOdsetkiWITD.AddMDTUpomnieniaOdsetkiWITDRow(decyzja.nrDec, upom.nrUpomnienia, i,
                                 naliczNaleznosc, dsRow.DataRaty, "", 0.0m,
@@ -197,6 +198,7 @@ namespace Infra.Mandaty
                                     upom.dataWyst.Value.Subtract(odsetki.DajDatePlatnosci(dsRow.DataRaty, false)).Days, dsRow.DataRaty, upom.dataWyst.Value, naliczOdsetki, upr.Login, DateTime.Now);
 
                                 i++;
+                                naliczOdsetki = 0.00m;
                             }
 
                             doZaplaty -= naliczNaleznosc;
