@@ -261,7 +261,7 @@ namespace Infra.Mandaty
 
                                     // The interest taken for one instalment is capped at that
                                     // instalment's unpaid amount.
-                                    decimal wplacOdsetki = Math.Min(doZaplOdsRatyNadplata, doDoplKosztUpo);
+                                    decimal wplacOdsetki = Math.Min(Math.Min(doZaplOdsRatyNadplata, doDoplKosztUpo), kwotaWplaty);
 
                                     if (wplacOdsetki < 0) wplacOdsetki = 0;
 
@@ -302,7 +302,7 @@ namespace Infra.Mandaty
                             if (dataOd != null && dataOd != null && dataOd > decyzja.TerminPlatnosciPoZmianach(wplata.data))
                                 odDo = dataOd.Value;
                             else
-                                odDo = decyzja.TerminPlatnosciPoZmianach(wplata.data).Value;
+                                odDo = decyzja.TerminPlatnosciPoZmianach(wplata.data) ?? DateTime.Today;
 
                             DateTime naDzienOds;
                             if (naDzien != null && naDzien != null && naDzien < wplata.data)

@@ -364,13 +364,13 @@ namespace Infra.Mandaty
 
                         DateTime dataOdR;
 
-                        if (dataOd.HasValue && dataOd.HasValue && dataOd > decyzja.TerminPlatnosciPoZmianach(wplata.data).Value)
+                        if (dataOd.HasValue && dataOd.HasValue && dataOd > decyzja.TerminPlatnosciPoZmianach(wplata.data))
                         {
                             dataOdR = dataOd.Value;
                         }
                         else
                         {
-                            dataOdR = decyzja.TerminPlatnosciPoZmianach(wplata.data).Value;
+                            dataOdR = decyzja.TerminPlatnosciPoZmianach(wplata.data) ?? DateTime.Today;
                         }
 
                         DateTime dataDoR;

@@ -268,7 +268,7 @@ namespace Infra.Mandaty
                         decimal kwotaDoUiszczenia = decyzja.KwotaDecyzjiPoZmianach() - sumaU1;
                             line = 344;
                         decimal odsetki = 0;
-                            DateTime dataOdOdsetek = (dataOd.HasValue && dataOd.HasValue && dataOd.Value > decyzja.TerminPlatnosciPoZmianach(wplata.data).Value) ? dataOd.Value : decyzja.TerminPlatnosciPoZmianach(wplata.data).Value;
+                            DateTime dataOdOdsetek = (dataOd.HasValue && dataOd.HasValue && dataOd.Value > decyzja.TerminPlatnosciPoZmianach(wplata.data)) ? dataOd.Value : decyzja.TerminPlatnosciPoZmianach(wplata.data) ?? DateTime.Today;
                             line = 356;
                             DateTime dataDo = (naDzien.HasValue && naDzien.HasValue && naDzien.Value < wplata.data.Value) ? naDzien.Value : wplata.data.Value;
                             line = 364;
