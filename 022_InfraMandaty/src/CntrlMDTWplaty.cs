@@ -126,7 +126,7 @@ namespace Infra.Mandaty
                                 // separately above and must not bear interest.
                                 var zalegla = MDTWplatySzczegoly.DajKwoteZaleglaNaDzien(decyzja, decyzja.dataRozstRaty.Value) - MDTUpomnienia.DajSumeKosztowUpomnienia(decyzja.nrDec);
 
-                                doZaplOds = c.NaliczOdsetki(sumaOdsetek, zalegla, decyzja.TerminPlatnosciPoZmianach(wplata.data).Value, naDzienOds, "N", niePrzesuwaj, pominProg);
+                                doZaplOds = c.NaliczOdsetki(sumaOdsetek, zalegla, odDo, naDzienOds, "N", niePrzesuwaj, pominProg);
                             }
                         }
 

@@ -175,7 +175,7 @@ namespace Infra.Mandaty
                                 // interest.
                                 decimal korektaZadluzenia = PaymentDetail.DajKwoteZaleglaNaDzien(decyzja, decyzja.dataRozstRaty.Value) - MDTUpomnieniaW.DajSumeKosztowUpomnienia(decyzja.nrDec);
                                 // tłumaczymy tylko jeżeli data startowa jest mniejsza niż któraś z rat
-                                odsetkiOdWplatyTej = odsetkiKontroler.NaliczOdsetki(odsetki, korektaZadluzenia, decyzja.TerminPlatnosciPoZmianach(wplata.data), dataDoTlumaczStart, "N", niePrzesuwaj, pominProg);
+                                odsetkiOdWplatyTej = odsetkiKontroler.NaliczOdsetki(odsetki, korektaZadluzenia, dataOdTlumaczStart, dataDoTlumaczStart, "N", niePrzesuwaj, pominProg);
                             }
                         }
                         if (odsetkiOdWplatyTej > 0)
@@ -333,7 +333,7 @@ namespace Infra.Mandaty
                                 // cannot yield negative amounts.
                                 decimal placimyZGlownaNahidzie = Math.Min(kwota - odsetkiDoTejRaty, sumaNaRacie);
                                 if (placimyZGlownaNahidzie < 0) placimyZGlownaNahidzie = 0;
-                                decimal placimyZOds = Math.Min(odsetkiDoTejRaty, sumaNaRacie);
+                                decimal placimyZOds = Math.Min(Math.Min(odsetkiDoTejRaty, sumaNaRacie), kwota);
                                 if (placimyZOds < 0) placimyZOds = 0;
 
                                 ds.MDTWplatySzczegolyW.AddMDTWplatySzczegolyWRow(decyzja.nrDec, wplata.nrKol.Value, nr, ratyRow.NrRaty, "", "R", placimyZGlownaNahidzie,

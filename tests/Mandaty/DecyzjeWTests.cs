@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infra.Mandaty;
 using Infra.Mandaty.DecyzjeW;
@@ -72,6 +73,27 @@ namespace Infra.Tests.Mandaty
             // W/1: 1000 zł i upomnienie 11,60, 14 dni po terminie po 10%: ze 100 zł upomnienie i 88,06 należności (odsetki 0,34),
             // z 300 zł 298,85 należności (odsetki 1,15).
             Assert.Equal(new object[] { "W/1/2024", 398.51m, 613.09m }, stan);
+        }
+
+        /// <summary>Wpłata 1 zł na decyzję w ratach, gdy odsetki od zaległej raty (4,11) są wyższe: części wpłaty sumują się do 1 zł.</summary>
+        [Fact]
+        public void Wplata_MniejszaNizOdsetkiRaty_RozdzielonaDoKwotyWplaty()
+        {
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            foreach (string[] p in new[] { new[] { "120RatyProp", "False" }, new[] { "130PrzedRatami", "False" } })
+                baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
+                    p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
+            new DebtDecisionRecord(1, "W/3/2024", "3", DateTime.Today.AddDays(-90), DateTime.Today.AddDays(-90), DateTime.Today.AddDays(-88),
+                DateTime.Today.AddDays(-74), 1000m, null, "12 3456", false, null, null, null, null, null, null, null, false, null, null, null, null, null, false, true,
+                DateTime.Today.AddDays(-60), DateTime.Today.AddDays(-60), null, 1000m, false, null, null, null, null, true, null, null, null, "JAN", DateTime.Now).Dopisz(false);
+            // Rata 500 zł zaległa od 30 dni (odsetki 500 zł * 10% * 30/365 = 4,11), druga jeszcze przed terminem.
+            baza.PolBezW("insert into MDTRatyW(NrDec, NrRaty, KwotaRaty, DataRaty, Oper) values ('W/3/2024', 1, 500, @0, 'JAN'), ('W/3/2024', 2, 500, @1, 'JAN')",
+                DateTime.Today.AddDays(-30), System.Data.DbType.DateTime, 8, DateTime.Today.AddDays(30), System.Data.DbType.DateTime, 8);
+
+            DSMDTWplatyW ds = new CntrlMDTWplatyW(upr).DajWplatySzczegoly(new MDTWplatyW("W/3/2024", 1, 1m, DateTime.Today, DateTime.Today, 0, 0, "D", "JAN", DateTime.Now),
+                null, DebtDecisionRecord.GetByNumber("W/3/2024"));
+
+            Assert.Equal(1m, ds.MDTWplatySzczegolyW.Sum(w => w.Naleznosc + w.Odsetki));
         }
 
         /// <summary>Dopisz w oknie wpłat: kwota wpisana, OK (gdy bezDaty, najpierw OK z pustą datą wpłaty, potem data dzisiejsza).</summary>
