@@ -72,11 +72,10 @@ namespace Infra.Mandaty
                             if (kwotaWplaty > 0)
                             {
                                 decimal wplKosztUpo = Math.Min(dr.Koszt, sumaWplat);
-                                decimal doDoplKosztUpo = dr.Koszt - wplKosztUpo;
+                                decimal doDoplKosztUpo = Math.Min(dr.Koszt - wplKosztUpo, kwotaWplaty);
 
-                                // The outstanding part of the cost is deducted whole, even when it
-                                // is larger than the payment. kwotaWplaty can therefore go
-                                // negative, and every later step is then skipped by its > 0 check.
+                                // The outstanding part of the cost is deducted up to what is left
+                                // of the payment, so kwotaWplaty does not go negative here.
                                 kwotaWplaty -= doDoplKosztUpo;
                                 sumaWplat -= wplKosztUpo;
 

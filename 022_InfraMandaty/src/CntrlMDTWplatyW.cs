@@ -102,10 +102,9 @@ namespace Infra.Mandaty
                                 // earlier payments, and the current payment is charged 10 and
                                 // loses 10.
                                 decimal placimyZWplaty = Math.Min(upkRow.Koszt, sumaWplat);
-                                decimal reszta = upkRow.Koszt - placimyZWplaty;
-                                // This can drive kwota negative when the payment is smaller than
-                                // the open reminder cost; the checks that follow then skip
-                                // principal and overpayment.
+                                decimal reszta = Math.Min(upkRow.Koszt - placimyZWplaty, kwota);
+                                // The open reminder cost is taken up to what is left of kwota,
+                                // so kwota does not drop below zero here.
                                 kwota -= reszta;
                                 sumaWplat -= placimyZWplaty;
                                 DSMDTWplatyW.MDTWplatySzczegolyWRow wiersz = ds.MDTWplatySzczegolyW.AddMDTWplatySzczegolyWRow(

@@ -65,10 +65,9 @@ namespace Infra.Mandaty
                         {
                                 line = 62;
                             decimal kwotaDlaSkladnika = Math.Min(upomnienie.Koszt, sumaU);
-                            decimal kwotaDoUiszczenia = upomnienie.Koszt - kwotaDlaSkladnika;
-                            // The uncovered reminder cost is taken in full, even if kwota is
-                            // smaller, so kwota can drop below zero here. Later steps then
-                            // allocate nothing.
+                            decimal kwotaDoUiszczenia = Math.Min(upomnienie.Koszt - kwotaDlaSkladnika, kwota);
+                            // The uncovered reminder cost is taken up to what is left of kwota,
+                            // so kwota does not drop below zero here.
                             kwota -= kwotaDoUiszczenia;
                             sumaU -= kwotaDlaSkladnika;
                             if (!tylkoNaliczOdsetki)
@@ -234,12 +233,10 @@ namespace Infra.Mandaty
                                 decimal splataRatyPoBlokadzie = Math.Min(kwota - odsetkiRatyPoTerminie, kwotaDoUiszczenia);
                                 if (splataRatyPoBlokadzie < 0)
                                     splataRatyPoBlokadzie = 0;
-                                // This caps the interest part at the instalment amount, not at the
-                                // money left. Together with the line above, the two parts can
-                                // exceed kwota, and kwota can go negative. A negative kwota stops
-                                // all later allocations, because every later step requires kwota >
-                                // 0.
-                                decimal splataOdsetekPoBlokadzie = Math.Min(odsetkiRatyPoTerminie, kwotaDoUiszczenia);
+                                // This caps the interest part at the instalment amount and at the
+                                // money left, so together with the line above the two parts never
+                                // exceed kwota.
+                                decimal splataOdsetekPoBlokadzie = Math.Min(Math.Min(odsetkiRatyPoTerminie, kwotaDoUiszczenia), kwota);
                                 if (splataOdsetekPoBlokadzie < 0)
                                     splataOdsetekPoBlokadzie = 0;
                                 if (!tylkoNaliczOdsetki)
@@ -288,6 +285,7 @@ namespace Infra.Mandaty
                                         // catch shows it again.
                                         throw ex;
                                     }
+                                    throw;
                             }
                         }
                             line = 370;
@@ -433,14 +431,14 @@ namespace Infra.Mandaty
             }//try
             catch (Exception ex1)
             {
-                // When diagnostics are off, errors are swallowed and the rows added so far are
-                // returned as a partial result. With diagnostics on, the message shows the last
-                // recorded checkpoint in line.
+                // Errors are passed on to the caller. With diagnostics on, the message shows the
+                // last recorded checkpoint in line.
                 if (MDTParGlob.DajObiekt("10KomDiag").tekstParam == bool.TrueString)
                 {
                     Standardy.OknaDialogowe.ErrorSzablon($"Linia {line}", ex1);
                     throw ex1;
                 }
+                throw;
             }
             return wynik;
         }

@@ -75,6 +75,18 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(new[] { "WITD/2/2024", "WITD/5/2024" }, ds.MDTDecyzjeWITD.Select(w => w.NrDec).OrderBy(n => n).ToArray());
         }
     
+        /// <summary>Wpłata 5 zł na decyzję z niezapłaconym upomnieniem 11,60: na upomnienie idzie 5 zł, nie cały koszt.</summary>
+        [Fact]
+        public void Wplata_MniejszaNizKosztUpomnienia_RozdzielonaDoKwotyWplaty()
+        {
+            MDTDecyzjeWITD dec = MDTDecyzjeWITD.FindByDecisionNumber("WITD/1/2024");
+            DSMDTWplatyWITD ds = new CntrlMDTWplatyWITD(upr).DajWplatySzczegoly(new MDTWplatyWITD("WITD/1/2024", 1, 5m, DateTime.Today, DateTime.Today, 0, 0, "D", "JAN", DateTime.Now),
+                MDTUpomnieniaWITD.DajAktywneUpomnienie("WITD/1/2024"), dec);
+
+            Assert.Equal(new[] { "U" }, ds.MDTWplatySzczegolyWITD.Select(w => w.RodzWplaty).ToArray());
+            Assert.Equal(5m, ds.MDTWplatySzczegolyWITD[0].Naleznosc);
+        }
+
         private static T Pole<T>(Form okno, string nazwa)
         {
             return (T)okno.GetType().GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
