@@ -184,7 +184,10 @@ namespace Infra.Mandaty
 					}
 				}
 			}
-			catch {}
+			catch (Exception xe)
+			{
+				OknaDialogowe.AsteriskSzablon("Nie udało się zaktualizować menu lub formularza modułu Mandaty: " + xe.Message);
+			}
 
 			// 2018-12-11. Poprawki w ratach 
 			try
@@ -370,11 +373,12 @@ namespace Infra.Mandaty
 			try
 			{
 				oMandaty.DopiszOtworz(upr);
-				// This message shows only if DopiszOtworz did not throw. Any failure is silent.
+				// This message shows only if DopiszOtworz did not throw. A failure shows its own message.
 				OknaDialogowe.AsteriskSzablon("Moduł otwarty w okresie");
 			}
-			catch
+			catch (Exception xe)
 			{
+				OknaDialogowe.AsteriskSzablon("Nie udało się otworzyć modułu w okresie: " + xe.Message);
 			}
 		}
 
