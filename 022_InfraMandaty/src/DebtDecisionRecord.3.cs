@@ -44,15 +44,15 @@ namespace Infra.Mandaty
             // dataRozstGITD when nrDecGITD is non-empty, otherwise DataWystawienia. The rate
             // chosen is the row of the configured rate kind ('100Odsetki' in MDTParGlob) whose
             // DataOd is the latest one before the reference date plus one day, and which is also
-            // strictly before the reference date. nrDec is passed twice because the query uses @0
+            // before the reference date plus one day. nrDec is passed twice because the query uses @0
             // and @1 separately. Decimal.Parse uses the current culture, so the decimal separator
             // in the stored text must match it.
             try { return Decimal.Parse(baza.PolDajDT_DA(@"select stawka from XSlOdsetek xOds
-		WHERE DataOd<(select case 
+		WHERE DataOd<DATEADD(dd,1,(select case 
 						when ec.nrDecGITD<>'' then dataRozstGITD
 						else ec.DataWystawienia
 						end NrDec 
-					from MDTDecyzjeW ec where ec.NrDec=@0) 
+					from MDTDecyzjeW ec where ec.NrDec=@0)) 
 		and DataOd>=(select top(1) DataOd from XSlOdsetek 
 						where DataOd<DATEADD(dd,1,(select case 
 													when ec.nrDecGITD<>'' then dataRozstGITD
