@@ -136,11 +136,11 @@ namespace Infra.Mandaty
                             "END TerminPlatnosci,\r\n" +
                             "CASE WskWstrzymaj WHEN 1 THEN 'Decyzja wstrzymana. ' ELSE '' END\r\n" +
                             "+\r\n" +
-                            "CASE WskGITD WHEN 1 THEN 'Odwołanie GITD. ' + WynikGITD + CASE WynikGITD WHEN '' THEN '' ELSE '. ' END ELSE '' END\r\n" +
+                            "CASE WskGITD WHEN 1 THEN 'Odwołanie GITD. ' + COALESCE(WynikGITD, '') + CASE COALESCE(WynikGITD, '') WHEN '' THEN '' ELSE '. ' END ELSE '' END\r\n" +
                             "+\r\n" +
-                            "CASE WskSad WHEN 1 THEN 'Postępowanie sądowe. ' + WynikSad + CASE WynikSad WHEN '' THEN '' ELSE '. ' END ELSE '' END\r\n" +
+                            "CASE WskSad WHEN 1 THEN 'Postępowanie sądowe. ' + COALESCE(WynikSad, '') + CASE COALESCE(WynikSad, '') WHEN '' THEN '' ELSE '. ' END ELSE '' END\r\n" +
                             "+\r\n" +
-                            "CASE WskRaty WHEN 1 THEN 'Wniosek o ulgę w spłacie. ' + WynikRaty + CASE WynikRaty WHEN '' THEN '' ELSE '. ' END ELSE '' END\r\n" +
+                            "CASE WskRaty WHEN 1 THEN 'Wniosek o ulgę w spłacie. ' + COALESCE(WynikRaty, '') + CASE COALESCE(WynikRaty, '') WHEN '' THEN '' ELSE '. ' END ELSE '' END\r\n" +
                             "AS Info,\r\n" +
                             "Uwagi\r\n" +
                             "from MDTDecyzjeW d, GetMDTDluznicyW l LEFT OUTER JOIN XSlMiast m ON l.NrMiasta=m.NrMiasta\r\n" +
