@@ -302,15 +302,15 @@ from MDTDecyzjeW d LEFT OUTER JOIN MDTZarzDrog z ON d.ZarzDrogi=z.IdPodm, GetMDT
             try
             {
                 // The highest order number in the year is found by converting NrPorz to INT, so
-                // "10" outranks "9"; a year with no decisions yields NULL, and that or any
-                // non-numeric NrPorz ends in the catch and gives 0.
-                return (int)baza.PolDajInt("select max(CONVERT(INT, NrPorz)) from MDTDecyzjeW where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
+                // "10" outranks "9"; a year with no decisions gives 0, while a non-numeric NrPorz
+                // ends in the catch.
+                return (int)baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzjeW where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
             }
             catch
             {
-                // Zero means both "no decisions in that year" and "the query failed", so a caller
-                // taking the next number as the result plus one gets 1 in either case.
-                return 0;
+                // Zero means only "no decisions in that year"; a failed query is passed on to the
+                // caller so that no order number is reused.
+                throw;
             }
         }
     }
