@@ -137,7 +137,7 @@ namespace Infra.Mandaty
                 InterestFlag == null ? DBNull.Value : (object)InterestFlag, DbType.Boolean, InterestFlag == null ? 1 : 1,
                 dataUmorzenia == null ? DBNull.Value : (object)dataUmorzenia, DbType.DateTime, dataUmorzenia == null ? 1 : 4,
                 dataSkutCzyn == null ? DBNull.Value : (object)dataSkutCzyn, DbType.DateTime, dataSkutCzyn == null ? 1 : 4,
-                zarzDrogi == null ? DBNull.Value : (object)zarzDrogi, DbType.Int32, zarzDrogi == null ? 1 : (object)zarzDrogi,
+                zarzDrogi == null ? DBNull.Value : (object)zarzDrogi, DbType.Int32, zarzDrogi == null ? 1 : 4,
                 permissions.Login, DbType.AnsiString, permissions.Login.Length,
                 staryNum ?? (object)DBNull.Value, DbType.AnsiString, staryNum == null ? 1 : staryNum.Length
                 );
@@ -239,18 +239,18 @@ namespace Infra.Mandaty
 
         public static DataSet ZnajdzCOVID19(DataSet ds)
         {
-            // The date literals use month-day-year order, so they depend on the server's date
-            // format setting. A row is selected when the issue date, the GITD ruling date or the
+            // The dates are bound as parameters, so their reading does not depend on the server's
+            // date format. A row is selected when the issue date, the GITD ruling date or the
             // court ruling date falls before 24 May 2020 and the related deadline falls after 30
             // March 2020. The constant column Modyfikuj = 1 is returned on every row.
             return baza.PolDajDS_DA(@"select 1 Modyfikuj,* from MDTDecyzjeW d
 where
-(d.DataWystawienia<'05-24-2020' and d.TerminPlatnosci>'03-30-2020')
+(d.DataWystawienia<@0 and d.TerminPlatnosci>@1)
 or
-(d.DataRozstGITD IS NOT NULL and d.DataRozstGITD<'05-24-2020' and d.DataGITD>'03-30-2020')
+(d.DataRozstGITD IS NOT NULL and d.DataRozstGITD<@0 and d.DataGITD>@1)
 or
-(d.DataRozstSad IS NOT NULL and d.DataRozstSad<'05-24-2020' and d.DataSad>'03-30-2020')",
-            "Decyzje", ds);
+(d.DataRozstSad IS NOT NULL and d.DataRozstSad<@0 and d.DataSad>@1)",
+            "Decyzje", ds, new DateTime(2020, 5, 24), DbType.DateTime, 4, new DateTime(2020, 3, 30), DbType.DateTime, 4);
 
         }
 

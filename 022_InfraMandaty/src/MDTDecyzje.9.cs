@@ -333,15 +333,15 @@ namespace Infra.Mandaty {
         public static DataSet ZnajdzCOVID19(DataSet ds) {
             // Selects decisions whose payment period, from issue or from the appeal or court
             // ruling, overlapped the window between the two fixed dates. The constant column
-            // Modyfikuj = 1 marks each row for update. The dates use the month-day-year form, so
-            // their reading depends on the server's date format.
+            // Modyfikuj = 1 marks each row for update. The dates use the yyyymmdd form, which the
+            // server reads the same under any date format setting.
             return baza.PolDajDS_DA(@"select 1 Modyfikuj,* from MDTDecyzje d
 where
-(d.DataWystawienia<'05-24-2020' and d.TerminPlatnosci>'03-30-2020')
+(d.DataWystawienia<'20200524' and d.TerminPlatnosci>'20200330')
 or
-(d.DataRozstGITD IS NOT NULL and d.DataRozstGITD<'05-24-2020' and d.DataGITD>'03-30-2020')
+(d.DataRozstGITD IS NOT NULL and d.DataRozstGITD<'20200524' and d.DataGITD>'20200330')
 or
-(d.DataRozstSad IS NOT NULL and d.DataRozstSad<'05-24-2020' and d.DataSad>'03-30-2020')",
+(d.DataRozstSad IS NOT NULL and d.DataRozstSad<'20200524' and d.DataSad>'20200330')",
                         "Decyzje", ds);
         }
 
