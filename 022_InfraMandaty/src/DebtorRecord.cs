@@ -423,13 +423,9 @@ namespace Infra.Mandaty
         //Implementacje IKlasaDziedzinowa
         public IKlasaDziedzinowa I_PobierzObiekt(string klucz)
         {
-            // In register mode a missing symbol still builds a record, so the constructor gets a
-            // null and throws NullReferenceException. In database mode a missing symbol gives
-            // null. A non-numeric key throws FormatException.
-            if (MDTParGlob.DajObiekt("80WspDluz").tekstParam == bool.FalseString)
-                return GetById(int.Parse(klucz));
-            else
-                return new DebtorRecord(MDTDluznicy.DajObiekt(int.Parse(klucz)));
+            // GetById reads the register the 80WspDluz flag selects; a missing symbol gives null in
+            // either mode. A non-numeric key throws FormatException.
+            return GetById(int.Parse(klucz));
         }
 
         public bool I_SprawdzPoprawnosc(string klucz)
