@@ -180,16 +180,15 @@ namespace Infra.Mandaty.Decyzje
            
         }
         /// <summary>
-        /// Opens the form as a picker with OK shown and the payment button hidden. If the grid has
-        /// no rows yet, it tries to place the cursor on the given decision number.
+        /// Opens the form as a picker with OK shown and the payment button hidden. Once the grid
+        /// is loaded, it tries to place the cursor on the given decision number.
         /// </summary>
         internal DialogResult Szukaj(MDTDecyzje ent, IWin32Window parent)
         {
-            // This runs before ShowDialog, so the grid may still be empty. _UstawNaWierszu is then
-            // called against whatever rows exist at that point.
-            if (ent != null && ds.MDTDecyzje.Rows.Count==0)
+            // The grid is loaded in FrmDecyzje_Shown, so the cursor is placed after that handler.
+            if (ent != null)
             {
-                dg._UstawNaWierszu(new string[] { "NrDec", ent.nrDec });
+                Shown += (s, e) => dg._UstawNaWierszu(new string[] { "NrDec", ent.nrDec });
             }
             btnWplata.Visible = false;
             infraForm5Buttons1.BtnOkVisible = true;
@@ -245,7 +244,7 @@ namespace Infra.Mandaty.Decyzje
         /// <summary>
         /// Fills the detail pane from one decision and adds kosztUpom to the amounts owed. With a
         /// null decision only the field is cleared and the controls keep their last values. Any
-        /// exception is swallowed, so the pane can be left partly filled.
+        /// exception is reported as a warning, and the pane can be left partly filled.
         /// </summary>
         private void UstawDecyzje(MDTDecyzje decyzja, decimal kosztUpom)
         {
@@ -310,8 +309,8 @@ namespace Infra.Mandaty.Decyzje
                 dtpUpTermPlat.ValueIsDbNull = true;
 
                 // dataCzas, dataWystawienia, kwotaDecyzji, wskWstrzymaj and the four wsk flags are
-                // read with .Value without a check. If any is null, an exception reaches the empty
-                // catch and the controls after it stay blank.
+                // read with .Value without a check. If any is null, an exception reaches the
+                // catch, a warning is shown and the controls after it stay blank.
                 lblModyfikacja.Text = "Ostatnia modyfikacja: " + decyzja.dataCzas.Value.ToShortDateString() + " przez " + upr.DajOpisUzytkownika(decyzja.oper);
 
                 txtNrDec.Text = decyzja.nrDec;
@@ -432,9 +431,9 @@ namespace Infra.Mandaty.Decyzje
 
 
             }
-            catch
+            catch (Exception z)
             {
-
+                InfraToastNotifier.Ostrzezenie("Nie udało się wczytać decyzji", z.Message);
             }
         }
 

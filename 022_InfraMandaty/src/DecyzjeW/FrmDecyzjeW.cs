@@ -199,11 +199,11 @@ namespace Infra.Mandaty.DecyzjeW
         /// <returns>DialogResult informujący o wybraniu/lub nie obiektu</returns>
         internal DialogResult Szukaj(DebtDecisionRecord ent, IWin32Window parent)
         {
-            // The grid is positioned on the searched number only when a record is given and the
-            // table has no rows.
-            if (ent != null && ds.MDTDecyzjeW.Rows.Count == 0)
+            // The grid is loaded in the Shown handler, so the cursor is placed on the searched
+            // number after that handler.
+            if (ent != null)
             {
-                this.dg._UstawNaWierszu(new string[] { "NrDec", ent.nrDec });
+                this.Shown += (s, e) => this.dg._UstawNaWierszu(new string[] { "NrDec", ent.nrDec });
             }
             // In search mode the payment button is hidden and OK is shown, so the dialog returns a
             // choice.
