@@ -73,6 +73,7 @@ namespace Infra.Mandaty.Decyzje
             // built.
             if (!frm.Anuluj)
                 frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         #endregion
