@@ -69,6 +69,7 @@ namespace Infra.Mandaty.Decyzje
             // The preview is shown modally, and only when it has not set Anuluj while being built.
             if (!frm.Anuluj)
                 frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         #endregion
