@@ -64,6 +64,7 @@ namespace Infra.Mandaty.Decyzje {
             if( !wydr.Anuluj ) {
                 wydr.ShowDialog( this );
             }
+            wydr.Dispose( );
         }
 
         

@@ -81,6 +81,7 @@ namespace Infra.Mandaty.DecyzjeW
                                         BindSrc, new Dictionary<string, string>(), new string[0]);
             if (!fWydruk.Anuluj)
                 fWydruk.ShowDialog(this);
+            fWydruk.Dispose();
 
         }
 

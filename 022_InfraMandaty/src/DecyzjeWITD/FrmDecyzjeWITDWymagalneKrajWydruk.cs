@@ -72,6 +72,7 @@ namespace Infra.Mandaty.DecyzjeWITD {
             // The preview is shown only if FrmWydruk was not cancelled while being set up.
             if (!frm.Anuluj)
                 frm.ShowDialog(this);
+            frm.Dispose();
         }
 
     }
