@@ -75,6 +75,7 @@ namespace Infra.Mandaty.Decyzje
 
             frmRap.Raport = this.rptSpecyfikacja;
             frmRap.ShowDialog(parent);      
+            frmRap.Dispose();
             
         }
         

@@ -76,6 +76,7 @@ namespace Infra.Mandaty.DecyzjeW
 
             frmRap.Raport = this.rptSpecyfikacja;
             frmRap.ShowDialog(parent);      
+            frmRap.Dispose();
             
         }
         

@@ -75,6 +75,7 @@ namespace Infra.Mandaty.DecyzjeWITD
 
             frmRap.Raport = this.rptSpecyfikacja;
             frmRap.ShowDialog(parent);      
+            frmRap.Dispose();
             
         }
         
