@@ -89,6 +89,7 @@ namespace Infra.Mandaty.Decyzje
             {
                 dialogWydruk.ShowDialog(this);
             }
+            dialogWydruk.Dispose();
         }
 
         public FrmTytulyWydruk(Uprawnienia upr, CntrlDecyzje cntrl)

@@ -89,6 +89,7 @@ namespace Infra.Mandaty.DecyzjeW
             {
                 dialogWydruk.ShowDialog(this);
             }
+            dialogWydruk.Dispose();
         }
 
         public FrmTytulyWWydruk(Uprawnienia upr, CntrlDecyzjeW cntrl)

@@ -88,6 +88,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             {
                 dialogWydruk.ShowDialog(this);
             }
+            dialogWydruk.Dispose();
         }
 
         public FrmTytulyWITDWydruk(Uprawnienia upr, CntrlDecyzjeWITD cntrl)
