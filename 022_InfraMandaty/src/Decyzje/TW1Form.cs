@@ -262,7 +262,7 @@ namespace Infra.Mandaty.Decyzje
                 // passes this test, and concatenating null adds nothing after the slash. The city
                 // lookup throws if idMiejscowosc points nowhere, and the whole field is then
                 // skipped.
-                pdfFormFields.SetField("F_2", firma.ulica + " " + firma.nrDomu + (firma.nrLokalu != "" ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
+                pdfFormFields.SetField("F_2", firma.ulica + " " + firma.nrDomu + (!string.IsNullOrEmpty(firma.nrLokalu) ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
             }
             catch { }
             try
@@ -537,9 +537,7 @@ namespace Infra.Mandaty.Decyzje
                 decimal kwotaDecyzji = decyzja.kwotaDecyzji.Value;
                 DateTime? termPlatnosci = decyzja.TerminPlatnosciPoZmianach();
                 decimal podstawa = MDTWplatySzczegoly.DajSumeOdsetek(decyzja, decyzja.dataTytul.Value);
-                // .Value runs before the null check, so a null wskRaty throws here. The second
-                // operand never guards anything.
-                if (decyzja.wskRaty.Value && decyzja.wskRaty != null)
+                if (decyzja.wskRaty == true)
                 {
                     /// Wyliczanie odsetek od rat
                     try
@@ -661,7 +659,7 @@ namespace Infra.Mandaty.Decyzje
             catch { }
             try
             {
-                pdfFormFields.SetField("P_F_02", firma.ulica + " " + firma.nrDomu + (firma.nrLokalu != "" ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
+                pdfFormFields.SetField("P_F_02", firma.ulica + " " + firma.nrDomu + (!string.IsNullOrEmpty(firma.nrLokalu) ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
             }
             catch { }
             try
@@ -1023,8 +1021,8 @@ namespace Infra.Mandaty.Decyzje
                 }
             }
             // A value of exactly 11 characters goes to A1_15, any other length to A1_14. A null
-            // nIP throws at .Length outside any try and aborts the rest of the form.
-            if (dluznik.nIP.Length == 11)
+            // nIP goes to A1_14.
+            if (dluznik.nIP != null && dluznik.nIP.Length == 11)
             {
                 try
                 {
@@ -1419,7 +1417,7 @@ namespace Infra.Mandaty.Decyzje
                 decimal kwotaDecyzji = decyzja.kwotaDecyzji.Value;
                 DateTime? termPlatnosci = decyzja.TerminPlatnosciPoZmianach();
                 decimal podstawa = MDTWplatySzczegoly.DajSumeOdsetek(decyzja, decyzja.dataTytul.Value);
-                if (decyzja.wskRaty.Value && decyzja.wskRaty != null)
+                if (decyzja.wskRaty == true)
                 {
                     /// Wyliczanie odsetek od rat
                     try
@@ -1649,7 +1647,7 @@ namespace Infra.Mandaty.Decyzje
                 // The address is two lines, street and number with an optional unit, then postal
                 // code and city, joined by CRLF, so the field should be multiline for the break to
                 // show.
-                w2 = pdfFormFields.SetField("E_2", firma.ulica + " " + firma.nrDomu + (firma.nrLokalu != "" ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
+                w2 = pdfFormFields.SetField("E_2", firma.ulica + " " + firma.nrDomu + (!string.IsNullOrEmpty(firma.nrLokalu) ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
                 if (diag)
                 {
                     if (!(w1 && w2))
@@ -1757,9 +1755,7 @@ namespace Infra.Mandaty.Decyzje
             termPl = decyzja.TerminPlatnosciPoZmianach();
             decimal podstawa = MDTWplatySzczegoly.DajSumeOdsetek(decyzja, decyzja.dataTytul.Value);
 
-            // .Value runs before the null check, so a null wskRaty throws
-            // InvalidOperationException and the second operand never protects anything.
-            if (decyzja.wskRaty.Value && decyzja.wskRaty != null)
+            if (decyzja.wskRaty == true)
             {
                 /// Wyliczanie odsetek od rat
                 try
@@ -1956,18 +1952,25 @@ namespace Infra.Mandaty.Decyzje
             pdf = new PdfLoadedDocument(fileSzablon.FullName);
             form = pdf.Form;
             pdfFormFields = form.Fields;
-            /// Wzór formularza obowiązujący od 1 lipca 2020
-            if (formul.obowOd >= new DateTime(2020, 7, 1)) V3();
-            else V2();
-
             try
             {
-                pdf.Save(filePDF.FullName);
-                pdf.Close();
+                /// Wzór formularza obowiązujący od 1 lipca 2020
+                if (formul.obowOd >= new DateTime(2020, 7, 1)) V3();
+                else V2();
+
+                try
+                {
+                    pdf.Save(filePDF.FullName);
+                }
+                catch (Exception ex)
+                {
+                    OknaDialogowe.ErrorSzablon("Błąd zamykania PDF", ex);
+                    return;
+                }
             }
-            catch (Exception ex)
+            finally
             {
-                OknaDialogowe.ErrorSzablon("Błąd zamykania PDF", ex);
+                pdf.Close();
             }
             try
             {

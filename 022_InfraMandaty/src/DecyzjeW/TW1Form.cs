@@ -155,7 +155,7 @@ namespace Infra.Mandaty.DecyzjeW {
                 // string. The town name is looked up again by the company's town id.
                 pdfFormFields.SetField(
                     "F_2",
-                    firma.ulica + " " + firma.nrDomu + (firma.nrLokalu != "" ? "/" + firma.nrLokalu : "") + "\r\n" +
+                    firma.ulica + " " + firma.nrDomu + (!string.IsNullOrEmpty(firma.nrLokalu) ? "/" + firma.nrLokalu : "") + "\r\n" +
                     firma.kodPoczt + " " + Infra.GarmeTor.XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta); 
             } catch { }
             try { 
@@ -328,7 +328,7 @@ namespace Infra.Mandaty.DecyzjeW {
                 // The interest already recorded up to the title date goes in as the base for the
                 // calculator, together with the principal amount.
                 decimal podst = PaymentDetail.DajSumeOdsetek(this.decyzja, this.decyzja.dataTytul.Value);
-                if (decyzja.wskRaty.Value && decyzja.wskRaty != null)
+                if (decyzja.wskRaty == true)
                 {
                     try
                     {
@@ -465,7 +465,7 @@ namespace Infra.Mandaty.DecyzjeW {
             {
                 pdfFormFields.SetField(
                     "P_F_02",
-                    firma.ulica + " " + firma.nrDomu + (firma.nrLokalu != "" ? "/" + firma.nrLokalu : "") + "\r\n" +
+                    firma.ulica + " " + firma.nrDomu + (!string.IsNullOrEmpty(firma.nrLokalu) ? "/" + firma.nrLokalu : "") + "\r\n" +
                     firma.kodPoczt + " " + Infra.GarmeTor.XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
             }
             catch { }
@@ -674,7 +674,7 @@ namespace Infra.Mandaty.DecyzjeW {
                 decimal poz = decyzja.DecisionAmount.Value;
                 DateTime? termPl = decyzja.TerminPlatnosciPoZmianach();
                 decimal podst = PaymentDetail.DajSumeOdsetek(this.decyzja, this.decyzja.dataTytul.Value);
-                if (decyzja.wskRaty.Value && decyzja.wskRaty != null)
+                if (decyzja.wskRaty == true)
                 {
                     try
                     {
@@ -801,7 +801,7 @@ namespace Infra.Mandaty.DecyzjeW {
             {
                 w1 = true; w2 = pdfFormFields.SetField(
                     "E_2",
-                    firma.ulica + " " + firma.nrDomu + (firma.nrLokalu != "" ? "/" + firma.nrLokalu : "") + "\r\n" +
+                    firma.ulica + " " + firma.nrDomu + (!string.IsNullOrEmpty(firma.nrLokalu) ? "/" + firma.nrLokalu : "") + "\r\n" +
                     firma.kodPoczt + " " + Infra.GarmeTor.XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
                 if (diag) { if (!w1 || !w2) MessageBox.Show($"E_2 w1={w1} w2={w2}"); }
             }
@@ -875,7 +875,7 @@ namespace Infra.Mandaty.DecyzjeW {
             termPl = decyzja.TerminPlatnosciPoZmianach();
             var podst = PaymentDetail.DajSumeOdsetek(decyzja, decyzja.dataTytul.Value);
 
-            if (decyzja.wskRaty.Value && decyzja.wskRaty != null)
+            if (decyzja.wskRaty == true)
             {
                 try
                 {

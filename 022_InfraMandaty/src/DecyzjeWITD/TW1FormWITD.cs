@@ -1325,7 +1325,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             }
             try
             {
-                pdfFormFields.SetField("F_2", firma.ulica + " " + firma.nrDomu + (firma.nrLokalu != "" ? "/" + firma.nrLokalu : "")
+                pdfFormFields.SetField("F_2", firma.ulica + " " + firma.nrDomu + (!string.IsNullOrEmpty(firma.nrLokalu) ? "/" + firma.nrLokalu : "")
                     + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
             }
             catch
@@ -2028,7 +2028,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             }
             try
             {
-                var w = pdfFormFields.SetField("P_F_02", firma.ulica + " " + firma.nrDomu + (firma.nrLokalu != "" ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
+                var w = pdfFormFields.SetField("P_F_02", firma.ulica + " " + firma.nrDomu + (!string.IsNullOrEmpty(firma.nrLokalu) ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
                 if (komDiag && w == false)
                 {
                     MessageBox.Show(string.Format("P_F_02  w2={0}", w));
@@ -2319,8 +2319,8 @@ namespace Infra.Mandaty.DecyzjeWITD
                     MessageBox.Show("A1_13");
             }
 
-            // An 11-character nIP goes into A1_15 and any other length into A1_14.
-            if (dluznik.nIP.Length == 11)
+            // An 11-character nIP goes into A1_15 and any other length, or none, into A1_14.
+            if (dluznik.nIP != null && dluznik.nIP.Length == 11)
             {
                 try
                 {
@@ -2767,7 +2767,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             }
             try
             {
-                bool w = pdfFormFields.SetField("E_2", firma.ulica + " " + firma.nrDomu + (firma.nrLokalu != "" ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
+                bool w = pdfFormFields.SetField("E_2", firma.ulica + " " + firma.nrDomu + (!string.IsNullOrEmpty(firma.nrLokalu) ? "/" + firma.nrLokalu : "") + "\r\n" + firma.kodPoczt + " " + XSlMiast.DajObiekt(firma.idMiejscowosc).nMiasta);
                 if (komDiag && w == false)
                 {
                     MessageBox.Show(string.Format("E_2  w2={0}", w));
@@ -3018,26 +3018,33 @@ namespace Infra.Mandaty.DecyzjeWITD
             pdfFormFields = form.Fields;
 
 
-            // The template's validity date picks the field layout. Templates valid from 2020-07-01
-            // use the V3 field names ("1", "A1_…", "D_…", with "On" for checkboxes). Older ones
-            // use V2 names ("P_…", with "Yes").
-            if (formul.obowOd >= new DateTime(2020, 7, 1))
-            {
-                V3();
-            }
-            else
-            {
-                V2();
-            }
-
             try
             {
-                pdf.Save(endFile.FullName);
-                pdf.Close();
+                // The template's validity date picks the field layout. Templates valid from 2020-07-01
+                // use the V3 field names ("1", "A1_…", "D_…", with "On" for checkboxes). Older ones
+                // use V2 names ("P_…", with "Yes").
+                if (formul.obowOd >= new DateTime(2020, 7, 1))
+                {
+                    V3();
+                }
+                else
+                {
+                    V2();
+                }
+
+                try
+                {
+                    pdf.Save(endFile.FullName);
+                }
+                catch (Exception e)
+                {
+                    OknaDialogowe.ErrorSzablon("Błąd zamykania PDF", e);
+                    return;
+                }
             }
-            catch (Exception e)
+            finally
             {
-                OknaDialogowe.ErrorSzablon("Błąd zamykania PDF", e);
+                pdf.Close();
             }
 
             try
@@ -3055,8 +3062,8 @@ namespace Infra.Mandaty.DecyzjeWITD
                 OknaDialogowe.ErrorSzablon("Błąd otwierania Acrobat", e);
             }
 
-            // Reading back happens even when Save or Acrobat failed above. If the output file was
-            // never written, OpenRead throws here.
+            // Reading back happens even when Acrobat failed above; a failed Save has already ended
+            // the method.
             FileStream fs = endFile.OpenRead();
             BinaryReader br = new BinaryReader(fs);
             Byte[] dokument = new Byte[fs.Length];
