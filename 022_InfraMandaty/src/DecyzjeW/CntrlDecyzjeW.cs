@@ -32,7 +32,7 @@ namespace Infra.Mandaty.DecyzjeW
 		}
 
         [InfraExecutable("MDT", @"Odsetki decyzji Ważenie")]
-        [InfraPerm("MDT", "SLOW", "DECYZJE")]
+        [InfraPerm("MDT", "SLOW", "DECYZJEW")]
         public void PokazOdsetki()
         {
             // The runtime check uses the DECYZJEW permission. Without it, the user gets the

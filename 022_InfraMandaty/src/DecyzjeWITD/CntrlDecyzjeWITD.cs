@@ -27,7 +27,7 @@ namespace Infra.Mandaty.DecyzjeWITD {
         }
 
         [InfraExecutable("MDT", "Odsetki decyzji WITD")]
-        [InfraPerm("MDT", "SLOW", "DECYZJE")]
+        [InfraPerm("MDT", "SLOW", "DECYZJEWITD")]
         public void PokazOdsetki()
         {
             // Permission is checked before the form is built. When it is denied, a message is
