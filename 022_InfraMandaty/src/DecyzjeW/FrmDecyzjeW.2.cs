@@ -227,10 +227,14 @@ namespace Infra.Mandaty.DecyzjeW
             init = true;
             dtpOd.Value = DateTime.Today.AddYears(-1);
 
-            // If the form was opened for a specific decision, that decision must be among the rows
-            // loaded for the last year. FindByNrDec returns null otherwise.
+            // If the form was opened for a specific decision, it is set only when it is among the
+            // rows loaded for the last year. FindByNrDec returns null otherwise.
             if (decyzja != null)
-                UstawDecyzje(decyzja,ds.MDTDecyzjeW.FindByNrDec(decyzja.nrDec).KosztUpomnien);
+            {
+                DSDecyzjeW.MDTDecyzjeWRow wierszDecyzji = ds.MDTDecyzjeW.FindByNrDec(decyzja.nrDec);
+                if (wierszDecyzji != null)
+                    UstawDecyzje(decyzja,wierszDecyzji.KosztUpomnien);
+            }
 
         }
 
