@@ -39,6 +39,22 @@ namespace Infra.Tests.Mandaty
             Assert.Empty(poza);
         }
 
+        /// <summary>Okres bez decyzji: szczegóły poprzednio wskazanej decyzji (numer, kwoty) znikają z okna.</summary>
+        [Fact]
+        public void SlownikDecyzjiW_OkresBezDecyzji_SzczegolyWyczyszczone()
+        {
+            object[] stan = null;
+            var blad = GdyOkno<FrmDecyzjeW>(okno =>
+            {
+                Assert.NotEqual("", Pole<Infra.Formy.InfraTextBox>(okno, "txtNrDec").Text);
+                Pole<DateTimePicker>(okno, "dtpDo").Value = DateTime.Today.AddYears(-5);
+                stan = new object[] { Pole<Infra.Formy.InfraTextBox>(okno, "txtNrDec").Text, Pole<Infra.Formy.InfraNumericEdit>(okno, "nudPozostalo").ValueIsDbNull };
+            });
+            Uruchom(typeof(CntrlDecyzjeW), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Equal(new object[] { "", true }, stan);
+        }
+
         /// <summary>
         /// Wpłaty z okna decyzji: menu "Akcje specjalne" i paski okna wpłat w oknie; dwie wpłaty dłużnika (pierwsza raz bez
         /// wymaganej daty wpłaty) zapisane, Zapłacono i Pozostało decyzji idą za nimi.

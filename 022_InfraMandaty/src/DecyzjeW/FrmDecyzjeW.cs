@@ -269,13 +269,9 @@ namespace Infra.Mandaty.DecyzjeW
                 // The field is assigned before the null check, so the checkbox handlers see null
                 // and force their boxes to unchecked.
                 this.decyzja = decyzja;
-                if (decyzja == null)
-                {
-                    return;
-                }
-                this.lblKorespondencja.Text = MDTKorespondencjaW.DajPodsumowanie(decyzja.nrDec);
-                this.btnKorespondencja.Enabled = true;
-                this.btnKorespondencja2.Enabled = true;
+                this.lblKorespondencja.Text = decyzja != null ? MDTKorespondencjaW.DajPodsumowanie(decyzja.nrDec) : "";
+                this.btnKorespondencja.Enabled = decyzja != null;
+                this.btnKorespondencja2.Enabled = decyzja != null;
                 //Wyczyszczenie formatki
                 this.txtNrDec.Text = "";
                 this.txtNrPorz.Text = "";
@@ -316,6 +312,12 @@ namespace Infra.Mandaty.DecyzjeW
                 this.dtpUpDataOtrz.ValueIsDbNull = true;
                 this.dtpUpDataWys.ValueIsDbNull = true;
                 this.dtpUpTermPlat.ValueIsDbNull = true;
+                if (decyzja == null)
+                {
+                    this.dtpDataWpr.ValueIsDbNull = true;
+                    this.lblModyfikacja.Text = "";
+                    return;
+                }
                 //Wczytanie decyzji
                 this.lblModyfikacja.Text = "Ostatnia modyfikacja: " + decyzja.dataCzas.Value.ToShortDateString() + " przez " + upr.DajOpisUzytkownika(decyzja.oper);
                 this.txtNrDec.Text = decyzja.nrDec;
@@ -485,7 +487,10 @@ namespace Infra.Mandaty.DecyzjeW
                 // because nothing clamps it.
                 nudPozostalo.Value = to_pay + kosztUpom - decyzja.Zaplacono();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                OknaDialogowe.ErrorWLoad(ex, this);
+            }
         }
         /// <summary>
         /// Metoda obsługująca zdarzenie wywołujące załadowanie formatki
