@@ -64,6 +64,7 @@ namespace Infra.Mandaty.DecyzjeW
             {
                 frmWydruk.ShowDialog(this);
             }
+            frmWydruk.Dispose();
         }
     }
 }
