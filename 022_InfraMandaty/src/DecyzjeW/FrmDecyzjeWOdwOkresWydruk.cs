@@ -100,6 +100,7 @@ namespace Infra.Mandaty.DecyzjeW
             {
                 frmWydruk.ShowDialog(this);
             }
+            frmWydruk.Dispose();
         }
 
         #endregion
