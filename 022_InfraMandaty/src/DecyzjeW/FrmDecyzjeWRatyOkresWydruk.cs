@@ -90,12 +90,14 @@ namespace Infra.Mandaty.DecyzjeW
             this.rptRapWyboru.DataSource.Recordset = ds.RapWyboru;
 
             // przygotowanie wydruku
-            FrmWydruk frmWydruk = new FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-RATYOKRESW",
-                this.rptRapWyboru, null, this.rptTabelaNaglowkow, this.rptTabelaNumerow, this.rptDetale, null, null, true, null, bs, new Dictionary<string, string>(), new string[] { });
-            // The print dialog opens only when its Anuluj flag is false after construction.
-            if (!frmWydruk.Anuluj)
+            using (FrmWydruk frmWydruk = new FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-RATYOKRESW",
+                this.rptRapWyboru, null, this.rptTabelaNaglowkow, this.rptTabelaNumerow, this.rptDetale, null, null, true, null, bs, new Dictionary<string, string>(), new string[] { }))
             {
-                frmWydruk.ShowDialog(this);
+                // The print dialog opens only when its Anuluj flag is false after construction.
+                if (!frmWydruk.Anuluj)
+                {
+                    frmWydruk.ShowDialog(this);
+                }
             }
         }
 
