@@ -99,6 +99,7 @@ namespace Infra.Mandaty.DecyzjeW
             {
                 frmWydruk.ShowDialog(this);
             }
+            frmWydruk.Dispose();
         }
 
         #endregion
