@@ -65,6 +65,7 @@ namespace Infra.Mandaty.DecyzjeW
             // has not.
             if (!fWydruk.Anuluj)
                 fWydruk.ShowDialog(this);
+            fWydruk.Dispose();
                 
         }
 

@@ -90,6 +90,7 @@ namespace Infra.Mandaty.DecyzjeW
             // The dialog opens only when FrmWydruk did not set Anuluj during construction.
             if (!fWydruk.Anuluj)
                 fWydruk.ShowDialog(this);
+            fWydruk.Dispose();
 
         }
 

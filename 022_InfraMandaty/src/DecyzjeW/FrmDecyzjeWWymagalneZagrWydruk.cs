@@ -61,12 +61,14 @@ namespace Infra.Mandaty.DecyzjeW
             rptTabelaNumerow.DataSource.Recordset = BindSrc;
             rptRapWyboru.DataSource.Recordset = dsWydruk.RapWyboru;
 
-            var fWydruk = new FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-WYMZAGRW",
+            using (var fWydruk = new FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-WYMZAGRW",
                                         rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null,
-                                        BindSrc, new Dictionary<string, string>(), new string[0]);
-            // The dialog opens only if FrmWydruk did not cancel while it was being built.
-            if (!fWydruk.Anuluj)
-                fWydruk.ShowDialog(this);
+                                        BindSrc, new Dictionary<string, string>(), new string[0]))
+            {
+                // The dialog opens only if FrmWydruk did not cancel while it was being built.
+                if (!fWydruk.Anuluj)
+                    fWydruk.ShowDialog(this);
+            }
 
         }
 
