@@ -39,7 +39,7 @@ namespace Infra.Mandaty.DecyzjeW
         private void pskDecyzja_OnTextChange(object sender, EventArgs args)
         {
 
-            dec = DebtDecisionRecord.GetByNumber(pskDecyzja.Text);
+            try { dec = DebtDecisionRecord.GetByNumber(pskDecyzja.Text); } catch { dec = null; }
             if (dec != null)
             {
                 // Decisions paid in instalments have no single due date, so the date field is

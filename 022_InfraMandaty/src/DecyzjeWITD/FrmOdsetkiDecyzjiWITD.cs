@@ -29,7 +29,7 @@ namespace Infra.Mandaty.DecyzjeWITD
         {
             // Runs on every text change, so a partial or unknown number yields null and resets the
             // fields below.
-            dec = MDTDecyzjeWITD.FindByDecisionNumber(pskDecyzja.Text);
+            try { dec = MDTDecyzjeWITD.FindByDecisionNumber(pskDecyzja.Text); } catch { dec = null; }
 
             if (dec != null)
             {
