@@ -153,6 +153,24 @@ namespace Infra.Tests.Mandaty
         }
 
 
+        /// <summary>Tytuł wykonawczy TW-1 (wzór od 2020) decyzji dłużnika bez NIP: formularz wypełniony i zapisany w MDTTytulyW.</summary>
+        [Fact]
+        public void TW1_DluznikBezNIP_TytulZapisany()
+        {
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            using (System.IO.Stream s = typeof(PdfExtensions).Assembly.GetManifestResourceStream("Infra.Mandaty.Resources.tw1(4).pdf"))
+            using (System.IO.MemoryStream m = new System.IO.MemoryStream())
+            {
+                s.CopyTo(m);
+                new MDTFormularze("TW-1", new DateTime(2020, 7, 3), "Tytuł wykonawczy", "tw1(4).pdf", m.ToArray(), "INFRA", DateTime.Now).Dopisz();
+            }
+            baza.PolBezW("update MDTDecyzjeW set WskTytul = 1, KwotaTytul = 1000, DataTytul = @0, NrTyt = 'TW/1/2024' where NrDec = 'W/1/2024'", DateTime.Today, System.Data.DbType.DateTime, 8);
+
+            new TW1Form().FillTW1(DebtDecisionRecord.GetByNumber("W/1/2024"), upr, null);
+
+            Assert.True(MDTTytulyW.CzyIstnieje("W/1/2024"), string.Join(" | ", komunikaty));
+        }
+
         private static T Pole<T>(Form okno, string nazwa)
         {
             return (T)okno.GetType().GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);

@@ -543,7 +543,7 @@ namespace Infra.Mandaty.DecyzjeW {
             try { w1 = true; w2 = pdfFormFields.SetField("A1_12", miasto.nMiasta.ToUpper()); if (diag) { if (!w1 || !w2) MessageBox.Show($"P_A1_12 w1={w1} w2={w2}"); } } catch { if (diag) MessageBox.Show("A1_12"); }
             try { w1 = true; w2 = pdfFormFields.SetField("A1_13", dluznik.PostalCode); if (diag) { if (!w1 || !w2) MessageBox.Show($"P_A1_13 w1={w1} w2={w2}"); } } catch { if (diag) MessageBox.Show("A1_13"); }
             //dane identyfikujące nip i regon
-            if (dluznik.TaxId.Length == 11)
+            if (dluznik.TaxId != null && dluznik.TaxId.Length == 11)
                 try { w1 = true; w2 = pdfFormFields.SetField("A1_15", dluznik.TaxId); if (diag) { if (!w1 || !w2) MessageBox.Show($"P_A1_15 w1={w1} w2={w2}"); } } catch { if (diag) MessageBox.Show("A1_15"); }
             else
                 try { w1 = true; w2 = pdfFormFields.SetField("A1_14", dluznik.TaxId); if (diag) { if (!w1 || !w2) MessageBox.Show($"P_A1_14 w1={w1} w2={w2}"); } } catch { if (diag) MessageBox.Show("A1_14"); }
@@ -1023,16 +1023,24 @@ namespace Infra.Mandaty.DecyzjeW {
             if (w.Exists) { w.Delete(); }
             //otwórz wzorzec PDF otwórz wypełnij PDF zamknij
             pdf = new PdfLoadedDocument(f.FullName);
-            form = pdf.Form;
-            pdfFormFields = form.Fields;
-            //wypełnij
-            if (formul.obowOd >= new DateTime(2020,7,1))
-            {// działa dla formularza 1.04.2022
-                V3();
-            }
-            else
+            try
             {
-                V2();
+                form = pdf.Form;
+                pdfFormFields = form.Fields;
+                //wypełnij
+                if (formul.obowOd >= new DateTime(2020,7,1))
+                {// działa dla formularza 1.04.2022
+                    V3();
+                }
+                else
+                {
+                    V2();
+                }
+            }
+            catch
+            {
+                pdf.Close();
+                throw;
             }
 
 
@@ -1042,9 +1050,9 @@ namespace Infra.Mandaty.DecyzjeW {
                 // Saving writes the filled fields to tytul.pdf. A failure here is reported, but
                 // the method continues and will try to open and store whatever file exists.
                 pdf.Save(w.FullName);
-                pdf.Close();
             }
             catch (Exception ep) { OknaDialogowe.ErrorSzablon("Błąd zamykania PDF", ep); }
+            finally { pdf.Close(); }
             // otwórz do edycji za pomocą AdobeAcrobat
             try
             {
@@ -1057,12 +1065,22 @@ namespace Infra.Mandaty.DecyzjeW {
             }
             catch (Exception ea) { OknaDialogowe.ErrorSzablon("Błąd otwierania Acrobat", ea); }
             // dopisz do bazy
-            FileStream fs = w.OpenRead();
-            BinaryReader fq = new BinaryReader(fs);
-            byte[] fileByte = new byte[fs.Length];
-            int fileSize = Convert.ToInt32(fs.Length);
-            fileByte = fq.ReadBytes(fileSize);
-            fq.Close();
+            byte[] fileByte;
+            try
+            {
+                using (FileStream fs = w.OpenRead())
+                using (BinaryReader fq = new BinaryReader(fs))
+                {
+                    int fileSize = Convert.ToInt32(fs.Length);
+                    fileByte = fq.ReadBytes(fileSize);
+                }
+            }
+            catch (Exception er)
+            {
+                OknaDialogowe.ErrorSzablon("Błąd odczytu PDF", er);
+                if (f.Exists) { f.Delete(); }
+                return;
+            }
 
             // The record is stamped with the current user's login and the local time at the moment
             // of storing.
