@@ -174,11 +174,13 @@ namespace Infra.Mandaty.DecyzjeWITD
             init = true;
 			dtpOd.Value = DateTime.Today.AddYears(-1);
 
-			// When the form opens for a given decision, that decision must be in the loaded
-			// year-long range, or FindByNrDec returns null here.
+			// When the form opens for a given decision outside the loaded year-long range,
+			// FindByNrDec returns null here and the decision is not set.
 			if (decyzja != null)
 			{
-				UstawDecyzje(decyzja, ds.MDTDecyzjeWITD.FindByNrDec(decyzja.nrDec).KosztUpomnien);
+				var wierszDecyzji = ds.MDTDecyzjeWITD.FindByNrDec(decyzja.nrDec);
+				if (wierszDecyzji != null)
+					UstawDecyzje(decyzja, wierszDecyzji.KosztUpomnien);
 			}
         }
 
