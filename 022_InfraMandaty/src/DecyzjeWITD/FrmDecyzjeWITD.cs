@@ -178,15 +178,15 @@ namespace Infra.Mandaty.DecyzjeWITD
         }
 
         /// <summary>
-        /// Positioning on the given decision number is attempted only when the table has no rows
-        /// yet. The payment button is hidden and OK is shown because this is the selection mode of
-        /// the form.
+        /// The list is loaded only when the form is shown, so the grid is positioned on the given
+        /// decision number after that load. The payment button is hidden and OK is shown because
+        /// this is the selection mode of the form.
         /// </summary>
         internal DialogResult Szukaj(MDTDecyzjeWITD ent, IWin32Window parent)
         {
-            if (ent != null && ds.MDTDecyzjeWITD.Rows.Count == 0 )
+            if (ent != null)
             {
-                dg._UstawNaWierszu("NrDec", ent.nrDec);
+                Shown += delegate { dg._UstawNaWierszu("NrDec", ent.nrDec); };
             }
             btnWplata.Visible = false;
             infraForm5Buttons1.BtnOkVisible = true;
@@ -242,16 +242,21 @@ namespace Infra.Mandaty.DecyzjeWITD
             try
             {
                 // The decision is stored before the null check so that the checkbox handlers see
-                // null for an empty or unloaded selection. Note that a null decision returns
-                // before any field is cleared, so the previous decision's values stay on screen.
+                // null for an empty or unloaded selection. A null decision returns only after
+                // the fields are cleared, so no previous decision's values stay on screen.
                 this.decyzja = decyzja;
                 if (decyzja == null)
                 {
-                    return;
+                    this.lblKorespondencja.Text = "";
+                    btnKorespondencja.Enabled = false;
+                    btnKorespondencja2.Enabled = false;
                 }
-                this.lblKorespondencja.Text = MDTKorespondencjaWITD.DajPodsumowanie(decyzja.nrDec);
-                btnKorespondencja.Enabled = true;
-                btnKorespondencja2.Enabled = true;
+                else
+                {
+                    this.lblKorespondencja.Text = MDTKorespondencjaWITD.DajPodsumowanie(decyzja.nrDec);
+                    btnKorespondencja.Enabled = true;
+                    btnKorespondencja2.Enabled = true;
+                }
                 txtNrDec.Text = "";
                 txtNrPorz.Text = "";
                 pskDluznik.Text = "";
@@ -291,6 +296,12 @@ namespace Infra.Mandaty.DecyzjeWITD
                 dtpUpDataOtrz.ValueIsDbNull = true;
                 dtpUpDataWys.ValueIsDbNull = true;
                 dtpUpTermPlat.ValueIsDbNull = true;
+                if (decyzja == null)
+                {
+                    lblModyfikacja.Text = "";
+                    dtpDataWpr.ValueIsDbNull = true;
+                    return;
+                }
                 // dataCzas, dataWystawienia, DecisionAmount, SuspendIndicator and the four stage
                 // indicators are read through Value with no null check. A null in any of them
                 // throws and lands in the catch below.
