@@ -138,5 +138,28 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(2, baza.PolDajInt("select count(*) from MDTDecyzjeWITD"));
         }
 
+        [Fact]
+        public void ZmianaNumeruDecyzjiZRatami_RatyPodNowymNumerem()
+        {
+            // Decyzja rozłożona na jedną ratę; w oknie zmiany dostaje nowy numer.
+            Decyzja("WITD/3/2024", 300m, DateTime.Today.AddDays(-20));
+            baza.PolBezW("update MDTDecyzjeWITD set WskRaty=1, DataWplywuRaty=@0, DataRozstRaty=@0, WynikRaty='Dec. o rozłożeniu kary na raty', KwotaRaty=300 where NrDec='WITD/3/2024'",
+                DateTime.Today.AddDays(-30), System.Data.DbType.DateTime, 4);
+            baza.PolBezW("insert into MDTRatyWITD(NrDec, NrRaty, KwotaRaty, DataRaty) values ('WITD/3/2024', 0, 300, @0)", DateTime.Today.AddDays(10), System.Data.DbType.DateTime, 4);
+            foreach (string p in new[] { "10TermPlatDec_", "30TermPlatGITD_", "40TermPlatSad_" })
+                baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, '14', 1)", p, System.Data.DbType.AnsiString, p.Length);
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('100ProgFK_', 'T', '100ProgFK_', 'MDT', 1)");
+            var blad = GdyOkno<FrmDecyzjeWITDDM>(okno =>
+            {
+                Pole<Infra.Formy.InfraTextBox>(okno, "txtNrDec").Text = "WITD/30/2024";
+                Pole<Button>(okno, "btnOK").PerformClick();
+            });
+            new FrmDecyzjeWITDDM(new CntrlDecyzjeWITD(upr), upr).Modyfikuj(null, MDTDecyzjeWITD.FindByDecisionNumber("WITD/3/2024"));
+            Assert.Null(blad());
+            Assert.True(MDTDecyzjeWITD.FindByDecisionNumber("WITD/30/2024") != null, string.Join(" | ", komunikaty));
+            Assert.Equal(1, baza.PolDajInt("select count(*) from MDTRatyWITD where NrDec='WITD/30/2024'"));
+            Assert.Equal(0, baza.PolDajInt("select count(*) from MDTRatyWITD where NrDec='WITD/3/2024'"));
+        }
+
 }
 }

@@ -352,7 +352,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             // In the "INFRA" accounting mode the debtor picker is switched from the local debtor
             // class to the accounting dictionary class. Each property is reset and set in its own
             // try so that one failing setter does not stop the others.
-            if (pg.tekstParam == "INFRA")
+            if (pg != null && pg.tekstParam == "INFRA")
             {
                 try
                 {
@@ -661,16 +661,18 @@ namespace Infra.Mandaty.DecyzjeWITD
 					// lets a renamed decision number be saved.
 					dz.Modyfikuj(modyfikowany.nrDec);
                     // The schedule is replaced, not merged. All stored installments are deleted,
-                    // then every non-deleted row in the dataset is inserted again with the current
-                    // operator and time stamp.
+                    // then, while relief is ticked, every non-deleted row in the dataset is inserted
+                    // again under the current number with the current operator and time stamp.
+                    MDTRatyWITD.UsunRatyDecyzji(modyfikowany.nrDec);
                     MDTRatyWITD.UsunRatyDecyzji(dz.nrDec);
-                    for (int i = 0; i < ds.MDTRatyWITD.Rows.Count; i++)
+                    for (int i = 0; chkRaty.Checked && i < ds.MDTRatyWITD.Rows.Count; i++)
                     {
                         DSDecyzjeWITD.MDTRatyWITDRow wiersz = ds.MDTRatyWITD[i];
                         // Rows marked Deleted are still present in the table until AcceptChanges.
                         // Their field values cannot be read, so they must be skipped.
                         if (wiersz.RowState != DataRowState.Deleted)
                         {
+                            wiersz[0] = dz.nrDec;
                             MDTRatyWITD d = MDTRatyWITD.DataRow2MDTRatyWITD(wiersz);
                             d.oper = upr.Login;
                             d.dataCzas = DateTime.Now;
@@ -741,11 +743,12 @@ namespace Infra.Mandaty.DecyzjeWITD
                     // A new decision should have no installments yet. The delete still runs so
                     // that rows left over under the same number are not duplicated.
                     MDTRatyWITD.UsunRatyDecyzji(dz.nrDec);
-                    for (int i = 0; i < ds.MDTRatyWITD.Rows.Count; i++)
+                    for (int i = 0; chkRaty.Checked && i < ds.MDTRatyWITD.Rows.Count; i++)
                     {
                         DSDecyzjeWITD.MDTRatyWITDRow wiersz = ds.MDTRatyWITD[i];
                         if (wiersz.RowState != DataRowState.Deleted)
                         {
+                            wiersz[0] = dz.nrDec;
                             MDTRatyWITD d = MDTRatyWITD.DataRow2MDTRatyWITD(wiersz);
                             d.oper = upr.Login;
                             d.dataCzas = DateTime.Now;
@@ -846,10 +849,6 @@ namespace Infra.Mandaty.DecyzjeWITD
 
                     //wyliczanie nrporz
                     this.txtNrPorz.Text = (MDTDecyzjeWITD.DajMaxNumerPorz(this.dtpDataDec.Value.Year) + 1).ToString();
-                    // The flag is set after the Text assignment on purpose. Assigning Text raises
-                    // TextChanged, which clears the flag, so setting it earlier would lose it.
-                    pobierzNrKol = true;
-
                     // With the formatting parameter on, a short number is zero-padded to four
                     // digits and the current year is appended. For example, a maximum of 41 gives
                     // "42", which becomes "0042" followed by the four-digit year, eight characters
@@ -858,13 +857,16 @@ namespace Infra.Mandaty.DecyzjeWITD
                     if (bForNum && this.txtNrPorz.Text.Length < 8)
                         if (!this.txtNrPorz.Text.EndsWith(DateTime.Today.Year.ToString()))
                             this.txtNrPorz.Text = this.txtNrPorz.Text.PadLeft(4, '0') + DateTime.Today.Year.ToString();
+                    // The flag is set after the Text assignments on purpose. Assigning Text raises
+                    // TextChanged, which clears the flag, so setting it earlier would lose it.
+                    pobierzNrKol = true;
                 }
 			}
 		}
 
 		private void dtpDataOtrz_ValueChanged ( object sender, System.EventArgs e )
 		{
-            if (this.dtpDataOtrz.Value.Year > 1900)
+            if (this.dtpDataOtrz.Value.Year > 1900 && this.pskDluznik.Text != "")
             {
                 this.dtpTermPlat.Value = CntrlSpecjalne.COVID19TermPlat(this.dtpDataOtrz.Value, CntrlSpecjalne.TypDec.WITD,
                     CntrlSpecjalne.TypTerm.WITD, Convert.ToInt32(this.pskDluznik.Text));
