@@ -87,6 +87,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             // shown.
             if (!frm.Anuluj)
                 frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         /// <summary>
