@@ -62,6 +62,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             {
                 frmWydruk.ShowDialog(this);
             }
+            frmWydruk.Dispose();
         }
 
         #region Windows Form Designer generated code
