@@ -83,6 +83,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             // If FrmWydruk set Anuluj while it was being built, nothing is shown.
             if (!frm.Anuluj)
                 frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         /// <summary>

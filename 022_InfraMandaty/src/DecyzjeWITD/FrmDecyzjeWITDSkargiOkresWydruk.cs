@@ -84,6 +84,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             // If FrmWydruk set Anuluj while it was being built, the dialog is skipped.
             if (!frm.Anuluj)
                 frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         /// <summary>
