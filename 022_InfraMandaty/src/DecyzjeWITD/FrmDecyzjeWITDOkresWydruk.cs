@@ -120,14 +120,15 @@ namespace Infra.Mandaty.DecyzjeWITD
             this.rptTabelaNumerow.DataSource.Recordset = src;
             this.rptRapWyboru.DataSource.Recordset = ds.RapWyboru;
 
-            FrmWydruk frm = new FrmWydruk(oknoRodzica, upr,
+            using (FrmWydruk frm = new FrmWydruk(oknoRodzica, upr,
                 "MDT", kodRap, rptRapWyboru,
                 null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, null, true, null, src,
-                new Dictionary<string, string>());
-
-            // The dialog opens only if FrmWydruk did not set Anuluj.
-            if (!frm.Anuluj)
-                frm.ShowDialog(this);
+                new Dictionary<string, string>()))
+            {
+                // The dialog opens only if FrmWydruk did not set Anuluj.
+                if (!frm.Anuluj)
+                    frm.ShowDialog(this);
+            }
         }
 
         /// <summary>

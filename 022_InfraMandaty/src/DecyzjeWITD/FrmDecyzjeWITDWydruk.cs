@@ -55,6 +55,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             {
                 frm.ShowDialog(this);
             }
+            frm.Dispose();
 
         }
     }
