@@ -75,14 +75,15 @@ namespace Infra.Mandaty.DecyzjeWITD
             this.rptTabelaNumerow.DataSource.Recordset = src;
             this.rptRapWyboru.DataSource.Recordset = ds.RapWyboru;
 
-            FrmWydruk frm = new FrmWydruk(oknoRodzica, upr,
+            using (FrmWydruk frm = new FrmWydruk(oknoRodzica, upr,
                 "MDT", kodRap, rptRapWyboru,
                 null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, null, true, null, src,
-                new Dictionary<string, string>());
-
-            // If FrmWydruk set Anuluj while it was being built, the dialog is skipped.
-            if (!frm.Anuluj)
-                frm.ShowDialog(this);
+                new Dictionary<string, string>()))
+            {
+                // If FrmWydruk set Anuluj while it was being built, the dialog is skipped.
+                if (!frm.Anuluj)
+                    frm.ShowDialog(this);
+            }
         }
 
         /// <summary>
