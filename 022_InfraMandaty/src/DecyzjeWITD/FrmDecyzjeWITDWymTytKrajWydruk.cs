@@ -71,6 +71,7 @@ namespace Infra.Mandaty.DecyzjeWITD {
             FrmWydruk frm = new FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-TYTKRAJWITD", rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, null, true, null, bs, new Dictionary<string, string>(), null);
             if (!frm.Anuluj)
                 frm.ShowDialog(this);
+            frm.Dispose();
         }
 
     }

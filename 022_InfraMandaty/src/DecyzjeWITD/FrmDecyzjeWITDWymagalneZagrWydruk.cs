@@ -43,9 +43,10 @@ namespace Infra.Mandaty.DecyzjeWITD {
             rptRapWyboru.DataSource.Recordset = ds.RapWyboru;
             // The report code distinguishes this list from the domestic ones within the shared
             // preview.
-            FrmWydruk frm = new FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-WYMZAGRWITD", rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, bs, new Dictionary<string, string>());
-            if (!frm.Anuluj)
-                frm.ShowDialog(this);
+            using (FrmWydruk frm = new FrmWydruk(oknoRodzica, upr, "MDT", "MDT-DEC-WYMZAGRWITD", rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, bs, new Dictionary<string, string>())) {
+                if (!frm.Anuluj)
+                    frm.ShowDialog(this);
+            }
         }
 
     }
