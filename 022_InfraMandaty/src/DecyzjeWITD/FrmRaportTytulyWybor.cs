@@ -55,7 +55,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             // decision mode both dates are sent as null.
             var od = dtpOd.Enabled ? dtpOd.Value : (DateTime?)null;
             var @do = dtpDo.Enabled ? dtpDo.Value : (DateTime?)null;
-            MDTDecyzjeWITD.GetDataRaportTytuly(pskDecyzja.Text, od, @do, rdbNierozliczone.Checked, raportDan);
+            MDTDecyzjeWITD.GetDataRaportTytuly(pskDecyzja.Text, od, @do, rdbTytułyZaOkres.Checked && rdbNierozliczone.Checked, raportDan);
 
             var frmRaportTytulyWydruk = new FrmRaportTytulyWydruk(upr, cntrl);
             var filtr = "";
