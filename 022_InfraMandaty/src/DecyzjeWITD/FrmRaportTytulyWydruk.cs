@@ -56,6 +56,7 @@ namespace Infra.Mandaty.DecyzjeWITD
             {
                 frm.ShowDialog(this);
             }
+            frm.Dispose();
 
         }
     }
