@@ -510,11 +510,11 @@ namespace Infra.Mandaty.DecyzjeWITD
                 drugi.Adres.PodzialAdm = new ETw.Forms.TW1_5.TAdresPolskiPodzialAdm();
                 drugi.Adres.PodzialAdm.Item = new ETw.Forms.TW1_5.TAdresPolskiPodzialAdmOpisowy()
                 {
-                    Gmina = gminaWierzyciela.nGmina,
+                    Gmina = gminaWierzyciela == null ? "" : gminaWierzyciela.nGmina,
                     Miejscowosc = miastoWierzyciela.nMiasta,
                     NazwaUlicy = firma.ulica,
-                    Powiat = powiatWierzyciela.nPowiat,
-                    Wojewodztwo = wojWierzyciela.nWojew,
+                    Powiat = powiatWierzyciela == null ? "" : powiatWierzyciela.nPowiat,
+                    Wojewodztwo = wojWierzyciela == null ? "" : wojWierzyciela.nWojew,
 
                 };
 
@@ -2870,7 +2870,7 @@ namespace Infra.Mandaty.DecyzjeWITD
                 }
                 if (miasto.komentarzKodPoczt != null && miasto.komentarzKodPoczt != "")
                 {
-                    otwMsg = otwMsg + "Kod pocztowy: " + dluznik.kod;
+                    otwMsg = otwMsg + "Kod pocztowy: " + miasto.komentarzKodPoczt;
                 }
                 // The debtor's postal code is appended after a space, so the two parts of the
                 // message never run together.
