@@ -59,6 +59,7 @@ namespace Infra.Mandaty {
             // modally only when that did not happen.
             if (w.Anuluj == false)
                 w.ShowDialog(this);
+            w.Dispose();
         }
 
         protected override void Dispose(bool disposing) {
