@@ -65,6 +65,7 @@ namespace Infra.Mandaty
             {
                 fw.ShowDialog(this);
             }
+            fw.Dispose();
         }
 
         protected override void Dispose(bool disposing)
