@@ -28,6 +28,7 @@ namespace Infra.Mandaty
             // built.
             if (!swydruk.Anuluj)
                 swydruk.ShowDialog(this);
+            swydruk.Dispose();
         }
     }
 
