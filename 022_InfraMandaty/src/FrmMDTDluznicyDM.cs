@@ -214,7 +214,10 @@ namespace Infra.Mandaty
                                                 // already stored in the linked register for this
                                                 // symbol and replaces only the debtor data.
                                                 MDTDluznicyWITD witd = MDTDluznicyWITD.DajObiekt(dluznik.symbol);
-                                                new MDTDluznicyWITD(dluznik) { sySlow = witd.sySlow, syAnal = witd.syAnal }.Modyfikuj();
+                                                if (witd == null)
+                                                        new MDTDluznicyWITD(dluznik).Dopisz();
+                                                else
+                                                        new MDTDluznicyWITD(dluznik) { sySlow = witd.sySlow, syAnal = witd.syAnal }.Modyfikuj();
                                         }
                                         upr.DajDostepBd().ZamknijTransakcje(true);
                                         upr.DajDostepBd().ZamknijPolaczenie();
