@@ -253,7 +253,7 @@ namespace Infra.Mandaty
 
                 cmbMiasto.Enabled = true;
                 cmbMiasto.TabStop = true;
-                cmbMiasto.Enabled = true;
+                cmbMiasto._Wymagane = true;
 
                 txtKod.Enabled = true;
                 txtKod.TabStop = true;
