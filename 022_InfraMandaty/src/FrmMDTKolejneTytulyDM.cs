@@ -118,9 +118,10 @@ namespace Infra.Mandaty
 			{
 				txtTytulNrTyt.Text = modyfikowany.nrTyt;
 				nudTytulKwotaDec.Value = modyfikowany.kwotaTytul;
-				// Throws if the stored title date is null; rows read from the database may carry a
-				// null date.
-				dtpTytulData.Value = modyfikowany.dataTytul.Value;
+				// Rows read from the database may carry a null title date; the picker then keeps
+				// its default.
+				if ( modyfikowany.dataTytul.HasValue )
+					dtpTytulData.Value = modyfikowany.dataTytul.Value;
 
 				nudTytulKwotaDec.Select();
 			}

@@ -133,10 +133,11 @@ namespace Infra.Mandaty
             if (modyfikowany != null)
             {
                 txtTytulNrTyt.Text = modyfikowany.nrTyt;
-                // Assigning the nullable amount straight to the control; dataTytul.Value below
-                // throws if the stored date is null.
+                // Assigning the nullable amount straight to the control; a null stored date
+                // leaves the picker at its default.
                 nudTytulKwotaDec.Value = modyfikowany.kwotaTytul;
-                dtpTytulData.Value = modyfikowany.dataTytul.Value;
+                if (modyfikowany.dataTytul.HasValue)
+                    dtpTytulData.Value = modyfikowany.dataTytul.Value;
                 nudTytulKwotaDec.Select();
             }
             else
