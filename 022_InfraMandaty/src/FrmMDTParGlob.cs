@@ -188,6 +188,8 @@ namespace Infra.Mandaty
                                                 throw;
                                             }
                                         }
+                                        if (!MDTParGlob.DataRow2MDTParGlob(dsParametry.MDTParGlob.FindBySyParam("05NumDec")).Modyfikuj())
+                                            throw new Exception();
                                         upr.DajDostepBd().ZamknijTransakcje(true);
                                         upr.DajDostepBd().ZamknijPolaczenie();
                                     }
@@ -295,7 +297,7 @@ db.[name] = (SELECT DB_NAME() AS[Current Database])");
                                     if (ix >= 0)
                                     {
                                         int i3 = s.IndexOf(';', ix);
-                                        s = s.Substring(0, ix) + s.Substring(i3 + 1);
+                                        s = i3 < 0 ? s.Substring(0, ix) : s.Substring(0, ix) + s.Substring(i3 + 1);
                                     }
                                     SqlConnectionStringBuilder stringBuilder = new SqlConnectionStringBuilder(s);
                                     stringBuilder.InitialCatalog = "InfraDOK";
@@ -586,8 +588,9 @@ REFERENCES [dbo].[Typy] ([kategoria], [typ])");
         private void dgMain_AfterEdit(object sender, RowColEventArgs e)
         {
             dgMain.Cols[e.Col].Editor = null;
-            if (dgMain.Rows[e.Row]["Typ"].ToString() == "D")
-                dgMain[e.Row,e.Col] = DateTime.Parse(dgMain[e.Row, e.Col].ToString()).ToShortDateString();
+            DateTime d;
+            if (dgMain.Rows[e.Row]["Typ"].ToString() == "D" && dgMain[e.Row, e.Col] != null && DateTime.TryParse(dgMain[e.Row, e.Col].ToString(), out d))
+                dgMain[e.Row,e.Col] = d.ToShortDateString();
         }
     }
 }
