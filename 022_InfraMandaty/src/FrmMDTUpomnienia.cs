@@ -384,7 +384,7 @@ namespace Infra.Mandaty
                                     if (druk.ShowDialog(this) != System.Windows.Forms.DialogResult.Ignore)
                                     {
                                         SyvaTia.Dokumenty.ZapiszDokument(nazwa, druk.NazwaDokumentyDoZapisuNaDysk);
-                                        return;
+                                        continue;
                                     }
                                     continue;
                                 }
@@ -522,8 +522,8 @@ namespace Infra.Mandaty
                 {
                     MDTUpomnienia up = MDTUpomnienia.DajObiekt(
                     ((DSUpomnienia.MDTUpomnieniaRow)((DataRowView)this.bds.Current).Row).NrUpomnienia);
-                    // The delete runs only when 01MagicWord is on. Otherwise, and on any
-                    // exception, nothing happens and no message is shown.
+                    // The delete runs only when 01MagicWord is on. Otherwise nothing happens; an
+                    // exception is reported in a message.
                     if (Infra.Mandaty.MDTParGlob.DajWartoscParametru("01MagicWord", false.ToString()) == true.ToString())
                     {
                         SyvaTia.Start.UstawSrodowisko(Infra.GarmeTor.XParGlob.DajObiekt(Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO, "10ConStr").tekstParam, System.Windows.Forms.Application.StartupPath);
@@ -538,9 +538,9 @@ namespace Infra.Mandaty
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    OknaDialogowe.UsuniecieNiePowiodloSie(this, ex);
                 }
             }
         }

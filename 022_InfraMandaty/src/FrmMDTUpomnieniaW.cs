@@ -376,14 +376,12 @@ namespace Infra.Mandaty
                                     SyvaTia.Dokumenty.SetKategoria(kat); 
                                     SyvaTia.Dokumenty.SetTyp("UPOM");
 
-                                    // Any result other than Ignore saves the document under idDok
-                                    // and leaves the whole method at once, so at most one marked
-                                    // row is handled per click in this mode; rows after it are not
-                                    // processed.
+                                    // Any result other than Ignore saves the document under idDok,
+                                    // and the next marked row is handled.
                                     if (d.ShowDialog(this) != DialogResult.Ignore)
                                     {
                                         SyvaTia.Dokumenty.ZapiszDokument(idDok, d.NazwaDokumentyDoZapisuNaDysk);
-                                        return;
+                                        continue;
                                     }
                                 }
                             }

@@ -316,12 +316,11 @@ namespace Infra.Mandaty
                                 SyvaTia.Dokumenty.SetKategoria(kDok);
                                 SyvaTia.Dokumenty.SetTyp("UPOM");
                                 // Any result other than Ignore saves the document under the
-                                // reminder's name and leaves the method, so later checked rows are
-                                // not reached in this pass.
+                                // reminder's name, and the next checked row is handled.
                                 if (druk.ShowDialog(this) != DialogResult.Ignore)
                                 {
                                     SyvaTia.Dokumenty.ZapiszDokument(nazwaDokumentuWarhous, druk.NazwaDokumentyDoZapisuNaDysk);
-                                    return;
+                                    continue;
                                 }
                             }
                         }
