@@ -385,11 +385,13 @@ namespace Infra.Mandaty
                                     }
                                 }
                             }
-                            catch (System.IO.IOException)
+                            catch (System.IO.IOException ex)
                             {
+                                InfraToastNotifier.Ostrzezenie("Nie udało się wydrukować upomnienia " + dg[nrWiersza, "NrUpomnienia"].ToString(), ex.Message);
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                InfraToastNotifier.Ostrzezenie("Nie udało się wydrukować upomnienia " + dg[nrWiersza, "NrUpomnienia"].ToString(), ex.Message);
                             }
                         }
                         else
