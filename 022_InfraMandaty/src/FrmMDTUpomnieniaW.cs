@@ -515,7 +515,7 @@ namespace Infra.Mandaty
         private void btnUsunDok_Click(object sender, EventArgs e)
         {
             // Removes only the archived generated document; the reminder itself stays. Errors are
-            // swallowed, so the button stays enabled if removal fails.
+            // reported, and the button stays enabled if removal fails.
             if (OknaDialogowe.Usunac(this, "Usunąć dokument?", "Usunąć wygenerowane upomnienie?") == DialogResult.Yes)
             {
                 try
@@ -539,7 +539,10 @@ namespace Infra.Mandaty
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    OknaDialogowe.UsuniecieNiePowiodloSie(this, ex);
+                }
             }
         }
 

@@ -435,7 +435,7 @@ namespace Infra.Mandaty
 
         private void btnUsunDok_Click(object sender, EventArgs e)
         {
-            // Errors here are swallowed, and the button stays enabled when nothing was deleted.
+            // Errors here are reported to the user, and the button stays enabled when nothing was deleted.
             if (Standardy.OknaDialogowe.Usunac(this, "Usunąć dokument?", "Usunąć wygenerowane upomnienie?") == DialogResult.Yes)
             {
                 try
@@ -455,9 +455,9 @@ namespace Infra.Mandaty
                         }
                     }
                 }
-                catch
+                catch (Exception x)
                 {
-
+                    Standardy.OknaDialogowe.UsuniecieNiePowiodloSie(this, x);
                 }
             }
         }
