@@ -133,7 +133,8 @@ namespace Infra.Mandaty
                     ent.Modyfikuj();
                     // This runs after the reminder is saved, so the reminder just written stays
                     // the only active one for its decision.
-                    ent.DezaktywujInneUpomnienia();
+                    if (chkAktywne.Checked)
+                        ent.DezaktywujInneUpomnienia();
 
                     if (dec.wskOdsetki.Value == true)
                     {
@@ -176,7 +177,8 @@ namespace Infra.Mandaty
                 try
                 {
                     ent.Dopisz();
-                    ent.DezaktywujInneUpomnienia();
+                    if (chkAktywne.Checked)
+                        ent.DezaktywujInneUpomnienia();
 
                     // Same interest step as in the edit branch; keep the two in step when changing
                     // either.

@@ -178,7 +178,8 @@ namespace Infra.Mandaty
                     mDTUpomnieniaW.Modyfikuj();
                     // Deactivation runs after the save so that it acts on the reminder just
                     // written.
-                    mDTUpomnieniaW.DezaktywujInneUpomnienia();
+                    if (chkAktywne.Checked)
+                        mDTUpomnieniaW.DezaktywujInneUpomnienia();
 					if (dec.InterestFlag.Value)
 					{
                         // Existing interest rows are deleted before new ones are generated, so
@@ -214,7 +215,8 @@ namespace Infra.Mandaty
 				try
 				{
 					mDTUpomnieniaW.Dopisz();
-                    mDTUpomnieniaW.DezaktywujInneUpomnienia();
+                    if (chkAktywne.Checked)
+                        mDTUpomnieniaW.DezaktywujInneUpomnienia();
 					if (dec.InterestFlag.Value)
 					{
                         MDTUpomnieniaOdsetkiW.Usun(mDTUpomnieniaW);

@@ -130,7 +130,8 @@ namespace Infra.Mandaty
                     // Runs after the reminder is saved, so the one just written stays active while
                     // the others for the same decision are switched off; the user already agreed
                     // to this in the question above.
-                    temp.DezaktywujInneUpomnienia();
+                    if (a)
+                        temp.DezaktywujInneUpomnienia();
                     // Interest rows are rebuilt only for decisions flagged for interest. Old rows
                     // are deleted first, so saving twice never leaves duplicate interest rows for
                     // one reminder.
@@ -165,7 +166,8 @@ namespace Infra.Mandaty
                 try
                 {
                     temp.Dopisz();
-                    temp.DezaktywujInneUpomnienia();
+                    if (a)
+                        temp.DezaktywujInneUpomnienia();
                     if (dec.InterestIndicator.Value == true)
                     {
                         MDTUpomnieniaOdsetkiWITD.Usun(temp);
