@@ -55,8 +55,8 @@ namespace Infra.Mandaty
 
         /// <summary>
         /// Each type reloads only its own instalment table for the current decision. When the list
-        /// is empty, Current is null and the cast throws. The empty catch then leaves the
-        /// instalment table cleared.
+        /// is empty, Current is null and the cast throws. The first catch then leaves the
+        /// instalment table cleared; any other load error is shown to the user.
         /// </summary>
         private void bdsDecyzje_CurrentChanged(object sender, EventArgs e)
         {
@@ -81,7 +81,11 @@ namespace Infra.Mandaty
                     MDTRatyWITD.DajWszystkoDlaDecyzji(ds, dec.NrDec);
                 }
             }
-            catch { } 
+            catch (NullReferenceException) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
