@@ -45,6 +45,7 @@ namespace Infra.Mandaty
             // FrmWydruk can be cancelled while it is being built. In that case no dialog is shown.
             if (!frm.Anuluj)
                 frm.ShowDialog(this);
+            frm.Dispose();
         }
     }
 }

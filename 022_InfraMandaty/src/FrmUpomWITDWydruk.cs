@@ -29,13 +29,18 @@ namespace Infra.Mandaty
                 InfraToastNotifier.Ostrzezenie("Brak danych według zadanych parametrów", "");
                 return;
             }
-            // Each row's decision must exist and have both an issue date and a changed payment
-            // term. Nullable .Value has no fallback if either is missing.
+            // Each row's decision is looked up for its issue date and changed payment
+            // term. A missing decision or value leaves the row's field unset.
             foreach (DSUpomnieniaWITDWydruk.MDTUpomnieniaWITDRow row in ds.MDTUpomnieniaWITD.Rows)
             {
                 MDTDecyzjeWITD dec = MDTDecyzjeWITD.FindByDecisionNumber(row.Decyzja);
-                row.DataDec = dec.dataWystawienia.Value;
-                row.TermPlat = dec.TerminPlatnosciPoZmianach().Value;
+                if (dec == null)
+                    continue;
+                if (dec.dataWystawienia.HasValue)
+                    row.DataDec = dec.dataWystawienia.Value;
+                var termPlat = dec.TerminPlatnosciPoZmianach();
+                if (termPlat.HasValue)
+                    row.TermPlat = termPlat.Value;
             }
             // Full DateTime.ToString puts both dates, with their time parts, in the current
             // culture format into the title.
@@ -50,6 +55,7 @@ namespace Infra.Mandaty
             FrmWydruk frm = new FrmWydruk(oknoRodzica, upr, "MDT", @"MDT-UPOM-OKRESWITD", rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, bsDet, new Dictionary<string, string>());
             if(!frm.Anuluj)
             frm.ShowDialog(this);
+            frm.Dispose();
         }
     }
 }

@@ -36,13 +36,18 @@ namespace Infra.Mandaty
                 return;
             }
 
-            // The decision's issue date and payment term are copied onto each row. Every decision
-            // must have both, or Value throws.
+            // The decision's issue date and payment term are copied onto each row. A missing
+            // decision or value leaves the row's field unset.
             foreach (DSUpomnieniaWydruk.MDTUpomnieniaRow row in ds.MDTUpomnienia.Rows)
             {
                 var dec = MDTDecyzje.DajObiekt(row.Decyzja);
-                row.DataDec = dec.dataWystawienia.Value;
-                row.TermPlat = dec.TerminPlatnosciPoZmianach(null).Value;
+                if (dec == null)
+                    continue;
+                if (dec.dataWystawienia.HasValue)
+                    row.DataDec = dec.dataWystawienia.Value;
+                var termPlat = dec.TerminPlatnosciPoZmianach(null);
+                if (termPlat.HasValue)
+                    row.TermPlat = termPlat.Value;
             }
 
             // DateTime.ToString uses the current culture and includes the time of day.

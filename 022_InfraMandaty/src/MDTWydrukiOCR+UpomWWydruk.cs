@@ -89,8 +89,13 @@ namespace Infra.Mandaty
             foreach (DSUpomnieniaWWydruk.MDTUpomnieniaWRow row in ds.MDTUpomnieniaW.Rows)
             {
                 DebtDecisionRecord dec = DebtDecisionRecord.GetByNumber(row.Decyzja);
-                row.DataDec = dec.dataWystawienia.Value;
-                row.TermPlat = dec.TerminPlatnosciPoZmianach(null).Value;
+                if (dec == null)
+                    continue;
+                if (dec.dataWystawienia.HasValue)
+                    row.DataDec = dec.dataWystawienia.Value;
+                var termPlat = dec.TerminPlatnosciPoZmianach(null);
+                if (termPlat.HasValue)
+                    row.TermPlat = termPlat.Value;
             }
 
 
