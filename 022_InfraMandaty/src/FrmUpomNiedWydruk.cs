@@ -60,6 +60,7 @@ namespace Infra.Mandaty
             {
                 frmwydruk.ShowDialog(this);
             }
+            frmwydruk.Dispose();
         }
     }
 }

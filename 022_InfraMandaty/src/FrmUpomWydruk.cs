@@ -72,6 +72,7 @@ namespace Infra.Mandaty
             {
                 frmwydruk.ShowDialog(this);
             }
+            frmwydruk.Dispose();
         }
     }
 }
