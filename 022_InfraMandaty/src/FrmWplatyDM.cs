@@ -103,13 +103,28 @@ namespace Infra.Mandaty
             upr.DajDostepBd().OtworzTransakcje();
 
             // A deposit is rebooked only once: after dataPrzeksiegowania is set, choosing it again
-            // neither reassigns it nor changes its date. The update sits before the try, so if it
-            // throws, the open transaction is neither committed nor rolled back here.
+            // neither reassigns it nor changes its date. If the update throws, the open
+            // transaction is rolled back and the connection closed here.
             if (kaucja != null && !kaucja.dataPrzeksiegowania.HasValue)
             {
-                kaucja.decyzja = decyzja.nrDec;
-                kaucja.dataPrzeksiegowania = dtpDataWplaty.Value;
-                kaucja.Modyfikuj();
+                try
+                {
+                    kaucja.decyzja = decyzja.nrDec;
+                    kaucja.dataPrzeksiegowania = dtpDataWplaty.Value;
+                    kaucja.Modyfikuj();
+                }
+                catch (Exception ex)
+                {
+                    upr.DajDostepBd().ZamknijTransakcje(false);
+                    upr.DajDostepBd().ZamknijPolaczenie();
+
+                    if (modyfikowany != null)
+                        OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
+                    else
+                        OknaDialogowe.DodawanieNiePowiodloSie(this, ex);
+                    this.wartosc = null;
+                    return;
+                }
             }
 
             if (modyfikowany != null)
