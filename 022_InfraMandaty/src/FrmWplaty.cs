@@ -229,6 +229,11 @@ namespace Infra.Mandaty
 
         private void zwróćWpłatęToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!upr.CzyUprawniony("MDT", "SLOW", "WPLATY", "NOWY"))
+            {
+                InfraToastNotifier.Ostrzezenie("Brak uprawnień", "");
+                return;
+            }
             if (this.bds.Current != null)
             {
                 var dr = (DSMDTWplaty.MDTWplatyRow)((DataRowView)this.bds.Current).Row;

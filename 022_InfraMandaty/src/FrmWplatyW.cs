@@ -205,6 +205,11 @@ namespace Infra.Mandaty
 
         private void zwróćWpłatęToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!upr.CzyUprawniony("MDT", "SLOW", "WPLATYW", "NOWY"))
+            {
+                Automaty.InfraToastNotifier.Ostrzezenie("Brak uprawnień");
+                return;
+            }
             if (bds.Current != null)
             {
                 DSMDTWplatyW.MDTWplatyWRow wplata = (DSMDTWplatyW.MDTWplatyWRow)((DataRowView)bds.Current).Row;

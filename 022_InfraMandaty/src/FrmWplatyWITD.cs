@@ -226,6 +226,11 @@ namespace Infra.Mandaty
         /// </summary>
         private void zwróćWpłatęToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!upr.CzyUprawniony("MDT", "SLOW", "WPLATYWITD", "NOWY"))
+            {
+                InfraToastNotifier.Ostrzezenie("Brak uprawnień", "");
+                return;
+            }
             if (bds.Current != null)
             {
                 DSMDTWplatyWITD.MDTWplatyWITDRow row = (DSMDTWplatyWITD.MDTWplatyWITDRow)((DataRowView)bds.Current).Row;
