@@ -147,7 +147,18 @@ namespace Infra.Mandaty
                 // not on the booking date.
                 kaucja.decyzja = decyzja.nrDec;
                 kaucja.dataPrzeksiegowania = dtpDataWplaty.Value;
-                kaucja.Modyfikuj();
+                try
+                {
+                    kaucja.Modyfikuj();
+                }
+                catch (Exception wyjatek)
+                {
+                    upr.DajDostepBd().ZamknijTransakcje(false);
+                    upr.DajDostepBd().ZamknijPolaczenie();
+                    Infra.Standardy.OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, wyjatek);
+                    wartosc = null;
+                    return;
+                }
             }
 
             if (modyfikowany != null)
