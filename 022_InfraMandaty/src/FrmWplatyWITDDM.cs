@@ -145,7 +145,19 @@ namespace Infra.Mandaty
             {
                 kaucja.decyzja = decyzja.nrDec;
                 kaucja.dataPrzeksiegowania = dtpDataWplaty.Value;
-                kaucja.Modyfikuj();
+                try
+                {
+                    kaucja.Modyfikuj();
+                }
+                catch (Exception ex)
+                {
+                    //wycofanie transakcji i zamknięcie połączenia
+                    this.upr.DajDostepBd().ZamknijTransakcje(false);
+                    this.upr.DajDostepBd().ZamknijPolaczenie();
+                    Standardy.OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
+                    this.wartosc = null;
+                    return;
+                }
             }
 
             if (modyfikowany != null)
