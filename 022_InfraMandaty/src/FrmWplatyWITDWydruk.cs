@@ -103,6 +103,7 @@ namespace Infra.Mandaty
             // not cancelled.
             if (!wyd.Anuluj)
                 wyd.ShowDialog(this);
+            wyd.Dispose();
         }
 
 
