@@ -106,6 +106,7 @@ namespace Infra.Mandaty
             // not.
             if (!frmWydruk.Anuluj)
                 frmWydruk.ShowDialog(this);
+            frmWydruk.Dispose();
             
 
         }
