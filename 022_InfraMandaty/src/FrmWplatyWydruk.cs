@@ -91,6 +91,7 @@ namespace Infra.Mandaty
             {
                 wydruk.ShowDialog(this);
             }
+            wydruk.Dispose();
         }
     }
 }
