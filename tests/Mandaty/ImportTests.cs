@@ -43,5 +43,34 @@ namespace Infra.Tests.Mandaty
             Assert.Single(ds.NoImport);
             Assert.Equal("ZIEBA", ds.NoImport[0].NzSkr);
         }
+
+        /// <summary>Adres "ulica numer/lokal": numer domu i lokalu w swoich polach, lokal nie trafia do rachunku decyzji.</summary>
+        [Fact]
+        public void Import_AdresZNumeremLokalu_NumerDomuILokaluWSwoichPolach()
+        {
+            foreach (string[] p in new[] { new[] { "10NumWITD", "WITD" }, new[] { "10TermPlatDec", "14" }, new[] { "20TermPlatZagr", "30" }, new[] { "05NumDec", "False" } })
+                baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values (@0, 'T', @0, @1, 1)",
+                    p[0], System.Data.DbType.AnsiString, p[0].Length, p[1], System.Data.DbType.AnsiString, p[1].Length);
+            string plik = Path.Combine(Path.GetTempPath(), "mandaty-import-lokal.xls");
+            C1XLBook book = new C1XLBook();
+            XLSheet arkusz = book.Sheets[0];
+            string[][] wiersze =
+            {
+                new[] { "Dłużnik", "Nazwa", "NIP", "Adres", "Kod", "Nr decyzji", "Data decyzji", "Kwota", "Data otrzymania" },
+                new[] { "Jan Kowalski", "KOWALSKI", "1234567890", "00-001 Warszawa, ul. Prosta 5/3", "00-001", "D/1/2024", "2024-01-15", "500", "2024-01-20" },
+            };
+            for (int r = 0; r < wiersze.Length; r++)
+                for (int c = 0; c < wiersze[r].Length; c++)
+                    arkusz[r, c].Value = wiersze[r][c];
+            book.Save(plik);
+
+            DSImport ds = new DSImport();
+            new CntrlImport(upr).LoadFile(plik, ds, true, 0);
+
+            Assert.Single(ds.Import);
+            Assert.Equal("5", ds.Import[0].NrDomu);
+            Assert.Equal("3", ds.Import[0].NrLokalu);
+            Assert.Equal("", ds.Import[0].Rachunek);
+        }
     }
 }

@@ -68,7 +68,8 @@ namespace Infra.Mandaty.Import
 
             var frmSplash = new SplashDialog("Import danych", "Rozpoczynam import...");
             frmSplash.Show();
-
+            try
+            {
             C1XLBook book = new C1XLBook();
             book.Load(file);
             if (book.Sheets.Count > 0)
@@ -175,7 +176,7 @@ namespace Infra.Mandaty.Import
                             {
                                 adres = adresTemp[1].Trim();
                                 // If the town is not found in the dictionary it is added
-                                // automatically, using the town name as the postcode argument. If
+                                // automatically, using the postcode from the sheet. If
                                 // adding it fails, an error is recorded but the row continues with
                                 // przelicz still at or below zero.
                                 przelicz = XSlMiast.SzukajNrMiastaDokladnie(adres);
@@ -185,7 +186,7 @@ namespace Infra.Mandaty.Import
                                     bool czyIstniejeFizyczna;
                                     try
                                     {
-                                        przelicz = new CntrlXSlMiast(upr).DopiszMiastoAutomat(adres, adres, "PL", upr.Login, out czyIstniejeOkre, out czyIstniejeFizyczna).nrMiasta;
+                                        przelicz = new CntrlXSlMiast(upr).DopiszMiastoAutomat(adres, kod.RemoveWhiteSpace().Left(6), "PL", upr.Login, out czyIstniejeOkre, out czyIstniejeFizyczna).nrMiasta;
                                     }
                                     catch (Exception)
                                     {
@@ -207,10 +208,10 @@ namespace Infra.Mandaty.Import
                         // this second table.
                         if (dluznik == null)
                         {
-                            // Column 7 equal to "N" gives "1" for a new debtor but "0" for an
-                            // existing one, so the two tables use opposite codes for the same
+                            // Column 7 equal to "N" gives "1" for both new and existing
+                            // debtors, so the two tables use the same code for the same
                             // flag.
-                            var newRow = ds.MDTDluznicy.AddMDTDluznicyRow(maxSymbol, rachunek, nzSkr, (sheet[i, 7].Value == null ? null : sheet[i, 7].Value.ToString().Trim()) == "N" ? "1" : "0", "", (short)przelicz, nz1, nz2, nz3, "", "", "", kod.RemoveWhiteSpace().Left(6), adres, "", upr.Login, DateTime.Now);
+                            var newRow = ds.MDTDluznicy.AddMDTDluznicyRow(maxSymbol, rachunek, nzSkr, (sheet[i, 7].Value == null ? null : sheet[i, 7].Value.ToString().Trim()) == "N" ? "1" : "0", "", (short)przelicz, nz1, nz2, nz3, dddul, "", "", kod.RemoveWhiteSpace().Left(6), adres, "", upr.Login, DateTime.Now);
                             newRow.SetNrUSNull();
                             // A town number of zero or less, including the default of -1, is
                             // stored as a database null rather than a number.
@@ -224,7 +225,7 @@ namespace Infra.Mandaty.Import
                         }
                         else
                         {
-                            var newRow = ds.MDTDluznicyN.AddMDTDluznicyNRow((int)dluznik.symbol, dluznik.nIP, dluznik.nzSkr, (sheet[i, 7].Value == null ? null : sheet[i, 7].Value.ToString().Trim()) == "N" ? "0" : "1", "", (short)(dluznik.nrMiasta.HasValue ? dluznik.nrMiasta.Value : -1), dluznik.NamePart1, dluznik.NamePart2, dluznik.NamePart3, dluznik.ulica, dluznik.nrDomu, dluznik.nrLokalu, kod.RemoveWhiteSpace().Left(6), dluznik.poczta, dluznik.regon, upr.Login, DateTime.Now);
+                            var newRow = ds.MDTDluznicyN.AddMDTDluznicyNRow((int)dluznik.symbol, dluznik.nIP, dluznik.nzSkr, (sheet[i, 7].Value == null ? null : sheet[i, 7].Value.ToString().Trim()) == "N" ? "1" : "0", "", (short)(dluznik.nrMiasta.HasValue ? dluznik.nrMiasta.Value : -1), dluznik.NamePart1, dluznik.NamePart2, dluznik.NamePart3, dluznik.ulica, dluznik.nrDomu, dluznik.nrLokalu, kod.RemoveWhiteSpace().Left(6), dluznik.poczta, dluznik.regon, upr.Login, DateTime.Now);
                             newRow.SetNrUSNull();
                             if (newRow.NrMiasta <= 0)
                             {
@@ -517,7 +518,7 @@ namespace Infra.Mandaty.Import
                 }
                 // Sheets 1 and 2 are read without checking how many sheets the workbook has. If
                 // there are fewer than three, an exception is raised after sheet 0 has been
-                // processed. It is not caught here, so the splash window stays open.
+                // processed. It is not caught here, but the splash window is still closed.
                 sheet = book.Sheets[1];
                 for (int i = pierwszyWierszZawieraNaglowki ? 1 : 0; i < sheet.Rows.Count; i++)
                 {
@@ -574,7 +575,7 @@ namespace Infra.Mandaty.Import
                         // 100 + 5 + 2 gives 107. The costs are summed into a separate amount. The
                         // detail rows below split out capital "G", interest "O" and "U"; a zero
                         // amount makes no detail row.
-                        ds.MDTWplaty.AddMDTWplatyRow(nrDec, nrWpl, kwWplKap + kwWplOdsUst + kwWplOdsOpl, dataWplaty, kwWplKosztUpo + kwWplKosztEgz + kwWplKosztTyt, kwWplOplMan, "D", upr.Login, DateTime.Now);
+                        ds.MDTWplaty.AddMDTWplatyRow(nrDec, nrWpl, kwWplKap + kwWplOdsUst + kwWplOdsOpl, dataWplaty, kwWplKosztUpo + kwWplKosztEgz + kwWplKosztTyt + kwWplKosztTytPRZ, kwWplOplMan, "D", upr.Login, DateTime.Now);
                         if (kwWplKap > 0)
                         {
                             var newRowF = ds.MDTWplatySzczegoly.AddMDTWplatySzczegolyRow(nrDec, nrWpl, wyliczNrWplSzcz(ds, nrDec, nrWpl), 0, "", "G", kwWplKap, dataWplaty, "", 0, 0, dataWplaty, dataWplaty, 0, upr.Login, DateTime.Now);
@@ -654,7 +655,11 @@ namespace Infra.Mandaty.Import
                     }
                 }
             }
-            frmSplash.Close();
+            }
+            finally
+            {
+                frmSplash.Close();
+            }
             // AcceptChanges marks every staged row as unchanged. The rows stay in the tables and
             // are read from there by ImportCalosciowy.
             ds.AcceptChanges();
@@ -920,7 +925,7 @@ namespace Infra.Mandaty.Import
                                     // The expected format is "postcode town, street
                                     // number[/unit]"; without a leading digit it is "town, street
                                     // number[/unit]". Whatever follows the slash is stored in
-                                    // nrRachunku, and it later goes into the row's account field.
+                                    // nrRachunku, and it later goes into the row's flat field.
                                     if (char.IsDigit(miasto[0]))
                                     {
                                         index = 21;
@@ -1037,15 +1042,15 @@ namespace Infra.Mandaty.Import
                         index = 47;
                         decyzja.kwotaDecyzji =decimal.Parse(kwota);
                         index = 48;
-                        decyzja.nrKonta = nrRachunku;
+                        decyzja.nrKonta = rachunek;
                         index = 49;
                         // The street is cut to 30 characters and the flat and house numbers to 10,
                         // before the row is staged.
-                        ds.Import.AddImportRow(i, nzskr, nz1, nz2, nz3, kodpoczt, ominMiasto ? "ZAGRANICA" : miasto2, ulica.Substring(0,Math.Min(ulica.Length,30)), miasto3.Substring(0,Math.Min(miasto3.Length,10)), nrMieszk.Substring(0, Math.Min(nrMieszk.Length, 10)), nip, decyzja.nrDec, dataDec, dataOtrzymania, kwota, nrRachunku, zarzadca);
+                        ds.Import.AddImportRow(i, nzskr, nz1, nz2, nz3, kodpoczt, ominMiasto ? "ZAGRANICA" : miasto2, ulica.Substring(0,Math.Min(ulica.Length,30)), nrMieszk.Substring(0, Math.Min(nrMieszk.Length, 10)), nrRachunku.Substring(0, Math.Min(nrRachunku.Length, 10)), nip, decyzja.nrDec, dataDec, dataOtrzymania, kwota, rachunek, zarzadca);
                     }
                     catch (Exception ex)
                     {
-                        ds.NoImport.AddNoImportRow(i, dluznik, nzskr, nip, nrDec, dataDec, dataOtrzymania, kwota, nrRachunku, string.Format("Linia {0}: {1}", index, ex.Message));
+                        ds.NoImport.AddNoImportRow(i, dluznik, nzskr, nip, nrDec, dataDec, dataOtrzymania, kwota, rachunek, string.Format("Linia {0}: {1}", index, ex.Message));
                     }
                 }
             }
@@ -1242,12 +1247,12 @@ namespace Infra.Mandaty.Import
                             decyzja3.Dopisz();
                             break;
                     }
-                    imported++;
                     // The row is removed only after all of its records are saved. It is removed
                     // before the commit, so if the commit throws, the row goes to ImportError and
                     // is counted as an error.
                     ds.Import.RemoveImportRow(row);
                     upr.DajDostepBd().ZamknijTransakcje(true);
+                    imported++;
                     upr.DajDostepBd().ZamknijPolaczenie();
                 }
                 catch (Exception)
