@@ -174,14 +174,14 @@ namespace Infra.Mandaty
 
     /// <summary>
     /// Returns the index of the first row whose NrDec text equals x.nrDec, or -1 when there is no
-    /// match or x is null. x.nrDec must be non-null.
+    /// match or x is null.
     /// </summary>
     public static int SzukajPozWDT(DebtDecisionRecord x, DataTable dt)
     {
       if (x != null)
       {
         int i = 0;
-        for (; i < dt.Rows.Count && dt.Rows[i]["NrDec"].ToString() != x.nrDec.ToString(); i++) ;
+        for (; i < dt.Rows.Count && dt.Rows[i]["NrDec"].ToString() != x.nrDec; i++) ;
         if (i != dt.Rows.Count)
           return i;
         else

@@ -163,7 +163,7 @@ namespace Infra.Mandaty
                 else
                 {
                     int row = 0;
-                    while (row < dt.Rows.Count && dt.Rows[row]["NrDec"].ToString() != x.nrDec.ToString()) row++;
+                    while (row < dt.Rows.Count && dt.Rows[row]["NrDec"].ToString() != x.nrDec) row++;
                     if (row != dt.Rows.Count)
                         return row;
                     return -1;
@@ -219,11 +219,11 @@ FROM MDTDecyzje where DATEPART(YEAR, DataWystawienia)>2018", @"Decyzje", ds);
                     // The reference date is dataRozstGITD when the decision has a non-empty
                     // nrDecGITD, and DataWystawienia otherwise.
                     return decimal.Parse(baza.PolDajDT_DA(@"select stawka from XSlOdsetek xOds
-		WHERE DataOd<(select case 
+		WHERE DataOd<DATEADD(dd,1,(select case 
 						when ec.nrDecGITD<>'' then dataRozstGITD
 						else ec.DataWystawienia
 						end NrDec 
-					from MDTDecyzje ec where ec.NrDec=@0) 
+					from MDTDecyzje ec where ec.NrDec=@0)) 
 		and DataOd>=(select top(1) DataOd from XSlOdsetek 
 						where DataOd<DATEADD(dd,1,(select case 
 											when ec.nrDecGITD<>'' then dataRozstGITD

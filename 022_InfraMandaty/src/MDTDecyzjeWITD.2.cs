@@ -257,7 +257,7 @@ permissions.Login,System.Data.DbType.AnsiString,permissions.Login.Length,
 
 		/// <summary>
 		/// Returns the index of the first row whose NrDec text equals x.nrDec, or -1 when x is null
-		/// or nothing matches. x.nrDec must not be null, since ToString is called on it.
+		/// or nothing matches.
 		/// </summary>
 		public static int SzukajPozWDT(MDTDecyzjeWITD x,DataTable dt)
 		{
@@ -265,7 +265,7 @@ permissions.Login,System.Data.DbType.AnsiString,permissions.Login.Length,
 			{
 				int iLoop=0;
 				for(;iLoop<dt.Rows.Count;iLoop++)
-					if(dt.Rows[iLoop]["NrDec"].ToString() == x.nrDec.ToString())
+					if(dt.Rows[iLoop]["NrDec"].ToString() == x.nrDec)
 						break;
 
 				// The loop ends at Rows.Count only when no row matched. An empty table also gives

@@ -31,6 +31,15 @@ namespace Infra.Tests.Mandaty
             Assert.Empty(PozaOknaDecyzji<FrmDecyzje>(typeof(CntrlDecyzje)));
         }
 
+        /// <summary>Stawka odsetek decyzji: stawka obowiązująca od dnia wystawienia decyzji.</summary>
+        [Fact]
+        public void StawkaOdsetek_OdDniaWystawienia_TaStawka()
+        {
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            Stawka(DateTime.Today.AddDays(-30), 12m);
+            Assert.Equal(12m, MDTDecyzje.DajStawkeOdsetekDlaDecyzji("GITD/1/2024"));
+        }
+
 
         private static T Pole<T>(Form okno, string nazwa)
         {
