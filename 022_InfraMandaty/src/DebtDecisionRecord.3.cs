@@ -192,7 +192,7 @@ where d.Dluznik=l.Symbol AND d.dataWystawienia>=@0 AND d.dataWystawienia<=@1  OR
             // instalments, if payments to date are below the instalments due before doDnia, it
             // shows the last missed instalment date; otherwise it shows the next instalment after
             // doDnia. A suspended decision or one with an enforcement title gets NULL. If the
-            // decision has no payments, the SUM is NULL, so neither instalment comparison is true.
+            // decision has no payments, the sum of payments counts as 0.
             // Info joins one sentence per active flag, adding each result text followed by ". "
             // only when that text is non-empty. Upom is a scalar subquery, so it expects at most
             // one active reminder per decision. Odsetki is a constant 0 so this table has the same
@@ -206,8 +206,8 @@ l.Poczta,
 d.NrDec,
 d.KwotaDecyzji,
 d.DataOtrzymania,
-CASE WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskRaty=1 AND d.WynikRaty<>'' AND (SELECT SUM(w.Kwota + w.OplataKomornicza + w.ProwizjaBankowa) FROM MDTWplatyW w WHERE w.NrDec=d.NrDec)<(SELECT SUM(r.KwotaRaty) FROM MDTRatyW r WHERE r.DataRaty<@1 AND r.NrDec=d.NrDec) THEN (SELECT TOP(1) r.DataRaty FROM MDTRatyW r WHERE r.NrDec=d.NrDec AND r.DataRaty<@1 ORDER BY DataRaty DESC) 
-	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskRaty=1 AND d.WynikRaty<>'' AND (SELECT SUM(w.Kwota + w.OplataKomornicza + w.ProwizjaBankowa) FROM MDTWplatyW w WHERE w.NrDec=d.NrDec)>=(SELECT SUM(r.KwotaRaty) FROM MDTRatyW r WHERE r.DataRaty<@1 AND r.NrDec=d.NrDec) THEN (SELECT TOP(1) r.DataRaty FROM MDTRatyW r WHERE r.NrDec=d.NrDec AND r.DataRaty>@1 ORDER BY DataRaty ASC)
+CASE WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskRaty=1 AND d.WynikRaty<>'' AND COALESCE((SELECT SUM(w.Kwota + w.OplataKomornicza + w.ProwizjaBankowa) FROM MDTWplatyW w WHERE w.NrDec=d.NrDec), 0)<(SELECT SUM(r.KwotaRaty) FROM MDTRatyW r WHERE r.DataRaty<@1 AND r.NrDec=d.NrDec) THEN (SELECT TOP(1) r.DataRaty FROM MDTRatyW r WHERE r.NrDec=d.NrDec AND r.DataRaty<@1 ORDER BY DataRaty DESC) 
+	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskRaty=1 AND d.WynikRaty<>'' AND COALESCE((SELECT SUM(w.Kwota + w.OplataKomornicza + w.ProwizjaBankowa) FROM MDTWplatyW w WHERE w.NrDec=d.NrDec), 0)>=(SELECT SUM(r.KwotaRaty) FROM MDTRatyW r WHERE r.DataRaty<@1 AND r.NrDec=d.NrDec) THEN (SELECT TOP(1) r.DataRaty FROM MDTRatyW r WHERE r.NrDec=d.NrDec AND r.DataRaty>@1 ORDER BY DataRaty ASC)
 	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskSad=1 AND d.WskRaty=0 AND d.DataSad IS NOT NULL THEN d.DataSad
 	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskGITD=1 AND d.WskSad=0 AND d.WskRaty=0 AND d.DataGITD IS NOT NULL THEN d.DataGITD
 	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskGITD=0 AND d.WskSad=0 AND d.WskRaty=0 AND d.TerminPlatnosci IS NOT NULL THEN d.TerminPlatnosci
@@ -246,8 +246,8 @@ l.Poczta,
 d.NrDec,
 d.KwotaDecyzji,
 d.DataOtrzymania,
-CASE WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskRaty=1 AND d.WynikRaty<>'' AND (SELECT SUM(w.Kwota + w.OplataKomornicza + w.ProwizjaBankowa) FROM MDTWplatyW w WHERE w.NrDec=d.NrDec)<(SELECT SUM(r.KwotaRaty) FROM MDTRatyW r WHERE r.DataRaty<@1 AND r.NrDec=d.NrDec) THEN (SELECT TOP(1) r.DataRaty FROM MDTRatyW r WHERE r.NrDec=d.NrDec AND r.DataRaty<@1 ORDER BY DataRaty DESC) 
-	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskRaty=1 AND d.WynikRaty<>'' AND (SELECT SUM(w.Kwota + w.OplataKomornicza + w.ProwizjaBankowa) FROM MDTWplatyW w WHERE w.NrDec=d.NrDec)>=(SELECT SUM(r.KwotaRaty) FROM MDTRatyW r WHERE r.DataRaty<@1 AND r.NrDec=d.NrDec) THEN (SELECT TOP(1) r.DataRaty FROM MDTRatyW r WHERE r.NrDec=d.NrDec AND r.DataRaty>@1 ORDER BY DataRaty ASC)
+CASE WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskRaty=1 AND d.WynikRaty<>'' AND COALESCE((SELECT SUM(w.Kwota + w.OplataKomornicza + w.ProwizjaBankowa) FROM MDTWplatyW w WHERE w.NrDec=d.NrDec), 0)<(SELECT SUM(r.KwotaRaty) FROM MDTRatyW r WHERE r.DataRaty<@1 AND r.NrDec=d.NrDec) THEN (SELECT TOP(1) r.DataRaty FROM MDTRatyW r WHERE r.NrDec=d.NrDec AND r.DataRaty<@1 ORDER BY DataRaty DESC) 
+	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskRaty=1 AND d.WynikRaty<>'' AND COALESCE((SELECT SUM(w.Kwota + w.OplataKomornicza + w.ProwizjaBankowa) FROM MDTWplatyW w WHERE w.NrDec=d.NrDec), 0)>=(SELECT SUM(r.KwotaRaty) FROM MDTRatyW r WHERE r.DataRaty<@1 AND r.NrDec=d.NrDec) THEN (SELECT TOP(1) r.DataRaty FROM MDTRatyW r WHERE r.NrDec=d.NrDec AND r.DataRaty>@1 ORDER BY DataRaty ASC)
 	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskSad=1 AND d.WskRaty=0 AND d.DataSad IS NOT NULL THEN d.DataSad
 	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskGITD=1 AND d.WskSad=0 AND d.WskRaty=0 AND d.DataGITD IS NOT NULL THEN d.DataGITD
 	WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskGITD=0 AND d.WskSad=0 AND d.WskRaty=0 AND d.TerminPlatnosci IS NOT NULL THEN d.TerminPlatnosci
