@@ -243,12 +243,11 @@ from MDTDecyzjeW d LEFT OUTER JOIN MDTZarzDrog z ON d.ZarzDrogi=z.IdPodm, GetMDT
             odDnia = Math2.Max(odDnia, new DateTime(1753, 1, 1));
             doDnia = Math2.Max(doDnia, new DateTime(1753, 1, 1));
 
-            // Lp numbers the rows by NrPorz alone, but the rows come back sorted by year first, so
-            // across a year boundary Lp can be out of sequence. The debtor name joins nz1, nz2 and
-            // nz3 with spaces; if any part is NULL, the whole name comes back NULL under default
-            // SQL Server settings.
+            // Lp numbers the rows by year of issue and then NrPorz, as they come back. The debtor
+            // name joins nz1, nz2 and nz3 with spaces; if any part is NULL, the whole name comes
+            // back NULL under default SQL Server settings.
             baza.PolDajDS_DA(
-@"select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) Lp, l.nz1+' '+l.nz2+' '+l.nz3 Dluznik, d.nrTyt Tytul, d.DataWystawienia DataDec, d.TerminPlatnosci TermPlat, d.kwotaTytul Kwota, d.NrDec from MDTDecyzjeW d, GetMDTDluznicyW l where d.dluznik=l.symbol AND d.wskTytul=1 AND d.dataWystawienia>=@0 AND d.dataWystawienia<=@1 ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)", "MDTDecyzjeW", ds, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
+@"select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia) ASC, CONVERT(INT, d.NrPorz) ASC) Lp, l.nz1+' '+l.nz2+' '+l.nz3 Dluznik, d.nrTyt Tytul, d.DataWystawienia DataDec, d.TerminPlatnosci TermPlat, d.kwotaTytul Kwota, d.NrDec from MDTDecyzjeW d, GetMDTDluznicyW l where d.dluznik=l.symbol AND d.wskTytul=1 AND d.dataWystawienia>=@0 AND d.dataWystawienia<=@1 ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)", "MDTDecyzjeW", ds, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
 
             // Unlike the form queries, this table gets no primary key, and KlauzulaDluznicy is not
             // applied, so every debtor kind is printed.

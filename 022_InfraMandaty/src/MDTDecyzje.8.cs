@@ -75,9 +75,8 @@ from MDTDecyzje d, MDTDluznicy l where d.dluznik=l.symbol AND d.wskTytul=1 AND d
 			// Same 1753 floor as above, for the same datetime range limit.
 			odDnia = Math2.Max(odDnia, new DateTime(1753, 1, 1));
 			doDnia = Math2.Max(doDnia, new DateTime(1753, 1, 1));
-			// Lp numbers rows by NrPorz alone, so across a range spanning several years the
-			// numbers interleave years and do not follow the printed year-then-number order.
-			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) Lp, l.nz1+' '+l.nz2+' '+l.nz3 Dluznik, d.nrTyt Tytul, d.DataWystawienia DataDec, d.TerminPlatnosci TermPlat, d.kwotaTytul Kwota, d.NrDec from MDTDecyzje d, MDTDluznicy l where d.dluznik=l.symbol AND d.wskTytul=1 AND d.dataWystawienia>=@0 AND d.dataWystawienia<=@1 ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)", "MDTDecyzje", ds, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
+			// Lp numbers rows by year of issue and then NrPorz, following the printed order.
+			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia) ASC, CONVERT(INT, d.NrPorz) ASC) Lp, l.nz1+' '+l.nz2+' '+l.nz3 Dluznik, d.nrTyt Tytul, d.DataWystawienia DataDec, d.TerminPlatnosci TermPlat, d.kwotaTytul Kwota, d.NrDec from MDTDecyzje d, MDTDluznicy l where d.dluznik=l.symbol AND d.wskTytul=1 AND d.dataWystawienia>=@0 AND d.dataWystawienia<=@1 ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)", "MDTDecyzje", ds, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
 
 			return ds;
 		}
@@ -114,19 +113,19 @@ from MDTDecyzje d, MDTDluznicy l where d.dluznik=l.symbol AND d.wskTytul=1 AND d
 
 		/// <summary>
 		/// Returns the highest sequence number used in the given year of issue, or 0 when the year
-		/// has none or the query fails, so the first decision of a year gets number 1.
+		/// has none, so the first decision of a year gets number 1. A failed query throws.
 		/// </summary>
 		public static int DajMaxNumerPorz(int rok)
 		{
 			try
 			{
 				// CONVERT to INT makes the max numeric rather than textual, and throws if any
-				// NrPorz in that year is not a whole number, which then silently yields 0.
-				return baza.PolDajInt("select max(CONVERT(INT, NrPorz)) from MDTDecyzje where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
+				// NrPorz in that year is not a whole number; the error goes to the caller.
+				return baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzje where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
 			}
 			catch
 			{
-				return 0;
+				throw;
 			}
 		}
 		#endregion

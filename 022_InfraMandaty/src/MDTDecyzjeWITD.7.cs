@@ -66,9 +66,8 @@ namespace Infra.Mandaty
 		}
 
 		/// <summary>
-		/// Builds the printable list of titles. Lp numbers the rows by NrPorz across the whole
-		/// range, while the output is sorted by year first. A range that spans years can therefore
-		/// show Lp values out of order.
+		/// Builds the printable list of titles. Lp numbers the rows by year of issue and then
+		/// NrPorz, the order the output is sorted in.
 		/// </summary>
 		public static DataSet DajTytulyWydruk(DataSet ds, DateTime odDnia, DateTime doDnia)
 		{
@@ -78,7 +77,7 @@ namespace Infra.Mandaty
 			
 			// Name parts are joined with '+'. If any of nz1, nz2 or nz3 is NULL, the whole Dluznik
 			// value becomes NULL under default SQL concatenation.
-			baza.PolDajDS_DA("select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) Lp, l.nz1+' '+l.nz2+' '+l.nz3 Dluznik, d.nrTyt Tytul, d.DataWystawienia DataDec, d.TerminPlatnosci TermPlat, d.kwotaTytul Kwota, d.NrDec from MDTDecyzjeWITD d, GetMDTDluznicyWITD l where d.dluznik=l.symbol AND d.wskTytul=1 AND d.dataWystawienia>=@0 AND d.dataWystawienia<=@1 ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)", "MDTDecyzjeWITD", ds, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
+			baza.PolDajDS_DA("select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia) ASC, CONVERT(INT, d.NrPorz) ASC) Lp, l.nz1+' '+l.nz2+' '+l.nz3 Dluznik, d.nrTyt Tytul, d.DataWystawienia DataDec, d.TerminPlatnosci TermPlat, d.kwotaTytul Kwota, d.NrDec from MDTDecyzjeWITD d, GetMDTDluznicyWITD l where d.dluznik=l.symbol AND d.wskTytul=1 AND d.dataWystawienia>=@0 AND d.dataWystawienia<=@1 ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)", "MDTDecyzjeWITD", ds, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
 			return ds;
 		}
 
@@ -111,18 +110,18 @@ namespace Infra.Mandaty
 
 		/// <summary>
 		/// Highest sequence number issued in the given year, compared as an integer. For example,
-		/// stored values "9" and "10" give 10. A year with no decisions yields NULL, and the catch
-		/// turns any failure into 0, so numbering starts at 1.
+		/// stored values "9" and "10" give 10. A year with no decisions gives 0, so numbering starts
+		/// at 1; a failed query goes to the caller.
 		/// </summary>
 		public static int DajMaxNumerPorz(int rok)
 		{
 			try
 			{
-				return baza.PolDajInt("select max(CONVERT(INT, NrPorz)) from MDTDecyzjeWITD where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
+				return baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzjeWITD where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
 			}
 			catch
 			{
-				return 0;
+				throw;
 			}
 		}
 
