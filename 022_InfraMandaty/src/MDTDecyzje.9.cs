@@ -194,6 +194,8 @@ namespace Infra.Mandaty {
                           "and (select count(*) from MDTWplatySzczegoly ws where ws.NrDec=u.nrDec AND ws.NrUpomnienia=u.NrUpomnienia)=0", "MDTUpomnienia", ds,
                           dec.nrDec, DbType.String, dec.nrDec.Length, wr.Data, DbType.DateTime, 4);
                         foreach (DSPoprawWplaty.MDTUpomnieniaRow ur in ds.MDTUpomnienia.Rows) {
+                            if (CzyUpomnienieRozliczone(ds, ur.NrUpomnienia))
+                                continue;
                             var ws = ds.MDTWplatySzczegoly.AddMDTWplatySzczegolyRow(dec.nrDec, wr.NrKol, nrRozrucha, 0, ur.NrUpomnienia, "U", ur.Koszt, wr.Data, "", 0, 0, wr.Data, wr.Data, 0, wr.Oper, wr.DataCzas);
                             ws.SetNrRatyNull();
                             nrRozrucha++;
@@ -230,6 +232,14 @@ namespace Infra.Mandaty {
             foreach (DSPoprawWplaty.MDTWplatySzczegolyRow ws in ds.MDTWplatySzczegoly.Rows) {
                 MDTWplatySzczegoly.DataRow2MDTWplatySzczegoly(ws).Dopisz();
             }
+        }
+
+        private static bool CzyUpomnienieRozliczone(DSPoprawWplaty ds, string nrUpomnienia) {
+            foreach (DSPoprawWplaty.MDTWplatySzczegolyRow ws in ds.MDTWplatySzczegoly.Rows) {
+                if (!ws.IsNrUpomnieniaNull() && ws.NrUpomnienia == nrUpomnienia)
+                    return true;
+            }
+            return false;
         }
 
         /// <summary>Czy decyzja jest wymagalna - czy można przystąpic do windykacji należnego świadczenia</summary>
@@ -277,6 +287,11 @@ namespace Infra.Mandaty {
                 // Only the principal, instalment and fee categories listed here reduce the debt
                 // that bears interest.
                 dlugKap -= MDTWplatySzczegoly.DajSumeWplat(this, MDTWplaty.DataRow2MDTWplaty(ds.MDTWplaty[i]), "G", "R", "1", "3");
+            }
+            DateTime odKonca = (obliczonaDo > odDnia ? obliczonaDo : odDnia);
+            if (odKonca < doDnia) {
+                decimal skOdsetkKoniec = MDTWplatySzczegoly.DajSumeOdsetek(DajObiekt(nrDec), doDnia);
+                sumaOdsetek += cntrl.NaliczOdsetki(skOdsetkKoniec, dlugKap, odKonca, doDnia, "N", false, false);
             }
             return sumaOdsetek;
         }

@@ -299,6 +299,11 @@ namespace Infra.Mandaty {
 					kwotaDecyzji -= MDTWplatySzczegolyWITD.DajSumeWplat(this, new string[] { "G", "R", "1", "3" }, null, false);
 				}
 			}
+			DateTime odOstatniejOrazOdDnia = odWplatyPoprzedniej > odDnia ? odWplatyPoprzedniej : odDnia;
+			if (odOstatniejOrazOdDnia < doDnia) {
+				decimal sumaDoplat = MDTWplatySzczegolyWITD.DajSumeOdsetek(FindByDecisionNumber(nrDec), doDnia);
+				kwoitaOdsetek += cntrl.NaliczOdsetki(sumaDoplat, kwotaDecyzji, odOstatniejOrazOdDnia, doDnia, "N", false, false);
+			}
 			return kwoitaOdsetek;
 		}
 

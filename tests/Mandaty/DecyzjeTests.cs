@@ -144,5 +144,17 @@ namespace Infra.Tests.Mandaty
             Assert.Contains(komunikaty, k => k.Contains("wymagane"));
             Assert.Equal(2, baza.PolDajInt("select count(*) from MDTDecyzje"));
         }
+
+        /// <summary>Poprawa wpłat: dwie wpłaty bez rozbicia po upomnieniu; koszt upomnienia rozliczony raz, reszta na należność.</summary>
+        [Fact]
+        public void PoprawWplaty_DwieWplatyPoUpomnieniu_KosztUpomnieniaRaz()
+        {
+            foreach (int n in new[] { 1, 2 })
+                baza.PolBezW("insert into MDTWplaty(NrDec, NrKol, Kwota, Data, OplataKomornicza, ProwizjaBankowa, RodzWplaty, Oper, DataCzas) values ('GITD/1/2024', @0, 100, @1, 0, 0, 'G', 'JAN', @1)",
+                    n, System.Data.DbType.Int32, 4, new DateTime(2024, 2, 1).AddMonths(n), System.Data.DbType.DateTime, 4);
+            MDTDecyzje.PoprawWplaty(MDTDecyzje.DajObiekt("GITD/1/2024"));
+            Assert.Equal(1, baza.PolDajInt("select count(*) from MDTWplatySzczegoly where NrDec = 'GITD/1/2024' and RodzWplaty = 'U'"));
+            Assert.Equal(188.40m, Convert.ToDecimal(baza.PolDajDT_DA("select sum(Naleznosc) from MDTWplatySzczegoly where NrDec = 'GITD/1/2024' and RodzWplaty = 'G'").Rows[0][0]));
+        }
     }
 }
