@@ -286,13 +286,13 @@ this.dataCzas=dataCzas;
 public DebtDecisionRecord()
 {
 // Only some fields get defaults. The strings become empty, the flags become false, and the ids and
-// DecisionAmount become 0. Every other date and amount stays null, so Dopisz writes NULL for them.
-// dataWystawienia and dataCzas are set to DateTime.MinValue, not null. dataCzas is never sent on
+// DecisionAmount become 0. Every other date and amount, dataWystawienia included, stays null, so
+// Dopisz writes NULL for them. dataCzas is set to DateTime.MinValue, not null; it is never sent on
 // insert.
 DebtorId=0;//Dluznik
 nrDec="";//NrDec
 OrderNumber="";//NrPorz
-dataWystawienia=DateTime.MinValue;//DataWystawienia
+dataWystawienia=null;//DataWystawienia
 DecisionAmount=0;//KwotaDecyzji
 nrPary="";//NrPary
 nrKonta="";//NrKonta

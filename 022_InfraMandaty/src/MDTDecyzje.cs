@@ -91,14 +91,14 @@ namespace Infra.Mandaty
         /// </summary>
         public MDTDecyzje()
         {
-            // A new empty object has non-null defaults for the flags, texts, kwotaDecyzji,
-            // dataWystawienia and dataCzas. The other dates and amounts stay null and are inserted
-            // as NULL.
+            // A new empty object has non-null defaults for the flags, texts, kwotaDecyzji
+            // and dataCzas. dataWystawienia and the other dates and amounts stay null and are
+            // inserted as NULL.
             dluznik =  0;
             nrDec = "";
             nrPorz = "";
-            // DateTime.MinValue is year 1, so this value is not null when it reaches the insert.
-            dataWystawienia =  DateTime.MinValue;
+            // No issue date is known yet, so this value is null when it reaches the insert.
+            dataWystawienia =  null;
 			decimal zero = 0;
             kwotaDecyzji = zero;
             nrPary = "";

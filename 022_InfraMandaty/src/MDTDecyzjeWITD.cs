@@ -151,15 +151,15 @@ namespace Infra.Mandaty
         }
 
         /// <summary>
-        /// Strings start empty, flags false, DecisionAmount zero and dataWystawienia and dataCzas
-        /// DateTime.MinValue; the remaining dates, amounts and Debtor stay null and are written as
-        /// DBNull by Dopisz.
+        /// Strings start empty, flags false, DecisionAmount zero and dataCzas DateTime.MinValue; the
+        /// remaining dates, dataWystawienia included, amounts and Debtor stay null and are written
+        /// as DBNull by Dopisz.
         /// </summary>
         public MDTDecyzjeWITD()
         {
             nrDec = "";
             OrderNumber = "";
-            dataWystawienia = new DateTime?(DateTime.MinValue);
+            dataWystawienia = null;
             DecisionAmount = new decimal?((new Decimal()));
             nrPary = "";
             nrKonta = "";
