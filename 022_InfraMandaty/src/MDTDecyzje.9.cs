@@ -348,16 +348,16 @@ namespace Infra.Mandaty {
         public static DataSet ZnajdzCOVID19(DataSet ds) {
             // Selects decisions whose payment period, from issue or from the appeal or court
             // ruling, overlapped the window between the two fixed dates. The constant column
-            // Modyfikuj = 1 marks each row for update. The dates use the yyyymmdd form, which the
-            // server reads the same under any date format setting.
+            // Modyfikuj = 1 marks each row for update. The dates are bound as parameters, so
+            // their reading does not depend on the server's date format.
             return baza.PolDajDS_DA(@"select 1 Modyfikuj,* from MDTDecyzje d
 where
-(d.DataWystawienia<'20200524' and d.TerminPlatnosci>'20200330')
+(d.DataWystawienia<@0 and d.TerminPlatnosci>@1)
 or
-(d.DataRozstGITD IS NOT NULL and d.DataRozstGITD<'20200524' and d.DataGITD>'20200330')
+(d.DataRozstGITD IS NOT NULL and d.DataRozstGITD<@0 and d.DataGITD>@1)
 or
-(d.DataRozstSad IS NOT NULL and d.DataRozstSad<'20200524' and d.DataSad>'20200330')",
-                        "Decyzje", ds);
+(d.DataRozstSad IS NOT NULL and d.DataRozstSad<@0 and d.DataSad>@1)",
+                        "Decyzje", ds, new DateTime(2020, 5, 24), DbType.DateTime, 4, new DateTime(2020, 3, 30), DbType.DateTime, 4);
         }
 
 

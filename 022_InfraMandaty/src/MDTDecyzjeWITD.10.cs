@@ -91,7 +91,7 @@ SELECT @0 [OkresO]
       ,'RD'[SyRejestru]
       ,'DW'[SyDokumentu]
       ,0 [DowodLpDz]
-      ,(SELECT TOP 1 DowodLpDzKolWpr FROM FKDowNag WHERE OKRESO=@0 ORDER BY CONVERT(INT, DowodLpDzKolWpr) DESC)+
+      ,ISNULL((SELECT TOP 1 DowodLpDzKolWpr FROM FKDowNag WHERE OKRESO=@0 ORDER BY CONVERT(INT, DowodLpDzKolWpr) DESC),0)+
 		row_number() over(ORDER BY convert(INT, NrPorz)) [DowodLpDzKolWpr]
       ,DataWystawienia [DowodDtSporzadzenia]
       ,DataWystawienia [DowodDtOperacji]
@@ -288,8 +288,8 @@ select tab.*
 " + l_query + @"
 order by NrTyt";
 
-			if ( (dataOd.HasValue) && (dataDo.HasValue) )
-				baza.PolDajDS_DA( l_sql, "Decyzje", ds, nrDec, System.Data.DbType.String, nrDec.Length, dataOd, System.Data.DbType.DateTime, 4, dataDo, System.Data.DbType.DateTime, 4 );
+			if ( (dataOd.HasValue) || (dataDo.HasValue) )
+				baza.PolDajDS_DA( l_sql, "Decyzje", ds, nrDec, System.Data.DbType.String, nrDec.Length, dataOd ?? dataDo, System.Data.DbType.DateTime, 4, dataDo ?? dataOd, System.Data.DbType.DateTime, 4 );
 			else
 				baza.PolDajDS_DA( l_sql, "Decyzje", ds, nrDec, System.Data.DbType.String, nrDec.Length );
 				
@@ -297,26 +297,26 @@ order by NrTyt";
 			// listed in the report.
 			l_sql = @"select * from MDTKorespondencjaWITD koresp where koresp.NrDec in (select tab.NrDec " + l_query + @")";
 
-			if ( (dataOd.HasValue) && (dataDo.HasValue) )
-				baza.PolDajDS_DA( l_sql, "Korespondencja", ds, nrDec, System.Data.DbType.String, nrDec.Length, dataOd, System.Data.DbType.DateTime, 4, dataDo, System.Data.DbType.DateTime, 4 );
+			if ( (dataOd.HasValue) || (dataDo.HasValue) )
+				baza.PolDajDS_DA( l_sql, "Korespondencja", ds, nrDec, System.Data.DbType.String, nrDec.Length, dataOd ?? dataDo, System.Data.DbType.DateTime, 4, dataDo ?? dataOd, System.Data.DbType.DateTime, 4 );
 			else
 				baza.PolDajDS_DA( l_sql, "Korespondencja", ds, nrDec, System.Data.DbType.String, nrDec.Length );
 
 		}
 		/// <summary>
 		/// Returns decisions whose payment, appeal or court deadline fell after 30 March 2020,
-		/// where the triggering event happened before 24 May 2020. The dates are month-first
-		/// literals. The constant Modyfikuj column is set to 1 on every returned row.
+		/// where the triggering event happened before 24 May 2020. The dates are bound as
+		/// parameters. The constant Modyfikuj column is set to 1 on every returned row.
 		/// </summary>
 		public static DataSet ZnajdzCOVID19( DataSet ds )
 		{
 			return baza.PolDajDS_DA( @"select 1 Modyfikuj,* from MDTDecyzjeWITD d
 where
-(d.DataWystawienia<'05-24-2020' and d.TerminPlatnosci>'03-30-2020')
+(d.DataWystawienia<@0 and d.TerminPlatnosci>@1)
 or
-(d.DataRozstGITD IS NOT NULL and d.DataRozstGITD<'05-24-2020' and d.DataGITD>'03-30-2020')
+(d.DataRozstGITD IS NOT NULL and d.DataRozstGITD<@0 and d.DataGITD>@1)
 or
-(d.DataRozstSad IS NOT NULL and d.DataRozstSad<'05-24-2020' and d.DataSad>'03-30-2020')", "Decyzje", ds );
+(d.DataRozstSad IS NOT NULL and d.DataRozstSad<@0 and d.DataSad>@1)", "Decyzje", ds, new DateTime( 2020, 5, 24 ), System.Data.DbType.DateTime, 4, new DateTime( 2020, 3, 30 ), System.Data.DbType.DateTime, 4 );
 		}
 
 		/// <summary>
