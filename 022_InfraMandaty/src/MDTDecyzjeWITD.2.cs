@@ -335,11 +335,11 @@ FROM MDTDecyzjeWITD where DATEPART(YEAR, DataWystawienia)>2018"
 			   // day. For example, with a reference of 2020-03-05 00:00, a DataOd of 2020-03-05
 			   // still qualifies.
 			   return decimal.Parse(baza.PolDajDT_DA(@"select stawka from XSlOdsetek xOds
-		WHERE DataOd<(select case 
+		WHERE DataOd<DATEADD(dd,1,(select case 
 						when ec.nrDecGITD<>'' then dataRozstGITD
 						else ec.DataWystawienia
 						end NrDec 
-					from MDTDecyzjeWITD ec where ec.NrDec=@0) 
+					from MDTDecyzjeWITD ec where ec.NrDec=@0)) 
 		and DataOd>=(select top(1) DataOd from XSlOdsetek 
 						where DataOd<DATEADD(dd,1,(select case 
 													when ec.nrDecGITD<>'' then dataRozstGITD

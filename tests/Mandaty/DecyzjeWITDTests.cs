@@ -48,6 +48,15 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(15.34m, odsetki);
         }
 
+        [Fact]
+        public void StawkaOdsetekDecyzji_StawkaOdDniaWystawienia()
+        {
+            // Stawka obowiązuje od dnia wystawienia decyzji: to ona jest stawką decyzji.
+            Stawka(DateTime.Today.AddDays(-40), 10m);
+            Decyzja("WITD/3/2024", 300m, DateTime.Today.AddDays(-20));
+            Assert.Equal(10m, MDTDecyzjeWITD.DajStawkeOdsetekDlaDecyzji("WITD/3/2024"));
+        }
+
 
     
 
