@@ -83,6 +83,21 @@ namespace Infra.Tests.Mandaty
 
             Assert.Equal(new[] { "WITD/2/2024", "WITD/5/2024" }, ds.MDTDecyzjeWITD.Select(w => w.NrDec).OrderBy(n => n).ToArray());
         }
+
+        [Fact]
+        public void PrzeterminowaneDoOdsetek_ZaplaconaOplataKomorniczaDecyzji()
+        {
+            // Wpłata 80 zł: 50 zł opłaty komorniczej (rodzaj '1') i 30 zł należności.
+            Decyzja("WITD/3/2024", 300m, DateTime.Today.AddDays(-20));
+            baza.PolBezW("insert into MDTWplatyWITD(NrDec, NrKol, Kwota, Data, OplataKomornicza, ProwizjaBankowa) values ('WITD/3/2024', 1, 30, @0, 50, 0)", DateTime.Today.AddDays(-10), System.Data.DbType.DateTime, 4);
+            baza.PolBezW("insert into MDTWplatySzczegolyWITD(NrDec, NrWplaty, NrWplatyKol, RodzWplaty, Naleznosc, Odsetki) values ('WITD/3/2024', 1, 1, 'G', 30, 0)");
+            baza.PolBezW("insert into MDTWplatySzczegolyWITD(NrDec, NrWplaty, NrWplatyKol, RodzWplaty, Naleznosc, Odsetki) values ('WITD/3/2024', 1, 2, '1', 50, 0)");
+
+            var ds = new Infra.Mandaty.OdsetkiWITD.DSOdsetkiWITD();
+            MDTDecyzjeWITD.DajPrzeterminowaneUpomFrmOdsetki(ds, DateTime.Today.AddYears(-1), DateTime.Today, DateTime.Today);
+
+            Assert.Equal(50m, ds.MDTDecyzjeWITD.Single(w => w.NrDec == "WITD/3/2024").ZaplaconoOplKomDec);
+        }
     
         /// <summary>Wpłata 5 zł na decyzję z niezapłaconym upomnieniem 11,60: na upomnienie idzie 5 zł, nie cały koszt.</summary>
         [Fact]
