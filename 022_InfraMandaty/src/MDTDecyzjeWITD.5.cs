@@ -121,12 +121,12 @@ OR
       odDnia = Infra.Obliczenia.Math2.Max(odDnia, new DateTime(1753, 1, 1));
       doDnia = Infra.Obliczenia.Math2.Max(doDnia, new DateTime(1753, 1, 1));
 
-      // MDTUpomnieniaWITD is joined on aktywne=1, so a decision yields one row per active
-      // reminder. KwotaDecyzji here is kwotaGITD when set, otherwise kwotaDecyzji, minus all
+      // NrUpomnienia is read from the active reminders by a subquery, so each decision yields a
+      // single row. KwotaDecyzji here is kwotaGITD when set, otherwise kwotaDecyzji, minus all
       // payments including bailiff fees and bank commission. For example, 500 - (180 + 15 + 5) =
       // 300. The same difference must also be above zero for the row to appear. Parameters bind as
       // @0 = naDzien, @1 = odDnia, @2 = doDnia.
-      MDTDecyzjeWITD.baza.PolDajDS_DA(@"SELECT d.nrPorz Lp, CASE d.nrDecGITD WHEN '' THEN d.nrDec ELSE d.nrDecGITD END NrDec, l.nz1+' '+l.nz2+' '+l.nz3 DluznikNazwa, ISNULL(d.kwotaGITD, d.kwotaDecyzji)-ISNULL((select SUM(wpl.Kwota)+sum(wpl.oplataKomornicza)+sum(wpl.prowizjaBankowa) from MDTWplatyWITD wpl where d.NrDec=wpl.NrDec), 0) KwotaDecyzji, u.NrUpomnienia, d.Uwagi FROM GetMDTDluznicyWITD l, MDTDecyzjeWITD d, MDTUpomnieniaWITD u WHERE d.NrDec=u.NrDec AND u.aktywne=1 AND d.dluznik=l.symbol AND l.Poczta<>'ZAGRANICA' AND d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.dataWystawienia>=@1 AND d.dataWystawienia<=@2 AND (ISNULL(d.kwotaGITD, d.kwotaDecyzji)-ISNULL((select SUM(wpl.Kwota)+sum(wpl.oplataKomornicza)+sum(wpl.prowizjaBankowa) from MDTWplatyWITD wpl where d.NrDec=wpl.NrDec), 0))>0 AND
+      MDTDecyzjeWITD.baza.PolDajDS_DA(@"SELECT d.nrPorz Lp, CASE d.nrDecGITD WHEN '' THEN d.nrDec ELSE d.nrDecGITD END NrDec, l.nz1+' '+l.nz2+' '+l.nz3 DluznikNazwa, ISNULL(d.kwotaGITD, d.kwotaDecyzji)-ISNULL((select SUM(wpl.Kwota)+sum(wpl.oplataKomornicza)+sum(wpl.prowizjaBankowa) from MDTWplatyWITD wpl where d.NrDec=wpl.NrDec), 0) KwotaDecyzji, (select MAX(u2.NrUpomnienia) from MDTUpomnieniaWITD u2 where u2.NrDec=d.NrDec AND u2.aktywne=1) NrUpomnienia, d.Uwagi FROM GetMDTDluznicyWITD l, MDTDecyzjeWITD d WHERE d.dluznik=l.symbol AND l.Poczta<>'ZAGRANICA' AND d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.dataWystawienia>=@1 AND d.dataWystawienia<=@2 AND (ISNULL(d.kwotaGITD, d.kwotaDecyzji)-ISNULL((select SUM(wpl.Kwota)+sum(wpl.oplataKomornicza)+sum(wpl.prowizjaBankowa) from MDTWplatyWITD wpl where d.NrDec=wpl.NrDec), 0))>0 AND
 (select count(*) from MDTUpomnieniaWITD u1 where u1.nrdec=d.nrdec and u1.aktywne=1 and u1.DataPlat IS NOT NULL AND u1.DataPlat<@0)>0 AND
 ((d.WskGITD=0 AND (d.WskRaty=0 OR (d.WskRaty=1 AND d.KwotaRaty IS NULL)) AND d.WskSad=0 AND (d.TerminPlatnosci IS NOT NULL AND d.TerminPlatnosci<@0) AND d.KwotaDecyzji + COALESCE((select sum(u.Koszt) from MDTUpomnieniaWITD u where u.NrDec=d.NrDec), 0)>dbo.MDTDecZaplaconoWITD(d.NrDec))
 OR 
@@ -135,8 +135,8 @@ OR
 (d.WskSad=1 AND (d.WskRaty=0 OR (d.WskRaty=1 AND d.KwotaRaty IS NULL)) AND d.DataSad IS NOT NULL AND d.DataSad<@0 AND d.KwotaSad + COALESCE((select sum(u.Koszt) from MDTUpomnieniaWITD u where u.NrDec=d.NrDec), 0)>dbo.MDTDecZaplaconoWITD(d.NrDec))
 OR
 (d.WskRaty=1 AND (SELECT MAX(r.DataRaty) FROM MDTRatyWITD r WHERE d.NrDec=r.NrDec AND r.DataRaty<@0)<@0) AND ISNULL((SELECT SUM(r.KwotaRaty) FROM MDTRatyWITD r WHERE d.NrDec=r.NrDec AND r.DataRaty<@0), 0) + COALESCE((select sum(u.Koszt) from MDTUpomnieniaWITD u where u.NrDec=d.NrDec), 0)>dbo.MDTDecZaplaconoWITD(d.NrDec)) ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)", "MDTDecyzjeWITD", ds, naDzien, DbType.DateTime, 4, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
-      // The key needs a single row per printed NrDec. A decision with two active reminders would
-      // produce two rows, and this assignment would throw.
+      // The key needs a single row per printed NrDec. A decision with two active reminders still
+      // produces one row, since the reminder number is read by a subquery.
       ds.Tables["MDTDecyzjeWITD"].PrimaryKey = new DataColumn[] { ds.Tables["MDTDecyzjeWITD"].Columns["NrDec"] };
       return ds;
     }
