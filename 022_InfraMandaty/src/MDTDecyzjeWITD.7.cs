@@ -97,14 +97,14 @@ namespace Infra.Mandaty
 		}
 
 		/// <summary>
-		/// Sums the principal (Naleznosc) booked as instalment payments 'R' together with type '1'.
+		/// Sums the principal (Naleznosc) booked as instalment payments 'R'.
 		/// Interest is not included. When nothing is booked, SUM returns NULL, ToString gives "",
 		/// Parse fails and the method returns 0.
 		/// </summary>
 		public decimal ZaplaconoWRatach()
 		{
 			try {
-				return decimal.Parse(baza.PolDajDT_DA("select sum(ws.Naleznosc) from MDTWplatySzczegolyWITD ws where ws.RodzWplaty IN ('R', '1') and ws.NrDec=@0", nrDec??(object)DBNull.Value, DbType.AnsiString, nrDec==null?1:nrDec.Length).Rows[0][0].ToString());
+				return decimal.Parse(baza.PolDajDT_DA("select sum(ws.Naleznosc) from MDTWplatySzczegolyWITD ws where ws.RodzWplaty='R' and ws.NrDec=@0", nrDec??(object)DBNull.Value, DbType.AnsiString, nrDec==null?1:nrDec.Length).Rows[0][0].ToString());
 			} catch { return 0; }
 		}
 
