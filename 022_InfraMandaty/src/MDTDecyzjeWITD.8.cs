@@ -147,7 +147,7 @@ namespace Infra.Mandaty {
 		/// result but no instalment rows.
 		/// </summary>
 		public static bool CzyPoprawicRaty() {
-			return baza.PolDajInt("select count (*) from MDTDecyzjeWITD d where d.WynikRaty IN ('Zwrot podania', 'Dec. o odmowie rat/umorz./odrocz. spłaty', 'Dec. o umorz. postęp. ze wzgl. na bezprz.') and (select count(*) from MDTRaty r where r.NrDec=d.NrDec)=0") > 0;
+			return baza.PolDajInt("select count (*) from MDTDecyzjeWITD d where d.WynikRaty IN ('Zwrot podania', 'Dec. o odmowie rat/umorz./odrocz. spłaty', 'Dec. o umorz. postęp. ze wzgl. na bezprz.') and (select count(*) from MDTRatyWITD r where r.NrDec=d.NrDec)=0") > 0;
 		}
 
 		/// <summary>
@@ -204,10 +204,12 @@ namespace Infra.Mandaty {
 						) > 0) {
 						_ds.MDTUpomnieniaWITD.Clear();
 						baza.PolDajDS_DA("select * from MDTUpomnieniaWITD u where u.NrDec=@0 and u.DataWyst<=@1 and (select count(*) from MDTWplatySzczegolyWITD ws where ws.NrDec=u.nrDec AND ws.NrUpomnienia=u.NrUpomnienia)=0",
-								"MDTUpomnMDTUpomnieniaWITD",
+								"MDTUpomnieniaWITD",
 								_ds,
 								dec.nrDec, DbType.String, dec.nrDec.Length, _rec.Data, DbType.DateTime, 4);
 						foreach (DSWITDPoprawWplaty.MDTUpomnieniaWITDRow _rec2 in _ds.MDTUpomnieniaWITD) {
+							if (_ds.MDTWplatySzczegolyWITD.Cast<DSWITDPoprawWplaty.MDTWplatySzczegolyWITDRow>().Any(r => !r.IsNrUpomnieniaNull() && r.NrUpomnienia == _rec2.NrUpomnienia))
+								continue;
 							_ds.MDTWplatySzczegolyWITD.AddMDTWplatySzczegolyWITDRow(dec.nrDec, _rec.NrKol, _podnr, 0, _rec2.NrUpomnienia, "U", _rec2.Koszt, _rec.Data, "", 0, 0, _rec.Data, _rec.Data, 0, _rec.Oper, _rec.DataCzas).SetNrRatyNull();
 							++_podnr;
 							_sumaDoplat += _rec2.Koszt;
