@@ -123,7 +123,7 @@ SELECT @0 [OkresO]
       ,@4 [SyRejestru]
       ,'DW'[SyDokumentu]
       ,0 [DowodLpDz]
-      ,(SELECT TOP 1 DowodLpDzKolWpr FROM FKDowNag WHERE OKRESO=@0 ORDER BY CONVERT(INT, DowodLpDzKolWpr) DESC)+
+      ,ISNULL((SELECT TOP 1 DowodLpDzKolWpr FROM FKDowNag WHERE OKRESO=@0 ORDER BY CONVERT(INT, DowodLpDzKolWpr) DESC),0)+
              row_number() over(ORDER BY convert(INT, NrPorz)) [DowodLpDzKolWpr]
       ,DataWystawienia [DowodDtSporzadzenia]
       ,DataWystawienia [DowodDtOperacji]
@@ -155,6 +155,7 @@ SELECT @0 [OkresO]
       ,@2 [Oper]
       ,GETDATE()[DataCzas]
    FROM [MDTDecyzjeWITD]
+  inner join XSlKth on XSlKth.SySlow=MDTDecyzjeWITD.SySlow and XSlKth.SyKth = MDTDecyzjeWITD.SyKth
   where month(Datawystawienia)=@1 and year(Datawystawienia) = (select top(1) rok from XOkresyModuly where Okreso=@0 and SymbolModulu='NFK')
   and (
         (select count(*) from FKDekrety 
