@@ -17,7 +17,7 @@ namespace Infra.Mandaty {
 			// TerminPlatnosci is the due date in force on doDnia. An instalment plan with a result
 			// wins, then a court case, then a GITD appeal, then the plain payment term. Suspended
 			// decisions and those with an enforcement title get NULL.
-			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) Lp,
+			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz) ASC) Lp,
 l.nz1+' '+l.nz2+' '+l.nz3 NzSkr,
 l.Ulica,
 l.Kod,
@@ -34,11 +34,11 @@ CASE WHEN d.WskWstrzymaj=0 AND d.WskTytul=0 AND d.WskRaty=1 AND d.WynikRaty<>'' 
 END TerminPlatnosci,
 CASE WskWstrzymaj WHEN 1 THEN 'Decyzja wstrzymana. ' ELSE '' END
 +
-CASE WskGITD WHEN 1 THEN 'Odwołanie GITD. ' + WynikGITD + CASE WynikGITD WHEN '' THEN '' ELSE '. ' END ELSE '' END
+CASE WskGITD WHEN 1 THEN 'Odwołanie GITD. ' + ISNULL(WynikGITD, '') + CASE ISNULL(WynikGITD, '') WHEN '' THEN '' ELSE '. ' END ELSE '' END
 +
-CASE WskSad WHEN 1 THEN 'Postępowanie sądowe. ' + WynikSad + CASE WynikSad WHEN '' THEN '' ELSE '. ' END ELSE '' END
+CASE WskSad WHEN 1 THEN 'Postępowanie sądowe. ' + ISNULL(WynikSad, '') + CASE ISNULL(WynikSad, '') WHEN '' THEN '' ELSE '. ' END ELSE '' END
 +
-CASE WskRaty WHEN 1 THEN 'Wniosek o ulgę w spłacie. ' + WynikRaty + CASE WynikRaty WHEN '' THEN '' ELSE '. ' END ELSE '' END
+CASE WskRaty WHEN 1 THEN 'Wniosek o ulgę w spłacie. ' + ISNULL(WynikRaty, '') + CASE ISNULL(WynikRaty, '') WHEN '' THEN '' ELSE '. ' END ELSE '' END
 AS Info,
 Uwagi
 from MDTDecyzjeWITD d, GetMDTDluznicyWITD l LEFT OUTER JOIN XSlMiast m ON l.NrMiasta=m.NrMiasta
@@ -59,7 +59,7 @@ ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)",
 		{
 			odDnia = Math2.Max(odDnia, new DateTime(1753, 1, 1));
 			doDnia = Math2.Max(doDnia, new DateTime(1753, 1, 1));
-			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) Lp,
+			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz) ASC) Lp,
 l.nz1+' '+l.nz2+' '+l.nz3 NzSkr,
 l.Ulica,
 l.Kod,
@@ -86,7 +86,7 @@ ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)",
 		{
 			odDnia = Math2.Max(odDnia, new DateTime(1753, 1, 1));
 			doDnia = Math2.Max(doDnia, new DateTime(1753, 1, 1));
-			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) Lp,
+			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz) ASC) Lp,
 l.nz1+' '+l.nz2+' '+l.nz3 NzSkr,
 l.Ulica,
 l.Kod,
@@ -112,7 +112,7 @@ ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)",
 		{
 			odDnia = Math2.Max(odDnia, new DateTime(1753, 1, 1));
 			doDnia = Math2.Max(doDnia, new DateTime(1753, 1, 1));
-			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) Lp,
+			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz) ASC) Lp,
 l.nz1+' '+l.nz2+' '+l.nz3 NzSkr,
 l.Ulica,
 l.Kod,
@@ -181,7 +181,7 @@ END TerminPlatnosci, d.kwotaDecyzji, d.nrPary, d.nrKonta, d.wskGITD, d.dataWplGI
 		{			
 			dataOd = Math2.Max(dataOd, new DateTime(1753, 1, 1));
 			dataDo = Math2.Max(dataDo, new DateTime(1753, 1, 1));
-			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) Lp, CASE l.Poczta WHEN 'ZAGRANICA' THEN l.nz1+' '+l.nz2+' '+l.nz3+' - ZAGRANICA' ELSE l.nz1+' '+l.nz2+' '+l.nz3+', '+m.NMiasta+', '+l.Ulica+ CASE(l.NrDomu) WHEN '' THEN '' ELSE ' '+l.NrDomu + CASE (l.NrLokalu) WHEN '' THEN '' ELSE '/'+l.NrLokalu END END+', '+l.Kod+' '+l.Poczta END Dluznik, CASE(p1.TekstParam) WHEN 'True' THEN ('WITD.DI.0152.'+p.TekstParam+CASE WHEN SUBSTRING(d.nrDec, 4, 1)='/' THEN '0' ELSE '' END + d.nrDec) ELSE d.nrDec END NrDec, d.nrDec NrDecMDT, d.dataWystawienia, d.kwotaDecyzji Kwota, (COALESCE((select u.Koszt from MDTUpomnieniaWITD u where u.NrDec=d.NrDec and u.Aktywne=1), 0)) Upom, 0 Odsetki, d.WskOdsetki from MDTDecyzjeWITD d LEFT OUTER JOIN MDTParGlob p ON p.SyParam='10NumWITD_' LEFT OUTER JOIN MDTParGlob p1 ON p1.SyParam='05NumDec_', GetMDTDluznicyWITD l LEFT OUTER JOIN XSlMiast m ON l.NrMiasta=m.NrMiasta where d.dluznik=l.symbol AND d.dataWystawienia>=@0 AND d.dataWystawienia<=@1 
+			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz) ASC) Lp, CASE l.Poczta WHEN 'ZAGRANICA' THEN l.nz1+' '+l.nz2+' '+l.nz3+' - ZAGRANICA' ELSE l.nz1+' '+l.nz2+' '+l.nz3+', '+m.NMiasta+', '+l.Ulica+ CASE(l.NrDomu) WHEN '' THEN '' ELSE ' '+l.NrDomu + CASE (l.NrLokalu) WHEN '' THEN '' ELSE '/'+l.NrLokalu END END+', '+l.Kod+' '+l.Poczta END Dluznik, CASE(p1.TekstParam) WHEN 'True' THEN ('WITD.DI.0152.'+p.TekstParam+CASE WHEN SUBSTRING(d.nrDec, 4, 1)='/' THEN '0' ELSE '' END + d.nrDec) ELSE d.nrDec END NrDec, d.nrDec NrDecMDT, d.dataWystawienia, d.kwotaDecyzji Kwota, (COALESCE((select u.Koszt from MDTUpomnieniaWITD u where u.NrDec=d.NrDec and u.Aktywne=1), 0)) Upom, 0 Odsetki, d.WskOdsetki from MDTDecyzjeWITD d LEFT OUTER JOIN MDTParGlob p ON p.SyParam='10NumWITD_' LEFT OUTER JOIN MDTParGlob p1 ON p1.SyParam='05NumDec_', GetMDTDluznicyWITD l LEFT OUTER JOIN XSlMiast m ON l.NrMiasta=m.NrMiasta where d.dluznik=l.symbol AND d.dataWystawienia>=@0 AND d.dataWystawienia<=@1 
 ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)",
 	"MDTDecyzjeWITD", ds, dataOd, DbType.DateTime, 4, dataDo, DbType.DateTime, 4);
 			ds.Tables["MDTDecyzjeWITD"].PrimaryKey = new DataColumn[] { ds.Tables["MDTDecyzjeWITD"].Columns["NrDec"] };
@@ -197,7 +197,7 @@ ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)",
 		{			
 			dataOd = Math2.Max(dataOd, new DateTime(1753, 1, 1));
 			dataDo = Math2.Max(dataDo, new DateTime(1753, 1, 1));
-			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) Lp, CASE l.Poczta WHEN 'ZAGRANICA' THEN l.nz1+' '+l.nz2+' '+l.nz3+' - ZAGRANICA' ELSE l.nz1+' '+l.nz2+' '+l.nz3+', '+m.NMiasta+', '+l.Ulica+ CASE(l.NrDomu) WHEN '' THEN '' ELSE ' '+l.NrDomu + CASE (l.NrLokalu) WHEN '' THEN '' ELSE '/'+l.NrLokalu END END + ', '+l.Kod+' '+l.Poczta END Dluznik, CASE(p1.TekstParam) WHEN 'True' THEN ('WITD.DI.0152.'+p.TekstParam+CASE WHEN SUBSTRING(d.nrDec, 4, 1)='/' THEN '0' ELSE '' END + d.nrDec) ELSE d.nrDec END NrDec, d.nrDec NrDecMDT, d.dataWystawienia, d.kwotaDecyzji Kwota, (COALESCE((select u.Koszt from MDTUpomnieniaWITD u where u.NrDec=d.NrDec and u.Aktywne=1), 0)) Upom, 0 Odsetki, d.WskOdsetki from MDTDecyzjeWITD d LEFT OUTER JOIN MDTParGlob p ON p.SyParam='10NumWITD_' LEFT OUTER JOIN MDTParGlob p1 ON p1.SyParam='05NumDec_', GetMDTDluznicyWITD l LEFT OUTER JOIN XSlMiast m ON l.NrMiasta=m.NrMiasta where d.dluznik=l.symbol AND d.dataWprowadzenia>=@0 AND d.dataWprowadzenia<=@1 
+			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz) ASC) Lp, CASE l.Poczta WHEN 'ZAGRANICA' THEN l.nz1+' '+l.nz2+' '+l.nz3+' - ZAGRANICA' ELSE l.nz1+' '+l.nz2+' '+l.nz3+', '+m.NMiasta+', '+l.Ulica+ CASE(l.NrDomu) WHEN '' THEN '' ELSE ' '+l.NrDomu + CASE (l.NrLokalu) WHEN '' THEN '' ELSE '/'+l.NrLokalu END END + ', '+l.Kod+' '+l.Poczta END Dluznik, CASE(p1.TekstParam) WHEN 'True' THEN ('WITD.DI.0152.'+p.TekstParam+CASE WHEN SUBSTRING(d.nrDec, 4, 1)='/' THEN '0' ELSE '' END + d.nrDec) ELSE d.nrDec END NrDec, d.nrDec NrDecMDT, d.dataWystawienia, d.kwotaDecyzji Kwota, (COALESCE((select u.Koszt from MDTUpomnieniaWITD u where u.NrDec=d.NrDec and u.Aktywne=1), 0)) Upom, 0 Odsetki, d.WskOdsetki from MDTDecyzjeWITD d LEFT OUTER JOIN MDTParGlob p ON p.SyParam='10NumWITD_' LEFT OUTER JOIN MDTParGlob p1 ON p1.SyParam='05NumDec_', GetMDTDluznicyWITD l LEFT OUTER JOIN XSlMiast m ON l.NrMiasta=m.NrMiasta where d.dluznik=l.symbol AND d.dataWprowadzenia>=@0 AND d.dataWprowadzenia<=@1 
 ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)",
 	"MDTDecyzjeWITD", ds, dataOd, DbType.DateTime, 4, dataDo, DbType.DateTime, 4);
 			ds.Tables["MDTDecyzjeWITD"].PrimaryKey = new DataColumn[] { ds.Tables["MDTDecyzjeWITD"].Columns["NrDec"] };
@@ -217,7 +217,7 @@ ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz)",
 			// instalments, then court, then GITD, then the original amount. Raty is 1 only with
 			// two or more instalment rows. Uwagi adds the instalment count only in that case, e.g.
 			// " Ilość rat: 3".
-			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY CONVERT(INT, d.NrPorz) ASC) LP,
+			baza.PolDajDS_DA(@"select ROW_NUMBER() OVER (ORDER BY DATEPART(YEAR, d.DataWystawienia), CONVERT(INT, d.NrPorz) ASC) LP,
 l.nz1+' '+l.nz2+' '+l.nz3 Dluznik,
 d.NrDec,
 d.DataWystawienia,
@@ -235,11 +235,11 @@ CASE WHEN WskGITD = 0 AND WskSad = 0 AND WskRaty = 0 AND WskTytul = 0 THEN d.Kwo
 CASE(SELECT COUNT(*) FROM MDTRatyWITD r WHERE r.NrDec = d.NrDec) WHEN 0 THEN 0 WHEN 1 THEN 0 ELSE 1 END Raty,
  CASE WskWstrzymaj WHEN 1 THEN 'Decyzja wstrzymana. ' ELSE '' END
  +
- CASE WskGITD WHEN 1 THEN 'Odwołanie GITD. ' + WynikGITD + CASE WynikGITD WHEN '' THEN '' ELSE '. ' END ELSE '' END
+ CASE WskGITD WHEN 1 THEN 'Odwołanie GITD. ' + ISNULL(WynikGITD, '') + CASE ISNULL(WynikGITD, '') WHEN '' THEN '' ELSE '. ' END ELSE '' END
  +
- CASE WskSad WHEN 1 THEN 'Postępowanie sądowe. ' + WynikSad + CASE WynikSad WHEN '' THEN '' ELSE '. ' END ELSE '' END
+ CASE WskSad WHEN 1 THEN 'Postępowanie sądowe. ' + ISNULL(WynikSad, '') + CASE ISNULL(WynikSad, '') WHEN '' THEN '' ELSE '. ' END ELSE '' END
  +
- CASE WskRaty WHEN 1 THEN 'Wniosek o ulgę w spłacie. ' + WynikRaty + CASE(SELECT COUNT(*) FROM MDTRatyWITD r WHERE r.NrDec = d.NrDec) WHEN 0 THEN '' WHEN 1 THEN '' ELSE ' Ilość rat: ' + CONVERT(VARCHAR, (SELECT COUNT(*) FROM MDTRatyWITD r WHERE r.NrDec = d.NrDec)) END ELSE '' END
+ CASE WskRaty WHEN 1 THEN 'Wniosek o ulgę w spłacie. ' + ISNULL(WynikRaty, '') + CASE(SELECT COUNT(*) FROM MDTRatyWITD r WHERE r.NrDec = d.NrDec) WHEN 0 THEN '' WHEN 1 THEN '' ELSE ' Ilość rat: ' + CONVERT(VARCHAR, (SELECT COUNT(*) FROM MDTRatyWITD r WHERE r.NrDec = d.NrDec)) END ELSE '' END
       AS Uwagi
       from MDTDecyzjeWITD d, GetMDTDluznicyWITD l LEFT OUTER JOIN XSlMiast m ON l.NrMiasta = m.NrMiasta
 where d.Dluznik = l.Symbol AND d.dataTytul>=@0 AND d.dataTytul<=@1
