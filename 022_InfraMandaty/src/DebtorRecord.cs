@@ -368,8 +368,8 @@ namespace Infra.Mandaty
         {
             // Form view: RodzPlat '0' or '1' is turned into a description, any other value into
             // ''. Left joins keep debtors whose office or city is missing from the dictionaries.
-            // NzUS is filled from d.NzSkr, not from the joined office table.
-            baza.PolDajDS_DA("select d.symbol, d.nIP, d.nzSkr, d.rodzPlat, CASE d.RodzPlat WHEN '0' THEN 'Osoba fizyczna' WHEN '1' THEN 'Podmiot niebędący osobą fizyczną' ELSE '' END RodzPlatOpis, 1 DaneDodatkowe, d.nrUS, d.NzSkr NzUS, d.nrMiasta, m.NMiasta NzMiasta, d.nz1, d.nz2, d.nz3, d.ulica, d.NrDomu, d.NrLokalu, d.kod, d.poczta, d.regon, d.oper, d.dataCzas from MDTDluznicyW d left outer join XSlUS u on d.NrUS=u.NrUS left outer join XSlMiast m on d.NrMiasta=m.NrMiasta", "MDTDluznicyW", ds);
+            // NzUS is filled from the joined office table's NazwaSkr.
+            baza.PolDajDS_DA("select d.symbol, d.nIP, d.nzSkr, d.rodzPlat, CASE d.RodzPlat WHEN '0' THEN 'Osoba fizyczna' WHEN '1' THEN 'Podmiot niebędący osobą fizyczną' ELSE '' END RodzPlatOpis, 1 DaneDodatkowe, d.nrUS, u.NazwaSkr NzUS, d.nrMiasta, m.NMiasta NzMiasta, d.nz1, d.nz2, d.nz3, d.ulica, d.NrDomu, d.NrLokalu, d.kod, d.poczta, d.regon, d.oper, d.dataCzas from MDTDluznicyW d left outer join XSlUS u on d.NrUS=u.NrUS left outer join XSlMiast m on d.NrMiasta=m.NrMiasta", "MDTDluznicyW", ds);
             ds.Tables["MDTDluznicyW"].PrimaryKey = new DataColumn[] { ds.Tables["MDTDluznicyW"].Columns["Symbol"] };
             return ds;
         }
@@ -449,12 +449,11 @@ namespace Infra.Mandaty
 
         public string I_PobierzOpis(string klucz)
         {
-            // Throws if the key does not exist, because the lookup result is dereferenced without
-            // a check.
+            // A key that does not exist gives no description.
             if (MDTParGlob.DajObiekt("80WspDluz").tekstParam == bool.FalseString)
-                return GetById(int.Parse(klucz)).ShortName;
+                return GetById(int.Parse(klucz))?.ShortName;
             else
-                return MDTDluznicy.DajObiekt(int.Parse(klucz)).nzSkr;
+                return MDTDluznicy.DajObiekt(int.Parse(klucz))?.nzSkr;
         }
 
 

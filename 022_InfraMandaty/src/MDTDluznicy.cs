@@ -239,9 +239,9 @@ symbol==null?DBNull.Value:(object)symbol,System.Data.DbType.Int32,symbol==null?1
 
 	public static DataSet DajWszystkoFrmMDTDluznicy(DataSet ds)
 	{
-		// NzUS is taken from the debtor's own NzSkr, not from XSlUS, even though XSlUS is joined.
+		// NzUS is taken from the joined XSlUS row's NazwaSkr.
 		// Left outer joins keep debtors that have no matching tax office or city.
-		baza.PolDajDS_DA(@"select d.symbol, d.nIP, d.nzSkr, d.rodzPlat, CASE d.RodzPlat WHEN '0' THEN 'Osoba fizyczna' WHEN '1' THEN 'Podmiot niebędący osobą fizyczną' ELSE '' END RodzPlatOpis, 1 DaneDodatkowe, d.nrUS, d.NzSkr NzUS, d.nrMiasta, m.NMiasta NzMiasta, d.nz1, d.nz2, d.nz3, d.ulica, d.NrDomu, d.NrLokalu, d.kod, d.poczta, d.regon, d.oper, d.dataCzas from MDTDluznicy d left outer join XSlUS u on d.NrUS=u.NrUS left outer join XSlMiast m on d.NrMiasta=m.NrMiasta",
+		baza.PolDajDS_DA(@"select d.symbol, d.nIP, d.nzSkr, d.rodzPlat, CASE d.RodzPlat WHEN '0' THEN 'Osoba fizyczna' WHEN '1' THEN 'Podmiot niebędący osobą fizyczną' ELSE '' END RodzPlatOpis, 1 DaneDodatkowe, d.nrUS, u.NazwaSkr NzUS, d.nrMiasta, m.NMiasta NzMiasta, d.nz1, d.nz2, d.nz3, d.ulica, d.NrDomu, d.NrLokalu, d.kod, d.poczta, d.regon, d.oper, d.dataCzas from MDTDluznicy d left outer join XSlUS u on d.NrUS=u.NrUS left outer join XSlMiast m on d.NrMiasta=m.NrMiasta",
 			"MDTDluznicy",ds);
 		ds.Tables["MDTDluznicy"].PrimaryKey=new DataColumn[] {ds.Tables["MDTDluznicy"].Columns["Symbol"]};
 		return ds;
@@ -300,8 +300,9 @@ public static bool UsunWszystko()
 
 	public string I_PobierzOpis(string klucz)
 	{
-		// An unknown key makes DajObiekt return null, and reading nzSkr then throws.
-		return DajObiekt(int.Parse(klucz)).nzSkr;
+		// An unknown key makes DajObiekt return null, and then no description is returned.
+		MDTDluznicy o = DajObiekt(int.Parse(klucz));
+		return o == null ? null : o.nzSkr;
 	}
 
 	public string I_DajKlucz()

@@ -312,8 +312,8 @@ namespace Infra.Mandaty
     public static DataSet DajWszystkoFrmMDTDluznicy(DataSet ds)
     {
       // RodzPlatOpis turns the codes '0' and '1' into descriptions and every other code into an
-      // empty string. NzUS is taken from d.NzSkr, not from XSlUS. DaneDodatkowe is always 1.
-      baza.PolDajDS_DA("select d.symbol, d.nIP, d.nzSkr, d.rodzPlat, CASE d.RodzPlat WHEN '0' THEN 'Osoba fizyczna' WHEN '1' THEN 'Podmiot niebędący osobą fizyczną' ELSE '' END RodzPlatOpis, 1 DaneDodatkowe, d.nrUS, d.NzSkr NzUS, d.nrMiasta, m.NMiasta NzMiasta, d.nz1, d.nz2, d.nz3, d.ulica, d.NrDomu, d.NrLokalu, d.kod, d.poczta, d.regon, d.oper, d.dataCzas from MDTDluznicyWITD d left outer join XSlUS u on d.NrUS=u.NrUS left outer join XSlMiast m on d.NrMiasta=m.NrMiasta", "MDTDluznicyWITD", ds);
+      // empty string. NzUS is taken from XSlUS.NazwaSkr. DaneDodatkowe is always 1.
+      baza.PolDajDS_DA("select d.symbol, d.nIP, d.nzSkr, d.rodzPlat, CASE d.RodzPlat WHEN '0' THEN 'Osoba fizyczna' WHEN '1' THEN 'Podmiot niebędący osobą fizyczną' ELSE '' END RodzPlatOpis, 1 DaneDodatkowe, d.nrUS, u.NazwaSkr NzUS, d.nrMiasta, m.NMiasta NzMiasta, d.nz1, d.nz2, d.nz3, d.ulica, d.NrDomu, d.NrLokalu, d.kod, d.poczta, d.regon, d.oper, d.dataCzas from MDTDluznicyWITD d left outer join XSlUS u on d.NrUS=u.NrUS left outer join XSlMiast m on d.NrMiasta=m.NrMiasta", "MDTDluznicyWITD", ds);
       ds.Tables["MDTDluznicyWITD"].PrimaryKey = new DataColumn[] { ds.Tables["MDTDluznicyWITD"].Columns["Symbol"] };
       return ds;
     }
