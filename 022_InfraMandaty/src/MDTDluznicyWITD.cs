@@ -376,9 +376,12 @@ namespace Infra.Mandaty
 
     public static void Napraw()
     {
-      // This drop is not wrapped in a try, so if the view does not exist the exception stops
-      // Napraw before any of the later steps run.
-      baza.PolBezW("drop view GetMDTDluznicyWITD");
+      // A failed drop, such as when the view does not exist yet, does not stop the later steps.
+      try
+      {
+        baza.PolBezW("drop view GetMDTDluznicyWITD");
+      }
+      catch { }
       // The view returns rows from only one source, chosen by parameter 100ProgFK_. With the value
       // INFRA it shows XSlKth contractors filtered by 110SySlow_; with any other value it shows
       // this table's own rows. Lookups that read the view, such as DajObiekt(int?), CzyIstnieje
@@ -475,9 +478,8 @@ namespace Infra.Mandaty
     
     public IKlasaDziedzinowa I_PobierzObiekt(string klucz)
     {
-      // Int32.Parse throws for a key that is not a number. I_PobierzOpis also throws a
-      // NullReferenceException when no record matches; only I_SprawdzPoprawnosc turns such
-      // failures into false.
+      // Int32.Parse throws for a key that is not a number. I_PobierzOpis returns null when no
+      // record matches; only I_SprawdzPoprawnosc turns such failures into false.
       return DajObiekt(Int32.Parse(klucz));
     }
 
@@ -495,7 +497,8 @@ namespace Infra.Mandaty
 
     public string I_PobierzOpis(string klucz)
     {
-      return DajObiekt(Int32.Parse(klucz)).nzSkr;
+      MDTDluznicyWITD x = DajObiekt(Int32.Parse(klucz));
+      return x != null ? x.nzSkr : null;
     }
 
     public string I_DajKlucz()
