@@ -276,14 +276,14 @@ namespace Infra.Mandaty
         }
         /// <summary>
         /// This is a linear scan by protocol number that returns the row index or -1. A null
-        /// numerProtokolu in x throws here.
+        /// numerProtokolu in x matches no row.
         /// </summary>
         public static int SzukajPozWDT(MDTKaucje x, DataTable dt)
         {
             if (x != null)
             {
                 int poz = 0;
-                while (poz < dt.Rows.Count && dt.Rows[poz]["NumerProtokolu"].ToString() != x.numerProtokolu.ToString())
+                while (poz < dt.Rows.Count && dt.Rows[poz]["NumerProtokolu"].ToString() != x.numerProtokolu)
                     ++poz;
                 if (poz != dt.Rows.Count)
                     return poz;

@@ -235,7 +235,7 @@ namespace Infra.Mandaty
 				
                 while (
                 i < dt.Rows.Count && dt.Rows[i]["NumerProtokolu"].ToString()
-        != x.numerProtokolu.ToString()
+        != x.numerProtokolu
 ) 
 {
                         i++;

@@ -263,7 +263,7 @@ namespace Infra.Mandaty
             if (x != null)
             {
                 int i = 0;
-                for (; i < dt.Rows.Count && dt.Rows[i]["NumerProtokolu"].ToString() != x.numerProtokolu.ToString(); i++) ;
+                for (; i < dt.Rows.Count && dt.Rows[i]["NumerProtokolu"].ToString() != x.numerProtokolu; i++) ;
                 if (i != dt.Rows.Count) return i;
                 else return -1;
             }
