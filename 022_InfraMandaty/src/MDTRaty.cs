@@ -314,9 +314,9 @@ namespace Infra.Mandaty
 		/// </summary>
 		static public DataSet GetAllForDecision(DataSet ds, string nrDec)
 		{
-			// The constant column "0 Zaplacono" adds a writable Zaplacono column to the table. The
+			// The constant decimal column "Zaplacono" adds a writable Zaplacono column to the table. The
 			// loop below fills it in, and it is never stored back to MDTRaty.
-			baza.PolDajDS_DA("select nrDec, nrRaty, kwotaRaty, dataRaty, oper, dataCzas, 0 Zaplacono from MDTRaty where NrDec=@0 order by nrRaty",
+			baza.PolDajDS_DA("select nrDec, nrRaty, kwotaRaty, dataRaty, oper, dataCzas, cast(0 as decimal(10,2)) Zaplacono from MDTRaty where NrDec=@0 order by nrRaty",
 				"MDTRaty", ds, nrDec, DbType.String, nrDec.Length);
 			ds.Tables["MDTRaty"].PrimaryKey = new DataColumn[] { ds.Tables["MDTRaty"].Columns["NrDec"], 
 				ds.Tables["MDTRaty"].Columns["NrRaty"]};
@@ -328,11 +328,10 @@ namespace Infra.Mandaty
 				// Each instalment takes the smaller of what is left of the paid amount and its own
 				// amount, in nrRaty order. Example: paid 150, instalments 100, 100, 100 give 100,
 				// 50, 0.
-				ds.Tables["MDTRaty"].Rows[j]["Zaplacono"] = Math.Min(poz, (decimal)ds.Tables["MDTRaty"].Rows[j]["KwotaRaty"]);
+				ds.Tables["MDTRaty"].Rows[j]["Zaplacono"] = Math.Max(0m, Math.Min(poz, (decimal)ds.Tables["MDTRaty"].Rows[j]["KwotaRaty"]));
 				// The remainder is reduced by the full instalment amount, so it can go negative. A
-				// negative remainder makes Math.Min give a negative value, so every row after the
-				// last covered one gets the shortfall instead of 0. Example: paid 150, instalments
-				// 100, 100, 100 give 100, 50, -50.
+				// negative remainder is shown as 0, so every row after the last covered one gets
+				// 0.
 				poz -= (decimal)ds.Tables["MDTRaty"].Rows[j]["KwotaRaty"];
 			}
 			return ds;

@@ -41,6 +41,18 @@ namespace Infra.Tests.Mandaty
         }
 
 
+        /// <summary>Raty decyzji GITD: wpłacone 150 zł rozkłada się na raty po 100 zł od pierwszej: 100, 50, 0.</summary>
+        [Fact]
+        public void RatyDecyzji_WplataRozlozonaNaRatyOdPierwszej()
+        {
+            baza.PolBezW("insert into MDTRaty(NrDec, NrRaty, KwotaRaty, DataRaty, Oper) values ('GITD/2/2024', 1, 100, '2024-05-01', 'JAN'), ('GITD/2/2024', 2, 100, '2024-06-01', 'JAN'), ('GITD/2/2024', 3, 100, '2024-07-01', 'JAN')");
+            baza.PolBezW("insert into MDTWplatySzczegoly(NrDec, NrWplaty, NrWplatyKol, RodzWplaty, Naleznosc) values ('GITD/2/2024', 1, 1, 'R', 150)");
+
+            System.Data.DataSet ds = MDTRaty.GetAllForDecision(new System.Data.DataSet(), "GITD/2/2024");
+
+            Assert.Equal(new[] { 100m, 50m, 0m }, ds.Tables["MDTRaty"].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r["Zaplacono"])).ToArray());
+        }
+
         private static T Pole<T>(Form okno, string nazwa)
         {
             return (T)okno.GetType().GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
