@@ -326,9 +326,9 @@ catch { return null; }
         //metody na uzytek raty decyzji
         public static System.Data.DataSet DajWszystkoDlaDecyzji(System.Data.DataSet ds, string nrDec)
         {
-            // The constant "0 Zaplacono" adds a Zaplacono column to the table, so the loop below
+            // The constant decimal "Zaplacono" adds a Zaplacono column to the table, so the loop below
             // has a place to write each installment's paid share.
-            baza.PolDajDS_DA("select nrDec, nrRaty, kwotaRaty, dataRaty, oper, dataCzas, 0 Zaplacono from MDTRatyW where NrDec=@0 order by nrRaty",
+            baza.PolDajDS_DA("select nrDec, nrRaty, kwotaRaty, dataRaty, oper, dataCzas, cast(0 as decimal(10,2)) Zaplacono from MDTRatyW where NrDec=@0 order by nrRaty",
             "MDTRatyW", ds, new object[]{ nrDec, System.Data.DbType.String , nrDec.Length});
             ds.Tables["MDTRatyW"].PrimaryKey = new DataColumn[] { ds.Tables["MDTRatyW"].Columns["NrDec"], ds.Tables["MDTRatyW"].Columns["NrRaty"] };
             // The paid total comes from DebtDecisionRecord and is spread over the rows in nrRaty
@@ -337,7 +337,7 @@ catch { return null; }
             decimal zaplacono = DebtDecisionRecord.GetByNumber(nrDec).Zaplacono();
             for (int i = 0; i < ds.Tables["MDTRatyW"].Rows.Count; i++)
             {
-                ds.Tables["MDTRatyW"].Rows[i]["Zaplacono"] = Math.Min(zaplacono,(decimal)ds.Tables["MDTRatyW"].Rows[i]["KwotaRaty"]);
+                ds.Tables["MDTRatyW"].Rows[i]["Zaplacono"] = Math.Max(0m, Math.Min(zaplacono,(decimal)ds.Tables["MDTRatyW"].Rows[i]["KwotaRaty"]));
                 zaplacono -= (decimal)ds.Tables["MDTRatyW"].Rows[i]["KwotaRaty"];
             }
             return ds;
