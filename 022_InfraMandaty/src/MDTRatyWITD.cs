@@ -327,9 +327,9 @@ catch { return null; }
         //metody na uzytek raty decyzji
         public static System.Data.DataSet DajWszystkoDlaDecyzji(System.Data.DataSet ds, string nrDec)
         {
-            // The constant "0 Zaplacono" adds a Zaplacono column to the table, so the loop below
+            // The constant "0.0 Zaplacono" adds a Zaplacono column to the table, so the loop below
             // has a place to write each installment's paid share.
-            baza.PolDajDS_DA("select nrDec, nrRaty, kwotaRaty, dataRaty, oper, dataCzas, 0 Zaplacono from MDTRatyWITD where NrDec=@0 order by nrRaty",
+            baza.PolDajDS_DA("select nrDec, nrRaty, kwotaRaty, dataRaty, oper, dataCzas, 0.0 Zaplacono from MDTRatyWITD where NrDec=@0 order by nrRaty",
             "MDTRatyWITD", ds, new object[]{ nrDec, System.Data.DbType.String , nrDec.Length});
             ds.Tables["MDTRatyWITD"].PrimaryKey = new DataColumn[] { ds.Tables["MDTRatyWITD"].Columns["NrDec"], ds.Tables["MDTRatyWITD"].Columns["NrRaty"] };
             // The paid total is spread over the rows in nrRaty order, so earlier installments are
@@ -339,7 +339,7 @@ catch { return null; }
             for (int i = 0; i < ds.Tables["MDTRatyWITD"].Rows.Count; i++)
             {
                 ds.Tables["MDTRatyWITD"].Rows[i]["Zaplacono"] = Math.Min(zaplacono,(decimal)ds.Tables["MDTRatyWITD"].Rows[i]["KwotaRaty"]);
-                zaplacono -= (decimal)ds.Tables["MDTRatyWITD"].Rows[i]["KwotaRaty"];
+                zaplacono -= (decimal)ds.Tables["MDTRatyWITD"].Rows[i]["Zaplacono"];
             }
             return ds;
         }

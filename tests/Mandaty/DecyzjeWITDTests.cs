@@ -111,6 +111,18 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(5m, ds.MDTWplatySzczegolyWITD[0].Naleznosc);
         }
 
+        /// <summary>Raty decyzji WITD: wpłacone 150 zł rozkłada się na raty po 100 zł od pierwszej: 100, 50, 0.</summary>
+        [Fact]
+        public void RatyDecyzji_WplataRozlozonaNaRatyOdPierwszej()
+        {
+            baza.PolBezW("insert into MDTRatyWITD(NrDec, NrRaty, KwotaRaty, DataRaty, Oper) values ('WITD/2/2024', 1, 100, '2024-05-01', 'JAN'), ('WITD/2/2024', 2, 100, '2024-06-01', 'JAN'), ('WITD/2/2024', 3, 100, '2024-07-01', 'JAN')");
+            baza.PolBezW("insert into MDTWplatySzczegolyWITD(NrDec, NrWplaty, NrWplatyKol, RodzWplaty, Naleznosc) values ('WITD/2/2024', 1, 1, 'R', 150)");
+
+            System.Data.DataSet ds = MDTRatyWITD.DajWszystkoDlaDecyzji(new System.Data.DataSet(), "WITD/2/2024");
+
+            Assert.Equal(new[] { 100m, 50m, 0m }, ds.Tables["MDTRatyWITD"].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r["Zaplacono"])).ToArray());
+        }
+
         private static T Pole<T>(Form okno, string nazwa)
         {
             return (T)okno.GetType().GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
