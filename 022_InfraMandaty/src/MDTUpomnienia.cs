@@ -299,7 +299,7 @@ namespace Infra.Mandaty
             // instalments, then court, then GITD, then the base amount, and subtracts all
             // payments. For example, 500.00 with payments of 120.00 gives 380.00. The
             // interest-rate row is joined by the rate kind in parameter 100Odsetki, limited to
-            // DataOd before the decision date and not earlier than the latest DataOd before the
+            // DataOd on or before the decision date and not earlier than the latest DataOd before the
             // day after that date. If there is no match, Stawka is null.
             baza.PolDajDS_DA(
 "select (select TekstParam from MDTParGlob where SyParam='10Wierz1') WierzL1, \r\n" +
@@ -350,7 +350,7 @@ namespace Infra.Mandaty
 "'"+ skladka +"' TekstKol\r\n"+
 "from MDTUpomnienia up LEFT OUTER JOIN MDTParGlob par ON SyParam='100Odsetki' \r\n" +
 "\tLEFT OUTER JOIN XSlOdsetek xOds\r\n" +
-"\t\tON DataOd<(select case \r\n" +
+"\t\tON DataOd<=(select case \r\n" +
 "\t\t\t\t\t\twhen ec.nrDecGITD<>'' then dataRozstGITD\r\n" +
 "\t\t\t\t\t\telse ec.DataWystawienia\r\n" +
 "\t\t\t\t\t\tend NrDec \r\n" +
@@ -423,7 +423,7 @@ namespace Infra.Mandaty
 "u.NrUpomnienia Upomnienie,\r\n" +
 "d.KwotaDecyzji Kwota\r\n" +
 "from MDTUpomnienia u, MDTDecyzje d, MDTDluznicy l\r\n" +
-"where u.NrDec=d.NrDec and d.Dluznik=l.Symbol AND u.dataWyst>=@0 AND u.dataWyst<=@1",
+"where u.NrDec=d.NrDec and d.Dluznik=l.Symbol AND u.dataWyst>=@0 AND u.dataWyst<=@1 AND u.dataOtrz IS NULL",
                 "MDTUpomnienia", ds, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
             return ds;
         }

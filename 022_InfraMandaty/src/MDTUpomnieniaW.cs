@@ -420,7 +420,7 @@ namespace Infra.Mandaty
 			+ "u.NrUpomnienia Upomnienie,\r\n"
 			+ "d.KwotaDecyzji Kwota\r\n"
 			+ "from MDTUpomnieniaW u, MDTDecyzjeW d, GetMDTDluznicyW l\r\n"
-			+ "where u.NrDec=d.NrDec and d.Dluznik=l.Symbol AND u.dataWyst>=@0 AND u.dataWyst<=@1", "MDTUpomnieniaW", ds, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
+			+ "where u.NrDec=d.NrDec and d.Dluznik=l.Symbol AND u.dataWyst>=@0 AND u.dataWyst<=@1 AND u.dataOtrz IS NULL", "MDTUpomnieniaW", ds, odDnia, DbType.DateTime, 4, doDnia, DbType.DateTime, 4);
 			return ds;
 		}
 

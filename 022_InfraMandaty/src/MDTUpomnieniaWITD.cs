@@ -476,8 +476,8 @@ namespace Infra.Mandaty
         }
 
         /// <summary>
-        /// This uses the same filter as DajWszystkoWydrukOkres, with a different column set for the
-        /// report.
+        /// This uses the filter of DajWszystkoWydrukOkres, limited to reminders with no receipt
+        /// date, with a different column set for the report.
         /// </summary>
         public static DataSet DajWszystkoNiedWydrukOkres(DataSet ds, DateTime odDnia, DateTime doDnia)
         {
@@ -488,7 +488,7 @@ namespace Infra.Mandaty
             + "u.NrUpomnienia Upomnienie,\r\n"
             + "d.KwotaDecyzji Kwota\r\n"
             + "from MDTUpomnieniaWITD u, MDTDecyzjeWITD d, GetMDTDluznicyWITD l\r\n"
-            + "where u.NrDec=d.NrDec and d.Dluznik=l.Symbol AND u.dataWyst>=@0 AND u.dataWyst<=@1", "MDTUpomnieniaWITD", ds, odDnia, System.Data.DbType.DateTime, 4, doDnia, System.Data.DbType.DateTime, 4);
+            + "where u.NrDec=d.NrDec and d.Dluznik=l.Symbol AND u.dataWyst>=@0 AND u.dataWyst<=@1 AND u.dataOtrz IS NULL", "MDTUpomnieniaWITD", ds, odDnia, System.Data.DbType.DateTime, 4, doDnia, System.Data.DbType.DateTime, 4);
             return ds;
         }
 
