@@ -177,7 +177,7 @@ namespace Infra.Mandaty
             if (x != null)
             {
                 int i = 0;
-                for (; i < dt.Rows.Count && dt.Rows[i]["NrUpomnienia"].ToString() != x.nrUpomnienia.ToString(); i++) {}
+                for (; i < dt.Rows.Count && dt.Rows[i]["NrUpomnienia"].ToString() != x.nrUpomnienia; i++) {}
                 if (i != dt.Rows.Count)
                 {
                     return i;

@@ -206,7 +206,7 @@ namespace Infra.Mandaty {
             if (x!=null) {
             //sprawdzenie czy klucz główny już się powtarza
                 int i=0;
-                while((i<dt.Rows.Count)&&(dt.Rows[i]["NrUpomnienia"].ToString()!=x.nrUpomnienia.ToString()))i++;
+                while((i<dt.Rows.Count)&&(dt.Rows[i]["NrUpomnienia"].ToString()!=x.nrUpomnienia))i++;
                 if (i!=dt.Rows.Count)
                     return i;
                 else

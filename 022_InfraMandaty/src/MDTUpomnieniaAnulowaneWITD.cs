@@ -188,7 +188,7 @@ namespace Infra.Mandaty
                 int i = 0;
                 // The loop throws NullReferenceException when x.nrUpomnienia is null. It returns
                 // -1 when no row matches.
-                while (i < dt.Rows.Count && dt.Rows[i]["NrUpomnienia"].ToString() != x.nrUpomnienia.ToString())
+                while (i < dt.Rows.Count && dt.Rows[i]["NrUpomnienia"].ToString() != x.nrUpomnienia)
                     i++;
                 if (i != dt.Rows.Count) return i; else return -1;
             }

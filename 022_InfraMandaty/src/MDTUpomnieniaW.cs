@@ -185,7 +185,7 @@ namespace Infra.Mandaty
 			if (x == null) return -1;
 			int i = 0;
 			// x.nrUpomnienia must not be null when x is given, or ToString throws.
-			for (; i < dt.Rows.Count && dt.Rows[i]["NrUpomnienia"].ToString() != x.nrUpomnienia.ToString(); i++) ;
+			for (; i < dt.Rows.Count && dt.Rows[i]["NrUpomnienia"].ToString() != x.nrUpomnienia; i++) ;
 			if (i == dt.Rows.Count) return -1;
 			else return i;
 

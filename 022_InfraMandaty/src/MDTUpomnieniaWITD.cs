@@ -263,7 +263,7 @@ namespace Infra.Mandaty
             if (x != null)
             {
                 int i;
-                for (i = 0; i < dt.Rows.Count && dt.Rows[i]["NrUpomnienia"].ToString() != x.nrUpomnienia.ToString(); i++) ;
+                for (i = 0; i < dt.Rows.Count && dt.Rows[i]["NrUpomnienia"].ToString() != x.nrUpomnienia; i++) ;
                 if (i != dt.Rows.Count)
                     return i;
                 return -1;
