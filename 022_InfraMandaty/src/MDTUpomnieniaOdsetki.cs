@@ -299,7 +299,7 @@ namespace Infra.Mandaty
 			{
 				// Stamps every line of the reminder with the login and server time before the bulk
 				// delete. Both statements share one transaction.
-				baza.PolBezW("update MDTUpomnieniaOdsetki set Oper=@0, DataCzas=GetDate() where NrDec=@1 and NrUpomnienia=@2" , upr.Login, DbType.String, upr.Login.Length, (upom.nrDec == null ? (object)DBNull.Value : upom.nrDec), DbType.AnsiString, (upom.nrDec == null ? 1 : upom.nrDec.Length), (upom.nrUpomnienia == null ? (object)DBNull.Value : upom.nrUpomnienia), DbType.String, (upom.nrUpomnienia == null ? 1 : 4));
+				baza.PolBezW("update MDTUpomnieniaOdsetki set Oper=@0, DataCzas=GetDate() where NrDec=@1 and NrUpomnienia=@2" , upr.Login, DbType.String, upr.Login.Length, (upom.nrDec == null ? (object)DBNull.Value : upom.nrDec), DbType.AnsiString, (upom.nrDec == null ? 1 : upom.nrDec.Length), (upom.nrUpomnienia == null ? (object)DBNull.Value : upom.nrUpomnienia), DbType.String, (upom.nrUpomnienia == null ? 1 : upom.nrUpomnienia.Length));
 				baza.PolBezW("delete from MDTUpomnieniaOdsetki where NrDec=@0 and NrUpomnienia=@1", (upom.nrDec == null ? (object)DBNull.Value : upom.nrDec), DbType.AnsiString, (upom.nrDec == null ? 1 : upom.nrDec.Length), (upom.nrUpomnienia == null ? (object)DBNull.Value : upom.nrUpomnienia), DbType.AnsiString, (upom.nrUpomnienia == null ? 1 : upom.nrUpomnienia.Length));
 				if (tr)
 				{
