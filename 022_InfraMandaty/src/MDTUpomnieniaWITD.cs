@@ -363,7 +363,7 @@ namespace Infra.Mandaty
             // WskSad and WskRaty flags, with installments first, then court, then GITD, and all
             // payments are subtracted from it. For example, with KwotaSad 500 and payments of 120,
             // the amount is 380. The interest rate row is the latest XSlOdsetek entry of the
-            // configured type that starts before the decision date. For example, with rates
+            // configured type that starts on or before the decision date. For example, with rates
             // starting 1 Jan and 1 Jul and a decision on 15 Jul, the 1 Jul rate is used.
             baza.PolDajDS_DA("select (select TekstParam from MDTParGlob where SyParam='10Wierz1_') WierzL1, \r\n"
             + "\t(select TekstParam from MDTParGlob where SyParam='20Wierz2_') WierzL2,\r\n"
@@ -413,11 +413,11 @@ namespace Infra.Mandaty
             + "'" + tekstKolumny + "' TekstKol\r\n"
             + "from MDTUpomnieniaWITD up LEFT OUTER JOIN MDTParGlob par ON SyParam='100Odsetki' \r\n"
             + "\tLEFT OUTER JOIN XSlOdsetek xOds\r\n"
-            + "\t\tON DataOd<(select case \r\n"
+            + "\t\tON DataOd<DATEADD(dd,1,(select case \r\n"
             + "\t\t\t\t\t\twhen ec.nrDecGITD<>'' then dataRozstGITD\r\n"
             + "\t\t\t\t\t\telse ec.DataWystawienia\r\n"
             + "\t\t\t\t\t\tend NrDec \r\n"
-            + "\t\t\t\t\tfrom MDTDecyzjeWITD ec where ec.NrDec=up.NrDec) \r\n"
+            + "\t\t\t\t\tfrom MDTDecyzjeWITD ec where ec.NrDec=up.NrDec)) \r\n"
             + "\t\tand DataOd>=(select top(1) DataOd from XSlOdsetek \r\n"
             + "\t\t\t\t\t\twhere DataOd<DATEADD(dd,1,(select case \r\n"
             + "\t\t\t\t\t\t\t\t\t\t\t\t\t\twhen ec.nrDecGITD<>'' then dataRozstGITD\r\n"
