@@ -351,7 +351,7 @@ namespace Infra.Mandaty {
 
             // No matching row, or a row that fails to convert, returns zero.
             if (res != null)
-                return res.naleznosc.Value + res.odsetki.Value;
+                return (res.naleznosc ?? Decimal.Zero) + (res.odsetki ?? Decimal.Zero);
             else
                 return Decimal.Zero;
         }
@@ -500,12 +500,12 @@ namespace Infra.Mandaty {
             // Rows are loaded for a single payment of a decision. nrDec must not be null, because
             // its Length sets the parameter size.
             baza.PolDajDS_DA("select nrDec, nrWplaty, nrWplatyKol, nrRaty, nrUpomnienia, rodzWplaty, naleznosc, terminPlatnosci, rodzStawki, stawka, iloscDni, dataOd, dataDo, odsetki, oper, dataCzas from MDTWplatySzczegoly where nrDec=@0 AND nrWplaty=@1"
-             , "MDTWplatySzczegoly", ds,
+             , tabela, ds,
                  nrDec, DbType.String, nrDec.Length,
                  nrWplaty,DbType.Int32,4);
             // The three-part key matches DajWszystko, so Find and merge work the same on this
             // table.
-            ds.Tables["MDTWplatySzczegoly"].PrimaryKey = new DataColumn[] { ds.Tables["MDTWplatySzczegoly"].Columns["NrDec"], ds.Tables["MDTWplatySzczegoly"].Columns["NrWplaty"], ds.Tables["MDTWplatySzczegoly"].Columns["NrWplatyKol"] };
+            ds.Tables[tabela].PrimaryKey = new DataColumn[] { ds.Tables[tabela].Columns["NrDec"], ds.Tables[tabela].Columns["NrWplaty"], ds.Tables[tabela].Columns["NrWplatyKol"] };
             return ds; 
 
         }
