@@ -332,12 +332,12 @@ namespace Infra.Mandaty
         public static decimal DajWartosc(String nrDec, Nullable<Int32> nrWplaty, String rodzWplaty)
         {
             // A rodzWplaty length of 4 is given even for a one-character code. If naleznosc or
-            // odsetki is null, .Value throws here. When there is no matching row, the result is 0.
+            // odsetki is null, it counts as 0 here. When there is no matching row, the result is 0.
             DataTable tabela = baza.PolDajDT_DA("select nrDec, nrWplaty, nrWplatyKol, nrRaty, nrUpomnienia, rodzWplaty, naleznosc, terminPlatnosci, rodzStawki, stawka, iloscDni, dataOd, dataDo, odsetki, oper, dataCzas from MDTWplatySzczegolyWITD where NrDec=@0 AND NrWplaty=@1 AND rodzWplaty=@2", nrDec == null ? (object)DBNull.Value : (object)nrDec, DbType.AnsiString, nrDec == null ? 1 : nrDec.Length, nrWplaty == null ? (object)DBNull.Value : (object)nrWplaty, DbType.Int32, nrWplaty == null ? 1 : 4, rodzWplaty == null ? (object)DBNull.Value : (object)rodzWplaty, DbType.String, rodzWplaty == null ? 1 : 4);
             MDTWplatySzczegolyWITD wynik = null;
             if (tabela.Rows.Count > 0) wynik = DataRow2MDTWplatySzczegolyWITD(tabela.Rows[0]);
             if (wynik != null)
-            return wynik.naleznosc.Value + wynik.odsetki.Value;
+            return wynik.naleznosc.GetValueOrDefault() + wynik.odsetki.GetValueOrDefault();
             return 0M;
         }
 
