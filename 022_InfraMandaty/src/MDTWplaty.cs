@@ -286,11 +286,11 @@ from
 			int i=1;
 			try
 			{
-				// Next sequence number for the decision. For example, a max of 3 gives 4. Any
-				// exception here leaves the result at 1.
-				i=baza.PolDajInt("select max(NrKol) from MDTWplaty where NrDec=@0",decyzja.nrDec,DbType.String,decyzja.nrDec.Length)+1;	
+				// Next sequence number for the decision. For example, a max of 3 gives 4; no
+				// payments yet gives 1.
+				i=baza.PolDajInt("select COALESCE(max(NrKol), 0) from MDTWplaty where NrDec=@0",decyzja.nrDec,DbType.String,decyzja.nrDec.Length)+1;	
 			}
-			catch{}
+			catch{ throw; }
 			return i;
 		}
 		

@@ -235,12 +235,12 @@ from
         int nrKol = 1;
         try
         {
-            // max(NrKol) is NULL for a decision with no payments; the conversion is expected to
-            // throw then, and the catch keeps 1 as the first number. Example: existing 1, 2, 5
+            // max(NrKol) is NULL for a decision with no payments; COALESCE turns it into 0, so 1
+            // is the first number. Example: existing 1, 2, 5
             // gives 6.
-            nrKol = baza.PolDajInt(@"select max(NrKol) from MDTWplatyW where NrDec=@0", decyzja.nrDec, DbType.String, decyzja.nrDec.Length) + 1;
+            nrKol = baza.PolDajInt(@"select COALESCE(max(NrKol), 0) from MDTWplatyW where NrDec=@0", decyzja.nrDec, DbType.String, decyzja.nrDec.Length) + 1;
         }
-        catch { }
+        catch { throw; }
         return nrKol;
     }
 

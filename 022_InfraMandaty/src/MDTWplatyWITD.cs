@@ -312,16 +312,16 @@ from
 
         /// <summary>
         /// Next sequence number for a decision. With payments numbered 1, 2 and 3 this returns 4.
-        /// With no payments, max is null; if that makes PolDajInt throw, the empty catch keeps 1.
+        /// With no payments, COALESCE turns the null max into 0, so 1 is returned.
         /// </summary>
         public static int DajNrKol(MDTDecyzjeWITD decyzja)
         {
             int nrKol=1;
             try 
             {
-                nrKol = baza.PolDajInt("select max(NrKol) from MDTWplatyWITD where NrDec=@0", decyzja.nrDec, DbType.String, decyzja.nrDec.Length) + 1;
+                nrKol = baza.PolDajInt("select COALESCE(max(NrKol), 0) from MDTWplatyWITD where NrDec=@0", decyzja.nrDec, DbType.String, decyzja.nrDec.Length) + 1;
             }
-            catch { }
+            catch { throw; }
 
             return nrKol;
         }
