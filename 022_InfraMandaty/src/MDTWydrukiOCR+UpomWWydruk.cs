@@ -56,6 +56,7 @@ namespace Infra.Mandaty
             {
                 frmw.ShowDialog(this);
             }
+            frmw.Dispose();
         }
     }
 
@@ -116,6 +117,7 @@ namespace Infra.Mandaty
             {
                 frmw.ShowDialog(this);
             }
+            frmw.Dispose();
         }
     }
 
