@@ -96,15 +96,17 @@ namespace Infra.Mandaty.Odsetki
                 if (danaDataP <= kon && dataPlatnosci > pocz)
                 {
                     if (danaDataP < pocz)
-                        ret += Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(danaDataP, pocz, odsetki, kwota, "N", "", ""), 2, MidpointRounding.ToEven);
+                        ret += Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(danaDataP, pocz, odsetki, kwota, algorytm, "", ""), 2, MidpointRounding.ToEven);
                     if (dataPlatnosci > kon)
-                        ret += Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(kon, dataPlatnosci, odsetki, kwota, "N", "", ""), 2, MidpointRounding.ToEven);
+                        ret += Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(kon, dataPlatnosci, odsetki, kwota, algorytm, "", ""), 2, MidpointRounding.ToEven);
                 }
+                else if (danaDataP > kon)
+                    ret = Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(danaDataP, dataPlatnosci, odsetki, kwota, algorytm, "", ""), 2, MidpointRounding.ToEven);
             }
             else
             {
                 ret = Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(
-                    danaDataP, dataPlatnosci, odsetki, kwota, "N", "", ""), 2, MidpointRounding.ToEven);
+                    danaDataP, dataPlatnosci, odsetki, kwota, algorytm, "", ""), 2, MidpointRounding.ToEven);
             }
 
 

@@ -99,7 +99,7 @@ namespace Infra.Mandaty.OdsetkiW
                             covidPoczatek,
                             rodzajStawek,
                             kwota,
-                            "N",
+                            algorytm,
                             string.Empty,
                             string.Empty), 2, MidpointRounding.ToEven);
                     }
@@ -110,7 +110,7 @@ namespace Infra.Mandaty.OdsetkiW
                             dataPlatnosci,
                             rodzajStawek,
                             kwota,
-                            "N",
+                            algorytm,
                             string.Empty,
                             string.Empty), 2, MidpointRounding.ToEven);
                     }
@@ -123,7 +123,7 @@ namespace Infra.Mandaty.OdsetkiW
                                             dataPlatnosci,
                                             rodzajStawek,
                                             kwota,
-                                            "N",
+                                            algorytm,
                                             string.Empty,
                                             string.Empty), 2, MidpointRounding.ToEven);
             }

@@ -131,15 +131,15 @@ namespace Infra.Mandaty.OdsetkiWITD
                 if (datePlatnosci <= odsetkiDo && dataPlatnosci > odsetkiOd)
                 {
                     if (datePlatnosci < odsetkiOd)
-                        odsetki = odsetki + Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(datePlatnosci, odsetkiOd, odsRodzStawki, kwota, "N", "", ""), 2, MidpointRounding.ToEven);
+                        odsetki = odsetki + Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(datePlatnosci, odsetkiOd, odsRodzStawki, kwota, algorytm, "", ""), 2, MidpointRounding.ToEven);
 
                     if (dataPlatnosci > odsetkiDo)
-                        odsetki = odsetki + Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(odsetkiDo, dataPlatnosci, odsRodzStawki, kwota, "N", "", ""), 2, MidpointRounding.ToEven);
+                        odsetki = odsetki + Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(odsetkiDo, dataPlatnosci, odsRodzStawki, kwota, algorytm, "", ""), 2, MidpointRounding.ToEven);
                 }
             }
             else
             {
-                odsetki = Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(datePlatnosci, dataPlatnosci, odsRodzStawki, kwota, "N", "", ""), 2, MidpointRounding.ToEven);
+                odsetki = Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(datePlatnosci, dataPlatnosci, odsRodzStawki, kwota, algorytm, "", ""), 2, MidpointRounding.ToEven);
             }
 
             if (!pominProg && MDTParGlob.DajObiekt("130ProgOds_").tekstParam == bool.TrueString)
