@@ -166,11 +166,9 @@ namespace Infra.Mandaty.Odsetki
 		{
 			try
 			{
-				// With a null decision the method returns before any field is cleared, so the
-				// panel keeps showing the previous decision.
+				// With a null decision the method returns once the fields are cleared, so the
+				// panel shows no decision.
 				this.decyzja = decyzja;
-				if (decyzja == null)
-					return;
 				txtNrDec.Text = "";
 				txtNrPorz.Text = "";
 				pskDluznik.Text = "";
@@ -210,6 +208,12 @@ namespace Infra.Mandaty.Odsetki
 				dtpUpDataOtrz.ValueIsDbNull = true;
 				dtpUpDataWys.ValueIsDbNull = true;
 				dtpUpTermPlat.ValueIsDbNull = true;
+				if (decyzja == null)
+				{
+					lblModyfikacja.Text = "";
+					dtpDataWpr.ValueIsDbNull = true;
+					return;
+				}
 				lblModyfikacja.Text = "Ostatnia modyfikacja: " + decyzja.dataCzas.Value.ToShortDateString() + " przez " +
 					upr.DajOpisUzytkownika(decyzja.oper);
 				txtNrDec.Text = decyzja.nrDec;
@@ -312,7 +316,10 @@ namespace Infra.Mandaty.Odsetki
 				dtpUpDataWys.ReadOnly = true;
 				dtpUpTermPlat.ReadOnly = true;
 			}
-			catch { }
+			catch (Exception ex)
+			{
+				OknaDialogowe.ErrorSzablon("Wyświetlenie decyzji", "Błąd", ex);
+			}
 		}
 
 		private void FrmDecyzje_Load(object sender, EventArgs e)
@@ -368,7 +375,6 @@ namespace Infra.Mandaty.Odsetki
 		void LoadData()
 		{
 			string step = "";
-			upr.DajDostepBd().OtworzPolaczenie();
 			try
 			{
 				// Skips the reloads fired by date pickers changing before FrmDecyzje_Shown sets
@@ -379,6 +385,7 @@ namespace Infra.Mandaty.Odsetki
 					return;
 				if (dtpDo.Value.Year < 1900)
 					return;
+				upr.DajDostepBd().OtworzPolaczenie();
 				// stop keeps dg_AfterDataRefresh from summing while the table is rebuilt. It is
 				// cleared after the catch, and the summary is recomputed once at the end.
 				stop = true;
@@ -603,7 +610,7 @@ namespace Infra.Mandaty.Odsetki
 								DO,
 								(row.TerminPlatnosci >= OD ? row.TerminPlatnosci : OD.AddDays(-1)),
 								0,
-								kwota - (row.ZaplaconoDecyzji + row.ZaplaconoOplKomDec),
+								kwota - (row.ZaplaconoDecyzji + (row.IsZaplaconoOplKomDecNull() ? 0 : row.ZaplaconoOplKomDec)),
 								row.TerminPlatnosci < OD);
 					}
 				}
@@ -615,7 +622,7 @@ namespace Infra.Mandaty.Odsetki
 							DO,
 							(row.TerminPlatnosci >= OD ? row.TerminPlatnosci : OD.AddDays(-1)),
 							0,
-							kwota - (row.ZaplaconoDecyzji + row.ZaplaconoOplKomDec),
+							kwota - (row.ZaplaconoDecyzji + (row.IsZaplaconoOplKomDecNull() ? 0 : row.ZaplaconoOplKomDec)),
 							row.TerminPlatnosci < OD);
 				}
 				row.KwotaDecyzjiAkt = kwota;
