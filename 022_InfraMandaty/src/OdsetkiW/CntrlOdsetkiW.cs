@@ -85,10 +85,11 @@ namespace Infra.Mandaty.OdsetkiW
             // Only a due date inside the configured suspension window (after its start, up to its
             // end inclusive) triggers the split. Interest is then charged only for the parts of
             // the overdue period lying outside the window. If the shifted due date is after the
-            // window end or payment is on or before its start, this branch yields zero.
+            // window end, interest runs from that date; if payment is on or before the window
+            // start, this branch yields zero.
             if (covidWlaczony && covidObecny)
             {
-                if (dataPlatnoscOrg <= covidKoniec && dataPlatnosci > covidPoczatek) // w takim wypadku korekta odsetek
+                if (dataPlatnosci > covidPoczatek) // w takim wypadku korekta odsetek
                 {
                     // Covers the part before the window starts. Each part is rounded to 2 places
                     // separately, so the sum can differ by a cent from rounding the total.
@@ -103,10 +104,10 @@ namespace Infra.Mandaty.OdsetkiW
                             string.Empty,
                             string.Empty), 2, MidpointRounding.ToEven);
                     }
-                    if (dataPlatnosci > covidKoniec)
+                    if (dataPlatnosci > covidKoniec && dataPlatnosci > dataPlatnoscOrg)
                     {
                         retwat += Math.Round(XSlOdsetek.DajOdsetki(
-                            covidKoniec,
+                            dataPlatnoscOrg > covidKoniec ? dataPlatnoscOrg : covidKoniec,
                             dataPlatnosci,
                             rodzajStawek,
                             kwota,
