@@ -318,6 +318,10 @@ namespace Infra.Mandaty.Odsetki
 			}
 			catch (Exception ex)
 			{
+				txtNrUp.ReadOnly = true;
+				dtpUpDataOtrz.ReadOnly = true;
+				dtpUpDataWys.ReadOnly = true;
+				dtpUpTermPlat.ReadOnly = true;
 				OknaDialogowe.ErrorSzablon("Wyświetlenie decyzji", "Błąd", ex);
 			}
 		}
@@ -734,6 +738,7 @@ namespace Infra.Mandaty.Odsetki
 
 		private void dtpNaDzien_ValueChanged(object sender, EventArgs e)
 		{
+			if (stop) return;
 			LoadData();
 		}
 

@@ -30,8 +30,8 @@ namespace Infra.Mandaty.OdsetkiW
         {
             if (!loaded)
             {
-                // Before the first load, and when no row is current, the panel is left as it was.
-                // UstawDecyzje returns early on null and does not clear the fields.
+                // Before the first load, and when no row is current, the panel is cleared.
+                // UstawDecyzje clears the fields before returning on null.
                 UstawDecyzje(null, decimal.Zero);
                 return;
             }
@@ -52,10 +52,6 @@ namespace Infra.Mandaty.OdsetkiW
                 // The field is stored before the null check, so the checkbox handlers see null and
                 // force their boxes unchecked.
                 this.decyzja = decyzja;
-                if (decyzja == null)
-                {
-                    return;
-                }
 
                 txtNrDec.Text = "";
                 txtNrPorz.Text = "";
@@ -96,8 +92,14 @@ namespace Infra.Mandaty.OdsetkiW
                 dtpUpDataOtrz.ValueIsDbNull = true;
                 dtpUpDataWys.ValueIsDbNull = true;
                 dtpUpTermPlat.ValueIsDbNull = true;
+                if (decyzja == null)
+                {
+                    lblModyfikacja.Text = "";
+                    dtpDataWpr.ValueIsDbNull = true;
+                    return;
+                }
                 // Any exception while filling the panel, for example from an empty nullable read
-                // through .Value, is swallowed. Fields filled up to that point stay filled.
+                // through .Value, is reported. Fields filled up to that point stay filled.
                 lblModyfikacja.Text = "Ostatnia modyfikacja: "
                     + decyzja.dataCzas.Value.ToShortDateString()
                     + " przez " + upr.DajOpisUzytkownika(decyzja.oper);
@@ -244,8 +246,13 @@ namespace Infra.Mandaty.OdsetkiW
                 dtpUpDataWys.ReadOnly = true;
                 dtpUpTermPlat.ReadOnly = true;
             }
-            catch
+            catch (Exception ex)
             {
+                txtNrUp.ReadOnly = true;
+                dtpUpDataOtrz.ReadOnly = true;
+                dtpUpDataWys.ReadOnly = true;
+                dtpUpTermPlat.ReadOnly = true;
+                Standardy.OknaDialogowe.ErrorSzablon("", "Błąd", ex);
             }
         }
 
@@ -304,7 +311,6 @@ namespace Infra.Mandaty.OdsetkiW
         private void LoadData()
         {
             string mt = "";
-            upr.DajDostepBd().OtworzPolaczenie();
             try
             {
                 // init is set in Shown only after dtpDo is assigned, so the ValueChanged events
@@ -313,6 +319,7 @@ namespace Infra.Mandaty.OdsetkiW
                 if (!init) return;
                 if (dtpOd.Value.Year < 1900) return;
                 if (dtpDo.Value.Year < 1900) return;
+                upr.DajDostepBd().OtworzPolaczenie();
                 // stop keeps dg_AfterDataRefresh from recomputing totals while rows are cleared
                 // and rebuilt. Totals are recomputed once at the end.
                 stop = true;
@@ -589,13 +596,13 @@ namespace Infra.Mandaty.OdsetkiW
                         row.Odsetki = cntrlOdsetkiW.NaliczOdsetki(lZaplacono, row.Kwota, row.NaliczonoDoDnia, row.DataDo, "N", row.NiePrzesuwaj, true);
                     }
                     row.DataDo = d2;
-                    // When "05NumDec" is true, the printed decision number gets a prefix built
-                    // from the "10NumWITD" parameter. A number whose '/' sits at index 3 is padded
-                    // with a leading zero first.
-                    if (lOds.tekstParam == bool.TrueString)
-                        row.Decyzja = "WITD.DI.0152." + lOds2.tekstParam +
-                            (row.Decyzja.IndexOf('/') == 3 ? ("0" + row.Decyzja) : row.Decyzja);
                 }
+                // When "05NumDec" is true, the printed decision number gets a prefix built
+                // from the "10NumWITD" parameter. A number whose '/' sits at index 3 is padded
+                // with a leading zero first.
+                if (lOds.tekstParam == bool.TrueString)
+                    row.Decyzja = "WITD.DI.0152." + lOds2.tekstParam +
+                        (row.Decyzja.IndexOf('/') == 3 ? ("0" + row.Decyzja) : row.Decyzja);
             }
             // AcceptChanges marks every row unchanged before the set is passed to the print form.
             ds.AcceptChanges();
@@ -646,6 +653,7 @@ namespace Infra.Mandaty.OdsetkiW
 
         private void dtpNaDzien_ValueChanged(object sender, EventArgs e)
         {
+            if (stop) return;
             LoadData();
         }
 

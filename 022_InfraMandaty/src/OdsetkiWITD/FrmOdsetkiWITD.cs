@@ -734,6 +734,7 @@ namespace Infra.Mandaty.OdsetkiWITD
 
         private void dtpNaDzien_ValueChanged(object sender, EventArgs e)
         {
+            if (stop) return;
             LoadData();
         }
 
