@@ -55,6 +55,7 @@ namespace Infra.Mandaty.Odsetki
             {
                 wydruk.ShowDialog(this);
             }
+            wydruk.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -56,6 +56,7 @@ namespace Infra.Mandaty.OdsetkiW
             {
                 wydruk.ShowDialog(this);
             }
+            wydruk.Dispose();
         }
 
         protected override void Dispose(bool disposing)
