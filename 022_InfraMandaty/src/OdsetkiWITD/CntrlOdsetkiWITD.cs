@@ -82,9 +82,9 @@ namespace Infra.Mandaty.OdsetkiWITD
 
             if (MDTParGlob.DajObiekt("130ProgOds_").tekstParam == bool.TrueString && !pominProg)
             {
-                // naDzien.Value throws when naDzien is null, and it is only reached when the
-                // threshold parameter is on and pominProg is false.
-                decimal prog = Infra.GarmeTor.XSlOdsetek.DajProgDlaRodzajStawek(MDTParGlob.DajObiekt("100Odsetki").tekstParam, naDzien.Value);
+                // When naDzien is null, today's date is used to pick the threshold. This is only
+                // reached when the threshold parameter is on and pominProg is false.
+                decimal prog = Infra.GarmeTor.XSlOdsetek.DajProgDlaRodzajStawek(MDTParGlob.DajObiekt("100Odsetki").tekstParam, naDzien ?? DateTime.Today);
                 if (odsetki <= prog)
                 {
                     odsetki = 0;
@@ -126,8 +126,9 @@ namespace Infra.Mandaty.OdsetkiWITD
             {
                 // Interest is counted only for the parts outside the window: the part before it
                 // when the shifted date is earlier than its start, and the part after it when
-                // payment came after its end. If the shifted date falls after the window end, or
-                // payment came on or before the window start, the result stays zero.
+                // payment came after its end. If the shifted date falls after the window end,
+                // interest runs from the shifted date. If payment came on or before the window
+                // start, the result stays zero.
                 if (datePlatnosci <= odsetkiDo && dataPlatnosci > odsetkiOd)
                 {
                     if (datePlatnosci < odsetkiOd)
@@ -135,6 +136,10 @@ namespace Infra.Mandaty.OdsetkiWITD
 
                     if (dataPlatnosci > odsetkiDo)
                         odsetki = odsetki + Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(odsetkiDo, dataPlatnosci, odsRodzStawki, kwota, algorytm, "", ""), 2, MidpointRounding.ToEven);
+                }
+                else if (datePlatnosci > odsetkiDo)
+                {
+                    odsetki = Math.Round(Infra.GarmeTor.XSlOdsetek.DajOdsetki(datePlatnosci, dataPlatnosci, odsRodzStawki, kwota, algorytm, "", ""), 2, MidpointRounding.ToEven);
                 }
             }
             else
