@@ -64,10 +64,6 @@ namespace Infra.Mandaty.OdsetkiWITD
         {
             try {
                 this.decyzja = decyzja;
-                if (decyzja == null)
-                {
-                    return;
-                }
                 txtNrDec.Text = "";
                 txtNrPorz.Text = "";
                 pskDluznik.Text = "";
@@ -113,9 +109,15 @@ namespace Infra.Mandaty.OdsetkiWITD
                 dtpUpDataOtrz.ValueIsDbNull = true;
                 dtpUpDataWys.ValueIsDbNull = true;
                 dtpUpTermPlat.ValueIsDbNull = true;
-                // The "last modified" line needs dataCzas to have a value. Any exception in this
+                lblModyfikacja.Text = "";
+                if (decyzja == null)
+                {
+                    dtpDataWpr.ValueIsDbNull = true;
+                    return;
+                }
+                // The "last modified" date is shown only when dataCzas has a value. Any exception in this
                 // method leaves the panel as far as it got.
-                lblModyfikacja.Text = "Ostatnia modyfikacja: " + decyzja.dataCzas.Value.ToShortDateString()+" przez "+upr.DajOpisUzytkownika(decyzja.oper);
+                lblModyfikacja.Text = "Ostatnia modyfikacja: " + (decyzja.dataCzas.HasValue ? decyzja.dataCzas.Value.ToShortDateString() : "")+" przez "+upr.DajOpisUzytkownika(decyzja.oper);
 
                 txtNrDec.Text = decyzja.nrDec;
                 txtNrPorz.Text = decyzja.OrderNumber;
@@ -253,7 +255,10 @@ namespace Infra.Mandaty.OdsetkiWITD
                 if (upomnienie != null)
                 {
                     txtNrUp.Text = upomnienie.nrUpomnienia;
-                    dtpUpDataWys.Value = upomnienie.dataWyst.Value;
+                    if (upomnienie.dataWyst != null)
+                    {
+                        dtpUpDataWys.Value = upomnienie.dataWyst.Value;
+                    }
                     if (upomnienie.dataOtrz != null)
                     {
                         dtpUpDataOtrz.Value = upomnienie.dataOtrz.Value;
@@ -269,7 +274,11 @@ namespace Infra.Mandaty.OdsetkiWITD
                 dtpUpTermPlat.ReadOnly = true;
             } catch (Exception ex)
             {
-
+                txtNrUp.ReadOnly = true;
+                dtpUpDataOtrz.ReadOnly = true;
+                dtpUpDataWys.ReadOnly = true;
+                dtpUpTermPlat.ReadOnly = true;
+                Infra.Standardy.OknaDialogowe.ErrorSzablon("", "Błąd", ex);
             }
             return;
         }
@@ -352,7 +361,6 @@ namespace Infra.Mandaty.OdsetkiWITD
         {
             String step = "";
 
-            upr.DajDostepBd().OtworzPolaczenie();
             try
             {
                 // init stays false until the form is shown, so value changes raised while the form
@@ -371,6 +379,7 @@ namespace Infra.Mandaty.OdsetkiWITD
                 {
                     return;
                 }
+                upr.DajDostepBd().OtworzPolaczenie();
                 // stop keeps dg_AfterDataRefresh from recomputing totals on every row change
                 // during the reload. It is cleared below and the totals are rebuilt once.
                 stop = true;
@@ -631,7 +640,7 @@ namespace Infra.Mandaty.OdsetkiWITD
                 if (row.DataDo != row.NaliczonoDoDnia) {
                     if (dataOd.Year >= 2019) {
                         if (pDiag)MessageBox.Show("2019, '"+pPropOds.tekstParam+"',"+bool.FalseString);
-                        // When payments fall inside the window and the parameter is inactive or
+                        // When payments fall inside the window and the parameter is active and
                         // set to false, interest is split into segments at each payment date. Each
                         // segment runs on the balance left after the earlier payments.
                         if (tempDs.MDTWplatyWITD.Any(wpl => wpl.Data >= row.NaliczonoDoDnia && wpl.Data <= row.DataDo) && pPropOds.aktywna && pPropOds.tekstParam == bool.FalseString) {
