@@ -70,6 +70,7 @@ namespace Infra.Mandaty.OdsetkiWITD
             {
                 frmW.ShowDialog(this);
             }
+            frmW.Dispose();
         }
     }
 }
