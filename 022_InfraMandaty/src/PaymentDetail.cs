@@ -371,7 +371,7 @@ namespace Infra.Mandaty
                 // Rows are compared as strings on the three key columns. A null key part on the
                 // object gives "", which matches a DBNull cell.
                 for (; i < dt.Rows.Count &&
-                        !(dt.Rows[i]["NrDec"].ToString() == x.nrDec.ToString() &&
+                        !(dt.Rows[i]["NrDec"].ToString() == (x.nrDec ?? "") &&
                            (dt.Rows[i]["NrWplaty"].ToString() == x.nrWplaty.ToString() &&
                               dt.Rows[i]["NrWplatyKol"].ToString() == x.nrWplatyKol.ToString()
                         )); i++) ;
@@ -514,7 +514,7 @@ namespace Infra.Mandaty
             // no row matches.
             if (dt.Rows.Count > 0) x = DataRow2MDTWplatySzczegolyW(dt.Rows[0]);
             if (x != null)
-                return x.naleznosc.Value + x.Interest.Value;
+                return (x.naleznosc ?? 0) + (x.Interest ?? 0);
             return 0;
         }
         /// <summary>
