@@ -50,8 +50,8 @@ namespace Infra.Mandaty.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbserver.example\\SQLE2008R2;Initial Catalog=infrasql_witd_mdt;Persist Securi" +
-            "ty Info=True;User ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbserver.example\\SQLE2008R2;Initial Catalog=infrasql_witd_mdt;Integrated Securi" +
+            "ty=True")]
         public string infrasql_witd_mdtConnectionString1 {
             get {
                 return ((string)(this["infrasql_witd_mdtConnectionString1"]));
@@ -61,8 +61,8 @@ namespace Infra.Mandaty.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbserver.example\\sqle2017;Initial Catalog=infraSQL_WITD;Persist Security Info" +
-            "=True;User ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbserver.example\\sqle2017;Initial Catalog=infraSQL_WITD;Integrated Security" +
+            "=True")]
         public string infraSQL_WITDConnectionString {
             get {
                 return ((string)(this["infraSQL_WITDConnectionString"]));
