@@ -261,6 +261,8 @@ namespace Infra.Mandaty.TransferDanych
             string bazaStara = new FrmTextInputForm("Baza mandatów", "").ShowDialog();
             SplashDialog f = new SplashDialog("Import danych", "Rozpoczynam import...");
             f.Show();
+            try
+            {
             DostepBd bdstara = FabrykaDostepu.DajDostepBd(bazaStara);
              
             DostepBd bdnowa = upr.DajDostepBd();
@@ -930,8 +932,12 @@ namespace Infra.Mandaty.TransferDanych
                 }
             }
 
-            // The splash stays open until the last table is written.
-            f.Close();
+            }
+            finally
+            {
+                // The splash stays open until the last table is written.
+                f.Close();
+            }
         } 
     }
 }
