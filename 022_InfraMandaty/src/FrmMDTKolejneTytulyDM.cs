@@ -59,11 +59,18 @@ namespace Infra.Mandaty
 			// Stops before parsing, so decimal.Parse below only runs once the extender's
 			// required-field checks have passed.
 			if ( !InfraFormExtender.Validate(this) ) return;
+			decimal kwota;
+			if ( !decimal.TryParse(nudTytulKwotaDec.Text, out kwota) )
+			{
+				OknaDialogowe.WarningSzablon("Proszę wypełnić poprawną wartością pole: Tytuł - kwota tytułu.", Text, this);
+				nudTytulKwotaDec.Select();
+				return;
+			}
 			if ( modyfikowany != null )
 			{
 				// The decision number is taken from the edited row, not from the decision passed
 				// to the constructor, so it is never moved to another decision.
-				MDTKolejneTytuly mod = new MDTKolejneTytuly( modyfikowany.nrDec, txtTytulNrTyt.Text, decimal.Parse(nudTytulKwotaDec.Text), dtpTytulData.Value, upr.Login, DateTime.Now);
+				MDTKolejneTytuly mod = new MDTKolejneTytuly( modyfikowany.nrDec, txtTytulNrTyt.Text, kwota, dtpTytulData.Value, upr.Login, DateTime.Now);
 				try
 				{
 					// The old title number is the lookup key, which lets the title number itself
@@ -81,7 +88,7 @@ namespace Infra.Mandaty
 			else
 			{
 				// A new title is tied to the decision passed to the constructor.
-				MDTKolejneTytuly nowy = new MDTKolejneTytuly( decyzja.nrDec, txtTytulNrTyt.Text, decimal.Parse(nudTytulKwotaDec.Text), dtpTytulData.Value, upr.Login, DateTime.Now);
+				MDTKolejneTytuly nowy = new MDTKolejneTytuly( decyzja.nrDec, txtTytulNrTyt.Text, kwota, dtpTytulData.Value, upr.Login, DateTime.Now);
 				try
 				{
 					nowy.Dopisz();

@@ -76,11 +76,18 @@ namespace Infra.Mandaty
             // Stops before any parsing, so required fields are checked before decimal.Parse sees
             // the amount text.
             if (!InfraFormExtender.Validate(this)) return;
+            decimal kwota;
+            if (!decimal.TryParse(nudTytulKwotaDec.Text, out kwota))
+            {
+                OknaDialogowe.WarningSzablon("Proszę wypełnić poprawną wartością pole: Tytuł - kwota tytułu.", Text, this);
+                nudTytulKwotaDec.Select();
+                return;
+            }
             if (modyfikowany != null)
             {
                 // The title keeps its original decision number; the old title number goes to
                 // Modyfikuj so the row can be found even when the number was changed.
-                MDTKolejneTytulyW nowy = new MDTKolejneTytulyW(modyfikowany.nrDec, txtTytulNrTyt.Text, decimal.Parse(nudTytulKwotaDec.Text), dtpTytulData.Value, upr.Login, DateTime.Now);
+                MDTKolejneTytulyW nowy = new MDTKolejneTytulyW(modyfikowany.nrDec, txtTytulNrTyt.Text, kwota, dtpTytulData.Value, upr.Login, DateTime.Now);
                 try
                 {
                     nowy.Modyfikuj(modyfikowany.nrTyt);
@@ -101,7 +108,7 @@ namespace Infra.Mandaty
             {
                 // New titles take the decision number from the decision passed to the constructor,
                 // not from any edited entity.
-                MDTKolejneTytulyW nowy = new MDTKolejneTytulyW(decyzja.nrDec, txtTytulNrTyt.Text, decimal.Parse(nudTytulKwotaDec.Text), dtpTytulData.Value, upr.Login, DateTime.Now);
+                MDTKolejneTytulyW nowy = new MDTKolejneTytulyW(decyzja.nrDec, txtTytulNrTyt.Text, kwota, dtpTytulData.Value, upr.Login, DateTime.Now);
                 try
                 {
                     nowy.Dopisz();
