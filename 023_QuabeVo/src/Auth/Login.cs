@@ -149,7 +149,7 @@ namespace QuabeVo.Auth
 
             DateTime time = DateTime.Now;
             // The date must be exact, with day and month zero-padded to two digits.
-            if (!DateTime.TryParseExact(date, "dd-MM-yyyy", null, System.Globalization.DateTimeStyles.None, out time))
+            if (!DateTime.TryParseExact(date, "dd-MM-yyyy", CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out time))
             {
                 Console.WriteLine(res.GetString("message_incorrect_date_format"));
                 return false;
@@ -194,17 +194,19 @@ namespace QuabeVo.Auth
             // with true on success, or with false when a dialog closes without OK.
             do
             {
-                Login loginBox = new Login();
-                loginBox.ShowDialog();
+                using (Login loginBox = new Login())
+                {
+                    loginBox.ShowDialog();
 
-                loginWindowOpened = loginBox.LoginStatus;
-                if (loginWindowOpened)
-                    if (!Users.LogIn(loginBox.UserName, loginBox.Password, loginBox.CurrentDate, useEncryption))
-                    {
-                        System.Windows.Forms.MessageBox.Show(new ResourceManager(typeof(Login)).GetString("message_incorrect_login"));
-                    }
-                    else
-                        return true;
+                    loginWindowOpened = loginBox.LoginStatus;
+                    if (loginWindowOpened)
+                        if (!Users.LogIn(loginBox.UserName, loginBox.Password, loginBox.CurrentDate, useEncryption))
+                        {
+                            System.Windows.Forms.MessageBox.Show(new ResourceManager(typeof(Login)).GetString("message_incorrect_login"));
+                        }
+                        else
+                            return true;
+                }
             } while (loginWindowOpened == true);
             return false;
         }
