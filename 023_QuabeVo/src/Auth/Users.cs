@@ -52,7 +52,9 @@ namespace QuabeVo.Auth
 			if (!File.Exists(path))
 				return;
 
-			var bin = ReadBinary(new FileStream(path, FileMode.Open, FileAccess.Read));
+			byte[] bin;
+			using (var fsIn = new FileStream(path, FileMode.Open, FileAccess.Read))
+				bin = ReadBinary(fsIn);
 			var fsOut = new FileStream(encodedusersFile, FileMode.Create, FileAccess.Write);
 
 			var rdProvider = new DESCryptoServiceProvider();
