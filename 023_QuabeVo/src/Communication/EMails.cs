@@ -16,7 +16,8 @@ namespace QuabeVo.Communication
 	        if (mailClient == null)
                 return 1;
 
-	        MailMessage mail = new MailMessage();
+	        using (MailMessage mail = new MailMessage())
+	        {
 
     	    // From, to, cc and bcc must each be one valid address, and the attachment an existing
     	    // file path. MailAddress and Attachment throw on null, empty or unreadable input.
@@ -33,6 +34,7 @@ namespace QuabeVo.Communication
 
             mailClient.Send(mail);
 	        return 0;
+	        }
         }
 //-------------------------------------------------------------------
         public static void ConnectToEmail(Int32 serverType, string serverAddress, string user, string password)
