@@ -93,7 +93,7 @@ namespace QuabeVo.Database.Cache
                 if (!cachedParameters.ContainsKey(p))
                     return false;
                 // Values are compared with Equals, so a boxed int 1 does not match a long 1.
-                if (!cachedParameters[p].Equals(sqlParameters[p]))
+                if (!object.Equals(cachedParameters[p], sqlParameters[p]))
                     return false;
             }
 
