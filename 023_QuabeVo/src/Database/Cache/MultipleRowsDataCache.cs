@@ -39,7 +39,7 @@ namespace QuabeVo.Database.Cache
             foreach (String p in sqlParameters.Keys)
             {
                 sb.Append(p);
-                sb.Append("=");
+                sb.Append(sqlParameters[p] == null ? "" : "=");
                 sb.Append(sqlParameters[p]);
                 sb.Append(";");
             }
