@@ -185,6 +185,7 @@ namespace QuabeVo.Database
             if (connections.ContainsKey(database) && connections[database].State != ConnectionState.Open)
             {
                 Console.WriteLine("Database connection is not open on: " + database);
+                connections[database].Dispose();
                 connections.Remove(database);
             }
 
@@ -522,7 +523,7 @@ namespace QuabeVo.Database
             makeQuote |= name.Contains(" ") || name.Contains("-") || name.Contains(".") || name.Contains(",");
             makeQuote |= name.Contains("/") || name.Contains("|") || name.Contains("?") || name.Contains("%");
             makeQuote |= name.Contains("(") || name.Contains(")") || name.Contains(":") || name.Contains("]");
-            makeQuote |= name.Contains("]") || test.Equals("tran") || test.Equals("index");
+            makeQuote |= name.Contains("[") || test.Equals("tran") || test.Equals("index");
 
             if (name.Length > 0) {
                 makeQuote |= Char.IsDigit(name[0]);
