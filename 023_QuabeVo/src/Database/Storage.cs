@@ -146,7 +146,7 @@ namespace QuabeVo.Database
 
         private static void PrepareDatePictures()
         {
-            datePictures = new Dictionary<string,string>();
+            Dictionary<string, string> datePictures = new Dictionary<string,string>();
 
             datePictures.Add("DD/MM/YYYYZ", "ddMMyyyy");
             datePictures.Add("DD-MM-YYYYZ", "ddMMyyyy");
@@ -166,6 +166,8 @@ namespace QuabeVo.Database
             datePictures.Add("YYYY-MM-DD", "yyyyMMdd");
             datePictures.Add("####/##/##", "yyyyMMdd");
             datePictures.Add("####-##-##", "yyyyMMdd");
+
+            Storage.datePictures = datePictures;
         }
 
         public static DateTime DbStringToDate(String date, String picture)
