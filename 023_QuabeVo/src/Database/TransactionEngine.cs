@@ -42,12 +42,12 @@ namespace QuabeVo.Database
 //--------------------------------------------------------------------------
         public static void RollbackTransaction()
         {
-            // Rollback starts a new transaction on the same engine right away and keeps the owner,
-            // so the owner's later commit applies to the new one.
+            // Rollback ends the transaction and clears the owner, so a later begin opens a new one.
             if (transaction != null)
             {
                 transaction.Rollback();
-                transaction = transactionEngine.BeginTransaction();
+                transaction = null;
+                transactionOwner = null;
             }
 	    }
 
