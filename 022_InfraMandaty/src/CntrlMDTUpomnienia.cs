@@ -67,11 +67,8 @@ namespace Infra.Mandaty
             }
 
             // The DOK module is installed before its environment is set up; the connection string
-            // comes from the "10ConStr" parameter of the current company period. If that parameter
-            // is missing, installation is skipped and the null check below reports it.
+            // comes from the "10ConStr" parameter of the current company period.
             XParGlob par = XParGlob.DajObiekt(CntrlXOkresy.okresFirmy.okresO, "10ConStr"); //.....relacja baza-firma-okres
-            if (par != null)
-                CntrlMandaty.InstallDok(par.tekstParam);
             ///...............USTAWIENIE KONTEKSTU PODSYSTEMU DOK...............
             // Without the parameter an error is shown and the template editor is not opened.
             if (par == null)
@@ -79,8 +76,8 @@ namespace Infra.Mandaty
                 OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu INFRA");
                 return;
             }
-            else
-                Start.UstawSrodowisko(par.tekstParam, Application.StartupPath);
+            CntrlMandaty.InstallDok(par.tekstParam);
+            Start.UstawSrodowisko(par.tekstParam, Application.StartupPath);
             //...............
             WzorceCntrl ctWzorceCntrl = new WzorceCntrl();
             // Opens template "UPGITD", the variant with interest; the "bez odsetek" variant uses
@@ -104,16 +101,14 @@ namespace Infra.Mandaty
             }
 
             XParGlob par = XParGlob.DajObiekt(CntrlXOkresy.okresFirmy.okresO, "10ConStr"); //.....relacja baza-firma-okres
-            if (par != null)
-                CntrlMandaty.InstallDok(par.tekstParam);
             //...............USTAWIENIE KONTEKSTU PODSYSTEMU DOK...............
             if (par == null)
             {
                 OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu INFRA");
                 return;
             }
-            else
-                Start.UstawSrodowisko(par.tekstParam, Application.StartupPath);
+            CntrlMandaty.InstallDok(par.tekstParam);
+            Start.UstawSrodowisko(par.tekstParam, Application.StartupPath);
             //...............
             WzorceCntrl ctWzorceCntrl = new WzorceCntrl();
             // Template "UPGITDBO" is the variant without interest.

@@ -42,18 +42,14 @@ namespace Infra.Mandaty
             Infra.GarmeTor.XParGlob conStr = Infra.GarmeTor.XParGlob.DajObiekt(Infra.GarmeTor.CntrlXOkresy.okresFirmy.okresO
                 , "10ConStr");
 
-            if (conStr != null)
-                CntrlMandaty.InstallDok(conStr.tekstParam);
-
-            // InstallDok above runs only when "10ConStr" exists, so a missing parameter reaches
-            // this check.
+            // Without "10ConStr" an error is shown and the template editor is not opened.
             if (conStr == null)
             {
                 OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu INFRA");
                 return;
             }
-            else
-                SyvaTia.Start.UstawSrodowisko(conStr.tekstParam, Application.StartupPath);
+            CntrlMandaty.InstallDok(conStr.tekstParam);
+            SyvaTia.Start.UstawSrodowisko(conStr.tekstParam, Application.StartupPath);
 
             SyvaTia.WzorceCntrl wCntrl = new SyvaTia.WzorceCntrl();
 

@@ -298,19 +298,10 @@ from MDTDecyzjeW d LEFT OUTER JOIN MDTZarzDrog z ON d.ZarzDrogi=z.IdPodm, GetMDT
         /// </summary>
         public static int DajMaxNumerPorz(int rok)
         {
-            try
-            {
-                // The highest order number in the year is found by converting NrPorz to INT, so
-                // "10" outranks "9"; a year with no decisions gives 0, while a non-numeric NrPorz
-                // ends in the catch.
-                return (int)baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzjeW where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
-            }
-            catch
-            {
-                // Zero means only "no decisions in that year"; a failed query is passed on to the
-                // caller so that no order number is reused.
-                throw;
-            }
+            // The highest order number in the year is found by converting NrPorz to INT, so
+            // "10" outranks "9"; a year with no decisions gives 0. A non-numeric NrPorz fails the
+            // query, and the error is passed on to the caller so that no order number is reused.
+            return (int)baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzjeW where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
         }
     }
 }

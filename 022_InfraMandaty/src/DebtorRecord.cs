@@ -449,11 +449,9 @@ namespace Infra.Mandaty
 
         public string I_PobierzOpis(string klucz)
         {
-            // A key that does not exist gives no description.
-            if (MDTParGlob.DajObiekt("80WspDluz").tekstParam == bool.FalseString)
-                return GetById(int.Parse(klucz))?.ShortName;
-            else
-                return MDTDluznicy.DajObiekt(int.Parse(klucz))?.nzSkr;
+            // GetById reads the register the 80WspDluz flag selects; a key that does not exist
+            // gives no description.
+            return GetById(int.Parse(klucz))?.ShortName;
         }
 
 

@@ -384,7 +384,6 @@ namespace Infra.Mandaty
                                     if (druk.ShowDialog(this) != System.Windows.Forms.DialogResult.Ignore)
                                     {
                                         SyvaTia.Dokumenty.ZapiszDokument(nazwa, druk.NazwaDokumentyDoZapisuNaDysk);
-                                        continue;
                                     }
                                     continue;
                                 }

@@ -381,13 +381,8 @@ namespace Infra.Mandaty
                                     if (d.ShowDialog(this) != DialogResult.Ignore)
                                     {
                                         SyvaTia.Dokumenty.ZapiszDokument(idDok, d.NazwaDokumentyDoZapisuNaDysk);
-                                        continue;
                                     }
                                 }
-                            }
-                            catch (System.IO.IOException ex)
-                            {
-                                InfraToastNotifier.Ostrzezenie("Nie udało się wydrukować upomnienia " + dg[nrWiersza, "NrUpomnienia"].ToString(), ex.Message);
                             }
                             catch (Exception ex)
                             {

@@ -320,7 +320,6 @@ namespace Infra.Mandaty
                                 if (druk.ShowDialog(this) != DialogResult.Ignore)
                                 {
                                     SyvaTia.Dokumenty.ZapiszDokument(nazwaDokumentuWarhous, druk.NazwaDokumentyDoZapisuNaDysk);
-                                    continue;
                                 }
                             }
                         }

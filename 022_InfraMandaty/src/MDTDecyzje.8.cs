@@ -117,16 +117,9 @@ from MDTDecyzje d, MDTDluznicy l where d.dluznik=l.symbol AND d.wskTytul=1 AND d
 		/// </summary>
 		public static int DajMaxNumerPorz(int rok)
 		{
-			try
-			{
-				// CONVERT to INT makes the max numeric rather than textual, and throws if any
-				// NrPorz in that year is not a whole number; the error goes to the caller.
-				return baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzje where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
-			}
-			catch
-			{
-				throw;
-			}
+			// CONVERT to INT makes the max numeric rather than textual, and throws if any
+			// NrPorz in that year is not a whole number; the error goes to the caller.
+			return baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzje where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
 		}
 		#endregion
 

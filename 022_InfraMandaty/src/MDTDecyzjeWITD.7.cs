@@ -115,14 +115,7 @@ namespace Infra.Mandaty
 		/// </summary>
 		public static int DajMaxNumerPorz(int rok)
 		{
-			try
-			{
-				return baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzjeWITD where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
-			}
-			catch
-			{
-				throw;
-			}
+			return baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzjeWITD where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
 		}
 
 		/// <summary>

@@ -283,15 +283,9 @@ from
 		}
 		public static int DajNrKol(MDTDecyzje decyzja)
 		{
-			int i=1;
-			try
-			{
-				// Next sequence number for the decision. For example, a max of 3 gives 4; no
-				// payments yet gives 1.
-				i=baza.PolDajInt("select COALESCE(max(NrKol), 0) from MDTWplaty where NrDec=@0",decyzja.nrDec,DbType.String,decyzja.nrDec.Length)+1;	
-			}
-			catch{ throw; }
-			return i;
+			// Next sequence number for the decision. For example, a max of 3 gives 4; no
+			// payments yet gives 1.
+			return baza.PolDajInt("select COALESCE(max(NrKol), 0) from MDTWplaty where NrDec=@0",decyzja.nrDec,DbType.String,decyzja.nrDec.Length)+1;
 		}
 		
 		/// <summary>

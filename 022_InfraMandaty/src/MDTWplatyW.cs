@@ -232,16 +232,9 @@ from
 
     public static int DajNrKol(DebtDecisionRecord decyzja)
     {
-        int nrKol = 1;
-        try
-        {
-            // max(NrKol) is NULL for a decision with no payments; COALESCE turns it into 0, so 1
-            // is the first number. Example: existing 1, 2, 5
-            // gives 6.
-            nrKol = baza.PolDajInt(@"select COALESCE(max(NrKol), 0) from MDTWplatyW where NrDec=@0", decyzja.nrDec, DbType.String, decyzja.nrDec.Length) + 1;
-        }
-        catch { throw; }
-        return nrKol;
+        // max(NrKol) is NULL for a decision with no payments; COALESCE turns it into 0, so 1
+        // is the first number. Example: existing 1, 2, 5 gives 6.
+        return baza.PolDajInt(@"select COALESCE(max(NrKol), 0) from MDTWplatyW where NrDec=@0", decyzja.nrDec, DbType.String, decyzja.nrDec.Length) + 1;
     }
 
     /// <summary>

@@ -316,14 +316,7 @@ from
         /// </summary>
         public static int DajNrKol(MDTDecyzjeWITD decyzja)
         {
-            int nrKol=1;
-            try 
-            {
-                nrKol = baza.PolDajInt("select COALESCE(max(NrKol), 0) from MDTWplatyWITD where NrDec=@0", decyzja.nrDec, DbType.String, decyzja.nrDec.Length) + 1;
-            }
-            catch { throw; }
-
-            return nrKol;
+            return baza.PolDajInt("select COALESCE(max(NrKol), 0) from MDTWplatyWITD where NrDec=@0", decyzja.nrDec, DbType.String, decyzja.nrDec.Length) + 1;
         }
         #endregion
         #region DodajDateKsiegowania()

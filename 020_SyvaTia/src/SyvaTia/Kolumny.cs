@@ -123,19 +123,10 @@ namespace SyvaTia
 
         public static int DajNastepnyNrKolumny()
         {
-            int nas;
-            try
-            {
-                // Assumes numbers run 1..n without gaps, as the delete renumbering keeps them;
-                // with columns 1,2,3 this returns 4.
-                nas = baza.PolDajInt("select count(*) from Kolumny where funkcja=@0"
-                , funkcja, DbType.AnsiString, funkcja.Length);
-            }
-            catch
-            {
-                throw;
-            }
-            return nas + 1;
+            // Assumes numbers run 1..n without gaps, as the delete renumbering keeps them;
+            // with columns 1,2,3 this returns 4.
+            return baza.PolDajInt("select count(*) from Kolumny where funkcja=@0"
+            , funkcja, DbType.AnsiString, funkcja.Length) + 1;
         }
 
         public static DataTable DajKolumnyTablicy(string funkcja)
