@@ -665,6 +665,10 @@ namespace QuabeVo.Flow
                         {
                             prev = ctrl;
                         }
+                        else
+                        {
+                            return;
+                        }
                     }
                 }
             }
@@ -1012,13 +1016,13 @@ namespace QuabeVo.Flow
                         {
                             if (Form.ActiveForm != mainForm && Form.ActiveForm != form)
                             {
-                                // Walks the owner chain only as a loop bound. The check itself
-                                // compares against the direct owner, and the loop ends once
+                                // Walks the owner chain and compares each owner with the active
+                                // form, and the loop ends once
                                 // TerminateMethod has run or the chain runs out.
                                 Form currentForm = form.Owner;
                                 while (currentForm != null)
                                 {
-                                    if (Form.ActiveForm == form.Owner)
+                                    if (Form.ActiveForm == currentForm)
                                     {
                                         if (this.TerminateMethod != null)
                                         {
