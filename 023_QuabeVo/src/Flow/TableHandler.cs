@@ -267,7 +267,7 @@ namespace QuabeVo.Flow
                     // with rows the filter has not decided on.
                     if (dataFilter.IsValidated(rowId))
                     {
-                        if (rowcount == 0)
+                        if (rowcount <= 0)
                         {
                             // State 1 means a located row was found with no keys pending; rows are
                             // set up once, then state 2 prevents repeating it.
