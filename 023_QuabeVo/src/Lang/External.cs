@@ -60,6 +60,9 @@ namespace QuabeVo.Lang
     [DllImport("user32.dll")]
     private static extern IntPtr LoadBitmap(System.IntPtr hInstance, string lpBitmapName);
 
+    [DllImport("gdi32.dll")]
+    private static extern bool DeleteObject(IntPtr hObject);
+
     /// <summary>
     /// Zwraca nazwę dynamicznej biblioteki.
     /// </summary>
@@ -141,6 +144,7 @@ namespace QuabeVo.Lang
               return managedImage;
             }
           }
+          resources.Add(resourceName, new UIImages().DefaultImage);
         }
         else
         {
@@ -160,6 +164,10 @@ namespace QuabeVo.Lang
             // cached, so the read is not retried.
             image = new UIImages().DefaultImage;
           }
+          if (img != IntPtr.Zero)
+            DeleteObject(img);
+          if (lib != IntPtr.Zero)
+            FreeLibrary(lib);
           resources.Add(resourceName, image);
         }
       }
@@ -332,16 +340,18 @@ namespace QuabeVo.Lang
           args += parts[i];
         }
 
-        var child = new System.Diagnostics.Process();
-        child.StartInfo.FileName = name;
-        child.StartInfo.Arguments = args;
-        child.Start();
-        // The exit code is returned only when waiting. Otherwise the result is 0, as it is after a
-        // start failure.
-        if (wait)
+        using (var child = new System.Diagnostics.Process())
         {
-          child.WaitForExit();
-          return child.ExitCode;
+          child.StartInfo.FileName = name;
+          child.StartInfo.Arguments = args;
+          child.Start();
+          // The exit code is returned only when waiting. Otherwise the result is 0, as it is after a
+          // start failure.
+          if (wait)
+          {
+            child.WaitForExit();
+            return child.ExitCode;
+          }
         }
       }
       catch (Exception e)
