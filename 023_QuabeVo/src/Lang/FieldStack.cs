@@ -322,7 +322,7 @@ namespace QuabeVo.Lang
 			for (int i = 0; i < fields.Count; i++)
 			{
 				FieldData data = fields[i];
-				if (data.setField != null && !data.IsVirtual)
+				if (memoryCurr != null && memoryCurr.Length > i && data.setField != null && !data.IsVirtual)
 					data.setField(memoryCurr[i]);
 			}
 		}
