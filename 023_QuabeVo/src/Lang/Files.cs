@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 
 using QuabeVo;
 using QuabeVo.Flow;
@@ -16,10 +17,10 @@ namespace QuabeVo.Lang
       StreamWriter sw = null;
       try
       {
-        // The text is written with the StreamWriter default encoding, and an existing file is
+        // Each character is written as one byte (ISO-8859-1), and an existing file is
         // overwritten. Only IOException is caught; other exceptions from the constructor reach the
         // caller.
-        sw = new StreamWriter(@file);
+        sw = new StreamWriter(@file, false, Encoding.GetEncoding("iso-8859-1"));
         sw.Write(text);
         sw.Close();
         return true;
