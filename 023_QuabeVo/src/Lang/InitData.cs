@@ -103,9 +103,19 @@ namespace QuabeVo.Lang
             // entities while it is parsed.
             settings.DtdProcessing = DtdProcessing.Prohibit;
             settings.XmlResolver = null;
-            // Malformed XML makes Deserialize throw, and in that case the reader is not closed.
-            InitData data = (InitData)xmlSerializer.Deserialize(XmlReader.Create(reader, settings));
-            reader.Close();
+            // Malformed XML makes Deserialize throw, and the readers are closed in either case.
+            InitData data;
+            try
+            {
+                using (XmlReader xmlReader = XmlReader.Create(reader, settings))
+                {
+                    data = (InitData)xmlSerializer.Deserialize(xmlReader);
+                }
+            }
+            finally
+            {
+                reader.Close();
+            }
             return data;
         }
 
