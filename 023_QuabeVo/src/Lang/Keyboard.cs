@@ -37,6 +37,9 @@ namespace QuabeVo.Lang
 
         [DllImport("user32.dll")]
         private static extern int SendMessage(int hWnd, uint Msg, long wParam, long lParam);
+
+        [DllImport("user32.dll")]
+        private static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 		
 		private static bool ignoreNextKey = false;
 
@@ -154,6 +157,8 @@ namespace QuabeVo.Lang
             // If ">" comes before "<", the substring length is negative and Substring throws.
             while (start >= 0 && end >= 0)
             {
+                if (start > 0)
+                    EnqueueKey(key.Substring(0, start));
                 EnqueueKey(key.Substring(start, end - start + 1));
                 key = key.Substring(end + 1);
 
@@ -387,8 +392,8 @@ namespace QuabeVo.Lang
                 // control's key events fire.
                 activeControl.GetType().GetMethod("ProcessKeyEventArgs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(activeControl, new object[]{message});
 			}else{
-				// The window handle is truncated to 32 bits for this import.
-				SendMessage(activeControl.Handle.ToInt32(), WM_CHAR, key.key, 0);
+				// The window handle is passed at full pointer width.
+				SendMessage(activeControl.Handle, WM_CHAR, new IntPtr(key.key), IntPtr.Zero);
 			}
 			return true;
 		}
@@ -500,9 +505,9 @@ namespace QuabeVo.Lang
                 } catch (ArgumentException) {
                     System.Console.WriteLine("Invalid keystroke: " + keys);
 
-                    // Each character of the original input is sent separately, braces included,
-                    // and invalid ones are skipped.
-                    for (int i = 0; i < cmd.Length; i++){
+                    // For unmodified input, each character of the original input is sent
+                    // separately, braces included, and invalid ones are skipped.
+                    for (int i = 0; !modified && i < cmd.Length; i++){
 						string charkey = "{" + cmd[i] + "}";
                         try {
 							System.Windows.Forms.SendKeys.Send(charkey);
