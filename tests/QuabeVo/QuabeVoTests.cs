@@ -73,6 +73,23 @@ namespace Infra.Tests.QuabeVo
         }
 
         [Fact]
+        public void LiczbyRoznychTypowPorownywaneBezObciecia()
+        {
+            Assert.False(Language.ObjEquals(1, 1.5m));
+            Assert.True(Language.ObjCompare(2, 2.5m) < 0);
+            Assert.True(Language.ObjCompare(2L, 2.5m) < 0);
+            Assert.True(Language.ObjCompare(1, 4294967297L) < 0);
+        }
+
+        [Fact]
+        public void KwotaDluzszaNizObrazekZTysiacamiToGwiazdki()
+        {
+            // "7C": seven digits grouped in thousands, nine characters wide.
+            Assert.Equal(9, Language.Str(1234567m, "7C").Length);
+            Assert.Equal("*********", Language.Str(12345678m, "7C"));
+        }
+
+        [Fact]
         public void SzablonWypelnionyDanymi()
         {
             File.WriteAllLines(plik + ".tmpl", new[]

@@ -70,9 +70,9 @@ namespace QuabeVo.Lang
                 if (b is int)
                     return ((int)a).CompareTo((int)b);
                 else if (b is long)
-                    return ((int)a).CompareTo((int)(long)b);
+                    return ((long)(int)a).CompareTo((long)b);
                 else if (b is decimal)
-                    return ((int)a).CompareTo((int)(decimal)b);
+                    return ((decimal)(int)a).CompareTo((decimal)b);
             }
             else if (a is long)
             {
@@ -81,7 +81,7 @@ namespace QuabeVo.Lang
                 else if (b is long)
                     return ((long)a).CompareTo((long)b);
                 else if (b is decimal)
-                    return ((long)a).CompareTo((long)((decimal)b));
+                    return ((decimal)(long)a).CompareTo((decimal)b);
             }
             else if (a is decimal)
             {
@@ -574,7 +574,7 @@ namespace QuabeVo.Lang
             // A value whose rounded integer text does not fit the integer positions prints as a
             // full-width row of '*' instead of being cut. With 'N', a minus sign counts toward
             // that length.
-            if (roundedValue.ToString().Length > intPart)
+            if (roundedValue.ToString().Length > intPart - thousandsPart)
             {
                 StringBuilder ret = new StringBuilder(fullSize);
                 for (int y = 0; y < fullSize; y++)
