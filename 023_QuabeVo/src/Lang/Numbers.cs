@@ -284,9 +284,9 @@ namespace QuabeVo.Lang
         }
 		
 		public static int Round(decimal value, decimal d1, int i2){
-			// Both extra arguments are ignored; this uses the default banker's rounding, so 2.5
-			// gives 2.
-			return (int)Math.Round(value);
+			// Both extra arguments are ignored; midpoints round away from zero, so 2.5
+			// gives 3.
+			return (int)Math.Round(value, System.MidpointRounding.AwayFromZero);
 		}
 		
 		public static int? Round(decimal? value, decimal d1, int i2){
