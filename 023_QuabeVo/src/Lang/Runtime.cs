@@ -87,8 +87,8 @@ namespace QuabeVo.Lang
             if (element is Form)
             {
                 // For forms, parents of the same type also count as a match. A null parent here,
-                // with the other one not null, throws.
-                if (parent1.GetType().Equals(parent2.GetType()))
+                // with the other one not null, counts as a difference.
+                if (parent1 != null && parent2 != null && parent1.GetType().Equals(parent2.GetType()))
                 {
                     return false;
                 }
@@ -431,11 +431,15 @@ namespace QuabeVo.Lang
             }
 
             System.Console.WriteLine("FocusBackToParent: 1");
-            // The cast throws if the parent is not a ContainerControl. A parent without an
-            // executionControl field makes ec null, and the FocusCurrent call then throws.
-            ContainerControl cc = (ContainerControl)parent;
+            // Any parent control is accepted. A parent without an executionControl field
+            // makes ec null, and then no focus change is made.
+            Control cc = parent;
             ExecutionControl ec = GetExecutionControl(cc);
             System.Console.WriteLine("FocusBackToParent: " + cc.Name + " " + ec);
+            if (ec == null)
+            {
+                return;
+            }
             ec.FocusCurrent();
         }
 
