@@ -63,9 +63,8 @@ namespace QuabeVo.Lang
             {
                 return 0;
             }
-            // The cast to byte keeps only the low eight bits of the UTF-16 code unit, so any
-            // character above 255 wraps; for example U+0141 gives 0x41.
-            return (byte)s[0];
+            // The full UTF-16 code unit is returned, so characters above 255 keep their code.
+            return s[0];
         }
 
         /// <summary>
@@ -129,7 +128,8 @@ namespace QuabeVo.Lang
         public static string Insert(this string inStr, string repStr, int pos, int length)
         {
             // The prefix is clamped to the string length, so a pos past the end appends the
-            // inserted text at the end. A negative pos makes Substring throw.
+            // inserted text at the end. A pos below -1 makes Substring throw.
+            pos++;
             string text1 = inStr.Substring(0, Math.Min(pos, inStr.Length));
             // At most length characters of repStr are inserted; a shorter repStr is inserted
             // whole. Both strings must be non-null.
