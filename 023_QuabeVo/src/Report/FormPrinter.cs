@@ -100,6 +100,8 @@ namespace QuabeVo.Report {
 			dialog.Document = printDoc;
 			dialog.WindowState = FormWindowState.Maximized;
 			dialog.ShowDialog();
+			dialog.Dispose();
+			printDoc.Dispose();
 			// Runs after the preview closes, so the shared page number is back to 0 for the next
 			// printer.
 			CurrentPageNumber = 0;
@@ -267,8 +269,10 @@ namespace QuabeVo.Report {
 			}
 						
 			// Rows are placed whole and never split. Because the test is strict, a row that would
-			// end exactly at the footer moves to the next page.
-			while (toPrint.Count > 0 && pos + toPrint[0].Height < height) {
+			// end exactly at the footer moves to the next page. A row too tall for any page is
+			// still placed first on its page.
+			int top = pos;
+			while (toPrint.Count > 0 && (pos + toPrint[0].Height < height || pos == top)) {
 				Form current = toPrint[0];
 				toPrint.RemoveAt(0);
 				PrintForm(e, current, pos);

@@ -284,6 +284,7 @@ namespace QuabeVo.Report {
 			PrepareReport();
 			GUIReportPreview preview = new GUIReportPreview(outputPath, records);
 			preview.ShowDialog();
+			preview.Dispose();
 			return true;
 		}
 	}
