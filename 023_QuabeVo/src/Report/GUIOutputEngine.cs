@@ -72,7 +72,7 @@ namespace QuabeVo.Report {
 			// (compared by ToString, with null as empty), it is not stored. Instead the header is
 			// switched to print on the first page.
 			if (!pageHeaderOnFirst && pageHeader != null && records.Count == 0 && file + "Header" == pageHeader) {
-				bool same = true;
+				bool same = data.Length == head.Length;
 				if (data.Length == head.Length) {
 					for (int i = 0; i < data.Length; i++) {
 						string d = (data[i] != null) ? data[i].ToString() : "";
