@@ -111,6 +111,18 @@ namespace Infra.Tests.QuabeVo
         }
 
         [Fact]
+        public void SzablonZOtwarciemZnacznikaBezZamkniecia()
+        {
+            File.WriteAllLines(plik + ".tmpl", new[] { "<!$MG_Tytul> <!-- bez zamkniecia" });
+            TemplateOutputEngine engine = new TemplateOutputEngine(plik);
+            Assert.True(engine.Append(plik + ".tmpl", new[] { "Tytul" }, new[] { "Gazety" }));
+
+            Assert.True(engine.Generate());
+
+            Assert.Equal("Gazety <!-- bez zamkniecia", File.ReadAllText(plik));
+        }
+
+        [Fact]
         public void SzablonBezDanychNieTworzyPliku()
         {
             Assert.False(new TemplateOutputEngine(plik).Generate());

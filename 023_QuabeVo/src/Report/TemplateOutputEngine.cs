@@ -51,7 +51,10 @@ namespace QuabeVo.Report {
 					int endIndex = -1;
 					
 					if (startIndex >= 0) {
-						endIndex = line.IndexOf(this.endMarker, startIndex) + this.endMarker.Length;
+						endIndex = line.IndexOf(this.endMarker, startIndex);
+						if (endIndex >= 0) {
+							endIndex += this.endMarker.Length;
+						}
 					}
 					
 					if (startIndex >= 0 && endIndex >= 0) {
