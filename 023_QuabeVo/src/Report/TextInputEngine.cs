@@ -74,7 +74,7 @@ namespace QuabeVo.Report {
 		}
 		
 		/// <summary>
-		/// Unregisters only if a reader was opened; returns false for a file that was missing.
+		/// Unregisters in either case; returns false for a file that was missing.
 		/// </summary>
 		public bool Close() {
 			if (this.reader != null) {
@@ -82,6 +82,7 @@ namespace QuabeVo.Report {
 				Files.UnregisterFile(owner, this);
 				return true;
 			} else {
+				Files.UnregisterFile(owner, this);
 				return false;
 			}
 		}
