@@ -139,8 +139,12 @@ namespace QuabeVo.Report {
 			}
 			
 			TemplateOutputConsumer output = new TemplateOutputConsumer(this.outputFile); 
-			bool ret = this.reportStructure.Generate(output, reportData, -1);
-			output.Close();
+			bool ret;
+			try {
+				ret = this.reportStructure.Generate(output, reportData, -1);
+			} finally {
+				output.Close();
+			}
 			
 			return ret;
 		}

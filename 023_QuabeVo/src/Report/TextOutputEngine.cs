@@ -76,6 +76,12 @@ namespace QuabeVo.Report {
 				writer.Flush();
 				writer.Close();
 			} catch (Exception err) {
+				if (writer != null) {
+					try {
+						writer.Close();
+					} catch (Exception) {
+					}
+				}
 				UserMessages.DisplayReportPreparationError(err);
 				Console.WriteLine(err);
 				return false;			
