@@ -42,7 +42,11 @@ namespace QuabeVo.UI
     private void UpdateRadioButtons()
     {
       string[] items = (radioText ?? "").Split(new char[] { ',' });
+      Control[] oldButtons = new Control[Controls.Count];
+      Controls.CopyTo(oldButtons, 0);
       Controls.Clear();
+      foreach (Control old in oldButtons)
+        old.Dispose();
       int cols = Math.Max(columns, 1);
       // With 5 items and 2 columns this gives 3 rows.
       int rows = (int)Math.Ceiling(items.Length / (double)cols);
