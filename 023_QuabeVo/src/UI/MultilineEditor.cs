@@ -111,7 +111,7 @@ namespace QuabeVo.UI
     }
 
     [System.ComponentModel.Browsable(true)]
-    [System.ComponentModel.DefaultValue(BorderStyle.FixedSingle)]
+    [System.ComponentModel.DefaultValue(BorderStyle.Fixed3D)]
     public new System.Windows.Forms.BorderStyle BorderStyle
     {
       get { return textBox.BorderStyle; }
@@ -195,7 +195,7 @@ namespace QuabeVo.UI
 
 
     [System.ComponentModel.Browsable(true)]
-    [System.ComponentModel.DefaultValue(true)]
+    [System.ComponentModel.DefaultValue(false)]
     public bool AcceptsReturn
     {
       get { return acceptsReturn; }
@@ -213,11 +213,11 @@ namespace QuabeVo.UI
     public void SetValueIfDifferent(string text)
     {
       // Tag holds the last value set through this method, so an unchanged value does not overwrite
-      // what the user typed. A null text throws on Clone.
+      // what the user typed. A null text is stored as null.
       if (!object.Equals(text, Tag))
       {
         Text = text;
-        Tag = text.Clone();
+        Tag = text;
       }
     }
     public void SetToolTipText(string text)

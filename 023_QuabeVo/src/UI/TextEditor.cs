@@ -676,10 +676,10 @@ namespace QuabeVo.UI {
 
 		public void SetTextIfDifferent(String text) {
 			// Tag holds the last text set here, so repeated sets of the same value leave user
-			// edits in place; a null text throws on Clone.
+			// edits in place; a null text is stored as null.
 			if (!Object.Equals(text, Tag)) {
 				Text = text;
-				Tag = text.Clone();
+				Tag = text;
 			}
 		}
 
