@@ -660,6 +660,7 @@ namespace QuabeVo.UI {
 		public void SetToolTipText(String text) {
 			if (toolTip == null) {
 				toolTip = new ToolTip();
+				Disposed += delegate { toolTip.Dispose(); };
 			}
 			if (text == null) {
 				text = "";
