@@ -62,7 +62,7 @@ namespace QuabeVo.UI
 
       Rectangle r = new Rectangle((width - textwidth) / 2 - 2, (Size.Height - textheight) / 2 - 1,
         (int)(sz.Width + 1), Size.Height);
-      if (userEnabled)
+      if (base.Enabled)
         pevent.Graphics.DrawString(t, Font, foregroundbrush, r, format);
       else
       {
