@@ -405,7 +405,8 @@ namespace Infra.Czynsze
       {
           baza.PolDajDS_DA(@"select CZCennikiBudynki.*,CZSkladniki.* from CZSkladniki
                                   inner join CZCennikiBudynki on CZCennikiBudynki.KodSkladnika=CZSkladniki.KodSkladnika
-                                where CZCennikiBudynki.NrCennika=@0", pNazwaTabeli, ds, pNrCennika, DbType.Int16, 16);
+                                where CZCennikiBudynki.NrCennika=@0 and CZCennikiBudynki.KodBudynku=@1", pNazwaTabeli, ds, pNrCennika, DbType.Int16, 16,
+                                pKodBudynku==null?System.DBNull.Value:(object)pKodBudynku, DbType.AnsiString, pKodBudynku==null?1:pKodBudynku.Length);
 
           // The key needs NrCennika, KodBudynku, KodSkladnika and DataCeny in the result;
           // CZSkladniki.* also brings a second KodSkladnika column from the join.
