@@ -231,7 +231,7 @@ namespace Infra.Czynsze
     public string I_PobierzOpis(string klucz)
     {
       CZCennikiNazwy x = DajObiekt(int.Parse(klucz));
-      return x.nazwaCennika;
+      return (x == null ? null : x.nazwaCennika);
     }
 
     public string I_DajKlucz()

@@ -66,7 +66,8 @@ namespace Infra.Czynsze
         public string I_PobierzOpis(string klucz)
         {
             string[] k = klucz.Split('\n');
-            return DajObiekt(int.Parse(k[0]), int.Parse(k[1])).ulica;
+            CZSlUlic x = DajObiekt(int.Parse(k[0]), int.Parse(k[1]));
+            return (x == null ? null : x.ulica);
         }
 
         /// <summary>
