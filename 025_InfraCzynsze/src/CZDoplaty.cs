@@ -483,14 +483,13 @@ order by CZDoplaty.RokOd desc, CZDoplaty.McOd desc "
         public static bool CzySaDoplatyWOkresie(String pSySlowLokatora, String pSyKthLokatora, String pKodBudynku, String pNrDomu, String pNrLokalu, int pRokOd, 
                                                   int pMiesOd, int pRokDo, int pMiesDo)
         {
-            // This reports a clash only when one of the two given end months falls inside an
-            // existing span. A stored span lying strictly between the given start and end is not
-            // counted.
+            // This reports a clash when one of the two given end months falls inside an
+            // existing span, or when a stored span lies wholly between the given start and end.
             return baza.PolDajInt(
             @"
 select count(*) from CZDoplaty
 where SySlowLokatora=@0 and SyKthLokatora=@1 and KodBudynku=@2 and NrDomu=@3 and NrLokalu=@4 and 
-         (RokOd*100+McOd<=@5 and RokDo*100+McDo>=@5 or RokOd*100+McOd<=@6 and RokDo*100+McDo>=@6)",
+         (RokOd*100+McOd<=@5 and RokDo*100+McDo>=@5 or RokOd*100+McOd<=@6 and RokDo*100+McDo>=@6 or RokOd*100+McOd>=@5 and RokDo*100+McDo<=@6)",
                new object[] {   pSySlowLokatora, DbType.String, pSySlowLokatora.Length, pSyKthLokatora, DbType.String, pSyKthLokatora.Length, pKodBudynku, DbType.String, pKodBudynku.Length, pNrDomu, 
                                 DbType.String, pNrDomu.Length, pNrLokalu, DbType.String, pNrLokalu.Length, pRokOd*100+pMiesOd, DbType.Int32,32, pRokDo*100+pMiesDo, DbType.Int32, 32 
                 }

@@ -163,5 +163,14 @@ namespace Infra.Tests.Czynsze
             // Kwiecień-grudzień 2024: dopłata od października liczona za 3 miesiące okresu, dopłata do maja za 2, dopłata z 2023 pominięta.
             Assert.Equal(new[] { "1|Nowak|Opole, Lipowa 1/2|3|255.00", "2|Kowalski|Opole, Lipowa 1/1|2|240.00" }, wiersze.ToArray());
         }
+
+        [Fact]
+        public void CzySaDoplatyWOkresie_DoplataCalaWewnatrzPodanegoOkresu_Konflikt()
+        {
+            baza.PolBezW("insert into CZDoplaty(SySlowLokatora, SyKthLokatora, KodBudynku, NrDomu, NrLokalu, RokOd, McOd, RokDo, McDo, KwotaMc) values ('LOK', 'K1', 'B1', '1', '1', 2024, 5, 2024, 6, 120)");
+            // Marzec-sierpień 2024 obejmuje zapisaną dopłatę maj-czerwiec; lipiec-wrzesień 2024 jej nie dotyka.
+            Assert.True(CZDoplaty.CzySaDoplatyWOkresie("LOK", "K1", "B1", "1", "1", 2024, 3, 2024, 8));
+            Assert.False(CZDoplaty.CzySaDoplatyWOkresie("LOK", "K1", "B1", "1", "1", 2024, 7, 2024, 9));
+        }
     }
 }
