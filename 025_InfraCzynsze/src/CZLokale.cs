@@ -453,7 +453,7 @@ where Exists (select CZLokatorzyZmiany.DataObowOd DataZmiany from CZLokatorzyZmi
                 where CZLokatorzyZmiany.KodBudynku=CZLokale.KodBudynku and CZLokatorzyZmiany.NrDomu=CZLokale.NrDomu 
                       and CZLokatorzyZmiany.NrLokalu=CZLokale.NrLokalu and CZLokatorzyZmiany.LpLokatora=CZLokatorzy.LpLokatora
                       and CZLokatorzyZmiany.DataObowOd>=@3 and CZLokatorzyZmiany.DataObowOd<=@4) 
-                      and (CZLokatorzy.DataZwolnienia is null or CZLokatorzy.DataZwolnienia<=@4)";
+                      and (CZLokatorzy.DataZwolnienia is null or CZLokatorzy.DataZwolnienia>=@3)";
 			if (pMiasto == 0) wPoleceenie += "";
 			else wPoleceenie += " and CZBudynki.KodMiasta=@0";
 			if (pUlica == 0) wPoleceenie += "";
