@@ -675,19 +675,23 @@ ds.Tables["CZNaliczeniaMc"].Columns["Rok"],ds.Tables["CZNaliczeniaMc"].Columns["
         {
             CZNaliczeniaMc n = DataRow2CZNaliczeniaMc(rr);
             
-            // Any failure in the invoice step is swallowed on purpose: the lookup, int.Parse of
-            // NrDowodu, or a missing invoice whose fields cannot be read. The charge below is
-            // still deleted in every case.
+            // A failed lookup (int.Parse of NrDowodu, or no such invoice) leaves the charge to be
+            // deleted alone. An error of deleting a found invoice goes to the caller, so the charge
+            // is not deleted without its invoice.
+            global::Faktura.FAFaktNag fak = null;
             try
             {
                 // Usuñ fakturê
-                global::Faktura.FAFaktNag fak = global::Faktura.FAFaktNag.DajObiekt(n.syRejestru, int.Parse(n.nrDowodu), n.rok, n.mc);
-                // This is read before fak.Usun, so the returned number is that of an invoice that
-                // was actually being removed. With several charges it holds the last one reached.
-                nrFaktury = fak.nrFaktury.Value;
-                fak.Usun();
+                fak = global::Faktura.FAFaktNag.DajObiekt(n.syRejestru, int.Parse(n.nrDowodu), n.rok, n.mc);
             }
             catch {}
+            if (fak != null)
+            {
+                // This is read after fak.Usun succeeds, so the returned number is that of an invoice
+                // that was actually removed. With several charges it holds the last one reached.
+                fak.Usun();
+                nrFaktury = fak.nrFaktury.Value;
+            }
             // Usuñ naliczenie
             n.Usun();
         }
@@ -700,12 +704,13 @@ ds.Tables["CZNaliczeniaMc"].Columns["Rok"],ds.Tables["CZNaliczeniaMc"].Columns["
     {
         string sql = 
             @"delete from CzNaliczeniaMc
-                            where Rok=@0 and Mc=@1 and NrDowodu='' and KodObliczen='S'
+                            where Rok=@0 and Mc=@1 and KodSkladnika=@2 and NrDowodu='' and KodObliczen='S'
             ";
         baza.PolBezW(
             sql,
             pRok, DbType.Int16, 16, 
-            pMc, DbType.Int16, 16);
+            pMc, DbType.Int16, 16,
+            pKodSkladnika, DbType.AnsiString, pKodSkladnika.Length);
     }
 
     /// <summary>

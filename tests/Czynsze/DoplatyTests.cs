@@ -172,5 +172,15 @@ namespace Infra.Tests.Czynsze
             Assert.True(CZDoplaty.CzySaDoplatyWOkresie("LOK", "K1", "B1", "1", "1", 2024, 3, 2024, 8));
             Assert.False(CZDoplaty.CzySaDoplatyWOkresie("LOK", "K1", "B1", "1", "1", 2024, 7, 2024, 9));
         }
+
+        [Fact]
+        public void UsunNaliczeniaSkladnikZaMiesBezNrDowodu_TylkoTenSkladnik()
+        {
+            baza.PolBezW("insert into CZNaliczeniaMc(Rok, Mc, KodBudynku, NrDomu, NrLokalu, LpLokatora, NrDowodu, KodSkladnika, RokKorygowany, McKorygowany, KodObliczen, WartoscNetto, WartoscBrutto) values "
+                + "(2024, 3, 'B1', '1', '1', 1, '', 'DOT', 2024, 3, 'S', 120, 120), (2024, 3, 'B1', '1', '1', 1, '', 'CZYN', 2024, 3, 'S', 200, 216)");
+            // Okno obliczeń dopłat usuwa przed obliczeniem dopłaty (DOT) miesiąca bez numeru dowodu.
+            CZNaliczeniaMc.UsunNaliczeniaSkladnikZaMiesBezNrDowodu(2024, 3, "DOT");
+            Assert.Equal("CZYN", baza.PolDajDT_DA("select KodSkladnika from CZNaliczeniaMc").Rows.Cast<System.Data.DataRow>().Single()[0].ToString());
+        }
     }
 }
