@@ -71,11 +71,11 @@ namespace Infra.Czynsze
         }
 
         /// <summary>
-        /// Returns only the street code, not the two-part key that the I_ methods above expect.
+        /// Returns the two-part key, city code and street code separated by a newline, that the I_ methods above expect.
         /// </summary>
         public string I_DajKlucz()
         {
-            return kodUlicy.ToString();
+            return kodMiasta.ToString() + "\n" + kodUlicy.ToString();
         }
 
         #endregion
