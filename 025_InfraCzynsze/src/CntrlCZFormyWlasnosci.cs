@@ -46,9 +46,9 @@ namespace Infra.Czynsze
 
 		public void PokazSlownik(string pStatusSymbol, IWin32Window oknoRodzica)
 		{
-			// This overload checks the CRM dictionary permission, not the CZYNSZE one checked by
-			// the parameterless overload.
-			if (upr.CzyUprawniony("CRM","SLOWNIKI","WIDOK"))
+			// This overload checks the same CZYNSZE dictionary permission as the parameterless
+			// overload.
+			if (upr.CzyUprawniony("CZYNSZE","SLOWNIKI","WIDOK"))
 			{
 				// Stored only when the permission check passes; otherwise the previous value
 				// stays.
