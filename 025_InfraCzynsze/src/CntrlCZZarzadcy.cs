@@ -54,7 +54,7 @@ public class CntrlCZZarzadcy
 	// oknoRodzica - referencja do okna, ktore wywoluje funkcje
 	public void PokazSlownik ( IWin32Window oknoRodzica )
 	{
-		if ( upr.CzyUprawniony("CRM","SLOWNIKI","WIDOK") )
+		if ( upr.CzyUprawniony("CZYNSZE","SLOWNIKI","WIDOK") )
 		{
 			frmMain = new FrmCZZarzadcy ( upr, this );
 			frmMain.ShowDialog( oknoRodzica );
