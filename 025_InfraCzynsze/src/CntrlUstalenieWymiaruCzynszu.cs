@@ -378,7 +378,10 @@ namespace Infra.Czynsze
                         wr.WartoscBrutto = WartoscNetto + wartoscVAT;
                     }
                     else
+                    {
+                        wr.WartoscBrutto = WartoscBrutto;
                         wr.WartoscNetto = Math.Round(WartoscBrutto * 100 / (100 + wartoscVat), 2, MidpointRounding.AwayFromZero);
+                    }
 
                 }
 
@@ -1152,10 +1155,17 @@ namespace Infra.Czynsze
             // existing charge for this document.
             DateTime czynOd = new DateTime(fn.rokSprzedazy.Value, fn.miesiacSprzedazy.Value, 1);
             DateTime czynDo = czynOd.AddMonths(1).AddDays(-1);
+            string rodzajDok;
             if(czN!=null)
             {
                 czynOd = czN.odDnia.Value;
                 czynDo = czN.doDnia.Value;
+                rodzajDok = czN.rodzajDokumentu;
+            }
+            else
+            {
+                XSlKth kthN = XSlKth.DajObiekt(fn.platnikSySlow, fn.platnikSyKth);
+                rodzajDok = (kthN != null && kthN.placiVAT) ? "F" : "Z";
             }
 
             var dostep = pUpr.DajDostepBd();
@@ -1194,7 +1204,7 @@ namespace Infra.Czynsze
                         oper = "",
                         pozVat = fp.pozVat,
                         procVat = decimal.ToInt32(fp.vatProcent.Value),
-                        rodzajDokumentu = czN.rodzajDokumentu,
+                        rodzajDokumentu = rodzajDok,
                         rodzajNaleznosci = "",
                         rodzajPoboru = "",
                         rok = fn.rokSprzedazy.Value,

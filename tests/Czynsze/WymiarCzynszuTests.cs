@@ -62,5 +62,21 @@ namespace Infra.Tests.Czynsze
             Assert.Equal(218.25m, Wymiar(new RentMeasureDataSet { EnforceConstraints = false }, "1", new DateTime(2024, 3, 15)).WartoscNetto);
             Assert.Equal(242.50m, Wymiar(new RentMeasureDataSet { EnforceConstraints = false }, "1", new DateTime(2024, 4, 1)).WartoscNetto);
         }
+
+        [Fact]
+        public void SkladnikLiczonyOdBrutto_WartoscBruttoZCenyBruttoINettoZNiej()
+        {
+            Lokal("1", 48.50m, 1.00m);
+            Skladnik("BAZA", "B", 16, 4.10m);
+            Skladnik("CZYN", "G", 2, null);
+            baza.PolBezW("insert into CZParGlob(SyParam, WartoscParam) values ('CZYWSPSTBAZOWEJTOSTANDARD', '1'), ('ZAOKRSTBAZOWEJPOWSPKOR', '1')");
+            baza.PolBezW("update CZCennikiBudynki set CenaBrutto=4.43 where KodSkladnika='BAZA'");
+            baza.PolBezW("update CZSkladniki set JakLiczycVat='B' where KodSkladnika='CZYN'");
+
+            RentMeasureDataSet.CZWymiaryRow l1 = Wymiar(new RentMeasureDataSet { EnforceConstraints = false }, "1");
+            // 48,50 m2 x 4,43 brutto = 214,855 -> 214,86; netto 214,86 x 100 / 108 = 198,944 -> 198,94.
+            Assert.Equal(214.86m, l1.WartoscBrutto);
+            Assert.Equal(198.94m, l1.WartoscNetto);
+        }
     }
 }
