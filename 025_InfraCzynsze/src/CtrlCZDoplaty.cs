@@ -376,7 +376,6 @@ namespace Infra.Czynsze
                 {
                     numer++;
                     DSFKObslugaDowodu.FKDekretyRow rowDekretuMA = dsDowod.FKDekrety.NewFKDekretyRow();
-                    numer++;
                     rowDekretuMA.OkresO = (short)okresO.okresO;
                     rowDekretuMA.Rok = (short)vDataDowoduFK.Year;
                     rowDekretuMA.Mies = (short)vDataDowoduFK.Month;
@@ -504,20 +503,26 @@ namespace Infra.Czynsze
                         }
                     }
                 }
-                // This save, and the renumbering below, run once for every row in the table,
-                // whether or not it is selected.
-                CntrlObslugaDowodow cntrlObslugaDowodow = new CntrlObslugaDowodow(upr);
-                try
+            }
+            // The document is saved once, after all decrees are built, and only the selected
+            // rows are renumbered.
+            CntrlObslugaDowodow cntrlObslugaDowodow = new CntrlObslugaDowodow(upr);
+            try
+            {
+                cntrlObslugaDowodow.ZapiszDowod(dsDowod, false, null, null);
+                foreach (DSCZDoplaty.CZNaliczeniaMcRow przelew in ds.CZNaliczeniaMc.Rows)
                 {
-                    cntrlObslugaDowodow.ZapiszDowod(dsDowod, false, null, null);
-                    // Each monthly charge is relinked from its previous document number to
-                    // vNrDowFK, so the charge points at the ledger document that settled it.
-                    CZNaliczeniaMc.ZmienNrDowodu(przelew.Rok,przelew.Mc,przelew.KodBudynku,przelew.NrDomu,przelew.NrLokalu,przelew.LpLokatora,przelew.NrDowodu,vNrDowFK);
+                    if (przelew.Wybor)
+                    {
+                        // Each selected monthly charge is relinked from its previous document number to
+                        // vNrDowFK, so the charge points at the ledger document that settled it.
+                        CZNaliczeniaMc.ZmienNrDowodu(przelew.Rok,przelew.Mc,przelew.KodBudynku,przelew.NrDomu,przelew.NrLokalu,przelew.LpLokatora,przelew.NrDowodu,vNrDowFK);
+                    }
                 }
-                catch (Exception ex)
-                {
-                    throw;
-                }
+            }
+            catch (Exception ex)
+            {
+                throw;
             }
         }
 

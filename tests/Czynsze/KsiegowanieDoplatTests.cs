@@ -13,18 +13,10 @@ namespace Infra.Tests.Czynsze
             return baza.PolDajDT_DA(sql).Rows[0][0].ToString();
         }
 
-        [Fact]
-        public void KsiegujDotacje_DowodWnNaKontoDotacjiMaNaKontoPlatnika_RozrachunekZNumeremPary()
+        // Okno parametrów FrmDoplaty_RozliczFK (marzec 2024, kwota dotacji 200), potem okno wyboru dopłat: Zapisz księguje.
+        // Zwraca sumę zaznaczonych dopłat z okna wyboru.
+        string RozliczDotacje()
         {
-            Lokal("1", 48.50m, 1m);
-            baza.PolBezW("update CZLokatorzy set NrUmowy='A7'");
-            baza.PolBezW("insert into CZNaliczeniaMc(Rok, Mc, KodBudynku, NrDomu, NrLokalu, LpLokatora, NrDowodu, KodSkladnika, RokKorygowany, McKorygowany, SySlowPlatnika, SyKthPlatnika, WartoscNetto, WartoscBrutto) values (2024, 3, 'B1', '1', '1', 1, '', 'DOT', 2024, 3, 'KTH', 'L1', 150, 150)");
-            baza.PolBezW("insert into FKSchematyDef(OkresO, SySchematu, LpPozycji, LpDekretu, KontoObrazMA) values (1, 'DOT', 1, 1, '200-KTH')");
-            foreach (string konto in new[] { "130", "200-L1" })
-                baza.PolBezW("insert into XTPKOpis(OkresO, Poziom, SySlow, Konto, NzKonta, NzPelnaKonta, KontoParent, Analityka, StatusDopisaniaInt, Ksiegowalny, TpKonta, RdKonta, StronaSalda, Typsalda, JakieSaldo, Walutowe, KartotekaRozr, Rozrachunkowe, RodzRozrach, Blokada, Komentarz512, OperZaloz, DataCzasZaloz, Oper, DataCzas) values (1, 1, '', '"
-                    + konto + "', 'k', 'k', '', '', 0, 1, 'B', 'A', 'WM', 'S', 'S', 0, 'N', " + (konto == "130" ? "0" : "1") + ", 'N', 0, '', 'JAN', '2024-01-01', 'JAN', '2024-01-01')");
-            // Parametry w oknie FrmDoplaty_RozliczFK, potem okno wyboru dopłat: dopłata 150 mieści się w kwocie dotacji
-            // 200, jest zaznaczona; Zapisz księguje.
             string suma = null;
             bool zapisane = false;
             Timer zegar = new Timer { Interval = 100 };
@@ -59,6 +51,22 @@ namespace Infra.Tests.Czynsze
             zegar.Start();
             Infra.Czynsze.CtrlCZDoplaty.DajUchwyt(upr).Doplaty_RozliczFK();
             zegar.Dispose();
+            return suma;
+        }
+
+        [Fact]
+        public void KsiegujDotacje_DowodWnNaKontoDotacjiMaNaKontoPlatnika_RozrachunekZNumeremPary()
+        {
+            Lokal("1", 48.50m, 1m);
+            baza.PolBezW("update CZLokatorzy set NrUmowy='A7'");
+            baza.PolBezW("insert into CZNaliczeniaMc(Rok, Mc, KodBudynku, NrDomu, NrLokalu, LpLokatora, NrDowodu, KodSkladnika, RokKorygowany, McKorygowany, SySlowPlatnika, SyKthPlatnika, WartoscNetto, WartoscBrutto) values (2024, 3, 'B1', '1', '1', 1, '', 'DOT', 2024, 3, 'KTH', 'L1', 150, 150)");
+            baza.PolBezW("insert into FKSchematyDef(OkresO, SySchematu, LpPozycji, LpDekretu, KontoObrazMA) values (1, 'DOT', 1, 1, '200-KTH')");
+            foreach (string konto in new[] { "130", "200-L1" })
+                baza.PolBezW("insert into XTPKOpis(OkresO, Poziom, SySlow, Konto, NzKonta, NzPelnaKonta, KontoParent, Analityka, StatusDopisaniaInt, Ksiegowalny, TpKonta, RdKonta, StronaSalda, Typsalda, JakieSaldo, Walutowe, KartotekaRozr, Rozrachunkowe, RodzRozrach, Blokada, Komentarz512, OperZaloz, DataCzasZaloz, Oper, DataCzas) values (1, 1, '', '"
+                    + konto + "', 'k', 'k', '', '', 0, 1, 'B', 'A', 'WM', 'S', 'S', 0, 'N', " + (konto == "130" ? "0" : "1") + ", 'N', 0, '', 'JAN', '2024-01-01', 'JAN', '2024-01-01')");
+            // Parametry w oknie FrmDoplaty_RozliczFK, potem okno wyboru dopłat: dopłata 150 mieści się w kwocie dotacji
+            // 200, jest zaznaczona; Zapisz księguje.
+            string suma = RozliczDotacje();
 
             Assert.Equal(150m, decimal.Parse(suma));
             Assert.Equal("BZ", Pole("select DowodStatus from FKDowNag where DowodNr='DOT/1'"));
@@ -67,6 +75,29 @@ namespace Infra.Tests.Czynsze
             Assert.Equal("A7/2024/3", Pole("select NrPary from FKRDekrety where ZStrony='MA'"));
             Assert.Equal(0, baza.PolDajInt("select count(*) from FKRDekrety where ZStrony='WN'"));
             Assert.Equal("DOT/1", Pole("select NrDowodu from CZNaliczeniaMc"));
+        }
+
+        [Fact]
+        public void KsiegujDotacje_DwieDoplatyJednaNiezaznaczona_DowodRazZDekretami1i2_NiezaznaczonaBezNumeruDowodu()
+        {
+            Lokal("1", 48.50m, 1m);
+            Lokal("2", 61.25m, 1m);
+            baza.PolBezW("insert into CZNaliczeniaMc(Rok, Mc, KodBudynku, NrDomu, NrLokalu, LpLokatora, NrDowodu, KodSkladnika, RokKorygowany, McKorygowany, SySlowPlatnika, SyKthPlatnika, WartoscNetto, WartoscBrutto) values (2024, 3, 'B1', '1', '1', 1, '', 'DOT', 2024, 3, 'KTH', 'L1', 150, 150), (2024, 3, 'B1', '1', '2', 1, '', 'DOT', 2024, 3, 'KTH', 'L2', 100, 100)");
+            baza.PolBezW("insert into FKSchematyDef(OkresO, SySchematu, LpPozycji, LpDekretu, KontoObrazMA) values (1, 'DOT', 1, 1, '200-KTH')");
+            foreach (string konto in new[] { "130", "200-L1" })
+                baza.PolBezW("insert into XTPKOpis(OkresO, Poziom, SySlow, Konto, NzKonta, NzPelnaKonta, KontoParent, Analityka, StatusDopisaniaInt, Ksiegowalny, TpKonta, RdKonta, StronaSalda, Typsalda, JakieSaldo, Walutowe, KartotekaRozr, Rozrachunkowe, RodzRozrach, Blokada, Komentarz512, OperZaloz, DataCzasZaloz, Oper, DataCzas) values (1, 1, '', '"
+                    + konto + "', 'k', 'k', '', '', 0, 1, 'B', 'A', 'WM', 'S', 'S', 0, 'N', 0, 'N', 0, '', 'JAN', '2024-01-01', 'JAN', '2024-01-01')");
+            // Kwota dotacji 200: dopłata 150 zaznaczona, dopłata 100 (150 + 100 ponad kwotę) nie; Zapisz księguje.
+            string suma = RozliczDotacje();
+
+            Assert.Equal(150m, decimal.Parse(suma));
+            Assert.Equal(1, baza.PolDajInt("select count(*) from FKDowNag where DowodNr='DOT/1'"));
+            // Dekret WN i jeden dekret MA, numerowane kolejno.
+            Assert.Equal(2, baza.PolDajInt("select count(*) from FKDekrety"));
+            Assert.Equal(1, baza.PolDajInt("select NrDekretu from FKDekrety where KontoWN='130'"));
+            Assert.Equal(2, baza.PolDajInt("select NrDekretu from FKDekrety where KontoMA='200-L1'"));
+            Assert.Equal("1:DOT/1|2:", string.Join("|", baza.PolDajDT_DA("select NrLokalu, NrDowodu from CZNaliczeniaMc order by NrLokalu").Rows.Cast<System.Data.DataRow>()
+                .Select(r => r[0] + ":" + r[1]).ToArray()));
         }
     }
 }
