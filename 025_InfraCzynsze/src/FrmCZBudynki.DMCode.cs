@@ -464,7 +464,10 @@ namespace Infra.Czynsze
                 if (modyfikacja)
                     zap.Modyfikuj();
                 else
+                {
                     zap.Dopisz();
+                    czBudynki = zap;
+                }
             }
             catch
             {
@@ -491,6 +494,8 @@ namespace Infra.Czynsze
 
             if (przek != null)
             {
+                DataTable kopia = dsczBudynki.CZSlowniki.Copy();
+                object poprzStrefa = cbxStrefa.SelectedValue;
                 // Clearing before the reload keeps the zone list free of duplicate rows.
                 dsczBudynki.CZSlowniki.Clear();
                 try
@@ -498,7 +503,15 @@ namespace Infra.Czynsze
                     CZSlowniki.DajWszystkoTyp("SLSTREFA", dsczBudynki);
                     cbxStrefa.SelectedValue = przek.kod;
                 }
-                catch { };
+                catch
+                {
+                    dsczBudynki.CZSlowniki.Clear();
+                    dsczBudynki.CZSlowniki.Merge(kopia);
+                    if (poprzStrefa == null)
+                        cbxStrefa.SelectedIndex = -1;
+                    else
+                        cbxStrefa.SelectedValue = poprzStrefa;
+                };
             }
         }
     }
