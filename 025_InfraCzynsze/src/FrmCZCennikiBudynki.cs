@@ -160,6 +160,8 @@ namespace Infra.Czynsze
 
         private void dgMain_Click(object sender, EventArgs e)
         {
+            if (!upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "ZMIANA"))
+                return;
             infraForm4Buttons_ZmienClick(null, null);
         }
 

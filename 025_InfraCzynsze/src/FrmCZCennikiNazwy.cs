@@ -202,7 +202,9 @@ namespace Infra.Czynsze
         private void dgMain_DoubleClick(object sender, EventArgs e)
         {
             // A double click behaves exactly like the edit button, including its selection check
-            // and the protection of list 0.
+            // and the protection of list 0, and only for a user with the change right.
+            if (!upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "ZMIANA"))
+                return;
             infraForm4Buttons_ZmienClick(sender, e);
         }
 

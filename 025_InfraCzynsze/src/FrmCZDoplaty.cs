@@ -101,7 +101,9 @@ namespace Infra.Czynsze
         private void dgMain_DoubleClick(object sender, EventArgs e)
         {
             // A double click opens the selected entry for editing, with the same selection check
-            // as the change button.
+            // as the change button, and only for a user with the change right.
+            if (!upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "ZMIANA"))
+                return;
             infraForm4Buttons_ZmienClick(sender, e);
         }
 
