@@ -188,8 +188,11 @@ namespace Infra.Czynsze
             }
             else
             {
-                // On a failed edit the error is only shown, and the form still closes with the
-                // entity in its edited state.
+                // On a failed edit the error is shown, the entity gets its previous values back,
+                // and the form still closes.
+                var poprzedniaCenaBrutto = czCennikiBudynki.cenaBrutto;
+                var poprzedniaCenaNetto = czCennikiBudynki.cenaNetto;
+                var poprzedniaDataCeny = czCennikiBudynki.dataCeny;
                 upr.DajDostepBd().OtworzPolaczenie();
                 upr.DajDostepBd().OtworzTransakcje();
                 try
@@ -209,6 +212,9 @@ namespace Infra.Czynsze
                 {
                     upr.DajDostepBd().ZamknijTransakcje(false);
                     upr.DajDostepBd().ZamknijPolaczenie();
+                    czCennikiBudynki.cenaBrutto = poprzedniaCenaBrutto;
+                    czCennikiBudynki.cenaNetto = poprzedniaCenaNetto;
+                    czCennikiBudynki.dataCeny = poprzedniaDataCeny;
                     OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                 }
             }
