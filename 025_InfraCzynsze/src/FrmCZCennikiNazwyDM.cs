@@ -103,6 +103,8 @@ namespace Infra.Czynsze
 
             if (modyfikacja)
             {
+                var staraNazwa = czCennikiNazwy.nazwaCennika;
+                var staryVat = czCennikiNazwy.jakLiczycVat;
                 try
                 {
                     czCennikiNazwy.nazwaCennika = txtNazwa.Text;
@@ -112,6 +114,8 @@ namespace Infra.Czynsze
                 }
                 catch 
                 {
+                    czCennikiNazwy.nazwaCennika = staraNazwa;
+                    czCennikiNazwy.jakLiczycVat = staryVat;
                     MessageBox.Show("Modyfikacja nie powiodła się", "Błąd",
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     // On failure the dialog stays open with the user's input, so it can be
@@ -133,6 +137,7 @@ namespace Infra.Czynsze
                 }
                 catch
                 {
+                    czCennikiNazwy = null;
                     MessageBox.Show("Dopisanie nie powiodło się", "Błąd",
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
