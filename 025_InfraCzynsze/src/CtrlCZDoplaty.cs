@@ -77,12 +77,14 @@ namespace Infra.Czynsze
                 vFKOK = false;
                 FrmDoplaty_RozliczFK frmRozliczFK = new FrmDoplaty_RozliczFK(upr, this);
                 frmRozliczFK.ShowDialog();
+                frmRozliczFK.Dispose();
                 // Row selection and posting happen only after the period, document and account
                 // settings are accepted.
                 if(vFKOK)
                 {
                     FrmWyborDlaDotacji frmWybor = new FrmWyborDlaDotacji(upr, this);
                     frmWybor.ShowDialog();
+                    frmWybor.Dispose();
                 }
             }
             else
@@ -112,6 +114,7 @@ namespace Infra.Czynsze
         {
             FrmWydrukDoplat frmWydruk = new FrmWydrukDoplat(upr, this);
             frmWydruk.ShowDialog();
+            frmWydruk.Dispose();
         }
 
         /// <summary>

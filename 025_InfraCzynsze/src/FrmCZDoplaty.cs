@@ -287,6 +287,7 @@ namespace Infra.Czynsze
         {
             FrmObliczenia frm = new FrmObliczenia(upr, cntrl);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         /// <summary>
@@ -300,11 +301,13 @@ namespace Infra.Czynsze
 
             FrmDoplaty_RozliczFK frm = new FrmDoplaty_RozliczFK(upr, cntrl);
             frm.ShowDialog(this);
+            frm.Dispose();
 
             if (cntrl.vFKOK)
             {
                 FrmWyborDlaDotacji frmW = new FrmWyborDlaDotacji(upr, cntrl);
                 frmW.ShowDialog(this);
+                frmW.Dispose();
             }
         }
 
@@ -315,6 +318,7 @@ namespace Infra.Czynsze
         {
             FrmWydrukDoplat frm = new FrmWydrukDoplat(upr, cntrl);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
     }
 }
