@@ -310,7 +310,7 @@ namespace Infra.Czynsze
             // tbxDoRok
             // 
             this.tbxDoRok._CyfrPoPrzecinku = 0;
-            this.tbxDoRok._CyfrPrzedPrzecinkiem = 2;
+            this.tbxDoRok._CyfrPrzedPrzecinkiem = 5;
             this.tbxDoRok._KontrolujDlugosc = true;
             this.tbxDoRok._PozwalajNaWartoscZerowa = false;
             this.tbxDoRok._Wymagane = false;
