@@ -51,14 +51,15 @@ namespace Infra.Czynsze
             tbxKwotaMc.Value = 0;
 
             // When the controller already holds a tenant, the recipient is fixed to that tenant
-            // and OK is enabled without going through cbxSyNaj_ValueChanged, so czLokator may
-            // still be null when saving.
+            // and OK is enabled without going through cbxSyNaj_ValueChanged, so czLokator is
+            // taken from the controller here.
             if (cntrl.czLokator != null)
             {
                 cbxSySlowNajemca.SelectedValue = cntrl.czLokator.najemcaSySlow;
                 cbxSySlowNajemca.Enabled = false;
                 cbxSyNaj.WybierzKth(cntrl.czLokator.najemcaSySlow, cntrl.czLokator.najemcaSyKth);
                 cbxSyNaj.Enabled = false;
+                czLokator = cntrl.czLokator;
                 btnOK.Enabled = true;
             }
 
@@ -256,6 +257,12 @@ namespace Infra.Czynsze
                 DostepBd dd = upr.DajDostepBd();
                 dd.OtworzPolaczenie();
                 dd.OtworzTransakcje();
+                var stIloscMcy = czDoplata.iloscMcy;
+                var stKwotaMc = czDoplata.kwotaMc;
+                var stMcDo = czDoplata.mcDo;
+                var stMcOd = czDoplata.mcOd;
+                var stRokDo = czDoplata.rokDo;
+                var stRokOd = czDoplata.rokOd;
                 try
                 {
                     czDoplata.Usun();
@@ -271,6 +278,12 @@ namespace Infra.Czynsze
                 }
                 catch(Exception ex)
                 {
+                    czDoplata.iloscMcy = stIloscMcy;
+                    czDoplata.kwotaMc = stKwotaMc;
+                    czDoplata.mcDo = stMcDo;
+                    czDoplata.mcOd = stMcOd;
+                    czDoplata.rokDo = stRokDo;
+                    czDoplata.rokOd = stRokOd;
                     dd.ZamknijTransakcje(false);
                     dd.ZamknijPolaczenie();
                     // After the rollback and close, the exception goes on to the caller and the
