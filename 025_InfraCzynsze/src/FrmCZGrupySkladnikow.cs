@@ -177,7 +177,7 @@ namespace Infra.Czynsze
 				// is half-cleared.
 				upr.DajDostepBd().OtworzPolaczenie();
 				upr.DajDostepBd().OtworzTransakcje();
-				foreach (DataRow dr1 in pom.Tables[0].Rows)
+				foreach (DataRow dr1 in (pom.Tables.Count>0 ? pom.Tables[0].Rows : new DataTable().Rows))
 				{
 					CZSkladniki skladnikZObslugi=CZSkladniki.DataRow2CZSkladniki(dr1);
 					if (grs.typGrupy.Value=='F')
@@ -294,9 +294,9 @@ namespace Infra.Czynsze
 		private void dgMain_DoubleClick(object sender, System.EventArgs e)
 		{
 			// In picker mode a double click confirms the choice. Otherwise it opens the edit of
-			// that group.
+			// that group for a user with the change right.
 			if (szukaj) infraForm4Buttons_OkClick(sender, e);
-			else infraForm4Buttons_ZmienClick(sender, e);
+			else if (upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "ZMIANA")) infraForm4Buttons_ZmienClick(sender, e);
 		}
 
 		private void btnSkladniki_Click(object sender, System.EventArgs e)

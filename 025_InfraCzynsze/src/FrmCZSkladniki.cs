@@ -217,10 +217,11 @@ namespace Infra.Czynsze
 
         void dgMain_DoubleClick(object sender, EventArgs e)
             {
-            // In selection mode a double click picks the row; otherwise it opens the edit.
+            // In selection mode a double click picks the row; otherwise it opens the edit for a
+            // user with the change right.
             if (szukaj)
                 infraForm4Buttons_OkClick(sender, e);
-            else
+            else if (upr.CzyUprawniony("CZYNSZE", "SLOWNIKI", "WIDOK", "ZMIANA"))
                 infraForm4Buttons_ZmienClick(sender, e);
             }
         }
