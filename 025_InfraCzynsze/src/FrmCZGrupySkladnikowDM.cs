@@ -148,7 +148,10 @@ namespace Infra.Czynsze
         if (modyfikacja)
           tabOb.Modyfikuj();
         else
+        {
           tabOb.Dopisz();
+          czGrupySkladnikow = tabOb;
+        }
       }
       catch
       {
