@@ -17,6 +17,7 @@ namespace Infra.Czynsze
         private CntrlCZBudynki cntrl;
         private BuildingRecord czBudynki;
         private Boolean modyfikacja;
+        private Boolean bladZapisu;
 
         internal FrmCZBudynkiDM(Uprawnienia pUpr, CntrlCZBudynki pCntrl)
         {
@@ -173,7 +174,9 @@ namespace Infra.Czynsze
         {
             if (!Sprawdz()) return;
 
+            this.bladZapisu = false;
             this.Zapisz();
+            if (this.bladZapisu) return;
             this.Close();
         }
 
@@ -457,8 +460,8 @@ namespace Infra.Czynsze
             zap.strefa = cbxStrefa.Text;
             zap.czyKomercyjny = cbxKomercyjny.Checked;
             zap.kOB = tbxKOB.Text;
-            // A failed update only shows a message here. btnOK_Click still closes the dialog
-            // afterwards.
+            // A failed update only shows a message here, and btnOK_Click then keeps the dialog
+            // open.
             try
             {
                 if (modyfikacja)
@@ -473,6 +476,7 @@ namespace Infra.Czynsze
             {
                 MessageBox.Show("Aktualizacja nie powiodła się", "Błąd", MessageBoxButtons.OK,
                                               MessageBoxIcon.Error);
+                bladZapisu = true;
             }
         }
 

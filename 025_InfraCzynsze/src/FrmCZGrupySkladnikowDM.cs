@@ -13,6 +13,7 @@ namespace Infra.Czynsze
     CntrlCZGrupySkladnikow cntrl;
     CZGrupySkladnikow czGrupySkladnikow;
     bool modyfikacja;
+    bool bladZapisu;
 
     internal FrmCZGrupySkladnikowDM(
       Infra.Bezpieczenstwo.Uprawnienia pUpr
@@ -86,7 +87,10 @@ namespace Infra.Czynsze
         return;
       if (!Sprawdz())
         return;
+      bladZapisu = false;
       Zapisz();
+      if (bladZapisu)
+        return;
       this.Close();
     }
 
@@ -133,8 +137,7 @@ namespace Infra.Czynsze
       CZGrupySkladnikow tabOb = new CZGrupySkladnikow();
       if (modyfikacja)
       {
-        // The name is set on the caller's object before saving, so it stays changed even if saving
-        // fails.
+        // The name is set on the caller's object before saving and put back if saving fails.
         tabOb = czGrupySkladnikow;
       }
       else
@@ -142,6 +145,7 @@ namespace Infra.Czynsze
         tabOb.typGrupy = this.cbxTypGrupy.SelectedValue.ToString()[0];
         tabOb.grupaSkladnikow = this.tbxGrupa.Text;
       }
+      string staraNazwa = tabOb.nzGrupy;
       tabOb.nzGrupy = this.tbxNazwaGrupy.Text;
       try
       {
@@ -155,8 +159,10 @@ namespace Infra.Czynsze
       }
       catch
       {
-        // The failure is only reported; the dialog still closes afterwards.
+        // The failure is reported and the dialog stays open.
+        tabOb.nzGrupy = staraNazwa;
         MessageBox.Show("Aktualizacja nie powiodła się", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        bladZapisu = true;
       }
     }
 

@@ -16,6 +16,7 @@ namespace Infra.Czynsze
         private CntrlCZLokale cntrl;
         private CZLokale czLokale;
         private bool modyfikacja;
+        private bool bladZapisu;
         private string[] nryWejsc;
         private string[] rodzajeWpisu;
         private System.ComponentModel.IContainer components;
@@ -258,7 +259,10 @@ namespace Infra.Czynsze
             if (!Sprawdz())
                 return;
 
+            bladZapisu = false;
             Zapisz();
+            if (bladZapisu)
+                return;
             Close();
         }
         /// <summary>
@@ -407,8 +411,8 @@ namespace Infra.Czynsze
             // line runs.
             obLok.typZasobu = cbxTypZasobu.SelectedValue.ToString();
 
-            // Any exception from saving is turned into a message and the method returns, but
-            // btnOK_Click still closes the form afterwards.
+            // Any exception from saving is turned into a message and the method returns, and
+            // btnOK_Click then keeps the form open.
             try
             {
                 if (modyfikacja)
@@ -423,6 +427,7 @@ namespace Infra.Czynsze
             catch
             {
                 MessageBox.Show("Aktualizacja nie powiodła się", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                bladZapisu = true;
                 return;
             }
 

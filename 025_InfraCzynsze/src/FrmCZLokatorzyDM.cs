@@ -15,6 +15,7 @@ namespace Infra.Czynsze
 		CntrlCZLokatorzy cntrl;
 		CZLokatorzy czLokatorzy;
 		bool modyfikacja = false;
+		bool bladZapisu = false;
 		private System.ComponentModel.IContainer components;
 
 
@@ -306,7 +307,12 @@ namespace Infra.Czynsze
 			{
 				return;
 			}
+			bladZapisu = false;
 			Zapisz();
+			if (bladZapisu)
+			{
+				return;
+			}
 			Close();
 		}
 
@@ -413,8 +419,7 @@ namespace Infra.Czynsze
 			czLok.cenyNettoBrutto = rbnCenyBrutto.Checked ? "B" : "N";
 
 			// Both writes share one transaction: any exception rolls everything back and the
-			// dialog still closes, because btnOK_Click calls Close after Zapisz whether or not the
-			// save succeeded.
+			// dialog stays open, because btnOK_Click closes it only after a successful save.
 			Infra.Bazy.DostepBd dostepBd = upr.DajDostepBd();
 			dostepBd.OtworzPolaczenie();
 			dostepBd.OtworzTransakcje();
@@ -462,6 +467,7 @@ namespace Infra.Czynsze
 				dostepBd.ZamknijTransakcje(false);
 				dostepBd.ZamknijPolaczenie();
 				System.Windows.Forms.MessageBox.Show("Aktualizacja nie powiodła się." + Environment.NewLine + ex.Message, "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+				bladZapisu = true;
 			}
 		}
 
