@@ -212,9 +212,12 @@ namespace Infra.Czynsze
             }
 
 
-			// kwotaKaucji and procentWspolwlasnosci are read with .Value, so a record with either
-			// null throws here before the dialog opens.
-			tbnKwotaKaucji.Value = czLokatorzy.kwotaKaucji.Value;
+			// kwotaKaucji and procentWspolwlasnosci are shown only when set; a null leaves the
+			// control's default value.
+			if (czLokatorzy.kwotaKaucji.HasValue)
+			{
+				tbnKwotaKaucji.Value = czLokatorzy.kwotaKaucji.Value;
+			}
 
 			if (czLokatorzy.dataWplatyKaucji.HasValue)
 			{
@@ -222,7 +225,10 @@ namespace Infra.Czynsze
 			}
 
 			tbxBranza.Text = czLokatorzy.branza;
-			tbnProcentWspolwlasnosci.Value = czLokatorzy.procentWspolwlasnosci.Value;
+			if (czLokatorzy.procentWspolwlasnosci.HasValue)
+			{
+				tbnProcentWspolwlasnosci.Value = czLokatorzy.procentWspolwlasnosci.Value;
+			}
 			tbxNrUmowy.Text = czLokatorzy.nrUmowy;
 			tbxNrKsiegiWieczystej.Text = czLokatorzy.nrKsiegiWieczystej;
 
@@ -460,6 +466,7 @@ namespace Infra.Czynsze
 					}
 				}
 				dostepBd.ZamknijTransakcje(true);
+				czLokatorzy = czLok;
 				dostepBd.ZamknijPolaczenie();
 			}
 			catch (Exception ex)
