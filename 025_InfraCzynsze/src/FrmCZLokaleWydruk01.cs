@@ -98,6 +98,7 @@ namespace Infra.Czynsze
             {
                 f2.ShowDialog(oknoRodzica);
             }
+            f2.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -75,6 +75,7 @@ namespace Infra.Czynsze
             {
                 f2.ShowDialog(oknoRodzica);
             }
+            f2.Dispose();
         }
 
         protected override void Dispose(bool disposing)

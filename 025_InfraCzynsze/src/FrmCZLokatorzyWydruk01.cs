@@ -125,6 +125,7 @@ namespace Infra.Czynsze
 
             if (!frmWydruk.Anuluj)
                 frmWydruk.ShowDialog((IWin32Window)oknoRodzica);
+            frmWydruk.Dispose();
         }
         protected override void Dispose(bool disposing)
         {
