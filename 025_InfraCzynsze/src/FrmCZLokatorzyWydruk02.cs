@@ -83,15 +83,17 @@ namespace Infra.Czynsze
             rptTabelaNaglowkow.DataSource.Recordset = bsDetale;
             rptTabelaNumerow.DataSource.Recordset = bsDetale;
 
-            FrmWydruk frmWydruk = new FrmWydruk(oknoRodzica, this.upr, "CZM", "CZ-LO-001",
+            using (FrmWydruk frmWydruk = new FrmWydruk(oknoRodzica, this.upr, "CZM", "CZ-LO-001",
                 rptRapWyboru, null, rptTabelaNaglowkow, rptTabelaNumerow, rptDetale, null, null, false,
                 null,
-                bsDetale, new Dictionary<string, string>());
+                bsDetale, new Dictionary<string, string>()))
+            {
 
             // FrmWydruk can set Anuluj while it is being constructed; the preview opens only when
             // it was not cancelled.
             if (!frmWydruk.Anuluj)
                 frmWydruk.ShowDialog((IWin32Window)oknoRodzica);
+            }
         }
         protected override void Dispose(bool disposing)
         {
