@@ -128,6 +128,7 @@ namespace Infra.Czynsze
       {
         frmWydruk.ShowDialog(oknoRodzica);
       }
+      frmWydruk.Dispose();
     }
     }
 }
