@@ -35,6 +35,7 @@ namespace Infra.Czynsze
 
         private void FrmCZParGlob_FormClosing(object sender, FormClosingEventArgs e)
         {
+            bds.EndEdit();
             DataTable dt = dsczParGlob.Tables["CZParGlob"];
 
             // Asks only when the table holds deleted, added or modified rows; with no pending
@@ -160,8 +161,8 @@ namespace Infra.Czynsze
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1044, 575);
-            this.Controls.Add(this.panel1);
             this.Controls.Add(this.dgMain);
+            this.Controls.Add(this.panel1);
             this.Name = "FrmCZParGlob";
             this.Text = "CZYNSZE Parametry globalne";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmCZParGlob_FormClosing);
