@@ -67,7 +67,7 @@ namespace Infra.Czynsze
 			for (int n = 0; n < bds.Count; n++)
 			{
 				Infra.Czynsze.DSCZDoplaty.CZNaliczeniaMcRow row = (Infra.Czynsze.DSCZDoplaty.CZNaliczeniaMcRow)((DataRowView)bds[n]).Row;
-				if (suma + row.WartoscNetto < cntrl.vKwotaDotacji)
+				if (suma + row.WartoscBrutto < cntrl.vKwotaDotacji)
 				{
 					suma += row.WartoscBrutto;
 					row.Wybor = true;
