@@ -148,10 +148,17 @@ namespace Infra.Czynsze
                 ctrKOdsKth.GenerujZnacznikiXKTH(obDruk, vKontrahent, null);
             }
 
-            if (pEkran)   // pokaz na ekranie
-                ((Form)obDruk).ShowDialog(oknoRodzica);
-            else   // druk bezposredni
-                obDruk.DrukujBezEdycji();
+            try
+            {
+                if (pEkran)   // pokaz na ekranie
+                    ((Form)obDruk).ShowDialog(oknoRodzica);
+                else   // druk bezposredni
+                    obDruk.DrukujBezEdycji();
+            }
+            finally
+            {
+                ((Form)obDruk).Dispose();
+            }
         }
 
         public void Znaczniki_CZLokator(Druk obDruk, DateTime pdataDo)
