@@ -144,6 +144,13 @@ namespace BriveTra
             }
             catch (Exception e)
             {
+                // Mono's MailMessage.Dispose leaves the attachments and the linked image (and their
+                // files) open.
+                wiadomosc.Attachments.Dispose();
+                foreach (AlternateView widok in wiadomosc.AlternateViews)
+                    widok.Dispose();
+                wiadomosc.Dispose();
+                client.Dispose();
                 return e.Message;
             }
         }
@@ -196,6 +203,8 @@ namespace BriveTra
             }
             catch (SmtpException e)
             {
+                // Mono's MailMessage.Dispose leaves the attachments (and their files) open.
+                wiadomosc.Attachments.Dispose();
                 wiadomosc.Dispose();
                 client.Dispose();
                 return e.Message;
@@ -253,6 +262,9 @@ namespace BriveTra
             }
             catch (Exception e)
             {
+                wiadomosc.Attachments.Dispose();
+                wiadomosc.Dispose();
+                client.Dispose();
                 return e.Message;
             }
 

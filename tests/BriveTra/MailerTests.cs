@@ -137,5 +137,30 @@ namespace Infra.Tests.BriveTra
             Assert.NotEqual("", NowyMailer(zamknietyPort).WyslijEMailTXT("klient@example.com", "Temat", "Treść", ""));
             Assert.NotEqual("", NowyMailer(zamknietyPort).WyslijEMailHTML("klient@example.com", "Temat", "Treść", ""));
         }
+
+        [Fact]
+        public void BladPolaczeniaZwalniaPlikiZalacznikaIObrazka()
+        {
+            int zamknietyPort = server.Configuration.Port;
+            server.Stop();
+            string plik = Path.Combine(Path.GetTempPath(), "faktura-" + Guid.NewGuid().ToString("N") + ".pdf");
+            string obrazek = Path.Combine(Path.GetTempPath(), "logo-" + Guid.NewGuid().ToString("N") + ".jpg");
+            File.WriteAllBytes(plik, new byte[] { 1, 2, 3 });
+            File.WriteAllBytes(obrazek, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            try
+            {
+                Assert.NotEqual("", NowyMailer(zamknietyPort).WyslijEMailTXT("klient@example.com", "Faktura", "W załączeniu faktura.", plik));
+                Assert.NotEqual("", NowyMailer(zamknietyPort).WyslijEMailHTML("klient@example.com", "Reklama", "Oferta", obrazek, true));
+
+                // Both files are closed again after the failed sends, so they can be written anew.
+                File.WriteAllBytes(plik, new byte[] { 4 });
+                File.WriteAllBytes(obrazek, new byte[] { 4 });
+            }
+            finally
+            {
+                File.Delete(plik);
+                File.Delete(obrazek);
+            }
+        }
     }
 }
