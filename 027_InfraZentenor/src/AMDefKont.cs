@@ -205,7 +205,7 @@ namespace Infra.Zentenor
 					if (dt.Rows[nrWiersza]["Rok"].ToString() != x.rok.ToString()) continue;
 					if (dt.Rows[nrWiersza]["Mies"].ToString() != x.mies.ToString()) continue;
 					if (dt.Rows[nrWiersza]["KRST"].ToString() != x.kRST.ToString()) continue;
-					if (dt.Rows[nrWiersza]["NrInw"].ToString() != x.nrInw.ToString()) continue;
+					if (dt.Rows[nrWiersza]["NrInw"].ToString() != (x.nrInw ?? "")) continue;
 					if (dt.Rows[nrWiersza]["NrKol"].ToString() != x.nrKol.ToString()) continue;
 					break;
 				}
