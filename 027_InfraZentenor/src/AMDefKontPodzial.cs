@@ -237,9 +237,10 @@ WHERE P.Rok = @0
 
         public static void ObliczUdzialProcent(int rok, int miesiac)
         {
-            // This runs a select, not an update, through a call that doesn't return rows, so no
-            // percentage is stored for the month.
-            const string sql = @"SELECT *, CASE WHEN PS.Suma = 0 THEN 0 ELSE ROUND((P.UdzialWartosc / PS.Suma) * 100, 2) END Udzial
+            // Stores each share's percentage for every asset in the month, computed the same way
+            // as for a single asset.
+            const string sql = @"UPDATE	P
+SET P.UdzialProcent = CASE WHEN PS.Suma = 0 THEN 0 ELSE ROUND((P.UdzialWartosc / PS.Suma) * 100, 2) END
 FROM AMDefKontPodzial P
 OUTER APPLY
 (
@@ -304,7 +305,7 @@ WHERE	Rok = @0
         #region ZbiorKapit
         public static DataSet DajWszystkoRokMiesiac(int rok, int miesiac, int rokKastra, int miesKastra, DataSet ds)
         {
-                // The name and asset joins use @2 and @3, the register's year and month, which can
+                // The name join uses @2 and the asset join @2 and @3, the register's year and month, which can
                 // differ from the split's month in @0 and @1. The policy count, though, uses the
                 // split's month.
                 const string sql = @"SELECT    podz.*, 
@@ -317,7 +318,7 @@ WHERE	Rok = @0
 FROM    AMDefKontPodzial podz
 LEFT OUTER JOIN AMSKRST
     ON  AMSKRST.Rok = @2
-    AND AMSKRST.KRST = @3
+    AND AMSKRST.KRST = podz.KRST
 LEFT OUTER JOIN AMNKaSTra
     ON  AMNKaSTra.Rok = @2
     AND AMNKaSTra.Miesiac = @3

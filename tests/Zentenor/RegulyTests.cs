@@ -116,5 +116,22 @@ namespace Infra.Tests.Zentenor
             Assert.Equal(new[] { "B/1|Hala|True|False", "M/1|Tokarka|False|True" }, ds.AMDefKontPodzial.OrderBy(r => r.NrInw)
                 .Select(r => r.NrInw + "|" + r.AMNKaSTraNazwa + "|" + r.AMNKaSTraCzyAmortyzacja + "|" + r.AMNKaSTraPolisyCzyPolisa).ToArray());
         }
+
+        // Nazwa klasyfikacji (KRST) każdego wiersza ze słownika AMSKRST po KRST wiersza.
+        [Fact]
+        public void WskaznikiMiesiaca_NazwaKlasyfikacjiZKRSTWiersza()
+        {
+            baza.PolBezW("insert into AMSKRST(Rok, KRST, Nazwa1) values (2024, 1, 'Budynki')");
+            baza.PolBezW("insert into AMSKRST(Rok, KRST, Nazwa1) values (2024, 4, 'Maszyny')");
+            Srodek("AMNKaSTra", 1, "B/1", "Hala", 1, 100000m, 0m, 10000m, false);
+            Srodek("AMNKaSTra", 4, "M/1", "Tokarka", 1, 20000m, 0m, 0m, false);
+            baza.PolBezW("insert into AMDefKontPodzial(Rok, Mies, KRST, NrInw, NrKol, MPKSKUP, UdzialWartosc, UdzialProcent) values (2024, 3, 1, 'B/1', 1, '500', 1, 100)");
+            baza.PolBezW("insert into AMDefKontPodzial(Rok, Mies, KRST, NrInw, NrKol, MPKSKUP, UdzialWartosc, UdzialProcent) values (2024, 3, 4, 'M/1', 1, '501', 1, 100)");
+            DSWskaznik ds = new DSWskaznik();
+
+            CntrlRozdzielnikKosztow.DajUchwyt(upr).DajDaneAMDefKontPodzial(new Infra.Typy.RokMiesiac(2024, 3), ds);
+
+            Assert.Equal(new[] { "B/1|Budynki", "M/1|Maszyny" }, ds.AMDefKontPodzial.OrderBy(r => r.NrInw).Select(r => r.NrInw + "|" + r.AMKRSTNazwa).ToArray());
+        }
     }
 }
