@@ -376,9 +376,9 @@ namespace Infra.Zentenor
         /// <returns>Klucz obiektu</returns>
         public string I_DajKlucz()
         {
-            // Returns only the code, without the year, so it does not match the "year\ncode" form
-            // that the I_ methods above take as input.
-            return syGrRoMaj;
+            // Returns the year and the code separated by '\n', the "year\ncode" form that the I_
+            // methods above take as input.
+            return rok + "\n" + syGrRoMaj;
         }
         #endregion
     }
