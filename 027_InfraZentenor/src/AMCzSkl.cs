@@ -576,8 +576,8 @@ namespace Infra.Zentenor
       if (x != null)
       {
         int lp = 0;
-  		// Key columns are compared as strings. A null nullable key field gives "", while a null
-  		// nrInw throws, so nrInw must be set before this is called.
+  		// Key columns are compared as strings. A null key field, nrInw included, gives "", so
+  		// it matches a NULL cell.
   		while (( lp < dt.Rows.Count ) && 
   		 ( ( dt.Rows[lp]["Rok"].ToString() != x.rok.ToString() ) ||
   
@@ -585,7 +585,7 @@ namespace Infra.Zentenor
   
   			( dt.Rows[lp]["KRST"].ToString() != x.kRST.ToString() ) ||
   
-  			( dt.Rows[lp]["NrInw"].ToString() != x.nrInw.ToString() ) ||
+  			( dt.Rows[lp]["NrInw"].ToString() != (x.nrInw ?? "") ) ||
   
   			( dt.Rows[lp]["NrCzSkl"].ToString() != x.nrCzSkl.ToString() )))
 		    { lp++; }

@@ -152,8 +152,8 @@ namespace Infra.Zentenor
 			if(x!=null){
 				int i=0;
 				for(; i<dt.Rows.Count; i++){
-					// Keys are compared as text; a null nrInw in x throws here.
-					if(dt.Rows[i]["Rok"].ToString() == x.rok.ToString()	&& dt.Rows[i]["Mies"].ToString() == x.mies.ToString()	&& dt.Rows[i]["KRST"].ToString() == x.kRST.ToString()	&& dt.Rows[i]["NrInw"].ToString() == x.nrInw.ToString()	&& dt.Rows[i]["NrKol"].ToString() == x.nrKol.ToString())
+					// Keys are compared as text; a null nrInw in x matches a NULL cell.
+					if(dt.Rows[i]["Rok"].ToString() == x.rok.ToString()	&& dt.Rows[i]["Mies"].ToString() == x.mies.ToString()	&& dt.Rows[i]["KRST"].ToString() == x.kRST.ToString()	&& dt.Rows[i]["NrInw"].ToString() == (x.nrInw ?? "")	&& dt.Rows[i]["NrKol"].ToString() == x.nrKol.ToString())
 						break;
 				}
 				if(i != dt.Rows.Count)

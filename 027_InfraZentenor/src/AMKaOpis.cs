@@ -640,7 +640,7 @@ ds.Tables["AMKaOpis"].Columns["NrInw"]};
                 for (; (i < dt.Rows.Count) &&
                     ((dt.Rows[i]["RokS"].ToString() != x.rokS.ToString()) ||
                     (dt.Rows[i]["KRST"].ToString() != x.kRST.ToString()) ||
-                    (dt.Rows[i]["NrInw"].ToString() != x.nrInw.ToString()))
+                    (dt.Rows[i]["NrInw"].ToString() != (x.nrInw ?? "")))
                     ; i++) ;
                 // The loop stops early on a match, so i equals Rows.Count only when nothing
                 // matched.

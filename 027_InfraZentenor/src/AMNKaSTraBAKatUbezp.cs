@@ -157,8 +157,8 @@ namespace Infra.Zentenor
 			{
 				int i=0;
 				// Values are compared as strings, so a null field matches a DBNull cell, since
-				// both give an empty string. A null nrInw throws here.
-				while(i < dt.Rows.Count && (dt.Rows[i]["Rok"].ToString() != x.rok.ToString() || dt.Rows[i]["Miesiac"].ToString() != x.miesiac.ToString() || dt.Rows[i]["KRST"].ToString() != x.kRST.ToString() || dt.Rows[i]["NrInw"].ToString() != x.nrInw.ToString()))
+				// both give an empty string.
+				while(i < dt.Rows.Count && (dt.Rows[i]["Rok"].ToString() != x.rok.ToString() || dt.Rows[i]["Miesiac"].ToString() != x.miesiac.ToString() || dt.Rows[i]["KRST"].ToString() != x.kRST.ToString() || dt.Rows[i]["NrInw"].ToString() != (x.nrInw ?? "")))
 				i++;
 				if(i != dt.Rows.Count) 
 				return i;

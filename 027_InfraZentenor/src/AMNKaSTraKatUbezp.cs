@@ -280,12 +280,12 @@ namespace Infra.Zentenor
 				if (x != null)
 				{
 				int i;
-				// Compares keys as text, so a null rok on the object gives "" and matches only an
-				// empty cell; a null nrInw throws here.
+				// Compares keys as text, so a null rok or nrInw on the object gives "" and matches
+				// only an empty cell.
 				for (i = 0; (i < dt.Rows.Count) && (dt.Rows[i]["Rok"].ToString() != x.rok.ToString()
 							|| dt.Rows[i]["Miesiac"].ToString() != x.miesiac.ToString()
 							|| dt.Rows[i]["KRST"].ToString() != x.kRST.ToString()
-							|| dt.Rows[i]["NrInw"].ToString() != x.nrInw.ToString()); i++) ;
+							|| dt.Rows[i]["NrInw"].ToString() != (x.nrInw ?? "")); i++) ;
 					// Gives -1 when no row matches, otherwise the index of the first match.
 					return (i != dt.Rows.Count) ? i : -1;
 				}

@@ -520,7 +520,7 @@ namespace Infra.Zentenor{
                 // Compares as text. A DBNull cell turns into "" and so does a null Nullable<int>,
                 // so a null rokS matches a DBNull RokS here, unlike the SQL lookups. The empty
                 // loop body is intended: the loop only advances i to the first matching row.
-                int i; for(i=0;(i<dt.Rows.Count)&&(dt.Rows[i]["RokS"].ToString()!=x.rokS.ToString()||dt.Rows[i]["KRST"].ToString()!=x.kRST.ToString()||dt.Rows[i]["NrInw"].ToString()!=x.nrInw.ToString());i++);
+                int i; for(i=0;(i<dt.Rows.Count)&&(dt.Rows[i]["RokS"].ToString()!=x.rokS.ToString()||dt.Rows[i]["KRST"].ToString()!=x.kRST.ToString()||dt.Rows[i]["NrInw"].ToString()!=(x.nrInw??""));i++);
                 // i equal to Rows.Count means the loop ran past the last row without a match.
                 if(i!=dt.Rows.Count) return i;
                 else return -1;
