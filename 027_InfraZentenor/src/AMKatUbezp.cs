@@ -371,9 +371,11 @@ rok==null?DBNull.Value:(object)rok,DbType.Int32,rok==null?1:4
    dataCzas=DateTime.Now;
    try
    {
-    // This calls the update keyed on the current kod, not on staryKod, before the delete by
+    // The audit update is keyed on staryKod and keeps it, so it lands on the row deleted by
     // staryKod.
-    Modyfikuj();
+    string biezacyKod=kod;
+    kod=staryKod;
+    try { Modyfikuj(); } finally { kod=biezacyKod; }
     baza.PolBezW(
 	 @"delete from AMKatUbezp "+
 	 "where Rok=@0 and Kod=@1 "
