@@ -156,9 +156,9 @@ namespace Infra.Zentenor
 			if(x != null) 
 			{
 				int i=0;
-				// Compares all five key parts as text. A null numerPolisy or nrInw throws, while
-				// null ints match DBNull cells because both turn into empty strings.
-				while(i < dt.Rows.Count && (dt.Rows[i]["Rok"].ToString() != x.rok.ToString() || dt.Rows[i]["Miesiac"].ToString() != x.miesiac.ToString() || dt.Rows[i]["KRST"].ToString() != x.kRST.ToString() || dt.Rows[i]["NrInw"].ToString() != x.nrInw.ToString() || dt.Rows[i]["NumerPolisy"].ToString() != x.numerPolisy.ToString()))
+				// Compares all five key parts as text. A null numerPolisy or nrInw matches no row,
+				// while null ints match DBNull cells because both turn into empty strings.
+				while(i < dt.Rows.Count && (dt.Rows[i]["Rok"].ToString() != x.rok.ToString() || dt.Rows[i]["Miesiac"].ToString() != x.miesiac.ToString() || dt.Rows[i]["KRST"].ToString() != x.kRST.ToString() || dt.Rows[i]["NrInw"].ToString() != x.nrInw || dt.Rows[i]["NumerPolisy"].ToString() != x.numerPolisy))
 				i++;
 				if(i != dt.Rows.Count) 
 				return i;

@@ -239,12 +239,12 @@ public class AMNKaSTraPolisaNaMce : IKlasaDziedzinowa
             for (ix = 0; ix < dt.Rows.Count; ix++)
                 {
                 // Values are compared as text, so a null key field matches an empty cell. A null
-                // nrInw or numerPolisy throws on ToString here.
+                // nrInw or numerPolisy matches no row.
                 if (dt.Rows[ix]["Rok"].ToString() == x.rok.ToString() &&
                 dt.Rows[ix]["Miesiac"].ToString() == x.miesiac.ToString() &&
                 dt.Rows[ix]["KRST"].ToString() == x.kRST.ToString() &&
-                dt.Rows[ix]["NrInw"].ToString() == x.nrInw.ToString() &&
-                dt.Rows[ix]["NumerPolisy"].ToString() == x.numerPolisy.ToString()
+                dt.Rows[ix]["NrInw"].ToString() == x.nrInw &&
+                dt.Rows[ix]["NumerPolisy"].ToString() == x.numerPolisy
                 )
                     break;
                 }

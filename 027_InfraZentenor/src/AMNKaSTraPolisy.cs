@@ -248,8 +248,8 @@ namespace Infra.Zentenor
                     !(dt.Rows[wp]["Rok"].ToString() == x.rok.ToString() &&
                       dt.Rows[wp]["Miesiac"].ToString() == x.miesiac.ToString() &&
                       dt.Rows[wp]["KRST"].ToString() == x.kRST.ToString() &&
-                      dt.Rows[wp]["NrInw"].ToString() == x.nrInw.ToString() &&
-                      dt.Rows[wp]["NumerPolisy"].ToString() == x.numerPolisy.ToString())
+                      dt.Rows[wp]["NrInw"].ToString() == x.nrInw &&
+                      dt.Rows[wp]["NumerPolisy"].ToString() == x.numerPolisy)
                        ) wp++;
                 if (wp != dt.Rows.Count) return wp;
 
