@@ -317,10 +317,9 @@ namespace Infra.Zentenor
 		public static System.Data.DataSet DajWszystko(System.Data.DataSet ds)
 		{
 			// This gives the columns aliases that match the field names, and the key column is
-			// named okres_obrot without the dot. Rows in this DataSet therefore cannot be read by
-			// DataRow2AMParZentenor, which expects the raw column names. SzukajPozWDT and
-			// SzukajPozWDTPoKolumnie convert them through DataRow2AMParZentenor, and the odd column
-			// names make every field fail to map, so each keeps the default from the constructor.
+			// named okres_obrot without the dot. DataRow2AMParZentenor also accepts the aliased
+			// key and version column names, so SzukajPozWDT and SzukajPozWDTPoKolumnie can
+			// convert rows of this DataSet through DataRow2AMParZentenor.
 			baza.PolDajDS_DA("select [Okres_obrot.] okres_obrot, rOK, mIES, dlugNrInw, numNrInw, wzorNrInw, kRSTwNrInw, nrInwUniq, liczAM, rachBilPod, wNP, sezon, metodaDeg, metodaInd, kontrahFK, rDAKTH, rOAKTH, rPAKTH, lpDz, wprowBO, dzInw, dzPrzec, dz1, dz2, dz3, granica_WP, granica_Mies, wspPodwSpec, maxWspPodw, minWspPowd, autodoFK, autoPrzerz, data_BO, data_BZ, nazwa, domSez, maxNrInw, [System/Wersja] system_Wersja, dSP, oper, dataCzas from AMParZentenor", "AMParZentenor", ds);
 			// Setting the period as the primary key lets the table be searched with Rows.Find by
 			// period. A duplicate period in the result makes this assignment throw.
@@ -499,7 +498,8 @@ namespace Infra.Zentenor
 					// DateTime.MinValue) rather than failing the whole row. A DBNull value sets
 					// the field to null. The bool fields are parsed from text, so the column must
 					// print as "True" or "False".
-					tmpObj.okres_obrot = (dr.IsNull("Okres_obrot.") ? null : new Nullable<int>(int.Parse(dr["Okres_obrot."].ToString())));
+					string kolOkres = dr.Table.Columns.Contains("Okres_obrot.") ? "Okres_obrot." : "okres_obrot";
+					tmpObj.okres_obrot = (dr.IsNull(kolOkres) ? null : new Nullable<int>(int.Parse(dr[kolOkres].ToString())));
 				}
 				catch { }
 				try
@@ -684,7 +684,8 @@ namespace Infra.Zentenor
 				catch { }
 				try
 				{
-					tmpObj.system_Wersja = (dr.IsNull("System/Wersja") ? null : dr["System/Wersja"].ToString());
+					string kolWersja = dr.Table.Columns.Contains("System/Wersja") ? "System/Wersja" : "system_Wersja";
+					tmpObj.system_Wersja = (dr.IsNull(kolWersja) ? null : dr[kolWersja].ToString());
 				}
 				catch { }
 				try
