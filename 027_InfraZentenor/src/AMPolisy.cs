@@ -254,7 +254,7 @@ namespace Infra.Zentenor
             if (x != null)
             {
                 int i;
-                for (i = 0; i < dt.Rows.Count && (dt.Rows[i]["Numer"].ToString() != x.numer.ToString()); i++) ;
+                for (i = 0; i < dt.Rows.Count && (dt.Rows[i]["Numer"].ToString() != x.numer); i++) ;
                 if (i != dt.Rows.Count)
                     return i;
                 else
