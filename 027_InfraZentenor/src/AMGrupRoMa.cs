@@ -366,9 +366,8 @@ namespace Infra.Zentenor
         {
             string[] kawalki = klucz.Split('\n');
             AMGrupRoMa x = DajObiekt(int.Parse(kawalki[0]), kawalki[1]);
-            // DajObiekt returns null for an unknown key, so an unknown key throws here rather than
-            // returning an empty description.
-            return x.naGrRoMaj;
+            // DajObiekt returns null for an unknown key, which gives an empty description.
+            return x == null ? "" : x.naGrRoMaj;
         }
         /// <summary>
         /// Metoda zwraca klucz obiektu zapisany w postaci pojedyńczego tekstu

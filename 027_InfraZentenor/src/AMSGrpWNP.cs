@@ -209,15 +209,15 @@ namespace Infra.Zentenor
         public string I_PobierzOpis(string klucz)
         {
             string[] polaKlucza = klucz.Split(new char[] { '\n' });
-            // This throws NullReferenceException when no row matches the key.
-            return AMSGrpWNP.DajObiekt((Int32?)Int32.Parse(polaKlucza[0]), polaKlucza[1]).naGrWNP;
+            // This returns an empty string when no row matches the key.
+            AMSGrpWNP x = AMSGrpWNP.DajObiekt((Int32?)Int32.Parse(polaKlucza[0]), polaKlucza[1]);
+            return x == null ? "" : x.naGrWNP;
         }
 
         public string I_DajKlucz()
         {
-            // This returns only the code, not the composite "rok\nsyGrWNP" form that the I_
-            // lookups parse.
-            return syGrWNP;
+            // This returns the composite "rok\nsyGrWNP" form that the I_ lookups parse.
+            return rok + "\n" + syGrWNP;
         }
     }
 }
