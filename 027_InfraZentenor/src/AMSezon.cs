@@ -383,7 +383,7 @@ kRST==null ? (object) DBNull.Value : kRST, DbType.Int32, kRST==null ? 1 : 4,
                 while (i<dt.Rows.Count && 
                     !(dt.Rows[i]["Rok"].ToString() == x.rok.ToString() &&
       dt.Rows[i]["KRST"].ToString() == x.kRST.ToString() &&
-      dt.Rows[i]["NrInw"].ToString() == x.nrInw.ToString()
+      dt.Rows[i]["NrInw"].ToString() == (x.nrInw ?? "")
                  )) i++; 
                 if (i != dt.Rows.Count)
                     return i; 
