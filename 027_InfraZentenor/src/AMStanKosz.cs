@@ -251,9 +251,9 @@ namespace Infra.Zentenor
         /// Ustala kolejny numer pozycji AMStanKosz (SyStan) </summary>
         public static int DajKolejnyNumer(int? rok, int? syZak)
         {
-            // Counts the entries of the year and order and adds one, so with three entries the
-            // next SyStan is 4. The count does not look at existing SyStan values.
-            return (baza.PolDajInt("select count(*) from AMStanKosz where Rok=@0 and SyZak=@1", rok == null ? System.DBNull.Value : (object)rok, System.Data.DbType.Int32, rok == null ? 1 : 4, syZak == null ? System.DBNull.Value : (object)syZak, System.Data.DbType.Int32, syZak == null ? 1 : 4) + 1);
+            // Takes the highest SyStan of the year and order and adds one, so with a highest
+            // SyStan of 3 the next SyStan is 4; with no entries it is 1.
+            return (baza.PolDajInt("select isnull(max(SyStan), 0) from AMStanKosz where Rok=@0 and SyZak=@1", rok == null ? System.DBNull.Value : (object)rok, System.Data.DbType.Int32, rok == null ? 1 : 4, syZak == null ? System.DBNull.Value : (object)syZak, System.Data.DbType.Int32, syZak == null ? 1 : 4) + 1);
         }
         /// <summary> 
         /// Wypełnia zbiór DataSet danymi z tabeli AMStanKosz dla danego roku </summary>

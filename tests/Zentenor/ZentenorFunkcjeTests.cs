@@ -128,6 +128,16 @@ namespace Infra.Tests.Zentenor
             Assert.Equal("M", AMNKaSTraBAKatUbezp.DajObiekt(2024, 3, 4, "M/1").katUbezp);
         }
 
+        // Numer nowego stanowiska po usunięciu środkowego: następny po największym, nie liczba pozycji plus jeden.
+        [Fact]
+        public void StanowiskaKosztow_KolejnyNumerPoNajwiekszym()
+        {
+            baza.PolBezW("insert into AMStanKosz(Rok, SyZak, SyStan, NaStan) values (2024, 1, 1, 'Warsztat')");
+            baza.PolBezW("insert into AMStanKosz(Rok, SyZak, SyStan, NaStan) values (2024, 1, 3, 'Magazyn')");
+            Assert.Equal(4, AMStanKosz.DajKolejnyNumer(2024, 1));
+            Assert.Equal(1, AMStanKosz.DajKolejnyNumer(2024, 2));
+        }
+
         // Opis jak zapisuje go to okno ("" dla nowego węzła); wiersz z Opis NULL przerywa Load (StrongTypingException).
         [Fact]
         public void KategorieEdycja_DrzewoKategoriiRoku()
