@@ -97,6 +97,7 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
+                        noweDane.numer = stareKlucze;
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }
