@@ -60,6 +60,7 @@ namespace Infra.Zentenor
             {
                 AMRoMaj a = this.Obiekt;
                 if (a == null) a = new AMRoMaj();
+                var poprzednie = new { a.rok, a.syRoMaj, a.naRoMaj, a.syGrRoMaj, a.opis, a.oper, a.dataCzas };
                 a.rok = (int)ineRok.Value;
                 a.syRoMaj = txtSymbol.Text;
                 a.naRoMaj = txtNazwa.Text;
@@ -92,6 +93,13 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
+                        a.rok = poprzednie.rok;
+                        a.syRoMaj = poprzednie.syRoMaj;
+                        a.naRoMaj = poprzednie.naRoMaj;
+                        a.syGrRoMaj = poprzednie.syGrRoMaj;
+                        a.opis = poprzednie.opis;
+                        a.oper = poprzednie.oper;
+                        a.dataCzas = poprzednie.dataCzas;
                         Standardy.OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }
