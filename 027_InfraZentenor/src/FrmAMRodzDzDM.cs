@@ -36,11 +36,18 @@ namespace Infra.Zentenor
         {
             if (InfraFormExtender.Validate(this))
             {
-                // In edit mode this is the caller's object, so its fields hold the typed values
-                // even when the save below throws.
+                // In edit mode this is the caller's object, so its previous values are restored
+                // when the save below throws.
                 AMRodzDz o = this.Obiekt;
                 if (o == null)
                     o = new AMRodzDz();
+
+                var poprzRok = o.rok;
+                var poprzSyRoDz = o.syRoDz;
+                var poprzNaRoDz = o.naRoDz;
+                var poprzOpis = o.opis;
+                var poprzOper = o.oper;
+                var poprzDataCzas = o.dataCzas;
 
                 o.rok = (int)ineRok.Value;
                 o.syRoDz = txtSymbol.Text;
@@ -71,6 +78,12 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
+                        o.rok = poprzRok;
+                        o.syRoDz = poprzSyRoDz;
+                        o.naRoDz = poprzNaRoDz;
+                        o.opis = poprzOpis;
+                        o.oper = poprzOper;
+                        o.dataCzas = poprzDataCzas;
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }
