@@ -93,9 +93,12 @@ namespace Infra.Zentenor
                 this.ineRok.Value = this.Obiekt.rok;
                 this.ineKRST.Value = this.Obiekt.kRST;
                 this.txtNazwa.Text = this.Obiekt.naDSP;
+                this.txtDSP.Text = this.Obiekt.dSP;
 
                 this.ineRok.ReadOnly = true;
                 this.ineRok.TabStop = false;
+                this.ineKRST.ReadOnly = true;
+                this.ineKRST.TabStop = false;
                 this.txtKRST.TabStop = false;
                 this.txtKRST.ReadOnly = true;
                 this.txtDSP.TabStop = false;
