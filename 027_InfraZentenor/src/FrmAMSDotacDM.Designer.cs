@@ -52,6 +52,8 @@ namespace Infra.Zentenor
             if (InfraFormExtender.Validate(this))
             {
                 AMSDotac obiekt = Obiekt ?? new AMSDotac();
+                var pRok = obiekt.rok; var pSyDotac = obiekt.syDotac; var pNaDotac = obiekt.naDotac;
+                var pOpis = obiekt.opis; var pOper = obiekt.oper; var pDataCzas = obiekt.dataCzas;
                 obiekt.rok = (Int32)ineRok.Value;
                 obiekt.syDotac = txtSymbol.Text;
                 obiekt.naDotac = txtNazwa.Text;
@@ -79,6 +81,8 @@ namespace Infra.Zentenor
                     }
                     catch (Exception exc)
                     {
+                        obiekt.rok = pRok; obiekt.syDotac = pSyDotac; obiekt.naDotac = pNaDotac;
+                        obiekt.opis = pOpis; obiekt.oper = pOper; obiekt.dataCzas = pDataCzas;
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, exc);                 
                         return;
                     }
