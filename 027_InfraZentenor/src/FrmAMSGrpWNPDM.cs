@@ -419,7 +419,7 @@ namespace Infra.Zentenor
         }
         public string I_DajKlucz()
         {
-            return this.kRST.ToString();
+            return this.rok.ToString() + "\n" + this.kRST.ToString();
         }
         #endregion
     }
