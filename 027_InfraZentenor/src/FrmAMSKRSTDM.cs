@@ -31,10 +31,11 @@ namespace Infra.Zentenor
             if (InfraFormExtender.Validate(this))
             {
                 // In edit mode tmp is the object passed in, so its fields are overwritten before
-                // the save runs, even if the save then fails.
+                // the save runs and restored if the save then fails.
                 AMSKRST tmp = Obiekt;
                 if (tmp == null)
                     tmp = new AMSKRST();
+                var poprz = new { tmp.rok, tmp.kRST, tmp.nazwa1, tmp.nazwa2, tmp.oper, tmp.dataCzas };
                 tmp.rok = (int)ineRok.Value;
                 tmp.kRST = (int)nudKRST.Value;
                 tmp.nazwa1 = txtNazwa1.Text;
@@ -55,7 +56,16 @@ namespace Infra.Zentenor
                 else
                 {
                     try { tmp.Modyfikuj(); }
-                    catch (Exception ex) { OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex); return; }
+                    catch (Exception ex)
+                    {
+                        tmp.rok = poprz.rok;
+                        tmp.kRST = poprz.kRST;
+                        tmp.nazwa1 = poprz.nazwa1;
+                        tmp.nazwa2 = poprz.nazwa2;
+                        tmp.oper = poprz.oper;
+                        tmp.dataCzas = poprz.dataCzas;
+                        OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex); return;
+                    }
                 }
                 // Callers read the saved entry here after DialogResult.OK; Cancel sets it to null.
                 DaneWprowadzoneObiekt = tmp;
