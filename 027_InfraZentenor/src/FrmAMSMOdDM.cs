@@ -45,7 +45,7 @@ namespace Infra.Zentenor
             if ((ineRok.Text != null) && (ineRok.Text != "") && ((ineSyStan.Text != null) && (ineSyStan.Text != "")) && ((ineSyZak.Text != null) && (ineSyZak.Text != "")))
             {
                 p = AMStanKosz.DajObiekt((int)ineRok.Value, (int)ineSyZak.Value, (int)ineSyStan.Value);
-                txtZakl.Text = p.naStan;
+                txtStan.Text = p.naStan;
             }
         }
 
