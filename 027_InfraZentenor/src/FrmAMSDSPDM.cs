@@ -32,6 +32,7 @@ namespace Infra.Zentenor
             {
                 AMSDSP o = this.Obiekt;
                 if (o == null) o = new AMSDSP();
+                var poprz = new { o.dataCzas, o.dSP, o.kRST, o.naDSP, o.oper, o.rok };
 
                 // The operator and timestamp are restamped on every save, edits included.
                 o.dataCzas = System.DateTime.Now;
@@ -64,6 +65,12 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
+                        o.dataCzas = poprz.dataCzas;
+                        o.dSP = poprz.dSP;
+                        o.kRST = poprz.kRST;
+                        o.naDSP = poprz.naDSP;
+                        o.oper = poprz.oper;
+                        o.rok = poprz.rok;
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }
@@ -125,7 +132,7 @@ namespace Infra.Zentenor
         /// </summary>
         private void ineKRST_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.F5)
+            if (e.KeyCode == Keys.F5 && this.btnSzukaj.Enabled)
             {
                 this.btnSzukaj_Click(this, EventArgs.Empty);
             }

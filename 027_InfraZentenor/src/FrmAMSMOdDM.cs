@@ -53,13 +53,14 @@ namespace Infra.Zentenor
         {
             if (Formy.InfraFormExtender.Validate(this))
             {
-                // When editing, the caller's object gets the new values before Modyfikuj runs, so
-                // it holds them even if saving throws.
+                // When editing, the caller's object gets the new values before Modyfikuj runs; its
+                // previous values are restored if saving throws.
                 AMSMOd n = Obiekt;
                 if (n == null)
                 {
                     n = new AMSMOd();
                 }
+                var poprz = new { n.naMOd, n.rok, n.syStan, n.syZak, n.syMOd, n.opis, n.oper, n.dataCzas };
                 n.naMOd = txtNazwa.Text;
                 n.rok = (int)ineRok.Value;
                 n.syStan = (int)ineSyStan.Value;
@@ -93,6 +94,14 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
+                        n.naMOd = poprz.naMOd;
+                        n.rok = poprz.rok;
+                        n.syStan = poprz.syStan;
+                        n.syZak = poprz.syZak;
+                        n.syMOd = poprz.syMOd;
+                        n.opis = poprz.opis;
+                        n.oper = poprz.oper;
+                        n.dataCzas = poprz.dataCzas;
                         Standardy.OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }
@@ -165,7 +174,7 @@ namespace Infra.Zentenor
         private void ineSyZak_KeyDown(object sender, KeyEventArgs e)
         {
             // F5 runs the same search as the button, as its caption says.
-            if (e.KeyCode == Keys.F5)
+            if (e.KeyCode == Keys.F5 && btnSzukaj.Enabled)
             {
                 btnSyZakSzukaj_Click(this, EventArgs.Empty);
             }
@@ -209,7 +218,7 @@ namespace Infra.Zentenor
 
         private void ineSyStan_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.F5)
+            if (e.KeyCode == Keys.F5 && button1.Enabled)
             {
                 btnSyStanSzukaj_Click(this, EventArgs.Empty);
             }
