@@ -269,6 +269,8 @@ namespace Infra.Zentenor.KartotekaSrodkowTrwalych
                     "Zdecyduj", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     o.Usun();
+                    r.Delete();
+                    r.AcceptChanges();
                 }
             }
         }
