@@ -75,6 +75,23 @@ namespace Infra.Tests.Zentenor
                 .Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : v.ToString()))).ToArray());
         }
 
+        // Zapis, którego baza nie przyjmuje (ten numer inwentarzowy już jest): komunikat o błędzie, zapisany zostaje pierwszy środek.
+        [Fact]
+        public void PokazSlownik_DopisanieIstniejacegoNumeru_KomunikatOBledzie()
+        {
+            baza.PolBezW("insert into AMSKRST(Rok, KRST, Nazwa1) values (2024, 4, 'Maszyny')");
+            Func<Exception> blad = GdyOkno<FrmKartotekaSrTr>(okno =>
+            {
+                Dopisz(okno, "txtKRST", "4", "txtNrInw", "M/1", "txtNazwa", "Tokarka");
+                Dopisz(okno, "txtKRST", "4", "txtNrInw", "M/1", "txtNazwa", "Frezarka");
+            });
+            Uruchom(typeof(CntrlKartotekaSrTr), "PokazSlownik");
+            Assert.Null(blad());
+            Assert.Single(komunikaty);
+            Assert.StartsWith("Wystąpił błąd.", komunikaty[0]);
+            Assert.Equal("Tokarka", AMNKaSTraBA.DajObiekt(2024, 3, 4, "M/1").nazwa);
+        }
+
         [Fact]
         public void Klasyfikacja_AmortyzowanyGdyUmorzenieNizszeIBezBlokady_ZPolisaWMiesiacu()
         {

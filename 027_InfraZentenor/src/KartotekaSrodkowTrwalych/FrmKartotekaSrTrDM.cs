@@ -79,10 +79,13 @@ namespace Infra.Zentenor.KartotekaSrodkowTrwalych
                 ctrSrTr.Zapisz();
                 Close();
             }
+            catch(InvalidOperationException)
+            {
+                // Zapisz has already told the user what is missing or wrong.
+            }
             catch(Exception ex)
             {
-                ex.ToString();
-                
+                Standardy.OknaDialogowe.ErrorSzablon(this, ex);
             }            
         }
 
