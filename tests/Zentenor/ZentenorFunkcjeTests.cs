@@ -128,6 +128,20 @@ namespace Infra.Tests.Zentenor
             Assert.Equal("M", AMNKaSTraBAKatUbezp.DajObiekt(2024, 3, 4, "M/1").katUbezp);
         }
 
+        // Ten sam numer inwentarzowy pod tym samym KRST w obu kartotekach miesiąca: okno pokazuje oba środki.
+        [Fact]
+        public void KategoriePrzyporzadkowanie_TenSamNumerWObuKartotekach()
+        {
+            Srodek("AMNKaSTra", 4, "M/1", "Tokarka", 1, 20000m, 0m, 0m, false);
+            Srodek("AMNKaSTraBA", 4, "M/1", "Tokarka", 1, 20000m, 0m, 0m, false);
+            string[] wiersze = null;
+            Func<Exception> blad = GdyOkno<FrmKategorieUbezpieczeniowePrzyporzadkowanie>(okno => wiersze = Wiersze(okno, "NrInw"));
+            Uruchom(typeof(CntrlKategorieUbezpieczeniowe), "PokazPrzyporzadkowanie");
+            Assert.Null(blad());
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { "M/1", "M/1" }, wiersze);
+        }
+
         // Numer nowego stanowiska po usunięciu środkowego: następny po największym, nie liczba pozycji plus jeden.
         [Fact]
         public void StanowiskaKosztow_KolejnyNumerPoNajwiekszym()

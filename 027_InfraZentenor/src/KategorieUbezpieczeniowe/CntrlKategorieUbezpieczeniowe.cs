@@ -159,11 +159,10 @@ namespace Infra.Zentenor.KategorieUbezpieczeniowe
 "	where a.rok=@2 and a.Miesiac=@3) a " +
 "order by a.KRST ASC, a.DSP ASC, NrInw ASC", "AMNKaSTra", ds, rok, System.Data.DbType.Int32, 4, mies, System.Data.DbType.Int32, 4, rok, System.Data.DbType.Int32, 4, mies, System.Data.DbType.Int32, 4);
 
-            // The key is Rok, Miesiac, KRST and NrInw without the ZENTENOR flag, so an inventory
+            // The key is Rok, Miesiac, KRST and NrInw together with the ZENTENOR flag, so an inventory
             // number present under the same KRST in both AMNKaSTra and AMNKaSTraBA for one month
-            // makes setting the key throw; the query must keep these four columns unique across
-            // the union.
-            ds.Tables["AMNKaSTra"].PrimaryKey = new DataColumn[] { ds.Tables["AMNKaSTra"].Columns["Rok"], ds.Tables["AMNKaSTra"].Columns["Miesiac"], ds.Tables["AMNKaSTra"].Columns["KRST"], ds.Tables["AMNKaSTra"].Columns["NrInw"] };
+            // still gives two distinct keys across the union.
+            ds.Tables["AMNKaSTra"].PrimaryKey = new DataColumn[] { ds.Tables["AMNKaSTra"].Columns["ZENTENOR"], ds.Tables["AMNKaSTra"].Columns["Rok"], ds.Tables["AMNKaSTra"].Columns["Miesiac"], ds.Tables["AMNKaSTra"].Columns["KRST"], ds.Tables["AMNKaSTra"].Columns["NrInw"] };
 
             return ds;
         }
@@ -231,7 +230,7 @@ namespace Infra.Zentenor.KategorieUbezpieczeniowe
 "order by a.KRST ASC, a.DSP ASC, NrInw ASC", "AMNKaSTraP", ds, rok, System.Data.DbType.Int32, 4, mies, System.Data.DbType.Int32, 4, rok, System.Data.DbType.Int32, 4, mies, System.Data.DbType.Int32, 4);
 
             //ustawiamy PK, bo grid nie będzie działał
-            ds.Tables["AMNKaSTraP"].PrimaryKey = new DataColumn[] { ds.Tables["AMNKaSTraP"].Columns["Rok"], ds.Tables["AMNKaSTraP"].Columns["Miesiac"], ds.Tables["AMNKaSTraP"].Columns["KRST"], ds.Tables["AMNKaSTraP"].Columns["NrInw"] };
+            ds.Tables["AMNKaSTraP"].PrimaryKey = new DataColumn[] { ds.Tables["AMNKaSTraP"].Columns["ZENTENOR"], ds.Tables["AMNKaSTraP"].Columns["Rok"], ds.Tables["AMNKaSTraP"].Columns["Miesiac"], ds.Tables["AMNKaSTraP"].Columns["KRST"], ds.Tables["AMNKaSTraP"].Columns["NrInw"] };
 
             return ds;
         }

@@ -148,10 +148,11 @@ from AMNKaSTraBA a
 order by a.KRST ASC, a.DSP ASC, NrInw ASC", "AMNKaSTra", ds, new object[] { 
                 rok, DbType.Int32, 4, mies, DbType.Int32, 4, 
                 rok, DbType.Int32, 4, mies, DbType.Int32, 4});
-            // The key is set after the fill so the form can find rows by year, month, KRST and
-            // inventory number. A duplicate key across the AMNKaSTra and AMNKaSTraBA branches
-            // would make setting it fail.
+            // The key is set after the fill so the form can find rows by register, year, month,
+            // KRST and inventory number. The ZENTENOR flag keeps an inventory number found in both
+            // AMNKaSTra and AMNKaSTraBA from giving a duplicate key.
             ds.Tables["AMNKaSTra"].PrimaryKey = new DataColumn[] { 
+                ds.Tables["AMNKaSTra"].Columns["ZENTENOR"], 
                 ds.Tables["AMNKaSTra"].Columns["Rok"], 
                 ds.Tables["AMNKaSTra"].Columns["Miesiac"], 
                 ds.Tables["AMNKaSTra"].Columns["KRST"], 
@@ -236,6 +237,7 @@ order by a.KRST ASC, a.DSP ASC, NrInw ASC", "AMNKaSTra", ds, new object[] {
                 rok, DbType.Int32, 4, mies, DbType.Int32, 4, 
                 rok, DbType.Int32, 4, mies, DbType.Int32, 4});
             ds.Tables["AMNKaSTra"].PrimaryKey = new DataColumn[] { 
+                ds.Tables["AMNKaSTra"].Columns["ZENTENOR"], 
                 ds.Tables["AMNKaSTra"].Columns["Rok"], 
                 ds.Tables["AMNKaSTra"].Columns["Miesiac"], 
                 ds.Tables["AMNKaSTra"].Columns["KRST"], 
@@ -324,6 +326,7 @@ order by a.KRST ASC, a.DSP ASC, NrInw ASC", "AMNKaSTraP", ds, new object[] {
             // NumerPolisy is part of the key because one asset can appear once for each policy it
             // belongs to.
             ds.Tables["AMNKaSTraP"].PrimaryKey = new DataColumn[] { 
+                ds.Tables["AMNKaSTraP"].Columns["ZENTENOR"], 
                 ds.Tables["AMNKaSTraP"].Columns["Rok"], 
                 ds.Tables["AMNKaSTraP"].Columns["Miesiac"], 
                 ds.Tables["AMNKaSTraP"].Columns["KRST"], 
