@@ -31,7 +31,7 @@ namespace Infra.Zentenor.WyborRoku
                 }
                 return _rok;
             }
-            set { _rok = value; }
+            set { if (_rok != value) _mies = 0; _rok = value; }
         }
         public static int Mies
         {
@@ -67,8 +67,8 @@ namespace Infra.Zentenor.WyborRoku
         public int[] GetData()
         {
             DataSet ds = new DataSet();
-            // No Distinct: a year appears once per stored row.
-            return AMParZentenor.DajWszystko(ds).Tables[0].AsEnumerable().Select(r => Convert.ToInt32( r["ROK"].ToString() )).ToArray();
+            // Distinct: each year appears once, however many rows it has.
+            return AMParZentenor.DajWszystko(ds).Tables[0].AsEnumerable().Select(r => Convert.ToInt32( r["ROK"].ToString() )).Distinct().ToArray();
         }
 
         [InfraPerm("NAM", "ADM", "WYBORROKU")]
@@ -98,8 +98,15 @@ namespace Infra.Zentenor.WyborRoku
             }
             else
             {
-                // The chosen year is not read back, so this path never sets Rok.
+                // The chosen year is read back when the window closes; 0 keeps the current Rok.
                 FrmWyborRoku frmUrzadzenia = new FrmWyborRoku(this);
+                frmUrzadzenia.FormClosed += (s, e) =>
+                {
+                    if (frmUrzadzenia.DaneWprowadzoneRok > 0)
+                    {
+                        Rok = frmUrzadzenia.DaneWprowadzoneRok;
+                    }
+                };
                 frmUrzadzenia.Show(oknoRodzica);
             }
         }
