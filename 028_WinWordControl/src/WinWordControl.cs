@@ -208,6 +208,8 @@ namespace WinWordControl
 			CloseDocument();
 			// An existing path is opened. Otherwise a blank document is created, and filename
 			// stays as given so the parameterless SaveDocument later writes to that path.
+			try
+			{
 			if (System.IO.File.Exists(filename))
 			{
 				object readOnlyDoc = filename;
@@ -224,6 +226,12 @@ namespace WinWordControl
                 
 				document = wd.Documents.Add(
 					ref missing, ref newTemplate, ref docType, ref visibleDoc); // template, newTemplate, documentType, visible
+			}
+			}
+			catch
+			{
+				deactivateevents = false;
+				throw;
 			}
             // View settings are cosmetic. A COM failure here is ignored so the document is still
             // shown.
@@ -283,7 +291,7 @@ namespace WinWordControl
 			object obj_filename = (object)pFilename;
 
             // Protection is lifted before saving and set back from tylkoOdczyt afterwards. If
-            // SaveAs throws, the method returns after the message box, so protection stays off.
+            // SaveAs throws, protection is set back and the method returns after the message box.
             OchronaPrzedPisaniem(false);
 
 			try
@@ -297,6 +305,7 @@ namespace WinWordControl
                 Trace.WriteLine(exc.ToString(), "Wyjatek");
                 Trace.WriteLine(exc.StackTrace, "Wyjatek");
                 System.Windows.Forms.MessageBox.Show(exc.Message, "Błąd!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                OchronaPrzedPisaniem(this.tylkoOdczyt);
                 return;
 			}
 
@@ -338,6 +347,7 @@ namespace WinWordControl
                 Trace.WriteLine(exc.ToString(), "Wyjatek");
                 Trace.WriteLine(exc.StackTrace, "Wyjatek");
                 System.Windows.Forms.MessageBox.Show(exc.Message, "Błąd!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                OchronaPrzedPisaniem(this.tylkoOdczyt);
                 return;
 			}
 
@@ -431,10 +441,17 @@ namespace WinWordControl
                     if ((pocztekajNaZamkniecieWorda == true) && (idProcesuDlaWorda != 0))
                     {
                         Trace.WriteLine(string.Format("Czekam na zakończenie procesu Worda... (idProcesu: {0})", idProcesuDlaWorda));
-                        if (Process.GetProcessById((int)idProcesuDlaWorda).WaitForExit(timeoutDlaZamknieciaProcesuMillis))
+                        try
+                        {
+                            if (Process.GetProcessById((int)idProcesuDlaWorda).WaitForExit(timeoutDlaZamknieciaProcesuMillis))
+                                Trace.WriteLine("...proces Worda się zakończył");
+                            else
+                                Trace.WriteLine("...proces Woda NIE ZAKOŃCZYŁ się w wyznaczonym czasie: " + timeoutDlaZamknieciaProcesuMillis);
+                        }
+                        catch (System.ArgumentException)
+                        {
                             Trace.WriteLine("...proces Worda się zakończył");
-                        else
-                            Trace.WriteLine("...proces Woda NIE ZAKOŃCZYŁ się w wyznaczonym czasie: " + timeoutDlaZamknieciaProcesuMillis);
+                        }
                     }
                 }
                 this.deactivateevents = false;
@@ -529,7 +546,7 @@ namespace WinWordControl
 			if (!deactivateevents)
 			{
 				deactivateevents = true;
-				wd.Documents.Close(ref notSaveChanges, ref originalFormat, ref routeDocument);
+				doc.Close(ref notSaveChanges, ref originalFormat, ref routeDocument);
 				deactivateevents = false;
 			}
             this.zapisanoDokumentNaDysku = false;
