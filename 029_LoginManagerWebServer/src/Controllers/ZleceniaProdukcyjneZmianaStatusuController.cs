@@ -53,8 +53,8 @@ namespace LoginManagerWebServer.Controllers
                         var status = CRM.CRMStatusyRealizacji.DataRow2CRMStatusyRealizacji(r);
                         return new CRMStatusyRealizacji()
                         {
-                            CzyMailPrzyStarcie = status.czyMailPrzyStarcie.Value,
-                            DataCzas = status.dataCzas.Value,
+                            CzyMailPrzyStarcie = status.czyMailPrzyStarcie.GetValueOrDefault(),
+                            DataCzas = status.dataCzas.GetValueOrDefault(),
                             Nazwa = status.nazwa,
                             Oper = status.oper,
                             StatusSymbol = status.statusSymbol
@@ -102,8 +102,8 @@ namespace LoginManagerWebServer.Controllers
                 logowanie.Wyloguj();
                 return new CRMStatusyRealizacji()
                 {
-                    CzyMailPrzyStarcie = statusRealizacji.czyMailPrzyStarcie.Value,
-                    DataCzas = statusRealizacji.dataCzas.Value,
+                    CzyMailPrzyStarcie = statusRealizacji.czyMailPrzyStarcie.GetValueOrDefault(),
+                    DataCzas = statusRealizacji.dataCzas.GetValueOrDefault(),
                     Nazwa = statusRealizacji.nazwa,
                     Oper = statusRealizacji.oper,
                     StatusSymbol = statusRealizacji.statusSymbol
