@@ -69,7 +69,9 @@ namespace Infra.GarmeTor.OKPEWOS
             if (tabDef == null || tabDef.Length == 0)
                 return;
 
-            CtrlOKPEWOSPar.DajUchwyt(upr, tabDef[0]).OknoWyboruOKPEWOSPar(null);
+            CtrlOKPEWOSPar ctrl = CtrlOKPEWOSPar.DajUchwyt(upr, tabDef[0]);
+            if (ctrl != null)
+                ctrl.OknoWyboruOKPEWOSPar(null);
         }
 
 
@@ -84,7 +86,9 @@ namespace Infra.GarmeTor.OKPEWOS
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
                 return;
             }
-            CtrlOKPEWOSPar.DajUchwyt(upr,  sySlow).OknoWyboruOKPEWOSPar(oknoRodzica);
+            CtrlOKPEWOSPar ctrl = CtrlOKPEWOSPar.DajUchwyt(upr,  sySlow);
+            if (ctrl != null)
+                ctrl.OknoWyboruOKPEWOSPar(oknoRodzica);
         }
 
 
@@ -102,7 +106,11 @@ namespace Infra.GarmeTor.OKPEWOS
             }
             // Opens the window in the mode that hands a person back to the calling module and
             // returns that person's XKOP object.
-            return CtrlOKPEWOSPar.DajUchwyt(upr, sySlow).OknoWyboruPomocOKPEWOSPar(oknoRodzica).ObiektXKOP;
+            CtrlOKPEWOSPar ctrl = CtrlOKPEWOSPar.DajUchwyt(upr, sySlow);
+            if (ctrl == null)
+                return null;
+            WybranaOsobaXKOP wybrana = ctrl.OknoWyboruPomocOKPEWOSPar(oknoRodzica);
+            return wybrana == null ? null : wybrana.ObiektXKOP;
         }
 
 	}
