@@ -252,6 +252,7 @@ namespace Infra.GarmeTor.XKP {
             if (System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime || this.DesignMode) {
                 return;
             }
+            if (this.wyborosobDataSet == null || WybranaOsoba == null) return;
             var daneOsoby = this.wyborosobDataSet.XKOPforWYBOROSOB;
             if (daneOsoby == null) return;
             // A registration number missing from the table leaves the previous person's data on
@@ -274,9 +275,9 @@ namespace Infra.GarmeTor.XKP {
             // container and the menu strip; the text boxes sit inside nested panels and a group
             // box and are not reached by this loop.
             foreach (Control ctrl in this.Controls) {
-                // BindingFlags.SetProperty alone names no Public/Instance scope, so this lookup
-                // may find no property at all; when it returns null the control is left untouched.
-                prop = ctrl.GetType().GetProperty("ReadOnly", System.Reflection.BindingFlags.SetProperty);
+                // The lookup covers public instance properties; when it returns null the control
+                // is left untouched.
+                prop = ctrl.GetType().GetProperty("ReadOnly", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.SetProperty);
                 if (!(prop == null)) {
                     prop.SetValue(ctrl, this.trybReadOnly, null);
                 }
