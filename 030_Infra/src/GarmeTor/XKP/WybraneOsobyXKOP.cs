@@ -51,10 +51,9 @@ namespace Infra.GarmeTor.XKP
 
         public override void InicjowanieKolekcjiWybranychOsob(DataTable referencjawybraneosoby)
         {
-            // Runtime type of the table must equal the interface type exactly; a table of any
-            // other type, including a typed table that implements it, makes this overload do
-            // nothing.
-            if (referencjawybraneosoby.GetType() == typeof(IXKOPWybraneOsobyDataTable))
+            // The table must implement the interface; a table that does not makes this overload
+            // do nothing.
+            if (referencjawybraneosoby is IXKOPWybraneOsobyDataTable)
             {
                 InicjowanieKolekcjiWybranychOsob((object)referencjawybraneosoby as IXKOPWybraneOsobyDataTable);
             }
