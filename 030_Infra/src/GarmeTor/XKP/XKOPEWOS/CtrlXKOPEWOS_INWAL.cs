@@ -150,8 +150,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
             KPKOPInwal ret = null;
 
-            FrmXKOPEWOS_INWAL_Dopisz frm = new FrmXKOPEWOS_INWAL_Dopisz(this);
-
+            using (FrmXKOPEWOS_INWAL_Dopisz frm = new FrmXKOPEWOS_INWAL_Dopisz(this))
             if (frm.Dopisz(WybranaOsoba.NrEwid, oknoRodzica) == System.Windows.Forms.DialogResult.OK)
             {
                 ret = frm.KPKOPInwal;
@@ -173,8 +172,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
             KPKOPInwal ret = null;
 
-            FrmXKOPEWOS_INWAL_Dopisz frm = new FrmXKOPEWOS_INWAL_Dopisz(this);
-
+            using (FrmXKOPEWOS_INWAL_Dopisz frm = new FrmXKOPEWOS_INWAL_Dopisz(this))
             if (frm.Modyfikuj(ent, oknoRodzica) == System.Windows.Forms.DialogResult.OK)
             {
                 ret = frm.KPKOPInwal;
