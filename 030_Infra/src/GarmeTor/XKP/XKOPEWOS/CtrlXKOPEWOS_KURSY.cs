@@ -126,13 +126,14 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
             KPKOPKursy ret = null;
 
-            FrmXKOPEWOS_KURSY_Dopisz frm = new FrmXKOPEWOS_KURSY_Dopisz(CntrlXKOPEWOS.UprawnieniaOperatora);
-
-            if (frm.Dopisz(WybranaOsoba.NrEwid, oknoRodzica) == System.Windows.Forms.DialogResult.OK)
+            using (FrmXKOPEWOS_KURSY_Dopisz frm = new FrmXKOPEWOS_KURSY_Dopisz(CntrlXKOPEWOS.UprawnieniaOperatora))
             {
-                ret = frm.KPKOPKursy;
+                if (frm.Dopisz(WybranaOsoba.NrEwid, oknoRodzica) == System.Windows.Forms.DialogResult.OK)
+                {
+                    ret = frm.KPKOPKursy;
 
-                ret.Dopisz();
+                    ret.Dopisz();
+                }
             }
             return ret;
         }
@@ -151,13 +152,14 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
             KPKOPKursy ret = null;
 
-            FrmXKOPEWOS_KURSY_Dopisz frm = new FrmXKOPEWOS_KURSY_Dopisz(CntrlXKOPEWOS.UprawnieniaOperatora);
-
-            if (frm.Modyfikuj(ent, oknoRodzica) == System.Windows.Forms.DialogResult.OK)
+            using (FrmXKOPEWOS_KURSY_Dopisz frm = new FrmXKOPEWOS_KURSY_Dopisz(CntrlXKOPEWOS.UprawnieniaOperatora))
             {
-                ret = frm.KPKOPKursy;
+                if (frm.Modyfikuj(ent, oknoRodzica) == System.Windows.Forms.DialogResult.OK)
+                {
+                    ret = frm.KPKOPKursy;
 
-                ret.Modyfikuj(ent.dataRozpoczecia.Value, ent.kodKursu);
+                    ret.Modyfikuj(ent.dataRozpoczecia.Value, ent.kodKursu);
+                }
             }
             return ret;
         }
