@@ -180,7 +180,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
                 // the difference below is taken against periods added earlier in this same loop;
                 // overlapping jobs therefore do not produce duplicate entries of one kind.
                 KPObcyPracStaz.UsunWszystkieDlaPrac(nrEwid);
-                foreach (XKOPEWOSDataSet.KPObcyPracRow pracaRow in ds.Cast<XKOPEWOSDataSet.KPObcyPracRow>())
+                foreach (XKOPEWOSDataSet.KPObcyPracRow pracaRow in ds.Cast<XKOPEWOSDataSet.KPObcyPracRow>().Where(row => row.NrEwid == nrEwid))
                 {
                     PrzedzialCzasu przedzialPracy = new PrzedzialCzasu(pracaRow.DzZatrOd, pracaRow.DzZatrDo);
                     foreach (var staz in stazy)
@@ -228,22 +228,23 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             }
 
             KPObcyPrac ent = null;
-            FrmXKOPEWOS_OBCYPRAC_Dopisz frm = new FrmXKOPEWOS_OBCYPRAC_Dopisz(this);
-
-            if (DialogResult.OK == frm.Dopisz(WybranaOsoba.NrEwid, oknoRodzica))
+            using (FrmXKOPEWOS_OBCYPRAC_Dopisz frm = new FrmXKOPEWOS_OBCYPRAC_Dopisz(this))
             {
-                ent = frm.KPObcyPrac;
-                // Saving the record and regenerating seniority share one transaction, so a failed
-                // regeneration also discards the new row.
-                using (var tran = Testy.IoC.DajObiekt<ITransakcjaBD>())
+                if (DialogResult.OK == frm.Dopisz(WybranaOsoba.NrEwid, oknoRodzica))
                 {
-                    ent.Dopisz();
-                    // Seniority is regenerated immediately, because every change to employment
-                    // periods changes the covered periods.
-                    KPObcyPracStaz_Generuj(ent.nrEwid.Value);
-                    tran.ZatwierdzPrzyDispose();
-                }
+                    ent = frm.KPObcyPrac;
+                    // Saving the record and regenerating seniority share one transaction, so a failed
+                    // regeneration also discards the new row.
+                    using (var tran = Testy.IoC.DajObiekt<ITransakcjaBD>())
+                    {
+                        ent.Dopisz();
+                        // Seniority is regenerated immediately, because every change to employment
+                        // periods changes the covered periods.
+                        KPObcyPracStaz_Generuj(ent.nrEwid.Value);
+                        tran.ZatwierdzPrzyDispose();
+                    }
 
+                }
             }
             return ent;
         }
@@ -257,16 +258,17 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             }
 
             KPObcyPrac ent2 = null;
-            FrmXKOPEWOS_OBCYPRAC_Dopisz frm = new FrmXKOPEWOS_OBCYPRAC_Dopisz(this);
-
-            if (DialogResult.OK == frm.Modyfikuj(ent, oknoRodzica))
+            using (FrmXKOPEWOS_OBCYPRAC_Dopisz frm = new FrmXKOPEWOS_OBCYPRAC_Dopisz(this))
             {
-                ent2 = frm.KPObcyPrac;
-                using (var tran = Testy.IoC.DajObiekt<ITransakcjaBD>())
+                if (DialogResult.OK == frm.Modyfikuj(ent, oknoRodzica))
                 {
-                    ent2.Modyfikuj();
-                    KPObcyPracStaz_Generuj(ent2.nrEwid.Value);
-                    tran.ZatwierdzPrzyDispose();
+                    ent2 = frm.KPObcyPrac;
+                    using (var tran = Testy.IoC.DajObiekt<ITransakcjaBD>())
+                    {
+                        ent2.Modyfikuj();
+                        KPObcyPracStaz_Generuj(ent2.nrEwid.Value);
+                        tran.ZatwierdzPrzyDispose();
+                    }
                 }
             }
             return ent2;
