@@ -48,8 +48,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
         private void WywolanieKPEWOS_PERSONAL(Form oknowywolujace, bool rekonstrukcjadanych)
         {
-            // Viewing needs the KP/EWOSOB/PERSONAL permission. The edit entry point below performs
-            // no such check.
+            // Viewing needs the KP/EWOSOB/PERSONAL permission. The edit entry point below checks
+            // the same permission.
             if (!ctrlXKOPEWOS.UprawnieniaOperatora.CzyUprawniony("KP", "EWOSOB", "PERSONAL"))
                 throw new BrakUprawnienException();
 
@@ -75,6 +75,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
         public void WywolanieDoEdycjiKPEWOS_PERSONAL(Form oknowywolujace, bool rekonstrukcjadanych)
         {
+            if (!ctrlXKOPEWOS.UprawnieniaOperatora.CzyUprawniony("KP", "EWOSOB", "PERSONAL"))
+                throw new BrakUprawnienException();
+
             if (rekonstrukcjadanych)
                 CtrlXKOPEWOS.WybranaOsoba.InicjowanieKolekcjiWybranychOsob(WyborOsobKontekst.WyborOsobDataSet.XKOPWybraneOsobyforWYBOROSOB);
 
