@@ -83,8 +83,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             this.pskKrajWydania.Text = "PL";
             
             // The issuing country defaults to the person's or company's country; when adStKraj is
-            // "PL" the preset value stays, and a null or empty adStKraj also replaces it.
-            if (xkop.adStKraj != "PL") 
+            // "PL", null or empty the preset value stays.
+            if (!String.IsNullOrEmpty(xkop.adStKraj) && xkop.adStKraj != "PL") 
             {
                 this.pskKrajWydania.Text = xkop.adStKraj;
             }
