@@ -589,8 +589,10 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 		/// <param name="disposing">oprawda, jeżeli zarządzane zasoby powinny zostać zlikwidowane; Fałsz w przeciwnym wypadku.</param>
 		protected override void Dispose(bool disposing)
 		{
-			// Only designer components are disposed here. The note managers are released
-			// separately, in ZwolnijCellNoteManagery.
+			// Designer components are disposed here. The note managers are released
+			// through ZwolnijCellNoteManagery.
+			if (disposing)
+				ZwolnijCellNoteManagery();
 			if (disposing && (components != null))
 				components.Dispose();
 			base.Dispose(disposing);
