@@ -267,7 +267,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 			{
 				// The status bar shows when the current period was last changed and by which
 				// operator.
-				this.lblKontaktyDataCzas.Text = aktualnyKontakt.dataCzas.Value.ToString();
+				this.lblKontaktyDataCzas.Text = aktualnyKontakt.dataCzas.HasValue ? aktualnyKontakt.dataCzas.Value.ToString() : "(brak)";
 				this.lblKontaktyOper.Text = this.cntrlInwal.CntrlXKOPEWOS.UprawnieniaOperatora.DajOpisUzytkownika(aktualnyKontakt.oper);
 			} else
 			{

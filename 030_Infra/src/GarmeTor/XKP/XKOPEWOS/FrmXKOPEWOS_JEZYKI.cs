@@ -196,7 +196,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
 			if (aktualneDane != null)
 			{
-				lblKontaktyDataCzas.Text = aktualneDane.dataCzas.Value.ToString();
+				lblKontaktyDataCzas.Text = aktualneDane.dataCzas.HasValue ? aktualneDane.dataCzas.Value.ToString() : "(brak)";
 				lblKontaktyOper.Text = cntrlJezyki.CntrlXKOPEWOS.UprawnieniaOperatora.DajOpisUzytkownika(aktualneDane.oper);
 			}
 			else

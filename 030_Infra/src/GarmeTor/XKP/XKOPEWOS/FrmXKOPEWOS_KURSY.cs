@@ -250,7 +250,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             {
                 // Status bar shows when the current entry was last changed and who entered it.
                 // Both go back to "(brak)" when nothing is selected.
-                lblKontaktyDataCzas.Text = WybranyKursOsoby.dataCzas.Value.ToString();
+                lblKontaktyDataCzas.Text = WybranyKursOsoby.dataCzas.HasValue ? WybranyKursOsoby.dataCzas.Value.ToString() : "(brak)";
                 lblKontaktyOper.Text = cntrlKursy.CntrlXKOPEWOS.UprawnieniaOperatora.DajOpisUzytkownika(WybranyKursOsoby.oper);
             }
             else

@@ -257,9 +257,8 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             KPObcyPrac wybranyKPObcyPrac = WybranyKPObcyPrac;
             if (wybranyKPObcyPrac != null)
             {
-                // This assumes every row has dataCzas set. Reading Value throws on an entry whose
-                // timestamp is empty.
-                lblKontaktyDataCzas.Text = wybranyKPObcyPrac.dataCzas.Value.ToString();
+                // An entry whose timestamp is empty shows the placeholder instead of a date.
+                lblKontaktyDataCzas.Text = wybranyKPObcyPrac.dataCzas.HasValue ? wybranyKPObcyPrac.dataCzas.Value.ToString() : "(brak)";
                 lblKontaktyOper.Text = cntrlObcyPrac.CntrlXKOPEWOS.UprawnieniaOperatora.DajOpisUzytkownika(wybranyKPObcyPrac.oper);
             }
             else

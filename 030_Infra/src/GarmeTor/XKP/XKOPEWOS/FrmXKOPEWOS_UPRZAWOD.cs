@@ -195,7 +195,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             // With no current row, both status labels fall back to "(brak)".
             if (this.WybranyKPKOPUprZawod != null)
             {
-                this.lblKontaktyDataCzas.Text = this.WybranyKPKOPUprZawod.dataCzas.Value.ToString();
+                this.lblKontaktyDataCzas.Text = this.WybranyKPKOPUprZawod.dataCzas.HasValue ? this.WybranyKPKOPUprZawod.dataCzas.Value.ToString() : "(brak)";
                 this.lblKontaktyOper.Text = this.cntrlUprZawod.CntrlXKOPEWOS.UprawnieniaOperatora.DajOpisUzytkownika(this.WybranyKPKOPUprZawod.oper);
             }
             else

@@ -253,7 +253,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS {
 
             if (x != null)
             {
-                this.lblKontaktyDataCzas.Text = x.dataCzas.Value.ToString();
+                this.lblKontaktyDataCzas.Text = x.dataCzas.HasValue ? x.dataCzas.Value.ToString() : "(brak)";
                 // The stored operator value is shown as a user description supplied by the
                 // permissions object.
                 this.lblKontaktyOper.Text = cntrlWykszt.CntrlXKOPEWOS.UprawnieniaOperatora.DajOpisUzytkownika(x.oper);
