@@ -307,7 +307,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 		{
 			// Displays the description for the stored education-level code instead of the raw
 			// code.
-			string opis = cntrlOsobiste.DajOpisKodWykszt((string)e.Value);
+			string opis = cntrlOsobiste.DajOpisKodWykszt(e.Value as string);
 			e.Value = opis;
 		}
 
@@ -315,7 +315,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 		{
 			// Displays the description for the stored learned-occupation code instead of the raw
 			// code.
-			string opis = cntrlOsobiste.DajOpisKodZawodu((string)e.Value);
+			string opis = cntrlOsobiste.DajOpisKodZawodu(e.Value as string);
 			e.Value = opis;
 		}
 
