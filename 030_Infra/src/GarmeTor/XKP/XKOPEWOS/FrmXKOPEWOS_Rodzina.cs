@@ -109,9 +109,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
                     txtBAdres.Text = nazMiasto + " ul. " + xKOPRodzina.adStUlica + " " + xKOPRodzina.adStNrDomu + " " + xKOPRodzina.adStNrMiesz;
                 }
                 
-                // kodStNiepelnospr and czyUbezpZUS are read with .Value, so a row with either
-                // unset throws here, unlike the dates, which fall back to an empty string.
-                txtBStNiepelnospr.Text = xKOPRodzina.kodStNiepelnospr.Value.ToString();
+                // czyUbezpZUS is read with .Value, so a row with it unset throws here, unlike
+                // kodStNiepelnospr and the dates, which fall back to an empty string.
+                txtBStNiepelnospr.Text = xKOPRodzina.kodStNiepelnospr.HasValue ? xKOPRodzina.kodStNiepelnospr.Value.ToString() : "";
                 txtBOkresNOd.Text = xKOPRodzina.dataOdNiepelnospr.HasValue ? xKOPRodzina.dataOdNiepelnospr.Value.ToShortDateString() : "";
                 txtBOkresNDo.Text = xKOPRodzina.dataDoNiepelnospr.HasValue ? xKOPRodzina.dataDoNiepelnospr.Value.ToShortDateString() : "";
 
