@@ -170,9 +170,6 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 				KopiujDoNowego(stary, nowy, "KPKUPiCDaneUmowy");
 				KopiujDoNowego(stary, nowy, "KPKOPNagrody");
 				KopiujDoNowego(stary, nowy, "KPUCPlaceWzor");
-				// KPDokPrac was already copied above; this second pass finds the rows just copied
-				// under stary again and inserts them once more.
-				KopiujDoNowego(stary, nowy, "KPDokPrac");
 				KopiujDoNowego(stary, nowy, "KPKUPiCKontrola");
 				KopiujDoNowego(stary, nowy, "KPKUPlace");
 				KopiujDoNowego(stary, nowy, "KPStZatrD");
