@@ -236,6 +236,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
             // set.
             bindingsourceXKOP.Sort = "";
             bindingsourceXKOPBank.Sort = "";
+            xkopewosDataSet.XKOP.DefaultView.Sort = wartosciPoczatkowe.xkopewosDataSet_XKOP_DefaultView_Sort;
         }
 
         private void embednumPriorytet_WejscieDoEdycjiPriorytetu(object sender, EventArgs e)
