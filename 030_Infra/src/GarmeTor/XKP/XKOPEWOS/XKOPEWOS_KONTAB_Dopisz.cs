@@ -222,7 +222,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
             xkopbank.doDnia = aktywnydoDateEdit.Value;
             // An empty component field clears the standing transfer component.
-            if (skladnikprzelewuProstySlownik.Text == "")
+            if (skladnikprzelewuProstySlownik.Text == "" || (object)skladnikprzelewuProstySlownik.Wartosc == null)
             {
                 xkopbank.kodSklad = null;
             }
@@ -506,7 +506,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
                 // back into the bank field.
                 bankProstySlownik.Wartosc = xbank = CntrlXSlBank.WyszukanieBankuWgNrRach(nrrachTextBox.Text, xpanstwa.syKraj);
             }
-            if (xbank == null || xbank.wzorKonta.Trim().Length < 1)
+            if (xbank == null || xbank.wzorKonta == null || xbank.wzorKonta.Trim().Length < 1)
             {
                 return;
             }
