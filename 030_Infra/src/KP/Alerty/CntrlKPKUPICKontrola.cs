@@ -107,14 +107,15 @@ namespace Infra.KP.Alerty
         public void KPKUPIC_Kontrola_View()
         {
             // A failure while building or showing the report breaks into an attached debugger.
-            // Otherwise the exception is swallowed.
+            // The operator is then shown a warning with the error.
             try
             {
                 KPKUPIC_Kontrola_View(true, null);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                System.Diagnostics.Debugger.Break();
+                if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
+                OknaDialogowe.WarningSzablon("Utworzenie raportu nie powiodło się - " + ex.Message);
             }
         }
 
@@ -612,7 +613,7 @@ namespace Infra.KP.Alerty
                 {
                     pKKV = new KPKUPiCKontrola(
                         DateTime.Today, nrEwid, '1', aktNrUmowy, 7, podsDodat,
-                        (ileDni > 0 && ileDni < ileDniAlert) ? ("Kończy się " + ileKolejNieNowNaCzOkr + " umowa na czas określony za " + ileDni + " dni")
+                        (ileDni > 0 && ileDni < ileDniAlert) ? ("Kończy się " + ileKolejNieNowNaCzOkr + " umowa na czas określony za " + (aktualnaKoniecUmowy - DateTime.Today).TotalDays + " dni")
                         : ("Skończyła się " + ileKolejNieNowNaCzOkr + " umowa  na czas określony w dniu " + aktualnaKoniecUmowy.ToShortDateString()), (int)ileDni, oper, oper, oper, DateTime.Today);
                     try
                     {
