@@ -56,6 +56,7 @@ namespace Infra.KP.Alerty
             {
                 SplashDialog dlgSplash = new SplashDialog("Proszę czekać", "Trwa jednorazowa weryfikacja składników listy płac");
                 dlgSplash.Show();
+                bool wszystkieNaprawione = true;
                 try
                 {
                     DateTime today = DateTime.Today;
@@ -90,6 +91,7 @@ namespace Infra.KP.Alerty
                         }
                         catch
                         {
+                            wszystkieNaprawione = false;
                         }
                     }
                 }
@@ -98,6 +100,10 @@ namespace Infra.KP.Alerty
                     // The splash is closed even if loading the data throws, but an exception there
                     // skips setting the flag, so the recount runs again on the next start.
                     dlgSplash.Close();
+                }
+                if (!wszystkieNaprawione)
+                {
+                    return;
                 }
                 // Marks the recount done with "T", inserting the parameter if absent or updating
                 // it otherwise.
