@@ -33,7 +33,7 @@ namespace Infra.KP.Alerty.Widok
             this.upr = upr;
             OdswiezView();
             // Set only after the first refresh, so that refresh's Checked change is not saved.
-            // Later refreshes do run the handler and save the value they set.
+            // Later refreshes suppress the handler while they set the value they read.
             formaZaladowana = true;
         }
 
@@ -60,7 +60,10 @@ namespace Infra.KP.Alerty.Widok
                 bool flag = string.Equals(param1, "T", StringComparison.CurrentCultureIgnoreCase) && 
                             string.Equals(param2, "T", StringComparison.CurrentCultureIgnoreCase);
 
+                bool poprzednio = formaZaladowana;
+                formaZaladowana = false;
                 chkAutoSprawdzPoZalogowaniu.Checked = flag;
+                formaZaladowana = poprzednio;
 
             }
             catch
@@ -84,12 +87,15 @@ namespace Infra.KP.Alerty.Widok
             dskpAlerty.KPKUPiCKontrolaView.Clear();
             dskpAlerty = (DSKPAlerty)cntrl.PobierzDaneView(dskpAlerty, nrEwid);
 
-            // An empty result closes the form, even when this runs from the constructor; the
+            // An empty result closes the form; from the constructor the close waits for Load. The
             // return skips the position restore on a closing form.
             if (dskpAlerty.KPKUPiCKontrolaView.Count < 1)
             {
                 MessageBox.Show("Brak danych do wyświetlenia", "Brak danych", MessageBoxButtons.OK);
-                Close();
+                if (IsHandleCreated)
+                    Close();
+                else
+                    Load += delegate { Close(); };
                 return;
             }
             infraFlexGrid1._PrzywrocPozycjeSiatki(oldSG);
@@ -233,7 +239,7 @@ namespace Infra.KP.Alerty.Widok
 
             // The user's current grid filter is kept, and the procedure filter is joined to it
             // with AND. Example: "NrEwid = 3 AND NrProcedury = 5".
-            if (origFilter.Length>0)
+            if (!string.IsNullOrEmpty(origFilter))
                 tmpBS.Filter = origFilter + (tmpBS.Filter!=null? " AND " + tmpBS.Filter:"");
 
             cntrl.Drukuj(infraFlexGrid1, tmpBS, parTytul, this);
