@@ -35,7 +35,7 @@ namespace Infra.KP.Diagnostyczne
             {OknaDialogowe.BrakUprawnieniaDoFunkcji(); return;}
             FrmZleNrAbsWgDaty f=new FrmZleNrAbsWgDaty(upr);
             // The form opens modally, so this call returns only after the repair form is closed.
-            f.ShowDialog();
+            using (f) f.ShowDialog();
         }
         #endregion
 
