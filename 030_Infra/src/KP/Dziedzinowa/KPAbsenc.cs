@@ -885,13 +885,13 @@ namespace Infra.KP.Dziedzinowa
                 // symbol and the same DataOd year. It takes characters 6 to 15, converts them to
                 // int and adds one, then prefixes "yyyy/". For example, a top value of "2023/41"
                 // gives "2023/42". With no rows the fallback '0000/0' yields "yyyy/1". The
-                // ordering is a string comparison, so "2023/9" sorts above "2023/10".
+                // ordering compares length first, so "2023/10" sorts above "2023/9".
                 nrdok = "'" + rok.ToString("0") + "/'" +
                     "+ltrim(str(convert (int, substring (" +
                     "isnull ( " +
                     "(select top (1) t2.NrDokumentu from KPAbsenc as t2 " +
                     "where (t2.SyDokumentu = @40 and datepart(yyyy, t2.DataOd) = @41) " +
-                    "order by t2.NrDokumentu desc), '0000/0' ), 6, 10) ) +1 ) )";
+                    "order by len(t2.NrDokumentu) desc, t2.NrDokumentu desc), '0000/0' ), 6, 10) ) +1 ) )";
             }
 
             // NrAbsencji is computed in the statement as max+1 per NrEwid and TypUmowy, so the
@@ -1877,7 +1877,7 @@ WHERE	NrEwid = @0
             // Hours are summed after conversion by dbo.KPHM2DEC and converted back by
             // dbo.KPDEC2HM. COALESCE makes an empty set return 0 days and 0 hours rather than
             // null.
-            string cmd = @"SELECT	CAST(COALESCE(SUM(DniKalend), 0) AS INT), COALESCE(dbo.KPDEC2HM(SUM(dbo.KPHM2DEC(GodzRobocze))), 0)
+            string cmd = @"SELECT	CAST(COALESCE(SUM(DniRobocze), 0) AS INT), COALESCE(dbo.KPDEC2HM(SUM(dbo.KPHM2DEC(GodzRobocze))), 0)
 FROM	KPAbsenc
 INNER JOIN	XSlSkPl
 	ON	KPAbsenc.KodAbsencji = XSlSkPl.KodSkl
@@ -1885,7 +1885,8 @@ WHERE	KPAbsenc.NrEwid = @0
 	AND	KPAbsenc.PodstDodat = @1
 	AND	KPAbsenc.TrybUdzielenia = @2
 	AND	XSlSkPl.TypSkPl = @3
-	AND DATEPART(YEAR, KPAbsenc.DataOd) = @4";
+	AND DATEPART(YEAR, KPAbsenc.DataOd) = @4
+    AND KPAbsenc.Anulowanie = 0";
 
             DniGodzRobocze res = new DniGodzRobocze();
             using (IDataReader rdr = baza.PolDajDataReader(cmd, nrEwid, DbType.Int32, 4, podstDodat, DbType.AnsiStringFixedLength, 1, trybUdzielenia, DbType.AnsiStringFixedLength, 1, typAbs, DbType.AnsiString, typAbs.Length, rokDatyOd, DbType.Int32, 4))
