@@ -86,9 +86,10 @@ namespace Infra.KP.Dziedzinowa
                 if (kpabsenc_ref == null && getinfrasql)
                 {
                     // With getinfrasql false and no stored object, kpabsenc_ref stays null and
-                    // AktualizujRekord is called with null.
+                    // no row is returned.
                     kpabsenc_ref = new KPAbsenc(row.TypUmowy.ToCharArray()[0], row.NrEwid, row.NrAbsencji, row.KodAbsencji);
                 }
+                if (kpabsenc_ref == null) return null;
                 AktualizujRekord(kpabsenc_ref, row);
                 row._Loaded = true;
                 IsModify = true;
