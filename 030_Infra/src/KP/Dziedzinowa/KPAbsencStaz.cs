@@ -612,12 +612,12 @@ namespace Infra.KP.Dziedzinowa
 			
 			// The optional columns and the join are added together with their conditions. When the
 			// flags are off, the text reads "from KPAbsencStaz k " with no join. OdliczBool is 1
-			// only for 'T'.
+			// for 'T', 'Y' or '1'.
 			string sql = 
 				"select k.rodzStazu, " + 
 				(kolumnaRodzStazuOpis?" n.NazwaSkr RodzStazuOpis, ":"") +
 				" k.nrEwid, k.podstDodat, k.kodAbsencji, k.odlOkrOd, k.odlOkrDo, k.odlicz, "+
-				(kolumnaOdliczBool ? "(case k.odlicz when 'T' then 1 else 0 end) OdliczBool," : "")+
+				(kolumnaOdliczBool ? "(case when k.odlicz in ('T','Y','1') then 1 else 0 end) OdliczBool," : "")+
 				" k.typUmowy, k.nrUmowy, k.lLMMDD, k.oper, k.dataCzas " +
 				"\r\nfrom KPAbsencStaz k"+
 				(kolumnaRodzStazuOpis?", KPStazNaglowki n":" ")+
