@@ -353,7 +353,7 @@ WHERE	TypUmowy = @0
             while (i < dt.Rows.Count
                 && (dt.Rows[i]["TypUmowy"].ToString() != x.typUmowy.ToString()
                     || dt.Rows[i]["NrEwid"].ToString() != x.nrEwid.ToString()
-                    || dt.Rows[i]["NrUmowy"].ToString() != x.nrUmowy.ToString()
+                    || dt.Rows[i]["NrUmowy"].ToString() != (x.nrUmowy ?? "")
                     || dt.Rows[i]["DataDD"].ToString() != x.dataDD.ToString()))
                 i++;
             if (i != dt.Rows.Count)
