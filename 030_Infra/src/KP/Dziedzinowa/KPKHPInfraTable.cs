@@ -144,7 +144,7 @@ namespace Infra.KP.Dziedzinowa
                 {
                     kpkhp = new KPKHP(row.NrEwid, row.TypUmowy[0], row.NrUmowy, row.DataZmiany);
                 }
-                KPKHPInfraTable.AktualizujRekord(kpkhp, row);
+                if (kpkhp != null) { KPKHPInfraTable.AktualizujRekord(kpkhp, row); }
                 row._Loaded = true;
                 mustaccept = true;
             }
