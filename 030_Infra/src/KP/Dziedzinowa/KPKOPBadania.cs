@@ -269,9 +269,9 @@ namespace Infra.KP.Dziedzinowa
 					if (
 						dt.Rows[i]["NrEwid"].ToString() != x.nrEwid.ToString() ||
 						dt.Rows[i]["TypUmowy"].ToString() != x.typUmowy.ToString() ||
-						dt.Rows[i]["NrUmowy"].ToString() != x.nrUmowy.ToString() ||
+						dt.Rows[i]["NrUmowy"].ToString() != (x.nrUmowy ?? "") ||
 						dt.Rows[i]["DataBadania"].ToString() != x.dataBadania.ToString() ||
-						dt.Rows[i]["KodBadania"].ToString() != x.kodBadania.ToString()
+						dt.Rows[i]["KodBadania"].ToString() != (x.kodBadania ?? "")
 					) continue;
 					break;
 				}
