@@ -238,11 +238,10 @@ namespace Infra.KP.Dziedzinowa
             if (x != null)
             {
                 int i = 0;
-                // Rows are matched on NrEwid, TypUmowy, NrUmowy and DataKursu only, so two courses
-                // on the same date under the same contract return the first one found. Values are
+                // Rows are matched on NrEwid, TypUmowy, NrUmowy, DataKursu and KodKursu. Values are
                 // compared as strings, so DataKursu must format the same way in the row as in
                 // x.dataKursu.ToString().
-                for (; i < dt.Rows.Count && !(dt.Rows[i]["NrEwid"].ToString() == x.nrEwid.ToString() && dt.Rows[i]["TypUmowy"].ToString() == x.typUmowy.ToString() && dt.Rows[i]["NrUmowy"].ToString() == x.nrUmowy.ToString() && dt.Rows[i]["DataKursu"].ToString() == x.dataKursu.ToString()); i++) ;
+                for (; i < dt.Rows.Count && !(dt.Rows[i]["NrEwid"].ToString() == x.nrEwid.ToString() && dt.Rows[i]["TypUmowy"].ToString() == x.typUmowy.ToString() && dt.Rows[i]["NrUmowy"].ToString() == (x.nrUmowy ?? "") && dt.Rows[i]["DataKursu"].ToString() == x.dataKursu.ToString() && dt.Rows[i]["KodKursu"].ToString() == (x.kodKursu ?? "")); i++) ;
                 if (i != dt.Rows.Count)
                 {
                     return i;
