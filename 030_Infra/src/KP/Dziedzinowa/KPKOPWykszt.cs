@@ -455,11 +455,11 @@ ORDER BY GlowneRownolNr ASC, DataUkonczenia DESC";
 			if (tabela.Rows.Count > 0)
 			{
 				DataRow wiersz = tabela.Rows[0];
-				// The direct casts to String throw when any of these three columns is NULL in the
-				// chosen row. A NULL comes back as DBNull, not as null.
-				kodWykszt = (String)wiersz[0];
-				tytulNaukowy = (String)wiersz[1];
-				kodZawoduWyucz = (String)wiersz[2];
+				// A NULL in any of these three columns of the chosen row comes back as DBNull, not
+				// as null, and ToString turns it into an empty string.
+				kodWykszt = wiersz[0].ToString();
+				tytulNaukowy = wiersz[1].ToString();
+				kodZawoduWyucz = wiersz[2].ToString();
 				istniejeWykszt = true;
 			}
 			return istniejeWykszt;
