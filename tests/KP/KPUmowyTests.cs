@@ -42,6 +42,16 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void NowyNumerUmowyZlecenia_PoDziesiatej_Jedenasty()
+        {
+            for (int nr = 1; nr <= 10; nr++)
+                baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd) values ('2', 7, @0, 'P', '2024-01-01')",
+                    nr.ToString(), System.Data.DbType.AnsiString, nr.ToString().Length);
+            // Jako tekst "9" > "10": numer 10 wychodził drugi raz i jego zapis łamał klucz.
+            Assert.Equal("11", KPKUPiC.NowyNumerUmowy('2', 7, "JAN"));
+        }
+
+        [Fact]
         public void UmowyNakladajaceSieNaOkres_OstatniaToNajpozniejRozpoczeta()
         {
             DateTime od = new DateTime(2024, 6, 1), doDnia = new DateTime(2024, 7, 31);

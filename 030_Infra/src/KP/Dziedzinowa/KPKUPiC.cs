@@ -329,8 +329,8 @@ namespace Infra.KP.Dziedzinowa {
         
  
  /// <summary>
- /// For type '1' the numbers are converted to INT before MAX, so "10" ranks above "9". For other
- /// types MAX works on the stored text. With no contracts yet, the result is 1.
+ /// For type '1' the numbers are converted to INT before MAX, so "10" ranks above "9". Other
+ /// types are converted the same way. With no contracts yet, the result is 1.
  /// </summary>
  public static string NowyNumerUmowy(char typumowy,int nrewid,string oper){
   int numer=0;
@@ -340,7 +340,7 @@ namespace Infra.KP.Dziedzinowa {
   }
   else
   {
-  numer=baza.PolDajInt("select isnull(max(NrUmowy),0)+1 from KPKUPiC where NrEwid=@0 and TypUmowy=@1",nrewid, System.Data.DbType.Int32,4,typumowy, System.Data.DbType.StringFixedLength,1);
+  numer=baza.PolDajInt("select isnull(max(convert(INT, NrUmowy)),0)+1 from KPKUPiC where NrEwid=@0 and TypUmowy=@1",nrewid, System.Data.DbType.Int32,4,typumowy, System.Data.DbType.StringFixedLength,1);
   }
 
       // A row with only the key, operator and time is inserted right away, so the number is taken
