@@ -60,5 +60,15 @@ namespace Infra.Tests.KP
             Assert.Null(KPKUPiCInfraTable.WybierzPierwszaUmowaOkres(7, "1", "D", od, doDnia, ds.KPKUPiC));
             Assert.Equal("D1", KPKUPiCInfraTable.WybierzPierwszaUmowaOkres(7, "1", "D", new DateTime(2024, 2, 1), new DateTime(2024, 3, 1), ds.KPKUPiC)["NrUmowy"]);
         }
+
+        [Fact]
+        public void UmowyNakladajaceSieNaOkres_PierwszaToNajwczesniejRozpoczeta()
+        {
+            // U9 dopisana po U1 i U2, a rozpoczęta przed nimi.
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd, DataUmowyDo) values ('1', 7, 'U9', 'P', '2023-01-01', '2024-12-31')");
+            KPZATRDataSet dane = new KPZATRDataSet();
+            KPKUPiC.DajUmowy(7, dane);
+            Assert.Equal("U9", KPKUPiCInfraTable.WybierzPierwszaUmowaOkres(7, "1", "P", new DateTime(2024, 6, 1), new DateTime(2024, 7, 31), dane.KPKUPiC)["NrUmowy"]);
+        }
     }
 }

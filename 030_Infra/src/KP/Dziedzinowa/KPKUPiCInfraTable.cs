@@ -101,9 +101,10 @@ namespace Infra.KP.Dziedzinowa
                 + " and " + source.PodstDodatColumn.ColumnName + "='" + podstdodat + "'"
                 + " and " + source.DataUmowyOdColumn.ColumnName + "<=#" + ShortDateKonc + "#"
                 + " and " + wyraz_data;
-            // Select is called without a sort here, so which overlapping contract comes back first
-            // depends on the table's own order rather than on the dates.
-            DataRow[] _rows = (source as IInfraTable).Select(filtr);
+            // Sorting by start date ascending makes the first row the contract that began earliest
+            // within the overlap.
+            string sort = source.DataUmowyOdColumn.ColumnName;
+            DataRow[] _rows = (source as IInfraTable).Select(filtr, sort);
             if (_rows.Length < 1)
                 return null;
             return _rows[0];
@@ -201,12 +202,13 @@ namespace Infra.KP.Dziedzinowa
                 // Only the first character of TypUmowy is passed, so an empty contract type string
                 // throws here.
                 _infrasql = KPKUPiC.DajObiekt(_datarow.TypUmowy[0], _datarow.NrEwid , _datarow.NrUmowy);
-                // A new contract object is built only when getinfrasql is set; otherwise a null
-                // object is passed on to AktualizujRekord.
+                // A new contract object is built only when getinfrasql is set; otherwise the row
+                // keeps only its keys.
                 if ((_infrasql == null) && (getinfrasql))
                     _infrasql = new KPKUPiC(_datarow.TypUmowy[0], _datarow.NrEwid, _datarow.NrUmowy);
 
-                AktualizujRekord(_infrasql, _datarow);
+                if (_infrasql != null)
+                    AktualizujRekord(_infrasql, _datarow);
 
                 _datarow._Loaded = true;
                 _AcceptChanges = true;
