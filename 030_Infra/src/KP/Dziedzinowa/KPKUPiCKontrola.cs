@@ -302,10 +302,10 @@ upr.Login, DbType.AnsiString, upr.Login.Length);
           // field. A DBNull cell and a null field both give an empty string. Dates must format
           // identically on both sides to be equal.
           if(  dt.Rows[i]["DataZapisu"].ToString() == x.dataZapisu.ToString()
-            || dt.Rows[i]["NrEwid"].ToString() == x.nrEwid.ToString()
-            || dt.Rows[i]["TypUmowy"].ToString() == x.typUmowy.ToString()
-            || dt.Rows[i]["NrUmowy"].ToString() == x.nrUmowy.ToString()
-            || dt.Rows[i]["NrProcedury"].ToString() == x.nrProcedury.ToString()
+            && dt.Rows[i]["NrEwid"].ToString() == x.nrEwid.ToString()
+            && dt.Rows[i]["TypUmowy"].ToString() == x.typUmowy.ToString()
+            && dt.Rows[i]["NrUmowy"].ToString() == (x.nrUmowy ?? "")
+            && dt.Rows[i]["NrProcedury"].ToString() == x.nrProcedury.ToString()
             ) break;
         }
         if(i!=dt.Rows.Count) return i;
