@@ -273,13 +273,13 @@ namespace Infra.KP.Dziedzinowa
             if (x != null)
             {
                 int i = 0;
-                while (i < dt.Rows.Count && dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString()
-                    && dt.Rows[i]["NrEwid"].ToString() != x.nrEwid.ToString()
-                    && dt.Rows[i]["TypUmowy"].ToString() != x.typUmowy.ToString()
-                    && dt.Rows[i]["NrUmowy"].ToString() != x.nrUmowy.ToString()
-                    && dt.Rows[i]["SySlow"].ToString() != x.sySlow.ToString()
-                    && dt.Rows[i]["DataZmiany"].ToString() != x.dataZmiany.ToString()
-                    && dt.Rows[i]["Kod"].ToString() != x.kod.ToString())
+                while (i < dt.Rows.Count && !(dt.Rows[i]["OkresO"].ToString() == x.okresO.ToString()
+                    && dt.Rows[i]["NrEwid"].ToString() == x.nrEwid.ToString()
+                    && dt.Rows[i]["TypUmowy"].ToString() == x.typUmowy.ToString()
+                    && dt.Rows[i]["NrUmowy"].ToString() == (x.nrUmowy ?? "")
+                    && dt.Rows[i]["SySlow"].ToString() == x.sySlow.ToString()
+                    && dt.Rows[i]["DataZmiany"].ToString() == x.dataZmiany.ToString()
+                    && dt.Rows[i]["Kod"].ToString() == x.kod.ToString()))
                 {
                     ++i;
                 }
