@@ -234,7 +234,7 @@ namespace Infra.KP.Dziedzinowa
             {
                 int i;
                 for (i = 0;
-                i < dt.Rows.Count && (dt.Rows[i]["NrEwid"].ToString() != x.nrEwid.ToString() && dt.Rows[i]["TypUmowy"].ToString() != x.typUmowy.ToString() && dt.Rows[i]["NrUmowy"].ToString() != x.nrUmowy.ToString() && dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() && dt.Rows[i]["DataZmiany"].ToString() != x.dataZmiany.ToString()); i++) ;
+                i < dt.Rows.Count && (dt.Rows[i]["NrEwid"].ToString() != x.nrEwid.ToString() || dt.Rows[i]["TypUmowy"].ToString() != x.typUmowy.ToString() || dt.Rows[i]["NrUmowy"].ToString() != (x.nrUmowy ?? "") || dt.Rows[i]["OkresO"].ToString() != x.okresO.ToString() || dt.Rows[i]["DataZmiany"].ToString() != x.dataZmiany.ToString()); i++) ;
                 if (i != dt.Rows.Count)
                     return i;
                 else
