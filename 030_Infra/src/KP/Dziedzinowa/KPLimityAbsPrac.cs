@@ -108,7 +108,7 @@ namespace Infra.KP.Dziedzinowa
         {
             // Returns null when no row matches. When several rows match, the first one the
             // database returns is used.
-            DataTable dt = baza.PolDajDT_DA("select nrEwid, rok, podstDodat, kodSkl, dataUprawn, lpZapisu, typUmowy, nrUmowy, Akcja3, wymEtatu, normaDob, wymNabytyStaz, wymNabytyStazEtat, opis, ilMcyZatrudn, wymPrzysPropDni, limitDni, limitGodz, limitNaZadanie, zapisOperatora, oper, dataCzas from KPLimityAbsPrac where NrEwid=@0 AND Rok=@1 AND TypUmowy=@2 AND PodstDodat=@3 AND KodSkl=@4 AND DataUprawn=@5 AND LpZapisu=@6", nrewid, DbType.Int32,4, rok, DbType.Int16,2,typumowy, DbType.StringFixedLength,1,podstdodat, DbType.StringFixedLength,1,kodskl, DbType.AnsiString,kodskl.Length,datauprawn,DbType.DateTime,4,lpzapisu, DbType.Int32,4);
+            DataTable dt = baza.PolDajDT_DA("select nrEwid, rok, podstDodat, kodSkl, dataUprawn, lpZapisu, typUmowy, nrUmowy, Akcja3, wymEtatu, normaDob, wymNabytyStaz, wymNabytyStazEtat, opis, ilMcyZatrudn, wymPrzysPropDni, limitDni, limitGodz, limitNaZadanie, zapisOperatora, CzyProporcja, oper, dataCzas from KPLimityAbsPrac where NrEwid=@0 AND Rok=@1 AND TypUmowy=@2 AND PodstDodat=@3 AND KodSkl=@4 AND DataUprawn=@5 AND LpZapisu=@6", nrewid, DbType.Int32,4, rok, DbType.Int16,2,typumowy, DbType.StringFixedLength,1,podstdodat, DbType.StringFixedLength,1,kodskl, DbType.AnsiString,kodskl.Length,datauprawn,DbType.DateTime,4,lpzapisu, DbType.Int32,4);
             KPLimityAbsPrac x = null;
             if (dt.Rows.Count > 0) { x = DataRow2KPLimityAbsPrac(dt.Rows[0]); }
             return x;
@@ -117,7 +117,7 @@ namespace Infra.KP.Dziedzinowa
         {
             // Akcja3 replaces LpZapisu in the filter, so several records may match. Only the first
             // row the database returns is used, and the order is not defined.
-            DataTable dt = baza.PolDajDT_DA("select nrEwid, rok, podstDodat, kodSkl, dataUprawn, lpZapisu, typUmowy, nrUmowy, Akcja3, wymEtatu, normaDob, wymNabytyStaz, wymNabytyStazEtat, opis, ilMcyZatrudn, wymPrzysPropDni, limitDni, limitGodz, limitNaZadanie, zapisOperatora, oper, dataCzas from KPLimityAbsPrac where NrEwid=@0 AND Rok=@1 AND TypUmowy=@2 AND PodstDodat=@3 AND KodSkl=@4 AND DataUprawn=@5 AND Akcja3=@6", nrewid, DbType.Int32, 4, rok, DbType.Int16, 2, typumowy, DbType.StringFixedLength, 1, podstdodat, DbType.StringFixedLength, 1, kodskl, DbType.AnsiString, kodskl.Length, datauprawn, DbType.DateTime, 4, pAkcja3, DbType.AnsiString, pAkcja3.Length);
+            DataTable dt = baza.PolDajDT_DA("select nrEwid, rok, podstDodat, kodSkl, dataUprawn, lpZapisu, typUmowy, nrUmowy, Akcja3, wymEtatu, normaDob, wymNabytyStaz, wymNabytyStazEtat, opis, ilMcyZatrudn, wymPrzysPropDni, limitDni, limitGodz, limitNaZadanie, zapisOperatora, CzyProporcja, oper, dataCzas from KPLimityAbsPrac where NrEwid=@0 AND Rok=@1 AND TypUmowy=@2 AND PodstDodat=@3 AND KodSkl=@4 AND DataUprawn=@5 AND Akcja3=@6", nrewid, DbType.Int32, 4, rok, DbType.Int16, 2, typumowy, DbType.StringFixedLength, 1, podstdodat, DbType.StringFixedLength, 1, kodskl, DbType.AnsiString, kodskl.Length, datauprawn, DbType.DateTime, 4, pAkcja3, DbType.AnsiString, pAkcja3.Length);
             KPLimityAbsPrac x = null;
             if (dt.Rows.Count > 0) { x = DataRow2KPLimityAbsPrac(dt.Rows[0]); }
             return x;
