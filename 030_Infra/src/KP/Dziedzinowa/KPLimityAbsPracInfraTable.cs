@@ -139,14 +139,17 @@ namespace Infra.KP.Dziedzinowa
                     row.NrEwid, row.Rok, row.TypUmowy[0], row.PodstDodat[0], row.KodSkl,
                     row.DataUprawn, row.LpZapisu);
                 // Only when getinfrasql is true is a new object built for a key that DajObiekt
-                // does not return; otherwise kplimityabsprac can still be null when passed to
-                // AktualizujRekord.
+                // does not return; otherwise kplimityabsprac can still be null, and then nothing
+                // is copied into the row.
                 if (kplimityabsprac == null & getinfrasql)
                 {
                     kplimityabsprac = new KPLimityAbsPrac(row.NrEwid, row.Rok, row.TypUmowy[0], row.PodstDodat[0], row.KodSkl,
                     row.DataUprawn, row.LpZapisu);
                 }
-                KPLimityAbsPracInfraTable.AktualizujRekord(kplimityabsprac, row);
+                if (kplimityabsprac != null)
+                {
+                    KPLimityAbsPracInfraTable.AktualizujRekord(kplimityabsprac, row);
+                }
                 row._Loaded = true;
                 mustaccept = true;
             }
