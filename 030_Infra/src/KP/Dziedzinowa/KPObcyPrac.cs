@@ -54,9 +54,9 @@ namespace Infra.KP.Dziedzinowa
             DataTable dt = baza.PolDajDT_DA(sql);
             string[] result = new string[dt.Rows.Count];
             for (int i = 0; i < result.Length; i++) {
-                // Each DISTINCT value is cast straight to string, so a NULL NZaklad in the table
-                // makes the cast throw InvalidCastException.
-                result[i] = (string) dt.Rows[i][0];
+                // Each DISTINCT value is read as a string, so a NULL NZaklad in the table
+                // comes back as an empty name.
+                result[i] = dt.Rows[i][0] as string ?? "";
             }
             return result;
         }
@@ -67,8 +67,8 @@ namespace Infra.KP.Dziedzinowa
             DataTable dt = baza.PolDajDT_DA(sql);
             string[] result = new string[dt.Rows.Count];
             for (int i = 0; i < result.Length; i++) {
-                // As with employer names, a NULL StPracy value makes the cast throw.
-                result[i] = (string) dt.Rows[i][0];
+                // As with employer names, a NULL StPracy value comes back as an empty name.
+                result[i] = dt.Rows[i][0] as string ?? "";
             }
             return result;
         }
@@ -301,8 +301,8 @@ namespace Infra.KP.Dziedzinowa
                 if (przerwana) { baza.ZamknijTransakcje(true); baza.ZamknijPolaczenie(); }
             } catch(Exception ex) {
                 if (przerwana) {baza.ZamknijTransakcje(false);baza.ZamknijPolaczenie();}
-                // Rethrowing with "throw ex" resets the stack trace to this point.
-                throw ex;
+                // Rethrowing keeps the original stack trace.
+                throw;
             }
             return true;
         }
