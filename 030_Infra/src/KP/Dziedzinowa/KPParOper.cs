@@ -282,7 +282,7 @@ WHERE	Glob.SyParam = @0";
 
 		/// <summary>
 		/// Reads only the operator's own row for period 0, with no fallback to the global value;
-		/// null means no such row.
+		/// null means no such row or no stored value.
 		/// </summary>
 		public static string DajWartoscParametru(string syParam, string oper)
 		{
@@ -298,7 +298,7 @@ WHERE	OkresO = 0
 		    {
                 if (x.Read())
                 {
-                    result = x.GetString(0);
+                    result = x.IsDBNull(0) ? null : x.GetString(0);
                 }
             }
             return result;
