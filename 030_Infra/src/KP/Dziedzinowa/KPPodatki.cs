@@ -635,6 +635,9 @@ namespace Infra.KP.Dziedzinowa
 			string zap = "";
 			string senderInWhere = "";
 			List<object> parametry = new List<object> { NrEwid, DbType.Int32, 4, rokObrach, DbType.Int16, 2 };
+			// With no income codes to match, no row can match, so the average is 0.
+			if (lstkodyPrzych == null || lstkodyPrzych.Count == 0)
+				return 0;
 			if (lstkodyPrzych != null)
 			{
 				senderInWhere += "(";
