@@ -654,9 +654,8 @@ WHERE   NrEwid = @0
 			{
 				if(dr.Read())
 				{
-					// A stored NULL in CzyRozliczaZaklad makes GetBoolean throw rather than return
-					// null.
-					CzyRozliczaZaklad = dr.GetBoolean(0);
+					// A stored NULL in CzyRozliczaZaklad is returned as null.
+					CzyRozliczaZaklad = dr.IsDBNull(0) ? (bool?)null : dr.GetBoolean(0);
 				}
 			}
 			return CzyRozliczaZaklad;
@@ -716,7 +715,7 @@ WHERE	CzyOpozniacProgi = 1
 					 "                    FROM KPPodatkiOswiadczRok" + Environment.NewLine +
 					 "                    WHERE NrEwid=@0 AND Rok=@1";
 
-			ds = baza.PolDajDS_DA(strSql, "KPPodatki", ds, NrEwid, DbType.Int16, 2, rokPodatkowy, DbType.Int16, 2);
+			ds = baza.PolDajDS_DA(strSql, "KPPodatki", ds, NrEwid, DbType.Int32, 4, rokPodatkowy, DbType.Int16, 2);
 
 			decimal retVal;
 			// If parsing fails, TryParse leaves retVal at 0, so a bad value reads as no deduction.
@@ -736,7 +735,7 @@ WHERE	CzyOpozniacProgi = 1
 					 "                    FROM KPPodatkiOswiadczRok" + Environment.NewLine +
 					 "                    WHERE NrEwid=@0 AND Rok=@1";
 
-			ds = baza.PolDajDS_DA(strSql, "KPPodatki", ds, NrEwid, DbType.Int16, 2, rokPodatkowy, DbType.Int16, 2);
+			ds = baza.PolDajDS_DA(strSql, "KPPodatki", ds, NrEwid, DbType.Int32, 4, rokPodatkowy, DbType.Int16, 2);
 
 			decimal retVal;
 			// If parsing fails, TryParse leaves retVal at 0.
