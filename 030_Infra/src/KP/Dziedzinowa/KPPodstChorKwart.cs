@@ -252,9 +252,8 @@ namespace Infra.KP.Dziedzinowa
             else
             {
                 int poz;
-                // When kodZasilku is null this throws NullReferenceException, because ToString is
-                // called on the field itself.
-                for (poz = 0; poz < dt.Rows.Count && (dt.Rows[poz]["NrEwid"].ToString() != x.nrEwid.ToString() || dt.Rows[poz]["KodZasilku"].ToString() != x.kodZasilku.ToString() || dt.Rows[poz]["TypUmowy"].ToString() != x.typUmowy.ToString() || dt.Rows[poz]["PodstDodat"].ToString() != x.podstDodat.ToString() || dt.Rows[poz]["RokNal"].ToString() != x.rokNal.ToString() || dt.Rows[poz]["KwartNal"].ToString() != x.kwartNal.ToString() || dt.Rows[poz]["RokOLP"].ToString() != x.rokOLP.ToString() || dt.Rows[poz]["McOLP"].ToString() != x.mcOLP.ToString()); poz++) { }
+                // When kodZasilku is null it is compared as "", like the other null fields.
+                for (poz = 0; poz < dt.Rows.Count && (dt.Rows[poz]["NrEwid"].ToString() != x.nrEwid.ToString() || dt.Rows[poz]["KodZasilku"].ToString() != (x.kodZasilku ?? "") || dt.Rows[poz]["TypUmowy"].ToString() != x.typUmowy.ToString() || dt.Rows[poz]["PodstDodat"].ToString() != x.podstDodat.ToString() || dt.Rows[poz]["RokNal"].ToString() != x.rokNal.ToString() || dt.Rows[poz]["KwartNal"].ToString() != x.kwartNal.ToString() || dt.Rows[poz]["RokOLP"].ToString() != x.rokOLP.ToString() || dt.Rows[poz]["McOLP"].ToString() != x.mcOLP.ToString()); poz++) { }
                 if (poz != dt.Rows.Count) return poz;
                 return -1;
             }
