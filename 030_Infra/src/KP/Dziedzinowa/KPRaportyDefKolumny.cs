@@ -276,12 +276,11 @@ WHERE   SyGrupyRap = @0";
 
 		var lst = new System.Collections.Generic.List<Infra.Typy.KodOpis>();
 
-		// GetString throws on a NULL value, so a column with no description breaks the whole read
-		// instead of being skipped.
+		// A column with no description (NULL) is returned with a null description.
 		using (IDataReader dr = baza.PolDajDataReader(sql, syRaportu, System.Data.DbType.AnsiString, syRaportu.Length))
 		{
 			while (dr.Read())
-				lst.Add(new Infra.Typy.KodOpis(dr.GetString(0), dr.GetString(1)));
+				lst.Add(new Infra.Typy.KodOpis(dr.GetString(0), dr.IsDBNull(1) ? null : dr.GetString(1)));
 		}
 
 		return lst.ToArray();
