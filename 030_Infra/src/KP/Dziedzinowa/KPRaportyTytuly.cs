@@ -385,9 +385,8 @@ public string I_PobierzOpis(string klucz)
 /// </summary>
 public string I_DajKlucz()
    {
-   // Only the number is returned, without syRaportu, so this key is not unique across areas and
-   // does not round-trip through I_PobierzObiekt.
-   return nrRaportu.ToString();
+   // The key is "syRaportu nrRaportu", the same form that I_PobierzObiekt splits and reads back.
+   return syRaportu + " " + nrRaportu.ToString();
    }
 
    #endregion
