@@ -153,7 +153,7 @@ namespace Infra.KP.Dziedzinowa {
 		    if(x != null){
 			    int i;
 			    for (i = 0;
-				    i < dt.Rows.Count &&  dt.Rows[i]["SymbSlow"].ToString() != x.symbSlow.ToString(); 
+				    i < dt.Rows.Count &&  dt.Rows[i]["SymbSlow"].ToString() != x.symbSlow; 
 				    i++) ;
 			    if(i != dt.Rows.Count)
 				    return i;
