@@ -428,9 +428,8 @@ WHERE	Stale.TypUmowy = @0
 
         /// <summary>
         /// Returns the entry with the latest OdDnia for the contract, or for the contract and code
-        /// when a non-blank code is given. Returns null when nothing matches. A swallowed query
-        /// error also ends up here, unless the table was never created, in which case the lookup
-        /// itself throws.
+        /// when a non-blank code is given. Returns null when nothing matches. A query error is
+        /// passed on to the caller.
         /// </summary>
         public static KPStaleSkladniki DajSkladnikDlaNrEwidTypUmowyNrUmowyKodSkladnika(int pNrEwid, char pTypUmowy, string pNrUmowy, string pKodSkladnika)
         {
@@ -453,10 +452,10 @@ WHERE	Stale.TypUmowy = @0
             }
             catch
             {
+                throw;
             }
 
-            // If the query failed before the table was created, ds.Tables["KPStaleSkladniki"] is
-            // null and this line throws.
+            // The query above creates ds.Tables["KPStaleSkladniki"] before this lookup.
             if (ds.Tables["KPStaleSkladniki"].Rows.Count <= 0)
             { return null; }
             return DataRow2KPStaleSkladniki(ds.Tables["KPStaleSkladniki"].Rows[0]);
@@ -549,9 +548,8 @@ ORDER BY    Stale.Wartosc";
             {
                 while (dr.Read())
                 {
-                    // GetDecimal throws on a NULL Wartosc, so a matching entry with no value
-                    // aborts the whole list.
-                    wartosciSkladnikaIDaty.Add(dr.GetDecimal(0));
+                    // A NULL Wartosc is skipped, so only stated values are listed.
+                    if (!dr.IsDBNull(0)) wartosciSkladnikaIDaty.Add(dr.GetDecimal(0));
                 }
             }
 
@@ -610,8 +608,7 @@ WHERE	Kupic.TypUmowy = '1'
         /// <param name="ds">DataSet wypełniany danymi.</param>
         public static void DajSkladnikiDoWpisaniaKategoriiBezKategorii(TypUmowyOPraceEnum grupaUmow, string skladnik, DateTime dataWartosci, DataSet ds)
         {
-            // Selects only entries whose category is the empty string. Entries with a NULL Kategor
-            // do not match this test and are not returned.
+            // Selects only entries whose category is the empty string or NULL.
             const string sql = @"SELECT	Stale.Identyfikator, Stale.TypUmowy, Stale.NrEwid, Stale.NrUmowy, Stale.KodSkladnika, Stale.OdDnia, Stale.DoDnia, Stale.Wartosc, Stale.SyWaluty, Stale.IndeksK, Stale.Kategor, Stale.CzyWartoscWgTabeli, Stale.Oper, Stale.DataCzas
 FROM	KPStaleSkladniki Stale
 INNER JOIN	KPKUPiC Kupic
@@ -625,7 +622,7 @@ WHERE	Kupic.TypUmowy = '1'
 	AND	(Kupic.DataUmowyDo IS NULL
 		OR Kupic.DataUmowyDo >= @1)
 	AND Stale.KodSkladnika = @2
-	AND	Stale.Kategor = ''";
+	AND	(Stale.Kategor = '' OR Stale.Kategor IS NULL)";
             baza.PolDajDS_DA(sql,
                              "KPStaleSkladniki",
                              ds,
