@@ -50,6 +50,21 @@ namespace Infra.Tests.KP
             cntrl.Usun(p01);
             Assert.Null(KPSlRodzPrzy.DajObiekt("P01"));
         }
+
+        /// <summary>Usunięcie rodzaju przypisanego do pola PIT w dwóch wzorach formularza usuwa oba przypisania.</summary>
+        [Fact]
+        public void RodzajePrzychodow_PrzypisanyDoDwochWzorowPIT_UsuwanyZPrzypisaniami()
+        {
+            CntrlKPSlRodzPrzy cntrl = CntrlKPSlRodzPrzy.DajUchwyt(upr);
+            KPSlRodzPrzy p01 = Rodzaj("P01", "Wynagrodzenie", 'S', null);
+            cntrl.DodajInt(p01);
+            baza.PolBezW("insert into KPTPrzychPIT(Rok, KodPrzych, SymbPit, NrPolaPrzych, NumerWzoru) values (2024, 'P01', 'PIT-11', '29', 25)");
+            baza.PolBezW("insert into KPTPrzychPIT(Rok, KodPrzych, SymbPit, NrPolaPrzych, NumerWzoru) values (2024, 'P01', 'PIT-11', '29', 26)");
+
+            cntrl.Usun(p01);
+            Assert.Null(KPSlRodzPrzy.DajObiekt("P01"));
+            Assert.Equal(0, baza.PolDajInt("select count(*) from KPTPrzychPIT where KodPrzych = 'P01'"));
+        }
         [Fact]
         public void RodzajePrzychodow_ZestawSkladnikow_DodanySkladnikDostajeKodRodzaju()
         {

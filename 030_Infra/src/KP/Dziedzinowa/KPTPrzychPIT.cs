@@ -42,14 +42,15 @@ public class KPTPrzychPIT : IKlasaDziedzinowa {
 ///  <param name='kodPrzych'>  kodPrzych okresla wartosc pola KPTPrzychPIT.KodPrzych  </param>
 public static DataSet DajRekordyByKodPrzych(DataSet ds, string kodPrzych) {
   // kodPrzych must not be null, because its Length sets the parameter size.
-  baza.PolDajDS_DA("\r\n            SELECT        Rok, KodPrzych, SymbPit, NrPolaPrzych, Oper, DataCzas\r\n            FROM            KPTPrzychPIT" +
+  baza.PolDajDS_DA("\r\n            SELECT        Rok, KodPrzych, SymbPit, NumerWzoru, NrPolaPrzych, Oper, DataCzas\r\n            FROM            KPTPrzychPIT" +
    "\r\n            WHERE        (KodPrzych = @0)\r\n            ", "KPTPrzychPIT", ds, kodPrzych, DbType.AnsiString, kodPrzych.Length);
 
-  // This query does not select NumerWzoru, so the in-memory key uses only Rok, KodPrzych and
-  // SymbPit. Two form versions of the same link in the result would break this key.
+  // This query selects NumerWzoru, so the in-memory key uses Rok, KodPrzych, SymbPit and
+  // NumerWzoru, and two form versions of the same link fit in the result.
   ds.Tables["KPTPrzychPIT"].PrimaryKey = new DataColumn[] { ds.Tables["KPTPrzychPIT"].Columns["Rok"],
                                                             ds.Tables["KPTPrzychPIT"].Columns["KodPrzych"],
-                                                            ds.Tables["KPTPrzychPIT"].Columns["SymbPit"]};
+                                                            ds.Tables["KPTPrzychPIT"].Columns["SymbPit"],
+                                                            ds.Tables["KPTPrzychPIT"].Columns["NumerWzoru"]};
   return ds;
 }
 
