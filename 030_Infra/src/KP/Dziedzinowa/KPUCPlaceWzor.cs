@@ -251,13 +251,14 @@ namespace Infra.KP.Dziedzinowa
     #endregion
 public static decimal DajWartoscRaty(int nrEwid, char typUmowy, string nrUmowy, DateTime dataZmiany)
 {            
-return Decimal.Parse(baza.PolDajDT_DA("select sum(w.wartosc) \r\n" +
+DataTable dtSuma = baza.PolDajDT_DA("select sum(w.wartosc) \r\n" +
                                               "from KPUCPlaceWzor w\r\n" +
                                               "where w.KodSkladn in (SELECT o.KodSkl from KPOpisKlZal o where o.KodKlucza in ('0000002'))\r\n" +
                                               "and w.nrEwid=@0\r\n"+
                                               "and w.typUmowy=@1\r\n"+
                                               "and w.nrUmowy=@2\r\n"+
-                                              "and w.dataZmiany=@3", "KPUCPlaceWzor", nrEwid, DbType.Int32,4 , typUmowy, DbType.String, 2, nrUmowy, DbType.String, nrUmowy.Length,dataZmiany, DbType.DateTime,4).Rows[0][0].ToString());
+                                              "and w.dataZmiany=@3", "KPUCPlaceWzor", nrEwid, DbType.Int32,4 , typUmowy, DbType.String, 2, nrUmowy, DbType.String, nrUmowy.Length,dataZmiany, DbType.DateTime,4);
+return dtSuma.Rows[0].IsNull(0) ? 0m : Decimal.Parse(dtSuma.Rows[0][0].ToString());
 }
 public static DateTime DajMaxDataRaty(int nrEwid, char typUmowy, string nrUmowy)
 {            
@@ -356,7 +357,7 @@ return ds;
 public static DataSet DajKodSklNrEwidTypUmowyNrUmowy(DataSet ds, int nrEwid, char typUmowy, string nrUmowy)
 {            
 baza.PolDajDS_DA("select distinct(kodSkladn) from KPUCPlaceWzor where NrEwid=@0 and TypUmowy=@1 and NrUmowy=@2 order by kodSkladn desc", "KodySkladnikow", ds, nrEwid, DbType.Int32,4 , typUmowy, DbType.StringFixedLength,1, nrUmowy == null ? DBNull.Value : (object)nrUmowy, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length);
-ds.Tables["KPUCPlaceWzor"].PrimaryKey = new DataColumn[] { ds.Tables["KPUCPlaceWzor"].Columns["NrEwid"], ds.Tables["KPUCPlaceWzor"].Columns["TypUmowy"], ds.Tables["KPUCPlaceWzor"].Columns["NrUmowy"], ds.Tables["KPUCPlaceWzor"].Columns["DataZmiany"], ds.Tables["KPUCPlaceWzor"].Columns["KodSkladn"] };
+ds.Tables["KodySkladnikow"].PrimaryKey = new DataColumn[] { ds.Tables["KodySkladnikow"].Columns["KodSkladn"] };
 return ds;
 }
 public static string DajSymbolWalutyRachunku(int? nrEwid, char? typUmowy, string nrUmowy)
