@@ -388,7 +388,7 @@ namespace Infra.KP.Dziedzinowa
 			if (x == null)
 				return -1;
 			int i;
-			for (i = 0; i < dt.Rows.Count && (dt.Rows[i]["NrEwid"].ToString() != x.nrEwid.ToString() || dt.Rows[i]["TypUmowy"].ToString() != x.typUmowy.ToString() || dt.Rows[i]["NrUmowy"].ToString() != x.nrUmowy.ToString() || dt.Rows[i]["NrRachunku"].ToString() != x.nrRachunku.ToString() || dt.Rows[i]["DataRachunku"].ToString() != x.dataRachunku.ToString() || dt.Rows[i]["DataZmiany"].ToString() != x.dataZmiany.ToString() || dt.Rows[i]["KodSkladn"].ToString() != x.kodSkladn.ToString() || dt.Rows[i]["IdSkPlPary"].ToString() != x.idSkPlPary.ToString()); i++);
+			for (i = 0; i < dt.Rows.Count && (dt.Rows[i]["NrEwid"].ToString() != x.nrEwid.ToString() || dt.Rows[i]["TypUmowy"].ToString() != x.typUmowy.ToString() || dt.Rows[i]["NrUmowy"].ToString() != (x.nrUmowy ?? "") || dt.Rows[i]["NrRachunku"].ToString() != x.nrRachunku.ToString() || dt.Rows[i]["DataRachunku"].ToString() != x.dataRachunku.ToString() || dt.Rows[i]["DataZmiany"].ToString() != x.dataZmiany.ToString() || dt.Rows[i]["KodSkladn"].ToString() != (x.kodSkladn ?? "") || dt.Rows[i]["IdSkPlPary"].ToString() != (x.idSkPlPary ?? "")); i++);
 			if (i != dt.Rows.Count)
 				return i;
 			return -1;
@@ -477,7 +477,7 @@ namespace Infra.KP.Dziedzinowa
 		/// <summary>
 		/// Sums wartosc only over components assigned to key '0000002', which the listing query
 		/// labels Brutto. SUM over no rows gives DBNull, so Convert throws. The empty catch then
-		/// returns 0, and it also hides any database error as 0.
+		/// returns 0; database errors are passed on to the caller.
 		/// </summary>
 		public static decimal DajSumeBruttoDlaRachunku(int? nrEwid, char? typUmowy, string nrUmowy, int? nrRachunku)
 		{
@@ -492,7 +492,7 @@ namespace Infra.KP.Dziedzinowa
 				nrUmowy ?? (object)DBNull.Value, DbType.AnsiString, nrUmowy == null ? 1 : nrUmowy.Length, 
 				(object) nrRachunku ?? DBNull.Value, DbType.Int16, nrRachunku == null ? 1 : 2).Rows[0][0]);
 			}
-			catch{}
+			catch(InvalidCastException){}
 			return rezultat;
 		}
 
