@@ -273,16 +273,15 @@ namespace Infra.KP.Dziedzinowa
 			if (x != null)
 			{
 				int i = 0;
-				// The loop stops at the first row where any one key part equals the object's value
-				// (all the != tests must hold to continue), so a row sharing only NrEwid with x
-				// counts as a hit. Values are compared as text, so date formatting on both sides
-				// must agree.
+				// The loop stops at the first row where every key part equals the object's value
+				// (any one != test holding continues the search). Values are compared as text, so
+				// date formatting on both sides must agree.
 				while ((i < dt.Rows.Count)
 						&& (dt.Rows[i]["NrEwid"].ToString() != x.nrEwid.ToString()
-						&& dt.Rows[i]["TypUmowy"].ToString() != x.typUmowy.ToString()
-						&& dt.Rows[i]["NrUmowy"].ToString() != x.nrUmowy.ToString()
-						&& dt.Rows[i]["DataRachunku"].ToString() != x.dataRachunku.ToString()
-						&& dt.Rows[i]["NrRachunku"].ToString() != x.nrRachunku.ToString()))
+						|| dt.Rows[i]["TypUmowy"].ToString() != x.typUmowy.ToString()
+						|| dt.Rows[i]["NrUmowy"].ToString() != x.nrUmowy.ToString()
+						|| dt.Rows[i]["DataRachunku"].ToString() != x.dataRachunku.ToString()
+						|| dt.Rows[i]["NrRachunku"].ToString() != x.nrRachunku.ToString()))
 					i++;
 				// -1 means no matching row or x was null; otherwise the row index in dt.
 				if (i == dt.Rows.Count)
@@ -428,15 +427,15 @@ namespace Infra.KP.Dziedzinowa
 		public static int DajNastNrRach(int nrEwid, string nrUmowy, char typUmowy)
 		{
 			int nast = 0;
-			// With no bills MAX returns NULL; if PolDajInt throws on that, the catch keeps nast at
-			// 0, so the first bill number is 1. Example: existing numbers 1, 2 and 5 give 6.
+			// With no bills MAX returns NULL, which ISNULL turns into 0, so the first bill number
+			// is 1. Example: existing numbers 1, 2 and 5 give 6.
 			try
-			{ nast = baza.PolDajInt(@"select MAX(NrRachunku) from KPUCRachunki
+			{ nast = baza.PolDajInt(@"select ISNULL(MAX(NrRachunku), 0) from KPUCRachunki
                                         where NrEwid=@0 and
 		                                      TypUmowy=@1 and
 		                                      NrUmowy=@2",
 							nrEwid, DbType.Int32, 4, typUmowy.ToString(), DbType.String, 1, nrUmowy, DbType.String, nrUmowy.Length); }
-			catch { }
+			catch { throw; }
 			// The number is read without a lock, so two callers may get the same next number
 			// before either inserts.
 			return nast + 1;
