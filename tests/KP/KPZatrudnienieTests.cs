@@ -261,5 +261,14 @@ namespace Infra.Tests.KP
             }, odmowy.Select(t => t.Trim()));
             Assert.Equal(2, baza.PolDajInt("select count(*) from KPKUPiC"));
         }
+
+        /// <summary>Staż zaliczany z umowy bez absencji (KPUPStaz.LICZSTAZ) biegnie od daty ciągłości do dnia uprawnienia: 2020-01-01 do 2023-12-31 to 4 lata.</summary>
+        [Fact]
+        public void StazUmowy_BezAbsencji_OdDatyCiaglosciDoDniaUprawnienia()
+        {
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, KodUmowy, PodstDodat, DataUmowyOd) values ('1', 1, 'U1', 'UP', 'P', '2020-01-01')");
+            var staz = new Infra.KP.Dziedzinowa.KPUPStaz(1, '1', "U1", 1) { zalicz = 'T', dataCiagl = new DateTime(2020, 1, 1) };
+            Assert.Equal(4m, Infra.KP.Dziedzinowa.KPUPStaz.LICZSTAZ(staz, new DateTime(2023, 12, 31)));
+        }
     }
 }

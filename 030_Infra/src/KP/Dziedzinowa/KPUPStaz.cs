@@ -178,8 +178,8 @@ WHERE   NrEwid=@0
             // dla kazdej absencji pobierz ilosc dni kalendarzowych ktore trzeba odliczyc od liczenia ciaglosci
             var odliczanieDni = KPAbsencStaz.KPOdliczUP(staz, umowa.dataUmowyOd, dataUpr);
 
-            // Adds up the calendar days of all those absences. With no absences the sum is 0 and
-            // the start date is not moved.
+            // KPOdliczUP returns the parts of the range outside the deducted absences, so this adds
+            // up the days that count. With no absences the sum covers the whole range.
             int tempILDniUlgo = 0;
             foreach (var x in odliczanieDni)
                 tempILDniUlgo += x.WyliczDlugosc().Days;
@@ -191,8 +191,8 @@ WHERE   NrEwid=@0
             DateTime DataUmowyOdPoPrzesdOdlicz;
             if (staz.zalicz == 'T')
             {
-                // The contract start is pushed later by the absence days. Example: a start of
-                // 2010-01-01 with absences of 5 and 10 days becomes 2010-01-16.
+                // The contract start is pushed later by the counted days, so it lands on dataUpr
+                // less the deducted absence days.
                 DataUmowyOdPoPrzesdOdlicz = umowa.dataUmowyOd.AddDays(odliczlmusp);
             }
             else
@@ -536,7 +536,8 @@ WHERE   NrEwid=@0
                 // only the key is used instead.
                 if (dao_ref == null & getinfrasql)
                     dao_ref = new KPUPStaz(rowtoupdate.NrEwid, rowtoupdate.TypUmowy[0], rowtoupdate.NrUmowy, rowtoupdate.RodzStazu);
-                AktualizujRekord(dao_ref, rowtoupdate);
+                if (dao_ref != null)
+                    AktualizujRekord(dao_ref, rowtoupdate);
                 rowtoupdate._Loaded = true;
                 changed = true;
             }
