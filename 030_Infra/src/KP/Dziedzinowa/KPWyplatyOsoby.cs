@@ -661,7 +661,7 @@ LEFT OUTER JOIN KPKUPiCStKosz StKosz
 							WHERE	StKoszWew.NrEwid = StKosz.NrEwid
 								AND	StKoszWew.TypUmowy = StKosz.TypUmowy
 								AND	StKoszWew.NrUmowy = StKosz.NrUmowy
-								AND	StKosz.DataZmiany <= dateadd(day, -1, dateadd(month, 1, dbo.DataZRokMcDz(Wyp.RokObrach, Wyp.McObrach, 1))))
+								AND	StKoszWew.DataZmiany <= dateadd(day, -1, dateadd(month, 1, dbo.DataZRokMcDz(Wyp.RokObrach, Wyp.McObrach, 1))))
 AND StKosz.OkresO = (SELECT MAX(OkresO)
                      FROM	KPKUPiCStKosz StKoszWewO
                      WHERE	StKosz.NrEwid = StKoszWewO.NrEwid
@@ -797,7 +797,7 @@ LEFT OUTER JOIN KPKUPiCStKosz StKosz
 							WHERE	StKoszWew.NrEwid = StKosz.NrEwid
 								AND	StKoszWew.TypUmowy = StKosz.TypUmowy
 								AND	StKoszWew.NrUmowy = StKosz.NrUmowy
-								AND	StKosz.DataZmiany <= dateadd(day, -1, dateadd(month, 1, dbo.DataZRokMcDz(@1, @2, 1))))
+								AND	StKoszWew.DataZmiany <= dateadd(day, -1, dateadd(month, 1, dbo.DataZRokMcDz(@1, @2, 1))))
 OUTER APPLY
 (
 	SELECT  TOP(1) *
