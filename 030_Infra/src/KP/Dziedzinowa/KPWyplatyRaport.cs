@@ -174,8 +174,8 @@ namespace Infra.KP.Dziedzinowa {
 
         /// <summary>
         /// Each field is read in its own try block, so a value that cannot be parsed leaves just
-        /// that field null and the rest still load. Values go through ToString and Parse, so date
-        /// and decimal parsing follow the current culture.
+        /// that field null and the rest still load. Most values go through ToString and Parse, so
+        /// date and decimal parsing follow the current culture; DataZapisu keeps its full value.
         /// </summary>
         public static KPWyplatyRaport DataRow2KPWyplatyRaport(System.Data.DataRow dr)
         {
@@ -197,7 +197,7 @@ namespace Infra.KP.Dziedzinowa {
                 { koresp.nrListy = (!dr.IsNull("NrListy") ? (int?)int.Parse(dr["NrListy"].ToString()) : (int?)null); }
                 catch { }
                 try
-                { koresp.dataZapisu = (!dr.IsNull("DataZapisu") ? (DateTime?)DateTime.Parse(dr["DataZapisu"].ToString()) : (DateTime?)null); }
+                { koresp.dataZapisu = (!dr.IsNull("DataZapisu") ? (DateTime?)Convert.ToDateTime(dr["DataZapisu"]) : (DateTime?)null); }
                 catch { }
                 try
                 { koresp.nrBledu = (!dr.IsNull("NrBledu") ? (int?)int.Parse(dr["NrBledu"].ToString()) : (int?)null); }
