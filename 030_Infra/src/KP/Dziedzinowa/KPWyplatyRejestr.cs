@@ -376,7 +376,16 @@ namespace Infra.KP.Dziedzinowa
 						x = DajObiektBezOkresu(rejestrLP, rokObrach, mcObrach, nrListy);
 				}
 			}
-			catch
+			catch (FormatException)
+			{
+			}
+			catch (OverflowException)
+			{
+			}
+			catch (IndexOutOfRangeException)
+			{
+			}
+			catch (NullReferenceException)
 			{
 			}
 			return x;
@@ -408,7 +417,16 @@ namespace Infra.KP.Dziedzinowa
 						czy = CzyIstniejeBezOkresu(rejestrLP, rokObrach, mcObrach, nrListy);
 				}
 			}
-			catch
+			catch (FormatException)
+			{
+			}
+			catch (OverflowException)
+			{
+			}
+			catch (IndexOutOfRangeException)
+			{
+			}
+			catch (NullReferenceException)
 			{
 			}
 			return czy;
