@@ -102,13 +102,13 @@ namespace Infra.KP.Dziedzinowa
         {
             try
             {
-                // The first row of a descending sort is the highest item number on the list. Any
-                // exception, including one raised when no row exists, makes the method return 0.
-                return baza.PolDajInt("select top 1 IdPozycjiLP from KPWyplatySkladniki where OkresO=@0 AND RejestrLP=@1 AND RokObrach=@2 AND McObrach=@3 AND NrListy=@4 order by IdPozycjiLp desc", pOkresO, DbType.Int16, 16, pRejestrLP, DbType.StringFixedLength, 1, pRokObrach, DbType.Int16, 16, pMcObrach, DbType.Int16, 16, pNrListy, DbType.Int16, 16);
+                // MAX gives the highest item number on the list. An empty list yields NULL, which
+                // isnull turns into 0. Query errors are passed on to the caller.
+                return baza.PolDajInt("select isnull(max(IdPozycjiLP),0) from KPWyplatySkladniki where OkresO=@0 AND RejestrLP=@1 AND RokObrach=@2 AND McObrach=@3 AND NrListy=@4", pOkresO, DbType.Int16, 16, pRejestrLP, DbType.StringFixedLength, 1, pRokObrach, DbType.Int16, 16, pMcObrach, DbType.Int16, 16, pNrListy, DbType.Int16, 16);
             }
             catch
             {
-                return 0;
+                throw;
             }
         }
 
