@@ -94,7 +94,9 @@ SELECT      @0, @1, @2, @3, @4, @5, @6, @7,
                 }
                 catch (Exception)
                 {
-                    // Every exception, whatever its cause, moves on to the next position number.
+                    if (wykrJuzWykonczan >= 50)
+                        throw;
+                    // Every exception before the last attempt, whatever its cause, moves on to the next position number.
                     // This covers the case where another writer took the same number between the
                     // MAX read and the insert.
                     wynik++;
