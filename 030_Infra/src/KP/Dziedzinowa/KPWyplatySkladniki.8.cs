@@ -279,7 +279,7 @@ namespace Infra.KP.Dziedzinowa {
                                 + (" AND (Skl.RokNalezny = @3 \r\n" 
                                 + ("            \t\t               AND (\r\n" 
                                 + ("                                        (Skl.McNalezny <> 0 AND Skl.McNalezny = @4) \r\n" 
-                                + ("            \t\t\t             OR (Skl.McNalezny = 0 AND @4 BETWEEN (Skl.KwartalNalezny - 1) * 3 AND Skl.KwartalNalezny * 3)\r\n" 
+                                + ("            \t\t\t             OR (Skl.McNalezny = 0 AND @4 BETWEEN (Skl.KwartalNalezny - 1) * 3 + 1 AND Skl.KwartalNalezny * 3)\r\n" 
                                 + "                                   )\r\n                              )")))));
                     break;
                 case 'D':
