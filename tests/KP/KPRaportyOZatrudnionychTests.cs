@@ -321,6 +321,33 @@ namespace Infra.Tests.KP
             Assert.Contains("Razem    WYN  9000.00  9000.00", wydruk);
         }
 
+        /// <summary>
+        /// Raport płacowy R4 według miesiąca należnego za marzec 2024: składnik kwartalny (miesiąc należny 0) za II kwartał
+        /// z tej samej listy nie należy do marca i nie wchodzi do sumy.
+        /// </summary>
+        [Fact]
+        public void RaportR4_WgMiesiacaNaleznego_SkladnikIIKwartaluPozaMarcem()
+        {
+            DwochPracownikow("001/002");
+            baza.PolBezW("insert into XSOModel(NrDef, OkresO, NrSegm, SySlowSegm) values (1, 1, 1, 'XSK')");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R4', 1, 1, 'S', 'WYN', 'Wynagrodzenie', 1, 1)");
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, TytulListy, DataWyplaty, SyWaluty) values (1, 'P', 2024, 3, 1, 'Marzec', '2024-03-28', 'PLN')");
+            foreach (int nr in new[] { 1, 2 })
+                baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, WartoscLP, WartoscBilansowa, RokNalezny, McNalezny)"
+                    + " values (1, 'P', 2024, 3, 1, @0, @0, 'U1', '1', 'U1', 'P', 'WYN', @1, @1, 2024, 3)", nr, System.Data.DbType.Int32, 4, nr * 1000m + 3000m, System.Data.DbType.Currency, 8);
+            baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, WartoscLP, WartoscBilansowa, RokNalezny, McNalezny, KwartalNalezny)"
+                + " values (1, 'P', 2024, 3, 1, 3, 1, 'U1', '1', 'U1', 'P', 'WYN', 700, 700, 2024, 0, 2)");
+            string podsumowanie;
+            string wydruk = Drukuj(CntrlRaportyPlacowe.DajUchwyt(upr).KPPLA_RAPORTY_R4, okno =>
+            {
+                Pole<ComboBox>(okno, "cmbSumowanieWg").SelectedValue = "N";
+                Pole<InfraDateEdit>(okno, "ideOkresOd").Value = new DateTime(2024, 3, 1);
+                Pole<InfraDateEdit>(okno, "ideOkresDo").Value = new DateTime(2024, 3, 31);
+            }, out podsumowanie);
+            Assert.Contains("1  Kowalski Jan  WYN  4000.00  4000.00", wydruk);
+            Assert.Contains("Razem    WYN  9000.00  9000.00", wydruk);
+        }
+
         [Fact]
         public void DefinicjaRaportu_KolejnyNumer_KolumnyWKolejnosci_ZablokowanegoNieUsuwa()
         {

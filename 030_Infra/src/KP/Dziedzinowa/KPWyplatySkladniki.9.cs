@@ -151,13 +151,13 @@ namespace Infra.KP.Dziedzinowa
                 {
                     case 'N':
                         // Dated rows must match month @4. Rows with McNalezny = 0 are quarterly
-                        // and match when @4 falls in the range from (quarter - 1) * 3 to quarter *
-                        // 3. For example, quarter 2 covers months 3 through 6, both ends inclusive
+                        // and match when @4 falls in the range from (quarter - 1) * 3 + 1 to quarter *
+                        // 3. For example, quarter 2 covers months 4 through 6, both ends inclusive
                         // because of BETWEEN.
                         sql = sql + " AND (Skl.RokNalezny = @3 \r\n" +
                                     "            \t\t               AND (\r\n" +
                                     "                                        (Skl.McNalezny <> 0 AND Skl.McNalezny = @4) \r\n" +
-                                    "            \t\t\t             OR (Skl.McNalezny = 0 AND @4 BETWEEN (Skl.KwartalNalezny - 1) * 3 AND Skl.KwartalNalezny * 3)\r\n" +
+                                    "            \t\t\t             OR (Skl.McNalezny = 0 AND @4 BETWEEN (Skl.KwartalNalezny - 1) * 3 + 1 AND Skl.KwartalNalezny * 3)\r\n" +
                                     "                                   )\r\n" +
                                     "                              )";
                         break;
@@ -334,7 +334,7 @@ namespace Infra.KP.Dziedzinowa
                         sql = sql + " AND (Skl.RokNalezny = @3 \r\n" +
                                     "            \t\t               AND (\r\n" +
                                     "                                        (Skl.McNalezny <> 0 AND Skl.McNalezny = @4) \r\n" +
-                                    "            \t\t\t             OR (Skl.McNalezny = 0 AND @4 BETWEEN (Skl.KwartalNalezny - 1) * 3 AND Skl.KwartalNalezny * 3)\r\n" +
+                                    "            \t\t\t             OR (Skl.McNalezny = 0 AND @4 BETWEEN (Skl.KwartalNalezny - 1) * 3 + 1 AND Skl.KwartalNalezny * 3)\r\n" +
                                     "                                   )\r\n" +
                                     "                              )";
                         break;
