@@ -307,7 +307,7 @@ namespace Infra.KP.Dziedzinowa
                 // end or x is null.
                 int ip = 0;
                 while (ip < dt.Rows.Count &&
-                    (dt.Rows[ip]["SyForm"].ToString() != x.syForm.ToString() && dt.Rows[ip]["DataDokZglosz"].ToString() != x.dataDokZglosz.ToString() && dt.Rows[ip]["NrEwid"].ToString() != x.nrEwid.ToString() && dt.Rows[ip]["LpCzR"].ToString() != x.lpCzR.ToString() )               
+                    (dt.Rows[ip]["SyForm"].ToString() != x.syForm.ToString() || dt.Rows[ip]["DataDokZglosz"].ToString() != x.dataDokZglosz.ToString() || dt.Rows[ip]["NrEwid"].ToString() != x.nrEwid.ToString() || dt.Rows[ip]["LpCzR"].ToString() != x.lpCzR.ToString() )               
                     ) ip++;
                 if (ip == dt.Rows.Count) ip = -1;
                 return ip;
