@@ -696,7 +696,7 @@ WHERE	TypUmowy = @0
             PrzedzialCzasu zwraca = null;
             using (IDataReader dr = baza.PolDajDataReader(sql, typUmowy, DbType.AnsiStringFixedLength, 1, nrEwid, DbType.Int32, sizeof(int), nrAbsencji, DbType.Int32, sizeof(int)))
             {
-                if (dr.Read())
+                if (dr.Read() && !dr.IsDBNull(0) && !dr.IsDBNull(1))
                 {
                     zwraca = new PrzedzialCzasu(dr.GetDateTime(0), dr.GetDateTime(1));
                 }
