@@ -61,5 +61,19 @@ namespace Infra.Tests.KPWymiana
             Assert.Equal(new[] { 1 }, ds.KPKAbsenc.Select(a => a.NrAbsencji).ToArray());
             Assert.False(ds.KPKAbsenc[0].Zawiesza);
         }
+
+        /// <summary>Umowa zakończona dziś (data bez godziny) jeszcze trwa, a absencja kończąca się dziś jeszcze ją zawiesza.</summary>
+        [Fact]
+        public void Eksport_UmowaIAbsencjaKonczaceSieDzis_Trwaja()
+        {
+            string dzis = DateTime.Today.ToString("yyyy-MM-dd");
+            Umowa(7, "1", "U3", "2020-01-01", dzis);
+            Absencja(3, dzis);
+            IEInfraDane dane = new EInfraDane(upr.DajDostepBd());
+            DSEksport ds = new DSEksport();
+            dane.DajKPKUPiC(ds.KPKUPiC);
+
+            Assert.Equal(new[] { "7 U1 1", "7 U3 0" }, ds.KPKUPiC.Select(u => u.NrEwid + " " + u.NrUmowy + " " + u.CzyZawieszona).OrderBy(u => u).ToArray());
+        }
     }
 }

@@ -101,7 +101,7 @@ namespace Infra.KP.Eksport.EInfra.DostepDoDanych
 	                            "WHERE	KPAbsenc.NrEwid = KP.NrEwid \r\n" +
 		                            "AND KPAbsenc.TypUmowy = KP.TypUmowy\r\n" +
 		                            "AND KPAbsenc.NrUmowy = KP.NrUmowy\r\n" +
-		                            "AND GETDATE() BETWEEN KPAbsenc.DataOd AND KPAbsenc.DataDo) CzyZawieszona\r\n" +
+		                            "AND DATEADD(DAY, DATEDIFF(DAY, 0, GETDATE()), 0) BETWEEN KPAbsenc.DataOd AND KPAbsenc.DataDo) CzyZawieszona\r\n" +
                             "FROM	KPKUPiC KP\r\n" +
                             "LEFT OUTER JOIN KPSlUmowy Umowy\r\n" +
 	                            "ON	KP.KodUmowy = Umowy.Kod\r\n" +
@@ -109,9 +109,9 @@ namespace Infra.KP.Eksport.EInfra.DostepDoDanych
                             "WHERE	KP.TypUmowy = '1'\r\n" + 
 		                            "AND	((KP.DataZakoncz IS NULL \r\n" +
 				                            "AND (DataUmowyDo IS NULL\r\n" +
-					                            "OR DataUmowyDo >= GETDATE()))\r\n" +
+					                            "OR DataUmowyDo >= DATEADD(DAY, DATEDIFF(DAY, 0, GETDATE()), 0)))\r\n" +
 			                            "OR	(KP.DataZakoncz IS NOT NULL \r\n" +
-				                            "AND KP.DataZakoncz >= GETDATE()))";
+				                            "AND KP.DataZakoncz >= DATEADD(DAY, DATEDIFF(DAY, 0, GETDATE()), 0)))";
             baza.PolDajDS_DA(zapytanie, dt.TableName, dt.DataSet);
         }
 
