@@ -76,8 +76,8 @@ namespace Infra.KP.Eksport.Excel
             {
                 return tmpPlik;
             }
-            // Deletes the file at the suggested path once the dialog is confirmed, even if the
-            // user chose another path.
+            // Deletes the file at the chosen path once the dialog is confirmed.
+            plik = save.FileName;
             if (File.Exists(plik))
             {
                 File.Delete(plik);
