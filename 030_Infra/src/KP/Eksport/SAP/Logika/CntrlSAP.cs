@@ -260,9 +260,9 @@ namespace Infra.KP.Eksport.SAP.Logika
             }
 
             // The folder is checked only after all rows are built, so a missing folder discards
-            // that work; tekstParam must hold a path.
-            var parDIR_FK = new DirectoryInfo(parGlobKatalogDocelowy.tekstParam);
-            if (!parDIR_FK.Exists)
+            // that work; an unset tekstParam is reported like a missing folder.
+            var parDIR_FK = string.IsNullOrWhiteSpace(parGlobKatalogDocelowy.tekstParam) ? null : new DirectoryInfo(parGlobKatalogDocelowy.tekstParam);
+            if (parDIR_FK == null || !parDIR_FK.Exists)
             {
                 if (sd != null) sd.Hide();
                 OknaDialogowe.ErrorSzablon("Katalog eksportu nie istnieje lub nie jest ustawiony. Proszę ustawić w parametrach systemu KP");
