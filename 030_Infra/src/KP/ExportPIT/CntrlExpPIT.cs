@@ -254,12 +254,13 @@ namespace Infra.KP.ExportPIT
             {
                 try
                 {
-                    // An insert failure here is swallowed. The method still goes on to copy
-                    // mappings.
+                    // An insert failure here is swallowed. The method then returns without
+                    // copying mappings.
                     fpit.Dopisz();
                 }
                 catch
                 {
+                    return;
                 }
             }
             else
@@ -2758,6 +2759,7 @@ namespace Infra.KP.ExportPIT
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message);
+                return null;
             }
             return pozPitS;
         }
@@ -2960,6 +2962,7 @@ namespace Infra.KP.ExportPIT
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message);
+                return null;
             }
             return pozPitS;
         }
@@ -3142,7 +3145,7 @@ namespace Infra.KP.ExportPIT
                 if (rw.Rozliczenie >= 0)
                     pozPitS.Add("P081", rw.Rozliczenie.ToString("F2"));
                 else
-                    pozPitS.Add("P082", rw.Rozliczenie.ToString("F2"));
+                    pozPitS.Add("P082", Math.Abs(rw.Rozliczenie).ToString("F2"));
             }
             catch
             {
