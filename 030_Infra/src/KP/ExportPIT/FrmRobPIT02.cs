@@ -83,7 +83,7 @@ namespace Infra.KP.ExportPIT
                         {
                             CellRange cr = fxGridZestawienie.GetCellRange(i, kolCR);
                             cr.Style = fxGridZestawienie.Styles["ZlyRekord"];
-                            r["CzyBylRR"] = null;
+                            r["CzyBylRR"] = false;
                         }
                     }
                 }
@@ -116,15 +116,14 @@ namespace Infra.KP.ExportPIT
 
         private void btnGeneruj_Click(object sender, EventArgs e)
         {
-            // Recomputed from the current selection, so after one click with nothing flagged the
-            // warning does not come back.
+            // Checked against the current selection on every click.
             if (brakRR)
             {
                 var r = from rw in dsExportPit.RobPIT02
                         where !rw.IsZaznaczonyNull() && rw.Zaznaczony == true && !rw.IsCzyBylRRNull() && rw.CzyBylRR == false
                         select rw;
-                brakRR = r.ToArray().Length > 0;
-                if (brakRR && MessageBox.Show("Uwaga - istnieją osoby, dla których nie obliczono rozliczenia rocznego, formularz PIT-40 dla takich osób będzie nieprawidłowy. Czy chcesz kontynuować? ", "Należy uzupełnić dane", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                bool jestBrakRR = r.ToArray().Length > 0;
+                if (jestBrakRR && MessageBox.Show("Uwaga - istnieją osoby, dla których nie obliczono rozliczenia rocznego, formularz PIT-40 dla takich osób będzie nieprawidłowy. Czy chcesz kontynuować? ", "Należy uzupełnić dane", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     return;
                 }
