@@ -75,9 +75,10 @@ namespace Infra.KP.ExportPIT
 
         private void btnOsoby_Click(object sender, EventArgs e)
         {
-            FrmRobPIT03_osoby ok = new FrmRobPIT03_osoby(upr, cntrl);
-
-            ok.PokazOkno(this);
+            using (FrmRobPIT03_osoby ok = new FrmRobPIT03_osoby(upr, cntrl))
+            {
+                ok.PokazOkno(this);
+            }
         }
     }
 }
