@@ -125,8 +125,8 @@ namespace Infra.KP.ExportPIT
 
                 xop.adGmina = kopGmina;
                 xop.adKod = kopKodPoczt;
-                // A null country on the employee record is stored as "PL".
-                xop.adKraj = (xkop.adStKraj == null ? "PL" : xkop.adStKraj);
+                // A null country on the chosen address is stored as "PL".
+                xop.adKraj = (sykraj == null ? "PL" : sykraj);
                 xop.adMiasto = kopMiasto;
                 xop.adNrDomu = kopNrDom;
                 try
@@ -177,35 +177,35 @@ namespace Infra.KP.ExportPIT
                 {
                     xop.Dopisz();
                 }
+            }
 
-                // Foreign handling runs only when the address was refreshed. pZagraniczny stays
-                // "1" otherwise.
-                if ((xop.adKraj != "PL") && (xop.adKraj != ""))
+            // Foreign handling runs for the stored or refreshed address country. pZagraniczny
+            // stays "1" for a domestic address.
+            if ((xop.adKraj != "PL") && (xop.adKraj != ""))
+            {
+                pZagraniczny = "2";
+                DataTable tab = XKOPDokId.DajWszystkoNrEwid(xkop.nrEwid, "XKP");
+                if (tab.Rows.Count > 0)
                 {
-                    pZagraniczny = "2";
-                    DataTable tab = XKOPDokId.DajWszystkoNrEwid(xkop.nrEwid, "XKP");
-                    if (tab.Rows.Count > 0)
+                    foreach (DataRow row in tab.Rows)
                     {
-                        foreach (DataRow row in tab.Rows)
+                        XKOPDokId dok = XKOPDokId.DataRow2XKOPDokId(row);
+                        // A document counts only if it is for the address country and flagged
+                        // for the tax office. Each match overwrites the type. The first "ZNIP"
+                        // match also supplies the number and ends the loop, so other types
+                        // leave pIDZagraniczny empty.
+                        if ((dok.syKraj == xop.adKraj) && (dok.doUrzSkarbowego.GetValueOrDefault(false)))
                         {
-                            XKOPDokId dok = XKOPDokId.DataRow2XKOPDokId(row);
-                            // A document counts only if it is for the address country and flagged
-                            // for the tax office. Each match overwrites the type. The first "ZNIP"
-                            // match also supplies the number and ends the loop, so other types
-                            // leave pIDZagraniczny empty.
-                            if ((dok.syKraj == xop.adKraj) && (dok.doUrzSkarbowego.GetValueOrDefault(false)))
+                            pRodzajIDZagraniczny = dok.typDokum;
+                            if (dok.typDokum == "ZNIP")
                             {
-                                pRodzajIDZagraniczny = dok.typDokum;
-                                if (dok.typDokum == "ZNIP")
-                                {
-                                    pIDZagraniczny = dok.nrDokum;
-                                    break;
-                                }
+                                pIDZagraniczny = dok.nrDokum;
+                                break;
                             }
                         }
                     }
-
                 }
+
             }
         }
 
