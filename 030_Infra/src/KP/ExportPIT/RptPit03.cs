@@ -57,7 +57,8 @@ namespace Infra.KP.ExportPIT {
 
     private void repRaportWyboru_StartReport(object sender, EventArgs e) {
       // wstawienie otrzymanego zakładu (1 linia)
-      PoleRaportWyboru.Text = "          " + txt_1 + Environment.NewLine;
+      PoleRaportWyboru.Text = "          " + zaklad + Environment.NewLine;
+      PoleRaportWyboru.Text += "          " + txt_1 + Environment.NewLine;
       // wstawienie otrzymanych textów (3 linie)
       PoleRaportWyboru.Text += "          " + txt_2 + Environment.NewLine;
       // wstawienie otrzymanych textów (3 linie)
