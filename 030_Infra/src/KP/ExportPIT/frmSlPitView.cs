@@ -104,7 +104,10 @@ namespace Infra.KP.ExportPIT
                 UstawFiltrIKlawisze();
                 cntrl.PobierzDane(txtRok.Wartosc);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
