@@ -499,12 +499,15 @@ namespace Infra.KP.ExportZUS
 
 					foreach (DSExportZus.KpWyplatySkladnikiRow wypRow in ds.KpWyplatySkladniki)
 					{
-						// This only warns. NrAbsencji is still read just below and throws for a
-						// null value.
+						// A missing absence number is only reported. Processing goes on with the next
+						// row.
 						if (wypRow.IsNrAbsencjiNull())
+						{
 							System.Windows.Forms.MessageBox.Show("Lista nr " + wypRow.NrListy.ToString() + " pracownik nr " + wypRow.NrEwid.ToString()
 								+ " składnik " + wypRow.KodSkPl + " pusty numer absencji", "Popraw dane", System.Windows.Forms.MessageBoxButtons.OK,
 								System.Windows.Forms.MessageBoxIcon.Error);
+							continue;
+						}
 
 						int NrAbsencji = wypRow.NrAbsencji;
 

@@ -52,6 +52,7 @@ namespace Infra.KP.ExportZUS
                 ds = new DSExportZus();
                 KPEXPZUS_DRUK_RSA(fDlg.Zaklad.syZak, fDlg.DataOd, fDlg.DataDo, fDlg.Wariant, null);
             }
+            fDlg.Dispose();
         }
 
         /// <summary>
@@ -162,12 +163,13 @@ namespace Infra.KP.ExportZUS
                         KPWyplatySkladniki.DajWierszeDlaAbsencji_ExportZusRaportRSA5(ds, rowZusDrukRSA3.OkresO, rowZusDrukRSA3.RejestrLP[0], rowZusDrukRSA3.RokObrach, rowZusDrukRSA3.McObrach, rowZusDrukRSA3.NrListy);
                         foreach (DSExportZus.KpWyplatySkladnikiRow row5 in ds.KpWyplatySkladniki)
                         {
-                            // A missing absence number is only reported. Processing goes on and
-                            // the lookup below still uses the row.
+                            // A missing absence number is only reported. Processing goes on with
+                            // the next row.
                             if (row5.IsNrAbsencjiNull())
                             {
                                 MessageBox.Show("Lista nr " + row5.NrListy.ToString() + " pracownik nr " + row5.NrEwid.ToString() + " składnik " + row5.KodSkPl + " pusty numer absencji"
                                     , "Popraw dane", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                continue;
                             }
                             var nrAbsencjiPierwszejAbsencji = row5.NrAbsencji;
 
