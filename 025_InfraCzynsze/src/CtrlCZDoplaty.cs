@@ -510,22 +510,15 @@ namespace Infra.Czynsze
             // The document is saved once, after all decrees are built, and only the selected
             // rows are renumbered.
             CntrlObslugaDowodow cntrlObslugaDowodow = new CntrlObslugaDowodow(upr);
-            try
+            cntrlObslugaDowodow.ZapiszDowod(dsDowod, false, null, null);
+            foreach (DSCZDoplaty.CZNaliczeniaMcRow przelew in ds.CZNaliczeniaMc.Rows)
             {
-                cntrlObslugaDowodow.ZapiszDowod(dsDowod, false, null, null);
-                foreach (DSCZDoplaty.CZNaliczeniaMcRow przelew in ds.CZNaliczeniaMc.Rows)
+                if (przelew.Wybor)
                 {
-                    if (przelew.Wybor)
-                    {
-                        // Each selected monthly charge is relinked from its previous document number to
-                        // vNrDowFK, so the charge points at the ledger document that settled it.
-                        CZNaliczeniaMc.ZmienNrDowodu(przelew.Rok,przelew.Mc,przelew.KodBudynku,przelew.NrDomu,przelew.NrLokalu,przelew.LpLokatora,przelew.NrDowodu,vNrDowFK);
-                    }
+                    // Each selected monthly charge is relinked from its previous document number to
+                    // vNrDowFK, so the charge points at the ledger document that settled it.
+                    CZNaliczeniaMc.ZmienNrDowodu(przelew.Rok,przelew.Mc,przelew.KodBudynku,przelew.NrDomu,przelew.NrLokalu,przelew.LpLokatora,przelew.NrDowodu,vNrDowFK);
                 }
-            }
-            catch (Exception ex)
-            {
-                throw;
             }
         }
 

@@ -254,18 +254,18 @@ namespace BriveTra
             try
             {
                 client.Send(wiadomosc);
-                // Mono's MailMessage.Dispose leaves the attachments (and their files) open.
-                wiadomosc.Attachments.Dispose();
-                wiadomosc.Dispose();
-                client.Dispose();
                 return "";
             }
             catch (Exception e)
             {
+                return e.Message;
+            }
+            finally
+            {
+                // Mono's MailMessage.Dispose leaves the attachments (and their files) open.
                 wiadomosc.Attachments.Dispose();
                 wiadomosc.Dispose();
                 client.Dispose();
-                return e.Message;
             }
 
 

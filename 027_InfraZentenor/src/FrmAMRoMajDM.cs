@@ -60,7 +60,7 @@ namespace Infra.Zentenor
             {
                 AMRoMaj a = this.Obiekt;
                 if (a == null) a = new AMRoMaj();
-                var poprzednie = new { a.rok, a.syRoMaj, a.naRoMaj, a.syGrRoMaj, a.opis, a.oper, a.dataCzas };
+                var poprzednie = KopiaPol.Kopia(a);
                 a.rok = (int)ineRok.Value;
                 a.syRoMaj = txtSymbol.Text;
                 a.naRoMaj = txtNazwa.Text;
@@ -93,13 +93,7 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
-                        a.rok = poprzednie.rok;
-                        a.syRoMaj = poprzednie.syRoMaj;
-                        a.naRoMaj = poprzednie.naRoMaj;
-                        a.syGrRoMaj = poprzednie.syGrRoMaj;
-                        a.opis = poprzednie.opis;
-                        a.oper = poprzednie.oper;
-                        a.dataCzas = poprzednie.dataCzas;
+                        KopiaPol.Przepisz(poprzednie, a);
                         Standardy.OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }

@@ -42,12 +42,7 @@ namespace Infra.Zentenor
                 if (o == null)
                     o = new AMRodzDz();
 
-                var poprzRok = o.rok;
-                var poprzSyRoDz = o.syRoDz;
-                var poprzNaRoDz = o.naRoDz;
-                var poprzOpis = o.opis;
-                var poprzOper = o.oper;
-                var poprzDataCzas = o.dataCzas;
+                var poprz = KopiaPol.Kopia(o);
 
                 o.rok = (int)ineRok.Value;
                 o.syRoDz = txtSymbol.Text;
@@ -78,12 +73,7 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
-                        o.rok = poprzRok;
-                        o.syRoDz = poprzSyRoDz;
-                        o.naRoDz = poprzNaRoDz;
-                        o.opis = poprzOpis;
-                        o.oper = poprzOper;
-                        o.dataCzas = poprzDataCzas;
+                        KopiaPol.Przepisz(poprz, o);
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }

@@ -36,9 +36,7 @@ namespace Infra.Zentenor
         // On edit the caller's object itself receives the new values, before the save is
         // attempted.
         AMRodzWNP z = Obiekt ?? new AMRodzWNP();
-        var pRok = z.rok; var pMinIloMies = z.minIloMies; var pIloMies = z.iloMies;
-        var pSyRodzWNP = z.syRodzWNP; var pSyGrWNP = z.syGrWNP; var pNaRodzWNP = z.naRodzWNP;
-        var pOpis = z.opis; var pOper = z.oper; var pDataCzas = z.dataCzas;
+        var poprz = KopiaPol.Kopia(z);
 
         z.rok = (int)ineRok.Value;
         z.minIloMies = (int)ineMinIl.Value;
@@ -71,9 +69,7 @@ namespace Infra.Zentenor
           }
           catch (Exception exc)
           {
-            z.rok = pRok; z.minIloMies = pMinIloMies; z.iloMies = pIloMies;
-            z.syRodzWNP = pSyRodzWNP; z.syGrWNP = pSyGrWNP; z.naRodzWNP = pNaRodzWNP;
-            z.opis = pOpis; z.oper = pOper; z.dataCzas = pDataCzas;
+            KopiaPol.Przepisz(poprz, z);
             OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, exc);
             return ;
           }

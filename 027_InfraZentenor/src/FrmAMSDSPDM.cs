@@ -32,7 +32,7 @@ namespace Infra.Zentenor
             {
                 AMSDSP o = this.Obiekt;
                 if (o == null) o = new AMSDSP();
-                var poprz = new { o.dataCzas, o.dSP, o.kRST, o.naDSP, o.oper, o.rok };
+                var poprz = KopiaPol.Kopia(o);
 
                 // The operator and timestamp are restamped on every save, edits included.
                 o.dataCzas = System.DateTime.Now;
@@ -65,12 +65,7 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
-                        o.dataCzas = poprz.dataCzas;
-                        o.dSP = poprz.dSP;
-                        o.kRST = poprz.kRST;
-                        o.naDSP = poprz.naDSP;
-                        o.oper = poprz.oper;
-                        o.rok = poprz.rok;
+                        KopiaPol.Przepisz(poprz, o);
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }

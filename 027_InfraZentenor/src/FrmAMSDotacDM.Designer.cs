@@ -52,8 +52,7 @@ namespace Infra.Zentenor
             if (InfraFormExtender.Validate(this))
             {
                 AMSDotac obiekt = Obiekt ?? new AMSDotac();
-                var pRok = obiekt.rok; var pSyDotac = obiekt.syDotac; var pNaDotac = obiekt.naDotac;
-                var pOpis = obiekt.opis; var pOper = obiekt.oper; var pDataCzas = obiekt.dataCzas;
+                var poprz = KopiaPol.Kopia(obiekt);
                 obiekt.rok = (Int32)ineRok.Value;
                 obiekt.syDotac = txtSymbol.Text;
                 obiekt.naDotac = txtNazwa.Text;
@@ -81,8 +80,7 @@ namespace Infra.Zentenor
                     }
                     catch (Exception exc)
                     {
-                        obiekt.rok = pRok; obiekt.syDotac = pSyDotac; obiekt.naDotac = pNaDotac;
-                        obiekt.opis = pOpis; obiekt.oper = pOper; obiekt.dataCzas = pDataCzas;
+                        KopiaPol.Przepisz(poprz, obiekt);
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, exc);                 
                         return;
                     }

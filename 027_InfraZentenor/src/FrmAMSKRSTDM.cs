@@ -35,7 +35,7 @@ namespace Infra.Zentenor
                 AMSKRST tmp = Obiekt;
                 if (tmp == null)
                     tmp = new AMSKRST();
-                var poprz = new { tmp.rok, tmp.kRST, tmp.nazwa1, tmp.nazwa2, tmp.oper, tmp.dataCzas };
+                var poprz = KopiaPol.Kopia(tmp);
                 tmp.rok = (int)ineRok.Value;
                 tmp.kRST = (int)nudKRST.Value;
                 tmp.nazwa1 = txtNazwa1.Text;
@@ -58,12 +58,7 @@ namespace Infra.Zentenor
                     try { tmp.Modyfikuj(); }
                     catch (Exception ex)
                     {
-                        tmp.rok = poprz.rok;
-                        tmp.kRST = poprz.kRST;
-                        tmp.nazwa1 = poprz.nazwa1;
-                        tmp.nazwa2 = poprz.nazwa2;
-                        tmp.oper = poprz.oper;
-                        tmp.dataCzas = poprz.dataCzas;
+                        KopiaPol.Przepisz(poprz, tmp);
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex); return;
                     }
                 }

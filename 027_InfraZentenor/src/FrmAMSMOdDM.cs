@@ -60,7 +60,7 @@ namespace Infra.Zentenor
                 {
                     n = new AMSMOd();
                 }
-                var poprz = new { n.naMOd, n.rok, n.syStan, n.syZak, n.syMOd, n.opis, n.oper, n.dataCzas };
+                var poprz = KopiaPol.Kopia(n);
                 n.naMOd = txtNazwa.Text;
                 n.rok = (int)ineRok.Value;
                 n.syStan = (int)ineSyStan.Value;
@@ -94,14 +94,7 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
-                        n.naMOd = poprz.naMOd;
-                        n.rok = poprz.rok;
-                        n.syStan = poprz.syStan;
-                        n.syZak = poprz.syZak;
-                        n.syMOd = poprz.syMOd;
-                        n.opis = poprz.opis;
-                        n.oper = poprz.oper;
-                        n.dataCzas = poprz.dataCzas;
+                        KopiaPol.Przepisz(poprz, n);
                         Standardy.OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }

@@ -36,12 +36,7 @@ namespace Infra.Zentenor
                 // In edit mode the instance passed to the constructor is filled in place, not a
                 // copy.
                 AMSZakl z = Obiekt==null ? new AMSZakl() : Obiekt ;
-                AMSZakl kopia = null;
-                if (Obiekt != null)
-                {
-                    kopia = new AMSZakl();
-                    Przepisz(Obiekt, kopia);
-                }
+                AMSZakl kopia = KopiaPol.Kopia(z);
 
                 z.adZakUlica = txtUlica.Text;
                 z.dataCzas = DateTime.Now;
@@ -80,7 +75,7 @@ namespace Infra.Zentenor
                     }
                     catch (Exception ex)
                     {
-                        Przepisz(kopia, z);
+                        KopiaPol.Przepisz(kopia, z);
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }
@@ -91,22 +86,6 @@ namespace Infra.Zentenor
                 DialogResult = DialogResult.OK;
                 Close();
             }
-        }
-
-        //========================================================================
-        private static void Przepisz(AMSZakl zrodlo, AMSZakl cel)
-        {
-            cel.adZakUlica = zrodlo.adZakUlica;
-            cel.dataCzas = zrodlo.dataCzas;
-            cel.grZak = zrodlo.grZak;
-            cel.ilMag = zrodlo.ilMag;
-            cel.kodPoczt = zrodlo.kodPoczt;
-            cel.miasto = zrodlo.miasto;
-            cel.naZak = zrodlo.naZak;
-            cel.oper = zrodlo.oper;
-            cel.poczta = zrodlo.poczta;
-            cel.rok = zrodlo.rok;
-            cel.syZak = zrodlo.syZak;
         }
 
         //========================================================================

@@ -50,15 +50,10 @@ namespace Infra.Zentenor
                 // In edit mode the caller's own object receives the new values, before Modyfikuj
                 // runs.
                 AMStanKosz praca = Obiekt;
-                AMStanKosz kopia = null;
 
                 if (praca == null)
                     praca = new AMStanKosz();
-                else
-                {
-                    kopia = new AMStanKosz();
-                    Przepisz(praca, kopia);
-                }
+                AMStanKosz kopia = KopiaPol.Kopia(praca);
 
                 praca.adStan = this.txtUlica.Text;
                 praca.naStan = this.txtNazwa.Text;
@@ -91,7 +86,7 @@ namespace Infra.Zentenor
                         praca.Modyfikuj();
                     } catch (Exception ex) 
                     {
-                        Przepisz(kopia, praca);
+                        KopiaPol.Przepisz(kopia, praca);
                         OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                         return;
                     }
@@ -101,20 +96,6 @@ namespace Infra.Zentenor
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
-        }
-
-        private void Przepisz(AMStanKosz z, AMStanKosz na)
-        {
-            na.adStan = z.adStan;
-            na.naStan = z.naStan;
-            na.opis1 = z.opis1;
-            na.opis2 = z.opis2;
-            na.opis3 = z.opis3;
-            na.rok = z.rok;
-            na.syStan = z.syStan;
-            na.syZak = z.syZak;
-            na.oper = z.oper;
-            na.dataCzas = z.dataCzas;
         }
 
         private void btnAnuluj_Click(object sender, EventArgs e) 

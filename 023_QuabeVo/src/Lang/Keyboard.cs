@@ -36,9 +36,6 @@ namespace QuabeVo.Lang
 		private static extern bool GetKeyboardState(byte[] lpKeyState);
 
         [DllImport("user32.dll")]
-        private static extern int SendMessage(int hWnd, uint Msg, long wParam, long lParam);
-
-        [DllImport("user32.dll")]
         private static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 		
 		private static bool ignoreNextKey = false;

@@ -443,17 +443,10 @@ WHERE	Stale.TypUmowy = @0
 
             string cmd = "select * from KPStaleSkladniki where NrEwid=@0 and TypUmowy=@1 and NrUmowy=@2" + dodWhere + " order by OdDnia desc";
             DataSet ds = new DataSet();
-            try
-            {
-                // @3 is bound even when the code filter is absent, so the statement and its
-                // parameter list always line up.
-                baza.PolDajDS_DA(cmd, "KPStaleSkladniki", ds, pNrEwid, DbType.Int32, 32, pTypUmowy, DbType.StringFixedLength, 1, pNrUmowy, DbType.AnsiString, pNrUmowy.Length,
-                                 kodSkl, DbType.AnsiString, Math.Max(kodSkl.Length, 1));
-            }
-            catch
-            {
-                throw;
-            }
+            // @3 is bound even when the code filter is absent, so the statement and its
+            // parameter list always line up.
+            baza.PolDajDS_DA(cmd, "KPStaleSkladniki", ds, pNrEwid, DbType.Int32, 32, pTypUmowy, DbType.StringFixedLength, 1, pNrUmowy, DbType.AnsiString, pNrUmowy.Length,
+                             kodSkl, DbType.AnsiString, Math.Max(kodSkl.Length, 1));
 
             // The query above creates ds.Tables["KPStaleSkladniki"] before this lookup.
             if (ds.Tables["KPStaleSkladniki"].Rows.Count <= 0)

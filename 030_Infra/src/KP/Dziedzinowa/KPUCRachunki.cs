@@ -426,16 +426,13 @@ namespace Infra.KP.Dziedzinowa
 
 		public static int DajNastNrRach(int nrEwid, string nrUmowy, char typUmowy)
 		{
-			int nast = 0;
 			// With no bills MAX returns NULL, which ISNULL turns into 0, so the first bill number
 			// is 1. Example: existing numbers 1, 2 and 5 give 6.
-			try
-			{ nast = baza.PolDajInt(@"select ISNULL(MAX(NrRachunku), 0) from KPUCRachunki
+			int nast = baza.PolDajInt(@"select ISNULL(MAX(NrRachunku), 0) from KPUCRachunki
                                         where NrEwid=@0 and
 		                                      TypUmowy=@1 and
 		                                      NrUmowy=@2",
-							nrEwid, DbType.Int32, 4, typUmowy.ToString(), DbType.String, 1, nrUmowy, DbType.String, nrUmowy.Length); }
-			catch { throw; }
+							nrEwid, DbType.Int32, 4, typUmowy.ToString(), DbType.String, 1, nrUmowy, DbType.String, nrUmowy.Length);
 			// The number is read without a lock, so two callers may get the same next number
 			// before either inserts.
 			return nast + 1;

@@ -376,16 +376,7 @@ namespace Infra.KP.Dziedzinowa
 						x = DajObiektBezOkresu(rejestrLP, rokObrach, mcObrach, nrListy);
 				}
 			}
-			catch (FormatException)
-			{
-			}
-			catch (OverflowException)
-			{
-			}
-			catch (IndexOutOfRangeException)
-			{
-			}
-			catch (NullReferenceException)
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is IndexOutOfRangeException || ex is NullReferenceException)
 			{
 			}
 			return x;
@@ -417,16 +408,7 @@ namespace Infra.KP.Dziedzinowa
 						czy = CzyIstniejeBezOkresu(rejestrLP, rokObrach, mcObrach, nrListy);
 				}
 			}
-			catch (FormatException)
-			{
-			}
-			catch (OverflowException)
-			{
-			}
-			catch (IndexOutOfRangeException)
-			{
-			}
-			catch (NullReferenceException)
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is IndexOutOfRangeException || ex is NullReferenceException)
 			{
 			}
 			return czy;

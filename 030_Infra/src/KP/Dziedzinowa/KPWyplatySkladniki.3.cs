@@ -100,16 +100,9 @@ namespace Infra.KP.Dziedzinowa
 
         public static int DajMaxIdPozycjiLP(int pOkresO, char pRejestrLP, int pRokObrach, int pMcObrach, int pNrListy)
         {
-            try
-            {
-                // MAX gives the highest item number on the list. An empty list yields NULL, which
-                // isnull turns into 0. Query errors are passed on to the caller.
-                return baza.PolDajInt("select isnull(max(IdPozycjiLP),0) from KPWyplatySkladniki where OkresO=@0 AND RejestrLP=@1 AND RokObrach=@2 AND McObrach=@3 AND NrListy=@4", pOkresO, DbType.Int16, 16, pRejestrLP, DbType.StringFixedLength, 1, pRokObrach, DbType.Int16, 16, pMcObrach, DbType.Int16, 16, pNrListy, DbType.Int16, 16);
-            }
-            catch
-            {
-                throw;
-            }
+            // MAX gives the highest item number on the list. An empty list yields NULL, which
+            // isnull turns into 0. Query errors are passed on to the caller.
+            return baza.PolDajInt("select isnull(max(IdPozycjiLP),0) from KPWyplatySkladniki where OkresO=@0 AND RejestrLP=@1 AND RokObrach=@2 AND McObrach=@3 AND NrListy=@4", pOkresO, DbType.Int16, 16, pRejestrLP, DbType.StringFixedLength, 1, pRokObrach, DbType.Int16, 16, pMcObrach, DbType.Int16, 16, pNrListy, DbType.Int16, 16);
         }
 
         public static DateTime? DajOstatniaDateRozliczonaDlaNrAbsencji(char typUmowy, int nrEwid, int nrAbsencji)
