@@ -57,13 +57,16 @@ namespace Infra.KP.ExportZUS
                     }
 
 
-                    // dataDo and dataRozwUmowy are declared outside the loop. A row where both
-                    // OkresDo and DataZakoncz are null therefore carries the values left by the
-                    // previous selected row, or DateTime.Now for the first one.
+                    // dataDo and dataRozwUmowy are declared outside the loop and set again for
+                    // each row. A row where both OkresDo and DataZakoncz are null gets DateTime.Now.
                     if ((!listOsoby.IsOkresDoNull()) || (!listOsoby.IsDataZakonczNull()))
                     {
                         // OkresDo takes precedence over DataZakoncz when both are present.
                         dataDo = listOsoby.IsOkresDoNull() ? listOsoby.DataZakoncz : listOsoby.OkresDo;
+                    }
+                    else
+                    {
+                        dataDo = DateTime.Now;
                     }
 
                     // The form gets the day after the end date, e.g. OkresDo 31.03 gives dataDo
@@ -73,6 +76,10 @@ namespace Infra.KP.ExportZUS
                     if (!listOsoby.IsDataZakonczNull())
                     {
                         dataRozwUmowy = listOsoby.DataZakoncz;
+                    }
+                    else
+                    {
+                        dataRozwUmowy = null;
                     }
 
                     FormularzeZUS_2_10.ZUS_ZWUA zusZwua = new FormularzeZUS_2_10.ZUS_ZWUA();
