@@ -437,7 +437,10 @@ namespace Infra.KP.ExportZUS
                         kpKUPiCUZUS = KPKUPiCUZUS.DajObiekt(row.TypUmowy[0], row.NrEwid, row.NrUmowy, row.KodUbZUS, row.OkresOd);
 
                         if (kpKUPiCUZUS == null)
+                        {
                             MessageBox.Show(" zly rekord..... ");
+                            continue;
+                        }
 
                         
                         KPSlRozne tmpKpSlRoz; 
@@ -577,7 +580,10 @@ namespace Infra.KP.ExportZUS
                         kpKUPiCUZUS = KPKUPiCUZUS.DajObiekt(row.TypUmowy[0], row.NrEwid, row.NrUmowy, row.KodUbZUS, row.OkresOd);
 
                         if (kpKUPiCUZUS == null)
+                        {
                             MessageBox.Show(" zly rekord..... ");
+                            continue;
+                        }
 
                         KPSlRozne tmpKpSlRoz;
 
