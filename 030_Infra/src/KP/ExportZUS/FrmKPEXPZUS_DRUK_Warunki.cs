@@ -98,7 +98,7 @@ namespace Infra.KP.ExportZUS
         /// </summary>
         public bool WynNal
         {
-            get { return this.cmbWariant.Text[0] == '3' && chBWynNal.Checked; }
+            get { return this.cmbWariant.Text[0] == '3' && !rbMcW.Checked && chBWynNal.Checked; }
         }
 
         /// <summary>
