@@ -65,16 +65,19 @@ namespace Infra.KP.FormularzeZUS_2_1 {
             okresB = CntrlXOkresy.okresFirmy.okresO;
             // Uwaga - pobieranie standardowe z Okresu firmy
             try {
-                // Any failure in reading either parameter is swallowed; katalogZapisu then stays
-                // empty and becomes "\" below, which is checked by the folder test.
+                // A failure in reading either parameter is swallowed; if DIR_PP cannot be read,
+                // katalogZapisu stays empty and fails the folder test.
                 nazwaSkr = XKP.Dziedzinowa.KPParGlob.DajObiekt(0, "NaSkrZUSPP").tekstParam.Trim();
-                katalogZapisu = XKP.Dziedzinowa.KPParGlob.DajObiekt(0, "DIR_PP").tekstParam.Trim();
             } catch {
                 // Nie będzie NaSkrZUSPP jeżeli nie jest zatwierdzony nowy paraemtr XKP.Dziedzinowe.KPParGlob
             }
-            // Callers concatenate file names directly, so the path must end with a separator.
-            if (!katalogZapisu.EndsWith(@"\")) { 
-                katalogZapisu = katalogZapisu + @"\"; }
+            try {
+                katalogZapisu = XKP.Dziedzinowa.KPParGlob.DajObiekt(0, "DIR_PP").tekstParam.Trim();
+                // Callers concatenate file names directly, so the path must end with a separator.
+                if (!katalogZapisu.EndsWith(@"\")) { 
+                    katalogZapisu = katalogZapisu + @"\"; }
+            } catch {
+            }
             // This check runs in the constructor, so a form object cannot exist without a save
             // folder. The user sees a message box before the exception, which makes this
             // unsuitable for non-interactive use.
