@@ -20,15 +20,20 @@ namespace Infra.KP.FormularzeZUS_2_1 {
             // The resource is matched by suffix, so renaming the embedded file to another name
             // breaks the lookup.
             string resourceName = asm.GetManifestResourceNames().FirstOrDefault(n => n.EndsWith("kedu_3.xsd"));
-            Stream kedu_xsd = asm.GetManifestResourceStream(resourceName);
-            // The schema is attached and validated only once per document. Validation annotates
-            // nodes with SchemaInfo, which the type checks below depend on.
-            if (dokumentXML.Schemas.Count == 0)
+            using (Stream kedu_xsd = asm.GetManifestResourceStream(resourceName))
             {
-                dokumentXML.Schemas.Add(null, new XmlTextReader(kedu_xsd));
-                // Validation errors are ignored by the empty handler; the pass is used only to get
-                // type information, not to reject the document.
-                dokumentXML.Validate(XmlDocument_ValidationEventHandler);
+                // The schema is attached and validated only once per document. Validation annotates
+                // nodes with SchemaInfo, which the type checks below depend on.
+                if (dokumentXML.Schemas.Count == 0)
+                {
+                    using (XmlTextReader czytnik = new XmlTextReader(kedu_xsd))
+                    {
+                        dokumentXML.Schemas.Add(null, czytnik);
+                    }
+                    // Validation errors are ignored by the empty handler; the pass is used only to get
+                    // type information, not to reject the document.
+                    dokumentXML.Validate(XmlDocument_ValidationEventHandler);
+                }
             }
             List<XmlNode> decimalElList = new List<XmlNode>();
             DajListeDecimali(dokumentXML.DocumentElement, decimalElList);
@@ -82,10 +87,13 @@ namespace Infra.KP.FormularzeZUS_2_1 {
         public XmlDocument DajPoprawneStringi(XmlDocument dokumentXML) {
             Assembly asm = Assembly.GetExecutingAssembly();
             string resourceName = asm.GetManifestResourceNames().FirstOrDefault(n => n.EndsWith("kedu_3.xsd"));
-            Stream kedu_xsd = asm.GetManifestResourceStream(resourceName);
-            if (dokumentXML.Schemas.Count == 0) {
-                dokumentXML.Schemas.Add(null, new XmlTextReader(kedu_xsd));
-                dokumentXML.Validate(XmlDocument_ValidationEventHandler);
+            using (Stream kedu_xsd = asm.GetManifestResourceStream(resourceName)) {
+                if (dokumentXML.Schemas.Count == 0) {
+                    using (XmlTextReader czytnik = new XmlTextReader(kedu_xsd)) {
+                        dokumentXML.Schemas.Add(null, czytnik);
+                    }
+                    dokumentXML.Validate(XmlDocument_ValidationEventHandler);
+                }
             }
             List<XmlNode> stringElList = new List<XmlNode>();
             DajListeStringow(dokumentXML.DocumentElement, stringElList);
