@@ -109,9 +109,8 @@ namespace Infra.KP.FormularzeZUS_2_1
 			adiu.p6 = this.DajStr(osoba.imiePierwsze_IV_P6);
 			adiu.p7 = osoba.dataUrodzenia_IV_P7;
 
-			// The corrected birth date is always written, even when it is the default value,
-			// unlike the registered birth date in section III.
-			adiu.p7Specified = true;
+			// The corrected birth date is written only when it differs from the default value.
+			adiu.p7Specified = adiu.p7 != DateTime.MinValue;
 
 			return adiu;
 		}
