@@ -45,10 +45,11 @@ namespace Infra.KP.FormularzeZUS_2_1 {
             ZUS_ZZA oobj1 = null;
             ZUS_ZZA_Item oobj2 = null;
             try {
-                // A constructor failure, for example a missing save folder, is swallowed, so oobj1
-                // can stay null and the next call throws.
+                // A constructor failure, for example a missing save folder, is passed on to the
+                // caller with its original cause.
                 oobj1 = new ZUS_ZZA();
             } catch {
+                throw;
             }
 
             // TESTY ZZA
