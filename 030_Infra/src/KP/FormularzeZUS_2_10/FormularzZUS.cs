@@ -30,16 +30,20 @@ namespace Infra.KP.FormularzeZUS_2_10
             // The accounting period is read once here, so every payer lookup made by this instance
             // uses the period current at construction.
             okresB =  CntrlXOkresy.okresFirmy.okresO;
-            // Any failure reading either parameter is swallowed; the folder then stays empty and
-            // the check below rejects it.
+            // A failure reading either parameter is swallowed; the folder is read on its own, so
+            // it stays empty only when DIR_PP cannot be read, and the check below rejects it.
             try
             {
                 nazwaSkr = KPParGlob.DajObiekt(0, "NaSkrZUSPP").tekstParam.Trim();
+            }
+            catch { };
+            try
+            {
                 katalogZapisu = KPParGlob.DajObiekt(0, "DIR_PP").tekstParam.Trim();
             }
             catch { };
             // File names are appended directly to this folder, so it must end with a backslash.
-            if (!katalogZapisu.EndsWith("\\"))
+            if (katalogZapisu != "" && !katalogZapisu.EndsWith("\\"))
             {
                 katalogZapisu += "\\";
             }

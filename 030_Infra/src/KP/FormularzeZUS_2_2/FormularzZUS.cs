@@ -32,11 +32,17 @@ namespace Infra.KP.FormularzeZUS_2_2
             kedu.naglowekKEDU = NaglowekKedu();
             katalogZapisu = "";
             okresB = CntrlXOkresy.okresFirmy.okresO;
-            // If reading either parameter throws, the values set so far are kept. A folder that
-            // was never read stays "" and becomes "\" below.
+            // If reading either parameter throws, it is left unset. The folder is read on its own,
+            // so it stays "" only when DIR_PP cannot be read, and the check below rejects it.
             try
             {
                 nazwaSkr = KPParGlob.DajObiekt(0, "NaSkrZUSPP").tekstParam.Trim();
+            }
+            catch
+            {
+            }
+            try
+            {
                 katalogZapisu = KPParGlob.DajObiekt(0, "DIR_PP").tekstParam.Trim();
             }
             catch
@@ -44,7 +50,7 @@ namespace Infra.KP.FormularzeZUS_2_2
             }
             // Output file names are appended straight onto this path, so it must end with a
             // backslash. For example, "C:\ZUS" becomes "C:\ZUS\".
-            if (!katalogZapisu.EndsWith(@"\"))
+            if (katalogZapisu != "" && !katalogZapisu.EndsWith(@"\"))
                 katalogZapisu += @"\";
             if (!Directory.Exists(katalogZapisu))
             {
