@@ -291,9 +291,8 @@ namespace Infra.KP.FormularzeZUS_2_1 {
 
         public string RodzajDokumentu {
             get {
-                // A null rodzajDokumentu throws here, so assign it before reading DAU or
-                // DOOPWSW_A.
-                if (rodzajDokumentu.ToUpper() == "DO") return "1";
+                // A null rodzajDokumentu maps to "", like any type other than "DO".
+                if (rodzajDokumentu != null && rodzajDokumentu.ToUpper() == "DO") return "1";
                 return "";
             }
             set {

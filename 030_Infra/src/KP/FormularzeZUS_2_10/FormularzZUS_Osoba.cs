@@ -24,8 +24,8 @@ namespace Infra.KP.FormularzeZUS_2_10
         {
             get
             {
-                // Throws if rodzajDokumentu is null; only "DO", in any case, maps to "1".
-                if (this.rodzajDokumentu.ToUpper() == "DO")
+                // A null rodzajDokumentu maps to ""; only "DO", in any case, maps to "1".
+                if (this.rodzajDokumentu != null && this.rodzajDokumentu.ToUpper() == "DO")
                     return "1";
                 else
                     return "";

@@ -20,13 +20,13 @@ namespace Infra.KP.FormularzeZUS_2_2
 
 
         /// <summary>
-        /// Maps "DO" to "1" and anything else to "". It throws if the backing field is null.
+        /// Maps "DO" to "1" and anything else, null included, to "".
         /// </summary>
         public string RodzajDokumentu
         {
             get
             {
-                if (rodzajDokumentu.ToUpper() == "DO")
+                if (rodzajDokumentu != null && rodzajDokumentu.ToUpper() == "DO")
                     return "1";
                 return "";
             }
