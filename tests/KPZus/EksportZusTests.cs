@@ -193,6 +193,17 @@ namespace Infra.Tests.KPZus
                 .Select(r => r["NrEwid"] + " " + (r["DataDokZglosz"] is DBNull ? "" : ((DateTime)r["DataDokZglosz"]).ToString("yyyy-MM-dd"))).ToArray());
         }
 
+        /// <summary>ZUA: ulica z przecinkiem trafia do pliku KEDU bez zmian.</summary>
+        [Fact]
+        public void ZUA_UlicaZPrzecinkiem()
+        {
+            baza.PolBezW("update XKOP set AdStUlica = 'Polna, bud. B' where NrEwid = 8");
+
+            Zgloszenia(0);
+
+            Assert.Contains("Polna, bud. B", File.ReadAllText(Path.Combine(katalog, "ZUS_ZUA_NOWAK_ANNA.XML")));
+        }
+
         /// <summary>ZZA (tylko ubezpieczenie zdrowotne) bierze osoby bez żadnej składki społecznej: ZUA i ZZA nie obejmują tej samej osoby.</summary>
         [Fact]
         public void ZZA_TylkoOsobyBezSkladekSpolecznych()

@@ -99,9 +99,10 @@ namespace Infra.KP.FormularzeZUS_2_1 {
             DajListeStringow(dokumentXML.DocumentElement, stringElList);
 
             foreach (XmlNode xmlNodeItem in stringElList) {
-                // Commas are replaced with dots in every string and nonnegative integer, including
-                // free text such as names.
-                xmlNodeItem.InnerText = xmlNodeItem.InnerText.Replace(',', '.');
+                // Commas are replaced with dots in nonnegative integers only; free text such as
+                // names keeps its commas.
+                if (xmlNodeItem.SchemaInfo.SchemaType.TypeCode != XmlTypeCode.String)
+                    xmlNodeItem.InnerText = xmlNodeItem.InnerText.Replace(',', '.');
                 string xmlTypeName = xmlNodeItem.SchemaInfo.SchemaType.Name; //String_XX
                 int textLen = 1;
                 string textLenStr = "";

@@ -30,12 +30,14 @@ namespace Infra.KP.FormularzeZUS_2_10
             // validation, and without it no node would be found.
             if (dokumentXML.Schemas.Count == 0)
             {
-                dokumentXML.Schemas.Add(null, new XmlTextReader(schemaStreamGlowny));
-                dokumentXML.Schemas.Add(null, new XmlTextReader(schemaStreamDodatkowy));
+                using (XmlTextReader r = new XmlTextReader(schemaStreamGlowny)) dokumentXML.Schemas.Add(null, r);
+                using (XmlTextReader r = new XmlTextReader(schemaStreamDodatkowy)) dokumentXML.Schemas.Add(null, r);
                 // The handler ignores every validation error, so an invalid document still goes on
                 // to be adjusted.
                 dokumentXML.Validate(new ValidationEventHandler(XmlDocument_ValidationEventHandler));
             }
+            schemaStreamGlowny.Dispose();
+            schemaStreamDodatkowy.Dispose();
 
             List<XmlNode> listaDecimali = new List<XmlNode>();
             DajListeDecimali(dokumentXML.DocumentElement, listaDecimali);
@@ -106,17 +108,20 @@ namespace Infra.KP.FormularzeZUS_2_10
 
             if (dokumentXML.Schemas.Count==0)
             {
-                dokumentXML.Schemas.Add(null, new XmlTextReader(schemaStreamGlowny));
-                dokumentXML.Schemas.Add(null, new XmlTextReader(schemaStreamDodatkowy));
+                using (XmlTextReader r = new XmlTextReader(schemaStreamGlowny)) dokumentXML.Schemas.Add(null, r);
+                using (XmlTextReader r = new XmlTextReader(schemaStreamDodatkowy)) dokumentXML.Schemas.Add(null, r);
                 dokumentXML.Validate(new ValidationEventHandler(XmlDocument_ValidationEventHandler));
             }
+            schemaStreamGlowny.Dispose();
+            schemaStreamDodatkowy.Dispose();
             List<XmlNode> listaStringow = new List<XmlNode>();
             DajListeStringow(dokumentXML.DocumentElement, listaStringow);
 
             foreach (var stringElement in listaStringow)
             {
                 //na wszelki wypadek dmucham na zimne.
-                stringElement.InnerText = stringElement.InnerText.Replace(',', '.');
+                if (stringElement.SchemaInfo.SchemaType.TypeCode != XmlTypeCode.String)
+                    stringElement.InnerText = stringElement.InnerText.Replace(',', '.');
 
                 // The allowed length is taken from the type name suffix after the last underscore,
                 // for example "t_Tekst_30" allows 30 characters. Names with no digit after it are

@@ -105,11 +105,12 @@ namespace Infra.KP.FormularzeZUS_2_2
 
             List<XmlNode> listaStringow = new List<XmlNode>();
             DajListeStringow(dokumentXML.DocumentElement, listaStringow);
-            // String and nonNegativeInteger values get the same comma-to-dot replacement as
-            // decimals.
+            // NonNegativeInteger values get the same comma-to-dot replacement as decimals; string
+            // values keep their commas.
             foreach (XmlNode node in listaStringow)
             {
-                node.InnerText = node.InnerText.Replace(',', '.');
+                if (node.SchemaInfo.SchemaType.TypeCode != XmlTypeCode.String)
+                    node.InnerText = node.InnerText.Replace(',', '.');
                 // The maximum length is read from the type name suffix after the last underscore.
                 // For example, a type ending "_31" truncates text to 31 characters. A suffix not
                 // starting with a digit means no truncation.
