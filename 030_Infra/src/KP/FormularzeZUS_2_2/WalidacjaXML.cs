@@ -33,6 +33,8 @@ namespace Infra.KP.FormularzeZUS_2_2
                 dokumentXML.Validate(new ValidationEventHandler(XmlDocument_ValidationEventHandler));
 
             }
+            tfile.Dispose();
+            xmlDsig.Dispose();
 
             List<XmlNode> listaDecimali = new List<XmlNode>();
             DajListeDecimali(dokumentXML.DocumentElement, listaDecimali);
@@ -102,6 +104,8 @@ namespace Infra.KP.FormularzeZUS_2_2
                 dokumentXML.Schemas.Add(null, new XmlTextReader(xmlDsig));
                 dokumentXML.Validate(new ValidationEventHandler(XmlDocument_ValidationEventHandler));
             }
+            tfile.Dispose();
+            xmlDsig.Dispose();
 
             List<XmlNode> listaStringow = new List<XmlNode>();
             DajListeStringow(dokumentXML.DocumentElement, listaStringow);
