@@ -139,7 +139,7 @@ namespace Infra.KP.Import.EInfra.Logika
         // writes nothing.
         foreach (var wniosek in tabelaPoprawnychWnioskow)
         {
-          cntrlAbsencje.KPEKP_ABS_Zapisz(wniosek.Key.NrEwid, TypUmowyEnum.KodEtatu.DajKod(), wniosek.Key.NrUmowy, wniosek.Key.KodUrlopu, XKPConst.SymbolModuluNHR, wniosek.Key.WniosekData.Year, wniosek.Key.WniosekData,
+          cntrlAbsencje.KPEKP_ABS_Zapisz(wniosek.Key.NrEwid, TypUmowyEnum.KodEtatu.DajKod(), wniosek.Key.NrUmowy, wniosek.Key.KodUrlopu, XKPConst.SymbolModuluNHR, wniosek.Key.DataOd.Year, wniosek.Key.WniosekData,
             KPEnumParser.DajTrybUdzieleniaAbsencji(wniosek.Key.TrybUdzielenia), wniosek.Key.CzyGodzinowa ? CzasAbsencjiEnum.Godzinowa : CzasAbsencjiEnum.Dniowa,
             wniosek.Key.DataOd, wniosek.Key.DataDo, wniosek.Value.OdGodziny, wniosek.Value.DoGodziny, XSlSkPl.DajObiekt(wniosek.Key.KodUrlopu).zawieszaUmowe, 
             RodzajDokumZrodl.WniosekUrlopElektroniczny.Symbol, String.Empty, null, String.Empty, true, true, false, null, null, String.Empty, String.Empty);
