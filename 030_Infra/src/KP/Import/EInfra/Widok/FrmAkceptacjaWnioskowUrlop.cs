@@ -385,7 +385,6 @@ namespace Infra.KP.Import.EInfra.Widok
             }
 
             ICntrlAbsencje cAbs = IoC.DajObiekt<ICntrlAbsencje>();
-            RaportPostepuDialog raportPostepRaportPostepuDialog = new RaportPostepuDialog();
 
             this.UseWaitCursor = true;
 
