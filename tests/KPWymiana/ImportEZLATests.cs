@@ -142,6 +142,21 @@ namespace Infra.Tests.KPWymiana
             Assert.Equal(new[] { "0003 U1", "0005 Z1" }, umowy);
         }
 
+        /// <summary>
+        /// Zwolnienie bez daty urodzenia, z PESEL-em spoza bazy, na imię i nazwisko osoby z bazy: osoba nieznana (błąd 2),
+        /// zwolnienie trafia do bazy, a plik dostaje końcówkę _OK.
+        /// </summary>
+        [Fact]
+        public void Import_BezDatyUrodzenia_NieznanaOsoba()
+        {
+            Plik("zla.csv", Naglowek, Zwolnienie("ZY", "0009", "80010199999", "Jan", "Kowalski", ""));
+            Importuj();
+
+            Assert.Equal(new[] { "ZY 0009  2" }, Zwolnienia());
+            Assert.True(File.Exists(Path.Combine(folder, "zla.csv_OK")));
+            Assert.Equal(new[] { "Pomyślnie dopisanych pozycji: 1" }, okna);
+        }
+
         /// <summary>Plik bez nagłówka SERIA nie ma zwolnień: nic nie trafia do bazy.</summary>
         [Fact]
         public void Import_PlikBezNaglowka_NicNieDopisuje()

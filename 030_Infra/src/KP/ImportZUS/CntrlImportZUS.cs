@@ -28,6 +28,7 @@ namespace Infra.KP.ImportZUS {
 
         private Uprawnienia upr;
         private static DostepBd baza;
+        private List<string> wczytanePliki = new List<string>();
 
         /// <summary>
         /// Uzyskanie uchwytu do klasy
@@ -106,9 +107,18 @@ namespace Infra.KP.ImportZUS {
             if (success)
                 success = ZapiszDSetDoBazy(ds);
 
-            if(success)
+            if(success) {
+                foreach(string plik in wczytanePliki) {
+                    try {
+                        // A file whose rows were saved is copied to "<name>_OK" and then deleted,
+                        // so it does not match "*.csv" on the next run. Errors during this step
+                        // are ignored, which leaves the original file in place.
+                        File.Copy(plik, plik + "_OK", true);
+                        File.Delete(plik);
+                    } catch { }
+                }
                 MessageBox.Show(string.Format("Pomyślnie dopisanych pozycji: {0}", ds.KPImportZLA.Count), "Koniec funkcji");
-            else
+            } else
                 MessageBox.Show(string.Format("Nie udało się pobrać danych"), "Wystapił błąd");
 
         }
@@ -123,6 +133,7 @@ namespace Infra.KP.ImportZUS {
         /// <returns></returns>
         private bool WczytajPlikiEZLA(string folder, DSImportZus ds) {
             bool succ = true;
+            wczytanePliki.Clear();
             List<string> lft = Directory.GetFiles(folder, "*.csv", SearchOption.TopDirectoryOnly).ToList();
             string[] linie = null;
             foreach(string plik in lft) {
@@ -132,24 +143,22 @@ namespace Infra.KP.ImportZUS {
                     // Tylko pliki CSV
                     try {
                         // Any read or parse error shows a message and stops the loop immediately.
-                        // Files already handled stay renamed, and their rows stay in ds.
-                        FileStream fs = new FileStream(plik, FileMode.Open, FileAccess.Read);
-                        StreamReader sr = new StreamReader(fs, Encoding.UTF8);
-                        string tresc = sr.ReadToEnd();
-                        sr.Close();
-                        fs.Close();
+                        // Files already handled are not renamed, and their rows stay in ds.
+                        string tresc;
+                        using (FileStream fs = new FileStream(plik, FileMode.Open, FileAccess.Read))
+                        using (StreamReader sr = new StreamReader(fs, Encoding.UTF8)) {
+                            tresc = sr.ReadToEnd();
+                            sr.Close();
+                            fs.Close();
+                        }
                         linie = tresc.Split(new string[] { Environment.NewLine, "\n" }, StringSplitOptions.RemoveEmptyEntries);
                         // Once one file has failed, succ stays false, so later files are not
                         // parsed and are not renamed.
                         succ = succ && ZapiszDoDSet(linie, ds);
                         if (succ) {
-                            try {
-                                // A file that parsed is copied to "<name>_OK" and then deleted, so
-                                // it does not match "*.csv" on the next run. Errors during this
-                                // step are ignored, which leaves the original file in place.
-                                File.Copy(plik, plik + "_OK", true);
-                                File.Delete(plik);
-                            } catch { }
+                            // A file that parsed is remembered and renamed only after its rows
+                            // have been saved to the database.
+                            wczytanePliki.Add(plik);
                         }
                     } catch(Exception ex) {
                         MessageBox.Show(ex.Message);
@@ -256,7 +265,7 @@ namespace Infra.KP.ImportZUS {
                     } else {
                         IEnumerable<int> nrEwids1 = ds.XKOP.Where(xk => xk.Imie1.ToUpper() == zlaRow.Imie.ToUpper()
                             && xk.Nazwisko.ToUpper() == zlaRow.Nazwisko.ToUpper()
-                            && !xk.IsDataUrodzNull() && xk.DataUrodz.Date == zlaRow.DataUrodz.Date).Select(xk => xk.NrEwid);
+                            && !xk.IsDataUrodzNull() && !zlaRow.IsDataUrodzNull() && xk.DataUrodz.Date == zlaRow.DataUrodz.Date).Select(xk => xk.NrEwid);
                         if (nrEwids1.Count() > 0) {
                             zlaRow.NrEwid = nrEwids1.FirstOrDefault();
                             zlaRow.NrBledu = (int)Enums.NrBleduImport.NiezgodnyPesel;
