@@ -157,8 +157,17 @@ namespace Infra.KP.ImportZUS
 
         private void btnZarejestruj_Click(object sender, EventArgs e)
         {
-            // There is no selection check here, so with no row selected the lookup throws outside
-            // the try block.
+            // Both a certificate and one of its contracts must be selected before the lookup.
+            if (dgMain._BiezacyRekordIndeks == -1)
+            {
+                InfraToastNotifier.Ostrzezenie("Nie zaznaczono pozycji");
+                return;
+            }
+            if (dgUmowy._BiezacyRekordIndeks == -1)
+            {
+                InfraToastNotifier.Ostrzezenie("Nie zaznaczono umowy");
+                return;
+            }
             KPImportZLA kpImportZLA = KPImportZLA.DajObiekt(dgMain._BiezacyRekord["Seria"].ToString(), dgMain._BiezacyRekord["Numer"].ToString(), dgMain._BiezacyRekord["Pesel"].ToString());
 
             int bm = dgMain.Row;
@@ -299,7 +308,7 @@ namespace Infra.KP.ImportZUS
                     // Relationship is stored as a single character. Only a digit of 1 or more
                     // together with a birth date triggers the family-member lookup.
                     if (kpImportZLA.pokrew != null && char.IsDigit(kpImportZLA.pokrew.Value) &&
-                        Convert.ToInt32(kpImportZLA.pokrew.Value) >= 1 && kpImportZLA.dataUrodzCzR != null)
+                        (kpImportZLA.pokrew.Value - '0') >= 1 && kpImportZLA.dataUrodzCzR != null)
                     {
                         var fam = XKOPRodzina.DajObiektDataUrodz("XKP", kpImportZLA.nrEwid, kpImportZLA.dataUrodzCzR.Value);
                         if (fam == null)
