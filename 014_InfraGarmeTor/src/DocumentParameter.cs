@@ -508,14 +508,14 @@ namespace Infra.GarmeTor
                   // upload it again.
                   if ((wr.Typ == "O") && (!int.TryParse(wr.TekstParam, out id)) && System.IO.File.Exists(wr.TekstParam))
                   {
-                      // Any earlier file whose id is kept in TabelaListaWartosci is deleted before
+                      // Any earlier file whose id is kept in TabelaListaWartosci is deleted after
                       // the new file is added. TabelaListaWartosci is then cleared.
                       CntrlXPliki cntrlX = new CntrlXPliki(permissions);
+                      // Dodaj nowy plik
+                      XPliki plik = cntrlX.DodajPlik(wr.TekstParam, wr.NaParam);
                       // Usuń stary plik
                       if (!wr.IsTabelaListaWartosciNull() && int.TryParse(wr.TabelaListaWartosci, out id))
                           cntrlX.UsunPlik(id);
-                      // Dodaj nowy plik
-                      XPliki plik = cntrlX.DodajPlik(wr.TekstParam, wr.NaParam);
                       // idPliku is read with .Value, so DodajPlik must return a file with an id
                       // set.
                       wr.TekstParam = plik.idPliku.Value.ToString();

@@ -63,13 +63,13 @@ namespace Infra.KP.Kadry
                     {
                         CntrlXPliki ctrplik = new CntrlXPliki(upr);
                         // TabelaListaWartosci holds the id of the previously attached file; that
-                        // file is deleted before the new one is added, so each parameter keeps one
+                        // file is deleted after the new one is added, so each parameter keeps one
                         // attachment.
+                        XPliki pliki = ctrplik.DodajPlik(xParGlobRow.TekstParam, xParGlobRow.NaParam);
                         if (!xParGlobRow.IsTabelaListaWartosciNull() && int.TryParse(xParGlobRow.TabelaListaWartosci, out idx))
                         {
                             ctrplik.UsunPlik(idx);
                         }
-                        XPliki pliki = ctrplik.DodajPlik(xParGlobRow.TekstParam, xParGlobRow.NaParam);
                         xParGlobRow.TekstParam = pliki.idPliku.Value.ToString();
                         xParGlobRow.TabelaListaWartosci = "";
                     }
