@@ -77,7 +77,7 @@ namespace Infra.KP.Kadry
 					if (fxGridOswiadczenia.Cols["FormatInf"][i].ToString() == "C")
 					{
 						CellRange cr = fxGridOswiadczenia.GetCellRange(i, 3);
-						cr.Style = fxGridOswiadczenia.Styles["char"];
+						cr.Style = fxGridOswiadczenia.Styles.Add("char" + i.ToString(), fxGridOswiadczenia.Styles["char"]);
 						cr.Style.ComboList = fxGridOswiadczenia.Cols["ListaWartosci"][i].ToString();
 					}
 				}
