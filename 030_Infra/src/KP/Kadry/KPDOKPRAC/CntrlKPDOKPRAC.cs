@@ -1781,9 +1781,9 @@ namespace Infra.KP.Kadry.KPDOKPRAC
                 catch { obDruk.ZapamietajZnacznik("KPUSKRWYPU", ""); }
 
                 bool stazSkl = false;
-                // stazUP is null if loading seniority failed, and this loop then throws into the
-                // enclosing catch, skipping all later markers.
-                foreach (Infra.KP.Dziedzinowa.KPUPStaz stUP in stazUP)
+                // stazUP is null if loading seniority failed; the loop then has no entries and
+                // the later markers are still written.
+                foreach (Infra.KP.Dziedzinowa.KPUPStaz stUP in stazUP ?? new Infra.KP.Dziedzinowa.KPUPStaz[0])
                 {
                     try
                     {
