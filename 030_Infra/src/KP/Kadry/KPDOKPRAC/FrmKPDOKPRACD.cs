@@ -407,12 +407,13 @@ namespace Infra.KP.Kadry.KPDOKPRAC
 
         private void cmbRodzStaz_BtnSzukajClick(object sender, EventArgs e)
         {
-            // If the dictionary returns no choice, wyb is null and reading rodzStazu throws.
+            // If the dictionary returns no choice, wyb is null and the selection is left as it was.
             KPStazNaglowki wyb = CtrlKPSlStaz.DajUchwyt(upr).WywolanieSlownikPomocZPelnaObsluga(this, null);
 
             UstawCmbStaze();
 
-            cmbRodzStaz.SelectedValue = wyb.rodzStazu;
+            if (wyb != null)
+                cmbRodzStaz.SelectedValue = wyb.rodzStazu;
             cmbRodzStaz._ClearErrors();
         }
 
@@ -534,8 +535,8 @@ namespace Infra.KP.Kadry.KPDOKPRAC
                 try
                 {
                     // An end date in 1900 or before counts as no end date, so an open-ended
-                    // contract never fails this check; a date equal to the end date is rejected.
-                    bladdtDo = bladdtDo || (kpkupic.dataZakoncz != null && kpkupic.dataZakoncz.Year > 1900 ? dtpDataStazuDo.Value >= kpkupic.dataZakoncz : false);
+                    // contract never fails this check; a date equal to the end date is accepted.
+                    bladdtDo = bladdtDo || (kpkupic.dataZakoncz != null && kpkupic.dataZakoncz.Year > 1900 ? dtpDataStazuDo.Value > kpkupic.dataZakoncz : false);
                 }
                 catch { }
                 if (bladdtDo)
