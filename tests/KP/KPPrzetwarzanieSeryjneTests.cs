@@ -7,6 +7,7 @@ using Infra.Bazy;
 using Infra.Formy;
 using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
+using Infra.KP.Kadry.KPDOKPRAC;
 using Infra.KP.PrzetwarzanieSeryjne.Logika;
 using Infra.KP.PrzetwarzanieSeryjne.Model;
 using Infra.KP.PrzetwarzanieSeryjne.Widok;
@@ -99,6 +100,19 @@ namespace Infra.Tests.KP
             InfraFlexGrid grid = (InfraFlexGrid)okno.Controls.Find(siatka, true).Single();
             return Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed)
                 .Select(r => string.Join("|", kolumny.Select(k => Convert.ToString(grid[r, k])))).ToArray();
+        }
+
+        [Fact]
+        public void DokumentyUmowy_WydrukTylkoDlaDrukowanych()
+        {
+            Dokument("DRUKOWANY", 7, new DateTime(2024, 2, 1), false);
+            Dokument("NIEDRUKOWANY", 7, new DateTime(2024, 2, 2), false);
+            baza.PolBezW("update KPDokPrac set Data1Druk = @0 where NazwaDok = 'DRUKOWANY'", new DateTime(2024, 2, 1), DbType.DateTime, 8);
+
+            DataSet ds = KPDokPrac.DajWszystkoFrmKPDOKPRACNrEwidTypUmowyNrUmowy(new DataSet(), 7, "1", "U1");
+
+            Assert.Equal(new[] { "DRUKOWANY|1", "NIEDRUKOWANY|0" },
+                ds.Tables["KPDokPrac"].Rows.Cast<DataRow>().Select(r => r["NazwaDok"] + "|" + Convert.ToInt32(r["Wydruk"])).ToArray());
         }
 
         [Fact]

@@ -504,8 +504,8 @@ namespace Infra.KP.Kadry.KPDOKPRAC
         public static DataSet DajWszystkoFrmKPDOKPRACNrEwidTypUmowyNrUmowy(DataSet ds, int nrEwid, string typUmowy, string nrUmowy)
         {
             // Wydruk is 1 when the document has been printed at least once and Roboczy is 1 unless
-            // BlokadaEdycji is 1. Because the query uses "case (X) when null", which compares with
-            // equality, a NULL never matches that branch, so Wydruk comes out 1 for every row.
+            // BlokadaEdycji is 1. The query tests both print dates with "is null", so Wydruk is 0
+            // when neither date is set.
             baza.PolDajDS_DA(@"select 
 typDok, 
 symbolDok, 
@@ -520,10 +520,10 @@ dataDokumentu,
 dataUtworzenia, 
 data1Druk, 
 dataDruk, 
-case (DataDruk) 
-	when null then
-	case (Data1Druk)
-		when null then 0
+case 
+	when DataDruk is null then
+	case
+		when Data1Druk is null then 0
 		else 1
 	end
 	else
@@ -551,10 +551,10 @@ from KPDokPrac WHERE NrEwid=@0 AND TypUmowy=@1 AND NrUmowy=@2 ORDER BY NrEwid, T
             // type for the employee are listed. pTypDok must not be null.
             baza.PolDajDS_DA(@"select typDok, symbolDok, nazwaDok,  typUmowy, nrEwid, nrUmowy, rok, symbolDziennika, 
                                 lpDok, dataDokumentu, dataUtworzenia, data1Druk, dataDruk, 
-                                case (DataDruk) 
-	                            when null then
-	                            case (Data1Druk)
-		                            when null then 0
+                                case 
+	                            when DataDruk is null then
+	                            case
+		                            when Data1Druk is null then 0
 		                            else 1
 	                            end
 	                            else
@@ -594,10 +594,10 @@ dataDokumentu,
 dataUtworzenia, 
 data1Druk, 
 dataDruk, 
-case (DataDruk) 
-	when null then
-	case (Data1Druk)
-		when null then 0
+case 
+	when DataDruk is null then
+	case
+		when Data1Druk is null then 0
 		else 1
 	end
 	else
