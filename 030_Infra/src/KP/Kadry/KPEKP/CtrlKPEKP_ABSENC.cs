@@ -172,8 +172,10 @@ namespace Infra.KP.Kadry.KPEKP
             // returned record are written back to the data set.
             var Ikpabsenc = IoC.DajObiekt<ICntrlAbsencje>();                        
             var kpabsencAnullowana = Ikpabsenc.AnulujAbsence(kpabsenc);
-            ZapamietanieDanychDataSet(kpabsenc, false);
-            ZapamietanieDanychDataSet(kpabsencAnullowana, false);
+            if (!ZapamietanieDanychDataSet(kpabsenc, false) | !ZapamietanieDanychDataSet(kpabsencAnullowana, false))
+            {
+                return false;
+            }
             // Subscribers are notified once, after both records are stored, rather than once per
             // record.
             Run_Modyfikacja_KPAbsenc_StaticEvent();
