@@ -499,7 +499,7 @@ WyPrywatne=0
 and 
 NOT (DataOd>@2 or DataDo<@1)";
 
-            baza.PolDajDS_DA(selectStr, dt.TableName, dt.DataSet, nrEwid, DbType.Int16, 4, dataOd, DbType.DateTime, 4, dataDo, DbType.DateTime, 4);
+            baza.PolDajDS_DA(selectStr, dt.TableName, dt.DataSet, nrEwid, DbType.Int32, 4, dataOd, DbType.DateTime, 4, dataDo, DbType.DateTime, 4);
         }
 
         public bool CzyIstniejaLimitAbsPrac(int nrEwid, TypUmowyOPraceEnum podstDodat, string kodAbs, int rok)
@@ -713,6 +713,7 @@ WHERE	NOT
             }
             catch
             {
+                throw;
             }
         }
 
