@@ -63,5 +63,21 @@ namespace Infra.Tests.KP
                 IoC.UsunZrodloObiektow("FENLANIX");
             }
         }
+
+        [Fact]
+        public void NrZmiany_DzienHarmonogramuBezNumeruZmiany_PierwszaZmiana()
+        {
+            Wstaw("insert into KPHarmCzP(TypUmowy, NrEwid, NrUmowy, DataDD, NrKal, GodzNomin, RodzajDnia) values ('1', 7, 'U1', @0, 1, 0, 'W')", "2024-02-10");
+            try
+            {
+                ICntrlHarmonogramy cntrl = IoC.DajObiekt<ICntrlHarmonogramy>();
+                Assert.Equal(2, cntrl.DajNrZmiany(Umowa, new DateTime(2024, 2, 6)));
+                Assert.Equal(1, cntrl.DajNrZmiany(Umowa, new DateTime(2024, 2, 10)));
+            }
+            finally
+            {
+                IoC.UsunZrodloObiektow("FENLANIX");
+            }
+        }
     }
 }

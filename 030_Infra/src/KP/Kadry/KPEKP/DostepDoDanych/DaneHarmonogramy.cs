@@ -621,9 +621,11 @@ namespace Infra.KP.Kadry.KPEKP.DostepDoDanych
 			int? nrZmiany = null;
 			if (tabela.Rows.Count == 1)
 			{
-				// The value is parsed as text, so a NULL shift number turns into an empty string
-				// and int.Parse fails.
-				nrZmiany = int.Parse(tabela.Rows[0][0].ToString());
+				// The value is parsed as text; a NULL shift number leaves the result null.
+				if (!tabela.Rows[0].IsNull(0))
+				{
+					nrZmiany = int.Parse(tabela.Rows[0][0].ToString());
+				}
 			}
 
 			return nrZmiany;
@@ -774,8 +776,8 @@ namespace Infra.KP.Kadry.KPEKP.DostepDoDanych
             TypUmowyOPraceEnum podstDodat, short okresR, short nrKal,
             out WymiarCzasuHMS godzPracyOkresR, out WymiarCzasuHMS godzNom, out WymiarCzasuHMS godzPracyOkresRPrzel)
         {
-            // The first two sums are converted back to hours-and-minutes, but the converted-time
-            // sum stays a decimal. All three are read as decimal and passed through FromInfraSqlHM
+            // All three sums are converted back to hours-and-minutes. All three are read as
+            // decimal and passed through FromInfraSqlHM
             // in the same way.
             string polecenie = "SELECT	dbo.KPdec2hm\r\n" +
 					"		( \r\n" +
@@ -785,6 +787,7 @@ namespace Infra.KP.Kadry.KPEKP.DostepDoDanych
 					"		(\r\n" +
 					"			SUM(dbo.KPhm2dec(GodzNomMc))\r\n" +
 					"		) SumaGodzNomMc,\r\n" +
+                    "        dbo.KPdec2hm\r\n" +
                     "        ( \r\n" +
 					"			SUM(dbo.KPhm2dec(GodzPracyH) + dbo.KPhm2dec(GodzAbsencji) + dbo.KPhm2dec(GodzNadlZaWolnePrzel) ) \r\n" +
 					"		) SumaGodzPracyOkresPrzel\r\n";
@@ -1089,8 +1092,8 @@ namespace Infra.KP.Kadry.KPEKP.DostepDoDanych
         public void DajAbsencjeWOkresieOTypieGW(Model.DSHarmonogramy.AbsencjeDataTable dt,
             UmowaIdentyfikator umowaId, PrzedzialCzasu okres)
         {
-            // Unlike the method above, this one does not filter on Anulowanie, so cancelled
-            // absences are included.
+            // Like the method above, this one filters on Anulowanie, so cancelled absences are
+            // skipped.
             string polecenie = "SELECT	DataOd, DataDo, Godzinowa, GodzRozpocz, GodzZakoncz\r\n" +
                     "FROM	KPAbsenc\r\n" +
                     "LEFT OUTER JOIN XSlSkPl\r\n" +
@@ -1100,7 +1103,8 @@ namespace Infra.KP.Kadry.KPEKP.DostepDoDanych
                     "	AND	NrUmowy = @2\r\n" +
                     "	AND DataOd <= @4\r\n" +
                     "	AND	DataDo >= @3\r\n" +
-                    "	AND XSlSkPl.TypSkPl = 'GW'";
+                    "	AND XSlSkPl.TypSkPl = 'GW'\r\n" +
+                    "    AND Anulowanie = 0";
 
             baza.PolDajDS_DA(polecenie, dt.TableName, dt.DataSet,
                 umowaId.NrEwid, DbType.Int32, 4,
