@@ -259,12 +259,15 @@ namespace Infra.KP.Kadry.KPEKP
                             StazAbsenc.Dopisz();
                         }
                     }
+                }
+                // This runs once per service type that has settlement keys, after all its keys
+                // are processed, so the difference is added to the date once.
+                if (tempDS.KPStazKluczOdlicz.Rows.Count > 0)
+                {
                     int iii;
                     // generuje staz AFTER insert
                     iii = KPAbsencStaz.SumujAbsencStaz(wartosciBiezace.kpkupic.typUmowy, wartosciBiezace.kpkupic.nrEwid, wartosciBiezace.kpkupic.nrUmowy, kodAbs, (int)StazNr.RodzStazu) - Ile;
                     Dziedzinowa.KPUPStaz KPSTAZ = KPUPStaz.DajObiekt(wartosciBiezace.kpkupic.nrEwid, wartosciBiezace.kpkupic.typUmowy, wartosciBiezace.kpkupic.nrUmowy, StazNr.RodzStazu);
-                    // This runs once for every settlement key of the service type, so with several
-                    // keys the same difference is added to the date more than once.
                     KPSTAZ.dataCiagl = KPSTAZ.dataCiagl.AddDays(iii);
                     KPSTAZ.Modyfikuj();
                 }
@@ -969,12 +972,13 @@ namespace Infra.KP.Kadry.KPEKP
             try
             { 
                 // The service rebuild runs even when the cancel failed, and any error from it is
-                // swallowed.
+                // reported to the user.
                 LadujStazAbsencje(absencjaProstySlownik.Text);
             }
-            catch
-	        {
-	        }
+            catch (Exception ex)
+            {
+                OknaDialogowe.ErrorSzablon(string.Concat("Wystąpił błąd przy aktualizacji stażu: ", ex.Message), "Aktualizacja stażu", ex);
+            }
         }
 
         private void Button_DopiszClick(object sender, EventArgs e)
@@ -992,8 +996,9 @@ namespace Infra.KP.Kadry.KPEKP
             {
                 LadujStazAbsencje(absencjaProstySlownik.Text);
             }
-            catch
+            catch (Exception ex)
             {
+                OknaDialogowe.ErrorSzablon(string.Concat("Wystąpił błąd przy aktualizacji stażu: ", ex.Message), "Aktualizacja stażu", ex);
             }
         }
 
@@ -1023,8 +1028,9 @@ namespace Infra.KP.Kadry.KPEKP
             {
                 LadujStazAbsencje(absencjaProstySlownik.Text);
             }
-            catch
+            catch (Exception ex)
             {
+                OknaDialogowe.ErrorSzablon(string.Concat("Wystąpił błąd przy aktualizacji stażu: ", ex.Message), "Aktualizacja stażu", ex);
             }
         }
 
@@ -1052,8 +1058,9 @@ namespace Infra.KP.Kadry.KPEKP
             {
                 LadujStazAbsencje(absencjaProstySlownik.Text);
             }
-            catch
+            catch (Exception ex)
             {
+                OknaDialogowe.ErrorSzablon(string.Concat("Wystąpił błąd przy aktualizacji stażu: ", ex.Message), "Aktualizacja stażu", ex);
             }
         }
 
@@ -1130,8 +1137,9 @@ namespace Infra.KP.Kadry.KPEKP
             {
                 LadujStazAbsencje(absencjaProstySlownik.Text);
             }
-            catch
+            catch (Exception ex)
             {
+                OknaDialogowe.ErrorSzablon(string.Concat("Wystąpił błąd przy aktualizacji stażu: ", ex.Message), "Aktualizacja stażu", ex);
             }
         }
         #endregion ZDARZENIA KONTROLEK
