@@ -302,8 +302,8 @@ namespace Infra.KP.Kadry.KPEKP
                 }
                 else if (walidacjaAbs.CzySkroconoAbsencje)
                 {
-                    UstawWartoscDataPocz(czasAbs.DataOd.Value.Date);
-                    datakoncInfraDate.Value = czasAbs.DataDo.Value.Date;
+                    UstawWartoscDataPocz(walidacjaAbs.OkresAbsencji.DataOd.Value.Date);
+                    datakoncInfraDate.Value = walidacjaAbs.OkresAbsencji.DataDo.Value.Date;
 
                     if (czygodzinowa)
                     {
@@ -661,7 +661,7 @@ namespace Infra.KP.Kadry.KPEKP
 
             // Compares only the first letter of the type, upper-cased, with the first letter of
             // the sickness mask; sickness absences take a disease code instead of a grant mode.
-            if (xslabs.typSkPl.ToUpper()[0] == Infra.GarmeTor.XKP.StrukturyDanychKP.TypySkladnikowPlac.SlownikA.Chorobowe.MaskaTypu[0])
+            if (xslabs != null && xslabs.typSkPl.ToUpper()[0] == Infra.GarmeTor.XKP.StrukturyDanychKP.TypySkladnikowPlac.SlownikA.Chorobowe.MaskaTypu[0])
             {
                 this.groupboxOkolicznosci.Enabled = false;
                 this.txtKodChoroby.Enabled = true;
