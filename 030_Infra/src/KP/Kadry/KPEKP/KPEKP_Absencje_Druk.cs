@@ -267,6 +267,7 @@ namespace Infra.KP.Kadry.KPEKP
             // each subreport below.
             if (tPodstawowe.Rows.Count > 0)
             {
+                rep.Fields["RepPodstawowe"].Visible = true;
                 rep.Fields["RepPodstawowe"].Subreport.DataSource.Recordset = tPodstawowe;
             }
             else
@@ -275,6 +276,7 @@ namespace Infra.KP.Kadry.KPEKP
             }
             if (tDodatkowe.Rows.Count > 0)
             {
+                rep.Fields["RepDodatkowe"].Visible = true;
                 rep.Fields["RepDodatkowe"].Subreport.DataSource.Recordset = tDodatkowe;
             }
             else
@@ -283,6 +285,7 @@ namespace Infra.KP.Kadry.KPEKP
             }
             if (tCywilnoprawne.Rows.Count > 0)
             {
+                rep.Fields["RepCywilnoprawne"].Visible = true;
                 rep.Fields["RepCywilnoprawne"].Subreport.DataSource.Recordset = tCywilnoprawne;
             }
             else
@@ -408,17 +411,20 @@ namespace Infra.KP.Kadry.KPEKP
             // header shows if any checked code is basic or additional.
             if ((bCzyPodstawoweAbsencje | bCzyDodatkoweAbsencje) && tPodstawowe.Rows.Count > 0)
             {
+                rep.Fields["RepLimityPNag"].Visible = true;
                 rep.Fields["RepLimityPNag"].Subreport.DataSource.Recordset = tPN;
             }
             else { rep.Fields["RepLimityPNag"].Visible = false; }
             #region "Podstawowe"
             if (bCzyPodstawoweAbsencje && tPodstawowe.Rows.Count > 0)
             {
+                rep.Fields["RepLimityPO"].Visible = true;
                 rep.Fields["RepLimityPO"].Subreport.DataSource.Recordset = tPO;
             }
             else { rep.Fields["RepLimityPO"].Visible = false; }
             if ((bCzyDodatkoweAbsencje) && tPodstawowe.Rows.Count > 0)
             {
+                rep.Fields["RepLimityPW"].Visible = true;
                 rep.Fields["RepLimityPW"].Subreport.DataSource.Recordset = tPW;
             }
             else { rep.Fields["RepLimityPW"].Visible = false; }
@@ -427,17 +433,20 @@ namespace Infra.KP.Kadry.KPEKP
             // absence rows.
             if ((bCzyP | bCzyD) && tDodatkowe.Rows.Count > 0)
             {
+                rep.Fields["RepLimityDNag"].Visible = true;
                 rep.Fields["RepLimityDNag"].Subreport.DataSource.Recordset = tDN;
             }
             else { rep.Fields["RepLimityDNag"].Visible = false; }
             #region "Dodatkowe"
             if (bCzyP && tDodatkowe.Rows.Count > 0)
             {
+                rep.Fields["RepLimityDO"].Visible = true;
                 rep.Fields["RepLimityDO"].Subreport.DataSource.Recordset = tDO;
             }
             else { rep.Fields["RepLimityDO"].Visible = false; }
             if ((bCzyD) && tDodatkowe.Rows.Count > 0)
             {
+                rep.Fields["RepLimityDW"].Visible = true;
                 rep.Fields["RepLimityDW"].Subreport.DataSource.Recordset = tDW;
             }
             else { rep.Fields["RepLimityDW"].Visible = false; }
