@@ -255,7 +255,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                         if ((limity[j].akcja3 != "BO") && (limity[j].akcja3 != "WE"))
                         {
                             hlf = hlf + limity[j].limitDni;
-                            hlfGodz = hlfGodz + WymiarCzasuHMS.FromDecimalHM(limity[j].limitGodz);
+                            hlfGodz = hlfGodz + WymiarCzasuHMS.FromInfraSqlHM(limity[j].limitGodz);
                         }
                     }
                 }
@@ -369,7 +369,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                 if (absRow.kodAbsencji != kodAbs)
                     continue;
                 WymiarCzasuHMS? gh = null;
-                if (absRow.godzinowa != null)
+                if (absRow.godzinowa.GetValueOrDefault(false))
                     gh = WymiarCzasuHMS.FromInfraSqlHM(absRow.godzRobocze.Value);
                 UmowaIdentyfikator urId = new UmowaIdentyfikator((int)absRow.nrEwid, KPEnumParser.DajTypUmowy(absRow.typUmowy.Value.ToString()), absRow.nrUmowy);
                 DniGodzUrlopowe dniGodzUrlop;
@@ -694,7 +694,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                     }
                     int dniWykor = (koniecWiersz - czasWykorzyst).Days + 1;
                     wykorzystDniUrlopu += dniWykor;
-                    zadeklarowDodWymUrlopu = dniWykor * stazMcyEtat;
+                    zadeklarowDodWymUrlopu += dniWykor * stazMcyEtat;
                     czasWykorzyst = koniecWiersz.AddDays(1);
                 }
             }
@@ -2333,7 +2333,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                     lpAbs.PrzysDni += absencja.dniRobocze.Value;
                     lpAbs.PrzysGodz = lpAbs.PrzysGodz + WymiarCzasuHMS.FromInfraSqlHM(absencja.godzRobocze.Value);
                     if (absencja.trybUdzielenia.Value == 'T')
-                        lpAbs.PrzysTel += absencja.godzRobocze.Value;
+                        lpAbs.PrzysTel += absencja.dniRobocze.Value;
                     limitAbsencji.LimitPrzyslugujacy = lpAbs;
                 }
 
