@@ -86,6 +86,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
 				// the transaction a failure restores them.
 				dh.UsunWpisyCzauPracyDlaUmowyITypieZapisu(umowaId, TypZapisuEnum.Planowany, dataOd, dataDo);
 				KPKalenNorOkres knOkres = null, wczorKnOkres = null;
+				object knKalendarz = null;
 				for (DateTime d = dataOd; d <= dataDo; d = d.AddDays(1))
 				{
 					DniGodzRobocze dgr;
@@ -97,9 +98,11 @@ namespace Infra.KP.Kadry.KPEKP.Logika
 						// The norm period is fetched again only when the day falls outside the
 						// cached one, so consecutive days in one period reuse it without a
 						// database call.
-						if (knOkres == null || !new PrzedzialCzasu(knOkres.okresNOd, knOkres.okresNDo).Zawiera(d))
+						if (knOkres == null || !object.Equals(knKalendarz, cenNor.Kalendarz)
+							|| !new PrzedzialCzasu(knOkres.okresNOd, knOkres.okresNDo).Zawiera(d))
 						{
 							knOkres = dh.DajKPKalenNorOkresNaDzien(cenNor.Kalendarz, d);
+							knKalendarz = cenNor.Kalendarz;
 							if (knOkres.grozNoc == XKPConst.DataZerowa)
 							{
 								throw new InvalidOperationException(
@@ -141,6 +144,10 @@ namespace Infra.KP.Kadry.KPEKP.Logika
 			catch (AnulujException)
 			{
 				reporter.AnulowaniePrzetworzone = true;
+				if (!tran)
+				{
+					throw;
+				}
 			}
 			finally
 			{
