@@ -301,7 +301,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             else
             {
                 normaDniaPop = daneHarm.DajKPKalenNorOkresNaDzien(kalendarzPraczaNaDzien.Kalendarz, dzienPracy.AddDays(-1));
-                if (normaDnia.grozNoc == XKPConst.DataZerowa)
+                if (normaDniaPop.grozNoc == XKPConst.DataZerowa)
                 {
                     throw new InvalidOperationException("Dla dnia: " + dzienPracy.AddDays(-1).ToShortDateString() + " brak zdefiniowanej godziny rozpoczęcia pory nocnej.");
                 }
