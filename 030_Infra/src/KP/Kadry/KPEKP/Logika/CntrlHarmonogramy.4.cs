@@ -104,7 +104,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                     WymiarCzasuHMS.FromInfraSqlHM(kalendarzNorma.ilGodzPrzerw);
                 
                 godzZakPracy =
-                    WymiarCzasuHMS.FromDecimalHM(godzRozpPracy.DecimalHM + dniGodzRobocze.GodzinyRobocze.DecimalHM);
+                    WymiarCzasuHMS.FromDecimalHM(godzRozpPracy.DecimalHM + dniGodzRobocze.GodzinyRobocze.DecimalHM + godzinaPrzerwy.DecimalHM);
             }
 
             // Ustalenie daty zakończenia pracy
