@@ -249,8 +249,9 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                         wydrukAbsencja.KodGodzin = absencja.kodAbsencji;
                         wydrukAbsencja.CzasAbsencji = absencja.godzRobocze;
                         // godzinyPodstawoweCzEwid is null when the record has no row for this
-                        // date, and this line then throws.
-                        wydrukAbsencja.RodzajDnia = godzinyPodstawoweCzEwid.RodzajDnia;
+                        // date, and RodzajDnia is then left unset.
+                        if (godzinyPodstawoweCzEwid != null)
+                            wydrukAbsencja.RodzajDnia = godzinyPodstawoweCzEwid.RodzajDnia;
                         if (absencja.godzinowa.Value)
                         {
                             wydrukAbsencja.DataRozp = absencja.dataOd.Value.Date;
