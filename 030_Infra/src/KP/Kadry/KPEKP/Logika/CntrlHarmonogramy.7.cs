@@ -176,14 +176,16 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                     // przedziałów delegacji zostały pełne godziny pracy. Przykład: praca
                     // 8:00–16:00 i 2 godziny absencji dają przedział 8:00–18:00.
                     // godzinyPodstawoweCzEwid musi tu istnieć, inaczej nastąpi wyjątek.
-                    DateTime datGodzZak = ((DateTime)zEwid.DataRozp).Add((TimeSpan)(WymiarCzasuHMS.FromInfraSqlHM((decimal)zEwid.GodzZak) + WymiarCzasuHMS.FromInfraSqlHM(godzinyPodstawoweCzEwid.CustSumaGodzAbs)));
+                    DateTime datGodzZak = ((DateTime)zEwid.DataZak).Add((TimeSpan)(WymiarCzasuHMS.FromInfraSqlHM((decimal)zEwid.GodzZak) + WymiarCzasuHMS.FromInfraSqlHM(godzinyPodstawoweCzEwid.CustSumaGodzAbs)));
 
                     PrzedzialCzasu standard = new PrzedzialCzasu(datGodzRozp, datGodzZak);
 
                     var listaAbsInside = absPL.Where(t => t.dataOd.HasValue && t.dataDo.HasValue).Select(t => new
                     {
                         absencja = t,
-                        przedzialAbs = new PrzedzialCzasu((DateTime)(t.dataOd), (DateTime)(t.dataDo)),
+                        przedzialAbs = t.godzinowa == true
+                            ? new PrzedzialCzasu(t.dataOd.Value.Date.Add(((DateTime)t.godzRozpocz).TimeOfDay), t.dataDo.Value.Date.Add(((DateTime)t.godzZakoncz).TimeOfDay))
+                            : new PrzedzialCzasu((DateTime)(t.dataOd), (DateTime)(t.dataDo)),
                     }).OrderBy(t => t.przedzialAbs.DataOd).Select(t => new Tuple<PrzedzialCzasu, KPAbsenc>(t.przedzialAbs, t.absencja)).ToArray();
 
                     // Przedziały pracy to przedział standardowy pomniejszony o przedziały
