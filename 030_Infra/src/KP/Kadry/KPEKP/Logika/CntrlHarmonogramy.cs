@@ -572,10 +572,10 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                         DateTime d1 = absencja.dataOd.Value.Date;
                         DateTime d2 = absencja.dataDo.Value.Date;
 
-                        // This needs a changed row on the absence start date, otherwise First
-                        // throws. The result is not used afterwards.
+                        // Looks up a changed row on the absence start date, which may be null.
+                        // The result is not used afterwards.
                         KPHarmCzP wierszDopasowanyDAta = wiersze
-                            .First(w => w.dataDD.Value.Date == absencja.dataOd.Value.Date);
+                            .FirstOrDefault(w => w.dataDD.Value.Date == absencja.dataOd.Value.Date);
 
                         // The interval joins the start date with the start time and the end date
                         // with the end time, so an absence that runs over several days is kept as
