@@ -110,7 +110,8 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
                             // never appended to.
                             if (finfo.Exists)
                                 finfo.Delete();
-                            System.IO.StreamWriter wr = finfo.CreateText();
+                            using (System.IO.StreamWriter wr = finfo.CreateText())
+                            {
                             // The file is separated by semicolons and has the header first. Column
                             // positions 0 to 9 must match the order returned by
                             // FEPA_EksportAbcencji.
@@ -131,6 +132,7 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
                                     );
                             }
                             wr.Close();
+                            }
                             Infra.Automaty.InfraToastNotifier.Sukces("Zapisano plik eksportu absencji", "");
 
                         }
