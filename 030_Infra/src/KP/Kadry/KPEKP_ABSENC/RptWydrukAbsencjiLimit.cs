@@ -164,7 +164,7 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
 
         C1.Win.C1Report.Field PoleLimitWykorzystany
         {
-            get { return repDetale_I.Fields["LimitWykorzystany_osoba"] as C1.Win.C1Report.Field; }
+            get { return (zbiorczy ? repDetale_I : rptDetale).Fields["LimitWykorzystany_osoba"] as C1.Win.C1Report.Field; }
         }
 
 
@@ -246,7 +246,7 @@ namespace Infra.KP.Kadry.KPEKP_ABSENC
             get {
                 if (!zbiorczy)
                 {
-                    return repDetale_Z.Fields["LimitPozostalyZaleglyOgolem"] as C1.Win.C1Report.Field;
+                    return rptDetale.Fields["LimitPozostalyZaleglyOgolem"] as C1.Win.C1Report.Field;
                 }
                 else
                     return repDetale_Z.Fields["LimitPozostalyZaleglyOgolem"] as C1.Win.C1Report.Field;
