@@ -96,6 +96,8 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
         {
             // najpierw blokada po to aby od razy nie generować propozycji umów
             blokadaZdarzeniaZmMies = true;
+            try
+            {
             // pobranie ostatnio wybranego dnia
             var wiersz = widok.WybranyWierszEwidencji;
             // This is read before UstawOsobe and the refresh replace the rows. If no row is
@@ -113,9 +115,12 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             // wymuszenie wybrania wiersza z daty
             if (ostatnioWybranyDzien.HasValue)
                 widok.WybierzWierszZDnia(ostatnioWybranyDzien.Value);
-            // Cleared only after the row is selected again. An exception above leaves the block
-            // set, and later month changes then propose no contract.
-            blokadaZdarzeniaZmMies = false;
+            }
+            finally
+            {
+                // Cleared after the row is selected again, and also when an exception is thrown above.
+                blokadaZdarzeniaZmMies = false;
+            }
             return true;
         }
 

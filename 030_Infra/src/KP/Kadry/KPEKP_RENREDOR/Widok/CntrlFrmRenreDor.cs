@@ -72,6 +72,8 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             // Suppresses the month and contract change handlers while the view is filled in code,
             // otherwise each property set would reload the schedule again.
             blokadaZdarzen = true;
+            try
+            {
             DSHarmonogramy.KPHarmCzPRow wybrany = widok.WybranyWierszHarmonogramu;
             if (wybrany != null)
             {
@@ -87,7 +89,12 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             {
                 widok.WybierzWiersz(ostatnioWybranyDzien.Value);
             }
-            blokadaZdarzen = false;
+            }
+            finally
+            {
+                // Cleared also when an exception is thrown above.
+                blokadaZdarzen = false;
+            }
             return true;
         }
 
