@@ -84,7 +84,10 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             widok.TrybEdycji = false;
             widok.UstawOsobe();
             widok.WybranyRokMiesiac = warunki.RokMiesiac;
-            WidokUstawUmowe(DajPropozycjeUmowy());
+            if (!WidokUstawUmowe(DajPropozycjeUmowy()))
+            {
+                WidokOdswiezDaneHarmonogramu();
+            }
             if (ostatnioWybranyDzien.HasValue)
             {
                 widok.WybierzWiersz(ostatnioWybranyDzien.Value);
