@@ -265,7 +265,13 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                 MessageBox.Show("Na dzień " + dataDD.ToString("dd.MM.yyyy") + " brak jest harmonogramu i kalendarza dla tego pracownika", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 numDzienPracy.Value = dzienPoczatkowy;
                 dataDD = DataDD;
-                rodzajDnia = cntrlHrm.DajRodzajDniaZHarmLubKal(umowaId, dataDD);
+                try
+                {
+                    rodzajDnia = cntrlHrm.DajRodzajDniaZHarmLubKal(umowaId, dataDD);
+                }
+                catch
+                {
+                }
                 numDzienPracy.Focus();
                 return;
             }
@@ -689,15 +695,16 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                 {
                     przelicznik = 0;
                 }
+                KPCzPEwid nowa;
                 if (wartosc == null)
                 {
                     CntrlAbsencje spr = new CntrlAbsencje(upr);
                     // A new entry takes its calendar number from the calendar assignment on the
-                    // chosen day.
-                    int nrKal = spr.KPJakiKalPrac(umowaId.NrEwid, StrukturyDanychKP.KPEnumRozszerzenia.DajKod(umowaId.TypUmowy), umowaId.NrUmowy, DataDD).Kalendarz;
+                    // chosen day, or 1 when there is none.
+                    int nrKal = this.PobierzNrKalendarza();
                     // The null lpZapisu marks a new record. Document, absence and payroll fields
                     // start empty or zero.
-                    wartosc = new KPCzPEwid(umowaId.NrEwid,
+                    nowa = new KPCzPEwid(umowaId.NrEwid,
                                             StrukturyDanychKP.KPEnumRozszerzenia.DajKod(umowaId.TypUmowy)[0],
                                             umowaId.NrUmowy,
                                             null,
@@ -734,11 +741,11 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                             StrukturyDanychKP.KPEnumRozszerzenia.DajKod(WybranyRodzajGodzinPracy.Value) == "2")
                         {
                             KPKUPiC kpkupic = KPKUPiC.DajObiekt(StrukturyDanychKP.KPEnumRozszerzenia.DajKod(umowaId.TypUmowy)[0], umowaId.NrEwid, umowaId.NrUmowy);
-                            if (KPCzPEwid.PozaLimitemDzien(UmowaId.NrEwid, kpkupic.podstDodat, wartosc.dataDD.Value, wartosc.czasPracy.Value, 0))
+                            if (KPCzPEwid.PozaLimitemDzien(UmowaId.NrEwid, kpkupic.podstDodat, nowa.dataDD.Value, nowa.czasPracy.Value, 0))
                             {
                                 if (Infra.Standardy.OknaDialogowe.QuestionSzablon("Przekroczenie limitu dziennego godzin nadliczbowych. Kontynuować?", "Osiągnięto limit", this) == DialogResult.No) return;
                             }
-                            if (KPCzPEwid.PozaLimitemRok(UmowaId.NrEwid, kpkupic.podstDodat, wartosc.dataDD.Value.Year, wartosc.czasPracy.Value, 0))
+                            if (KPCzPEwid.PozaLimitemRok(UmowaId.NrEwid, kpkupic.podstDodat, nowa.dataDD.Value.Year, nowa.czasPracy.Value, 0))
                             {
                                 if (Infra.Standardy.OknaDialogowe.QuestionSzablon("Przekroczenie limitu rocznego godzin nadliczbowych. Kontynuować?", "Osiągnięto limit", this) == DialogResult.No) return;
                             }
@@ -752,7 +759,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                     decimal czasPracyPOPRAWKA =wartosc.czasPracy.Value;
                     // Editing keeps the record identity, calendar, absence, document and
                     // payroll-list fields and replaces only the time data.
-                    wartosc = new KPCzPEwid(wartosc.nrEwid,
+                    nowa = new KPCzPEwid(wartosc.nrEwid,
                                             wartosc.typUmowy,
                                             wartosc.nrUmowy,
                                             wartosc.lpZapisu,
@@ -786,11 +793,11 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                             StrukturyDanychKP.KPEnumRozszerzenia.DajKod(WybranyRodzajGodzinPracy.Value) == "2")
                         {
                             KPKUPiC kpkupic = KPKUPiC.DajObiekt(StrukturyDanychKP.KPEnumRozszerzenia.DajKod(umowaId.TypUmowy)[0], umowaId.NrEwid, umowaId.NrUmowy);
-                            if (KPCzPEwid.PozaLimitemDzien(UmowaId.NrEwid, kpkupic.podstDodat, wartosc.dataDD.Value, wartosc.czasPracy.Value,czasPracyPOPRAWKA))
+                            if (KPCzPEwid.PozaLimitemDzien(UmowaId.NrEwid, kpkupic.podstDodat, nowa.dataDD.Value, nowa.czasPracy.Value,czasPracyPOPRAWKA))
                             {
                                 if (Infra.Standardy.OknaDialogowe.QuestionSzablon("Przekroczenie limitu dziennego godzin nadliczbowych. Kontynuować?", "Osiągnięto limit", this) == DialogResult.No) return;
                             }
-                            if (KPCzPEwid.PozaLimitemRok(UmowaId.NrEwid, kpkupic.podstDodat, wartosc.dataDD.Value.Year, wartosc.czasPracy.Value, czasPracyPOPRAWKA))
+                            if (KPCzPEwid.PozaLimitemRok(UmowaId.NrEwid, kpkupic.podstDodat, nowa.dataDD.Value.Year, nowa.czasPracy.Value, czasPracyPOPRAWKA))
                             {
                                 if (Infra.Standardy.OknaDialogowe.QuestionSzablon("Przekroczenie limitu rocznego godzin nadliczbowych. Kontynuować?", "Osiągnięto limit", this) == DialogResult.No) return;
                             }
@@ -799,6 +806,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
 
                 // The dialog is closed with OK only after validation passes and every limit
                 // question is accepted.
+                wartosc = nowa;
                 DialogResult = DialogResult.OK;
                 Close();
             }
