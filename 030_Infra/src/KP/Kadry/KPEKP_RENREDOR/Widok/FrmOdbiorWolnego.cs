@@ -291,8 +291,6 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok {
 					if (wymPozostalyDoOdebrania > WymiarCzasuHMS.Zero) {
 						MessageBox.Show("Posotało " + wymPozostalyDoOdebrania + " godzin do odbioru. Wskaż nową datę odbioru.", 
 										"Odbiór wolnego", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
-						wymCzasWolnego._Wartosc = wymPozostalyDoOdebrania.InfraSqlHM;
 					} else {
 						MessageBox.Show("Pomyślnie odebrano wolne w ilości godzin podanych przez użytkownika.", 
 										"Odbiór wolnego", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -302,6 +300,8 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok {
                     // oldest record with multiplier 1.
                     OdswiezDane();
 					WybierzWierszDlaWnioskuPracownika();
+					if (wymPozostalyDoOdebrania > WymiarCzasuHMS.Zero)
+						wymCzasWolnego._Wartosc = wymPozostalyDoOdebrania.InfraSqlHM;
                 } catch (SystemException ex) {
                     OknaDialogowe.ErrorSzablon("Wystąpił błąd podczas próby odebrania wolnego: " + ex.Message, "Odbiór wolnego", ex);
                 } catch (Exception ex) {
