@@ -446,9 +446,9 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok {
                             // catch below turns both into the "no hour amount" message instead of
                             // letting the edit fail.
                             WymiarCzasuHMS wc = WymiarCzasuHMS.FromInfraSqlHM(txtGodziny._Wartosc.Value);
-                            // Exactly 24 hours passes this check, and a value such as 24:30 is not
-                            // rejected because the check only looks at the hours.
-                            if(wc.Godziny > 24) {
+                            // Exactly 24 hours passes this check, and a value such as 24:30 is
+                            // rejected because the minutes are also checked at 24 hours.
+                            if(wc.Godziny > 24 || (wc.Godziny == 24 && wc.Minuty > 0)) {
                                 erpBlad.SetIconAlignment(txtGodziny, ErrorIconAlignment.MiddleLeft);
                                 // The negative padding puts the error icon inside the editor's
                                 // left edge, because an icon outside the cell would be drawn over
