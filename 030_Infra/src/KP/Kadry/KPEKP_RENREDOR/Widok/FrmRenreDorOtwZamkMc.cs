@@ -135,6 +135,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             new CntrlFrmRenreDor(ctrl, this.upr, this.warunki).OtwarcieOknaDoEdycji(this); 
           }
         }
+        dialog.Dispose();
       }
     }
 
@@ -181,6 +182,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
           OdswiezDane();
           this.bds.Position = pozycja;
         }
+        dialog.Dispose();
       }
     }
   }
