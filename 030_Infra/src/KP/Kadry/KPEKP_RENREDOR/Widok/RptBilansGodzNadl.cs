@@ -108,6 +108,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                     pole.Subreport.DataSource.Recordset = bsDane;
                     // Per-unit subtotals are filled during rendering in the handler, not here,
                     // because the handler has to know which unit is being printed.
+                    pole.Subreport.StartSection -= PolePodraportStatWgKom_StartSection;
                     pole.Subreport.StartSection += PolePodraportStatWgKom_StartSection;
 
                     //wykryj pustotę
@@ -189,6 +190,7 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
                     pole.Subreport.DataSource.Recordset = bsDane;
                     // The named per-unit subtotals are filled in the StartSection handler as each
                     // unit's section renders.
+                    pole.Subreport.StartSection -= PolePodraportImiennyWgKom_StartSection;
                     pole.Subreport.StartSection += PolePodraportImiennyWgKom_StartSection;
 
                     if (bsDane.Count == 0)
