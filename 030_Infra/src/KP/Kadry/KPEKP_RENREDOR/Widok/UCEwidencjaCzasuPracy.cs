@@ -745,31 +745,35 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
 
         private void btnOdbiorWolnego_Click(object sender, EventArgs e)
         {
-            FrmOdbiorWolnego frmOdbiorWolnego = new FrmOdbiorWolnego(umowaId, rokMiesiac);
-            try
+            using (FrmOdbiorWolnego frmOdbiorWolnego = new FrmOdbiorWolnego(umowaId, rokMiesiac))
             {
-                frmOdbiorWolnego.ShowDialog(this.FindForm());
-                // Data is reloaded whatever the dialog result, since the form may have saved
-                // changes itself.
-                OdswiezDane();
-            }
-            catch (Exception ex)
-            {
-                OknaDialogowe.ErrorSzablon("Wystąpił błąd przy pracy funkcji do odbioru wolnego.", "Odbiór wolnego", ex);
+                try
+                {
+                    frmOdbiorWolnego.ShowDialog(this.FindForm());
+                    // Data is reloaded whatever the dialog result, since the form may have saved
+                    // changes itself.
+                    OdswiezDane();
+                }
+                catch (Exception ex)
+                {
+                    OknaDialogowe.ErrorSzablon("Wystąpił błąd przy pracy funkcji do odbioru wolnego.", "Odbiór wolnego", ex);
+                }
             }
         }
 
         private void btnOdwolajWolne_Click(object sender, EventArgs e)
         {
-            FrmOdwolajWolne frmOdwolajWolne = new FrmOdwolajWolne(umowaId, rokMiesiac.Rok);
-            try
+            using (FrmOdwolajWolne frmOdwolajWolne = new FrmOdwolajWolne(umowaId, rokMiesiac.Rok))
             {
-                frmOdwolajWolne.ShowDialog(this.FindForm());
-                OdswiezDane();
-            }
-            catch (Exception ex)
-            {
-                OknaDialogowe.ErrorSzablon("Wystąpił błąd przy pracy funkcji do odwołania wolnego.", "Odwołaj wolne", ex);
+                try
+                {
+                    frmOdwolajWolne.ShowDialog(this.FindForm());
+                    OdswiezDane();
+                }
+                catch (Exception ex)
+                {
+                    OknaDialogowe.ErrorSzablon("Wystąpił błąd przy pracy funkcji do odwołania wolnego.", "Odwołaj wolne", ex);
+                }
             }
         }
 
