@@ -258,12 +258,14 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             {
                 PrzedzialCzasu urlop = null;
                 // Passing no period opens the dialog for a new plan rather than for editing one.
-                FrmPlanUrlopowDopisz frm = new FrmPlanUrlopowDopisz(upr, NrEwid, TypUmowyOPrace, urlop);
-                if (frm.ShowDialog(this.FindForm()) == DialogResult.OK)
+                using (FrmPlanUrlopowDopisz frm = new FrmPlanUrlopowDopisz(upr, NrEwid, TypUmowyOPrace, urlop))
                 {
-                    CntrlHarmonogramy cntrl = new CntrlHarmonogramy(upr);
-                    cntrl.DopiszPlanUrlopu(frm.Wartosc);
-                    OdswiezDane();
+                    if (frm.ShowDialog(this.FindForm()) == DialogResult.OK)
+                    {
+                        CntrlHarmonogramy cntrl = new CntrlHarmonogramy(upr);
+                        cntrl.DopiszPlanUrlopu(frm.Wartosc);
+                        OdswiezDane();
+                    }
                 }
             }
             catch (Exception ex)
