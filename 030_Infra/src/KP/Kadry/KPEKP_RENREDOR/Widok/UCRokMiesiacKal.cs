@@ -27,6 +27,8 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
         private StatusMiesiacaEnum statusMiesiecy = StatusMiesiacaEnum.Wszystkie;
         private bool walidacjaAutomatyczna = true;
         private bool wymagane = true;
+        private bool przyciskSzukajWidoczny = true;
+        private bool pokazujKomentarz = true;
 
         /// <summary>
         /// Konstruktor
@@ -98,13 +100,14 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
         [DefaultValue(true)]
         public bool PrzyciskSzukajWidoczny
         {
-            get { return pnlBtnSzukaj.Visible; }
+            get { return przyciskSzukajWidoczny; }
 
             set
             {
                 // The event is raised only on an actual change. Setting the same value is a no-op.
                 if (PrzyciskSzukajWidoczny != value)
                 {
+                    przyciskSzukajWidoczny = value;
                     pnlBtnSzukaj.Visible = value;
                     OnPrzyciskSzukajWidocznyChanged();
                 }
@@ -136,12 +139,13 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
         [Category("Infra")]
         public bool PokazujKomentarz
         {
-            get { return lblKomentarz.Visible; }
+            get { return pokazujKomentarz; }
             set 
             {
                 // The event is raised only when visibility really changes.
-                if (lblKomentarz.Visible != value)
+                if (pokazujKomentarz != value)
                 {
+                    pokazujKomentarz = value;
                     lblKomentarz.Visible = value;
                     OnPokazujKomentarzChanged();
                 }
@@ -345,7 +349,12 @@ namespace Infra.KP.Kadry.KPEKP_RENREDOR.Widok
             // Set after the flag is cleared, so listeners get the final choice as one change. It
             // stays 0 (the first listed month) when neither the dialog result nor the previous row
             // is searched for. It is -1 when a search finds nothing.
+            int pozycjaPrzed = bds.Position;
             bds.Position = indeksDoWybrania;
+            if (bds.Position == pozycjaPrzed)
+            {
+                bds_CurrentChanged(bds, EventArgs.Empty);
+            }
         }
 
         private void PobierzOkresy()
