@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Infra.KP.Dziedzinowa;
+using Infra.KP.Kadry.KPPLA;
 using Xunit;
 
 namespace Infra.Tests.KP
@@ -51,6 +52,25 @@ namespace Infra.Tests.KP
             Assert.Equal(1080m, s.SPodatek);
             Assert.Equal(1200m, s.SKwotaUlgi);
             Assert.Equal(20000m - 950m - 2604.90m - 100m, s.SDoPodatku);
+        }
+
+        [Fact]
+        public void PodatekWgProgow_TrzyProgi_DochodWTrzecimProgu()
+        {
+            // Progi 12% do 100000, 20% do 150000, 32% powyżej: dochód 160000 daje 12000 + 10000 + 3200.
+            foreach (string sql in new[] {
+                "delete from KPLimityNaglowki where NrTablicyKP = 1",
+                "delete from KPLimityRok where NrTablicyKP = 1",
+                "insert into KPLimityNaglowki(NrTablicyKP, NazwaSkr, Kalendarzowo, RazyEtat, CzyKategorie, CzyProgresja) values (1, 'Progi', 0, 0, 0, 1)",
+                "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (1, '2024-01-01', 1, 1, 12, 0, 100000)",
+                "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (1, '2024-01-01', 2, 1, 20, 100000, 150000)",
+                "insert into KPLimityRok(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinRok, MaxRok) values (1, '2024-01-01', 3, 1, 32, 150000, 0)" })
+                baza.PolBezW(sql);
+
+            new CntrlKPPla(upr).KPPLA_PODATEK_WgProgu(1, 2024, 160000m, out decimal? podatek, out decimal? stopa);
+
+            Assert.Equal(25200m, podatek);
+            Assert.Equal(32m, stopa);
         }
     }
 }

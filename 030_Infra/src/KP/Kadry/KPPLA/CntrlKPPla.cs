@@ -668,7 +668,7 @@ namespace Infra.KP.Kadry.KPPLA
                 pld.DrukujZPodgladem(bsROB,
                                     (zak != null ? "{191} : " + zak.naZak : ""),
                                     "{604} : " + (gru == "P" ? "Podstawowe" : "Dodatkowe"),
-                                    "{505} : " + (skl == null ? "Wszystkie" : GarmeTor.XSlSkPl.DajNazweSkr(skl)),
+                                    "{505} : " + (string.IsNullOrEmpty(skl) ? "Wszystkie" : GarmeTor.XSlSkPl.DajNazweSkr(skl)),
                                     wartA != "" ? "{511} : " + wartA : "",
                                     wartaOd != 0 ? "{509} : " + wartaOd.ToString() : "",
                                     "{512} : " + dat.ToShortDateString(),
@@ -1778,13 +1778,13 @@ namespace Infra.KP.Kadry.KPPLA
                         kla.MaxRok = 99999999;
 
                     // Brackets are walked in ascending order. A full bracket adds rate × (max −
-                    // min), and the income is reduced by the bracket's max, not by its width. The
+                    // min), and the income is reduced by the bracket's width. The
                     // last bracket reached is taxed on what remains. The highest rate touched is
                     // reported as the rate.
                     if (dochod > kla.MaxRok)
                     {
                         podatek = podatek + ((kla.Stopa * (kla.MaxRok - kla.MinRok)) / 100);
-                        dochodD = dochodD - kla.MaxRok;
+                        dochodD = dochodD - (kla.MaxRok - kla.MinRok);
                         stopa = Math.Max(stopa.Value, kla.Stopa);
                     }
                     else
