@@ -131,7 +131,9 @@ namespace Infra.KP.Kadry.KPPLA
                 int lp = dsKoszty.KPLimityWybor.FirstIndexOf(r => r.Kateg == ent.kosztyKategoria);
                 if (lp >= 0)
                 {
+                    blokadaZdarzeniaKategorii = true;
                     cmbKategoriaKoszty.SelectedIndex = lp;
+                    blokadaZdarzeniaKategorii = false;
                 }
             }
             else
@@ -149,7 +151,9 @@ namespace Infra.KP.Kadry.KPPLA
                 int lp = dsUlga.KPLimityWybor.FirstIndexOf(r => r.Kateg == ent.ulgaKategoria);
                 if (lp >= 0)
                 {
+                    blokadaZdarzeniaKategorii = true;
                     cmbKategoriaUlga.SelectedIndex = lp;
+                    blokadaZdarzeniaKategorii = false;
                 }
             }
             else
