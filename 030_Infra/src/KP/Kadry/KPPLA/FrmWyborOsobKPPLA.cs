@@ -131,7 +131,7 @@ namespace Infra.KP.Kadry.KPPLA
         /// </summary>
         private void btnPodatki_Click(object sender, EventArgs e)
         {
-            FrmPlaPodatkiWarPocz frmPodatkiWarPocz = new FrmPlaPodatkiWarPocz();
+            using (FrmPlaPodatkiWarPocz frmPodatkiWarPocz = new FrmPlaPodatkiWarPocz())
 
             if (frmPodatkiWarPocz.ShowDialog(this) == DialogResult.OK)
             {
@@ -178,7 +178,7 @@ namespace Infra.KP.Kadry.KPPLA
                 // moment of the click.
                 KontekstWybranychOsob kontekst = DajKontekst();
 
-                FrmPlaStaleWarPocz frmStaleWarPocz = new FrmPlaStaleWarPocz(upr);
+                using (FrmPlaStaleWarPocz frmStaleWarPocz = new FrmPlaStaleWarPocz(upr))
 
                 if (frmStaleWarPocz.ShowDialog(this) == DialogResult.OK) // wybór typu umowy
                 {
@@ -219,13 +219,16 @@ namespace Infra.KP.Kadry.KPPLA
             CntrlKPOkresyObrachunkowe cntrlOper = new CntrlKPOkresyObrachunkowe(upr);
             var miesiacObrachunkowy = cntrlOper.DajMiesiacObrachunkowyKP();
             if (miesiacObrachunkowy == null)
+            {
                 MessageBox.Show("Nie można wyznaczyć okresu sprawozdawczego", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             try
             {
                 KontekstWybranychOsob kontekst = DajKontekst();
 
-                FrmPlaZasilkiWarPocz frmZasilkiWarPocz = new FrmPlaZasilkiWarPocz(upr);
+                using (FrmPlaZasilkiWarPocz frmZasilkiWarPocz = new FrmPlaZasilkiWarPocz(upr))
 
                 if (frmZasilkiWarPocz.ShowDialog(this) == DialogResult.OK) // wybór typu umowy
                 {
@@ -360,8 +363,9 @@ namespace Infra.KP.Kadry.KPPLA
             {
                 cntrl.KPPLA_WYPLATY_AkcjeZbiorowe_DRUK(this);
             }
-            catch
+            catch (Exception ex)
             { 
+                OknaDialogowe.ErrorSzablon("Wystąpił błąd w funkcji zbiorowego wydruku kartoteki zarobkowej", "Błąd", ex);
             
             }
         }
@@ -372,8 +376,9 @@ namespace Infra.KP.Kadry.KPPLA
             {
                 cntrl.KPPLA_ZASILKI_AkcjeZbiorowe_MinimalnyZASILEKMc(this);
             }
-            catch
+            catch (Exception ex)
             {
+                OknaDialogowe.ErrorSzablon("Wystąpił błąd w funkcji zbiorowego wyrównania miesięcznego zasiłku macierzyńskiego", "Błąd", ex);
 
             }
         }
