@@ -42,9 +42,9 @@ namespace Infra.KP.Kadry.KPPLA_PODATKI
         public bool TworzWydruk(char typPodatku, int wariant, string kod, DateTime okresOd, DateTime okresDo, string zaklad, Uprawnienia upr)
         {
             this.upr = upr;
-            // Counts months from the month numbers only, so the range must lie within one year.
+            // Counts months from the year and month numbers, so the range may cross years.
             // For example, 2024-03-10 to 2024-05-20 gives 5 - 3 + 1 = 3 passes.
-            int iloscMiesiecy = okresDo.Month - okresOd.Month + 1;
+            int iloscMiesiecy = (okresDo.Year - okresOd.Year) * 12 + okresDo.Month - okresOd.Month + 1;
             DateTime okresOdTemp = okresOd;
             // The first slice ends on the last day of the start month, clipped to okresDo. For
             // example, a start of 2024-03-10 gives an end of 2024-03-31.
@@ -54,12 +54,10 @@ namespace Infra.KP.Kadry.KPPLA_PODATKI
 
             string okres = okresOd.ToShortDateString() + " - " + okresDo.ToShortDateString();
             string typPodatkuOb = typPodatku == 'Z' ? "Zaliczka" : "Ryczałt";
-            // This label is captured by the Params row on the next line, so the later reassignment
-            // with the income name never reaches the printout.
+            // This label is completed with the income name below, before the Params row is added.
             string rodzPrzychTemp = kod == "" ? "Wszystkie" : kod;
             string wariantOb = wariant == 1 ? "Imienny" : "Zbiorczy";
             DSKPPLA_Podatki_DRUK_01_Wydruk ds = new DSKPPLA_Podatki_DRUK_01_Wydruk();
-            ds.Params.AddParamsRow(okres, typPodatkuOb, rodzPrzychTemp, zaklad, wariantOb);
             BindingSource bdsParym = new BindingSource(ds, ds.Params.TableName);
             repOpis.DataSource.Recordset = bdsParym;
 
@@ -76,6 +74,7 @@ namespace Infra.KP.Kadry.KPPLA_PODATKI
             {
                 KPSlRodzPrzy.DajWszystko(ds);
             }
+            ds.Params.AddParamsRow(okres, typPodatkuOb, rodzPrzychTemp, zaklad, wariantOb);
 
             // One pass per month slice. Inside it, KPPodatki is reloaded for each income type, so
             // only WydrukZaliczka builds up across passes.
