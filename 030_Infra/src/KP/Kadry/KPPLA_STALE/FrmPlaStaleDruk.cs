@@ -334,6 +334,7 @@ namespace Infra.KP.Kadry.KPPLA_STALE
             XZaklady wybrano = ctrlZak.Szukaj(xOkres, this);
             if (wybrano != null)
             {
+                zaklad = wybrano;
                 pskZaklady.Text = wybrano.syZak;
             }
         }
