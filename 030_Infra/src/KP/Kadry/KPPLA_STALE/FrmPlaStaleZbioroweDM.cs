@@ -63,6 +63,7 @@ namespace Infra.KP.Kadry.KPPLA_STALE
                 this.lblPoprzedniaWartosc.Visible = true;
                 this.cmbPoprzedniaWartosc.Visible = true;
                 this.cmbPoprzedniaWartosc.Enabled = true;
+                this.OdswiezListePoprzednichWartosci();
             }
         }
 
