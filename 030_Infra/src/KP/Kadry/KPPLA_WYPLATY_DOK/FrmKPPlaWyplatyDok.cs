@@ -106,8 +106,9 @@ namespace Infra.KP.Kadry.KPPLA_WYPLATY_DOK
                     dg._UstawNaWierszu("TypDok", dok.typDok, "SymbolDok", dok.symbolDok, "NazwaDok", dok.nazwaDok);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -173,8 +174,9 @@ namespace Infra.KP.Kadry.KPPLA_WYPLATY_DOK
                     dg._UstawNaWierszu("TypDok", dok.typDok, "SymbolDok", dok.symbolDok, "NazwaDok", dok.nazwaDok);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
             }
         }
 
