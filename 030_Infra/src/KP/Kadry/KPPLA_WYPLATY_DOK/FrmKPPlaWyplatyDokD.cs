@@ -138,6 +138,7 @@ namespace Infra.KP.Kadry.KPPLA_WYPLATY_DOK
 
 
             // Numer kolejny do dokumentu
+            dataDok = cntrl.dataDok;
             int nrKolejny = KPDokPrac.DajNastepnyNumer(txtSymbolDziennika.Text, (DateTime)dataDok);
             // Journal key is symbol, underscore, document-date year, underscore, sequence padded
             // to 10 digits; for symbol "PL", 2024 and number 37 it gives "PL_2024_0000000037". It
@@ -242,8 +243,9 @@ namespace Infra.KP.Kadry.KPPLA_WYPLATY_DOK
                 }
                 Wzorce.DajWszystkoKategoriaTyp(ds, cntrl.DajKategorie(), typDok);
             }
-            catch
+            catch (Exception ex)
             {
+                OknaDialogowe.ErrorSzablon("Wystąpił błąd przy pobieraniu wzorców dokumentów: " + ex.Message, "Błąd", ex);
             }
             cmbWzorDok._ClearErrors();
         }
