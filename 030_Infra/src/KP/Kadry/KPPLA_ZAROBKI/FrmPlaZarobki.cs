@@ -176,6 +176,7 @@ namespace Infra.KP.Kadry.KPPLA_ZAROBKI
             // A height of 0 collapses the grid row so only the no-rights label shows.
             tableLayoutPanel1.RowStyles[0].Height = czyPokazac ? 100 : 0;
             btnDrukuj.Visible = czyPokazac;
+            UkryjPrzyciskiBezUprawnien();
 
             // The summing basis follows the period kind: both settlement-period choices give 'O',
             // both tax-period choices give 'D'.
@@ -440,7 +441,7 @@ namespace Infra.KP.Kadry.KPPLA_ZAROBKI
             warunki.OkresZestawieniaDo = ideOkresDo.Value;
             // Keeps the year in step with the start date; numRok_ValueChanged ignores this because
             // CzyOkresRok is false in this mode.
-            numRok.Value = ideOkresOd.Value.Year;
+            numRok.Value = Math.Max(numRok.Minimum, Math.Min(numRok.Maximum, ideOkresOd.Value.Year));
         }
 
         private void UstawRejestLpWWarunkach()
@@ -482,8 +483,8 @@ namespace Infra.KP.Kadry.KPPLA_ZAROBKI
 
         private void UkryjPrzyciskiBezUprawnien()
         {
-            // Printing also needs the DRUK right; OdswiezDane may show the button again when data
-            // is visible.
+            // Printing also needs the DRUK right; OdswiezDane calls this after setting the button
+            // from the data rights.
             if (!yo.Uprawnienia.CzyUprawniony("KP", "PLA", "ZAROBKI", "DRUK"))
             {
                 btnDrukuj.Visible = false;
@@ -537,6 +538,11 @@ namespace Infra.KP.Kadry.KPPLA_ZAROBKI
             if (formaZaladowana)
             {
                 UstawFormeRodzajOkresu();
+                if (CzyOkresRok)
+                {
+                    UstawRokWWarunkach();
+                }
+
                 OdswiezDane();
             }
         }
@@ -673,6 +679,11 @@ namespace Infra.KP.Kadry.KPPLA_ZAROBKI
 
         private void mnuZaswiadczeniaOZarobkach_Click(object sender, EventArgs e)
         {
+            if (yo.WybranaOsoba == null)
+            {
+                return;
+            }
+
             CntrlKPPLAWYPLATYDOK cKD = new CntrlKPPLAWYPLATYDOK(yo.Uprawnienia);
             cKD.PokazSlownik(yo.WybranaOsoba.NrEwid, yo.WybranaOsoba.SySlow, this);
         }
