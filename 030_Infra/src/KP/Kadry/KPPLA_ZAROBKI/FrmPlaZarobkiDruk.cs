@@ -248,9 +248,10 @@ namespace Infra.KP.Kadry.KPPLA_ZAROBKI
                     WybierzRaport((short)f.WybranyObiekt.nrRaportu.Value);
                     blokadaZmianyRaportu = true;
                     UstawRaportWWarunkach();
-                    blokadaZmianyRaportu = true;
+                    blokadaZmianyRaportu = false;
                 }                            
 
+                f.Dispose();
             }
             catch (Exception ex)
             {
