@@ -406,49 +406,53 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
 
         private void btnObliczNowe_Click(object sender, EventArgs e)
         {
-            FrmPlaZasilkiObliczNowe formCzas = new FrmPlaZasilkiObliczNowe();
-            formCzas.TypUmowy = TypUmowy;
-            // The absence month offered by default comes from the reporting period, which has to
-            // be set before the button is used.
-            formCzas.RokMiesiacAbsencji = new Infra.Typy.RokMiesiac((int)OkresSpraw.rok.Value, (int)OkresSpraw.mies.Value);
-            if (formCzas.ShowDialog(this) == DialogResult.OK)
+            using (FrmPlaZasilkiObliczNowe formCzas = new FrmPlaZasilkiObliczNowe())
             {
-                int dNrEwid = yo.WybranaOsoba.NrEwid;
-                StrukturyDanychKP.TypUmowyEnum dTypUmowy = formCzas.TypUmowy;
-                StrukturyDanychKP.TypUmowyOPraceEnum dGrupaUmow = GrupaUmow;
-                Infra.Typy.RokMiesiac dRokMiesiacAbsencji = formCzas.RokMiesiacAbsencji;
-                Infra.Typy.RokMiesiac dRokMiesiacRozliczeniaAbsencji = formCzas.RokMiesiacRozlizceniaAbsencji;
-                Infra.Typy.RokMiesiac dRokMiesiacRozliczeniaZasilku = formCzas.RokMiesiacRozliczeniaZasilku;
-                Formy.RaportPostepuDialog raportForm = new Formy.RaportPostepuDialog();
-                raportForm.Text = "Obliczanie nowych zasiłków";
-                raportForm.StylPaskaPostepu = ProgressBarStyle.Marquee;
-                raportForm.InformacjaPoczatkowa = "Obliczanie, proszę czekać...";
-                raportForm.MoznaAnulowac = false;
-                // The values are copied into locals before the dialog starts so the calculation
-                // does not read form controls while it runs.
-                raportForm.Logika = (reporter) =>
+                formCzas.TypUmowy = TypUmowy;
+                // The absence month offered by default comes from the reporting period, which has to
+                // be set before the button is used.
+                formCzas.RokMiesiacAbsencji = new Infra.Typy.RokMiesiac((int)OkresSpraw.rok.Value, (int)OkresSpraw.mies.Value);
+                if (formCzas.ShowDialog(this) == DialogResult.OK)
                 {
-                    return cntrl.KPZasilki_Oblicz(dNrEwid, dTypUmowy, dGrupaUmow, dRokMiesiacAbsencji, dRokMiesiacRozliczeniaAbsencji, dRokMiesiacRozliczeniaZasilku);
-                };
-                if (raportForm.ShowDialog(this) == DialogResult.OK)
-                {
-                    // The result is a list of messages for benefits that could not be generated;
-                    // the others are saved regardless, so the data is refreshed either way.
-                    string[] bledy = (string[])raportForm.Wynik;
-                    if (bledy != null && bledy.Length > 0)
-                        MessageBox.Show("Nie udało się wygenerować niektórych zasiłków z poniższych powodów:" + Environment.NewLine + string.Join(Environment.NewLine, bledy), "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    // The number of the last row before the refresh is compared with the last row
-                    // after it; only when it changed is the grid moved to that row, so a run that
-                    // adds nothing keeps the restored position.
-                    int? nrZasiluByl = ds.KPZasChor.LastOrDefault()?.NrZasilku;
-                    OdswiezDane(null);
-                    int? nrZasil = ds.KPZasChor.LastOrDefault()?.NrZasilku;
-                    if (nrZasil != null && (nrZasiluByl == null || nrZasil != nrZasiluByl))
-                        dgZasilki._UstawNaWierszu(ds.KPZasChor.NrZasilkuColumn.ColumnName, nrZasil.Value.ToString());
-                }
-                else if (raportForm.DialogResult == DialogResult.Abort)
-                {
-                    OknaDialogowe.ErrorSzablon("Wystąpił błąd w funkcji wyliczenia okresów zasiłkowych", "Błąd", raportForm.Blad);
+                    int dNrEwid = yo.WybranaOsoba.NrEwid;
+                    StrukturyDanychKP.TypUmowyEnum dTypUmowy = formCzas.TypUmowy;
+                    StrukturyDanychKP.TypUmowyOPraceEnum dGrupaUmow = GrupaUmow;
+                    Infra.Typy.RokMiesiac dRokMiesiacAbsencji = formCzas.RokMiesiacAbsencji;
+                    Infra.Typy.RokMiesiac dRokMiesiacRozliczeniaAbsencji = formCzas.RokMiesiacRozlizceniaAbsencji;
+                    Infra.Typy.RokMiesiac dRokMiesiacRozliczeniaZasilku = formCzas.RokMiesiacRozliczeniaZasilku;
+                    using (Formy.RaportPostepuDialog raportForm = new Formy.RaportPostepuDialog())
+                    {
+                        raportForm.Text = "Obliczanie nowych zasiłków";
+                        raportForm.StylPaskaPostepu = ProgressBarStyle.Marquee;
+                        raportForm.InformacjaPoczatkowa = "Obliczanie, proszę czekać...";
+                        raportForm.MoznaAnulowac = false;
+                        // The values are copied into locals before the dialog starts so the calculation
+                        // does not read form controls while it runs.
+                        raportForm.Logika = (reporter) =>
+                        {
+                            return cntrl.KPZasilki_Oblicz(dNrEwid, dTypUmowy, dGrupaUmow, dRokMiesiacAbsencji, dRokMiesiacRozliczeniaAbsencji, dRokMiesiacRozliczeniaZasilku);
+                        };
+                        if (raportForm.ShowDialog(this) == DialogResult.OK)
+                        {
+                            // The result is a list of messages for benefits that could not be generated;
+                            // the others are saved regardless, so the data is refreshed either way.
+                            string[] bledy = (string[])raportForm.Wynik;
+                            if (bledy != null && bledy.Length > 0)
+                                MessageBox.Show("Nie udało się wygenerować niektórych zasiłków z poniższych powodów:" + Environment.NewLine + string.Join(Environment.NewLine, bledy), "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            // The number of the last row before the refresh is compared with the last row
+                            // after it; only when it changed is the grid moved to that row, so a run that
+                            // adds nothing keeps the restored position.
+                            int? nrZasiluByl = ds.KPZasChor.LastOrDefault()?.NrZasilku;
+                            OdswiezDane(null);
+                            int? nrZasil = ds.KPZasChor.LastOrDefault()?.NrZasilku;
+                            if (nrZasil != null && (nrZasiluByl == null || nrZasil != nrZasiluByl))
+                                dgZasilki._UstawNaWierszu(ds.KPZasChor.NrZasilkuColumn.ColumnName, nrZasil.Value.ToString());
+                        }
+                        else if (raportForm.DialogResult == DialogResult.Abort)
+                        {
+                            OknaDialogowe.ErrorSzablon("Wystąpił błąd w funkcji wyliczenia okresów zasiłkowych", "Błąd", raportForm.Blad);
+                        }
+                    }
                 }
             }
         }
@@ -471,11 +475,13 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
 
             try
             {
-                FrmPlaZasilkiKorekta formCzas = new FrmPlaZasilkiKorekta(yo.Uprawnienia, cntrl, KPZasChor.DataRow2KPZasChor(wskWiersz));
-                if (formCzas.ShowDialog(this) == DialogResult.OK)
+                using (FrmPlaZasilkiKorekta formCzas = new FrmPlaZasilkiKorekta(yo.Uprawnienia, cntrl, KPZasChor.DataRow2KPZasChor(wskWiersz)))
                 {
-                    cntrl.DopiszKPPlaZasilki(formCzas.DaneWprowadzone);
-                    OdswiezDane(formCzas.DaneWprowadzone.nrZasilku);
+                    if (formCzas.ShowDialog(this) == DialogResult.OK)
+                    {
+                        cntrl.DopiszKPPlaZasilki(formCzas.DaneWprowadzone);
+                        OdswiezDane(formCzas.DaneWprowadzone.nrZasilku);
+                    }
                 }
             }
             catch (Exception ex)
@@ -513,15 +519,17 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
                 {
                     try
                     {
-                        FrmPlaZasilkiZmiana formCzas = new FrmPlaZasilkiZmiana(yo.Uprawnienia, cntrl, KPZasChor.DataRow2KPZasChor(wskWiersz));
-                        if (formCzas.ShowDialog(this) == DialogResult.OK)
+                        using (FrmPlaZasilkiZmiana formCzas = new FrmPlaZasilkiZmiana(yo.Uprawnienia, cntrl, KPZasChor.DataRow2KPZasChor(wskWiersz)))
                         {
-                            cntrl.ZmienKPPlaZasilki(formCzas.DaneWprowadzone, formCzas.DaneWprowadzoneAbsenc, formCzas.CzyZmienionoDateCiaglosciPodstawy);
-                            OdswiezDane(formCzas.DaneWprowadzone.nrZasilku);
-                            // A changed base continuity date leaves the stored base out of date,
-                            // so the user is told to recalculate it.
-                            if (formCzas.CzyZmienionoDateCiaglosciPodstawy)
-                                MessageBox.Show("Zmieniono datę ciągłości podstawy. Konieczne jest przeliczenie podstawy zasiłku chorobowego.", "Zmiana daty ciągłości podstawy", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            if (formCzas.ShowDialog(this) == DialogResult.OK)
+                            {
+                                cntrl.ZmienKPPlaZasilki(formCzas.DaneWprowadzone, formCzas.DaneWprowadzoneAbsenc, formCzas.CzyZmienionoDateCiaglosciPodstawy);
+                                OdswiezDane(formCzas.DaneWprowadzone.nrZasilku);
+                                // A changed base continuity date leaves the stored base out of date,
+                                // so the user is told to recalculate it.
+                                if (formCzas.CzyZmienionoDateCiaglosciPodstawy)
+                                    MessageBox.Show("Zmieniono datę ciągłości podstawy. Konieczne jest przeliczenie podstawy zasiłku chorobowego.", "Zmiana daty ciągłości podstawy", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            }
                         }
                     }
                     catch (Exception ex)
@@ -613,11 +621,13 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
 
             try
             {
-                var formCzas = new FrmPlaZasilkiPodstawy(yo.Uprawnienia, cntrl, KPZasChor.DataRow2KPZasChor(wskWiersz));
-                // The data is reloaded whatever the dialog result, since base changes may already
-                // be saved when it closes.
-                formCzas.ShowDialog(this);
-                OdswiezDane((int)wskWiersz.NrZasilku);
+                using (var formCzas = new FrmPlaZasilkiPodstawy(yo.Uprawnienia, cntrl, KPZasChor.DataRow2KPZasChor(wskWiersz)))
+                {
+                    // The data is reloaded whatever the dialog result, since base changes may already
+                    // be saved when it closes.
+                    formCzas.ShowDialog(this);
+                    OdswiezDane((int)wskWiersz.NrZasilku);
+                }
             }
             catch (Exception ex)
             {
