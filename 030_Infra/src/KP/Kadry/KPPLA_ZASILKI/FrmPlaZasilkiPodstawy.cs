@@ -244,8 +244,8 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
                 else
                 {
                     // When no employment-condition changes are returned, the working-time-change
-                    // marker is shown.
-                    this.lblZmianaEtatu.Visible = true;
+                    // marker is hidden.
+                    this.lblZmianaEtatu.Visible = false;
                 }
             }
             else
@@ -753,6 +753,7 @@ namespace Infra.KP.Kadry.KPPLA_ZASILKI
                 catch (Exception ex)
                 {
                     OknaDialogowe.ErrorSzablon("Wystąpił błąd przy zapisie danych do bazy.", "Błąd", ex);
+                    return;
                 }
 
                 // odświeżenie danych
