@@ -159,6 +159,14 @@ namespace Infra.KP.Kadry.KPUC.Logika
             }
 
             // uzupełnij niezredagowane rachunki
+            String rachunekBankowy = String.Empty;
+            if (ent.iloscRatUC > aRach.Length)
+            {
+                XKOPBank bank = XKOPBank.DajObiekt_NrEwid_KodSklNull_PriorytetMin_DoDniaNull_OdDniaMax(ent.nrEwid);
+                if (bank != null)
+                    rachunekBankowy = bank.rachunek;
+                Array.Resize(ref aRach, ent.iloscRatUC);
+            }
             for (int i = 0; i < ent.iloscRatUC - iPozycijeZredagowane; i++)
             {
                 int iYear = dateRecent.AddMonths((i + 1) * ent.ilMcyPowt).Year;
@@ -175,8 +183,13 @@ namespace Infra.KP.Kadry.KPUC.Logika
                     dataOd = ent.dataUmowyDo;
                 }
 
-                // When the contract now has more instalments than bills exist, the index runs past
-                // the array and the exception is swallowed, so no new bills are added here.
+                // When the contract now has more instalments than bills exist, the array was
+                // extended above and the missing bills are created here.
+                if (aRach[i + iPozycijeZredagowane] == null)
+                    aRach[i + iPozycijeZredagowane] = new KPUCRachunki(
+                        ent.nrEwid, ent.typUmowy, ent.nrUmowy, dataOd, 0, "", false, '\0'
+                        , rachunekBankowy, upr.Login, DateTime.Now
+                    );
                 try
                 {
                     aRach[i + iPozycijeZredagowane].dataRachunku = dataOd;
@@ -241,6 +254,7 @@ namespace Infra.KP.Kadry.KPUC.Logika
             bool zakonczone = false;
 
             KPUCRachunki[] aKPUCRachunki;
+            int iIstniejace = KPUCRachunki.DajRachunkiDlaUmowy(ent.nrEwid, ent.nrUmowy, ent.typUmowy).Length;
             aKPUCRachunki = ZmodyfikujKPUCRachunki(ent);
 
             if (aKPUCRachunki == null)
@@ -289,7 +303,7 @@ namespace Infra.KP.Kadry.KPUC.Logika
                 {
                     for (int i = 0; i < aKPUCRachunki.Length; i++)
                     {
-                        if (zakonczone)
+                        if (zakonczone || i >= iIstniejace)
                             aKPUCRachunki[i].Dopisz();
                         else
                             aKPUCRachunki[i].Modyfikuj(aKPUCRachunki[i].nrRachunku.Value, aKPUCRachunki[i].dataRachunku.Value);
