@@ -245,9 +245,19 @@ namespace Infra.KP.Kadry.KPUC.Widok
             sd.Show();
             // Deletion is refused if either payment source has entries for this contract; both
             // lookups use number, contract number and type.
-            bool czySaWyplaty =
-                   KPUCRachunki.SprawdzCzySaWyplaty(kpkupic.nrEwid, kpkupic.nrUmowy, kpkupic.typUmowy)
-                || KPWyplatySkladniki.SprawdzCzySaWyplaty(kpkupic.nrEwid, kpkupic.nrUmowy, kpkupic.typUmowy);
+            bool czySaWyplaty;
+            try
+            {
+                czySaWyplaty =
+                       KPUCRachunki.SprawdzCzySaWyplaty(kpkupic.nrEwid, kpkupic.nrUmowy, kpkupic.typUmowy)
+                    || KPWyplatySkladniki.SprawdzCzySaWyplaty(kpkupic.nrEwid, kpkupic.nrUmowy, kpkupic.typUmowy);
+            }
+            catch (Exception exSpr)
+            {
+                sd.Close();
+                OknaDialogowe.UsuniecieNiePowiodloSie(this, exSpr);
+                return;
+            }
             sd.Close();
 
             if (czySaWyplaty)
@@ -307,7 +317,10 @@ namespace Infra.KP.Kadry.KPUC.Widok
                   wybranaOsobaKOP.SymbolXNagObEw,
                   CntrlKPDOKPRAC.TypUmowy.UC, this);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                OknaDialogowe.AsteriskSzablon(ex.Message, "Uwaga");
+            }
         }
 
         /// <summary>
