@@ -198,7 +198,7 @@ namespace Infra.KP.Kadry.KPUC.Widok
             // nudIloscRat
             // 
             this.nudIloscRat._CyfrPoPrzecinku = 0;
-            this.nudIloscRat._CyfrPrzedPrzecinkiem = 2;
+            this.nudIloscRat._CyfrPrzedPrzecinkiem = 3;
             this.nudIloscRat._KontrolujDlugosc = true;
             this.nudIloscRat._NazwaPola = "Ilość rat";
             this.nudIloscRat.ButtonImages.DropImage = ((System.Drawing.Image)(resources.GetObject("resource.DropImage2")));
