@@ -172,9 +172,9 @@ namespace Infra.KP.Kadry.KPUC.Widok
         {
             try
             {
-                // Kind '1' is ordinary employment, which this dialog rejects; a null value throws
-                // inside the try and passes as valid.
-                if ((rodz_um.Wartosc as KPSlUmowy).typUmowy == '1')
+                // Kind '1' is ordinary employment, which this dialog rejects; an empty value is
+                // rejected too.
+                if (rodz_um.Wartosc == null || (rodz_um.Wartosc as KPSlUmowy).typUmowy == '1')
                 {
                     e.CriticalError = true;
                     e.ErrorMessage = "Proszę wypełnić poprawną wartością (to nie jest rodzaj umowy cywilnoprawnej)";
@@ -229,12 +229,12 @@ namespace Infra.KP.Kadry.KPUC.Widok
                     DateTime.Now
                 );
 
-            // When editing, the number and income code are kept only if the start date stays on
-            // the same day; any other start date takes the newly fetched number and an empty
-            // income code.
+            // When editing, the number and income code are kept only if the start date stays in
+            // the same year; a start date in another year takes the newly fetched number and an
+            // empty income code.
             if (modyfikowany != null)
             {
-                if (entKpkUmowa.dataUmowyOd.Date == modyfikowany.dataUmowyOd.Date)
+                if (entKpkUmowa.dataUmowyOd.Date.Year == modyfikowany.dataUmowyOd.Date.Year)
                 {
                     entKpkUmowa.nrUmowy = modyfikowany.nrUmowy;
                     entKpkUmowa.kodPrzych = modyfikowany.kodPrzych;
