@@ -88,7 +88,7 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
 
         /// <summary>
         /// Refills the selection list of people for the current register symbol. Read errors are
-        /// swallowed, so the list can stay empty after clearing.
+        /// reported in a message box, and the list can stay empty after clearing.
         /// </summary>
         public virtual void WczytanieDanychWYBOROSOBDataSet()
         {
@@ -103,8 +103,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
                 Infra.GarmeTor.XKP.XKOP.DajXKOPEWOSwgDS(WyborOsobDataSet.ObiektDataSet, WyborOsobDataSet.XKOPforWYBOROSOB.TableName, SymbolXNagObEw);
                 Infra.KP.Slowniki.KPSlKOrg.DajNazwyObszarSlownika(XKPConst.SymbolSlKOrg, WyborOsobDataSet.ObiektDataSet);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -125,8 +126,9 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
                 string tablename = WyborOsobDataSet.XKOPforWYBOROSOB.TableName;
                 Infra.GarmeTor.XKP.XKOP.DajXKOPEWOSwgDS(WyborOsobDataSet.ObiektDataSet, WyborOsobDataSet.XKOPforWYBOROSOB.TableName, SymbolXNagObEw,nrewid);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

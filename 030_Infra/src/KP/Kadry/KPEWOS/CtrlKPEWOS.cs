@@ -61,7 +61,7 @@ namespace Infra.KP.Kadry.KPEWOS
             if (ctrlkontekstowa is CtrlKPEWOS)
                 return (CtrlKPEWOS)ctrlkontekstowa;
             CtrlKPEWOS cntrl = DajUchwytWKontekscie(ctrlkontekstowa.WyborOsobKontekst, ctrlkontekstowa.UprawnieniaOperatora);
-            if (ctrlkontekstowa.WybranaOsoba != null)
+            if (cntrl != null && ctrlkontekstowa.WybranaOsoba != null)
                 cntrl.wybranaOsoba = ctrlkontekstowa.WybranaOsoba;
             return cntrl;
         }

@@ -66,7 +66,7 @@ namespace Infra.KP.Kadry.KPZATR
 
         /// <summary>
         /// An existing CtrlKPZATR is returned as is. Otherwise a new controller shares the caller's
-        /// selection context and inherits its selected person. This throws if initialisation fails,
+        /// selection context and inherits its selected person. This returns null if initialisation fails,
         /// because DajUchwytWKontekscie then returns null.
         /// </summary>
         public static CtrlKPZATR WywolanieInterfejsem(ICtrlKontekstowaXKOP ctrlkontekstowa)
@@ -74,7 +74,7 @@ namespace Infra.KP.Kadry.KPZATR
             if (ctrlkontekstowa is CtrlKPZATR)
                 return ctrlkontekstowa as CtrlKPZATR;
             CtrlKPZATR cntrl = DajUchwytWKontekscie(ctrlkontekstowa.WyborOsobKontekst, ctrlkontekstowa.UprawnieniaOperatora);
-            if (ctrlkontekstowa.WybranaOsoba != null)
+            if (cntrl != null && ctrlkontekstowa.WybranaOsoba != null)
                 cntrl.WybranaOsoba = ctrlkontekstowa.WybranaOsoba;
 
             return cntrl;
@@ -197,8 +197,8 @@ namespace Infra.KP.Kadry.KPZATR
         #region WczytanieDanych
         #region Wyborosob
         /// <summary>
-        /// The selection data are cleared before loading. A failed load is swallowed, so the
-        /// selection can stay empty without any message.
+        /// The selection data are cleared before loading. A failed load is reported in a message
+        /// box, and the selection can stay empty.
         /// </summary>
         public virtual void WczytanieDanychWYBOROSOBDataSet()
         {
@@ -212,12 +212,15 @@ namespace Infra.KP.Kadry.KPZATR
                 XKOP.DajXKOPEWOSwgDS(WyborOsobDataSet.ObiektDataSet, WyborOsobDataSet.XKOPforWYBOROSOB.TableName, SymbolXNagObEw);
                 KPSlKOrg.DajNazwyObszarSlownika(XKPConst.SymbolSlKOrg, WyborOsobDataSet.ObiektDataSet);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
         /// Loads one person into the selection data without clearing it first, so earlier rows stay
-        /// in place. Errors are swallowed.
+        /// in place. Errors are reported in a message box.
         /// </summary>
         public void WczytanieNrEwidWYBOROSOBDataSet(int nrewid)
         {
@@ -229,7 +232,10 @@ namespace Infra.KP.Kadry.KPZATR
                 String t = WyborOsobDataSet.XKOPforWYBOROSOB.TableName;
                 XKOP.DajXKOPEWOSwgDS(WyborOsobDataSet.ObiektDataSet, WyborOsobDataSet.XKOPforWYBOROSOB.TableName, SymbolXNagObEw, nrewid);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         #endregion
