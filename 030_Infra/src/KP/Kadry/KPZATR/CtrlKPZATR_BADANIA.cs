@@ -164,7 +164,7 @@ namespace Infra.KP.Kadry.KPZATR
 
         /// <summary>
         /// Either the general EDYCJA right or the specific NOWY right is enough. Returns null when
-        /// the dialog is not confirmed, and then nothing is saved.
+        /// no contract is chosen or the dialog is not confirmed, and then nothing is saved.
         /// </summary>
         public KPKOPBadania Dopisz(IWin32Window oknoRodzica)
         {
@@ -177,6 +177,11 @@ namespace Infra.KP.Kadry.KPZATR
 
             KPKUPiC wybranaUmowa = cntrlKPZATR.WybranaUmowa;
             KPKOPBadania ent = null;
+
+            if (wybranaUmowa == null)
+            {
+                return ent;
+            }
 
             FrmKPZATR_BADANIA_Dopisz okno = new FrmKPZATR_BADANIA_Dopisz(upr);
             // The new examination is tied to the person and contract of WybranaUmowa, so a

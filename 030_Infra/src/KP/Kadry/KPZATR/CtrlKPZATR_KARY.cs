@@ -176,10 +176,12 @@ namespace Infra.KP.Kadry.KPZATR
 
 			KPKOPKary kara = null;
 
+			// Without a chosen contract nothing is added and null is returned.
+			if (kpkupic == null)
+				return kara;
+
 			FrmKPZATR_KARY_Dopisz form = new FrmKPZATR_KARY_Dopisz(upr);
 
-			// Dereferences WybranaUmowa without a check, so a person must have a contract before a
-			// penalty is added.
 			if (form.Dopisz(kpkupic.nrEwid, kpkupic.typUmowy, kpkupic.nrUmowy, oknoRodzica) == DialogResult.OK)
 			{
 				kara = form.KPKOPKary;

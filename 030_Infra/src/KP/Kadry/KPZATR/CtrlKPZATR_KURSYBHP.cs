@@ -115,9 +115,11 @@ namespace Infra.KP.Kadry.KPZATR
             KPKUPiC kpkupic_ = this.cntrlKPZATR.WybranaUmowa;
             KPKOPKursBHP ent = null;
 
+            // Without a chosen contract nothing is added and null is returned.
+            if (kpkupic_ == null)
+                return ent;
+
             FrmKPZATR_KURSYBHP_Dopisz frm = new FrmKPZATR_KURSYBHP_Dopisz(uprawnienia);
-            // Assumes a contract is selected; with WybranaUmowa null this dereference fails before
-            // the dialog opens.
             if (frm.Dopisz(kpkupic_.nrEwid, kpkupic_.typUmowy, kpkupic_.nrUmowy, oknoRodzica) == DialogResult.OK)
             {
                 ent = frm.KPKOPKursBHP;

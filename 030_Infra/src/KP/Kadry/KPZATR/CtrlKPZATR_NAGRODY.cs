@@ -131,10 +131,12 @@ namespace Infra.KP.Kadry.KPZATR
 			{
 				throw new BrakUprawnienException();
 			}
-			// WybranaUmowa can be null after loading, and its fields are read without a check, so
-			// a contract must be selected before this call.
+			// WybranaUmowa can be null after loading; without a chosen contract nothing is added
+			// and null is returned.
 			KPKUPiC umowa = cntrlKPZATR.WybranaUmowa;
 			KPKOPNagrody ent = null;
+			if (umowa == null)
+				return ent;
 			FrmKPZATR_NAGRODY_Dopisz frm = new FrmKPZATR_NAGRODY_Dopisz(uprawnieniaOperatora);
 			// With a cancelled dialog nothing is saved and null is returned.
 			if (frm.Dopisz(umowa.nrEwid, umowa.typUmowy, umowa.nrUmowy, oknoRodzica) == DialogResult.OK)
