@@ -340,6 +340,10 @@ namespace Infra.KP.Kadry.KPZATR
                 //WAŻNE UsunZapis musi byc po usunięciu z bazy
                 if (kplimityabsprac.Usun()) {
                     KPLimityAbsPracInfraTable.UsunZapis(kplimityabsprac, dataset.KPLimityAbsPrac);
+                } else {
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
+                    return false;
                 }
             } catch (Exception) {
                 baza.ZamknijTransakcje(false);
@@ -656,6 +660,7 @@ namespace Infra.KP.Kadry.KPZATR
             if (limitnastepny.dataUprawn.Year == datazmiany.Year && limitnastepny.dataUprawn > datazmiany) {
                 onbr = limitnastepny.dataUprawn;
                 nbr = TypZmianyLimityAbsencji.Staz;
+                Oblicz_KP_URLOP_PRZYS(onbr, kodskl, kpkupic, nbr);
             }
         }
 
