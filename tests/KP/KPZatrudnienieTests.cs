@@ -270,5 +270,20 @@ namespace Infra.Tests.KP
             var staz = new Infra.KP.Dziedzinowa.KPUPStaz(1, '1', "U1", 1) { zalicz = 'T', dataCiagl = new DateTime(2020, 1, 1) };
             Assert.Equal(4m, Infra.KP.Dziedzinowa.KPUPStaz.LICZSTAZ(staz, new DateTime(2023, 12, 31)));
         }
+
+        /// <summary>
+        /// Wymiar stażu do płacy w miesiącu rocznicy (nagłówek z dniem obliczania '3'): data ciągłości 29 lutego, luty roku
+        /// nieprzestępnego; rocznica przypada wtedy na ostatni dzień lutego, wymiar z tablicy stażowej.
+        /// </summary>
+        [Fact]
+        public void StazDoPlacy_Ciaglosc29Lutego_LutyRokuNieprzestepnego()
+        {
+            baza.PolBezW("insert into KPStazNaglowki(RodzStazu, NazwaSkr, DzienObliczWymiaruPlace, RodzStazPowiazany, KodSkl) values (3, 'Dodatek stażowy', '3', 0, 'DS')");
+            baza.PolBezW("insert into KPStazTWymiary(RodzStazu, NrTablicySt, DataZmiany, StazMin, StazMax, Wymiar) values (3, 1, '2020-01-01', 0, 99, 5)");
+            baza.PolBezW("insert into KPUPStaz(NrEwid, TypUmowy, NrUmowy, RodzStazu, Zalicz, DataCiagl, NrTablicySt) values (1, '1', 'U1', 3, 'T', '2020-02-29', 1)");
+            decimal wymiar;
+            CtrlKPZATR_STAZ.KPSkladniki_Daj_Staz(false, "DS", 1, '1', "U1", new DateTime(2023, 2, 10), out wymiar);
+            Assert.Equal(5m, wymiar);
+        }
     }
 }

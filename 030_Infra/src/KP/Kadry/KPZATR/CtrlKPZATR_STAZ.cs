@@ -227,13 +227,12 @@ namespace Infra.KP.Kadry.KPZATR
                 {
                     PrzedzialCzasu przedzial = przedzialy[i];
 
-                    // A period that starts after the base date is cleared. The check below still
-                    // reads the original period, so that slot is then replaced by a reversed range
-                    // from the start back to the base date, not left null.
+                    // A period that starts after the base date is cleared. A period that only ends
+                    // after it is cut back to end on the base date.
                     if (przedzial.DataOd > dataBazowa)
                         przedzialy[i] = null;
 
-                    if (przedzial.DataDo > dataBazowa)
+                    else if (przedzial.DataDo > dataBazowa)
                         przedzialy[i] = new PrzedzialCzasu(przedzial.DataOd, dataBazowa);
                 }
 
@@ -419,7 +418,7 @@ namespace Infra.KP.Kadry.KPZATR
             //Ta fragment wprowadza scalanie wymiarów dla wzajemnie uzupe³niaj¹cych siê pol.
             if (nag.rodzStazPowiazany > 0 && zeStazemPowiazanym == true)
             {
-                lLMMDD1Pow = KPUPStaz.LICZSTAZ(KPUPStaz.DajObiekt(nrEwid, typUmowy, nrUmowy, nag.rodzStazPowiazany), new DateTime(dataZmiany.Year, dataZmiany.Month, 1));
+                lLMMDD1Pow = KPUPStaz.LICZSTAZ(KPUPStaz.DajObiekt(nrEwid, typUmowy, nrUmowy, nag.rodzStazPowiazany), new DateTime(dataZmiany.Year, dataZmiany.Month, 1).AddDays(-1));
             }
 
             if (lLMMDD1Pow > 0M)
@@ -487,9 +486,9 @@ namespace Infra.KP.Kadry.KPZATR
                 case '3':
                     if (dataZmiany.Month == staz.dataCiagl.Month)
                     {
-                        // Building this date throws when the anniversary day does not exist in
-                        // this month, for example the 31st in a 30-day month.
-                        DateTime ref15 = new DateTime(dataZmiany.Year, dataZmiany.Month, staz.dataCiagl.Day);
+                        // The anniversary day is capped at the last day of this month, for
+                        // example February 29 in a year without that day.
+                        DateTime ref15 = new DateTime(dataZmiany.Year, dataZmiany.Month, Math.Min(staz.dataCiagl.Day, DateTime.DaysInMonth(dataZmiany.Year, dataZmiany.Month)));
                         if (dataZmiany >= ref15.AddDays(-1))
                             wymiarStazu = wymiarStazuMie2;
                         else
@@ -557,11 +556,12 @@ namespace Infra.KP.Kadry.KPZATR
                     // Order matters: main contracts ('P') and additional ones ('D') are merged
                     // first. Prior employment is then taken as whatever lies outside that merge,
                     // and everything is merged again.
-                    KPDodajUP(nrEwid, typUmowy, rodzStazu, 'P', dataZakoncz, out upzatrnadpgotstop, out przedStazToStopDni, out dniPracy);
-                    KPDodajUP(nrEwid, typUmowy, rodzStazu, 'D', dataZakoncz, out dgzatrnadpgotstop, out przedStazToZalNaStaz, out dniPracy);
-                    KPDodajPrzedzialy(dataZakoncz, upzatrnadpgotstop, dgzatrnadpgotstop, out wzatrnadpgotstop, out przedZalRoze);
-                    KPDodajOP(nrEwid, rodzStazu, dataZakoncz, wzatrnadpgotstop, dataUmowyOd, out przedzialy, out przedStazOP, out dniPracy);
-                    KPDodajPrzedzialy(dataZakoncz, wzatrnadpgotstop, przedzialy, out obzatrnadpgotstop, out przedZalRozeTabl);
+                    if (!KPDodajUP(nrEwid, typUmowy, rodzStazu, 'P', dataZakoncz, out upzatrnadpgotstop, out przedStazToStopDni, out dniPracy)
+                        || !KPDodajUP(nrEwid, typUmowy, rodzStazu, 'D', dataZakoncz, out dgzatrnadpgotstop, out przedStazToZalNaStaz, out dniPracy)
+                        || !KPDodajPrzedzialy(dataZakoncz, upzatrnadpgotstop, dgzatrnadpgotstop, out wzatrnadpgotstop, out przedZalRoze)
+                        || !KPDodajOP(nrEwid, rodzStazu, dataZakoncz, wzatrnadpgotstop, dataUmowyOd, out przedzialy, out przedStazOP, out dniPracy)
+                        || !KPDodajPrzedzialy(dataZakoncz, wzatrnadpgotstop, przedzialy, out obzatrnadpgotstop, out przedZalRozeTabl))
+                        continue;
 
                     // The figure from the first merge is overwritten here, so the merged total of
                     // contract and prior-employment days is what gets deducted as overlap.
@@ -671,7 +671,9 @@ namespace Infra.KP.Kadry.KPZATR
                         KPUPStaz kpupstaz2 = new KPUPStaz(
                                 nrEwid, typUmowy, nrUmowy, rodzStazu, zalicz, dataUmowyOd,
                                 kPKUPiC.dataUmowyDo.Year > 1900 ? kPKUPiC.dataUmowyDo : new DateTime(1753, 1, 1),
-                                new WymiarCzasuLMD(dataCiagl, dataUmowyOd.AddDays(-1)).ToString(),
+                                dataCiagl <= (kPKUPiC.dataZakoncz == XKPConst.DataZerowa ? dataUmowyOd : dataZakoncz).AddDays(-1)
+                                    ? new WymiarCzasuLMD(dataCiagl, (kPKUPiC.dataZakoncz == XKPConst.DataZerowa ? dataUmowyOd : dataZakoncz).AddDays(-1)).ToString()
+                                    : "00:00:00",
                                 dataCiagl, okresyZaliczDni, okresyOdliczDni,
                                 korektaDni, nrTablicySt, zalicz == 'T' ? dataUmowyOd : new DateTime(1753, 1, 1),
                                 CntrlKPZATR.UprawnieniaOperatora.Login, DateTime.Now);
