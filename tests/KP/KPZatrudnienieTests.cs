@@ -262,6 +262,42 @@ namespace Infra.Tests.KP
             Assert.Equal(2, baza.PolDajInt("select count(*) from KPKUPiC"));
         }
 
+        /// <summary>
+        /// Zmiana daty początku umowy na czas nieokreślony w oknie zatrudnienia ("Zmień", nowa data od, OK): ewidencja
+        /// czasu pracy umowy (KPCzPEwid) zostaje, bo umowa nie ma daty końca, po której wpisy byłyby usuwane.
+        /// </summary>
+        [Fact]
+        public void ZmianaDatyUmowyBezKonca_EwidencjaCzasuPracyZostaje()
+        {
+            baza.PolBezW("insert into XKOP(SySlow, NrEwid, Nazwisko, Imie1, Imie2, Status) values ('XKP', 7, 'Nowak', 'Anna', '', 'P')");
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('1', 7, 'U1', 'P', 'UP', @0, 'P')",
+                new DateTime(2024, 2, 1), System.Data.DbType.DateTime, 8);
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, KodUmowy, DataUmowy) values (7, '1', 'U1', @0, 'U', 'UP', @0)",
+                new DateTime(2024, 2, 1), System.Data.DbType.DateTime, 8);
+            baza.PolBezW("insert into KPCzPEwid(NrEwid, TypUmowy, NrUmowy, LpZapisu, DataDD, CzasPracy) values (7, '1', 'U1', 1, @0, 8)",
+                new DateTime(2024, 3, 4), System.Data.DbType.DateTime, 8);
+            WOknieUmow(
+                o =>
+                {
+                    if (!(o is KPZATR_UP)) return false;
+                    C1.Win.C1FlexGrid.C1FlexGrid umowy = Kontrolka<C1.Win.C1FlexGrid.C1FlexGrid>(o, "gridRachunki");
+                    if (umowy.Rows.Count <= umowy.Rows.Fixed) return false;
+                    umowy.Row = umowy.Rows.Fixed;
+                    Kliknij(o, "buttonZmien");
+                    return true;
+                },
+                o =>
+                {
+                    if (!(o is KPZATR_UP_NOWA)) return false;
+                    Kontrolka<Infra.Formy.InfraDateEdit>(o, "dataodDateEdit").Value = new DateTime(2024, 1, 15);
+                    Kliknij(o, "buttonOK");
+                    return true;
+                });
+            Assert.Equal(new DateTime(2024, 1, 15), baza.PolDajDT_DA("select DataUmowyOd from KPKUPiC where NrEwid = 7").Rows[0][0]);
+            Assert.Equal(1, baza.PolDajInt("select count(*) from KPCzPEwid where NrEwid = 7"));
+            Assert.Empty(komunikaty);
+        }
+
         /// <summary>Staż zaliczany z umowy bez absencji (KPUPStaz.LICZSTAZ) biegnie od daty ciągłości do dnia uprawnienia: 2020-01-01 do 2023-12-31 to 4 lata.</summary>
         [Fact]
         public void StazUmowy_BezAbsencji_OdDatyCiaglosciDoDniaUprawnienia()

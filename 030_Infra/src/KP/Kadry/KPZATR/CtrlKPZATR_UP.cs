@@ -637,9 +637,9 @@ namespace Infra.KP.Kadry.KPZATR
                 KPKOPKursBHP.UsunWpisyNieWOkresie(kpkupic.nrEwid, kpkupic.typUmowy, kpkupic.nrUmowy, kpkupic.dataUmowyOd, dataDoDoUsuniecia);
 
                 KPCzPBilans.UsunWpisyPrzedData(kpkupic.nrEwid, kpkupic.typUmowy, kpkupic.nrUmowy, kpkupic.dataUmowyOd);
-                // Unlike the calls around it, this one receives dataUmowyDo without the open-ended
-                // check.
-                KPCzPEwid.UsunWpisyPoDacie(kpkupic.nrEwid, kpkupic.typUmowy, kpkupic.nrUmowy, kpkupic.dataUmowyDo);
+                // Work-time records after the end date are removed only when a real end date exists.
+                if (kpkupic.dataUmowyDo != XKPConst.DataMinimalna && kpkupic.dataUmowyDo != XKPConst.DataZerowa)
+                    KPCzPEwid.UsunWpisyPoDacie(kpkupic.nrEwid, kpkupic.typUmowy, kpkupic.nrUmowy, kpkupic.dataUmowyDo);
 
                 KPKOPBadania.UsunWpisyNieWOkresie(kpkupic.nrEwid, kpkupic.typUmowy, kpkupic.nrUmowy, kpkupic.dataUmowyOd, dataDoDoUsuniecia);
                 KPPlanUrlopu.UsunWpisyNieWOkresie(kpkupic.nrEwid, kpkupic.typUmowy, kpkupic.nrUmowy, kpkupic.dataUmowyOd, dataDoDoUsuniecia);
