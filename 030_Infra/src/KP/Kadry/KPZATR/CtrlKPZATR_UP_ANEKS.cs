@@ -191,6 +191,8 @@ namespace Infra.KP.Kadry.KPZATR
         {
             var kpkupic = new KPKUPiC(referencjaKPKUPiC);
             wybranyZapisKPKHP = referencjaKPKHP;
+            DataTable limityTabela = null;
+            var usunieteLimity = new System.Collections.Generic.List<DataRow>();
             baza.OtworzPolaczenie();
             baza.OtworzTransakcje();
             try {
@@ -249,12 +251,13 @@ namespace Infra.KP.Kadry.KPZATR
                     // looped over.
                     foreach (KPZATRLIMITYABSDataSet.KPLimityAbsPracRow row in limityabsdataset.Cast<KPZATRLIMITYABSDataSet.KPLimityAbsPracRow>().ToArray()) {
                         if (row.NrEwid == wybranyZapisKPKHP.nrEwid && row.TypUmowy[0] == wybranyZapisKPKHP.typUmowy && row.NrUmowy == wybranyZapisKPKHP.nrUmowy && row.Akcja3 == "UA") {
+                            usunieteLimity.Add(row);
                             row.Delete();
                         }
                     }
-                    // AcceptChanges makes the deleted rows leave the in-memory table instead of
-                    // waiting as pending deletions.
-                    limityabsdataset.AcceptChanges();
+                    // After the commit, AcceptChanges makes the deleted rows leave the in-memory
+                    // table instead of waiting as pending deletions.
+                    limityTabela = limityabsdataset;
                 }
 
                 // The history record is deleted last, after the limits and contract changes that
@@ -265,6 +268,9 @@ namespace Infra.KP.Kadry.KPZATR
             } catch (Exception) {
                 baza.ZamknijTransakcje(false);
                 baza.ZamknijPolaczenie();
+                foreach (DataRow usuniety in usunieteLimity) {
+                    usuniety.RejectChanges();
+                }
                 return false;
             }
             // The contract reference is updated only after every step has succeeded, and before
@@ -272,6 +278,9 @@ namespace Infra.KP.Kadry.KPZATR
             referencjaKPKUPiC = kpkupic;
             baza.ZamknijTransakcje(true);
             baza.ZamknijPolaczenie();
+            if (limityTabela != null) {
+                limityTabela.AcceptChanges();
+            }
             return true;
         }
 
@@ -341,12 +350,15 @@ namespace Infra.KP.Kadry.KPZATR
         /// <param name="datazmiany">data bie¿¹cego zapisu - data zmiany</param>
         public KPKHP WczytaniePoprzWarZatrudnienia(DateTime datazmiany, string typzmiany_maska)
         {
-            // The splash window is closed only when the query returns normally.
+            // The splash window is closed whether or not the query returns normally.
             var spl = new SplashDialog("Proszę czekać", "Wczytanie poprzednich warunków zatrudnienia");
             spl.Show();
-            KPKHP po2 = KPKHP.PoprzednieWarunkiZatrudnienia(((XKOPBase)ReferencjaXKOP).nrEwid, datazmiany, referencjaKPKUPiC.typUmowy, referencjaKPKUPiC.podstDodat, typzmiany_maska);
-            spl.Close();
-            return po2;
+            try {
+                KPKHP po2 = KPKHP.PoprzednieWarunkiZatrudnienia(((XKOPBase)ReferencjaXKOP).nrEwid, datazmiany, referencjaKPKUPiC.typUmowy, referencjaKPKUPiC.podstDodat, typzmiany_maska);
+                return po2;
+            } finally {
+                spl.Close();
+            }
         }
 
         /// <summary>
