@@ -609,8 +609,10 @@ namespace Infra.KP.Kadry.KPZATR
                         }
                         rec.Modyfikuj();
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Nie zapisano oświadczenia nr " + selrow["NrOswiadczenia"].ToString() + ": " + ex.Message);
+                    }
                 }
             }
         }
