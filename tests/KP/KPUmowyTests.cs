@@ -42,6 +42,15 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void UmowaTegoTypuWaznaNaDzien_BezUmowyWTymDniu_Null()
+        {
+            var dane = new Infra.KP.Kadry.KPZATR.DostepDoDanych.DaneZatrudnienie(baza);
+            var u1 = new Infra.GarmeTor.XKP.StrukturyDanychKP.UmowaIdentyfikator(7, '1', "U1");
+            Assert.Equal("U2", dane.DajUmoweWaznaNaDzien(u1, new DateTime(2024, 7, 15)).NrUmowy);
+            Assert.Null(dane.DajUmoweWaznaNaDzien(u1, new DateTime(2023, 12, 31)));
+        }
+
+        [Fact]
         public void NowyNumerUmowyZlecenia_PoDziesiatej_Jedenasty()
         {
             for (int nr = 1; nr <= 10; nr++)

@@ -76,7 +76,7 @@ namespace Infra.KP.Kadry.KPZATR.DostepDoDanych
 			// year 9999.
 			string sql = @"SELECT	Nowa.NrEwid, Nowa.TypUmowy, Nowa.NrUmowy
 FROM	KPKUPiC Stara
-LEFT OUTER JOIN	KPKUPiC Nowa
+INNER JOIN	KPKUPiC Nowa
 	ON	Nowa.NrEwid = Stara.NrEwid
 	AND	Nowa.TypUmowy = Stara.TypUmowy
 	AND	Nowa.PodstDodat = Stara.PodstDodat
