@@ -553,6 +553,10 @@ namespace Infra.KP.Kadry.KPZATR
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && cntrlBadania != null)
+            {
+                cntrlBadania.CntrlKPZATR.ZmianaUmowy -= new EventHandler(CntrlKPZATR_ZmianaUmowy);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

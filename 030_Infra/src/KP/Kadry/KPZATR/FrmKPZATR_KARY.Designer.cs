@@ -13,6 +13,10 @@ namespace Infra.KP.Kadry.KPZATR
         /// <param name="disposing">prawda, jeżeli zarządzane zasoby powinny zostać zlikwidowane; Fałsz w przeciwnym wypadku.</param>
         protected override void Dispose( bool disposing )
         {
+            if( disposing && cntrlKary != null )
+            {
+                cntrlKary.CntrlKPZATR.ZmianaUmowy -= CntrlKPZATR_ZmianaUmowy;
+            }
             if( disposing && ( components != null ) )
             {
                 components.Dispose();

@@ -13,6 +13,10 @@ namespace Infra.KP.Kadry.KPZATR
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && cntrlKursBHP != null)
+            {
+                cntrlKursBHP.CntrlKPZATR.ZmianaUmowy -= CntrlKPZATR_ZmianaUmowy;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

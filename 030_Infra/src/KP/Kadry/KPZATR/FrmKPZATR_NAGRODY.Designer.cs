@@ -6,6 +6,10 @@ namespace Infra.KP.Kadry.KPZATR
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && cntrlNagrody != null)
+            {
+                cntrlNagrody.CntrlKPZATR.ZmianaUmowy -= CntrlKPZATR_ZmianaUmowy;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -603,6 +603,9 @@ namespace Infra.KP.Kadry.KPZATR {
         private System.ComponentModel.IContainer components = null;
 
         protected override void Dispose(bool disposing) {
+            if (disposing && cntrlOkub != null) {
+                cntrlOkub.CntrlKPZATR.ZmianaUmowy -= new EventHandler(CntrlKPZATR_ZmianaUmowy);
+            }
             if (disposing && (components != null)) {
                 components.Dispose();
             }
