@@ -63,6 +63,35 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
+        /// "Dopisz" okna nagród z wyczyszczonym polem kwoty (pole niewymagane, nagroda pieniężna): okno zapisuje
+        /// w bazie nagrodę z kwotą 0.
+        /// </summary>
+        [Fact]
+        public void NagrodyDopisz_PustaKwotaZapisanaJakoZero()
+        {
+            Prowadz(() => CtrlKPZATR.DajUchwyt(upr).OknoWyboruOsobKPZATR(), new List<Func<Form, bool>>
+            {
+                PrzyciskPaska("NagrodyToolStripButton"),
+                f => Kliknij(f, "FrmKPZATR_NAGRODY", "btnDopisz"),
+                f =>
+                {
+                    if (f.GetType().Name != "FrmKPZATR_NAGRODY_Dopisz") return false;
+                    ((InfraDateEdit)f.Controls.Find("ideDataNagrody", true).Single()).Value = new DateTime(2024, 3, 1);
+                    f.Controls.Find("pskKodNagrody", true).Single().Text = "NR";
+                    ((ComboBox)f.Controls.Find("cmbRodzajNagrody", true).Single()).SelectedIndex = 0;
+                    f.Controls.Find("txtKwotaNagrody", true).Single().Text = "";
+                    ((Button)f.Controls.Find("btnOk", true).Single()).PerformClick();
+                    return true;
+                },
+                f => { if (f.GetType().Name != "FrmKPZATR_NAGRODY") return false; f.Close(); return true; },
+                f => { f.Close(); return true; }
+            });
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { 0m }, baza.PolDajDT_DA("select DataNagrody, Kwota from KPKOPNagrody where NrEwid = 1").Rows.Cast<System.Data.DataRow>()
+                .Where(r => (DateTime)r[0] == new DateTime(2024, 3, 1)).Select(r => Convert.ToDecimal(r[1])));
+        }
+
+        /// <summary>
         /// "Limity absencji" paska okna wyboru: warunki początkowe (rok firmy, urlop wypoczynkowy) zatwierdzone, okno
         /// pokazuje limit osoby z bazy; "Dopisz" zapisuje w bazie wpis z okna dopisywania, siatka pokazuje oba.
         /// </summary>

@@ -65,8 +65,8 @@ namespace Infra.KP.Kadry.KPZATR
             // or Modyfikuj a second time on the same instance would find no placeholder left.
             this.Text = string.Format(this.Text, "dopisywanie");
 
-            // Starts a new record at 0 rather than empty, so the amount conversion on OK has a
-            // number to work with.
+            // Starts a new record at 0 rather than empty. An amount cleared by the user is saved
+            // as 0 on OK.
             txtKwotaKary.Value = 0.00m;
 
 
@@ -219,7 +219,7 @@ namespace Infra.KP.Kadry.KPZATR
                 char? rodzajKary = KPEnumRozszerzenia.DajKod((RodzajNagrodyEnum)cmbRodzajKary.SelectedItem);
                 // Dates are stored without their time part. The login and the current time are
                 // recorded with the new record.
-                Decimal? kwota = Convert.ToDecimal(txtKwotaKary.Value);
+                Decimal? kwota = txtKwotaKary.ValueIsDbNull ? 0m : Convert.ToDecimal(txtKwotaKary.Value);
 
                 wynik = new KPKOPKary(nrEwid, typUmowy, nrUmowy, ideDataKary.Value.Date, rodzajKary,
                         pskKodKary.Text, kwota, txtUzasadnienie.Text,

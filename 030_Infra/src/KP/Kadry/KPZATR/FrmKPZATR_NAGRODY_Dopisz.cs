@@ -125,7 +125,7 @@ namespace Infra.KP.Kadry.KPZATR
             {
                 char? rodzaj = KPEnumRozszerzenia.DajKod((RodzajNagrodyEnum)cmbRodzajNagrody.SelectedItem);
                 wynik = new KPKOPNagrody(nrEwid, typUmowy, nrUmowy, ideDataNagrody.Value.Date, rodzaj,
-                        pskKodNagrody.Text, Convert.ToDecimal(txtKwotaNagrody.Value), txtUzasadnienie.Text,
+                        pskKodNagrody.Text, txtKwotaNagrody.ValueIsDbNull ? 0m : Convert.ToDecimal(txtKwotaNagrody.Value), txtUzasadnienie.Text,
                         upr.Login, DateTime.Now);
                 DialogResult = DialogResult.OK;
                 this.Close();
