@@ -238,7 +238,7 @@ namespace Infra.KP.Kadry.KPZATR
         /// </summary>
         void ZaladujStazeAbs()
         {
-            dsMain.KPStazNaglowkiPoprz.Clear();
+            dsMain.KPStazNaglowkiAbs.Clear();
             if(ucWarunkiUmowyPanel.WybranaUmowa == null)
                 return;
 
@@ -300,6 +300,8 @@ namespace Infra.KP.Kadry.KPZATR
         {
             dsMain.KPStazNaglowki.Clear();
             KPStazNaglowki.DajWszystko(dsMain, "KPStazNaglowki");
+            if(ucWarunkiUmowyPanel.WybranaUmowa == null)
+                return;
 
             for(int i = 0; i < fObcy.bdsObcyPrac.Count; i++)
             {
@@ -503,8 +505,7 @@ namespace Infra.KP.Kadry.KPZATR
 
         /// <summary>
         /// A contract change reloads previous contracts up to the new contract's start date and
-        /// then repeats the same load sequence as Shown. Load errors are swallowed, which leaves
-        /// partially filled grids.
+        /// then repeats the same load sequence as Shown. Load errors are reported to the user.
         /// </summary>
         private void warunkiUmowyPanel_WybranaUmowaChanged(object sender, EventArgs e)
         {
@@ -523,7 +524,10 @@ namespace Infra.KP.Kadry.KPZATR
                     ZaladujStazeAbs();
                     EdycjaT1PrzeliczStaze();
                 }
-                catch { }
+                catch(Exception ex)
+                {
+                    MessageBox.Show(this, ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             else
             {
