@@ -33,6 +33,8 @@ namespace Infra.KP.Kadry.KPZATR {
 
         private bool zatrzymajZdarzenieZmUm;
 
+        private bool menuOswiadczeniaDodane;
+
         private CellNoteManager cnmKodU = null, cnmKodtemp = null, cnmDaneUmowy = null;
 
         #region EdycjaTylkoJednejUmowy
@@ -70,7 +72,7 @@ namespace Infra.KP.Kadry.KPZATR {
         }
 
         /// <summary>
-        /// The "Oświadczenia" menu item is added and its handler attached on every call, and
+        /// The "Oświadczenia" menu item is added and its handler attached only on the first call, and
         /// AllowMerge is switched off after the first merge. If the window is already visible it is
         /// only brought to the front, and the mode, menu and button settings are left as they are.
         /// </summary>
@@ -83,8 +85,11 @@ namespace Infra.KP.Kadry.KPZATR {
                     ToolStripManager.Merge(oknowywolujace.MainMenuStrip, base.MainMenuStrip);
                 }
 
-                base.MainMenuStrip.Items.Add("Oświadczenia");
-                base.MainMenuStrip.Items[base.MainMenuStrip.Items.Count - 1].Click += new EventHandler(menuOswiadczenia_Click);
+                if (!menuOswiadczeniaDodane) {
+                    base.MainMenuStrip.Items.Add("Oświadczenia");
+                    base.MainMenuStrip.Items[base.MainMenuStrip.Items.Count - 1].Click += new EventHandler(menuOswiadczenia_Click);
+                    menuOswiadczeniaDodane = true;
+                }
                 base.MainMenuStrip.AllowMerge = false;
             }
 
@@ -118,8 +123,11 @@ namespace Infra.KP.Kadry.KPZATR {
                     ToolStripManager.Merge(oknowywolujace.MainMenuStrip, base.MainMenuStrip);
                 }
 
-                base.MainMenuStrip.Items.Add("Oświadczenia");
-                base.MainMenuStrip.Items[base.MainMenuStrip.Items.Count - 1].Click += new EventHandler(menuOswiadczenia_Click);
+                if (!menuOswiadczeniaDodane) {
+                    base.MainMenuStrip.Items.Add("Oświadczenia");
+                    base.MainMenuStrip.Items[base.MainMenuStrip.Items.Count - 1].Click += new EventHandler(menuOswiadczenia_Click);
+                    menuOswiadczeniaDodane = true;
+                }
                 base.MainMenuStrip.AllowMerge = false;
             }
 
@@ -223,13 +231,13 @@ namespace Infra.KP.Kadry.KPZATR {
             OdswiezPanelUmow();
             try {
                 if (wybranaOsobaUmowa.RefKPKUPiC != null) {
-                    // Both dates are moved to year 1 so that only month and day are compared,
+                    // Both dates are moved to year 4, a leap year, so that only month and day are compared,
                     // which tells whether the birthday had already come in the year the contract
                     // started.
-                    DateTime dtKonkretnejUmowy = new DateTime(1,
+                    DateTime dtKonkretnejUmowy = new DateTime(4,
                         wybranaOsobaUmowa.RefKPKUPiC.dataUmowyOd.Month,
                         wybranaOsobaUmowa.RefKPKUPiC.dataUmowyOd.Day);
-                    DateTime dtUrodzPracownika = new DateTime(1,
+                    DateTime dtUrodzPracownika = new DateTime(4,
                         wybranaOsobaUmowa.RefXKOP.dataUrodz.Month,
                         wybranaOsobaUmowa.RefXKOP.dataUrodz.Day);
                     // Whole years of age on the contract start date. With a start of 10 March 2020
@@ -311,9 +319,10 @@ namespace Infra.KP.Kadry.KPZATR {
                         + " AND " + kpgdataset.KPKUPiCUZUS.UbPodstDodatColumn.ColumnName + "='D'";
                 }
                 else {
-                    // "0 = 1" is never true, so the basic grid shows no rows while no contract is
+                    // "0 = 1" is never true, so neither grid shows rows while no contract is
                     // chosen.
                     bdsOkUbPodstawowe.Filter = "0 = 1";
+                    bdsOkUbDodatkowe.Filter = "0 = 1";
                 }
             }
             else {
@@ -1036,6 +1045,7 @@ namespace Infra.KP.Kadry.KPZATR {
             this.bdsOkUbDodatkowe.DataMember = "XKOP_KPKUPiCUZUS";
             this.bdsOkUbDodatkowe.DataSource = this.bdsXKOP;
             this.bdsOkUbDodatkowe.Filter = "";
+            this.bdsOkUbDodatkowe.CurrentChanged += new System.EventHandler(this.bdsOkUb_CurrentChanged);
             // 
             // btnZWUA
             // 
