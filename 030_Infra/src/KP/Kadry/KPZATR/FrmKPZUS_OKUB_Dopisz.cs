@@ -164,7 +164,7 @@ namespace Infra.KP.Kadry.KPZATR
 
             // Index 0 is the "Obcy" status and index 1 is "Pracownik", which follows the order of
             // the items added in the constructor; a blank status counts as Obcy.
-            if (wybranaUmowa.statusZatrudn.ToUpper()[0] == 'O' || wybranaUmowa.statusZatrudn.ToUpper()[0] == ' ')
+            if (char.ToUpper(statusZatrudn) == 'O' || statusZatrudn == ' ')
                 cmbStatusUbezp.SelectedIndex = 0;
             else
                 cmbStatusUbezp.SelectedIndex = 1;
@@ -459,11 +459,11 @@ namespace Infra.KP.Kadry.KPZATR
             infraFlexGridRob.FinishEditing();
             koncowaWalidacja = true;
 
-            // In view mode the dialog closes here but validation still runs next; its result is
-            // never saved because Modyfikuj or Dopisz isn't used.
+            // In view mode the dialog closes here without validating or building a result.
             if (podglad)
             {
                 Close();
+                return;
             }
 
             // OK - nie ma błędów wg rozsianych walidatorów 
@@ -748,10 +748,9 @@ namespace Infra.KP.Kadry.KPZATR
         private void infraFlexGridRob_AfterEdit(object sender, RowColEventArgs e)
         {
             InfraFlexGrid grid = (InfraFlexGrid)sender;
-            // Reference comparison of the saved string with the boxed cell value is never equal
-            // when the cell holds a non-string, so any edit to such a cell marks the row as
-            // changed.
-            if (grid._BiezacyRekordIndeks >= 0 && (object)wartoscObowiazek != grid[e.Row, e.Col])
+            // The cell value is compared as text with the value saved in BeforeEdit, so only an
+            // actual change marks the row as changed.
+            if (grid._BiezacyRekordIndeks >= 0 && wartoscObowiazek != Convert.ToString(grid[e.Row, e.Col]))
             {
                 grid[e.Row, "zmiana"] = true;
             }
