@@ -112,6 +112,7 @@ namespace Infra.KP.Kadry.KPZATR
             this.ideDataPrzerwyDo.Enabled = false;
             this.txtBoxKodZusPrzerwy.Enabled = false;
             this.txtBoxOpisPrzyczyny.Enabled = false;
+            this.btnOk.Enabled = false;
             this.ShowDialog(oknoRodzica);
             return this.DialogResult;                     
         }
@@ -171,7 +172,7 @@ namespace Infra.KP.Kadry.KPZATR
             }
 
             // Equal start and end dates are allowed, so a one-day break passes.
-            if (dtmWpisany.CompareTo(this.ideDataPrzerwyDo.Value) > 0)
+            if (this.ideDataPrzerwyDo.Value.Year >= 1900 && dtmWpisany.CompareTo(this.ideDataPrzerwyDo.Value) > 0)
             {
                 e.CriticalError = true;
                 e.ErrorMessage = "Data musi być wcześniejsza lub równa dacie zakończenia";
@@ -185,6 +186,7 @@ namespace Infra.KP.Kadry.KPZATR
             if (inicjowanieKontrolek) return;
 
             DateTime dtmWpisany = (DateTime)this.ideDataPrzerwyDo.Value;
+            if (dtmWpisany.Year < 1900) return;
 
             if (dtmWpisany.CompareTo(validDataOd) < 0)
             {
