@@ -603,7 +603,7 @@ namespace Infra.KP.Kadry.KPZATR
             {
                 KPZATRUPANEKSDataSet.ROBKPKUPlaceRow r = ((System.Data.DataRowView)bindingSourceROBKPKUPLACE.Current).Row as Infra.KP.Kadry.KPZATR.KPZATRUPANEKSDataSet.ROBKPKUPlaceRow;
 
-                if (r != null)
+                if (r != null && r.Wartosc != decimal.Zero)
                     wielkoscbazowaNumeric.Value = r.Wartosc;
 
                 if (skladnikbazowyCombo.SelectedValue.ToString().Trim() != "")
