@@ -403,7 +403,7 @@ namespace Infra.KP.Kadry.KPZATR
                             UmowaIdentyfikator umowa_IDENTYFIKATOR = new UmowaIdentyfikator(absns.nrEwid.Value, absns.typUmowy.Value, absns.nrUmowy);
                             DniGodzUrlopowe dniGodzUrlopowe;
                             cntrlAbsencje.KPKalCzasUrlop(
-                                absns.dataOd.Value,
+                                absns.dataOd.Value < rok ? rok : absns.dataOd.Value,
                                 Math2.Min(data, absns.dataDo.Value),
                                 null, umowa_IDENTYFIKATOR, r.KodSkl,
                                 out dniGodzUrlopowe);
@@ -492,12 +492,14 @@ namespace Infra.KP.Kadry.KPZATR
             panelWarunkiUmowy.RefXKOP = panelBiezacaUmowa.RefXKOP = referencjaCtrl.XKop;
 
             if (refWartPoczOknaEdycjiLimitow != null)
+            {
                 grumowCombo.SelectedValue = refWartPoczOknaEdycjiLimitow.SymbolGrupaUmow;
 
-            // The year is clamped up to the control's Minimum of 1900. A lower stored year,
-            // including 0, would make NumericUpDown throw.
-            rokNumeric.Value = refWartPoczOknaEdycjiLimitow.Rok < rokNumeric.Minimum ? rokNumeric.Minimum : refWartPoczOknaEdycjiLimitow.Rok ;
-            absencjaProstySlownik.Text = refWartPoczOknaEdycjiLimitow.SymbolAbsencji;
+                // The year is clamped up to the control's Minimum of 1900. A lower stored year,
+                // including 0, would make NumericUpDown throw.
+                rokNumeric.Value = refWartPoczOknaEdycjiLimitow.Rok < rokNumeric.Minimum ? rokNumeric.Minimum : refWartPoczOknaEdycjiLimitow.Rok ;
+                absencjaProstySlownik.Text = refWartPoczOknaEdycjiLimitow.SymbolAbsencji;
+            }
 
             // Find returns -1 when the person is not in XKOP.
             bindingsourceXKOP.Position = dataset.XKOP.DefaultView.Find(referencjaCtrl.WybranaOsoba.NrEwid);
@@ -795,7 +797,7 @@ namespace Infra.KP.Kadry.KPZATR
                 XSlSkPl skladnik = absencjaProstySlownik.Wartosc as XSlSkPl;
                 if (skladnik == null)
                 {
-                    KomunikatyGARMETOR.XKPSERWIS.XKPSERWIS003("SYMBOL ABSENCJI", "" );
+                    OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKPSERWIS.XKPSERWIS003("SYMBOL ABSENCJI", "" ));
                     return;
                 }
 
