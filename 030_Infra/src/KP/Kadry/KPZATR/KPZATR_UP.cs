@@ -398,20 +398,20 @@ namespace Infra.KP.Kadry.KPZATR
 
     private void KPZATR_UP_FormClosing(object sender, FormClosingEventArgs e)
     {
-      // Clears the sorts set in InitDataBindings, because XKOP lives in the shared context
-      // DataSet.
+      // Clears the sorts set in InitDataBindings and restores the saved XKOP view sort, because
+      // XKOP lives in the shared context DataSet.
+      dataset.XKOP.DefaultView.Sort = wartosciPoczatkowe.xkopewosDataSet_XKOP_DefaultView_Sort;
       bindingsourceXKOP.Sort = "";
       bindingsourceXKOP_Table1.Sort = "";
     }
 
     private void buttonZakoncz_Click(object sender, EventArgs e)
     {
-      if (PrzeksztalcenieDoObiektuDziedzinowej())
-        referencjaCtrl.Wywolanie_Zakoncz(this);
+      if (!PrzeksztalcenieDoObiektuDziedzinowej())
+        return;
+      referencjaCtrl.Wywolanie_Zakoncz(this);
 
-      // Service periods are recalculated even when the contract could not be read. In that case
-      // the last KpKUPiC stored on the controller is used, which may belong to an earlier
-      // selection.
+      // Service periods are recalculated only when the contract could be read.
       CtrlKPZATR_STAZ stazCtrl = new CtrlKPZATR_STAZ(referencjaCtrl.CtrlKontekstowa);
       System.DateTime np, kp;
       stazCtrl.WyliczStaze(new DSFrmKPZATR_STAZ(), referencjaCtrl.KpKUPiC.typUmowy, referencjaCtrl.KpKUPiC.nrEwid, referencjaCtrl.KpKUPiC.nrUmowy, out np, out kp);
@@ -419,8 +419,9 @@ namespace Infra.KP.Kadry.KPZATR
 
     private void buttonAneksy_Click(object sender, EventArgs e)
     {
-      if (PrzeksztalcenieDoObiektuDziedzinowej())
-        referencjaCtrl.Wywolanie_Aneks(this);
+      if (!PrzeksztalcenieDoObiektuDziedzinowej())
+        return;
+      referencjaCtrl.Wywolanie_Aneks(this);
 
       // Same recalculation as after ending a contract, here after an annex. The np and kp results
       // are not used.
