@@ -466,7 +466,7 @@ namespace Infra.KP.Kadry.KPZATR
                 // If the latest matching history row is a "P" entry dated on this change date and
                 // no pay components are left for that date, the "P" entry is deleted too and the
                 // data reloaded.
-                if (kphp_row.DataZmiany == datazmiany.Date && kphp_row.TypZmiany == "P")
+                if (kphp_row != null && kphp_row.DataZmiany == datazmiany.Date && kphp_row.TypZmiany == "P")
                 {
                     if (!KPKUPlace.CzyIstniejeDataZmiany(poz.nrEwid, poz.typUmowy, poz.nrUmowy, datazmiany))
                     {
