@@ -307,7 +307,7 @@ namespace Infra.KP.Kadry.KPZATR
 
       this.Text = "Dopisywanie nowej umowy";
       // Builds an upper-casing mask of the field's full length, one 'C' per allowed character.
-      this.rodzajumowyProstySlownik.EditMask = ">".PadRight(this.rodzajumowyProstySlownik.MaxLength, 'C');
+      this.rodzajumowyProstySlownik.EditMask = ">".PadRight(this.rodzajumowyProstySlownik.MaxLength + 1, 'C');
       this.infraFormExtender.ExtendForm();
     }
 
