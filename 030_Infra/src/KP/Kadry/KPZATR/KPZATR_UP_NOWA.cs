@@ -397,7 +397,10 @@ namespace Infra.KP.Kadry.KPZATR
         this.rodzajumowyProstySlownik.Wartosc = this.refctrlkpslumowy.PomocRodzajeUmowyOPrace(this);
 
       }
-      catch { }
+      catch (Exception ex)
+      {
+        OknaDialogowe.AsteriskSzablon(ex.Message);
+      }
       try
       {
         kpzatrdataset = (KPZATRDataSet)KPSlUmowy.DajWszystko(kpzatrdataset);

@@ -247,7 +247,10 @@ namespace Infra.KP.Kadry.KPZATR
 					refctrlkpslzumowy = CtrlKPSlZUmowy.DajUchwyt(this.referencjaCtrl.CtrlKontekstowa.UprawnieniaOperatora);
 				sposobrozwiazProstySlownik.Wartosc = (Standardy.IKlasaDziedzinowa)refctrlkpslzumowy.WywolaniePomocZPelnaObslugaDATAZMUSTAWY(datarozwDateEdit.Value, this);
 			}
-			catch { }
+			catch (Exception ex)
+			{
+				OknaDialogowe.AsteriskSzablon(ex.Message);
+			}
 
 			try
 			{
