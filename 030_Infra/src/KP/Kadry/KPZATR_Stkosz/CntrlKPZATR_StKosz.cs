@@ -100,6 +100,7 @@ namespace Infra.KP.Kadry.KPZATR_Stkosz
             if (modal)
             {
                 frmWydruki.ShowDialog(oknoRodzica);
+                frmWydruki.Dispose();
             }
             else
             {
