@@ -168,6 +168,15 @@ namespace Infra.KP.Kadry.KPZATR_Stkosz
             try
             {
                 cntrl.GetData(ds, dataZmiany, wszystkie);
+            }
+            catch (Exception ex)
+            {
+                OknaDialogowe.AsteriskSzablon(@"Nie udało się pobrać danych: " + ex.Message, "Uwaga");
+                return;
+            }
+
+            try
+            {
                 dg.Row = rowNo;
             }
             catch
