@@ -138,18 +138,19 @@ namespace Infra.KP.Kadry.KPZATR_Stkosz
       try
       {
         var konto = grbKontoZlecenie.Konto;
-        ent = new KPKUPiCStKosz(umowa.nrEwid, umowa.typUmowy, umowa.nrUmowy, okresUmowy.okresO,
+        var nowy = new KPKUPiCStKosz(umowa.nrEwid, umowa.typUmowy, umowa.nrUmowy, okresUmowy.okresO,
           dtpDataZmiany.Value, grbKontoZlecenie.Konto, grbKontoZlecenie.SyZak, grbKontoZlecenie.SyStan, grbKontoZlecenie.Zlecenie, upr.Login, DateTime.Now);
         // If adding fails, the same key is taken to exist already and the entry is updated
         // instead; an exception from the update reaches the outer handler.
         try
         {
-          ent.Dopisz();
+          nowy.Dopisz();
         }
         catch
         {
-          ent.Modyfikuj();
+          nowy.Modyfikuj();
         }
+        ent = nowy;
         Close();
       }
       catch (Exception ex)
