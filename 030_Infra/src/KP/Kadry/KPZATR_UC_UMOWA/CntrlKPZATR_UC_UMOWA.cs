@@ -53,7 +53,10 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
                 ds.KPUCPlaceWzor.Clear();
                 KPUCPlaceWzor.DajWszystkoFrmKPZATR_UC_UMOWA(ds, nrEwid, typUmowy, nrUmowy, dataZmiany);
             }
-            catch { }
+            catch (Exception et)
+            {
+                OknaDialogowe.ErrorSzablon("Nieudane pobranie składników wzorca umowy\nPowód: " + et.Message, et);
+            }
         }
 
         internal bool KPUCGenerujSkladkiZUS(int nrEwid, char typUmowy, string nrUmowy, DateTime dataZmiany, DSKPZATR_UC_UMOWA ds = null)
@@ -192,7 +195,7 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
                 KPUCPlaceWzorKPWplFirma = new KPUCPlaceWzor(nrEwid, typUmowy, nrUmowy, dataMin, "S0PPK3", "", null, 0, 0, 0
                     , kpkop_ppk.firmaDodProcent.Value, 0, '\0', null, null, "", "", "", upr.Login, DateTime.Now);
             }
-            if (kpkop_ppk.indywWplataProcent.Value > 0)
+            if (kpkop_ppk.indywWplataDodatProcent.Value > 0)
             {
                 KPUCPlaceWzorKPWplIndywiProc = new KPUCPlaceWzor(nrEwid, typUmowy, nrUmowy, dataMin, "S0PPK4", "", null, 0, 0, 0
                     , kpkop_ppk.indywWplataDodatProcent.Value, 0, '\0', null, null, "", "", "", upr.Login, DateTime.Now);
@@ -296,13 +299,13 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
                         ubezpDataSklad.kodSkladn = skladnBazaOsoba;
                         ubezpDataSklad.kodKluczaWzor = GarmeTor.XKPSlowniki.KPOpisKlZal.DajKodKluczaDla12345(skladnBazaOsoba);
                         ubezpDataSklad.nrTabeliProc = 0;
-                        ubezpDataSklad.wartosc = kplimit.minMc;
+                        ubezpDataSklad.wartosc = kplimit?.minMc;
                         ubezpDataSklad.waluta = null;
                         ubezpDataSklad.kwotaBazowa = 0;
                         ubezpDataSklad.procPodstawy = 0;
                         ubezpDataSklad.ilosc = 0;
                         ubezpDataSklad.metoda = Char.Parse("\0");
-                        ubezpDataSklad.kateg = kplimit.kateg;
+                        ubezpDataSklad.kateg = kplimit != null ? kplimit.kateg : null;
                         ubezpDataSklad.waluta = "";
                         ubezpDataSklad.jMiary = "";
                         // When a later contribution record sets both flags to "N", validity ends
