@@ -877,7 +877,7 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
         /// </summary>
         private void infraForm4Buttons1_UsunClick(object sender, EventArgs e)
         {
-            if (dgWzor.Row < dgWzor.Rows.Fixed - dgWzor.Rows.Count)
+            if (dgWzor.Row < dgWzor.Rows.Fixed)
             {
                 Standardy.OknaDialogowe.AsteriskSzablon("Nie zaznaczono pozycji"); return;
             }
@@ -1042,6 +1042,14 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
             {
                 try
                 {
+                    btnDoListy.Enabled = false;
+                    btnZListy.Enabled = false;
+                    btnSkladniki.Enabled = false;
+                    btnDrukuj.Enabled = false;
+                    btnZmienRach.Enabled = false;
+                    btnTworzRachunek.Enabled = false;
+                    btnUsunRate.Enabled = false;
+                    btnWycofaj.Enabled = false;
                     DSKPZATR_UC_UMOWA.RachunkiRow row = (bdsRachunki.Current as DataRowView).Row as DSKPZATR_UC_UMOWA.RachunkiRow;
                     KPUCRachunki rach = KPUCRachunki.DajObiekt(osoba.NrEwid, umowa.typUmowy, umowa.nrUmowy, row.DataRachunku);
                     // Number 0 is an instalment without a bill. The only actions for it are
@@ -1200,6 +1208,11 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
             int row = dgRachunki.Row;
             SuspendBinding();
             cntrl.GetDataRachunkiDlaUmowy(umowa.nrEwid, umowa.typUmowy, umowa.nrUmowy, ds);
+            foreach (DSKPZATR_UC_UMOWA.RachunkiRow r in ds.Rachunki)
+            {
+                KPUCRachunki rach = KPUCRachunki.DajObiekt(osoba.NrEwid, umowa.typUmowy, umowa.nrUmowy, r.DataRachunku);
+                r.NrListy = KPWyplatySkladniki.DajNrListyDlaRachunku(rach);
+            }
             ResumeBinding();
             try
             {
@@ -1214,9 +1227,8 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
 
         private void btnNowaRata_Click(object sender, EventArgs e)
         {
-            // This check has no exception for an instalment count of 0, unlike the button state
-            // above.
-            if (KPUCRachunki.DajRachunkiDlaUmowy(umowa.nrEwid, umowa.nrUmowy, umowa.typUmowy).Length >= umowa.iloscRatUC)
+            // As with the button state above, an instalment count of 0 places no limit.
+            if (KPUCRachunki.DajRachunkiDlaUmowy(umowa.nrEwid, umowa.nrUmowy, umowa.typUmowy).Length >= umowa.iloscRatUC && umowa.iloscRatUC > 0)
             {
                 Standardy.OknaDialogowe.AsteriskSzablon("Wyczerpana liczba rat dla tej umowy", "Uwaga", this);
                 return;
