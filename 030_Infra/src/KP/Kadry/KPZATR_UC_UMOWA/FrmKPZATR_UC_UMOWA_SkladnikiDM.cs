@@ -313,6 +313,7 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
         private void button1_Click(object sender, EventArgs e)
         {
             ent = null;
+            entRach = null;
             Close();
         }
 
@@ -465,7 +466,11 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                e.CriticalError = true;
+                e.ErrorMessage = "Nie znaleziono składnika o podanym symbolu";
+            }
         }
 
         private void pskSkladnik_OnSzukajClick(object sender, EventArgs args)
@@ -478,19 +483,19 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
             if (rach)
             {
                 // The lookup is restricted to the accounting period containing dataZmiany. Bill
-                // items use the type filter S|Z|U|C%|O. Contract items use dictionary "S" with
-                // types S|Z|U.
+                // items use dictionary "S" with types S|Z. Contract items use the type filter
+                // S|Z|U|C%|O.
                 wybSkladnik = c.WywolanieSlSkPlPomocZPelnaObsluga(
                         XOkresy.DajOkresDlaDaty(
                         dataZmiany.Value, true).okresO,
-                        new TypSkladnikaPlacy("", "S|Z|U|C%|O"), nadSkladnik, this);
+                        new TypSkladnikaPlacy("S", "S|Z"), nadSkladnik, this);
             }
             else
             {
                 wybSkladnik = c.WywolanieSlSkPlPomocZPelnaObsluga(
                         XOkresy.DajOkresDlaDaty(
                         dataZmiany.Value, true).okresO,
-                        new TypSkladnikaPlacy("S", "S|Z|U"), nadSkladnik, this);
+                        new TypSkladnikaPlacy("", "S|Z|U|C%|O"), nadSkladnik, this);
             }
             if (wybSkladnik != null)
             {
