@@ -109,6 +109,8 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
             ppk2 = 0;
             ppk7 = 0;
             upr.DajDostepBd().OtworzPolaczenie();
+            try
+            {
 
             // When the income type is not found, the cost rate, tax rate, costs and tax all stay
             // null and count as zero in the totals below.
@@ -544,8 +546,12 @@ namespace Infra.KP.Kadry.KPZATR_UC_UMOWA
             catch
             {
             }
-            // An exception before this line that is not caught above leaves the connection open.
-            upr.DajDostepBd().ZamknijPolaczenie();
+            }
+            finally
+            {
+                // An exception that is not caught above still closes the connection.
+                upr.DajDostepBd().ZamknijPolaczenie();
+            }
 
 
         }
