@@ -122,7 +122,7 @@ namespace Infra.KP.Kadry.KPZATR_XSlowSO
             }
             Form frm = new FrmKPZATR_XSlowSO(upr, this, tryb);
             if (modal)
-                frm.ShowDialog(oknoRodzica);
+                using (frm) frm.ShowDialog(oknoRodzica);
             else
                 frm.Show(oknoRodzica);
         }
