@@ -104,11 +104,18 @@ namespace Infra.KP.Kadry.KPZATR_XSlowSO
             try
             {
                 this.cntrl.GetData(this.ds, dt, wszystkie);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            try
+            {
                 this.dg.Row = r;
             }
             catch
             {
-                // If the reload throws, or the saved row no longer exists, the cursor goes to the
+                // If the saved row no longer exists, the cursor goes to the
                 // last row instead.
                 this.dg.Row = dg.Rows.Count - 1;
             }
