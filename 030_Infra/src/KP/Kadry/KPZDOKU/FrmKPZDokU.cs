@@ -203,6 +203,7 @@ namespace Infra.KP.Kadry.KPZDOKU {
             XParGlob xpg = XParGlob.DajObiekt(CntrlXOkresy.okresFirmy.okresO,  "10ConStr");
             if (xpg == null) {
                 OknaDialogowe.ErrorSzablon("Proszę zainstalować parametry domyślne systemu INFRA");
+                return;
             }
             else {
               SyvaTia.Start.UstawSrodowisko(xpg.tekstParam, System.Windows.Forms.Application.StartupPath);
