@@ -428,6 +428,8 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 				// this, the read-modify-add updates below would add the amounts on top of the
 				// previous transfer.
 				XIPozDoD.Usun(sNrSystemu, nrSystemu, nrDokumentu);
+				XIDokDoD.Usun(sNrSystemu, nrSystemu, nrDokumentu);
+				XIPozDoD.Usun(sNrSystemu, nrSystemu, nrSystemuSK);
 				XIDokDoD.Usun(sNrSystemu, nrSystemu, nrSystemuSK);
 
 				// Cost-allocation documents sit under system 9 for 'P' and under 7 for 'C'. They
@@ -1051,14 +1053,14 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 
 						if (row.RozdzielnikKosztow)
 						{
-							if (RejestrLP == 'P')
+							if (rejestrLP == 'P')
 								nrSystemu9 = 9;
 							else
 								nrSystemu9 = 7;
 						}
 						else
 						{
-							if (RejestrLP == 'P')
+							if (rejestrLP == 'P')
 								nrSystemu9 = 8;
 							else
 								nrSystemu9 = 6;
@@ -1110,7 +1112,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 								XIPozDoD pdd = null;
 
 								pdd = GarmeTor.XIPozDoD.DajObiekt(
-									rok,
+									FKDataWyplaty.Year,
 									sNrSystemu,
 									(nrSystemu9.ToString())[0],
 									false,
@@ -1169,7 +1171,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 							}
 
 							czyInsert = false;
-							idd = GarmeTor.XIDokDoD.DajObiekt(rok: rok,
+							idd = GarmeTor.XIDokDoD.DajObiekt(rok: FKDataWyplaty.Year,
 								rodzajDokumentow: sNrSystemu, nrSystemu: nrSystemu9.ToString()[0],
 								czyZaksFK: false,
 								info1: info1,
@@ -1714,9 +1716,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 
 						if (OknaDialogowe.QuestionSzablon("Czy przekazać obliczony rozdzielnik kosztów do FK wraz z listą płac?") != DialogResult.Yes)
 						{
-							// Declining closes the splash and returns without closing the
-							// connection or decreeing.
+							// Declining closes the splash and the connection, and returns
+							// without decreeing.
 							if (sd != null) sd.Close();
+							upr.DajDostepBd().ZamknijPolaczenie();
 							return false;
 						}
 
@@ -2347,7 +2350,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 					}
 				}
 
-				if (rk.kontoKosztow == null || kontoKosztow == "")
+				bool czyBrakIndeksu = rk == null;
+				if (rk == null) rk = new XIndeksKosztow();
+
+				if (czyBrakIndeksu || rk.kontoKosztow == null || kontoKosztow == "")
 				{
 
 					XSlSkPl slSkl = XSlSkPl.DajObiekt(skl.KodSkPl);
@@ -3220,7 +3226,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 					(row2.RejestrLP == "P" ? "-Um.opracę" : "-Um.cywilnoprawne");
 
 				FKSchematyWykaz sUWS = new FKSchematyWykaz(CntrlXOkresy.okresFirmy.okresO,
-					row2.RejestrLP + (row2.SumujOsoby ? "0" : "1") + "S:" + row2.KodSkPl + row2.SyZak.Trim(),
+					row2.RejestrLP + (row2.SumujOsoby ? "0" : "1") + "S:" + row2.KodSkPl,
 					"PP", nazwaSchematu.Substring(0, Math.Min(nazwaSchematu.Length, 80)),
 					false, '\0', null, null, null, true, "TR-S(NAG)",
 					nazwaSchematu.Substring(0, Math.Min(nazwaSchematu.Length, 40)),
@@ -3985,6 +3991,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 
 
 					}
+					throw;
 				}
 			}
 
