@@ -136,7 +136,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             var parg = KPParGlob.DajObiekt(0, "GFCzyFKSQL");
             // Only the exact strings "True", "TAK" or "T" keep the ledger account columns. Any
             // other value, including lower case, hides them.
-            if (parg.tekstParam != (bool.TrueString) && parg.tekstParam != "TAK" && parg.tekstParam != "T")
+            if ((parg == null) || (parg.tekstParam != (bool.TrueString) && parg.tekstParam != "TAK" && parg.tekstParam != "T"))
             {
                 dgTab1.Cols["KontoFKMa"].Visible = false;
                 dgTab1.Cols["KontoFKWn"].Visible = false;
@@ -203,8 +203,8 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
         //------------------------------------
         private void cmbOkres_SelectedValueChanged(object sender, EventArgs e)
         {
-            // Any failure here clears the period text, for example when bdsOkresy has no current
-            // row. The controller then keeps its previous period.
+            // A failure before the reload clears the period text, for example when bdsOkresy has
+            // no current row. The controller then keeps its previous period.
             try
             {
                 DSKP_FK_Obiekty_Dekretacji.XOkresyRow row = (DSKP_FK_Obiekty_Dekretacji.XOkresyRow)((DataRowView)bdsOkresy.Current).Row;
@@ -215,7 +215,14 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                 // The controller's period must change before GetData and BlokadaAkcji, because
                 // both read cntrl.OkresO.
                 cntrl.OkresO = row.OkresO;
-                GetData();
+                try
+                {
+                    GetData();
+                }
+                catch (Exception ex)
+                {
+                    OknaDialogowe.ErrorSzablon("Nie można wczytać danych", "Błąd", this, ex);
+                }
                 BlokadaAkcji();
             }
             catch { txtOkres.Text = ""; }

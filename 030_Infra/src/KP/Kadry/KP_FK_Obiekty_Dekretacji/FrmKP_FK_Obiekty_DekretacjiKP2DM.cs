@@ -97,7 +97,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             if (rodzajWykazu == "1")//z listy płac
                 chkRozdzielnik.Enabled = false;
             // "True", "TAK" and "T" all count as on; any other value disables the accounts group.
-            if (fk.tekstParam == (bool.TrueString) || fk.tekstParam == "TAK" || fk.tekstParam == "T")
+            if (fk != null && (fk.tekstParam == (bool.TrueString) || fk.tekstParam == "TAK" || fk.tekstParam == "T"))
             {
                 // Accounts can be picked only when the controller's period is the company's
                 // current period; for any other period the group is disabled.
@@ -138,7 +138,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             #endregion Konta
             #region Rejestr
             KPParGlob progFK = KPParGlob.DajObiekt(0, (string)("ProgFK"));
-            if (fk.tekstParam == (bool.TrueString) || fk.tekstParam == "TAK" || fk.tekstParam == "T")
+            if (fk != null && (fk.tekstParam == (bool.TrueString) || fk.tekstParam == "TAK" || fk.tekstParam == "T"))
             {
                 // An empty, null or "0" ProgFK value means the FK register symbol is shown and
                 // required; any other value hides and clears it.
@@ -250,7 +250,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                 // shown; in every other case extra stays "".
                 KPParGlob fk = KPParGlob.DajObiekt(0, (string)("GFCzyFKSQL"));
                 KPParGlob progFK = KPParGlob.DajObiekt(0, (string)("ProgFK"));
-                if (fk.tekstParam == (bool.TrueString) || fk.tekstParam == "TAK" || fk.tekstParam == "T")
+                if (fk != null && (fk.tekstParam == (bool.TrueString) || fk.tekstParam == "TAK" || fk.tekstParam == "T"))
                 {
                     if (progFK.tekstParam == "" || progFK.tekstParam == null || progFK.tekstParam == "0")
                     {

@@ -154,7 +154,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             pskSyRej.CzlonPrzed = CntrlXOkresy.okresFirmy.okresO.ToString();
             // The SQL-ledger flag counts as set for "True", "TAK" or "T". Any other value disables
             // the account group, and KontoWN/KontoMA then save as "".
-            if (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T")
+            if (glob1 != null && (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T"))
             {
                 // Accounts are editable only when the controller's period matches the company's
                 // current period. Otherwise the group is disabled.
@@ -218,7 +218,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             }
 
             KPParGlob glob2 = KPParGlob.DajObiekt(0, "ProgFK");
-            if (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T")
+            if (glob1 != null && (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T"))
             {
                 // The FK register symbol is shown and required only when the SQL-ledger flag is
                 // set and ProgFK is empty, null or "0". In every other case it is hidden and
@@ -301,14 +301,14 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                 string sy = "";
                 KPParGlob glob1 = KPParGlob.DajObiekt(0, "GFCzyFKSQL");
                 KPParGlob glob2 = KPParGlob.DajObiekt(0, "ProgFK");
-                if (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T")
+                if (glob1 != null && (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T"))
                 {
                     if (glob2.tekstParam == "" || glob2.tekstParam == null || glob2.tekstParam == "0")
                     {
                         sy = pskSyRej.Text;
                     }
                 }
-                if (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T")
+                if (glob1 != null && (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T"))
                 {
                     if (glob2.tekstParam == "4")
                     {
