@@ -44,7 +44,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                 else return "";
             }
             // Writes are dropped when the accounts group is disabled, so an edited object's
-            // account is not shown and is saved back as "".
+            // account is not shown.
             set
             {
                 if (grbKonta.Enabled)
@@ -142,7 +142,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             {
                 // An empty, null or "0" ProgFK value means the FK register symbol is shown and
                 // required; any other value hides and clears it.
-                if (progFK.tekstParam == "" || progFK.tekstParam == null || progFK.tekstParam == "0")
+                if (progFK == null || progFK.tekstParam == "" || progFK.tekstParam == null || progFK.tekstParam == "0")
                 {
                     pskExtra.PlikDLL = "nfk.dll";
                     pskExtra.KlasaDziedzinowa = "Infra.NFK.FKRejestry";
@@ -247,16 +247,18 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             {
                 string extra = "";
                 // Repeats the Load conditions so the register symbol is saved only when it was
-                // shown; in every other case extra stays "".
+                // shown; the VAT rate is saved when sum persons shows it; otherwise extra stays "".
                 KPParGlob fk = KPParGlob.DajObiekt(0, (string)("GFCzyFKSQL"));
                 KPParGlob progFK = KPParGlob.DajObiekt(0, (string)("ProgFK"));
                 if (fk != null && (fk.tekstParam == (bool.TrueString) || fk.tekstParam == "TAK" || fk.tekstParam == "T"))
                 {
-                    if (progFK.tekstParam == "" || progFK.tekstParam == null || progFK.tekstParam == "0")
+                    if (progFK == null || progFK.tekstParam == "" || progFK.tekstParam == null || progFK.tekstParam == "0")
                     {
                         extra = pskExtra.Text;
                     }
                 }
+                if (progFK != null && progFK.tekstParam == "4" && chkSumOsoby.Checked)
+                    extra = pskExtra.Text;
 
 
                 if (!modyfikacja)
@@ -289,10 +291,10 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                 else
                 {
                     XSlObiektyDekretacjiKP2 modyfikowanyObiekt;
-                    // nrKolejny and syZak are carried over from the edited object so the update
-                    // targets the same row and keeps its value; all other fields are rebuilt from
-                    // the controls.
-                    modyfikowanyObiekt = new XSlObiektyDekretacjiKP2(cntrl.OkresO, cntrl.RejestrLP, rodzajWykazu[0], modyfikowany2.nrKolejny, chkRozdzielnik.Checked ? txtKodKlucza.Text : pskKodZal.Text, chkSumOsoby.Checked, modyfikowany2.syZak, KontoWN, KontoMA, false, "", extra, upr.Login, DateTime.Now);
+                    // nrKolejny and syZak, and the accounts while the accounts group is disabled,
+                    // are carried over from the edited object so the update targets the same row
+                    // and keeps its values; all other fields are rebuilt from the controls.
+                    modyfikowanyObiekt = new XSlObiektyDekretacjiKP2(cntrl.OkresO, cntrl.RejestrLP, rodzajWykazu[0], modyfikowany2.nrKolejny, chkRozdzielnik.Checked ? txtKodKlucza.Text : pskKodZal.Text, chkSumOsoby.Checked, modyfikowany2.syZak, grbKonta.Enabled ? KontoWN : modyfikowany2.kontoFKWn, grbKonta.Enabled ? KontoMA : modyfikowany2.kontoFKMa, false, "", extra, upr.Login, DateTime.Now);
                     try
                     {
                         modyfikowanyObiekt.Modyfikuj();
@@ -374,9 +376,8 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             if (chkSumOsoby.Checked)
             {
                 // The VAT-rate lookup replaces the register symbol in the same pskExtra control
-                // only when ProgFK is "4"; unchecking always hides and clears pskExtra, even if it
-                // held the register symbol.
-                if (progFK.tekstParam == "4")
+                // only when ProgFK is "4"; unchecking hides and clears pskExtra only in that case.
+                if (progFK != null && progFK.tekstParam == "4")
                 {
                     pskExtra.PlikDLL = "GarmeTor.dll";
                     pskExtra.KlasaDziedzinowa = "Infra.GarmeTor.XTabVat";
@@ -386,7 +387,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                     lblExtraInfo.Visible = true;
                 }
             }
-            else
+            else if (progFK != null && progFK.tekstParam == "4")
             {
                 pskExtra.Wymagane = false;
                 pskExtra.Visible = false;
