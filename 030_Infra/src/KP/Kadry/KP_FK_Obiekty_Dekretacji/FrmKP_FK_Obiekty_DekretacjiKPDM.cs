@@ -199,7 +199,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 
             // Values are loaded only after the enabled state is settled, because the
             // KontoWN/KontoMA setters write into whichever control is enabled at that moment.
-            if (modyfikacja == true)
+            if (modyfikacja == true && sender != null)
             {
                 // Dereferences .Value on a nullable flag, so the entity being edited must have
                 // rozdzielnikKosztow set.
@@ -223,7 +223,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                 // The FK register symbol is shown and required only when the SQL-ledger flag is
                 // set and ProgFK is empty, null or "0". In every other case it is hidden and
                 // cleared, so save stores "".
-                if (glob2.tekstParam == "" || glob2.tekstParam == null || glob2.tekstParam == "0")
+                if (glob2 == null || glob2.tekstParam == "" || glob2.tekstParam == null || glob2.tekstParam == "0")
                 {
                     pskSyRej.PlikDLL = "nfk.dll";
                     pskSyRej.KlasaDziedzinowa = "Infra.NFK.FKRejestry";
@@ -231,7 +231,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                     pskSyRej.Wymagane = true;
                     lblSyRej.Text = "Symbol rejestru FK";
                     lblSyRej.Visible = true;
-                    if (modyfikacja == true)
+                    if (modyfikacja == true && sender != null)
                     {
                         pskSyRej.Text = modyfikowany1.syRejestru;
                     }
@@ -303,14 +303,14 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                 KPParGlob glob2 = KPParGlob.DajObiekt(0, "ProgFK");
                 if (glob1 != null && (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T"))
                 {
-                    if (glob2.tekstParam == "" || glob2.tekstParam == null || glob2.tekstParam == "0")
+                    if (glob2 == null || glob2.tekstParam == "" || glob2.tekstParam == null || glob2.tekstParam == "0")
                     {
                         sy = pskSyRej.Text;
                     }
                 }
                 if (glob1 != null && (glob1.tekstParam == bool.TrueString || glob1.tekstParam == "TAK" || glob1.tekstParam == "T"))
                 {
-                    if (glob2.tekstParam == "4")
+                    if (glob2 != null && glob2.tekstParam == "4")
                     {
                         var stVat = pskStawkaVAT.Text;
                     }
@@ -430,7 +430,7 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
             KPParGlob glob2 = KPParGlob.DajObiekt(0, "ProgFK");
             if (chkSumOsoby.Checked == true)
             {
-                if (glob2.tekstParam == "4")
+                if (glob2 != null && glob2.tekstParam == "4")
                 {
                     pskStawkaVAT.Visible = true;
                     pskStawkaVAT.Wymagane = true;
