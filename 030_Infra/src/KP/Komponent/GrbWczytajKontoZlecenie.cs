@@ -394,9 +394,11 @@ namespace Infra.KP.Komponent
                 return;
             }
 
-            // Any parameter value starting with "T", in any case, turns on TPK reading. A null
-            // tekstParam or a missing parameter throws here, outside the try block.
-            if (GFCzyFKSQL.tekstParam.ToUpper().StartsWith("T"))
+            try
+            {
+            // Any parameter value starting with "T", in any case, turns on TPK reading. A missing
+            // parameter leaves it off; a null tekstParam throws out of Load, but finally closes the connection.
+            if (GFCzyFKSQL != null && GFCzyFKSQL.tekstParam.ToUpper().StartsWith("T"))
                 v_czytajTPK = true;
 
             if(XStanKosz.CzyIstniejaWpisyDlaOkresO(CntrlXOkresy.okresFirmy.okresO))
@@ -409,8 +411,11 @@ namespace Infra.KP.Komponent
             // through the switch default.
             try { ZmienZespolKont(int.Parse(GFZespol45.tekstParam)); }
             catch { ZmienZespolKont(-1); }
-
-            if (!cbo) baza.ZamknijPolaczenie();
+            }
+            finally
+            {
+                if (!cbo) baza.ZamknijPolaczenie();
+            }
 
             pskZleceniaProdukcyjne.CzlonPrzed = CntrlXOkresy.okresFirmy.okresO.ToString();
 
@@ -418,12 +423,12 @@ namespace Infra.KP.Komponent
              * Wczytanie wartosci po tablicy konwersji
              * schemat:
              * XST (*) stanowisko kosztow
-             * XLZ (*) zlecenie
+             * XZL (*) zlecenie
              */
             if (PominZlecenie)
                 zlecenie = "";
             else
-                zlecenie = GetWartoscKonw(kntKontoKosztow.TablicaKonwersji, "XLZ");
+                zlecenie = GetWartoscKonw(kntKontoKosztow.TablicaKonwersji, "XZL");
             syStan = GetWartoscKonw(kntKontoKosztow.TablicaKonwersji, "XST");
 
             // The stanowisko row is hidden, and everything below it moves up one 27-pixel row,
@@ -549,22 +554,22 @@ namespace Infra.KP.Komponent
         /// XSZ, XSK, XST, XZL, one "SySlow|value" pair per line, followed by
         /// DodatkowaTablicaKonwersji. For example, plant P1 and order Z7 give "XSZ|P1\nXZL|Z7".
         /// Empty values are left out. It reads the properties, so a null returned by
-        /// ReturnEmptyStringsAsNulls would not compare equal to "".
+        /// ReturnEmptyStringsAsNulls is treated as empty.
         /// </summary>
         private void BudujTabliceKonwersji()
         {
             string wyn = "";
             
-            if (SyZak != "")
+            if (!string.IsNullOrEmpty(SyZak))
                 wyn += "XSZ|" + SyZak + "\n";
             
             if (Komorka != "")
                 wyn += "XSK|" + Komorka + "\n";
 
-            if (SyStan != "")
+            if (!string.IsNullOrEmpty(SyStan))
                 wyn += "XST|" + SyStan + "\n";
             
-            if (Zlecenie != "")
+            if (!string.IsNullOrEmpty(Zlecenie))
                 wyn += "XZL|" + Zlecenie + "\n";
 
             // This drops the trailing newline so that the table never ends with an empty line. The
