@@ -17,6 +17,7 @@ namespace Infra.KP.Komponent.KPZATR
         {
             this.refKPLimitAbsStan.LimitPrzyslugujacy = null;
             this.refKPLimitAbsStan.LimitPozostaly = null;
+            this.refKPLimitAbsStan.LimitWykorzystanyWE = null;
             // Set to an empty object rather than null, because the display reads its members with
             // no null check.
             this.refKPLimitAbsStan.LimitWykorzystany = new KPLimitAbsencji();
