@@ -128,7 +128,7 @@ namespace Infra.KP.Komponent.KPZATR
 
             if (!zmianaOsobyUmowy)
             {
-                zmianaOsobyUmowy = (wosobaumowa.RefKPKUPiC != kpkupic && (kpkupic.nrEwid != wosobaumowa.RefKPKUPiC.nrEwid || kpkupic.nrUmowy != wosobaumowa.RefKPKUPiC.nrUmowy));
+                zmianaOsobyUmowy = (wosobaumowa.RefKPKUPiC != kpkupic && (kpkupic.nrEwid != wosobaumowa.RefKPKUPiC.nrEwid || kpkupic.typUmowy != wosobaumowa.RefKPKUPiC.typUmowy || kpkupic.nrUmowy != wosobaumowa.RefKPKUPiC.nrUmowy));
             }
 
             // The existing WybranaOsobaUmowa is updated in place rather than replaced.
@@ -333,8 +333,8 @@ namespace Infra.KP.Komponent.KPZATR
                 return false;
             }
 
-            // With AllowMessage_NieWskazanoUmowy off, a missing contract still returns true and
-            // the caller goes on to read the contract.
+            // With AllowMessage_NieWskazanoUmowy off, a missing contract returns false with the
+            // message cleared.
             if (RefWybranaOsobaUmowa == null || RefWybranaOsobaUmowa.RefXKOP == null || RefWybranaOsobaUmowa.RefKPKUPiC == null)
             {
                 if (AllowMessage_NieWskazanoUmowy)
@@ -350,6 +350,8 @@ namespace Infra.KP.Komponent.KPZATR
                     }
                     return false;
                 }
+                ResetKomunikat();
+                return false;
             }
 
             return true;
