@@ -538,6 +538,7 @@ namespace Infra.KP.Komponent
 					// was given the current contract. The person number is not changed here.
 					WybranaUmowaWew = frm.WybranaUmowa;
 				}
+				frm.Dispose();
 			}
 		}
 	}
