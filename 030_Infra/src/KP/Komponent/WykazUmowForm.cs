@@ -112,9 +112,10 @@ namespace Infra.KP.Komponent
 
             gridUmowy.SetDataBinding(bindingsource, "", true); 
             gridUmowy.Cols["_OpisKodZakoncz"].DataMap = dataset.KPSlZUmowyDictionary;
-            // Clears the person fields and applies the empty filter; a setter with the same value
-            // would be skipped, so this only refreshes if a person was set before.
-            RefXKOP = null;
+            // Clears the person fields and applies the empty filter; the field is set directly
+            // and the refresh is called explicitly, so it runs even when no person was set before.
+            refXKOP = null;
+            SetZmianaOsoby();
         }
 
         /// <summary>
