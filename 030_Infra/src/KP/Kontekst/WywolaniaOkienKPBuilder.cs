@@ -123,12 +123,13 @@ namespace Infra.KP.Kontekst
         }
         if (uprawnienia.CzyUprawniony("KP", "EWOSOB", "OSOBISTE"))
         {
-          // Unlike the other blocks, this one and the next one build an element but never call
-          // Add, so these windows do not appear in the collection.
+          // Like the other blocks, this one and the next one build an element and call Add, so
+          // these windows appear in the collection.
           string id = CtrlXKOPEWOS_OSOBISTE.idElementKolekcji;
           opis = CtrlXKOPEWOS_OSOBISTE.opismenuElementKolekcji;
           element = new WywolaniaOkienElementKolekcji(id, opis);
           element.OtwarcieOknaDoEdycji = ctrlkpewos.WywolanieOknaElementemKolekcjiXKOPEWOS_OSOBISTE;
+          wywolaniaokienkolekcja.Add(element);
         }
         if (uprawnienia.CzyUprawniony("KP", "EWOSOB", "OBCYPRAC"))
         {
@@ -136,6 +137,7 @@ namespace Infra.KP.Kontekst
           opis = CtrlXKOPEWOS_OBCYPRAC.opismenuElementKolekcji;
           element = new WywolaniaOkienElementKolekcji(id, opis);
           element.OtwarcieOknaDoEdycji = ctrlkpewos.WywolanieOknaElementemKolekcjiXKOPEWOS_OBCYPRAC;
+          wywolaniaokienkolekcja.Add(element);
         }
 
         {
