@@ -45,10 +45,12 @@ namespace Infra.KP.Kooperacja.EInfra.Widok
                 rptRaport.Fields["Info"].Visible = false;    
             }
 
-            C1PrintPreviewDialog pD = new C1PrintPreviewDialog();
-            pD.Document = rptRaport.Document;
+            using (C1PrintPreviewDialog pD = new C1PrintPreviewDialog())
+            {
+                pD.Document = rptRaport.Document;
 
-            pD.ShowDialog(oknoRodzica);
+                pD.ShowDialog(oknoRodzica);
+            }
         }
 
         /// <summary>
