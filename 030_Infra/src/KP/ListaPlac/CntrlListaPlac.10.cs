@@ -121,8 +121,8 @@ namespace Infra.KP.ListaPlac
                         var cab = new Kadry.KPEKP.Logika.CntrlAbsencje(upr);
                         // Only a contract that starts after the 1st or ends before the month's
                         // last day adds to the total. The range is clipped to the month, e.g. a
-                        // contract from the 10th to the end of February 2013 adds 19 days. The
-                        // days count calendar days inclusive, not working days.
+                        // contract from the 10th to the end of February 2013 adds the working
+                        // days of that range. The days count working days from the work calendar.
                         if (umowa.dataUmowyOd > vDataOdMiesiac || vDataDoUmowy < vDataDoMiesiac)
                         {
                             Kadry.KPEKP.Logika.CntrlAbsencje lka = new Kadry.KPEKP.Logika.CntrlAbsencje(upr);
@@ -130,7 +130,7 @@ namespace Infra.KP.ListaPlac
                             var dataDoF = Math2.Min(vDataDoUmowy, vDataDoMiesiac);
                             lka.KPKalCzasRob(dataOdF, dataDoF, nrEwid, umowa.typUmowy.ToString(), umowa.nrUmowy, out WymiarCzasuPracyWMiesiacu);
                             wymiarCzasuPracyUmow.GodzinyRobocze.DecimalHM += WymiarCzasuPracyWMiesiacu.GodzinyRobocze.DecimalHM;
-                            var dni = (dataDoF - dataOdF).Days + 1;
+                            var dni = WymiarCzasuPracyWMiesiacu.DniRobocze;
                             wymiarCzasuPracyUmow.DniRobocze += dni;
 
 
