@@ -359,7 +359,7 @@ namespace Infra.KP.ListaPlac
                             {
                                 iloscDniLiczonychPoleceniemZPrzedDatyZmianyKartyWynagrodzen++;
 
-                                if (kk.dataDD >= kpKUPlace1.dataWazn.Value)
+                                if (kk.dataDD > kpKUPlace1.dataWazn.Value)
                                 {
                                     iloscDniLiczonychTym3++;
                                 }
@@ -369,11 +369,11 @@ namespace Infra.KP.ListaPlac
                         if (iloscDniLiczonychPoleceniemZPrzedDatyZmianyKartyWynagrodzen != 0)
                         {
                             // The component expires mid-month with no change dated the next day.
-                            // The days before dataWazn are taken off. For example, 22 working days
-                            // with 8 of them on or after dataWazn, on a value of 2200, gives
-                            // -1400.
+                            // The days after dataWazn are taken off. For example, 22 working days
+                            // with 8 of them after dataWazn, on a value of 2200, gives
+                            // -800.
                             roznicaPoKoreceSkladnikaOP -= Math.Round(
-                                kpKUPlace1.wartosc.Value * (iloscDniLiczonychPoleceniemZPrzedDatyZmianyKartyWynagrodzen - iloscDniLiczonychTym3)
+                                kpKUPlace1.wartosc.Value * iloscDniLiczonychTym3
                                 / iloscDniLiczonychPoleceniemZPrzedDatyZmianyKartyWynagrodzen, 2, MidpointRounding.AwayFromZero);
                         }
                         ilePrzed = kpKUPlace1.wartosc.Value;
@@ -391,6 +391,7 @@ namespace Infra.KP.ListaPlac
                             return;
                         }
 
+                        iloscDni = 0;
                         int iloscDniLiczonychTym3 = 0;
                         for (int i2 = 0; i2 < tabelaKalendarza.Rows.Count; i2++)
                         {
@@ -412,8 +413,8 @@ namespace Infra.KP.ListaPlac
                         {
                             // Adds the change-date delta for the days from dataZmiany to month
                             // end. For example, going from 3000 to 3300 with 11 of 22 days gives
-                            // +150. iloscDni keeps counting across the rows of one component and
-                            // is reset only after that component is posted.
+                            // +150. iloscDni is recounted for each row and reset again after
+                            // the component is posted.
                             roznicaPoKoreceSkladnikaOP += Math.Round(
                                 (kpKUPlace1.wartosc.Value - ilePo) * iloscDniLiczonychTym3
                                 / iloscDni, 2, MidpointRounding.AwayFromZero);
@@ -471,14 +472,14 @@ namespace Infra.KP.ListaPlac
                         tym12345.okresAbsDo = null;
                         // For prorated components or 'G' rates, the correction is added to the
                         // existing amount. Otherwise the stored value is replaced by the
-                        // correction alone.
-                        if (slSk.sposKorektyTerU > '0' || slSysPl.rodzajStawki == 'G')
+                        // base rate plus the correction.
+                        if (slSk.sposKorektyTerU > '0' || (slSysPl != null && slSysPl.rodzajStawki == 'G'))
                         {
                             tym12345.wartoscLP = tym12345.wartoscLP + roznicaPoKoreceSkladnikaOP;
                         }
                         else
 
-                            tym12345.wartoscLP = roznicaPoKoreceSkladnikaOP;
+                            tym12345.wartoscLP = ilePrzed + roznicaPoKoreceSkladnikaOP;
                         tym12345.symbDokPlac = "";
                         tym12345.nrDokumZrodlo = "";
 
