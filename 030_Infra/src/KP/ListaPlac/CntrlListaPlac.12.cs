@@ -314,8 +314,8 @@ namespace Infra.KP.ListaPlac
                 Boolean czyIstniejeZasilekJakCzem = KPWyplatySkladniki.CzyIstniejeAbsencja((Int32)pNrEwid,
                     (Char)dr["TypUmowy"].ToString()[0], Int32.Parse(dr["NrAbsencji"].ToString()), ktoryKod,
                     (DateTime)dr["OkrZasOd"], (DateTime)dr["OkrZasDo"]);
-                // Not paid by either check, so a component is added. Its register is always 'P',
-                // and its day count is the inclusive period length: 3–9 Mar gives 6 + 1 = 7.
+                // Not paid by either check, so a component is added. Its register is the current
+                // one, and its day count is the inclusive period length: 3–9 Mar gives 6 + 1 = 7.
                 if (czyIstniejeZasilek == false && czyIstniejeZasilekJakCzem == false)
                 {
                     Int32 maxLP1 = KPWyplatySkladniki.DajMaxIdPozycjiLP(pOkres, pRejestr, pRok, pMiesiac, pNrListy);
@@ -326,7 +326,7 @@ namespace Infra.KP.ListaPlac
                     CA2.KPKalCzasRob((DateTime)dr["OkrZasOd"], (DateTime)dr["OkrZasDo"],
                         (Int32)pNrEwid, dr["TypUmowy"].ToString(), (String)pNrUmowyUmowy, out czasRobocyUmowy);
 
-                    KPWyplatySkladniki oWyplSkladniki = new KPWyplatySkladniki(pOkres, 'P', pRok, pMiesiac, pNrListy, (maxLP1 + 1), pNrEwid, pNrUmowyWyplaty, 
+                    KPWyplatySkladniki oWyplSkladniki = new KPWyplatySkladniki(pOkres, pRejestr, pRok, pMiesiac, pNrListy, (maxLP1 + 1), pNrEwid, pNrUmowyWyplaty, 
                         (Char)dr["TypUmowy"].ToString()[0], pNrUmowyUmowy, 
                         (Char)dr["PodstDodat"].ToString()[0], ktoryKod, "", (Boolean)dr["CzyKorekta"] == true ? Int32.Parse(dr["DniKorekty"].ToString())
                         : ((DateTime)dr["OkrZasDo"] - (DateTime)dr["OkrZasOd"]).Days + 1,
