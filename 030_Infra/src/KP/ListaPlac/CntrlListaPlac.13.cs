@@ -307,9 +307,9 @@ namespace Infra.KP.ListaPlac
         {
           continue;
         }
-        // The new line is always built with register 'P' and currency "PLN", whatever register
-        // this list has.
-        KPWyplatySkladniki lWyplata = new KPWyplatySkladniki(pOkres, 'P', pRok, pMiesiac, pNrListy, 0, pNrEwid, pNrUmowyWyplaty,
+        // The new line is built with this list's register and always with currency "PLN",
+        // whatever currency this list has.
+        KPWyplatySkladniki lWyplata = new KPWyplatySkladniki(pOkres, pRejestr, pRok, pMiesiac, pNrListy, 0, pNrEwid, pNrUmowyWyplaty,
           rZasilki["TypUmowy"].ToString()[0], pNrUmowyUmowy, rZasilki["PodstDodat"].ToString()[0],
           rZasilki["KodZasilku"].ToString(), "", (decimal)rZasilki["KwotaZasilku"], int.Parse(rZasilki["NrAbsencji"].ToString()),
           int.Parse(rZasilki["NrZasilku"].ToString()), (DateTime)rZasilki["OkrZasOd"],
