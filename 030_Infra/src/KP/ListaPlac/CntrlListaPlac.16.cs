@@ -247,7 +247,7 @@ namespace Infra.KP.ListaPlac
                             DateTime pOdWyplat = new DateTime(pRok, pMiesiac, 1);
                             DateTime dOdUmowy = (DateTime)drUbez["OkresOd"];
                             DateTime dDoWyplat = new DateTime(pRok, pMiesiac, 1).AddMonths(1).AddDays(-1);
-                            DateTime dDoUmowy = (DateTime)drUbez["OkresDo"];
+                            DateTime dDoUmowy = drUbez["OkresDo"] == DBNull.Value ? dDoWyplat : (DateTime)drUbez["OkresDo"];
 
                             // Overlap is from the later of the two starts to the earlier of the
                             // two ends. Example: list month 1–31 Mar and period 10 Mar–30 Jun give
@@ -256,9 +256,9 @@ namespace Infra.KP.ListaPlac
                             DateTime parDo = dDoWyplat < dDoUmowy ? dDoWyplat : dDoUmowy;
 
                             liczbaDni = parDo.Subtract(parOd).Days + 1;
-                            // A negative count means the period lies outside the month, and no
+                            // A count of zero or less means the period lies outside the month, and no
                             // entry is written.
-                            if (liczbaDni >= 0)
+                            if (liczbaDni > 0)
                             {
                                 if (!KPWyplatySkladniki.CzyIstnieje(pOkres, pRejestr, pRok, pMiesiac, pNrListy, pNrEwid, pNrUmowy, skladPodstSkhd))
                                 {
