@@ -69,6 +69,8 @@ namespace Infra.KP.ListaPlac
             // A null date means no component needs a foreign currency rate. The list's payout date
             // is then used, so dataWyplaty must be set.
             Nullable<DateTime> dataKursow = this.KPLP_PobierzKursyWalut(pRejestr, pOkres, pRok, pMiesiac, pNrListy, oknoRodzica);
+            if (dataKursow == DateTime.MinValue)
+                return;
             if (dataKursow == null)
                 dataKursow = kpWR.dataWyplaty.Value;
 
@@ -81,9 +83,9 @@ namespace Infra.KP.ListaPlac
             bool bPrzetworzoneWszystkie = true;
             // The loop stops at the first row with no "X1N" component. The same "X1N" check in the
             // main loop marks a person whose calculation is already stored.
-            for (int idx = 0; idx < ds.Tables["KPWyplatySkladniki"].Rows.Count && bPrzetworzoneWszystkie; idx++)
+            for (int idx = 0; idx < ds.Tables["KPWyplatyOsoby"].Rows.Count && bPrzetworzoneWszystkie; idx++)
             {
-                KPWyplatyOsoby kpWO = KPWyplatyOsoby.DataRow2KPWyplatyOsoby(ds.Tables["KPWyplatySkladniki"].Rows[idx]);
+                KPWyplatyOsoby kpWO = KPWyplatyOsoby.DataRow2KPWyplatyOsoby(ds.Tables["KPWyplatyOsoby"].Rows[idx]);
                 bPrzetworzoneWszystkie = KPWyplatySkladniki.CzyIstnieje(pOkres,pRejestr, pRok, pMiesiac, pNrListy, kpWO.nrEwid.Value, kpWO.nrUmowyWyplaty, "X1N");
 
             }
