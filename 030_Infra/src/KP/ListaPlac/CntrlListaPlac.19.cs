@@ -262,7 +262,10 @@ namespace Infra.KP.ListaPlac
                                     {
                                         pozycje.wartoscWalutyLP = pozycje.wartoscBilansowa / pozycje.kursDoWalutyLP;
                                     }
-                                    pozycje.wartoscWalutyLP = 0;
+                                    else
+                                    {
+                                        pozycje.wartoscWalutyLP = 0;
+                                    }
                                 }
 
                                 if (rejestr.syWaluty == waluta)
@@ -273,7 +276,7 @@ namespace Infra.KP.ListaPlac
                                 else
                                 {
                                     pozycje.kursDoWalutyBilansowej = KPWyplatyKursyWalut.DajKursDoWalutyBilansowej(pOkresO, pRejestr, new Typy.RokMiesiac(pRok, pMiesiac), pNrListy, rejestr.syWaluty);
-                                    pozycje.wartoscWalutyLP = pozycje.wartoscBilansowa * pozycje.kursDoWalutyBilansowej;
+                                    pozycje.wartoscLP = pozycje.kursDoWalutyBilansowej != 0 ? pozycje.wartoscBilansowa / pozycje.kursDoWalutyBilansowej : 0;
                                 }
                             }
                             // DopiszAutoLP returns the new item id. The matching ROBPotrac row is
@@ -324,7 +327,10 @@ namespace Infra.KP.ListaPlac
                                 {
                                     pozycje.wartoscWalutyLP = pozycje.wartoscBilansowa / pozycje.kursDoWalutyLP;
                                 }
-                                pozycje.wartoscWalutyLP = 0;
+                                else
+                                {
+                                    pozycje.wartoscWalutyLP = 0;
+                                }
                             }
 
                             if (rejestr.syWaluty == waluta)
@@ -335,7 +341,7 @@ namespace Infra.KP.ListaPlac
                             else
                             {
                                 pozycje.kursDoWalutyBilansowej = KPWyplatyKursyWalut.DajKursDoWalutyBilansowej(pOkresO, pRejestr, new Typy.RokMiesiac(pRok, pMiesiac), pNrListy, rejestr.syWaluty);
-                                pozycje.wartoscWalutyLP = pozycje.wartoscBilansowa * pozycje.kursDoWalutyBilansowej;
+                                pozycje.wartoscLP = pozycje.kursDoWalutyBilansowej != 0 ? pozycje.wartoscBilansowa / pozycje.kursDoWalutyBilansowej : 0;
                             }
                         }
                         Int32 idskl = pozycje.DopiszAutoLP();
