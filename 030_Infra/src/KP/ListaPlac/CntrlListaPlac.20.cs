@@ -456,6 +456,8 @@ public partial class CntrlListaPlac
             return;
         }
 
+        if (itKlucz < 0)
+            return;
         pRobSymbole.Rows[itKlucz]["Wartosc"] = pWartosc;
         return;
     }   // z XOkresyKP
