@@ -515,15 +515,16 @@ namespace Infra.KP.ListaPlac
             {
                 wag = "1";
             }
-            // Any error while evaluating the weight makes it 0, so the component silently
-            // calculates to 0.
+            // Any error while evaluating the weight makes it 0, so the component calculates to 0.
+            // The error message is shown.
             try
             {
                 wagiWyr = KPObliczWyrazenie(wag, W);
             }
-            catch
+            catch (Exception excWaga)
             {
                 wagiWyr = 0;
+                MessageBox.Show(excWaga.Message);
             }
 
             Decimal BW = pKPWS.wartoscLP.Value;
@@ -724,9 +725,9 @@ namespace Infra.KP.ListaPlac
                         Decimal fPar1 = a;
                         Int32 fPar2 = fNrParKP;
                         DataWarunki = new DateTime(pKPWS.rokObrach.Value, 1, 1);
-                        // First of January minus one day is 31 December of the year before the
-                        // payroll year. So a calendar-based "R" limit comes from the year-end
-                        // before that year.
+                        DataWarunki = DataWarunki.AddYears(1);
+                        // First of January of the next year minus one day is 31 December of the
+                        // payroll year. So a calendar-based "R" limit comes from that year's end.
                         a = fPar1 * KPLimityMc.DajObiekt(fPar2, DataWarunki.AddDays(-1)).minMc;
                     }
                 }
