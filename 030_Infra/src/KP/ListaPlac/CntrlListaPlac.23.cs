@@ -22,6 +22,8 @@ namespace Infra.KP.ListaPlac
                 }
             }
             StreamWriter sw = new StreamWriter(new FileStream(@"c:\temp\LogAlgorytm7.txt", FileMode.Append), Encoding.UTF8);
+            try
+            {
             sw.WriteLine();
             sw.WriteLine("-----------------------------------------------------------");
             sw.WriteLine(DateTime.Now.ToString("yyyy-MM-dd hh:mm") + " " + pKPWS.nrEwid + " - Rodzaj urlopu=" + pKPWS.kodSkPl + "; Wart.pocz.=" + pWartPocz.ToString("n2"));
@@ -61,7 +63,7 @@ namespace Infra.KP.ListaPlac
                 if (Math.Abs(pWartPocz) >= 1)
                     pWartPocz = dgr.GodzinyRobocze.DecimalHM * ((pWartPocz < 0) ? -1 : 1);
                 else
-                    pWartPocz = dgr.GodzinyRobocze.DecimalHM * ((pWartPocz < 0) ? -pWartPocz : pWartPocz);
+                    pWartPocz = dgr.GodzinyRobocze.DecimalHM * pWartPocz;
 
                 sw.WriteLine("WartPar4=T, Godziny urlopu=" + pWartPocz.ToString("n2") + " Sposób sumowania=" + algorytm.sposobSumowania);
             }
@@ -141,7 +143,7 @@ namespace Infra.KP.ListaPlac
 
                     try
                     {
-                        if (kpPodstUr.placaZasadnicza.Value != wartPracaZasadnicza)
+                        if (kpPodstUr.placaZasadnicza.Value != wartPracaZasadnicza && kpPodstUr.placaZasadnicza.Value != 0)
                         {
                             decimal wsp = wartPracaZasadnicza / kpPodstUr.placaZasadnicza.Value;
                             sumPar2 = sumPar2 * wsp;
@@ -289,9 +291,13 @@ namespace Infra.KP.ListaPlac
             }
             sw.WriteLine("Wynik końcowy=" + wynik);
             sw.WriteLine("-------------------------------------------------------------");
-            sw.Close();
 
             return wynik;
+            }
+            finally
+            {
+                sw.Close();
+            }
         }
 
 
