@@ -131,8 +131,8 @@ namespace Infra.KP.ListaPlac
                 mc = roMc_mc - i;
                 if (mc <= 0)
                 {
-                    mc = 12;
-                    roMc_rok -= 1;
+                    mc = new DateTime(pDataZwolnienia.Year, roMc_mc, 1).AddMonths(-i).Month;
+                    roMc_rok = new DateTime(pDataZwolnienia.Year, roMc_mc, 1).AddMonths(-i).Year;
                 }
 
                 if (i <= 3)
@@ -186,7 +186,7 @@ namespace Infra.KP.ListaPlac
                 int i = 1;
                 i <= 12 &&
                 new DateTime(roMc_rok, mc, 1).AddMonths(1).AddDays(-1)
-                    < dataPierwszejUmowy;
+                    > dataPierwszejUmowy;
 
                 i++
                 )
@@ -197,7 +197,7 @@ namespace Infra.KP.ListaPlac
                 if (mc <= 0)
                 {
                     mc += 12;
-                    roMc_rok -= 1;
+                    roMc_rok = pDataZwolnienia.Year - 1;
                 }
 
                 Cwyn4_1 += SK_MK(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value, new RokMiesiac(roMc_rok, mc), par4, 'B');
@@ -441,7 +441,7 @@ namespace Infra.KP.ListaPlac
             {
                 bool jest = false;
                 int pozycjaSkl = -1;
-                // The search stops at the first match. Its month is compared with mcNalezny of the
+                // The search stops at the first match. Its month is compared with mcObrach of the
                 // current record.
                 for (int i = 0; i < robSkladniki.Rows.Count && !jest; ++i)
                 {
@@ -449,7 +449,7 @@ namespace Infra.KP.ListaPlac
                     if (skl.okresO.Value == pKPWS.okresO.Value &&
                         skl.rejestrLP.Value == pKPWS.rejestrLP.Value &&
                         skl.rokObrach.Value == pKPWS.rokObrach.Value &&
-                        skl.mcObrach.Value == pKPWS.mcNalezny.Value &&
+                        skl.mcObrach.Value == pKPWS.mcObrach.Value &&
                         skl.nrListy.Value == pKPWS.nrListy.Value &&
                         skl.nrEwid.Value == pKPWS.nrEwid.Value &&
                         skl.nrUmowy == pKPWS.nrUmowy &&
@@ -558,7 +558,7 @@ namespace Infra.KP.ListaPlac
                     if (skl.okresO.Value == pKPWS.okresO.Value &&
                         skl.rejestrLP.Value == pKPWS.rejestrLP.Value &&
                         skl.rokObrach.Value == pKPWS.rokObrach.Value &&
-                        skl.mcObrach.Value == pKPWS.mcNalezny.Value &&
+                        skl.mcObrach.Value == pKPWS.mcObrach.Value &&
                         skl.nrListy.Value == pKPWS.nrListy.Value &&
                         skl.nrEwid.Value == pKPWS.nrEwid.Value &&
                         skl.nrUmowy == pKPWS.nrUmowy &&
