@@ -147,7 +147,7 @@ namespace Infra.KP.ListaPlac
               {
                 // Only contracts with the same insurance code as the current contract share the
                 // base.
-                if (kuz.kodUbZUS == uzusBiezUmo.kodUbZUS)
+                if (kuz != null && kuz.kodUbZUS == uzusBiezUmo.kodUbZUS)
                 {
                   //  add do 'podstSklNar' kwoty z LP
                   podstSklNar += SK_LP(pKPWS.nrEwid.Value, 'C',
@@ -176,7 +176,7 @@ namespace Infra.KP.ListaPlac
                 KPKUPiCUZUS uzusP = KPKUPiCUZUS.DajObiektNajmłodszyDlaUmoway(biezWyp.typUmowy.Value, pKPWS.nrEwid.Value, biezWyp.nrUmowyWyplaty, "P");
                 if (uzusP != null)
                 {
-                  if (kuz.kodUbZUS == uzusP.kodUbZUS)
+                  if (kuz != null && kuz.kodUbZUS == uzusP.kodUbZUS)
                   {
                     //  add do 'podstSklNar' kwoty z LP
                     podstSklNar += SK_LP(pKPWS.nrEwid.Value, 'P',
@@ -353,13 +353,13 @@ namespace Infra.KP.ListaPlac
         // dodanie do składnika składki przekr.30-krotności
         bool czySkladJest = false;
         int pozSkladJest = -1;
-        // The loop stops at the first match. The month of the row is compared with mcNalezny of
+        // The loop stops at the first match. The month of the row is compared with mcObrach of
         // the current item.
         for (int i = 0; i < robSkladniki.Rows.Count && !czySkladJest; i++)
         {
           KPWyplatySkladniki wierszTmp = KPWyplatySkladniki.DataRow2KPWyplatySkladniki(robSkladniki.Rows[i]);
           if (wierszTmp.okresO.Value == pKPWS.okresO.Value && wierszTmp.rejestrLP.Value == pKPWS.rejestrLP.Value
-             && wierszTmp.rokObrach.Value == pKPWS.rokObrach.Value && wierszTmp.mcObrach.Value == pKPWS.mcNalezny.Value
+             && wierszTmp.rokObrach.Value == pKPWS.rokObrach.Value && wierszTmp.mcObrach.Value == pKPWS.mcObrach.Value
              && wierszTmp.nrListy.Value == pKPWS.nrListy.Value && wierszTmp.nrEwid.Value == pKPWS.nrEwid.Value
              && wierszTmp.nrUmowy == pKPWS.nrUmowy && wierszTmp.typUmowy.Value == pKPWS.typUmowy.Value
              && wierszTmp.kodSkPl == kpa.wart_Par2)
@@ -483,7 +483,7 @@ namespace Infra.KP.ListaPlac
       {
         // "T" sums component values and "N" sums the SKA variants. The summing mode picks the
         // extra period: 'O', 'W' or 'N'.
-        if (kpa.wart_Par2.Substring(0, 1) == "T")
+        if (kpa.wart_Par2.StartsWith("T", StringComparison.Ordinal))
         {
           wynikDaneRob = SK_OB(par, 'B', pRobSkladniki);
 
@@ -497,7 +497,7 @@ namespace Infra.KP.ListaPlac
             wynikDaneRob += SK_MN(pKPWS.nrEwid.Value, pKPWS.rejestrLP.Value,
                                 new RokMiesiac(pKPWS.rokNalezny.Value, pKPWS.mcNalezny.Value), par, 'B', pKPWS.nrListy.Value);
         }
-        else if (kpa.wart_Par2.Substring(0, 1) == "N")
+        else if (kpa.wart_Par2.StartsWith("N", StringComparison.Ordinal))
         {
           wynikDaneRob = SKA_OB(par, pRobSkladniki);
           if (kpa.sposobSumowania.Value == 'O')
