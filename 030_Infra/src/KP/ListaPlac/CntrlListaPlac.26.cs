@@ -453,17 +453,21 @@ namespace Infra.KP.ListaPlac
       if (raporter != null) raporter.RaportPoczatekPracy(odczyt.Rows.Count);
 
       // A single connection stays open for the whole per-employee loop and is closed after it. If
-      // an employee calculation throws, the close call is not reached.
+      // an employee calculation throws, the connection is still closed.
       upr.DajDostepBd().OtworzPolaczenie();
-
+      try
+      {
       for (int i = 0; i < odczyt.Rows.Count; i++)
       {
         KPWyplatyOsoby rwWiersz = KPWyplatyOsoby.DataRow2KPWyplatyOsoby(odczyt.Rows[i]);
         KPLPEtap30_KwotyWolneOdPotr(pRejestr, pOkres, pRok, pMiesiac, pNrListy, rwWiersz.nrEwid.Value, rwWiersz.typUmowy.Value, rwWiersz.podsDodat.Value, pDataWyplaty, rwWiersz.nrUmowyWyplaty);
         if (raporter != null) raporter.RaportPostep(1);
       }
-
+      }
+      finally
+      {
       upr.DajDostepBd().ZamknijPolaczenie();
+      }
       if (raporter != null) raporter.RaportKoniecPracy();
     }
     #endregion-----(End)Wyliczenie kwot wolnych od potracen    

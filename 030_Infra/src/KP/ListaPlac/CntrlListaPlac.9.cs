@@ -223,12 +223,17 @@ namespace Infra.KP.ListaPlac
             {
                 raporter.RaportPoczatekPracy(dane.Rows.Count);
             }
-            // One connection is opened around the whole calculation loop. It is not closed if the
+            // One connection is opened around the whole calculation loop. It is closed even if the
             // loop throws.
             upr.DajDostepBd().OtworzPolaczenie();
-            KPLPEtap10Petla(dane, dateb, datee, pWzorzecLP, pRejestr, pRok, pMiesiac, pNrListy, pOkres, pRokNalezny, pMiesNalezny, pPodstDodat, raporter);
-       
-            upr.DajDostepBd().ZamknijPolaczenie();
+            try
+            {
+                KPLPEtap10Petla(dane, dateb, datee, pWzorzecLP, pRejestr, pRok, pMiesiac, pNrListy, pOkres, pRokNalezny, pMiesNalezny, pPodstDodat, raporter);
+            }
+            finally
+            {
+                upr.DajDostepBd().ZamknijPolaczenie();
+            }
             if (raporter != null)
             {
                 raporter.RaportKoniecPracy();
