@@ -303,7 +303,7 @@ namespace Infra.KP.ListaPlac
 							// An existing entry for the same component on the target list is
 							// reduced in place; only when none exists is a new negative entry
 							// created.
-							KPWyplatySkladniki nownyObj = KPWyplatySkladniki.DajObiektDlaSkladnika(pOkres, pRejestr, new RokMiesiac(rok, miesiac), pNrListy, pNrEwid, obj.kodSkPl, "");
+							KPWyplatySkladniki nownyObj = KPWyplatySkladniki.DajObiektDlaSkladnika(pOkres, pRejestr, new RokMiesiac(pRokO, pMiesiacO), pNrListy, pNrEwid, obj.kodSkPl, "");
 							if (nownyObj == null)
 							{
 								nownyObj = new KPWyplatySkladniki();
@@ -321,14 +321,14 @@ namespace Infra.KP.ListaPlac
 								{ nownyObj.kursDoWalutyBilansowej = REJESTRLPOBLICZENIOWY; }
 								else
 								{
-									nownyObj.kursDoWalutyBilansowej = KPWyplatyKursyWalut.DajKursDoWalutyBilansowej(pOkres, pRejestr, new RokMiesiac(rok, miesiac), pNrListy, syWaluty);
+									nownyObj.kursDoWalutyBilansowej = KPWyplatyKursyWalut.DajKursDoWalutyBilansowej(pOkres, pRejestr, new RokMiesiac(pRokO, pMiesiacO), pNrListy, syWaluty);
 								}
 								syWaluty = KPWyplatyRejestr.DajObiekt(pOkres, pRejestr, pRokO, pMiesiacO, pNrListy).syWaluty;
 								if (syWaluty == "PLN")
 								{ nownyObj.kursDoWalutyLP = REJESTRLPOBLICZENIOWY; }
 								else
 								{
-									nownyObj.kursDoWalutyLP = KPWyplatyKursyWalut.DajKursDoWalutyBilansowej(pOkres, pRejestr, new RokMiesiac(rok, miesiac), pNrListy, syWaluty);
+									nownyObj.kursDoWalutyLP = KPWyplatyKursyWalut.DajKursDoWalutyBilansowej(pOkres, pRejestr, new RokMiesiac(pRokO, pMiesiacO), pNrListy, syWaluty);
 								}
 								nownyObj.kwartalNalezny = 0;
 								nownyObj.mcNalezny = pMiesiacO;
@@ -375,7 +375,7 @@ namespace Infra.KP.ListaPlac
 					}
 					// Leaves the corrected total for this order, so the next order's maxSuma is
 					// computed from what remains after the correction.
-					wartMaxSumyPotrac[i] -= korAk30;
+					wartMaxSumyPotrac[i] -= korekta;
 				}
 			}
 
