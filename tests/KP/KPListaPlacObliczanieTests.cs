@@ -461,6 +461,29 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
+        /// Przelewy listy obliczonej z rachunkami, gdy przelew Nowaka 1000 zł na ING jest już przekazany do HB: "Wyliczanie
+        /// kwot przelewów do listy płac" go zostawia, a następny rachunek podstawowy (PKO) dostaje tylko resztę netto.
+        /// </summary>
+        [Fact]
+        public void Przelewy_PrzelewPrzekazanyDoHB_NastepnyRachunekDostajeReszteNetto()
+        {
+            ListaObliczonaZRachunkami();
+            baza.PolBezW("insert into KPWyplatyPrzelewy(OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, Rachunek, Bank, SyWaluty, Kwota, NazwaRachunku, TytulPrzelewu, DataPrzelewu, "
+                + "KodSkladnika, KlasyfBudzet, NrUmowyWyplaty, TypUmowy, BankPlatnika, RachunekPlatnika, DostepnyDlaHB, PrzekazanyDoHB, NrWysylki, Oper, DataCzas) values (1, 'P', 2024, 1, 1, 2, "
+                + "'33105000020000000000000021', '10500002', 'PLN', 1000, 'Jan Nowak ING', 'Lista płac', '2024-01-31', '', '', 'U1', '1', '10200003', '11102000030000000000000001', 1, 1, 1, 'test', '2024-01-31')");
+            Rejestr((okno, zegary) =>
+            {
+                ZestawienieIOk(zegary, v => { }, t => { });
+                WyliczPrzelewy(okno, zegary);
+            });
+            // Netto Nowaka 3367,60: 1000 już przekazane, na PKO reszta 2367,60, a nie całe netto jeszcze raz.
+            Assert.Equal(new[] { "33105000020000000000000021|1000|1", "44102000030000000000000022|2367.6|0" },
+                baza.PolDajDT_DA("select Rachunek, Kwota, PrzekazanyDoHB from KPWyplatyPrzelewy where NrEwid = 2 order by Rachunek").Rows.Cast<DataRow>()
+                    .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "|" + Convert.ToInt32(r[2])).ToArray());
+            Assert.Equal(3367.60m, Wartosc(2, "X3P"));
+        }
+
+        /// <summary>
         /// "Aktualizacja wybranych składników" rejestru listy obliczonej (FrmKPLpSkladniki): B01, ZE i P01 wybrane,
         /// brutto Kowalskiego wpisane jako 6100 i od razu "Zapisz", "Drukuj" (RptWybraneSkladniki, KP-LP-SKL) drukuje pozycje osób,
         /// a w sumach każdy składnik raz z sumą zapisanych wartości i "Razem składniki" ich sumę.

@@ -81,18 +81,23 @@ namespace Infra.KP.ListaPlac
                 }
 
                 // Rows with no component code are the basic pay accounts and are handled as one
-                // run that advances i itself. It ends at a row with a component code, at the last
-                // row, or at an account whose transfer already went to home banking.
+                // run that advances i itself. It ends at a row with a component code or at the last
+                // row.
                 while (dr.IsKodSkladNull())
                 {
                     if (KPWyplatyPrzelewy.CzyIstnieje(pOkresO, pRejestrLP, pRok, pMc, pNrListy, pNrEwid, dr.Rachunek, pNrUmowy))
                     {
                         przelew = KPWyplatyPrzelewy.DajObiekt(pOkresO, pRejestrLP, pRok, pMc, pNrListy, pNrEwid, dr.Rachunek, pNrUmowy);
                         // A transfer already handed to home banking is kept and not recalculated.
-                        // Leaving here also stops the basic-pay split for any later accounts in
-                        // this run.
+                        // Its amount is taken off what is left, and the split goes on with the
+                        // next account in this run.
                         if (przelew.przekazanyDoHB.Value)
-                            break;
+                        {
+                            pozostalo = Math.Max(0M, pozostalo - przelew.kwota.Value);
+                            if (i >= (ds.XKOPBank.Count - 1)) break;
+                            dr = ds.XKOPBank[++i];
+                            continue;
+                        }
                         przelew.Usun();
                     }
 
@@ -132,14 +137,17 @@ namespace Infra.KP.ListaPlac
                             pNrUmowy, pTypUmowy[0],pNrbanku,pRachPlatnika, false,(bool?)false,(int?)0,upr.Login,DateTime.Now);//false == dostepny poza oknem na icone
                         kwota = 0;
                         // An exception from Dopisz, such as a title over the 70-character
-                        // home-banking limit, is swallowed. The method still reports a change even
-                        // though nothing was stored.
+                        // home-banking limit, is shown to the user. The method reports a change
+                        // only when the transfer was stored.
                         try//zabezpieczam, jak za długi jest tytuł na przelewie (max 70 znaków -ograniczenie w HB) -to wystąpi wyjatek
                         {
                             przelew.Dopisz();
+                            ZmienionoWartosc = true;
                         }
-                        catch { }
-                        ZmienionoWartosc = true;
+                        catch (System.Exception exc)
+                        {
+                            MessageBox.Show(exc.Message, "Wystąpił błąd");
+                        }
                     }
 
                     // Guards ds.XKOPBank[++i] below. On the last row the outer for loop then also
@@ -185,6 +193,7 @@ namespace Infra.KP.ListaPlac
                                 // If the transfer was already sent, skip to the next row without
                                 // deleting or recalculating it. On the last row the loop ends.
                                 if (i >= (ds.XKOPBank.Count - 1)) break;
+                                if (ds.XKOPBank[i + 1].IsKodSkladNull() || ds.XKOPBank[i + 1].KodSklad != kodskl) break;
                                 dr = ds.XKOPBank[++i];
                                 continue;
                             }
@@ -194,25 +203,24 @@ namespace Infra.KP.ListaPlac
                         {
                             if (dr.ZLStKwota > 0) //z rachunku ma być przelew całą kwotą
                             {
-                                // Unlike the basic-pay split, a fixed amount is not capped at what
-                                // is left and is not rounded, so pozostalo can go negative and the
-                                // amount can exceed the component value.
+                                // Unlike the basic-pay split, a fixed amount is not capped here
+                                // and is not rounded, so pozostalo can go negative; the check
+                                // below then cuts the amount back to what was left.
                                 kwota = dr.ZLStKwota;
                                 pozostalo = pozostalo - kwota;
                             }
                             else//każdy rachunek ma ustawiony procent przelewu ze składnika
                             {
-                                // No rounding here, so the amount can carry more than two decimal
-                                // places.
-                                kwota = dr.ZlStProc * pozostalo / 100;
+                                // The amount is rounded to two decimal places.
+                                kwota = Math.Round(dr.ZlStProc * pozostalo / 100, 2);
                                 pozostalo = pozostalo - kwota;
                             }
                         }
 
                 
-                        // Math.Abs never returns a negative value, so this block cannot run and
-                        // any remainder of the component is not added to the last transfer.
-                        if (Math.Abs(pozostalo) < 0)
+                        // When a fixed amount goes past what is left, the transfer is cut back
+                        // so the component value is not exceeded.
+                        if (pozostalo < 0)
                         {
                             kwota += pozostalo;
                             pozostalo = 0;
@@ -228,9 +236,9 @@ namespace Infra.KP.ListaPlac
                             // instead of the title passed in.
                             przelew.tytulPrzelewu = tytuldodatstkladnika;
                             try
-                            { przelew.Dopisz(); }
-                            catch { }
-                            ZmienionoWartosc = true;
+                            { przelew.Dopisz(); ZmienionoWartosc = true; }
+                            catch (System.Exception exc)
+                            { MessageBox.Show(exc.Message, "Wystąpił błąd"); }
                         }
 
                         if (i >= (ds.XKOPBank.Count-1)) break;//nie bylo podanych rachunkow
@@ -470,8 +478,9 @@ namespace Infra.KP.ListaPlac
                             // Both files are opened in append mode, so each export adds lines to
                             // what earlier exports wrote. Encoding.Default is the system ANSI code
                             // page, and lines are converted again by WinToMaz.
-                            StreamWriter sw = new StreamWriter(sciezkaPrzelew, true, Encoding.Default);
-                            StreamWriter swk = new StreamWriter(sciezkaKontrahentPrzelew, true, Encoding.Default);
+                            using (StreamWriter sw = new StreamWriter(sciezkaPrzelew, true, Encoding.Default))
+                            using (StreamWriter swk = new StreamWriter(sciezkaKontrahentPrzelew, true, Encoding.Default))
+                            {
                             foreach (Wyplaty.DSKPLpPrzelewy.KPWyplatyPrzelewyRow rw in list)
                             {
                                 licznik++;
@@ -561,13 +570,14 @@ namespace Infra.KP.ListaPlac
                             }
 
                           
-                            // If an exception occurs before this point, the writers are not closed
-                            // and the method returns false.
+                            // If an exception occurs before this point, the writers are closed on
+                            // leaving the block and the method returns false.
                             sw.Close();
                             swk.Close();
                             MessageBox.Show("Wygenerowano przelewów:  " + licznik, "Eksport przelewów", 
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return true;
+                            }
 
 
                         }
