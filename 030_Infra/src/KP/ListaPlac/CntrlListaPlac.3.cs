@@ -159,6 +159,7 @@ namespace Infra.KP.ListaPlac
                     
                     sr.Close();
                     fs.Close();
+                    int liczbaPrzedPlikiem = dataset.RobKPWyplatySkladniki.Count;
 
                         foreach (var rekord in wierszeZeSlownika)
                         {
@@ -186,8 +187,8 @@ namespace Infra.KP.ListaPlac
                                 if (rok != 0)
                                 {
                                     // One line from a different period shows a message and stops
-                                    // reading the rest of this file; rows added before it stay in
-                                    // the dataset.
+                                    // reading the rest of this file; rows added before it from
+                                    // this file are removed from the dataset.
                                     if ((rok != par_rok || miesiac != par_miesiac))
                                     {
                                         // Invoke marshals the message box to the UI thread,
@@ -202,6 +203,8 @@ namespace Infra.KP.ListaPlac
                                                                       par_rok, par_miesiac),
                                                         "Wystapił błąd");
                                         });
+                                        while (dataset.RobKPWyplatySkladniki.Count > liczbaPrzedPlikiem)
+                                            dataset.RobKPWyplatySkladniki.Rows.RemoveAt(dataset.RobKPWyplatySkladniki.Count - 1);
                                         break;
                                     }
 
@@ -302,7 +305,7 @@ namespace Infra.KP.ListaPlac
                   // People are deduplicated by their full anonymous tuple; Poprawny is part of the
                   // key, so the same person may appear twice.
                   var wyplaty = from w in ds.RobKPWyplatySkladniki
-                              select new {w.NrEwid,w.NrUmowy,w.OkresO,w.NrListy,w.PodstDodat, w.TypUmowy, w.Poprawny};
+                              select new {w.NrEwid,w.NrUmowy,w.OkresO,w.NrListy,w.PodstDodat, w.TypUmowy, w.Poprawny, w.RejestrLP};
 
                   // Usuwamy powtórzenia osób
                   var wyplatyDistinct = wyplaty.Distinct();
@@ -319,20 +322,22 @@ namespace Infra.KP.ListaPlac
                           try
                           {
                               if (
-                                  !KPWyplatyOsoby.CzyIstnieje(w.OkresO, 'P', par_rok, par_miesiac, w.NrListy, w.NrEwid, w.NrUmowy,
+                                  !KPWyplatyOsoby.CzyIstnieje(w.OkresO, w.RejestrLP[0], par_rok, par_miesiac, w.NrListy, w.NrEwid, w.NrUmowy,
                                                               w.TypUmowy[0]))
                               {
                                   // Adds the person to the list before any of their components are
                                   // written, because components refer to the list entry.
-                                  KPWyplaty_Osoby_Dopisz('P', w.OkresO, par_rok, par_miesiac, w.NrListy, w.NrEwid, w.TypUmowy[0], w.NrUmowy,
+                                  KPWyplaty_Osoby_Dopisz(w.RejestrLP[0], w.OkresO, par_rok, par_miesiac, w.NrListy, w.NrEwid, w.TypUmowy[0], w.NrUmowy,
                                                          w.PodstDodat[0], "0");
                               }
                           }
                           catch (Exception e)
                           {
-                              // A failure to add one person is shown and skipped, and the loop
-                              // goes on to the remaining people.
+                              // A failure to add one person is shown, that person's rows are
+                              // skipped, and the loop goes on to the remaining people.
                               MessageBox.Show(e.Message);
+                              foreach (var r in ds.RobKPWyplatySkladniki.Where(r => r.NrEwid == w.NrEwid && r.NrUmowy == w.NrUmowy && r.OkresO == w.OkresO && r.NrListy == w.NrListy))
+                                  r.Poprawny = false;
                           }
 
                     }
@@ -341,11 +346,12 @@ namespace Infra.KP.ListaPlac
                   raporter.RaportWiadomoscEx("Zapis do list płac (składniki)");
                   raporter.RaportPoczatekPracyEx(ds.RobKPWyplatySkladniki.Count);
 
-                  // Every row is written here, including rows with Poprawny false; nothing checks
-                  // the flag at this point.
+                  // Only rows with Poprawny true are written here; the others are skipped.
                   foreach (var row in ds.RobKPWyplatySkladniki)
                   {
                       raporter.RaportPostep(1);
+                      if (!row.Poprawny)
+                          continue;
 
                       KPWyplatySkladniki skladnik = KPWyplatySkladniki.DataRow2KPWyplatySkladniki(row);
                       // For a code that is not in the dictionary this can return nothing, and the
