@@ -266,9 +266,9 @@ namespace Infra.KP.ListaPlac
 						{
 							if (xFirmaCechyLogo.logo != null)
 							{
-								// The image is built from the stream and the stream is then
-								// disposed.
-								using (MemoryStream m = new MemoryStream())
+								// The image is built from the stream, which stays open for as
+								// long as the image needs it.
+								MemoryStream m = new MemoryStream();
 								{
 									m.Write(xFirmaCechyLogo.logo, 0, xFirmaCechyLogo.logo.Length);
 									wynik = System.Drawing.Image.FromStream(m);
