@@ -337,11 +337,12 @@ namespace Infra.KP.ListaPlac
             decimal wynik = 0;
             System.Data.DataTable dtPrzychody = new System.Data.DataTable();
             // An empty or null kodPrzych means every income type of the list's register, taken
-            // from the first row of robSkladniki, so the table must not be empty in that case.
+            // from the first row of robSkladniki; an empty table then gives 0.
             bool czyPodanoKod = kodPrzych != null && kodPrzych.Length > 0;
 
             if (!czyPodanoKod)
             {
+                if (robSkladniki.Rows.Count == 0) return wynik;
                 dtPrzychody = Slowniki.KPSlRodzPrzy.DajObiektyDlaRejestruTypPodatkuZ(robSkladniki.Rows[0]["RejestrLP"].ToString());
                 // If no income types are found, the result is 0 and the loop is never entered.
                 if (dtPrzychody == null || dtPrzychody.Rows.Count <= 0) return wynik;
