@@ -262,7 +262,7 @@ namespace Infra.KP.ListaPlac
                                 if (char.ToUpper(rejestr) == 'P')
                                 {
                                     if (algSKup != null && !string.IsNullOrEmpty(algSKup.wart_Par5) && symbolyKsiegowanegoZUSPracodawcy != null
-                                        && algSKup.wart_Par5 == symbolyKsiegowanegoZUSPracodawcy && zusPracodawcy > poPrzyrow.przychod.Value - poPrzyrow.skladkiZUS)
+                                        && algSKup.wart_Par5 == symbolyKsiegowanegoZUSPracodawcy && zusDlOddzOpracUoPrac > poPrzyrow.przychod.Value - poPrzyrow.skladkiZUS)
                                     {
                                         poPrzyrow.skladkiUZOdlicz = procZUSUzniz * (poPrzyrow.przychod.Value - poPrzyrow.skladkiZUS);
                                     }
