@@ -148,8 +148,6 @@ namespace Infra.KP.ImportZUS {
                         using (FileStream fs = new FileStream(plik, FileMode.Open, FileAccess.Read))
                         using (StreamReader sr = new StreamReader(fs, Encoding.UTF8)) {
                             tresc = sr.ReadToEnd();
-                            sr.Close();
-                            fs.Close();
                         }
                         linie = tresc.Split(new string[] { Environment.NewLine, "\n" }, StringSplitOptions.RemoveEmptyEntries);
                         // Once one file has failed, succ stays false, so later files are not

@@ -226,7 +226,7 @@ namespace Infra.KP.ListaPlac
                         !czyWgTabeliNalezny ? pRokNalezny : rejestr.dataWyplaty.Value.Year,
                         !czyWgTabeliNalezny ? pMiesiacNalezny : rejestr.dataWyplaty.Value.Month,
                         0,
-                        XSlSkPl.DajObiekt(dr["KodSkladnika"].ToString()) == null ? null : XSlSkPl.DajObiekt(dr["KodSkladnika"].ToString()).syWaluty,
+                        XSlSkPl.DajObiekt(dr["KodSkladnika"].ToString())?.syWaluty,
                         0m,
                         0m,
                         0m,

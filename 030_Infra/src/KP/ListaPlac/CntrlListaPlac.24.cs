@@ -131,8 +131,9 @@ namespace Infra.KP.ListaPlac
                 mc = roMc_mc - i;
                 if (mc <= 0)
                 {
-                    mc = new DateTime(pDataZwolnienia.Year, roMc_mc, 1).AddMonths(-i).Month;
-                    roMc_rok = new DateTime(pDataZwolnienia.Year, roMc_mc, 1).AddMonths(-i).Year;
+                    DateTime mcWstecz = new DateTime(pDataZwolnienia.Year, roMc_mc, 1).AddMonths(-i);
+                    mc = mcWstecz.Month;
+                    roMc_rok = mcWstecz.Year;
                 }
 
                 if (i <= 3)

@@ -668,12 +668,11 @@ namespace Infra.KP.Kadry.KPZATR
                         }
                         catch { }
 
+                        DateTime dataDoLLMMDD = (kPKUPiC.dataZakoncz == XKPConst.DataZerowa ? dataUmowyOd : dataZakoncz).AddDays(-1);
                         KPUPStaz kpupstaz2 = new KPUPStaz(
                                 nrEwid, typUmowy, nrUmowy, rodzStazu, zalicz, dataUmowyOd,
                                 kPKUPiC.dataUmowyDo.Year > 1900 ? kPKUPiC.dataUmowyDo : new DateTime(1753, 1, 1),
-                                dataCiagl <= (kPKUPiC.dataZakoncz == XKPConst.DataZerowa ? dataUmowyOd : dataZakoncz).AddDays(-1)
-                                    ? new WymiarCzasuLMD(dataCiagl, (kPKUPiC.dataZakoncz == XKPConst.DataZerowa ? dataUmowyOd : dataZakoncz).AddDays(-1)).ToString()
-                                    : "00:00:00",
+                                dataCiagl <= dataDoLLMMDD ? new WymiarCzasuLMD(dataCiagl, dataDoLLMMDD).ToString() : "00:00:00",
                                 dataCiagl, okresyZaliczDni, okresyOdliczDni,
                                 korektaDni, nrTablicySt, zalicz == 'T' ? dataUmowyOd : new DateTime(1753, 1, 1),
                                 CntrlKPZATR.UprawnieniaOperatora.Login, DateTime.Now);
