@@ -42,8 +42,8 @@ namespace Infra.KP.ListaPlac
         //----------------------------------------------------------------------------
         private bool KPLP_Przelew_EksportHBDyspozycjePrzelewu(DSKPLpPrzelewy ds, XKontaBankowe xkonto)
         {
-            // Any exception thrown inside this block is swallowed and the method then returns
-            // true, just as a successful export does.
+            // Any exception thrown inside this block is shown to the user and the method then
+            // returns true, just as a successful export does.
             try
             {
                 if (ds.KPWyplatyPrzelewy.Count > 0)
@@ -131,7 +131,10 @@ namespace Infra.KP.ListaPlac
                 }
                 return false;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Eksport przelewów", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
             return true;
         }
 
@@ -273,7 +276,10 @@ namespace Infra.KP.ListaPlac
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Eksport przelewów", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
             return false;
         }
 
@@ -344,11 +350,9 @@ namespace Infra.KP.ListaPlac
                                     ldate.Month.ToString().PadLeft(2, '0') +
                                     ldate.Day.ToString().PadLeft(2, '0') + ",";
 
-                                // The amount uses the current culture's default formatting with
-                                // commas removed. For example, 1234,50 under a comma-decimal
-                                // culture becomes "123450", so the value is effectively in grosze
-                                // only when two decimals are present.
-                                line += r.kwota.Value.ToString().Replace(",", "") + ",";
+                                // The amount is written in grosze whatever the culture, for
+                                // example 1234,50 becomes "123450".
+                                line += ((long)Math.Round(r.kwota.Value * 100)).ToString() + ",";
                                 // Characters 3 to 10 of the space-stripped account number are
                                 // written. This assumes a number of at least 10 characters, since
                                 // Substring throws on shorter input. The same applies to the payee
@@ -405,7 +409,10 @@ namespace Infra.KP.ListaPlac
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Eksport przelewów", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
             return false;
 
             }
@@ -453,9 +460,10 @@ namespace Infra.KP.ListaPlac
 
                     if (all.Count() > 0)
                     {
-                        // The writer is not inside a using block. If an exception is thrown while
-                        // writing, the file is left open until finalization.
-                        StreamWriter sw = new StreamWriter(fpath, false, Encoding.Default);
+                        // The writer is inside a using block, so the file is closed even if an
+                        // exception is thrown while writing.
+                        using (StreamWriter sw = new StreamWriter(fpath, false, Encoding.Default))
+                        {
 
                         var xo = CntrlXOkresy.okresFirmy.okresO;
 
@@ -498,6 +506,7 @@ namespace Infra.KP.ListaPlac
                             sw.WriteLine(line);
                         }
                         sw.Close();
+                        }
 
                         MessageBox.Show("Wygenerowano przelewów:  " + liczha.ToString(), "Eksport przelewów", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -505,7 +514,10 @@ namespace Infra.KP.ListaPlac
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Eksport przelewów", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
             return false;
 
         }
