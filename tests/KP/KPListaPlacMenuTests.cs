@@ -80,6 +80,12 @@ namespace Infra.Tests.KP
                                 foreach (System.Data.DataRow r in t.Rows)
                                     wiersze += t.TableName + "=" + string.Join("|", r.ItemArray) + ";";
                     okna.Add(f.GetType().Name + ":" + wiersze);
+                    // Rejestr otwarty do wyboru listy (z przyciskiem OK): OK wybiera bieżącą listę, funkcja idzie dalej.
+                    if (f is FrmKPLpRejestr wybor && wybor.PrzyciskOKWidoczny)
+                    {
+                        ((Button)wybor.Controls.Find("btnOK", true).Single()).PerformClick();
+                        return;
+                    }
                 }
                 catch (Exception ex) { blad = ex; }
                 zegar.Stop();
@@ -105,11 +111,16 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
-        public void PokazGenerowanieLPWgWzorca_OknoListy2010_12()
+        public void PokazGenerowanieLPWgWzorca_OknoListyWybranejWRejestrze()
         {
-            string okno = Uruchom("PokazGenerowanieLPWgWzorca").Single();
-            Assert.StartsWith("FrmGenerowanieLP:", okno);
-            Assert.Contains("Płace grudzień 2010", okno);
+            // Miesiąc z okna warunków (2024/01), lista wybrana w rejestrze, a nie stała lista 2010/12 nr 1.
+            List<string> okna = Uruchom("PokazGenerowanieLPWgWzorca");
+            Assert.Equal(3, okna.Count);
+            Assert.Equal("FrmWarunkiKPLpRejestr:", okna[0]);
+            Assert.Matches("^FrmKPLpRejestr:siatka=[^;]*Płace styczeń", okna[1]);
+            Assert.StartsWith("FrmGenerowanieLP:", okna[2]);
+            Assert.Contains("01/2024;", okna[2]);
+            Assert.DoesNotContain("2010", okna[2]);
         }
 
         [Fact]

@@ -70,9 +70,18 @@ namespace Infra.KP.ListaPlac
         public void PokazGenerowanieLPWgWzorca()
         {
            
-            // The arguments are fixed: register 'P', year 2010, month 12, 1, and null. No
+            // The user picks the period and the payroll list of register 'P'. No
             // permission check is made here, unlike the other entry points.
-            KPLPRejestr_Etap10_Generowanie('P', 2010, 12, 1, null);
+            FrmWarunkiKPLpRejestr f = new FrmWarunkiKPLpRejestr(upr, this)
+            {
+                DaneWprowadzoneRejestr = "P"
+            };
+            if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                KPWyplatyRejestr lista = WyszukajLPRejestr('P', f.DaneWprowadzoneRokMiesiac.Value, null, null);
+                if (lista != null)
+                    KPLPRejestr_Etap10_Generowanie('P', lista.rokObrach.Value, lista.mcObrach.Value, lista.nrListy.Value, null);
+            }
         }
 
         [InfraExecutable("FENLANIX", "Rejestr list płac z umów o pracę")]
