@@ -172,7 +172,7 @@ namespace Infra.KP.ListaPlac
 
                                 if (Dziedzinowa.KPWyplatySkladniki.CzyIstnieje(pOkresO, pRejestrLP, pRok, pMc, pNrListy, osoby.NrEwid, osoby.NrUmowyWyplaty, "X3P"))
                                 {
-                                    skl = Dziedzinowa.KPWyplatySkladniki.DajObiektDlaSkladnika(pOkresO, pRejestrLP, new RokMiesiac( pRok, pMc), pNrListy, osoby.NrEwid, "X3P", "");
+                                    skl = Dziedzinowa.KPWyplatySkladniki.DajObiektDlaSkladnika(pOkresO, pRejestrLP, new RokMiesiac( pRok, pMc), pNrListy, osoby.NrEwid, "X3P", osoby.NrUmowyWyplaty);
                                     skl.wartoscWalutyLP = sumaArytm;
                                     // The transfer total is in the list's currency, and dividing
                                     // by the rate gives the balance-currency value. With the rate
@@ -291,9 +291,8 @@ namespace Infra.KP.ListaPlac
             string bankPlatnika = "";
             string klasyfBudzet = "";
 
-            // The currency starts as PLN and is compared with the balance currency before any
-            // transfer is read. So the rate is chosen for PLN, even when syWaluty read later from
-            // a transfer is different.
+            // The currency starts as PLN and is replaced by syWaluty read from a transfer. The
+            // rate is chosen after that, for the currency actually read.
             string syWalutyLP = "PLN";
             
             DateTime dataPrzelewu = DateTime.Now.Date;
@@ -304,10 +303,6 @@ namespace Infra.KP.ListaPlac
             decimal kurs = decimal.One;
 
             decimal sumaArytm = 0;
-            if (walutaBilans != syWalutyLP)
-                kurs = KPWyplatyKursyWalut.DajKursDoWalutyBilansowej(pOkresO, pRejestrLP, pRokMiesiac, pNrListy, syWalutyLP);
-
-            if (kurs == Decimal.Zero) kurs = Decimal.One;
 
             KPWyplatyPrzelewy.DajPrzelewyDlaListyPlacOsobyPelna(pOkresO, pRejestrLP, pNrEwid, pRokMiesiac, pNrListy, pNrUmowy, pTypUmowy, dsKPPrzelewy);
             DataTable dTab = dsKPPrzelewy.KPWyplatyPrzelewy;
@@ -354,6 +349,11 @@ namespace Infra.KP.ListaPlac
                     return false;
                 }
             }
+            if (walutaBilans != syWalutyLP)
+                kurs = KPWyplatyKursyWalut.DajKursDoWalutyBilansowej(pOkresO, pRejestrLP, pRokMiesiac, pNrListy, syWalutyLP);
+
+            if (kurs == Decimal.Zero) kurs = Decimal.One;
+
             // Transfers that have already been passed to HB must not be recalculated for this
             // person. Only the first transfer row found is checked.
             if (przel != null && (bool)przel.przekazanyDoHB)
