@@ -673,5 +673,21 @@ namespace Infra.Tests.KP
             baza.PolBezW("update XSlSkPl set MetodaZaokr = '+' where KodSkl = 'ZE'");
             Assert.Equal(325.34m, cntrl.KPAlgorytm2_Oblicz(1, 9.76m, Pozycja("ZE", 9.76m, 1), new DateTime(2024, 1, 31), 1m, rob));
         }
+
+        [Fact]
+        public void Algorytm5_PodstawaOgraniczonaDoPrzedzialuTablicy()
+        {
+            // Algorytm 5 (limit z tablicy 30, miesięczny, bez progresji: przedział 1000-5000): wynikiem jest podstawa
+            // ucięta do przedziału, a podstawa poniżej minimum daje zero.
+            foreach (string sql in new[] {
+                "insert into KPLimityNaglowki(NrTablicyKP, NazwaSkr, Kalendarzowo, RazyEtat, CzyKategorie, CzyProgresja) values (30, 'Limit', 1, 0, 0, 0)",
+                "insert into KPLimityMc(NrTablicyKP, DataZmiany, Lp, CzyPrzedzial, Stopa, MinMc, MaxMc) values (30, '2020-01-01', 1, 1, 0, 1000, 5000)",
+                "insert into KPAlgorytmy(IdAlgorytmu, KodSkladn, SysWynagr, KodSklPodstawy, NrAlgorytmu, Wart_Par1, Wart_Par2, WagaWyrazenie, KontrolujWynik, SklPodstawyJestMnoznikiem, Aktywny) values (8, 'ZE', '', '', 5, '30', 'M', '', 0, 0, 1)" })
+                baza.PolBezW(sql);
+            var ws = Pozycja("ZE", 0m, 1);
+            Assert.Equal(3000.50m, cntrl.KPAlgorytm5_Oblicz(8, 3000.50m, ws, new DateTime(2024, 1, 31), 1m));
+            Assert.Equal(5000m, cntrl.KPAlgorytm5_Oblicz(8, 7000m, ws, new DateTime(2024, 1, 31), 1m));
+            Assert.Equal(0m, cntrl.KPAlgorytm5_Oblicz(8, 500m, ws, new DateTime(2024, 1, 31), 1m));
+        }
     }
 }

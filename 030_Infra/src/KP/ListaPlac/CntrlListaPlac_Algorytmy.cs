@@ -402,6 +402,7 @@ namespace Infra.KP.ListaPlac
 						{
 							if (pWartPocz < Min)
 								return Decimal.Zero;
+							wynik = pWartPocz;
 							czyPierwszy = false;
 						}
 
@@ -433,7 +434,7 @@ namespace Infra.KP.ListaPlac
 
 #if DEBUG
 				stoper5a3.Stop();
-				Debug.Print("KPAlgorytm5 a: " + stoper5a3.ElapsedMilliseconds.ToString() + " ... " + qr.Tables[0].Rows.Count.ToString());
+				Debug.Print("KPAlgorytm5 a: " + stoper5a3.ElapsedMilliseconds.ToString() + " ... " + (qr.Tables.Count > 0 ? qr.Tables[0].Rows.Count.ToString() : "0"));
 #endif
 
 				wynik = wynik * pWartWaga;
