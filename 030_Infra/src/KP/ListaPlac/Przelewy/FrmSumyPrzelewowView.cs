@@ -290,6 +290,19 @@ namespace Infra.KP.ListaPlac.Przelewy
 				// every pending transfer written to that file is lost, not just the marked ones.
 				File.Delete(nazwaPlikuP);
 			}
+			catch (DirectoryNotFoundException)
+			{
+			}
+			catch (IOException ex)
+			{
+				MessageBox.Show("Nie można usunąć pliku " + nazwaPlikuP + ": " + ex.Message, "Wycofanie przelewów", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			catch (UnauthorizedAccessException ex)
+			{
+				MessageBox.Show("Nie można usunąć pliku " + nazwaPlikuP + ": " + ex.Message, "Wycofanie przelewów", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			catch
 			{
 			}
