@@ -41,6 +41,7 @@ namespace Infra.KP.ListaPlac.Rejestr
         bool pobieranieDanych;
         C1.Win.C1FlexGrid.CellStyle stylWierszySkladnikiX;
         private bool czyPokazacLiniePoZmianieGrupySkladnikow = true;
+        private bool umowaZakonczona;
 
         public FrmKPLpOsobaEdycja()
         {
@@ -80,6 +81,7 @@ namespace Infra.KP.ListaPlac.Rejestr
             DSKPLpWyborOsob.WyborOsobRow osoba = (DSKPLpWyborOsob.WyborOsobRow)yo.WybranaOsoba;
 
             umowaZakonczonaLabel.Visible = false;
+            umowaZakonczona = false;
             btnGeneruj.Enabled = true;
 
             if (osoba != null)
@@ -112,6 +114,7 @@ namespace Infra.KP.ListaPlac.Rejestr
                     if (krotkieDaneUmowy.DataZakoncz.Value < new DateTime(listaPlac.rokObrach.Value, listaPlac.mcObrach.Value, 1))
                     {
                         umowaZakonczonaLabel.Visible = true;
+                        umowaZakonczona = true;
                         btnGeneruj.Enabled = false;
                         // Returns without resetting the label, so the flag stays until the next
                         // person change clears it at the top of this method.
@@ -251,6 +254,7 @@ namespace Infra.KP.ListaPlac.Rejestr
             finally
             {
                 dg.Redraw = redraw;
+                pobieranieDanych = false;
             }
             // The guard is cleared before the current-row handler is called by hand. That handler
             // was suppressed during the fill, so the button states and the operator/date info need
@@ -436,9 +440,9 @@ namespace Infra.KP.ListaPlac.Rejestr
             btnOblicz.Enabled = !czyKorekta && !czyZamknieta && etap < 41;
             btnPrzeniesK.Enabled = sa && !czyZamknieta && etap < 41;
             btnDrukuj.Enabled = !czyKorekta && sa;
-            // Generation depends only on the list being closed. This overrides the disabling done
-            // in ZmianaOsoby for an ended contract once the buttons are refreshed.
-            btnGeneruj.Enabled = !czyZamknieta;
+            // Generation depends on the list being closed and keeps the disabling done in
+            // ZmianaOsoby for an ended contract.
+            btnGeneruj.Enabled = !czyZamknieta && !umowaZakonczona;
 
         }
 
@@ -731,7 +735,7 @@ namespace Infra.KP.ListaPlac.Rejestr
                                                         osoba.TypUmowy[0]
                                                     );
                     //KPZATR_UC_UMOWA
-                    if (listaPlacOsoby.rejestrLP.Value == 'C')
+                    if (listaPlacOsoby != null && listaPlacOsoby.rejestrLP.Value == 'C')
                     {
                         var cntrlUmowy = new Infra.KP.Kadry.KPZATR_UC_UMOWA.CntrlKPZATR_UC_UMOWA(upr);
                         foreach (DataRow dr in KPWyplatySkladniki.DajWierszeOkresRejestrRokMiesNrEwidNrListyTypUmowyNrUmowu(
@@ -962,7 +966,7 @@ namespace Infra.KP.ListaPlac.Rejestr
 
             // A person with an X3P component cannot be moved while any transfer of the list is
             // admitted to HB.
-            if (KPWyplatySkladniki.CzyIstnieje(listaPlacOsoby.okresO.Value, listaPlacOsoby.rejestrLP.Value, listaPlacOsoby.rokObrach.Value,
+            if (listaPlacOsoby != null && KPWyplatySkladniki.CzyIstnieje(listaPlacOsoby.okresO.Value, listaPlacOsoby.rejestrLP.Value, listaPlacOsoby.rokObrach.Value,
              listaPlacOsoby.mcObrach.Value, listaPlacOsoby.nrListy.Value, listaPlacOsoby.nrEwid.Value, listaPlacOsoby.nrUmowyWyplaty, "X3P"))
             {
                 int ile, kiloPrzelewySaHB, kilePrzelewyZosta3zablokowane;
