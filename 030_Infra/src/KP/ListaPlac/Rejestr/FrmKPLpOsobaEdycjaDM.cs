@@ -397,6 +397,7 @@ namespace Infra.KP.ListaPlac.Rejestr
                 WprowadzoneSyStan = grbWczytajKontoZlecenie.SyStan;
                 WprowadzoneZlecenie = grbWczytajKontoZlecenie.Zlecenie;
                 WprowadzonyZaklad = grbWczytajKontoZlecenie.SyZak;
+                WprowadzonaKomorka = grbWczytajKontoZlecenie.Komorka;
 
                 var sl = pskKodSkladnika.Wartosc as XSlSkPl;
                 // A currency is stored only when the component is measured as 'W'; otherwise null,
