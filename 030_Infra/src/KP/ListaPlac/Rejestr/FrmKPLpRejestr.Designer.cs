@@ -711,7 +711,7 @@ namespace Infra.KP.ListaPlac.Rejestr
             // 
             // openFileDialogCSV
             // 
-            this.openFileDialogCSV.DefaultExt = "*.csv";
+            this.openFileDialogCSV.DefaultExt = "csv";
             // 
             // mitPPK
             // 
