@@ -319,21 +319,23 @@ namespace Infra.KP.ListaPlac.Rejestr
 
         private void btnZmianaParametrow_Click(object sender, EventArgs e)
         {
-            FrmWarunkiKPLpRejestr frm = new FrmWarunkiKPLpRejestr(upr, cntrl);
-            frm.StartPosition = FormStartPosition.CenterParent;
-            frm.DaneWprowadzoneRejestr = this.rejestr.ToString();
-            frm.DaneWprowadzoneRokMiesiac = this.rokMiesiac;
-
-            if (frm.ShowDialog(this) == DialogResult.OK)
+            using (FrmWarunkiKPLpRejestr frm = new FrmWarunkiKPLpRejestr(upr, cntrl))
             {
-                // The dialog returns the register as a string; only its first character is kept as
-                // the register letter.
-                rejestr = frm.DaneWprowadzoneRejestr[0];
-                rokMiesiac = frm.DaneWprowadzoneRokMiesiac.Value;
-                // Null here lets the saved grid position decide the selection under the new month
-                // or register.
-                OdswiezDane(null);
-            } // if
+                frm.StartPosition = FormStartPosition.CenterParent;
+                frm.DaneWprowadzoneRejestr = this.rejestr.ToString();
+                frm.DaneWprowadzoneRokMiesiac = this.rokMiesiac;
+
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    // The dialog returns the register as a string; only its first character is kept as
+                    // the register letter.
+                    rejestr = frm.DaneWprowadzoneRejestr[0];
+                    rokMiesiac = frm.DaneWprowadzoneRokMiesiac.Value;
+                    // Null here lets the saved grid position decide the selection under the new month
+                    // or register.
+                    OdswiezDane(null);
+                } // if
+            } // using
         } // method btnZmianaParametrow_Click
 
         private void bdsLpRejestr_CurrentChanged(object sender, EventArgs e)
@@ -479,25 +481,27 @@ namespace Infra.KP.ListaPlac.Rejestr
             if (wiersz != null)
             {
                 // Marquee style with no cancel, because rolling back gives no step count.
-                RaportPostepuDialog formaCofanEtap = new RaportPostepuDialog();
-                formaCofanEtap.Text = "Cofanie etapu";
-                formaCofanEtap.StylPaskaPostepu = ProgressBarStyle.Marquee;
-                formaCofanEtap.MoznaAnulowac = false;
-                formaCofanEtap.InformacjaPoczatkowa = "Cofanie etapu, proszę czekać...";
-
-                formaCofanEtap.Logika = (raport) =>
+                using (RaportPostepuDialog formaCofanEtap = new RaportPostepuDialog())
                 {
-                    // The row is captured by the closure, so the list number is read when the
-                    // dialog runs the logic.
-                    this.cntrl.KPLPRejestr_Cofnij(this.rejestr, this.rokMiesiac, wiersz.NrListy);
-                    return null;
-                };
+                    formaCofanEtap.Text = "Cofanie etapu";
+                    formaCofanEtap.StylPaskaPostepu = ProgressBarStyle.Marquee;
+                    formaCofanEtap.MoznaAnulowac = false;
+                    formaCofanEtap.InformacjaPoczatkowa = "Cofanie etapu, proszę czekać...";
 
-                // Abort carries the failure in Blad. The refresh below runs in every case so the
-                // grid shows the list's real stage.
-                if (formaCofanEtap.ShowDialog(this) == DialogResult.Abort)
-                    Infra.Standardy.OknaDialogowe.ErrorSzablon("Wystapił błąd podczas cofania etapu dla listy płac",
-                        "Błąd", formaCofanEtap.Blad);
+                    formaCofanEtap.Logika = (raport) =>
+                    {
+                        // The row is captured by the closure, so the list number is read when the
+                        // dialog runs the logic.
+                        this.cntrl.KPLPRejestr_Cofnij(this.rejestr, this.rokMiesiac, wiersz.NrListy);
+                        return null;
+                    };
+
+                    // Abort carries the failure in Blad. The refresh below runs in every case so the
+                    // grid shows the list's real stage.
+                    if (formaCofanEtap.ShowDialog(this) == DialogResult.Abort)
+                        Infra.Standardy.OknaDialogowe.ErrorSzablon("Wystapił błąd podczas cofania etapu dla listy płac",
+                            "Błąd", formaCofanEtap.Blad);
+                } // using
 
                 OdswiezDane(KPWyplatyRejestr.DataRow2KPWyplatyRejestr(wiersz));
             } // if
@@ -1010,10 +1014,10 @@ namespace Infra.KP.ListaPlac.Rejestr
         private void mnuWydrukPojSortyPien_Click(object sender, EventArgs e)
         {
             DSKPLpRejestr.KPWyplatyRejestrRow wiersValue = WybranyWiersz;
-            KPWyplatyRejestr wybrEnListaPlac = KPWyplatyRejestr.DataRow2KPWyplatyRejestr(wiersValue);
 
             if (wiersValue != null)
             {
+                KPWyplatyRejestr wybrEnListaPlac = KPWyplatyRejestr.DataRow2KPWyplatyRejestr(wiersValue);
                 RptSorty raportSortuPien = new RptSorty(upr, cntrl, wybrEnListaPlac);
                 raportSortuPien.PokazRaport(this);
             } // if
