@@ -65,8 +65,8 @@ namespace Infra.KP.ListaPlac.Rejestr
         private void PrzepiszDaneDoKontrolek()
         {
             // Editing an existing list: the number is shown read-only and skipped by Tab, which
-            // also turns off its uniqueness check in the custom validation. It assumes nrListy and
-            // dataWyplaty have values.
+            // also turns off its uniqueness check in the custom validation. It assumes nrListy
+            // has a value.
             this.txtNrListy.Text = this.DaneWprowadzone.nrListy.Value.ToString();
             this.txtNrListy.ReadOnly = true;
             this.txtNrListy.TabStop = false;
@@ -82,7 +82,10 @@ namespace Infra.KP.ListaPlac.Rejestr
             {
                 this.cmbTerminWyplaty.SelectedValue = (short)this.DaneWprowadzone.terminWyp.Value;
             }
-            this.ideDataWyplaty.Value = this.DaneWprowadzone.dataWyplaty.Value;
+            if (this.DaneWprowadzone.dataWyplaty.HasValue)
+            {
+                this.ideDataWyplaty.Value = this.DaneWprowadzone.dataWyplaty.Value;
+            }
             this.cmbWalutaWyplaty.SelectedValue = this.DaneWprowadzone.syWaluty;
         }
 
