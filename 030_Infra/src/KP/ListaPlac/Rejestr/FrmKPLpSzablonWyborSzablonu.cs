@@ -221,7 +221,8 @@ namespace Infra.KP.ListaPlac.Rejestr
         {
           // Setting e.Handled suppresses default painting, so the background has to be filled here
           // before the check box is drawn.
-          e.Graphics.FillRectangle(new SolidBrush(this.stylKomorki.BackColor), e.CellRect);
+          using (var pedzel = new SolidBrush(this.stylKomorki.BackColor))
+            e.Graphics.FillRectangle(pedzel, e.CellRect);
         }
 
         var size = System.Windows.Forms.CheckBoxRenderer.GetGlyphSize(e.Graphics, state);
