@@ -179,6 +179,9 @@ namespace Infra.KP.ListaPlac.Rejestr
             // not open between saving the current record and rebinding.
             this.dgSkladniki._EdycjaPoWejsciu = false; // zeby nie poszlo pomiedzy zapisywanie danych aktualnego rekordu
 
+            try
+            {
+
             if (!idPozycjiDoZaznaczenia.HasValue)
             {
                 var wiersz = WybranySkladnikWiersz;
@@ -195,6 +198,9 @@ namespace Infra.KP.ListaPlac.Rejestr
             // document is loaded.
             if (rbAktualizacjaOsoby.Checked)
             {
+                if (wo == null)
+                    this.ds.KPWyplatySkladniki.Clear();
+                else
                 cntrl.DajDaneWprowadzanieWgDokumentowListyPlac(
                     listaPlac.rejestrLP.Value, new RokMiesiac(listaPlac.rokObrach.Value, listaPlac.mcObrach.Value), listaPlac.nrListy.Value,
                     wo.NrEwid, wo.NrUmowy, wo.TypUmowy[0], Parametry.Skladniki,
@@ -238,8 +244,12 @@ namespace Infra.KP.ListaPlac.Rejestr
                 this.dgSkladniki.Row = Math.Min(this.dgSkladniki.Rows.Count - 1, wierszZaznaczony);
             }
 
-            this.dgSkladniki._EdycjaPoWejsciu = true;
-            this.odswiezanieDanych = false;
+            }
+            finally
+            {
+                this.dgSkladniki._EdycjaPoWejsciu = true;
+                this.odswiezanieDanych = false;
+            }
         }
 
         private DSKPLpSzablonEdycja.KPWyplatySkladnikiRow WybranySkladnikWiersz
@@ -372,8 +382,8 @@ namespace Infra.KP.ListaPlac.Rejestr
                 this.KolumnaNazwiskoImie.Visible = true;
                 this.KolumnaDodajSkladnikUnbound.Visible = false;
                 this.KolumnaSumaNarast.Visible = false;
-                // The width is 80 multiplied by the integer part of the grid scale factor.
-                this.KolumnaIndeksKUnbound.Width = 80 * (int)dgSkladniki.WspolczynnikSkalowania.Width;
+                // The width is 80 multiplied by the grid scale factor.
+                this.KolumnaIndeksKUnbound.Width = (int)(80 * dgSkladniki.WspolczynnikSkalowania.Width);
 
                 this.KolumnaWartoscUnbound.AllowEditing = false;
                 this.KolumnaIndeksKUnbound.AllowEditing = false;
