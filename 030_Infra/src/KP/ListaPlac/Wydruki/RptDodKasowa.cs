@@ -113,7 +113,7 @@ namespace Infra.KP.ListaPlac.Wydruki {
 
       MenedzerKolumnRaportu menedzerKolumn = new MenedzerKolumnRaportu(PoleMenedzerKasa);
 
-      // No Lp column here, so the manager holds three columns and the width step picks
+      // No Lp column here, so the manager holds three columns and their widths are taken from
       // SzerokosciKolumnSuma.
       KolumnaKasowaPokwitowaniowa kolumnaNazwisko = new KolumnaKasowaPokwitowaniowa("NazwiskoImiona");
       menedzerKolumn.DodajKolumne(kolumnaNazwisko);
@@ -127,6 +127,10 @@ namespace Infra.KP.ListaPlac.Wydruki {
       menedzerKolumn.DodajKolumne(kolumnaPodpis);
 
       UstawSzerokoscIMarginesKolumn(menedzerKolumn, warunkiWydruku);
+      KolumnaRaportu[] kolumnySumy = menedzerKolumn.Kolumny.ToArray();
+      for (int i = 0; i < kolumnySumy.Length; i++) {
+        kolumnySumy[i].StylKolumny.Width = SzerokosciKolumnSuma[i];
+      }
 
       // rptKasowa is shared with DajRaport; whichever method runs last decides the columns that
       // print.
