@@ -154,7 +154,7 @@ namespace Infra.KP.ListaPlac.Wydruki {
       // Linia druga nagłowka
       XFirmaCechy xfc = XFirmaCechy.DajObiektAktywny(CntrlXOkresy.okresFirmy.okresO, "XFC");
       MenedzerKolumnRaportu menLinia2 = new MenedzerKolumnRaportu(this.PoleMenedzerLinia2, false);
-      KolumnaRaportu kolumnaRegon = new KolumnaStala("RegonFirmy", "REGON: " + xfc.regon);
+      KolumnaRaportu kolumnaRegon = new KolumnaStala("RegonFirmy", "REGON: " + (xfc != null ? xfc.regon : string.Empty));
       kolumnaRegon.StylKolumny.Width = 18;
       kolumnaRegon.Wyrownanie = C1.Win.C1Report.FieldAlignEnum.LeftTop;
       kolumnaRegon.PokazLinie = false;
@@ -162,7 +162,7 @@ namespace Infra.KP.ListaPlac.Wydruki {
       // Font is reduced after adding the column, as with the other 0.8 reductions on this line.
       kolumnaRegon.Czcionka.Size *= (float)0.8;
 
-      KolumnaRaportu kolumnaFirmyNip = new KolumnaStala("NipFirmy", "NIP: " + xfc.nIP);
+      KolumnaRaportu kolumnaFirmyNip = new KolumnaStala("NipFirmy", "NIP: " + (xfc != null ? xfc.nIP : string.Empty));
       kolumnaFirmyNip.StylKolumny.Width = 17;
       menLinia2.DodajKolumne(kolumnaFirmyNip);
       kolumnaFirmyNip.Czcionka.Size *= (float)0.8;
