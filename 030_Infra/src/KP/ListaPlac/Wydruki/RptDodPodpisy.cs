@@ -59,7 +59,7 @@ namespace Infra.KP.ListaPlac.Wydruki
                 p1.PokazLinie = false;
                 p1.Wyrownanie = FieldAlignEnum.JustMiddle;
                 menPodpisy.DodajKolumne(p1);
-                menPodpisy.DodajKolumne(DajKolumneOdstep(j + "ods", szerOdstepu));
+                menPodpisy.DodajKolumne(DajKolumneOdstep((j + 1) + "ods", szerOdstepu));
 
                 // Przesklenie << Kropki >>
                 KolumnaStala k1 = new KolumnaStala(j.ToString() + "kropka", "");
@@ -67,7 +67,7 @@ namespace Infra.KP.ListaPlac.Wydruki
                 // The dotted border draws the signing line; the column carries no text.
                 k1.RamkaStyl = BorderStyleEnum.Dot;
                 menKropki.DodajKolumne(k1);
-                menKropki.DodajKolumne(DajKolumneOdstep(j + "odskropka", szerOdstepu));
+                menKropki.DodajKolumne(DajKolumneOdstep((j + 1) + "odskropka", szerOdstepu));
             }
             
             // The Tag holds both managers as an array in this order, signatures first and dots
