@@ -136,6 +136,7 @@ namespace Infra.KP.ListaPlac.Wydruki
         zszsk.DostusujSzerokoscDoStrony(this.cntrlWydruk.RaportGlowny);
         this.cntrlWydruk.ShowDialog(oknoRodzica);
       }
+      this.cntrlWydruk.Dispose();
     }
 
     /// <summary>

@@ -284,6 +284,7 @@ namespace Infra.KP.ListaPlac.Wydruki
 
 				cntrlWydruk.ShowDialog(oknoRodzica);
 			}
+			cntrlWydruk.Dispose();
 		}
 
 		private void RaportGlowny_StartReport(object sender, EventArgs e)
