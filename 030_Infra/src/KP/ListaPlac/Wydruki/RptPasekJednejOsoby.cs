@@ -76,11 +76,14 @@ namespace Infra.KP.ListaPlac.Wydruki
       // year is padded to four digits.
       var nrListy = string.Format("{0}/{1:0000}/{2:00}/{3:0000}",
         char.ToUpper(warunki.ListaPlac.rejestrLP.Value), warunki.ListaPlac.rokObrach.Value, warunki.ListaPlac.mcObrach.Value, warunki.ListaPlac.nrListy.Value);
-      new C1PrintPreviewForm
+      using (var podglad = new C1PrintPreviewForm
       {
         Text = string.Format("Pasek pracownika {0} z listy płac {1}", nazwaOsoby, nrListy),
         Raport = this.rptPasek,
-      }.ShowDialog(oknoRodzica);
+      })
+      {
+        podglad.ShowDialog(oknoRodzica);
+      }
     }
 
     private C1.Win.C1Report.Field PoleRptNaglowekPracownika
