@@ -302,9 +302,10 @@ namespace Infra.KP.ListaPlac.Wydruki
 				cntrlWydruk.ParamStronicowanieStrona1iN = false;
 			}
 
-			// Undo the break that the GroupFooter1 handler set during an earlier run, so each run
+			// Undo the breaks that the group footer handlers set during an earlier run, so each run
 			// starts without a leading page break.
 			rptPaskiDetale.Sections[SectionTypeEnum.GroupHeader1].ForcePageBreak = ForcePageBreakEnum.None;
+			rptPaskiDetale.Sections[SectionTypeEnum.GroupHeader2].ForcePageBreak = ForcePageBreakEnum.None;
 
 			if (warunki.KazdyPasekOdNowejStrony && !(warunki.TylkoPodsumowania ?? false))
 				cntrlWydruk.ParamRaportWyboruStronaN = true;
@@ -421,7 +422,7 @@ namespace Infra.KP.ListaPlac.Wydruki
 
 				// The break is set only after the first group footer has printed, so the first
 				// group doesn't start on an empty page. RaportGlowny_StartReport clears the break
-				// for GroupHeader1 on each run.
+				// for GroupHeader2 on each run.
 				if (warunki.KazdyPasekOdNowejStrony && !(warunki.TylkoPodsumowania ?? false))
 					rptPaskiDetale.Sections[SectionTypeEnum.GroupHeader2].ForcePageBreak = ForcePageBreakEnum.Before;
 			}
