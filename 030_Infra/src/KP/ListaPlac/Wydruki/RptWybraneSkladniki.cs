@@ -310,6 +310,7 @@ namespace Infra.KP.ListaPlac.Wydruki
                 cntrlWydruk.RaportGlowny.StartReport += new EventHandler(RaportGlowny_StartReport);
                 this.cntrlWydruk.ShowDialog(oknoRodzica);
             }
+            this.cntrlWydruk.Dispose();
         }
 
         private void RaportGlowny_StartReport(object sender, EventArgs e)
