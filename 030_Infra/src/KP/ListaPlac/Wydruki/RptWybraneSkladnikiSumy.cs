@@ -257,6 +257,7 @@ namespace Infra.KP.ListaPlac.Wydruki
 
 				cntrlWydruk.ShowDialog(oknoRodzica);
 			}
+			cntrlWydruk.Dispose();
 		}
 
 		void RaportGlowny_StartReport(object sender, EventArgs e)
