@@ -224,6 +224,39 @@ namespace Infra.Tests.KP
             Assert.InRange(linia, 1, 2);
         }
 
+        /// <summary>
+        /// Sumy składników pasków (SumaSkladnikowDoPaska, jak w sumach RptPaski): ostatnia kolumna podsumowania ma po
+        /// wierszu na każdą walutę przelewów X3P i gotówki X2G; bez przelewów wiersz "Przelew:" i każda waluta gotówki.
+        /// </summary>
+        [Fact]
+        public void SumyPaska_PrzelewyIGotowkaWRoznychWalutach_WierszKazdejWaluty()
+        {
+            Func<string[], string[]> podsumowanie = skladniki =>
+            {
+                var ds = new Infra.KP.ListaPlac.Wydruki.DSWydrukListyPlac();
+                var suma = new Infra.KP.ListaPlac.Wydruki.SumaSkladnikowDoPaska();
+                foreach (string[] s in skladniki.Select(k => k.Split(' ')))
+                {
+                    var r = ds.SkladnikiDoPaska.NewSkladnikiDoPaskaRow();
+                    r.KodSkPl = s[0];
+                    r.NazwaDoPaska = s[0];
+                    r.SyWaluty = s[1];
+                    r.WartoscLP = r.WartoscBilansowa = r.WartoscWalutyLP = decimal.Parse(s[2], System.Globalization.CultureInfo.InvariantCulture);
+                    r.RodzajMiaryEw = "W";
+                    r.Sektor = 2;
+                    r.KolejnoscPotrac = 0;
+                    ds.SkladnikiDoPaska.AddSkladnikiDoPaskaRow(r);
+                    suma.DodajSkladnik(r);
+                }
+                return suma.DajJakoWierszeTabeliPaska(false).Where(w => w.NazwaSkladnika[3] != null)
+                    .Select(w => w.NazwaSkladnika[3] + " " + w.Wartosc[3].ToString(System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            };
+            Assert.Equal(new[] { "Przelew EUR: 500", "Przelew PLN: 4000", "Gotówka PLN: 100" },
+                podsumowanie(new[] { "B01 PLN 6000", "X3P PLN 4000", "X3P EUR 500", "X2G PLN 100" }));
+            Assert.Equal(new[] { "Przelew: 0", "Gotówka EUR: 50", "Gotówka PLN: 100", "Gotówka USD: 20" },
+                podsumowanie(new[] { "X2G PLN 100", "X2G EUR 50", "X2G USD 20" }));
+        }
+
         [Fact]
         public void RejestrLP_SprawdzaniePodstawyPPK_DrukujeOsobyOdMinimalnejIPonizej()
         {

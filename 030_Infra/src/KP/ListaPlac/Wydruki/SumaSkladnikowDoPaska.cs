@@ -15,9 +15,15 @@ namespace Infra.KP.ListaPlac.Wydruki
         public void DodajSkladnik(DSWydrukListyPlac.SkladnikiDoPaskaRow skladnik)
         {
             WartosciSkladnika wartosc;
-            // The first row seen for a code fixes its name, sector, order, measure kind and
-            // currency; later rows for the same code only add their amounts.
-            if (!sumySkladnikow.TryGetValue(skladnik.KodSkPl, out wartosc)) {
+            string klucz = skladnik.KodSkPl;
+            if (!skladnik.IsSyWalutyNull() &&
+                (String.Equals(klucz, "X3P", StringComparison.CurrentCultureIgnoreCase) ||
+                 String.Equals(klucz, "X2G", StringComparison.CurrentCultureIgnoreCase)))
+                klucz = klucz + "\0" + skladnik.SyWaluty;
+            // The first row seen for a key (the code, plus the currency for transfer and cash)
+            // fixes its name, sector, order, measure kind and currency; later rows for the same
+            // key only add their amounts.
+            if (!sumySkladnikow.TryGetValue(klucz, out wartosc)) {
                 wartosc = new WartosciSkladnika();
                 wartosc.KolejnoscPotracania = skladnik.KolejnoscPotrac;
                 wartosc.NazwaDoPaska = skladnik.NazwaDoPaska;
@@ -32,7 +38,7 @@ namespace Infra.KP.ListaPlac.Wydruki
             wartosc.WartoscWalutaLP += skladnik.WartoscWalutyLP;
             // WartosciSkladnika is a class, so this write matters only for a new entry; existing
             // ones were already updated in place.
-            sumySkladnikow[skladnik.KodSkPl] = wartosc;
+            sumySkladnikow[klucz] = wartosc;
         }
 
         public WierszTabeliPaska[] DajJakoWierszeTabeliPaska(bool uzyjWalutyBilansowej)
@@ -53,7 +59,8 @@ namespace Infra.KP.ListaPlac.Wydruki
             // every other code goes to its sector, which must be 1 to 5 or indexing throws.
             foreach (var nazwaSkladnika in sumySkladnikow.Keys) {
                 var skladnik = sumySkladnikow[nazwaSkladnika];
-                if (String.Equals(nazwaSkladnika, "X3P", StringComparison.CurrentCultureIgnoreCase)) { //przelew
+                var kod = nazwaSkladnika.Split('\0')[0];
+                if (String.Equals(kod, "X3P", StringComparison.CurrentCultureIgnoreCase)) { //przelew
                     // A null SyWaluty on a transfer or cash component makes the SortedList lookup
                     // throw.
                     if (skladnikiROR.ContainsKey(skladnik.SyWaluty)) {
@@ -66,7 +73,7 @@ namespace Infra.KP.ListaPlac.Wydruki
                     } else {
                         skladnikiROR.Add(skladnik.SyWaluty, skladnik);
                     }
-                } else if (String.Equals(nazwaSkladnika, "X2G", StringComparison.CurrentCultureIgnoreCase)) { //gotówka
+                } else if (String.Equals(kod, "X2G", StringComparison.CurrentCultureIgnoreCase)) { //gotówka
                     if (skladnikiGotowka.ContainsKey(skladnik.SyWaluty)) {
                         var skadnikiZJuzIStgiJest = skladnikiGotowka[skladnik.SyWaluty];
                         skadnikiZJuzIStgiJest.WartosbBilansowa += skladnik.WartosbBilansowa;
@@ -144,7 +151,7 @@ namespace Infra.KP.ListaPlac.Wydruki
                 }
             }
             //w ostatnich wierszach sumy
-            int liczbaWierszySektoraZOstatnimi = skladnikiROR.Count + skladnikiGotowka.Count;
+            int liczbaWierszySektoraZOstatnimi = Math.Max(1, skladnikiROR.Count) + Math.Max(1, skladnikiGotowka.Count);
             // At least three summary rows are needed for gross, Netto1 and Netto2; more when
             // transfers and cash together take more rows.
             var wszyskyWierszyOstatnichdSektorow = new WierszTabeliPaska[Math.Max(3, liczbaWierszySektoraZOstatnimi)];
