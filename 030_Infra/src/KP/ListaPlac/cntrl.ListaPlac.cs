@@ -101,6 +101,9 @@ namespace Infra.KP.ListaPlac
                     {
                         foreach (KPWyplatySkladniki item in wpskx1)
                         {
+                            if (wartPodatek == 0m)
+                                break;
+
                             //dodaj do ROB czesc z wartosci umowy
                             wartPodatekBilansowa = decimal.Compare(wartPodatek, item.wartoscBilansowa.Value) < 0 ? wartPodatek : item.wartoscBilansowa.Value;
                             var u = new KPWyplatySkladniki()
