@@ -172,6 +172,11 @@ namespace Infra.KP.Ogolne
 				// The dialog stays open with the defaults the designer set.
 				Standardy.OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKP.XKP036(this.oknoedycji_Opis));
 
+				this.symbolabsencjiProstySlownik._ClearErrors();
+
+				// wznowienie odrysowywania
+				this.ResumeLayout();
+
 				return;
 			}
 
