@@ -812,10 +812,9 @@ namespace Infra.KP.OkresyObrachunkowe
                     stopaBiez = stopamnie;
 
                     int ile = dsLimity.Tables[0].Rows.Count;
-                    // When there is more than one row, the second-to-last row's rate overrides
-                    // even stopamnie. The result therefore depends only on the row count and
-                    // order, not on the income.
-                    if (ile > 1) stopaBiez = XKPSlowniki.KPLimityRok.DataRow2KPLimityRok(dsLimity.Tables[0].Rows[ile-2]).stopa;
+                    // When there is more than one row, stopamnie is capped at the second-to-last
+                    // row's rate, so a lower rate reached by the income is kept.
+                    if (ile > 1) stopaBiez = Math.Min(stopaBiez, XKPSlowniki.KPLimityRok.DataRow2KPLimityRok(dsLimity.Tables[0].Rows[ile-2]).stopa);
                 }
 
                 // ustawiamy podstawę przekroczenia progu (dodatkową korektę)
