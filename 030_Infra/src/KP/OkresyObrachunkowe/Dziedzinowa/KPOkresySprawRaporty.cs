@@ -311,25 +311,21 @@ public static KPOkresySprawRaporty SzukajPozWDTPoKolumnie(string nazwaKolumny, s
 
 /// <summary>
 /// Returns the next LpZapisu within one period, year, month and stage, as MAX + 1. Example: if
-/// entries 1 to 7 exist, the result is 8. If the read throws, the exception is swallowed and nr
-/// stays 0, so the result is 1. Two callers reading at the same time can get the same number.
+/// entries 1 to 7 exist, the result is 8; with no entries MAX is NULL and the result is 1. If the
+/// read throws, the exception is passed to the caller. Two callers reading at the same time can get
+/// the same number.
 /// </summary>
 public static int DajNumerKolejnyLpZapisu(int okresO, int rok, int miesiac, string etap)
 {
     int nr = 0;
-    try
-    {
-        // etap.Length is read before the query runs, so a null etap throws here. The catch
-        // swallows that exception and the method returns 1.
-        nr = baza.PolDajInt(@"SELECT MAX(LpZapisu) FROM KPOkresySprawRaporty WHERE OkresO = @0 AND Rok = @1 AND Mies = @2 AND Etap=@3",
-        okresO, DbType.Int16, 2,
-        rok, DbType.Int16, 2,
-        miesiac, DbType.Int16, 2,
-        etap, DbType.AnsiString, etap.Length);
-    }
-    catch
-    {
-    }
+    // etap.Length is read before the query runs, so a null etap throws here.
+    DataTable dt = baza.PolDajDT_DA(@"SELECT MAX(LpZapisu) FROM KPOkresySprawRaporty WHERE OkresO = @0 AND Rok = @1 AND Mies = @2 AND Etap=@3",
+    okresO, DbType.Int16, 2,
+    rok, DbType.Int16, 2,
+    miesiac, DbType.Int16, 2,
+    etap, DbType.AnsiString, etap.Length);
+    if (dt.Rows.Count > 0 && !dt.Rows[0].IsNull(0))
+        nr = Convert.ToInt32(dt.Rows[0][0]);
 	return nr + 1;
 }
 }
