@@ -71,6 +71,9 @@ namespace Infra.GarmeTor.OkresyObrachunkowe
             : base()
         {
             InitializeComponent();
+            // Setting CancelButton in the designer turns the button's DialogResult back to Cancel,
+            // which would close the modal dialog while copying runs; btnAnuluj_Click cancels first.
+            btnAnuluj.DialogResult = DialogResult.None;
             this.cntrl = cntrl;
 
             //Przypisanie grafik do kolumny stanu

@@ -94,7 +94,7 @@ namespace Infra.KP.OkresyObrachunkowe
             // btnAnuluj
             // 
             this.btnAnuluj.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnAnuluj.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnAnuluj.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnAnuluj.Image = Infra.KP.Properties.Resources.button_Anuluj;
             this.btnAnuluj.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnAnuluj.Location = new System.Drawing.Point(461, 6);

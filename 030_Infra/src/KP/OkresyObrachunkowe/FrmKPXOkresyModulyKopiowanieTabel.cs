@@ -47,6 +47,9 @@ namespace Infra.KP.OkresyObrachunkowe
         public FrmKPXOkresyModulyKopiowanieTabel(CntrlKPOkresyObrachunkowe cntrl)
         {
             this.InitializeComponent();
+            // Setting CancelButton in the designer turns the button's DialogResult back to Cancel,
+            // which would close the modal dialog while copying runs; btnAnuluj_Click cancels first.
+            this.btnAnuluj.DialogResult = DialogResult.None;
             this.cntrl = cntrl;
             var statusy = new Dictionary<string, object>()
                               {
