@@ -249,6 +249,20 @@ namespace Infra.GarmeTor.OkresyObrachunkowe
                 }
                 flexGrid.Refresh();
             }
+            else if (e.Error != null)
+            {
+                skopiowanoWszystkieTabele = false;
+                lblStatus.Text = "Błąd kopiowania";
+                foreach (StatusKopiowaniaTabeli skt in listaTabel)
+                {
+                    if (skt.Status == StatusKopiowanie)
+                    {
+                        skt.Status = StatusBlad;
+                        skt.Opis = "Błąd kopiowania";
+                    }
+                }
+                flexGrid.Refresh();
+            }
             else
             {
                 lblStatus.Text = "Kopiowanie zakończone";

@@ -179,6 +179,20 @@ namespace Infra.KP.OkresyObrachunkowe
                 }
                 this.flexGrid.Refresh();
             }
+            else if (e.Error != null)
+            {
+                this.skopiowanoWszystkieTabele = false;
+                this.lblStatus.Text = @"Błąd kopiowania";
+                foreach (var ifor in this.listaTabel)
+                {
+                    if (ifor.Status == StatusKopiowanie)
+                    {
+                        ifor.Status = StatusBlad;
+                        ifor.Opis = "Błąd kopiowania";
+                    }
+                }
+                this.flexGrid.Refresh();
+            }
             else
             {
                 this.lblStatus.Text = @"Kopiowanie zakończone";
