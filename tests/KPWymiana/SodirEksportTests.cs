@@ -49,5 +49,19 @@ namespace Infra.Tests.KPWymiana
             string[] bledy;
             Assert.True(f.Waliduj(out bledy), string.Join("; ", bledy ?? new string[0]));
         }
+
+        /// <summary>Stopień umiarkowany ze schorzeniem szczególnym (psychicznym): kwota ustalona 1200 + 1200, dofinansowanie 2400 x 0,5.</summary>
+        [Fact]
+        public void Eksportuj_UmiarkowanySchorzenieSzczegolne_KwotaUstalona2400()
+        {
+            baza.PolBezW("update KPKOPInwal set CzyPsychiczne = 1 where NrEwid = 7");
+
+            IFormularz f = Assert.Single(new Infra.KP.PFRON.EksportSodir.InfDP_9.CntrlFormularz(upr)
+                .Eksportuj(new Infra.Typy.RokMiesiac(2024, 3), "KBR", "KSK", false, new DateTime(2024, 4, 1), false));
+
+            Assert.Equal("0,500", f.XML.SelectSingleNode("//normSUmiarkowany").InnerText);
+            Assert.Equal("2400,00", f.XML.SelectSingleNode("//kwUstalona").InnerText);
+            Assert.Equal(1200m, f.DajWartosc(Infra.KP.PFRON.EksportSodir.InfDP_9.CntrlFormularz.KluczWartosciKWDOF));
+        }
     }
 }

@@ -231,7 +231,7 @@ namespace Infra.KP.PFRON.EksportSodir.InfDP_8
                     }
                     else if (OdczytajWymiarCzasuPracy(tresc.metrykaPracownika.infNiepelnospr.normSUmiarkowany) > 0)
                     {
-                        kwUstalona = 2100m;
+                        kwUstalona = 2400m;
                     }
                     else if (OdczytajWymiarCzasuPracy(tresc.metrykaPracownika.infNiepelnospr.normZnaczny) > 0)
                     {

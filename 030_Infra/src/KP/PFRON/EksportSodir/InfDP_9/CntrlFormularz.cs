@@ -205,7 +205,7 @@ namespace Infra.KP.PFRON.EksportSodir.InfDP_9
           else if (this.OdczytajWymiarCzasuPracy(tresc.metrykaPracownika.infNiepelnospr.normUmiarkowany) > Decimal.Zero)
             num = new Decimal(1200);
           else if (this.OdczytajWymiarCzasuPracy(tresc.metrykaPracownika.infNiepelnospr.normSUmiarkowany) > Decimal.Zero)
-            num = new Decimal(2100);
+            num = new Decimal(2400);
           else if (this.OdczytajWymiarCzasuPracy(tresc.metrykaPracownika.infNiepelnospr.normZnaczny) > Decimal.Zero)
             num = new Decimal(1950);
           else if (this.OdczytajWymiarCzasuPracy(tresc.metrykaPracownika.infNiepelnospr.normSZnaczny) > Decimal.Zero)
