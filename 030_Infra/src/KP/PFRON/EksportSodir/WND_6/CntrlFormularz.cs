@@ -53,7 +53,7 @@ namespace Infra.KP.PFRON.EksportSodir.WND_6
                 throw new InvalidOperationException("Brak zdefiniowanego numeru PFRON w parametrach modułu kadry-płace (kod parametru: SOD_NrPFRON)");
                 
             var pkd = KPParGlob.DajWartosc("SOD_PKD");
-            if (string.IsNullOrWhiteSpace(nrPfron))
+            if (string.IsNullOrWhiteSpace(pkd))
                 throw new InvalidOperationException("Brak zdefiniowanego kodów PKD w parametrach modułu kadry-płace (kod parametru: SOD_PKD)");
             #endregion
 
