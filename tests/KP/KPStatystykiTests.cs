@@ -343,11 +343,42 @@ namespace Infra.Tests.KP
             }
             finally { podglad?.Dispose(); }
             Assert.Contains("Stan na miesiąc / rok: 03/2024", tekst);
-            // Pierwsza grupa bez stopnia (osoba 1), potem stopień 2 (osoba 2): po etacie i osobie.
+            // Najpierw stopień 2 (osoba 2), grupa bez stopnia (osoba 1) na końcu: po etacie i osobie.
             string jeden = 1m.ToString("0.0000");
-            Assert.Contains("Etaty  Osoby\n" + jeden + "  " + jeden + "\n2  " + jeden + "  " + jeden + "\n", tekst);
+            Assert.Contains("Etaty  Osoby\n2  " + jeden + "  " + jeden + "\n" + jeden + "  " + jeden + "\n", tekst);
             Assert.Contains("1  Zatrudnienie ogółem bez osób zawieszonych  " + 2m.ToString("0.0000"), tekst);
             Assert.Contains("4  Rzeczywista ilość etatów osób niepełnosprawnych  " + 1m.ToString("0.0000"), tekst);
+        }
+
+        /// <summary>
+        /// Wydruk PFRON za marzec 2024: osoba 1 na świadczeniu rehabilitacyjnym (składnik o kodzie ZUS 321) 4 i 5 marca.
+        /// Obniżenie [2] w osobach liczy oba dni: 2 dni kalendarzowe / 31 dni miesiąca.
+        /// </summary>
+        [Fact]
+        public void SredniStanNiepelnosprawnych_ZMenu_SwiadczenieRehabilitacyjneDniObuKoncow()
+        {
+            Wydruki();
+            OsobyBezOrzeczeniaIZeStopniem2();
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, KodZusP) values ('SR', 'XSP', 'Świadczenie rehabilitacyjne', '321')");
+            baza.PolBezW("insert into KPAbsenc(TypUmowy, NrEwid, NrAbsencji, NrUmowy, PodstDodat, KodAbsencji, DataOd, DataDo, Godzinowa, Anulowanie) values ('1', 1, 1, 'U1', 'P', 'SR', '2024-03-04', '2024-03-05', 0, 0)");
+            string tekst = null;
+            Timer podglad = null;
+            try
+            {
+                ZMenu("SredniStanZatrOsNiepXKP", okno =>
+                {
+                    if (!(okno is Infra.KP.PFRON.FrmSredniStanZatrOsNiepWarunki)) return false;
+                    ((Infra.Formy.InfraDateEdit)okno.Controls.Find("ideRokMesiac", true).Single()).Value = new DateTime(2024, 3, 1);
+                    podglad = KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t);
+                    okno.BeginInvoke((Action)((Button)okno.Controls.Find("btnOK", true).Single()).PerformClick);
+                    return true;
+                });
+            }
+            finally { podglad?.Dispose(); }
+            // Etaty i osoby: 2 dni / 31 = 0,0645; próg osób 6% z (2 - 0,0645).
+            string obnizenie = (2m / 31).ToString("0.0000");
+            Assert.Contains("2  Obniżenie etatu z tyt. św. rehabilit. i rodz. (kod ZUS = 321 i 319)  " + obnizenie + "  " + obnizenie + "\n", tekst);
+            Assert.Contains("3  Próg zatrudnienia osób niepełnosprawnych (6% z [1] - [2])  " + 0.1161m.ToString("0.0000") + "  " + 0.1161m.ToString("0.0000") + "\n", tekst);
         }
 
         [Fact]

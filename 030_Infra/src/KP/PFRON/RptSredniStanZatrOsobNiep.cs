@@ -80,7 +80,7 @@ namespace Infra.KP.PFRON
         .Select(s => s.Value)
         .ToArray();
 
-      foreach (StatystykiSuma statystyki in wszystkieStatystyki)
+      foreach (StatystykiSuma statystyki in wszystkieStatystyki.OrderBy(s => string.IsNullOrEmpty(s.KluczPodst)))
       {
         DSSredniStanZatrOsNiep.StopienNiepStatRow row = dsSredniStanZatrOsNiep.StopienNiepStat.NewStopienNiepStatRow();
         row.StopienNiep = statystyki.OpisKluczPodst;
@@ -90,7 +90,7 @@ namespace Infra.KP.PFRON
         row.Osoby = statystyki.IloscOMPZ + statystyki.IloscOMNZ + statystyki.IloscOKPZ + statystyki.IloscOKNZ;
 
         // dodaje wiersz (do ostaniego miejsca jeżeli grupa jest podstawowa, nie oznacza to stopnia niepełnoprawności i nie powina być na początku)
-        if (string.IsNullOrEmpty(statystyki.KluczPodst)) dsSredniStanZatrOsNiep.StopienNiepStat.Rows.InsertAt(row, 0);
+        if (string.IsNullOrEmpty(statystyki.KluczPodst)) dsSredniStanZatrOsNiep.StopienNiepStat.Rows.Add(row);
         else dsSredniStanZatrOsNiep.StopienNiepStat.AddStopienNiepStatRow(row);
       }
 
@@ -132,7 +132,7 @@ namespace Infra.KP.PFRON
         PrzedzialCzasu przedzialAbsencji = new PrzedzialCzasu(absencja.dataOd, absencja.dataDo);
         // Clips the absence to the chosen month, so days outside it are not counted.
         przedzialAbsencji = przedzialAbsencji.CzescWspolna(rokMiesiac.JakoPrzedzialCzasu());
-        iloscKalDniSwRehPracow += przedzialAbsencji.WyliczDlugosc().Days;
+        iloscKalDniSwRehPracow += przedzialAbsencji.WyliczDlugosc().Days + 1;
 
         // wyliczam etaty: etat * liczba dni kalendarzowych nieobecności w każdym przedziale stanu zatrudnienia
         KPStZatrS[] przedzialSumujacyRoboczyCzas = cStatystyki.DajWszystkoStanySrednieOsobaTypUmow(
