@@ -327,5 +327,47 @@ namespace Infra.Tests.KP
             Assert.Equal(new[] { "60|80|2024-03", "45|60|2024-03" }, xml.Descendants("UCZESTNIK")
                 .Select(u => string.Join("|", new[] { "FIR_WAR_POD", "UCZ_WAR_POD", "SKL_ZA_OKRES" }.Select(e => u.Descendants(e).Single().Value.Replace(".00", "")))).ToArray());
         }
+
+        /// <summary>
+        /// Osoba 9 ze składnikami S3PPK na liście płac za marzec nie ma żadnego zdarzenia w instytucji PKO: składki
+        /// tworzone są dla uczestników PKO, a osoba 9 jest pomijana (nie przerywa tworzenia składek).
+        /// </summary>
+        [Fact]
+        public void SkladkiPPK_OsobaBezZdarzenWInstytucji_PomijanaSkladkiUczestnikow()
+        {
+            ListaMarzec();
+            Osoba(9, "Wiśniewski", "Piotr", "90030312345", "M");
+            Rejestracja(7, true);
+            Skladnik(1, 7, "S3PPK1", 60.00m);
+            Skladnik(2, 7, "S3PPK2", 80.00m);
+            Skladnik(3, 9, "S3PPK1", 45.00m);
+            Skladnik(4, 9, "S3PPK2", 60.00m);
+            CntrlPPK cntrl = CntrlPPK.DajUchwyt(upr);
+            RokMiesiac marzec = new RokMiesiac(2024, 3);
+
+            cntrl.TworzSkladki("PKO", 'P', marzec, new DateTime(2024, 4, 10), "2");
+            DSPPK ds = new DSPPK();
+            cntrl.DajSkladkiIKorektyDoEksportuDoPlikuScaloneDlaW("PKO", marzec, 'P', ds);
+            Assert.Equal(new[] { "7|60|80" }, ds.PPKSkladki.Select(r => $"{r.NrEwid}|{r.SkladkaPodZak:0.##}|{r.SkladkaPodUcz:0.##}").ToArray());
+        }
+
+        /// <summary>
+        /// Osoba 7 (ur. 1980) na umowie o pracę od 1 stycznia 2024, bez zdarzeń PPK: na 3 czerwca ma 155 dni stażu, 90 dni
+        /// minęło 30 marca, więc do PPK trzeba ją zgłosić do 10 kwietnia (10. dzień po końcu miesiąca, dzień roboczy).
+        /// </summary>
+        [Fact]
+        public void PracownicyDoPPK_OsobaPo90DniachStazuBezZdarzen_DataWymaganegoZgloszenia()
+        {
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd) values ('1', 7, 'U1', 'P', '01', @0)",
+                new DateTime(2024, 1, 1), System.Data.DbType.DateTime, 4);
+            DSPPK ds = new DSPPK();
+            CntrlPPK.DajUchwyt(upr).DajPracownikowDoPPK("PKO", new DateTime(2024, 6, 3), ds);
+
+            DSPPK.PracDoAkcjiZbiorczejRow osoba = Assert.Single(ds.PracDoAkcjiZbiorczej);
+            Assert.True(osoba.CzyMusiPrzystapic);
+            Assert.Equal(new DateTime(2024, 3, 30), osoba.DataOtrzymaniaUprawnienDoPPK);
+            Assert.False(osoba.IsDataWymaganegoZgloszeniaNull());
+            Assert.Equal(new DateTime(2024, 4, 10), osoba.DataWymaganegoZgloszenia);
+        }
     }
 }

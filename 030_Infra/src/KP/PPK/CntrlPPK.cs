@@ -42,8 +42,10 @@ namespace Infra.KP.PPK
         [InfraExecutable("PPK", "PPK: Uczestnicy PPK")]
         public void PokazUczestnicyPPK()
         {
-            FrmUczestnicyPPK f = new FrmUczestnicyPPK(upr, this);
-            f.ShowDialog();
+            using (FrmUczestnicyPPK f = new FrmUczestnicyPPK(upr, this))
+            {
+                f.ShowDialog();
+            }
         }
 
         [InfraExecutable("PPK", "PPK: Słownik instytucji PPK")]
@@ -74,7 +76,7 @@ namespace Infra.KP.PPK
             using (FrmPPKDM f = new FrmPPKDM(upr, this))
             {
                 f.DaneWprowadzone = ppk;
-                if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (f.ShowDialog(oknoRodzica) == System.Windows.Forms.DialogResult.OK)
                 {
                     return f.DaneWprowadzone;
                 }
@@ -124,9 +126,8 @@ namespace Infra.KP.PPK
             var osoba = ds.KPKOP_PPK_OSOBY.FindByNrEwidIdPPK(nrEwid, idPPK);
             if (osoba != null)
             {
-                // Entries are ordered newest first. Rows dated after data are already removed by
-                // DajKPKOP_PPK_OSOBYIZdarzenia.
-                var wpisyPPK = osoba.GetKPKOP_PPKRows().OrderByDescending(r => r.DataPrzystapieniaZmiany).ToArray();
+                // Entries are ordered newest first. Rows dated after data are left out here.
+                var wpisyPPK = osoba.GetKPKOP_PPKRows().Where(r => r.DataPrzystapieniaZmiany <= data).OrderByDescending(r => r.DataPrzystapieniaZmiany).ToArray();
                 if (wpisyPPK.Length > 0)
                 {
                     ostatniWpis = KPKOP_PPK.DataRow2KPKOP_PPK(wpisyPPK[0]);
@@ -197,9 +198,13 @@ namespace Infra.KP.PPK
             {
                 foreach (var item in nrEwidOsobPrzyjmujace)
                 {
-                    // Each employee with an S3PPK item is expected to have a state row here. The
+                    // An employee with an S3PPK item but no state row here is skipped. The
                     // state is taken as of the end of the month.
                     DSPPK.KPKOP_PPK_OSOBYRow osobaWPpk = ds.KPKOP_PPK_OSOBY.FindByNrEwidIdPPK(item, idPPK);
+                    if (osobaWPpk == null)
+                    {
+                        continue;
+                    }
                     // Contributions are refused while the employee's latest event up to the end of
                     // the month is unreported. The whole transaction is then left uncommitted.
                     if (!osobaWPpk.Zgloszono)
@@ -874,9 +879,8 @@ namespace Infra.KP.PPK
                         wiekWLatachEqBezBrakiem.Lata, nagPrac.Status, stazDni, stazDnOpis, statusPPKPracownika.ToString(), maUmoweWazna, musiPrzystapic, powinienPrzystapic,
                         powinienPrzystapic && !musiPrzystapic, maStatusPPK, dataUprawnienZAZPP.GetValueOrDefault(DateTime.MaxValue), maximumZgloszeniaUU.GetValueOrDefault(DateTime.MaxValue),
                         doPrzystapienia, statusOpis, sortSemataFolderMilion);
-                    // The deadline column is cleared first and then set to null only when there is
+                    // The deadline column is set to null only when there is
                     // no deadline. The MaxValue passed above stands for "none".
-                    wiersz.SetDataWymaganegoZgloszeniaNull();
                     if (dataUprawnienZAZPP == null) wiersz.SetDataOtrzymaniaUprawnienDoPPKNull();
                     if (maximumZgloszeniaUU == null) wiersz.SetDataWymaganegoZgloszeniaNull();
                 }
