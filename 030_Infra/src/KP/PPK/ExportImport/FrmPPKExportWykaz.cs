@@ -40,7 +40,7 @@ namespace Infra.KP.PPK.ExportImport
     {
       // Either an export number or both ends of the date range must be present before querying; a
       // single date is not enough.
-      if (txtNumerEksportu.ValueIsDbNull)
+      if (txtNumerEksportu.ValueIsDbNull || (int)txtNumerEksportu.Value == 0)
       {
         if (ideDataEksportuOd.ValueIsDbNull || ideDataEksportuDo.ValueIsDbNull)
         {
