@@ -199,7 +199,7 @@ namespace Infra.KP.PPK
         e.ErrorMessage = "Data przystąpienia pracownika do PPK nie może być wcześniejsza niż data uruchomienia programu PPK";
         e.CriticalError = true;
       }
-      else if(ideDataZmiany.Value != DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany.Value && KPKOP_PPK.CzyIstnieje(DaneWprowadzonePoczatkowe.nrEwid, DaneWprowadzonePoczatkowe.idPPK, new DateTime?(ideDataZmiany.Value), Zdarzenie))
+      else if(ideDataZmiany.Value != DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany && KPKOP_PPK.CzyIstnieje(DaneWprowadzonePoczatkowe.nrEwid, DaneWprowadzonePoczatkowe.idPPK, new DateTime?(ideDataZmiany.Value), Zdarzenie))
       {
         e.ErrorMessage = "Już istnieje zdarzenie REJESTRACJA na ten dzień";
         e.CriticalError = true;
@@ -219,7 +219,7 @@ namespace Infra.KP.PPK
         e.ErrorMessage = "Data 1-szej wypłaty nie może być wcześniejsza niż data przystąpienia";
         e.CriticalError = true;
       }
-      else if (!ideData1Naliczenia.ValueIsDbNull)
+      else if (!ideData1Naliczenia.ValueIsDbNull && (KPLimityMc.DajObiekt(24, ideData1Naliczenia.Value.Date) == null || KPLimityMc.DajObiekt(25, ideData1Naliczenia.Value.Date) == null))
       {
         // Both monthly limit definitions (24 and 25) must exist for the first charge date, or the
         // date is rejected as critical.
