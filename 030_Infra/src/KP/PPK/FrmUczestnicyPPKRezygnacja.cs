@@ -212,7 +212,8 @@ namespace Infra.KP.PPK
 
             // Leaving the original date unchanged skips the duplicate check, so editing an
             // existing entry does not collide with itself.
-            if (ideDataZmiany.Value != DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany.Value)
+            if (DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany == null ||
+                ideDataZmiany.Value != DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany.Value)
             {
                 if ( KPKOP_PPK.CzyIstnieje(DaneWprowadzonePoczatkowe.nrEwid, DaneWprowadzonePoczatkowe.idPPK,
                     ideDataZmiany.Value, Zdarzenie))
