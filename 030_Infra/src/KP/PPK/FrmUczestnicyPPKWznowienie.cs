@@ -248,7 +248,7 @@ namespace Infra.KP.PPK
             // The duplicate check runs only when the date was moved away from the stored one, so
             // re-saving an existing entry on its own date is not reported as a clash with itself.
             if (this.ideDataZmiany.Value != this.DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany &&
-                KPKOP_PPK.CzyIstnieje(this.DaneWprowadzonePoczatkowe.nrEwid, this.DaneWprowadzonePoczatkowe.idPPK, this.DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany, Zdarzenie))
+                KPKOP_PPK.CzyIstnieje(this.DaneWprowadzonePoczatkowe.nrEwid, this.DaneWprowadzonePoczatkowe.idPPK, this.ideDataZmiany.Value, Zdarzenie))
             {
                 e.ErrorMessage = "Już istnieje zdarzenie WZNOWIENIE na ten dzień";
                 e.CriticalError = true;
@@ -288,7 +288,7 @@ namespace Infra.KP.PPK
                     return;
                 }
             }
-            else if (!ideData1Naliczenia.ValueIsDbNull && !ideDataZmiany.ValueIsDbNull)
+            if (!ideData1Naliczenia.ValueIsDbNull && !ideDataZmiany.ValueIsDbNull)
             {
                 var proponowana = DajDomyslnaDate1Naliczenia();
                 if (ideData1Naliczenia.Value != proponowana.GetValueOrDefault(ideData1Naliczenia.Value))
