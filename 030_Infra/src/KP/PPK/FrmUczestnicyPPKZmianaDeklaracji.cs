@@ -224,7 +224,7 @@ namespace Infra.KP.PPK
                 e.ErrorMessage = "Data przystąpienia pracownika do PPK nie może być wcześniejsza niż data uruchomienia programu PPK";
                 e.CriticalError = true;
             }
-            else if (ideDataZmiany.Value != DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany.Value && KPKOP_PPK.CzyIstnieje(DaneWprowadzonePoczatkowe.nrEwid, DaneWprowadzonePoczatkowe.idPPK, DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany, Zdarzenie))
+            else if (ideDataZmiany.Value != DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany && KPKOP_PPK.CzyIstnieje(DaneWprowadzonePoczatkowe.nrEwid, DaneWprowadzonePoczatkowe.idPPK, ideDataZmiany.Value, Zdarzenie))
             {
                 e.ErrorMessage = "Już istnieje zdarzenie ZMIANA na ten dzień";
                 e.CriticalError = true;
