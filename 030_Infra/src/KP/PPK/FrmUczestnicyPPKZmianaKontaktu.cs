@@ -134,7 +134,7 @@ namespace Infra.KP.PPK
             }
             // This check is skipped when the date equals the one loaded, so an edited entry is not
             // rejected for clashing with itself.
-            if (ideDataZmiany.Value != DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany && KPKOP_PPK.CzyIstnieje(DaneWprowadzonePoczatkowe.nrEwid, DaneWprowadzonePoczatkowe.idPPK, DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany, Zdarzenie))
+            if (ideDataZmiany.Value != DaneWprowadzonePoczatkowe.dataPrzystapieniaZmiany && KPKOP_PPK.CzyIstnieje(DaneWprowadzonePoczatkowe.nrEwid, DaneWprowadzonePoczatkowe.idPPK, ideDataZmiany.Value, Zdarzenie))
             {
                 e.ErrorMessage = "Już istnieje zdarzenie ZMIANAKONTAKTU na ten dzień";
                 e.CriticalError = true;
