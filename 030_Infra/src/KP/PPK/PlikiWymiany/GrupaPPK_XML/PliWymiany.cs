@@ -124,9 +124,9 @@ namespace Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML
 
         // With no earlier reported REJESTRACJA or ZMIANA for this date, the baseline is flag false
         // and both percents 0, so any individual or additional percent yields a declaration.
-        decimal czyIndywWplataProcentWcieroch = ostatnieZdarzenieREJESTRACJAorZMIANA?.indywWplataProcent.Value ?? 0;
-        decimal czyIndywWplataDodatProcentWcieroch = ostatnieZdarzenieREJESTRACJAorZMIANA?.indywWplataDodatProcent.Value ?? 0;
-        bool czyIndywczyIndywWplataWcieroch = ostatnieZdarzenieREJESTRACJAorZMIANA?.czyIndywWplata.Value ?? false;
+        decimal czyIndywWplataProcentWcieroch = ostatnieZdarzenieREJESTRACJAorZMIANA?.indywWplataProcent ?? 0;
+        decimal czyIndywWplataDodatProcentWcieroch = ostatnieZdarzenieREJESTRACJAorZMIANA?.indywWplataDodatProcent ?? 0;
+        bool czyIndywczyIndywWplataWcieroch = ostatnieZdarzenieREJESTRACJAorZMIANA?.czyIndywWplata ?? false;
 
         //DATA ZŁOŻENIA DEKLARACJI (pole ‘DATA_DEKLARACJI’) 
         //powinno zostać wypełnione wartością pola ‘Data przystąpienia do PPK /zmiany…’ z KP
@@ -138,10 +138,10 @@ namespace Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML
           sekcjaDaneDeklaracji nowaDeklaracja = new sekcjaDaneDeklaracji();
           nowaDeklaracja.DATA_DEKLARACJI = zdarzenie.dataPrzystapieniaZmiany.Value;
           nowaDeklaracja.TYP_DEKLARACJI = TypDeklaracji.UCZ_ZMIANA_SKŁADKI_POD;
-          // Value throws if the percent is null while this branch was entered only through a flag
-          // change, so rows with the flag cleared still need a percent stored.
-          nowaDeklaracja.PROCENT_SKLADKI = zdarzenie.indywWplataProcent.Value;
-          nowaDeklaracja.PROCENT_SKLADKISpecified = true;
+          // The percent may be empty when this branch was entered only through a flag change;
+          // then no percent is sent.
+          nowaDeklaracja.PROCENT_SKLADKI = zdarzenie.indywWplataProcent.GetValueOrDefault();
+          nowaDeklaracja.PROCENT_SKLADKISpecified = zdarzenie.indywWplataProcent.HasValue;
 
           deklaracje.Add(nowaDeklaracja);
         }
@@ -149,12 +149,12 @@ namespace Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML
         // This comparison runs even when czyIndywWplata is false, so an additional percent
         // differing from the earlier one yields UCZ_ZMIANA_SKŁADKI_DOD on its own. Example:
         // earlier 0, now 1.5, gives one DOD declaration with PROCENT_SKLADKI 1.5.
-        if (czyIndywWplataDodatProcentWcieroch != zdarzenie.indywWplataDodatProcent)
+        if (czyIndywWplataDodatProcentWcieroch != (zdarzenie.indywWplataDodatProcent ?? 0))
         {//Zmiana w obszarze VII. składki po stronie pracownika: składka dodatkowa
           sekcjaDaneDeklaracji nowaDeklaracja = new sekcjaDaneDeklaracji();
           nowaDeklaracja.DATA_DEKLARACJI = zdarzenie.dataPrzystapieniaZmiany.Value;
           nowaDeklaracja.TYP_DEKLARACJI = TypDeklaracji.UCZ_ZMIANA_SKŁADKI_DOD;
-          nowaDeklaracja.PROCENT_SKLADKI = zdarzenie.indywWplataDodatProcent.Value;
+          nowaDeklaracja.PROCENT_SKLADKI = zdarzenie.indywWplataDodatProcent.GetValueOrDefault();
           nowaDeklaracja.PROCENT_SKLADKISpecified = true;
 
           deklaracje.Add(nowaDeklaracja);
@@ -684,12 +684,11 @@ namespace Infra.KP.PPK.PlikiWymiany.GrupaPPK_XML
                       {
                         foreach (var rowSzcz in dsSzcz.KPKOP_PPK)
                         {
-                          // This compares the file's PZIF_RACH_PPK on osoba with the stored
-                          // account, while the new value below comes from numery. Only entries
-                          // that differ are rewritten, so importing the same file again changes
-                          // nothing.
+                          // This compares the file's PZIF_RACH_PPK in numery with the stored
+                          // account, the same value stored below. Only entries that differ are
+                          // rewritten, so importing the same file again changes nothing.
                           if ((!string.IsNullOrWhiteSpace(numery.ID_PPK) && rowSzcz.IdEPPK != numery.ID_PPK) ||
-                            (!string.IsNullOrWhiteSpace(numery.PZIF_RACH_PPK) && rowSzcz.RachunekPPK != osoba.PZIF_RACH_PPK)
+                            (!string.IsNullOrWhiteSpace(numery.PZIF_RACH_PPK) && rowSzcz.RachunekPPK != numery.PZIF_RACH_PPK)
                             )
                           {
                             //Pobranie obecnego obiektu ppk
