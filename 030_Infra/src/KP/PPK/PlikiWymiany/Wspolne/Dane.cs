@@ -73,7 +73,7 @@ namespace Infra.KP.PPK.PlikiWymiany.Wspolne
             XKOPDokId xa = null;
             // A missing KPKOP record or empty citizenship counts as "PL", and then no identity
             // document is looked up.
-            string krajaObyw = kpkop?.obywKraj ?? "PL";
+            string krajaObyw = string.IsNullOrWhiteSpace(kpkop?.obywKraj) ? "PL" : kpkop.obywKraj;
             if (!string.Equals(krajaObyw, "PL", StringComparison.CurrentCultureIgnoreCase))
             {
                 // Document types are tried in order "DO", then "PASS", then "KSP"; the first one
@@ -125,7 +125,7 @@ namespace Infra.KP.PPK.PlikiWymiany.Wspolne
                 nazwisko = xkop.nazwisko,
                 nrEwid = xkop.nrEwid,
                 pESEL = xkop.pESEL,
-                plec = (xkop.plec ?? " ")[0],
+                plec = (string.IsNullOrEmpty(xkop.plec) ? " " : xkop.plec)[0],
                 nrKadrowy = xkop.nrEwid.ToString(),
                 nrDokTozsamosci = xa?.nrDokum ?? "",
                 typDokTozsamosciXkop = xa?.typDokum ?? "",
