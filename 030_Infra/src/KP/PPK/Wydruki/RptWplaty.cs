@@ -99,8 +99,8 @@ namespace Infra.KP.PPK.Wydruki
             double marginesPio = SkalowanieRaportow.InchesToTwips(SkalowanieRaportow.MmToInch(14));
             skalowanie.MinimalizujMarginesy(rptWydruk, marginesPio);
 
-            Form okno = new C1PrintPreviewForm { Raport = rptWydruk };
-            okno.ShowDialog(oknoRodzica);
+            using (Form okno = new C1PrintPreviewForm { Raport = rptWydruk })
+                okno.ShowDialog(oknoRodzica);
         }
 
         /// <summary>
