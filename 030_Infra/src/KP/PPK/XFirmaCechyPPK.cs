@@ -58,11 +58,10 @@ namespace Infra.KP.PPK
             public string kodPracodawcyPPK = "";
             public string nrUmowyPPK = "";
             /// <summary>
-            /// Unset dates default to 01-01-0001, not null. Stored as they are, they go out as a
-            /// real date value rather than as DBNull.
+            /// Unset dates default to null. Stored as they are, they go out as DBNull.
             /// </summary>
-            public DateTime? dataUmowy = new DateTime(1, 1, 1);
-            public DateTime? dataUruchomienia = new DateTime(1, 1, 1);
+            public DateTime? dataUmowy = null;
+            public DateTime? dataUruchomienia = null;
             public string rachBankowyWplat = "";
             public bool? aktywny = false;
             public string firmaKontakt = "";
@@ -115,8 +114,8 @@ namespace Infra.KP.PPK
 		//</przypisania>
           }
         /// <summary>
-        /// Fields keep their declared defaults: empty strings, 01-01-0001 dates, aktywny false and
-        /// dataZakonczenia null.
+        /// Fields keep their declared defaults: empty strings, null dates except dataCzas at
+        /// 01-01-0001, and aktywny false.
         /// </summary>
         public XFirmaCechyPPK() {}
         
