@@ -105,8 +105,10 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Logika
         {
             if (this.upr.CzyUprawniony("KP", "DOK", "WYD"))
             {
-                var form = new FrmPrzetwarzanieSeryjneUmowy(this, typUmowy, CntrlXOkresy.okresFirmy);
-                form.ShowDialog(oknoRodzica);
+                using (var form = new FrmPrzetwarzanieSeryjneUmowy(this, typUmowy, CntrlXOkresy.okresFirmy))
+                {
+                    form.ShowDialog(oknoRodzica);
+                }
             }
             else
             {
@@ -237,8 +239,11 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Logika
                 pozycja.Imie2 = row.Imie2;
             }
 
-            FrmWyborDokumentowDrukUmowy frm = new FrmWyborDokumentowDrukUmowy(lst.ToArray(), result);
-            DialogResult dg = frm.ShowDialog(oknoRodzica);
+            DialogResult dg;
+            using (FrmWyborDokumentowDrukUmowy frm = new FrmWyborDokumentowDrukUmowy(lst.ToArray(), result))
+            {
+                dg = frm.ShowDialog(oknoRodzica);
+            }
             // Only Cancel discards the selection. Any other result returns the DataSet, from which
             // the form has removed the rows the user unticked.
             if (dg == DialogResult.Cancel)

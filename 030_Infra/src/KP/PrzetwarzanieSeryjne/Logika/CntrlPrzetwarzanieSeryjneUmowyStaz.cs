@@ -83,8 +83,10 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Logika
         {
             if (this.upr.CzyUprawniony("KP", "DOK", "WYD"))
             {
-                var form = new FrmPrzetwarzanieSeryjneUmowyStaz(this);
-                form.ShowDialog(oknoRodzica);
+                using (var form = new FrmPrzetwarzanieSeryjneUmowyStaz(this))
+                {
+                    form.ShowDialog(oknoRodzica);
+                }
             }
             else
             {
@@ -244,8 +246,11 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Logika
 
             // For anything other than TylkoNowe, the form is told it is showing existing
             // documents.
-            FrmWyborDokumentowDrukStaz frm = new FrmWyborDokumentowDrukStaz(lst.ToArray(), result) { PokazJakoIstniejaceDokumenty = parametry.OpcjaDruku != OpcjaDrukuUmowyEnum.TylkoNowe };
-            DialogResult dg = frm.ShowDialog(oknoRodzica);
+            DialogResult dg;
+            using (FrmWyborDokumentowDrukStaz frm = new FrmWyborDokumentowDrukStaz(lst.ToArray(), result) { PokazJakoIstniejaceDokumenty = parametry.OpcjaDruku != OpcjaDrukuUmowyEnum.TylkoNowe })
+            {
+                dg = frm.ShowDialog(oknoRodzica);
+            }
             // Only Cancel returns null. Any other result returns the set without the rows the
             // user unticked.
             if (dg == DialogResult.Cancel)
