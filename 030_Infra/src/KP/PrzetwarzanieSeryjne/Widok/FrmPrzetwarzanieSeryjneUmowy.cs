@@ -24,6 +24,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok {
         private TypUmowyEnum typUmowy = TypUmowyEnum.PracaPodstawowa;
         private ParametryWydrukuUmowy parametry;
         private XOkresy okres;
+        private bool symbolDziennikaStaly;
 
         #endregion
 
@@ -66,6 +67,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok {
             this.ideOkresOd.Calendar.MaxDate = this.ideOkresDo.Calendar.MaxDate = this.okres.dataDo;
 
             // Ustawienie bindingu
+            this.symbolDziennikaStaly = !string.IsNullOrEmpty(this.parametry.SymbolDziennika);
             this.bdsParametry.DataSource = this.parametry;
 
             // Zminiejszenie formy jeżeli jest tylko jedna opcja typu umowy
@@ -191,7 +193,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok {
                 this.grpNoweDokumenty.Enabled = true;
                 // A journal symbol that already arrives filled in is treated as fixed and becomes
                 // read-only. An empty one stays editable and required.
-                this.txtSymbolDziennika.ReadOnly = !string.IsNullOrEmpty(this.parametry.SymbolDziennika);
+                this.txtSymbolDziennika.ReadOnly = this.symbolDziennikaStaly;
                 this.txtSymbolDziennika.TabStop = !this.txtSymbolDziennika.ReadOnly;
                 this.cmbWzorDok._Wymagane = true;
             } else {
@@ -273,21 +275,24 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok {
 
                 this.bdsParametry.SuspendBinding();
 
-                this.cntrl.DajWzorceDokumentow(this.dsWzorce, this.parametry.TypUmowy, this.parametry.TypDokumentu);
+                try {
+                    this.cntrl.DajWzorceDokumentow(this.dsWzorce, this.parametry.TypUmowy, this.parametry.TypDokumentu);
 
-                if (!string.IsNullOrEmpty(dodany)) {
-                    // Wybrano nowy wzorzec
-                    this.parametry.WzorDokumentu = dodany;
-                } else if (this.dsWzorce.Wzorce.Where(row => row.symbol == this.parametry.WzorDokumentu).Count() == 0) {
-                    // Wybranego wzorca nie ma na liście
-                    if (this.dsWzorce.Wzorce.Count > 0) {
-                        this.parametry.WzorDokumentu = this.dsWzorce.Wzorce[0].symbol;
-                    } else {
-                        this.parametry.WzorDokumentu = null;
+                    if (!string.IsNullOrEmpty(dodany)) {
+                        // Wybrano nowy wzorzec
+                        this.parametry.WzorDokumentu = dodany;
+                    } else if (this.dsWzorce.Wzorce.Where(row => row.symbol == this.parametry.WzorDokumentu).Count() == 0) {
+                        // Wybranego wzorca nie ma na liście
+                        if (this.dsWzorce.Wzorce.Count > 0) {
+                            this.parametry.WzorDokumentu = this.dsWzorce.Wzorce[0].symbol;
+                        } else {
+                            this.parametry.WzorDokumentu = null;
+                        }
                     }
                 }
-
-                this.bdsParametry.ResumeBinding();
+                finally {
+                    this.bdsParametry.ResumeBinding();
+                }
             }
             catch (Exception ex) {
                 OknaDialogowe.ErrorSzablon("Wystąpił błąd podczas pobierania wzorca dokumentu", "Pobieranie wzorca dokumentu", this, ex);
@@ -303,7 +308,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok {
             DataSet dane = null;
 
             // With preview on, null data means the preview failed or was cancelled, and nothing is
-            // printed. Without preview, any exception from DajDokumentyDoDruku is not caught here.
+            // printed. Without preview, an exception from DajDokumentyDoDruku is reported and nothing is printed.
             if (this.chkPokazListeOsob.Checked) {
                 // Dopasuj listę do parametrów.
                 try {
@@ -317,7 +322,13 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok {
                     return;
                 }
             } else {
-                dane = this.cntrl.DajDokumentyDoDruku(this.parametry);
+                try {
+                    dane = this.cntrl.DajDokumentyDoDruku(this.parametry);
+                }
+                catch (Exception ex) {
+                    OknaDialogowe.ErrorSzablon("Wystąpił nieoczekiwany błąd aplikacji.", "Błąd", this, ex);
+                    return;
+                }
             }
 
             // Pokaż okno drukarki i ustaw ostatnią wybraną drukarkę.
@@ -338,12 +349,13 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok {
                             return null;
                         })
                     }.ShowDialog(this);
-
-                    // If ShowDialog throws, this line is skipped and the wait cursor stays on.
-                    this.UseWaitCursor = false;
                 }
                 catch (Exception ex) {
                     OknaDialogowe.ErrorSzablon("Wystąpił błąd podczas drukowania dokumentów.", "Błąd", this, ex);
+                }
+                finally {
+                    // The wait cursor is reset also when ShowDialog throws.
+                    this.UseWaitCursor = false;
                 }
             }
         }

@@ -22,6 +22,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
 
         CntrlPrzetwarzanieSeryjneUmowyStaz cntrl;
         ParametryWydrukuUmowyStaz parametry;
+        bool symbolDziennikaStaly;
 
         #endregion
 
@@ -48,6 +49,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
             cntrl.DajDanePoczatkowe(out parametry, out TypZmianyHistoriaPracyEnum[] dopuszczalne, out TypUmowyOPraceEnum[] dopUmowy, dsWzorce, dsStaz);
             UstawDopuszczalneTypyUmowyOPrace(dopUmowy);
 
+            symbolDziennikaStaly = !String.IsNullOrEmpty(parametry.SymbolDziennika);
             bdsParametry.DataSource = parametry;
         }
 
@@ -126,8 +128,8 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
             {
                 grpNoweDokumenty.Enabled = true;
                 // When the parameters arrive with a register symbol already filled, the field is
-                // locked and skipped by Tab. It stays editable only while the symbol is empty.
-                txtSymbolDziennika.ReadOnly = !String.IsNullOrEmpty(parametry.SymbolDziennika);
+                // locked and skipped by Tab. One that arrived empty stays editable, also after typing.
+                txtSymbolDziennika.ReadOnly = symbolDziennikaStaly;
                 txtSymbolDziennika.TabStop = !txtSymbolDziennika.ReadOnly;
                 cmbWzorDok._Wymagane = true;
             }
@@ -295,7 +297,21 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
                     return;
             }
             else
-                dane = cntrl.DajDokumentyDoDruku(parametry);
+            {
+                try
+                {
+                    dane = cntrl.DajDokumentyDoDruku(parametry);
+                }
+                catch (Exception ex)
+                {
+                    OknaDialogowe.ErrorSzablon(
+                        "Wystąpił nieoczekiwany błąd aplikacji.",
+                        "Błąd",
+                        this,
+                        ex);
+                    return;
+                }
+            }
 
             if (dlgDrukowanie.ShowDialog(this) == DialogResult.OK)
             {
