@@ -198,6 +198,8 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
                 // combo's rows does not push a temporary selection into parametry.WzorDokumentu.
                 // The correct symbol is set before ResumeBinding, and the combo then shows it.
                 bdsParametry.SuspendBinding();
+                try
+                {
                 cntrl.DajWzorceDokumentow(dsWzorce, parametry.TypDokumentu);
                 
                 // Nowa lista wzorców zawiera wzorzec wybierany 
@@ -217,7 +219,11 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
                             parametry.WzorDokumentu = null;
                     }
                 }
-                bdsParametry.ResumeBinding();
+                }
+                finally
+                {
+                    bdsParametry.ResumeBinding();
+                }
                 WyswietlOpisWzoruDokumentu();
             }
             catch (Exception ex)
@@ -239,6 +245,8 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
                 // This uses the same suspend/resume pattern as the template reload, for the same
                 // reason.
                 bdsParametry.SuspendBinding();
+                try
+                {
                 cntrl.DajRodzajeStazu(dsStaz);
 
                 if (RodzStazu != null)
@@ -257,7 +265,11 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
                     }
                 }
 
-                bdsParametry.ResumeBinding();
+                }
+                finally
+                {
+                    bdsParametry.ResumeBinding();
+                }
                 
             }
             catch (Exception ex)
@@ -339,6 +351,7 @@ namespace Infra.KP.PrzetwarzanieSeryjne.Widok
                 }
                 catch (Exception ex)
                 {
+                    this.UseWaitCursor = false;
                     OknaDialogowe.ErrorSzablon(
                         "Wystąpił błąd podczas drukowania dokumentów.",
                         "Błąd",
