@@ -248,6 +248,24 @@ namespace Infra.Tests.KP
             Assert.Contains("Osób: 2, Etatów: 1.5000", wydruk);
         }
 
+        /// <summary>
+        /// System płac w raporcie R2 pochodzi z najnowszej zmiany U, A lub P (jak warunek systemu płac przy wyborze umów):
+        /// Kowalski przeszedł zmianą płacową P z 1 lutego 2024 na system W02, Nowak został przy W01.
+        /// </summary>
+        [Fact]
+        public void RaportR2_ZMenu_SystemPlacZNajnowszejZmianyPlacowej()
+        {
+            DwochPracownikow("001/001");
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany, Komorka, Zaklad, StanowPr, SysWynagr, Kalendarz, Etat) values (1, '1', 'U1', '2024-02-01', 'P', 'K01', '', '', 'W02', 1, '001/001')");
+            baza.PolBezW("insert into KPRaportyDefKolumny(SyKolumny, SyGrupyRap, OpisKolumny, OpisNaglowek, Sumowac) values ('R2SysWynagr', 'R2', 'System płac', 'System płac', 0)");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R2', 1, 1, 'R1Nazwisko', 'Nazwisko', 'Nazwisko', 1, 0)");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R2', 1, 2, 'R2SysWynagr', 'System płac', 'System płac', 1, 0)");
+            string podsumowanie;
+            string[] wiersze = Drukuj(CntrlRaportyOZatrudnionych.DajUchwyt(upr).HR_WYDRUKI_R2, null, out podsumowanie).Split('\n');
+            Assert.Contains(wiersze, w => w.Contains("Kowalski") && w.Contains("W02") && !w.Contains("W01"));
+            Assert.Contains(wiersze, w => w.Contains("Nowak") && w.Contains("W01"));
+        }
+
         [Fact]
         public void RaportR3_ZMenu_StazDwochPracownikowZWarunkuLatPracy()
         {

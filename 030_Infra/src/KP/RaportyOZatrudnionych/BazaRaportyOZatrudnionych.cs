@@ -1283,7 +1283,7 @@ INNER JOIN KPKHP KHP_UAP
 							 WHERE	Wew.NrEwid = KHP_UAP.NrEwid
 								AND	Wew.TypUmowy = KHP_UAP.TypUmowy
 								AND	Wew.NrUmowy = KHP_UAP.NrUmowy
-								AND	Wew.TypZmiany IN ('U', 'A')
+								AND	Wew.TypZmiany IN ('U', 'A', 'P')
 								AND Wew.DataZmiany <= @1)
 LEFT OUTER JOIN	KPSlUmowy SlUm
 	ON	SlUm.TypUmowy = KKC.TypUmowy
