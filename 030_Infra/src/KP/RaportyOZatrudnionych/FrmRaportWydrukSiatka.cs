@@ -187,7 +187,7 @@ namespace Infra.KP.RaportyOZatrudnionych
 
         private void WyznaczSzerokoscKolumn()
         {
-            dgSiatka.AutoSizeCols(dgSiatka.Rows.Fixed, dgSiatka.Cols.Fixed, dgSiatka.Rows.Count - 1, dgSiatka.Cols.Count - 1, 0, AutoSizeFlags.SameSize);
+            dgSiatka.AutoSizeCols(dgSiatka.Rows.Fixed, dgSiatka.Cols.Fixed, dgSiatka.Rows.Count - 1, dgSiatka.Cols.Count - 1, 0, AutoSizeFlags.None);
 
             // The limits grow with the grid scaling factor, so they stay in proportion on scaled
             // displays.
@@ -662,6 +662,8 @@ namespace Infra.KP.RaportyOZatrudnionych
 
             string path;
 
+            try
+            {
             // zanim wyeksportujemy arkusz ukrywamy wiersze sum, aby nie trafiły do eksportu
             for(int i = dgSiatka.Rows.Fixed; i < dgSiatka.Rows.Count; i++)
             {    
@@ -682,13 +684,15 @@ namespace Infra.KP.RaportyOZatrudnionych
             // The path is null when the export produces no file, and then the conditions sheet is
             // skipped.
             path = dgSiatka.Excel(FileFlags.IncludeFixedCells | FileFlags.VisibleOnly, "Raport");
+            }
+            finally
+            {
+                //a teraz przywroc
+                for (int i = dgSiatka.Rows.Fixed; i < dgSiatka.Rows.Count; i++)
+                    dgSiatka.Rows[i].Visible = true;
 
-
-            //a teraz przywroc
-            for (int i = dgSiatka.Rows.Fixed; i < dgSiatka.Rows.Count; i++)
-                dgSiatka.Rows[i].Visible = true;
-
-            dgSiatka.Redraw = true;
+                dgSiatka.Redraw = true;
+            }
 
             //uzupełnienie dokumentu o właściwości na drugim arkuszu
             if (path != null)
