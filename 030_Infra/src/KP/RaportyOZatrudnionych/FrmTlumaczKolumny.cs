@@ -239,8 +239,9 @@ namespace Infra.KP.RaportyOZatrudnionych
 		{
 			// AfterEdit fires even when the user leaves a cell unchanged, so the text is compared
 			// with the value saved in BeforeEdit and nothing is saved or deleted when they match.
-			// staryTekst is never null, so a null cell after an edit counts as a change.
-			if ((string)dgFunkcjeJez[e.Row, e.Col] != staryTekst)
+			// A null or DBNull cell reads as empty text, as in BeforeEdit, so an empty cell left
+			// empty is no change.
+			if ((dgFunkcjeJez[e.Row, e.Col] as string ?? string.Empty) != staryTekst)
 			{ // zmiana
 				KPRaportyDefKolumnyJez tlum = 
                     KPRaportyDefKolumnyJez.DataRow2KPRaportyDefKolumnyJez((DSTlumacz.KPRaportyDefKolumnyJezRow)((DataRowView)dgFunkcjeJez.Rows[e.Row].DataSource).Row);

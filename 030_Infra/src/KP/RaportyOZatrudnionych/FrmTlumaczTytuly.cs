@@ -163,9 +163,9 @@ namespace Infra.KP.RaportyOZatrudnionych
 
 		private void dgFunkcjeJez_AfterEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
 		{
-			// A cell left unchanged causes no save or delete. A null cell never equals staryTekst,
-			// which BeforeEdit always makes non-null.
-			if ((string)dgFunkcjeJez[e.Row, e.Col] != staryTekst)
+			// A cell left unchanged causes no save or delete. A null or DBNull cell reads as empty
+			// text, as in BeforeEdit.
+			if ((dgFunkcjeJez[e.Row, e.Col] as string ?? string.Empty) != staryTekst)
 			{
 				DSTlumacz.KPRaportyTytulyJezRow wiersz = (DSTlumacz.KPRaportyTytulyJezRow)((DataRowView) dgFunkcjeJez.Rows[e.Row].DataSource).Row;
 				KPRaportyTytulyJez funkcjeJez = KPRaportyTytulyJez.DataRow2KPRaportyTytulyJez(wiersz);
