@@ -89,7 +89,7 @@ namespace Infra.KP.RaportyOZatrudnionych
         {
             // staryTekst was captured in BeforeEdit, so only a real change reaches the database;
             // re-entering and leaving a cell unchanged does nothing.
-            if ((string)dgFunkcjeJez[e.Row, e.Col] != staryTekst)
+            if ((dgFunkcjeJez[e.Row, e.Col] as string ?? string.Empty) != staryTekst)
             {
                 KPRaportyDefPytaniaJez defPytanieJez = KPRaportyDefPytaniaJez.DataRow2KPRaportyDefPytaniaJez(
                         (DSTlumacz.KPRaportyDefPytaniaJezRow)((DataRowView)dgFunkcjeJez.Rows[e.Row].DataSource).Row);
