@@ -85,6 +85,7 @@ namespace Infra.KP.RaportyOZatrudnionych {
         private void UsunPanelTlumaczeniaTekstow() {
             if (pnlTlumaczenieTekstow != null) {
                 toolStripContainer1.ContentPanel.Controls.Remove(pnlTlumaczenieTekstow);
+                pnlTlumaczenieTekstow.Dispose();
                 pnlTlumaczenieTekstow = null;
             }
         }
@@ -106,7 +107,7 @@ namespace Infra.KP.RaportyOZatrudnionych {
 
             // An empty or Polish request falls back to the first language; with no other languages
             // nothing is selected.
-            if (wybranyJezyk != "" && wybranyJezyk.ToUpper() != "PL") {
+            if (!string.IsNullOrEmpty(wybranyJezyk) && wybranyJezyk.ToUpper() != "PL") {
                 this.cmbJezyki.Text = wybranyJezyk;
             } else if (this.cmbJezyki.Items.Count > 0) {
                 this.cmbJezyki.SelectedIndex = 0;
