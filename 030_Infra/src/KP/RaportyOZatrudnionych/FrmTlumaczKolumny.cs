@@ -122,18 +122,15 @@ namespace Infra.KP.RaportyOZatrudnionych
 				if (this.dsxJezyki.XJezyki[i].SyJezyka.ToUpper() != "PL")
 					this.cmbJezyki.Items.Add(this.dsxJezyki.XJezyki[i].SyJezyka);
 			}
-			// A requested Polish symbol is treated like an empty one and falls back to the first
-			// language. With an empty list nothing is selected and Jezyk returns null.
+			// A requested Polish symbol, an empty one or one no longer in the list falls back to
+			// the first language. With an empty list nothing is selected and Jezyk returns null.
 			if (!string.IsNullOrEmpty(wybranyJezyk) && wybranyJezyk.ToUpper() != "PL")
 			{
 				this.cmbJezyki.Text = wybranyJezyk;
 			}
-			else
+			if (this.cmbJezyki.SelectedIndex < 0 && this.cmbJezyki.Items.Count > 0)
 			{
-				if (this.cmbJezyki.Items.Count > 0)
-				{
-					this.cmbJezyki.SelectedIndex = 0;
-				}
+				this.cmbJezyki.SelectedIndex = 0;
 			}
 		}
 		#region Zdarzenia

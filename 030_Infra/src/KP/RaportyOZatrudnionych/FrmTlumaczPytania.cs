@@ -175,13 +175,12 @@ namespace Infra.KP.RaportyOZatrudnionych
                 if (dsxJezyki.XJezyki[i].SyJezyka.ToUpper()!= "PL")
                      cmbJezyki.Items.Add(dsxJezyki.XJezyki[i].SyJezyka);
 
-            // An empty or PL request falls back to the first language; with no languages nothing
-            // is selected and Jezyk stays null.
+            // An empty or PL request, or one no longer in the list, falls back to the first
+            // language; with no languages nothing is selected and Jezyk stays null.
             if (!string.IsNullOrEmpty(wybranyJezyk) && wybranyJezyk.ToUpper() != "PL")
                 cmbJezyki.Text = wybranyJezyk;
-            else
-                if (cmbJezyki.Items.Count > 0)
-                    cmbJezyki.SelectedIndex = 0;
+            if (cmbJezyki.SelectedIndex < 0 && cmbJezyki.Items.Count > 0)
+                cmbJezyki.SelectedIndex = 0;
         }
 
         #endregion

@@ -105,11 +105,12 @@ namespace Infra.KP.RaportyOZatrudnionych {
                 }
             }
 
-            // An empty or Polish request falls back to the first language; with no other languages
-            // nothing is selected.
+            // An empty or Polish request, or one no longer in the list, falls back to the first
+            // language; with no other languages nothing is selected.
             if (!string.IsNullOrEmpty(wybranyJezyk) && wybranyJezyk.ToUpper() != "PL") {
                 this.cmbJezyki.Text = wybranyJezyk;
-            } else if (this.cmbJezyki.Items.Count > 0) {
+            }
+            if (this.cmbJezyki.SelectedIndex < 0 && this.cmbJezyki.Items.Count > 0) {
                 this.cmbJezyki.SelectedIndex = 0;
             }
         }

@@ -92,9 +92,8 @@ namespace Infra.KP.RaportyOZatrudnionych
 			// spróbuj wybrać język z poprzedniej listy (jeżeli nie to wybierz inny)
 			if (!string.IsNullOrEmpty(wybranyJezyk) && wybranyJezyk.ToUpper() != "PL")
 				cmbJezyki.Text = wybranyJezyk;
-			else
-				if (cmbJezyki.Items.Count > 0)
-					cmbJezyki.SelectedIndex = 0;
+			if (cmbJezyki.SelectedIndex < 0 && cmbJezyki.Items.Count > 0)
+				cmbJezyki.SelectedIndex = 0;
 		}
 
 		protected virtual void OnZmianaJezyka(EventArgs e)
