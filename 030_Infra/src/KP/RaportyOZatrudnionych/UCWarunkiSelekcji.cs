@@ -231,9 +231,11 @@ namespace Infra.KP.RaportyOZatrudnionych {
             }
             catch (Exception blad) {
                 KonsolaBledow.WypiszBladNaDebug("UCWarunkiSelekcji_Load", blad);
+                MessageBox.Show(this, "Nie udało się załadować warunków wydruku:\n" + blad.Message,
+                    "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            // The flag is set even when loading fails, because the exception above is only written
-            // to the debug output.
+            // The flag is set even when loading fails; the exception above is written to the
+            // debug output and shown to the user.
             czyZaladowane = true;
 		}
 
