@@ -82,10 +82,10 @@ namespace Infra.KP.RaportyOZatrudnionych
             {
                 bool dodanoUmowe = false;
 
-                // Zaklad is tested with IsNullOrEmpty, but Komorka and StanowiskoPracy use
-                // IsNullOrWhiteSpace. A contract whose department is only whitespace and whose
-                // other fields are blank still enters the matching loop.
-                if (!String.IsNullOrEmpty(umowa.Zaklad) || !String.IsNullOrWhiteSpace(umowa.Komorka) || !String.IsNullOrWhiteSpace(umowa.StanowiskoPracy))
+                // Zaklad, Komorka and StanowiskoPracy are all tested with IsNullOrWhiteSpace.
+                // A contract whose department is only whitespace and whose other fields are
+                // blank skips the matching loop.
+                if (!String.IsNullOrWhiteSpace(umowa.Zaklad) || !String.IsNullOrWhiteSpace(umowa.Komorka) || !String.IsNullOrWhiteSpace(umowa.StanowiskoPracy))
                 {
                     foreach (AdresWezlaModelu wezelModelu in liscieModelu)
                     {
