@@ -218,7 +218,7 @@ namespace Infra.KP.RaportyPlacowe
             bool bladSpojnosci = false;
             int indeksNaruszonegoWiersza = 0;
             // Matches a column reference: the letter K (either case) followed by a number with no
-            // leading zero. Only the first such reference in a formula is examined.
+            // leading zero. Every such reference in a formula is examined.
             Regex refularExpStalaKolumn = new Regex(@"K[" + @"123456789" + @"]\d*", RegexOptions.IgnoreCase);
             //sprawdzenie czy wiersze po tym usuwanym wiersze sa w sposób poprawny odwolywane z pozycji wyrozeniowych
             int lpUsuwanegoWiersza=bds.Position+1;
@@ -232,7 +232,7 @@ namespace Infra.KP.RaportyPlacowe
                 if (wiersz.SyKolumny.ToUpper() == "O")
                 {
                     Match match = refularExpStalaKolumn.Match(wiersz.OpisKolumny);
-                    if (match.Success)
+                    while (match.Success)
                     {//jezeli rozpoznajemy wyrazenie z odwolaniem do wierszy to sprawdzamy czy nie wskazuje ono na usuwany wiersz i wtedy błąd
                         // The number after the K is the 1-based column number. For "K12+K3" the
                         // first match is "K12", so this yields 12.
@@ -247,7 +247,10 @@ namespace Infra.KP.RaportyPlacowe
                             bladSpojnosci = true;
                             break;
                         }
+                        match = match.NextMatch();
                     }
+                    if (bladSpojnosci)
+                        break;
                 }
                 
             }
