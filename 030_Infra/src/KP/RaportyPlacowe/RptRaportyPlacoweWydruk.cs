@@ -252,12 +252,12 @@ namespace Infra.KP.RaportyPlacowe {
 				skal.DostusujSzerokoscDoStrony(cntrlWydruk.RaportGlowny);
 
 				// From 9 value columns on, the page is rotated.
-				if (liczbaKolumnWartosci >= 9) {
+				if (liczbaKolumnWartosci - liczbaKolumnWartosciNumerycznych >= 9) {
 					skal.ObrocRaport(cntrlWydruk.RaportGlowny);
 				}
 
-				if (liczbaKolumnWartosci > 10) {
-					int kolumnyWiecej = liczbaKolumnWartosci - 10;
+				if (liczbaKolumnWartosci - liczbaKolumnWartosciNumerycznych > 10) {
+					int kolumnyWiecej = liczbaKolumnWartosci - liczbaKolumnWartosciNumerycznych - 10;
 					ParametrySkalowania ustawieniaSkalowania = new ParametrySkalowania();
 					ustawieniaSkalowania.SkalujCzcionke = true;
 					ustawieniaSkalowania.SkalujWPionie = true;
