@@ -4,11 +4,11 @@ namespace Infra.KP.RaportyZatrudnienia.Model
 
     /// <summary>
     /// Filter set for the monthly hires-and-departures report. Every setter raises PropertyChanged
-    /// with the property's own name, so a bound form refreshes on each change. The class does not
-    /// list INotifyPropertyChanged among its interfaces, so code that casts to that interface will
-    /// not find the event.
+    /// with the property's own name, so a bound form refreshes on each change. The class lists
+    /// INotifyPropertyChanged among its interfaces, so code that casts to that interface will
+    /// find the event.
     /// </summary>
-    public class PrzyjZwolRaportMiesiecznyWarunki
+    public class PrzyjZwolRaportMiesiecznyWarunki : System.ComponentModel.INotifyPropertyChanged
     {
         private int rok;
         private int miesiac;
