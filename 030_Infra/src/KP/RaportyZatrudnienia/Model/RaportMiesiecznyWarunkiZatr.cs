@@ -86,7 +86,7 @@ namespace Infra.KP.RaportyZatrudnienia.Model
             set
             {
                 zakresZmian = value;
-                OnPropertyChanged("ZakresZmian");
+                OnPropertyChanged("ZakresZamian");
             }
         }
         
