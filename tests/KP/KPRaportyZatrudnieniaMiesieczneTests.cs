@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infra.GarmeTor.XKP;
@@ -167,6 +168,37 @@ namespace Infra.Tests.KP
             Assert.Empty(cntrl.GenerujDaneWydruku(new RaportMiesiecznyWarunki { Rok = 2024, Miesiac = 4, RodzajZatrudnienia = TypUmowyEnum.UmowaOPrace }));
             Assert.Equal(new DateTime(2024, 2, 29), cntrl.DajDateNaliczeniaStanuZatrudnienia(warunki));
             Assert.Throws<ArgumentException>(() => cntrl.DajDopuszczalneStatusy(TypUmowyEnum.UmowaODzielo));
+        }
+
+        /// <summary>
+        /// W jednym oknie przyjęć: statystyka marca, wydruk imienny lutego (Ewa Wiśniewska, 9, przyjęta 12 lutego), potem znów
+        /// statystyka: liczona dla lutego, nie zostaje z marca.
+        /// </summary>
+        [Fact]
+        public void RaportPrzyjec_StatystykaPoImiennymInnegoMiesiaca_ZNowegoMiesiaca()
+        {
+            Osoba(9, "Wiśniewska", "Ewa", "K", "2024-02-12");
+            Wydruki();
+            List<string> teksty = new List<string>();
+            KPKadryMenuOkna.Obsluz<FrmKPPrzyjZwolRaportMiesiecznyWarunki>(okno =>
+            {
+                foreach (var (miesiac, wariant) in new[] { (3, "rbWariantStatystyka"), (2, "rbWartiantIndywidualny"), (2, "rbWariantStatystyka") })
+                {
+                    ((Infra.Formy.InfraDateEdit)okno.Controls.Find("ideMiesiacRok", true).Single()).Value = new DateTime(2024, miesiac, 1);
+                    ((RadioButton)okno.Controls.Find(wariant, true).Single()).Checked = true;
+                    string tekst = null;
+                    using (KPKadryMenuWydrukiTests.TekstPodgladu(t => tekst = t))
+                        ((Button)okno.Controls.Find("btnDrukuj", true).Single()).PerformClick();
+                    teksty.Add(tekst);
+                }
+            }, () => CntrlRaportyZatrudnieniaPrzyjZwol.DajUchwyt(upr).PokazRuchZatrudnieniaPrzyjecia());
+            Assert.True(komunikaty.Count == 0, string.Join(" / ", komunikaty));
+            Assert.Contains("Przyjęcia w miesiącu 03/2024\n", teksty[0]);
+            Assert.Contains("Powrócili z absencji", teksty[0]);
+            // Luty: przyjęta jedna kobieta na pełny etat, nikt nie wrócił z absencji.
+            Assert.Contains("Przyjęcia w miesiącu 02/2024\n", teksty[2]);
+            Assert.Contains("K01  Przyjęci ogółem  A0UP   w tym UP Umowa o pracę  0  1  0  0\n", teksty[2]);
+            Assert.DoesNotContain("Powrócili z absencji", teksty[2]);
         }
 
         [Fact]

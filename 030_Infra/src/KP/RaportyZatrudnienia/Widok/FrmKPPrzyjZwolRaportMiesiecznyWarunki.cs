@@ -209,6 +209,7 @@ namespace Infra.KP.RaportyZatrudnienia.Widok
             if (ruch == null ||
                 !cntrl.CzyWarunkiZgodneImienny(poprzedniRok, poprzedniMiesiac, poprzedniRodzajZatrudnienia, warunki))
             {
+                ruchStat = null;
                 if (trybPracy == TrybPracyEnum.Przyjecia)
                 {
                     ruch = cntrl.GenerujDaneWydrukuImiennePrzyj(warunki);
