@@ -153,6 +153,7 @@ namespace Infra.KP.RaportyZatrudnienia.Widok
 
             TypUmowyEnum to = (TypUmowyEnum)this.cmbRodzajZatrudnienia.SelectedItem;
             StatusUmowyEnum[] statusy = this.cntrl.DajDopuszczalneStatusy(to);
+            UstawDopuczalneStatusyUmow(statusy);
             // Takes the first allowed status for the new contract type; an empty array from
             // DajDopuszczalneStatusy would throw here.
             this.warunki.StatusOsob = statusy[0];
