@@ -517,7 +517,7 @@ namespace Infra.KP.RocznaKartaPracy
                             decimal normaC = 8;
                             KPLimityAbsPrac[] wlap = KPLimityAbsPrac.DajLimityAbsencjiDlaUmowySkaldnika(w.NrEwid, w.PodstDodat == "P" ? StrukturyDanychKP.TypUmowyOPraceEnum.UmowaUPrace : StrukturyDanychKP.TypUmowyOPraceEnum.UmowaUZlecenie, jakieAbs[aaa].kodAbsencji);
                             for (int iii = 0; iii < wlap.Length; iii++)
-                                if (wlap[iii].dataUprawn <= od3 && od3 > dataZ && wlap[iii].normaDob > 0)
+                                if (wlap[iii].dataUprawn <= od3 && wlap[iii].dataUprawn > dataZ && wlap[iii].normaDob > 0)
                                 {
                                     dataZ = wlap[iii].dataUprawn;
                                     normaC = wlap[iii].normaDob;
