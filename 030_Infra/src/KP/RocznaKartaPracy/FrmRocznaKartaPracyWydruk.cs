@@ -31,9 +31,9 @@ namespace Infra.KP.RocznaKartaPracy
             List<KPSlKOrg> lFilteredList = new List<KPSlKOrg>(cntrlWsp.DajKomorkiOrganizacyjne(XKPConst.SymbolSlKOrg));
             DateTime dataWydruku = DateTime.Now;
             cntrlWsp.UsunKomorkiBezUprawnien(XKPConst.SymbolSlKOrg, dataWydruku, lFilteredList);
-            // vListaKomorek gets the permission-filtered units before the "Wszystkie" row is
-            // inserted, because the same list object is then changed and bound to the combo.
-            cntrl.vListaKomorek = lFilteredList;
+            // vListaKomorek gets its own copy of the permission-filtered units, so the "Wszystkie"
+            // row inserted below for the combo does not reach it.
+            cntrl.vListaKomorek = new List<KPSlKOrg>(lFilteredList);
             // The root row has an empty code, so choosing "Wszystkie" sends an empty string as
             // vKomorka.
             KPSlKOrg komRoot = new KPSlKOrg("", "", "Wszystkie", "Wszystkie", "", dataWydruku, dataWydruku, "", dataWydruku);
@@ -103,6 +103,7 @@ namespace Infra.KP.RocznaKartaPracy
                     
                     Drukuj();
                 }
+                raport.Dispose();
             }
             // The dialog closes after every path that gets past validation, whether it succeeded,
             // failed or was cancelled.
