@@ -45,15 +45,17 @@ namespace Infra.KP.Slowniki {
 
         [InfraExecutable("Infra", "Algorytmy KP - test okna dopisywania")]
         public void TestOknaDM() {
-            FrmKPAlgorytmyDM frm = new FrmKPAlgorytmyDM(upr, this, "test");
-            frm.ShowDialog();
+            using(FrmKPAlgorytmyDM frm = new FrmKPAlgorytmyDM(upr, this, "test")) {
+                frm.ShowDialog();
+            }
         }
 
         [InfraPerm("KP", "ALGORYTMY", "DEF")]
         [InfraExecutable("FENLANIX", "Algorytmy KP - Drzewo obliczeń. Definiowanie algorytmów.")]
         public void PokazSlownik() {
-            FrmKPAlgorytmy f = new FrmKPAlgorytmy(upr, this);
-            f.ShowDialog();
+            using(FrmKPAlgorytmy f = new FrmKPAlgorytmy(upr, this)) {
+                f.ShowDialog();
+            }
         }
 
         #region Algorytmy standardowe
