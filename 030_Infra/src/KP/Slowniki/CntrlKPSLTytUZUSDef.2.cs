@@ -42,16 +42,15 @@ namespace Infra.KP.Slowniki
                 return;
             try
             {
-                // The dot is replaced by a comma before parsing, so Decimal.Parse uses the current
-                // culture and treats the comma as the decimal separator. A text that does not
-                // parse ends up in the empty catch below and DialogResult stays unset.
-                upu = Decimal.Parse(txtUUb.Text.Replace(".", ","));
-                upp = Decimal.Parse(txtUP.Text.Replace(".", ","));
+                // The comma is replaced by a dot before parsing, so Decimal.Parse uses the invariant
+                // culture and treats the dot as the decimal separator. A text that does not
+                // parse ends up in the catch below and DialogResult stays unset.
+                upu = Decimal.Parse(txtUUb.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                upp = Decimal.Parse(txtUP.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 decimal suma = Decimal.Add(upp, upu);
                 // Both shares are divided by their sum so they add up to 1, e.g. 30 and 70 give
                 // 0.3 and 0.7, and 50 and 50 give 0.5 each. A sum of zero throws
-                // DivideByZeroException, which the empty catch swallows, so the dialog stays open
-                // without a message.
+                // DivideByZeroException, which the catch reports, and the dialog stays open.
                 upu = Decimal.Divide(upu, suma);
                 upp = Decimal.Divide(upp, suma);
                 // DialogResult is set only after both shares are parsed and normalised, so on any
@@ -60,7 +59,7 @@ namespace Infra.KP.Slowniki
                 this.DialogResult = DialogResult.OK;
 
             }
-            catch { }
+            catch { OknaDialogowe.ErrorSzablon("Niepoprawne wartości udziałów"); }
         }
 
         private void button1_Click(object sender, EventArgs e)
