@@ -48,7 +48,10 @@ namespace Infra.KP.Slowniki
 
             SlRodzPrzy slOpis = new SlRodzPrzy(upr, this);
             if (modal)
+            {
                 slOpis.ShowDialog(oknoRodzica);
+                slOpis.Dispose();
+            }
             else
                 slOpis.Show(oknoRodzica);
 
@@ -62,8 +65,10 @@ namespace Infra.KP.Slowniki
                 // Callers get null both when access is denied and when the dialog returns nothing.
                 return null;
             }
-            SlRodzPrzy slOpis = new SlRodzPrzy(upr, this);
-            return slOpis.Szukaj(oknoRodzica);
+            using (SlRodzPrzy slOpis = new SlRodzPrzy(upr, this))
+            {
+                return slOpis.Szukaj(oknoRodzica);
+            }
         }
         public KPSlRodzPrzy SzukajRodzajPrzych(string kodPrzych, IWin32Window oknoRodzica)
         {
@@ -202,6 +207,7 @@ namespace Infra.KP.Slowniki
                 }
 
             }
+            form.Dispose();
         }
 
         /// <summary>
