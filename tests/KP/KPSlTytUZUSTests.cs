@@ -141,5 +141,21 @@ namespace Infra.Tests.KP
             Assert.True(cntrl.CntrlUsun("041100"));
             Assert.Equal(new[] { "011000" }, cntrl.dsKPSLTYTUZUS.KPSlTytUZUS.Select(r => r.KodUbZUS));
         }
+
+        [Fact]
+        public void DefinicjaTytulu_ZmianaKoduDni_WeWszystkichWpisachTytulu()
+        {
+            DateTime od = new DateTime(2024, 1, 1);
+            new KPSlTytUZUSDef("011000", "OE", od, "PE", "PE1", "K1", "SE", "SE1", "D1", "JAN", DateTime.Now).Dopisz();
+            new KPSlTytUZUSDef("011000", "OR", od, "PR", "PR1", "K1", "SR", "SR1", "D1", "JAN", DateTime.Now).Dopisz();
+
+            // Zmiana wpisu OE z nowym kodem dni: kod dni jest wspólny dla wszystkich wpisów tytułu.
+            string wagaU, wagaP;
+            CntrlKPSlTytUZUSDef.DajUchwyt(upr).KPSlTytUZUSDef_Zapisz(new KPSlTytUZUSDef("011000", "OE", od, "PE", "PE2", "K1", "SE", "SE1", "D2", "JAN", DateTime.Now), out wagaU, out wagaP, true, null);
+
+            Assert.Equal("PE2", KPSlTytUZUSDef.DajObiekt("011000", "OE", od).kodProcSklUbezp);
+            Assert.Equal("D2", KPSlTytUZUSDef.DajObiekt("011000", "OE", od).kodDniUbezp);
+            Assert.Equal("D2", KPSlTytUZUSDef.DajObiekt("011000", "OR", od).kodDniUbezp);
+        }
     }
 }

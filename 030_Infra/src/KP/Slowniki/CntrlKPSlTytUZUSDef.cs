@@ -27,6 +27,7 @@ namespace Infra.KP.Slowniki
         
         
         private KPSLTYTUZUSDataSet ds;
+        private bool zapisano;
 
         /// <summary>
         /// Instances are obtained through DajUchwyt and always carry the caller's permissions.
@@ -84,6 +85,8 @@ namespace Infra.KP.Slowniki
                 string retWagaU = "";
                 string retWagaP = "";
                 this.KPSlTytUZUSDef_Zapisz(kpsl, out retWagaU, out retWagaP, false, oknoRodzica);
+                if (!zapisano)
+                    return;
 
                // A calculation formula is added only when the dialog reports no existing formula
                // (number 0). It uses the weight returned by the save.
@@ -165,6 +168,7 @@ namespace Infra.KP.Slowniki
             // differ, when editing, or when saving stops early.
             retWagaU = "50,00";
             retWagaP = "50,00";
+            zapisano = false;
             // An entry needs at least one contribution code, for the insured person or for the
             // employer. If both are empty, the save is refused.
             if (kpsl.kodSklPlatnik == "" && kpsl.kodSklUbezp == "")
@@ -198,6 +202,7 @@ namespace Infra.KP.Slowniki
                 kpslOld.kodSklUbezp = kpsl.kodSklUbezp;
                 kpslOld.kodProcSklPlatnik = kpsl.kodProcSklPlatnik;
                 kpslOld.kodSklPlatnik = kpsl.kodSklPlatnik;
+                kpslOld.kodDniUbezp = kpsl.kodDniUbezp;
                 // The days-of-insurance code is copied to every entry of this title code, so all
                 // its entries share one value.
                 var kpslstkw = KPSlTytUZUSDef.DajObiekty(kpsl.kodUbZUS);
@@ -209,6 +214,7 @@ namespace Infra.KP.Slowniki
                 kpslOld.Modyfikuj();
             }
             else kpsl.Dopisz();
+            zapisano = true;
         }
 
 
