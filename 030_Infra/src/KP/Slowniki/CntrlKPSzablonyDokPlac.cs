@@ -31,16 +31,18 @@ namespace Infra.KP.Slowniki
         public Infra.KP.Dziedzinowa.KPSzablonyDokPlac Szukaj(IWin32Window oknoRodzica, Infra.KP.Dziedzinowa.KPSzablonyDokPlac obiekt = null)
         {
             Infra.KP.Dziedzinowa.KPSzablonyDokPlac eobiekt = null;
-            FrmKPSzablonyDokPlac f = new FrmKPSzablonyDokPlac(upr, this);
-            f.WybranyObiekt = obiekt;
-            f.MinimizeBox = false;
-            f.ShowIcon = false;
-            f.ShowInTaskbar = false;
-            // The picked object is returned only when the dialog closes with OK; otherwise the
-            // result is null, even if an initial object was passed in.
-            if (f.ShowDialog(oknoRodzica) == DialogResult.OK)
+            using (FrmKPSzablonyDokPlac f = new FrmKPSzablonyDokPlac(upr, this))
             {
-                eobiekt = f.WybranyObiekt;
+                f.WybranyObiekt = obiekt;
+                f.MinimizeBox = false;
+                f.ShowIcon = false;
+                f.ShowInTaskbar = false;
+                // The picked object is returned only when the dialog closes with OK; otherwise the
+                // result is null, even if an initial object was passed in.
+                if (f.ShowDialog(oknoRodzica) == DialogResult.OK)
+                {
+                    eobiekt = f.WybranyObiekt;
+                }
             }
             return eobiekt;
         }
