@@ -169,16 +169,16 @@ namespace Infra.KP.Slowniki
         public void WczytanieDanychKPSTORGDataSet()
         {
             if (dataset == null) return;
-            // The dataset is cleared before loading, so a failed load leaves it empty with no
-            // error shown.
+            // The dataset is cleared before loading, so a failed load leaves it empty and the
+            // error is shown to the user.
             dataset.CzyszczeniePrzedWczytaniemDanych();
             try
             {
                 dataset = (KPSTORGDataSet)KPSlKOrg.DajObszarSlownika(SymbolSlKOrg, dataset);
             }
-            catch
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -229,10 +229,16 @@ namespace Infra.KP.Slowniki
             try
             {
                 // The cached row is removed only when the database delete reports success; an
-                // unsuccessful Usun still commits and returns true.
+                // unsuccessful Usun rolls back and returns false.
                 if (kpsl.Usun())
                 {
                     dataset.KPSlKOrg.UsunZapisSlownika(kpsl.sySlow, kpsl.kod);
+                }
+                else
+                {
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
+                    return false;
                 }
             }
             catch (Exception)

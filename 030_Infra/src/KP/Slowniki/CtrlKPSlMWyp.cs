@@ -202,11 +202,14 @@ namespace Infra.KP.Slowniki
             dataset.CzyszczeniePrzedWczytaniemDanych();
             try
             {
-                // A load error is swallowed, which leaves the cleared dataset empty rather than
-                // failing the caller.
+                // A load error is shown to the user and leaves the cleared dataset empty rather
+                // than failing the caller.
                 dataset = (KPSLMWYPDataSet)KPSlMWyp.DajWszystko(dataset);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
