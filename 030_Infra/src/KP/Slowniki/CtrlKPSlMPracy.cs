@@ -162,7 +162,10 @@ namespace Infra.KP.Slowniki
                 dataset.XZaklady.PrimaryKey = new DataColumn[] { dataset.XZaklady.OkresOColumn, dataset.XZaklady.SySlowColumn, dataset.XZaklady.SyZakColumn };
                 dataset = (KPSLMPRACYDataSet)KPSlKOrg.DajObszarSlownika(XKPConst.SymbolSlKOrg, dataset);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 		}
 
 
@@ -218,9 +221,9 @@ namespace Infra.KP.Slowniki
             {
                 baza.ZamknijTransakcje(false);
                 baza.ZamknijPolaczenie();
+                return null;
             }
-            // This commit also runs after the catch has rolled back and closed, and a null result
-            // is then returned.
+            // This commit runs only when the new description was created.
             baza.ZamknijTransakcje(true);
             baza.ZamknijPolaczenie();
 
@@ -318,6 +321,12 @@ namespace Infra.KP.Slowniki
                     }
                 }
 
+                //aktualizacja wybranego kpsl
+                kpsl.domyslny = true;
+                // The chosen record is written after the clearing loop above so that it cannot
+                // overwrite its flag, and before the dataset is changed.
+                kpsl.Modyfikuj();
+
                 //usun powiazania domyslnosci w dataset
                 foreach (KPSLMPRACYDataSet.MiejscaPracyRow row in KPSlMPracyDataSet.MiejscaPracy)
                 {
@@ -336,11 +345,6 @@ namespace Infra.KP.Slowniki
                         row.Domyslny = false;
                 }
 
-                //aktualizacja wybranego kpsl
-                kpsl.domyslny = true;
-                // The chosen record is written last so that the clearing loop above cannot
-                // overwrite its flag.
-                kpsl.Modyfikuj();
             }
             catch (Exception)
             {
