@@ -286,6 +286,12 @@ namespace Infra.KP.Slowniki
                     // dataset and the database no longer match.
                     UsuwanieDanychDataSet(kpsl);
                 }
+                else
+                {
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
+                    return false;
+                }
             }
             catch (Exception)
             {

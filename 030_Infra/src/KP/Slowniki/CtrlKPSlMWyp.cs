@@ -281,6 +281,12 @@ namespace Infra.KP.Slowniki
                 // commit; a later commit failure can leave the two out of step.
                 if (kpsl.Usun())
                     this.dataset.KPSlMWyp.UsunZapisSlownika(kpsl.nrMWyp);
+                else
+                {
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
+                    return false;
+                }
             }
             catch (Exception)
             {
