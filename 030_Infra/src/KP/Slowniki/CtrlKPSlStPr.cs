@@ -218,13 +218,15 @@ namespace Infra.KP.Slowniki
             // Does nothing until InicjowanieObiektow has created the dataset.
             if (dataset == null) return;
             dataset.CzyszczeniePrzedWczytaniemDanych();
-            // A load failure is swallowed, leaving the dataset cleared by the previous line.
+            // A load failure is reported to the user, leaving the dataset cleared by the previous line.
             try
             {
                 dataset = (KPSTORGDataSet)KPSlStPr.DajObszarSlownika(SymbolSlStPr, dataset);
             }
-            catch 
-            {}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -288,9 +290,14 @@ namespace Infra.KP.Slowniki
             {
 
                 // The row is removed from the dataset only if the database delete reports success.
-                // The method still returns true when Usun returns false.
-                if (kpsl.Usun())
-                    dataset.KPSlStPr.UsunZapisSlownika(kpsl.sySlow, kpsl.kod);
+                // The transaction is rolled back and false returned when Usun returns false.
+                if (!kpsl.Usun())
+                {
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
+                    return false;
+                }
+                dataset.KPSlStPr.UsunZapisSlownika(kpsl.sySlow, kpsl.kod);
             }
             catch (Exception)
             {
