@@ -181,6 +181,10 @@ namespace Infra.KP.Slowniki
                 ObslugaWywolaniaInfraMenu = ctrlslumowy;
                 this.WczytanieDanychKPSlUmowyDataSet();
             }
+            else
+            {
+                this.WczytanieDanychKPSlUmowyDataSet();
+            }
             return ctrlslumowy.Szukaj(oknoRodzica);
         }
 
@@ -204,10 +208,14 @@ namespace Infra.KP.Slowniki
             {
                 ctrlslumowy = SlUmowy.InitSlUmowy(this);
                 ObslugaWywolaniaInfraMenu = ctrlslumowy;
-                // The filter for the given type applies only on the first call. Once the window
-                // exists, the data loaded earlier stays, even if typUmowy now differs.
+                // The filter for the given type is applied on every call, so a window that
+                // already exists is reloaded for the current typUmowy.
                 this.WczytanieDanychKPSlUmowyDataSet();
 
+            }
+            else
+            {
+                this.WczytanieDanychKPSlUmowyDataSet();
             }
             return ctrlslumowy.Szukaj(oknoRodzica);
 
@@ -231,8 +239,12 @@ namespace Infra.KP.Slowniki
             {
                 ctrlslumowy = SlUmowy.InitSlUmowy(this);
                 ObslugaWywolaniaInfraMenu = ctrlslumowy;
-                // Loads every type except the given one. Like the other help methods, this happens
-                // only when the window is first created.
+                // Loads every type except the given one. This happens on every call, also when
+                // the window already exists.
+                this.WczytanieDanychKPSlUmowyTypUmowyInnyNizDataSet();
+            }
+            else
+            {
                 this.WczytanieDanychKPSlUmowyTypUmowyInnyNizDataSet();
             }
             return ctrlslumowy.Szukaj(oknoRodzica);
@@ -288,6 +300,10 @@ namespace Infra.KP.Slowniki
                 ObslugaWywolaniaInfraMenu = ctrlslumowy;
                 this.WczytanieDanychKPSlUmowyDataSet();
             }
+            else
+            {
+                this.WczytanieDanychKPSlUmowyDataSet();
+            }
             return ctrlslumowy.Szukaj(oknoRodzica);
         }
 
@@ -300,8 +316,8 @@ namespace Infra.KP.Slowniki
             {
                 return;
             }
-            // The existing rows are cleared first, so a failed query, which the empty catch
-            // swallows, leaves the dictionary empty rather than stale.
+            // The existing rows are cleared first, so a failed query, which is reported to the
+            // operator, leaves the dictionary empty rather than stale.
             dataset.CzyszczeniePrzedWczytaniemDanych();
             try
             {
@@ -315,7 +331,10 @@ namespace Infra.KP.Slowniki
                     dataset = (KPSlUmowyDataSet)KPSlUmowy.DajWszystko(dataset);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -341,7 +360,10 @@ namespace Infra.KP.Slowniki
                     dataset = (KPSlUmowyDataSet)KPSlUmowy.DajWszystko(dataset);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
