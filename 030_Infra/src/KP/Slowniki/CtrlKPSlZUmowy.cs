@@ -212,7 +212,10 @@ namespace Infra.KP.Slowniki
                 }
             }
 
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
         }
 
