@@ -133,14 +133,15 @@ namespace Infra.KP.Slowniki
             // The tables are cleared before reloading so that rows from an earlier load are not
             // kept or duplicated.
             dataset.CzyszczeniePrzedWczytaniemDanych();
-            // A failed load is swallowed and leaves the cleared dataset empty instead of raising
-            // an error.
+            // A failed load leaves the cleared dataset empty and is reported to the user in a
+            // message box.
             try
             {
                 dataset = (KPTERMINYDataSet)KPTerminy.DajWszystko(dataset);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }
