@@ -219,6 +219,7 @@ namespace Infra.KP.Slowniki
                     OknaDialogowe.DodawanieNiePowiodloSie(this, ex);
                 }
             }
+            frm.Dispose();
         }
         private void infraForm5Buttons1_ZmienClick(object sender, EventArgs e)
         {
@@ -247,6 +248,7 @@ namespace Infra.KP.Slowniki
                     OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
                 }
             }
+            frm.Dispose();
         }
         private void infraForm5Buttons1_UsunClick(object sender, EventArgs e)
         {
@@ -285,15 +287,17 @@ namespace Infra.KP.Slowniki
             // error as a save failure.
             try
             {
-                FrmKPSzablonyDokPlacDefDM frm = new FrmKPSzablonyDokPlacDefDM(upr, cntrl);
-                frm.WybraneSkladniki = cntrl.DajSkladnikiSzablonu(szablon.SymbolSzablonu);
-                if (frm.ShowDialog(this) == DialogResult.OK)
+                using (FrmKPSzablonyDokPlacDefDM frm = new FrmKPSzablonyDokPlacDefDM(upr, cntrl))
                 {
-                    cntrl.ZmienSkladnikiSzablonu(KPSzablonyDokPlac.DataRow2KPSzablonyDokPlac(szablon), frm.WybraneSkladniki);
-                    // The template is reselected by symbol after the reload, then expanded to show
-                    // its new component set.
-                    OdswiezDane(szablon.SymbolSzablonu);
-                    dgSzablon.ExpandRow(dgSzablon.Row);
+                    frm.WybraneSkladniki = cntrl.DajSkladnikiSzablonu(szablon.SymbolSzablonu);
+                    if (frm.ShowDialog(this) == DialogResult.OK)
+                    {
+                        cntrl.ZmienSkladnikiSzablonu(KPSzablonyDokPlac.DataRow2KPSzablonyDokPlac(szablon), frm.WybraneSkladniki);
+                        // The template is reselected by symbol after the reload, then expanded to show
+                        // its new component set.
+                        OdswiezDane(szablon.SymbolSzablonu);
+                        dgSzablon.ExpandRow(dgSzablon.Row);
+                    }
                 }
             }
             catch (Exception ex)
