@@ -494,13 +494,12 @@ namespace Infra.KP.Slowniki {
             // size. Two parameters give 6 slots, and adding sysWynagr gives 9. Parameter @n sits
             // at index 3n.
             int numerPola = 6;
-            // This select list has no sposobSumowania and no sklPodstawyJestMnoznikiem columns.
-            // Both fields come back null because the mapper swallows the error for a missing
-            // column.
+            // This select list includes sposobSumowania and sklPodstawyJestMnoznikiem, so every
+            // field of the returned object is filled from the row.
             string sql = "select idAlgorytmu, kodSkladn, sysWynagr, kodSklPodstawy, nrAlgorytmu, kodSklIlosc, "
                     + "wart_Par1, wart_Par2, wart_Par3, wart_Par4, wart_Par5, wart_Par6, wart_Par7, wart_Par8, "
                     + "aktywny, wagaOpis, wagaWyrazenie, iloscMcyWstecz, mcStartowyPrzesun, kontrolujWynik, okresKontrolny, "
-                    + "sklZakresuWyniku, oper, dataCzas from KPAlgorytmy "
+                    + "sklZakresuWyniku, sposobSumowania, sklPodstawyJestMnoznikiem, oper, dataCzas from KPAlgorytmy "
                     + "where kodSkladn=@0 AND kodSklPodstawy = @1";
 
             // When syswynagr is null, the filter on sysWynagr is left out entirely, so rows from
@@ -637,9 +636,10 @@ WHERE KodSkladn = @0";
         /// </summary>
         public static int[] DajAlgorytmyZalezneOdSkladnika(string kodSkl)
         {
-            // A row counts as dependent when the component is its base, when it appears in the
-            // result-range list while KontrolujWynik = 1, or when it appears as a parameter typed
-            // 'S', or through a key typed 'K' in KPOpisKlZal.
+            // A row counts as dependent when the component is its base, when it is the minimum or
+            // maximum of the result range while KontrolujWynik = 1 (SklZakresuWyniku is "min;max",
+            // see FrmKPAlgorytmyDM), or when it appears as a parameter typed 'S', or through a key
+            // typed 'K' in KPOpisKlZal.
             string sql = @"SELECT	Alg.IdAlgorytmu
 FROM	KPAlgorytmy Alg
 INNER JOIN	KPSlAlgorytm SlAlg
