@@ -216,5 +216,20 @@ namespace Infra.Tests.KP
             Assert.False(korg.I_SprawdzPoprawnosc(KlasaDziedzinowa.BudowanieKlucza("XSK", "K99")));
             Assert.True(syspl.I_SprawdzPoprawnosc(KlasaDziedzinowa.BudowanieKlucza("XSW", "S1")));
         }
+
+        [Fact]
+        public void KomorkiOrganizacyjne_OpisyDlaOkresu_PustaDataNieZnosiDrugiejGranicy()
+        {
+            CtrlKPSlKOrg cntrl = CtrlKPSlKOrg.DajUchwyt(upr);
+            // Okres 1 to rok 2024: K01 bez początku, zamknięta w 2023; K02 od 2025 bez końca; K03 bez dat.
+            Assert.True(cntrl.ZapisanieDanychDoBazy(new KPSlKOrg("XSK", "K01", "Zamknięta", "Zamk", "", XKPConst.DataZerowa, new DateTime(2023, 12, 31), "", DateTime.Now)));
+            Assert.True(cntrl.ZapisanieDanychDoBazy(new KPSlKOrg("XSK", "K02", "Przyszła", "Przy", "", new DateTime(2025, 1, 1), XKPConst.DataZerowa, "", DateTime.Now)));
+            Assert.True(cntrl.ZapisanieDanychDoBazy(new KPSlKOrg("XSK", "K03", "Stała", "Stał", "", XKPConst.DataZerowa, XKPConst.DataZerowa, "", DateTime.Now)));
+
+            System.Data.DataSet ds = KPSlKOrg.DajOpisyElementowDlaModelu(1, "XSK", new System.Data.DataSet());
+            Assert.Equal(new[] { "K03" }, ds.Tables["Elementy"].Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Kod"]).ToArray());
+            Assert.Equal(0, KPSlKOrg.DajOpisElementuDlaModelu(1, "XSK", "K01", new System.Data.DataSet()).Tables["Elementy"].Rows.Count);
+        }
+
     }
 }

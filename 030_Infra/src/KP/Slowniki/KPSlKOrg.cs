@@ -269,10 +269,10 @@ WHERE	SySlow = @0";
 
         public static DataSet DajOpisyElementowDlaModelu(Int32 okresO, String sySlow, DataSet ds)
         {
-            // An entry is returned when either validity date is NULL, or when the period's start
-            // date falls within OdDnia..DoDnia inclusive.
+            // An entry is returned when the period's start date falls within OdDnia..DoDnia
+            // inclusive; a NULL validity date leaves that side of the range open.
             baza.PolDajDS_DA(@"SELECT KP.Kod Kod, KP.NazwaSkr Nazwa from KpSlKOrg KP, XOkresy XO WHERE XO.okresO = @0 AND KP.SySlow = @1
-            AND (KP.OdDnia is null OR KP.DoDnia is null OR (KP.OdDnia <= XO.DataOd AND XO.DataOd <= KP.DoDnia))", "Elementy", ds, okresO, System.Data.DbType.Int16, 2, sySlow, System.Data.DbType.AnsiString, sySlow.Length);
+            AND (KP.OdDnia is null OR KP.OdDnia <= XO.DataOd) AND (KP.DoDnia is null OR XO.DataOd <= KP.DoDnia)", "Elementy", ds, okresO, System.Data.DbType.Int16, 2, sySlow, System.Data.DbType.AnsiString, sySlow.Length);
 
             return ds;
         }
@@ -280,7 +280,7 @@ WHERE	SySlow = @0";
         public static DataSet DajOpisElementuDlaModelu(Int32 okresO, String sySlow, String kod, DataSet ds)
         {
             baza.PolDajDS_DA(@"SELECT KP.Kod Kod, KP.NazwaSkr Nazwa from KpSlKOrg KP, XOkresy XO WHERE XO.okresO = @0 AND KP.SySlow = @1 AND KP.Kod = @2
-            AND (KP.OdDnia is null OR KP.DoDnia is null OR (KP.OdDnia <= XO.DataOd AND XO.DataOd <= KP.DoDnia))", "Elementy", ds, okresO, System.Data.DbType.Int16, 2, sySlow, System.Data.DbType.AnsiString, sySlow.Length, kod, System.Data.DbType.AnsiString, kod.Length);
+            AND (KP.OdDnia is null OR KP.OdDnia <= XO.DataOd) AND (KP.DoDnia is null OR XO.DataOd <= KP.DoDnia)", "Elementy", ds, okresO, System.Data.DbType.Int16, 2, sySlow, System.Data.DbType.AnsiString, sySlow.Length, kod, System.Data.DbType.AnsiString, kod.Length);
 
             return ds;
         }

@@ -368,17 +368,16 @@ FROM KPSlStPr";
 
         public static DataSet DajOpisyElementowDlaModelu(int okresO, String sySlow, DataSet ds)
         {
-            // The OR makes an entry valid for every period when either end of its date range is
-            // NULL. Otherwise the period's start date must lie inside the range, both ends
-            // inclusive.
-            baza.PolDajDS_DA("SELECT KP.Kod Kod, KP.NazwaSkr Nazwa from KPSlStPr KP, XOkresy XO WHERE XO.okresO = @0 AND KP.SySlow = @1 AND (KP.OdDnia is null OR KP.DoDnia is null OR (KP.OdDnia <= XO.DataOd AND XO.DataOd <= KP.DoDnia))", "Elementy", ds,
+            // The period's start date must lie inside OdDnia..DoDnia, both ends inclusive; a NULL
+            // end leaves that side of the range open.
+            baza.PolDajDS_DA("SELECT KP.Kod Kod, KP.NazwaSkr Nazwa from KPSlStPr KP, XOkresy XO WHERE XO.okresO = @0 AND KP.SySlow = @1 AND (KP.OdDnia is null OR KP.OdDnia <= XO.DataOd) AND (KP.DoDnia is null OR XO.DataOd <= KP.DoDnia)", "Elementy", ds,
                 okresO, DbType.Int16, 2, sySlow, DbType.AnsiString, sySlow.Length);
             return ds;
         }
 
         public static DataSet DajOpisElementuDlaModelu(int okresO, String sySlow, String kod, DataSet ds)
         {
-            baza.PolDajDS_DA("SELECT KP.Kod Kod, KP.NazwaSkr Nazwa from KPSlStPr KP, XOkresy XO WHERE XO.okresO = @0 AND KP.SySlow = @1 AND KP.Kod = @2 AND (KP.OdDnia is null OR KP.DoDnia is null OR (KP.OdDnia <= XO.DataOd AND XO.DataOd <= KP.DoDnia))", "Elementy", ds,
+            baza.PolDajDS_DA("SELECT KP.Kod Kod, KP.NazwaSkr Nazwa from KPSlStPr KP, XOkresy XO WHERE XO.okresO = @0 AND KP.SySlow = @1 AND KP.Kod = @2 AND (KP.OdDnia is null OR KP.OdDnia <= XO.DataOd) AND (KP.DoDnia is null OR XO.DataOd <= KP.DoDnia)", "Elementy", ds,
                 okresO, DbType.Int16, 2,
                 sySlow, DbType.AnsiString, sySlow.Length,
                 kod, DbType.AnsiString, kod.Length);
