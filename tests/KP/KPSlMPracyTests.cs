@@ -31,5 +31,17 @@ namespace Infra.Tests.KP
             Assert.Empty(ds.Znaczniki);
             Assert.Empty(ds.MiejscaPracy);
         }
+
+        [Fact]
+        public void MiejscaPracy_PierwszeMiejsceNaPustymSlowniku_DostajeNumer1()
+        {
+            CtrlKPSlMPracy cntrl = CtrlKPSlMPracy.DajUchwyt(upr);
+            KPSlMPracy pierwsze = cntrl.NowyZapisDoBazy("\"Biuro\"");
+            Assert.NotNull(pierwsze);
+            Assert.Equal(1, pierwsze.idRodzica);
+            Assert.Equal(1, pierwsze.idMPracy);
+            Assert.Equal("\"Biuro\"", pierwsze.znacznik);
+            Assert.Equal(2, cntrl.NowyZapisDoBazy("\"Hala\"").idRodzica);
+        }
     }
 }

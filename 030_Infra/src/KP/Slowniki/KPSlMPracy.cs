@@ -142,10 +142,10 @@ WHERE    Domyslny = 1";
 
 // The new id is the highest workplace IdRodzica plus one, used for both columns so the row counts
 // as a workplace. With workplaces 1, 2 and 5 the new row gets 6/6. If no workplace row exists yet,
-// the select yields nothing, no row is inserted, and the max query returns no usable id.
+// the extra 0/0 row in the select makes the first workplace 1/1.
 int ret = baza.PolDajInt(@"insert into KPSlMPracy (IdRodzica, IdMPracy, Znacznik, Domyslny, Oper, DataCzas) 
 	select top 1 IdRodzica + 1, IdRodzica + 1, @1, 0, @0, GETDATE() 
-	from KPSlMPracy 
+	from (select IdRodzica, IdMPracy from KPSlMPracy union all select 0, 0) t 
 	where IdRodzica = IdMPracy 
 	order by IdRodzica desc
 execute ('select max(IdRodzica) from KPSlMPracy where IdRodzica=IdMPracy')",
