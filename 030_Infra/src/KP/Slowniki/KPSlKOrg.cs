@@ -220,8 +220,8 @@ WHERE	SySlow = @0";
             // and the account names are saved together or not at all.
             if (transakcja)
             {
-                upr.DajDostepBd().ZamknijTransakcje(true);
-                upr.DajDostepBd().ZamknijPolaczenie();
+                baza.ZamknijTransakcje(true);
+                baza.ZamknijPolaczenie();
             }
 
             return true;
@@ -232,8 +232,8 @@ WHERE	SySlow = @0";
                 // connection closed before the exception is rethrown.
                 if (transakcja)
                 {
-                    upr.DajDostepBd().ZamknijTransakcje(false);
-                    upr.DajDostepBd().ZamknijPolaczenie();
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
                 }
                 throw ex;
             }

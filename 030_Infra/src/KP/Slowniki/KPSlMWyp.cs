@@ -284,10 +284,9 @@ namespace Infra.KP.Slowniki
 
                 if (TylkoTuWszczelam)
                 {
-                    // The commit uses the connection from the operator's permissions, not the
-                    // static baza used to open it; both are assumed to be the same connection.
-                    upr.DajDostepBd().ZamknijTransakcje(true);
-                    upr.DajDostepBd().ZamknijPolaczenie();
+                    // The commit uses the static baza that was used to open the connection.
+                    baza.ZamknijTransakcje(true);
+                    baza.ZamknijPolaczenie();
                 }
                 return true;
             }
@@ -295,8 +294,8 @@ namespace Infra.KP.Slowniki
             {
                 if (TylkoTuWszczelam)
                 {
-                    upr.DajDostepBd().ZamknijTransakcje(false);
-                    upr.DajDostepBd().ZamknijPolaczenie();
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
                 }
                 // Rethrowing with "throw ex" resets the stack trace; callers only see that the
                 // save failed.

@@ -241,11 +241,9 @@ FROM KPSlStPr";
 
                 if (prawdaJaNaczele)
                 {
-                    // The commit and close go through the connection taken from the permissions
-                    // object, not through the static baza field, so both must refer to the same
-                    // connection for the update to be committed.
-                    upr.DajDostepBd().ZamknijTransakcje(true);
-                    upr.DajDostepBd().ZamknijPolaczenie();
+                    // The commit and close go through the static baza that opened the connection.
+                    baza.ZamknijTransakcje(true);
+                    baza.ZamknijPolaczenie();
                 }
 
                 return true;
@@ -254,8 +252,8 @@ FROM KPSlStPr";
             {
                 if (prawdaJaNaczele)
                 {
-                    upr.DajDostepBd().ZamknijTransakcje(false);
-                    upr.DajDostepBd().ZamknijPolaczenie();
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
                 }
                 // Rethrowing with "throw e" resets the stack trace to this method.
                 throw e;

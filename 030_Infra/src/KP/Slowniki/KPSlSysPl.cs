@@ -577,10 +577,9 @@ namespace Infra.KP.Slowniki
 
                 if (czyOtwarcieTransakcji)
                 {
-                    // Closes through upr's database access rather than the static field, so the
-                    // transaction is closed on the connection that upr returns.
-                    upr.DajDostepBd().ZamknijTransakcje(true);
-                    upr.DajDostepBd().ZamknijPolaczenie();
+                    // Closes through the static baza that opened the connection.
+                    baza.ZamknijTransakcje(true);
+                    baza.ZamknijPolaczenie();
                 }
                 return true;
             }
@@ -588,8 +587,8 @@ namespace Infra.KP.Slowniki
             {
                 if (czyOtwarcieTransakcji)
                 {
-                    upr.DajDostepBd().ZamknijTransakcje(false);
-                    upr.DajDostepBd().ZamknijPolaczenie();
+                    baza.ZamknijTransakcje(false);
+                    baza.ZamknijPolaczenie();
                 }
 
                 throw ee;
