@@ -476,9 +476,10 @@ namespace Infra.KP.Slowniki
 
         public String I_PobierzOpis(String klucz)
         {
-            // Throws NullReferenceException when no entry has this key, because DajObiekt then
+            // Returns null when no entry has this key, because DajObiekt then
             // returns null.
-            return DajObiekt(klucz).nazwa;
+            KPSlRodzPrzy obiekt = DajObiekt(klucz);
+            return obiekt == null ? null : obiekt.nazwa;
         }
 
         public String I_DajKlucz()
