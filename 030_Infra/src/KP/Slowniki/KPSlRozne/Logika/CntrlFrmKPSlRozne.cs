@@ -68,6 +68,7 @@ namespace Infra.KP.Slowniki.KPSlRozne.Logika
                 TrybPracySlownika = TrybPracySlownikaEnum.Modyfikacja
             };
             widTestowanie.ShowDialog(oknoRodzica);
+            widTestowanie.Dispose();
         }
 
         /// <summary>
@@ -97,6 +98,7 @@ namespace Infra.KP.Slowniki.KPSlRozne.Logika
             {
                 wynik = frmSlownik.WybranyObiekt;
             }
+            frmSlownik.Dispose();
             return wynik;
         }
 

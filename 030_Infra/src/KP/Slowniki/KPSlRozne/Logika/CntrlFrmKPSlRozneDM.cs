@@ -57,6 +57,7 @@ namespace Infra.KP.Slowniki.KPSlRozne.Logika
             {
                 wynik = widDodajZmien.Wynik;
             }
+            widDodajZmien.Dispose();
             return wynik;
         }
 
@@ -68,6 +69,7 @@ namespace Infra.KP.Slowniki.KPSlRozne.Logika
             {
                 wynik = widDodajZmien.Wynik;
             }
+            widDodajZmien.Dispose();
             return wynik;
         }
     }
