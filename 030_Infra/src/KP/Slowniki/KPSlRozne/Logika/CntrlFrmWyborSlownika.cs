@@ -67,11 +67,12 @@ namespace Infra.KP.Slowniki.KPSlRozne.Logika
 
             Dziedzinowa.KPSlowniki wynik = null;
 
-            FrmWyborSlownika frm = new FrmWyborSlownika(this, TrybPracySlownikaEnum.WybranieSlownika);
-
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (FrmWyborSlownika frm = new FrmWyborSlownika(this, TrybPracySlownikaEnum.WybranieSlownika))
             {
-                wynik = frm.WybranyWiersz;
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    wynik = frm.WybranyWiersz;
+                }
             }
 
             return wynik;
@@ -84,9 +85,10 @@ namespace Infra.KP.Slowniki.KPSlRozne.Logika
                 throw new BrakUprawnienException();
             }
 
-            FrmWyborSlownika frm = new FrmWyborSlownika(this, TrybPracySlownikaEnum.EdycjaSlownikow);
-
-            frm.ShowDialog();
+            using (FrmWyborSlownika frm = new FrmWyborSlownika(this, TrybPracySlownikaEnum.EdycjaSlownikow))
+            {
+                frm.ShowDialog();
+            }
         }
 
 
