@@ -82,6 +82,7 @@ namespace Infra.KP.Slowniki.KPSlRozne.Logika
                     this.widok.PokazBladDodawania(err);
                 }
             }
+            widDodajZmien.Dispose();
         }
 
         /// <summary>

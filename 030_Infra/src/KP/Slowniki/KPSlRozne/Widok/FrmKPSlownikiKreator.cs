@@ -108,6 +108,8 @@ namespace Infra.KP.Slowniki.KPSlRozne.Widok
         wynik = widok.WpisanaNazwa;
       }
 
+      widok.Dispose();
+
       return wynik;
     }
 
