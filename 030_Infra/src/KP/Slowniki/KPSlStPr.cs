@@ -163,9 +163,9 @@ namespace Infra.KP.Slowniki
         /// <returns>tablica nazw typów stanowisk</returns>
         public static string[] DajNazwySkrStanowiskPracy()
         {
-            // DISTINCT means entries that share a full name in different symbols come back once. A
+            // DISTINCT means entries that share a short name in different symbols come back once. A
             // NULL name would fail the string cast.
-            string sql = @"SELECT DISTINCT Nazwa
+            string sql = @"SELECT DISTINCT NazwaSkr
 FROM KPSlStPr";
             DataTable dt = baza.PolDajDT_DA(sql);
 
@@ -391,9 +391,9 @@ FROM KPSlStPr";
         #region Implementacja IKlasaDziedzinowa
 
         /// <summary>
-        /// The key holds only the code, while lookups by key expect the symbol and the code joined
-        /// by the key separator. A key returned by I_DajKlucz therefore splits into a symbol with
-        /// an empty code.
+        /// The key holds only the code, as for KPSlKOrg and KPSlSysPl: the account analytics and
+        /// the dictionary fields take it as the code, and lookups put the symbol in front of it
+        /// (CntrlRefleksja: sySlow + "\n" + klucz).
         /// </summary>
         string KluczObiektu
         {
