@@ -705,12 +705,12 @@ namespace Infra.KP.Slowniki
         /// <returns></returns>
         public static DataSet DajOpisyElementowDlaModelu(int okresO, string sySlow, DataSet ds)
         {
-            // An entry counts for the period when either bound is NULL or the period start date
-            // lies within OdDnia..DoDnia. For example, OdDnia 1 Jan and DoDnia 31 Dec include a
+            // An entry counts for the period when the period start date lies within
+            // OdDnia..DoDnia, a NULL bound being open. For example, OdDnia 1 Jan and DoDnia 31 Dec include a
             // period starting 1 Mar, but not one starting the following 1 Jan.
             baza.PolDajDS_DA("SELECT KP.Kod Kod, KP.NazwaSkr Nazwa from KPSlSysPl KP, XOkresy XO "
                             + "WHERE XO.okresO = @0 AND KP.SySlow = @1 "
-                            + "AND (KP.OdDnia is null OR KP.DoDnia is null OR (KP.OdDnia <= XO.DataOd AND XO.DataOd <= KP.DoDnia))",
+                            + "AND (KP.OdDnia is null OR KP.OdDnia <= XO.DataOd) AND (KP.DoDnia is null OR XO.DataOd <= KP.DoDnia)",
                             "Elementy", ds, okresO, DbType.Int16, 2, sySlow, DbType.AnsiString, sySlow.Length);
             return ds;
         }
@@ -727,7 +727,7 @@ namespace Infra.KP.Slowniki
         {
             baza.PolDajDS_DA("SELECT KP.Kod Kod, KP.NazwaSkr Nazwa from KPSlSysPl KP, XOkresy XO "
                             + "WHERE XO.okresO = @0 AND KP.SySlow = @1 AND KP.Kod = @2 "
-                            + "AND (KP.OdDnia is null OR KP.DoDnia is null OR (KP.OdDnia <= XO.DataOd AND XO.DataOd <= KP.DoDnia))",
+                            + "AND (KP.OdDnia is null OR KP.OdDnia <= XO.DataOd) AND (KP.DoDnia is null OR XO.DataOd <= KP.DoDnia)",
                             "Elementy", ds, okresO, DbType.Int16, 2, sySlow, DbType.AnsiString, sySlow.Length, kod, DbType.AnsiString, kod.Length);
             return ds;
         }
