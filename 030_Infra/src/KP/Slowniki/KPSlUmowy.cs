@@ -193,9 +193,11 @@ ORDER BY    Kod";
         /// <returns></returns>
         public string I_PobierzOpis(string klucz)
         {
-            // DajObiektKod returns null for an unknown key, in which case reading nazwa throws
-            // NullReferenceException.
+            // DajObiektKod returns null for an unknown key, in which case an empty description
+            // is returned.
             KPSlUmowy sl = DajObiektKod(klucz);
+            if (sl == null)
+                return "";
             return sl.nazwa;
         }
 
