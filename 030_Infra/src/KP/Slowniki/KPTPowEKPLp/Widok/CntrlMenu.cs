@@ -58,8 +58,10 @@ namespace Infra.KP.Slowniki.KPTPowEKPLp.Widok
             }
             #endregion
             // The window gets the same permissions so it can apply its own checks.
-            FrmKPTPowEKPLp fmr = new FrmKPTPowEKPLp(upr);
-            fmr.ShowDialog();
+            using (FrmKPTPowEKPLp fmr = new FrmKPTPowEKPLp(upr))
+            {
+                fmr.ShowDialog();
+            }
         }     
 
         #endregion
