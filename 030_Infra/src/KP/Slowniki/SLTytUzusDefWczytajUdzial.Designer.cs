@@ -144,7 +144,7 @@ namespace Infra.KP.Slowniki
             this.txtUP.MaxLength = 8;
             this.txtUP.Name = "txtUP";
             this.txtUP.NullText = null;
-            this.txtUP.NumericInputKeys = ((C1.Win.C1Input.NumericInputKeyFlags)((C1.Win.C1Input.NumericInputKeyFlags.Digits | C1.Win.C1Input.NumericInputKeyFlags.Minus)));
+            this.txtUP.NumericInputKeys = ((C1.Win.C1Input.NumericInputKeyFlags)((C1.Win.C1Input.NumericInputKeyFlags.Digits | C1.Win.C1Input.NumericInputKeyFlags.DecimalPoint)));
             this.txtUP.Size = new System.Drawing.Size(72, 20);
             this.txtUP.TabIndex = 9;
             this.txtUP.Tag = null;
