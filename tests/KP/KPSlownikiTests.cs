@@ -231,5 +231,40 @@ namespace Infra.Tests.KP
             Assert.Equal(0, KPSlKOrg.DajOpisElementuDlaModelu(1, "XSK", "K01", new System.Data.DataSet()).Tables["Elementy"].Rows.Count);
         }
 
+        [Fact]
+        public void KomorkiOrganizacyjne_Szukaj_OkZwracaWybranaZamkniecieBezOkNull()
+        {
+            CtrlKPSlKOrg cntrl = CtrlKPSlKOrg.DajUchwyt(upr);
+            Assert.True(cntrl.ZapisanieDanychDoBazy(Komorka("K01", "Dział kadr")));
+            Assert.True(cntrl.ZapisanieDanychDoBazy(Komorka("K02", "Księgowość")));
+            bool ok = true;
+            int tiki = 0;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                if (++tiki > 400)
+                    Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                SlKOrg okno = Application.OpenForms.OfType<SlKOrg>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                // Wiersz K02 wskazany w siatce; OK wybiera go, zamknięcie okna nie wybiera niczego.
+                InfraFlexGrid siatka = (InfraFlexGrid)okno.Controls.Find("gridKomorki", true).Single();
+                siatka.Row = Enumerable.Range(siatka.Rows.Fixed, siatka.Rows.Count - siatka.Rows.Fixed).Single(r => (string)siatka[r, "Kod"] == "K02");
+                if (ok)
+                    okno.BeginInvoke((Action)Wszystkie(okno).OfType<InfraForm5Buttons>().Single().BtnOk.PerformClick);
+                else
+                    okno.BeginInvoke((Action)okno.Close);
+            };
+            zegar.Start();
+            KPSlKOrg wybrana = cntrl.WywolanieSlKOrgPomoc(1, null, "K02");
+            ok = false;
+            zegar.Start();
+            KPSlKOrg anulowana = cntrl.WywolanieSlKOrgPomoc(1, null, "K02");
+            zegar.Dispose();
+
+            Assert.Equal("K02", wybrana.kod);
+            Assert.Null(anulowana);
+        }
     }
 }

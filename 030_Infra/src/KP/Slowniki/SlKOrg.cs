@@ -138,9 +138,10 @@ namespace Infra.KP.Slowniki
 				return;
 			}
 			xokres = XOkresy.DajXOkres(okresobrach);
-			// Selecting this radio raises CheckedChanged, so the filter is built from the xokres
-			// that was just set. The assignment must therefore come first.
+			// The filter is built from the xokres that was just set, also when the radio was
+			// already selected. The assignment must therefore come first.
 			aktywnewokresieRadio.Checked = true;
+			WarunkiFiltrowania();
 		}
 		#region Uruchomienie
 		public static SlKOrg InitSlKOrg(CtrlKPSlKOrg ref_ctrlkpslkorg)
@@ -208,13 +209,18 @@ namespace Infra.KP.Slowniki
 			UstalOkresObrachunkowy(okresobrach);
 			if (kod != null)
 			{
-				// The record is looked up under the fixed symbol "XSK" only so that the cursor
-				// starts on that code. If the dialog is then closed without OK, this record is
-				// still returned.
-				returnKPSl = KPSlKOrg.DajObiekt("XSK", kod);
+				// The record is looked up under the controller's dictionary symbol only so that
+				// the cursor starts on that code. If the dialog is then closed without OK, null
+				// is returned.
+				returnKPSl = KPSlKOrg.DajObiekt(refCtrl.SymbolSlKOrg, kod);
 				UstawKursorSiatki();
 			}
-			this.ShowDialog(oknoRodzica);
+			// The form is reused, and Mono keeps the last DialogResult across ShowDialog calls.
+			DialogResult = DialogResult.None;
+			if (this.ShowDialog(oknoRodzica) != DialogResult.OK)
+			{
+				returnKPSl = null;
+			}
 			// AcceptButton is reset because the same form instance can also be opened through
 			// WywolanieInfraMenu, where OK may be hidden.
 			AcceptButton = null;
@@ -232,9 +238,18 @@ namespace Infra.KP.Slowniki
 			}
 
 			KPSTORGDataSet.KPSlKOrgDataTable k = refCtrl.KPSTORGDataSet.KPSlKOrg;
-			// The search is by Kod alone, within the filtered view. Find returns -1 when the row
-			// is absent, for example when it is hidden by the period filter.
-			bindingSource.Position = bindingSource.Find(k.KodColumn.ColumnName, returnKPSl.kod);
+			// The search matches SySlow and Kod within the filtered view. The position is kept
+			// when the row is absent, for example when it is hidden by the period filter.
+			for (int i = 0; i < bindingSource.Count; i++)
+			{
+				DataRow r = ((DataRowView)bindingSource[i]).Row;
+				if (r[k.SySlowColumn.ColumnName].ToString() == Convert.ToString(returnKPSl.sySlow)
+					&& r[k.KodColumn.ColumnName].ToString() == Convert.ToString(returnKPSl.kod))
+				{
+					bindingSource.Position = i;
+					break;
+				}
+			}
 
 		}
 		#endregion Uruchomienie
@@ -292,6 +307,7 @@ namespace Infra.KP.Slowniki
 		{
 			if (PrzeksztalcenieDoKPSlKOrg())
 			{
+				DialogResult = DialogResult.OK;
 				Close();
 			}
 		}
@@ -349,6 +365,10 @@ namespace Infra.KP.Slowniki
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing && oknoDopisz != null)
+			{
+				oknoDopisz.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -138,9 +138,10 @@ namespace Infra.KP.Slowniki
 				return;
 			}
 			xokres = XOkresy.DajXOkres(okresobrach);
-			// Selecting this radio raises CheckedChanged, so the filter is built from the xokres
-			// that was just set. The assignment must therefore come first.
+			// The filter is built from the xokres that was just set, also when the radio was
+			// already selected. The assignment must therefore come first.
 			aktywnewokresieRadio.Checked = true;
+			WarunkiFiltrowania();
 		}
 		#region Uruchomienie
 		public static SlStPr InitSlStPr(CtrlKPSlStPr ref_ctrlkpslstpr)
@@ -206,7 +207,12 @@ namespace Infra.KP.Slowniki
 			this.AcceptButton = infraForm5Buttons.BtnOk;
 			ShowInTaskbar = false;
 			UstalOkresObrachunkowy(okresobrach);
-			this.ShowDialog(oknoRodzica);
+			// The form is reused, and Mono keeps the last DialogResult across ShowDialog calls.
+			DialogResult = DialogResult.None;
+			if (this.ShowDialog(oknoRodzica) != DialogResult.OK)
+			{
+				returnKPSl = null;
+			}
 			// AcceptButton is reset because the same form instance can also be opened through
 			// WywolanieInfraMenu, where OK may be hidden.
 			AcceptButton = null;
@@ -224,9 +230,13 @@ namespace Infra.KP.Slowniki
 			}
 
 			KPSTORGDataSet.KPSlStPrDataTable k = refCtrl.KPSTORGDataSet.KPSlStPr;
-			// The search is by Kod alone, within the filtered view. Find returns -1 when the row
-			// is absent, for example when it is hidden by the period filter.
-			bindingSource.Position = bindingSource.Find(k.KodColumn.ColumnName, returnKPSl.kod);
+			// The search is by Kod alone, within the filtered view. The position is kept when the
+			// row is absent, for example when it is hidden by the period filter.
+			int pozycja = bindingSource.Find(k.KodColumn.ColumnName, returnKPSl.kod);
+			if (pozycja >= 0)
+			{
+				bindingSource.Position = pozycja;
+			}
 
 		}
 		#endregion Uruchomienie
@@ -284,6 +294,7 @@ namespace Infra.KP.Slowniki
 		{
 			if (PrzeksztalcenieDoKPSlStPr())
 			{
+				DialogResult = DialogResult.OK;
 				Close();
 			}
 		}
@@ -341,6 +352,10 @@ namespace Infra.KP.Slowniki
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing && oknoDopisz != null)
+			{
+				oknoDopisz.Dispose();
 			}
 			base.Dispose(disposing);
 		}
