@@ -103,7 +103,10 @@ namespace Infra.KP.Slowniki
 			InicjowanieKontrolek(kpslkorg);
 
 			//Pokaż okno. Obsługa centrowania względem przekazanej struktury handlera okna
-			ShowDialog(oknoRodzica);
+			// The window is reused, and Mono keeps the last DialogResult across ShowDialog calls.
+			DialogResult = DialogResult.None;
+			if (ShowDialog(oknoRodzica) != DialogResult.OK)
+				return null;
 			// This is the same object that was passed in. Its fields are overwritten once OK
 			// passes validation, even if the save then fails.
 			return kpSlKOrg;
@@ -141,6 +144,7 @@ namespace Infra.KP.Slowniki
 				// The local data set is updated only after the database write succeeds. On failure
 				// the dialog stays open for another try.
 				refCtrl.ZapamietanieDanychDataSet(kpSlKOrg);
+				DialogResult = DialogResult.OK;
 				Close();
 				return;
 			}

@@ -238,7 +238,10 @@ namespace Infra.KP.Slowniki
             this.trybPracy = trybpracy;
             this.kpSlStPr = kpslstpr;   // Zapamiętuje otrzymany obiekt do edycji;
             InicjowanieKontrolek(kpslstpr);
-            ShowDialog(oknoRodzica);
+            // The window is reused, and Mono keeps the last DialogResult across ShowDialog calls.
+            DialogResult = DialogResult.None;
+            if (ShowDialog(oknoRodzica) != DialogResult.OK)
+                return null;
             // This returns the same instance that was passed in. Its fields are overwritten only
             // when OK gets past validation.
             return kpSlStPr;
@@ -368,6 +371,7 @@ namespace Infra.KP.Slowniki
 
                 // The dialog closes only after a successful save. On a failed save it stays open
                 // with the entered data.
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else
