@@ -154,6 +154,11 @@ namespace Infra.KP.Slowniki
             }
            
             //Wpisanie danych z formularza do obiektu kpSlMWyp
+            var nrMWypPoprz = kpSlMWyp.nrMWyp;
+            var nazwaSkrPoprz = kpSlMWyp.nazwaSkr;
+            var lokalizacjaPoprz = kpSlMWyp.lokalizacja;
+            var odDniaPoprz = kpSlMWyp.odDnia;
+            var doDniaPoprz = kpSlMWyp.doDnia;
             try
             {
                 kpSlMWyp.nrMWyp = symbolNumbersText.Text;
@@ -165,6 +170,11 @@ namespace Infra.KP.Slowniki
             }
             catch
             {
+                kpSlMWyp.nrMWyp = nrMWypPoprz;
+                kpSlMWyp.nazwaSkr = nazwaSkrPoprz;
+                kpSlMWyp.lokalizacja = lokalizacjaPoprz;
+                kpSlMWyp.odDnia = odDniaPoprz;
+                kpSlMWyp.doDnia = doDniaPoprz;
                 OknaDialogowe.AsteriskSzablon(KomunikatyKP.KP.KP003(obiektedycji_Nazwa));
                 return;
             }
@@ -178,6 +188,11 @@ namespace Infra.KP.Slowniki
             }
             else
             {
+                kpSlMWyp.nrMWyp = nrMWypPoprz;
+                kpSlMWyp.nazwaSkr = nazwaSkrPoprz;
+                kpSlMWyp.lokalizacja = lokalizacjaPoprz;
+                kpSlMWyp.odDnia = odDniaPoprz;
+                kpSlMWyp.doDnia = doDniaPoprz;
                 OknaDialogowe.AsteriskSzablon(Infra.GarmeTor.XKP.KomunikatyGARMETOR.XKP.XKP020(obiektedycji_Nazwa));
             }
         }
