@@ -43,7 +43,7 @@ namespace Infra.KP.Slowniki
             kodValidText.Text = (kpsl.kod.PadRight(kodValidText.MaxLength).Substring(0,kodValidText.MaxLength)).Trim();
             nazwaTextBox.Text = kpsl.nazwaSkr;
 
-            bindingSource.Filter = "AkcjaTermin='" + refCtrl.RefCtrlKPTerminy.RodzajTerminu.Symbol + "'";
+            bindingSource.Filter = refCtrl.RefCtrlKPTerminy.RodzajTerminu.Symbol == RodzajTerminuKP.Niewypelniony.Symbol ? "" : "AkcjaTermin='" + refCtrl.RefCtrlKPTerminy.RodzajTerminu.Symbol + "'";
             terminwyplatyCombo.BtnSzukajVisible = true;
             // Składnik zasadniczy
             sklzasadnProstySlownik.Wartosc = XSlSkPl.DajObiekt(kpsl.kodZasad);
@@ -131,10 +131,9 @@ namespace Infra.KP.Slowniki
 
             kpSlSysPl = kpsl;
 
-            // This filter replaces the one set in InicjowanieKontrolek, which runs next and writes
-            // its own filter back. An unfilled term kind reaches the combo with the full list only
-            // until that line runs.
-            bindingSource.Filter = refCtrl.RefCtrlKPTerminy.RodzajTerminu == RodzajTerminuKP.Niewypelniony ? "" : "AkcjaTermin='" + refCtrl.RefCtrlKPTerminy.RodzajTerminu.Symbol + "'";
+            // InicjowanieKontrolek, which runs next, writes the same filter again, so an unfilled
+            // term kind reaches the combo with the full list.
+            bindingSource.Filter = refCtrl.RefCtrlKPTerminy.RodzajTerminu.Symbol == RodzajTerminuKP.Niewypelniony.Symbol ? "" : "AkcjaTermin='" + refCtrl.RefCtrlKPTerminy.RodzajTerminu.Symbol + "'";
 
             InicjowanieKontrolek(kpsl);
             ShowDialog(oknoRodzica);
@@ -169,7 +168,7 @@ namespace Infra.KP.Slowniki
 
                 kpSlSysPl.terminWyp = Convert.ToInt32(terminwyplatyCombo.SelectedValue);
                 kpSlSysPl.odDnia = ((OkresObrachKP) aktywnyodDateEdit.SelectedValue).DataOd;
-                kpSlSysPl.doDnia = ((OkresObrachKP) aktywnydoDateEdit.SelectedValue).DataDo;
+                kpSlSysPl.doDnia = aktywnydoDateEdit.SelectedValue == null ? XKPConst.DataZerowa : ((OkresObrachKP) aktywnydoDateEdit.SelectedValue).DataDo;
             }
             catch
             {

@@ -30,7 +30,7 @@ namespace Infra.KP.Slowniki
 
         public void WywolanieInfraMenu(IWin32Window oknoRodzica)
         {
-            bindingSource.Filter = refCtrl.RodzajTerminu == RodzajTerminuKP.Niewypelniony ? "" : "AkcjaTermin='" + refCtrl.RodzajTerminu.Symbol + "'";
+            bindingSource.Filter = refCtrl.RodzajTerminu.Symbol == RodzajTerminuKP.Niewypelniony.Symbol ? "" : "AkcjaTermin='" + refCtrl.RodzajTerminu.Symbol + "'";
             ShowDialog(oknoRodzica);
         }
 
