@@ -187,6 +187,30 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void TerminyWyplaty_NowyTermin_MiesiacPodpowiedziany()
+        {
+            CtrlKPTerminy cntrl = CtrlKPTerminy.DajUchwyt(upr);
+            cntrl.UstawTerminyKPWyplata();
+            object miesiac = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                SlTerminyDopisz dialog = Application.OpenForms.OfType<SlTerminyDopisz>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                zegar.Stop();
+                // Nowy termin bez kodu dostaje bieżący miesiąc, tak by OK mogło zbudować kod terminu.
+                miesiac = ((ComboBox)dialog.Controls.Find("kodmiesiacCombo", true).Single()).SelectedValue;
+                dialog.Close();
+            };
+            zegar.Start();
+            cntrl.WywolanieOknoDopisywanie(null);
+            zegar.Dispose();
+
+            Assert.Equal(RodzajTerminuMiesiac.BiezacyMiesiac.Symbol, miesiac);
+        }
+
+        [Fact]
         public void SposobyRozwiazania_KazdyTypUmowyWSwoimOknie()
         {
             CtrlKPSlZUmowy cntrl = CtrlKPSlZUmowy.DajUchwyt(upr);

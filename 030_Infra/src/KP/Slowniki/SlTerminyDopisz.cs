@@ -98,11 +98,12 @@ namespace Infra.KP.Slowniki
                 kodTerminu.SkladowaDzien = 31;
 	        }
 
-            // An empty month part falls back to the payout symbol so the month combo gets a
-            // selection.
-            if (kodTerminu.SkladowaMiesiac.Trim().Length < 1)
+            // An empty month part falls back to the first month in the combo so the month combo
+            // gets a selection.
+            if (kodTerminu.SkladowaMiesiac.Trim().Length < 1 && kodmiesiacCombo.Items.Count > 0)
             {
-                kodTerminu.SkladowaMiesiac = RodzajTerminuKP.Wyplata.Symbol;
+                kodmiesiacCombo.SelectedIndex = 0;
+                kodTerminu.SkladowaMiesiac = kodmiesiacCombo.SelectedValue.ToString();
             }
 
             // wypelnienie kontrolek
