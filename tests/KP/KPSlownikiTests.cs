@@ -162,6 +162,34 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void RodzajeUmow_PomocPoUsunieciuBezOK_NicNieWybrane()
+        {
+            OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return p == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };
+            CtrlKPSlUmowy cntrl = CtrlKPSlUmowy.DajUchwyt(upr);
+            Assert.True(cntrl.ZapisanieDanychDoBazy(TypUmowyEnum.UmowaOPrace, new KPSlUmowy('1', "UP1", "Na czas nieokreślony", 0, 0, 0, "", 'A', "", DateTime.Now), TrybPracyDopiszModyfikujEnum.Dopisz));
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                SlUmowy okno = Application.OpenForms.OfType<SlUmowy>().FirstOrDefault(f => f.Visible);
+                if (okno == null)
+                    return;
+                zegar.Stop();
+                // Usunięcie UP1 potwierdzone, potem okno zamknięte bez OK.
+                InfraFlexGrid siatka = (InfraFlexGrid)okno.Controls.Find("gridRodzUmow", true).Single();
+                siatka.Row = siatka.Rows.Fixed;
+                Wszystkie(okno).OfType<InfraForm4Buttons>().Single().BtnUsun.PerformClick();
+                okno.Close();
+            };
+            zegar.Start();
+            KPSlUmowy wybrana = cntrl.PomocRodzajeUmowyOPrace(null);
+            zegar.Dispose();
+
+            Assert.Equal(new[] { "Czy usunąć rodzaj umowy: \nUP1  Na czas nieokreślony ?" }, komunikaty);
+            Assert.Null(KPSlUmowy.DajObiekt('1', "UP1"));
+            Assert.Null(wybrana);
+        }
+
+        [Fact]
         public void MiejscaWyplaty_PelnaObsluga_DopiszUsun()
         {
             CtrlKPSlMWyp cntrl = CtrlKPSlMWyp.DajUchwyt(upr);

@@ -331,13 +331,15 @@ namespace Infra.KP.Slowniki
 			{
 				return;
 			}
-			if (OknaDialogowe.QuestionSzablon("Czy usunąć stanowisko służbowe: \n" + returnKPSl.kod + "  " + returnKPSl.nazwa + " ?") != DialogResult.Yes)
+			KPSlStPr doUsuniecia = returnKPSl;
+			returnKPSl = null;
+			if (OknaDialogowe.QuestionSzablon("Czy usunąć stanowisko służbowe: \n" + doUsuniecia.kod + "  " + doUsuniecia.nazwa + " ?") != DialogResult.Yes)
 			{
 				return;
 			}
-			// On a failed delete a warning is shown. On success returnKPSl still points to the
-			// deleted unit.
-			if (!refCtrl.UsuniecieZapisu(returnKPSl, this))
+			// On a failed delete a warning is shown. The selection is cleared either way, so
+			// Szukaj does not return the unit as chosen.
+			if (!refCtrl.UsuniecieZapisu(doUsuniecia, this))
 			{
 				OknaDialogowe.WarningSzablon(Infra.GarmeTor.XKP.KomunikatyGARMETOR.XKP.XKP019("stanowiska służbowego"));
 			}

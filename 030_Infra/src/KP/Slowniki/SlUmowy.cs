@@ -200,12 +200,14 @@ namespace Infra.KP.Slowniki
         /// <summary> Nastąpiła prośba o usunięcie jakiejś umowy </summary>
         private void btnUsun_Click(object sender, System.EventArgs e)
         {
-            // The delete prompt and the call below both read returnKPSlUmowy, so the selected row
-            // has to be converted first.
+            // The delete prompt and the call below both read the converted row, so the selected row
+            // has to be converted first; the selection itself is then cleared.
             if (!PrzeksztalcenieDoKPSlUmowa()) return;
-            if (OknaDialogowe.QuestionSzablon("Czy usunąć rodzaj umowy: \n" + returnKPSlUmowy.kod + "  " + returnKPSlUmowy.nazwa + " ?") != DialogResult.Yes) return;
+            KPSlUmowy umowaDoUsuniecia = returnKPSlUmowy;
+            returnKPSlUmowy = null;
+            if (OknaDialogowe.QuestionSzablon("Czy usunąć rodzaj umowy: \n" + umowaDoUsuniecia.kod + "  " + umowaDoUsuniecia.nazwa + " ?") != DialogResult.Yes) return;
 
-            if (!this.refCtrlKPSlUmowy.WywolanieSLUMOWY_KPSlUmowy_Usun(returnKPSlUmowy, this))
+            if (!this.refCtrlKPSlUmowy.WywolanieSLUMOWY_KPSlUmowy_Usun(umowaDoUsuniecia, this))
                 OknaDialogowe.WarningSzablon(KomunikatyGARMETOR.XKP.XKP019("definicji rodzaju umowy"));
         }
     }
