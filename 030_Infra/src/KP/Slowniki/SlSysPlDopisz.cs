@@ -148,6 +148,14 @@ namespace Infra.KP.Slowniki
         {
             if (!InfraFormExtender.Validate(this))
                 return;
+            var poprzSySlow = kpSlSysPl.sySlow;
+            var poprzKod = kpSlSysPl.kod;
+            var poprzNazwaSkr = kpSlSysPl.nazwaSkr;
+            var poprzKodZasad = kpSlSysPl.kodZasad;
+            var poprzRodzajStawki = kpSlSysPl.rodzajStawki;
+            var poprzTerminWyp = kpSlSysPl.terminWyp;
+            var poprzOdDnia = kpSlSysPl.odDnia;
+            var poprzDoDnia = kpSlSysPl.doDnia;
 
             try
             {
@@ -172,6 +180,14 @@ namespace Infra.KP.Slowniki
             }
             catch
             {
+                kpSlSysPl.sySlow = poprzSySlow;
+                kpSlSysPl.kod = poprzKod;
+                kpSlSysPl.nazwaSkr = poprzNazwaSkr;
+                kpSlSysPl.kodZasad = poprzKodZasad;
+                kpSlSysPl.rodzajStawki = poprzRodzajStawki;
+                kpSlSysPl.terminWyp = poprzTerminWyp;
+                kpSlSysPl.odDnia = poprzOdDnia;
+                kpSlSysPl.doDnia = poprzDoDnia;
                 OknaDialogowe.AsteriskSzablon(KomunikatyKP.KP.KP003(obiektedycji_Nazwa));
                 return;
             }
@@ -186,6 +202,14 @@ namespace Infra.KP.Slowniki
             }
             else
             {
+                kpSlSysPl.sySlow = poprzSySlow;
+                kpSlSysPl.kod = poprzKod;
+                kpSlSysPl.nazwaSkr = poprzNazwaSkr;
+                kpSlSysPl.kodZasad = poprzKodZasad;
+                kpSlSysPl.rodzajStawki = poprzRodzajStawki;
+                kpSlSysPl.terminWyp = poprzTerminWyp;
+                kpSlSysPl.odDnia = poprzOdDnia;
+                kpSlSysPl.doDnia = poprzDoDnia;
                 OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKP.XKP020(obiektedycji_Nazwa));
             }
         }

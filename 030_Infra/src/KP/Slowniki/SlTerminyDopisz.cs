@@ -159,6 +159,9 @@ namespace Infra.KP.Slowniki
         {
             // walidacja rozszerzena form
             if (InfraFormExtender.Validate(this) == false) return;
+            var poprzAkcjaTermin = kpTerminy.akcjaTermin;
+            var poprzKodTerminu = kpTerminy.kodTerminu;
+            var poprzTermin = kpTerminy.termin;
 
             #region Konstrukcja obiektu do zapisania w tablicy
 
@@ -177,6 +180,9 @@ namespace Infra.KP.Slowniki
             }
             catch (Exception)
             {
+                kpTerminy.akcjaTermin = poprzAkcjaTermin;
+                kpTerminy.kodTerminu = poprzKodTerminu;
+                kpTerminy.termin = poprzTermin;
                 OknaDialogowe.AsteriskSzablon(KomunikatyKP.KP.KP003(obiektedycji_Nazwa));
                 return;
             }
@@ -190,6 +196,9 @@ namespace Infra.KP.Slowniki
             }
             else
             {
+                kpTerminy.akcjaTermin = poprzAkcjaTermin;
+                kpTerminy.kodTerminu = poprzKodTerminu;
+                kpTerminy.termin = poprzTermin;
                 OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKP.XKP020(obiektedycji_Nazwa));
             }
             #endregion

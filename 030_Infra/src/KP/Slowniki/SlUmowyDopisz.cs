@@ -148,6 +148,13 @@ namespace Infra.KP.Slowniki
         {
             if (!InfraFormExtender.Validate(this))
                 return;
+            var poprzKod = kpSlUmowy.kod;
+            var poprzNazwa = kpSlUmowy.nazwa;
+            var poprzStatusZatrud = kpSlUmowy.statusZatrud;
+            var poprzLimitIlosc = kpSlUmowy.limitIlosc;
+            var poprzMaxPrzerwaMce = kpSlUmowy.maxPrzerwaMce;
+            var poprzMaxPrzerwaDni = kpSlUmowy.maxPrzerwaDni;
+            var poprzTypUmowy = kpSlUmowy.typUmowy;
             try
             {
                 kpSlUmowy.kod = kodrodzajuValidText.Text;
@@ -178,6 +185,13 @@ namespace Infra.KP.Slowniki
             {
                 // Any parse or null-selection failure above is reported as one invalid-data
                 // message and keeps the dialog open.
+                kpSlUmowy.kod = poprzKod;
+                kpSlUmowy.nazwa = poprzNazwa;
+                kpSlUmowy.statusZatrud = poprzStatusZatrud;
+                kpSlUmowy.limitIlosc = poprzLimitIlosc;
+                kpSlUmowy.maxPrzerwaMce = poprzMaxPrzerwaMce;
+                kpSlUmowy.maxPrzerwaDni = poprzMaxPrzerwaDni;
+                kpSlUmowy.typUmowy = poprzTypUmowy;
                 OknaDialogowe.AsteriskSzablon(KomunikatyKP.KP.KP003(this.obiektedycji_Nazwa));
                 return;
             }
@@ -190,7 +204,16 @@ namespace Infra.KP.Slowniki
                 Close();
             }
             else
+            {
+                kpSlUmowy.kod = poprzKod;
+                kpSlUmowy.nazwa = poprzNazwa;
+                kpSlUmowy.statusZatrud = poprzStatusZatrud;
+                kpSlUmowy.limitIlosc = poprzLimitIlosc;
+                kpSlUmowy.maxPrzerwaMce = poprzMaxPrzerwaMce;
+                kpSlUmowy.maxPrzerwaDni = poprzMaxPrzerwaDni;
+                kpSlUmowy.typUmowy = poprzTypUmowy;
                 OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKP.XKP020(obiektedycji_Nazwa));
+            }
         }
 
         private void kodrodzajuValidText__CustomValidation(object sender, Infra.Formy.CustomValidationEventArgs e)

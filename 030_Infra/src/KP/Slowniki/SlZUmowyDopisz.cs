@@ -98,6 +98,12 @@ namespace Infra.KP.Slowniki
         private void buttonOK_Click(object sender, EventArgs e)
         {
             if (!InfraFormExtender.Validate(this)) return;
+            var poprzTypUmowy = kpSlZUmowy.typUmowy;
+            var poprzKod = kpSlZUmowy.kod;
+            var poprzNazwa = kpSlZUmowy.nazwa;
+            var poprzDataZmUstawy = kpSlZUmowy.dataZmUstawy;
+            var poprzTrybZakoncz = kpSlZUmowy.trybZakoncz;
+            var poprzPodstPrawna = kpSlZUmowy.podstPrawna;
             try
             {
                 kpSlZUmowy.typUmowy = refCtrl.TypUmowy.Symbol;
@@ -114,6 +120,12 @@ namespace Infra.KP.Slowniki
             }
             catch
             {
+                kpSlZUmowy.typUmowy = poprzTypUmowy;
+                kpSlZUmowy.kod = poprzKod;
+                kpSlZUmowy.nazwa = poprzNazwa;
+                kpSlZUmowy.dataZmUstawy = poprzDataZmUstawy;
+                kpSlZUmowy.trybZakoncz = poprzTrybZakoncz;
+                kpSlZUmowy.podstPrawna = poprzPodstPrawna;
                 OknaDialogowe.AsteriskSzablon(KomunikatyKP.KP.KP003(obiektedycji_Nazwa));
                 return;
             }
@@ -127,6 +139,12 @@ namespace Infra.KP.Slowniki
             }
             else
             {
+                kpSlZUmowy.typUmowy = poprzTypUmowy;
+                kpSlZUmowy.kod = poprzKod;
+                kpSlZUmowy.nazwa = poprzNazwa;
+                kpSlZUmowy.dataZmUstawy = poprzDataZmUstawy;
+                kpSlZUmowy.trybZakoncz = poprzTrybZakoncz;
+                kpSlZUmowy.podstPrawna = poprzPodstPrawna;
                 OknaDialogowe.AsteriskSzablon(KomunikatyGARMETOR.XKP.XKP020(obiektedycji_Nazwa));
             }
         }
