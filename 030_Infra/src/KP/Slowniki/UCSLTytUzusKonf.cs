@@ -150,6 +150,7 @@ namespace Infra.KP.Slowniki {
     }
 
     private void infraForm4Buttons_DopiszClick(object sender, EventArgs e) {
+      if (WybranyWierszTYT == null) return;
       cntrlSKL.CntrlDopisz(WybranyWierszTYT.KodUbZUS, this.FindForm());
     }
 
@@ -187,6 +188,7 @@ namespace Infra.KP.Slowniki {
 
     private void infraForm4ButtonsDEF_DopiszClick(object sender, EventArgs e)
     {
+      if (WybranyWierszTYT == null) return;
       // The current definition row is passed as well and may be null when the list is empty.
       cntrlDEF.CntrlDopisz(WybranyWierszTYT.KodUbZUS, WybranyWierszDEF, this.FindForm());
       infraForm4ButtonsDEF.BtnUsun.Enabled = bindingSourceDefinicje.Count > 0;
@@ -207,6 +209,10 @@ namespace Infra.KP.Slowniki {
 
     private void btnGeneruj_Click(object sender, EventArgs e)
     {
+      if (WybranyWierszTYT == null)
+      {
+        return;
+      }
       SLTytUZUSDefDopAutomat dopAutomat = new SLTytUZUSDefDopAutomat();
       // For KodUbZUS 110 and Nazwa "ABC" this gives "110 - ABC".
       string naglowekTabeli = WybranyWierszTYT.KodUbZUS.ToString() + " - " + WybranyWierszTYT.Nazwa;
@@ -218,6 +224,7 @@ namespace Infra.KP.Slowniki {
         infraForm4ButtonsDEF.BtnUsun.Enabled = bindingSourceDefinicje.Count > 0;
         infraForm4ButtonsDEF.BtnZmien.Enabled = bindingSourceDefinicje.Count > 0;
       }
+      dopAutomat.Dispose();
     }
 
     private void bindingSourceDefinicje_CurrentChanged(object sender, EventArgs e)
