@@ -444,7 +444,9 @@ namespace Infra.KP.Statystyki
 				}
 			}
 			catch
-			{ }
+			{
+				throw;
+			}
 
 			DostepBd baza = upr.DajDostepBd();
 			baza.OtworzPolaczenie();
