@@ -234,7 +234,7 @@ namespace Infra.KP.Statystyki.Dziedzinowa
             int i;
             // The loop compares the text form of each key column with the text form of the
             // object's field. A null string field in x makes ToString throw here.
-            for (i=0;i<dt.Rows.Count&&(dt.Rows[i]["SySlow"].ToString()!=x.sySlow.ToString()&&dt.Rows[i]["DataStanu"].ToString()!=x.dataStanu.ToString()&&dt.Rows[i]["TypUmowy"].ToString()!=x.typUmowy.ToString()&&dt.Rows[i]["NrEwid"].ToString()!=x.nrEwid.ToString()&&dt.Rows[i]["NrUmowy"].ToString()!=x.nrUmowy.ToString()&&dt.Rows[i]["NrDef"].ToString()!=x.nrDef.ToString()&&dt.Rows[i]["LpPrez"].ToString()!=x.lpPrez.ToString());i++) ;
+            for (i=0;i<dt.Rows.Count&&!(dt.Rows[i]["SySlow"].ToString()==x.sySlow.ToString()&&dt.Rows[i]["DataStanu"].ToString()==x.dataStanu.ToString()&&dt.Rows[i]["TypUmowy"].ToString()==x.typUmowy.ToString()&&dt.Rows[i]["NrEwid"].ToString()==x.nrEwid.ToString()&&dt.Rows[i]["NrUmowy"].ToString()==x.nrUmowy.ToString()&&dt.Rows[i]["NrDef"].ToString()==x.nrDef.ToString()&&dt.Rows[i]["LpPrez"].ToString()==x.lpPrez.ToString());i++) ;
             if (i != dt.Rows.Count) return i; else return -1;
         }
         else return -1;
