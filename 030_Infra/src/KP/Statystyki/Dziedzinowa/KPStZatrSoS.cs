@@ -605,10 +605,11 @@ namespace Infra.KP.Statystyki.Dziedzinowa
                           "a.NrUmowy=b.NrUmowy and a.TypUmowy=b.TypUmowy and a.DataZmiany=b.DataZmiany" + 
                         " where a.SySlow=@0 and a.LpNaliczenia=@1 and b.StatusZatrudn=@2 and a.NrDef=@3 and a.SySlowElem=@4" +
                          " order by a.NrEwid";
+            bool wczytano = false;
             try
             {
-                // A null pSySlow or pSySlowElem throws on .Length. The catch below absorbs this,
-                // and ds comes back without the table filled.
+                // A null pSySlow or pSySlowElem throws on .Length. Like a failed query, this
+                // exception reaches the caller.
                 baza.PolDajDS_DA(_sql_, "KPStZatrSoS", ds,
                     pSySlow, u.DbType.AnsiString, pSySlow.Length, 
                     pLpNaliczenia, u.DbType.Int32, 32,
@@ -616,6 +617,7 @@ namespace Infra.KP.Statystyki.Dziedzinowa
                     pNrDef, u.DbType.Int32, 32,
                     pSySlowElem, u.DbType.AnsiString, pSySlowElem.Length
                     );
+                wczytano = true;
                 // Setting the key throws if rows duplicate or null the eight key columns. That
                 // exception is also absorbed, leaving the table loaded but without a primary key.
                 ds.Tables["KPStZatrSoS"].PrimaryKey = new System.Data.DataColumn[]
@@ -624,7 +626,11 @@ namespace Infra.KP.Statystyki.Dziedzinowa
                     ;
                 return ds;
             }
-            catch { }
+            catch
+            {
+                if (!wczytano)
+                    throw;
+            }
             return ds;
         }
 
