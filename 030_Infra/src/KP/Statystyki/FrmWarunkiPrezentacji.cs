@@ -172,7 +172,7 @@ namespace Infra.KP.Statystyki {
             poprzednieParametry.KryteriumPodstawoweIndex = bdsKryteriumPodstawowe.Position;
             poprzednieParametry.ModelSOIndex = bdsXSOUser.Position;
             poprzednieParametry.KryteriumDodatkoweIndex = bdsKryteriumDodatkowe.Position;
-            poprzednieParametry.PrzedzialyWieku = dsPrzedzialWieku;
+            poprzednieParametry.PrzedzialyWieku = (DSPrzedzialWieku)dsPrzedzialWieku.Copy();
             poprzednieParametry.TylkoKody = chkTylkoKody.Checked;
         }
 
@@ -187,7 +187,7 @@ namespace Infra.KP.Statystyki {
                 bdsKryteriumPodstawowe.Position = poprzednieParametry.KryteriumPodstawoweIndex;
                 bdsXSOUser.Position = poprzednieParametry.ModelSOIndex;
                 bdsKryteriumDodatkowe.Position = poprzednieParametry.KryteriumDodatkoweIndex;
-                dsPrzedzialWieku = poprzednieParametry.PrzedzialyWieku;
+                dsPrzedzialWieku = (DSPrzedzialWieku)poprzednieParametry.PrzedzialyWieku.Copy();
                 // The age-range BindingSource is pointed at the restored dataset and reset, so the
                 // grid shows the restored rows.
                 bdsPrzedzialWieku.DataSource = dsPrzedzialWieku;
