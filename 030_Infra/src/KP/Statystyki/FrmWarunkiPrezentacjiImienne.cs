@@ -36,6 +36,7 @@ namespace Infra.KP.Statystyki
 
         int nrDefinicji = -1;
         int okresO = -1;
+        string tytNominDomyslny;
         string wybSySlowSegm;
 
         public FrmWarunkiPrezentacjiImienne(Uprawnienia upr, CntrlKPStatystyki cntrl, string sySlow)
@@ -189,8 +190,9 @@ namespace Infra.KP.Statystyki
             this.rptNaglowek.Fields["txtOpcjeDodatkoweS"].Text = "Podział do segmentu: " + xsoSegmRow.ExprOpisSegmentu +
                 (cbCzyDniRobocze.Checked ? ", wyliczać etat w proporcji dni roboczych" : "") +
                 (cbCzyKorektaOChorobowe.Checked ? ", korygować etat o abs. chor. ZUS (1/30 za dzień)" : "");
-            if (!cbCzyDniRobocze.Checked)
-                rptTabelaNazwy.Fields["tytNomin"].Text = "Dni kalendarzowe";
+            if (tytNominDomyslny == null)
+                tytNominDomyslny = rptTabelaNazwy.Fields["tytNomin"].Text;
+            rptTabelaNazwy.Fields["tytNomin"].Text = cbCzyDniRobocze.Checked ? tytNominDomyslny : "Dni kalendarzowe";
             this.rptDetale.Fields["iloscOsob"].Text = DajLiczbeOsobROBa().ToString();
             // The Lp field starts at zero for each printout.
             this.rptDetale.Fields["Lp"].Value = 0;
@@ -363,7 +365,7 @@ namespace Infra.KP.Statystyki
                     // When the period runs to the end of the month or of the contract, its last
                     // day is included. When it stops at the next change, that change day belongs
                     // to the next row and is excluded, hence the -1 below.
-                    bool czy_pelny_m_c = dataZmianyMax == data_2 && (data_gorna_miesiaca == data_2 || data_1 == data_2);
+                    bool czy_pelny_m_c = dataZmianyMax == data_2;
 
                     // When proportioning by working days, the stored dniEtatoPrac is replaced by
                     // the working days in the period.
