@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -195,14 +196,14 @@ namespace Infra.KP.Statystyki.Prezentacja
       if (UwzglednicKryteriumDodatkowe) {
         sb.Append(", [").Append(danePrezentacji.KryteriumDodatkoweNazwa).Append("] VARCHAR(200)");
       }
-      sb.Append(", [Pełnozatrudnieni - ogółem] INT");
-      sb.Append(", [Pełnozatrudnieni - kobiety] INT");
-      sb.Append(", [Pełnozatrudnieni - mężczyźni] INT");
-      sb.Append(", [Niepełnozatrudnieni - ogółem] INT");
-      sb.Append(", [Niepełnozatrudnieni - kobiety] INT");
-      sb.Append(", [Niepełnozatrudnieni - mężczyźni] INT");
-      sb.Append(", [Młodociani] INT");
-      sb.Append(", [Emeryci / renciści] INT");
+      sb.Append(", [Pełnozatrudnieni - ogółem] FLOAT");
+      sb.Append(", [Pełnozatrudnieni - kobiety] FLOAT");
+      sb.Append(", [Pełnozatrudnieni - mężczyźni] FLOAT");
+      sb.Append(", [Niepełnozatrudnieni - ogółem] FLOAT");
+      sb.Append(", [Niepełnozatrudnieni - kobiety] FLOAT");
+      sb.Append(", [Niepełnozatrudnieni - mężczyźni] FLOAT");
+      sb.Append(", [Młodociani] FLOAT");
+      sb.Append(", [Emeryci / renciści] FLOAT");
       sb.Append(")");
       excel.PolBezW(sb.ToString());
     }
@@ -409,16 +410,16 @@ namespace Infra.KP.Statystyki.Prezentacja
       if (UwzglednicKryteriumDodatkowe && kluczDodOpis != null) {
         sb.Append("'").Append(Cytuj(kluczDodOpis)).Append("', ");
       }
-      // The counts are written as quoted text into INT columns. The decimal is formatted with the
-      // current culture, so a comma decimal separator may reach the SQL text.
-      sb.Append("'").Append(pelnozatrOgolem).Append("', ");
-      sb.Append("'").Append(pelnozatrKobiety).Append("', ");
-      sb.Append("'").Append(pelnozatrMezcz).Append("', ");
-      sb.Append("'").Append(niepelnozatrOgolem).Append("', ");
-      sb.Append("'").Append(niepelnozatrKobiety).Append("', ");
-      sb.Append("'").Append(niepelnozatrMezcz).Append("', ");
-      sb.Append("'").Append(mlod).Append("', ");
-      sb.Append("'").Append(emren).Append("'");
+      // The counts are written as numbers into FLOAT columns. The decimal is formatted with the
+      // invariant culture, so the SQL text always uses a dot as the decimal separator.
+      sb.Append(pelnozatrOgolem.ToString(CultureInfo.InvariantCulture)).Append(", ");
+      sb.Append(pelnozatrKobiety.ToString(CultureInfo.InvariantCulture)).Append(", ");
+      sb.Append(pelnozatrMezcz.ToString(CultureInfo.InvariantCulture)).Append(", ");
+      sb.Append(niepelnozatrOgolem.ToString(CultureInfo.InvariantCulture)).Append(", ");
+      sb.Append(niepelnozatrKobiety.ToString(CultureInfo.InvariantCulture)).Append(", ");
+      sb.Append(niepelnozatrMezcz.ToString(CultureInfo.InvariantCulture)).Append(", ");
+      sb.Append(mlod.ToString(CultureInfo.InvariantCulture)).Append(", ");
+      sb.Append(emren.ToString(CultureInfo.InvariantCulture));
       
       sb.Append(")");
       excel.PolBezW(sb.ToString());
