@@ -70,8 +70,10 @@ namespace Infra.KP.Statystyki.Prezentacja
         public void Pokaz(DSStatystykiPrezentacja statystyki, IWin32Window oknoRodzica)
         {
             PoprawOpisyWierszy(statystyki);
-            FrmPrezentacjaWykres frmPrezentacjaWykres = new FrmPrezentacjaWykres(statystyki, this);
-            frmPrezentacjaWykres.ShowDialog(oknoRodzica);
+            using (FrmPrezentacjaWykres frmPrezentacjaWykres = new FrmPrezentacjaWykres(statystyki, this))
+            {
+                frmPrezentacjaWykres.ShowDialog(oknoRodzica);
+            }
         }
     }
 }
