@@ -44,8 +44,8 @@ namespace Infra.KP.Techniczne
                 OknaDialogowe.BrakUprawnieniaDoFunkcji();
                 return;
             }
-            var frm = new FrmRaportOperacjiDlaOsob(upr, this);
-            frm.ShowDialog();
+            using (var frm = new FrmRaportOperacjiDlaOsob(upr, this))
+                frm.ShowDialog();
         }
 
         [InfraExecutable("Infra", "TECHNICZNE - GC")]
@@ -63,8 +63,8 @@ namespace Infra.KP.Techniczne
         [InfraExecutable("Infra", "TECHNICZNE - TEST")]
         public void TestGrid()
         {
-            var frm = new FrmTestGrid(upr);
-            frm.ShowDialog();
+            using (var frm = new FrmTestGrid(upr))
+                frm.ShowDialog();
         }
     }
 }
