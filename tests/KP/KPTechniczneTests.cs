@@ -51,6 +51,17 @@ namespace Infra.Tests.KP
             Assert.Equal("Raport operacji wykonanych dla wybranych osób", TytulOkna<FrmRaportOperacjiDlaOsob>(typeof(CntrlTechniczne), "KPRaportOperacjiWykonanychDlaOsob"));
         }
 
+        /// <summary>Okno dopisywania algorytmu otwiera się bez wybranego sposobu sumowania: nowa definicja nie bierze po cichu pierwszego.</summary>
+        [Fact]
+        public void DopisanieAlgorytmu_ZMenu_SposobSumowaniaNiewybrany()
+        {
+            Assert.Equal("-1|", TytulOkna<FrmKPAlgorytmyDM>(typeof(Infra.KP.Slowniki.CntrlKPAlgorytmy), "TestOknaDM", okno =>
+            {
+                ComboBox sposob = (ComboBox)okno.Controls.Find("cmbSposobSumowania", true).Single();
+                return new[] { sposob.SelectedIndex + "|" + sposob.SelectedValue };
+            }));
+        }
+
         [Fact]
         public void RaportOperacji_BezUprawnieniaLOG_Odmawia()
         {

@@ -38,10 +38,6 @@ namespace Infra.KP.Techniczne
 
                 this.kodSkladnikaAlgorytmu = kodSkladnikaAlgorytmu;
 
-                // Starts the summing method with no selection before the list is bound, so a new
-                // definition does not silently take the first method.
-                cmbSposobSumowania.SelectedIndex = -1;
-
                 bdsSposobSumowania.DataSource = new BindingList<KodOpis>(new KodOpis[] { SposobSumowaniaBiezacaLista, SposobSumowaniaObrachunkowyMc, SposobSumowaniaWypłatyMc  , SposobSumowaniaNaleznyMc});
             }
             #endregion
@@ -406,6 +402,10 @@ namespace Infra.KP.Techniczne
 
             private void FrmKPAlgorytmyDM_Load(object sender, EventArgs e)
             {
+                // Starts the summing method with no selection once the window binds its list
+                // (binding selects the first item), so a new definition does not silently take
+                // the first method.
+                cmbSposobSumowania.SelectedIndex = -1;
             }
 
             private void FrmKPAlgorytmyDM_Shown(object sender, EventArgs e)
@@ -816,13 +816,16 @@ namespace Infra.KP.Techniczne
 
             /// <summary>
             /// Replaces the current selection, or inserts at the caret, with the mnemonic. Setting
-            /// Text moves the caret, so the collapse on close uses the new SelectionStart.
+            /// Text moves the caret, so it is placed after the mnemonic, and the collapse on close
+            /// uses the new SelectionStart.
             /// </summary>
             private void popWstawMnemonik_WstawMnemonik(object sender, MnemonikEventArgs e)
             {
                 var tekst = txtWagaAlgorytmu.Text;
+                var poczatek = txtWagaAlgorytmu.SelectionStart;
                 var nowytekst = tekst.Substring(0, txtWagaAlgorytmu.SelectionStart) + e.Mnemonik + tekst.Substring(txtWagaAlgorytmu.SelectionStart + txtWagaAlgorytmu.SelectionLength);
                 txtWagaAlgorytmu.Text = nowytekst;
+                txtWagaAlgorytmu.SelectionStart = poczatek + e.Mnemonik.Length;
             }
 
         #endregion
