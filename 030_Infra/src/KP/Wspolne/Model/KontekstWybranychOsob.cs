@@ -124,6 +124,10 @@ namespace Infra.KP.Wspolne.Model
                     {
                         wybranaOsobaIndex = listaOsob.Length - 1;
                     }
+                    if (wybranaOsobaIndex < 0 && LiczbaOsob > 0)
+                    {
+                        wybranaOsobaIndex = 0;
+                    }
 
                     // The old contract belongs to the previous list, so it is dropped before a new
                     // proposal is made.
@@ -142,9 +146,9 @@ namespace Infra.KP.Wspolne.Model
         {
             get
             {
-                // Throws when the list is null; the index setter and WybranaOsoba both go through
+                // Counts a null list as empty; the index setter and WybranaOsoba both go through
                 // this.
-                return ListaWybranychOsob.Length;
+                return ListaWybranychOsob == null ? 0 : ListaWybranychOsob.Length;
             }
         }
 
