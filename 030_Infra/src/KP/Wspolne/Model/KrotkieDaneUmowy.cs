@@ -70,8 +70,7 @@ namespace Infra.KP.Wspolne.Model
         }
 
         /// <summary>
-        /// Compares every field, while GetHashCode is not overridden, so equal instances can hash
-        /// differently in dictionaries or sets.
+        /// Compares every field; GetHashCode uses a subset of them, so equal instances hash alike.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -91,6 +90,18 @@ namespace Infra.KP.Wspolne.Model
                     du.TypUmowy == TypUmowy;
             }
             return false;
+        }
+
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + NrEwid;
+                hash = hash * 31 + (NrUmowy != null ? NrUmowy.GetHashCode() : 0);
+                hash = hash * 31 + TypUmowy.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
