@@ -416,7 +416,7 @@ namespace Infra.KP.Wspolne.Widok
 
         private void rodzajeUmówOPracęToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            CtrlKPSlUmowy.DajUchwyt(null).WywolanieRodzajeUmowOPrace();
+            CtrlKPSlUmowy.DajUchwyt(this.yo.Uprawnienia).WywolanieRodzajeUmowOPrace();
         }
 
         private void rodzajeUmówCywilnoprawnychToolStripMenuItem_Click(object sender, System.EventArgs e)
