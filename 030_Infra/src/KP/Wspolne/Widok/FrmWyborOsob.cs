@@ -50,7 +50,7 @@ namespace Infra.KP.Wspolne.Widok
         private void WczytajStruktureOrg()
         {
             // If no default company data exist, the user is shown the company dictionary once and
-            // the lookup is repeated. If it is still null, the following naSkrFirmy access throws.
+            // the lookup is repeated. If it is still null, the structure tree is not loaded.
             var xFirmaCechy = GarmeTor.DaneFirmy.CntrlDaneFirmy.DajDomyslneXFirmaCechy();
             if (xFirmaCechy == null)
             {
@@ -58,6 +58,8 @@ namespace Infra.KP.Wspolne.Widok
                     "Brak danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 GarmeTor.DaneFirmy.CntrlDaneFirmy.DajUchwyt(upr).PokazSlownik();
                 xFirmaCechy = GarmeTor.DaneFirmy.CntrlDaneFirmy.DajDomyslneXFirmaCechy();
+                if (xFirmaCechy == null)
+                    return;
             }
 
             var okres = CntrlXOkresy.okresFirmy.okresO;
@@ -311,7 +313,7 @@ namespace Infra.KP.Wspolne.Widok
 
         private void rodzajeUmówOPracęToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CtrlKPSlUmowy.DajUchwyt(null).WywolanieRodzajeUmowOPrace();
+            CtrlKPSlUmowy.DajUchwyt(upr).WywolanieRodzajeUmowOPrace();
         }
 
         private void rodzajeUmówCywilnoprawnychToolStripMenuItem_Click(object sender, EventArgs e)
