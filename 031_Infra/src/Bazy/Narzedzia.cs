@@ -132,9 +132,10 @@ namespace Infra.Bazy
                         case SqlDbType.Money:
                         case SqlDbType.Real:
                             val = parm.SqlValue.ToString();
-                            // Precision and scale are appended, e.g. Decimal(18, 2), for all four
-                            // types in this group.
-                            type += "(" + parm.Precision.ToString() + ", " + parm.Scale.ToString() + ")";
+                            // Precision and scale are appended, e.g. Decimal(18, 2), for Decimal
+                            // only in this group.
+                            if (parm.SqlDbType == SqlDbType.Decimal)
+                                type += "(" + parm.Precision.ToString() + ", " + parm.Scale.ToString() + ")";
                             break;
 
                         case SqlDbType.Binary:
