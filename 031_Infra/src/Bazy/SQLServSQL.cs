@@ -131,7 +131,7 @@ namespace Infra.Bazy
         {
             lock (cmd)
             {
-                bool bOpen = true;
+                bool bOpen = cnn.State != ConnectionState.Open;
                 ConnectionState csPrevCnxCmd = cnn.State;
 
                 try
@@ -215,7 +215,7 @@ namespace Infra.Bazy
 
             lock(cmd)
             {
-                bool bOpen = true;
+                bool bOpen = cnn.State != ConnectionState.Open;
                 ConnectionState csPrevCnxCmd = cnn.State;
 
                 try
@@ -299,7 +299,7 @@ namespace Infra.Bazy
 
             lock(cmd)
             {
-                bool        bOpen   = true;
+                bool        bOpen   = cnn.State != ConnectionState.Open;
                 ConnectionState     csPrevCnxCmd = cnn.State;
 
                 try
@@ -381,7 +381,7 @@ namespace Infra.Bazy
 
             lock(cmd)
             {
-                bool        bOpen   = true;
+                bool        bOpen   = cnn.State != ConnectionState.Open;
                 ConnectionState     csPrevCnxCmd = cnn.State;
 
                 try
@@ -482,7 +482,7 @@ namespace Infra.Bazy
             lock(cmd)
             {
                 ConnectionState csPrevCnxCmd = cnn.State;
-                bool bOpen = true;
+                bool bOpen = cnn.State != ConnectionState.Open;
 
                 try
                 {
@@ -793,7 +793,7 @@ namespace Infra.Bazy
         {
             lock (cmd)
             {
-                bool        bOpen   = true;
+                bool        bOpen   = cnn.State != ConnectionState.Open;
                 ConnectionState     csPrevCnxCmd = cnn.State;
 
                 try
@@ -847,9 +847,9 @@ namespace Infra.Bazy
                 else
                     OpenConnection(cnn);
 
-                // The bulk copy is built from the connection alone with no transaction argument,
-                // so it does not enlist in the transaction held in tra.
-                using( SqlBulkCopy bulkCopy = new SqlBulkCopy(cnn) )
+                // The bulk copy is given the transaction held in tra, which is null when no
+                // transaction is open.
+                using( SqlBulkCopy bulkCopy = new SqlBulkCopy(cnn, SqlBulkCopyOptions.Default, tra) )
                 {
                     bulkCopy.DestinationTableName = nazwaTabeliWBazie;
                     // Columns are mapped by ordinal by default. The DataTable column order must
@@ -912,7 +912,7 @@ namespace Infra.Bazy
         {
             lock( cmd )
             {
-                bool        bOpen   = true;
+                bool        bOpen   = cnn.State != ConnectionState.Open;
                 ConnectionState     csPrevCnxCmd = cnn.State;
 
                 try
@@ -986,7 +986,7 @@ namespace Infra.Bazy
 
             lock (cmd)
             {
-                bool bOpen = true;
+                bool bOpen = cnn.State != ConnectionState.Open;
                 ConnectionState csPrevCnxCmd = cnn.State;
 
                 try
@@ -1061,7 +1061,7 @@ namespace Infra.Bazy
 
             lock (cmd)
             {
-                bool bOpen = true;
+                bool bOpen = cnn.State != ConnectionState.Open;
                 ConnectionState csPrevCnxCmd = cnn.State;
 
                 try
@@ -1138,7 +1138,7 @@ namespace Infra.Bazy
 
             lock (cmd)
             {
-                bool        bOpen   = true;
+                bool        bOpen   = cnn.State != ConnectionState.Open;
                 ConnectionState     csPrevCnxCmd = cnn.State;
 
                 try
@@ -1216,7 +1216,7 @@ namespace Infra.Bazy
 
             lock (cmd)
             {
-                bool        bOpen   = true;
+                bool        bOpen   = cnn.State != ConnectionState.Open;
                 ConnectionState     csPrevCnxCmd = cnn.State;
 
                 try
@@ -1565,10 +1565,10 @@ namespace Infra.Bazy
 
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
 
-                    // Unlike the sibling overloads, the table stays in the temporary DataSet here.
-                    // dt.DataSet is therefore non-null on return, and adding it to another DataSet
-                    // will throw.
+                    // Detached afterwards, like the sibling overloads, so the caller gets a
+                    // stand-alone table.
                     da.Fill(ds, dt.TableName);
+                    ds.Tables.Remove(dt.TableName);
                 }
                 finally
                 {
@@ -1590,7 +1590,7 @@ namespace Infra.Bazy
             lock (cmd)
             {
                 cmd.CommandTimeout   = nSekundNaPolaczenie;
-                bool        bOpen   = true;
+                bool        bOpen   = cnn.State != ConnectionState.Open;
                 ConnectionState     csPrevCnxCmd = cnn.State;
 
                 try
@@ -1703,14 +1703,13 @@ namespace Infra.Bazy
                     switch( (DbType) parametry[i * 3 + 1] )
                     {
                         case DbType.AnsiString:
-                            // A size of 0 becomes 1 for variable-length types. A size of 0 would
-                            // otherwise let the value's own length decide it, and this keeps the
-                            // declared length explicit.
-                            param = new SqlParameter( "@" + i.ToString(), SqlDbType.VarChar, size == 0 ? 1 : size );
+                            // For string types a size of 0 lets the value's own length decide it.
+                            // The binary types below turn a size of 0 into 1.
+                            param = new SqlParameter( "@" + i.ToString(), SqlDbType.VarChar, size );
                             param.Value = parametry[i * 3];
                             break;
                         case DbType.AnsiStringFixedLength:
-                            param = new SqlParameter( "@" + i.ToString(), SqlDbType.Char, size == 0 ? 1 : size );
+                            param = new SqlParameter( "@" + i.ToString(), SqlDbType.Char, size );
                             param.Value = parametry[i * 3];
                             break;
                         case DbType.Binary:
@@ -1821,11 +1820,11 @@ namespace Infra.Bazy
                             param.Scale = ((Paczka)parametry[i * 3]).scale;
                             break;
                         case DbType.String:
-                            param = new SqlParameter("@" + i.ToString(), SqlDbType.NVarChar, size == 0 ? 1 : size);
+                            param = new SqlParameter("@" + i.ToString(), SqlDbType.NVarChar, size);
                             param.Value = parametry[i * 3];
                             break;
                         case DbType.StringFixedLength:
-                            param = new SqlParameter("@" + i.ToString(), SqlDbType.NChar, size == 0 ? 1 : size);
+                            param = new SqlParameter("@" + i.ToString(), SqlDbType.NChar, size);
                             param.Value = parametry[i * 3];
                             break;
                         case DbType.UInt16:
