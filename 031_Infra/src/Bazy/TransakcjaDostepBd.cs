@@ -56,8 +56,14 @@ namespace Infra.Bazy
             // was requested.
             if (zamykacTransakcje)
             {
-                baza.ZamknijTransakcje(zatwierdzicTransakcje);
-                baza.ZamknijPolaczenie();
+                try
+                {
+                    baza.ZamknijTransakcje(zatwierdzicTransakcje);
+                }
+                finally
+                {
+                    baza.ZamknijPolaczenie();
+                }
             }
         }
     }
