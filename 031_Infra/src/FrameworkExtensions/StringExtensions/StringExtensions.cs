@@ -208,7 +208,7 @@ namespace Infra.FrameworkExtensions.StringExtensions
                     p_list.Clear();
                     if (p_od != "")
                     {
-                        while (r.ReadLine().Trim() != p_od && !r.EndOfStream) ;
+                        while (!r.EndOfStream && r.ReadLine().Trim() != p_od) ;
                     }
 
                     string s;
