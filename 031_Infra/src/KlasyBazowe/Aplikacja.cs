@@ -12,6 +12,7 @@ namespace Infra.KlasyBazowe
         private static Aplikacja _app;
         private static Uprawnienia _upr;
         private static Dictionary<string, string > ThreadMapper = new Dictionary<string, string>();
+        private static readonly object _threadMapperLock = new object();
         public static Aplikacja App
         {
             get
@@ -28,7 +29,10 @@ namespace Infra.KlasyBazowe
 
         public static void AddMapping(string login, string tid)
         {
-            ThreadMapper.Add(tid, login);
+            lock (_threadMapperLock)
+            {
+                ThreadMapper.Add(tid, login);
+            }
         }
         public static void RemoveMapping()
         {
@@ -36,7 +40,10 @@ namespace Infra.KlasyBazowe
             if (principal != null && principal.Identity != null)
             {
                 string tid = principal.Identity.Name;
-                if (ThreadMapper.ContainsKey(tid)) ThreadMapper.Remove(tid);
+                lock (_threadMapperLock)
+                {
+                    if (ThreadMapper.ContainsKey(tid)) ThreadMapper.Remove(tid);
+                }
             }
         }
         public bool IsWebApp
@@ -66,7 +73,11 @@ namespace Infra.KlasyBazowe
                         var t = System.Threading.Thread.CurrentPrincipal;
                         if (t != null && t.Identity != null)
                         {
-                            string login = ThreadMapper[t.Identity.Name];
+                            string login;
+                            lock (_threadMapperLock)
+                            {
+                                login = ThreadMapper[t.Identity.Name];
+                            }
                             return new Uprawnienia(_upr, _upr.DajDostepBd().DajConnectionString(), login, _upr.DajOpisUzytkownika(login));
                         }
                         return null;
