@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Infra.Bazy;
+using Infra.Enums;
 using Infra.WebAPI.Client;
 using Newtonsoft.Json;
 
@@ -37,8 +38,25 @@ namespace Infra.KlasyBazowe
                 return Aplikacja.App.Upr;
             }
         }
+        // A server serves each request on its own thread (Aplikacja.Upr maps the thread to its
+        // login), so there the transaction belongs to the thread; a remote client never opens one
+        // (its models hand the call on to the server first).
+        [ThreadStatic]
+        static SqlTransaction _tranWatek;
+        static SqlTransaction _tran;
         [JsonIgnoreAttribute]
-        protected static SqlTransaction Tran { get; set; }
+        protected static SqlTransaction Tran
+        {
+            get
+            {
+                return Aplikacja.WorkMode == WorkModeEnum.RemoteServer ? _tranWatek : _tran;
+            }
+            set
+            {
+                if (Aplikacja.WorkMode == WorkModeEnum.RemoteServer) _tranWatek = value;
+                else _tran = value;
+            }
+        }
 
         static string cnstr = "";
         protected static string CnStr
