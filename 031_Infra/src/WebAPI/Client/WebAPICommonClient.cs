@@ -29,6 +29,7 @@ namespace Infra.WebAPI.Client
             int i = 1;
             do
             {
+                if (i >= t.FrameCount) throw new EntryPointNotFoundException("Nie odnaleziono metody");
                 mb = t.GetFrame(i).GetMethod();
                 if (i > 100) throw new EntryPointNotFoundException("Nie odnaleziono metody");
                 i++;
@@ -59,14 +60,15 @@ namespace Infra.WebAPI.Client
             HttpClient client = Common.GetERPHttpClient();
             try
             {
-                HttpResponseMessage response = client.PostAsJsonAsync("/api/CommonServer", d).Result;
+                HttpResponseMessage response = await client.PostAsJsonAsync("/api/CommonServer", d).ConfigureAwait(false);
                 if (response.IsSuccessStatusCode)
                 {
                     return (T)JsonConvert.DeserializeObject(await response.Content.ReadAsStringAsync().ConfigureAwait(false), returnType);
                 }
                 else
                 {
-                    await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    string blad = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new HttpRequestException($"{(int)response.StatusCode} {response.ReasonPhrase}: {blad}");
                 }
             }
             finally
