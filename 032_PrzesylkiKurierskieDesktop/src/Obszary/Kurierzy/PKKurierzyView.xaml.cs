@@ -28,7 +28,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Kurierzy
         {
             get
             {
-                return () =>
+                return async () =>
                 {
                     var vm = (PrzesylkiKurierskie.Obszary.Kurierzy.PKKurierzyViewModel)this.DataContext;
                     PrzesylkiKurierskie.Obszary.Kurierzy.PKKurierzy newOrModEnt = null;
@@ -39,9 +39,8 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Kurierzy
                     if (pKKurierzyDMView.DaneWprowadzonePKKurierzy != null)
                         newOrModEnt = pKKurierzyDMView.DaneWprowadzonePKKurierzy;
 
-                   // Wait blocks the UI thread until the reload finishes. The reload must not need
-                   // this thread to complete.
-                   this.LoadData(newOrModEnt).Wait();
+                   // The reload is awaited, so the UI thread stays free while it runs.
+                   await this.LoadData(newOrModEnt);
                 };
             }
         }
@@ -83,7 +82,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Kurierzy
         {
             get
             {
-                return () =>
+                return async () =>
                 {
                     PrzesylkiKurierskie.Obszary.Kurierzy.PKKurierzy newOrModEnt = ((PrzesylkiKurierskie.Obszary.Kurierzy.PKKurierzyViewModel)this.DataContext).SelectedItem;
                     PKKurierzyDMView pKKurierzyDMView = new PKKurierzyDMView(newOrModEnt);
@@ -91,7 +90,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Kurierzy
                     pKKurierzyDMView.ShowDialog();
                     if (pKKurierzyDMView.DaneWprowadzonePKKurierzy != null)
                         newOrModEnt = pKKurierzyDMView.DaneWprowadzonePKKurierzy;
-                    this.LoadData(newOrModEnt).Wait();
+                    await this.LoadData(newOrModEnt);
                 };
             }
         }
