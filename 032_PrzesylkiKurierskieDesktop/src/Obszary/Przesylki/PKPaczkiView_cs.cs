@@ -72,7 +72,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki // <summary>Przestrzeń 
     {
       get
       {
-        return (() =>
+        return (async () =>
         {
           PKPaczkiViewModel dm = (PKPaczkiViewModel)this.DataContext;
           PKPaczki ent = null;
@@ -94,8 +94,8 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki // <summary>Przestrzeń 
             ent = dlg.DaneWprowadzonePKPaczki;
             }
           // After the dialog the list is reloaded and the saved parcel selected; on cancel ent
-          // stays null. Wait blocks the UI thread until loading ends.
-          LoadData(ent).Wait();
+          // stays null. Loading is awaited without blocking the UI thread.
+          await LoadData(ent);
         }
         );
       }
@@ -105,7 +105,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki // <summary>Przestrzeń 
     {
       get
       {
-        return (() =>
+        return (async () =>
         {
           PKPaczkiViewModel dm = (PKPaczkiViewModel)this.DataContext;
           // Editing starts from the grid's selected item, which may be null, in which case the
@@ -128,7 +128,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki // <summary>Przestrzeń 
           }
           // Reloads and reselects the saved parcel, or the previously selected one if the edit was
           // cancelled.
-          LoadData(ent).Wait();
+          await LoadData(ent);
         }
         );
       }
