@@ -59,7 +59,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
 		{
 			get
 			{
-				return () =>
+				return async () =>
 				{
 					PKPakunkiViewModel vm = (PKPakunkiViewModel)this.DataContext;
 					PKPakunki zaznaczPozycje = null;
@@ -74,7 +74,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
 					// Reloads with the entry returned by the dialog selected; if the dialog
 					// returns nothing, Add reloads with no selection and Edit keeps the previously
 					// selected item.
-					LoadData(zaznaczPozycje).Wait();
+					await LoadData(zaznaczPozycje);
 				};
 			}
 		}
@@ -83,7 +83,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
 		{
 			get
 			{
-				return () =>
+				return async () =>
 				{
 					PKPakunki zaznaczPozycje = ((PKPakunkiViewModel)this.DataContext).SelectedItem;
 
@@ -94,7 +94,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
 					if (w.DaneWprowadzonePKPakunki != null)
 						zaznaczPozycje = w.DaneWprowadzonePKPakunki;
 
-					LoadData(zaznaczPozycje).Wait();
+					await LoadData(zaznaczPozycje);
 				};
 			}
 		}
