@@ -102,7 +102,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
         {
             get
             {
-                return delegate ()
+                return async delegate ()
                 {
                     PKPrzesylkiViewModel vm = ((PKPrzesylkiViewModel)DataContext);
                     PKPrzesylki ent = null;
@@ -125,7 +125,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
                     }
                     // Reloading with ent reselects the new shipment; if the dialog returned
                     // nothing, ent is still null.
-                    LoadData(ent).Wait();
+                    await LoadData(ent);
                     // After a saved shipment, the user goes straight on to entering its parcels.
                     PostBtnAddExecute(ent);
                 };
@@ -155,7 +155,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
         {
             get
             {
-                return delegate ()
+                return async delegate ()
                 {
                     var vm = ((PKPrzesylkiViewModel)DataContext);
                     var ent = vm.SelectedItem;
@@ -176,7 +176,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
                         // reload keeps it selected.
                         ent = view.DaneWprowadzonePKPrzesylki;
                     }
-                    LoadData(ent).Wait();
+                    await LoadData(ent);
                 };
             }
         }
@@ -282,7 +282,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
         #region Nawigacje obowiazkowe
 
         //button używa jako obowiązkowej nawigacji
-        private void ExecuteBtnPaczkiExecute()
+        private async void ExecuteBtnPaczkiExecute()
         {
             var viewModel = ((PKPrzesylkiViewModel)DataContext);
             // With no row selected the button does nothing.
@@ -292,7 +292,7 @@ namespace PrzesylkiKurierskie.Desktop.Obszary.Przesylki
                 var view = new PKPaczkiView(ent.ID) { Owner = this as Window };
                 view.ShowDialog();
                 // Reload after the parcels window so changes show and the shipment stays selected.
-                LoadData(ent).Wait();
+                await LoadData(ent);
             }
         }
 
