@@ -10,7 +10,7 @@ namespace PrzesylkiKurierskie.Desktop.Selectors
     {
         /// <summary>
         /// Builds a template from XAML text at run time for each setting, picked by TypDanych. Only
-        /// "BOOL" and "SLOWNIK" have markup, so any other type parses an empty string. Items that
+        /// "BOOL" and "SLOWNIK" have markup, so any other type gets null. Items that
         /// are not PKUstawienia get null, which leaves the default template in place.
         /// </summary>
         public override DataTemplate SelectTemplate(object item, DependencyObject container)
@@ -56,6 +56,8 @@ namespace PrzesylkiKurierskie.Desktop.Selectors
 </DataTemplate>";
                     break;
                 }
+                if (template.Length == 0)
+                    return default;
                 // The prefixes registered here must cover every prefix used in the template
                 // strings ("c" for the Infra controls). Without them, parsing the text fails.
                 ParserContext context = new ParserContext();
