@@ -82,5 +82,14 @@ namespace Infra.Tests.PrzesylkiKurierskie
             Assert.Contains("10:00-14:00", pl.Value);
             Assert.True(de.HasErrors);
         }
+
+        [Fact]
+        public async Task DostepnoscKuriera_BezDanychIntegracji_BladZamiastWyjatku()
+        {
+            // Danych firmy kurierskiej nie ma skąd wczytać (SqlClient bez SQL Servera): wynik błędu, nie wyjątek.
+            Result<string[]> wynik = await DPD.SprawdzDostepnoscKuriera("PL", "02-274");
+            Assert.True(wynik.HasErrors);
+            Assert.Equal("Nie udało się pobrać danych integracji DPD", wynik.ErrorText);
+        }
     }
 }

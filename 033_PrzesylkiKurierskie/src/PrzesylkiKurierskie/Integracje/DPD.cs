@@ -8,6 +8,7 @@ using PrzesylkiKurierskie.Obszary.Przesylki;
 using PrzesylkiKurierskie.Obszary.App;
 using PrzesylkiKurierskie.Obszary.Kurierzy;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using GarmeTor.Obszary.Dokumenty;
 
 namespace PrzesylkiKurierskie.Integracje
@@ -31,6 +32,7 @@ namespace PrzesylkiKurierskie.Integracje
         /// <returns>Dokument do wydruku w formacie PDF zawierający listy przewozowe dla przekazanych przesyłek</returns>
         public static async Task<Result<GarmeTor.Obszary.Dokumenty.DokDokumenty>> NadajPrzesylki(PKPrzesylki[] przesylki, bool krajowe)
         {
+            DPDPackageObjServicesClient sp = null;
             // Any exception, including parse errors and service faults, ends up as a "Nieokreślony
             // błąd" result and is never thrown to the caller.
             try
@@ -50,7 +52,7 @@ namespace PrzesylkiKurierskie.Integracje
                 // Sprawdzamy, czy kod pocztowy pod którym ma się znaleźć przesyłka jest zgodny z krajowym kodem DPD i możliwy do zinterpretowania
 
                 // Sprawdzamy kody pocztowe nadawców i odbiorców.
-                DPDPackageObjServicesClient sp = new DPDPackageObjServicesClient();
+                sp = new DPDPackageObjServicesClient();
 
                 // Every sender and receiver postcode is checked before any number is requested.
                 // The first invalid code stops the whole batch, and nothing is registered with the
@@ -131,6 +133,10 @@ namespace PrzesylkiKurierskie.Integracje
                 // The exception is kept in the result so the caller can still inspect it.
                 return Result<DokDokumenty>.Error("Nieokreślony błąd", "", ex);
             }
+            finally
+            {
+                ZamknijKlienta(sp);
+            }
         }
 
         /// <summary>
@@ -141,6 +147,7 @@ namespace PrzesylkiKurierskie.Integracje
         /// <returns>Dokument do wydruku w formacie PDF zawierający protokoły przekazania dla przesyłek</returns>
         public static async Task<Result<DokDokumenty>> PobierzProtokoly(PKPrzesylki[] przesylki, bool krajowe)
         {
+            DPDPackageObjServicesClient sp = null;
             // Exceptions from GenerateProtocol, such as an empty selection or an unparsable
             // package id, are caught here and returned as the generic error.
             try
@@ -187,7 +194,7 @@ namespace PrzesylkiKurierskie.Integracje
                 //---------------------------------------------------------------
 
                 // Nawiązujemy połączenie z klientem usług
-                DPDPackageObjServicesClient sp = new DPDPackageObjServicesClient();
+                sp = new DPDPackageObjServicesClient();
 
                 // Jeżeli przesyłki są krajowe, pobieramy protokoły przekazania przesyłek krajowych
                 if (krajowe)
@@ -206,11 +213,32 @@ namespace PrzesylkiKurierskie.Integracje
             {
                 return Result<DokDokumenty>.Error("Nieokreślony błąd", "", ex);
             }
+            finally
+            {
+                ZamknijKlienta(sp);
+            }
         }
 
         #endregion
 
         #region Prywatne
+
+        private static void ZamknijKlienta(DPDPackageObjServicesClient sp)
+        {
+            if (sp == null)
+                return;
+            try
+            {
+                if (sp.State == System.ServiceModel.CommunicationState.Faulted)
+                    sp.Abort();
+                else
+                    sp.Close();
+            }
+            catch
+            {
+                sp.Abort();
+            }
+        }
 
         private static async Task<Result<bool>> SprawdzKodPocztowy(DPDPackageObjServicesClient sp, authDataV1 auth, string kod, string kodKraju)
         {
@@ -258,6 +286,8 @@ namespace PrzesylkiKurierskie.Integracje
         {
             // Pobieramy uwierzytelnienie dla integracji DPD
             authDataV1 authData = await GetAuth();
+            if (authData == null)
+                return Result<String[]>.Error("Nie udało się pobrać danych integracji DPD");
 
             // Jeżeli dane authData dotyczyłoby danych dostępowych integracji demo, wtedy wykonujemy funkcje z klasy DPD_DEMO
             if (authData.masterFidSpecified &&authData.masterFid == 1495)
@@ -267,8 +297,15 @@ namespace PrzesylkiKurierskie.Integracje
 
             //Przechodzimy do właściwej realizacji połączenia z WSDL DPD
             DPDPackageObjServicesClient sp = new DPDPackageObjServicesClient();
-            // The hyphen is removed from the postcode before the availability query.
-            return await CheckCourierAvailable(sp, authData, kodKraju, kodPocztowy.Replace("-", ""));
+            try
+            {
+                // The hyphen is removed from the postcode before the availability query.
+                return await CheckCourierAvailable(sp, authData, kodKraju, kodPocztowy.Replace("-", ""));
+            }
+            finally
+            {
+                ZamknijKlienta(sp);
+            }
         }
 
         /// <summary>
@@ -297,6 +334,8 @@ namespace PrzesylkiKurierskie.Integracje
             authDataV1 authData = await GetAuth();
 
             // Jeżeli dane authData dotyczyłoby danych dostępowych integracji demo, wtedy wykonujemy funkcje z klasy DPD_DEMO
+            if (authData == null)
+                return Result<bool>.Error("Nie udało się pobrać danych integracji DPD");
             if (authData.masterFidSpecified && authData.masterFid == 1495)
             {
                 return await DPD_DEMO.ZamowKuriera(protokoly, komentarz,
@@ -305,11 +344,18 @@ namespace PrzesylkiKurierskie.Integracje
             }
 
             DPDPackageObjServicesClient sp = new DPDPackageObjServicesClient();
-            // The postcode is stripped of its hyphen here. The other address fields are passed on
-            // as given.
-            return await CourierPickupCall(sp, authData, protokoly, komentarz,
-            firma, email, telefon, osoba, adres,
-            miasto, kraj, kodPocztowy.Replace("-", ""), data, czasOd, czasDo, krajowe);
+            try
+            {
+                // The postcode is stripped of its hyphen here. The other address fields are passed on
+                // as given.
+                return await CourierPickupCall(sp, authData, protokoly, komentarz,
+                firma, email, telefon, osoba, adres,
+                miasto, kraj, kodPocztowy.Replace("-", ""), data, czasOd, czasDo, krajowe);
+            }
+            finally
+            {
+                ZamknijKlienta(sp);
+            }
         }
         #endregion
 
@@ -389,7 +435,7 @@ namespace PrzesylkiKurierskie.Integracje
             Result<PKKurierzy> init = await Init();
             // Returns null when the courier settings cannot be read. Callers read
             // masterFidSpecified on this value straight away.
-            if(init.OK)
+            if(init.OK && init.Value != null)
             {
                 int parDodat = 0;
                 authDataV1 authData = new authDataV1();
@@ -492,15 +538,15 @@ namespace PrzesylkiKurierskie.Integracje
                 {
                     // Towrzymy obiekt wymiarowy dla paczki o numerze i
                     parcelOpenUMLFeV1 parcel = new parcelOpenUMLFeV1();
-                    // ToString follows the current culture, so the decimal separator sent depends
-                    // on the machine's regional settings. The same applies to weight.
-                    parcel.sizeX = _przesyłka.PaczkiPrzesylkiCollection[i].Szerokosc.ToString();
-                    parcel.sizeY = _przesyłka.PaczkiPrzesylkiCollection[i].Wysokosc.ToString();
-                    parcel.sizeZ = _przesyłka.PaczkiPrzesylkiCollection[i].Glebokosc.ToString();
+                    // Sizes and weight are formatted with the invariant culture, so the decimal
+                    // separator does not depend on the machine's regional settings.
+                    parcel.sizeX = _przesyłka.PaczkiPrzesylkiCollection[i].Szerokosc.ToString(CultureInfo.InvariantCulture);
+                    parcel.sizeY = _przesyłka.PaczkiPrzesylkiCollection[i].Wysokosc.ToString(CultureInfo.InvariantCulture);
+                    parcel.sizeZ = _przesyłka.PaczkiPrzesylkiCollection[i].Glebokosc.ToString(CultureInfo.InvariantCulture);
                     parcel.content = _przesyłka.PaczkiPrzesylkiCollection[i].Zawartosc;
                     parcel.customerData1 = _przesyłka.PaczkiPrzesylkiCollection[i].CustData;
                     parcel.reference = _przesyłka.PaczkiPrzesylkiCollection[i].Ref;
-                    parcel.weight = _przesyłka.PaczkiPrzesylkiCollection[i].Waga.ToString();
+                    parcel.weight = _przesyłka.PaczkiPrzesylkiCollection[i].Waga.ToString(CultureInfo.InvariantCulture);
 
                     // wstawiamy obiekt do tablicy paczek obiektu przesyłki
                     p.parcels[i] = parcel;
@@ -656,7 +702,9 @@ namespace PrzesylkiKurierskie.Integracje
 
                         // Each shipment is saved on its own without a shared transaction, so a
                         // failure part-way leaves the earlier shipments flagged.
-                        await _p.Zmien(_p.ID);
+                        Result<PKPrzesylki> resZmien = await _p.Zmien(_p.ID);
+                        if (resZmien.HasErrors)
+                            return Result<DokDokumenty>.Error(resZmien.ErrorText, resZmien.ErrorExtra);
                     }
                 }
 
@@ -780,7 +828,9 @@ namespace PrzesylkiKurierskie.Integracje
                         _p.Oper = Aplikacja.App.Login;
                         _p.DataCzas = DateTime.Now;
                         // Zapisujemy zmiany przesyłki w bazie danych
-                        await _p.Zmien(_p.ID);
+                        Result<PKPrzesylki> resZmien = await _p.Zmien(_p.ID);
+                        if (resZmien.HasErrors)
+                            return Result<DokDokumenty>.Error(resZmien.ErrorText, resZmien.ErrorExtra);
                     }
                 }
                 return retVal;
@@ -883,7 +933,7 @@ namespace PrzesylkiKurierskie.Integracje
 
                 // Tworzymy tablicę paczek w tym przypadku, jeżeli rozpoczynamy wezwanie kuriera dla przesyłek zagranicznych
                 pakArr = protokoly.SelectMany(p => p.Przesylki)
-                    .Where(p => p.NadKraj != "PL")
+                    .Where(p => p.OdbKraj != "PL")
                     .SelectMany(p => p.PaczkiPrzesylkiCollection);
             }
             // Skoro doszliśmy dotąd to mamy już wszystko, poza stworzeniem obiektu do usługi sieciowej i ustawieniem parametrów.
@@ -1073,6 +1123,7 @@ namespace PrzesylkiKurierskie.Integracje
             // The order type follows krajowe, in the same way as the package selection above.
             pickupCallParam.orderTypeSpecified = true;
 
+            bool kurierWezwany = false;
             try
             { // Startujemy wniosek dotyczący wezwania kuriera
                 // Service faults are caught below and turn into the communication-error result.
@@ -1082,6 +1133,7 @@ namespace PrzesylkiKurierskie.Integracje
                 if (resp != null && resp.@return !=null &&  resp.@return.statusInfo.status == "OK")
                 {
                     // Jeżeli wykonanie zlecenia kuriera skończyło się pomyślnie i zwrócony wynik wskazuje na pomyślne zamówienie kuriera to oznaczamy wszystkie paczki w protokole jako zamówione w naszej bazie danych.
+                    kurierWezwany = true;
                     IEnumerable<PKPrzesylki> pkList = null;
 
                     if (krajowe)
@@ -1091,7 +1143,7 @@ namespace PrzesylkiKurierskie.Integracje
                     else
                     {
                         pkList =
-                            protokoly.SelectMany(p => p.Przesylki).Where(p => p.NadKraj != "PL");
+                            protokoly.SelectMany(p => p.Przesylki).Where(p => p.OdbKraj != "PL");
                     }
 
                     // Iterujemy po wszystkich przesyłkach z protokołów
@@ -1111,12 +1163,15 @@ namespace PrzesylkiKurierskie.Integracje
             }
             catch (Exception ex)
             {
-                // The exception is discarded. Control falls through to the error result below.
+                // Once the order was accepted, the exception is returned with that information.
+                // Otherwise control falls through to the error result below.
+                if (kurierWezwany)
+                    return Result<bool>.Error("Kurier został wezwany, ale nie zapisano zmian przesyłek", "", ex);
                 ex.ToString();
             }
 
-            // This error is returned both after a caught exception and after any response whose
-            // status is not "OK".
+            // This error is returned both after an exception raised before the order was accepted
+            // and after any response whose status is not "OK".
             if (krajowe)
             {
                 return Result<bool>.Error("Błędy komunikacyjne. Nie wezwano kuriera dla przesyłek krajowych");

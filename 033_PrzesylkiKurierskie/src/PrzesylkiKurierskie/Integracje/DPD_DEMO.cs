@@ -496,10 +496,11 @@ namespace PrzesylkiKurierskie.Integracje
                         przesylka.ListPrzewozowyPobrany = true;
                         przesylka.Oper = Infra.KlasyBazowe.Aplikacja.App.Login;
                         przesylka.DataCzas = DateTime.Now;
-                        // Each shipment is saved on its own, outside any transaction, and the
-                        // results are not checked, so one failed save does not change the returned
-                        // result.
-                        await przesylka.Zmien(przesylka.ID);
+                        // Each shipment is saved on its own, outside any transaction; a failed
+                        // save is returned as the error.
+                        var zmiana = await przesylka.Zmien(przesylka.ID);
+                        if (zmiana.HasErrors)
+                            return Infra.KlasyBazowe.Result<GarmeTor.Obszary.Dokumenty.DokDokumenty>.Error(zmiana.ErrorText, zmiana.ErrorExtra);
                     }
                 }
                 return retVal;
@@ -598,7 +599,9 @@ namespace PrzesylkiKurierskie.Integracje
                         p.KurierProtokol = ret.documentId;
                         p.Oper = Infra.KlasyBazowe.Aplikacja.App.Login;
                         p.DataCzas = DateTime.Now;
-                        await p.Zmien(p.ID);
+                        var zmiana = await p.Zmien(p.ID);
+                        if (zmiana.HasErrors)
+                            return Infra.KlasyBazowe.Result<GarmeTor.Obszary.Dokumenty.DokDokumenty>.Error(zmiana.ErrorText, zmiana.ErrorExtra);
                     }
                 }
                 return retVal;
@@ -659,7 +662,7 @@ namespace PrzesylkiKurierskie.Integracje
             }
             else
             {
-                paczki = protokoly.SelectMany(p => p.Przesylki).Where(p => p.NadKraj != "PL").SelectMany(p => p.PaczkiPrzesylkiCollection);
+                paczki = protokoly.SelectMany(p => p.Przesylki).Where(p => p.OdbKraj != "PL").SelectMany(p => p.PaczkiPrzesylkiCollection);
             }
 
             DPDDemoPackageService.dpdPickupCallParamsV3 parameters = new DPDDemoPackageService.dpdPickupCallParamsV3()
@@ -834,6 +837,7 @@ namespace PrzesylkiKurierskie.Integracje
                 parameters.orderType = DPDDemoPackageService.pickupCallOrderTypeDPPEnumV1.INTERNATIONAL;
             }
 
+            bool kurierWezwany = false;
             try
             {
                 DPDDemoPackageService.packagesPickupCallV4Response response =
@@ -844,6 +848,7 @@ namespace PrzesylkiKurierskie.Integracje
                     // communication error.
                     if (response.@return.statusInfo.status == "OK")
                     {
+                        kurierWezwany = true;
                         IEnumerable<PrzesylkiKurierskie.Obszary.Przesylki.PKPrzesylki> allprzes = null;
                         if (krajowe)
                         {
@@ -851,7 +856,7 @@ namespace PrzesylkiKurierskie.Integracje
                         }
                         else
                         {
-                            allprzes = protokoly.SelectMany(p => p.Przesylki).Where(p => p.NadKraj != "PL");
+                            allprzes = protokoly.SelectMany(p => p.Przesylki).Where(p => p.OdbKraj != "PL");
                         }
                         // Shipments are flagged as having a courier called only after the service
                         // confirms the order. Every matching shipment gets the same order number.
@@ -867,6 +872,9 @@ namespace PrzesylkiKurierskie.Integracje
             }
             catch (Exception e)
             {
+                // Once the order was accepted, the exception is returned with that information.
+                if (kurierWezwany)
+                    return Infra.KlasyBazowe.Result<bool>.Error("Kurier został wezwany, ale nie zapisano zmian przesyłek", "", e);
                 e.ToString();
             }
 
