@@ -125,7 +125,7 @@ namespace PrzesylkiKurierskie.Integracje
                 else // Dla przesyłek zagranicznych parametr sessionID jest przekazywany do następnej metody generowania listów przewozojwych
                 {
                     // Generujemy listy przewozowe dla przesyłek zagranicznych
-                    return await GenerateSpedLabels(sp, resNumbers.Value, authData, _Typ, _katLP, pToRegister.Where(p => p.NadKraj == "PL").ToArray(), krajowe);
+                    return await GenerateSpedLabels(sp, resNumbers.Value, authData, _Typ, _katLP, pToRegister.Where(p => p.OdbKraj != "PL").ToArray(), krajowe);
                 }
             }
             catch (Exception ex)
@@ -610,7 +610,9 @@ namespace PrzesylkiKurierskie.Integracje
                             Result<PKPaczki> res2 = await paczki[j].Zmien(paczki[j].ID, trn);
                             if (res2.HasErrors)
                             {
+                                System.Data.SqlClient.SqlConnection conn = trn.Connection;
                                 trn.Rollback();
+                                conn?.Close();
                                 return Result<Int64>.Error(res2.ErrorText, res2.ErrorExtra);
                             }
 
@@ -619,7 +621,9 @@ namespace PrzesylkiKurierskie.Integracje
                     }
 
                     // Commit happens only after every shipment and parcel has saved without error.
+                    System.Data.SqlClient.SqlConnection polaczenie = trn.Connection;
                     trn.Commit();
+                    polaczenie?.Close();
 
                     // W danym wywołaniu jedyną informacją, którą musimy uzyskać z tej funkcji to sessionId. Dalej parametr ten jest używany w wywołaniach generującyh druki listów przewozowych i protokołów.
                     return Result<Int64>.Success(generationResponse.SessionId);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -18,9 +19,10 @@ namespace PrzesylkiKurierskie.Integracje
         /// </summary>
         public static async System.Threading.Tasks.Task<Infra.KlasyBazowe.Result<GarmeTor.Obszary.Dokumenty.DokDokumenty>> NadajPrzesylki(PrzesylkiKurierskie.Obszary.Przesylki.PKPrzesylki[] przesylki, bool krajowe)
         {
+            DPDDemoPackageService.DPDPackageObjServicesClient sp = null;
             try
             {
-                DPDDemoPackageService.DPDPackageObjServicesClient sp = new DPDDemoPackageService.DPDPackageObjServicesClient();
+                sp = new DPDDemoPackageService.DPDPackageObjServicesClient();
                 DPDDemoPackageService.authDataV1 authData = await GetAuth();
                 foreach (PrzesylkiKurierskie.Obszary.Przesylki.PKPrzesylki przesylka in przesylki)
                 {
@@ -82,15 +84,19 @@ namespace PrzesylkiKurierskie.Integracje
                 }
                 else
                 {
-                    // This branch filters on sender country "PL" just as the domestic branch does,
-                    // so only shipments sent from PL are marked as downloaded, while the session
-                    // type is set to INTERNATIONAL.
-                    return await GenerateSpedLabels(sp, resL.Value, authData, typ, katLP, pToRegister.Where(p => p.NadKraj == "PL").ToArray(), false);
+                    // This branch marks shipments whose receiver country is not "PL" as downloaded,
+                    // the same split as the protocols below, while the session type is set to
+                    // INTERNATIONAL.
+                    return await GenerateSpedLabels(sp, resL.Value, authData, typ, katLP, pToRegister.Where(p => p.OdbKraj != "PL").ToArray(), false);
                 }
             }
             catch (Exception e)
             {
                 return Infra.KlasyBazowe.Result<GarmeTor.Obszary.Dokumenty.DokDokumenty>.Error("Nieokreślony błąd", "", e);
+            }
+            finally
+            {
+                if (sp != null) ZamknijKlienta(sp);
             }
         }
 
@@ -101,9 +107,10 @@ namespace PrzesylkiKurierskie.Integracje
         /// </summary>
         public static async System.Threading.Tasks.Task<Infra.KlasyBazowe.Result<GarmeTor.Obszary.Dokumenty.DokDokumenty>> PobierzProtokoly(PrzesylkiKurierskie.Obszary.Przesylki.PKPrzesylki[] przesylki, bool krajowe)
         {
+            DPDDemoPackageService.DPDPackageObjServicesClient sp = null;
             try
             {
-                DPDDemoPackageService.DPDPackageObjServicesClient sp = new DPDDemoPackageService.DPDPackageObjServicesClient();
+                sp = new DPDDemoPackageService.DPDPackageObjServicesClient();
                 DPDDemoPackageService.authDataV1 authData = await GetAuth();
                 //generowanie dokumentów i protokołów
                 var resTyp = await PrzesylkiKurierskie.Obszary.App.PKUstawienia.DajObiekt("DOK_TYP");
@@ -157,6 +164,10 @@ namespace PrzesylkiKurierskie.Integracje
                 return Infra.KlasyBazowe.Result<GarmeTor.Obszary.Dokumenty.DokDokumenty>.Error("Nieokreślony błąd", "",
                     e);
             }
+            finally
+            {
+                if (sp != null) ZamknijKlienta(sp);
+            }
         }
 
         /// <summary>
@@ -195,8 +206,15 @@ namespace PrzesylkiKurierskie.Integracje
             SprawdzDostepnoscKuriera(string kodKraju, string kodPocztowy)
         {
             DPDDemoPackageService.DPDPackageObjServicesClient sp = new DPDDemoPackageService.DPDPackageObjServicesClient();
-            DPDDemoPackageService.authDataV1 authData = await GetAuth();
-            return await CheckCourierAvailable(sp, authData, kodKraju, kodPocztowy.Replace("-", ""));
+            try
+            {
+                DPDDemoPackageService.authDataV1 authData = await GetAuth();
+                return await CheckCourierAvailable(sp, authData, kodKraju, kodPocztowy.Replace("-", ""));
+            }
+            finally
+            {
+                ZamknijKlienta(sp);
+            }
         }
 
         public static async System.Threading.Tasks.Task<Infra.KlasyBazowe.Result<bool>>
@@ -206,9 +224,28 @@ namespace PrzesylkiKurierskie.Integracje
                 string czasDo, bool krajowe)
         {
             DPDDemoPackageService.DPDPackageObjServicesClient sp = new DPDDemoPackageService.DPDPackageObjServicesClient();
-            DPDDemoPackageService.authDataV1 authData = await GetAuth();
-            return await CourierPickupCall(sp, authData, protokoly, komentarz, firma, email, telefon, osoba, adres,
-                miasto, kraj, kodPocztowy.Replace("-", ""), data, czasOd, czasDo, krajowe);
+            try
+            {
+                DPDDemoPackageService.authDataV1 authData = await GetAuth();
+                return await CourierPickupCall(sp, authData, protokoly, komentarz, firma, email, telefon, osoba, adres,
+                    miasto, kraj, kodPocztowy.Replace("-", ""), data, czasOd, czasDo, krajowe);
+            }
+            finally
+            {
+                ZamknijKlienta(sp);
+            }
+        }
+
+        private static void ZamknijKlienta(DPDDemoPackageService.DPDPackageObjServicesClient sp)
+        {
+            try
+            {
+                sp.Close();
+            }
+            catch
+            {
+                sp.Abort();
+            }
         }
 
         /// <summary>
@@ -366,16 +403,16 @@ namespace PrzesylkiKurierskie.Integracje
                 for (int j = 0; j < przesylka.PaczkiPrzesylkiCollection.Count; j++)
                 {
                     DPDDemoPackageService.parcelOpenUMLFeV1 newParcel = new DPDDemoPackageService.parcelOpenUMLFeV1();
-                    // Dimensions and weight are sent as text using ToString, which follows the
-                    // culture of the current thread.
-                    newParcel.sizeX = przesylka.PaczkiPrzesylkiCollection[j].Szerokosc.ToString();
-                    newParcel.sizeY = przesylka.PaczkiPrzesylkiCollection[j].Wysokosc.ToString();
-                    newParcel.sizeZ = przesylka.PaczkiPrzesylkiCollection[j].Glebokosc.ToString();
+                    // Dimensions and weight are sent as text using ToString with the invariant
+                    // culture.
+                    newParcel.sizeX = przesylka.PaczkiPrzesylkiCollection[j].Szerokosc.ToString(CultureInfo.InvariantCulture);
+                    newParcel.sizeY = przesylka.PaczkiPrzesylkiCollection[j].Wysokosc.ToString(CultureInfo.InvariantCulture);
+                    newParcel.sizeZ = przesylka.PaczkiPrzesylkiCollection[j].Glebokosc.ToString(CultureInfo.InvariantCulture);
                     newParcel.content = przesylka.PaczkiPrzesylkiCollection[j].Zawartosc;
                     newParcel.customerData1 = przesylka.PaczkiPrzesylkiCollection[j].CustData;
                     newParcel.reference = przesylka.PaczkiPrzesylkiCollection[j].Ref;
 
-                    newParcel.weight = przesylka.PaczkiPrzesylkiCollection[j].Waga.ToString();
+                    newParcel.weight = przesylka.PaczkiPrzesylkiCollection[j].Waga.ToString(CultureInfo.InvariantCulture);
                     item.parcels[j] = newParcel;
                 }
                 packages[i] = item;
@@ -390,6 +427,9 @@ namespace PrzesylkiKurierskie.Integracje
                 if (body.Status == "OK")
                 {
                     var transaction = Infra.KlasyBazowe.InfraModelBase.GetTransaction();
+                    // Commit and Rollback detach the connection from the transaction, so it is
+                    // kept here to be closed afterwards.
+                    var polaczenie = transaction.Connection;
                     for (int i = 0; i < przesylki.Length; i++)
                     {
                         PrzesylkiKurierskie.Obszary.Przesylki.PKPrzesylki przesylka = przesylki[i];
@@ -409,7 +449,7 @@ namespace PrzesylkiKurierskie.Integracje
                             // this transaction, so a batch is saved either completely or not at
                             // all.
                             transaction.Rollback();
-                            transaction.Connection.Close();
+                            polaczenie.Close();
                             return Infra.KlasyBazowe.Result<long>.Error(zmPrzesylka.ErrorText, zmPrzesylka.ErrorExtra);
                         }
 
@@ -424,6 +464,7 @@ namespace PrzesylkiKurierskie.Integracje
                             if (zmPaczka.HasErrors)
                             {
                                 transaction.Rollback();
+                                polaczenie.Close();
                                 return Infra.KlasyBazowe.Result<long>.Error(zmPaczka.ErrorText, zmPaczka.ErrorExtra);
                             }
                         }
@@ -432,6 +473,7 @@ namespace PrzesylkiKurierskie.Integracje
                     // session id it returns is what GenerateSpedLabels needs to fetch the labels
                     // for this batch.
                     transaction.Commit();
+                    polaczenie.Close();
                     return Infra.KlasyBazowe.Result<long>.Success(body.SessionId, "");
                 }
                 else
