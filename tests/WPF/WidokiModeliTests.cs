@@ -4,6 +4,7 @@ using GarmeTor.Obszary.Geografia;
 using Infra.Enums;
 using Infra.Events;
 using Infra.Helpers;
+using PrzesylkiKurierskie.Obszary.App;
 using PrzesylkiKurierskie.Obszary.Kurierzy;
 using PrzesylkiKurierskie.Obszary.Przesylki;
 using System.Collections.ObjectModel;
@@ -88,6 +89,15 @@ namespace Infra.Tests.WPF
             Assert.Empty(vm.GetErrors("Waga").Cast<string>());
             Assert.Equal(MessageTypeEnum.Error, wynik.MessageType);
             Assert.Null(vm.GetNewObject());
+        }
+
+        [Fact]
+        public void Ustawienie_ZmianaGrupy_NieZostajeNazwaPoprzedniejGrupy()
+        {
+            // Tak jak odczyt z bazy: najpierw symbol grupy, potem jej nazwa z połączonej tabeli.
+            var u = new PKUstawienia { GrupaSymbol = "DPD", GrupaSymbol_OPIS = "Integracja DPD" };
+            u.GrupaSymbol = "DOK";
+            Assert.NotEqual("Integracja DPD", u.GrupaSymbol_OPIS);
         }
 
         [Fact]

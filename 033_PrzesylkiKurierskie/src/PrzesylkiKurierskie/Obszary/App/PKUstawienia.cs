@@ -117,7 +117,7 @@ namespace PrzesylkiKurierskie.Obszary.App
 			get { return _GrupaSymbol; }
 			// GrupaSymbol_OPIS is derived from the group, so its listeners are notified whenever
 			// the group changes.
-			set { SetProperty(ref _GrupaSymbol, value, nameof(GrupaSymbol)); OnPropertyChanged(nameof(GrupaSymbol_OPIS)); }
+			set { if (_GrupaSymbol != value) { _GrupaSymbol_OPIS = null; } SetProperty(ref _GrupaSymbol, value, nameof(GrupaSymbol)); OnPropertyChanged(nameof(GrupaSymbol_OPIS)); }
 		}
 
 		private string _GrupaSymbol_OPIS;
@@ -151,10 +151,17 @@ namespace PrzesylkiKurierskie.Obszary.App
         /// </summary>
         private async void GetGrupaSymbol_Opis()
         {
+            try
+            {
             var r1 = await this.GetGrupaSymbol_Object();
             if (!r1.HasErrors)
             {
                 this.GrupaSymbol_OPIS = r1.Value.DajOpis();
+            }
+            }
+            catch (Exception)
+            {
+                // The description stays null, and the next read starts the lookup again.
             }
         }
 
@@ -291,16 +298,18 @@ namespace PrzesylkiKurierskie.Obszary.App
             }
             else
             {
+                SqlCommand cmd = null;
+                bool closeCnn = false;
                 try
                 {
                     System.Collections.Generic.List<PKUstawienia> _rt = new System.Collections.Generic.List<PKUstawienia>();
 
-                    SqlCommand cmd = GetCommand(trn);
+                    cmd = GetCommand(trn);
                     cmd.CommandText = "SELECT t1.Symbol, t1.GrupaSymbol, t1.NrKol, t1.Nazwa, t1.Opis, t1.TypDanych, t1.OknoSzukania, t1.PlikDesktop, t1.Filtry, t1.WartoscDomyslna, t1.Wartosc, t1.WartoscOpis, t1.Oper, t1.DataCzas, t2.Nazwa as GrupaSymbol_OPIS FROM PKUstawienia t1 LEFT OUTER JOIN PKUstawieniaGrupy t2 ON t2.Symbol = t1.GrupaSymbol ORDER BY t1.NrKol";
 
                     // The connection is closed afterwards only if this method opened it, so a
                     // connection already open for the caller's transaction stays open.
-                    bool closeCnn = true;
+                    closeCnn = true;
                     if (cmd.Connection.State == System.Data.ConnectionState.Open)
                     {
                         closeCnn = false;
@@ -329,6 +338,10 @@ namespace PrzesylkiKurierskie.Obszary.App
               }
               catch(Exception e)
               {
+                  if(closeCnn && cmd != null && cmd.Connection.State == System.Data.ConnectionState.Open)
+                  {
+                      cmd.Connection.Close();
+                  }
                   // Database errors come back as an error Result instead of an exception.
                   return Result<System.Collections.Generic.IEnumerable<PKUstawienia>>.Error("Błąd pobierania danych", e.Message, e);
               }
@@ -346,11 +359,13 @@ namespace PrzesylkiKurierskie.Obszary.App
             }
             else
             {
+                SqlCommand cmd = null;
+                bool zamknijCnn = false;
                 try
                 {
                     System.Collections.Generic.List<PKUstawienia> _rt = new System.Collections.Generic.List<PKUstawienia>();
 
-                    SqlCommand cmd = GetCommand(trn);
+                    cmd = GetCommand(trn);
                     string commandText = "SELECT t1.Symbol, t1.GrupaSymbol, t1.NrKol, t1.Nazwa, t1.Opis, t1.TypDanych, t1.OknoSzukania, t1.PlikDesktop, t1.Filtry, t1.WartoscDomyslna, t1.Wartosc, t1.WartoscOpis, t1.Oper, t1.DataCzas, t2.Nazwa as GrupaSymbol_OPIS FROM PKUstawienia t1 LEFT OUTER JOIN PKUstawieniaGrupy t2 ON t2.Symbol = t1.GrupaSymbol";
 					if(parameters != null && parameters.Count() > 0)
 					{
@@ -380,9 +395,9 @@ namespace PrzesylkiKurierskie.Obszary.App
 							first = true;
 							// The loop index is put in front of the parameter name so that
 							// filtering the same column twice still gives distinct names. For
-							// example, two conditions on Nazwa with "=" give t1.Nazwa=@0Nazwa AND
-							// t1.Nazwa=@1Nazwa.
-							sb.Append(String.Format("t1.{0}{1}@{2}{3}", item.ParameterName, item.Operator, i, item.ParameterName));
+							// example, two conditions on Nazwa with "=" give t1.Nazwa = @0Nazwa AND
+							// t1.Nazwa = @1Nazwa.
+							sb.Append(String.Format("t1.{0} {1} @{2}{3}", item.ParameterName, item.Operator, i, item.ParameterName));
 
 							// A null value is sent as DBNull.
 							cmd.Parameters.AddWithValue(string.Format("@{0}{1}",i,item.ParameterName), item.Value ?? DBNull.Value);
@@ -392,6 +407,7 @@ namespace PrzesylkiKurierskie.Obszary.App
 
 					commandText += " ORDER BY t1.NrKol";
                     cmd.CommandText = commandText;
+                    zamknijCnn = cmd.Connection.State != System.Data.ConnectionState.Open;
 
 
 
@@ -428,6 +444,10 @@ namespace PrzesylkiKurierskie.Obszary.App
               }
               catch(Exception e)
               {
+                  if(zamknijCnn && cmd != null && cmd.Connection.State == System.Data.ConnectionState.Open)
+                  {
+                      cmd.Connection.Close();
+                  }
                   return Result<System.Collections.Generic.IEnumerable<PKUstawienia>>.Error("Błąd pobierania danych", e.Message, e);
               }
             }
@@ -435,7 +455,7 @@ namespace PrzesylkiKurierskie.Obszary.App
 
         /// <summary>
         /// Reads one entry by Symbol. A missing row gives an error Result with the code
-        /// OBJECTNOTFOUND. There is no try block here, so database exceptions reach the caller.
+        /// OBJECTNOTFOUND. Database exceptions are not caught here, so they reach the caller.
         /// </summary>
         public static async Task<Result<PKUstawienia>> DajObiekt(string _Symbol, SqlTransaction trn = null)
         {
@@ -465,6 +485,8 @@ namespace PrzesylkiKurierskie.Obszary.App
                 }
 
 
+                try
+                {
                 using (SqlDataReader reader = cmd.ExecuteReader())
 			    {
 				    // Symbol is the key, so only the first row is read.
@@ -474,6 +496,14 @@ namespace PrzesylkiKurierskie.Obszary.App
 					}
 					reader.Close();
 				}
+                }
+                finally
+                {
+                    if(closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
+                }
 
                 if(closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
                 {
@@ -783,7 +813,11 @@ namespace PrzesylkiKurierskie.Obszary.App
 
                     // Passes the same transaction, so the update and the delete commit or roll
                     // back together when the transaction is internal.
-                    await this.Zmien(this.Symbol, trn);
+                    Result<PKUstawienia> zmiana = await this.Zmien(this.Symbol, trn);
+                    if (zmiana.HasErrors)
+                    {
+                        throw new Exception("Nie zmieniono pozycji przed usunięciem");
+                    }
 
                     cmd = GetCommand(trn);
                     cmd.CommandText = "DELETE FROM PKUstawienia WHERE Symbol=@Symbol";
@@ -832,7 +866,12 @@ namespace PrzesylkiKurierskie.Obszary.App
 					{
 						if(internalTransaction)
 						{
+							// The connection is taken before Rollback, which detaches it from the
+							// transaction, and closed here: when the update step fails, cmd is still null
+							// and finally cannot close it.
+							SqlConnection polaczenie = trn.Connection;
 							trn.Rollback();
+							polaczenie?.Close();
 						}
 
 						_rt =  Result<bool>.Error(e.Message, "RECORDNOTDELETED", e);
