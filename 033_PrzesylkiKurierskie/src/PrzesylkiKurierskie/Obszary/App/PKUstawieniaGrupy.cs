@@ -151,19 +151,25 @@ namespace PrzesylkiKurierskie.Obszary.App{
                 {
                     cmd.Connection.Open();
                 }
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (initial)
+                finally
                 {
-                    if (cmd.Connection.State == System.Data.ConnectionState.Open)
+                    if (initial)
                     {
-                        cmd.Connection.Close();
+                        if (cmd.Connection.State == System.Data.ConnectionState.Open)
+                        {
+                            cmd.Connection.Close();
+                        }
                     }
                 }
                 return Infra.KlasyBazowe.Result<System.Collections.Generic.IEnumerable<PKUstawieniaGrupy>>.Success(list);
@@ -222,11 +228,11 @@ namespace PrzesylkiKurierskie.Obszary.App{
                             s.Append(" AND ");
                         }
                         first = true;
-                        // Each condition becomes "t1.<name><op>@<index><name>", for example the
-                        // first filter GrupaSymbol = "A" gives t1.GrupaSymbol=@0GrupaSymbol. The
+                        // Each condition becomes "t1.<name> <op> @<index><name>", for example the
+                        // first filter GrupaSymbol = "A" gives t1.GrupaSymbol = @0GrupaSymbol. The
                         // index prefix keeps parameter names distinct when the same column is
                         // filtered twice.
-                        s.Append(string.Format("t1.{0}{1}@{2}{3}", p.ParameterName, p.Operator, i, p.ParameterName));
+                        s.Append(string.Format("t1.{0} {1} @{2}{3}", p.ParameterName, p.Operator, i, p.ParameterName));
                         // A null value is sent as DBNull; with "=" that compares to NULL in SQL
                         // and matches no rows.
                         cmd.Parameters.AddWithValue(string.Format("@{0}{1}", i, p.ParameterName), p.Value == null ? System.DBNull.Value : p.Value);
@@ -243,19 +249,25 @@ namespace PrzesylkiKurierskie.Obszary.App{
                 {
                     cmd.Connection.Open();
                 }
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (initial)
+                finally
                 {
-                    if (cmd.Connection.State == System.Data.ConnectionState.Open)
+                    if (initial)
                     {
-                        cmd.Connection.Close();
+                        if (cmd.Connection.State == System.Data.ConnectionState.Open)
+                        {
+                            cmd.Connection.Close();
+                        }
                     }
                 }
                 return Infra.KlasyBazowe.Result<System.Collections.Generic.IEnumerable<PKUstawieniaGrupy>>.Success(list);
@@ -287,21 +299,27 @@ namespace PrzesylkiKurierskie.Obszary.App{
             {
                 cmd.Connection.Open();
             }
-            using (var reader = cmd.ExecuteReader())
+            try
             {
-                // Reads only the first row; Symbol is used as the key, so at most one match is
-                // expected.
-                if (reader.Read())
+                using (var reader = cmd.ExecuteReader())
                 {
-                    ret = ReaderToObject(reader);
+                    // Reads only the first row; Symbol is used as the key, so at most one match is
+                    // expected.
+                    if (reader.Read())
+                    {
+                        ret = ReaderToObject(reader);
+                    }
+                    reader.Close();
                 }
-                reader.Close();
             }
-            if (initial)
+            finally
             {
-                if (cmd.Connection.State == System.Data.ConnectionState.Open)
+                if (initial)
                 {
-                    cmd.Connection.Close();
+                    if (cmd.Connection.State == System.Data.ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
             }
             if (ret != null)

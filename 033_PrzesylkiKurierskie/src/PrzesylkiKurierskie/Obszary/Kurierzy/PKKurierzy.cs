@@ -90,7 +90,7 @@ namespace PrzesylkiKurierskie.Obszary.Kurierzy
                             || !Regex.IsMatch(Convert.ToString(item.Operator) ?? "", @"^\s*(=|<>|!=|<=|>=|<|>|(NOT\s+)?LIKE)\s*$", RegexOptions.IgnoreCase))
                             return Result<IEnumerable<PKKurierzy>>.Error("Błąd pobierania danych", "Niedozwolony parametr filtra", null);
                         sb.Append(i == 0 ? " WHERE " : " AND ");
-                        sb.Append(string.Format("t1.{0}{1}@{2}{0}", item.ParameterName, item.Operator, i));
+                        sb.Append(string.Format("t1.{0} {1} @{2}{0}", item.ParameterName, item.Operator, i));
                         cmd.Parameters.AddWithValue(string.Format("@{0}{1}", i, item.ParameterName), item.Value ?? DBNull.Value);
                     }
                 }

@@ -385,8 +385,8 @@ public class PKPaczki: InfraModelBase, IDajOpis
 					flag = true;
 					// The parameter name is prefixed with the entry index, so the same column can
 					// be filtered twice. For example, Waga ">=" at index 1 and Waga "<" at index 2
-					// give "t1.Waga>=@1Waga AND t1.Waga<@2Waga".
-					sb.Append($"t1.{parameter.ParameterName}{parameter.Operator}@{i}{parameter.ParameterName}");
+					// give "t1.Waga >= @1Waga AND t1.Waga < @2Waga".
+					sb.Append($"t1.{parameter.ParameterName} {parameter.Operator} @{i}{parameter.ParameterName}");
 					cmd.Parameters.AddWithValue($"@{i}{parameter.ParameterName}", (object)parameter.Value ?? DBNull.Value);
 				}
 				sql = sb.ToString();

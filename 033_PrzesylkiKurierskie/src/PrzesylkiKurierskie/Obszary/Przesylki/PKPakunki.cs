@@ -203,8 +203,8 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                         // Column name and operator go into the SQL text as they come, so only
                         // names in DozwoloneKolumny and operators in DozwoloneOperatory pass the
                         // check above; the value goes in as a parameter. Example: index 2 and
-                        // column Waga give "t1.Waga>=@2Waga".
-                        sbb.Append($"t1.{parameter.ParameterName}{parameter.Operator}@{i}{parameter.ParameterName}");
+                        // column Waga give "t1.Waga >= @2Waga".
+                        sbb.Append($"t1.{parameter.ParameterName} {parameter.Operator} @{i}{parameter.ParameterName}");
                         // The parameter name carries the loop index, so two filters on the same
                         // column get distinct names, for example @0Nazwa and @1Nazwa.
                         cmd.Parameters.AddWithValue($"@{i }{parameter.ParameterName}", (object)parameter.Value ?? DBNull.Value);
