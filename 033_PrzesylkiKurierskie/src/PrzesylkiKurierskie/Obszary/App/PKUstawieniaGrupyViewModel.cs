@@ -130,6 +130,8 @@ namespace PrzesylkiKurierskie.Obszary.App
                 // Assigning a new collection instead of filling the old one raises change notices
                 // for both PageItems and HasData.
                 PageItems = new ObservableCollection<PKUstawieniaGrupy>(wynik.Value);
+                var zaznaczone = zaznaczPozycje as PKUstawienia;
+                if (zaznaczone != null) SelectedItem = GetPKUstawienia(zaznaczone.Symbol);
                                       
             }
             // Skipped if the fetch throws, which would leave the loading flag raised.
