@@ -231,9 +231,10 @@ namespace PrzesylkiKurierskie.Obszary.Kurierzy
                 try
                 {
                     // The neighbour above the deleted row gets the selection after reload.
-                    // Deleting index 3 selects index 2; deleting index 0 gives max(-1, 0) = 0.
-                    int indexOf = System.Math.Max(PageItems.IndexOf(this.SelectedItem) - 1, 0);
-                    if (indexOf >= 0)
+                    // Deleting index 3 selects index 2; deleting index 0 selects the row below it.
+                    int deletedIndex = PageItems.IndexOf(this.SelectedItem);
+                    int indexOf = deletedIndex > 0 ? deletedIndex - 1 : deletedIndex + 1;
+                    if (indexOf >= 0 && indexOf < this.PageItems.Count)
                         nextObj = this.PageItems[indexOf];
                 }
                 catch { }
@@ -274,6 +275,7 @@ namespace PrzesylkiKurierskie.Obszary.Kurierzy
             if (!setResult.HasErrors)
             {
                 this.ShowMessage(DMFormResultEventArgs.SuccessToast("Ustawiono domyślną firmę kurierską"));
+                await this.LoadData(this.SelectedItem);
                 return;
             }
             else

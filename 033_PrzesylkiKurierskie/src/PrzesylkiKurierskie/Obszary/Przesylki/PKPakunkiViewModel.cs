@@ -144,9 +144,10 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                 try
                 {
                     // Captures the row just above the one being deleted, before the reload
-                    // replaces the list. Index 3 gives 2, index 0 gives 0, and a missing item (-1)
-                    // gives 0 as well.
-                    int pos = Math.Max(PageItems.IndexOf(SelectedItem) - 1, 0);
+                    // replaces the list. Index 3 gives 2, index 0 gives 1 (the row below), and a
+                    // missing item (-1) gives 0.
+                    int usuwany = PageItems.IndexOf(SelectedItem);
+                    int pos = usuwany > 0 ? usuwany - 1 : usuwany + 1;
                     if (pos >= 0)
                         ent = PageItems[pos];
                 }

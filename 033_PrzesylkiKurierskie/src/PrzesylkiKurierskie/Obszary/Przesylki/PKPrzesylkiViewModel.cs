@@ -178,10 +178,10 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
         PKPrzesylki previtem = null;
         try
         {
-          // Clamped to 0, so deleting the first row reselects the row after it, which becomes
-          // index 0 after reload. If the list is empty, the indexer throws and previtem stays
-          // null.
-          var prevIndex = Math.Max(PageItems.IndexOf(SelectedItem) - 1, 0);
+          // The row above the deleted one; deleting the first row reselects the row after it.
+          // If there is no such row, the indexer throws and previtem stays null.
+          var delIndex = PageItems.IndexOf(SelectedItem);
+          var prevIndex = delIndex > 0 ? delIndex - 1 : delIndex + 1;
           if (prevIndex >= 0) previtem = PageItems[prevIndex];
         }
         catch { }
