@@ -285,6 +285,8 @@ public class PKPaczki: InfraModelBase, IDajOpis
 				cmd.Connection.Open();
 			}
 
+			try
+			{
 			using (SqlDataReader dataReader = cmd.ExecuteReader())
 			{
 					while (dataReader.Read())
@@ -293,9 +295,13 @@ public class PKPaczki: InfraModelBase, IDajOpis
 					}
 					dataReader.Close();
 			}
+			}
+			finally
+			{
 			if (closeCnn)
 			{
 				if(cmd.Connection.State == ConnectionState.Open) cmd.Connection.Close();
+			}
 			}
 			return Result<IEnumerable<PKPaczki>>.Success(resultList, "");
 		}
@@ -329,6 +335,8 @@ public class PKPaczki: InfraModelBase, IDajOpis
 				cmd.Connection.Open();
 			}
 
+			try
+			{
 			using (SqlDataReader dataReader = cmd.ExecuteReader())
 			{
 					while (dataReader.Read())
@@ -337,9 +345,13 @@ public class PKPaczki: InfraModelBase, IDajOpis
 					}
 					dataReader.Close();
 			}
+			}
+			finally
+			{
 			if (closeCnn)
 			{
 				if(cmd.Connection.State == ConnectionState.Open) cmd.Connection.Close();
+			}
 			}
 			return Result<IEnumerable<PKPaczki>>.Success(resultList, "");
 		}
@@ -404,6 +416,8 @@ public class PKPaczki: InfraModelBase, IDajOpis
 				cmd.Connection.Open();
 			}
 
+			try
+			{
 			using (SqlDataReader dataReader = cmd.ExecuteReader())
 			{
 					while (dataReader.Read())
@@ -412,9 +426,13 @@ public class PKPaczki: InfraModelBase, IDajOpis
 					}
 					dataReader.Close();
 			}
+			}
+			finally
+			{
 			if (closeCnn)
 			{
 				if(cmd.Connection.State == ConnectionState.Open) cmd.Connection.Close();
+			}
 			}
 			return Result<IEnumerable<PKPaczki>>.Success(resultList, "");
 		}
@@ -451,6 +469,8 @@ public class PKPaczki: InfraModelBase, IDajOpis
 			cmd.Connection.Open();
 		}
 
+		try
+		{
 		using (SqlDataReader dataReader = cmd.ExecuteReader())
 		{
 			if (dataReader.Read())
@@ -459,9 +479,13 @@ public class PKPaczki: InfraModelBase, IDajOpis
 			}
 			dataReader.Close();
 		}
+		}
+		finally
+		{
 		if (closeCnn)
 		{
 			if(cmd.Connection.State == ConnectionState.Open) cmd.Connection.Close();
+		}
 		}
 		if (returnResult != null) return Result<PKPaczki>.Success(returnResult, "");
 		return Result<PKPaczki>.Error("OBJECTNOTFOUND", "", null);
@@ -690,6 +714,9 @@ public class PKPaczki: InfraModelBase, IDajOpis
 				{
 					cmd.Connection.Open();
 				}
+				// A failed audit update stops the delete; cmd is set by now, so finally closes the
+				// connection of an internal transaction.
+				if (rr.HasErrors) throw new InvalidOperationException("Nie zmieniono pozycji przed usunięciem");
 				int rowCount = cmd.ExecuteNonQuery();
 
 				if (rowCount > 0)
@@ -854,7 +881,7 @@ public class PKPaczki: InfraModelBase, IDajOpis
 					}
 		}
 		// The shipment description is read by name in both modes, after the positional columns.
-		i = reader.GetOrdinal("PrzesylkaID_OPIS");
+		try {i = reader.GetOrdinal("PrzesylkaID_OPIS");} catch {i = -1;}
 		if(i >= 0)
 		{
 			if(! reader.IsDBNull(i)) nObiekt.PrzesylkaID_OPIS = reader.GetString(i);

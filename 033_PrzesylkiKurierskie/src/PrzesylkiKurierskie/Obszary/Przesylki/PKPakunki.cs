@@ -475,8 +475,7 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
             {
 
                 // Before the delete, the row is rewritten with the current login and time in Oper
-                // and DataCzas, in the same transaction. The result of this update is not checked,
-                // and only the delete count decides the outcome.
+                // and DataCzas, in the same transaction. A failed update stops the delete.
                 var resultm = await Zmien(ID, trn);
 
                 cmd = GetCommand(trn); cmd.CommandText = $"DELETE FROM PKPakunki WHERE ID=@ID";
@@ -490,7 +489,7 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                 {
                     cmd.Connection.Open();
                 }
-             
+                if (resultm.HasErrors) throw new InvalidOperationException("Nie zmieniono pozycji przed usunięciem");
 
                 var iResult = cmd.ExecuteNonQuery();
                 if (iResult > 0)

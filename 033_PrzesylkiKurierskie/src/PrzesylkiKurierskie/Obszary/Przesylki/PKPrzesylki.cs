@@ -1079,13 +1079,15 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                 SqlCommand cmd = GetCommand(trn);
                 cmd.CommandText = @"SELECT t1.ID, t1.NadAdres, t1.NadMiasto, t1.NadFirma, t1.NadKraj, t1.NadEmail, t1.NadImieNazwisko, t1.NadKodPocztowy, t1.NadTelefon, t1.OdbAdres, t1.OdbMiasto, t1.OdbFirma, t1.OdbKraj, t1.OdbEmail, t1.OdbImieNazwisko, t1.OdbKodPocztowy, t1.OdbTelefon, t1.Ref1, t1.Ref2, t1.Ref3, t1.KurierID, t1.KurierPrzesylkaID, t1.KurierProtokol, t1.NumerListuPrzewozowego, t1.Opis, t1.DataWprowadzenia, t1.OdbSySlow, t1.OdbSyKth, t1.NumerNadany, t1.ListPrzewozowyPobrany, t1.ProtokolPobrany, t1.KurierWezwany, t1.KurierNumerWezwania, t1.Oper, t1.DataCzas, t2.NaPL as NadKraj_OPIS, t3.NaPL as OdbKraj_OPIS, t4.Firma as KurierID_OPIS, t5.NzSlow as OdbSySlow_OPIS, t6.NaSkrKth as OdbSyKth_OPIS FROM PKPrzesylki t1 LEFT OUTER JOIN XPanstwa t2 ON t2.SyKraj = t1.NadKraj LEFT OUTER JOIN XPanstwa t3 ON t3.SyKraj = t1.OdbKraj LEFT OUTER JOIN PKKurierzy t4 ON t4.ID = t1.KurierID LEFT OUTER JOIN XNagObEw t5 ON t5.SySlow = t1.OdbSySlow LEFT OUTER JOIN XSlKth t6 ON t6.SySlow = t1.OdbSySlow AND t6.SyKth = t1.OdbSyKth ORDER BY t1.DataWprowadzenia";
                 // A connection that was already open belongs to the caller or the transaction, so
-                // it is left open. Only a connection this method opened is closed. This close is
-                // skipped if an exception happens earlier.
+                // it is left open. Only a connection this method opened is closed, also after an
+                // exception.
                 bool closeCnn = true;
                 if (cmd.Connection.State == ConnectionState.Open)
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
+                try
+                {
                 using (SqlDataReader rdr = cmd.ExecuteReader())
                 {
                     while (rdr.Read())
@@ -1094,8 +1096,12 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     }
                     rdr.Close();
                 }
+                }
+                finally
+                {
                 if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
                     cmd.Connection.Close();
+                }
 
 				return Result<IEnumerable<PKPrzesylki>>.Success(res);
             }
@@ -1129,6 +1135,8 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
+                try
+                {
                 using (SqlDataReader rdr = cmd.ExecuteReader())
                 {
                     while (rdr.Read())
@@ -1137,8 +1145,12 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     }
                     rdr.Close();
                 }
+                }
+                finally
+                {
                 if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
                     cmd.Connection.Close();
+                }
 
 				return Result<IEnumerable<PKPrzesylki>>.Success(res);
             }
@@ -1194,6 +1206,8 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
+                try
+                {
                 using (SqlDataReader rdr = cmd.ExecuteReader())
                 {
                     while (rdr.Read())
@@ -1202,8 +1216,12 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     }
                     rdr.Close();
                 }
+                }
+                finally
+                {
                 if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
                     cmd.Connection.Close();
+                }
 
 				return Result<IEnumerable<PKPrzesylki>>.Success(res);
             }
@@ -1260,6 +1278,8 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
+                try
+                {
                 using (SqlDataReader rdr = cmd.ExecuteReader())
                 {
                     while (rdr.Read())
@@ -1268,8 +1288,12 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     }
                     rdr.Close();
                 }
+                }
+                finally
+                {
                 if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
                     cmd.Connection.Close();
+                }
 
 				return Result<IEnumerable<PKPrzesylki>>.Success(res);
             }
@@ -1326,6 +1350,8 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
+                try
+                {
                 using (SqlDataReader rdr = cmd.ExecuteReader())
                 {
                     while (rdr.Read())
@@ -1334,8 +1360,12 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     }
                     rdr.Close();
                 }
+                }
+                finally
+                {
                 if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
                     cmd.Connection.Close();
+                }
 
 				return Result<IEnumerable<PKPrzesylki>>.Success(res);
             }
@@ -1389,6 +1419,8 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
+                try
+                {
                 using (SqlDataReader rdr = cmd.ExecuteReader())
                 {
                     while (rdr.Read())
@@ -1397,8 +1429,12 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     }
                     rdr.Close();
                 }
+                }
+                finally
+                {
                 if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
                     cmd.Connection.Close();
+                }
 
 				return Result<IEnumerable<PKPrzesylki>>.Success(res);
             }
@@ -1433,6 +1469,8 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                 closeCnn = false;
             else
                 cmd.Connection.Open();
+            try
+            {
             using (SqlDataReader rdr = cmd.ExecuteReader())
             {
                 if (rdr.Read())
@@ -1441,8 +1479,12 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                 }
                 rdr.Close();
             }
+            }
+            finally
+            {
             if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
                 cmd.Connection.Close();
+            }
             if (res == null)
                 return Result<PKPrzesylki>.Error("OBJECTNOTFOUND");
 
@@ -1691,13 +1733,13 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
             SqlCommand cmd = null;
             // Oper and DataCzas are stamped with the current login and time, and then written to
             // the row through Zmien in the same transaction before the DELETE. This leaves a
-            // record of who deleted the row just before it is removed. The result of Zmien is not
-            // checked, so a failed update does not stop the delete.
+            // record of who deleted the row just before it is removed. A failed update stops the
+            // delete.
             Oper = App.Login;
             DataCzas = System.DateTime.Now;
             try
             {
-                await Zmien(ID, trn);
+                var rr = await Zmien(ID, trn);
                 
                 cmd = GetCommand(trn);
                 cmd.CommandText = @"DELETE FROM PKPrzesylki WHERE ID=@ID";
@@ -1706,6 +1748,7 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     cmd.Connection.Open();
                 else
                     closeCnn = false;
+                if (rr.HasErrors) throw new InvalidOperationException("Nie zmieniono pozycji przed usunięciem");
                 int n = cmd.ExecuteNonQuery();
                 // Zero rows deleted counts as failure, and an internal transaction is rolled back,
                 // which also undoes the Oper/DataCzas update.
@@ -2047,27 +2090,25 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     obj.DataCzas = reader.GetDateTime(fieldNo);
             }
 
-			// This block runs in both reader modes, and it is outside the try/catch used for the
-			// other name lookups. GetOrdinal throws when a column is missing, so any reader passed
-			// here must carry all five *_OPIS columns. The SELECTs in this class do. The fieldNo
-			// >= 0 test never catches a missing column.
-			fieldNo = reader.GetOrdinal("NadKraj_OPIS");
+			// This block runs in both reader modes. As in the name lookups above, a missing *_OPIS
+			// column gives -1 and is skipped.
+			try { fieldNo = reader.GetOrdinal("NadKraj_OPIS"); } catch { fieldNo = -1; }
 			if (fieldNo >= 0 && !reader.IsDBNull(fieldNo)) 
                 obj.NadKraj_OPIS = reader.GetString(fieldNo);
 
-			fieldNo = reader.GetOrdinal("OdbKraj_OPIS");
+			try { fieldNo = reader.GetOrdinal("OdbKraj_OPIS"); } catch { fieldNo = -1; }
 			if (fieldNo >= 0 && !reader.IsDBNull(fieldNo)) 
                 obj.OdbKraj_OPIS = reader.GetString(fieldNo);
 
-			fieldNo = reader.GetOrdinal("KurierID_OPIS");
+			try { fieldNo = reader.GetOrdinal("KurierID_OPIS"); } catch { fieldNo = -1; }
 			if (fieldNo >= 0 && !reader.IsDBNull(fieldNo)) 
                 obj.KurierID_OPIS = reader.GetString(fieldNo);
 
-			fieldNo = reader.GetOrdinal("OdbSySlow_OPIS");
+			try { fieldNo = reader.GetOrdinal("OdbSySlow_OPIS"); } catch { fieldNo = -1; }
 			if (fieldNo >= 0 && !reader.IsDBNull(fieldNo)) 
                 obj.OdbSySlow_OPIS = reader.GetString(fieldNo);
 
-			fieldNo = reader.GetOrdinal("OdbSyKth_OPIS");
+			try { fieldNo = reader.GetOrdinal("OdbSyKth_OPIS"); } catch { fieldNo = -1; }
 			if (fieldNo >= 0 && !reader.IsDBNull(fieldNo)) 
                 obj.OdbSyKth_OPIS = reader.GetString(fieldNo);
 
