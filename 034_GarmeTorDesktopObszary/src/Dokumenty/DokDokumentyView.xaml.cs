@@ -84,7 +84,7 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
         /// The dialog gets the current filters so a new document starts in the filtered type or
         /// category.
         /// </summary>
-        public Action BtnAdd_Execute => new Action(() =>
+        public Action BtnAdd_Execute => new Action(async () =>
         {
             DokDokumentyViewModel dc = this.DataContext as DokDokumentyViewModel;
 
@@ -107,11 +107,11 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
                 ent = view.DaneWprowadzoneDokDokumenty;
             }
 
-            // The reload blocks the UI thread until the data is loaded.
-            LoadData(ent).Wait();
+            // The reload runs asynchronously without blocking the UI thread.
+            await LoadData(ent);
         });
 
-        public Action BtnEdit_Execute => new Action(() =>
+        public Action BtnEdit_Execute => new Action(async () =>
         {
             DokDokumentyViewModel dc = this.DataContext as DokDokumentyViewModel;
 
@@ -135,7 +135,7 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
             // after the reload.
             if (view.DaneWprowadzoneDokDokumenty != null) ent = view.DaneWprowadzoneDokDokumenty;
 
-            LoadData(ent).Wait();
+            await LoadData(ent);
         });
 
 
