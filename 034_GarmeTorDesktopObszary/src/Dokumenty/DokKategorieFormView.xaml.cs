@@ -84,7 +84,7 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
 
         #endregion
         #region Metody przypisane do ikonek
-        public System.Action BtnAdd_Execute => delegate
+        public System.Action BtnAdd_Execute => async delegate
         {
             var model = (DokKategorieViewModel)this.DataContext;
             DokKategorie e = null;
@@ -101,12 +101,12 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
             // nothing.
             if (_win.DaneWprowadzoneDokKategorie != null)
                 e = _win.DaneWprowadzoneDokKategorie;
-            // Blocks the UI thread until the reload finishes; the list is refreshed even after a
+            // Awaits the reload without blocking the UI thread; the list is refreshed even after a
             // cancel.
-            LoadData(e).Wait();
+            await LoadData(e);
         };
 
-        public System.Action BtnEdit_Execute => delegate
+        public System.Action BtnEdit_Execute => async delegate
         {
             var model = (DokKategorieViewModel)this.DataContext;
             // May be null when no row is selected; the dialog then opens in add mode.
@@ -120,7 +120,7 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
             _win.ShowDialog();
             if (_win.DaneWprowadzoneDokKategorie != null)
                 e = _win.DaneWprowadzoneDokKategorie;
-            LoadData(e).Wait();
+            await LoadData(e);
         };
 
         public Action BtnOK_Execute => delegate
