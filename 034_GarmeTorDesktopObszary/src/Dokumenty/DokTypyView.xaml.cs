@@ -63,7 +63,7 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
         #endregion
         #region Metody przypisane do ikonek
 
-        public System.Action BtnAdd_Execute => delegate
+        public System.Action BtnAdd_Execute => async delegate
         {
             var model = (DokTypyViewModel)this.DataContext;
             DokTypy e = null;
@@ -73,12 +73,12 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
             // Null means the dialog was cancelled; the list is still reloaded.
             if (_win.DaneWprowadzoneDokTypy != null)
                 e = _win.DaneWprowadzoneDokTypy;
-            // Waits on the UI thread until the reload finishes, then selects the new type if there
+            // Reloads the list without blocking the UI thread, then selects the new type if there
             // is one.
-            LoadData(e).Wait();
+            await LoadData(e);
         };
 
-        public System.Action BtnEdit_Execute => delegate
+        public System.Action BtnEdit_Execute => async delegate
         {
             var model = (DokTypyViewModel)this.DataContext;
             // Null when nothing is selected, which opens the dialog in add mode.
@@ -88,7 +88,7 @@ namespace GarmeTor.Desktop.Obszary.Dokumenty
             _win.ShowDialog();
             if (_win.DaneWprowadzoneDokTypy != null)
                 e = _win.DaneWprowadzoneDokTypy;
-            LoadData(e).Wait();
+            await LoadData(e);
         };
 
         public Action BtnOK_Execute => delegate
