@@ -37,7 +37,7 @@ namespace GarmeTor.Desktop.Obszary.Geografia
         {
             get
             {
-                return new Action(() =>
+                return new Action(async () =>
                    {
                        GarmeTor.Obszary.Geografia.XPanstwaViewModel ctx = (GarmeTor.Obszary.Geografia.XPanstwaViewModel)this.DataContext;
                        GarmeTor.Obszary.Geografia.XPanstwa ent = null;
@@ -63,8 +63,8 @@ namespace GarmeTor.Desktop.Obszary.Geografia
                        {
                            ent = dmForm.DaneWprowadzoneXPanstwa;
                        }
-                       // Wait blocks the UI thread until the reload finishes.
-                       this.LoadData(ent).Wait();
+                       // The reload is awaited without blocking the UI thread.
+                       await this.LoadData(ent);
                    });
             }
         }
@@ -73,7 +73,7 @@ namespace GarmeTor.Desktop.Obszary.Geografia
         {
             get
             {
-                return new Action(() =>
+                return new Action(async () =>
                    {
                        GarmeTor.Obszary.Geografia.XPanstwaViewModel ctx = (GarmeTor.Obszary.Geografia.XPanstwaViewModel)this.DataContext;
                        GarmeTor.Obszary.Geografia.XPanstwa ent = ctx.SelectedItem;
@@ -97,7 +97,7 @@ namespace GarmeTor.Desktop.Obszary.Geografia
                        }
                        // Reloads even after a cancel, so the list stays in step with the data
                        // source.
-                       this.LoadData(ent).Wait();
+                       await this.LoadData(ent);
                    });
             }
         }
