@@ -83,7 +83,7 @@ namespace GarmeTor.Desktop.Obszary.Geografia
 
     #region BtnAdd / BtnEdit
 
-    public Action BtnAdd_Execute => () =>
+    public Action BtnAdd_Execute => async () =>
     {
       XSlGminViewModel rowObj = (XSlGminViewModel)this.DataContext;
       XSlGmin newEntity = null;
@@ -100,12 +100,12 @@ namespace GarmeTor.Desktop.Obszary.Geografia
       // nothing.
       if (dm.DaneWprowadzoneXSlGmin != null)
         newEntity = dm.DaneWprowadzoneXSlGmin;
-      // Wait blocks the UI thread until the reload finishes, so the grid is refreshed before the
-      // handler returns.
-      LoadData(newEntity).Wait();
+      // The reload is awaited, so the grid is refreshed once it finishes without blocking the UI
+      // thread.
+      await LoadData(newEntity);
     };
 
-    public Action BtnEdit_Execute => () =>
+    public Action BtnEdit_Execute => async () =>
     {
       XSlGminViewModel rowObj = (XSlGminViewModel)this.DataContext;
       XSlGmin EditEntity = rowObj.SelectedItem;
@@ -119,7 +119,7 @@ namespace GarmeTor.Desktop.Obszary.Geografia
       // On cancel the previously selected row is kept, so the reload reselects it.
       if (dm.DaneWprowadzoneXSlGmin != null)
         EditEntity = dm.DaneWprowadzoneXSlGmin;
-      LoadData(EditEntity).Wait();
+      await LoadData(EditEntity);
     };
 
     #endregion
