@@ -89,7 +89,7 @@ namespace GarmeTor.Desktop.Obszary.Geografia {
         /// The edit dialog gets the list's filters only when at least one is set, so a new city
         /// starts inside the filtered country or commune.
         /// </summary>
-        public Action BtnAdd_Execute => () => {
+        public Action BtnAdd_Execute => async () => {
           var kVM = DataContext as XSlMiastViewModel;
           XSlMiast zwrocone = null;
           XSlMiastDMView xSlMiastDMView = null;
@@ -106,14 +106,14 @@ namespace GarmeTor.Desktop.Obszary.Geografia {
           if (xSlMiastDMView.DaneWprowadzoneXSlMiast != null) zwrocone = xSlMiastDMView.DaneWprowadzoneXSlMiast;
 
           ////Wczytanie odświeżonej zawartości tabeli
-          LoadData(zwrocone).Wait();
+          await LoadData(zwrocone);
         };
 
         /// <summary>
         /// Edits kVM.SelectedItem; if nothing is selected, a null is passed and the dialog opens in
         /// adding mode.
         /// </summary>
-        public Action BtnEdit_Execute => () => {
+        public Action BtnEdit_Execute => async () => {
           var kVM = DataContext as XSlMiastViewModel;
           var zaznaczonyXSlMiast = kVM.SelectedItem;
           XSlMiast zwrocone = null;
@@ -129,7 +129,7 @@ namespace GarmeTor.Desktop.Obszary.Geografia {
           if (xSlMiastDMView.DaneWprowadzoneXSlMiast != null) zwrocone = xSlMiastDMView.DaneWprowadzoneXSlMiast;
 
           ////Wczytanie odświeżonej zawartości tabeli
-          LoadData(zwrocone).Wait();
+          await LoadData(zwrocone);
         };
 
         /// <summary>
