@@ -75,7 +75,7 @@ namespace GarmeTor.Desktop.Obszary.Geografia {
         /// <summary>
         /// A new district gets the list's voivodeship filter as its preset when one is set.
         /// </summary>
-        public Action BtnAdd_Execute => () => {
+        public Action BtnAdd_Execute => async () => {
           var kVM = DataContext as XSlPowViewModel;
           XSlPow zwrocone = null;
           XSlPowDMView xSlPowDMView = null;
@@ -91,14 +91,14 @@ namespace GarmeTor.Desktop.Obszary.Geografia {
           if (xSlPowDMView.DaneWprowadzoneXSlPow != null) zwrocone = xSlPowDMView.DaneWprowadzoneXSlPow;
 
           ////Wczytanie odświeżonej zawartości tabeli
-          LoadData(zwrocone).Wait();
+          await LoadData(zwrocone);
         };
 
         /// <summary>
         /// Edits the selected district; with no selection a null is passed and the dialog adds
         /// instead.
         /// </summary>
-        public Action BtnEdit_Execute => () => {
+        public Action BtnEdit_Execute => async () => {
           var kVM = DataContext as XSlPowViewModel;
           var zaznaczonyXSlPow = kVM.SelectedItem;
           XSlPow zwrocone = null;
@@ -114,7 +114,7 @@ namespace GarmeTor.Desktop.Obszary.Geografia {
           if (xSlPowDMView.DaneWprowadzoneXSlPow != null) zwrocone = xSlPowDMView.DaneWprowadzoneXSlPow;
 
           ////Wczytanie odświeżonej zawartości tabeli
-          LoadData(zwrocone).Wait();
+          await LoadData(zwrocone);
         };
 
         /// <summary>
