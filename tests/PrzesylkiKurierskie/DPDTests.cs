@@ -74,6 +74,27 @@ namespace Infra.Tests.PrzesylkiKurierskie
         }
 
         [Fact]
+        public async Task ZapisDokumentu_KataloguKategoriiNieMoznaZalozyc_PlikNaPulpicieIBlad()
+        {
+            // W miejscu katalogu kategorii jest plik, więc katalogu nie da się założyć; pulpit (na Mono $XDG_DESKTOP_DIR) to katalog testu.
+            Directory.CreateDirectory(katalog);
+            File.WriteAllText(Path.Combine(katalog, "plik"), "");
+            string pulpit = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", katalog);
+            try
+            {
+                var kategoria = new DokKategorie { ID = 3, KatalogSchemat = Path.Combine(katalog, "plik", "etykiety"), NazwaPlikuSchemat = "etykiety" };
+                Result<DokDokumenty> wynik = await DokDokumenty.ZapiszDokument(kategoria, new DokTypy { ID = 1 }, Encoding.ASCII.GetBytes("%PDF-1.4"), "Listy przewozowe", "Listy_przewozowe", "DP", "LP", DateTime.Today, "KRAJ", "pdf");
+                Assert.True(wynik.HasErrors);
+                Assert.Equal("%PDF-1.4", File.ReadAllText(Path.Combine(katalog, "etykiety.pdf")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", pulpit);
+            }
+        }
+
+        [Fact]
         public async Task DostepnoscKuriera_GodzinyDlaKoduKrajowego_BladDlaZagranicznego()
         {
             var sp = new DPDPackageObjServicesClient();

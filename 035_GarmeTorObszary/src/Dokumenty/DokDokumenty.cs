@@ -38,8 +38,9 @@ namespace GarmeTor.Obszary.Dokumenty
             set
             {
                 SetProperty(ref _TypID, value);
-                // Changing TypID raises a notification for the description, but the cached text is
-                // not cleared here.
+                // Changing TypID clears the cached text and raises a notification for the
+                // description.
+                _TypID_OPIS = null;
                 OnPropertyChanged("TypID_OPIS");
             }
         }
@@ -85,6 +86,7 @@ namespace GarmeTor.Obszary.Dokumenty
             set
             {
                 SetProperty(ref _KategoriaID, value);
+                _KategoriaID_OPIS = null;
                 OnPropertyChanged("KategoriaID_OPIS");
             }
         }
@@ -275,17 +277,23 @@ namespace GarmeTor.Obszary.Dokumenty
                 {
                     cmd.Connection.Open();
                 }
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        objects.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            objects.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (flag && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (flag && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
                 return Result<IEnumerable<DokDokumenty>>.Success(objects);
             }
@@ -320,17 +328,23 @@ cmd.Parameters.AddWithValue("@TypID", _TypID == null ? (object)DBNull.Value : _T
                 {
                     cmd.Connection.Open();
                 }
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        objects.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            objects.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (flag && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (flag && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
                 return Result<IEnumerable<DokDokumenty>>.Success(objects);
             }
@@ -365,17 +379,23 @@ cmd.Parameters.AddWithValue("@KategoriaID", _KategoriaID == null ? (object)DBNul
                 {
                     cmd.Connection.Open();
                 }
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        objects.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            objects.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (flag && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (flag && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
                 return Result<IEnumerable<DokDokumenty>>.Success(objects);
             }
@@ -420,7 +440,7 @@ cmd.Parameters.AddWithValue("@KategoriaID", _KategoriaID == null ? (object)DBNul
                         // Each parameter name starts with the filter's position, so the same
                         // column can appear twice. For example, two filters on Nazwa become
                         // @0Nazwa and @1Nazwa.
-                        sb.Append(string.Format("t1.{0}{1}@{2}{3}", par.ParameterName, par.Operator, i, par.ParameterName));
+                        sb.Append(string.Format("t1.{0} {1} @{2}{3}", par.ParameterName, par.Operator, i, par.ParameterName));
                         // A null value is sent as DBNull. With "=", that condition matches no rows
                         // in SQL.
                         cmd.Parameters.AddWithValue(string.Format("@{0}{1}", i, par.ParameterName), par.Value == null ? (object)DBNull.Value : par.Value);
@@ -438,17 +458,23 @@ cmd.Parameters.AddWithValue("@KategoriaID", _KategoriaID == null ? (object)DBNul
                 {
                     cmd.Connection.Open();
                 }
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        objects.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            objects.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (flag && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (flag && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
                 return Result<IEnumerable<DokDokumenty>>.Success(objects);
             }
@@ -482,17 +508,23 @@ cmd.Parameters.AddWithValue("@KategoriaID", _KategoriaID == null ? (object)DBNul
             {
                 cmd.Connection.Open();
             }
-            using (var reader = cmd.ExecuteReader())
+            try
             {
-                if (reader.Read())
+                using (var reader = cmd.ExecuteReader())
                 {
-                    retObject = ReaderToObject(reader);
+                    if (reader.Read())
+                    {
+                        retObject = ReaderToObject(reader);
+                    }
+                    reader.Close();
                 }
-                reader.Close();
             }
-            if (flag && cmd.Connection.State == ConnectionState.Open)
+            finally
             {
-                cmd.Connection.Close();
+                if (flag && cmd.Connection.State == ConnectionState.Open)
+                {
+                    cmd.Connection.Close();
+                }
             }
             if (retObject != null)
             {
@@ -1154,17 +1186,24 @@ cmd.Parameters.AddWithValue("@KategoriaID", _KategoriaID == null ? (object)DBNul
 
         /// <summary>
         /// Returns true when the folder already exists or was just created. A failure from
-        /// CreateDirectory is thrown, not returned as false.
+        /// CreateDirectory is returned as false.
         /// </summary>
         private static bool CheckCreateFolder(string folder)
         {
-            if (!System.IO.Directory.Exists(folder))
-                if (System.IO.Directory.CreateDirectory(folder) != null)
-                    return true;
+            try
+            {
+                if (!System.IO.Directory.Exists(folder))
+                    if (System.IO.Directory.CreateDirectory(folder) != null)
+                        return true;
+                    else
+                        return false;
                 else
-                    return false;
-            else
-                return true;
+                    return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         /// <summary>
