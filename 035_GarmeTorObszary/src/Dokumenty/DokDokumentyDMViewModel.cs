@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Windows.Input;
@@ -85,7 +86,8 @@ namespace GarmeTor.Obszary.Dokumenty
         ((CommandBase)this.BtnAnulujCommand).RaiseCanExecuteChanged();
         // This reloads the category list filtered by the new type. The setter does not await it,
         // so it returns before the list arrives. LoadKategoriaIDDokKategorie(null) then resets
-        // KategoriaID to null if it is set, so changing the type clears the chosen category.
+        // KategoriaID to null when it is not among the new type's categories, so changing the
+        // type clears the chosen category, and a category of this type set meanwhile stays.
         WyznaczKategoriaID();
         ((CommandBase)this.KategoriaIDHelpCommand).RaiseCanExecuteChanged();
        }
@@ -234,7 +236,7 @@ namespace GarmeTor.Obszary.Dokumenty
         var wszystko = resWszystko.Value;
         KategoriaIDDokKategorieCollection = new ObservableCollection<DokKategorie>(wszystko);
         // Ustal wybrany element
-        if (KategoriaID != _KategoriaID)
+        if (KategoriaID != _KategoriaID && (_KategoriaID != null || !wszystko.Any(k => k.ID == KategoriaID)))
           KategoriaID = _KategoriaID;
       }
 
