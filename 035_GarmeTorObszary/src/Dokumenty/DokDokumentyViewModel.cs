@@ -117,6 +117,8 @@ namespace GarmeTor.Obszary.Dokumenty
         public async Task LoadData(object zaznaczPozycje)
         {
             Loading = true;
+            try
+            {
             // Clears the selection first so the commands are disabled while the list is reloading.
             // The item to reselect arrives separately as zaznaczPozycje.
             SelectedItem = null;
@@ -164,7 +166,11 @@ namespace GarmeTor.Obszary.Dokumenty
                 }
             }
 
-            Loading = false;
+            }
+            finally
+            {
+                Loading = false;
+            }
         }
 
         #region Przyciski

@@ -115,6 +115,8 @@ namespace GarmeTor.Obszary.Dokumenty
         public async Task LoadData(object zaznaczPozycje)
         {
             Loading = true;
+            try
+            {
             SelectedItem = null;
             Result<IEnumerable<DokKategorie>> res = null;
             IEnumerable<DokKategorie> obj = null;
@@ -162,7 +164,11 @@ namespace GarmeTor.Obszary.Dokumenty
             }
 
 
-            Loading = false;
+            }
+            finally
+            {
+                Loading = false;
+            }
         }
         public bool BtnOkCanExecute()
         {

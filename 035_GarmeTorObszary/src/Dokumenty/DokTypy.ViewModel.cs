@@ -125,6 +125,8 @@ namespace GarmeTor.Obszary.Dokumenty
         public async Task LoadData(object zaznaczPozycje)
         {
             Loading = true;
+            try
+            {
 
             // The selection is cleared first so the edit and delete buttons turn off while the
             // list is loading.
@@ -166,7 +168,11 @@ namespace GarmeTor.Obszary.Dokumenty
                 }
             }
 
-            Loading = false;
+            }
+            finally
+            {
+                Loading = false;
+            }
         }
 
 
