@@ -734,8 +734,10 @@ cmd.Parameters.AddWithValue("@KategoriaID", _KategoriaID == null ? (object)DBNul
             DataCzas = DateTime.Now;
             try
             {
-                // The Result of this update is not checked; only an exception stops the delete.
-                await Zmien(ID, trn);
+                // A failed stamp stops the delete, as an exception does.
+                var stempel = await Zmien(ID, trn);
+                if (stempel.HasErrors)
+                    throw new InvalidOperationException("Nie zapisano operatora przed usunięciem");
                 
                 cmd = GetCommand(trn);
                 cmd.CommandText = "DELETE FROM DokDokumenty WHERE ID=@ID";

@@ -54,6 +54,8 @@ namespace GarmeTor.Obszary.Dokumenty
             get { return _TypID; }
             set
             {
+                if (!Nullable.Equals(_TypID, value))
+                    _TypID_OPIS = null;
                 SetProperty<Nullable<int>>(ref _TypID, value, nameof(TypID));
                 // TypID_OPIS depends on TypID, so bound controls are told to refresh the
                 // description as well.
@@ -327,17 +329,23 @@ namespace GarmeTor.Obszary.Dokumenty
                     else
                         cmd.Connection.Open();
 
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    try
                     {
-                        while (reader.Read())
+                        using (SqlDataReader reader = cmd.ExecuteReader())
                         {
-                            DokKategorie tmpObj = ReaderToObject(reader);
-                            lista.Add(tmpObj);
+                            while (reader.Read())
+                            {
+                                DokKategorie tmpObj = ReaderToObject(reader);
+                                lista.Add(tmpObj);
+                            }
+                            reader.Close();
                         }
-                        reader.Close();
                     }
-                    if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                        cmd.Connection.Close();
+                    finally
+                    {
+                        if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                            cmd.Connection.Close();
+                    }
 
                     // When no rows match, this returns Success with an empty list, not an error.
                     return Result<IEnumerable<DokKategorie>>.Success(lista, "");
@@ -371,17 +379,23 @@ namespace GarmeTor.Obszary.Dokumenty
                     else
                         cmd.Connection.Open();
 
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    try
                     {
-                        while (reader.Read())
+                        using (SqlDataReader reader = cmd.ExecuteReader())
                         {
-                            DokKategorie tmpObj = ReaderToObject(reader);
-                            lista.Add(tmpObj);
+                            while (reader.Read())
+                            {
+                                DokKategorie tmpObj = ReaderToObject(reader);
+                                lista.Add(tmpObj);
+                            }
+                            reader.Close();
                         }
-                        reader.Close();
                     }
-                    if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                        cmd.Connection.Close();
+                    finally
+                    {
+                        if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                            cmd.Connection.Close();
+                    }
 
                     return Result<IEnumerable<DokKategorie>>.Success(lista, "");
                 }
@@ -424,10 +438,10 @@ namespace GarmeTor.Obszary.Dokumenty
                             ww = true;
                             // The index goes in front of the parameter name, so filtering the same
                             // column twice still gives unique SQL parameters. For example, index 0
-                            // with KategoriaID gives "t1.KategoriaID=@0KategoriaID", and a second
+                            // with KategoriaID gives "t1.KategoriaID = @0KategoriaID", and a second
                             // condition on it gives "@1KategoriaID". The operator is written
-                            // without spaces, for example "t1.NazwaLIKE@1Nazwa".
-                            sb.Append(string.Format("t1.{0}{1}@{2}{3}", p.ParameterName, p.Operator, i, p.ParameterName));
+                            // between spaces, for example "t1.Nazwa LIKE @1Nazwa".
+                            sb.Append(string.Format("t1.{0} {1} @{2}{3}", p.ParameterName, p.Operator, i, p.ParameterName));
                             // A null filter value is sent as DBNull.
                             cmd.Parameters.AddWithValue(string.Format("@{0}{1}", i, p.ParameterName), p.Value ?? DBNull.Value);
                         }
@@ -441,17 +455,23 @@ namespace GarmeTor.Obszary.Dokumenty
                     else
                         cmd.Connection.Open();
 
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    try
                     {
-                        while (reader.Read())
+                        using (SqlDataReader reader = cmd.ExecuteReader())
                         {
-                            DokKategorie tmpObj = ReaderToObject(reader);
-                            lista.Add(tmpObj);
+                            while (reader.Read())
+                            {
+                                DokKategorie tmpObj = ReaderToObject(reader);
+                                lista.Add(tmpObj);
+                            }
+                            reader.Close();
                         }
-                        reader.Close();
                     }
-                    if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                        cmd.Connection.Close();
+                    finally
+                    {
+                        if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                            cmd.Connection.Close();
+                    }
 
                     return Result<IEnumerable<DokKategorie>>.Success(lista, "");
                 }
@@ -486,16 +506,22 @@ namespace GarmeTor.Obszary.Dokumenty
                 else
                     cmd.Connection.Open();
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    if (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        obj = ReaderToObject(reader);
+                        if (reader.Read())
+                        {
+                            obj = ReaderToObject(reader);
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                    cmd.Connection.Close();
+                finally
+                {
+                    if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                        cmd.Connection.Close();
+                }
 
                 if (obj != null)
                     return Result<DokKategorie>.Success(obj, "");
@@ -702,7 +728,9 @@ namespace GarmeTor.Obszary.Dokumenty
                 {
                     // This runs with the same transaction, so the stamping and the delete commit
                     // or roll back together when the transaction is internal.
-                    await Zmien(ID, trn);
+                    var stempel = await Zmien(ID, trn);
+                    if (stempel.HasErrors)
+                        throw new InvalidOperationException("Nie zapisano operatora przed usunięciem");
 
                     cmd = GetCommand(trn);
                     cmd.CommandText = "DELETE FROM DokKategorie WHERE ID=@ID";

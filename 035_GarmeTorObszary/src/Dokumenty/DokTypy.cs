@@ -595,9 +595,13 @@ namespace GarmeTor.Obszary.Dokumenty
             try
             {
                 // The record is first updated so that Oper and DataCzas record who deleted it and
-                // when, inside the same transaction as the delete. The result of that update is
-                // not checked; only the row count of the DELETE decides success.
-                await this.Zmien(this.ID, trn);
+                // when, inside the same transaction as the delete. A failed update stops the
+                // delete.
+                var stempel = await this.Zmien(this.ID, trn);
+                if (stempel.HasErrors)
+                {
+                    throw new InvalidOperationException("Nie zapisano operatora przed usunięciem");
+                }
 
                 cmd = InfraModelBase.GetCommand(trn);
                 cmd.CommandText = @"DELETE FROM DokTypy WHERE ID=@ID";
