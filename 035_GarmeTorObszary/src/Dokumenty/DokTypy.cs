@@ -196,19 +196,24 @@ namespace GarmeTor.Obszary.Dokumenty
                     cmd.Connection.Open();
                 }
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        result.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            result.Add(ReaderToObject(reader));
+                        }
+
+                        reader.Close();
                     }
-
-                    reader.Close();
                 }
-
-                if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<DokTypy>>.Success(result);
@@ -276,12 +281,12 @@ namespace GarmeTor.Obszary.Dokumenty
                             sb.Append(" AND ");
                         }
                         bAdded = true;
-                        // Emits e.g. "t1.Nazwa=@0Nazwa" for index 0 and column Nazwa; the index
+                        // Emits e.g. "t1.Nazwa = @0Nazwa" for index 0 and column Nazwa; the index
                         // prefix keeps placeholders unique when the same column is filtered twice,
                         // such as a range with >= and <. Only the column name and operator are
                         // spliced into the text, and both have passed CzyPoprawnyFiltr; the value
                         // always travels as a parameter.
-                        sb.Append(String.Format("t1.{0}{1}@{2}{3}", parameter.ParameterName, parameter.Operator, i, parameter.ParameterName));
+                        sb.Append(String.Format("t1.{0} {1} @{2}{3}", parameter.ParameterName, parameter.Operator, i, parameter.ParameterName));
                         cmd.Parameters.AddWithValue(string.Format("@{0}{1}", i, parameter.ParameterName), parameter.Value ?? DBNull.Value);
                     }
 
@@ -301,19 +306,24 @@ namespace GarmeTor.Obszary.Dokumenty
                     cmd.Connection.Open();
                 }
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        result.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            result.Add(ReaderToObject(reader));
+                        }
+
+                        reader.Close();
                     }
-
-                    reader.Close();
                 }
-
-                if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<DokTypy>>.Success(result);
@@ -352,18 +362,24 @@ namespace GarmeTor.Obszary.Dokumenty
                 cmd.Connection.Open();
             }
 
-            using (SqlDataReader reader = cmd.ExecuteReader())
+            try
             {
-                if (reader.Read())
+                using (SqlDataReader reader = cmd.ExecuteReader())
                 {
-                    result = ReaderToObject(reader);
-                }               
+                    if (reader.Read())
+                    {
+                        result = ReaderToObject(reader);
+                    }
 
-                reader.Close();
+                    reader.Close();
+                }
             }
-            if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+            finally
             {
-                cmd.Connection.Close();
+                if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                {
+                    cmd.Connection.Close();
+                }
             }
             if (result != null)
             {
