@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using GarmeTor.Obszary.Dzielone;
 using GarmeTor.Obszary.Geografia;
 using Infra.Enums;
 using Infra.Events;
@@ -98,6 +99,15 @@ namespace Infra.Tests.WPF
             var u = new PKUstawienia { GrupaSymbol = "DPD", GrupaSymbol_OPIS = "Integracja DPD" };
             u.GrupaSymbol = "DOK";
             Assert.NotEqual("Integracja DPD", u.GrupaSymbol_OPIS);
+        }
+
+        [Fact]
+        public void CechyFirmy_WyczyszczonyKraj_NieZostajeNazwaPoprzedniegoKraju()
+        {
+            // Tak jak odczyt z bazy: najpierw symbol kraju, potem jego nazwa z połączonej tabeli XPanstwa.
+            var f = new XFirmaCechy { SyKraj = "PL", SyKraj_OPIS = "Polska" };
+            f.SyKraj = null;
+            Assert.Null(f.SyKraj_OPIS);
         }
 
         [Fact]

@@ -34,9 +34,11 @@ namespace GarmeTor.Obszary.Dzielone
 			get => this._OkresO; 
 			set
 			{
+				if (this._OkresO != value)
+					this._OkresO_OPIS = null;
 				SetProperty(ref this._OkresO, value);
-				// The description is announced as changed but not cleared, so after a key change
-				// the getter still returns the description of the old key until it is set again.
+				// The cached description is cleared when the key changes, so the next read looks
+				// it up again for the new key.
 				OnPropertyChanged(nameof(OkresO_OPIS));
 			}
 		}
@@ -108,6 +110,8 @@ namespace GarmeTor.Obszary.Dzielone
 			get => this._SySlow; 
 			set
 			{
+				if (this._SySlow != value)
+					this._SySlow_OPIS = null;
 				SetProperty(ref this._SySlow, value);
 				OnPropertyChanged(nameof(SySlow_OPIS));
 			}
@@ -206,6 +210,8 @@ namespace GarmeTor.Obszary.Dzielone
 			get => this._SyKraj; 
 			set
 			{
+				if (this._SyKraj != value)
+					this._SyKraj_OPIS = null;
 				SetProperty(ref this._SyKraj, value);
 				OnPropertyChanged(nameof(SyKraj_OPIS));
 			}
@@ -366,6 +372,8 @@ namespace GarmeTor.Obszary.Dzielone
 			get => this._IdPocztaMiejsc; 
 			set
 			{
+				if (this._IdPocztaMiejsc != value)
+					this._IdPocztaMiejsc_OPIS = null;
 				SetProperty(ref this._IdPocztaMiejsc, value);
 				OnPropertyChanged(nameof(IdPocztaMiejsc_OPIS));
 			}
@@ -439,6 +447,8 @@ namespace GarmeTor.Obszary.Dzielone
 			get => this._IdMiejscowosc; 
 			set
 			{
+				if (this._IdMiejscowosc != value)
+					this._IdMiejscowosc_OPIS = null;
 				SetProperty(ref this._IdMiejscowosc, value);
 				OnPropertyChanged(nameof(IdMiejscowosc_OPIS));
 			}
@@ -557,6 +567,8 @@ namespace GarmeTor.Obszary.Dzielone
 			get => this._SyFormyPraw; 
 			set
 			{
+				if (this._SyFormyPraw != value)
+					this._SyFormyPraw_OPIS = null;
 				SetProperty(ref this._SyFormyPraw, value);
 				OnPropertyChanged(nameof(SyFormyPraw_OPIS));
 			}
@@ -771,6 +783,8 @@ namespace GarmeTor.Obszary.Dzielone
 			get => this._SyWaluty; 
 			set
 			{
+				if (this._SyWaluty != value)
+					this._SyWaluty_OPIS = null;
 				SetProperty(ref this._SyWaluty, value);
 				OnPropertyChanged(nameof(SyWaluty_OPIS));
 			}
@@ -1092,6 +1106,8 @@ namespace GarmeTor.Obszary.Dzielone
 			{
 				comm.Connection.Open();
 			}
+			try
+			{
 			using (var reader = comm.ExecuteReader())
 			{
 				while (reader.Read())
@@ -1100,10 +1116,13 @@ namespace GarmeTor.Obszary.Dzielone
 				}
 			reader.Close();
 			}
-	        
+			}
+			finally
+			{
 			if (isCnOpen && comm.Connection.State == ConnectionState.Open)
 			{
 				comm.Connection.Close();
+			}
 			}
 			return Result<IEnumerable<XFirmaCechy>>.Success(rslt);
 			}
@@ -1126,8 +1145,8 @@ namespace GarmeTor.Obszary.Dzielone
 		};
 
 		/// <summary>
-		/// Comparison operators allowed in filters. LIKE and NOT LIKE are spliced in with no spaces
-		/// around them, so the column and parameter are written directly next to the operator word.
+		/// Comparison operators allowed in filters. Operators are spliced in with spaces around
+		/// them, so word operators such as LIKE and NOT LIKE stay apart from the column and parameter.
 		/// </summary>
 		private static readonly HashSet<string> _OperatoryFiltru = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
 		{
@@ -1179,7 +1198,7 @@ namespace GarmeTor.Obszary.Dzielone
 					// pass the two whitelists first; only the value travels as a parameter. The
 					// index i in the parameter name keeps two filters on the same column apart,
 					// e.g. "@0NIP" and "@1NIP".
-					sb.Append($"t1.{param.ParameterName}{param.Operator}@{i}{param.ParameterName}");
+					sb.Append($"t1.{param.ParameterName} {param.Operator} @{i}{param.ParameterName}");
 					comm.Parameters.AddWithValue($"@{i}{param.ParameterName}", (object)param.Value ?? DBNull.Value);
 				}
 				sqlCommand = sb.ToString();
@@ -1194,6 +1213,8 @@ namespace GarmeTor.Obszary.Dzielone
 			{
 				comm.Connection.Open();
 			}
+			try
+			{
 			using (var reader = comm.ExecuteReader())
 			{
 				while (reader.Read())
@@ -1202,10 +1223,13 @@ namespace GarmeTor.Obszary.Dzielone
 				}
 			reader.Close();
 			}
-			
+			}
+			finally
+			{
 			if (isCnOpen && comm.Connection.State == ConnectionState.Open)
 			{
 				comm.Connection.Close();
+			}
 			}
 				return Result<IEnumerable<XFirmaCechy>>.Success(rslt);
 			}
@@ -1238,6 +1262,8 @@ namespace GarmeTor.Obszary.Dzielone
 			{
 				comm.Connection.Open();
 			}
+			try
+			{
 			using (var reader = comm.ExecuteReader())
 			{
 				// Only the first row is read; the three key columns are expected to identify at
@@ -1249,10 +1275,13 @@ namespace GarmeTor.Obszary.Dzielone
 
 				reader.Close();
 			}
-	        
+			}
+			finally
+			{
 			if (isCnOpen && comm.Connection.State == ConnectionState.Open)
 			{
 				comm.Connection.Close();
+			}
 			}
 			if (retEnt != null)
 				return Result<XFirmaCechy>.Success(retEnt);

@@ -288,9 +288,11 @@ namespace GarmeTor.Obszary.Dzielone
             get { return _SymbolModulu; }
             set
             {
+                if (_SymbolModulu != value)
+                    _SymbolModulu_OPIS = null;
                 SetProperty(ref _SymbolModulu, value);
-                // Raising the change lets the description getter run again. That getter loads the
-                // module name on demand when the cached one is null.
+                // The cached module name is cleared when the symbol changes, and raising the
+                // change lets the description getter load the name of the new module.
                 OnPropertyChanged("SymbolModulu_OPIS");
             }
         }//SymbolModulu
