@@ -203,19 +203,24 @@ namespace GarmeTor.Obszary.Dzielone
                 // transaction, is left open afterwards. Only a connection opened here is closed
                 // again.
                 if (command.Connection.State == ConnectionState.Open) { IsClose = false; } else { command.Connection.Open(); }
-                using (var reader = command.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = command.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader));
+                        }
+
+                        reader.Close();
                     }
-
-                    reader.Close();
                 }
-
-                // This close is skipped when the read throws, so a connection opened here stays
-                // open on the error path.
-                if (IsClose && command.Connection.State == ConnectionState.Open) { command.Connection.Close(); }
+                finally
+                {
+                    // This close runs in finally, so a connection opened here is also closed
+                    // when the read throws.
+                    if (IsClose && command.Connection.State == ConnectionState.Open) { command.Connection.Close(); }
+                }
                 return Result<IEnumerable<XModuly>>.Success(list);
             }
             catch (Exception ex)
@@ -244,17 +249,22 @@ namespace GarmeTor.Obszary.Dzielone
                 command.Parameters.AddWithValue("@SymbolModulu", _SymbolModulu ?? (object)DBNull.Value);
                 bool IsClose = true;
                 if (command.Connection.State == ConnectionState.Open) { IsClose = false; } else { command.Connection.Open(); }
-                using (var reader = command.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = command.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader));
+                        }
+
+                        reader.Close();
                     }
-
-                    reader.Close();
                 }
-
-                if (IsClose && command.Connection.State == ConnectionState.Open) { command.Connection.Close(); }
+                finally
+                {
+                    if (IsClose && command.Connection.State == ConnectionState.Open) { command.Connection.Close(); }
+                }
                 return Result<IEnumerable<XModuly>>.Success(list);
             }
             catch (Exception ex)
@@ -320,17 +330,22 @@ namespace GarmeTor.Obszary.Dzielone
                 command.CommandText = sql;
                 bool IsClose = true;
                 if (command.Connection.State == ConnectionState.Open) { IsClose = false; } else { command.Connection.Open(); }
-                using (var reader = command.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = command.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader));
+                        }
+
+                        reader.Close();
                     }
-
-                    reader.Close();
                 }
-
-                if (IsClose && command.Connection.State == ConnectionState.Open) { command.Connection.Close(); }
+                finally
+                {
+                    if (IsClose && command.Connection.State == ConnectionState.Open) { command.Connection.Close(); }
+                }
                 return Result<IEnumerable<XModuly>>.Success(list);
             }
             catch (Exception ex)
@@ -358,19 +373,24 @@ namespace GarmeTor.Obszary.Dzielone
             command.Parameters.AddWithValue("@SymbolModulu", _SymbolModulu ?? (object)DBNull.Value);
             bool IsClose = true;
             if (command.Connection.State == ConnectionState.Open) { IsClose = false; } else { command.Connection.Open(); }
-            using (SqlDataReader reader = command.ExecuteReader())
+            try
             {
-                // The key is the primary key, so at most one row is expected. Any further rows
-                // would be ignored.
-                if (reader.Read())
+                using (SqlDataReader reader = command.ExecuteReader())
                 {
-                    result = ReaderToObject(reader);
+                    // The key is the primary key, so at most one row is expected. Any further rows
+                    // would be ignored.
+                    if (reader.Read())
+                    {
+                        result = ReaderToObject(reader);
+                    }
+
+                    reader.Close();
                 }
-
-                reader.Close();
             }
-
-            if (IsClose && command.Connection.State == ConnectionState.Open) { command.Connection.Close(); }
+            finally
+            {
+                if (IsClose && command.Connection.State == ConnectionState.Open) { command.Connection.Close(); }
+            }
             if (result != null)
             {
                 return Result<XModuly>.Success(result);
@@ -416,7 +436,7 @@ namespace GarmeTor.Obszary.Dzielone
             command.Parameters.AddWithValue("@Nazwa", Nazwa ?? (object)DBNull.Value);
             command.Parameters.AddWithValue("@WersjaNumer1", (object)WersjaNumer1 ?? DBNull.Value);
             command.Parameters.AddWithValue("@WersjaNumer2", (object)WersjaNumer2 ?? DBNull.Value);
-            command.Parameters.AddWithValue("@WersjaZnak", (object)WersjaZnak ?? DBNull.Value);
+            command.Parameters.AddWithValue("@WersjaZnak", WersjaZnak == '\0' ? DBNull.Value : (object)WersjaZnak.ToString());
             // DateTime.MinValue, the default for DataAktual, is outside the range of SQL datetime,
             // so an unset date can make the insert fail.
             command.Parameters.AddWithValue("@DataAktual", (object)DataAktual ?? DBNull.Value);
@@ -499,7 +519,7 @@ namespace GarmeTor.Obszary.Dzielone
             command.Parameters.AddWithValue("@Nazwa", Nazwa ?? (object)DBNull.Value);
             command.Parameters.AddWithValue("@WersjaNumer1", (object)WersjaNumer1 ?? DBNull.Value);
             command.Parameters.AddWithValue("@WersjaNumer2", (object)WersjaNumer2 ?? DBNull.Value);
-            command.Parameters.AddWithValue("@WersjaZnak", (object)WersjaZnak ?? DBNull.Value);
+            command.Parameters.AddWithValue("@WersjaZnak", WersjaZnak == '\0' ? DBNull.Value : (object)WersjaZnak.ToString());
             command.Parameters.AddWithValue("@DataAktual", (object)DataAktual ?? DBNull.Value);
             command.Parameters.AddWithValue("@OldSymbolModulu", _OldSymbolModulu ?? (object)DBNull.Value);
             bool IsClose = true;
@@ -816,9 +836,9 @@ namespace GarmeTor.Obszary.Dzielone
 
             if (!row.IsNull("WersjaZnak"))
             {
-                // The cast needs the DataRow column to hold a char. A string column there throws
-                // InvalidCastException.
-                result.WersjaZnak = (char)row["WersjaZnak"];
+                // The first character of the column value is taken, whether it holds a char or a
+                // string.
+                result.WersjaZnak = row["WersjaZnak"].ToString()[0];
             }
 
             if (!row.IsNull("DataAktual"))

@@ -621,19 +621,20 @@ namespace GarmeTor.Obszary.Dzielone
             SqlCommand cmd = GetCommand(trn);
             cmd.CommandText = "INSERT INTO XNagObEw(SySlow, Kategoria, CechaKat, LpPrezentacji, NzSlow, KlasaDanych, NzKlasyDanych, TypSymb, DlSymbInst, DlSymbUzyt, CzySymbWgStrukt, KonstrukcjaWykazu, Opis, ZakresOd, ZakresDo, NrAuto, PodzOkresy, Tabela, SymbolModulu, Akceptacja, UdostepnioneFK, OperA, DataCzasA, Obraz, Oper, DataCzas) VALUES (@SySlow, @Kategoria, @CechaKat, @LpPrezentacji, @NzSlow, @KlasaDanych, @NzKlasyDanych, @TypSymb, @DlSymbInst, @DlSymbUzyt, @CzySymbWgStrukt, @KonstrukcjaWykazu, @Opis, @ZakresOd, @ZakresDo, @NrAuto, @PodzOkresy, @Tabela, @SymbolModulu, @Akceptacja, @UdostepnioneFK, @OperA, @DataCzasA, @Obraz, @Oper, @DataCzas)";
             cmd.Parameters.AddWithValue("@SySlow", SySlow ?? (object)DBNull.Value);
-            // Value types boxed to object are never null, so this fallback never applies to them.
-            // A default char is written as '\0' and DataCzasA as DateTime.MinValue, not as NULL.
-            cmd.Parameters.AddWithValue("@Kategoria", (object)Kategoria ?? DBNull.Value);
-            cmd.Parameters.AddWithValue("@CechaKat", (object)CechaKat ?? DBNull.Value);
+            // Value types boxed to object are never null, so this fallback never applies to them:
+            // DataCzasA is written as DateTime.MinValue, not as NULL. A char goes as a one-letter
+            // string (SqlClient takes no char), and a default char '\0' as NULL.
+            cmd.Parameters.AddWithValue("@Kategoria", Kategoria == '\0' ? DBNull.Value : (object)Kategoria.ToString());
+            cmd.Parameters.AddWithValue("@CechaKat", CechaKat == '\0' ? DBNull.Value : (object)CechaKat.ToString());
             cmd.Parameters.AddWithValue("@LpPrezentacji", (object)LpPrezentacji ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@NzSlow", NzSlow ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@KlasaDanych", KlasaDanych ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@NzKlasyDanych", NzKlasyDanych ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@TypSymb", (object)TypSymb ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@TypSymb", TypSymb == '\0' ? DBNull.Value : (object)TypSymb.ToString());
             cmd.Parameters.AddWithValue("@DlSymbInst", (object)DlSymbInst ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@DlSymbUzyt", (object)DlSymbUzyt ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@CzySymbWgStrukt", (object)CzySymbWgStrukt ?? DBNull.Value);
-            cmd.Parameters.AddWithValue("@KonstrukcjaWykazu", (object)KonstrukcjaWykazu ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@KonstrukcjaWykazu", KonstrukcjaWykazu == '\0' ? DBNull.Value : (object)KonstrukcjaWykazu.ToString());
             cmd.Parameters.AddWithValue("@Opis", Opis ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@ZakresOd", ZakresOd ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@ZakresDo", ZakresDo ?? (object)DBNull.Value);
@@ -714,17 +715,17 @@ namespace GarmeTor.Obszary.Dzielone
             // one statement. When the symbol is unchanged, pass the current SySlow.
             cmd.CommandText = "UPDATE XNagObEw SET SySlow=@SySlow, Kategoria=@Kategoria, CechaKat=@CechaKat, LpPrezentacji=@LpPrezentacji, NzSlow=@NzSlow, KlasaDanych=@KlasaDanych, NzKlasyDanych=@NzKlasyDanych, TypSymb=@TypSymb, DlSymbInst=@DlSymbInst, DlSymbUzyt=@DlSymbUzyt, CzySymbWgStrukt=@CzySymbWgStrukt, KonstrukcjaWykazu=@KonstrukcjaWykazu, Opis=@Opis, ZakresOd=@ZakresOd, ZakresDo=@ZakresDo, NrAuto=@NrAuto, PodzOkresy=@PodzOkresy, Tabela=@Tabela, SymbolModulu=@SymbolModulu, Akceptacja=@Akceptacja, UdostepnioneFK=@UdostepnioneFK, OperA=@OperA, DataCzasA=@DataCzasA, Obraz=@Obraz, Oper=@Oper, DataCzas=@DataCzas WHERE SySlow=@OldSySlow";
             cmd.Parameters.AddWithValue("@SySlow", SySlow ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@Kategoria", (object)Kategoria ?? DBNull.Value);
-            cmd.Parameters.AddWithValue("@CechaKat", (object)CechaKat ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@Kategoria", Kategoria == '\0' ? DBNull.Value : (object)Kategoria.ToString());
+            cmd.Parameters.AddWithValue("@CechaKat", CechaKat == '\0' ? DBNull.Value : (object)CechaKat.ToString());
             cmd.Parameters.AddWithValue("@LpPrezentacji", (object)LpPrezentacji ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@NzSlow", NzSlow ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@KlasaDanych", KlasaDanych ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@NzKlasyDanych", NzKlasyDanych ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@TypSymb", (object)TypSymb ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@TypSymb", TypSymb == '\0' ? DBNull.Value : (object)TypSymb.ToString());
             cmd.Parameters.AddWithValue("@DlSymbInst", (object)DlSymbInst ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@DlSymbUzyt", (object)DlSymbUzyt ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@CzySymbWgStrukt", (object)CzySymbWgStrukt ?? DBNull.Value);
-            cmd.Parameters.AddWithValue("@KonstrukcjaWykazu", (object)KonstrukcjaWykazu ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@KonstrukcjaWykazu", KonstrukcjaWykazu == '\0' ? DBNull.Value : (object)KonstrukcjaWykazu.ToString());
             cmd.Parameters.AddWithValue("@Opis", Opis ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@ZakresOd", ZakresOd ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@ZakresDo", ZakresDo ?? (object)DBNull.Value);
@@ -1101,16 +1102,17 @@ namespace GarmeTor.Obszary.Dzielone
         /// <param name="row"></param>
         public static XNagObEw DataRow2Entity(DataRow row)
         {
-            // Columns are cast directly. The DataTable must hold char, short, bool and DateTime in
-            // the columns that need them, because a string column for Kategoria fails the cast.
-            // Each named column must exist or the row access throws.
+            // Columns are cast directly, except the char columns, whose first character is taken
+            // whether the DataTable holds a char or a string there. The DataTable must hold short,
+            // bool and DateTime in the columns that need them. Each named column must exist or the
+            // row access throws.
             XNagObEw item = new XNagObEw();
             if (!row.IsNull("SySlow"))
                 item.SySlow = (string)row["SySlow"];
             if (!row.IsNull("Kategoria"))
-                item.Kategoria = (char)row["Kategoria"];
+                item.Kategoria = row["Kategoria"].ToString()[0];
             if (!row.IsNull("CechaKat"))
-                item.CechaKat = (char)row["CechaKat"];
+                item.CechaKat = row["CechaKat"].ToString()[0];
             if (!row.IsNull("LpPrezentacji"))
                 item.LpPrezentacji = (short)row["LpPrezentacji"];
             if (!row.IsNull("NzSlow"))
@@ -1120,7 +1122,7 @@ namespace GarmeTor.Obszary.Dzielone
             if (!row.IsNull("NzKlasyDanych"))
                 item.NzKlasyDanych = (string)row["NzKlasyDanych"];
             if (!row.IsNull("TypSymb"))
-                item.TypSymb = (char)row["TypSymb"];
+                item.TypSymb = row["TypSymb"].ToString()[0];
             if (!row.IsNull("DlSymbInst"))
                 item.DlSymbInst = (short)row["DlSymbInst"];
             if (!row.IsNull("DlSymbUzyt"))
@@ -1128,7 +1130,7 @@ namespace GarmeTor.Obszary.Dzielone
             if (!row.IsNull("CzySymbWgStrukt"))
                 item.CzySymbWgStrukt = (bool)row["CzySymbWgStrukt"];
             if (!row.IsNull("KonstrukcjaWykazu"))
-                item.KonstrukcjaWykazu = (char)row["KonstrukcjaWykazu"];
+                item.KonstrukcjaWykazu = row["KonstrukcjaWykazu"].ToString()[0];
             if (!row.IsNull("Opis"))
                 item.Opis = (string)row["Opis"];
             if (!row.IsNull("ZakresOd"))
