@@ -1551,9 +1551,10 @@ namespace GarmeTor.Obszary.Dzielone
 			try
 			{
 				// The row is first rewritten with the current Oper and DataCzas inside the same
-				// transaction, then deleted. The result of this update is not checked, so a failed
-				// update does not stop the delete.
-				await Zmien(OkresO, SySlow, SyPodm, trn);
+				// transaction, then deleted. A failed update stops the delete.
+				var zmiana = await Zmien(OkresO, SySlow, SyPodm, trn);
+				if (zmiana.HasErrors)
+					throw new InvalidOperationException("Nie zapisano operatora przed usunięciem pozycji");
 
 				cmd = GetCommand(trn);
 				cmd.CommandText = @"DELETE FROM XFirmaCechy WHERE OkresO=@OkresO AND SySlow=@SySlow AND SyPodm=@SyPodm";

@@ -317,11 +317,12 @@ namespace GarmeTor.Obszary.Dzielone
 
                         IsFirst = true;
                         // The column name is only accepted after the whitelist check above, and
-                        // the operator is copied as the caller passed it, so spaces around it
-                        // reach the SQL text unchanged. The parameter name is prefixed with the
-                        // loop index, so two filters on the same column get distinct names, e.g.
-                        // @0Nazwa and @1Nazwa.
-                        sb.Append(string.Format("t1.{0}{1}@{2}{3}", par.ParameterName, par.Operator, i, par.ParameterName)); command.Parameters.AddWithValue(string.Format("@{0}{1}", i, par.ParameterName), par.Value ?? DBNull.Value);
+                        // the operator is copied as the caller passed it, with a space on each
+                        // side so that a word operator such as LIKE stays apart from the column
+                        // and the parameter. The parameter name is prefixed with the loop index,
+                        // so two filters on the same column get distinct names, e.g. @0Nazwa and
+                        // @1Nazwa.
+                        sb.Append(string.Format("t1.{0} {1} @{2}{3}", par.ParameterName, par.Operator, i, par.ParameterName)); command.Parameters.AddWithValue(string.Format("@{0}{1}", i, par.ParameterName), par.Value ?? DBNull.Value);
                     }
 
                     sql = sb.ToString();

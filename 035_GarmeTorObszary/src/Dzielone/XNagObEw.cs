@@ -466,16 +466,22 @@ namespace GarmeTor.Obszary.Dzielone
                 else
                     cmd.Connection.Open();
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
-                        listaElementow.Add(ReaderToObject(reader));
-                    reader.Close();
+                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    {
+                        while (reader.Read())
+                            listaElementow.Add(ReaderToObject(reader));
+                        reader.Close();
+                    }
                 }
-                // An exception thrown before this point skips the close, and the error is returned
-                // through the catch below.
-                if (zamknijConn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                    cmd.Connection.Close();
+                finally
+                {
+                    // The close also runs when reading throws, and the error is then returned
+                    // through the catch below.
+                    if (zamknijConn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                        cmd.Connection.Close();
+                }
                 return Result<IEnumerable<XNagObEw>>.Success(listaElementow);
             }
             catch (Exception exc)
@@ -521,7 +527,7 @@ namespace GarmeTor.Obszary.Dzielone
                         // The SQL parameter name is prefixed with the list index so the same
                         // column can appear twice. For example SySlow at positions 0 and 1 gives
                         // @0SySlow and @1SySlow. Conditions are joined only by AND.
-                        builder.Append(String.Format("t1.{0}{1}@{2}{3}", parameter.ParameterName, parameter.Operator, i, parameter.ParameterName));
+                        builder.Append(String.Format("t1.{0} {1} @{2}{3}", parameter.ParameterName, parameter.Operator, i, parameter.ParameterName));
                         // A null value is sent as DBNull. With "=" that compares against NULL,
                         // which matches no rows under SQL Server's default ANSI_NULLS setting.
                         cmd.Parameters.AddWithValue($"@{i}{parameter.ParameterName}", parameter.Value ?? DBNull.Value);
@@ -536,14 +542,20 @@ namespace GarmeTor.Obszary.Dzielone
                 else
                     cmd.Connection.Open();
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
-                        listaElementow.Add(ReaderToObject(reader));
-                    reader.Close();
+                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    {
+                        while (reader.Read())
+                            listaElementow.Add(ReaderToObject(reader));
+                        reader.Close();
+                    }
                 }
-                if (zamknijConn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                    cmd.Connection.Close();
+                finally
+                {
+                    if (zamknijConn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                        cmd.Connection.Close();
+                }
                 return Result<IEnumerable<XNagObEw>>.Success(listaElementow);
             }
             catch (Exception exc)
@@ -583,15 +595,21 @@ namespace GarmeTor.Obszary.Dzielone
             else
                 cmd.Connection.Open();
 
-            using (SqlDataReader reader = cmd.ExecuteReader())
+            try
             {
-                // SySlow is treated as unique, so only the first row is read.
-                if (reader.Read())
-                    obiekt = ReaderToObject(reader);
-                reader.Close();
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                {
+                    // SySlow is treated as unique, so only the first row is read.
+                    if (reader.Read())
+                        obiekt = ReaderToObject(reader);
+                    reader.Close();
+                }
             }
-            if (zamknijConn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                cmd.Connection.Close();
+            finally
+            {
+                if (zamknijConn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                    cmd.Connection.Close();
+            }
 
             if (obiekt != null)
                 return Result<XNagObEw>.Success(obiekt);
@@ -808,7 +826,7 @@ namespace GarmeTor.Obszary.Dzielone
             try
             {
                 //jako nieaktywne jest wykonywany zawsze jeszcze update (kopia archiwalnej wersji)
-                await Zmien(SySlow, trn);
+                Result<XNagObEw> zmiana = await Zmien(SySlow, trn);
 
                 cmd = GetCommand(trn);
                 cmd.CommandText = "DELETE FROM XNagObEw WHERE SySlow=@SySlow";
@@ -820,6 +838,9 @@ namespace GarmeTor.Obszary.Dzielone
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
+
+                if (zmiana.HasErrors)
+                    throw new InvalidOperationException("Nie zapisano kopii archiwalnej pozycji");
 
                 int i = cmd.ExecuteNonQuery();
 
