@@ -166,16 +166,22 @@ namespace GarmeTor.Obszary.Dzielone
                 else
                     cmd.Connection.Open();
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (closeConn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                    cmd.Connection.Close();
+                finally
+                {
+                    if (closeConn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                        cmd.Connection.Close();
+                }
                 return Result<IEnumerable<XOkresy>>.Success(list, "");
             }
             catch (Exception ex)
@@ -247,16 +253,22 @@ namespace GarmeTor.Obszary.Dzielone
                 else
                     cmd.Connection.Open();
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (closeConn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                    cmd.Connection.Close();
+                finally
+                {
+                    if (closeConn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                        cmd.Connection.Close();
+                }
                 return Result<IEnumerable<XOkresy>>.Success(list, "");
             }
             catch (Exception ex)
@@ -285,17 +297,23 @@ namespace GarmeTor.Obszary.Dzielone
             else
                 cmd.Connection.Open();
 
-            using (SqlDataReader reader = cmd.ExecuteReader())
+            try
             {
-                // OkresO is the key, so at most the first row is read.
-                if (reader.Read())
+                using (SqlDataReader reader = cmd.ExecuteReader())
                 {
-                    obiekt = ReaderToObject(reader);
+                    // OkresO is the key, so at most the first row is read.
+                    if (reader.Read())
+                    {
+                        obiekt = ReaderToObject(reader);
+                    }
+                    reader.Close();
                 }
-                reader.Close();
             }
-            if (closeConn && cmd.Connection.State == System.Data.ConnectionState.Open)
-                cmd.Connection.Close();
+            finally
+            {
+                if (closeConn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                    cmd.Connection.Close();
+            }
 
             if (obiekt != null)
                 return Result<XOkresy>.Success(obiekt, "");
@@ -481,7 +499,7 @@ namespace GarmeTor.Obszary.Dzielone
             {
                 // The row is first saved with the current login and time in Oper and DataCzas,
                 // inside the same transaction, and only then deleted.
-                await Zmien(OkresO, trn);
+                var zmiana = await Zmien(OkresO, trn);
                 cmd = GetCommand(trn);
                 cmd.CommandText = @"DELETE FROM XOkresy WHERE OkresO=@OkresO";
 
@@ -495,6 +513,9 @@ namespace GarmeTor.Obszary.Dzielone
                 else
                     cmd.Connection.Open();
 
+
+                if (zmiana.HasErrors)
+                    throw new Exception("Nie zapisano operatora przed usunięciem pozycji");
 
                 int rows = cmd.ExecuteNonQuery();
                 if (rows > 0)
