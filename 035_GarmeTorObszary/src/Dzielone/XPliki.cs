@@ -207,6 +207,8 @@ namespace GarmeTor.Obszary.Dzielone
                 _closeConn = false;
             else
                 cmd.Connection.Open();
+            try
+            {
             using (SqlDataReader reader = cmd.ExecuteReader())
             {
                 while (reader.Read())
@@ -216,12 +218,16 @@ namespace GarmeTor.Obszary.Dzielone
                 }
                 reader.Close();
             }
+            }
+            finally
+            {
             if (_closeConn)
             {
                 if (cmd.Connection.State == ConnectionState.Open)
                 {
                     cmd.Connection.Close();
                 }
+            }
             }
 
             return Result<IEnumerable<XPliki>>.Success(col); ;
@@ -255,6 +261,8 @@ namespace GarmeTor.Obszary.Dzielone
                 _closeConn = false;
             else
                 cmd.Connection.Open();
+            try
+            {
             using (SqlDataReader reader = cmd.ExecuteReader())
             {
                 if (reader.Read())
@@ -263,12 +271,16 @@ namespace GarmeTor.Obszary.Dzielone
                 }
                 reader.Close();
             }
+            }
+            finally
+            {
             if (_closeConn)
             {
                 if (cmd.Connection.State == ConnectionState.Open)
                 {
                     cmd.Connection.Close();
                 }
+            }
             }
             if (res != null)
                 return Result<XPliki>.Success(res);
@@ -309,14 +321,19 @@ namespace GarmeTor.Obszary.Dzielone
                 cmd.Connection.Open();
             // After this line IdPliku holds the database key, so the returned object is the same
             // instance, now identified.
+            try
+            {
             IdPliku = (int)cmd.ExecuteScalar();
-
+            }
+            finally
+            {
             if (_closeConn)
             {
                 if (cmd.Connection.State == ConnectionState.Open)
                 {
                     cmd.Connection.Close();
                 }
+            }
             }
             // A key of 0 or below is treated as not inserted.
             if (IdPliku > 0)
@@ -359,13 +376,20 @@ namespace GarmeTor.Obszary.Dzielone
                 _closeConn = false;
             else
                 cmd.Connection.Open();
-            int res = cmd.ExecuteNonQuery();
+            int res;
+            try
+            {
+            res = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
             if (_closeConn)
             {
                 if (cmd.Connection.State == ConnectionState.Open)
                 {
                     cmd.Connection.Close();
                 }
+            }
             }
             // Zero affected rows means no record had _OldIdPliku.
             if (res > 0)
@@ -400,6 +424,9 @@ namespace GarmeTor.Obszary.Dzielone
             // Zmien, inside the same transaction as the delete.
             Oper = Aplikacja.App.Login;
             DataCzas = DateTime.Now;
+            Result<bool> result = null;
+            try
+            {
             Zmien(IdPliku, trn);
 
 
@@ -414,7 +441,6 @@ namespace GarmeTor.Obszary.Dzielone
                 cmd.Connection.Open();
             var _result = cmd.ExecuteNonQuery();
 
-            Result<bool> result = null;
             if (_result > 0)
                 result = Result<bool>.Success(true);
             else
@@ -438,6 +464,17 @@ namespace GarmeTor.Obszary.Dzielone
                 {
                     cmd.Connection.Close();
                 }
+            }
+            }
+            catch
+            {
+                if (_trnCreated)
+                {
+                    var _conn = trn.Connection;
+                    try { trn.Rollback(); }
+                    finally { _conn?.Close(); }
+                }
+                throw;
             }
 
             return result;
