@@ -111,6 +111,15 @@ namespace Infra.Tests.WPF
         }
 
         [Fact]
+        public void Panstwo_ZdjetaWaluta_NieZostajeNazwaPoprzedniejWaluty()
+        {
+            // Tak jak odczyt z bazy: najpierw symbol waluty, potem jej nazwa z połączonej tabeli.
+            var p = new XPanstwa { SyWaluty = "EUR", SyWaluty_OPIS = "Euro" };
+            p.SyWaluty = null;
+            Assert.Null(p.SyWaluty_OPIS);
+        }
+
+        [Fact]
         public void Przesylki_ProtokolyDoWezwaniaKuriera_TylkoPobraneBezWezwania()
         {
             var vm = new PKPrzesylkiViewModel();

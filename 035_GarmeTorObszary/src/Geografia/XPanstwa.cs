@@ -230,9 +230,10 @@ namespace GarmeTor.Obszary.Geografia
             }
             set
             {
+                if (_SyWaluty != value) _SyWaluty_OPIS = null;
                 SetProperty(ref _SyWaluty, value, nameof(SyWaluty));
-                // The cached currency description is not cleared here, so after one has been
-                // loaded it remains the old name when the symbol changes.
+                // The cached currency description is cleared when the symbol changes, so it is
+                // loaded again for the new symbol.
                 OnPropertyChanged("SyWaluty_OPIS");
             }
         }
@@ -259,6 +260,8 @@ namespace GarmeTor.Obszary.Geografia
         /// <gen_type>InfraGetOpisFK</gen_type>
         async void GetSyWaluty_Opis()
         {
+            try
+            {
             var r = await GetSyWaluty_Object();
 
             // If the currency is not found, the description stays null and will be looked up again
@@ -266,6 +269,11 @@ namespace GarmeTor.Obszary.Geografia
             if (!r.HasErrors)
             {
                 SyWaluty_OPIS = r.Value.DajOpis();
+            }
+            }
+            catch (Exception)
+            {
+                // A database error leaves the description null too, so the next read tries again.
             }
         }
 
@@ -449,6 +457,8 @@ namespace GarmeTor.Obszary.Geografia
                 else
                     cmd.Connection.Open();
 
+                try
+                {
                 using (SqlDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
@@ -459,9 +469,12 @@ namespace GarmeTor.Obszary.Geografia
 
                     reader.Close();
                 }
-
-                if (closeConnection && cmd.Connection.State == ConnectionState.Open)
-                    cmd.Connection.Close();
+                }
+                finally
+                {
+                    if (closeConnection && cmd.Connection.State == ConnectionState.Open)
+                        cmd.Connection.Close();
+                }
 
                 return Result<IEnumerable<XPanstwa>>.Success(lista, "");
             }
@@ -494,6 +507,8 @@ namespace GarmeTor.Obszary.Geografia
                 else
                     cmd.Connection.Open();
 
+                try
+                {
                 using (SqlDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
@@ -504,9 +519,12 @@ namespace GarmeTor.Obszary.Geografia
 
                     reader.Close();
                 }
-
-                if (internalTransaction && cmd.Connection.State == ConnectionState.Open)
-                    cmd.Connection.Close();
+                }
+                finally
+                {
+                    if (internalTransaction && cmd.Connection.State == ConnectionState.Open)
+                        cmd.Connection.Close();
+                }
 
                 return Result<IEnumerable<XPanstwa>>.Success(lista, "");
             }
@@ -556,7 +574,7 @@ namespace GarmeTor.Obszary.Geografia
                         // The parameter name is prefixed with the loop index so two filters on the
                         // same column stay distinct, e.g. filters on SyKraj at positions 0 and 1
                         // become @0SyKraj and @1SyKraj.
-                        sb.Append($"t1.{item.ParameterName}{item.Operator}@{a}{item.ParameterName}");
+                        sb.Append($"t1.{item.ParameterName} {item.Operator} @{a}{item.ParameterName}");
 
                         cmd.Parameters.AddWithValue($"@{a}{item.ParameterName}", item.Value ?? (object)DBNull.Value);
                     }
@@ -572,6 +590,8 @@ namespace GarmeTor.Obszary.Geografia
                 else
                     cmd.Connection.Open();
 
+                try
+                {
                 using (SqlDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
@@ -582,9 +602,12 @@ namespace GarmeTor.Obszary.Geografia
 
                     reader.Close();
                 }
-
-                if (internalTransaction && cmd.Connection.State == ConnectionState.Open)
-                    cmd.Connection.Close();
+                }
+                finally
+                {
+                    if (internalTransaction && cmd.Connection.State == ConnectionState.Open)
+                        cmd.Connection.Close();
+                }
 
                 return Result<IEnumerable<XPanstwa>>.Success(lista, "");
             }
@@ -619,6 +642,8 @@ namespace GarmeTor.Obszary.Geografia
             else
                 cmd.Connection.Open();
 
+            try
+            {
             using (SqlDataReader reader = cmd.ExecuteReader())
             {
                 if (reader.Read())
@@ -628,9 +653,12 @@ namespace GarmeTor.Obszary.Geografia
 
                 reader.Close();
             }
-
-            if (closeConnection && cmd.Connection.State == ConnectionState.Open)
-                cmd.Connection.Close();
+            }
+            finally
+            {
+                if (closeConnection && cmd.Connection.State == ConnectionState.Open)
+                    cmd.Connection.Close();
+            }
 
             if (obiekt != null)
                 return Result<XPanstwa>.Success(obiekt, "");

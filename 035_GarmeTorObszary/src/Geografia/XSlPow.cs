@@ -379,9 +379,9 @@ namespace GarmeTor.Obszary.Geografia
 							filter = true;
 							// The parameter name carries the loop index, so two filters on the
 							// same column get distinct names. For example, filters 0 and 1 on
-							// LpPow with ">" and "<" produce "t1.LpPow>@0LpPow AND
-							// t1.LpPow<@1LpPow".
-							sb.Append(String.Format("t1.{0}{1}@{2}{3}", p.ParameterName, p.Operator, i, p.ParameterName));
+							// LpPow with ">" and "<" produce "t1.LpPow > @0LpPow AND
+							// t1.LpPow < @1LpPow".
+							sb.Append(String.Format("t1.{0} {1} @{2}{3}", p.ParameterName, p.Operator, i, p.ParameterName));
 							// A null value is sent as DBNull, so "=" with a null value compares to
 							// NULL in SQL and matches no rows.
 							cmd.Parameters.AddWithValue(String.Format("@{0}{1}", i, p.ParameterName), p.Value ?? DBNull.Value);
