@@ -218,12 +218,13 @@ namespace GarmeTor.Obszary.Geografia
                 XPanstwa prevPosition = null;
                 try
                 {
-                    // Aims one row above the deleted entry, clamped to 0 so deleting the first row
-                    // keeps the new first row; e.g. deleting index 3 reselects the item at index 2
-                    // after reload. IndexOf returns -1 when the item is missing, which also clamps
-                    // to 0.
-                    var prevPos = Math.Max(PageItems.IndexOf(SelectedItem) - 1, 0);
-                    if (prevPos >= 0)
+                    // Aims one row above the deleted entry, or one row below when the first row is
+                    // deleted so the new first row is kept; e.g. deleting index 3 reselects the item
+                    // at index 2 after reload. IndexOf returns -1 when the item is missing, which
+                    // gives 0.
+                    var idx = PageItems.IndexOf(SelectedItem);
+                    var prevPos = idx > 0 ? idx - 1 : idx + 1;
+                    if (prevPos >= 0 && prevPos < PageItems.Count)
                     {
                         prevPosition = PageItems[prevPos];
                     }

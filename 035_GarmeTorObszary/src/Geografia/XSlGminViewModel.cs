@@ -205,9 +205,10 @@ namespace GarmeTor.Obszary.Geografia
                 {
                     // Picks the previous row to reselect after the reload. For example, deleting
                     // index 3 reselects index 2, and deleting index 0 reselects the new first row.
-                    // When the item is not found, IndexOf gives -1 and Max clamps this to 0.
-                    var ii = Math.Max(PageItems.IndexOf(SelectedItem) - 1, 0);
-                    if (ii >= 0)
+                    // When the item is not found, IndexOf gives -1, which gives 0.
+                    var usuwany = PageItems.IndexOf(SelectedItem);
+                    var ii = usuwany > 0 ? usuwany - 1 : usuwany + 1;
+                    if (ii >= 0 && ii < PageItems.Count)
                         index = PageItems[ii];
                 }
                 catch { }

@@ -249,11 +249,11 @@ namespace GarmeTor.Obszary.Geografia
                 try
                 {
                     // Picks the row above the deleted one to select after the reload. A row at
-                    // index 3 gives 2. The first row gives 0 through Math.Max, and so does a row
-                    // not in the list (IndexOf -1 becomes -2, then 0). Index 0 is the deleted row
-                    // itself, which cannot be found again after the reload.
-                    var idxSelectedItem = Math.Max(PageItems.IndexOf(SelectedItem) - 1, 0);
-                    if (idxSelectedItem >= 0)
+                    // index 3 gives 2. The first row gives 1, the row below it, which is the new
+                    // first row after the reload; a row not in the list (IndexOf -1) gives 0.
+                    var idxUsuwanego = PageItems.IndexOf(SelectedItem);
+                    var idxSelectedItem = idxUsuwanego > 0 ? idxUsuwanego - 1 : idxUsuwanego + 1;
+                    if (idxSelectedItem >= 0 && idxSelectedItem < PageItems.Count)
                     {
                         ent = this.PageItems[idxSelectedItem];
                     }

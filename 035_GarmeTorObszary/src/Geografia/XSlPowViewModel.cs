@@ -202,10 +202,11 @@ namespace GarmeTor.Obszary.Geografia
                 {
                     // This picks the item before the deleted one so the list can reselect a
                     // neighbour after reloading. For example, deleting index 3 reselects index 2.
-                    // Deleting index 0, or an item not found, gives 0, which is the deleted item
-                    // itself, so after the reload nothing matches unless another item equals it.
-                    int poprzednia = Math.Max(PageItems.IndexOf(SelectedItem) - 1, 0);
-                    if (poprzednia >= 0)
+                    // Deleting index 0 reselects the row below it, the new first row; an item not
+                    // found gives 0.
+                    int usuwana = PageItems.IndexOf(SelectedItem);
+                    int poprzednia = usuwana > 0 ? usuwana - 1 : usuwana + 1;
+                    if (poprzednia >= 0 && poprzednia < PageItems.Count)
                     {
                         ent = PageItems[poprzednia];
                     }

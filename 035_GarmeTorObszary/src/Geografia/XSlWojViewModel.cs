@@ -235,9 +235,10 @@ namespace GarmeTor.Obszary.Geografia
 			try
 			{
 				// The row above the deleted one becomes the selection after reload; for the first
-				// row index 0 is taken. Example: deleting at 3 selects 2, at 0 selects 0 (itself).
-				var index = Math.Max(PageItems.IndexOf(SelectedItem) - 1, 0);
-				if (index >= 0)
+				// row the one below it is taken. Example: deleting at 3 selects 2, at 0 selects 1.
+				var usuwany = PageItems.IndexOf(SelectedItem);
+				var index = usuwany > 0 ? usuwany - 1 : usuwany + 1;
+				if (index >= 0 && index < PageItems.Count)
 					ent = PageItems[index];
 			}
 			catch { }
