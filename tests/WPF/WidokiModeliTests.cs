@@ -120,6 +120,15 @@ namespace Infra.Tests.WPF
         }
 
         [Fact]
+        public void Gmina_ZmianaPowiatu_NieZostajeNazwaPoprzedniegoPowiatu()
+        {
+            // Tak jak odczyt z bazy: najpierw numer powiatu, potem jego nazwa z połączonej tabeli.
+            var g = new XSlGmin { LpPow = 1, LpPow_OPIS = "poznański" };
+            g.LpPow = 2;
+            Assert.NotEqual("poznański", g.LpPow_OPIS);
+        }
+
+        [Fact]
         public void Przesylki_ProtokolyDoWezwaniaKuriera_TylkoPobraneBezWezwania()
         {
             var vm = new PKPrzesylkiViewModel();

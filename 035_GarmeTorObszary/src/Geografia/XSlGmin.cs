@@ -105,6 +105,8 @@ namespace GarmeTor.Obszary.Geografia
             }
             set
             {
+                if (_LpPow != value)
+                    _LpPow_OPIS = null;
                 SetProperty(ref _LpPow, value);
                 // LpPow_OPIS describes the district number, so a new district number must also
                 // refresh the shown description.
@@ -152,10 +154,17 @@ namespace GarmeTor.Obszary.Geografia
         /// </summary>
         async void GetLpPow_Opis()
         {
-            var result = await GetLpPow_Object();
-            if (!result.HasErrors)
+            try
             {
-                LpPow_OPIS = result.Value.DajOpis();
+                var result = await GetLpPow_Object();
+                if (!result.HasErrors)
+                {
+                    LpPow_OPIS = result.Value.DajOpis();
+                }
+            }
+            catch (Exception)
+            {
+                // The description stays null, so the next read starts another load.
             }
         }
 
@@ -271,17 +280,23 @@ namespace GarmeTor.Obszary.Geografia
                 {
                     cmd.Connection.Open();
                 }
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader, false));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader, false));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<XSlGmin>>.Success(list, "");
@@ -318,17 +333,23 @@ namespace GarmeTor.Obszary.Geografia
                 {
                     cmd.Connection.Open();
                 }
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader, false));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader, false));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<XSlGmin>>.Success(list, "");
@@ -409,7 +430,7 @@ namespace GarmeTor.Obszary.Geografia
                             // as a parameter. The index prefix gives each parameter its own name,
                             // so the same column can be used twice: two LpPow conditions become
                             // @0LpPow and @1LpPow.
-                            builder.Append(string.Format("t1.{0}{1}@{2}{3}", param.ParameterName, param.Operator, i, param.ParameterName));
+                            builder.Append(string.Format("t1.{0} {1} @{2}{3}", param.ParameterName, param.Operator, i, param.ParameterName));
                             // A null value is sent as DBNull. Note that with "=", SQL does not
                             // match NULL.
                             cmd.Parameters.AddWithValue(string.Format("@{0}{1}", i, param.ParameterName), param.Value ?? DBNull.Value);
@@ -431,17 +452,23 @@ namespace GarmeTor.Obszary.Geografia
                 {
                     cmd.Connection.Open();
                 }
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        list.Add(ReaderToObject(reader, false));
+                        while (reader.Read())
+                        {
+                            list.Add(ReaderToObject(reader, false));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<XSlGmin>>.Success(list, "");
@@ -477,18 +504,24 @@ namespace GarmeTor.Obszary.Geografia
             {
                 cmd.Connection.Open();
             }
-            using (SqlDataReader reader = cmd.ExecuteReader())
+            try
             {
-                // Only the first row is read. LpGmina is treated as unique.
-                if (reader.Read())
+                using (SqlDataReader reader = cmd.ExecuteReader())
                 {
-                    result = ReaderToObject(reader, false);
+                    // Only the first row is read. LpGmina is treated as unique.
+                    if (reader.Read())
+                    {
+                        result = ReaderToObject(reader, false);
+                    }
+                    reader.Close();
                 }
-                reader.Close();
             }
-            if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
+            finally
             {
-                cmd.Connection.Close();
+                if ((closeCnn) && cmd.Connection.State == ConnectionState.Open)
+                {
+                    cmd.Connection.Close();
+                }
             }
 
             if (result != null)
