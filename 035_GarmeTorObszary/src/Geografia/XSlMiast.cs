@@ -292,19 +292,25 @@ namespace GarmeTor.Obszary.Geografia
 				{
 					cmd.Connection.Open();
 				}
-				using (SqlDataReader reader = cmd.ExecuteReader())
+				try
 				{
-					while (reader.Read())
+					using (SqlDataReader reader = cmd.ExecuteReader())
 					{
-						ret.Add(ReaderToObject(reader));
+						while (reader.Read())
+						{
+							ret.Add(ReaderToObject(reader));
+						}
+						// Errors become an error Result instead of an exception, so callers must check
+						// HasErrors.
+						reader.Close();
 					}
-					// Errors become an error Result instead of an exception, so callers must check
-					// HasErrors.
-					reader.Close();
 				}
-				if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+				finally
 				{
-					cmd.Connection.Close();
+					if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+					{
+						cmd.Connection.Close();
+					}
 				}
 				return Result<IEnumerable<XSlMiast>>.Success(ret, "");
 			}
@@ -337,17 +343,23 @@ namespace GarmeTor.Obszary.Geografia
 				{
 					cmd.Connection.Open();
 				}
-				using (SqlDataReader reader = cmd.ExecuteReader())
+				try
 				{
-					while (reader.Read())
+					using (SqlDataReader reader = cmd.ExecuteReader())
 					{
-						ret.Add(ReaderToObject(reader));
+						while (reader.Read())
+						{
+							ret.Add(ReaderToObject(reader));
+						}
+						reader.Close();
 					}
-					reader.Close();
 				}
-				if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+				finally
 				{
-					cmd.Connection.Close();
+					if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+					{
+						cmd.Connection.Close();
+					}
 				}
 				return Result<IEnumerable<XSlMiast>>.Success(ret, "");
 			}
@@ -381,17 +393,23 @@ namespace GarmeTor.Obszary.Geografia
 				{
 					cmd.Connection.Open();
 				}
-				using (SqlDataReader reader = cmd.ExecuteReader())
+				try
 				{
-					while (reader.Read())
+					using (SqlDataReader reader = cmd.ExecuteReader())
 					{
-						ret.Add(ReaderToObject(reader));
+						while (reader.Read())
+						{
+							ret.Add(ReaderToObject(reader));
+						}
+						reader.Close();
 					}
-					reader.Close();
 				}
-				if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+				finally
 				{
-					cmd.Connection.Close();
+					if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+					{
+						cmd.Connection.Close();
+					}
 				}
 				return Result<IEnumerable<XSlMiast>>.Success(ret, "");
 			}
@@ -446,9 +464,8 @@ namespace GarmeTor.Obszary.Geografia
 						and = true;
 						// The loop index is put in front of the parameter name so the same column
 						// can appear more than once. For example, entries 0 and 1 on SyKraj become
-						// @0SyKraj and @1SyKraj. The operator is used as given, without the Trim
-						// applied during the check.
-						wr.Append($"t1.{par.ParameterName}{par.Operator}@{i}{par.ParameterName}");
+						// @0SyKraj and @1SyKraj. The operator is trimmed and set off by spaces.
+						wr.Append($"t1.{par.ParameterName} {par.Operator.Trim()} @{i}{par.ParameterName}");
 						cmd.Parameters.AddWithValue($"@{i}{par.ParameterName}", par.Value ?? (object)DBNull.Value);
 					}
 					txtSql = wr.ToString();
@@ -463,17 +480,23 @@ namespace GarmeTor.Obszary.Geografia
 				{
 					cmd.Connection.Open();
 				}
-				using (SqlDataReader reader = cmd.ExecuteReader())
+				try
 				{
-					while (reader.Read())
+					using (SqlDataReader reader = cmd.ExecuteReader())
 					{
-						ret.Add(ReaderToObject(reader));
+						while (reader.Read())
+						{
+							ret.Add(ReaderToObject(reader));
+						}
+						reader.Close();
 					}
-					reader.Close();
 				}
-				if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+				finally
 				{
-					cmd.Connection.Close();
+					if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+					{
+						cmd.Connection.Close();
+					}
 				}
 				return Result<IEnumerable<XSlMiast>>.Success(ret, "");
 			}
@@ -506,17 +529,23 @@ namespace GarmeTor.Obszary.Geografia
 			{
 				cmd.Connection.Open();
 			}
-			using (SqlDataReader reader = cmd.ExecuteReader())
+			try
 			{
-				if (reader.Read())
+				using (SqlDataReader reader = cmd.ExecuteReader())
 				{
-					ret = ReaderToObject(reader);
+					if (reader.Read())
+					{
+						ret = ReaderToObject(reader);
+					}
+					reader.Close();
 				}
-				reader.Close();
 			}
-			if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+			finally
 			{
-				cmd.Connection.Close();
+				if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+				{
+					cmd.Connection.Close();
+				}
 			}
 			if (ret != null) return Result<XSlMiast>.Success(ret, "");
 			return Result<XSlMiast>.Error("OBJECTNOTFOUND", "", null);
@@ -845,8 +874,8 @@ namespace GarmeTor.Obszary.Geografia
 			if (!row.IsNull("KomentarzKodPoczt")) ret.KomentarzKodPoczt = (string)row["KomentarzKodPoczt"];
 			if (!row.IsNull("KomentarzSyWoj")) ret.KomentarzSyWoj = (string)row["KomentarzSyWoj"];
 			else ret.KomentarzSyWoj = null;
-			// This cast needs the column to hold a char; a string column would throw.
-			if (!row.IsNull("MiastoWies")) ret.MiastoWies = (char)row["MiastoWies"];
+			// The first character of the column's text is kept, whether it holds a char or a string.
+			if (!row.IsNull("MiastoWies")) ret.MiastoWies = row["MiastoWies"].ToString()[0];
 			if (!row.IsNull("Oper")) ret.Oper = (string)row["Oper"];
 			if (!row.IsNull("DataCzas")) ret.DataCzas = (DateTime)row["DataCzas"];
 			return ret;
