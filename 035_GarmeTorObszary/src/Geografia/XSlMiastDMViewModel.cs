@@ -207,7 +207,8 @@ namespace GarmeTor.Obszary.Geografia
 
         /// <summary>
         /// Runs on every SyKraj change. It is async void, so the setter does not wait for it. For
-        /// Poland the commune list is loaded again and LpGmina is set to null. For any other
+        /// Poland the commune list is loaded again and LpGmina keeps its value, or takes the
+        /// commune filter when one is set. For any other
         /// country the selection, the list and the value are all cleared. The list becomes null
         /// here, not an empty collection.
         /// </summary>
@@ -221,9 +222,8 @@ namespace GarmeTor.Obszary.Geografia
             }
             else
             {
-                // Passing null as the target makes the reload clear LpGmina whenever it held a
-                // value. A commune picked for the previous country is therefore dropped.
-                await LoadLpGminaXSlGmin(null);
+                // The current commune is the target, unless a commune filter overrides it.
+                await LoadLpGminaXSlGmin(FiltrLpGmina ?? LpGmina);
             }
 
             // ModLpGmina depends on SyKraj, so bindings have to read it again after a country
@@ -564,8 +564,8 @@ namespace GarmeTor.Obszary.Geografia
                     ModLpGmina = true;
                     NazwaKlucz = ModifiedObject.NazwaKlucz;
                     ModNazwaKlucz = false;
-                    // Assigning the country triggers the commune reload, so LpGmina, which was set
-                    // just above, may be reset.
+                    // Assigning the country triggers the commune reload, which keeps the LpGmina
+                    // set just above unless a commune filter applies.
                     SyKraj = ModifiedObject.SyKraj;
                     ModSyKraj = true;
                     KomentarzKodPoczt = ModifiedObject.KomentarzKodPoczt;
@@ -610,8 +610,8 @@ namespace GarmeTor.Obszary.Geografia
             await LoadSyKrajXPanstwa(null);
 
             // Setting SyKraj inside this assignment starts WyznaczLpGmina, which reloads the
-            // communes and clears LpGmina without being awaited. The LpGmina value copied from the
-            // record can therefore be wiped once that reload finishes.
+            // communes without being awaited. That reload keeps the LpGmina value copied from the
+            // record, or the commune filter when one is set.
             ModifiedObject = (obj as XSlMiast);
 
             // A country filter fixes the country. It makes the field read-only and disables its
