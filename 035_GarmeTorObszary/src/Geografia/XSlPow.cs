@@ -76,9 +76,10 @@ namespace GarmeTor.Obszary.Geografia
 			}
 			set
 			{
+				if (_SyWoj != value) _SyWoj_OPIS = null;
 				SetProperty(ref _SyWoj, value);
-				// The cached province description is stale once SyWoj changes. Notifying
-				// SyWoj_OPIS tells bindings to re-read it, but _SyWoj_OPIS itself is not cleared.
+				// The cached province description is stale once SyWoj changes, so it is cleared
+				// and reloaded. Notifying SyWoj_OPIS tells bindings to re-read it.
 				OnPropertyChanged("SyWoj_OPIS");
 			}
 		}
@@ -106,15 +107,21 @@ namespace GarmeTor.Obszary.Geografia
 		}
 
 		/// <summary>
-		/// This is async void, so exceptions from the lookup are not observed by the caller, and an
-		/// error result leaves the description null. A later read will then try again.
+		/// This is async void, so exceptions from the lookup are caught here; they, like an error
+		/// result, leave the description null. A later read will then try again.
 		/// </summary>
 		private async void GetSyWoj_Opis()
 		{
+			try
+			{
 			Result<XSlWoj> res = await GetSyWoj_Object();
 			if (!res.HasErrors)
 			{
 				SyWoj_OPIS = res.Value.DajOpis();
+			}
+			}
+			catch (Exception)
+			{
 			}
 		}
 
@@ -250,14 +257,16 @@ namespace GarmeTor.Obszary.Geografia
 			}
 			else
 			{
+				SqlCommand cmd = null;
+				bool closeCnn = false;
 				try
 				{
 					List<XSlPow> lista = new List<XSlPow>();
-					SqlCommand cmd = GetCommand(trn);
+					cmd = GetCommand(trn);
 					cmd.CommandText = "SELECT t1.NPowiat, t1.SyWoj, t1.LpPow, t1.Status, t1.KodGus, t1.Oper, t1.DataCzas, t2.NWojew as SyWoj_OPIS FROM XSlPow t1 LEFT OUTER JOIN XSlWoj t2 ON t2.SyWoj = t1.SyWoj ORDER BY t1.NPowiat";
 					// A connection that was already open (for example, one shared with a caller's
 					// transaction) is left open. Only a connection opened here is closed.
-					bool closeCnn = true;
+					closeCnn = true;
 					if (cmd.Connection.State == ConnectionState.Open)
 					{
 						closeCnn = false;
@@ -282,6 +291,7 @@ namespace GarmeTor.Obszary.Geografia
 				}
 				catch (Exception ex)
 				{
+					if (closeCnn && cmd.Connection.State == ConnectionState.Open) cmd.Connection.Close();
 					return Result<IEnumerable<XSlPow>>.Error("Błąd pobierania danych", ex.Message, ex);
 				}
 			}
@@ -301,13 +311,15 @@ namespace GarmeTor.Obszary.Geografia
 			}
 			else
 			{
+				SqlCommand cmd = null;
+				bool closeCnn = false;
 				try
 				{
 					List<XSlPow> lista = new List<XSlPow>();
-					SqlCommand cmd = GetCommand(trn);
+					cmd = GetCommand(trn);
 					cmd.CommandText = "SELECT t1.NPowiat, t1.SyWoj, t1.LpPow, t1.Status, t1.KodGus, t1.Oper, t1.DataCzas, t2.NWojew as SyWoj_OPIS FROM XSlPow t1 LEFT OUTER JOIN XSlWoj t2 ON t2.SyWoj = t1.SyWoj WHERE t1.SyWoj=@SyWoj ORDER BY t1.NPowiat";
 					cmd.Parameters.AddWithValue("@SyWoj", _SyWoj ?? (object)DBNull.Value);
-					bool closeCnn = true;
+					closeCnn = true;
 					if (cmd.Connection.State == ConnectionState.Open)
 					{
 						closeCnn = false;
@@ -332,6 +344,7 @@ namespace GarmeTor.Obszary.Geografia
 				}
 				catch (Exception ex)
 				{
+					if (closeCnn && cmd.Connection.State == ConnectionState.Open) cmd.Connection.Close();
 					return Result<IEnumerable<XSlPow>>.Error("Błąd pobierania danych", ex.Message, ex);
 				}
 			}
@@ -353,10 +366,12 @@ namespace GarmeTor.Obszary.Geografia
 			}
 			else
 			{
+				SqlCommand cmd = null;
+				bool closeCnn = false;
 				try
 				{
 					List<XSlPow> lista = new List<XSlPow>();
-					SqlCommand cmd = GetCommand(trn);
+					cmd = GetCommand(trn);
 					string WHERE = "SELECT t1.NPowiat, t1.SyWoj, t1.LpPow, t1.Status, t1.KodGus, t1.Oper, t1.DataCzas, t2.NWojew as SyWoj_OPIS FROM XSlPow t1 LEFT OUTER JOIN XSlWoj t2 ON t2.SyWoj = t1.SyWoj";
 					// With a null or empty list no WHERE clause is added and every county is
 					// returned, sorted by name.
@@ -390,7 +405,7 @@ namespace GarmeTor.Obszary.Geografia
 					}
 					WHERE += " ORDER BY t1.NPowiat";
 					cmd.CommandText = WHERE;
-					bool closeCnn = true;
+					closeCnn = true;
 					if (cmd.Connection.State == ConnectionState.Open)
 					{
 						closeCnn = false;
@@ -415,6 +430,7 @@ namespace GarmeTor.Obszary.Geografia
 				}
 				catch (Exception ex)
 				{
+					if (closeCnn && cmd.Connection.State == ConnectionState.Open) cmd.Connection.Close();
 					return Result<IEnumerable<XSlPow>>.Error("Błąd pobierania danych", ex.Message, ex);
 				}
 			}
@@ -452,15 +468,21 @@ namespace GarmeTor.Obszary.Geografia
 				{
 					cmd.Connection.Open();
 				}
-				using (SqlDataReader reader = cmd.ExecuteReader())
+				try
 				{
-					if (reader.Read())
+					using (SqlDataReader reader = cmd.ExecuteReader())
 					{
-						obj = ReaderToObject(reader);
+						if (reader.Read())
+						{
+							obj = ReaderToObject(reader);
+						}
+						reader.Close();
 					}
-					reader.Close();
 				}
-				if (closeCnn && cmd.Connection.State == ConnectionState.Open) cmd.Connection.Close();
+				finally
+				{
+					if (closeCnn && cmd.Connection.State == ConnectionState.Open) cmd.Connection.Close();
+				}
 
 
 				if (obj != null)
