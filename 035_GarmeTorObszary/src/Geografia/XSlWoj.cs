@@ -196,6 +196,8 @@ namespace GarmeTor.Obszary.Geografia
 			 	 cmd.Connection.Open();
 			  }
 				  
+			  try
+			  {
 		  	  using (System.Data.SqlClient.SqlDataReader reader=cmd.ExecuteReader())
 			  {
 				while(reader.Read())
@@ -204,10 +206,13 @@ namespace GarmeTor.Obszary.Geografia
 				}           
 				reader.Close();
 			  }
-				  
+			  }
+			  finally
+			  {
 			  if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
 			  {
 			  	cmd.Connection.Close();
+			  }
 			  }
 				  
 			  return Infra.KlasyBazowe.Result<System.Collections.Generic.IEnumerable<XSlWoj>>.Success(modele);
@@ -282,6 +287,8 @@ namespace GarmeTor.Obszary.Geografia
 			 	 cmd.Connection.Open();
 			  }
 				  
+			  try
+			  {
 		  	  using (System.Data.SqlClient.SqlDataReader reader=cmd.ExecuteReader())
 			  {
 				while(reader.Read())
@@ -290,10 +297,13 @@ namespace GarmeTor.Obszary.Geografia
 				}           
 				reader.Close();
 			  }
-				  
+			  }
+			  finally
+			  {
 			  if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
 			  {
 			  	cmd.Connection.Close();
+			  }
 			  }
 				  
 			  return Infra.KlasyBazowe.Result<System.Collections.Generic.IEnumerable<XSlWoj>>.Success(modele);
@@ -331,6 +341,8 @@ namespace GarmeTor.Obszary.Geografia
 				cmd.Connection.Open();
 			}
 			
+			try
+			{
 		  	using (System.Data.SqlClient.SqlDataReader reader=cmd.ExecuteReader())
 			{
 			  if(reader.Read())
@@ -339,10 +351,13 @@ namespace GarmeTor.Obszary.Geografia
 			  }           
 		  	  reader.Close();
 		  	}
-			
+			}
+			finally
+			{
 			if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
 			{
 				cmd.Connection.Close();
+			}
 			}
 			
 			// A missing row gives the OBJECTNOTFOUND error instead of a null value.
