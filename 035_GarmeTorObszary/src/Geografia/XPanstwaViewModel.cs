@@ -113,6 +113,8 @@ namespace GarmeTor.Obszary.Geografia
         {
 
             Loading = true;
+            try
+            {
             // Clearing first makes commands that need a selection disabled while loading; the
             // wanted entry is restored afterwards through zaznaczPozycje.
             SelectedItem = null;
@@ -162,7 +164,11 @@ namespace GarmeTor.Obszary.Geografia
                 }
             }
 
-            Loading = false;
+            }
+            finally
+            {
+                Loading = false;
+            }
         }
 
 

@@ -111,6 +111,8 @@ namespace GarmeTor.Obszary.Geografia
         public async System.Threading.Tasks.Task LoadData(object zaznaczPozycje)
         {
             Loading = true;
+            try
+            {
 
             SelectedItem = null;
 
@@ -156,7 +158,11 @@ namespace GarmeTor.Obszary.Geografia
 
             }
 
-            Loading = false;
+            }
+            finally
+            {
+                Loading = false;
+            }
         }
         #region Buttons
         public bool BtnOkCanExecute()

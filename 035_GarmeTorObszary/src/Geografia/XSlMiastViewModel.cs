@@ -141,6 +141,8 @@ namespace GarmeTor.Obszary.Geografia
         public async Task LoadData(object zaznaczPozycje)
         {
             Loading = true;
+            try
+            {
             SelectedItem = null;
             // filtr
             List<FilterParameter> filters = null;
@@ -190,7 +192,11 @@ namespace GarmeTor.Obszary.Geografia
                     catch { }
                 }
             }
-            Loading = false;
+            }
+            finally
+            {
+                Loading = false;
+            }
         }
 
         #region metody CommandButtonOK

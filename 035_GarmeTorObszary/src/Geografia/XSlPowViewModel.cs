@@ -108,6 +108,8 @@ namespace GarmeTor.Obszary.Geografia
         public async Task LoadData(Object zaznaczPozycje)
         {
             Loading = true;
+            try
+            {
 
             // The selection is cleared first so commands are disabled while loading. This is also
             // why callers pass the item to reselect instead of relying on SelectedItem.
@@ -147,7 +149,11 @@ namespace GarmeTor.Obszary.Geografia
                 }
             }
 
-            Loading = false;
+            }
+            finally
+            {
+                Loading = false;
+            }
         }
 
         /* Kontrolna do przycisku okKom */

@@ -138,6 +138,8 @@ namespace GarmeTor.Obszary.Geografia
 		public async Task LoadData(object zaznaczPozycje)
 		{
 			this.Loading = true;
+			try
+			{
 			this.SelectedItem = null;
 			Result<IEnumerable<XSlWoj>> result = null;
 
@@ -171,7 +173,11 @@ namespace GarmeTor.Obszary.Geografia
 
 			}
 
-			this.Loading = false;
+			}
+			finally
+			{
+				this.Loading = false;
+			}
 
 
 
