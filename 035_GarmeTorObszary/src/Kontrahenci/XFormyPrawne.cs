@@ -289,17 +289,23 @@ namespace GarmeTor.Obszary.Kontrahenci
                 else
                     cmd.Connection.Open();
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        r.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            r.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (closeCnn)
-                    if (cmd.Connection.State == ConnectionState.Open)
-                        cmd.Connection.Close();
+                finally
+                {
+                    if (closeCnn)
+                        if (cmd.Connection.State == ConnectionState.Open)
+                            cmd.Connection.Close();
+                }
 
                 return Result<IEnumerable<XFormyPrawne>>.Success(r);
             }
@@ -344,17 +350,23 @@ namespace GarmeTor.Obszary.Kontrahenci
                 else
                     cmd.Connection.Open();
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        lista.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            lista.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (closeCnn)
-                    if (cmd.Connection.State == ConnectionState.Open)
-                        cmd.Connection.Close();
+                finally
+                {
+                    if (closeCnn)
+                        if (cmd.Connection.State == ConnectionState.Open)
+                            cmd.Connection.Close();
+                }
 
                 return Result<IEnumerable<XFormyPrawne>>.Success(lista);
             }
@@ -418,8 +430,8 @@ namespace GarmeTor.Obszary.Kontrahenci
                         add = true;
                         // Each parameter name carries the loop index so the same column can appear
                         // twice without a clash. For example, two filters on NrKol at positions 0
-                        // and 1 give @0NrKol and @1NrKol, and the first yields "t1.NrKol=@0NrKol".
-                        commandText.Append(string.Format("t1.{0}{1}@{2}{3}", par.ParameterName, par.Operator, i, par.ParameterName));
+                        // and 1 give @0NrKol and @1NrKol, and the first yields "t1.NrKol = @0NrKol".
+                        commandText.Append(string.Format("t1.{0} {1} @{2}{3}", par.ParameterName, par.Operator, i, par.ParameterName));
                         // A null filter value is sent as DBNull.
                         cmd.Parameters.AddWithValue(string.Format("@{0}{1}", i, par.ParameterName), par.Value ?? (object)DBNull.Value);
 
@@ -438,17 +450,23 @@ namespace GarmeTor.Obszary.Kontrahenci
                 else
                     cmd.Connection.Open();
 
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        lista.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            lista.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (closeCnn)
-                    if (cmd.Connection.State == ConnectionState.Open)
-                        cmd.Connection.Close();
+                finally
+                {
+                    if (closeCnn)
+                        if (cmd.Connection.State == ConnectionState.Open)
+                            cmd.Connection.Close();
+                }
 
                 return Result<IEnumerable<XFormyPrawne>>.Success(lista);
             }
@@ -488,18 +506,24 @@ namespace GarmeTor.Obszary.Kontrahenci
             else
                 cmd.Connection.Open();
 
-            using (SqlDataReader reader = cmd.ExecuteReader())
+            try
             {
-                // SyFormyPraw is compared with "=", so only the first matching row is read.
-                if (reader.Read())
+                using (SqlDataReader reader = cmd.ExecuteReader())
                 {
-                    item = ReaderToObject(reader);
+                    // SyFormyPraw is compared with "=", so only the first matching row is read.
+                    if (reader.Read())
+                    {
+                        item = ReaderToObject(reader);
+                    }
+                    reader.Close();
                 }
-                reader.Close();
             }
-            if (closeCnn)
-                if (cmd.Connection.State == ConnectionState.Open)
-                    cmd.Connection.Close();
+            finally
+            {
+                if (closeCnn)
+                    if (cmd.Connection.State == ConnectionState.Open)
+                        cmd.Connection.Close();
+            }
 
             //rezultat
             if (item != null)
