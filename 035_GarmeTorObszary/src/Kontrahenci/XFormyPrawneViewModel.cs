@@ -117,8 +117,8 @@ namespace GarmeTor.Obszary.Kontrahenci
 
 
         /// <summary>
-        /// Loading is set at the start and cleared at the end. If the query throws, the counter is
-        /// left raised, since the clear step is not in a finally.
+        /// Loading is set at the start and cleared at the end. If the query throws, the error is
+        /// shown, the list is emptied and the counter is cleared.
         /// </summary>
         public async Task LoadData(Object zaznaczPozycje)
         {
@@ -136,7 +136,17 @@ namespace GarmeTor.Obszary.Kontrahenci
                 if (parList == null) { parList = new List<FilterParameter>(); }
                 parList.Add(new FilterParameter { Operator = "=", ParameterName = "SyFormyPraw", Value = FiltrSyFormyPraw });
             }
-            res_par = await XFormyPrawne.DajWszystkoFilterByParameterList(parList, null);
+            try
+            {
+                res_par = await XFormyPrawne.DajWszystkoFilterByParameterList(parList, null);
+            }
+            catch (Exception e)
+            {
+                ShowMessage(DMFormResultEventArgs.GeneralErrorToast(e.Message));
+                PageItems = new ObservableCollection<XFormyPrawne>();
+                Loading = false;
+                return;
+            }
             if (res_par.HasErrors)
             {
                 ShowMessage(DMFormResultEventArgs.GeneralErrorToast(res_par.CombinedErrorMessage));
@@ -226,8 +236,9 @@ namespace GarmeTor.Obszary.Kontrahenci
                     // Chooses the row above the deleted one to select after reloading, or the
                     // first row if the top row was deleted. For example, deleting index 3 selects
                     // the former index 2, and deleting index 0 selects the new first row.
-                    int i = Math.Max(PageItems.IndexOf(SelectedItem) - 1, 0);
-                    if (i >= 0)
+                    int idx = PageItems.IndexOf(SelectedItem);
+                    int i = idx > 0 ? idx - 1 : idx + 1;
+                    if (i >= 0 && i < PageItems.Count)
                     { w = PageItems[i]; }
                 }
                 catch { }

@@ -115,7 +115,17 @@ namespace GarmeTor.Obszary.Kontrahenci
             }
             #endregion
 
-            Lista = await XSlKth.DajWszystkoFilterByParameterList(prt, null);
+            try
+            {
+                Lista = await XSlKth.DajWszystkoFilterByParameterList(prt, null);
+            }
+            catch (Exception e)
+            {
+                ShowMessage(DMFormResultEventArgs.GeneralErrorToast(e.Message));
+                PageItems = new ObservableCollection<XSlKth>();
+                Loading = false;
+                return;
+            }
 
             // On failure the list is replaced with an empty one so stale entries disappear and
             // HasData becomes false, and the loading count is released before returning early.

@@ -70,8 +70,19 @@ namespace GarmeTor.Obszary.Waluty
 
             // With the filter on, only rows where Aktywny equals true are requested. With it off,
             // no filter is sent and all rows come back, not only inactive ones.
-            var getTablePageResult = await XWykazWalut.DajWszystkoFilterByParameterList((FiltrAktywny) ? new List<Infra.KlasyBazowe.FilterParameter> {
-                new Infra.KlasyBazowe.FilterParameter { Operator = "=", ParameterName = "Aktywny", Value = FiltrAktywny } } : null);
+            Result<IEnumerable<XWykazWalut>> getTablePageResult;
+            try
+            {
+                getTablePageResult = await XWykazWalut.DajWszystkoFilterByParameterList((FiltrAktywny) ? new List<Infra.KlasyBazowe.FilterParameter> {
+                    new Infra.KlasyBazowe.FilterParameter { Operator = "=", ParameterName = "Aktywny", Value = FiltrAktywny } } : null);
+            }
+            catch (Exception e)
+            {
+                ShowMessage(DMFormResultEventArgs.GeneralErrorToast(e.Message));
+                PageItems = new ObservableCollection<XWykazWalut>();
+                Loading = false;
+                return;
+            }
             if (getTablePageResult.HasErrors)
             {
                 ShowMessage(DMFormResultEventArgs.GeneralErrorToast(getTablePageResult.CombinedErrorMessage));
