@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GarmeTor.Obszary.Dzielone;
 using GarmeTor.Obszary.Geografia;
+using GarmeTor.Obszary.Kontrahenci;
 using Infra.Enums;
 using Infra.Events;
 using Infra.Helpers;
@@ -126,6 +127,15 @@ namespace Infra.Tests.WPF
             var g = new XSlGmin { LpPow = 1, LpPow_OPIS = "poznański" };
             g.LpPow = 2;
             Assert.NotEqual("poznański", g.LpPow_OPIS);
+        }
+
+        [Fact]
+        public void Kontrahent_UsunietaFormaPrawna_NieZostajeJejNazwa()
+        {
+            // Tak jak odczyt z bazy: najpierw symbol formy prawnej, potem jej nazwa z połączonej tabeli.
+            var k = new XSlKth { SyFormyPraw = "SPZOO", SyFormyPraw_OPIS = "Spółka z o.o." };
+            k.SyFormyPraw = null;
+            Assert.Null(k.SyFormyPraw_OPIS);
         }
 
         [Fact]

@@ -72,6 +72,7 @@ namespace GarmeTor.Obszary.Kontrahenci
             // key changes.
             set
             {
+                if (_SySlow != value) _SySlow_OPIS = null;
                 base.SetProperty(ref _SySlow, value);
                 OnPropertyChanged("SySlow_OPIS");
             }
@@ -138,6 +139,7 @@ namespace GarmeTor.Obszary.Kontrahenci
             get => _SyKraj;
             set
             {
+                if (_SyKraj != value) _SyKraj_OPIS = null;
                 base.SetProperty(ref _SyKraj, value);
                 OnPropertyChanged("SyKraj_OPIS");
             }
@@ -259,6 +261,7 @@ namespace GarmeTor.Obszary.Kontrahenci
             get => _IdPocztaMiejsc;
             set
             {
+                if (_IdPocztaMiejsc != value) _IdPocztaMiejsc_OPIS = null;
                 base.SetProperty(ref _IdPocztaMiejsc, value);
                 OnPropertyChanged("IdPocztaMiejsc_OPIS");
             }
@@ -306,6 +309,7 @@ namespace GarmeTor.Obszary.Kontrahenci
             get => _IdMiejscowosc;
             set
             {
+                if (_IdMiejscowosc != value) _IdMiejscowosc_OPIS = null;
                 base.SetProperty(ref _IdMiejscowosc, value);
                 OnPropertyChanged("IdMiejscowosc_OPIS");
             }
@@ -382,6 +386,7 @@ namespace GarmeTor.Obszary.Kontrahenci
             get => _SyFormyPraw;
             set
             {
+                if (_SyFormyPraw != value) _SyFormyPraw_OPIS = null;
                 base.SetProperty(ref _SyFormyPraw, value);
                 OnPropertyChanged("SyFormyPraw_OPIS");
             }
@@ -566,17 +571,23 @@ namespace GarmeTor.Obszary.Kontrahenci
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        lista.Add(ReaderToObject(reader, false));
+                        while (reader.Read())
+                        {
+                            lista.Add(ReaderToObject(reader, false));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<XSlKth>>.Success(lista, "");
@@ -621,17 +632,23 @@ namespace GarmeTor.Obszary.Kontrahenci
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        lista.Add(ReaderToObject(reader, false));
+                        while (reader.Read())
+                        {
+                            lista.Add(ReaderToObject(reader, false));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-                if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<XSlKth>>.Success(lista, "");
@@ -713,18 +730,23 @@ namespace GarmeTor.Obszary.Kontrahenci
                     closeCnn = false;
                 else
                     cmd.Connection.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        lista.Add(ReaderToObject(reader, false));
+                        while (reader.Read())
+                        {
+                            lista.Add(ReaderToObject(reader, false));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-
-                if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<XSlKth>>.Success(lista, "");
@@ -765,18 +787,24 @@ namespace GarmeTor.Obszary.Kontrahenci
                 closeCnn = false;
             else
                 cmd.Connection.Open();
-            using (SqlDataReader reader = cmd.ExecuteReader())
+            try
             {
-                // The key is expected to be unique, so only the first row is read.
-                if (reader.Read())
+                using (SqlDataReader reader = cmd.ExecuteReader())
                 {
-                    obj = ReaderToObject(reader, false);
+                    // The key is expected to be unique, so only the first row is read.
+                    if (reader.Read())
+                    {
+                        obj = ReaderToObject(reader, false);
+                    }
+                    reader.Close();
                 }
-                reader.Close();
             }
-            if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+            finally
             {
-                cmd.Connection.Close();
+                if (closeCnn && cmd.Connection.State == ConnectionState.Open)
+                {
+                    cmd.Connection.Close();
+                }
             }
 
             if (obj != null)
@@ -1219,10 +1247,9 @@ namespace GarmeTor.Obszary.Kontrahenci
 
             if (!row.IsNull("SySlow")) item.SySlow = (string)row["SySlow"];
             if (!row.IsNull("SyKth")) item.SyKth = (string)row["SyKth"];
-            // A direct cast, so the column must hold a char. A string value throws
-            // InvalidCastException, unlike ReaderToObject, which takes the first character of a
-            // string.
-            if (!row.IsNull("TypKth")) item.TypKth = (char)row["TypKth"];
+            // The first character is taken, so the column may hold a char or a string, like
+            // ReaderToObject, which takes the first character of a string.
+            if (!row.IsNull("TypKth")) item.TypKth = row["TypKth"].ToString()[0];
             if (!row.IsNull("SyKraj")) item.SyKraj = (string)row["SyKraj"]; else item.SyKraj = null;
             if (!row.IsNull("NaSkrKth")) item.NaSkrKth = (string)row["NaSkrKth"];
             if (!row.IsNull("NaKth1")) item.NaKth1 = (string)row["NaKth1"];
