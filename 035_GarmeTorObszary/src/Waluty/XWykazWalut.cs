@@ -283,18 +283,23 @@ namespace GarmeTor.Obszary.Waluty
                 else
                     cmd.Connection.Open();
 
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        lista.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            lista.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-
-                if (closeCnn && (cmd.Connection.State == System.Data.ConnectionState.Open))
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && (cmd.Connection.State == System.Data.ConnectionState.Open))
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<XWykazWalut>>.Success(lista);
@@ -329,18 +334,23 @@ namespace GarmeTor.Obszary.Waluty
                 else
                     cmd.Connection.Open();
 
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        lista.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            lista.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-
-                if (closeCnn && (cmd.Connection.State == System.Data.ConnectionState.Open))
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && (cmd.Connection.State == System.Data.ConnectionState.Open))
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<XWykazWalut>>.Success(lista);
@@ -417,18 +427,23 @@ namespace GarmeTor.Obszary.Waluty
                 else
                     cmd.Connection.Open();
 
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        lista.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            lista.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-
-                if (closeCnn && (cmd.Connection.State == System.Data.ConnectionState.Open))
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && (cmd.Connection.State == System.Data.ConnectionState.Open))
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<XWykazWalut>>.Success(lista);
@@ -463,19 +478,24 @@ namespace GarmeTor.Obszary.Waluty
             else
                 cmd.Connection.Open();
 
-            using (var reader = cmd.ExecuteReader())
+            try
             {
-                // SyWaluty is the key, so at most the first row is read.
-                if (reader.Read())
+                using (var reader = cmd.ExecuteReader())
                 {
-                    obj = ReaderToObject(reader);
+                    // SyWaluty is the key, so at most the first row is read.
+                    if (reader.Read())
+                    {
+                        obj = ReaderToObject(reader);
+                    }
+                    reader.Close();
                 }
-                reader.Close();
             }
-
-            if (closeCnn && (cmd.Connection.State == System.Data.ConnectionState.Open))
+            finally
             {
-                cmd.Connection.Close();
+                if (closeCnn && (cmd.Connection.State == System.Data.ConnectionState.Open))
+                {
+                    cmd.Connection.Close();
+                }
             }
 
             if (obj == null)
