@@ -245,9 +245,10 @@ namespace GarmeTor.Obszary.Kontrahenci
 
                 try
                 {
-                    Result<bool> usunieto = await SelectedItem.Usun(null);
+                    XFormyPrawne doUsuniecia = SelectedItem;
+                    Result<bool> usunieto = await doUsuniecia.Usun(null);
                     if (!usunieto.HasErrors)
-                    { ShowMessage(DMFormResultEventArgs.SuccessToast(KomunikatyStandardowe.UsunietoObject(SelectedItem))); SelectedItem = null; await LoadData(w); }
+                    { ShowMessage(DMFormResultEventArgs.SuccessToast(KomunikatyStandardowe.UsunietoObject(doUsuniecia))); if (SelectedItem == doUsuniecia) SelectedItem = null; await LoadData(SelectedItem ?? w); }
                     else
                     {
                         ShowMessage(DMFormResultEventArgs.GeneralErrorMessageBox(usunieto.CombinedErrorMessage));

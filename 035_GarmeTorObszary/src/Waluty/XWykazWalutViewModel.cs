@@ -147,25 +147,28 @@ namespace GarmeTor.Obszary.Waluty
                 try
                 {
                     // Chooses the row above the deleted one to reselect after reload. Example:
-                    // deleting index 3 selects index 2, and index 0 stays at 0. If the item is not
-                    // found, IndexOf gives -1, which clamps to 0.
-                    var index = Math.Max(PageItems.IndexOf(SelectedItem) - 1, 0);
+                    // deleting index 3 selects index 2, and index 0 selects index 1. If the item is not
+                    // found, IndexOf gives -1, which gives 0.
+                    var indexUsuwanej = PageItems.IndexOf(SelectedItem);
+                    var index = indexUsuwanej > 0 ? indexUsuwanej - 1 : indexUsuwanej + 1;
                     if (index >= 0)
                         pozycjaDoZaznaczenia = PageItems[index];
                 }
                 catch { };
                 try
                 {
-                    var delResult = await SelectedItem.Usun();
+                    var doUsuniecia = SelectedItem;
+                    var delResult = await doUsuniecia.Usun();
                     if (!delResult.HasErrors)
                     {
                         // Message is built before SelectedItem is cleared, because it refers to
                         // the deleted item.
-                        ShowMessage(DMFormResultEventArgs.SuccessToast(KomunikatyStandardowe.UsunietoObject(SelectedItem)));
-                        SelectedItem = null;
-                        // The reload takes the chosen neighbour because the selection was already
-                        // cleared.
-                        await LoadData(pozycjaDoZaznaczenia);
+                        ShowMessage(DMFormResultEventArgs.SuccessToast(KomunikatyStandardowe.UsunietoObject(doUsuniecia)));
+                        if (SelectedItem == doUsuniecia)
+                            SelectedItem = null;
+                        // The reload takes the chosen neighbour unless another row was selected
+                        // in the meantime.
+                        await LoadData(SelectedItem ?? pozycjaDoZaznaczenia);
                     }
                     else
                         ShowMessage(DMFormResultEventArgs.GeneralErrorMessageBox(delResult.CombinedErrorMessage));
