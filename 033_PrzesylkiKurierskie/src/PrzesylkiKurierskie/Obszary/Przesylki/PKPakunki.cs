@@ -143,18 +143,23 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     cmd.Connection.Open();
                 }
 
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        lst.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            lst.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-
-                if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<PKPakunki>>.Success(lst, "");
@@ -226,18 +231,23 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                     cmd.Connection.Open();
                 }
 
-                using (var reader = cmd.ExecuteReader())
+                try
                 {
-                    while (reader.Read())
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        lst.Add(ReaderToObject(reader));
+                        while (reader.Read())
+                        {
+                            lst.Add(ReaderToObject(reader));
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
-
-                if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                finally
                 {
-                    cmd.Connection.Close();
+                    if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                    {
+                        cmd.Connection.Close();
+                    }
                 }
 
                 return Result<IEnumerable<PKPakunki>>.Success(lst, "");
@@ -268,18 +278,23 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                 cmd.Connection.Open();
             }
 
-            using (var reader = cmd.ExecuteReader())
+            try
             {
-                if (reader.Read())
+                using (var reader = cmd.ExecuteReader())
                 {
-                    obj = ReaderToObject(reader);
+                    if (reader.Read())
+                    {
+                        obj = ReaderToObject(reader);
+                    }
+                    reader.Close();
                 }
-                reader.Close();
             }
-
-            if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+            finally
             {
-                cmd.Connection.Close();
+                if (closeCnn && cmd.Connection.State == System.Data.ConnectionState.Open)
+                {
+                    cmd.Connection.Close();
+                }
             }
 
             // A missing row is reported as an error with code OBJECTNOTFOUND rather than a null
