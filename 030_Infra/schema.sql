@@ -611,7 +611,7 @@ CREATE TABLE KPKUPiCSlowSO (
 )
 GO
 
--- Data exchange (issue 19): the e-ZLA sick notes imported from ZUS and the contracts they are assigned to
+-- Data exchange: the e-ZLA sick notes imported from ZUS and the contracts they are assigned to
 -- (Dziedzinowa KPImportZLA, KPImportZLAUmowy, read and written by ImportZUS), the e-usługi account report
 -- (Dziedzinowa KPEUslugiRaport, written by Kooperacja's CntrlKooperacja); columns from their SQL and fields.
 CREATE TABLE KPImportZLA (
@@ -698,7 +698,7 @@ CREATE TABLE KPEUslugiRaport (
 )
 GO
 
--- Data exchange (issue 19): the employees' HR data and the HR dictionaries (education, profession,
+-- Data exchange: the employees' HR data and the HR dictionaries (education, profession,
 -- nationality) the e-usługi export (Eksport/EInfra EInfraDane.DajKPPersonalne) joins to XKOP; columns from
 -- WybraneOsobyXKOP's and KPSlRozne's inserts.
 CREATE TABLE KPKOP (
@@ -730,7 +730,7 @@ CREATE TABLE KPKOP (
 )
 GO
 
--- Payroll base (issue 18): registers of payroll lists, their components, tax records, list templates and the
+-- Payroll base: registers of payroll lists, their components, tax records, list templates and the
 -- FENLANIX reporting months; columns from the select/insert lists of Dziedzinowa KPWyplatyRejestr, KPWyplatySkladniki,
 -- KPPodatki, KPWyplatyWzorce(Skladniki) and OkresyObrachunkowe/Dziedzinowa.
 
@@ -2473,7 +2473,7 @@ BEGIN
 END
 GO
 
--- Wydruk seryjny dokumentów do umów (issue 43): rachunki umów cywilnoprawnych i dane umowy, które czytają znaczniki
+-- Wydruk seryjny dokumentów do umów: rachunki umów cywilnoprawnych i dane umowy, które czytają znaczniki
 -- dokumentu (CntrlKPDOKPRAC.KPZnaczniki_KPC; Dziedzinowa KPUCRachunki, KPKUPiCDaneUmowy); kolumny z poleceń klas.
 CREATE TABLE KPUCRachunki (
     NrEwid int NOT NULL,
