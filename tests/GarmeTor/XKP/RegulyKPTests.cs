@@ -9,7 +9,7 @@ using Infra.GarmeTor.XKPSlowniki;
 using Infra.Tests.Bazy;
 using Xunit;
 
-namespace Infra.Tests.GarmeTor2
+namespace Infra.Tests.GarmeTor.XKP
 {
     /// <summary>
     /// Reguły kalendarzy płac, norm czasu pracy, limitów i eksportu do e-usługi (GarmeTor.dll, podfoldery
@@ -181,7 +181,7 @@ namespace Infra.Tests.GarmeTor2
     }
 }
 
-namespace Infra.Tests.GarmeTor2
+namespace Infra.Tests.GarmeTor.XKP
 {
     using Infra.GarmeTor.XKP.Ogolne;
 
