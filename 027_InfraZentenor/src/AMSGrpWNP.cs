@@ -138,10 +138,10 @@ namespace Infra.Zentenor
                 AMSGrpWNP x = new AMSGrpWNP();
                 // The value goes through ToString and Int32.Parse, so it depends on the current
                 // culture and fails quietly if the column holds a non-integer.
-                try { x.rok = dr.IsNull("Rok")? new Int32?():Int32.Parse((dr["Rok"].ToString().ToString())); } catch { }
+                try { x.rok = dr.IsNull("Rok")? new Int32?():Int32.Parse(dr["Rok"].ToString()); } catch { }
                 try { x.syGrWNP = dr.IsNull("SyGrWNP")? null:dr["SyGrWNP"].ToString(); } catch { }
                 try { x.naGrWNP = dr.IsNull("NaGrWNP")? null:dr["NaGrWNP"].ToString(); } catch { }
-                try { x.minIloMies = dr.IsNull("MinIloMies")? new Int32?():Int32.Parse((dr["MinIloMies"].ToString().ToString())); } catch { }
+                try { x.minIloMies = dr.IsNull("MinIloMies")? new Int32?():Int32.Parse(dr["MinIloMies"].ToString()); } catch { }
                 try { x.opis = dr.IsNull("Opis")? null:dr["Opis"].ToString(); } catch { }
                 try { x.oper = dr.IsNull("Oper")? null:dr["Oper"].ToString(); } catch { }
                 try { x.dataCzas = dr.IsNull("DataCzas")? new DateTime?():DateTime.Parse(dr["DataCzas"].ToString()); } catch { }
