@@ -398,11 +398,11 @@ namespace Infra.KP.Kadry.KPPLA
                 // box keeps its earlier text.
                 if (maks > 0)
                 {
-                    if ((string)ent.typPodatku.Value.ToString() == "Z")
+                    if (ent.typPodatku.Value.ToString() == "Z")
                     {
                         this.txtTypPodatkuOpis.Text = "Zaliczka powyżej kwoty " + maks.ToString("f2");
                     }
-                    else if ((string)ent.typPodatku.Value.ToString() == "R")
+                    else if (ent.typPodatku.Value.ToString() == "R")
                     {
                         this.txtTypPodatkuOpis.Text = "Ryczałt do kwoty " + maks.ToString("f2");
                     }
