@@ -59,8 +59,7 @@ namespace Wydruki.Prezentacja
             string op = Nastepny().ToUpperInvariant();
             if (op == "IS")
             {
-                string nast = Nastepny().ToUpperInvariant();
-                if (nast == "NOT") { Nastepny(); op = "IS NOT NULL"; }
+                if (Nastepny().ToUpperInvariant() == "NOT") { Nastepny(); op = "IS NOT NULL"; }
                 else op = "IS NULL";
                 analizator.Warunek(kolumna, op, null);
                 return;
