@@ -45,7 +45,7 @@ namespace Infra.NFK.ObceSystemy
             if (String.IsNullOrEmpty(oper))
                 oper = upr.Login;
             string okres = CntrlXOkresyRefleksja.poZalogowaniuUruchomArg2;
-            int okresO = String.IsNullOrEmpty(okres) ? (int)CntrlXOkresy.okresFirmy.okresO : int.Parse(okres);
+            int okresO = String.IsNullOrEmpty(okres) ? CntrlXOkresy.okresFirmy.okresO : int.Parse(okres);
             CntrlXOkresyRefleksja.poZalogowaniuBoolResult = Dekretuj(okresO, oper);
         }
 
