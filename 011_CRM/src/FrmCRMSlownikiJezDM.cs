@@ -72,17 +72,17 @@ namespace CRM
                 OknaDialogowe.AsteriskSzablon("Język i nazwa są wymagane", "Błąd");
                 return;
             }
-            CRMSlownikiJez tmp = modyfikacja ? crmSlownikiJez : new CRMSlownikiJez();
+            CRMSlownikiJez tlumaczenie = modyfikacja ? crmSlownikiJez : new CRMSlownikiJez();
             if (!modyfikacja)
             {
-                tmp.kodSlownika = cntrl.crmSlowniki.kodSlownika;
-                tmp.kod = cntrl.crmSlowniki.kod;
-                tmp.jezyk = cbJezyk.SelectedValue.ToString();
+                tlumaczenie.kodSlownika = cntrl.crmSlowniki.kodSlownika;
+                tlumaczenie.kod = cntrl.crmSlowniki.kod;
+                tlumaczenie.jezyk = cbJezyk.SelectedValue.ToString();
             }
-            tmp.nazwa = txtNazwa.Text;
-            tmp.oper = upr.Login;
-            tmp.dataCzas = DateTime.Now;
-            crmSlownikiJez = tmp;
+            tlumaczenie.nazwa = txtNazwa.Text;
+            tlumaczenie.oper = upr.Login;
+            tlumaczenie.dataCzas = DateTime.Now;
+            crmSlownikiJez = tlumaczenie;
             Close();
         }
     }
