@@ -71,7 +71,7 @@ namespace Infra.Tests.Czynsze
                 try
                 {
                     otwarte = f.GetType().Name;
-                    // Lewa i górna krawędź okna na ekranie (lista "Opłaty" otwierała się z lewą krawędzią poza nim).
+                    // Lewa i górna krawędź okna na ekranie.
                     Rectangle ekran = Screen.FromControl(f).WorkingArea;
                     poza = f.Left < ekran.Left || f.Top < ekran.Top ? f.Bounds + " poza " + ekran : null;
                     foreach (Button b in f.Controls.OfType<Button>().Where(b => b.Text == "Pokaż"))
