@@ -56,7 +56,7 @@ namespace Infra.Tests.KP
             for (int nr = 1; nr <= 10; nr++)
                 baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd) values ('2', 7, @0, 'P', '2024-01-01')",
                     nr.ToString(), System.Data.DbType.AnsiString, nr.ToString().Length);
-            // Jako tekst "9" > "10": numer 10 wychodził drugi raz i jego zapis łamał klucz.
+            // Jako tekst "9" > "10".
             Assert.Equal("11", KPKUPiC.NowyNumerUmowy('2', 7, "JAN"));
         }
 
