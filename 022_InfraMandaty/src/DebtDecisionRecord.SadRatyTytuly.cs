@@ -301,7 +301,7 @@ from MDTDecyzjeW d LEFT OUTER JOIN MDTZarzDrog z ON d.ZarzDrogi=z.IdPodm, GetMDT
             // The highest order number in the year is found by converting NrPorz to INT, so
             // "10" outranks "9"; a year with no decisions gives 0. A non-numeric NrPorz fails the
             // query, and the error is passed on to the caller so that no order number is reused.
-            return (int)baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzjeW where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
+            return baza.PolDajInt("select COALESCE(max(CONVERT(INT, NrPorz)), 0) from MDTDecyzjeW where DATEPART(YEAR, DataWystawienia)=@0", rok, DbType.Int32, 4);
         }
     }
 }
