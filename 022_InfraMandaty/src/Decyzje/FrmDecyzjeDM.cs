@@ -1347,7 +1347,7 @@ namespace Infra.Mandaty.Decyzje
                     decimal kwota = this.nudOdwolanieKwotaDec.Text != "" ? (decimal)this.nudOdwolanieKwotaDec.Value :
                         (decimal)this.nudKwotaDec.Value;
 
-                    this.nudSadKwotaDec.Value = (decimal)kwota;
+                    this.nudSadKwotaDec.Value = kwota;
                 }
                 catch { }
             }

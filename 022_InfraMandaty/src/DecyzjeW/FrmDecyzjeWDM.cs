@@ -1350,7 +1350,7 @@ namespace Infra.Mandaty.DecyzjeW
                     decimal kwota = this.nudOdwolanieKwotaDec.Text != "" ? (decimal)this.nudOdwolanieKwotaDec.Value :
                         (decimal)this.nudKwotaDec.Value;
 
-                    this.nudSadKwotaDec.Value = (decimal)kwota;
+                    this.nudSadKwotaDec.Value = kwota;
                 }
                 catch { }
             }
