@@ -133,8 +133,7 @@ namespace Infra.GarmeTor
         internal Counterparty Modyfikuj(Counterparty ent, IWin32Window oknoRodzica, bool dopisanie)
         {
             dopisanieWRejestrze = dopisanie;
-            Counterparty wynik = Modyfikuj(ent, oknoRodzica);
-            return wynik;
+            return Modyfikuj(ent, oknoRodzica);
         }
 
         protected override void Wypelnij(Counterparty ent)
