@@ -17,8 +17,7 @@ namespace Infra.GarmeTor
 
         protected override DataSet Wczytaj(DataSet ds)
         {
-            DataSet dane = ds ?? new DataSet();
-            return cntrl.GetData(dane);
+            return cntrl.GetData(ds ?? new DataSet());
         }
 
         protected override XFormyPrawne DajObiekt(DataRow wiersz) { return XFormyPrawne.DajXFormyPrawne(wiersz["SyFormyPraw"].ToString()); }
