@@ -113,8 +113,7 @@ namespace Infra.GarmeTor
             bezPL = true;
             try
             {
-                LanguagesForm frmDod = new LanguagesForm(upr, this);
-                return frmDod.Szukaj(oknoRodzica);
+                return new LanguagesForm(upr, this).Szukaj(oknoRodzica);
             }
             finally
             {
