@@ -143,10 +143,10 @@ namespace Infra.Bazy
                     case "quarter": return (long)((@do.Year * 4 + (@do.Month - 1) / 3) - (od.Year * 4 + (od.Month - 1) / 3));
                     case "month": return (long)((@do.Year * 12 + @do.Month) - (od.Year * 12 + od.Month));
                     case "week": return (long)((@do.Date.AddDays(-(int)@do.DayOfWeek) - od.Date.AddDays(-(int)od.DayOfWeek)).Days / 7);
-                    case "hour": return (long)(Obetnij(@do, TimeSpan.TicksPerHour) - Obetnij(od, TimeSpan.TicksPerHour)) / TimeSpan.TicksPerHour;
-                    case "minute": return (long)(Obetnij(@do, TimeSpan.TicksPerMinute) - Obetnij(od, TimeSpan.TicksPerMinute)) / TimeSpan.TicksPerMinute;
-                    case "second": return (long)(Obetnij(@do, TimeSpan.TicksPerSecond) - Obetnij(od, TimeSpan.TicksPerSecond)) / TimeSpan.TicksPerSecond;
-                    case "millisecond": return (long)(Obetnij(@do, TimeSpan.TicksPerMillisecond) - Obetnij(od, TimeSpan.TicksPerMillisecond)) / TimeSpan.TicksPerMillisecond;
+                    case "hour": return (Obetnij(@do, TimeSpan.TicksPerHour) - Obetnij(od, TimeSpan.TicksPerHour)) / TimeSpan.TicksPerHour;
+                    case "minute": return (Obetnij(@do, TimeSpan.TicksPerMinute) - Obetnij(od, TimeSpan.TicksPerMinute)) / TimeSpan.TicksPerMinute;
+                    case "second": return (Obetnij(@do, TimeSpan.TicksPerSecond) - Obetnij(od, TimeSpan.TicksPerSecond)) / TimeSpan.TicksPerSecond;
+                    case "millisecond": return (Obetnij(@do, TimeSpan.TicksPerMillisecond) - Obetnij(od, TimeSpan.TicksPerMillisecond)) / TimeSpan.TicksPerMillisecond;
                     default: return (long)(@do.Date - od.Date).Days;
                 }
             }
