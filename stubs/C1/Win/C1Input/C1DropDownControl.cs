@@ -85,8 +85,8 @@ namespace C1.Win.C1Input
             Place(btnDrop, drop, ButtonImages.DropImage, ref x, w, 0, h);
             if (updown)
             {
-                int x2 = x;
-                Place(btnUp, true, ButtonImages.UpImage, ref x2, w, 0, h / 2);
+                int upX = x;
+                Place(btnUp, true, ButtonImages.UpImage, ref upX, w, 0, h / 2);
                 Place(btnDown, true, ButtonImages.DownImage, ref x, w, h / 2, h - h / 2);
             }
             else { btnUp.Visible = false; btnDown.Visible = false; }
