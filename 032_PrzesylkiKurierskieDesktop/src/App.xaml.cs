@@ -23,7 +23,7 @@ namespace PrzesylkiKurierskie.Desktop
         private void Application_Startup(object sender, StartupEventArgs e)
         {
             //Ustawienie uprawnień do modułów
-            Infra.KlasyBazowe.Aplikacja.SetUprawnienia(new Infra.Bezpieczenstwo.Uprawnienia((System.Data.DataTable)null, "Data Source=sqlserver.example;Password=<password>;Persist Security Info=True;User ID=sa;Initial Catalog=INFRASQL_INFRA", "JN", "Jan Nowak", (System.Data.DataTable)null));
+            Infra.KlasyBazowe.Aplikacja.SetUprawnienia(new Infra.Bezpieczenstwo.Uprawnienia((System.Data.DataTable)null, System.Configuration.ConfigurationManager.ConnectionStrings["INFRA"].ConnectionString, System.Configuration.ConfigurationManager.AppSettings["Login"], System.Configuration.ConfigurationManager.AppSettings["Uzytkownik"], (System.Data.DataTable)null));
             //Właściwy moduł
 
             var window = new PrzesylkiKurierskie.Desktop.Obszary.Przesylki.PKPrzesylkiView();
