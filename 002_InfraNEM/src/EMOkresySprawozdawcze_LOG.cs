@@ -155,16 +155,17 @@ baza.OtworzPolaczenie();
 // rollback and closing are left to the caller, and this method only runs the two statements inside
 // it.
 bool p=baza.OtworzTransakcje();
-// These two assignments must come before Modyfikuj and the delete. Both statements build their
-// WHERE clause from oper and dataCzas, so they match rows carrying the current login and this
-// exact local time, not the values the object was loaded with.
+// Oper and DataCzas are part of this table's key. Modyfikuj builds its WHERE clause from the
+// stamped fields below, so it matches only a row carrying the current login and this exact local
+// time; the delete keeps the values the object was loaded with, so it removes the loaded row.
+string operKlucz=oper; DateTime? dataCzasKlucz=dataCzas;
 oper=upr.Login;
 dataCzas=DateTime.Now;
 try {
   // The update runs before the delete inside one transaction. If the delete throws, the update is
   // rolled back with it when this call owns the transaction.
   Modyfikuj();
-baza.PolBezW( "delete from EMOkresySprawozdawcze_LOG where OkresO=@0 and Rok=@1 and Mies=@2 and Oper=@3 and DataCzas=@4 and Akcja=@5 ", okresO==null?(System.Object)System.DBNull.Value:(System.Object)okresO, System.Data.DbType.Int16, okresO==null?1:2, rok==null?(System.Object)System.DBNull.Value:(System.Object)rok, System.Data.DbType.Int16, rok==null?1:2, mies==null?(System.Object)System.DBNull.Value:(System.Object)mies, System.Data.DbType.Int16, mies==null?1:2, oper==null?(System.Object)System.DBNull.Value:(System.Object)oper, System.Data.DbType.AnsiString, oper==null?1:oper.Length, dataCzas==null?(System.Object)System.DBNull.Value:(System.Object)dataCzas, System.Data.DbType.DateTime, dataCzas==null?1:4, akcja==null?(System.Object)System.DBNull.Value:(System.Object)akcja, System.Data.DbType.AnsiString, akcja==null?1:akcja.Length);
+baza.PolBezW( "delete from EMOkresySprawozdawcze_LOG where OkresO=@0 and Rok=@1 and Mies=@2 and Oper=@3 and DataCzas=@4 and Akcja=@5 ", okresO==null?(System.Object)System.DBNull.Value:(System.Object)okresO, System.Data.DbType.Int16, okresO==null?1:2, rok==null?(System.Object)System.DBNull.Value:(System.Object)rok, System.Data.DbType.Int16, rok==null?1:2, mies==null?(System.Object)System.DBNull.Value:(System.Object)mies, System.Data.DbType.Int16, mies==null?1:2, operKlucz==null?(System.Object)System.DBNull.Value:(System.Object)operKlucz, System.Data.DbType.AnsiString, operKlucz==null?1:operKlucz.Length, dataCzasKlucz==null?(System.Object)System.DBNull.Value:(System.Object)dataCzasKlucz, System.Data.DbType.DateTime, dataCzasKlucz==null?1:4, akcja==null?(System.Object)System.DBNull.Value:(System.Object)akcja, System.Data.DbType.AnsiString, akcja==null?1:akcja.Length);
 if (p) { baza.ZamknijTransakcje(true); baza.ZamknijPolaczenie(); }
 }
 catch(System.Exception e) { if (p) { baza.ZamknijTransakcje(false); baza.ZamknijPolaczenie(); } throw(e); }

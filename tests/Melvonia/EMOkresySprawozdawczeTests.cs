@@ -113,6 +113,21 @@ namespace Infra.Tests.Melvonia
             Assert.Throws<ArgumentException>(() => cntrl.DajPoprzedniRokMiesiac(2024, -2, out rok, out mies));
         }
 
+        /// <summary>Wpis logu wczytany z tabeli (innego operatora, z wcześniejszą datą) znika po Usun.</summary>
+        [Fact]
+        public void WpisLogu_WczytanyIUsuniety()
+        {
+            DateTime czas = new DateTime(2024, 2, 1, 10, 0, 0);
+            baza.PolBezW("insert into EMOkresySprawozdawcze_LOG(OkresO, Rok, Mies, SymbolModulu, Status, Oper, DataCzas, Akcja) values (1, 2024, 2, 'NEM', 'O', 'ADAM', @0, 'Zmieniono na')",
+                czas, System.Data.DbType.DateTime, 4);
+            EMOkresySprawozdawcze_LOG wpis = EMOkresySprawozdawcze_LOG.DajObiekt(1, 2024, 2, "ADAM", czas, "Zmieniono na");
+            Assert.NotNull(wpis);
+
+            Assert.True(wpis.Usun());
+
+            Assert.Equal(0, baza.PolDajInt("select count(*) from EMOkresySprawozdawcze_LOG"));
+        }
+
         [Fact]
         public void OpisAkcjiLogu_ZeZmianyStatusuAlboBlokady()
         {
