@@ -183,13 +183,15 @@ namespace Infra.NEM
         internal EMKAIM Modyfikuj(EMKAIM kaim, IWin32Window oknoRodzica)
         {
             modyfikowany = kaim;
-            // The usage flags must be set before the controls are filled and locked, because the
-            // read-only states below and the consent checks read them.
+            // The controls are filled before the usage flags are set: filling fires the change
+            // handlers, and with the flags still false their consent checks ask nothing. The flags
+            // must be set before the controls are locked, because the read-only states below and
+            // the consent checks on the user's later edits read them.
+            PrzepiszDaneDoKontrolek(kaim);
+
             wystepujeWEmDokOper = cntrl.CzyWystepujeWEMDokOper(kaim);
             wystepujeWEmKAMA = cntrl.CzyWystepujeWEMKAMA(kaim);
             wystepujeWWYKAWYP = cntrl.CzyWystepujeWWYKAWYP(kaim);
-
-            PrzepiszDaneDoKontrolek(kaim);
 
             btnSyMat.Enabled = false;
             txtSyMat.ReadOnly = true;

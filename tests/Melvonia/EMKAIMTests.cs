@@ -170,6 +170,23 @@ namespace Infra.Tests.Melvonia
             Assert.Equal(new[] { true, true, false }, tylkoOdczyt);
         }
 
+        /// <summary>Zmiana indeksu z drugą jednostką, użytego w kartotece: okno otwiera się bez pytania o zgodę na zmianę jednostki, O.K. zapisuje.</summary>
+        [Fact]
+        public void ZmianaIndeksuWKartotece_BezPytaniaPrzedEdycja()
+        {
+            Slowniki();
+            baza.PolBezW("update EMKAIM set JeMi2 = 'szt', Przel2 = 10 where SyMat = 'MAT001'");
+            baza.PolBezW("insert into EMKaMa(OkresO, SyMag, SyMat, WyrCen, CenaEw, IBORR, WBORR, IBORRKor, WBORRKor, IloRezerw, Blokada) values (1, 'M01', 'MAT001', 1, 10, 0, 0, 0, 0, 0, 0)");
+            Func<Exception> blad = GdyOkno<FrmEMKAIMDM>(okno => Kontrolka<Button>(okno, "btnOK").PerformClick());
+
+            EMKAIM zmieniony = cntrl.Modyfikuj(EMKAIM.DajObiekt(1, "MAT001"), null);
+
+            Assert.Null(blad());
+            Assert.Empty(komunikaty);
+            Assert.NotNull(zmieniony);
+            Assert.Equal("szt", EMKAIM.DajObiekt(1, "MAT001").jeMi2);
+        }
+
         [Fact]
         public void Rodzaje_PokazSlownik_RodzajWIndeksach()
         {
