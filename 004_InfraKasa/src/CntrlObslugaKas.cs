@@ -266,6 +266,9 @@ namespace Infra.Kasa
 
                     dokNag.Modyfikuj();
                 }
+                // The rebuilt turnover and counts are saved, so the rows read below and the next
+                // report's opening balance use them.
+                kasaRaportyObroty.Modyfikuj();
                 if (czyDoZwalut)
                 {
                     DataSet ds2 = new DataSet();

@@ -323,6 +323,27 @@ namespace Infra.Tests.Kasa
             Assert.Equal(2, KASADokumentyNaglowki.DajOstatniNrDokumentu(1, "K1", "KP", 0) + 1);
         }
 
+        /// <summary>Zamknięcie raportu bez zliczonych obrotów (data w oknie zamknięcia): obroty z dokumentów zapisane w raporcie i w stanie początkowym następnego.</summary>
+        [Fact]
+        public void ZamkniecieRaportu_ObrotyZDokumentowIStanNastepnego()
+        {
+            CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
+            cntrl.SyRejestru = "K1";
+            cntrl.kasaRaportyObroty = Raport(1, 1000);
+            Raport(2, 0);
+            Dokument(1, 1, "KP", 1, 250m);
+            Dokument(1, 2, "KW", 1, 100m);
+            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty, JePrzelicz, Aktywny) values ('PLN', 'złoty', 1, 1)");
+            Func<Exception> blad = GdyOkno<FrmZamknijRaport>(z => z.Zatwierdz(new DateTime(2024, 3, 2)));
+
+            cntrl.Zamknij(null);
+
+            Assert.Null(blad());
+            KASARaportyObroty r1 = KASARaportyObroty.DajObiekt(1, "K1", 1, "", ""), r2 = KASARaportyObroty.DajObiekt(1, "K1", 2, "", "");
+            Assert.True(r1.wskaznikZamkniecia);
+            Assert.Equal(new object[] { 250m, 100m, 1, 1, 1250m, 100m }, new object[] { r1.obrotyWn, r1.obrotyMa, r1.iloscPozWn, r1.iloscPozMa, r2.stanPoczWn, r2.stanPoczMa });
+        }
+
         [Fact]
         public void ZamkniecieRaportu_DataNieWczesniejszaNizOperacje()
         {
