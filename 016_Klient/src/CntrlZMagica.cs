@@ -127,7 +127,7 @@ namespace Klient
                         ulica = xSlKthObcy.ulica.Trim(),
                         nrDomu = "",
                         nrLokalu = "",
-                        placiVAT = string.IsNullOrEmpty(xSlKthObcy.TaxId.Trim()),
+                        placiVAT = !string.IsNullOrEmpty(xSlKthObcy.TaxId.Trim()),
                         Nip = xSlKthObcy.TaxId.Trim(),
                         NipKey = xSlKthObcy.TaxId.Replace("-", "").Replace(" ", ""),
                         nIPUE = "",

@@ -41,10 +41,10 @@ namespace Infra.Tests.Klient
             Assert.Equal(new[] { "Wynik|Dopisano 2 kontrahentów." }, komunikaty);
             Assert.Equal("Stary", Counterparty.GetObject("K", "STARY").ShortName);
             Counterparty nowy1 = Counterparty.GetObject("K", "NOWY1");
-            Assert.Equal("Nowy w Łodzi|PL|7|7|7250000001|False", string.Join("|", nowy1.FullNameLine1, nowy1.CountryCode, nowy1.idMiejscowosc, nowy1.PostOfficeCityId, nowy1.NipKey, nowy1.placiVAT));
+            Assert.Equal("Nowy w Łodzi|PL|7|7|7250000001|True", string.Join("|", nowy1.FullNameLine1, nowy1.CountryCode, nowy1.idMiejscowosc, nowy1.PostOfficeCityId, nowy1.NipKey, nowy1.placiVAT));
             Counterparty nowy2 = Counterparty.GetObject("K", "NOWY2");
             Assert.Equal(8, nowy2.idMiejscowosc);
-            Assert.True(nowy2.placiVAT);
+            Assert.False(nowy2.placiVAT);
             XSlMiast sieradz = XSlMiast.GetByNumber(8);
             Assert.Equal("Sieradz|SIERADZ|PL|98-200", string.Join("|", sieradz.nMiasta, sieradz.KeyName, sieradz.CountryCode, sieradz.komentarzKodPoczt));
         }
