@@ -46,13 +46,13 @@ namespace Infra.Tests.WydrukiInfra
                 "FK.dll", "Drukuj", "Infra.FK.CntrlRaporty", "ADAM", DateTime.Now, "JAN", DateTime.Now).Dopisz();
         }
 
-        private void Wpis(string tabela, string operatorWpisu, string syParam, string wartosc, bool aktywna = true)
+        private void Wpis(string tabela, string operatorWpisu, string syParam, string wartosc, bool aktywna = true, string typ = "L")
         {
             if (tabela == "XWydrukiPar")
-                baza.PolBezW("insert into XWydrukiPar values ('" + operatorWpisu + "','PL','FK','FK-OBROTY','NAG','Nagłówek','" + syParam + "','L','Parametr','"
+                baza.PolBezW("insert into XWydrukiPar values ('" + operatorWpisu + "','PL','FK','FK-OBROTY','NAG','Nagłówek','" + syParam + "','" + typ + "','Parametr','"
                     + wartosc + "','" + wartosc + "',''," + (aktywna ? 1 : 0) + ",'','JAN'," + Teraz + ",'JAN'," + Teraz + ")");
             else
-                baza.PolBezW("insert into XWydrukiParOpcje values ('" + operatorWpisu + "','FK','FK-OBROTY','" + syParam + "','PL','OPC','Opcje','L','Opcja','"
+                baza.PolBezW("insert into XWydrukiParOpcje values ('" + operatorWpisu + "','FK','FK-OBROTY','" + syParam + "','PL','OPC','Opcje','" + typ + "','Opcja','"
                     + wartosc + "','" + wartosc + "',''," + (aktywna ? 1 : 0) + ",'','JAN'," + Teraz + ",'JAN'," + Teraz + ")");
         }
 
@@ -228,6 +228,37 @@ namespace Infra.Tests.WydrukiInfra
             XWydrukiPar.DajWszystko(ds, "PL", "FK", "FK-OBROTY", "JAN");
             Assert.Equal(new[] { "10CzyLogo", "20NPStr1" }, ds.XWydrukiPar.Select(r => r.SyParam).OrderBy(p => p).ToArray());
             Assert.Equal("FALSE", XWydrukiPar.DajObiekt("JAN", "PL", "FK", "FK-OBROTY", "10CzyLogo").tekstParam);
+        }
+
+        /// <summary>W oknie parametrów lub opcji wydruku wpisuje w siatce wartość parametru syParam i zatwierdza OK.</summary>
+        private Func<Exception> WpiszWartoscIOk(string typOkna, string syParam, string wartosc)
+        {
+            return GdyOkno(typOkna, okno =>
+            {
+                InfraFlexGrid siatka = (InfraFlexGrid)okno.Controls.Find("dgMain", true).Single();
+                int w = Enumerable.Range(siatka.Rows.Fixed, siatka.Rows.Count - siatka.Rows.Fixed).Single(r => !siatka.Rows[r].IsNode && Convert.ToString(siatka[r, "SyParam"]) == syParam);
+                // Wyjątek z obsługi edycji siatka zgłasza jako błąd danych.
+                Exception bladSiatki = null;
+                siatka.DataError += (s, a) => bladSiatki = a.Exception;
+                Assert.True(siatka.StartEditing(w, siatka.Cols["TekstParam"].Index));
+                siatka.Editor.Text = wartosc;
+                siatka.FinishEditing();
+                Assert.Null(bladSiatki);
+                Pole<Button>(okno, "btnOK").PerformClick();
+            });
+        }
+
+        /// <summary>Parametry wydruku (przycisk Parametry wykazu wydruków): wyczyszczona wartość parametru daty zapisana jako pusta.</summary>
+        [Fact]
+        public void ParametryWydruku_WyczyszczonaData_ZapisanaPusta()
+        {
+            Wpis("XWydrukiPar", "Instalacja", "10DataOd", "2026-01-05", typ: "D");
+            Func<Exception> blad = WpiszWartoscIOk("FrmXWydrukiPar", "10DataOd", "");
+
+            bool ok = new CntrlXWydrukiPar(upr, "FK", "FK-OBROTY", "PL").PokazSlownik(null);
+            Assert.Null(blad());
+            Assert.True(ok);
+            Assert.Equal("", XWydrukiPar.DajObiekt("JAN", "PL", "FK", "FK-OBROTY", "10DataOd").tekstParam);
         }
 
         /// <summary>Opcja wydruku: najpierw operatora, potem instalacyjna; nieaktywna i brak opcji dają wartość domyślną.</summary>

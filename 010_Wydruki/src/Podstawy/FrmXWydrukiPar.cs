@@ -157,10 +157,11 @@ namespace Wydruki.Podstawy
         private void dgMain_AfterEdit(object sender, RowColEventArgs e)
         {
             this.dgMain.Cols[e.Col].Editor = null;
-            // Stores dates as short date strings; DateTime.Parse uses the current culture and
-            // throws on unparseable text.
-            if (this.dgMain.Rows[e.Row]["Typ"].ToString() == "D")
-                this.dgMain[e.Row, e.Col] = DateTime.Parse(this.dgMain[e.Row, e.Col].ToString()).ToShortDateString();
+            // Stores dates as short date strings, read in the current culture; an emptied cell or
+            // text that is not a date stays as entered.
+            DateTime data;
+            if (this.dgMain.Rows[e.Row]["Typ"].ToString() == "D" && DateTime.TryParse(Convert.ToString(this.dgMain[e.Row, e.Col]), out data))
+                this.dgMain[e.Row, e.Col] = data.ToShortDateString();
         }
 
         private void dgMain_AfterCollapse(object sender, RowColEventArgs e)
