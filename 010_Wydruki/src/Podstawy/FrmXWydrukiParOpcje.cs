@@ -134,6 +134,8 @@ namespace Wydruki.Podstawy
     {
       try
       {
+        // Typ describes the value column only; Aktywna keeps its own check box.
+        if (dgMain.Cols[e.Col].Name != "TekstParam") return;
         switch (dgMain.Rows[e.Row]["Typ"].ToString())
         {
           case "A":
@@ -156,9 +158,11 @@ namespace Wydruki.Podstawy
     {
       // Cleared after each edit so the next row's Typ picks its own editor.
       dgMain.Cols[e.Col].Editor = null;
-      if (dgMain.Rows[e.Row]["Typ"].ToString() == "D")
+      // An emptied cell or text that is not a date stays as entered.
+      DateTime data;
+      if (dgMain.Rows[e.Row]["Typ"].ToString() == "D" && DateTime.TryParse(Convert.ToString(dgMain[e.Row, e.Col]), out data))
       {
-        dgMain[e.Row, e.Col] = DateTime.Parse(dgMain[e.Row, e.Col].ToString()).ToShortDateString();
+        dgMain[e.Row, e.Col] = data.ToShortDateString();
       }
     }
   }
