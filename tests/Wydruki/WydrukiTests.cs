@@ -261,6 +261,19 @@ namespace Infra.Tests.WydrukiInfra
             Assert.Equal("", XWydrukiPar.DajObiekt("JAN", "PL", "FK", "FK-OBROTY", "10DataOd").tekstParam);
         }
 
+        /// <summary>Opcje wydruku (przycisk Opcje ustawień wydruku): data wpisana w siatce zapisana w krótkim formacie daty.</summary>
+        [Fact]
+        public void OpcjeWydruku_DataWpisana_ZapisanaWKrotkimFormacie()
+        {
+            Wpis("XWydrukiParOpcje", "Instalacja", "10DataOd", "2026-01-05", typ: "D");
+            Func<Exception> blad = WpiszWartoscIOk("FrmXWydrukiParOpcje", "10DataOd", "2026-03-01");
+
+            bool ok = new CntrlXWydrukiParOpcje(upr, "FK", "FK-OBROTY", "PL").PokazSlownik(null);
+            Assert.Null(blad());
+            Assert.True(ok);
+            Assert.Equal(new DateTime(2026, 3, 1).ToShortDateString(), XWydrukiParOpcje.DajObiekt("JAN", "FK", "FK-OBROTY", "10DataOd").tekstParam);
+        }
+
         /// <summary>Opcja wydruku: najpierw operatora, potem instalacyjna; nieaktywna i brak opcji dają wartość domyślną.</summary>
         [Fact]
         public void OpcjaWydruku_OperatoraPrzedInstalacyjnaINieaktywnaDomyslna()

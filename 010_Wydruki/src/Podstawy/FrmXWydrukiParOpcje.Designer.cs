@@ -143,6 +143,8 @@ namespace Wydruki.Podstawy
       this.dgMain.Tree.Column = 1;
       this.dgMain.Tree.LineStyle = System.Drawing.Drawing2D.DashStyle.Solid;
       this.dgMain.Tree.Style = C1.Win.C1FlexGrid.TreeStyleFlags.SimpleLeaf;
+      this.dgMain.AfterEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.dgMain_AfterEdit);
+      this.dgMain.BeforeEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.dgMain_BeforeEdit);
       // 
       // dsOpcje
       // 
