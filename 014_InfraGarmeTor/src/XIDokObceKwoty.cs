@@ -265,11 +265,12 @@ namespace Infra.GarmeTor
       
       public static XIDokObceKwoty DajObiektMaxOdDnia(int? okresO, char? grupaDokRodzSystemu, char? podgrupaNrSystemu, DateTime? maxOdDnia, char? naglCzyPozycja, int? nrKwoty)
       {
-          // OdDnia<=@3 matches every definition that started on or before maxOdDnia. Only the
-          // first row the database returns is used. With starts on 1 Jan and 1 Jul and maxOdDnia
-          // 15 Mar, only the 1 Jan row qualifies. Any null argument binds DBNull, and "=" or "<="
-          // against NULL matches nothing, so the result is null.
-          DataTable dt1=baza.PolDajDT_DA("select okresO, grupaDokRodzSystemu, podgrupaNrSystemu, odDnia, naglCzyPozycja, nrKwoty, opisKwoty, kwotaDoDekretacjiFK, syKlasyfikacjiKwotyFK, pozEwVat, oper, dataCzas from XIDokObceKwoty where OkresO=@0 AND GrupaDokRodzSystemu=@1 AND PodgrupaNrSystemu=@2 AND OdDnia<=@3 AND NaglCzyPozycja=@4 AND NrKwoty=@5", okresO==null?(object)DBNull.Value:(object)okresO, DbType.Int16, okresO==null?1:2, grupaDokRodzSystemu==null?(object)DBNull.Value:(object)grupaDokRodzSystemu, DbType.StringFixedLength, grupaDokRodzSystemu==null?1:1, podgrupaNrSystemu==null?(object)DBNull.Value:(object)podgrupaNrSystemu, DbType.StringFixedLength, podgrupaNrSystemu==null?1:1, maxOdDnia==null?(object)DBNull.Value:(object)maxOdDnia, DbType.DateTime, maxOdDnia==null?1:4, naglCzyPozycja==null?(object)DBNull.Value:(object)naglCzyPozycja, DbType.StringFixedLength, naglCzyPozycja==null?1:1, nrKwoty==null?(object)DBNull.Value:(object)nrKwoty, DbType.Int16, nrKwoty==null?1:2);
+          // OdDnia<=@3 matches every definition that started on or before maxOdDnia. The rows
+          // come latest start first, so the first one is the definition in force on maxOdDnia.
+          // With starts on 1 Jan and 1 Jul and maxOdDnia 15 Mar, only the 1 Jan row qualifies.
+          // Any null argument binds DBNull, and "=" or "<=" against NULL matches nothing, so the
+          // result is null.
+          DataTable dt1=baza.PolDajDT_DA("select okresO, grupaDokRodzSystemu, podgrupaNrSystemu, odDnia, naglCzyPozycja, nrKwoty, opisKwoty, kwotaDoDekretacjiFK, syKlasyfikacjiKwotyFK, pozEwVat, oper, dataCzas from XIDokObceKwoty where OkresO=@0 AND GrupaDokRodzSystemu=@1 AND PodgrupaNrSystemu=@2 AND OdDnia<=@3 AND NaglCzyPozycja=@4 AND NrKwoty=@5 order by OdDnia DESC", okresO==null?(object)DBNull.Value:(object)okresO, DbType.Int16, okresO==null?1:2, grupaDokRodzSystemu==null?(object)DBNull.Value:(object)grupaDokRodzSystemu, DbType.StringFixedLength, grupaDokRodzSystemu==null?1:1, podgrupaNrSystemu==null?(object)DBNull.Value:(object)podgrupaNrSystemu, DbType.StringFixedLength, podgrupaNrSystemu==null?1:1, maxOdDnia==null?(object)DBNull.Value:(object)maxOdDnia, DbType.DateTime, maxOdDnia==null?1:4, naglCzyPozycja==null?(object)DBNull.Value:(object)naglCzyPozycja, DbType.StringFixedLength, naglCzyPozycja==null?1:1, nrKwoty==null?(object)DBNull.Value:(object)nrKwoty, DbType.Int16, nrKwoty==null?1:2);
           XIDokObceKwoty r=null;
           if (dt1.Rows.Count>0) r=DataRow2XIDokObceKwoty(dt1.Rows[0]);
           return r;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Reflection;
 using Infra.Formy;
@@ -41,6 +42,17 @@ namespace Infra.Tests.GarmeTor.NFK
             Assert.Equal("201-1|700|100;201-1|221|23", baza.PolDajStr("select group_concat(KontoWN || '|' || KontoMA || '|' || cast(DekretKwotaWN as int), ';') from (select * from FKDekrety where DowodNr='M/1' order by NrDekretu)"));
             Assert.Equal(0, baza.PolDajInt("select count(*) from XIPozDoD where CzyZaksFK=0"));
             Assert.Empty(komunikaty);
+        }
+
+        [Fact]
+        public void KwotaDokumentuObcego_NaDzien_DefinicjaOstatnioRozpoczeta()
+        {
+            baza.PolBezW("create table XIDokObceKwoty (OkresO smallint, GrupaDokRodzSystemu char(1), PodgrupaNrSystemu char(1), OdDnia datetime, NaglCzyPozycja char(1), NrKwoty smallint, OpisKwoty varchar(60), KwotaDoDekretacjiFK varchar(30), SyKlasyfikacjiKwotyFK varchar(10), PozEwVat varchar(10), Oper varchar(20), DataCzas datetime, "
+                + "primary key (OkresO, GrupaDokRodzSystemu, PodgrupaNrSystemu, OdDnia, NaglCzyPozycja, NrKwoty))");
+            new XIDokObceKwoty(1, 'F', '1', new DateTime(2023, 1, 1), 'N', 1, "Netto 2023", "K1", "", null, "JAN", DateTime.Now).Dopisz();
+            new XIDokObceKwoty(1, 'F', '1', new DateTime(2024, 1, 1), 'N', 1, "Netto 2024", "K1", "", null, "JAN", DateTime.Now).Dopisz();
+
+            Assert.Equal("Netto 2024", XIDokObceKwoty.DajObiektMaxOdDnia(1, 'F', '1', new DateTime(2024, 6, 30), 'N', 1).opisKwoty);
         }
     }
 }
