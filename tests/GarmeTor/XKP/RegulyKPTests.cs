@@ -3,6 +3,7 @@ using System.Data;
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.GarmeTor.EInfra.Eksport;
+using Infra.GarmeTor.XKP;
 using Infra.GarmeTor.XKP.Kalendarze.DostepDoDanych;
 using Infra.GarmeTor.XKP.StrukturyDanychKP;
 using Infra.GarmeTor.XKPSlowniki;
@@ -152,6 +153,17 @@ namespace Infra.Tests.GarmeTor.XKP
             bezLimitu.Wykorzystany.LimitWykorzDni = 3m;
             Assert.Equal(0m, bezLimitu.LimitPozostDni);
             Assert.True(bezLimitu.CzyZerowyLimitNabyty);
+        }
+
+        [Fact]
+        public void OsobaDopisanaZPieciocyfrowymNumeremMiejscowosciIPocztyKorespondencji()
+        {
+            NowaBaza();
+            new XKOP(1, "KOP") { nazwisko = "Nowak", adKNrMiasta = 12345, adNrKPoczta = 23456 }.Dopisz();
+
+            XKOPBase odczyt = XKOPBase.DajObiekt("KOP", 1);
+            Assert.Equal(12345, odczyt.adKNrMiasta);
+            Assert.Equal(23456, odczyt.adNrKPoczta);
         }
 
         [Fact]
