@@ -970,9 +970,8 @@ namespace Infra.GarmeTor
 		/// <returns></returns>
 		public static DateTime DajDateBezSwiatSobotNiedzielDoPrzoduTylkoObnizaWymCZP(DateTime data)
 		{
-			// Inside the loop only holidays that lower the norm are skipped, but the exit test
-			// treats any holiday as blocking. A holiday without the flag therefore repeats the
-			// loop without moving the date.
+			// Only holidays that lower the norm are skipped, both inside the loop and in the exit
+			// test; a holiday without the flag is returned as it is.
 			do
 			{
 				if (data.DayOfWeek == DayOfWeek.Saturday) // sobota
@@ -988,7 +987,7 @@ namespace Infra.GarmeTor
 			while (
 				data.DayOfWeek == DayOfWeek.Sunday || 
 				data.DayOfWeek == DayOfWeek.Saturday || 
-				CzyIstnieje(data));
+				CzyIstnieje(data) && DajObiekt(data).obnizaWymCZP);
 
 			return data;
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
@@ -56,6 +57,16 @@ namespace Infra.Tests.GarmeTor.Kalendarze
         public void WielkanocPozaLatami1900Do2099NieJestLiczona()
         {
             Assert.Throws<ArgumentException>(() => CtrlXSwieta.DajUchwyt(StazTests.Przygotuj()).WyliczDateWielkanocy(2100));
+        }
+
+        [Fact]
+        public void DzienBezSwiatObnizajacych_SwietoNieobnizajaceWDzienRoboczyZostaje()
+        {
+            StazTests.Przygotuj();
+            Swieto(2025, 12, 24, "Wigilia", false);
+            Task<DateTime> dzien = Task.Run(() => XSwieta.DajDateBezSwiatSobotNiedzielDoPrzoduTylkoObnizaWymCZP(new DateTime(2025, 12, 24)));
+            Assert.True(dzien.Wait(TimeSpan.FromSeconds(30)));
+            Assert.Equal(new DateTime(2025, 12, 24), dzien.Result);
         }
 
         [Fact]
