@@ -81,10 +81,9 @@ namespace Infra.Mandaty
             // An empty amount field is treated as 0 instead of reading Value.
             if (nudKwota.Text != "") kwota = (decimal)nudKwota.Value;
 
-            // The stored bailiff fee is the decision fee plus the reminder fee; the interest fee
-            // is not included. Example: 10.00 + 5.00 gives 15.00, even with 3.00 entered as the
-            // interest fee.
-            oplKomoDec = (decimal)nudOplKomDec.Value + (decimal)nudOplKomUpom.Value;
+            // The stored bailiff fee is the decision fee plus the interest fee plus the reminder
+            // fee, as in the detail rows. Example: 10.00 + 3.00 + 5.00 gives 18.00.
+            oplKomoDec = (decimal)nudOplKomDec.Value + (decimal)nudOplKomOdsetek.Value + (decimal)nudOplKomUpom.Value;
 
             // Commission counts only when the decision has wskOdsetki set; otherwise it is stored
             // as 0 whatever was typed. An empty field also gives 0.

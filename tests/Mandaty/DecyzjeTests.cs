@@ -157,6 +157,23 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(2, baza.PolDajInt("select count(*) from MDTDecyzje"));
         }
 
+        /// <summary>Wpłata urzędu na decyzję z odsetkami: opłata komornicza wpłaty to opłaty od decyzji, odsetek i upomnienia, jak w jej rozbiciu.</summary>
+        [Fact]
+        public void WplataUrzedu_OplataKomorniczaZOplataOdOdsetek()
+        {
+            var blad = GdyOkno<FrmWplatyDM>(okno =>
+            {
+                Pole<RadioButton>(okno, "rdbUrzad").Checked = true;
+                Pole<Infra.Formy.InfraNumericEdit>(okno, "nudKwotaDecyzji").Value = 100m;
+                Pole<Infra.Formy.InfraNumericEdit>(okno, "nudOplKomDec").Value = 10m;
+                Pole<Infra.Formy.InfraNumericEdit>(okno, "nudOplKomOdsetek").Value = 3m;
+                Pole<Button>(okno, "btnOK").PerformClick();
+            });
+            new FrmWplatyDM(new CntrlMDTWplaty(upr), MDTDecyzje.DajObiekt("GITD/1/2024"), upr).Dopisz(null);
+            Assert.Null(blad());
+            Assert.Equal(13m, Convert.ToDecimal(baza.PolDajDT_DA("select sum(OplataKomornicza) from MDTWplaty where NrDec = 'GITD/1/2024'").Rows[0][0]));
+        }
+
         /// <summary>Poprawa wpłat: dwie wpłaty bez rozbicia po upomnieniu; koszt upomnienia rozliczony raz, reszta na należność.</summary>
         [Fact]
         public void PoprawWplaty_DwieWplatyPoUpomnieniu_KosztUpomnieniaRaz()
