@@ -174,6 +174,16 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(13m, Convert.ToDecimal(baza.PolDajDT_DA("select sum(OplataKomornicza) from MDTWplaty where NrDec = 'GITD/1/2024'").Rows[0][0]));
         }
 
+        /// <summary>Wykaz decyzji do tytułów wykonawczych: decyzja z dwoma aktywnymi upomnieniami po terminie płatności jest w nim raz.</summary>
+        [Fact]
+        public void PrzeterminowaneDoTytulow_DwaAktywneUpomnienia_DecyzjaRaz()
+        {
+            baza.PolBezW("update MDTDecyzje set NrDecGITD = '' where NrDec = 'GITD/1/2024'");
+            baza.PolBezW("insert into MDTUpomnienia(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values ('U/2/2024', '2024-03-01', '2024-03-05', '2024-03-12', 'GITD/1/2024', 11.60, 1)");
+            System.Data.DataSet ds = MDTDecyzje.DajPrzeterminowaneTytWydruk(new System.Data.DataSet(), DateTime.Today.AddYears(-1), DateTime.Today, DateTime.Today);
+            Assert.Equal(new[] { "GITD/1/2024" }, ds.Tables["MDTDecyzje"].Rows.Cast<System.Data.DataRow>().Select(r => r["NrDec"].ToString()).ToArray());
+        }
+
         /// <summary>Poprawa wpłat: dwie wpłaty bez rozbicia po upomnieniu; koszt upomnienia rozliczony raz, reszta na należność.</summary>
         [Fact]
         public void PoprawWplaty_DwieWplatyPoUpomnieniu_KosztUpomnieniaRaz()
