@@ -107,10 +107,9 @@ namespace Infra.Mandaty
             {
                 kwota = (decimal)nudKwota.Value;
             }
-            // The bailiff fee stored on the payment is the decision fee plus the reminder fee, for
-            // example 5.00 + 3.00 = 8.00. The interest fee is not included here; it is passed only
-            // to the detail split.
-            opKomDec = (decimal)nudOplKomDec.Value + (decimal)nudOplKomUpom.Value;
+            // The bailiff fee stored on the payment is the decision fee plus the interest fee plus
+            // the reminder fee, as in the detail split, for example 5.00 + 2.00 + 3.00 = 10.00.
+            opKomDec = (decimal)nudOplKomDec.Value + (decimal)nudOplKomOdsetek.Value + (decimal)nudOplKomUpom.Value;
             if (!nudProwizja.Text.Equals(""))
             {
                 // The bank commission is kept only for decisions with the interest flag set;
