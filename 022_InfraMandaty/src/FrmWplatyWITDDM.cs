@@ -104,9 +104,9 @@ namespace Infra.Mandaty
             if (nudKwota.Text != "")
                 kwota = (decimal)nudKwota.Value;
 
-            // Enforcement fees for the decision and the reminder are summed in both modes. The
-            // interest fee is not part of this sum.
-            oplataKomornicza = (decimal)nudOplKomDec.Value + (decimal)nudOplKomUpom.Value;
+            // Enforcement fees for the decision, the interest and the reminder are summed in both
+            // modes, as in the detail split.
+            oplataKomornicza = (decimal)nudOplKomDec.Value + (decimal)nudOplKomOdsetek.Value + (decimal)nudOplKomUpom.Value;
 
             // Bank commission counts only for decisions with the interest indicator set. Otherwise
             // it is stored as 0, even if the field holds a value.
