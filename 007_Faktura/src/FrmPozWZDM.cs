@@ -259,10 +259,6 @@ namespace Faktura
             // the WZNAMINUS parameter is "T".
             if ( (FAParGlob.DajObiekt("WZNAMINUS").wartoscParam != "T") && (kama.iBZOO.Value + kama.iloDysP.Value - kama.iloDysR.Value < (decimal)tbxIlosc.Value) )
             {
-                // The transaction and connection are closed here before returning, on the same
-                // baza object that is opened below.
-                CntrlTT.baza.ZamknijTransakcje(false);
-                CntrlTT.baza.ZamknijPolaczenie();
                 tbxStanMagaz.Value = kama.iBZOO.Value + kama.iloDysP.Value - kama.iloDysR.Value;
                 MessageBox.Show("Dyspozycja spowoduje stan ujemny.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Faktura;
 using Infra.Bazy;
@@ -11,8 +12,8 @@ using Xunit;
 namespace Infra.Tests.Faktura
 {
     /// <summary>
-    /// Przeglądanie stanów magazynowych (dwie funkcje menu): baza magazynu MELVONIA, którą parametr EMATSQL nazywa
-    /// (druga baza serwera, Initial Catalog), z tabelami z 007_Faktura/schema-melvonia.sql.
+    /// Przeglądanie stanów magazynowych (dwie funkcje menu) i okna dokumentu WZ faktury: baza magazynu MELVONIA, którą
+    /// parametr EMATSQL nazywa (druga baza serwera, Initial Catalog), z tabelami z 007_Faktura/schema-melvonia.sql.
     /// </summary>
     public class StanyMagazynoweTests : FakturaBaza, IDisposable
     {
@@ -76,6 +77,39 @@ namespace Infra.Tests.Faktura
             Assert.Equal(new[] { "KSI|Książka|0", "PAP|Papier A4|90" }, kartoteki);
             Assert.Equal(kartoteki, poOdswiezeniu);
             Assert.Empty(komunikaty);
+        }
+
+        /// <summary>Pozycja WZ faktury na więcej, niż jest na karcie (WZNAMINUS "N"): komunikat o stanie ujemnym i stan karty w oknie, bez błędu.</summary>
+        [Fact]
+        public void PozycjaWZ_PonadStanKarty_KomunikatStanuUjemnego()
+        {
+            magazyn.PolBezW("alter table KaIM add StoVAT decimal(5, 2)");
+            magazyn.PolBezW("update KaIM set StoVAT=8");
+            magazyn.PolBezW("update KaMa set CenaUm_Fabr=12.5 where SyMat='KSI'");
+            List<string> tytuly = new List<string>();
+            decimal? stan = null;
+            Timer odpowiedz = new Timer { Interval = 50 };
+            odpowiedz.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm");
+                if (m != null) { tytuly.Add(m.Text); m.DialogResult = DialogResult.OK; }
+            };
+            Func<Exception> blad = GdyOkno<FrmPozWZDM>(f =>
+            {
+                Control indeks = f.Controls.Find("tbxIndeks", true).Single();
+                indeks.Text = "KSI";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(indeks, new object[] { EventArgs.Empty });
+                ((Infra.Formy.InfraNumericEdit)f.Controls.Find("tbxIlosc", true).Single()).Value = 1m;
+                odpowiedz.Start();
+                ((Button)f.Controls.Find("btnOk", true).Single()).PerformClick();
+                stan = (decimal)((Infra.Formy.InfraNumericEdit)f.Controls.Find("tbxStanMagaz", true).Single()).Value;
+            });
+            using (odpowiedz)
+            using (FrmPozWZDM okno = new FrmPozWZDM(new CntrlTT(Naglowek(), null, 2024, 3, upr) { syzak = 1, syMag = 1 }, false))
+                okno.ShowDialog();
+            Assert.Null(blad());
+            Assert.Equal(new[] { "Błąd" }, tytuly);
+            Assert.Equal(0m, stan);
         }
     }
 }
