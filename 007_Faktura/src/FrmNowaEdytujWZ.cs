@@ -14,6 +14,8 @@ namespace Faktura
         {
             cntrlTT = pCntrlTT;
             InitializeComponent();
+            // Mono's BindingSource drops a relation DataMember set while its parent initializes: set again.
+            bdsMagazyny.DataMember = "szakl_smag";
             ifeExtender.ExtendForm();
 
             nowaWZ = pNowa;
