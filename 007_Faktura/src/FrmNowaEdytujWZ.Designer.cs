@@ -459,7 +459,7 @@ namespace Faktura
             this.cbxNrDow.ContentHeight = 15;
             this.cbxNrDow.DataSource = this.bdsNrDok;
             this.cbxNrDow.DeadAreaBackColor = System.Drawing.Color.Empty;
-            this.cbxNrDow.DisplayMember = "SyZak";
+            this.cbxNrDow.DisplayMember = "NrDok";
             this.cbxNrDow.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.LeftDown;
             this.cbxNrDow.DropDownWidth = 400;
             this.cbxNrDow.EditorBackColor = System.Drawing.SystemColors.Window;
@@ -472,8 +472,6 @@ namespace Faktura
             this.cbxNrDow.HighLightRowStyle = style21;
             this.cbxNrDow.Images.Add(((System.Drawing.Image)(resources.GetObject("cbxNrDow.Images"))));
             this.cbxNrDow.ItemHeight = 15;
-            this.cbxNrDow.KolumnaOpisu = "NaZak";
-            this.cbxNrDow.KontrolkaOpisu = this.tbxNazwaZakladu;
             this.cbxNrDow.Location = new System.Drawing.Point(166, 73);
             this.cbxNrDow.MatchEntryTimeout = ((long)(2000));
             this.cbxNrDow.MaxDropDownItems = ((short)(20));
@@ -491,7 +489,7 @@ namespace Faktura
             this.cbxNrDow.Size = new System.Drawing.Size(100, 21);
             this.cbxNrDow.Style = style24;
             this.cbxNrDow.TabIndex = 4;
-            this.cbxNrDow.ValueMember = "SyZak";
+            this.cbxNrDow.ValueMember = "NrDok";
             this.cbxNrDow.PropBag = resources.GetString("cbxNrDow.PropBag");
             // 
             // bdsNrDok

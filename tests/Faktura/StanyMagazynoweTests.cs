@@ -79,6 +79,27 @@ namespace Infra.Tests.Faktura
             Assert.Empty(komunikaty);
         }
 
+        /// <summary>Nowy dokument WZ faktury bez numeracji magazynu: numer wybrany z listy numerów WZ roku pokazuje się w polu numeru, nazwa zakładu zostaje.</summary>
+        [Fact]
+        public void NowyDokumentWZ_NumerZListy_NazwaZakladuZostaje()
+        {
+            magazyn.PolBezW("create table DokOper (SyZak int, SyMag int, SyDok varchar(3), NrDok int, Rok int, Mies int, DzWyst varchar(8))");
+            magazyn.PolBezW("insert into DokOper values (1, 1, 'WZ', 7, 2024, 3, '20240301')");
+            string wybor = null;
+            Func<Exception> blad = GdyOkno<FrmNowaEdytujWZ>(f =>
+            {
+                ((Infra.Formy.InfraC1Combo)f.Controls.Find("cbSMag", true).Single()).SelectedIndex = 0;
+                f.GetType().GetMethod("cbSMag_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Infra.Formy.InfraC1Combo numer = (Infra.Formy.InfraC1Combo)f.Controls.Find("cbxNrDow", true).Single();
+                numer.SelectedIndex = 0;
+                wybor = numer.Text + "|" + f.Controls.Find("tbxNazwaZakladu", true).Single().Text;
+            });
+            using (FrmNowaEdytujWZ okno = new FrmNowaEdytujWZ(new CntrlTT(Naglowek(), null, 2024, 3, upr), true, null))
+                okno.ShowDialog();
+            Assert.Null(blad());
+            Assert.Equal("7|Zakład główny", wybor);
+        }
+
         /// <summary>Pozycja WZ faktury na więcej, niż jest na karcie (WZNAMINUS "N"): komunikat o stanie ujemnym i stan karty w oknie, bez błędu.</summary>
         [Fact]
         public void PozycjaWZ_PonadStanKarty_KomunikatStanuUjemnego()
