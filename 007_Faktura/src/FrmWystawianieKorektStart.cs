@@ -641,7 +641,7 @@ namespace Faktura
                 faKorNag.platnikNaKth4 = cntrl.faFaktNag.platnikNaKth4;
                 faKorNag.platnikNaKth5 = cntrl.faFaktNag.platnikNaKth5;
                 faKorNag.platnikNaKth6 = cntrl.faFaktNag.platnikNaKth6;
-                faKorNag.platnikNaSkrKth = cntrl.faFaktNag.odbiorcaNaSkrKth;
+                faKorNag.platnikNaSkrKth = cntrl.faFaktNag.platnikNaSkrKth;
                 faKorNag.platnikNIP = cntrl.faFaktNag.platnikNIP;
                 faKorNag.platnikNrDomu = cntrl.faFaktNag.platnikNrDomu;
                 faKorNag.platnikNrLokalu = cntrl.faFaktNag.platnikNrLokalu;

@@ -153,10 +153,13 @@ namespace Infra.Tests.Faktura
             Assert.Equal(-2.34m, q1.vatWartosc);
         }
 
-        [Fact]
-        public void WystawianieKorekt_ZOknaKorekty_ZapisujeRozniceDoFaktury()
+        [Theory]
+        [InlineData("Hurtownia Nowak")]
+        [InlineData("Sklep Kowalski")]
+        public void WystawianieKorekt_ZOknaKorekty_ZapisujeRozniceDoFaktury(string odbiorca)
         {
             Wystaw();
+            baza.PolBezW("update FAFaktNag set OdbiorcaNaSkrKth=@0", odbiorca, DbType.AnsiString, odbiorca.Length);
             var bledy = new List<Func<Exception>>();
             // Okno korekty z menu: faktura FV 1 z 03.2024, rejestr KOR, "Utwórz" wczytuje pozycje, pierwsza 3 -> 2 szt., "Zapisz".
             bledy.Add(GdyOkno<FrmWystawianieKorektStart>(f =>
@@ -184,6 +187,8 @@ namespace Infra.Tests.Faktura
             FAKorNag kor = FAKorNag.DajObiekt("KOR", 1, 2024, 3);
             Assert.Equal(1, kor.nrFaktury);
             Assert.Equal("FV", kor.rejestrFaktur);
+            // Nabywca korekty to płatnik faktury, także gdy odbiorca faktury jest inny.
+            Assert.Equal("Hurtownia Nowak", kor.platnikNaSkrKth);
             DataSet ds = new DataSet();
             FAKorPoz.DajPozycjeKorekty("KOR", 1, 2024, 3, ds);
             FAKorPoz p1 = ds.Tables["FAKorPoz"].Rows.Cast<DataRow>().Select(FAKorPoz.DataRow2FAKorPoz).Single(p => p.lp == 1);
