@@ -595,9 +595,12 @@ namespace Infra.GarmeTor {
                         odp.adSiedzMiejscowosc_Nr = mst.nrMiasta;
                     }
 
-                    // The post town is handled like the seat town but looked up under the same
-                    // commune, so a post town in another commune gets added here as a new entry.
+                    // The post town is looked up under the seat's commune first. The registry gives
+                    // no commune for it, so one lying in another commune is then taken from the
+                    // country's towns by name; only a name found nowhere is added, under this commune.
                     XSlMiast mstp = XSlMiast.GetByCommuneAndName(gmi.lpGmina, odp.adSiedzMiejscowoscPoczty_Nazwa);
+                    if (mstp == null && odp.adSiedzMiejscowoscPoczty_Nazwa != null && odp.adSiedzMiejscowoscPoczty_Nazwa != "")
+                        mstp = XSlMiast.GetByNumber(XSlMiast.SzukajNMiastaWKraj(odp.adSiedzMiejscowoscPoczty_Nazwa, "PL"));
                     if (mstp == null && odp.adSiedzMiejscowoscPoczty_Nazwa != null && odp.adSiedzMiejscowoscPoczty_Nazwa != "" && gmi != null) {
                         try {
                             mstp = new XSlMiast(0, odp.adSiedzMiejscowoscPoczty_Nazwa, gmi.lpGmina, XSlMiast.ComputeKeyName(odp.adSiedzMiejscowoscPoczty_Nazwa), "PL", "", "", 'M', upr.Login, DateTime.Now);
