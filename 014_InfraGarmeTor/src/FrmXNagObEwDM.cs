@@ -782,12 +782,6 @@ namespace Infra.GarmeTor
 		txtSymbol.Text			= xNagObEw.sySlow;
 		txtNazwa.Text			= xNagObEw.nzSlow;
 		txtOpis.Text			= xNagObEw.opis;
-		// Any type other than 'A' is shown as numeric.
-		if (xNagObEw.typSymb == 'A')
-			cmbTypSymb.SelectedIndex = 1;
-		else
-			cmbTypSymb.SelectedIndex = 0;
-
 		switch (xNagObEw.kategoria)
 			{
 			case 'K': cmbKategoria.SelectedIndex = 0; break;
@@ -803,6 +797,13 @@ namespace Infra.GarmeTor
 			cmbKonstrukcjaWykazu.SelectedIndex = 0;
 		else
 			cmbKonstrukcjaWykazu.SelectedIndex = 1;
+
+		// Any type other than 'A' is shown as numeric. Set after the category and construction,
+		// whose handlers force the alphanumeric type for an automatic list.
+		if (xNagObEw.typSymb == 'A')
+			cmbTypSymb.SelectedIndex = 1;
+		else
+			cmbTypSymb.SelectedIndex = 0;
 
 		txtDlSymbMax.Text		= xNagObEw.dlSymbInst.ToString();
 		nudDlSymbStos.Value		= xNagObEw.dlSymbUzyt;
