@@ -70,6 +70,20 @@ namespace Infra.Tests.KP
             Assert.Equal(new[] { "PKO|Fundusz PKO" }, WierszeOkna<FrmPPK>(typeof(CntrlPPK), "PokazSlownik", "grid", "IdPPK", "NazwaPPK"));
         }
 
+        /// <summary>Usunięcie instytucji, którą w międzyczasie usunięto gdzie indziej: komunikat o nieudanym usunięciu, bez wyjątku z przycisku.</summary>
+        [Fact]
+        public void SlownikInstytucji_UsunWpisUsunietyGdzieIndziej_KomunikatONiepowodzeniu()
+        {
+            Infra.Standardy.OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return DialogResult.Yes; };
+            using (FrmPPK okno = new FrmPPK(upr, CntrlPPK.DajUchwyt(upr)))
+            {
+                okno.Show();
+                baza.PolBezW("delete from XFirmaCechyPPK");
+                typeof(FrmPPK).GetMethod("infraForm4Buttons_UsunClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal("Usunięcie nie powiodło się.", komunikaty.Last());
+        }
+
         [Fact]
         public void UczestnicyPPK_OknoZFunkcjiMenuPokazujeUczestnikowIchZdarzenia()
         {

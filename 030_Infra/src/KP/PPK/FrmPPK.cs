@@ -124,20 +124,20 @@ namespace Infra.KP.PPK
                 return;
             }
 
-            // Lookup and participant check sit outside the try, so their failures are not reported
-            // as a failed deletion.
-            var instytucja = XFirmaCechyPPK.DajObiekt(((DSPPK.XFirmaCechyPPKRow)((DataRowView)bdsPPK.Current).Row).IdPPK);
-            // Participants only add a second question; the delete is never blocked outright.
-            var czySaPracownicy = cntrl.CzySaPracownicy(instytucja.idPPK);
-
-            if(czySaPracownicy == true)
-            {
-                if(MessageBox.Show("Są zarejestrowani uczestnicy programu." + Environment.NewLine + "Na pewno chcesz usunąć program?", 
-                    "Zdecyduj", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
-            }
-
             try
             {
+                // Lookup and participant check sit inside the try, so their failures (or an entry
+                // removed elsewhere) are reported as a failed deletion.
+                var instytucja = XFirmaCechyPPK.DajObiekt(((DSPPK.XFirmaCechyPPKRow)((DataRowView)bdsPPK.Current).Row).IdPPK);
+                // Participants only add a second question; the delete is never blocked outright.
+                var czySaPracownicy = cntrl.CzySaPracownicy(instytucja.idPPK);
+
+                if(czySaPracownicy == true)
+                {
+                    if(MessageBox.Show("Są zarejestrowani uczestnicy programu." + Environment.NewLine + "Na pewno chcesz usunąć program?", 
+                        "Zdecyduj", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+                }
+
                 cntrl.UsunPPK(instytucja);
 
                 OdswiezDane(null);
