@@ -366,6 +366,27 @@ namespace Infra.Tests.KP
             Assert.Contains("Razem    WYN  9000.00  9000.00", wydruk);
         }
 
+        /// <summary>Raport płacowy R4 według daty wypłaty za 10-20 marca 2024: okres zestawienia to dni z warunków, nie całe miesiące.</summary>
+        [Fact]
+        public void RaportR4_WgDatyWyplaty_OkresZestawieniaZDniWarunkow()
+        {
+            DwochPracownikow("001/002");
+            baza.PolBezW("insert into XSOModel(NrDef, OkresO, NrSegm, SySlowSegm) values (1, 1, 1, 'XSK')");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R4', 1, 1, 'S', 'WYN', 'Wynagrodzenie', 1, 1)");
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, TytulListy, DataWyplaty, SyWaluty) values (1, 'P', 2024, 3, 1, 'Marzec', '2024-03-15', 'PLN')");
+            baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, WartoscLP, WartoscBilansowa, RokNalezny, McNalezny)"
+                + " values (1, 'P', 2024, 3, 1, 1, 1, 'U1', '1', 'U1', 'P', 'WYN', 4000, 4000, 2024, 3)");
+            string podsumowanie;
+            string wydruk = Drukuj(CntrlRaportyPlacowe.DajUchwyt(upr).KPPLA_RAPORTY_R4, okno =>
+            {
+                Pole<ComboBox>(okno, "cmbSumowanieWg").SelectedValue = "D";
+                Pole<InfraDateEdit>(okno, "ideOkresOd").Value = new DateTime(2024, 3, 10);
+                Pole<InfraDateEdit>(okno, "ideOkresDo").Value = new DateTime(2024, 3, 20);
+            }, out podsumowanie);
+            Assert.Contains("1  Kowalski Jan  WYN  4000.00  4000.00", wydruk);
+            Assert.Contains(new DateTime(2024, 3, 10).ToShortDateString() + " - " + new DateTime(2024, 3, 20).ToShortDateString(), wydruk);
+        }
+
         [Fact]
         public void DefinicjaRaportu_KolejnyNumer_KolumnyWKolejnosci_ZablokowanegoNieUsuwa()
         {

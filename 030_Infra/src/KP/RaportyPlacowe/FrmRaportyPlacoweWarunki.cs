@@ -663,10 +663,10 @@ namespace Infra.KP.RaportyPlacowe
                 warunki.RejestrLp = cmbRejestrLP.SelectedValue.ToString()[0];
                 warunki.GrupaUmow = cmbGrupaUmow.SelectedValue.ToString()[0];
                 warunki.SumowanieWg = cmbSumowanieWg.SelectedValue.ToString()[0];
-                // With date-based summing, the range sent on is widened to whole months, so 10 Mar
-                // to 20 Apr becomes 1 Mar to 30 Apr. Other modes pass the values through
-                // unchanged.
-                if (warunki.SumowanieWg == 'D')
+                // With month-based summing, the range sent on is widened to whole months, so 10 Mar
+                // to 20 Apr becomes 1 Mar to 30 Apr. Date-based summing ("D") passes the exact days
+                // through unchanged.
+                if (warunki.SumowanieWg != 'D')
                 {
                     warunki.OkresZestawieniaOd = new RokMiesiac(ideOkresOd.Value).PoczatekMiesiaca;
                     warunki.OkresZestawieniaDo = new RokMiesiac(ideOkresDo.Value).KoniecMiesiaca;
