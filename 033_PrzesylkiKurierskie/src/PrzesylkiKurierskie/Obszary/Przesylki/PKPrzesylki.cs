@@ -1250,11 +1250,9 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
 			{
 				List<PKPrzesylki> res = new List<PKPrzesylki>();
                 SqlCommand cmd = GetCommand(trn);
-                // The fixed WHERE clause comes before ORDER BY, yet extra conditions are appended
-                // after the whole string with " AND ". With a non-empty parameter list, the
-                // condition ends up after ORDER BY. Only a null or empty list yields the query
-                // exactly as written here.
-                string sql = @"SELECT t1.ID, t1.NadAdres, t1.NadMiasto, t1.NadFirma, t1.NadKraj, t1.NadEmail, t1.NadImieNazwisko, t1.NadKodPocztowy, t1.NadTelefon, t1.OdbAdres, t1.OdbMiasto, t1.OdbFirma, t1.OdbKraj, t1.OdbEmail, t1.OdbImieNazwisko, t1.OdbKodPocztowy, t1.OdbTelefon, t1.Ref1, t1.Ref2, t1.Ref3, t1.KurierID, t1.KurierPrzesylkaID, t1.KurierProtokol, t1.NumerListuPrzewozowego, t1.Opis, t1.DataWprowadzenia, t1.OdbSySlow, t1.OdbSyKth, t1.NumerNadany, t1.ListPrzewozowyPobrany, t1.ProtokolPobrany, t1.KurierWezwany, t1.KurierNumerWezwania, t1.Oper, t1.DataCzas, t2.NaPL as NadKraj_OPIS, t3.NaPL as OdbKraj_OPIS, t4.Firma as KurierID_OPIS, t5.NzSlow as OdbSySlow_OPIS, t6.NaSkrKth as OdbSyKth_OPIS FROM PKPrzesylki t1 LEFT OUTER JOIN XPanstwa t2 ON t2.SyKraj = t1.NadKraj LEFT OUTER JOIN XPanstwa t3 ON t3.SyKraj = t1.OdbKraj LEFT OUTER JOIN PKKurierzy t4 ON t4.ID = t1.KurierID LEFT OUTER JOIN XNagObEw t5 ON t5.SySlow = t1.OdbSySlow LEFT OUTER JOIN XSlKth t6 ON t6.SySlow = t1.OdbSySlow AND t6.SyKth = t1.OdbSyKth WHERE t1.KurierWezwany=0 ORDER BY t1.DataWprowadzenia";
+                // Extra conditions are appended to the fixed WHERE clause with " AND ", and ORDER BY
+                // goes after them, whichever CommandText is chosen.
+                string sql = @"SELECT t1.ID, t1.NadAdres, t1.NadMiasto, t1.NadFirma, t1.NadKraj, t1.NadEmail, t1.NadImieNazwisko, t1.NadKodPocztowy, t1.NadTelefon, t1.OdbAdres, t1.OdbMiasto, t1.OdbFirma, t1.OdbKraj, t1.OdbEmail, t1.OdbImieNazwisko, t1.OdbKodPocztowy, t1.OdbTelefon, t1.Ref1, t1.Ref2, t1.Ref3, t1.KurierID, t1.KurierPrzesylkaID, t1.KurierProtokol, t1.NumerListuPrzewozowego, t1.Opis, t1.DataWprowadzenia, t1.OdbSySlow, t1.OdbSyKth, t1.NumerNadany, t1.ListPrzewozowyPobrany, t1.ProtokolPobrany, t1.KurierWezwany, t1.KurierNumerWezwania, t1.Oper, t1.DataCzas, t2.NaPL as NadKraj_OPIS, t3.NaPL as OdbKraj_OPIS, t4.Firma as KurierID_OPIS, t5.NzSlow as OdbSySlow_OPIS, t6.NaSkrKth as OdbSyKth_OPIS FROM PKPrzesylki t1 LEFT OUTER JOIN XPanstwa t2 ON t2.SyKraj = t1.NadKraj LEFT OUTER JOIN XPanstwa t3 ON t3.SyKraj = t1.OdbKraj LEFT OUTER JOIN PKKurierzy t4 ON t4.ID = t1.KurierID LEFT OUTER JOIN XNagObEw t5 ON t5.SySlow = t1.OdbSySlow LEFT OUTER JOIN XSlKth t6 ON t6.SySlow = t1.OdbSySlow AND t6.SyKth = t1.OdbSyKth WHERE t1.KurierWezwany=0";
 				if (parameters != null && parameters.Count() > 0)
 				{
 					StringBuilder stb = new StringBuilder();
@@ -1267,11 +1265,11 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
 							stb.Append(DajWarunek(fp, jj));
 							cmd.Parameters.AddWithValue(string.Format("@{0}{1}", jj, fp.ParameterName), fp.Value == null ? DBNull.Value : (object)fp.Value);
 						}
-					cmd.CommandText = stb.ToString();
+					cmd.CommandText = stb.ToString() + " ORDER BY t1.DataWprowadzenia";
 				}
 				else
 				{
-					cmd.CommandText = sql;
+					cmd.CommandText = sql + " ORDER BY t1.DataWprowadzenia";
 				}
 				bool closeCnn = true;
                 if (cmd.Connection.State == ConnectionState.Open)
@@ -1325,7 +1323,7 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
                 // Same layout as FiltrD. @data is added after the branch, so it is always present,
                 // whichever CommandText was chosen. It is one month before today at midnight; for
                 // example, on 15 March it is 15 February 00:00.
-                string sql = @"SELECT t1.ID, t1.NadAdres, t1.NadMiasto, t1.NadFirma, t1.NadKraj, t1.NadEmail, t1.NadImieNazwisko, t1.NadKodPocztowy, t1.NadTelefon, t1.OdbAdres, t1.OdbMiasto, t1.OdbFirma, t1.OdbKraj, t1.OdbEmail, t1.OdbImieNazwisko, t1.OdbKodPocztowy, t1.OdbTelefon, t1.Ref1, t1.Ref2, t1.Ref3, t1.KurierID, t1.KurierPrzesylkaID, t1.KurierProtokol, t1.NumerListuPrzewozowego, t1.Opis, t1.DataWprowadzenia, t1.OdbSySlow, t1.OdbSyKth, t1.NumerNadany, t1.ListPrzewozowyPobrany, t1.ProtokolPobrany, t1.KurierWezwany, t1.KurierNumerWezwania, t1.Oper, t1.DataCzas, t2.NaPL as NadKraj_OPIS, t3.NaPL as OdbKraj_OPIS, t4.Firma as KurierID_OPIS, t5.NzSlow as OdbSySlow_OPIS, t6.NaSkrKth as OdbSyKth_OPIS FROM PKPrzesylki t1 LEFT OUTER JOIN XPanstwa t2 ON t2.SyKraj = t1.NadKraj LEFT OUTER JOIN XPanstwa t3 ON t3.SyKraj = t1.OdbKraj LEFT OUTER JOIN PKKurierzy t4 ON t4.ID = t1.KurierID LEFT OUTER JOIN XNagObEw t5 ON t5.SySlow = t1.OdbSySlow LEFT OUTER JOIN XSlKth t6 ON t6.SySlow = t1.OdbSySlow AND t6.SyKth = t1.OdbSyKth WHERE t1.DataWprowadzenia>=@data ORDER BY t1.DataWprowadzenia";
+                string sql = @"SELECT t1.ID, t1.NadAdres, t1.NadMiasto, t1.NadFirma, t1.NadKraj, t1.NadEmail, t1.NadImieNazwisko, t1.NadKodPocztowy, t1.NadTelefon, t1.OdbAdres, t1.OdbMiasto, t1.OdbFirma, t1.OdbKraj, t1.OdbEmail, t1.OdbImieNazwisko, t1.OdbKodPocztowy, t1.OdbTelefon, t1.Ref1, t1.Ref2, t1.Ref3, t1.KurierID, t1.KurierPrzesylkaID, t1.KurierProtokol, t1.NumerListuPrzewozowego, t1.Opis, t1.DataWprowadzenia, t1.OdbSySlow, t1.OdbSyKth, t1.NumerNadany, t1.ListPrzewozowyPobrany, t1.ProtokolPobrany, t1.KurierWezwany, t1.KurierNumerWezwania, t1.Oper, t1.DataCzas, t2.NaPL as NadKraj_OPIS, t3.NaPL as OdbKraj_OPIS, t4.Firma as KurierID_OPIS, t5.NzSlow as OdbSySlow_OPIS, t6.NaSkrKth as OdbSyKth_OPIS FROM PKPrzesylki t1 LEFT OUTER JOIN XPanstwa t2 ON t2.SyKraj = t1.NadKraj LEFT OUTER JOIN XPanstwa t3 ON t3.SyKraj = t1.OdbKraj LEFT OUTER JOIN PKKurierzy t4 ON t4.ID = t1.KurierID LEFT OUTER JOIN XNagObEw t5 ON t5.SySlow = t1.OdbSySlow LEFT OUTER JOIN XSlKth t6 ON t6.SySlow = t1.OdbSySlow AND t6.SyKth = t1.OdbSyKth WHERE t1.DataWprowadzenia>=@data";
 				if (parameters != null && parameters.Count() > 0)
 				{
 					StringBuilder stb = new StringBuilder();
@@ -1338,11 +1336,11 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
 							stb.Append(DajWarunek(fp, jj));
 							cmd.Parameters.AddWithValue(string.Format("@{0}{1}", jj, fp.ParameterName), fp.Value == null ? DBNull.Value : (object)fp.Value);
 						}
-					cmd.CommandText = stb.ToString();
+					cmd.CommandText = stb.ToString() + " ORDER BY t1.DataWprowadzenia";
 				}
 				else
 				{
-					cmd.CommandText = sql;
+					cmd.CommandText = sql + " ORDER BY t1.DataWprowadzenia";
 				}
 				cmd.Parameters.AddWithValue("@data", DateTime.Today.AddMonths(-1));
 				bool closeCnn = true;
@@ -1395,7 +1393,7 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
 				List<PKPrzesylki> res = new List<PKPrzesylki>();
                 SqlCommand cmd = GetCommand(trn);
                 // Same construction as FiltrD, with KurierWezwany=1 instead of 0.
-                string sql = @"SELECT t1.ID, t1.NadAdres, t1.NadMiasto, t1.NadFirma, t1.NadKraj, t1.NadEmail, t1.NadImieNazwisko, t1.NadKodPocztowy, t1.NadTelefon, t1.OdbAdres, t1.OdbMiasto, t1.OdbFirma, t1.OdbKraj, t1.OdbEmail, t1.OdbImieNazwisko, t1.OdbKodPocztowy, t1.OdbTelefon, t1.Ref1, t1.Ref2, t1.Ref3, t1.KurierID, t1.KurierPrzesylkaID, t1.KurierProtokol, t1.NumerListuPrzewozowego, t1.Opis, t1.DataWprowadzenia, t1.OdbSySlow, t1.OdbSyKth, t1.NumerNadany, t1.ListPrzewozowyPobrany, t1.ProtokolPobrany, t1.KurierWezwany, t1.KurierNumerWezwania, t1.Oper, t1.DataCzas, t2.NaPL as NadKraj_OPIS, t3.NaPL as OdbKraj_OPIS, t4.Firma as KurierID_OPIS, t5.NzSlow as OdbSySlow_OPIS, t6.NaSkrKth as OdbSyKth_OPIS FROM PKPrzesylki t1 LEFT OUTER JOIN XPanstwa t2 ON t2.SyKraj = t1.NadKraj LEFT OUTER JOIN XPanstwa t3 ON t3.SyKraj = t1.OdbKraj LEFT OUTER JOIN PKKurierzy t4 ON t4.ID = t1.KurierID LEFT OUTER JOIN XNagObEw t5 ON t5.SySlow = t1.OdbSySlow LEFT OUTER JOIN XSlKth t6 ON t6.SySlow = t1.OdbSySlow AND t6.SyKth = t1.OdbSyKth WHERE t1.KurierWezwany=1 ORDER BY t1.DataWprowadzenia";
+                string sql = @"SELECT t1.ID, t1.NadAdres, t1.NadMiasto, t1.NadFirma, t1.NadKraj, t1.NadEmail, t1.NadImieNazwisko, t1.NadKodPocztowy, t1.NadTelefon, t1.OdbAdres, t1.OdbMiasto, t1.OdbFirma, t1.OdbKraj, t1.OdbEmail, t1.OdbImieNazwisko, t1.OdbKodPocztowy, t1.OdbTelefon, t1.Ref1, t1.Ref2, t1.Ref3, t1.KurierID, t1.KurierPrzesylkaID, t1.KurierProtokol, t1.NumerListuPrzewozowego, t1.Opis, t1.DataWprowadzenia, t1.OdbSySlow, t1.OdbSyKth, t1.NumerNadany, t1.ListPrzewozowyPobrany, t1.ProtokolPobrany, t1.KurierWezwany, t1.KurierNumerWezwania, t1.Oper, t1.DataCzas, t2.NaPL as NadKraj_OPIS, t3.NaPL as OdbKraj_OPIS, t4.Firma as KurierID_OPIS, t5.NzSlow as OdbSySlow_OPIS, t6.NaSkrKth as OdbSyKth_OPIS FROM PKPrzesylki t1 LEFT OUTER JOIN XPanstwa t2 ON t2.SyKraj = t1.NadKraj LEFT OUTER JOIN XPanstwa t3 ON t3.SyKraj = t1.OdbKraj LEFT OUTER JOIN PKKurierzy t4 ON t4.ID = t1.KurierID LEFT OUTER JOIN XNagObEw t5 ON t5.SySlow = t1.OdbSySlow LEFT OUTER JOIN XSlKth t6 ON t6.SySlow = t1.OdbSySlow AND t6.SyKth = t1.OdbSyKth WHERE t1.KurierWezwany=1";
 				if (parameters != null && parameters.Count() > 0)
 				{
 					StringBuilder stb = new StringBuilder();
@@ -1408,11 +1406,11 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
 							stb.Append(DajWarunek(fp, jj));
 							cmd.Parameters.AddWithValue(string.Format("@{0}{1}", jj, fp.ParameterName), fp.Value == null ? DBNull.Value : (object)fp.Value);
 						}
-					cmd.CommandText = stb.ToString();
+					cmd.CommandText = stb.ToString() + " ORDER BY t1.DataWprowadzenia";
 				}
 				else
 				{
-					cmd.CommandText = sql;
+					cmd.CommandText = sql + " ORDER BY t1.DataWprowadzenia";
 				}
 				bool closeCnn = true;
                 if (cmd.Connection.State == ConnectionState.Open)
