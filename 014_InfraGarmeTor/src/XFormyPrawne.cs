@@ -124,11 +124,11 @@ namespace Infra.GarmeTor
             baza.OtworzPolaczenie();
             bool tran = baza.OtworzTransakcje();
 
-            XFormyPrawne tmp = GarmeTor.XFormyPrawne.DajXFormyPrawne(syFormyPraw);
-            tmp.oper = upr.Login;
-            tmp.dataCzas = DateTime.Now;
             try
             {
+                XFormyPrawne tmp = GarmeTor.XFormyPrawne.DajXFormyPrawne(syFormyPraw);
+                tmp.oper = upr.Login;
+                tmp.dataCzas = DateTime.Now;
                 tmp.ModyfikujXFormyPrawne();
                 baza.PolBezW("delete from XFormyPrawne where SyFormyPraw=@0", syFormyPraw, DbType.String, syFormyPraw.Length);
                 // Commit, rollback and closing the connection happen here only when

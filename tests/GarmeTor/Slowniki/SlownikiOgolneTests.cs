@@ -30,6 +30,15 @@ namespace Infra.Tests.GarmeTor.Slowniki
             Assert.Equal("Notatki", XGrNotatek.DajObiekt("NOTY").naGrNotatek);
         }
 
+        /// <summary>Usuwanie formy prawnej, której wiersza nie da się odczytać (bez operatora i daty): błąd, ale transakcja wycofana i połączenie zamknięte.</summary>
+        [Fact]
+        public void FormyPrawne_UsunNieodczytanej_WycofujeIZamykaPolaczenie()
+        {
+            baza.PolBezW("insert into XFormyPrawne (SyFormyPraw, NrKol, Nazwa, OsobaPrawna) values ('SP', 1, 'Spółka z o.o.', 1)");
+            Assert.ThrowsAny<Exception>(() => XFormyPrawne.UsunXFormyPrawne("SP"));
+            Assert.False(baza.CzyOtwarta());
+        }
+
         [Fact]
         public void GrupyNotatek_DopiszZmienZnajdzUsun()
         {
