@@ -108,6 +108,8 @@ namespace Infra.Tests.Faktura
             Assert.Equal(new[] { 7.00m, 3.20m }, poz.Select(p => p.vatWartosc.Value));
             // Pozycja bez symbolu stawki dostaje go z tabeli VAT okresu po procencie.
             Assert.Equal(new[] { "23", "8" }, poz.Select(p => FAFaktPoz.DajObiekt("FV", 1, 2024, 3, p.lp).pozVat));
+            // Pozycje wczytane razem (kopia faktury, korekta) niosą ten symbol tak samo.
+            Assert.Equal(new[] { "23", "8" }, poz.Select(p => p.pozVat));
         }
 
         [Fact]
