@@ -969,9 +969,10 @@ namespace Faktura
             {
                 CntrlXSlowPom cntrlSlowPom = new CntrlXSlowPom("FAKT", upr);
                 XSlowPomPozycje xSlowPomPozycje = cntrlSlowPom.Szukaj(skroty, this);
-                // This assumes Szukaj returns a position; if the dialog is closed without a
-                // choice, a null result throws here.
-                tbxUwagi.Text = xSlowPomPozycje.pozycja;
+                // Szukaj returns null when the dialog is closed without a choice; the remarks
+                // then stay as they were.
+                if (xSlowPomPozycje != null)
+                    tbxUwagi.Text = xSlowPomPozycje.pozycja;
             }
            
           

@@ -155,6 +155,25 @@ namespace Infra.Tests.Faktura
             Assert.Equal(-2.34m, q1.vatWartosc);
         }
 
+        [Fact]
+        public void WystawianieKorekt_SlownikUwagZamknietyBezWyboru_UwagiBezZmian()
+        {
+            baza.PolBezW("insert into FAParGlob(SyParam, LpPrezentacji, NaParam, WartoscParam, Oper) values ('SLOWDODINFORMKOR', 1, 'Słownik uwag korekty', 'UWAGI', 'JAN')");
+            var bledy = new List<Func<Exception>>();
+            string uwagi = null;
+            // Okno korekty z menu: przycisk słownika uwag, słownik zamknięty bez wybrania pozycji.
+            bledy.Add(GdyOkno<FrmWystawianieKorektStart>(f =>
+            {
+                Pole<TextBox>(f, "tbxUwagi").Text = "Zwrot towaru";
+                bledy.Add(GdyOkno<Infra.GarmeTor.FrmXSlowPomPozycje>(s => { }));
+                Zdarzenie(f, "btnHelpUwagi_Click");
+                uwagi = Pole<TextBox>(f, "tbxUwagi").Text;
+            }));
+            Uruchom(typeof(CntrlWystawianieKorekt), "Dopisz");
+            Assert.All(bledy, b => Assert.Null(b()));
+            Assert.Equal("Zwrot towaru", uwagi);
+        }
+
         [Theory]
         [InlineData("Hurtownia Nowak")]
         [InlineData("Sklep Kowalski")]
