@@ -268,46 +268,72 @@ return true;
 			// returns 1 and stores 2.
 			long akt=0;
 			DataTable dt=new DataTable();
-			// Rows are sorted ascending, so row 0 is the smallest free number. Steps below depend
-			// on that order.
-			dt=baza.PolDajDT_DA("select * from Stosy where Rok=@0 AND SyZak=@1 AND SyMag=@2 AND SyDok=@3 order by NrDok asc"
-				, pRok, System.Data.DbType.Int32, 32, pSyZak, System.Data.DbType.Int32, 32, pSyMag, System.Data.DbType.Int32, 32, pSyDok, System.Data.DbType.AnsiString, pSyDok.Length );
-			Stosy StosyAkt=null;
-			// An empty key starts numbering at 1. It stores 2 so the next call continues from
-			// there.
-			if( dt.Rows.Count==0 )
+			baza.OtworzPolaczenie();
+			// Reading the stack and taking the number from it run in one transaction that first
+			// holds an update lock on the key's rows (and on the key when it has none). A second
+			// caller for the same key waits and then reads the stack as this one left it, instead of
+			// reading the same row and handing out the same number. As in Usun, a caller's own
+			// transaction is used as it is and left to the caller.
+			bool zrobiona_tran=baza.OtworzTransakcje();
+			try
 			{
-				akt=1;
-				StosyAkt=new Stosy();
-				StosyAkt.nrDok=akt+1;
-				StosyAkt.rok=pRok;
-				StosyAkt.syDok=pSyDok;
-				StosyAkt.syMag=pSyMag;
-				StosyAkt.syZak=pSyZak;
-				StosyAkt.Dopisz();
-			}
-			else
-			{
-				// DataRow2Stosy can return null, and a null here throws on the next member access.
-				StosyAkt=DataRow2Stosy(dt.Rows[0]);
-				// The last remaining row is the fresh-number counter. It is advanced in place
-				// rather than deleted, so the key never runs out of rows.
-				if( dt.Rows.Count==1 )
+				baza.PolDajInt("select count(*) from Stosy with (updlock, holdlock) where Rok=@0 AND SyZak=@1 AND SyMag=@2 AND SyDok=@3"
+					, pRok, System.Data.DbType.Int32, 32, pSyZak, System.Data.DbType.Int32, 32, pSyMag, System.Data.DbType.Int32, 32, pSyDok, System.Data.DbType.AnsiString, pSyDok.Length );
+				// Rows are sorted ascending, so row 0 is the smallest free number. Steps below depend
+				// on that order.
+				dt=baza.PolDajDT_DA("select * from Stosy where Rok=@0 AND SyZak=@1 AND SyMag=@2 AND SyDok=@3 order by NrDok asc"
+					, pRok, System.Data.DbType.Int32, 32, pSyZak, System.Data.DbType.Int32, 32, pSyMag, System.Data.DbType.Int32, 32, pSyDok, System.Data.DbType.AnsiString, pSyDok.Length );
+				Stosy StosyAkt=null;
+				// An empty key starts numbering at 1. It stores 2 so the next call continues from
+				// there.
+				if( dt.Rows.Count==0 )
 				{
-					// A row with a null NrDok throws InvalidOperationException here.
-					akt=StosyAkt.nrDok.Value;
+					akt=1;
+					StosyAkt=new Stosy();
 					StosyAkt.nrDok=akt+1;
-					// The old number is passed so the update finds the row by its stored value
-					// before changing it.
-					StosyAkt.Modyfikuj(akt);
+					StosyAkt.rok=pRok;
+					StosyAkt.syDok=pSyDok;
+					StosyAkt.syMag=pSyMag;
+					StosyAkt.syZak=pSyZak;
+					StosyAkt.Dopisz();
 				}
 				else
 				{
-					// With more than one row, the smallest is a freed number. Removing it leaves
-					// the counter row untouched.
-					akt=StosyAkt.nrDok.Value;
-					StosyAkt.Usun();
+					// DataRow2Stosy can return null, and a null here throws on the next member access.
+					StosyAkt=DataRow2Stosy(dt.Rows[0]);
+					// The last remaining row is the fresh-number counter. It is advanced in place
+					// rather than deleted, so the key never runs out of rows.
+					if( dt.Rows.Count==1 )
+					{
+						// A row with a null NrDok throws InvalidOperationException here.
+						akt=StosyAkt.nrDok.Value;
+						StosyAkt.nrDok=akt+1;
+						// The old number is passed so the update finds the row by its stored value
+						// before changing it.
+						StosyAkt.Modyfikuj(akt);
+					}
+					else
+					{
+						// With more than one row, the smallest is a freed number. Removing it leaves
+						// the counter row untouched.
+						akt=StosyAkt.nrDok.Value;
+						StosyAkt.Usun();
+					}
 				}
+				if(zrobiona_tran)
+				{
+					baza.ZamknijTransakcje(true);
+					baza.ZamknijPolaczenie();
+				}
+			}
+			catch
+			{
+				if(zrobiona_tran)
+				{
+					baza.ZamknijTransakcje(false);
+					baza.ZamknijPolaczenie();
+				}
+				throw;
 			}
 			return akt;
 		}
