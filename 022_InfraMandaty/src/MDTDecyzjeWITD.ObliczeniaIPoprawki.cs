@@ -297,8 +297,9 @@ namespace Infra.Mandaty {
 					}
 					odWplatyPoprzedniej = ds.MDTWplatyWITD[i].Data;
 					// The base is reduced after interest for this payment is added, so each
-					// payment bears interest on the amount still owed before it.
-					kwotaDecyzji -= MDTWplatySzczegolyWITD.DajSumeWplat(this, new string[] { "G", "R", "1", "3" }, null, false);
+					// payment bears interest on the amount still owed before it: the payments are
+					// in date order, so that is the amount less everything paid up to this date.
+					kwotaDecyzji = KwotaDecyzjiPoZmianach() - MDTWplatySzczegolyWITD.DajSumeWplat(this, new string[] { "G", "R", "1", "3" }, ds.MDTWplatyWITD[i].Data, false);
 				}
 			}
 			DateTime odOstatniejOrazOdDnia = odWplatyPoprzedniej > odDnia ? odWplatyPoprzedniej : odDnia;

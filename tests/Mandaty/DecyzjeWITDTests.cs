@@ -69,6 +69,22 @@ namespace Infra.Tests.Mandaty
         }
 
         [Fact]
+        public void CalkowitaKwotaOdsetek_KazdaWplataObnizaPodstaweOSiebie()
+        {
+            // 1000 zł po terminie 10.01.2024, wpłaty po 300 zł 17.01 i 24.01, odsetki do 31.01 po 10%:
+            // 7 dni od 1000 (1,92), 7 dni od 700 (1,34), 7 dni od 400 (0,77).
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            Decyzja("WITD/3/2024", 1000m, new DateTime(2024, 1, 10));
+            foreach (int n in new[] { 1, 2 })
+            {
+                baza.PolBezW("insert into MDTWplatyWITD(NrDec, NrKol, Kwota, Data, OplataKomornicza, ProwizjaBankowa) values ('WITD/3/2024', @0, 300, @1, 0, 0)",
+                    n, System.Data.DbType.Int32, 4, new DateTime(2024, 1, 10).AddDays(7 * n), System.Data.DbType.DateTime, 4);
+                baza.PolBezW("insert into MDTWplatySzczegolyWITD(NrDec, NrWplaty, NrWplatyKol, RodzWplaty, Naleznosc, Odsetki) values ('WITD/3/2024', @0, 1, 'G', 300, 0)", n, System.Data.DbType.Int32, 4);
+            }
+            Assert.Equal(4.03m, MDTDecyzjeWITD.FindByDecisionNumber("WITD/3/2024").CalkowitaKwotaOdsetek(new DateTime(2024, 1, 1), new DateTime(2024, 1, 31)));
+        }
+
+        [Fact]
         public void Upomnienie_TylkoDlaPrzeterminowanejNiezaplaconejBezAktywnegoUpomnienia()
         {
             // WITD/1: po terminie, ale z aktywnym upomnieniem; WITD/2: po terminie, nic nie zapłacono.
