@@ -73,6 +73,13 @@ namespace Infra.Tests.QuabeVo
         }
 
         [Fact]
+        public void NadpisanieBlizKoncaTekstuBezObciecia()
+        {
+            Assert.Equal("abcdXY", "abcdef".SReplace("XY", 5));
+            Assert.Equal("abcdeXY", "abcdef".SReplace("XY", 6));
+        }
+
+        [Fact]
         public void LiczbyRoznychTypowPorownywaneBezObciecia()
         {
             Assert.False(Language.ObjEquals(1, 1.5m));

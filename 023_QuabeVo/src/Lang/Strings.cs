@@ -226,8 +226,8 @@ namespace QuabeVo.Lang
         /// <returns></returns>
         public static string SReplace(this string source, string dest, int pos)
         {
-            // Replacing with the full dest length still never grows the string; characters of dest
-            // that fall past the end of source are dropped.
+            // Replacing with the full dest length grows the string where dest runs past the end of
+            // source, so no character of dest is dropped.
             return SReplace(source, dest, pos, dest.Length);
         }
 
@@ -246,8 +246,10 @@ namespace QuabeVo.Lang
             // The overwrite length is capped by dest, so it can never read past the end of dest.
             len = Math.Min(len, dest.Length);
             int source_pos = pos - 1;
-            // The loop runs only over source, so the result always has the source length. For
-            // example, SReplace("abcdef", "XY", 5) gives "abcdXY", and position 6 gives "abcdeX".
+            // Source is padded with blanks up to the end of the overwrite, so dest is never cut at
+            // the end of source. For example, SReplace("abcdef", "XY", 5) gives "abcdXY", and position
+            // 6 gives "abcdeXY".
+            source = source.PadRight(Math.Max(source.Length, source_pos + len));
             for (int i = 0; i < source.Length; i++)
             {
                 char ch = source[i];
