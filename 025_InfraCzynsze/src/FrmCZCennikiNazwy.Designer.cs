@@ -175,8 +175,8 @@ namespace Infra.Czynsze
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(531, 434);
-            this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel3);
+            this.Controls.Add(this.panel2);
             this.MaximizeBox = false;
             this.Name = "FrmCZCennikiNazwy";
             this.ShowIcon = false;

@@ -60,6 +60,17 @@ namespace Infra.Tests.Czynsze
         }
 
         [Fact]
+        public void SlownikCennikow_SiatkaNadDolnymPanelem()
+        {
+            using (Form f = new Infra.Czynsze.FrmCZCennikiNazwy(upr, Infra.Czynsze.CntrlCZCennikiNazwy.DajUchwyt(upr)))
+            {
+                f.PerformLayout();
+                Control siatka = f.Controls.Find("panel3", true).Single(), dolny = f.Controls.Find("panel2", true).Single();
+                Assert.True(siatka.Bottom <= dolny.Top, "Siatka " + siatka.Bounds + " pod dolnym panelem " + dolny.Bounds);
+            }
+        }
+
+        [Fact]
         public void GrupaISkladnikDopisaneZeSlownikow()
         {
             Assert.Null(DopiszWSlowniku("CntrlCZGrupySkladnikow", f =>
