@@ -56,7 +56,7 @@ namespace Infra.Tests.Zentenor
             Assert.Equal("JAN", hala.oper);
             Assert.Equal(150000m, hala.puste111);
 
-            // Oba dopisane środki na polisę na wartość księgową (K) 1%: sumy 1000 i 200, składka polisy (1200, marzec) po nich.
+            // Oba dopisane środki (bez obsługi ZENTENOR) na polisę: przypisania w ich tabeli AMNKaSTraBAPolisy, bez wartości i składek.
             baza.PolBezW("insert into AMPolisy(Numer, DataOd, DataDo, Nazwa, Skladka, WskWartUbepieczenia, WskStawki, WartoscStawki) values ('P/1', '2024-03-01', '2024-03-31', 'Mienie', 1200, 'K', 'P', 1)");
             blad = GdyOkno<FrmUbezpieczenia>(okno =>
             {
@@ -70,9 +70,9 @@ namespace Infra.Tests.Zentenor
             });
             Uruchom(typeof(CntrlUbezpieczenia), "Pokaz");
             Assert.Null(blad());
-            Assert.Equal(new[] { "B/1|100000|1000|1000", "M/1|20000|200|200" }, baza.PolDajDT_DA("select p.NrInw, p.WartoscUbezpieczenia, p.WartoscUbRazyStawka, m.Skladka from AMNKaSTraPolisy p"
-                + " join AMNKaSTraPolisaNaMce m on m.KRST = p.KRST and m.NrInw = p.NrInw and m.Miesiac = p.Miesiac order by p.NrInw").Rows.Cast<System.Data.DataRow>()
-                .Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : v.ToString()))).ToArray());
+            Assert.Equal(new[] { "3|B/1|P/1", "3|M/1|P/1" }, baza.PolDajDT_DA("select Miesiac, NrInw, NumerPolisy from AMNKaSTraBAPolisy order by NrInw").Rows.Cast<System.Data.DataRow>()
+                .Select(r => string.Join("|", r.ItemArray)).ToArray());
+            Assert.Equal(0, baza.PolDajInt("select count(*) from AMNKaSTraPolisy"));
         }
 
         // Zapis, którego baza nie przyjmuje (ten numer inwentarzowy już jest): komunikat o błędzie, zapisany zostaje pierwszy środek.

@@ -41,6 +41,26 @@ namespace Infra.Tests.Zentenor
         }
 
         [Fact]
+        public void Ubezpieczenie_SrodekBezZentenor_PrzypisanieWeWlasnejTabeli()
+        {
+            // Środek bez obsługi ZENTENOR (AMNKaSTraBA) na polisę marzec-kwiecień, która miała już takie przypisanie innego środka.
+            Srodek("AMNKaSTraBA", 4, "M/1", "Tokarka", 1, 20000m, 0m, 0m, false);
+            baza.PolBezW("insert into AMPolisy(Numer, DataOd, DataDo, Nazwa, Skladka, WskWartUbepieczenia, WskStawki, WartoscStawki) values ('P/3', '2024-03-01', '2024-04-30', 'OC', 10, 'K', 'P', 1)");
+            baza.PolBezW("insert into AMNKaSTraBAPolisy(Rok, Miesiac, KRST, NrInw, NumerPolisy) values (2024, 4, 4, 'M/2', 'P/3')");
+            Func<Exception> blad = GdyOkno<FrmUbezpieczenia>(okno =>
+            {
+                Kontrolki<Button>(okno).First(b => b.Text == "Przypisz do polisy").PerformClick();
+                Kontrolki<Button>(okno).First(b => b.Text == "&Zapisz").PerformClick();
+            });
+            Uruchom(typeof(CntrlUbezpieczenia), "Pokaz");
+            Assert.Null(blad());
+
+            Assert.Equal(new[] { "3|M/1", "4|M/1" }, baza.PolDajDT_DA("select Miesiac, NrInw from AMNKaSTraBAPolisy where NumerPolisy='P/3' order by Miesiac, NrInw")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
+            Assert.Equal(0, baza.PolDajInt("select count(*) from AMNKaSTraPolisy"));
+        }
+
+        [Fact]
         public void RozliczeniePolisy_ZaokraglenieMiesiacaNaSrodkuONajwiekszejWartosci()
         {
             baza.PolBezW("insert into AMPolisy(Numer, DataOd, DataDo, Nazwa, Skladka, WskWartUbepieczenia, WskStawki, WartoscStawki) values ('P/2', '2024-01-01', '2024-01-31', 'OC', 10, 'K', 'S', 1)");

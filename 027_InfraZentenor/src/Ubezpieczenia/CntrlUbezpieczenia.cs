@@ -343,11 +343,12 @@ order by a.KRST ASC, a.DSP ASC, NrInw ASC", "AMNKaSTraP", ds, new object[] {
         {
             using (ITransakcjaBD bd = new TransakcjaBDDostepBd(upr.DajDostepBd()))
             {
-                // Both deletes run inside the transaction before the re-insert, so a save replaces
-                // the policy's whole assignment across all months. If any insert fails, the
-                // transaction is never committed and the old rows stay as they were.
+                // The deletes run inside the transaction before the re-insert, so a save replaces
+                // the policy's whole assignment across all months, in both asset tables. If any
+                // insert fails, the transaction is never committed and the old rows stay as they were.
                 AMNKaSTraPolisaNaMce.UsunWszystkoDlaPolisy(numerPolisy);
                 AMNKaSTraPolisy.UsunWszystkoDlaPolisy(numerPolisy);
+                upr.DajDostepBd().PolBezW("delete from AMNKaSTraBAPolisy where NumerPolisy=@0", numerPolisy, DbType.AnsiString, numerPolisy.Length);
 
                 AMPolisy polisa = AMPolisy.DajObiekt(numerPolisy);
                 // The policy must exist and have both dates set. Reading .Value on a null date
@@ -371,7 +372,13 @@ order by a.KRST ASC, a.DSP ASC, NrInw ASC", "AMNKaSTraP", ds, new object[] {
                             // The same asset rows taken from the form are copied into every month
                             // of the term, stamped with the current login and the current time.
                             // WskWartUbepieczenia must be a non-empty string, because only its
-                            // first character is stored.
+                            // first character is stored. Assets of AMNKaSTraBA (ZENTENOR false) go to
+                            // their own table, AMNKaSTraBAPolisy, which keeps no values.
+                            if (!obiekt.ZENTENOR)
+                            {
+                                new AMNKaSTraBAPolisy(r.Rok, r.Miesiac, obiekt.KRST, obiekt.NrInw, numerPolisy, upr.Login, System.DateTime.Now).Dopisz();
+                                continue;
+                            }
                             AMNKaSTraPolisy pol = new AMNKaSTraPolisy(r.Rok, r.Miesiac, obiekt.KRST, obiekt.NrInw,
                                 numerPolisy, obiekt.WskWartUbepieczenia[0], obiekt.WartoscUbezpieczenia, obiekt.WartoscStawki,
                                 obiekt.WartoscUbRazyStawka, upr.Login, System.DateTime.Now);
