@@ -100,7 +100,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
             var cntrlAbsencje = IoC.DajObiekt<ICntrlAbsencje>();
             var cntrlHarmonogramy = IoC.DajObiekt<ICntrlHarmonogramy>();
             var lstKPCzPEwidRow = daneKPCzPEwid.Cast<KPCzPEwidRow>();
-            var rodzajGodzinPodstawoweKod = RodzajGodzinPracyEnum.Etatowanapodstawowa.DajKod();
+            var rodzajGodzinPodstawoweKod = RodzajGodzinPracyEnum.Podstawowe.DajKod();
             var okresOd = rokMiesiac.PoczatekMiesiaca;
             var okresDo = rokMiesiac.KoniecMiesiaca;
             var kurs = IoC.DajObiekt<Kadry.KPZATR.Logika.ICntrlZatrudnienie>().DajUmoweKrotkieDane(umowaId);
@@ -263,9 +263,9 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                     }
                 }
 
-                // Each record row for the day that has scheduled or worked hours adds an extra
+                // Each other record row for the day that has scheduled or worked hours adds an extra
                 // detail row after the day row and its absence rows.
-                foreach (var detail in lstKPCzPEwidRow.Where(x => x.DataDD == dataDD && (x.IsGodzinyPracyHarmNull() == false || x.IsGodzinyPrzepracowaneNull() == false)))
+                foreach (var detail in lstKPCzPEwidRow.Where(x => x.DataDD == dataDD && x != godzinyPodstawoweCzEwid && (x.IsGodzinyPracyHarmNull() == false || x.IsGodzinyPrzepracowaneNull() == false)))
                 {
                     var wydrukDetail = new KPCzPEwidWydrukDanePracy();
                     wydrukDetail.DataDD = dataDD;
