@@ -35,7 +35,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
         /// <returns>Tablica danych do wydruku z detali</returns>
         public KPCzPEwidWydrukDanePracy[] DajDaneDoWydrukuKPCzPEwidZPodzialemWgAbsencji(UmowaIdentyfikator umowaId, RokMiesiac rokMiesiac, KPCzPEwidDataTable daneKPCzPEwid)
         {
-            String rodzajGodzinPodstawoweKod = KPEnumRozszerzenia.DajKod(RodzajGodzinPracyEnum.podstawowe);
+            String rodzajGodzinPodstawoweKod = KPEnumRozszerzenia.DajKod(RodzajGodzinPracyEnum.Podstawowe);
             List<KPCzPEwidWydrukDanePracy> daneDlaWydrukuTab = new List<KPCzPEwidWydrukDanePracy>();
             IDaneHarmonogramy daneHarmonogramy = IoC.DajObiekt<IDaneHarmonogramy>();
             ICntrlAbsencje cntrlAbs = IoC.DajObiekt<ICntrlAbsencje>();
