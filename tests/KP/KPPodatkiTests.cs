@@ -55,6 +55,19 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void RozliczenieRoczne_PodatekPobranyToZaliczkiRoku()
+        {
+            baza.PolBezW("insert into XZaklady(OkresO, SyZak, NaZak) values (1, 'Z1', 'Zakład')");
+
+            new CntrlKPPla(upr).RozliczPodatek(5, 2024);
+
+            // Zapis RR (miesiąc 13): pobrany to suma zaliczek roku (300 + 80 + 300 + 400), nie wyliczona różnica do rozliczenia.
+            DataRow rr = baza.PolDajDT_DA("select PodatekPobrany, PodatekRozliczenie from KPPodatki where NrEwid = 5 and KodPrzych = 'RR' and McObrach = 13").Rows[0];
+            Assert.Equal(1080m, Convert.ToDecimal(rr["PodatekPobrany"]));
+            Assert.Equal(new CntrlKPPla(upr).KPPLA_Podatek_RR(5, 2024).Podatek, Convert.ToDecimal(rr["PodatekRozliczenie"]));
+        }
+
+        [Fact]
         public void PodatekWgProgow_TrzyProgi_DochodWTrzecimProgu()
         {
             // Progi 12% do 100000, 20% do 150000, 32% powyżej: dochód 160000 daje 12000 + 10000 + 3200.

@@ -1969,7 +1969,7 @@ namespace Infra.KP.Kadry.KPPLA
             zapisRR.ulga = podatkiRR.Ulga;
             zapisRR.skladkiUZ = 0m;
             zapisRR.skladkiUZOdlicz = pods.SOdliczNFZ;
-            zapisRR.podatekPobrany = podatkiRR.Podatek;
+            zapisRR.podatekPobrany = pods.SPodatek;
             zapisRR.podatekZaniechany = 0m;
             zapisRR.podatekRozliczenie = podatkiRR.Podatek;
             zapisRR.kosztyKorekta = 0;
