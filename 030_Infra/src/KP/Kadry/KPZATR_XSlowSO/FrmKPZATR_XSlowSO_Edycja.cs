@@ -119,6 +119,7 @@ namespace Infra.KP.Kadry.KPZATR_XSlowSO
             // The date check also runs the custom validation, which rejects a day on which the
             // employee has no valid contract.
             if (!dtpDataZmiany._IsOk() || !pskSymbolGrupy._IsOk()) return;
+            KPKUPiCSlowSO stary = ent;
             try
             {
                 upr.DajDostepBd().OtworzPolaczenie();
@@ -156,6 +157,8 @@ namespace Infra.KP.Kadry.KPZATR_XSlowSO
             }
             catch (Exception ex)
             {
+                // The rollback brings the old row back, so the next OK replaces it again.
+                ent = stary;
                 upr.DajDostepBd().ZamknijTransakcje(false);
                 upr.DajDostepBd().ZamknijPolaczenie();
                 OknaDialogowe.ModyfikacjaNiePowiodlaSie(this, ex);
