@@ -52,8 +52,8 @@ namespace Infra.KP.ListaPlac
 				}
 
 				DSKPWyplatySkladniki dsSkladniki = new DSKPWyplatySkladniki();
-				KPWyplatySkladniki.DajWszystkoOkresORokMiesRejestrLPKodSkl(dsSkladniki, listaZrodlowa.okresO.Value,
-					listaZrodlowa.rokObrach.Value, listaZrodlowa.mcObrach.Value, listaZrodlowa.rejestrLP.Value, kodSkladnika);
+				KPWyplatySkladniki.DajWszystkoOkresORokMiesRejestrLPNrListyKodSkl(dsSkladniki, listaZrodlowa.okresO.Value,
+					listaZrodlowa.rokObrach.Value, listaZrodlowa.mcObrach.Value, listaZrodlowa.rejestrLP.Value, listaZrodlowa.nrListy.Value, kodSkladnika);
 
 				//szykanujemy ewentualnie brakujace osoby na liscie docelowej
 				CntrlZatrudnienie logZatr = new CntrlZatrudnienie(upr);
