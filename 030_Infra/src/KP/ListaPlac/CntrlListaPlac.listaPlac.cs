@@ -38,8 +38,8 @@ namespace Infra.KP.ListaPlac
                 new RokMiesiac(listaPlacOsoby.rokObrach.Value, listaPlacOsoby.mcObrach.Value), nrListyDocelowej))
                 throw new ArgumentException("Lista płac docelowa jest zamknięta");
 
-            // Checked before the transaction because the register update at the end depends on
-            // whether the target entry already existed.
+            // Checked before the transaction because the target entry is added below only when it
+            // does not exist yet.
             czyWlasciwaIstnieje = Dziedzinowa.KPWyplatyOsoby.CzyIstnieje(
                 listaPlacOsoby.okresO, listaPlacOsoby.rejestrLP, listaPlacOsoby.rokObrach,
                 listaPlacOsoby.mcObrach, nrListyDocelowej, listaPlacOsoby.nrEwid, listaPlacOsoby.nrUmowyWyplaty, listaPlacOsoby.typUmowy);
@@ -107,15 +107,12 @@ namespace Infra.KP.ListaPlac
                     }
                 }
 
-                // The source list's register is always recalculated. The target's is recalculated
-                // only when the person already existed there.
+                // The registers of both the source and the target list are recalculated, the target's
+                // also when the person's entry there was just added.
                 KPLPRejestr_Osoba(listaPlacOsoby.rejestrLP.Value, new RokMiesiac(listaPlacOsoby.rokObrach.Value, listaPlacOsoby.mcObrach.Value)
                     , listaPlacOsoby.nrListy.Value, listaPlacOsoby.nrEwid.Value, listaPlacOsoby.nrUmowyWyplaty);
-                if (czyWlasciwaIstnieje)
-                {
-                    KPLPRejestr_Osoba(wlasciwaListaPlacOsoby.rejestrLP.Value, new RokMiesiac(wlasciwaListaPlacOsoby.rokObrach.Value, wlasciwaListaPlacOsoby.mcObrach.Value)
-                        , wlasciwaListaPlacOsoby.nrListy.Value, wlasciwaListaPlacOsoby.nrEwid.Value, wlasciwaListaPlacOsoby.nrUmowyWyplaty);
-                }
+                KPLPRejestr_Osoba(wlasciwaListaPlacOsoby.rejestrLP.Value, new RokMiesiac(wlasciwaListaPlacOsoby.rokObrach.Value, wlasciwaListaPlacOsoby.mcObrach.Value)
+                    , wlasciwaListaPlacOsoby.nrListy.Value, wlasciwaListaPlacOsoby.nrEwid.Value, wlasciwaListaPlacOsoby.nrUmowyWyplaty);
                 // Nothing is committed unless this line is reached, so an exception anywhere above
                 // rolls back the whole move.
                 transakcjaBD.ZatwierdzPrzyDispose();
