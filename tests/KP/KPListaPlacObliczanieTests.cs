@@ -689,5 +689,90 @@ namespace Infra.Tests.KP
             Assert.Equal(5000m, cntrl.KPAlgorytm5_Oblicz(8, 7000m, ws, new DateTime(2024, 1, 31), 1m));
             Assert.Equal(0m, cntrl.KPAlgorytm5_Oblicz(8, 500m, ws, new DateTime(2024, 1, 31), 1m));
         }
+
+        /// <summary>
+        /// Kopiowanie składnika z listy na listę (KopiujSkladnikZListyDoListy) w rejestrze i miesiącu z trzema listami:
+        /// B01 Kowalskiego jest na liście 1 (6000) i na liście 2 (7000); na listę 3 trafia tylko pozycja listy źródłowej 1.
+        /// </summary>
+        [Fact]
+        public void KopiowanieSkladnika_TylkoZListyZrodlowej()
+        {
+            Pracownik(1, "Kowalski", 6000m, -250m, 300m);
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, Wzorzec, TytulListy, TerminWyp, DataWyplaty, Etap, SyWaluty) "
+                + "select OkresO, RejestrLP, RokObrach, McObrach, n, Wzorzec, TytulListy, TerminWyp, DataWyplaty, Etap, SyWaluty from KPWyplatyRejestr, (select 2 n union select 3) x where NrListy = 1");
+            const string kolumny = "OkresO, RejestrLP, RokObrach, McObrach, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, OpisPzycji, RokNalezny, McNalezny, KwartalNalezny, "
+                + "SyWaluty, KursDoWalutyBilansowej, KursDoWalutyLP, SymbDokPlac, NrDokumZrodlo, PochodzenieEtap, KolejnoscObliczania, KolejnoscPotracania, IloscDniPracy, DniRobAbsencji, GodzRobAbsencji, IndeksK";
+            baza.PolBezW("insert into KPWyplatySkladniki(" + kolumny + ", NrListy, WartoscLP, WartoscBilansowa, WartoscWalutyLP) select " + kolumny + ", 2, 7000, 7000, 7000 from KPWyplatySkladniki where KodSkPl = 'B01'");
+
+            cntrl.KopiujSkladnikZListyDoListy(KPWyplatyRejestr.DajObiekt(1, 'P', 2024, 1, 3), KPWyplatyRejestr.DajObiekt(1, 'P', 2024, 1, 1), "B01", false);
+
+            Assert.Equal(new[] { "1|6000" }, baza.PolDajDT_DA("select NrEwid, WartoscLP from KPWyplatySkladniki where NrListy = 3 and KodSkPl = 'B01'").Rows.Cast<DataRow>()
+                .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).ToArray());
+        }
+
+        /// <summary>
+        /// Przeniesienie jednego składnika osoby na listę, na której jej jeszcze nie ma (KPWyplatyPrzeniesSkladniki):
+        /// Kowalski na liście 1 jest po obliczeniu (etap 21, składka ZE z etapu 21), przenoszone jest tylko brutto B01
+        /// z etapu 10 na pustą listę 2. Nowy wpis osoby i lista 2 dostają etap przeniesionych składników.
+        /// </summary>
+        [Fact]
+        public void PrzeniesienieSkladnika_NaListeBezOsoby_EtapOsobyIListyDocelowej()
+        {
+            Pracownik(1, "Kowalski", 6000m, -250m, 300m);
+            Wprowadz(1, "ZE", 585.60m);
+            baza.PolBezW("update KPWyplatySkladniki set PochodzenieEtap = '21' where KodSkPl = 'ZE'");
+            baza.PolBezW("update KPWyplatyOsoby set Etap = '21'");
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, Wzorzec, TytulListy, TerminWyp, DataWyplaty, Etap, SyWaluty) values (1, 'P', 2024, 1, 2, '', 'Płace styczeń 2', 10, '2024-01-31', '0', 'PLN')");
+            Infra.KP.Konfiguracja.RejestracjaInstancjiIoC.SetUprawnienia(upr);
+            try
+            {
+                cntrl.KPWyplatyPrzeniesSkladniki(KPWyplatyOsoby.DajObiekt(1, 'P', 2024, 1, 1, 1, "U1", '1'), 2,
+                    KPWyplatySkladniki.DajObiekt(1, 'P', 2024, 1, 1, 1, "U1", "B01"));
+            }
+            finally
+            {
+                Infra.Testy.IoC.UsunZrodloObiektow("FENLANIX");
+            }
+
+            Assert.Equal("10", baza.PolDajStr("select Etap from KPWyplatyOsoby where NrListy = 2 and NrEwid = 1"));
+            Assert.Equal("10", baza.PolDajStr("select Etap from KPWyplatyRejestr where NrListy = 2"));
+        }
+
+        /// <summary>
+        /// Sorty pieniężne listy (KPLP_DRUK_SORTY_PIENIEZNE) w EUR przy walucie bilansowej PLN: w oknie wyboru waluty
+        /// zostaje zaznaczona "Bilansowa" i OK, więc netto X2G (150 zł, 40 EUR) dzieli się na nominały złotego.
+        /// </summary>
+        [Fact]
+        public void SortyPieniezne_WybranaWalutaBilansowa_NominalyZlotego()
+        {
+            Assert.Equal(new[] { "100|1", "50|1" }, Sorty("'01'").Tables["ROBSorty"].Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["Ilosc"]) > 0)
+                .Select(r => Convert.ToDecimal(r["Nominal"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "|" + r["Ilosc"]).ToArray());
+        }
+
+        /// <summary>Jak wyżej, gdy osoba na liście nie ma miejsca wypłaty: nominały liczone pod pustym miejscem.</summary>
+        [Fact]
+        public void SortyPieniezne_OsobaBezMiejscaWyplaty_NominalyPodPustymMiejscem()
+        {
+            Assert.Equal(new[] { "100||1", "50||1" }, Sorty("null").Tables["ROBSorty_2"].Rows.Cast<DataRow>()
+                .Select(r => Convert.ToDecimal(r["Nominal"]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "|" + r["MiejsceWyplaty"] + "|" + r["Ilosc"]).ToArray());
+        }
+
+        private DataSet Sorty(string miejsceWypl)
+        {
+            Pracownik(1, "Kowalski", 6000m, -250m, 300m);
+            Wprowadz(1, "X2G", 150m);
+            foreach (string sql in new[] {
+                "update KPWyplatySkladniki set WartoscWalutyLP = 40 where KodSkPl = 'X2G'",
+                "update KPWyplatyRejestr set SyWaluty = 'EUR'",
+                "update KPWyplatyOsoby set MiejsceWypl = " + miejsceWypl,
+                "insert into XWalutyNominaly(SyWaluty, Nominal) values ('PLN', 100)",
+                "insert into XWalutyNominaly(SyWaluty, Nominal) values ('PLN', 50)",
+                "insert into XWalutyNominaly(SyWaluty, Nominal) values ('EUR', 20)" })
+                baza.PolBezW(sql);
+            DataSet ds = null;
+            KPKadryMenuOkna.Obsluz<Infra.Formy.FrmRadioButtonChooseForm>(w => ((Button)w.AcceptButton).PerformClick(),
+                () => ds = cntrl.KPLP_DRUK_SORTY_PIENIEZNE(1, 'P', 2024, 1, 1, null), false);
+            return ds;
+        }
     }
 }

@@ -258,9 +258,9 @@ namespace Infra.KP.ListaPlac
             {
                 FrmRadioButtonChooseForm fm = new FrmRadioButtonChooseForm("Zestawienie nominałów dla waluty", "Rodzaj waluty", 0, true, 
                     new string[] { "Bilansowa", "Wypłaty" });
-                // Any dialog result other than None selects the payout currency 'W'. Only
-                // DialogResult.None keeps the balance currency 'B'.
-                rb = (fm.ShowDialog(oknoRodzica) == System.Windows.Forms.DialogResult.None ? 'B' : 'W');
+                // The first option confirmed with OK keeps the balance currency 'B'; the second option,
+                // or closing the dialog without OK, selects the payout currency 'W'.
+                rb = (fm.ShowDialog2(oknoRodzica) == 0 ? 'B' : 'W');
             }
             catch
             {
@@ -298,7 +298,7 @@ namespace Infra.KP.ListaPlac
                     try
                     {
                         miejsceWyplaty = KPWyplatyOsoby.DajObiekt(pOkresO, pRejestrLP, pRokO, pMcO, pNrListy,
-                            wiersz.NrEwid, wiersz.NrUmowyWyplaty, wiersz.TypUmowy[0]).miejsceWypl;
+                            wiersz.NrEwid, wiersz.NrUmowyWyplaty, wiersz.TypUmowy[0]).miejsceWypl ?? "";
                     }
                     catch
                     {
