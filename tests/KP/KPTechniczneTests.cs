@@ -44,6 +44,37 @@ namespace Infra.Tests.KP
             return tytul;
         }
 
+        /// <summary>
+        /// Alert MenuModifier na drugim stanowisku: jego plik menu ma jeszcze pozycje PPK w systemie FENLANIX, a okres 1
+        /// skopiowało do PPK pierwsze stanowisko. Do PPK dochodzi tylko brakujący okres 2, stanowisko jest zapisane jako
+        /// wykonane i użytkownik dostaje prośbę o ponowne uruchomienie.
+        /// </summary>
+        [Fact]
+        public void MenuModifier_DrugieStanowisko_DopisujeDoPPKTylkoBrakujaceOkresy()
+        {
+            baza.PolBezW("CREATE TABLE UtilParams (Login varchar(50) NOT NULL, KodParam varchar(20) NOT NULL, Wartosc nvarchar(4000) NULL, Oper varchar(20) NULL, DataCzas datetime NULL, CONSTRAINT PK_UtilParams PRIMARY KEY (Login, KodParam))");
+            Infra.Automaty.UtilParams.SetBaza(baza);
+            Infra.Automaty.UtilParams.SetUprawnienia(upr);
+            baza.PolBezW("insert into XOkresy(OkresO, DataOd, DataDo, Opis) values (2, '2025-01-01', '2025-12-31', 'Rok 2025')");
+            baza.PolBezW("insert into XModuly(SymbolModulu, SymbolModuluNum, NrPrezentacji, Nazwa) values ('PPK', 31, 31, 'PPK')");
+            foreach (string okres in new[] { "'FENLANIX', 1", "'FENLANIX', 2", "'PPK', 1" })
+                baza.PolBezW("insert into XOkresyModuly(SymbolModulu, OkresO, Status) values (" + okres + ", 'O')");
+            string plik = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(MenuModifier).Assembly.Location), "MenuModifierTest.xml");
+            System.IO.File.WriteAllText(plik, "<TreeNodes><Node Text=\"Uczestnicy PPK\" ClassName=\"Infra.KP.PPK.CntrlPPK\" Method=\"PokazUczestnicyPPK\" System=\"FENLANIX\" Assembly=\"kpnet.dll\" /></TreeNodes>");
+            try
+            {
+                MenuModifier.Alert();
+                Assert.Contains("System=\"PPK\"", System.IO.File.ReadAllText(plik));
+            }
+            finally
+            {
+                System.IO.File.Delete(plik);
+            }
+            Assert.Equal("1,2", string.Join(",", baza.PolDajDT_DA("select OkresO from XOkresyModuly where SymbolModulu = 'PPK' order by OkresO").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
+            Assert.Equal(1, baza.PolDajInt("select count(*) from UtilParams where KodParam = 'KPMNUPD'"));
+            Assert.Contains(komunikaty, k => k.StartsWith("Zaktualizowano menu"));
+        }
+
         [Fact]
         public void OknaTechniczne_ZMenu()
         {

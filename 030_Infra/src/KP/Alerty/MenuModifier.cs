@@ -113,8 +113,8 @@ namespace Infra.KP.Alerty
 
                         }
                     }
-                    // Registers the PPK module if it is missing and copies every FENLANIX period row to
-                    // PPK. The copy is not guarded, so it repeats whenever a file changes.
+                    // Registers the PPK module if it is missing and copies to PPK every FENLANIX period
+                    // row that PPK does not have yet, so a later workstation adds only the missing ones.
                     if (hasChanged)
                     {
                         if (!XModuly.CzyIstnieje("PPK"))
@@ -122,7 +122,8 @@ namespace Infra.KP.Alerty
                             new XModuly("PPK", 31, 31, "INFRA - Pracownicze Plany Kapitałowe", 1, 0, '\0', DateTime.Now).Dopisz();
                         }
                         upr.DajDostepBd().PolBezW(@"INSERT INTO XOkresyModuly (SymbolModulu, OkresO, Rok, Mies, Status, OperOtw, DataOtw, DataOstOper, OperZamkn, DataZamkn, OperArch, DataArch, Oper, DataCzas)
-SELECT 'PPK', OkresO, Rok, Mies, Status, OperOtw, DataOtw, DataOstOper, OperZamkn, DataZamkn, OperArch, DataArch, Oper, DataCzas FROM XOkresyModuly WHERE SymbolModulu='FENLANIX'");
+SELECT 'PPK', OkresO, Rok, Mies, Status, OperOtw, DataOtw, DataOstOper, OperZamkn, DataZamkn, OperArch, DataArch, Oper, DataCzas FROM XOkresyModuly WHERE SymbolModulu='FENLANIX'
+AND NOT EXISTS (SELECT 1 FROM XOkresyModuly PPK WHERE PPK.SymbolModulu='PPK' AND PPK.OkresO=XOkresyModuly.OkresO)");
                     }
                     if (wymaganePrzeladowanie)
                     {
