@@ -148,6 +148,15 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
+        public void KluczPozycji_WracaDoOdczytuISprawdzenia()
+        {
+            new CntrlKPSlRozne(upr).DopiszObiektKPSlRozne(new KPSlRozne("106", "A", "Podstawowy", "", "", "", false, "JAN", DateTime.Now));
+            KPSlRozne pozycja = KPSlRozne.DajObiekt("106", "A");
+            Assert.True(pozycja.I_SprawdzPoprawnosc(pozycja.I_DajKlucz()));
+            Assert.Equal("Podstawowy", pozycja.I_PobierzOpis(pozycja.I_DajKlucz()));
+        }
+
+        [Fact]
         public void StanowiskaSluzbowe_PelnaObsluga_Wiersze()
         {
             Naglowek("XSS", "Stanowiska służbowe", 10);

@@ -457,12 +457,12 @@ WHERE Domyslny = 1
         }
 
         /// <summary>
-        /// Returns only the code, not the symbol, so it cannot be passed back to I_PobierzObiekt as
-        /// a full key.
+        /// Returns the symbol and the code joined by the key separator, the key that
+        /// I_PobierzObiekt and I_SprawdzPoprawnosc split.
         /// </summary>
         public string I_DajKlucz()
         {
-            return this.kod;
+            return this.symbSlow + Infra.GarmeTor.XKP.XKPConst.ZnakiCzlonyKluczaPSK[0] + this.kod;
         }
 
         #endregion
