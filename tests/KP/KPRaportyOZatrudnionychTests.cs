@@ -387,6 +387,33 @@ namespace Infra.Tests.KP
             Assert.Contains(new DateTime(2024, 3, 10).ToShortDateString() + " - " + new DateTime(2024, 3, 20).ToShortDateString(), wydruk);
         }
 
+        /// <summary>
+        /// Raport płacowy R4 z rejestru umów cywilnoprawnych (C) z warunkiem miejsca wypłaty: wypłata z listy C, której
+        /// osoba ma to miejsce wypłaty, jest w wydruku.
+        /// </summary>
+        [Fact]
+        public void RaportR4_RejestrC_MiejsceWyplaty()
+        {
+            DwochPracownikow("001/001");
+            baza.PolBezW("insert into XSOModel(NrDef, OkresO, NrSegm, SySlowSegm) values (1, 1, 1, 'XSK')");
+            baza.PolBezW("insert into KPSlMWyp(NrMWyp, NazwaSkr) values ('01', 'Kasa')");
+            baza.PolBezW("insert into KPRaportyKolumny(SyRaportu, NrRaportu, LpKolumny, SyKolumny, OpisKolumny, OpisNaglowek, Widoczna, Sumowac) values ('R4', 1, 1, 'S', 'UZL', 'Zlecenie', 1, 1)");
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, KodUmowy, DataUmowyOd, StatusZatrudn) values ('C', 1, 'C1', 'D', 'UZ', '2024-03-01', 'P')");
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, TytulListy, DataWyplaty, SyWaluty) values (1, 'C', 2024, 3, 1, 'Zlecenia', '2024-03-28', 'PLN')");
+            baza.PolBezW("insert into KPWyplatyOsoby(OkresO, RejestrLP, RokObrach, McObrach, NrListy, NrEwid, NrUmowyWyplaty, TypUmowy, PodsDodat, MiejsceWypl, Zaklad) values (1, 'C', 2024, 3, 1, 1, 'C1', 'C', 'D', '01', '')");
+            baza.PolBezW("insert into KPWyplatySkladniki(OkresO, RejestrLP, RokObrach, McObrach, NrListy, IdPozycjiLP, NrEwid, NrUmowyWyplaty, TypUmowy, NrUmowy, PodstDodat, KodSkPl, WartoscLP, WartoscBilansowa, RokNalezny, McNalezny)"
+                + " values (1, 'C', 2024, 3, 1, 1, 1, 'C1', 'C', 'C1', 'D', 'UZL', 1500, 1500, 2024, 3)");
+            string podsumowanie;
+            string wydruk = Drukuj(CntrlRaportyPlacowe.DajUchwyt(upr).KPPLA_RAPORTY_R4, okno =>
+            {
+                Pole<ComboBox>(okno, "cmbRejestrLP").SelectedValue = "C";
+                Pole<InfraDateEdit>(okno, "ideOkresOd").Value = new DateTime(2024, 3, 1);
+                Pole<InfraDateEdit>(okno, "ideOkresDo").Value = new DateTime(2024, 3, 31);
+                Pole<ProstySlownikKontrolka>(okno, "pskMiejsceWyplaty").Text = "01";
+            }, out podsumowanie);
+            Assert.Contains("1  Kowalski Jan  UZL  1500.00  1500.00", wydruk);
+        }
+
         [Fact]
         public void DefinicjaRaportu_KolejnyNumer_KolumnyWKolejnosci_ZablokowanegoNieUsuwa()
         {

@@ -350,12 +350,12 @@ namespace Infra.KP.Dziedzinowa
 
                 if (!string.IsNullOrEmpty(warunki.Zaklad))
                 {
-                    sql = sql + @" AND Stat.Zaklad = @9";
+                    sql = sql + @" AND Osoby.Zaklad = @9";
                 }
 
                 if (!string.IsNullOrEmpty(warunki.MiejsceWyplaty))
                 {
-                    sql = sql + @" AND Stat.MiejsceWypl = @10";
+                    sql = sql + @" AND Osoby.MiejsceWypl = @10";
                 }
 
                 if (warunki.TerminUmowy != 'W')
@@ -372,7 +372,7 @@ namespace Infra.KP.Dziedzinowa
 
                 if (!string.IsNullOrEmpty(warunki.RodzajUmowy))
                 {
-                    sql = sql + @" AND Stat.KodUmowy = @14";
+                    sql = sql + @" AND Kupic.KodUmowy = @14";
                 }
 
                 if (!warunki.CzyWalutaBialansowa)
