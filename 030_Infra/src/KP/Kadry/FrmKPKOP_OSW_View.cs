@@ -25,6 +25,8 @@ namespace Infra.KP.Kadry
 		private OswiadczeniaDataSet dsosw;
 		public GarmeTor.XOkresy okresO;
 		public bool okresOtwarty;
+		// The value of the cell being edited as it was before the edit, put back when the edit is rejected.
+		private object wartoscPrzedEdycja;
 		public FrmKPKOP_OSW_View()
 		{
 			InitializeComponent();
@@ -93,11 +95,12 @@ namespace Infra.KP.Kadry
 			if(	this.fxGridOswiadczenia._BiezacyRekord != null && 
 				this.okresO != null )
 			{
-				// An edit is rejected when the declaration date falls in a different period from
-				// okresO; the check is skipped when okresO is null.
+				// An edit is rejected, the cell getting back its value from before the edit, when the
+				// declaration date falls in a different period from okresO; the check is skipped when
+				// okresO is null.
 				if( XOkresy.DajOkresDlaDaty( (DateTime)this.fxGridOswiadczenia._BiezacyRekord["DataOswiadczenia"], true ).okresO != this.okresO.okresO )
 				{
-					e.Cancel = true;
+					this.fxGridOswiadczenia[e.Row, e.Col] = wartoscPrzedEdycja;
 					MessageBox.Show( "Data spoza wybranego okresu", "Błąd", 
 										MessageBoxButtons.OK, MessageBoxIcon.Error );
 				}
@@ -123,6 +126,7 @@ namespace Infra.KP.Kadry
 
 		private void fxGridOswiadczenia_BeforeEdit(object sender, RowColEventArgs e)
 		{
+			wartoscPrzedEdycja = fxGridOswiadczenia[e.Row, e.Col];
 			if (fxGridOswiadczenia._BiezacyRekord != null)
 			if (fxGridOswiadczenia._BiezacyRekord["FormatInf"].ToString() == "C")
 			{
