@@ -269,7 +269,7 @@ return true;
 			long akt=0;
 			DataTable dt=new DataTable();
 			baza.OtworzPolaczenie();
-			// Reading the stack and taking the number from it run in one transaction that first
+			// Reading the stack and taking the number from it run in one transaction, and the read
 			// holds an update lock on the key's rows (and on the key when it has none). A second
 			// caller for the same key waits and then reads the stack as this one left it, instead of
 			// reading the same row and handing out the same number. As in Usun, a caller's own
@@ -277,11 +277,9 @@ return true;
 			bool zrobiona_tran=baza.OtworzTransakcje();
 			try
 			{
-				baza.PolDajInt("select count(*) from Stosy with (updlock, holdlock) where Rok=@0 AND SyZak=@1 AND SyMag=@2 AND SyDok=@3"
-					, pRok, System.Data.DbType.Int32, 32, pSyZak, System.Data.DbType.Int32, 32, pSyMag, System.Data.DbType.Int32, 32, pSyDok, System.Data.DbType.AnsiString, pSyDok.Length );
 				// Rows are sorted ascending, so row 0 is the smallest free number. Steps below depend
 				// on that order.
-				dt=baza.PolDajDT_DA("select * from Stosy where Rok=@0 AND SyZak=@1 AND SyMag=@2 AND SyDok=@3 order by NrDok asc"
+				dt=baza.PolDajDT_DA("select * from Stosy with (updlock, holdlock) where Rok=@0 AND SyZak=@1 AND SyMag=@2 AND SyDok=@3 order by NrDok asc"
 					, pRok, System.Data.DbType.Int32, 32, pSyZak, System.Data.DbType.Int32, 32, pSyMag, System.Data.DbType.Int32, 32, pSyDok, System.Data.DbType.AnsiString, pSyDok.Length );
 				Stosy StosyAkt=null;
 				// An empty key starts numbering at 1. It stores 2 so the next call continues from
