@@ -8,7 +8,7 @@
 //   columns a level drops -> NULL in its select list (outside aggregates), as SQL Server gives them
 //   N'..' -> '..';  'True'/'False' compared with or set to a bit column (as CREATE TABLE declared it) -> 1/0;  a date literal 'MM-dd-yyyy' -> 'yyyy-MM-dd 00:00:00.000' (the stored form);  'yyyy-MM-dd' after a
 //   comparison (=, <, <=, >, >=, <>) -> 'yyyy-MM-dd 00:00:00.000' (SQL Server reads it as that day's midnight; a datetime
-//   is held here as text with its time);  dbo. / [dbo]. dropped;  @@IDENTITY, SCOPE_IDENTITY() -> last_insert_rowid();  @@ROWCOUNT -> changes()
+//   is held here as text with its time);  dbo. / [dbo]. dropped;  a table hint WITH (UPDLOCK, ..) after a table dropped;  @@IDENTITY, SCOPE_IDENTITY() -> last_insert_rowid();  @@ROWCOUNT -> changes()
 //   ISNULL( -> ifnull(;  LEFT( / RIGHT( -> sqlserver_left( / sqlserver_right(
 //   DATEPART/DATEADD/DATEDIFF(part, ..) -> part as text (DATEPART of a weekday or week also gets DATEFIRST)
 //   CONVERT(type, ..) -> CONVERT('type', ..);  CAST(x AS type) -> CONVERT('type', x)
@@ -69,6 +69,7 @@ namespace Infra.Bazy
         private static readonly HashSet<string> porownania = new HashSet<string> { "=", "<", "<=", ">", ">=", "<>", "!=" };
         private static readonly HashSet<string> typyTekstowe = Zbior("char varchar nchar nvarchar text ntext sysname");
         private static readonly HashSet<string> funkcjeTekstowe = Zbior("ltrim rtrim trim upper lower sqlserver_left sqlserver_right substring substr replace str space char nchar stuff reverse format concat");
+        private static readonly HashSet<string> wskazowkiTabeli = Zbior("nolock updlock holdlock rowlock paglock tablock tablockx xlock readpast nowait serializable readcommitted readuncommitted repeatableread");
         private static readonly HashSet<string> funkcjeZastepcze = Zbior("ifnull coalesce iif nullif");
         private static readonly HashSet<string> granice = Zbior("select from where and or not as on when then else end in like between is order group by having set values union all join inner left right outer cross distinct top into limit asc desc exists update insert delete with escape over partition");
         private static readonly HashSet<string> opcjeSesji = Zbior("datefirst nocount dateformat ansi_nulls ansi_warnings ansi_padding arithabort quoted_identifier xact_abort language concat_null_yields_null transaction lock_timeout deadlock_priority numeric_roundabort");
@@ -400,6 +401,13 @@ namespace Infra.Bazy
                 else if (Slowo(t, i, "dbo") && Znak(t, n, "."))
                 {
                     t.RemoveRange(i, n - i + 1);
+                    i--;
+                }
+                else if (Slowo(t, i, "with") && Znak(t, n, "(") && Poprz(t, i) >= 0 && t[Poprz(t, i)].R == R.Nazwa
+                    && Slowa(t, n + 1, Zamkniecie(t, n)).TrueForAll(w => w == "," || wskazowkiTabeli.Contains(w)))
+                {
+                    // Wskazówki tabeli (WITH (UPDLOCK, HOLDLOCK) po nazwie tabeli): SQLite ma jednego piszącego naraz
+                    t.RemoveRange(i, Zamkniecie(t, n) - i + 1);
                     i--;
                 }
                 else if (k.R == R.Parametr && (k.T.Equals("@@identity", StringComparison.OrdinalIgnoreCase) || k.T.Equals("@@rowcount", StringComparison.OrdinalIgnoreCase)))

@@ -100,6 +100,18 @@ namespace Infra.Tests.Faktura
             Assert.Equal("7|Zakład główny", wybor);
         }
 
+        /// <summary>Numer nowego dokumentu ze stosu numerów (magazyn z numeracją): najpierw zwolniony 4, potem licznik 9, który rośnie.</summary>
+        [Fact]
+        public void NumerNowegoDokumentu_NajpierwZwolnionyPotemLicznik()
+        {
+            magazyn.PolBezW("create table Stosy (Rok int, SyZak int, SyMag int, SyDok varchar(3), NrDok bigint)");
+            magazyn.PolBezW("insert into Stosy values (2024, 1, 1, 'WZ', 9), (2024, 1, 1, 'WZ', 4)");
+            Stosy.SetBaza(magazyn);
+            Assert.Equal(new long[] { 4, 9, 10 }, new[] { 1, 2, 3 }.Select(n => Stosy.DajNrNowyDok(2024, 1, 1, "WZ")).ToArray());
+            Assert.Equal(11L, Convert.ToInt64(magazyn.PolDajDT_DA("select NrDok from Stosy").Rows.Cast<System.Data.DataRow>().Single()[0]));
+            Assert.False(magazyn.CzyOtwarta());
+        }
+
         /// <summary>Pozycja WZ faktury na więcej, niż jest na karcie (WZNAMINUS "N"): komunikat o stanie ujemnym i stan karty w oknie, bez błędu.</summary>
         [Fact]
         public void PozycjaWZ_PonadStanKarty_KomunikatStanuUjemnego()
