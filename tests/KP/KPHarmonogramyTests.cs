@@ -64,6 +64,28 @@ namespace Infra.Tests.KP
             }
         }
 
+        /// <summary>Wydruk ewidencji za luty: dzień z godzinami pracy ma jeden wiersz z godzinami harmonogramu, nie drugi z tego samego zapisu ewidencji.</summary>
+        [Fact]
+        public void WydrukEwidencji_DzienZGodzinami_JedenWiersz()
+        {
+            baza.PolBezW("update KPKUPiC set KodUmowy = 'UP'");
+            try
+            {
+                ICntrlHarmonogramy cntrl = IoC.DajObiekt<ICntrlHarmonogramy>();
+                cntrl.KPEKP_CZEWID_Generuj(Umowa, new DateTime(2024, 2, 5), new DateTime(2024, 2, 11), "G0", null);
+                var ewidencja = new Infra.KP.Kadry.KPEKP.Model.DSHarmonogramy().KPCzPEwid;
+                cntrl.DajDaneEwidencjaCzasuPracy(ewidencja, Umowa, new Infra.Typy.RokMiesiac(2024, 2));
+                var wydruk = cntrl.DajDaneDoWydrukuKPCzPEwid(Umowa, new Infra.Typy.RokMiesiac(2024, 2), ewidencja);
+                // Zapis z kodem godzin podstawowych: 8 godzin pracy wg harmonogramu, nie nadliczbowych.
+                var dzien = Assert.Single(wydruk, w => w.DataDD == new DateTime(2024, 2, 5));
+                Assert.Equal("8|", dzien.GodzPracyHarm + "|" + dzien.GodzPracyNadl);
+            }
+            finally
+            {
+                IoC.UsunZrodloObiektow("FENLANIX");
+            }
+        }
+
         [Fact]
         public void NrZmiany_DzienHarmonogramuBezNumeruZmiany_PierwszaZmiana()
         {

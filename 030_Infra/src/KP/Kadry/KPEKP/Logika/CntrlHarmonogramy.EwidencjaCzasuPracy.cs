@@ -61,7 +61,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                 // Rows for other hour kinds, and any repeated normal-time row for a day already
                 // handled, get a zero absence total and an empty description, so the day's
                 // absences are never counted twice.
-                if (row.RodzajGodzin != KPEnumRozszerzenia.DajKod(RodzajGodzinPracyEnum.CzasPracy_CzasNormalny) || godzinyAbsencjiWeDniu.ContainsKey(dataDD))
+                if (row.RodzajGodzin != KPEnumRozszerzenia.DajKod(RodzajGodzinPracyEnum.Podstawowe) || godzinyAbsencjiWeDniu.ContainsKey(dataDD))
                 {
                     row.CustSumaGodzAbs = godzinyAbsencji.InfraSqlHM;
                     row.CustDaneAbsWDniu = string.Empty;

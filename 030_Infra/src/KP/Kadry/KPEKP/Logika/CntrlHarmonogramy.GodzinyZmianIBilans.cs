@@ -156,11 +156,11 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                 // rather than zeros.
                 if (czEwid.CzasPracy != 0)
                 {
-                    if (czEwid.RodzajGodzin == RodzajGodzinPracyEnum.Harmonogramowe.DajKod())
+                    if (czEwid.RodzajGodzin == RodzajGodzinPracyEnum.Podstawowe.DajKod())
                     {
                         daneWydruku.GodzPracyHarm = czEwid.CzasPracy;
                     }
-                    else if (czEwid.RodzajGodzin != RodzajGodzinPracyEnum.Gotowosci.DajKod())
+                    else if (czEwid.RodzajGodzin != RodzajGodzinPracyEnum.CzasGotowosci.DajKod())
                     {
                         daneWydruku.GodzPracyNadl = czEwid.CzasPracy;
                     }
@@ -171,7 +171,7 @@ namespace Infra.KP.Kadry.KPEKP.Logika
                 }
                 // The hours code is printed only when some hours were filled, or for standby rows
                 // even if their time is zero.
-                if ((daneWydruku.GodzPracyHarm != null || daneWydruku.GodzPracyNadl != null || czEwid.RodzajGodzin == RodzajGodzinPracyEnum.Gotowosci.DajKod()))
+                if ((daneWydruku.GodzPracyHarm != null || daneWydruku.GodzPracyNadl != null || czEwid.RodzajGodzin == RodzajGodzinPracyEnum.CzasGotowosci.DajKod()))
                 {
                     daneWydruku.KodGodzin = czEwid.KodSklGodzin;
                 }
