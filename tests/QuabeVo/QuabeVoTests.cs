@@ -89,6 +89,13 @@ namespace Infra.Tests.QuabeVo
         }
 
         [Fact]
+        public void ZaokraglenieDoMiejscPoPrzecinku()
+        {
+            Assert.Equal(2.8m, Numbers.Round(2.75m, 1, 2));
+            Assert.Equal(3m, Numbers.Round(2.75m, 0, 1));
+        }
+
+        [Fact]
         public void KwotaDluzszaNizObrazekZTysiacamiToGwiazdki()
         {
             // "7C": seven digits grouped in thousands, nine characters wide.

@@ -295,7 +295,7 @@ namespace QuabeVo.Lang
 			return Round(value.Value, d1, i2);
 		}
 		
-		public static int? Round(decimal? value, int i1, int i2){
+		public static decimal? Round(decimal? value, int i1, int i2){
 			if (value == null)
 				return null;
 			return Round(value.Value, i1, i2);
@@ -307,11 +307,11 @@ namespace QuabeVo.Lang
 		/// <param name="val">Value to be prepared for rounding.</param>
 		/// <param name="decim">Number of decimals.</param>
 		/// <param name="prec">Precision to be adjusted.</param>
-        public static int Round(decimal val, int decim, int prec)
+        public static decimal Round(decimal val, int decim, int prec)
         {
-            // decim is ignored, and the cast drops any decimals prec keeps: Round(2.75m, 0, 1)
-            // rounds to 2.8 and returns 2.
-            return (int)Math.Round(val, prec, System.MidpointRounding.AwayFromZero);
+            // The value is first adjusted to prec decimals, then rounded to decim: Round(2.75m, 0, 1)
+            // adjusts to 2.8 and returns 3.
+            return Math.Round(Math.Round(val, prec, System.MidpointRounding.AwayFromZero), decim, System.MidpointRounding.AwayFromZero);
         }
 		
         public static double Round(double val, int prec)
