@@ -324,8 +324,8 @@ namespace WinWordControl
         }
 
         /// <summary>
-        /// Same flow as SaveDocument, except the WdFormatPDF value is passed as the file format. It
-        /// also marks the document as saved.
+        /// Same flow as SaveDocument, except the WdFormatPDF value is passed as the file format. The
+        /// PDF is a copy, so the document is not marked as saved.
         /// </summary>
         public void SaveDocumentAsPDF(string pFilename)
         {
@@ -358,7 +358,6 @@ namespace WinWordControl
             }
             Trace.WriteLine("...Doczekano");
             
-            this.zapisanoDokumentNaDysku = true;
             OchronaPrzedPisaniem(this.tylkoOdczyt);
         }
 
