@@ -282,6 +282,18 @@ namespace Infra.Tests.KP
                 baza.PolDajStr("select group_concat(Rachunek || '|' || NrBanku || '|' || Oper, '; ') from XKOPBank"));
         }
 
+        /// <summary>Konto osoby zbudowane z jej numeru, symbolu i rachunku, bez kraju i waluty: dopisuje się i zmienia.</summary>
+        [Fact]
+        public void KontoBankowe_BezKrajuIWaluty_DopiszIModyfikuj()
+        {
+            XKOPBank konto = new XKOPBank(1, "XKP", "12102010260000000000000001") { nrBanku = "10201026", nazwaRach = "Nowak Anna", oper = "JAN" };
+            konto.Dopisz();
+            konto.priorytet = 1;
+            konto.Modyfikuj(konto.rachunek);
+
+            Assert.Equal("10201026|1", baza.PolDajStr("select NrBanku || '|' || Priorytet from XKOPBank where SyKraj is null and SyWaluty is null"));
+        }
+
         /// <summary>Waluta PLN i kraj PL, które konto bankowe wskazuje.</summary>
         private void WalutaIKrajPL()
         {

@@ -390,15 +390,14 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
 
 
             // syWaluty and syKraj are set to null by the parameterless and three-argument
-            // constructors, so they must be assigned before calling this method, or .Length
-            // throws.
-            paramsy[18] = syWaluty;
+            // constructors; as with KodSklad, a null is stored as NULL.
+            paramsy[18] = syWaluty == null ? (object)DBNull.Value : syWaluty;
             paramsy[19] = DbType.AnsiString;
-            paramsy[20] = syWaluty.Length;
+            paramsy[20] = syWaluty == null ? 1 : syWaluty.Length;
 
-            paramsy[21] = syKraj;
+            paramsy[21] = syKraj == null ? (object)DBNull.Value : syKraj;
             paramsy[22] = DbType.AnsiString;
-            paramsy[23] = syKraj.Length;
+            paramsy[23] = syKraj == null ? 1 : syKraj.Length;
 
             paramsy[24] = priorytet;
             paramsy[25] = DbType.Int32;
@@ -471,13 +470,13 @@ order by x1.Priorytet asc, x1.OdDnia desc", nrEwid, DbType.Int32, 4);
             paramsy[17] = this.doDnia <= XKPConst.DataMinimalna ? 1 : 4;
 
 
-            paramsy[18] = syWaluty;
+            paramsy[18] = syWaluty == null ? (object)DBNull.Value : syWaluty;
             paramsy[19] = DbType.AnsiString;
-            paramsy[20] = syWaluty.Length;
+            paramsy[20] = syWaluty == null ? 1 : syWaluty.Length;
 
-            paramsy[21] = syKraj;
+            paramsy[21] = syKraj == null ? (object)DBNull.Value : syKraj;
             paramsy[22] = DbType.AnsiString;
-            paramsy[23] = syKraj.Length;
+            paramsy[23] = syKraj == null ? 1 : syKraj.Length;
 
             paramsy[24] = priorytet;
             paramsy[25] = DbType.Int32;
