@@ -348,10 +348,9 @@ namespace Infra.GarmeTor
 
         public static DataSet DajdaneDoEksportuNavision(DataSet ds, Int32? rok, Int32? miesiac, Int32? listaPlac)
         {
-            // SUM(wartoscLPPodst + wartoscKosztu) adds the two per row, so a row where either
-            // value is null adds nothing at all. For example, rows (100, 20) and (50, null) sum to
-            // 120, not 170.
-            baza.PolDajDS_DA("select distinct rejestrLP, rodzajKosztow, rok, miesiac, listaPlac, kontoKosztow, SUM(wartoscLPPodst + wartoscKosztu) Wartosc, OkresO from XKPRozdKo where Rok=@0 AND Miesiac=@1 AND ListaPlac=@2 group by rejestrLP, rodzajKosztow, rok, miesiac, listaPlac, kontoKosztow, okresO", "XKPRozdKo", ds, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1);
+            // SUM(wartoscLPPodst + wartoscKosztu) adds the two per row, a null counted as 0. For
+            // example, rows (100, 20) and (50, null) sum to 170.
+            baza.PolDajDS_DA("select distinct rejestrLP, rodzajKosztow, rok, miesiac, listaPlac, kontoKosztow, SUM(ISNULL(wartoscLPPodst, 0) + ISNULL(wartoscKosztu, 0)) Wartosc, OkresO from XKPRozdKo where Rok=@0 AND Miesiac=@1 AND ListaPlac=@2 group by rejestrLP, rodzajKosztow, rok, miesiac, listaPlac, kontoKosztow, okresO", "XKPRozdKo", ds, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1);
             return ds;
         }
 
@@ -363,12 +362,12 @@ namespace Infra.GarmeTor
             DataSet ds1 = ds.Clone();
 
             baza.PolDajDS_DA(@"select distinct rejestrLP, rok, miesiac, listaPlac, NrEwid, rodzajKosztow, kontoKosztow, 
-                               SUM(wartoscLPPodst + wartoscKosztu) Wartosc, OkresO from XKPRozdKo 
+                               SUM(ISNULL(wartoscLPPodst, 0) + ISNULL(wartoscKosztu, 0)) Wartosc, OkresO from XKPRozdKo 
                                   where Rok=@0 AND Miesiac=@1 AND ListaPlac=@2 and RejestrLP=@3
                                   group by rejestrLP, rok, miesiac, listaPlac, nrEwid, rodzajKosztow, kontoKosztow, okresO", "XKPRozdKo", ds1, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, pRejestrLP, DbType.StringFixedLength, 1);
 
             baza.PolDajDS_DA(@"select distinct rejestrLP, rok, miesiac, listaPlac, rodzajKosztow, kontoKosztow, 
-                                      SUM(wartoscLPPodst + wartoscKosztu) Wartosc, OkresO from XKPRozdKo 
+                                      SUM(ISNULL(wartoscLPPodst, 0) + ISNULL(wartoscKosztu, 0)) Wartosc, OkresO from XKPRozdKo 
                                where Rok=@0 AND Miesiac=@1 AND ListaPlac=@2 and RejestrLP=@3
                                group by rejestrLP, rok, miesiac, listaPlac, rodzajKosztow, kontoKosztow, okresO", "XKPRozdKo", ds, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1, pRejestrLP, DbType.StringFixedLength, 1);
 
@@ -385,9 +384,8 @@ namespace Infra.GarmeTor
         public static DataSet DajExportRozdKoMagic(DataSet ds, Int32? okresO, char? rejestrLP, Int32? rok, Int32? miesiac, Int32? listaPlac)
         {
             // Sum(a)+Sum(b) skips nulls inside each column but gives null if either sum is null.
-            // For example, rows (100, 20) and (50, null) give 170, while the SAP and Navision
-            // queries give 120 for the same rows. Keep this in mind when comparing totals between
-            // exports.
+            // For example, rows (100, 20) and (50, null) give 170, as the SAP and Navision
+            // queries do.
             baza.PolDajDS_DA("select distinct okresO, rejestrLP, nrDokumentu, rodzajKosztow, kluczInfo, kontoKosztow, grupaZdarz, symbolZdarz, Sum(wartoscLPPodst)+Sum(wartoscKosztu) Wartosc, Info2, Info3 from XKPRozdKo where OkresO=@0 AND RejestrLP=@1 AND Rok=@2 AND Miesiac=@3 AND ListaPlac=@4 group by okresO, rejestrLP, nrDokumentu, rodzajKosztow, kluczInfo, kontoKosztow, grupaZdarz, symbolZdarz, Info2, Info3", "XKPRozdKoMagic", ds, okresO.HasValue ? (object)okresO : DBNull.Value, DbType.Int16, okresO.HasValue ? 2 : 1, rejestrLP.HasValue ? (object)rejestrLP : DBNull.Value, DbType.StringFixedLength, rejestrLP.HasValue ? 1 : 1, rok.HasValue ? (object)rok : DBNull.Value, DbType.Int16, rok.HasValue ? 2 : 1, miesiac.HasValue ? (object)miesiac : DBNull.Value, DbType.Int16, miesiac.HasValue ? 2 : 1, listaPlac.HasValue ? (object)listaPlac : DBNull.Value, DbType.Int16, listaPlac.HasValue ? 2 : 1);
             return ds;
         }

@@ -53,6 +53,22 @@ namespace Infra.Tests.KPWymiana
             Assert.Equal(new[] { "10000", "20000" }, ksiega.Select(l => l.Split('|')[2]).OrderBy(s => s));
         }
 
+        /// <summary>Wiersz bez kosztu (NULL) wnosi do sumy konta swoją wartość listy.</summary>
+        [Fact]
+        public void Eksport_WierszBezKosztu_WartoscListyWSumie()
+        {
+            Directory.CreateDirectory(katalog);
+            baza.PolBezW("update KPParGlob set TekstParam = @0 where SyParam = 'DIR_FK_txt'", katalog, System.Data.DbType.AnsiString, katalog.Length);
+            baza.PolBezW("insert into KPWyplatyRejestr(OkresO, RejestrLP, RokObrach, McObrach, NrListy, DataWyplaty) values (1, 'P', 2024, 3, 1, '2024-04-05')");
+            Rozdzielnik(1, "401-01-402010", 1000m, 200m);
+            Rozdzielnik(2, "401-01-402010", 500m, null);
+
+            new CntrlNavision(upr).EksportXKPRozdKo(2024, 3, 1);
+
+            string wiersz = File.ReadAllLines(Path.Combine(katalog, "KP2NAVI.TXT"), Encoding.GetEncoding(852)).First();
+            Assert.Contains("|1700,00|1700,00|1700,00|1700,00|", wiersz);
+        }
+
         /// <summary>Bez katalogu eksportu w parametrach KP eksport kończy się komunikatem i nie pisze pliku.</summary>
         [Fact]
         public void Eksport_BezKatalogu_Komunikat()
