@@ -182,8 +182,8 @@ namespace Infra.GarmeTor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(625, 378);
-            this.Controls.Add(this.panelDolny);
             this.Controls.Add(this.dgMain);
+            this.Controls.Add(this.panelDolny);
             this.Name = "FrmXSposobyZaplaty";
             this.Text = "Sposoby zapłaty";
             this.Load += new System.EventHandler(this.FrmXSposobyZaplaty_Load);

@@ -238,6 +238,23 @@ namespace Infra.Tests.GarmeTor.Slowniki
             Assert.False(XTabKursowBanki.CzyIstnieje(1, "PKO"));
         }
 
+        /// <summary>Słownik sposobów zapłaty: siatka stoi nad dolnym panelem, nie pod nim.</summary>
+        [Fact]
+        public void SposobyZaplaty_SiatkaNadDolnymPanelem()
+        {
+            CntrlXSposobyZaplaty c = (CntrlXSposobyZaplaty)Uchwyt(typeof(CntrlXSposobyZaplaty));
+            Func<Exception> blad = GdyOkno<FrmXSposobyZaplaty>(okno =>
+            {
+                Control siatka = Pole<Control>(okno, "dgMain"), dolny = Pole<Control>(okno, "panelDolny");
+                Assert.True(siatka.Bottom <= dolny.Top, "Siatka " + siatka.Bounds + " pod dolnym panelem " + dolny.Bounds);
+                okno.Close();
+            });
+
+            c.PokazSlownik();
+
+            Assert.Null(blad());
+        }
+
         /// <summary>Okno dopisywania sposobu zapłaty: OK zapisuje i Dodaj zwraca dopisany sposób (lista ustawia się na nim).</summary>
         [Fact]
         public void SposobyZaplaty_OknoDopisywaniaZwracaDopisany()
