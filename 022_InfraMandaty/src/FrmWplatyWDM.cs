@@ -314,6 +314,10 @@ namespace Infra.Mandaty
             if (modyfikowany != null)
             {
                 dtpDataWplaty.Value = this.modyfikowany.data.Value;
+                // Setting the payment date copied it into the booking date; the stored booking
+                // date, when there is one, is loaded back over it.
+                if (modyfikowany.dataKsiegowa.HasValue)
+                    dtpDataKsiegowa.Value = modyfikowany.dataKsiegowa.Value;
                 nudKwota.Value = this.modyfikowany.kwota.Value;
                 // A payment is treated as an office payment if its type is U or it carries a
                 // bailiff fee above 0. Otherwise it reopens in debtor mode.
@@ -331,7 +335,6 @@ namespace Infra.Mandaty
                         nudOplKomOdsetek.Value = PaymentDetail.DajWartosc(modyfikowany.nrDec, modyfikowany.nrKol.Value, "2");
                         nudKwotaUpom.Value = PaymentDetail.DajWartosc(modyfikowany.nrDec, modyfikowany.nrKol.Value, "U");
                         nudOplKomUpom.Value = PaymentDetail.DajWartosc(modyfikowany.nrDec, modyfikowany.nrKol.Value, "3");
-                        dtpDataKsiegowa.Value = modyfikowany.dataKsiegowa.Value;
                         //dla wpłat wprowadzonych wcześniej, gdy kwota jest ustawiana do wszystkiego decyzja (pobresz_dec_dok)
                         //a szczegóły nie były zapisywane, załaduj przynajmniej kwotę i opłatę komorniczą decyzji
                         if ((decimal)nudKwotaDecyzji.Value == 0 && (decimal)nudKwotaOdsetek.Value == 0 && (decimal)nudKwotaUpom.Value == 0)

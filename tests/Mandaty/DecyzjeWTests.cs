@@ -112,6 +112,19 @@ namespace Infra.Tests.Mandaty
             Assert.Equal(1m, ds.MDTWplatySzczegolyW.Sum(w => w.Naleznosc + w.Odsetki));
         }
 
+        /// <summary>Wpłata dłużnika zmieniona w oknie wpłaty (OK bez zmian): data księgowa zostaje ta zapisana, nie data wpłaty.</summary>
+        [Fact]
+        public void WplataDluznika_Modyfikacja_DataKsiegowaZachowana()
+        {
+            Stawka(new DateTime(2023, 1, 1), 10m);
+            MDTWplatyW wplata = new MDTWplatyW("W/1/2024", 1, 100m, DateTime.Today.AddDays(-5), DateTime.Today.AddDays(-2), 0, 0, "D", "JAN", DateTime.Now);
+            wplata.Dopisz();
+            var blad = GdyOkno<FrmWplatyWDM>(okno => Pole<Button>(okno, "btnOK").PerformClick());
+            new FrmWplatyWDM(new CntrlMDTWplatyW(upr), DebtDecisionRecord.GetByNumber("W/1/2024"), upr).Modyfikuj(wplata, null);
+            Assert.Null(blad());
+            Assert.Equal(DateTime.Today.AddDays(-2), MDTWplatyW.DajObiekt("W/1/2024", 1).dataKsiegowa);
+        }
+
         /// <summary>Dopisz w oknie wpłat: kwota wpisana, OK (gdy bezDaty, najpierw OK z pustą datą wpłaty, potem data dzisiejsza).</summary>
         private static void Wplata(FrmWplatyW wplaty, string kwota, bool bezDaty)
         {
