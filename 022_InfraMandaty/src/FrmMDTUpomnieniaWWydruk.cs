@@ -63,16 +63,16 @@ namespace Infra.Mandaty {
             MDTParGlob nd = MDTParGlob.DajObiekt("05NumDec");
             MDTParGlob miasto = MDTParGlob.DajObiekt("50Miasto");
 
-            // Rows are changed only when the parameter text equals "True" exactly; otherwise the
-            // report prints the rows as given.
-            if(nd.tekstParam == Boolean.TrueString){
+            // The decision numbers are completed only when the parameter text equals "True"
+            // exactly; the interest text is set on every row.
                 foreach (DSMDTUpomnieniaWWydruk.MDTUpomnieniaWRow row in ds.MDTUpomnieniaW.Rows) {
 
-                    
+                    if(nd.tekstParam == Boolean.TrueString){
                         // A slash at index 3 means three digits before it, so one zero is added,
                         // e.g. "123/20" becomes "0123/20".
                         if (row.NrDec.IndexOf('/') == 3) { row.NrDec = "0" + row.NrDec; }
                         row.NrDec = "WITD.DI.0152." + row.NrWITD + row.NrDec;
+                    }
                         if (miasto.tekstParam.ToUpper().Contains("WROC"))
                         {
                             DebtDecisionRecord dec = DebtDecisionRecord.GetByNumber(MDTUpomnieniaW.DajObiekt(row.NrUpomnienia).nrDec);
@@ -88,7 +88,6 @@ namespace Infra.Mandaty {
                         }
                         
                 }
-            }
 
 
             rptUpomOds.DataSource.Recordset = ds.MDTUpomnieniaW;

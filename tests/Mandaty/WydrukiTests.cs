@@ -18,7 +18,7 @@ namespace Infra.Tests.Mandaty
     /// </summary>
     public class WydrukiTests : MandatyBaza
     {
-        public WydrukiTests() : base("JAN", "MDT-SLOW-DECYZJE-DRUK", "MDT-SLOW-UPOMNIENIA-DRUK", "MDT-SLOW-DECYZJEW-DRUK")
+        public WydrukiTests() : base("JAN", "MDT-SLOW-DECYZJE-DRUK", "MDT-SLOW-UPOMNIENIA-DRUK", "MDT-SLOW-DECYZJEW-DRUK", "MDT-SLOW-UPOMNIENIAW-DRUK")
         {
             BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
@@ -258,6 +258,31 @@ namespace Infra.Tests.Mandaty
             foreach (string tekst in new[] { "Upomnienia niedostarczone za miesiąc", "U/1/2024", "U/2/2024", "Anna Nowak", "Piotr Wolski", 1000.5m.ToString("#,##0.00"), 2000.5m.ToString("#,##0.00") })
                 Assert.Contains(tekst, niedostarczone);
             Assert.DoesNotContain("U/9/2024", niedostarczone);
+        }
+
+        /// <summary>
+        /// Okno upomnień ważenia (05NumDec nie 'True'): zaznaczone upomnienie decyzji z odsetkami, Drukuj, "zaznaczone
+        /// upomnienia" - tekst o odsetkach w podglądzie z dniem wystawienia upomnienia.
+        /// </summary>
+        [Fact]
+        public void UpomnieniaWZOdsetkami_BezPelnegoNumeru_TekstOdsetekZDniem()
+        {
+            baza.PolBezW("insert into MDTDluznicyW(Symbol, NzSkr, RodzPlat, Nz1, Nz2, Nz3, Poczta, Oper) values (1, 'TRANS', '0', 'Trans', 'Sp. z o.o.', '', 'KRAKÓW', 'JAN')");
+            new DebtDecisionRecord(1, "W/1/2024", "1", DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-28), DateTime.Today.AddDays(-14), 1000m,
+                null, "12 3456", false, null, null, null, null, null, null, null, false, null, null, null, null, null, false, false, null, null, null, null, false, null, null, null,
+                null, true, null, null, null, "JAN", DateTime.Now).Dopisz(false);
+            baza.PolBezW("insert into MDTUpomnieniaW(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values ('UW/1/2024', '2024-02-01', '2024-02-05', '2024-02-12', 'W/1/2024', 11.60, 1)");
+            string upomnienia = Drukuj(() => Uruchom(typeof(CntrlMDTUpomnieniaW), "PokazSlownik"), new Dictionary<Type, Action<Form>>
+            {
+                { typeof(FrmMDTUpomnieniaW), okno =>
+                    {
+                        Infra.Formy.InfraFlexGrid dg = Pole<Infra.Formy.InfraFlexGrid>(okno, "dg");
+                        dg[dg.Rows.Fixed, "Druk"] = true;
+                        Pole<Infra.Formy.InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDrukuj.PerformClick();
+                    } },
+                { typeof(FrmWydrukUpomWWybor), okno => { Pole<RadioButton>(okno, "rdb2").Checked = true; Pole<Button>(okno, "btnOK").PerformClick(); } },
+            });
+            Assert.Contains("naliczane na dzień " + new DateTime(2024, 2, 1).ToShortDateString(), upomnienia);
         }
 
         [Fact]
