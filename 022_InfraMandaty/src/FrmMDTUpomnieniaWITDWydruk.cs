@@ -55,12 +55,12 @@ namespace Infra.Mandaty
         {
             MDTParGlob pg = MDTParGlob.DajObiekt("05NumDec_");
             MDTParGlob miasto = MDTParGlob.DajObiekt("50Miasto");
-            // Only the exact string "True" enables renumbering and date texts. Any other value
-            // prints the rows as they come.
-            if (pg.tekstParam == bool.TrueString)
-            {
+            // Only the exact string "True" enables renumbering; the date texts are set on every
+            // row.
                 foreach (DSMDTUpomnieniaWITDWydruk.MDTUpomnieniaWITDRow row in ds.MDTUpomnieniaWITD.Rows)
                 {
+                  if (pg.tekstParam == bool.TrueString)
+                  {
                     // Pads a three-digit number part to four digits, e.g. "123/2020" becomes
                     // "0123/2020".
                     if (row.NrDec.IndexOf('/') == 3)
@@ -68,6 +68,7 @@ namespace Infra.Mandaty
                     // This rewrites the caller's rows in place. Passing the same dataset twice
                     // would add the prefix twice.
                     row.NrDec = "WITD.DI.0152." + row.NrWITD + row.NrDec;
+                  }
 
                     // A city parameter containing "WROC" in any letter case gets interest text
                     // built from the decision. Other cities get the issue date appended to the
@@ -83,7 +84,6 @@ namespace Infra.Mandaty
                     else
                         row.TekstKol = row.TekstKol + row.DataWyst.ToShortDateString();
                 }
-            }
             rptUpomOds.DataSource.Recordset = ds.MDTUpomnieniaWITD;
             using (C1PrintPreviewForm prv = new C1PrintPreviewForm())
             {

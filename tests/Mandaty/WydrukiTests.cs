@@ -18,7 +18,7 @@ namespace Infra.Tests.Mandaty
     /// </summary>
     public class WydrukiTests : MandatyBaza
     {
-        public WydrukiTests() : base("JAN", "MDT-SLOW-DECYZJE-DRUK", "MDT-SLOW-UPOMNIENIA-DRUK", "MDT-SLOW-DECYZJEW-DRUK", "MDT-SLOW-UPOMNIENIAW-DRUK")
+        public WydrukiTests() : base("JAN", "MDT-SLOW-DECYZJE-DRUK", "MDT-SLOW-UPOMNIENIA-DRUK", "MDT-SLOW-DECYZJEW-DRUK", "MDT-SLOW-UPOMNIENIAW-DRUK", "MDT-SLOW-UPOMNIENIAWITD-DRUK")
         {
             BazaTestowa.Przygotuj(typeof(global::Wydruki.Podstawy.XWydrukiWykJez).Assembly, upr);
             baza.PolBezW("insert into XFirmaCechy(OkresO, SySlow, SyPodm, SyKraj, NaSkrFirmy, NaFirmy1, NaFirmy2, NaFirmy3, NaFirmy4, KodPoczt, Ulica, NrDomu, NrLokalu, Aktywny)"
@@ -281,6 +281,29 @@ namespace Infra.Tests.Mandaty
                         Pole<Infra.Formy.InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDrukuj.PerformClick();
                     } },
                 { typeof(FrmWydrukUpomWWybor), okno => { Pole<RadioButton>(okno, "rdb2").Checked = true; Pole<Button>(okno, "btnOK").PerformClick(); } },
+            });
+            Assert.Contains("naliczane na dzień " + new DateTime(2024, 2, 1).ToShortDateString(), upomnienia);
+        }
+
+        /// <summary>Okno upomnień WITD (05NumDec_ nie 'True'): jak wyżej, tekst o odsetkach z dniem wystawienia upomnienia.</summary>
+        [Fact]
+        public void UpomnieniaWITDZOdsetkami_BezPelnegoNumeru_TekstOdsetekZDniem()
+        {
+            baza.PolBezW("insert into MDTParGlob(SyParam, Typ, NaParam, TekstParam, Aktywna) values ('05NumDec_', 'T', '05NumDec_', 'False', 1)");
+            baza.PolBezW("insert into MDTDluznicyWITD(Symbol, NzSkr, RodzPlat, Nz1, Nz2, Nz3, Poczta, Oper) values (1, 'KOWALSKI', '0', 'Jan', 'Kowalski', '', 'KRAKÓW', 'JAN')");
+            new MDTDecyzjeWITD(1, null, null, "WITD/1/2024", "1", DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-28), DateTime.Today.AddDays(-14),
+                1000m, null, "12 3456", false, null, null, null, null, null, null, null, false, null, null, null, null, false, false, null, null, null, null, false, null, null, null,
+                null, true, null, null, "JAN", DateTime.Now).Dopisz();
+            baza.PolBezW("insert into MDTUpomnieniaWITD(NrUpomnienia, DataWyst, DataOtrz, DataPlat, NrDec, Koszt, Aktywne) values ('U/1/2024', '2024-02-01', '2024-02-05', '2024-02-12', 'WITD/1/2024', 11.60, 1)");
+            string upomnienia = Drukuj(() => Uruchom(typeof(CntrlMDTUpomnieniaWITD), "PokazSlownik"), new Dictionary<Type, Action<Form>>
+            {
+                { typeof(FrmMDTUpomnieniaWITD), okno =>
+                    {
+                        Infra.Formy.InfraFlexGrid dg = Pole<Infra.Formy.InfraFlexGrid>(okno, "dg");
+                        dg[dg.Rows.Fixed, "Druk"] = true;
+                        Pole<Infra.Formy.InfraForm5Buttons>(okno, "infraForm5Buttons1").BtnDrukuj.PerformClick();
+                    } },
+                { typeof(FrmWydrukUpomWITDWybor), okno => { Pole<RadioButton>(okno, "rdb2").Checked = true; Pole<Button>(okno, "btnOK").PerformClick(); } },
             });
             Assert.Contains("naliczane na dzień " + new DateTime(2024, 2, 1).ToShortDateString(), upomnienia);
         }
