@@ -1008,9 +1008,8 @@ WartoscBrutto = CASE GROUPING(l.LpLokatora) WHEN 0 THEN MAX(w.WartoscBrutto) ELS
             sql += @" '' NrUmowy ";
         }
 
-        // Occupancy is checked against the end of the current month from GetDate(), not against
-        // the rok and mc being printed. TypZasobu is matched with LIKE, so kodTypu may carry
-        // wildcards.
+        // Occupancy is checked against the end of the month being printed, rok and mc (@5 is its
+        // first day). TypZasobu is matched with LIKE, so kodTypu may carry wildcards.
         sql += @"
 FROM
 	CZLokatorzy l INNER JOIN
@@ -1034,8 +1033,8 @@ WHERE
 	AND w.Mc=@4
 	AND s.TypSkladnika<>'B' AND 
 	lok.TypZasobu like @0" + ((nrMiasta >= 0) ? " AND b.KodMiasta=@1" : "") + ((kodUlicy >= 0) ? " AND b.KodUlicy=@2" : "") + @" AND (l.DataZasiedlenia IS NULL OR
-	l.DataZasiedlenia<=EOMONTH(GetDate())) AND
-	(l.DataZwolnienia IS NULL OR l.DataZwolnienia>EOMONTH(GetDate()))
+	l.DataZasiedlenia<=EOMONTH(@5)) AND
+	(l.DataZwolnienia IS NULL OR l.DataZwolnienia>EOMONTH(@5))
 GROUP BY m.NrMiasta, m.NMiasta, b.KodBudynku, b.KodUlicy, u.Ulica, l.NrDomu, l.NrLokalu, lok.TypZasobu, kth.NaSkrKth, ROLLUP(l.LpLokatora, w.KodSkladnika), NrUmowy) x" + ((skladniki) ? " WHERE (x.KodSkladnika IS NOT NULL AND LpLokatora IS NOT NULL) OR (LpLokatora IS NULL AND KodSkladnika IS NULL)" : " WHERE (LpLokatora IS NULL AND KodSkladnika IS NULL)");
 
         if (pSortNrUmowyKodSkladnika)
@@ -1047,11 +1046,12 @@ GROUP BY m.NrMiasta, m.NMiasta, b.KodBudynku, b.KodUlicy, u.Ulica, l.NrDomu, l.N
             sql += @" ORDER BY NrMiasta, KodUlicy, KodBudynku, NrDomu, NrLokalu, NaSkrKth, LpLokatora, KodSkladnika";
         }
 
-        // All five parameters are always passed, even when the conditions on @1 or @2 were left
+        // All six parameters are always passed, even when the conditions on @1 or @2 were left
         // out of the SQL for a negative nrMiasta or kodUlicy. Parameter numbering is therefore
-        // fixed: @0 type, @1 town, @2 street, @3 year, @4 month.
+        // fixed: @0 type, @1 town, @2 street, @3 year, @4 month, @5 first day of the month.
         baza.PolDajDS_DA(sql, tabela, ds, kodTypu,
-            DbType.String, kodTypu.Length, nrMiasta, DbType.Int32, 4, kodUlicy, DbType.Int32, 4, rok, DbType.Int32, 4, mc, DbType.Int32, 4);
+            DbType.String, kodTypu.Length, nrMiasta, DbType.Int32, 4, kodUlicy, DbType.Int32, 4, rok, DbType.Int32, 4, mc, DbType.Int32, 4,
+            new DateTime(rok, mc, 1), DbType.DateTime, 10);
 
         // Only total rows have a non-empty Adres, because the CASE sets it to '' for component
         // rows. Those total rows get the contract number and town put in front of the address, and

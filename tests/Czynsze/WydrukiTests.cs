@@ -125,6 +125,27 @@ namespace Infra.Tests.Czynsze
         }
 
         [Fact]
+        public void ListaOplatLokatorowZaMiesiac_LokatorZwolnilPoMiesiacu_JegoNaliczeniaNaLiscie()
+        {
+            DwajLokatorzy();
+            Skladnik("CZYN", "G", 1, null);
+            // Lokator lokalu 2 zwolnił lokal w kwietniu 2024, po drukowanym marcu.
+            baza.PolBezW("update CZLokatorzy set DataZasiedlenia='2020-01-01', DataZwolnienia='2024-04-30' where NrLokalu='2'");
+            baza.PolBezW("insert into CZNaliczeniaMc(Rok, Mc, KodBudynku, NrDomu, NrLokalu, LpLokatora, NrDowodu, KodSkladnika, RokKorygowany, McKorygowany, WartoscBrutto) values "
+                + "(2024, 3, 'B1', '1', '1', 1, '1', 'CZYN', 2024, 3, 100), (2024, 3, 'B1', '1', '2', 1, '2', 'CZYN', 2024, 3, 150)");
+            PodgladWydruku.Przygotuj(baza, upr);
+
+            string tekst = Wydruk<FrmCZNaliczeniaMcWydruk01Wybor>(() => CntrlCZLokatorzy.DajUchwyt(upr).NaliczeniaMcWydruk01(), null, okno =>
+            {
+                NumericUpDown[] pola = okno.Controls.OfType<NumericUpDown>().ToArray();
+                pola[0].Text = "2024";
+                pola[1].Text = "3";
+            });
+            foreach (string s in new[] { "Lipowa 1/1", "Lipowa 1/2", 150m.ToString("#,##0.00"), 250m.ToString("#,##0.00") })
+                Assert.Contains(s, tekst);
+        }
+
+        [Fact]
         public void ListaLokatorowWEwidencji_ZMenu_ObajLokatorzy()
         {
             DwajLokatorzy();
