@@ -674,7 +674,7 @@ namespace Infra.Kasa
 
 
             CntrlObslugaDowodow cntrl = new CntrlObslugaDowodow(upr);
-            // With no postings generated nothing is saved, yet true is returned.
+            // With no postings generated nothing is saved and false is returned.
             if (dsdowodu.FKDekrety.Rows.Count > 0)
             {
                 Decimal sumaWn = 0, sumaMa = 0;
@@ -737,7 +737,7 @@ namespace Infra.Kasa
                     return false;
                 }
             }
-            return true;
+            return dsdowodu.FKDekrety.Rows.Count > 0;
         }
 
         /// <summary>

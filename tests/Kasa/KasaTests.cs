@@ -344,6 +344,41 @@ namespace Infra.Tests.Kasa
             Assert.Equal(new object[] { 250m, 100m, 1, 1, 1250m, 100m }, new object[] { r1.obrotyWn, r1.obrotyMa, r1.iloscPozWn, r1.iloscPozMa, r2.stanPoczWn, r2.stanPoczMa });
         }
 
+        /// <summary>Dekretacja zamkniętego raportu, którego schemat nie ma pozycji: bez dekretów dowód nie jest zapisany, raport zostaje niezadekretowany.</summary>
+        [Fact]
+        public void DekretacjaRaportu_SchematBezPozycji_RaportNiezadekretowany()
+        {
+            CntrlObslugaKas cntrl = CntrlObslugaKas.DajUchwyt(upr);
+            cntrl.SyRejestru = "K1";
+            cntrl.kasaRaportyObroty = Raport(1, 1000);
+            Dokument(1, 1, "KP", 1, 250m);
+            cntrl.ZliczObrotyKasy();
+            baza.PolBezW("update KASARaportyObroty set WskaznikZamkniecia = 1, DataZamkniecia = '2024-03-02'");
+            baza.PolBezW("insert into FKOkresySprawozdawcze(OkresO, Rok, Mies, Status) values (1, 2024, 3, 'O')");
+            baza.PolBezW("insert into FKRejestryDokumenty(OkresO, SyRejestru, SyDokumentu) values (1, 'K1', 'RK')");
+            baza.PolBezW("insert into FKSchematyWykaz(OkresO, SySchematu, NzSchematu) values (1, 'KASA-KP', 'Przychód kasy')");
+            baza.PolBezW("update KASARodzajeDok set SySchematu = 'KASA-KP'");
+            cntrl.kasaRaportyObroty = KASARaportyObroty.DajObiekt(1, "K1", 1, "", "");
+            // Komunikaty dekretacji (MessageBox) zapisane i zamknięte.
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form okno in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    komunikaty.Add((string)okno.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(okno));
+                    okno.Close();
+                }
+            };
+            zegar.Start();
+
+            cntrl.Dekretuj(null);
+
+            zegar.Dispose();
+            KASARaportyObroty r = KASARaportyObroty.DajObiekt(1, "K1", 1, "", "");
+            Assert.Equal(new object[] { false, "" }, new object[] { r.wskaznikDekretacji, r.nrDowoduFK });
+            Assert.Contains("Dekretacja nie powiodła się", komunikaty);
+        }
+
         [Fact]
         public void ZamkniecieRaportu_DataNieWczesniejszaNizOperacje()
         {
