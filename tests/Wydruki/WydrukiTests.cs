@@ -307,6 +307,41 @@ namespace Infra.Tests.WydrukiInfra
             Assert.Throws<Exception>(() => teksty.DajTekst(3));
         }
 
+        /// <summary>
+        /// Tłumaczenie wydruku bez polskiego wpisu (jak przycisk Tłumacz ustawień wydruku po angielsku): okno tłumaczenia się nie
+        /// otwiera, błąd trafia do wołającego (jego komunikat o braku tekstów wydruku).
+        /// </summary>
+        [Fact]
+        public void TlumaczenieWydruku_BezPolskiegoWpisu_BladDlaWolajacego()
+        {
+            Wydruk("EN", "FK", "FK-SALDA", "Balances", true, "FK-RAP-OBROTY");
+            List<string> komunikaty = new List<string>();
+            var oryginal = Infra.Standardy.OknaDialogowe.PokazOkno;
+            Infra.Standardy.OknaDialogowe.PokazOkno = (o, tekst, tytul, p, i) => { komunikaty.Add(tekst); return DialogResult.OK; };
+            List<string> okna = new List<string>();
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form okno in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    okna.Add(okno.GetType().Name);
+                    okno.Close();
+                }
+            };
+            zegar.Start();
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => new CntrlXWydrukiWykJez(upr, "FK", "FK-SALDA", "EN").PokazSlownik(null));
+            }
+            finally
+            {
+                zegar.Dispose();
+                Infra.Standardy.OknaDialogowe.PokazOkno = oryginal;
+            }
+            Assert.Empty(okna);
+            Assert.Empty(komunikaty);
+        }
+
         /// <summary>Opis filtra wydruku: nazwy kolumn z tablicy translacji i wartości warunków kolumn.</summary>
         [Fact]
         public void OpisFiltra_NazwyKolumnIWartosciWarunkow()

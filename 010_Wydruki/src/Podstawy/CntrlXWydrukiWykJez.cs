@@ -103,7 +103,7 @@ public class CntrlXWydrukiWykJez {
 
       // Grid rows 0 to 4 are built in this fixed order. GetTlum and ZapiszTeksty address them by
       // position: 0 is the short title, 1 to 4 are title lines. If there is no Polish record, [0]
-      // throws and the exception is swallowed, leaving the grid empty.
+      // throws and the exception goes on to the caller, which reports the missing texts.
       XWydrukiWykJez.DajWszystkoSyJezykaSyModuluSyWydruku(ds, "PL", syModulu, syWydruku);
       XJezykiTeksty.DajWszystko(ds, "PL", syModulu, syWydruku);
 
@@ -115,6 +115,7 @@ public class CntrlXWydrukiWykJez {
 
       }
     catch {
+      throw;
       }
     return ds;
     }
