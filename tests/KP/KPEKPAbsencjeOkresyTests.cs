@@ -43,10 +43,11 @@ namespace Infra.Tests.KP
         }
 
         [Fact]
-        public void AbsencjeKoduWRoku_CaleWRoku_ZAnulowanymi()
+        public void AbsencjeKoduWRoku_NachodzaceNaRok_ZAnulowanymi()
         {
-            Assert.Equal(new[] { 2, 3, 4 }, Numery(KPAbsencInfraTable.WybierzKodAbsencjiRok(7, "1", "P", "UW", 2024, ds.KPAbsenc)));
-            Assert.Empty(KPAbsencInfraTable.WybierzKodAbsencjiRok(7, "1", "P", "UW", 2023, ds.KPAbsenc));
+            // Urlop 28.12.2023-03.01.2024 należy do obu lat.
+            Assert.Equal(new[] { 1, 2, 3, 4 }, Numery(KPAbsencInfraTable.WybierzKodAbsencjiRok(7, "1", "P", "UW", 2024, ds.KPAbsenc)));
+            Assert.Equal(new[] { 1 }, Numery(KPAbsencInfraTable.WybierzKodAbsencjiRok(7, "1", "P", "UW", 2023, ds.KPAbsenc)));
         }
 
         [Fact]

@@ -238,10 +238,9 @@ namespace Infra.KP.Dziedzinowa
             string dataod = XKPCustomFormat.ShortDate4Expression(XKPDate.PoczatekRoku(rok));
             string datado = XKPCustomFormat.ShortDate4Expression(XKPDate.KoniecRoku(rok));
             
-            // Only absences that lie entirely within the year are returned, and cancelled ones are
-            // included. For example, an absence from 28 December to 3 January falls in neither
-            // year.
-            return source.Select(source.NrEwidColumn.ColumnName + "=" + nrewid.ToString() + " and " + source.TypUmowyColumn.ColumnName + "='" + typumowy + "' and " + source.PodstDodatColumn.ColumnName + "='" + podstdodat + "' and " + source.KodAbsencjiColumn.ColumnName + "='" + kodskl + "' and " + source.DataOdColumn.ColumnName + ">=#" + dataod + "# and " + source.DataDoColumn.ColumnName + "<=#" + datado + "#");
+            // Absences that overlap the year are returned, and cancelled ones are included. For
+            // example, an absence from 28 December to 3 January falls in both years.
+            return source.Select(source.NrEwidColumn.ColumnName + "=" + nrewid.ToString() + " and " + source.TypUmowyColumn.ColumnName + "='" + typumowy + "' and " + source.PodstDodatColumn.ColumnName + "='" + podstdodat + "' and " + source.KodAbsencjiColumn.ColumnName + "='" + kodskl + "' and " + source.DataOdColumn.ColumnName + "<=#" + datado + "# and " + source.DataDoColumn.ColumnName + ">=#" + dataod + "#");
         }
 
         /// <summary>
