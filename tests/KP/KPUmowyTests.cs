@@ -79,5 +79,18 @@ namespace Infra.Tests.KP
             KPKUPiC.DajUmowy(7, dane);
             Assert.Equal("U9", KPKUPiCInfraTable.WybierzPierwszaUmowaOkres(7, "1", "P", new DateTime(2024, 6, 1), new DateTime(2024, 7, 31), dane.KPKUPiC)["NrUmowy"]);
         }
+
+        [Fact]
+        public void WarunkiUmowyNaDzien_UmowaInnegoTypuOTymSamymNumerze_ZapisTejUmowy()
+        {
+            // Umowa cywilna (typ 2) o numerze U1 jak umowa o pracę U1: ostatnia jej zmiana przed 1 września to aneks z 1 sierpnia.
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany) values (7, '1', 'U1', '2024-01-01', 'U')");
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany) values (7, '2', 'U1', '2024-05-01', 'U')");
+            baza.PolBezW("insert into KPKHP(NrEwid, TypUmowy, NrUmowy, DataZmiany, TypZmiany) values (7, '2', 'U1', '2024-08-01', 'A')");
+            KPKHP.ZapisyHistoriaUmowy(7, '1', "U1", ds);
+            KPKHP.ZapisyHistoriaUmowy(7, '2', "U1", ds);
+            var zapis = (KPZATRDataSet.KPKHPRow)ds.KPKHP.WyszukajZapisDataZmiany(new KPKUPiC('2', 7, "U1"), "AU", new DateTime(2024, 9, 1));
+            Assert.Equal("2 2024-08-01", zapis.TypUmowy + " " + zapis.DataZmiany.ToString("yyyy-MM-dd"));
+        }
     }
 }

@@ -30,6 +30,7 @@ namespace Infra.KP.Dziedzinowa
             DataRow[] zastaw;
 
             zastaw = table.Select(table.NrEwidColumn.ColumnName + "=" + kpkupic.nrEwid.ToString("0")
+                + " and " + table.TypUmowyColumn.ColumnName + "='" + kpkupic.typUmowy + "'"
                 + " and " + table.NrUmowyColumn.ColumnName + "='" + kpkupic.nrUmowy + "'"
                 + " and '" + maskatypzmiany + "' like '*'+" + table.TypZmianyColumn.ColumnName + "+'*'"
                 + " and " + table.DataZmianyColumn.ColumnName + "<=#" + XKPCustomFormat.ShortDate4Expression(datazmiany) + "#",
