@@ -24,7 +24,7 @@ namespace Infra.Tests.KP
     {
         private readonly CntrlListaPlac cntrl;
 
-        public KPListaPlacObliczanieTests() : base("KP-LP-WZORCE", "KP-REJLP-UP")
+        public KPListaPlacObliczanieTests() : base("KP-LP-WZORCE", "KP-REJLP-UP", "XX-SLOW-TABKURSOWWALUT")
         {
             cntrl = CntrlListaPlac.DajUchwyt(upr);
             // Składniki: brutto B01, koszty K01 (odliczenie, ze znakiem minus jak składki z klucza potrąceń 0000003 w sumie
@@ -163,6 +163,45 @@ namespace Infra.Tests.KP
             // netto 4000 - 548,40 - 84 = 3367,60.
             Assert.Equal(new[] { 390.40m, 60.00m, 98.00m, 84m, 3367.60m }, new[] { "ZE", "ZR", "ZC", "P01", "X1N" }.Select(k => Wartosc(2, k)).ToArray());
             Assert.Contains("Obliczenia zakończone.", komunikaty);
+        }
+
+        /// <summary>
+        /// Kursy walut listy przed obliczaniem (KPLP_PobierzKursyWalut): brutto Kowalskiego w euro, reszta w złotych;
+        /// użytkownik przyjmuje proponowaną datę kursów (dzień przed wypłatą, 30.01.2024) i kurs średni NBP z tabeli:
+        /// kurs euro zapisany dla listy z tą datą.
+        /// </summary>
+        [Fact]
+        public void KursyWalut_ProponowanaDataKursow_KursEuroZapisanyDlaListy()
+        {
+            Pracownik(1, "Kowalski", 1000m, -250m, 300m);
+            baza.PolBezW("update KPWyplatySkladniki set SyWaluty = 'EUR' where KodSkPl = 'B01'");
+            baza.PolBezW("insert into XWykazWalut(SyWaluty, NaWaluty, JePrzelicz, Aktywny) values ('EUR', 'Euro', 1, 1)");
+            new Infra.GarmeTor.XTabKursowBanki(1, "NBP", '2', "", "Narodowy Bank Polski", null, "", ' ', "", "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+            new Infra.GarmeTor.XTabKursowWalut(1, "NBP", "EUR", new DateTime(2024, 1, 30), null, "1", 0, 0, 4.3m, 'U', "JAN", DateTime.Now, "JAN", DateTime.Now).Dopisz();
+            List<Form> wybrane = new List<Form>();
+            Timer zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o.Visible).ToArray())
+                    if (f is Infra.KP.ListaPlac.Generowanie.PodajDateKursow)
+                        ((Button)f.AcceptButton).PerformClick();
+                    else if (f is Infra.GarmeTor.FrmXTabKursowWalut && !wybrane.Contains(f))
+                    {
+                        // OK na kursie, który okno pokazuje (po wczytaniu w Shown); okno, którego OK nie zamknęło, jest zamykane.
+                        wybrane.Add(f);
+                        f.BeginInvoke(new Action(() => f.GetType().GetMethod("btnOK_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(f, new object[] { null, EventArgs.Empty })));
+                    }
+                    else
+                        f.Close();
+            };
+            zegar.Start();
+            DateTime? data = cntrl.KPLP_PobierzKursyWalut('P', 1, 2024, 1, 1, null);
+            zegar.Dispose();
+            Assert.NotEqual(DateTime.MinValue, data);
+            Assert.Equal(new[] { "EUR|4.3|2024-01-30" }, baza.PolDajDT_DA("select SyWaluty, KursDoWalutyBilansowej, DataKursu from KPWyplatyKursyWalut").Rows.Cast<DataRow>()
+                .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.####", System.Globalization.CultureInfo.InvariantCulture) + "|" + Convert.ToDateTime(r[2]).ToString("yyyy-MM-dd")).ToArray());
+            Assert.Empty(komunikaty);
         }
 
         /// <summary>

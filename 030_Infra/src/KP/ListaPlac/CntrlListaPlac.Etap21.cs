@@ -411,23 +411,19 @@ namespace Infra.KP.ListaPlac
                 }
 
                 CntrlXTabKursowWalut cntrlKursowWalut = new CntrlXTabKursowWalut(upr);
-                // Rates are looked up and stored only when the chosen date is today. Any other
-                // date returns DateTime.Now without storing rates.
-                if (DateTime.Now.Date != zDatyKursow.Date)
-                {
-                    return DateTime.Now;
-                }
-
-                if (DateTime.Now.Date == zDatyKursow.Date)
+                // Rates are looked up and stored for the accepted date.
                 {
                     for (int idx = 0; idx < dsKPWyplSkl.Tables["KPWyplatySkladniki"].Rows.Count; idx++)
                     {
 
                         KPWyplatySkladniki kpWSkl = KPWyplatySkladniki.DataRow2KPWyplatySkladniki(dsKPWyplSkl.Tables["KPWyplatySkladniki"].Rows[idx]);
+                        // As above, an empty currency or the balance currency needs no rate.
+                        if (kpWSkl.syWaluty == null || kpWSkl.syWaluty.Length == 0 || kpWSkl.syWaluty == syWalBil)
+                            continue;
                         // sprawdzenie czy istnieje kurs jeżeli skl waluta jest wprowadzona w słowniku to wszystkie tam mogące znaleźć się waluty są wprowadzone
                         XTabKursowWalut slKursW = cntrlKursowWalut.SzukajKursSredni(kpWSkl.syWaluty, zDatyKursow, oknoRodzica);
-                        // Rates are looked up for every component, including ones in the balance
-                        // currency. One missing rate stops with DateTime.MinValue.
+                        // Rates are looked up for every foreign-currency component. One missing
+                        // rate stops with DateTime.MinValue.
                         if (slKursW == null)
                         {
                             Infra.Standardy.OknaDialogowe.ErrorSzablon("Brak kursu " + kpWSkl.syWaluty);
