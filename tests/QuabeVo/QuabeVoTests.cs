@@ -202,5 +202,39 @@ namespace Infra.Tests.QuabeVo
             stos.Remove((object)zadanie);
             Assert.Equal(0, stos.Depth);
         }
+
+        /// <summary>
+        /// Klawisz z dwoma modyfikatorami trafia do bufora z oboma, tak jak SendKeys go odtwarza.
+        /// </summary>
+        [Fact]
+        public void KlawiszZDwomaModyfikatorami()
+        {
+            Keyboard.ClearKeyboard();
+            Keyboard.KeyPut(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.A);
+            Assert.Equal("<Ctrl+Shift+A>", Keyboard.PoolKeyBuffer());
+            Keyboard.ClearKeyboard();
+        }
+
+        public class OknoZadania : System.Windows.Forms.Form
+        {
+            [global::QuabeVo.Attribute.ParentProgram(false, false)]
+            public object rodzic;
+        }
+
+        /// <summary>
+        /// Dwa otwarte okna tego samego typu: zwracane jest to, którego zadanie nadrzędne jest podane.
+        /// </summary>
+        [Fact]
+        public void OknoWgTypuIRodzica()
+        {
+            using (OknoZadania pierwsze = new OknoZadania { rodzic = "menu", ShowInTaskbar = false })
+            using (OknoZadania drugie = new OknoZadania { rodzic = new List<int>(), ShowInTaskbar = false })
+            {
+                pierwsze.Show();
+                drugie.Show();
+                Assert.Same(drugie, Runtime.FindForm(typeof(OknoZadania), drugie.rodzic));
+                Assert.Same(pierwsze, Runtime.FindForm(typeof(OknoZadania), pierwsze.rodzic));
+            }
+        }
     }
 }

@@ -90,21 +90,21 @@ namespace QuabeVo.Lang
         {
             String keyString = null;
             String modifier = ""; 
-            // Only one modifier is kept in the text: Shift overrides Alt and Ctrl, so Ctrl+Shift+A
-            // becomes "<Shift+A>".
+            // Every modifier is kept in the text in the order Ctrl, Alt, Shift, so Ctrl+Shift+A
+            // becomes "<Ctrl+Shift+A>".
             if ((key & Keys.Control) > 0)
             {
-                modifier = "Ctrl+";
+                modifier += "Ctrl+";
                 key ^= Keys.Control;
             }
             if ((key & Keys.Alt) > 0)
             {
-                modifier = "Alt+";
+                modifier += "Alt+";
                 key ^= Keys.Alt;
             }
             if ((key & Keys.Shift) > 0)
             {
-                modifier = "Shift+";
+                modifier += "Shift+";
                 key = key ^ Keys.Shift;
             }
             // The key has lost its modifier bits here, so the converter sees only the base key.
@@ -194,20 +194,20 @@ namespace QuabeVo.Lang
         {
             String keyString = null;
             String modifier = "";
-            // Same modifier folding as KeyPut(Keys): the last matching modifier wins.
+            // Same modifier text as KeyPut(Keys): every modifier is kept.
             if ((key & Keys.Control) > 0)
             {
-                modifier = "Ctrl+";
+                modifier += "Ctrl+";
                 key ^= Keys.Control;
             }
             if ((key & Keys.Alt) > 0)
             {
-                modifier = "Alt+";
+                modifier += "Alt+";
                 key ^= Keys.Alt;
             }
             if ((key & Keys.Shift) > 0)
             {
-                modifier = "Shift+";
+                modifier += "Shift+";
                 key ^= Keys.Shift;
             }
             String text = keyConvert.ConvertToInvariantString(key);

@@ -61,9 +61,9 @@ namespace QuabeVo.Lang
             for (int i = 0; i < Application.OpenForms.Count; i++)
             {
                 Form form = Application.OpenForms[i];
-                // Only the exact runtime type is matched, not subclasses, and the parent argument
-                // is not consulted, so the first open form of that type is returned.
-                if (form.GetType().Equals(type))
+                // Only the exact runtime type is matched, not subclasses, and the form's parent
+                // task must match the parent argument as CheckParent compares them.
+                if (form.GetType().Equals(type) && !CheckParent(form, FindParentTask(form, false), parent))
                 {
                     return form;
                 }
