@@ -371,7 +371,7 @@ public class PKPaczki: InfraModelBase, IDajOpis
 	{
 		if (Infra.KlasyBazowe.Aplikacja.App.IsWebApp)
 		{
-			return (await WebAPICommonClient.GetResultPOST<Result<IEnumerable<PKPaczki>>>(null, new object[] { parameters,trn }, "DajWszystkoFilterByParameterList"));
+			return (await WebAPICommonClient.GetResultPOST<Result<IEnumerable<PKPaczki>>>(null, new object[] { parameters,trn }, "DajWszystkoFilterByParameterList").ConfigureAwait(false));
 		}
 		try
 		{

@@ -1170,7 +1170,7 @@ namespace PrzesylkiKurierskie.Obszary.Przesylki
 		{
 			if (App.IsWebApp)
 			{
-				var res1 = await WebAPICommonClient.GetResultPOST<Result<IEnumerable<PKPrzesylki>>>(null, new object[] { parameters, trn });
+				var res1 = await WebAPICommonClient.GetResultPOST<Result<IEnumerable<PKPrzesylki>>>(null, new object[] { parameters, trn }).ConfigureAwait(false);
 				return res1;
 			}
             try
