@@ -431,7 +431,7 @@ namespace GarmeTor.Obszary.Dzielone
             command.CommandText = "INSERT INTO XModuly(SymbolModulu, SymbolModuluNum, NrPrezentacji, Nazwa, WersjaNumer1, WersjaNumer2, WersjaZnak, DataAktual) VALUES (@SymbolModulu, @SymbolModuluNum, @NrPrezentacji, @Nazwa, @WersjaNumer1, @WersjaNumer2, @WersjaZnak, @DataAktual)";
             command.Parameters.AddWithValue("@SymbolModulu", SymbolModulu ?? (object)DBNull.Value);
             // A boxed int is never null, so the DBNull branch never applies. The value type's
-            // default, such as 0 or DateTime.MinValue, is written instead.
+            // default, such as 0, is written instead.
             command.Parameters.AddWithValue("@SymbolModuluNum", (object)SymbolModuluNum ?? DBNull.Value);
             command.Parameters.AddWithValue("@NrPrezentacji", (object)NrPrezentacji ?? DBNull.Value);
             command.Parameters.AddWithValue("@Nazwa", Nazwa ?? (object)DBNull.Value);
@@ -439,8 +439,8 @@ namespace GarmeTor.Obszary.Dzielone
             command.Parameters.AddWithValue("@WersjaNumer2", (object)WersjaNumer2 ?? DBNull.Value);
             command.Parameters.AddWithValue("@WersjaZnak", WersjaZnak == '\0' ? DBNull.Value : (object)WersjaZnak.ToString());
             // DateTime.MinValue, the default for DataAktual, is outside the range of SQL datetime,
-            // so an unset date can make the insert fail.
-            command.Parameters.AddWithValue("@DataAktual", (object)DataAktual ?? DBNull.Value);
+            // so an unset date is written as NULL, as it reads back.
+            command.Parameters.AddWithValue("@DataAktual", DataAktual == DateTime.MinValue ? DBNull.Value : (object)DataAktual);
             bool IsClose = true;
             if (command.Connection.State == ConnectionState.Open) { IsClose = false; } else { command.Connection.Open(); }
             Result<XModuly> result = null;
@@ -521,7 +521,7 @@ namespace GarmeTor.Obszary.Dzielone
             command.Parameters.AddWithValue("@WersjaNumer1", (object)WersjaNumer1 ?? DBNull.Value);
             command.Parameters.AddWithValue("@WersjaNumer2", (object)WersjaNumer2 ?? DBNull.Value);
             command.Parameters.AddWithValue("@WersjaZnak", WersjaZnak == '\0' ? DBNull.Value : (object)WersjaZnak.ToString());
-            command.Parameters.AddWithValue("@DataAktual", (object)DataAktual ?? DBNull.Value);
+            command.Parameters.AddWithValue("@DataAktual", DataAktual == DateTime.MinValue ? DBNull.Value : (object)DataAktual);
             command.Parameters.AddWithValue("@OldSymbolModulu", _OldSymbolModulu ?? (object)DBNull.Value);
             bool IsClose = true;
             if (command.Connection.State == ConnectionState.Open) { IsClose = false; } else { command.Connection.Open(); }
