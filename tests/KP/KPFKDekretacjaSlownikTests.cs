@@ -13,7 +13,7 @@ namespace Infra.Tests.KP
     /// </summary>
     public class KPFKDekretacjaSlownikTests : KPBaza
     {
-        public KPFKDekretacjaSlownikTests() : base("KP-FK-SLOWNIKI", "KP-FK-SLOWNIKI-EDYCJA")
+        public KPFKDekretacjaSlownikTests() : base("KP-FK-SLOWNIKI", "KP-FK-SLOWNIKI-EDYCJA", "XX-SLOW-TABVAT")
         {
             baza.PolBezW("insert into KPSlKlZal(KodKlucza, NazwaSkr) values ('0000002', 'Brutto')");
             baza.PolBezW("insert into KPSlKlZal(KodKlucza, NazwaSkr) values ('0000003', 'Potrącenia')");
@@ -41,6 +41,31 @@ namespace Infra.Tests.KP
             Assert.False(kontaFK);
             Assert.Equal(new[] { "0000002 - Brutto|False|True", "0000003 - Potrącenia|False|True", "0000004 - Do wypłaty|True|True" }, wiersze.OrderBy(w => w).ToArray());
             Assert.Contains(komunikaty, k => k.StartsWith("Wygenerowano domyślny sposób dekretacji"));
+        }
+
+        [Fact]
+        public void WyjatekSkladnika_ProgFK4_SumowanieOsob_SzukanieDajeStawkeVat()
+        {
+            // ProgFK '4' (SAP): "Czy sumować osoby" zamienia pole dodatkowe na stawkę VAT; "..." wybiera z tabeli VAT.
+            baza.PolBezW("update KPParGlob set TekstParam = '4' where SyParam = 'ProgFK'");
+            baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat) values (1, '23', 'VAT 23%', 23)");
+            string stawka = null;
+            using (KPKadryMenuOkna.Obsluz<Form>(wykaz => Wszystkie(wykaz).OfType<InfraForm4Buttons>().Single().BtnOk.PerformClick(), null, true,
+                f => !(f is FrmKP_FK_Obiekty_Dekretacji) && !(f is FrmKP_FK_Obiekty_DekretacjiKP2DM)))
+            using (KPKadryMenuOkna.Obsluz<FrmKP_FK_Obiekty_DekretacjiKP2DM>(dialog =>
+            {
+                ((CheckBox)dialog.Controls.Find("chkSumOsoby", true).Single()).Checked = true;
+                ProstySlownikKontrolka extra = (ProstySlownikKontrolka)dialog.Controls.Find("pskExtra", true).Single();
+                extra.Controls.OfType<Button>().Single().PerformClick();
+                stawka = extra.Text;
+            }, null))
+                KPKadryMenuOkna.Obsluz<FrmKP_FK_Obiekty_Dekretacji>(okno =>
+                {
+                    ((TabControl)okno.Controls.Find("tabControl1", true).Single()).SelectedIndex = 1;
+                    Wszystkie(okno).OfType<InfraForm4Buttons>().Single(p => p.Name == "infraForm4Buttons2").BtnDopisz.PerformClick();
+                }, () => CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).PokazSlownik());
+
+            Assert.Equal("23", stawka);
         }
     }
 }

@@ -403,8 +403,19 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
 
         private void pskExtra_OnSzukajClick(object sender, EventArgs args)
         {
+            // When sum persons switched pskExtra to the VAT-rate lookup, the VAT table is searched;
+            // otherwise only registers of kind "PP" are offered. Pressing cancel leaves the text
+            // unchanged.
+            if (pskExtra.KlasaDziedzinowa == "Infra.GarmeTor.XTabVat")
+            {
+                XTabVat stawka = CntrlXTabVat.DajUchwyt(upr).Szukaj(this);
+                if (stawka != null)
+                {
+                    pskExtra.Text = stawka.pozVat;
+                }
+                return;
+            }
             Infra.NFK.FKRejestry ent;
-            // Only registers of kind "PP" are offered; pressing cancel leaves the text unchanged.
             ent = new Infra.NFK.Rejestry.CntrlRejestry(upr).SzukajRdRejestru("PP", this);
             if (ent != null)
             {
