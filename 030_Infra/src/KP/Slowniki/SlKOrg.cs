@@ -187,12 +187,12 @@ namespace Infra.KP.Slowniki
 			// follow the bound table's column count.
 			gridKomorki.Cols.Count = 7;
 			UstalOkresObrachunkowy(okresobrach);
-			// In the HR menu mode the form is browse-only with no OK button. In the dictionaries
-			// menu mode adding, changing and deleting are hidden.
+			// In the HR menu mode the form is browse-only: OK, adding, changing and deleting are
+			// hidden. In every other mode, the dictionaries menu mode included, they are shown.
 			infraForm5Buttons.BtnOk.Visible = !(refCtrl.TrybPracySlownika == TrybPracySlownikaEnum.KP_MenuKadry);
-			infraForm5Buttons.btnDopisz.Visible = !(refCtrl.TrybPracySlownika == TrybPracySlownikaEnum.KP_MenuSlowniki);
-			infraForm5Buttons.btnZmien.Visible = !(refCtrl.TrybPracySlownika == TrybPracySlownikaEnum.KP_MenuSlowniki);
-			infraForm5Buttons.btnUsun.Visible = !(refCtrl.TrybPracySlownika == TrybPracySlownikaEnum.KP_MenuSlowniki);
+			infraForm5Buttons.btnDopisz.Visible = !(refCtrl.TrybPracySlownika == TrybPracySlownikaEnum.KP_MenuKadry);
+			infraForm5Buttons.btnZmien.Visible = !(refCtrl.TrybPracySlownika == TrybPracySlownikaEnum.KP_MenuKadry);
+			infraForm5Buttons.btnUsun.Visible = !(refCtrl.TrybPracySlownika == TrybPracySlownikaEnum.KP_MenuKadry);
 			this.ShowDialog(oknoRodzica);
 		}
 		/// <summary>
