@@ -189,6 +189,79 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
+        /// Dopisanie numeru, który osoba już ma na koncie bez kraju: baza odrzuca wiersz. Okno zostaje otwarte z
+        /// komunikatem, a po Anuluj lista kont pokazuje konto z bazy, nie odrzucone.
+        /// </summary>
+        [Fact]
+        public void KontaBankowe_ZapisOdrzuconyPrzezBaze_OknoZostajeListaJakWBazie()
+        {
+            WalutaIKrajPL();
+            baza.PolBezW("insert into XSlBank(NrBanku, SyKraj, NzBank1, NazwaSkr) values ('10201026', 'PL', 'Bank Polski', 'PKO')");
+            baza.PolBezW("insert into XKOPBank(NrEwid, SySlow, Rachunek, NrBanku, OdDnia, Priorytet, ZLStKwota, ZlStProc, NazwaRach, Oper)"
+                + " values (1, 'XKP', '12102010260000000000000001', '10201026', '2024-01-01', 0, 0, 100, 'Nowak Anna', 'JAN')");
+            int krok = 0, tiki = 0;
+            bool oknoZostalo = false;
+            string nazwa = null;
+            Exception blad = null;
+            Timer zegar = new Timer { Interval = 50 };
+            zegar.Tick += (s, e) =>
+            {
+                if (++tiki > 600)
+                    Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                try
+                {
+                    if (krok == 0 && okno is OknoWyborOsobXKOPEWOS)
+                        krok = KontaBankoweOsoby(okno, 1);
+                    else if (krok == 1 && okno is XKOPEWOS_KONTAB)
+                    {
+                        krok = 2;
+                        okno.BeginInvoke((Action)Wszystkie(okno).OfType<Infra.Formy.InfraForm4Buttons>().Single().BtnDopisz.PerformClick);
+                    }
+                    else if (krok == 2 && okno is XKOPEWOS_KONTAB_Dopisz)
+                    {
+                        krok = 3;
+                        Wpisz(okno, "nazwarachTextBox", "Konto drugie");
+                        Wpisz(okno, "nrrachTextBox", "12102010260000000000000001");
+                        okno.Controls.Find("bankProstySlownik", true).OfType<Infra.Formy.ProstySlownikKontrolka>().Single().Wartosc = Infra.GarmeTor.XSlBank.DajObiekt("10201026");
+                        okno.BeginInvoke((Action)((Button)okno.Controls.Find("buttonOK", true).Single()).PerformClick);
+                    }
+                    else if (krok == 3 && okno is XKOPEWOS_KONTAB_Dopisz)
+                    {
+                        oknoZostalo = true;
+                        okno.Close();
+                    }
+                    else if (krok == 3 && okno is XKOPEWOS_KONTAB)
+                    {
+                        krok = 4;
+                        nazwa = okno.Controls.Find("nazwarachText", true).Single().Text;
+                        okno.Close();
+                    }
+                    else if (krok == 4 && okno is OknoWyborOsobXKOPEWOS)
+                    {
+                        zegar.Stop();
+                        okno.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    blad = blad ?? ex;
+                    okno.Close();
+                }
+            };
+            zegar.Start();
+            CtrlKPEWOS.DajUchwyt(upr).OknoWyboruOsobKPEWOS();
+            zegar.Dispose();
+
+            Assert.Null(blad);
+            Assert.Equal(4, krok);
+            Assert.True(oknoZostalo);
+            Assert.Equal("Nowak Anna", nazwa);
+            Assert.NotEmpty(komunikaty);
+            Assert.Equal("Nowak Anna", baza.PolDajStr("select group_concat(NazwaRach) from XKOPBank"));
+        }
+
+        /// <summary>
         /// Konta bankowe banku ze wzorem konta. Zmień: okno wpisuje numer, a potem maskę wg wzoru
         /// (XKOPEWOS_KONTAB_Dopisz.bankProstySlownik_OnTextChange); numer zostaje w masce i OK zapisuje go bez zmian.
         /// Dopisz: bank wybrany (maska), numer wpisany bez odstępów trafia w maskę na swoje miejsca; cyfra wpisana na

@@ -274,16 +274,18 @@ namespace Infra.GarmeTor.XKP.XKOPEWOS
                 xkopbank.zlStProc = 0;
             }
 
-            // Order matters: the edited object is stored in the controller, then the dataset is
-            // updated, then the database. Priorities are renumbered after that. If the database
-            // save fails, only a message is shown; the renumbering still runs and the dialog
-            // closes.
+            // Order matters: the edited object is stored in the controller, then the database is
+            // updated, then the dataset. Priorities are renumbered after that. If the database
+            // save fails, a message is shown and the dialog stays open with the dataset unchanged.
             referencjaCtrl.XKopBank = xkopbank;
 
-            referencjaCtrl.ZapamietanieDanychDataSet(rachunekWartoscPoczatkowa);
-
             if (!referencjaCtrl.ZapisanieDanychDoBazy(rachunekWartoscPoczatkowa))
+            {
                 Infra.Standardy.OknaDialogowe.ModyfikacjaNiePowiodlaSie(this);
+                return;
+            }
+
+            referencjaCtrl.ZapamietanieDanychDataSet(rachunekWartoscPoczatkowa);
 
             referencjaCtrl.PrzenumerPriorytetXKOPEWOSDataSet(referencjaCtrl.XKopBank);
 
