@@ -67,5 +67,30 @@ namespace Infra.Tests.KP
 
             Assert.Equal("23", stawka);
         }
+
+        [Fact]
+        public void WyjatekSkladnika_ProgFK4_ZmianaSumowanegoPoOsobach_StawkaVatZostaje()
+        {
+            // "Zmień" wyjątku sumowanego po osobach i OK bez zmian: stawka VAT zapisana przy dopisaniu zostaje.
+            baza.PolBezW("update KPParGlob set TekstParam = '4' where SyParam = 'ProgFK'");
+            baza.PolBezW("insert into XTabVat(OkresO, PozVat, NzPozVat, ProcVat) values (1, '23', 'VAT 23%', 23)");
+            baza.PolBezW("insert into XSlSkPl(KodSkl, SySlowSkPl, NazwaSkr, TypSkPl) values ('ZAS', 'XSP', 'Zasadnicze', 'ZAS')");
+            baza.PolBezW("insert into XSlObiektyDekretacjiKP2(OkresO, RejestrLP, RodzajWykazu, NrKolejny, KodSkPl, SumujOsoby, RozdzielnikKosztow, SyRejestru)"
+                + " values (1, 'P', '1', 1, 'ZAS', 1, 0, '23')");
+            string pole = null;
+            using (KPKadryMenuOkna.Obsluz<FrmKP_FK_Obiekty_DekretacjiKP2DM>(dialog =>
+            {
+                pole = dialog.Controls.Find("pskExtra", true).Single().Text;
+                ((Button)dialog.Controls.Find("btnOK", true).Single()).PerformClick();
+            }, null))
+                KPKadryMenuOkna.Obsluz<FrmKP_FK_Obiekty_Dekretacji>(okno =>
+                {
+                    ((TabControl)okno.Controls.Find("tabControl1", true).Single()).SelectedIndex = 1;
+                    Wszystkie(okno).OfType<InfraForm4Buttons>().Single(p => p.Name == "infraForm4Buttons2").BtnZmien.PerformClick();
+                }, () => CntrlKP_FK_Obiekty_Dekretacji.DajUchwyt(upr).PokazSlownik());
+
+            Assert.Equal("23", pole);
+            Assert.Equal("23|JAN", baza.PolDajStr("select coalesce(SyRejestru, '-') || '|' || coalesce(Oper, '-') from XSlObiektyDekretacjiKP2 where KodSkPl = 'ZAS'"));
+        }
     }
 }

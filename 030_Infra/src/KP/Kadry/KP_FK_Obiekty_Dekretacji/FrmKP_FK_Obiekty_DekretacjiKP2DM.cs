@@ -170,6 +170,14 @@ namespace Infra.KP.Kadry.KP_FK_Obiekty_Dekretacji
                 pskExtra.Text = "";
                 lblExtraInfo.Visible = false;
             }
+            // With ProgFK "4" an entry summed by persons shows its VAT rate again, as
+            // chkSumOsoby_CheckedChanged set it up before Load hid it.
+            if (progFK != null && progFK.tekstParam == "4" && chkSumOsoby.Checked)
+            {
+                chkSumOsoby_CheckedChanged(chkSumOsoby, EventArgs.Empty);
+                if (modyfikacja)
+                    pskExtra.Text = modyfikowany2.syRejestru;
+            }
             #endregion Rejestr
             infraFormExtender1.ExtendForm();
         }
