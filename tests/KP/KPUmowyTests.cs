@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Infra.KP.Dziedzinowa;
 using Infra.KP.Kadry.KPZATR;
+using Infra.KP.Kadry.KPZATR_UC_UMOWA;
 using Xunit;
 
 namespace Infra.Tests.KP
@@ -91,6 +92,18 @@ namespace Infra.Tests.KP
             KPKHP.ZapisyHistoriaUmowy(7, '2', "U1", ds);
             var zapis = (KPZATRDataSet.KPKHPRow)ds.KPKHP.WyszukajZapisDataZmiany(new KPKUPiC('2', 7, "U1"), "AU", new DateTime(2024, 9, 1));
             Assert.Equal("2 2024-08-01", zapis.TypUmowy + " " + zapis.DataZmiany.ToString("yyyy-MM-dd"));
+        }
+
+        /// <summary>
+        /// Umowa zlecenie Z1 na 10 rat bez składników raty we wzorcu płac (KPUCPlaceWzor) i bez rachunków: szacowana suma
+        /// brutto umowy (znacznik KPUCBRUTTO dokumentu) to suma rachunków, zero.
+        /// </summary>
+        [Fact]
+        public void SumaBruttoUmowyZlecenia_BezRatWeWzorcuPlac_SumaRachunkow()
+        {
+            baza.PolBezW("CREATE TABLE KPUCPlaceWzor (NrEwid int NOT NULL, TypUmowy char(1) NOT NULL, NrUmowy varchar(20) NOT NULL, DataZmiany datetime NOT NULL, KodSkladn varchar(10) NOT NULL, Wartosc decimal(12,2) NULL)");
+            baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd, DataUmowyDo, IloscRatUC) values ('2', 7, 'Z1', 'P', '2024-01-01', '2024-12-31', 10)");
+            Assert.Equal(0m, KP_UC_RACH_SUMY.KP_UC_BRUTTO_SUMA(KPKUPiC.DajObiekt('2', 7, "Z1"), new DateTime(2024, 6, 30), upr));
         }
     }
 }

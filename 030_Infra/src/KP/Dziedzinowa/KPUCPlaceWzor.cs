@@ -262,11 +262,13 @@ return dtSuma.Rows[0].IsNull(0) ? 0m : Decimal.Parse(dtSuma.Rows[0][0].ToString(
 }
 public static DateTime DajMaxDataRaty(int nrEwid, char typUmowy, string nrUmowy)
 {            
-return DateTime.Parse(baza.PolDajDT_DA("select MAX(w.DataZmiany) \r\n" +
+DataTable dtMax = baza.PolDajDT_DA("select MAX(w.DataZmiany) \r\n" +
                                               "from KPUCPlaceWzor w\r\n" +
                                               "where w.nrEwid=@0\r\n"+
                                               "and w.typUmowy=@1\r\n"+
-                                              "and w.nrUmowy=@2", "KPUCPlaceWzor", nrEwid, DbType.Int32,4 , typUmowy, DbType.String, 2, nrUmowy, DbType.String, nrUmowy.Length).Rows[0][0].ToString());
+                                              "and w.nrUmowy=@2", "KPUCPlaceWzor", nrEwid, DbType.Int32,4 , typUmowy, DbType.String, 2, nrUmowy, DbType.String, nrUmowy.Length);
+// A contract with no instalment rows gives 1900-01-01, a date with no instalment value.
+return dtMax.Rows[0].IsNull(0) ? new DateTime(1900, 1, 1) : DateTime.Parse(dtMax.Rows[0][0].ToString());
 }
 public static DataSet DajWszystkoFrmKPZATR_UC_UMOWA(DataSet ds, int nrEwid, char typUmowy, string nrUmowy, DateTime dataZmiany)
 {            
