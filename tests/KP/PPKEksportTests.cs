@@ -366,6 +366,27 @@ namespace Infra.Tests.KP
         }
 
         /// <summary>
+        /// Osoba 7 ma w PKO dwa aktywne zapisy z tego samego, ostatniego dnia (rejestracja i zmiana danych kontaktowych):
+        /// jej składki i korekty PPK z list płac za marzec liczone są raz, nie po razie na każdy zapis.
+        /// </summary>
+        [Fact]
+        public void SkladkiIKorektyZListPlac_DwaZapisyOsobyTegoSamegoDnia_LiczoneRaz()
+        {
+            Rejestracja(7, false);
+            KPKOP_PPK zmiana = new CntrlPPK(null).StworzKPKOP_PPKRejestracja(7, "PKO", new DateTime(2024, 2, 1));
+            zmiana.zdarzenie = "ZMIANAKONTAKTU";
+            zmiana.Dopisz();
+            Skladnik(1, 7, "S3PPK1", 60.00m);
+            Skladnik(2, 7, "S3PPK3", -20.00m);
+
+            System.Data.DataSet ds = new System.Data.DataSet();
+            KPKOP_PPK.DajSkladkiDlaRokMies(2024, 3, ds);
+            KPKOP_PPK.DajKorektyDlaIdPPKRokMies("PKO", 2024, 3, ds);
+            Assert.Equal(60.00m, Convert.ToDecimal(ds.Tables["KPKOP_PPK_Skladki"].Rows.Cast<System.Data.DataRow>().Single()["WartoscLP"]));
+            Assert.Equal(-20.00m, Convert.ToDecimal(ds.Tables["KPKOP_PPK_Korekty"].Rows.Cast<System.Data.DataRow>().Single()["WartoscLP"]));
+        }
+
+        /// <summary>
         /// Osoba 7 (ur. 1980) na umowie o pracę od 1 stycznia 2024, bez zdarzeń PPK: na 3 czerwca ma 155 dni stażu, 90 dni
         /// minęło 30 marca, więc do PPK trzeba ją zgłosić do 10 kwietnia (10. dzień po końcu miesiąca, dzień roboczy).
         /// </summary>

@@ -803,7 +803,7 @@ ORDER BY DataPrzystapieniaZmiany DESC";
         /// are included.
         /// </summary>
         public static DataSet DajSkladkiDlaRokMies(int pRokObrach, int pMiesObrach, DataSet ds) {
-            string sql = @"SELECT ppk.IdPPK, ppk.NrEwid, w.KodSkPl, sum(w.WartoscLP) WartoscLP FROM KPKOP_PPK ppk, KPWyplatySkladniki w  
+            string sql = @"SELECT ppk.IdPPK, ppk.NrEwid, w.KodSkPl, sum(w.WartoscLP) WartoscLP FROM (select distinct IdPPK, NrEwid, Aktywny, DataPrzystapieniaZmiany from KPKOP_PPK) ppk, KPWyplatySkladniki w  
                     where w.nrEwid=ppk.nrEwid and
                           w.RokObrach=@0 and w.McObrach=@1 and
                           (w.KodSkPl='S3PPK1' or w.KodSkPl='S3PPK2' or w.KodSkPl='S3PPK3' or w.KodSkPl='S3PPK4') and 
@@ -823,7 +823,7 @@ ORDER BY DataPrzystapieniaZmiany DESC";
         /// scheme id only.
         /// </summary>
         public static DataSet DajKorektyDlaIdPPKRokMies(string pIdPPK, int pRokObrach, int pMiesObrach, DataSet ds) {
-            string sql = @"SELECT ppk.NrEwid, w.KodSkPl, sum(w.WartoscLP) WartoscLP FROM KPKOP_PPK ppk, KPWyplatySkladniki w  
+            string sql = @"SELECT ppk.NrEwid, w.KodSkPl, sum(w.WartoscLP) WartoscLP FROM (select distinct IdPPK, NrEwid, Aktywny, DataPrzystapieniaZmiany from KPKOP_PPK) ppk, KPWyplatySkladniki w  
                     where ppk.IdPPK=@0 and
                           w.nrEwid=ppk.nrEwid and
                           w.RokObrach=@1 and w.McObrach=@2 and
