@@ -214,6 +214,26 @@ namespace Infra.Tests.KPZus
         }
 
         /// <summary>
+        /// ZCNA, zgłoszenie członka rodziny ubezpieczonego od 10 marca 2024: żona Kowalskiego bez wpisanego wspólnego
+        /// gospodarstwa domowego i stopnia niepełnosprawności trafia do pliku KEDU i do zgłoszeń (KPZUSDokZglosz), te pola puste.
+        /// </summary>
+        [Fact]
+        public void ZCNA_CzlonekRodzinyBezGospodarstwaINiepelnosprawnosci_Zgloszony()
+        {
+            baza.PolBezW("insert into XKOPRodzina(SySlow, NrEwid, LpCzR, KodPokrew, Nazwisko, Imie1, Pesel, DataUrodz, TypDokum, NrDokum, InnyAdresZam, CzyUtrzymOsUbezp, CzyUbezpZUS, DataOdZUS)"
+                + " values ('XKP', 7, 1, '11', 'Kowalska', 'Maria', '82020212345', '1982-02-02', 'DO', 'ABC123456', 0, 'T', 1, '2024-03-10')");
+
+            Zgloszenia(2);
+
+            Assert.Equal(new[] { "ZUS_ZCNA_KOWALSKI_JAN.XML" }, Pliki());
+            var zcna = (ZUSKedu_2_1.t_ZCNA)Czytaj<ZUSKedu_2_1.t_KEDU>(Path.Combine(katalog, "ZUS_ZCNA_KOWALSKI_JAN.XML")).Items.Single();
+            Assert.Equal("82020212345", zcna.IV.Single().A.p3);
+            Assert.Null(zcna.IV.Single().A.p12);
+            Assert.Equal(new[] { "ZCNA 7 1 82020212345 T||" }, baza.PolDajDT_DA("select SyForm, NrEwid, LpCzR, Pesel, CzyUtrzymOsUbezp, CzyWspolneGospDom, KodStNiepelnospr from KPZUSDokZglosz").Rows.Cast<DataRow>()
+                .Select(r => r["SyForm"] + " " + r["NrEwid"] + " " + r["LpCzR"] + " " + r["Pesel"] + " " + r["CzyUtrzymOsUbezp"] + "|" + r["CzyWspolneGospDom"] + "|" + r["KodStNiepelnospr"]).ToArray());
+        }
+
+        /// <summary>
         /// Okres, który bez przerwy ciągnie wcześniejszy okres tej samej umowy (poprzedni kończy się dzień przed),
         /// nie jest zgłaszany ponownie; okres zgłoszony już wcześniej (z datą dokumentu) lista podaje niezaznaczony.
         /// </summary>

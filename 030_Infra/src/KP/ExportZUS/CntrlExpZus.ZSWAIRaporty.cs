@@ -55,8 +55,8 @@ namespace Infra.KP.ExportZUS
 			//------------------------------- dane opcjonalne ---------------------
 			if(parSyForm == "ZCNA")
 			{
-				// For ZCNA, the family member's identity replaces the employee's identity. .Value
-				// on the three nullable flags throws if any of them is null.
+				// For ZCNA, the family member's identity replaces the employee's identity. Flags not
+				// filled in for the member are stored as NULL.
 				XKOPRodzina rodzina =
 					XKOPRodzina.DajObiekt("XKP", parNrEwid, parlpCzR);
 				if(rodzina != null)
@@ -67,9 +67,9 @@ namespace Infra.KP.ExportZUS
 					dok.imie1ZUS      = rodzina.imie1;
 					dok.dataUrodz     = rodzina.dataUrodz;
 					dok.kodPokrewZUS  = rodzina.kodPokrew;
-					dok.czyUtrzymOsUbezp=rodzina.czyUtrzymOsUbezp.Value;
-					dok.czyWspolneGospDom=rodzina.czyWspGospDom.Value;
-					dok.kodStNiepelnospr=rodzina.kodStNiepelnospr.Value;
+					dok.czyUtrzymOsUbezp=rodzina.czyUtrzymOsUbezp;
+					dok.czyWspolneGospDom=rodzina.czyWspGospDom;
+					dok.kodStNiepelnospr=rodzina.kodStNiepelnospr;
 				}
 			};
 			dok.Dopisz();

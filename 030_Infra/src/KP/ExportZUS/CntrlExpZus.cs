@@ -541,7 +541,7 @@ namespace Infra.KP.ExportZUS
                                 xKPRodz.nazwisko, xKPRodz.imie1, xKPRodz.dataUrodz.Value,
                                 xKPRodz.kodPokrew,
                                 xKPRodz.czyWspGospDom != 'N',
-                                xKPRodz.kodStNiepelnospr.Value.ToString(),
+                                xKPRodz.kodStNiepelnospr.ToString(),
                                 xKPRodz.innyAdresZam.Value ? xKPRodz.adStKod : "",
                                 miastoZam,
                                 gminaZam,
