@@ -375,18 +375,16 @@ namespace Infra.Tests.KPZus
             Assert.Contains(linie, l => l.Contains("Nowak Anna") && l.Contains("151") && l.Contains("2024-03-11") && l.Contains("2024-03-13"));
         }
         /// <summary>
-        /// Z menu "test kedu" (KeduTest.test): formularz ZZA budowany bez pozycji osoby kończy się wyjątkiem
-        /// NullReferenceException, który Infra.exe pokazuje jako błąd funkcji; żaden plik nie powstaje.
+        /// Z menu "test kedu" (KeduTest.test): formularz ZZA przykładowej osoby zbudowany, zapisany w folderze DIR_PP
+        /// i zwrócony.
         /// </summary>
         [Fact]
-        public void TestKedu_ZMenu_ZZABezOsobyKonczySieBledem()
+        public void TestKedu_ZMenu_FormularzZZAPrzykladowejOsobyZapisany()
         {
-            Type klasa = typeof(DSExportZus).Assembly.GetType("Infra.KP.FormularzeZUS_2_1.KeduTest", true);
-            object uchwyt = klasa.GetMethod("DajUchwyt").Invoke(null, new object[] { upr });
-            var blad = Assert.Throws<System.Reflection.TargetInvocationException>(() => klasa.GetMethod("test", Type.EmptyTypes).Invoke(uchwyt, new object[0]));
+            System.Xml.XmlDocument dokument = Infra.KP.FormularzeZUS_2_1.KeduTest.DajUchwyt(upr).test();
 
-            Assert.IsType<NullReferenceException>(blad.InnerException);
-            Assert.Empty(Pliki());
+            Assert.Equal(new[] { "ZUS_ZZA_alamakota_a.XML" }, Pliki());
+            Assert.Contains("alamakota", dokument.OuterXml);
         }
     }
 }

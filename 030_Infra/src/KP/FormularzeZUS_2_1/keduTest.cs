@@ -43,7 +43,7 @@ namespace Infra.KP.FormularzeZUS_2_1 {
         public XmlDocument test() {
             
             ZUS_ZZA oobj1 = null;
-            ZUS_ZZA_Item oobj2 = null;
+            ZUS_ZZA_Item oobj2 = zzaOsoba();
             try {
                 // A constructor failure, for example a missing save folder, is passed on to the
                 // caller with its original cause.
@@ -56,6 +56,17 @@ namespace Infra.KP.FormularzeZUS_2_1 {
             XmlDocument oBJdOKUMENT = oobj1.TworzFormularz(oobj2, true, "", 0, DateTime.Now);
 
             return oBJdOKUMENT;
+        }
+
+        /// <summary>
+        /// sample person of the ZZA form with fixed test values
+        /// </summary>
+        private ZUS_ZZA_Item zzaOsoba() {
+            return new ZUS_ZZA_Item("", "", "", "", "alamakota", "a", DateTime.Now.Date,
+                "", "", "", "M", "011000", DateTime.Now, "b", null, "",
+                "", "", "", "", "", "", "", "",
+                "", "", "", "", "", "", "", "",
+                "", "", "", "", "", "", "", "");
         }
 
         /// <summary>
