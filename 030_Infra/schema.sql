@@ -2506,6 +2506,31 @@ CREATE TABLE KPKUPiCDaneUmowy (
     CONSTRAINT PK_KPKUPiCDaneUmowy PRIMARY KEY (TypUmowy, NrEwid, NrUmowy)
 )
 GO
+-- Wzorzec płac umowy (raty): suma brutto umowy w znacznikach KPUCBRUTTO/UCBRUTTOS (KP_UC_RACH_SUMY, KPUCPlaceWzor).
+CREATE TABLE KPUCPlaceWzor (
+    NrEwid int NOT NULL,
+    TypUmowy char(1) NOT NULL,
+    NrUmowy varchar(20) NOT NULL,
+    DataZmiany datetime NOT NULL,
+    KodSkladn varchar(10) NOT NULL,
+    KodKluczaWzor varchar(7) NULL,
+    KodSklPodstawy varchar(10) NULL,
+    KwotaBazowa decimal(12,2) NULL,
+    ProcPodstawy decimal(6,2) NULL,
+    Ilosc decimal(10,3) NULL,
+    Wartosc decimal(12,2) NULL,
+    NrTabeliProc smallint NULL,
+    Metoda char(1) NULL,
+    KodSklProgIlosc varchar(10) NULL,
+    DataWazn datetime NULL,
+    Kateg varchar(10) NULL,
+    Waluta varchar(3) NULL,
+    JMiary varchar(10) NULL,
+    Oper varchar(20) NULL,
+    DataCzas datetime NULL,
+    CONSTRAINT PK_KPUCPlaceWzor PRIMARY KEY (NrEwid, TypUmowy, NrUmowy, DataZmiany, KodSkladn)
+)
+GO
 
 -- Dane instalacyjne: wydruki, które moduł otwiera oknem wydruku Wydruki.dll (FrmWyborUstawien, FrmWydruk), w wykazie
 -- wydruków po polsku (tabele wydruków w 010_Wydruki/schema.sql); klucz uprawnienia to prawo funkcji, która je otwiera.

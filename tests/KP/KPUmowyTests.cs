@@ -101,7 +101,6 @@ namespace Infra.Tests.KP
         [Fact]
         public void SumaBruttoUmowyZlecenia_BezRatWeWzorcuPlac_SumaRachunkow()
         {
-            baza.PolBezW("CREATE TABLE KPUCPlaceWzor (NrEwid int NOT NULL, TypUmowy char(1) NOT NULL, NrUmowy varchar(20) NOT NULL, DataZmiany datetime NOT NULL, KodSkladn varchar(10) NOT NULL, Wartosc decimal(12,2) NULL)");
             baza.PolBezW("insert into KPKUPiC(TypUmowy, NrEwid, NrUmowy, PodstDodat, DataUmowyOd, DataUmowyDo, IloscRatUC) values ('2', 7, 'Z1', 'P', '2024-01-01', '2024-12-31', 10)");
             Assert.Equal(0m, KP_UC_RACH_SUMY.KP_UC_BRUTTO_SUMA(KPKUPiC.DajObiekt('2', 7, "Z1"), new DateTime(2024, 6, 30), upr));
         }
